@@ -1,0 +1,9 @@
+namespace AldaVio.GlobalDataAccess
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class DALCollectionGroupFactory
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace GlobalEquipmentImporter
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class EquipmentImporterPlaceholder
+    {
+    }
+}

@@ -1,0 +1,326 @@
+using System;
+using System.Collections.Generic;
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
+using AldaVio.MelveLio.DAL;
+
+
+namespace AldaVio.MelveLio.DAL
+{
+	[Serializable]
+	public class TblRTROutputsMetadata : esMetadata, IMetadata
+	{
+		static private TblRTROutputsMetadata meta;
+		static protected Dictionary<string, MapToMeta> mapDelegates;
+
+		/// <summary>
+		/// The field order fixes the registration order, ACCESS first and then esDefault. The int
+		/// values are never used.
+		/// </summary>
+		private static int _ACCESS = RegisterDelegateACCESS();
+	    private static int _esDefault = RegisterDelegateesDefault();
+
+				
+		#region RegisterDelegates
+		
+		static private int RegisterDelegateACCESS() 
+		{
+			// Both registration paths share this lazy creation of mapDelegates and meta under the
+			// type lock.
+			lock (typeof(TblRTROutputsMetadata))
+			{
+				if(TblRTROutputsMetadata.mapDelegates == null)
+				{
+					TblRTROutputsMetadata.mapDelegates = new Dictionary<string, MapToMeta>();
+				}
+				
+				if (TblRTROutputsMetadata.meta == null)
+				{
+					TblRTROutputsMetadata.meta = new TblRTROutputsMetadata();
+				}	
+				
+				MapToMeta mapDelegate = new MapToMeta(meta.ACCESS);
+				// Adding a name that is already registered throws, so each map key is registered
+				// once.
+				mapDelegates.Add("ACCESS", mapDelegate);
+				mapDelegate("ACCESS");
+			}
+			return 0;
+		}	
+
+		private esProviderSpecificMetadata ACCESS(string mapName)
+		{
+			// The map is built once and then served from the _providerMetadataMaps cache.
+			if(!_providerMetadataMaps.ContainsKey(mapName))
+			{
+				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();			
+				
+				meta.AddTypeMap("EquipmentID", new esTypeMap("Long", "System.Int32"));
+				meta.AddTypeMap("Name", new esTypeMap("Text", "System.String"));
+				meta.AddTypeMap("Type", new esTypeMap("Text", "System.String"));
+				meta.AddTypeMap("Conn", new esTypeMap("Text", "System.String"));
+				meta.AddTypeMap("OutputID", new esTypeMap("Long", "System.Int32"));
+				// DisplayOrder maps to Int16, which holds -32768 to 32767. This is narrower than
+				// the Int32 id columns.
+				meta.AddTypeMap("DisplayOrder", new esTypeMap("Integer", "System.Int16"));
+				meta.AddTypeMap("PinType", new esTypeMap("Text", "System.String"));
+				meta.AddTypeMap("s_ColLineage", new esTypeMap("OLE Object", "System.Byte[]"));
+				meta.AddTypeMap("s_Generation", new esTypeMap("Long", "System.Int32"));
+				meta.AddTypeMap("s_GUID", new esTypeMap("Replication ID", "System.Guid"));
+				meta.AddTypeMap("s_Lineage", new esTypeMap("OLE Object", "System.Byte[]"));			
+				
+				
+				
+				meta.Source = "tblRTROutputs";
+				meta.Destination = "tblRTROutputs";
+				
+				meta.spInsert = "proc_tblRTROutputsInsert";				
+				meta.spUpdate = "proc_tblRTROutputsUpdate";		
+				meta.spDelete = "proc_tblRTROutputsDelete";
+				meta.spLoadAll = "proc_tblRTROutputsLoadAll";
+				meta.spLoadByPrimaryKey = "proc_tblRTROutputsLoadByPrimaryKey";
+				
+				
+				
+				// The map is stored under the fixed key "ACCESS", whatever mapName was passed in.
+				this._providerMetadataMaps["ACCESS"] = meta;
+			}
+
+			return this._providerMetadataMaps["ACCESS"];
+		}
+				
+		#endregion
+
+		/// <summary>
+		/// The ordinals run from 0 to 10 in table order. The primary key OutputID sits at position
+		/// 4, not first.
+		/// </summary>
+		protected TblRTROutputsMetadata()
+		{
+			_columns = new esColumnMetadataCollection();
+			esColumnMetadata c;
+
+			// EquipmentID is not part of the key and defaults to 0, so a row saved without one
+			// gets 0 rather than null.
+			c = new esColumnMetadata(ColumnNames.EquipmentID, 0, typeof(System.Int32), esSystemType.Int32);
+			c.PropertyName = PropertyNames.EquipmentID;
+			c.NumericPrecision = 10;
+			c.HasDefault = true;
+			c.Default = "0";
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata(ColumnNames.Name, 1, typeof(System.String), esSystemType.String);
+			c.PropertyName = PropertyNames.Name;
+			// String limits differ by column: Name allows 32 characters and Type, Conn and PinType
+			// allow 10. These lengths should match the table.
+			c.CharacterMaxLength = 32;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata(ColumnNames.Type, 2, typeof(System.String), esSystemType.String);
+			c.PropertyName = PropertyNames.Type;
+			c.CharacterMaxLength = 10;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata(ColumnNames.Conn, 3, typeof(System.String), esSystemType.String);
+			c.PropertyName = PropertyNames.Conn;
+			c.CharacterMaxLength = 10;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata(ColumnNames.OutputID, 4, typeof(System.Int32), esSystemType.Int32);
+			c.PropertyName = PropertyNames.OutputID;
+			// OutputID is the only key column and is generated by the database through
+			// GenUniqueID().
+			c.IsInPrimaryKey = true;
+			c.IsAutoIncrement = true;
+			c.NumericPrecision = 10;
+			c.HasDefault = true;
+			c.Default = "GenUniqueID()";
+			_columns.Add(c);
+
+			c = new esColumnMetadata(ColumnNames.DisplayOrder, 5, typeof(System.Int16), esSystemType.Int16);
+			c.PropertyName = PropertyNames.DisplayOrder;
+			c.NumericPrecision = 5;
+			c.HasDefault = true;
+			c.Default = "0";
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata(ColumnNames.PinType, 6, typeof(System.String), esSystemType.String);
+			c.PropertyName = PropertyNames.PinType;
+			c.CharacterMaxLength = 10;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata(ColumnNames.SColLineage, 7, typeof(System.Byte[]), esSystemType.ByteArray);
+			c.PropertyName = PropertyNames.SColLineage;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata(ColumnNames.SGeneration, 8, typeof(System.Int32), esSystemType.Int32);
+			c.PropertyName = PropertyNames.SGeneration;
+			c.NumericPrecision = 10;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata(ColumnNames.SGUID, 9, typeof(System.Guid), esSystemType.Guid);
+			c.PropertyName = PropertyNames.SGUID;
+			// The replication GUID is filled by the database on insert through GenGUID().
+			c.IsAutoIncrement = true;
+			c.NumericPrecision = 0;
+			c.HasDefault = true;
+			c.Default = "GenGUID()";
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata(ColumnNames.SLineage, 10, typeof(System.Byte[]), esSystemType.ByteArray);
+			c.PropertyName = PropertyNames.SLineage;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+		}
+		
+		static public TblRTROutputsMetadata Meta()
+		{
+			return meta;
+		}	
+		
+		
+		public Guid DataID
+		{
+			get { return base._dataID; }
+		}
+
+		public bool MultiProviderMode
+		{
+			// This is always false, so this metadata is not set up for multiple providers.
+			get { return false; }
+		}
+
+        public esColumnMetadataCollection Columns
+		{
+			get	{ return base._columns; }
+		}
+		
+		#region ColumnNames
+		public class ColumnNames
+		{ 
+			public const string EquipmentID = "EquipmentID";
+			public const string Name = "Name";
+			public const string Type = "Type";
+			public const string Conn = "Conn";
+			public const string OutputID = "OutputID";
+			public const string DisplayOrder = "DisplayOrder";
+			public const string PinType = "PinType";
+			public const string SColLineage = "s_ColLineage";
+			public const string SGeneration = "s_Generation";
+			public const string SGUID = "s_GUID";
+			public const string SLineage = "s_Lineage";
+		}
+		#endregion	
+		
+		#region PropertyNames
+		public class PropertyNames
+		{ 
+			public const string EquipmentID = "EquipmentID";
+			public const string Name = "Name";
+			public const string Type = "Type";
+			public const string Conn = "Conn";
+			public const string OutputID = "OutputID";
+			public const string DisplayOrder = "DisplayOrder";
+			public const string PinType = "PinType";
+			public const string SColLineage = "SColLineage";
+			public const string SGeneration = "SGeneration";
+			public const string SGUID = "SGUID";
+			public const string SLineage = "SLineage";
+		}
+		#endregion	
+		
+		public esProviderSpecificMetadata GetProviderMetadata(string mapName)
+		{
+		    // An unknown map name throws here before the null check is reached.
+		    MapToMeta mapMethod = mapDelegates[mapName];
+
+			if (mapMethod != null)
+				return mapMethod(mapName);
+			else
+				return null;
+		}
+		
+		#region MAP esDefault
+			
+		/// <summary>
+		/// Maps to tblRTROutputs
+		/// </summary>
+		static private int RegisterDelegateesDefault()
+		{
+			lock (typeof(TblRTROutputsMetadata))
+			{
+				if(TblRTROutputsMetadata.mapDelegates == null)
+				{
+					TblRTROutputsMetadata.mapDelegates = new Dictionary<string, MapToMeta>();
+				}
+				
+				if (TblRTROutputsMetadata.meta == null)
+				{
+					TblRTROutputsMetadata.meta = new TblRTROutputsMetadata();
+				}	
+				
+				MapToMeta mapDelegate = new MapToMeta(meta.esDefault);
+				mapDelegates.Add("esDefault", mapDelegate);
+				mapDelegate("esDefault");
+			}
+			return 0;
+		}		
+	
+		/// <summary>
+		/// This mirrors the ACCESS map but is cached under "esDefault".
+		/// </summary>
+		private esProviderSpecificMetadata esDefault(string mapName)
+		{
+			if(!_providerMetadataMaps.ContainsKey(mapName))
+			{
+				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();			
+				
+				meta.AddTypeMap("EquipmentID", new esTypeMap("Long", "System.Int32"));
+				meta.AddTypeMap("Name", new esTypeMap("Text", "System.String"));
+				meta.AddTypeMap("Type", new esTypeMap("Text", "System.String"));
+				meta.AddTypeMap("Conn", new esTypeMap("Text", "System.String"));
+				meta.AddTypeMap("OutputID", new esTypeMap("Long", "System.Int32"));
+				meta.AddTypeMap("DisplayOrder", new esTypeMap("Integer", "System.Int16"));
+				meta.AddTypeMap("PinType", new esTypeMap("Text", "System.String"));
+				meta.AddTypeMap("s_ColLineage", new esTypeMap("OLE Object", "System.Byte[]"));
+				meta.AddTypeMap("s_Generation", new esTypeMap("Long", "System.Int32"));
+				meta.AddTypeMap("s_GUID", new esTypeMap("Replication ID", "System.Guid"));
+				meta.AddTypeMap("s_Lineage", new esTypeMap("OLE Object", "System.Byte[]"));			
+				
+				
+				
+				meta.Source = "tblRTROutputs";
+				meta.Destination = "tblRTROutputs";
+				
+				meta.spInsert = "proc_tblRTROutputsInsert";				
+				meta.spUpdate = "proc_tblRTROutputsUpdate";		
+				meta.spDelete = "proc_tblRTROutputsDelete";
+				meta.spLoadAll = "proc_tblRTROutputsLoadAll";
+				meta.spLoadByPrimaryKey = "proc_tblRTROutputsLoadByPrimaryKey";				
+				
+				
+				this._providerMetadataMaps["esDefault"] = meta;
+			}
+
+			return this._providerMetadataMaps["esDefault"];
+		}
+		
+		#endregion
+		
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
+using AldaVio.OldProject.DAL;
+
+namespace AldaVio.OldProject.DAL
+{
+	[Serializable]
+	[System.Diagnostics.DebuggerDisplay("LastQuery = {es.LastQuery}")]
+	public class TblInternalTrackingQuery : esTblInternalTrackingQuery
+	{
+		public TblInternalTrackingQuery()
+		{
+		}
+		
+		/// <summary>
+		/// The alias names this query when it is joined into another query.
+		/// </summary>
+		public TblInternalTrackingQuery(string joinAlias)
+		{
+			this.es.JoinAlias = joinAlias;
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Diagnostics;
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
+
+namespace AldaVio.ProjectFile.DAL
+{
+	[Serializable]
+	[DebuggerDisplay("LastQuery = {es.LastQuery}")]
+	public class ChasesTombstonesQuery : esChasesTombstonesQuery
+	{
+		public ChasesTombstonesQuery()
+		{
+		}
+		
+		/// <summary>
+		/// The alias names this query when it takes part in a join.
+		/// </summary>
+		public ChasesTombstonesQuery(string joinAlias)
+		{
+			this.es.JoinAlias = joinAlias;
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Diagnostics;
+using EntitySpaces.Interfaces;
+using AldaVio.ProjectFile.DAL;
+
+namespace AldaVio.ProjectFile.DAL
+{
+	/// <summary>
+	/// Concrete query; the joinAlias overload names this table when it is used in a join.
+	/// </summary>
+	[Serializable]
+	[DebuggerDisplay("LastQuery = {es.LastQuery}")]
+	public class UnassignedSystemsTombstonesQuery : esUnassignedSystemsTombstonesQuery
+	{
+		public UnassignedSystemsTombstonesQuery()
+		{
+		}		
+	
+		public UnassignedSystemsTombstonesQuery(string joinAlias)
+		{
+			this.es.JoinAlias = joinAlias;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using AldaVio.Interfaces;
+
+namespace AldaVio
+{
+	public partial class CreateBlock : ICreateBlock
+	{
+	}
+}

@@ -1,0 +1,37 @@
+using VectorDraw.Geometry;
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdPrimaries;
+using AldaVio.GlobalDataAccess;
+using CSScriptLibrary;
+using VectorDraw.Render;
+using VectorDraw.Generics;
+using AldaVio.CommandLine;
+using System.Windows.Forms;
+
+namespace AldaVio
+{
+    public partial class CreateBlock : ICreateBlock
+    {
+        /// <summary>
+        /// Error codes a symbol build reports; NONE is the first member, so a default-initialized
+        /// value of this enum reads as no error.
+        /// </summary>
+        public enum CreateBlockErrors
+        {
+            NONE,
+            EMPTY_BLOCKREF_STRING,
+            ERR_UNSPECIFIED
+        }
+
+        /// <summary>
+        /// Ways a shape image is scaled into a symbol; shapeFit is the default value.
+        /// </summary>
+        public enum ShapeScaleModes
+        {
+            shapeFit,
+            shapeSCenter
+        }
+    }
+}

@@ -1,0 +1,104 @@
+using System;
+
+using VectorDraw.Geometry;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.Constants;
+using AldaVio;
+using AldaVio.Interfaces;
+using VectorDraw.Professional.vdCollections;
+using DataAccessLayer;
+
+namespace AldaVio
+{
+    public partial class DrawCableFunctions : IDisposable, IDrawCableFunctions
+    {
+        Workspace ws;
+
+        public DrawCableFunctions(Workspace ws)
+        {
+            this.ws = ws;
+        }
+
+        public static VdConstHorJust GetEndPointCableTextJustification(gPoint pt)
+        {
+            // With no active drawing or no insert at the point, the end text stays
+            // right-justified.
+            VdConstHorJust just = VdConstHorJust.vdTextHorRight;
+
+            if (AldaVio.Workspace.TheWorkspace.ActiveDrawing == null)
+                return just;
+
+            // The insert is found by node name here, while the start point looks it up by
+            // position.
+            VectorDraw.Professional.vdFigures.vdInsert insObj = (vdInsert)GetSrcDest.GetInsertByNodeName(pt, AldaVio.Workspace.TheWorkspace.ActiveDrawing);
+            if (insObj != null)
+            {
+                PointOnSide leftOrRightPointSide;
+                PointOnSide insObjHandlingPoint = PointHandSide(insObj, pt);
+                leftOrRightPointSide = insObjHandlingPoint;
+                // A point on the left edge gets right-justified text, and a point on the right
+                // edge gets left-justified text, so the text lines up against the side of the
+                // symbol it touches.
+                if (leftOrRightPointSide == PointOnSide.LefthandSide)
+                    return VdConstHorJust.vdTextHorRight;
+                if (leftOrRightPointSide == PointOnSide.RighthandSide)
+                    return VdConstHorJust.vdTextHorLeft;
+            }
+            return just;
+        }
+
+        public static VdConstHorJust GetStartPointCableTextJustification(gPoint pt)
+        {
+            // With no active drawing or no insert at the point, the start text stays
+            // left-justified.
+            VdConstHorJust just = VdConstHorJust.vdTextHorLeft;
+
+            if (AldaVio.Workspace.TheWorkspace.ActiveDrawing == null)
+                return just;
+
+            VectorDraw.Professional.vdFigures.vdInsert ins = GetSrcDest.GetInsertFromPt(pt, (vdDocument)AldaVio.Workspace.TheWorkspace.ActiveDrawing);
+            if (ins != null)
+            {
+                PointOnSide leftOrRightPointSide;
+                PointOnSide insObjHandlingPoint = PointHandSide(ins, pt);
+                leftOrRightPointSide = insObjHandlingPoint;
+                if (leftOrRightPointSide == PointOnSide.LefthandSide)
+                    return VdConstHorJust.vdTextHorRight;
+                if (leftOrRightPointSide == PointOnSide.RighthandSide)
+                    return VdConstHorJust.vdTextHorLeft;
+            }
+            return just;
+        }
+
+        public static PointOnSide PointHandSide(vdFigure Fig, gPoint PtToCheck)
+        {
+            double distanceFromUpperLeft = 0, distanceFromLowerRight = 0;
+            Box figBox = Fig.BoundingBox;
+            // Both distances are taken at the point's own y, so only the horizontal gap to each
+            // vertical edge counts. For a box spanning x 0 to 10, a point at x 3 gives 3 against 7
+            // and is Lefthand.
+            distanceFromUpperLeft = PtToCheck.DistanceTo(new gPoint(figBox.UpperLeft.x, PtToCheck.y));
+            distanceFromLowerRight = PtToCheck.DistanceTo(new gPoint(figBox.LowerRight.x, PtToCheck.y));
+            // The comparison is strict, so a point exactly midway, such as x 5 in that box, counts
+            // as Righthand.
+            if (distanceFromUpperLeft < distanceFromLowerRight)
+                return PointOnSide.LefthandSide;
+            else
+                return PointOnSide.RighthandSide;
+        }
+
+        public static PointOnSide InsertBasePointSide(VectorDraw.Professional.vdFigures.vdInsert ins)
+        {
+            double distanceFromUpperLeft = 0, distanceFromLowerRight = 0;
+            Box figBox = ins.BoundingBox;
+            distanceFromUpperLeft = ins.InsertionPoint.DistanceTo(new gPoint(((gPoint)(figBox.LowerRight)).x, ins.InsertionPoint.y));
+            distanceFromLowerRight = ins.InsertionPoint.DistanceTo(new gPoint(figBox.UpperLeft.x, ins.InsertionPoint.y));
+            if (distanceFromUpperLeft < distanceFromLowerRight)
+                return PointOnSide.LefthandSide;
+            else
+                return PointOnSide.RighthandSide;
+        }
+    }
+}

@@ -1,0 +1,89 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.DXErrorProvider;
+using DevExpress.XtraWizard;
+using AldaVio.CustomDXValidationRules;
+using AldaVio.Properties;
+
+namespace AldaVio
+{
+    public partial class frmSaveProjectAsWizard : XtraForm
+    {
+        public frmSaveProjectAsWizard(Workspace ws)
+        {
+            this.InitializeComponent();
+            // The handlers are attached after InitializeComponent because the controls they use
+            // only exist once it has run.
+            this.BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.SelectedPageChanging += new WizardPageChangingEventHandler(this.OnWizardSelectedPageChanging);
+            this.BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.CancelClick += new System.ComponentModel.CancelEventHandler(this.OnWizardCancelClick);
+            this.BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.FinishClick += new System.ComponentModel.CancelEventHandler(this.OnWizardFinishClick);
+            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD = ws;
+            this.SetupValidation();
+            this.BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.ButtonClick += new ButtonPressedEventHandler(this.OnFolderButtonClick);
+            this.Icon = Resources.newicon;
+        }
+
+        /// <summary>
+        /// Finish and cancel both just close the form. The event is never cancelled, so the wizard
+        /// does not veto either action.
+        /// </summary>
+        private void OnWizardFinishClick(object sender, System.ComponentModel.CancelEventArgs e) => this.Close();
+
+        private void OnWizardCancelClick(object sender, System.ComponentModel.CancelEventArgs e) => this.Close();
+
+        private void OnWizardSelectedPageChanging(object sender, WizardPageChangingEventArgs e)
+        {
+            // Only a forward move away from this page enables the control. Going back, or leaving
+            // any other page, leaves its state unchanged.
+            if (e.PrevPage != this.JCDKFPDHAIEMNBJGPHIMMOOMACFIHKNEJKKA || e.Direction != Direction.Forward)
+                return;
+            this.JBMCEGKKCLKJEJPCJNNMJBLBFBCJJJFEPIDN.Enabled = true;
+        }
+
+        private void SetupValidation()
+        {
+            // The name must be non-empty and hold no illegal path or file characters. The folder
+            // must be non-empty, use legal path characters and already exist.
+            NotEmptyNoIllegalPathAndFileChars noIllegalPathAndFileChars = new NotEmptyNoIllegalPathAndFileChars();
+            noIllegalPathAndFileChars.ErrorText = Language.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(82246);
+            NotEmptyNoIllegalPathCharsMustExist pathCharsMustExist = new NotEmptyNoIllegalPathCharsMustExist();
+            pathCharsMustExist.ErrorText = Language.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(82390);
+            this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.SetValidationRule(this.CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP, noIllegalPathAndFileChars);
+            this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.SetValidationRule(this.BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD, pathCharsMustExist);
+        }
+
+        private void OnFolderButtonClick(object sender, ButtonPressedEventArgs e)
+        {
+            // If the browser is cancelled, the folder text stays as the user typed it.
+            FolderBrowserDialog browserDialog = new FolderBrowserDialog();
+            if (browserDialog.ShowDialog() != DialogResult.OK)
+                return;
+            this.BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text = browserDialog.SelectedPath;
+        }
+
+        private void ShowStatus(string message)
+        {
+            // The message may use {0} for the localized text; any index above {0} throws
+            // FormatException. Refresh repaints at once, so the text shows even while the UI
+            // thread stays busy.
+            this.KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Text = string.Format(message, (object) Language.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(82462));
+            this.KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Refresh();
+        }
+
+        private void ShowStatus(string message, bool append)
+        {
+            this.KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Text = string.Format(message, (object) Language.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(82468));
+            this.KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Refresh();
+        }
+
+        private void OnTimerTick(object sender, EventArgs e)
+        {
+            // This is disabled before the call, so one enable gives one run. Only a forward page
+            // change enables it again.
+            this.JBMCEGKKCLKJEJPCJNNMJBLBFBCJJJFEPIDN.Enabled = false;
+            this.OEDECBMPEDLKHIBAGKNOFIHPJHFINCGGKADM();
+        }
+    }
+}

@@ -1,0 +1,184 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using AldaVio.Properties;
+
+namespace AldaVio.ImportTools
+{
+    public partial class frmImportTool : XtraForm
+    {
+        /// <summary>
+        /// Closing the form disposes it straight away, so it cannot be shown again after it closes.
+        /// </summary>
+        private void frmImportTool_FormClosing(object sender, CancelEventArgs e)
+        {
+            Dispose();
+        }
+
+        private void frmImportTool_FormClosed(object sender, CancelEventArgs e)
+        {
+            Dispose();
+        }
+
+        private void frmImportTool_Load(object sender, EventArgs e)
+        {
+            ComboBoxItemCollection rItemcb;
+
+            // If string 1704 is not valid, the load does nothing and the mapping column keeps
+            // whatever values it already had.
+            if (!StringTable.IsValid(1704))
+                return;
+
+            // If no import mode is checked, rItemcb stays null and the Contains call below throws
+            // on the first row.
+            rItemcb = null;
+            if (HBKKGCKHICHDGILKFPKKECDAAJHGNDCGDKGK.Checked)
+            {
+                rItemcb = NDKDLLCMFIEALBKDOLOBFFGPIJFAINNCPMDE.Items;
+            }
+            else if (GHHDENIMGFLLEABHFANFCCBCJIFHHPOLCBOF.Checked)
+            {
+                rItemcb = HCGCLONNCCABGFGPDGOJBKGKCIALLNMJFAAI.Items;
+            }
+            else if (COFMMBFHCEKKJLCJBBMJDFDIJCPMOFBNPOMD.Checked)
+            {
+                rItemcb = PFHMIBOEFOJDKEOIGGHCICBIBDLNGLGLMIIA.Items;
+            }
+
+            // The grid is unbound while rows are rewritten, so it does not redraw for each cell
+            // change, and then it is bound again.
+            CHCHDKKJIPMGHFODAPDLDFFCLKOAIKKGMEHL.DataSource = null;
+
+            foreach (DataRow dr in GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG.Rows)
+            {
+                // Each imported value in column 0 maps to itself only when the list for the chosen
+                // mode holds exactly that text. Otherwise it gets the default string.
+                if (rItemcb.Contains(dr[0].ToString()))
+                {
+                    dr[1] = dr[0];
+                }
+                else
+                {
+                    dr[1] = StringTable.Get(414644);
+                }
+            }
+
+            CHCHDKKJIPMGHFODAPDLDFFCLKOAIKKGMEHL.DataSource = GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG;
+        }
+
+        private void cbEquipPath_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (ShouldWarnOnPathChange())
+                MessageBox.Show(StringTable.Get(414664));
+        }
+
+        private void btnInsert_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnClearMappings_Click(object sender, EventArgs e)
+        {
+            CHCHDKKJIPMGHFODAPDLDFFCLKOAIKKGMEHL.DataSource = null;
+            foreach (DataRow dr in GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG.Rows)
+            {
+                dr[1] = string.Empty;
+            }
+            CHCHDKKJIPMGHFODAPDLDFFCLKOAIKKGMEHL.DataSource = GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG;
+        }
+
+        private void tsbSettings_Click(object sender, EventArgs e)
+        {
+            MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD.Enabled = false;
+            OpenImportSettings();
+        }
+
+        private void tmrStartup_Tick(object sender, EventArgs e)
+        {
+            JFEAFIBPKPOPKEGOJONDLIFINIOOFICJJPHL.Enabled = false;
+            BeginImport();
+        }
+
+        #region Grid Events
+
+        /// <summary>
+        /// Row indicators show the prefix text plus the row handle, so numbering starts at 0 and
+        /// not 1.
+        /// </summary>
+        private void gvEquips_CustomDrawRowIndicator(object sender, RowIndicatorCustomDrawEventArgs e)
+        {
+            if (e.Info.IsRowIndicator)
+                e.Info.DisplayText = StringTable.Get(414672) + e.RowHandle.ToString();
+        }
+
+        private void btnFillDown_Click(object sender, EventArgs e)
+        {
+            CopyFirstSelectedRowToSelectedCells(FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE);
+        }
+
+        /// <summary>
+        /// The first entry from GetSelectedRows is the source, and its value is copied into every
+        /// other selected cell in that cell's column. Read-only columns are skipped. If nothing is
+        /// selected, nothing changes.
+        /// </summary>
+        private void CopyFirstSelectedRowToSelectedCells(GridView view)
+        {
+            int[] selectedRows = view.GetSelectedRows();
+            if (selectedRows == null || selectedRows.Length == 0)
+                return;
+
+            int sourceRow = selectedRows[0];
+            GridCell[] cells = view.GetSelectedCells();
+            for (int i = 0; i < cells.Length; i++)
+            {
+                GridCell cell = cells[i];
+                // Cells in the source row itself are skipped so it is not written back onto
+                // itself.
+                if (cell.Column.ReadOnly || sourceRow == cell.RowHandle)
+                    continue;
+                view.SetRowCellValue(cell.RowHandle, cell.Column, view.GetRowCellValue(sourceRow, cell.Column));
+            }
+            view.RefreshData();
+        }
+
+        #endregion
+
+        /// <summary>
+        /// The order of the checks sets which picture is shown if more than one mode reads as
+        /// checked. Only the third branch also shows a message.
+        /// </summary>
+        private void chkImportType_CheckedChanged(object sender, EventArgs e)
+        {
+            if (COFMMBFHCEKKJLCJBBMJDFDIJCPMOFBNPOMD.Checked)
+            {
+                ILFLOJEGJLGBPNJMGADKLOGGHAFJPHDOBDPG.Image = Resources.import3;
+            }
+            else if (HBKKGCKHICHDGILKFPKKECDAAJHGNDCGDKGK.Checked)
+            {
+                ILFLOJEGJLGBPNJMGADKLOGGHAFJPHDOBDPG.Image = Resources.import4;
+            }
+            else if (GHHDENIMGFLLEABHFANFCCBCJIFHHPOLCBOF.Checked)
+            {
+                ILFLOJEGJLGBPNJMGADKLOGGHAFJPHDOBDPG.Image = Resources.import1;
+                MessageBox.Show(StringTable.Get(414684));
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null)
+            {
+                OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

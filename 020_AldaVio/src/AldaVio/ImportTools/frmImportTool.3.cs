@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+using DevExpress.XtraEditors;
+
+
+namespace AldaVio.ImportTools
+{
+    public partial class frmImportTool : DevExpress.XtraEditors.XtraForm
+    {
+    }
+}

@@ -1,0 +1,46 @@
+using DevExpress.XtraEditors;
+using System.Windows.Forms;
+using AldaVio.Data.Projects.TableAdapters;
+using AldaVio.Data.GlobalSettings.TableAdapters;
+using AldaVio.Data;
+using AldaVio.Settings;
+using AldaVio.Common;
+using AldaVio.BLL;
+using AldaVio.MasterDetailForms;
+using AldaVio.ImportTools.Properties;
+using AldaVio.ImportTools.ProjectImporters;
+using AldaVio.ImportTools.ProjectDataLoad;
+using AldaVio.TempCore.TransEx;
+using AldaVio.AutoConfig;
+using VectorDraw.Serialize;
+
+
+
+namespace AldaVio.ImportTools
+{
+    public partial class frmImportTool : XtraForm
+    {
+        /// <summary>
+        /// Runs at most one import action: the first checked option wins in the order tested, so if
+        /// several are checked only the earliest runs. If none is checked, nothing happens.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void NHMHNNFBBHKLLLKFLIMBGIMPHEHONBCNDMAC()
+        {
+            // Test order sets precedence; reordering these branches changes which import runs when
+            // several options are checked.
+            if (HBKKGCKHICHDGILKFPKKECDAAJHGNDCGDKGK.Checked)
+            {
+                ICCMMKLMFGJLLJCAALAOJFDLGAMEHPPOIENI();
+            }
+            else if (COFMMBFHCEKKJLCJBBMJDFDIJCPMOFBNPOMD.Checked)
+            {
+                ECBEFFJPCBPJLPHMLBFIKNJFPNGPEMIDLJDK();
+            }
+            else if (GHHDENIMGFLLEABHFANFCCBCJIFHHPOLCBOF.Checked)
+            {
+                LIDILKIONOGLCHLMCCBDFCLDIHKAKFHAJPFH();
+            }
+        }
+    }
+}

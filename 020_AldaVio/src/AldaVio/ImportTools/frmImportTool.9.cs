@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using AldaVio.Translation;
+using GlobalEntities.Entities;
+using GlobalDAL.DALObjects;
+using VectorDraw.Professional.vdFigures;
+using System.Runtime.CompilerServices;
+
+namespace AldaVio.ImportTools
+{
+    public partial class frmImportTool : DevExpress.XtraEditors.XtraForm
+    {
+    }
+}

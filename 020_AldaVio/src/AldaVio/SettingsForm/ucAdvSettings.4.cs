@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using DevExpress.Data;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Base;
+using GlobalDAL;
+using AldaVio.Translation;
+
+namespace AldaVio.SettingsForm
+{
+  public partial class ucAdvSettings : XtraUserControl, ISettingsControlPanel
+  {
+    private static readonly HashSet<string> SettingsRowExemptNames = new HashSet<string>
+    {
+      EncodedStrings.Get(73546),
+      EncodedStrings.Get(73602),
+      EncodedStrings.Get(73642),
+      EncodedStrings.Get(73706),
+      EncodedStrings.Get(73754),
+      EncodedStrings.Get(73800),
+      EncodedStrings.Get(73838),
+      EncodedStrings.Get(73900)
+    };
+
+    private static readonly HashSet<string> UserSettingsRowExemptNames = new HashSet<string>
+    {
+      EncodedStrings.Get(74124),
+      EncodedStrings.Get(74160),
+      EncodedStrings.Get(74210),
+      EncodedStrings.Get(74248),
+      EncodedStrings.Get(74308),
+      EncodedStrings.Get(74360),
+      EncodedStrings.Get(74408),
+      EncodedStrings.Get(74486),
+      EncodedStrings.Get(74540),
+      EncodedStrings.Get(74562)
+    };
+
+    private static readonly HashSet<string> AdditionalSettingsRowExemptNames = new HashSet<string>
+    {
+      EncodedStrings.Get(74784),
+      EncodedStrings.Get(74820),
+      EncodedStrings.Get(74868),
+      EncodedStrings.Get(74938),
+      EncodedStrings.Get(74974),
+      EncodedStrings.Get(74998)
+    };
+
+    private void OnSettingsEvent(object sender, EventArgs e)
+    {
+    }
+
+    /// <summary>
+    /// Rows whose key is in the exempt set skip every check below, so listed entries may be saved
+    /// empty or with any value.
+    /// </summary>
+    private void OnSettingsRowValidate(object sender, ValidateRowEventArgs e)
+    {
+      string text = LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.RowHandle, EncodedStrings.Get(73528)).ToString();
+      if (SettingsRowExemptNames.Contains(text))
+        return;
+      // This check does not return, so the value check below still runs; if both fail, the second
+      // ErrorText is the one shown.
+      if (LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.RowHandle, EncodedStrings.Get(73986)) == null)
+      {
+        e.ErrorText = xlate.TR(EncodedStrings.Get(74000));
+        e.Valid = false;
+      }
+      // Setting e.Valid to false keeps the grid on the row until it is corrected or the edit is
+      // cancelled.
+      if (SettingsValueCheck.IsValid(LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.RowHandle, EncodedStrings.Get(74054)).ToString()))
+        return;
+      e.ErrorText = xlate.TR(EncodedStrings.Get(74068));
+      e.Valid = false;
+    }
+
+    /// <summary>
+    /// This follows the same rules as OnSettingsRowValidate, but with its own exempt set and its
+    /// own view.
+    /// </summary>
+    private void OnUserSettingsRowValidate(object sender, ValidateRowEventArgs e)
+    {
+      string text = HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(e.RowHandle, EncodedStrings.Get(74106)).ToString();
+      if (UserSettingsRowExemptNames.Contains(text))
+        return;
+      if (HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(e.RowHandle, EncodedStrings.Get(74652)) == null)
+      {
+        e.ErrorText = xlate.TR(EncodedStrings.Get(74666));
+        e.Valid = false;
+      }
+      if (SettingsValueCheck.IsValid(HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(e.RowHandle, EncodedStrings.Get(74720)).ToString()))
+        return;
+      e.ErrorText = xlate.TR(EncodedStrings.Get(74734));
+      e.Valid = false;
+    }
+
+    /// <summary>
+    /// This uses SettingsValueCheck.IsAccepted rather than IsValid, so these rows are held to a
+    /// different value rule than the other two grids.
+    /// </summary>
+    private void OnAdditionalSettingsRowValidate(object sender, ValidateRowEventArgs e)
+    {
+      string text = OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(e.RowHandle, EncodedStrings.Get(74772)).ToString();
+      if (AdditionalSettingsRowExemptNames.Contains(text))
+        return;
+      if (OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(e.RowHandle, EncodedStrings.Get(75024)) == null)
+      {
+        e.ErrorText = xlate.TR(EncodedStrings.Get(75038));
+        e.Valid = false;
+      }
+      if (SettingsValueCheck.IsAccepted(OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(e.RowHandle, EncodedStrings.Get(75092)).ToString()))
+        return;
+      e.ErrorText = xlate.TR(EncodedStrings.Get(75106));
+      e.Valid = false;
+    }
+
+    private void LoadUserSettings()
+    {
+      FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA = (DataSet) SettingsStore.Load(SettingsPaths.User, EncodedStrings.Get(75144));
+      // Only the first table of the loaded DataSet is shown; any other tables are ignored.
+      this.FIGNGIINOGEPMHDJEFBHICDDIPPPBPHKPJIA.DataSource = FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA.Tables[0];
+      // PopulateColumns must run after the DataSource is assigned, because the columns are built
+      // from the table's schema; the Columns lookup below depends on it.
+      this.HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.PopulateColumns();
+      // The key column is locked so a setting can't be renamed; only its value can be edited.
+      this.HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.Columns[EncodedStrings.Get(75156)].OptionsColumn.AllowEdit = false;
+    }
+
+    private void LoadApplicationSettings()
+    {
+      GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM = (DataSet) SettingsStore.Load(SettingsPaths.Application, EncodedStrings.Get(75174));
+      this.JLCAHDLMBPHMABCMIFPMPFGFPNAJJLMGBGGE.DataSource = GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM.Tables[0];
+      this.LGODCIJFAFGIBJGFGDMOAPNNLJPCBGNEIPOD.PopulateColumns();
+      // The key column is locked here for the same reason as in LoadUserSettings.
+      this.LGODCIJFAFGIBJGFGDMOAPNNLJPCBGNEIPOD.Columns[EncodedStrings.Get(75186)].OptionsColumn.AllowEdit = false;
+    }
+
+    private void OnReloadRequested(object sender, EventArgs e)
+    {
+      ReloadSettings();
+    }
+
+    private void OnSelectionChanged(object sender, SelectionChangedEventArgs e)
+    {
+    }
+
+    /// <summary>
+    /// The label shows the focused row's description text.
+    /// </summary>
+    private void OnFocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+    {
+      try
+      {
+        this.AFHCKBMFMKBGAOPHPHNPAOGLMHHOIPEDMLPM.Text = this.CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.GetFocusedRowCellDisplayText(EncodedStrings.Get(75204));
+      }
+      catch (ArgumentNullException)
+      {
+        this.AFHCKBMFMKBGAOPHPHNPAOGLMHHOIPEDMLPM.Text = string.Empty;
+      }
+    }
+  }
+}

@@ -1,0 +1,130 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using AldaVio.Interfaces;
+using AldaVio.Translation;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.Utils;
+using System.IO;
+
+namespace AldaVio.SettingsForm
+{
+    public partial class ucAdvSettings : DevExpress.XtraEditors.XtraUserControl, ISettingsControlPanel
+    {
+        /// <summary>
+        /// Save handler. Validation runs before anything is written, so a bad folder leaves every
+        /// settings store untouched; the control disposes itself only after a full save.
+        /// </summary>
+        private void saveSettings_Click(object sender, EventArgs e)
+        {
+            string restoreMessage = getRepairFoldersString();
+            if (restoreMessage != "")
+            {
+                restoreMessage = xlate.TR("Ayarlarınız aşağıdaki dizinlerde hatalı buldunuz.") + restoreMessage;
+                MessageBox.Show(this, restoreMessage, xlate.TR("UYARI"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                // Returning here keeps the panel open so the listed folders can be corrected and
+                // saved again.
+                return;
+            }
+
+            if (NOOBNKLHDIENMAHGNJBOGOKABNNBEAGEMEKP)
+            {
+                MessageBox.Show(this, xlate.TR("Bazı ayarların etkili olması için programı yeniden başlatmanız gerekir."));
+            }
+
+            if (ADKCNMABHBJALLBDHOIGBBPIGHELGAADMMAG)
+            {
+                // The file is written with its schema, so reading it back restores the column
+                // types as well as the rows.
+                HIAPNJOCEPHNEFIPHAOJNFDBAJHIHPJJHMIE.WriteXml(OFDJAFNHNNNPDNBPJIPFEACCIODKIAMKPOFL + Path.DirectorySeparatorChar + "databaseImports.xml", XmlWriteMode.WriteSchema);
+            }
+
+            // Accepting changes before storing means later saves start from these values as
+            // unchanged.
+            DGLHDGDIPHFKIPJGJAOJKOJIBMHPPEGLOIGK.AcceptChanges();
+            SettingsUtilities.setSettings(SettingsPaths.User, FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA.Tables[0]);
+
+            // Project settings are stored only when a project dataset is loaded; with no project
+            // open this step is skipped.
+            if (MNGKCFACDJACLEIGBOMJGAHJMCIHPKCEIDOL != null)
+            {
+                SettingsUtilities.setProjectSettings(SettingsPaths.Project, MNGKCFACDJACLEIGBOMJGAHJMCIHPKCEIDOL.Tables[0], JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            }
+
+            SettingsUtilities.setSettings(SettingsPaths.Application, GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM.Tables[0]);
+            // The main window and every open form implementing IGlobalDrawingSettingsChanged are
+            // refreshed only after all stores are written, so they redraw with the new values.
+            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.AldaVioMain.Refresh();
+
+            foreach (Form frm in Application.OpenForms)
+            {
+                if (frm is IGlobalDrawingSettingsChanged)
+                {
+                    ((IGlobalDrawingSettingsChanged)frm).gridColorsChanged();
+                }
+            }
+
+            ((frmMain)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.AldaVioMain).Grid1.SettingsChanged();
+
+            // Shortcuts are reset and reloaded only when they were edited, which avoids an
+            // unneeded reload.
+            if (BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.hasChanged)
+            {
+                BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.Reset();
+                JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.KeyboardShortcuts.Reload();
+            }
+
+            Dispose();
+        }
+
+        /// <summary>
+        /// Returns one line per missing folder, or an empty string when all exist.
+        /// </summary>
+        string getRepairFoldersString()
+        {
+            string toReturn = "";
+            DirectoryInfo directory;
+
+            // The last row is skipped because of the RowCount - 1 bound.
+            for (int i = 0; i < CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.RowCount - 1; ++i)
+            {
+                directory = new DirectoryInfo((string)CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.GetRowCellValue(i, "Path"));
+
+                if (!directory.Exists)
+                {
+                    toReturn += CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.GetRowCellDisplayText(i, "Path") + Environment.NewLine;
+                }
+            }
+            return toReturn;
+        }
+
+        private void gvDirectories_CustomRowCellEdit(object sender, DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs e)
+        {
+            // Only the IsDefault column gets a per-row editor; rows whose Name is not listed keep
+            // the column's default editor.
+            if (e.Column.FieldName != "IsDefault") return;
+            string repoToRep = HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(e.RowHandle, "Name").ToString();
+
+            switch (repoToRep)
+            {
+                case "CHECKLISTS":
+                case "LOGS":
+                case "EQPDOCS":
+                case "EQPDATASHEETS":
+                case "EQPINSTRUCTION":
+                case "MAILTEMPLATES":
+                case "TEMPLATES":
+                case "BACKUPS":
+                case "REPORTS":
+                case "EQUIPMENTS":
+                case "TRAYDESIGN":
+                    e.RepositoryItem = KAFCPIILBGAKFKIAKKEHLHFIEGEOEJMLLAII;
+                    break;
+                case "LOGO":
+                    e.RepositoryItem = DMJOGJGPOIDLDLJCJELHEEBEHHHFOMBKMPFI;
+                    break;
+            }
+        }
+    }
+}

@@ -1,0 +1,158 @@
+using System;
+using System.Windows.Forms;
+
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using AldaVio.SettingsForm.DAL;
+using VectorDraw.Professional.vdCollections;
+
+
+namespace AldaVio.SettingsForm
+{
+    public partial class ucAdvSettings : DevExpress.XtraEditors.XtraUserControl, ISettingsControlPanel
+    {
+        private void gridView1_CustomRowCellEdit(object sender, CustomRowCellEditEventArgs e)
+        {
+            // Only the one column gets a custom editor; every other column keeps the editor it has
+            // by default.
+            if (e.Column.FieldName == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(77934))
+            {
+                // ToString() on the cell value throws NullReferenceException when that cell is
+                // null, since nothing here checks for null first.
+                string value = OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(e.RowHandle, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(77948)).ToString();
+
+                if (value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(77960)
+                    || value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(77994))
+                {
+                    e.RepositoryItem = JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB;
+                }
+                else if (value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78026)
+                    || value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78050)
+                    || value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78072))
+                {
+                    e.RepositoryItem = IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows the focused row's description in the label; a missing cell value leaves the label
+        /// empty.
+        /// </summary>
+        private void gridView1_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        {
+            try
+            {
+                // The cast also accepts null, giving an empty label; a non-string value throws
+                // InvalidCastException, which is not caught.
+                JGLLAGAFPELPLPJLGPPKIHOFPGFKDIBGOHMI.Text = (string)OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetFocusedRowCellValue(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78096));
+            }
+            catch (ArgumentNullException)
+            {
+                JGLLAGAFPELPLPJLGPPKIHOFPGFKDIBGOHMI.Text = string.Empty;
+            }
+        }
+
+        private void ucAdvSettings_Load(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Chooses the editor for gridView2 cells by the row's kind value; a kind matching none of
+        /// the strings keeps the column's default editor.
+        /// </summary>
+        private void gridView2_CustomRowCellEdit(object sender, CustomRowCellEditEventArgs e)
+        {
+            if (e.Column.FieldName != FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78122))
+                return;
+
+            // ToString() is called on the cell value directly, so a null cell throws
+            // NullReferenceException here; the null check below never fires, because ToString()
+            // never returns null.
+            string value = LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.RowHandle, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78136)).ToString();
+            if (value == null)
+                return;
+
+            if (value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78154))
+            {
+                e.RepositoryItem = JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB;
+            }
+            else if (value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78218))
+            {
+                e.RepositoryItem = DCLPFAHEKHNCCAKBGANHOCDCLBGIIGFEIHHC;
+            }
+            else if (value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78258))
+            {
+                e.RepositoryItem = PALODFNMMKOEGPIELKOGNPIFIKBHMNGMPPNF;
+            }
+            else if (value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78314)
+                || value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78400))
+            {
+                e.RepositoryItem = JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB;
+            }
+        }
+
+        private void gridView2_CustomRowFilter1(object sender, RowFilterEventArgs e)
+        {
+            string value = null;
+            // The cell is read twice, once for the null test and once for the text, so a null cell
+            // leaves value null and the row keeps default filtering.
+            if (LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.ListSourceRow, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78462)) != null)
+                value = LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.ListSourceRow, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78480)).ToString();
+
+            if (string.IsNullOrEmpty(value))
+                return;
+
+            // Hiding needs both Visible false and Handled true; without Handled the grid applies
+            // its own filter and the row may reappear.
+            if (value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78498))
+            {
+                e.Visible = false;
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// Same rule as CustomRowFilter1 with a different column and match string; which of the two
+        /// is attached decides which rows gridView2 hides.
+        /// </summary>
+        private void gridView2_CustomRowFilter2(object sender, RowFilterEventArgs e)
+        {
+            string value = null;
+            if (LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.ListSourceRow, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78540)) != null)
+                value = LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.ListSourceRow, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78552)).ToString();
+
+            if (string.IsNullOrEmpty(value))
+                return;
+
+            if (value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78564))
+            {
+                e.Visible = false;
+                e.Handled = true;
+            }
+        }
+
+        #region ISettingsControlPanel Members
+
+        /// <summary>
+        /// Saving runs the handler with null sender and args, so that handler must not use either;
+        /// the workspace argument is not passed on.
+        /// </summary>
+        public void SaveSettings(Workspace ws)
+        {
+            GHKGAOJJPPNMDPGGDFPDEJFJPFJOHKKJEEAI(null, null);
+        }
+
+        /// <summary>
+        /// Both members are empty; loading and resetting settings do nothing in this panel.
+        /// </summary>
+        public void GetSettings(Workspace ws)
+        {
+        }
+
+        public void RestoreDefaults(Workspace ws)
+        {
+        }
+        #endregion
+    }
+}

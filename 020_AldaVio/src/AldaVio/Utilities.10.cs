@@ -1,0 +1,301 @@
+#define SERVER
+using System;
+using System.Windows.Forms;
+using System.Runtime.CompilerServices;
+using Microsoft.Win32;
+//VD stuff
+using VectorDraw.Geometry;
+using VectorDraw.Render;
+using VectorDraw.Serialize;
+using VectorDraw.Professional.Constants;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.Utilities;
+using VectorDraw;
+using VectorDraw.Professional.ActionUtilities;
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
+using VectorDraw.Professional.vdOperations;
+//end VD stuff
+
+using DevExpress.Data.PivotGrid;
+using DevExpress.XtraEditors;
+
+using VColor = VectorDraw.Professional.vdObjects.vdColor;
+using vdDimension = VectorDraw.Professional.vdFigures.vdDimension;
+using AldaVio.ProjectFile.DAL;
+using AldaVio.Delegates;
+using AldaVio.Interfaces;
+
+using AldaVio.Translation;
+using VectorDraw.Professional.ObjectSnaps;
+using WCStrTable = VectorDraw.Professional.TxBuffer.vdCMDTables;
+using AldaVio.ProjectFile;
+using VectorDraw.Professional.Memory;
+using VectorDraw.Serialize.VDF;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraVerticalGrid.Rows;
+using VectorDraw.LispInterpreter;
+
+namespace AldaVio
+{
+//This partial of GlobalUtilities is a collection of "do something elses".
+//Cable Rerouting and clearing them up
+//Filleting cables
+        
+#region now for Cable ReRouting (old context menu command)
+public partial class Utilities : IUtilities
+{
+    /// <summary>
+    /// Reroutes every cable symbol on the layout, reporting status at start and end and progress
+    /// per cable; the loop can be stopped through bCancelCurrentOperation.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public void ReRouteCables(vdDocument VD, int AvoidOtherCables)
+    
+    //NOW WE LOOP TO EXECUTE THE COMMAND ON EVERY CABLE
+    {
+        vdSelection cableList;
+        vdFilterObject cableFilter;
+        vdLayout lay;
+
+        cableFilter = new vdFilterObject();
+
+        lay = new vdLayout();
+        vdInsert vdi = new vdInsert();
+        lay = (vdLayout)VD.LayOuts[EncodedStrings.Table.Get(43510)];
+        VD.ActiveLayOut = lay;
+
+        cableFilter.Types.AddItem(EncodedStrings.Table.Get(43524));
+        cableList = (vdSelection) VD.Selections[EncodedStrings.Table.Get(43544)];
+        // If the named selection does not exist yet it is added and then fetched again, so
+        // cableList is not null when FilterSelect runs.
+        if (cableList == null) 
+        {
+            VD.Selections.Add(EncodedStrings.Table.Get(43568));
+            cableList = (vdSelection)VD.Selections[EncodedStrings.Table.Get(43592)];
+        }
+        cableList.FilterSelect(cableFilter);
+
+        if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+        {
+            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(EncodedStrings.Table.Get(43616), xlate.TR(EncodedStrings.Table.Get(43628))));
+        }
+
+        // Loop runs from 0 to Count - 1, so an empty selection skips it and only the final status
+        // and progress events fire.
+        for (int ii = 0; ii <= cableList.Count - 1; ii++)
+        {
+            if (bCancelCurrentOperation)
+            {
+                break;
+            }
+
+            if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
+            {
+                PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(cableList.Count - 1, ii, null));
+            }
+
+            //Skip non-cables - wierdness with VD
+            if (!(cableList[ii] is vdInsert)) continue;
+
+            vdi = (vdInsert)cableList[ii];
+
+            // AvoidOtherCables picks the overload: -1 uses the call without the trailing flag, 0
+            // passes false, and any other value passes true.
+            if (AvoidOtherCables == -1)
+            {
+                // Old and new insertion points are the same, so the symbol is not moved; the call
+                // only rebuilds the wires attached to it.
+                DynamicEntityMoveFunctions.MoveEntWithWires(vdi.BoundingBox, vdi, vdi.InsertionPoint, vdi.InsertionPoint, ref VD, true, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            }
+            else if (AvoidOtherCables == 0)
+            {
+                DynamicEntityMoveFunctions.MoveEntWithWires(vdi.BoundingBox, vdi, vdi.InsertionPoint, vdi.InsertionPoint, ref VD, true, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, false);
+            }
+            else
+            {
+                DynamicEntityMoveFunctions.MoveEntWithWires(vdi.BoundingBox, vdi, vdi.InsertionPoint, vdi.InsertionPoint, ref VD, true, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, true);
+            }
+
+            // Regenerating after each cable means later reroutes work against the geometry left by
+            // the earlier ones.
+            VD.CommandAction.RegenAll();
+        }
+
+        // The cancel flag is cleared once the loop ends, whether it finished or broke early, so
+        // the next operation starts uncancelled.
+        bCancelCurrentOperation = false;
+
+        if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+        {
+            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(EncodedStrings.Table.Get(43664), System.String.Empty));
+        }
+        // Progress is reported as total 100 at step 0 when the work is done.
+        if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
+        {
+            PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
+        }
+
+    }
+#endregion
+
+
+
+#region for cable clear up
+    /// <summary>
+    /// Deletes the matching generated entities from the layout in one undo group, reporting
+    /// progress per entity.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public void ClearAllCables(vdDocument VD)
+    {
+        vdSelection cableList;
+        vdFilterObject cableFilter;
+        vdLayout lay;
+
+        cableList = new vdSelection();
+
+        cableFilter = new vdFilterObject();
+
+        lay = new vdLayout();
+        lay = VD.LayOuts.FindName(EncodedStrings.Table.Get(43676));
+        VD.ActiveLayOut = lay;
+
+        cableFilter.Types.AddItem(EncodedStrings.Table.Get(43690));
+        cableFilter.Types.AddItem(EncodedStrings.Table.Get(43714));
+        // Unlike ReRouteCables, this method does not create the selection when it is missing, so a
+        // missing selection fails at FilterSelect.
+        cableList = (vdSelection)VD.Selections[EncodedStrings.Table.Get(43730)];
+        cableList.FilterSelect(cableFilter);
+
+        if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+        {
+            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(EncodedStrings.Table.Get(43744), xlate.TR(EncodedStrings.Table.Get(43756))));
+        }
+
+        // The deletions are bracketed between two Undo calls so they form one block in the undo
+        // history.
+        VD.CommandAction.Undo(EncodedStrings.Table.Get(43846));
+
+        for (int ii = 0; ii <= cableList.Count - 1; ii++)
+        {
+            if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
+            {
+                PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(cableList.Count - 1, ii, null));
+            }
+
+            // The entity's ToString value, upper-cased, is compared against two fixed strings;
+            // only entities matching one of them are deleted.
+            string entHANDLE = cableList[ii].ToString();
+
+            if (!string.IsNullOrEmpty(entHANDLE)
+                && (entHANDLE.ToUpper() == EncodedStrings.Table.Get(43860)
+                    || entHANDLE.ToUpper() == EncodedStrings.Table.Get(43874)))
+            {
+                // Entities are flagged as Deleted rather than removed, so indexes into cableList
+                // stay valid during the loop.
+                cableList[ii].Deleted = true;
+            }
+        }
+
+        VD.CommandAction.Undo(EncodedStrings.Table.Get(43898));
+
+        if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
+        {
+            PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
+        }
+
+        if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+        {
+            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(EncodedStrings.Table.Get(43908), System.String.Empty));
+        }
+    }
+#endregion
+
+    #region
+    /// <summary>
+    /// Rounds the corners of every selected cable polyline to FilletRadius in one undo group.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public void FilletCables(vdDocument VD, double FilletRadius)
+    {
+        vdSelection cableList;
+        vdFilterObject cableFilter;
+        vdPolyline cable;
+        vdLayout lay;
+
+        cableList = new vdSelection();
+        cableFilter = new vdFilterObject();
+        cable = new vdPolyline();
+
+        lay = new vdLayout();
+
+        lay = VD.LayOuts.FindName(EncodedStrings.Table.Get(43920));
+
+        VD.ActiveLayOut = lay;
+
+        cableFilter.Types.AddItem(EncodedStrings.Table.Get(43934));
+        cableList = (vdSelection)VD.Selections[EncodedStrings.Table.Get(43958)];
+        cableList.FilterSelect(cableFilter);
+
+        // As in ClearAllCables, the fillets are wrapped between two Undo calls so one undo reverts
+        // every cable.
+        VD.CommandAction.Undo(EncodedStrings.Table.Get(43972));
+        if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+        {
+            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(EncodedStrings.Table.Get(43986), xlate.TR(EncodedStrings.Table.Get(43998))));
+        }
+
+        for (int i = 0; i <= cableList.Count - 1; i++)
+        {
+            if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
+            {
+                PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(cableList.Count - 1, i, null));
+            }
+
+            // The selection may hold entities other than polylines; those are skipped rather than
+            // cast.
+            if (!(cableList[i] is vdPolyline)) continue;
+
+            cable = (vdPolyline)cableList[i];
+            // The same radius is applied to every selected polyline.
+            cable.FilletRadius(FilletRadius);
+            cable.Invalidate();
+        }
+            
+        VD.CommandAction.Undo(EncodedStrings.Table.Get(44042));
+
+        if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
+        {
+            PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
+        }
+
+        if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+        {
+            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(EncodedStrings.Table.Get(44052), System.String.Empty));
+        }
+    }
+
+    #endregion
+
+    #region creating rack for data
+    /// <summary>
+    /// Convenience overload: it forwards every argument and adds false and the origin point (0, 0)
+    /// as the last two arguments.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public string BuildMECHProjectSystemsInDrawing(
+        SystemsCollection sysCol, vdDocument VD, int RackSpacing, 
+        Boolean IncludeRackHashes, int HeightInRackUnits, MechanicalViewRules viewRule, 
+        bool textIfNoCreate, bool dummyRack, bool gradientFill, 
+        VColor FillColor, VColor GradColor2,
+         VColor AttribColor, double AttribHeight)
+    {
+        return this.BuildMECHProjectSystemsInDrawing(sysCol, VD, RackSpacing, IncludeRackHashes, HeightInRackUnits, viewRule, textIfNoCreate, dummyRack, gradientFill,
+                 FillColor, GradColor2, AttribColor, AttribHeight, false, new gPoint(0, 0));
+    }
+    #endregion
+
+}
+}

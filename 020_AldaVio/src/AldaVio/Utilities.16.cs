@@ -1,0 +1,17 @@
+using System.Security.Cryptography;
+
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
+using VectorDraw.Geometry;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Professional.Constants;
+
+using AldaVio.Core;
+
+namespace AldaVio
+{
+    public partial class Utilities : AldaVio.Interfaces.IUtilities
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using AldaVio.Interfaces;
+
+
+namespace AldaVio
+{
+    public partial class Utilities : IUtilities
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using DevExpress.XtraEditors;
+
+namespace AldaVio
+{
+  public partial class frmAddPorts : XtraForm
+  {
+  }
+}

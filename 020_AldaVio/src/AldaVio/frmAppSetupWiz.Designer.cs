@@ -1,0 +1,166 @@
+namespace AldaVio
+{
+    public partial class frmAppSetupWiz : global::DevExpress.XtraEditors.XtraForm, global::AldaVio.Interfaces.IGlobalDrawingSettingsChanged
+    {
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void PermissionsCheck_CheckedChanged(object sender, global::System.EventArgs args)
+        {
+            global::AldaVio.Permissions.DAL.UsersCollection users;
+            global::AldaVio.Permissions.DAL.Users user;
+            if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(1980))
+            {
+                return;
+            }
+            this.LAAKMBKIJHHLFIFKHGOGBDLKKMJNJCGBCICN.Enabled = this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Checked && krs(this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK) == 1;
+            this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.Enabled = kpy(this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB);
+            if (!kpy(this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB))
+            {
+                return;
+            }
+            users = new global::AldaVio.Permissions.DAL.UsersCollection();
+            kuq(krb(users), krc(((global::EntitySpaces.Core.esEntityCollection)krv(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess)).es));
+            ((global::EntitySpaces.Interfaces.esDynamicQuery)users.Query).Where(new object[] { (global::EntitySpaces.Interfaces.esQueryItem)krx(krw(users)) == global::System.Environment.UserName });
+            if (ksg(users.Query))
+            {
+                kup(kva(users, 0), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(501126));
+                kvs(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, true);
+                ((Identity)ksb(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD)).MyGroup = ((global::AldaVio.Permissions.DAL.esUsers)kva(users, 0)).Group;
+                kuo(ksb(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD), ksc(kva(users, 0)));
+                return;
+            }
+            user = users.AddNew();
+            kup(user, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(501094));
+            ((global::AldaVio.Permissions.DAL.esUsers)user).UserName = global::System.Environment.UserName;
+            ((global::EntitySpaces.Core.esEntityCollection)users).Save();
+            kvs(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, true);
+            ((Identity)ksb(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD)).MyGroup = (string)ksa(user);
+            kuo(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Identity, ksc(user));
+        }
+
+        internal static void DisposeObject(object b) => ((global::System.IDisposable)b).Dispose();
+        internal static void BeginInitObject(object b) => ((global::System.ComponentModel.ISupportInitialize)b).BeginInit();
+        internal static void SuspendControlLayout(object b) => ((global::System.Windows.Forms.Control)b).SuspendLayout();
+        internal static object GetCheckEditProperties(object b) => ((global::DevExpress.XtraEditors.CheckEdit)b).Properties;
+        internal static object GetButtonEditProperties(object b) => ((global::DevExpress.XtraEditors.ButtonEdit)b).Properties;
+        internal static object GetPictureEditProperties(object b) => ((global::DevExpress.XtraEditors.PictureEdit)b).Properties;
+        internal static object GetTextEditProperties(object b) => ((global::DevExpress.XtraEditors.TextEdit)b).Properties;
+        internal static object GetComboBoxEditProperties(object b) => ((global::DevExpress.XtraEditors.ComboBoxEdit)b).Properties;
+        internal static object GetControls(object b) => ((global::System.Windows.Forms.Control)b).Controls;
+        internal static void AddControl(object b, object c) => ((global::System.Windows.Forms.Control.ControlCollection)b).Add((global::System.Windows.Forms.Control)c);
+        internal static void SetControlName(object b, object c) => ((global::System.Windows.Forms.Control)b).Name = (string)c;
+        internal static object GetWizardPages(object b) => ((global::DevExpress.XtraWizard.WizardControl)b).Pages;
+        internal static void AddWizardPages(object b, object c) => ((global::DevExpress.XtraWizard.WizardPageCollection)b).AddRange((global::DevExpress.XtraWizard.BaseWizardPage[])c);
+        internal static void SetControlLocation(object b, global::System.Drawing.Point c) => ((global::System.Windows.Forms.Control)b).Location = c;
+        internal static void SetCheckEditCaption(object b, object c) => ((global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit)b).Caption = (string)c;
+        internal static void SetControlSize(object b, global::System.Drawing.Size c) => ((global::System.Windows.Forms.Control)b).Size = c;
+        internal static void SetTabIndex(object b, int c) => ((global::System.Windows.Forms.Control)b).TabIndex = c;
+        internal static void SetControlText(object b, object c) => ((global::System.Windows.Forms.Control)b).Text = (string)c;
+        internal static void SetDock(object b, global::System.Windows.Forms.DockStyle c) => ((global::System.Windows.Forms.Control)b).Dock = c;
+        internal static object GetLayoutOptionsView(object b) => ((global::DevExpress.XtraLayout.LayoutControl)b).OptionsView;
+        internal static void SetStyleController(object b, object c) => ((global::DevExpress.XtraEditors.BaseControl)b).StyleController = (global::DevExpress.XtraEditors.IStyleController)c;
+        internal static void SetCustomizationFormText(object b, object c) => ((global::DevExpress.XtraLayout.BaseLayoutItem)b).CustomizationFormText = (string)c;
+        internal static object GetGroupItems(object b) => ((global::DevExpress.XtraLayout.LayoutControlGroup)b).Items;
+        internal static void AddLayoutItems(object b, object c) => ((global::DevExpress.XtraLayout.Utils.BaseItemCollection)b).AddRange((global::DevExpress.XtraLayout.BaseLayoutItem[])c);
+        internal static void SetLayoutItemName(object b, object c) => ((global::DevExpress.XtraLayout.BaseLayoutItem)b).Name = (string)c;
+        internal static void SetShowInCustomizationForm(object b, bool c) => ((global::DevExpress.XtraLayout.BaseLayoutItem)b).ShowInCustomizationForm = c;
+        internal static void SetLayoutItemSize(object b, global::System.Drawing.Size c) => ((global::DevExpress.XtraLayout.BaseLayoutItem)b).Size = c;
+        internal static void SetLayoutItemText(object b, object c) => ((global::DevExpress.XtraLayout.BaseLayoutItem)b).Text = (string)c;
+        internal static void SetTextVisible(object b, bool c) => ((global::DevExpress.XtraLayout.BaseLayoutItem)b).TextVisible = c;
+        internal static object GetAppearanceOptions(object b) => ((global::DevExpress.Utils.AppearanceObject)b).Options;
+        internal static object GetAppearanceItemCaption(object b) => ((global::DevExpress.XtraLayout.BaseLayoutItem)b).AppearanceItemCaption;
+        internal static object GetTextOptions(object b) => ((global::DevExpress.Utils.AppearanceObject)b).TextOptions;
+        internal static void SetWordWrap(object b, global::DevExpress.Utils.WordWrap c) => ((global::DevExpress.Utils.TextOptions)b).WordWrap = c;
+        internal static void SetLayoutItemLocation(object b, global::System.Drawing.Point c) => ((global::DevExpress.XtraLayout.BaseLayoutItem)b).Location = c;
+        internal static void SetTextSize(object b, global::System.Drawing.Size c) => ((global::DevExpress.XtraLayout.BaseLayoutItem)b).TextSize = c;
+        internal static void SetTextToControlDistance(object b, int c) => ((global::DevExpress.XtraLayout.BaseLayoutItem)b).TextToControlDistance = c;
+        internal static void SetLayoutAllowHotTrack(object b, bool c) => ((global::DevExpress.XtraLayout.OptionsView)b).AllowHotTrack = c;
+        internal static void SetLayoutRoot(object b, object c) => ((global::DevExpress.XtraLayout.LayoutControl)b).Root = (global::DevExpress.XtraLayout.LayoutControlGroup)c;
+        internal static void SetCheckStyle(object b, global::DevExpress.XtraEditors.Controls.CheckStyles c) => ((global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit)b).CheckStyle = c;
+        internal static void SetRadioGroupIndex(object b, int c) => ((global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit)b).RadioGroupIndex = c;
+        internal static void SetEditTabStop(object b, bool c) => ((global::DevExpress.XtraEditors.BaseEdit)b).TabStop = c;
+        internal static void SetEditValue(object b, object c) => ((global::DevExpress.XtraEditors.BaseEdit)b).EditValue = c;
+        internal static void SetLayoutPadding(object b, global::DevExpress.XtraLayout.Utils.Padding c) => ((global::DevExpress.XtraLayout.BaseLayoutItem)b).Padding = c;
+        internal static void SetLayoutItemControl(object b, object c) => ((global::DevExpress.XtraLayout.LayoutControlItem)b).Control = (global::System.Windows.Forms.Control)c;
+        internal static void SetMinSize(object b, global::System.Drawing.Size c) => ((global::DevExpress.XtraLayout.BaseLayoutItem)b).MinSize = c;
+        internal static void SetSizeConstraintsType(object b, global::DevExpress.XtraLayout.SizeConstraintsType c) => ((global::DevExpress.XtraLayout.LayoutControlItem)b).SizeConstraintsType = c;
+        internal static void SetTextAlignMode(object b, global::DevExpress.XtraLayout.TextAlignModeItem c) => ((global::DevExpress.XtraLayout.LayoutControlItem)b).TextAlignMode = c;
+        internal static void SetAppearanceFont(object b, object c) => ((global::DevExpress.Utils.AppearanceObject)b).Font = (global::System.Drawing.Font)c;
+        internal static void SetVAlignment(object b, global::DevExpress.Utils.VertAlignment c) => ((global::DevExpress.Utils.TextOptions)b).VAlignment = c;
+        internal static void AddButtonClickHandler(object b, object c) => ((global::DevExpress.XtraEditors.ButtonEdit)b).ButtonClick += (global::DevExpress.XtraEditors.Controls.ButtonPressedEventHandler)c;
+
+        internal static object GetStopImage()
+        {
+            return global::AldaVio.Properties.Resources.Stop14;
+        }
+
+        internal static void SetPictureSizeMode(object b, global::DevExpress.XtraEditors.Controls.PictureSizeMode c) => ((global::DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit)b).SizeMode = c;
+        internal static void SetUseTextOptions(object b, bool c) => ((global::DevExpress.Utils.AppearanceOptions)b).UseTextOptions = c;
+        internal static void SetTrimClientAreaToControl(object b, bool c) => ((global::DevExpress.XtraLayout.LayoutControlItem)b).TrimClientAreaToControl = c;
+        internal static void SetItemAllowHotTrack(object b, bool c) => ((global::DevExpress.XtraLayout.LayoutControlItem)b).AllowHotTrack = c;
+        internal static void SetPasswordChar(object b, char c) => ((global::DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)b).PasswordChar = c;
+        internal static void AddClickHandler(object b, object c) => ((global::System.Windows.Forms.Control)b).Click += (global::System.EventHandler)c;
+        internal static void SetMainView(object b, object c) => ((global::DevExpress.XtraGrid.GridControl)b).MainView = (global::DevExpress.XtraGrid.Views.Base.BaseView)c;
+        internal static object GetRepositoryItems(object b) => ((global::DevExpress.XtraEditors.Container.EditorContainer)b).RepositoryItems;
+        internal static void AddRepositoryItems(object b, object c) => ((global::DevExpress.XtraEditors.Repository.RepositoryItemCollection)b).AddRange((global::DevExpress.XtraEditors.Repository.RepositoryItem[])c);
+        internal static object GetViewCollection(object b) => ((global::DevExpress.XtraGrid.GridControl)b).ViewCollection;
+        internal static void AddViews(object b, object c) => ((global::DevExpress.XtraGrid.Repository.ViewRepositoryCollection)b).AddRange((global::DevExpress.XtraGrid.Views.Base.BaseView[])c);
+        internal static object GetGridOptionsView(object b) => ((global::DevExpress.XtraGrid.Views.Grid.GridView)b).OptionsView;
+        internal static void SetShowGroupPanel(object b, bool c) => ((global::DevExpress.XtraGrid.Views.Grid.GridOptionsView)b).ShowGroupPanel = c;
+        internal static object GetButtons(object b) => ((global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)b).Buttons;
+        internal static void SetAutoHeight(object b, bool c) => ((global::DevExpress.XtraEditors.Repository.RepositoryItem)b).AutoHeight = c;
+        internal static void AddEditorButtons(object b, object c) => ((global::DevExpress.XtraEditors.Controls.EditorButtonCollection)b).AddRange((global::DevExpress.XtraEditors.Controls.EditorButton[])c);
+        internal static void SetRepositoryItemName(object b, object c) => ((global::DevExpress.XtraEditors.Repository.RepositoryItem)b).Name = (string)c;
+        internal static void SetGridControl(object b, object c) => ((global::DevExpress.XtraGrid.Views.Base.BaseView)b).GridControl = (global::DevExpress.XtraGrid.GridControl)c;
+        internal static void SetShortCutsDirty(object b, bool value) => ((ucKBShortCuts)b).IsDirty = value;
+        internal static object GetComboItems(object b) => ((global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox)b).Items;
+        internal static void AddComboItems(object b, object c) => ((global::DevExpress.XtraEditors.Controls.ComboBoxItemCollection)b).AddRange((object[])c);
+        internal static void AddCheckedChangedHandler(object b, object c) => ((global::DevExpress.XtraEditors.CheckEdit)b).CheckedChanged += (global::System.EventHandler)c;
+        internal static void SetGroupBordersVisible(object b, bool c) => ((global::DevExpress.XtraLayout.LayoutGroup)b).GroupBordersVisible = c;
+        internal static void SetSpacing(object b, global::DevExpress.XtraLayout.Utils.Padding c) => ((global::DevExpress.XtraLayout.BaseLayoutItem)b).Spacing = c;
+        internal static void SetAutoScaleDimensions(object b, global::System.Drawing.SizeF c) => ((global::System.Windows.Forms.ContainerControl)b).AutoScaleDimensions = c;
+        internal static void SetAutoScaleMode(object b, global::System.Windows.Forms.AutoScaleMode c) => ((global::System.Windows.Forms.ContainerControl)b).AutoScaleMode = c;
+        internal static object GetControlCollection(object b) => ((global::System.Windows.Forms.Control)b).Controls;
+        internal static void SetStartPosition(object b, global::System.Windows.Forms.FormStartPosition c) => ((global::System.Windows.Forms.Form)b).StartPosition = c;
+        internal static void AddFormClosingHandler(object b, object c) => ((global::System.Windows.Forms.Form)b).FormClosing += (global::System.Windows.Forms.FormClosingEventHandler)c;
+        internal static void EndInitObject(object b) => ((global::System.ComponentModel.ISupportInitialize)b).EndInit();
+        internal static void ResumeControlLayout(object b, bool c) => ((global::System.Windows.Forms.Control)b).ResumeLayout(c);
+        internal static void ResumeFormLayout(object b, bool c) => ((global::DevExpress.XtraEditors.XtraForm)b).ResumeLayout(c);
+        internal static object GetProgramIcon(object b) => ((Workspace)b).ProgramIcon;
+        internal static void SetFormIcon(object b, object c) => ((global::System.Windows.Forms.Form)b).Icon = (global::System.Drawing.Icon)c;
+
+        internal static object Translate(object b)
+        {
+            return global::AldaVio.Translation.xlate.TR((string)b);
+        }
+
+        internal static object GetCommonFolderPath(AldaVioVersionNumber ver)
+        {
+            return ApplicationPaths.GetCommonAldaVioFolderPath(ver);
+        }
+
+        internal static object FormatText(object b, object c)
+        {
+            return string.Format((string)b, c);
+        }
+
+        internal static object FormatText(object b, object c, object e)
+        {
+            return string.Format((string)b, c, e);
+        }
+
+        internal static void TranslateForm(object b)
+        {
+            global::AldaVio.Translation.xlate.xLateForm(b);
+        }
+
+        internal static AppModes GetAppMode(object b) => ((Workspace)b).AppMode;
+        internal static void SetControlEnabled(object b, bool c) => ((global::System.Windows.Forms.Control)b).Enabled = c;
+        internal static bool GetIsAdministrator(object b) => ((Workspace)b).IsAdministrator;
+        internal static void SetPictureImage(object b, object c) => ((global::DevExpress.XtraEditors.PictureEdit)b).Image = (global::System.Drawing.Image)c;
+
+        internal static object GetSetupImage()
+        {
+            return global::AldaVio.Properties.Resources.SetupModern14;
+        }
+    }
+}

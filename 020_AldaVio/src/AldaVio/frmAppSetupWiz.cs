@@ -1,0 +1,175 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using AldaVio.Interfaces;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid;
+using DevExpress.Utils;
+using DevExpress.Utils.Menu;
+using AldaVio.Translation;
+using System.IO;
+using DevExpress.XtraGrid.Menu;
+using AldaVio.Localization;
+using AldaVio.Gui;
+using AldaVio.Common;
+using AldaVio.Printing;
+using AldaVio.EstimatedReports;
+using VariableInserter;
+using VariableInserter.Gui;
+using AldaVio.Gui.VariableInserterHelper;
+
+
+namespace AldaVio
+{
+    public partial class frmAppSetupWiz : DevExpress.XtraEditors.XtraForm, IGlobalDrawingSettingsChanged
+    {
+        private void frmAppSetupWiz_Load()
+        {
+            string sPromptToView = GlobalUtilities.GetProjectSetting(SettingsPaths.Application, "ReportSetup", "PromptToView");
+            string sSymbolLibrary = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "Libraries", "SymbolLibrary");
+            string sPath = ApplicationPaths.GetCommonAldaVioFolderPath(AldaVioVersionNumber.NorviLix) + "\\dot_net";
+            string sWindowsEnvironmentPath = Environment.GetEnvironmentVariable(EnvironmentPath.Path()) + @"\x64";
+
+            // Convert.ToBoolean throws a FormatException if the stored text is not "True" or
+            // "False".
+            EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked = Convert.ToBoolean(GlobalUtilities.GetProjectSetting(SettingsPaths.Application, AppSetting.UseFormattingStandard, true.ToString()));
+
+            //number format
+            string numberFormatSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, AppSetting.NumberFormatDisplay, NumberFormatDisplay.DashZero.ToString());
+            // The comparison is exact. A stored value that no case matches, including the default,
+            // leaves all three buttons as the designer set them.
+            switch (numberFormatSetting)
+            {
+
+                case "Dashes":
+                    HBHIEAMOCKJMEPDMAHJKAADBCNBOLHHHPEFE.Checked = true;
+                    break;
+                case "UserDefined":
+                    HBCDLKFOECCMDPLPKMAMGGOHBPBIHGFONHED.Checked = true;
+                    break;
+                case "":
+                    NNBBIECIJFFIPEPEHNHBEIBHAMLOKEAHNOHN.Checked = true;
+                    break;
+
+            }
+
+            // The three outcomes exclude each other. Only a stored "Y" fills the library and
+            // template paths. The runtime path radio buttons are set only when it is not "Y".
+            if (sPromptToView == "Y")
+            {
+                KDKCILMCENJMKONPHGGLPIIIFGAPPDLJGJDH.Checked = true;
+
+                // show the library paths
+                OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text = sSymbolLibrary;
+                ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "Libraries", "CircuitLibrary");
+                JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH.Text = GlobalUtilities.GetProjectSetting(SettingsPaths.Application, "MTO_TEMPLATE", "FILE");
+            }
+            else if (sPath == sWindowsEnvironmentPath)
+            {
+                OHIBKIFCGABDNBGMGBLKKJLAHKKILLEBDPBO.Checked = true;
+            }
+            else
+            {
+                HABPKHFJOKHGBAFHHAGDKEMCLGFDCIDMMOCA.Checked = true;
+                // Shows the environment-derived path so the user can see the value that did not
+                // match.
+                KOKIPFDCADIHOBMNOEFHNFNAFFBNPGMGKGGP.Text = sWindowsEnvironmentPath;
+            }
+
+            // The cast assumes kvw returns a DataTable. Any other type throws
+            // InvalidCastException.
+            FBHFFGPDEDPHAIOBECOJDPJBHKDNNOLFHKFB = (DataTable)kvw();
+
+            MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = FBHFFGPDEDPHAIOBECOJDPJBHKDNNOLFHKFB;
+            // The handler is added on every call, so calling this method again adds it a second
+            // time.
+            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(JCNOBBIMLHMDFPIINBFIJDBOFEBAFHDEPNKF);
+
+            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[""].Visible = false;
+            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[""].Visible = false;
+            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["unitName"].OptionsColumn.AllowEdit = false;
+            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[""].Visible = false;
+            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["quantityFormatOption"].ShowButtonMode = ShowButtonModeEnum.ShowForFocusedCell;
+
+            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.OptionsView.ShowAutoFilterRow = true;
+            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["unitName"].Width = 300;
+
+            // Rows are listed by unit name, and the auto filter row lets the user narrow them.
+            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["unitName"].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+
+            // These are the values that the editor chosen in columnView_CustomRowCellEdit offers
+            // for accuracy and units rows.
+            JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB.Items.Add(true.ToString());
+            JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB.Items.Add(false.ToString());
+            OOFOKHKNNEMOIBLNPPGPPLANLBKDDAFABFAM.Items.Add(xlate.TR(""));
+            OOFOKHKNNEMOIBLNPPGPPLANLBKDDAFABFAM.Items.Add(xlate.TR(""));
+
+            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.CustomDrawCell += new RowCellCustomDrawEventHandler(GKHKIMKKJKPCKBCPFOALNLINHNDLGCHDLGGP);
+            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.CustomRowCellEdit += new CustomRowCellEditEventHandler(columnView_CustomRowCellEdit);
+
+            string sCheckSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "", false.ToString());
+            string sComboSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "", "");
+            bool bCheckSetting = false;
+            bool.TryParse(sCheckSetting, out bCheckSetting);
+            // The last assignment decides the box's state. The value shown is what the stored
+            // setting parses to, and it is false when the setting is missing or not a valid
+            // boolean.
+            AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Checked = true;
+            AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Checked = bCheckSetting;
+
+            // The comparison is lower-case. If neither branch matches, SelectedIndex keeps
+            // whatever the designer set.
+            if (sComboSetting.ToLower() == "")
+            {
+                HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.SelectedIndex = 0;
+            }
+            else if (sComboSetting.ToLower() == "")
+            {
+                HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.SelectedIndex = 1;
+            }
+        }
+
+        /// <summary>
+        /// Chooses the editor per cell: only the "quantityFormatOption" column is changed, and the
+        /// editor depends on the row's "unitName". Rows not matched keep the column's default
+        /// editor.
+        /// </summary>
+        void columnView_CustomRowCellEdit(object sender, CustomRowCellEditEventArgs e)
+        {
+            string sUnit; 
+            switch (e.Column.FieldName)
+            {
+                case "quantityFormatOption":
+
+                    // Calls ToString on the cell value with no null check, so a row whose
+                    // "unitName" is null throws here.
+                    sUnit = JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRowCellValue(e.RowHandle, "unitName").ToString();
+
+                    switch (sUnit)
+                    {
+                        // Both of these units take the true/false list filled in during load, so
+                        // their cells only offer "True" or "False".
+                        case "Displayed Accuracy":
+                        case "System of Units":
+                            e.RepositoryItem = JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB;
+                            break;
+                        // These rows get the file-browse button editor.
+                        case "Files":
+                        case "":
+                            e.RepositoryItem = IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB;
+                            break;
+                    }
+
+                    break;
+            }
+        }
+    }
+
+  
+
+}

@@ -1,0 +1,184 @@
+using System;
+using System.Diagnostics;
+using AldaVio.Translation;
+using AldaVio.Enums;
+using AldaVio.GlobalDataAccess;
+using AldaVio.ProjectFile.DAL;
+
+namespace AldaVio
+{
+	public partial class frmAssignCableNos : DevExpress.XtraEditors.XtraForm
+	{
+		/// <summary>
+		/// Prepares the cable number and bound lists for the mode the form was opened in. New
+		/// generates a number unless one is already set, Edit proposes a fresh number alongside the
+		/// current one, and Duplicate reuses the numbers already supplied.
+		/// </summary>
+		private void frmAssignCableNos_Load(object sender, EventArgs e)
+		{
+			// The stopwatch starts only after FillLookups, so the elapsed time shown covers only
+			// the cable-number work, not the lookup loading.
+			Stopwatch sw = new Stopwatch();
+			FillLookups();
+			sw.Start();
+
+			if (EHFJMIBDHOOEIDFBGPNFPOAPPAOADMMLLFFB == FormModes.New)
+			{
+				// A number is generated when that flag is false or when the cable has no number
+				// yet, so an existing number survives only if the flag is set.
+				if (!JJPGGKHIFJLEOFEOLAJHLDANBHOMKOKMDLLN || string.IsNullOrEmpty(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo))
+				{
+					CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo = helper.AssignNewCableNo(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
+				}
+				sw.Stop();
+				COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(452344)) + sw.Elapsed.ToString();
+
+				// A copy of the number is kept, so later edits to the cable's number do not change
+				// this stored value.
+				BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string)CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo.Clone();
+				GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA = AvailableStatus.New;
+				MLNHOMKILDGMBPINEAGFGBJDGLPMMOFPHJOC();
+				ENMAMOEBMMEHCBOCAPPCGGALJBGNKOOBAHDE.ResetBindings(false);
+				PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = false;
+				IIMHPPKNLOPIKKJLLKCFPGHEAFBOBCMGOMAB.Enabled = false;
+				LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = false;
+			}
+			else if (EHFJMIBDHOOEIDFBGPNFPOAPPAOADMMLLFFB == FormModes.Edit)
+			{
+				BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = helper.AssignNewCableNo(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
+				// The proposed number is listed first as New; the current number is added after it
+				// as ExistingInUse, and only when it is not empty.
+				FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, null, null, null, null, AvailableStatus.New));
+				sw.Stop();
+				COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(452376)), sw.Elapsed.ToString());
+
+				PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = true;
+				IIMHPPKNLOPIKKJLLKCFPGHEAFBOBCMGOMAB.Enabled = false;
+				LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = false;
+				MLNHOMKILDGMBPINEAGFGBJDGLPMMOFPHJOC();
+
+				if (!string.IsNullOrEmpty(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo))
+				{
+					FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo, null, null, null, null, AvailableStatus.ExistingInUse));
+				}
+				OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.Text = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo;
+				ENMAMOEBMMEHCBOCAPPCGGALJBGNKOOBAHDE.ResetBindings(false);
+				GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA = AvailableStatus.ExistingInUse;
+				// FillLookups runs a second time in Edit mode, after the bindings are reset, so
+				// the lookups are rebuilt against the bound cable.
+				FillLookups();
+				BDABCCDILCCEAOFOLIILGJAMJHJGOOOPABLN(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo);
+			}
+			else if (EHFJMIBDHOOEIDFBGPNFPOAPPAOADMMLLFFB == FormModes.Duplicate)
+			{
+				// The indexed entry supplies the starting number; every supplied entry is then
+				// marked ExistingInUse and listed.
+				BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = EDBACOBINHKHIDDCOCIBCAAPMLEOFKDAMGFO[JBNBJNHOEBHGMCOEEDADILMNPBBGKCIPPDBG].CableNo;
+				CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
+				foreach (CableNoInfo info in EDBACOBINHKHIDDCOCIBCAAPMLEOFKDAMGFO)
+				{
+					info.Status = AvailableStatus.ExistingInUse;
+					FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(info);
+				}
+				sw.Stop();
+				COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(452408)) + sw.Elapsed.ToString();
+
+				PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = true;
+				IIMHPPKNLOPIKKJLLKCFPGHEAFBOBCMGOMAB.Enabled = false;
+				LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = false;
+				MLNHOMKILDGMBPINEAGFGBJDGLPMMOFPHJOC();
+				ENMAMOEBMMEHCBOCAPPCGGALJBGNKOOBAHDE.DataSource = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK;
+				GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA = AvailableStatus.New;
+			}
+
+			// Project defaults are applied only for New and Duplicate, so an edited cable keeps
+			// its stored signal and cable type.
+			if (EHFJMIBDHOOEIDFBGPNFPOAPPAOADMMLLFFB != FormModes.Edit)
+			{
+				ONLHKDNOELJLOIAPICPPCMIAKABAEODNACPM = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(452440), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(452496), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+				EKNEGNOGHFEPEACPOOCEIFJMHEFMOMEFPHDF = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(452512), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(452552), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+
+				SignalTypesCollection signalTypes = new SignalTypesCollection();
+				signalTypes.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalEquipmentConnection.Name;
+				signalTypes.Query.Where(signalTypes.Query.Type == CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SignalType);
+				if (signalTypes.Query.Load())
+				{
+					// When the signal type is found, an empty Type or CableType on it falls back
+					// to the project default. If nothing matches, the cable's values stay
+					// unchanged.
+					CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SignalType = string.IsNullOrEmpty(signalTypes[0].Type) ? ONLHKDNOELJLOIAPICPPCMIAKABAEODNACPM : signalTypes[0].Type;
+					CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableType = string.IsNullOrEmpty(signalTypes[0].CableType) ? EKNEGNOGHFEPEACPOOCEIFJMHEFMOMEFPHDF : signalTypes[0].CableType;
+				}
+			}
+
+			CircuitsCollection circuit = new CircuitsCollection();
+			circuit.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ProjectConnection.Name;
+			circuit.LoadAll();
+			// Clearing DataSource first forces the grid to rebind even if the same collection
+			// object is assigned again.
+			INFHIJJLHDGIHMGCCNCJAFEHOGMOHNFHKKOJ.DataSource = null;
+			INFHIJJLHDGIHMGCCNCJAFEHOGMOHNFHKKOJ.DataSource = circuit;
+			HEGFKIINBMJHCOKDGADAAKCGCLMJPOFNDKOJ();
+			HHGCBAPJGBEKOPKPMAPDBALIFLJIJOFLIIMP = true;
+		}
+
+		private void FillLookups()
+		{
+			ManufacturersCollection CollManufacturers = new ManufacturersCollection();
+			CollManufacturers.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalEquipmentConnection.Name;
+			CollManufacturers.Query.Where(CollManufacturers.Query.IsCableManufacturer == true);
+			CollManufacturers.Query.Load();
+			NPEPLFHDKNCFOMKDLDBANOPOOHPBAEENADKJ.DataSource = null;
+			NPEPLFHDKNCFOMKDLDBANOPOOHPBAEENADKJ.DataSource = CollManufacturers;
+			// The sort is set after binding; the bound list picks it up through the collection's
+			// own change notification.
+			CollManufacturers.Sort = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(452566);
+
+			SignalTypesCollection collSignal = new SignalTypesCollection();
+			collSignal.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalEquipmentConnection.Name;
+			collSignal.LoadAll();
+			collSignal.Sort = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(452610);
+			LEEGBOEKJDONENEIHEFNIDMGEPFIMBKNNBCP.DataSource = null;
+			LEEGBOEKJDONENEIHEFNIDMGEPFIMBKNNBCP.DataSource = collSignal;
+
+			MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalEquipmentConnection.Name;
+			MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD.LoadAll();
+			EMDOBDJIEGHGJPOLELDDIGEEJELPJKJINNMN.DataSource = null;
+			EMDOBDJIEGHGJPOLELDDIGEEJELPJKJINNMN.DataSource = MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD;
+			FilterCableTypesByManufacturer();
+		}
+
+		/// <summary>
+		/// Limits the cable-type list to the chosen manufacturer. An empty selection removes the
+		/// filter, while a null selection returns early and leaves the list as it is.
+		/// </summary>
+		private void FilterCableTypesByManufacturer()
+		{
+			if (MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue == null)
+				return;
+
+			EMDOBDJIEGHGJPOLELDDIGEEJELPJKJINNMN.DataSource = null;
+			if (string.IsNullOrEmpty(MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString()))
+			{
+				MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD.Filter = null;
+			}
+			else
+			{
+				ManufacturersCollection CollManufacturers = new ManufacturersCollection();
+				CollManufacturers.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalEquipmentConnection.Name;
+				// The lookup uses the editor's Text, the display name, rather than EditValue, so
+				// it depends on the name being unique.
+				CollManufacturers.Query.Where(CollManufacturers.Query.ManufacturerName == MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.Text);
+				// If no manufacturer matches, the previous filter remains in force.
+				if (CollManufacturers.Query.Load())
+				{
+					MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD.Filter = string.Format(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(452630), MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD.Query.ManufacturerID.ToString(), CollManufacturers[0].ManufacturerID);
+				}
+			}
+			// The binding is cleared a second time before rebinding, so the new filter is applied
+			// on a fresh bind.
+			EMDOBDJIEGHGJPOLELDDIGEEJELPJKJINNMN.DataSource = null;
+			EMDOBDJIEGHGJPOLELDDIGEEJELPJKJINNMN.DataSource = MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD;
+		}
+	}
+}

@@ -1,0 +1,99 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraVerticalGrid.Rows;
+using DevExpress.Utils;
+using VectorDraw.Serialize;
+using VectorDraw.Generics;
+using VectorDraw.Geometry;
+using VectorDraw.Professional.vdPrimaries;
+using VectorDraw.Professional.vdObjects;
+using AldaVio.Core;
+using AldaVio.Enums;
+using VectorDraw.Professional.vdCollections;
+using AldaVio.ProjectFile.DAL;
+using EntitySpaces.Interfaces;
+using QWhale.Syntax;
+using AldaVio.WindowManangment;
+namespace AldaVio
+{
+    public partial class frmAssignCableNos : XtraForm
+    {
+        private void DetectAssignments()
+        {
+            // Everything below reads the first item, so an empty collection leaves the list
+            // unchanged.
+            if (this.IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB.Count == 0)
+                return;
+
+            string GD = (string)helper.GetCableNoDefFormat(this.CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK, this.IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0]);
+            // The checkbox switches between listing every cable and only those matching the first
+            // item's format mask.
+            AvailableShowModes showMode = this.CDHPFLMOGIHIKLLEDFLIBFAKABMAFPMBIOOI.Checked ? AvailableShowModes.All : AvailableShowModes.Filtered;
+            CablesCollection coll = new CablesCollection();
+            coll.es.Connection = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection;
+
+            if (showMode == AvailableShowModes.All)
+            {
+                coll.Query.OrderBy(coll.Query.CableNo.Ascending);
+            }
+            else if (!String.IsNullOrEmpty(GD))
+            {
+                // With a non-empty format pattern the cables must match both the mask and the
+                // pattern through LIKE; with an empty pattern only the mask is compared.
+                coll.Query.Where(
+                    coll.Query.CableMask == IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0].FormatMaskSimple
+                    , coll.Query.CableNo.Like(GD));
+            }
+            else
+            {
+                coll.Query.Where(coll.Query.CableMask == IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0].FormatMaskSimple);
+            }
+
+            // If the load returns false the list is not rebuilt and keeps its previous contents,
+            // so the Add calls below append to that old list.
+            if (coll.Query.Load())
+            {
+                this.FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO = this.helper.GetAvailableList(coll, this.PDHMFGFEEEHOBHKJKDCEEABPOMLHNONMGDJK.Checked, this.IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0].FormatMaskSimple);
+            }
+
+            // The proposed new number is appended after the free numbers, so it is listed even
+            // when the query found nothing or the list was filled on an earlier run.
+            FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(this.BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, null, null, null, null, AvailableStatus.New));
+            if (EDBACOBINHKHIDDCOCIBCAAPMLEOFKDAMGFO != null)
+            {
+                for (int yi = 0 ; yi < EDBACOBINHKHIDDCOCIBCAAPMLEOFKDAMGFO.Count; yi++)
+                {
+                    this.FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(EDBACOBINHKHIDDCOCIBCAAPMLEOFKDAMGFO[yi]);
+                }
+            }
+            this.LKNIDFGNPMIEKKBIMEIMKBGOPIOOPAPIBJKP.DataSource = this.FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO;
+        }
+
+        private void repositoryItemComboBox1_CloseUp(object sender, CloseUpEventArgs e)
+        {
+            string new_val;
+            // Only a normal close counts as a pick; cancelled or aborted popups keep the previous
+            // status.
+            if (e.CloseMode != PopupCloseMode.Normal)
+                return;
+
+            // The first entry whose number matches wins; if none matches, the stored status stays
+            // as it was.
+            foreach (CableNoInfo item_i in FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO)
+            {
+                if (item_i.CableNo == e.Value.ToString())
+                {
+                    this.GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA = item_i.Status;
+                    break;
+                }
+            }
+            new_val = e.Value.ToString();
+            BDABCCDILCCEAOFOLIILGJAMJHJGOOOPABLN(new_val);
+        }
+    }
+
+}

@@ -1,0 +1,198 @@
+using System;
+using System.ComponentModel;
+using DevExpress.XtraEditors;
+using AldaVio.Enums;
+using AldaVio.GlobalDataAccess;
+using AldaVio.ProjectFile.DAL;
+
+namespace AldaVio
+{
+    public partial class frmAssignCableNos : DevExpress.XtraEditors.XtraForm
+    {
+        /// <summary>
+        /// Builds a cable number only for a new cable; in Duplicate or Edit mode the existing
+        /// number is kept. The guard flag must be set first, because the loop reads the first
+        /// format master and the first loaded row.
+        /// </summary>
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            if (!HHGCBAPJGBEKOPKPMAPDBALIFLJIJOFLIIMP)
+            {
+                return;
+            }
+            if (EHFJMIBDHOOEIDFBGPNFPOAPPAOADMMLLFFB == FormModes.Duplicate || EHFJMIBDHOOEIDFBGPNFPOAPPAOADMMLLFFB == FormModes.Edit)
+            {
+                return;
+            }
+            // Only the first format master is used, and a number is built at most once. That
+            // happens at the first detail whose field is the cable size or cable type; if no
+            // detail matches, nothing changes.
+            foreach (CableNoFormatDetail detail in IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0].CableNoFormatDetailCollectionByFKCableFormatMaster)
+            {
+                // The match ignores case on both sides, so a format field in any letter case
+                // counts.
+                if ((detail.Field.ToLower() != ProjConstants.CableNoLookUpConstants.CABLESIZE.ToLower()) && (detail.Field.ToLower() != ProjConstants.CableNoLookUpConstants.CABLETYPE.ToLower()))
+                {
+                    continue;
+                }
+                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SignalType = EGENJEJADEPFOMNHNNFNNBNAKKLGCIBBBHAE.EditValue.ToString();
+                // The query is reset before Where is added, so that conditions from an earlier
+                // load do not stack on this one.
+                OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.QueryReset();
+                OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Query.Where(OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Query.SignalType == CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SignalType);
+                if (OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Query.Load())
+                {
+                    // When the loaded row leaves the manufacturer or cable type empty, the value
+                    // already held by the form is kept.
+                    CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.Manufacturer = (string.IsNullOrEmpty(OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableManu) ? ONLHKDNOELJLOIAPICPPCMIAKABAEODNACPM : OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableManu);
+                    CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableType = (string.IsNullOrEmpty(OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableType) ? EKNEGNOGHFEPEACPOOCEIFJMHEFMOMEFPHDF : OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableType);
+                }
+                // If Load returned false, index 0 of the collection is still read here, so an
+                // empty result reaches this line unchecked.
+                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
+                // The new number is recorded together with the cable's previous CableNo. CableNo
+                // is overwritten only after this Add, so the record holds the old number next to
+                // the new one.
+                FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestSys, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SRCPin, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestPin, AvailableStatus.UserAdded));
+                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
+                break;
+            }
+        }
+
+        private void BtnSelectAll_Click(object sender, EventArgs e)
+        {
+            // Clearing the cable type before rebuilding the list leaves the lookup with no filter.
+            OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue = null;
+            InitLookUpEditListMode();
+        }
+
+        /// <summary>
+        /// Rebuilds the number from the current manufacturer, cable type and selected pair. It
+        /// needs a chosen cable type, and it does nothing unless a detail field, in upper case,
+        /// equals the CABLETYPE constant as stored.
+        /// </summary>
+        private void btnDetails_Click(object sender, EventArgs e)
+        {
+            if (!HHGCBAPJGBEKOPKPMAPDBALIFLJIJOFLIIMP)
+            {
+                return;
+            }
+            if (OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue == null)
+            {
+                return;
+            }
+            foreach (CableNoFormatDetail detail in IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0].CableNoFormatDetailCollectionByFKCableFormatMaster)
+            {
+                if (detail.Field.ToUpper() != ProjConstants.CableNoLookUpConstants.CABLETYPE)
+                {
+                    continue;
+                }
+                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.Manufacturer = MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString();
+                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableType = OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue.ToString();
+                CablePairs cablePair = (CablePairs) PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.SelectedItem;
+                // When no pair is selected, CablePair becomes null and no text is used.
+                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CablePair = cablePair == null ? null : cablePair.PairName;
+                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
+                FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestSys, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SRCPin, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestPin, AvailableStatus.UserAdded));
+                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
+                PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Enabled = true;
+                // ResetBindings(false) refreshes the bound values only, not the metadata, so the
+                // controls show the new number.
+                ENMAMOEBMMEHCBOCAPPCGGALJBGNKOOBAHDE.ResetBindings(false);
+                return;
+            }
+        }
+
+        private void chkMultiCore_CheckedChanged(object sender, EventArgs e)
+        {
+            DDNKGGKKONNGGBGMJKBPNECKCBBDOFIPOEJO = AILMNHKKEFPDDBHPPPJKJAPAJLKEPDPBNGPF.Checked;
+        }
+
+        /// <summary>
+        /// Runs when the editor is entered. It reloads the pair list for the chosen manufacturer
+        /// and cable type, and then rebuilds the number.
+        /// </summary>
+        private void cmbAge_Enter(object sender, EventArgs e)
+        {
+            if (!HHGCBAPJGBEKOPKPMAPDBALIFLJIJOFLIIMP)
+            {
+                return;
+            }
+            if (EHFJMIBDHOOEIDFBGPNFPOAPPAOADMMLLFFB == FormModes.Duplicate || EHFJMIBDHOOEIDFBGPNFPOAPPAOADMMLLFFB == FormModes.Edit)
+            {
+                return;
+            }
+            // The pair editor stays disabled on every early return below. It is enabled again only
+            // after a number has been built.
+            PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Enabled = false;
+            if (OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue == null)
+            {
+                return;
+            }
+            PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Properties.Items.Clear();
+            CableTypes _lookUpEntity = new CableTypes();
+            _lookUpEntity.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalData.ConnectionName;
+            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.Manufacturers.QueryReset();
+            // All manufacturers are loaded before FindByManufacturerName searches them by the
+            // selected name. If no manufacturer matches, the method stops without building a
+            // number.
+            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.Manufacturers.LoadAll();
+            Manufacturers _manufacturer = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.Manufacturers.FindByManufacturerName(MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString());
+            if (_manufacturer == null)
+            {
+                PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Enabled = false;
+                return;
+            }
+            // Both conditions must hold, so the load returns only the chosen type from that
+            // manufacturer.
+            _lookUpEntity.Query.Where(_lookUpEntity.Query.ManufacturerID == _manufacturer.ManufacturerID, _lookUpEntity.Query.CableType == OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue.ToString());
+            if (!_lookUpEntity.Query.Load())
+            {
+                PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Enabled = false;
+                return;
+            }
+            // A null CableMultiCore counts as not multi-core.
+            if (_lookUpEntity.CableMultiCore.GetValueOrDefault())
+            {
+                IsMultiCore = true;
+                _lookUpEntity.CablePairsCollectionByFKCableType.Sort = "";
+                foreach (CablePairs _CablePair in _lookUpEntity.CablePairsCollectionByFKCableType)
+                {
+                    PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Properties.Items.Add(_CablePair);
+                }
+                // The first pair is selected by default. A multi-core type with no pairs would
+                // make Items[0] throw.
+                PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.EditValue = PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Properties.Items[0];
+            }
+            else
+            {
+                IsMultiCore = false;
+                PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Enabled = false;
+            }
+            foreach (CableNoFormatDetail detail in IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0].CableNoFormatDetailCollectionByFKCableFormatMaster)
+            {
+                if (detail.Field.ToUpper() != ProjConstants.CableNoLookUpConstants.CABLETYPE)
+                {
+                    continue;
+                }
+                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.Manufacturer = MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString();
+                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableType = OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue.ToString();
+                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
+                FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestSys, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SRCPin, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestPin, AvailableStatus.UserAdded));
+                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
+                PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Enabled = true;
+                ENMAMOEBMMEHCBOCAPPCGGALJBGNKOOBAHDE.ResetBindings(false);
+                break;
+            }
+        }
+
+        private void OnLookUpValidating(object sender, CancelEventArgs e)
+        {
+            ValidateLookUpEdit(OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI);
+        }
+
+        private void OnEditorEnter(object sender, EventArgs e)
+        {
+        }
+    }
+}

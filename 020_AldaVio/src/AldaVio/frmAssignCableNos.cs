@@ -1,0 +1,6 @@
+namespace AldaVio
+{
+    public partial class frmAssignCableNos : DevExpress.XtraEditors.XtraForm
+    {
+    }
+}

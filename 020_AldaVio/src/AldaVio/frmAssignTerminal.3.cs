@@ -1,0 +1,236 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdPrimaries;
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Generics;
+using AldaVio.ProjectFile.DAL;
+using DevExpress.XtraGrid.Columns;
+using System.Data;
+using AldaVio.GlobalDataAccess;
+using EntitySpaces.Loader;
+using AldaVio.FrameWork;
+using EntitySpaces.Core;
+
+namespace AldaVio
+{
+    /// <summary>
+    /// Form is used for Assigning Projects to Terminals and Terminals to Connection
+    /// </summary>
+    public partial class frmAssignTerminal : DevExpress.XtraEditors.XtraForm
+    {
+        #region GetTerminals
+        /// <summary>
+        /// True only when every vdInsert in the selection uses the same block as SS[0]; non-insert
+        /// figures are skipped. Throws if the selection is empty, since SS[0] is read first.
+        /// </summary>
+        private static bool GetTerminals(vdSelection SS)
+        {
+            string BlockName = null;
+            vdInsert selInsert;
+            // If SS[0] is not a vdInsert, BlockName stays null and any later insert fails the
+            // comparison, so the result is true only when the selection holds no inserts.
+            if (SS[0] is vdInsert)
+            {
+                selInsert = (vdInsert)SS[0];
+                BlockName = selInsert.Block.Name;
+            }
+            foreach (vdFigure figure in SS)
+            {
+                if (figure is vdInsert)
+                {
+                    selInsert = (vdInsert)figure;
+                    if (selInsert.Block.Name != BlockName)
+                    {
+                        return false;
+                    }
+                }
+            }
+
+            return true;
+        }
+        #endregion
+
+        #region GetTerminalEquipmentCollection
+        public void InitForm(vdInsert Insert, vdDocument doc)
+        {
+            SystemsCollection all;
+            SystemsCollection SysColl;
+            SystemsCollection matchingSystems;
+            string strSettings;
+            Guid systemGuid;
+
+            this.KKPICKBEHGDJGLOCPMBDPBFGBKEMPCHKOELB = doc;
+            this.JMBFDJLHIFBIHFCBDKPHPFONCKHKGCIIBKBC = Insert;
+            this.JNBNOFBBOCDFBEIBENKOKHJHPMNFKPLNIDPD = (vdAttrib)Insert.Attributes.FindName(Language.GetString(561308));
+            this.PAGEDIMFJJKALDONFALKHNCJGBEKGHACFLKN = (vdAttrib)Insert.Attributes.FindName(Language.GetString(561322));
+            // An insert without the first attribute cannot take an input row, so its control is
+            // disabled here and btnInsert_Click then skips input rows.
+            if (JNBNOFBBOCDFBEIBENKOKHJHPMNFKPLNIDPD == null)
+            {
+                this.BJNAJCPKBFPPAINGANHFCKGKDEDHLNEPPKIF.Enabled = false;
+            }
+            if (PAGEDIMFJJKALDONFALKHNCJGBEKGHACFLKN == null)
+            {
+                this.LJEOOMACHHKHIKNIHBLOFGLCDKELJBDCPCPP.Enabled = false;
+            }
+
+            // Two separately loaded collections: this one is only filtered to test the saved GUID,
+            // so the bound SysColl and its current row stay untouched.
+            all = new SystemsCollection();
+            all.es.Connection.Name = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Connection.Name;
+            all.LoadAll();
+            all.Sort = Language.GetString(561356);
+
+            SysColl = new SystemsCollection();
+            SysColl.es.Connection.Name = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Connection.Name;
+            SysColl.LoadAll();
+            SysColl.Sort = Language.GetString(561382);
+            this.EHMGNBPCLALPOMKLPNCLIOFJFJABLAMHIAFN.DataSource = null;
+            this.EHMGNBPCLALPOMKLPNCLIOFJFJABLAMHIAFN.DataSource = SysColl;
+
+            strSettings = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, Language.GetString(561408), null, this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            systemGuid = Guid.Empty;
+            // The Guid constructor throws FormatException on a stored value that is not a GUID.
+            if (!string.IsNullOrEmpty(strSettings))
+                systemGuid = new Guid(strSettings);
+            if (systemGuid != Guid.Empty)
+            {
+                all.Filter = Language.GetString(561450) + systemGuid.ToString() + Language.GetString(561484);
+                // The saved system is restored only when exactly one row still matches; otherwise
+                // the filter is cleared and nothing is preselected.
+                if (all.Count == 1)
+                {
+                    // The filter is cleared in both branches so all is left unfiltered after the
+                    // check.
+                    all.Filter = null;
+                    this.HBLBJCEHNCBFFHNLNMDDAGNMKEKOCLHDNPJM.EditValue = systemGuid;
+                    this.LIEFEBOIPBEIFHDPKNPDDOHCGBDMLIPHOGIK.Checked = true;
+                }
+                else
+                {
+                    all.Filter = null;
+                }
+            }
+            else
+            {
+                this.HFMDLGBKFDBMDBCJEINIEMNBHIALMEMFNAKA = (Systems)this.AGBJMFJEDKMMGOADCOBLAHFDOGLKAMHFGNLO.CheckSystem(Insert, this.KKPICKBEHGDJGLOCPMBDPBFGBKEMPCHKOELB);
+                if (this.HFMDLGBKFDBMDBCJEINIEMNBHIALMEMFNAKA == null)
+                {
+                    // With no saved system and none found for the insert, the editor falls back to
+                    // the bound list's current row.
+                    this.HBLBJCEHNCBFFHNLNMDDAGNMKEKOCLHDNPJM.EditValue = this.EHMGNBPCLALPOMKLPNCLIOFJFJABLAMHIAFN.Current;
+                }
+                else
+                {
+                    matchingSystems = (SystemsCollection)all.FindBySysNameGUID(this.HFMDLGBKFDBMDBCJEINIEMNBHIALMEMFNAKA.SysNameGUID);
+                    if (matchingSystems != null && matchingSystems.Count > 0)
+                    {
+                        this.HBLBJCEHNCBFFHNLNMDDAGNMKEKOCLHDNPJM.EditValue = ((esSystems)matchingSystems[0]).SysNameGUID;
+                        this.HBLBJCEHNCBFFHNLNMDDAGNMKEKOCLHDNPJM.Text = ((esSystems)matchingSystems[0]).Sysname;
+                    }
+                }
+            }
+            // A missing user setting defaults to "True"; bool.Parse throws on any stored value
+            // other than true or false.
+            this.OFDOGMBDNOJIKMKHOAELABBMCONIHPJKINFE.Checked = bool.Parse(SettingsUtilities.GetProjectSetting(SettingsPaths.User, Language.GetString(561490), true.ToString()));
+            MLAKHGONLDKKLFCEJIOENKHIHCADDGNGOPKE();
+        }
+        #endregion
+
+        #region Button Click Events
+        private void btnInsert_Click(object sender, EventArgs e)
+        {
+            bool AttrPage, AttrRemark;
+            int RowsSelected;
+            int Counter;
+
+            NLGNCNMDCAPMAOCGEJPOIOHCLJNHFICGEGCC.Enabled = false;
+            LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Enabled = false;
+
+            if (MJPAOCJFMEOILMGDMOONIIEHCMPIHDDDHMGK != null)
+            {
+                AttrPage = JNBNOFBBOCDFBEIBENKOKHJHPMNFKPLNIDPD != null;
+                AttrRemark = PAGEDIMFJJKALDONFALKHNCJGBEKGHACFLKN != null;
+
+                // Only the first selected row is used as the starting index; GetSelectedRows()[0]
+                // throws if no row is selected while the attribute exists.
+                if (AttrPage)
+                    RowsSelected = OHEPIEBIDLBCNELNGPPFFEOCAHMJPCEKGDAC.GetSelectedRows()[0];
+                else
+                    RowsSelected = 0;
+
+                if (AttrRemark)
+                    Counter = JFJHGEDEMJEEEHKDENFMJCPNELJKLPBGGNGP.GetSelectedRows()[0];
+                else
+                    Counter = 0;
+
+                // Selected figures are paired with consecutive rows from the starting index, e.g.
+                // start row 4 gives rows 4, 5, 6 for figures 0, 1, 2. The index i counts
+                // non-insert figures too, so they still consume a row offset.
+                for (int i = 0; i <= MJPAOCJFMEOILMGDMOONIIEHCMPIHDDDHMGK.Count - 1; i++)
+                {
+                    Inputs CurrentInput = null;
+                    Outputs CurrentOutput = null;
+                    if (!(MJPAOCJFMEOILMGDMOONIIEHCMPIHDDDHMGK[i] is vdInsert))
+                        continue;
+
+                    vdInsert myTerminalInsert = (vdInsert)MJPAOCJFMEOILMGDMOONIIEHCMPIHDDDHMGK[i];
+                    // The attribute fields are reassigned per insert, so after the loop they refer
+                    // to the last insert processed, not the one passed to InitForm.
+                    JNBNOFBBOCDFBEIBENKOKHJHPMNFKPLNIDPD = (vdAttrib)myTerminalInsert.Attributes.FindName(Language.GetString(561544));
+                    PAGEDIMFJJKALDONFALKHNCJGBEKGHACFLKN = (vdAttrib)myTerminalInsert.Attributes.FindName(Language.GetString(561558));
+                    // When this box is checked each insert is handled with null input and output,
+                    // so no rows are read.
+                    if (OCOAEMIAKBNGOJECAOHBOGHHFFGPCIMKJOPD.Checked)
+                    {
+                        DCJBBIOHONDBLKNGFEJIECIGGEPIGBBIOLJE(myTerminalInsert, CurrentInput, CurrentOutput);
+                        continue;
+                    }
+
+                    if (AttrPage)
+                        CurrentInput = (Inputs)OHEPIEBIDLBCNELNGPPFFEOCAHMJPCEKGDAC.GetRow(RowsSelected + i);
+                    if (AttrRemark)
+                        CurrentOutput = (Outputs)JFJHGEDEMJEEEHKDENFMJCPNELJKLPBGGNGP.GetRow(Counter + i);
+                    DCJBBIOHONDBLKNGFEJIECIGGEPIGBBIOLJE(myTerminalInsert, CurrentInput, CurrentOutput);
+                }
+            }
+            else
+            {
+                // With no multi-selection only the single insert from InitForm is linked, using
+                // the current rows of the two bound lists.
+                DCJBBIOHONDBLKNGFEJIECIGGEPIGBBIOLJE(JMBFDJLHIFBIHFCBDKPHPFONCKHKGCIIBKBC,
+                                                     (Inputs)HOEJEKKEPLDIFMEALCEHBPMPKGIPAPAIBOHC.Current,
+                                                     (Outputs)KKOECGDNFDLGCCLFDLIPDKLLOKJLGOHINIBK.Current);
+            }
+
+            // When the box is checked the editor's display text is stored, while InitForm parses
+            // the stored value as a GUID; when unchecked the setting is cleared with null.
+            if (LIEFEBOIPBEIFHDPKNPDDOHCGBDMLIPHOGIK.Checked)
+            {
+                SettingsUtilities.SetProjectSetting(SettingsPaths.Project,
+                                                    Language.GetString(561574),
+                                                    HBLBJCEHNCBFFHNLNMDDAGNMKEKOCLHDNPJM.Text.ToString(), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            }
+            else
+            {
+                SettingsUtilities.SetProjectSetting(SettingsPaths.Project,
+                                                    Language.GetString(561616),
+                                                    null, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            }
+
+            SettingsUtilities.SetProjectSetting(SettingsPaths.User,
+                                                Language.GetString(561658),
+                                                OFDOGMBDNOJIKMKHOAELABBMCONIHPJKINFE.Checked.ToString());
+
+            // Settings are written before closing, so the next InitForm reads the choices made
+            // here.
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+        #endregion
+    }
+
+}

@@ -1,0 +1,244 @@
+using System;
+using DevExpress.XtraEditors;
+using System.Windows.Forms;
+using AldaVio.Controls;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdObjects;
+using AldaVio.ProjectFile.DAL;
+using EntitySpaces.Interfaces;
+using AldaVio.GlobalDataAccess;
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Professional.vdPrimaries;
+using AldaVio.Globals;
+using EntitySpaces.Core;
+using AldaVio.Controls.Reports;
+using AldaVio.Controls.Reports.ConfigurationManager;
+using AldaVio.Globals.Security;
+using AldaVio.Translation;
+
+using AldaVio.Controls.UnassignedTerminalsControl;
+
+namespace AldaVio
+{
+    public partial class frmAssignTerminal : XtraForm
+    {
+        /// <summary>
+        /// Writes the chosen system and equipment into the placed symbol, then relinks cables whose
+        /// ends point at the symbol's previous tag and port names, and records the placement.
+        /// </summary>
+        private void AssignTerminalToInsert(vdInsert insert, Inputs input, Outputs output)
+        {
+            vdAttrib inputAttrib = null;
+            vdAttrib outputAttrib = null;
+            PortDescriptionInfo outputPort = null;
+            PortDescriptionInfo inputPort = null;
+            string inputName = string.Empty;
+            string outputName = string.Empty;
+            string portDescription;
+
+            // Read before the attributes are overwritten: line 59 replaces this tag with the
+            // system alias, and the cable lookups below must match on the old value.
+            string tagName = (string)utilities.GetAttributeValue(insert, "EQUIPMENT_TAG_NAME");
+
+            // Port selection is required only when new ports are being written; with existing
+            // ports the symbol's own attribute values are reused.
+            if (!chkUseExistingPorts.Checked)
+            {
+                if (inputAttribute != null && gridViewInputs.SelectedRowsCount < 1)
+                {
+                    XtraMessageBox.Show(this, xlate.TR(""));
+                    return;
+                }
+
+                if (outputAttribute != null && gridViewOutputs.SelectedRowsCount < 1)
+                {
+                    XtraMessageBox.Show(this, xlate.TR(""));
+                    return;
+                }
+            }
+
+            utilities.SafeSetAttributeValue(insert, "EQUIPMENT_NAME", SystemToWorkWith.SysName);
+            utilities.SafeSetAttributeValue(insert, "EQUIPMENT_MANUFACTURER", CurrentEquipment.UpToManufacturers.ManufacturerName);
+            utilities.SafeSetAttributeValue(insert, "ACTUAL_LOC", CurrentEquipment.EquipmentName);
+            utilities.SafeSetAttributeValue(insert, "EQUIPMENT_TAG_NAME", SystemToWorkWith.Alias);
+            utilities.SafeSetAttributeValue(insert, "QUALIFIED_LOCATION", SystemToWorkWith.QualifiedLocation);
+            utilities.SafeSetAttributeValue(insert, "EQUIPMENT_ID", CurrentEquipment.EquipmentGUID.ToString());
+            utilities.SafeSetAttributeValue(insert, "EQUIPMENT_DESC", CurrentEquipment.EquipmentDescription);
+            utilities.SafeSetAttributeValue(insert, "EQUIPMENT_MODEL", "RACK MENU ITEM");
+
+            if (chkUseExistingPorts.Checked)
+            {
+                MyMessageBox(string.Format(xlate.TR("Unable to assign terminal. The '{0}' attribute does not exist for the selected rack menu location symbol. Contact Tandem Support to create this attribute in the '{1}' block definition."), tagName, SelectedSystem.SysName));
+            }
+
+            portDescription = string.Empty;
+
+            if (inputAttribute != null)
+            {
+                // Cloned so the port name is read from a copy of the source attribute rather than
+                // from the one on the dialog.
+                inputAttrib = (vdAttrib)inputAttribute.Clone(document);
+                inputPort = new PortDescriptionInfo(inputAttrib, null);
+
+                if (chkUseExistingPorts.Checked)
+                {
+                    inputName = inputPort.Name;
+                }
+                else
+                {
+                    // portDescription is shared by both branches, so when both ports exist it ends
+                    // holding the output description.
+                    portDescription = input.Name + "" + input.Conn + "" + input.Type;
+                    inputName = input.Name;
+                    utilities.SafeSetAttributeValue(insert, "", portDescription);
+                    utilities.SafeSetAttributeValue(insert, "", input.Name);
+                    utilities.SafeSetAttributeValue(insert, "", input.Conn);
+                    utilities.SafeSetAttributeValue(insert, "", input.Type);
+                }
+            }
+
+            if (outputAttribute != null)
+            {
+                outputAttrib = (vdAttrib)outputAttribute.Clone(document);
+                outputPort = new PortDescriptionInfo(outputAttrib, null);
+
+                if (chkUseExistingPorts.Checked)
+                {
+                    outputName = outputPort.Name;
+                }
+                else
+                {
+                    portDescription = output.Name + "" + output.Conn + "" + output.Type;
+                    outputName = output.Name;
+                    utilities.SafeSetAttributeValue(insert, "", portDescription);
+                    utilities.SafeSetAttributeValue(insert, "", output.Name);
+                    utilities.SafeSetAttributeValue(insert, "", output.Conn);
+                    utilities.SafeSetAttributeValue(insert, "", output.Type);
+                }
+            }
+
+            // Update recomputes the symbol with the new attribute values; Invalidate then redraws
+            // it.
+            insert.Update();
+            insert.Invalidate();
+
+            if (!chkUseExistingPorts.Checked)
+            {
+                MyMessageBox(string.Format(xlate.TR("The following {0}cables exist in the Source System: \r\n{2}\r\nLoc: {3} Handle: {0}"), SelectedSystem.SysName, inputName, outputName, insert.Handle.ToStringValue()));
+            }
+
+            frmDraw drawForm = (frmDraw)document.ActionControl.FindForm();
+
+            CablesCollection insertCables = utilities.GetCablesForInsert(insert, CurrentProject.ActiveDrawing);
+            // With no cables on this symbol nothing below runs, so no placement record is written
+            // and the system stays in the unplaced list.
+            if (insertCables.Count == 0)
+                return;
+
+            UnassignedCablesCollection unassignedCables = new UnassignedCablesCollection();
+            unassignedCables.es.Connection.Name = CurrentProject.CurrentProjectConnection.Name;
+            unassignedCables.QueryReset();
+            // Loaded once for this drawing only; each iteration narrows it in memory with Filter
+            // instead of querying again.
+            unassignedCables.Query.Where(unassignedCables.Query.DrawingFile == drawForm.DrawingsItem.DrawingGUID);
+            unassignedCables.Query.Load();
+
+            CablesCollection cables = new CablesCollection();
+            cables.es.Connection.Name = CurrentProject.CurrentProjectConnection.Name;
+
+            bool assigned = false;
+            foreach (Cables cable in insertCables)
+            {
+                // Reset per cable so one cable's result never decides another's cleanup.
+                assigned = false;
+
+                if (inputAttrib != null && !string.IsNullOrEmpty(cable.SRCSys))
+                {
+                    cables.QueryReset();
+                    // Matches on the tag read before the overwrite and the port name from the
+                    // cloned attribute; only the first match is updated.
+                    cables.Query.Where(cables.Query.DestSysAlias == tagName, cables.Query.DestPin == inputPort.Name);
+                    if (cables.Query.Load())
+                    {
+                        // The destination end takes the new system name, location and alias, with
+                        // the pin renamed to the chosen or existing input name.
+                        cables[0].DestSys = SelectedSystem.SysName;
+                        cables[0].DestPin = inputName;
+                        cables[0].DestLoc = SelectedSystem.QualifiedLocation;
+                        cables[0].DestSysAlias = SelectedSystem.Alias;
+                        cables.Save();
+                        assigned = true;
+                        MyMessageBox(string.Format(xlate.TR(""), cables[0].CableNumber));
+                    }
+                }
+
+                // Runs independently of the input block, so a cable can have both ends relinked in
+                // one pass; the shared collection is reset before reuse.
+                if (outputAttrib != null && !string.IsNullOrEmpty(cable.DestSys))
+                {
+                    cables.QueryReset();
+                    cables.Query.Where(cables.Query.SRCSysAlias == tagName, cables.Query.SRCPin == outputPort.Name);
+                    if (cables.Query.Load())
+                    {
+                        cables[0].SRCSys = SelectedSystem.SysName;
+                        cables[0].SRCPin = outputName;
+                        cables[0].SRCSysAlias = SelectedSystem.Alias;
+                        cables[0].SRCLoc = SelectedSystem.QualifiedLocation;
+                        cables.Save();
+                        assigned = true;
+                        MyMessageBox(string.Format(xlate.TR(""), cables[0].CableNumber));
+                    }
+                }
+
+                // Orphan entries are removed by cable ID when the cable was linked, and by handle
+                // when it was not; the unlinked cable is then re-added through the drawing form.
+                if (assigned)
+                {
+                    // Cleared before and after each filter so a stale filter never limits which
+                    // rows are marked deleted or shown later.
+                    unassignedCables.Filter = null;
+                    unassignedCables.Filter = string.Format("CableID = '{0}' AND DrawingFile = '{1}'", cable.CableID, drawForm.DrawingsItem.DrawingGUID);
+                    unassignedCables.MarkAllAsDeleted();
+                    unassignedCables.Save();
+                    unassignedCables.Filter = null;
+                }
+                else
+                {
+                    unassignedCables.Filter = null;
+                    unassignedCables.Filter = string.Format("Handle = '{0}' AND DrawingFile = '{1}'", cable.Handle, drawForm.DrawingsItem.DrawingGUID);
+                    unassignedCables.MarkAllAsDeleted();
+                    unassignedCables.Save();
+                    unassignedCables.Filter = null;
+                    drawForm.AddUnassignedCable(cable);
+                    MyMessageBox(xlate.TR("Failed Connection.\r\nDestination system name must match that of the originating source connection."));
+                }
+
+                // Runs once per cable, so a symbol with several cables gets one placement row for
+                // each of them.
+                SysnamesDrawingsSysnamesCollection sysnameDrawings = new SysnamesDrawingsSysnamesCollection();
+                sysnameDrawings.es.Connection.Name = CurrentProject.CurrentProjectConnection.Name;
+                SysnamesDrawingsSysnames sysnameDrawing = sysnameDrawings.AddNew();
+                sysnameDrawing.DrawingID = drawForm.DrawingsItem.DrawingGUID;
+                sysnameDrawing.DrawingName = drawForm.DrawingsItem.DrawingName;
+                sysnameDrawing.FigureHandle = insert.Handle.ToStringValue();
+                sysnameDrawing.SysName = SystemToWorkWith.SysName;
+                sysnameDrawing.SysNameID = SystemToWorkWith.SysNameGUID;
+                sysnameDrawing.Save();
+                sysnameDrawings.Save();
+
+                UnassignedSystemsCollection unassignedSystems = new UnassignedSystemsCollection();
+                unassignedSystems.es.Connection.Name = CurrentProject.CurrentProjectConnection.Name;
+                // Removes this system from the drawing's unplaced list; only rows for this drawing
+                // and system name are deleted.
+                unassignedSystems.Query.Where(unassignedSystems.Query.DrawingFile == drawForm.DrawingsItem.DrawingGUID, unassignedSystems.Query.SysName == sysnameDrawing.SysName);
+                if (unassignedSystems.Query.Load())
+                {
+                    unassignedSystems.MarkAllAsDeleted();
+                    unassignedSystems.Save();
+                }
+
+                MyMessageBox(xlate.TR(""));
+            }
+        }
+    }
+}

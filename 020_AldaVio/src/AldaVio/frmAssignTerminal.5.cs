@@ -1,0 +1,35 @@
+using System.Windows.Forms;
+
+// Vector Draw objects
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.Utilities;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdViews;
+
+using EntitySpaces.Interfaces;
+using EntitySpaces.Core;
+
+using AldaVio.ProjectFile.DAL;
+using AldaVio.GlobalDataAccess;
+using AldaVio.Base;
+
+
+namespace AldaVio
+{
+	public partial class frmAssignTerminal : DevExpress.XtraEditors.XtraForm
+	{
+		/// <summary>
+		/// The dialog for assigning equipment ports to cable ends, with translated labels.
+		/// </summary>
+		public frmAssignTerminal()
+		{
+			
+			InitializeComponent();
+
+			// Must follow InitializeComponent, which creates wclocaleEdit1; called earlier, the
+			// field is still null and this line throws.
+			wclocaleEdit1.SetDefaultLocalization();
+		}
+	}
+}

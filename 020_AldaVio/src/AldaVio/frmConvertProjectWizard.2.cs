@@ -1,0 +1,47 @@
+using System;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using DevExpress.XtraGrid.Views.Layout;
+using AldaVio.LayoutServices;
+using AldaVio.Controls.RichText;
+using AldaVio.Resources;
+using AldaVio.AppSpecific;
+using AldaVio.ImportSystem.PhysicalData;
+using ProjectImporter;
+using AldaVio.FiltersAndSorts;
+using AldaVio.Engine;
+using AldaVio.Core;
+using AldaVio.Dynasty.DAL;
+using EntitySpaces.Interfaces;
+using EntitySpaces.Core;
+namespace AldaVio
+{
+    public partial class frmConvertProjectWizard : DevExpress.XtraEditors.XtraForm
+    {
+        #region Methods
+
+        private void AddLogText(string newText, bool lastLineImportant)
+        {
+            // Replaces the whole text rather than appending to it.
+            KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Text = newText + LangResources._278534;
+            // Repaints at once so the new text shows while the conversion keeps the UI thread
+            // busy.
+            KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Refresh();
+        }
+        
+        #endregion
+            #region Events
+
+        #region PreProcess
+
+        private void tmrPreventProcess_Tick(object sender, EventArgs e)
+        {
+            // Disabled before processing starts so that the conversion runs only once, even if it
+            // takes longer than the timer interval.
+            this.JBMCEGKKCLKJEJPCJNNMJBLBFBCJJJFEPIDN.Enabled = false;
+            ProcessPreviousProjects();
+        }
+        #endregion
+        #endregion
+    }
+}

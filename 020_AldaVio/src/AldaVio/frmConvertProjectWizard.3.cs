@@ -1,0 +1,262 @@
+namespace AldaVio
+{
+	using System;
+	using System.Windows.Forms;
+	using DevExpress.XtraEditors;
+	using ProjectFileFunctions;
+	using ProjectFile.DAL;
+	using System.IO;
+	using EntitySpaces.Interfaces;
+	
+    using ProjectImportTool;
+    using AppGlobal;
+    using AldaVio.Properties;
+    using AldaVio.HelperClasses;
+
+	public partial class frmConvertProjectWizard : XtraForm
+	{
+        #region Methods
+
+        private void ConvertProject()
+        {
+            // Finish is turned back on only after the try/catch finishes, so any early return
+            // below leaves it disabled.
+            convertProjectWizard.Pages[2].AllowFinish = false;
+            // The guard is disposed in the finally block, so the cursor is restored on every exit
+            // path, including early returns and exceptions.
+            HourGlass CursorGuard = new HourGlass();
+            try
+            {
+                try
+                {
+                    ProjectFilebtn.Focus();
+
+                    //Create the datasource
+                    ProjectLocatorFile projectLocFile = ProjectFileOperations.CreateNew(ProjectLocation, projectNameTxt.Text, true);
+                    // With no locator created there is nothing to convert, so the step ends here.
+                    if (projectLocFile == null)
+                    {
+                        return;
+                    }
+                    string autosaveFile = Path.Combine(ProjectLocation, Resources.AutosaveFileName);
+                    // Set some properties
+                    projectLocFile.DatabaseName = projectNameTxt.Text;
+                    // This default name applies to server projects; it is replaced below when a
+                    // file-based database is chosen.
+                    projectLocFile.DatabaseFileName = projectNameTxt.Text + Resources.ProjectFileExt;
+                    projectLocFile.DefaultUserName = Support.EnvironmentUserName;
+                    projectLocFile.ProjectPath = ProjectLocation;
+                    projectLocFile.AutosaveFilePath = autosaveFile;
+                    projectLocFile.DatabaseName = projectNameTxt.Text;
+                    if (useFileBasedDatabaseCheckbox.Checked)
+                    {
+                        projectLocFile.UseFileBasedDatabase = true;
+                        projectLocFile.DatabaseFileName = projectNameTxt.Text + ".wcdbx";
+                    }
+                    else
+                    {
+                        projectLocFile.UseFileBasedDatabase = false;
+                        projectLocFile.ServerName = providerTxt.Text;
+                        projectLocFile.DatabaseName = projectNameTxt.Text;
+                        projectLocFile.ViaUserConnection = windowsLogonBtn.Checked;
+                        // Stored credentials are kept only for SQL logins; Windows logon uses the
+                        // current user's identity.
+                        if (!windowsLogonBtn.Checked)
+                        {
+                            projectLocFile.AdditionalUserName = userName.Text;
+                            projectLocFile.AdditionalPassword = password.Text;
+                        }
+                    }
+                    // The locator file is written before any connection check, so it stays on disk
+                    // even if a later step returns early.
+                    projectLocFile.WriteFile(projectLocFile);
+
+                    if (!useFileBasedDatabaseCheckbox.Checked)
+                    {
+                        // The server must be reachable before asking whether the database exists
+                        // on it.
+                        if (!CanConnectToServer(projectLocFile))
+                        {
+                            return;
+                        }
+                        // Answering No stops the conversion. Answering Yes only lets it continue;
+                        // this method does not create the database itself.
+                        if (!DatabaseExist(projectLocFile))
+                        {
+                            if (DialogResult.No == XtraMessageBox.Show(this, string.Format(Translation.xlate.TR("Database {0} Doesn't exist, would you like to create one with this name ?"),
+                                projectLocFile.DatabaseName), Text, MessageBoxButtons.YesNo))
+                                return;
+                        }
+
+                        esConnectionElement elem = new esConnectionElement();
+                        string connectionString = string.Empty;
+                        if (windowsLogonBtn.Checked)
+                            connectionString = string.Format("Persist Security Info=False;Integrated Security=SSPI;server={0};initial catalog={1}",
+                                projectLocFile.ServerName, projectLocFile.DatabaseName);
+                        else
+                            connectionString = BuildSqlConnectionString(projectLocFile);
+
+                        // Any entry already named ESADOConnection is removed first, so the add
+                        // below does not clash with one left from an earlier attempt.
+                        esConfigSettings.ConnectionInfo.Connections.Remove("ESADOConnection");
+                        elem.Name = "ESADOConnection";
+                        elem.ConnectionString = connectionString;
+                        elem.Provider = "EntitySpaces.SqlClientProvider";
+                        elem.ProviderClass = "DataProvider";
+                        elem.SqlAccessType = esSqlAccessType.DynamicSQL;
+                        elem.ProviderMetadataKey = "esDefault";
+                        esConfigSettings.ConnectionInfo.Connections.Add(elem);
+
+                        // Fine progress and gross progress go to separate handlers.
+                        ImportFromOldProject.ImportProgressFine += new DALSyncProgressHandler(ImportProgressHandler);
+                        ImportFromOldProject.ImportProgressGross += new DALSyncProgressHandler(ImportProgressHandlerOld);
+                        ImportReturnResults resSql = ImportFromOldProject.ImportOld(elem, tblListOfTablesImport);
+                        // The named connection is removed straight after the import, so the name
+                        // is free for the next conversion.
+                        esConfigSettings.ConnectionInfo.Connections.Remove("ESADOConnection");
+
+                        // A null result counts as a failed import and ends the step without a log
+                        // entry.
+                        if (resSql != null)
+                        {
+                            LogMessage(resSql.ToString());
+                        }
+                        else
+                        {
+                            return;
+                        }
+                    }
+                    else
+                    {
+                        // If a copied database already exists, OK reuses it by pointing the
+                        // locator at that file, and Cancel ends the step.
+                        if (File.Exists(Path.Combine(projectLocFile.DatabasePath, projectLocFile.ProjectName + Settings.Default.ProjectCopyFileExt)))
+                        {
+                            if (DialogResult.Cancel == XtraMessageBox.Show(this,
+                                Translation.xlate.TR("Database already exists. Do you want to use Existing database?"),
+                                Translation.xlate.TR("Existing Database"),
+                                MessageBoxButtons.OKCancel))
+                                return;
+                            projectLocFile.DatabaseFileName = projectLocFile.ProjectName + Settings.Default.ProjectCopyFileExt;
+                        }
+                        else
+                        {
+                            // Otherwise the old project files are copied into the database folder,
+                            // which produces the file checked just below.
+                            CopyProjFiles(projectLocFile.DatabasePath, projectLocFile);
+                        }
+
+                        esConnectionElement elem = new esConnectionElement();
+
+                        string databaseFile = Path.Combine(projectLocFile.DatabasePath, projectLocFile.DatabaseFileName);
+                        // The import needs the database file. If it is still missing after the
+                        // copy, the step stops.
+                        if (!File.Exists(databaseFile))
+                        {
+                            LogMessage("Cannot import old project ");
+                            return;
+                        }
+
+                        string fileConnectionString = "Data Source=" + Path.Combine(projectLocFile.DatabasePath, projectLocFile.DatabaseFileName);
+                        elem.Name = "ESADOConnection";
+                        elem.ConnectionString = fileConnectionString;
+                        elem.Provider = "EntitySpaces.VistaDBProvider";
+                        elem.ProviderClass = "DataProvider";
+                        elem.SqlAccessType = esSqlAccessType.DynamicSQL;
+                        elem.ProviderMetadataKey = "esDefault";
+                        esConfigSettings.ConnectionInfo.Connections.Add(elem);
+
+                        ImportFromOldProject.ImportProgressFine += new DALSyncProgressHandler(ImportProgressHandler);
+                        ImportFromOldProject.ImportProgressGross += new DALSyncProgressHandler(ImportProgressHandlerOld);
+                        ImportReturnResults resVDB = ImportFromOldProject.ImportOld(elem, tblListOfTablesImport);
+                        esConfigSettings.ConnectionInfo.Connections.Remove("ESADOConnection");
+                        if (resVDB != null)
+                        {
+                            LogMessage(resVDB.ToString());
+                        }
+                        else
+                        {
+                            return;
+                        }
+                    }
+
+                    // The data access now points at the new project and starts clean, so the saves
+                    // that follow go to the new database.
+                    this.WCProjectDataAccess.IsDirty = false;
+                    this.WCProjectDataAccess.ProjectLocationInfo = projectLocFile;
+
+                    // Fill ProjectInfo
+                    this.WCProjectDataAccess.DataAccess.ProjectInfoCollection.Fill();
+                    // When creating a new project, a row is appended. Index 0 is that new row only
+                    // if Fill loaded nothing; otherwise it is the first existing row.
+                    if (CreateNewbtn.Checked)
+                        this.WCProjectDataAccess.DataAccess.ProjectInfoCollection.AddNew();
+                    this.WCProjectDataAccess.DataAccess.ProjectInfoCollection[0].DateCreated = System.DateTime.Now.Date;
+                    this.WCProjectDataAccess.DataAccess.ProjectInfoCollection[0].DateModified = System.DateTime.Now.Date;
+                    this.WCProjectDataAccess.DataAccess.ProjectInfoCollection[0].Description = projectLocFile.Description;
+                    this.WCProjectDataAccess.DataAccess.ProjectInfoCollection[0].Name = projectNameTxt.Text;
+                    this.WCProjectDataAccess.DataAccess.ProjectInfoCollection.Save();
+                    // Reloading picks up the stored ProejctInfoGUID, which is then used as
+                    // ProjectID for the account and revision rows.
+                    this.WCProjectDataAccess.DataAccess.ProjectInfoCollection.Fill();
+                    // Index 0 refers to the added row only when the collection held no rows
+                    // beforehand.
+                    this.WCProjectDataAccess.DataAccess.AccountInfoCollection.AddNew();
+                    this.WCProjectDataAccess.DataAccess.AccountInfoCollection[0].ProjectID =
+                        this.WCProjectDataAccess.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
+
+                    this.WCProjectDataAccess.DataAccess.AccountInfoCollection.Save();
+                    // Every converted project starts with a single revision named "Initial", dated
+                    // today.
+                    this.WCProjectDataAccess.DataAccess.ProjectRevisionsCollections.AddNew();
+                    this.WCProjectDataAccess.DataAccess.ProjectRevisionsCollections[0].ProjectID =
+                        this.WCProjectDataAccess.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
+                    this.WCProjectDataAccess.DataAccess.ProjectRevisionsCollections[0].RevisionName = "Initial";
+                    this.WCProjectDataAccess.DataAccess.ProjectRevisionsCollections[0].Description =
+                        "The initial project revision";
+                    this.WCProjectDataAccess.DataAccess.ProjectRevisionsCollections[0].RevisionDate = System.DateTime.Now.Date;
+                    this.WCProjectDataAccess.DataAccess.ProjectRevisionsCollections.Save();
+                    // System names are rebuilt before cable numbers.
+                    SysNameHelper sysNameHelper = new SysNameHelper(this.WCProjectDataAccess);
+                    sysNameHelper.RecomputeAllSysNames(WCProjectDataAccess);
+                    LogMessage(Translation.xlate.TR("Starting Cable No rebuild."));
+                    CableNumberHelper pCableNoHelper = new CableNumberHelper(this.WCProjectDataAccess);
+                    WCProjectDataAccess.DataAccess.CableNoFormatMasterCollection.QueryReset();
+                    // Only formats marked UseInName are loaded, and the first one drives
+                    // numbering. If none match, cable numbers are left as imported, but cables are
+                    // still saved.
+                    WCProjectDataAccess.DataAccess.CableNoFormatMasterCollection.Query.Where(WCProjectDataAccess.DataAccess.CableNoFormatMasterCollection.Query.UseInName == true);
+                    if (this.WCProjectDataAccess.DataAccess.CableNoFormatMasterCollection.Query.Load())
+                    {
+                        // Detail rows are sorted by SortOrder so the parts of a number are applied
+                        // in their defined order.
+                        this.WCProjectDataAccess.DataAccess.CableNoFormatMasterCollection[0].CableNoFormatDetailCollection.Sort = "SortOrder ASC";
+                        pCableNoHelper.RecomputeAllCableNo(this.WCProjectDataAccess, this.WCProjectDataAccess.DataAccess.CableNoFormatMasterCollection[0]);
+                    }
+
+                    this.WCProjectDataAccess.DataAccess.CablesCollection.Save();
+
+                    Utilities util = new Utilities(this.WCProjectDataAccess);
+                    util.Progress = new ProgressHandler(PopupProgressHandler);
+
+                    LogMessage("Completed Cable No rebuild.");
+                    dashboard1.bStartingup = true;
+                }
+                catch (Exception exp)
+                {
+                    // Any exception is logged, and Finish is still re-enabled afterwards, because
+                    // the catch block falls through to it.
+                    LogMessage(exp.Message);
+                    LogMessage("Failed to create project database.");
+                }
+                convertProjectWizard.Pages[2].AllowFinish = true;
+            }
+            finally
+            {
+                if (CursorGuard != null)
+                    CursorGuard.Dispose();
+            }
+        }
+        #endregion
+	}
+}

@@ -1,0 +1,268 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+using DevExpress.Data;
+
+using QWhale.Syntax;
+using QWhale.Editor.CodeComplete;
+using QWhale.Common;
+
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Card;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraPrinting;
+
+using ReportWizard;
+using AldaVio.Data;
+using AldaVio.UICommon;
+
+using VectorDraw.Actions;
+using VectorDraw.Generics;
+using VectorDraw.Professional.Control;
+using VectorDraw.Professional.Constants;
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Geometry;
+using VectorDraw.Professional.vdPrimaries;
+using VectorDraw.Professional.vdTables;
+using VectorDraw.Professional.dObjects;
+using VectorDraw.Professional.MemoryManagement;
+using VectorDraw.Professional.vdFigures.BlockObjects;
+using VectorDraw.Professional.vdFigures.HatchObjects;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.Tools;
+
+using AldaVio.App;
+using AldaVio.Data.CabMap;
+using AldaVio.Flex;
+using AldaVio.HarnessTaskPane;
+using AldaVio.Properties;
+using AldaVio.CavityFillingNew.Library;
+using AldaVio.EquipmentManagment;
+
+using CompCondData = AldaVio.Data.CompCondData;
+using AldaVio.UICommon.Snap;
+using QWhale.Syntax.Parsers;
+using CSScriptLibrary;
+
+using AldaVio.Data.Helper;
+using AldaVio.Interfaces;
+using AldaVio.Libraries.Communication;
+using AldaVio.Plugin;
+using AldaVio.DrcEditor;
+
+using AldaVio.Licensing;
+
+using ReportWizard.Translation;
+using AldaVio.Messaging;
+using Utilities;
+
+namespace AldaVio {
+  public partial class frmDraw : Form, IGlobalDrawingSettingsChanged, IDrawing, IIsDirtySaveAndClose {
+
+    private void itmShowOscnaps_ItemClick(object sender, ItemClickEventArgs e) {
+      this.application.Commands.CommandRouter("Dependent[osnaps]");
+    }
+    private void itmOsnapApparentIntersection_ItemClick(object sender, ItemClickEventArgs e) {
+      this.application.Commands.CommandRouter("Dependent[osnap_appint]");
+    }
+    private void itmOsnapPerpendicular_ItemClick(object sender, ItemClickEventArgs e) {
+      this.application.Commands.CommandRouter("Dependent[osnap_perpendicular]");
+    }
+    private void itmOsnapQuadrant_ItemClick(object sender, ItemClickEventArgs e) {
+      this.application.Commands.CommandRouter("Dependent[osnap_quadrant]");
+    }
+    private void OnSaveReplyReceived(object sender, EventArgs e) {
+      // This only records that the save reply arrived. Whatever waits for the reply reads the
+      // flag.
+      LIPENBHKHHGDLNMIPEABCNPAPNODJGJPOAPB = true;
+    }
+    private void tmrCAB2_Tick(object sender, EventArgs e) {
+      LJNONIBCKGEOKFIOODDGAAKCFIPLDACOIFIH.Enabled = false;
+    }
+
+    public void BeginUpdate() {
+      // Redraw is paused through the window handle. Every BeginUpdate should be paired with an
+      // EndUpdate, or the form stays frozen on screen.
+      BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(this.Handle, MHNEAMPGDCKNEMCNBJDKHCLHHHJDAMPPIFGI, 0, IntPtr.Zero);
+    }
+
+    public void EndUpdate() {
+      BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(this.Handle, MHNEAMPGDCKNEMCNBJDKHCLHHHJDAMPPIFGI, 1, IntPtr.Zero);
+      // Child controls are invalidated too, because anything that changed while redraw was paused
+      // was never painted.
+      this.Invalidate(true);
+    }
+
+    private void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e) {
+      this.application.Commands.CommandRouter("");
+    }
+
+    public string DirtyObjectDisplayName { get { return this.Text; } }
+    public bool IsDirty {
+      get {
+        // While this flag is set, the document is never reported dirty, and SaveAndClose does
+        // nothing.
+        if (AELAPPAGDEPKEAJGILLGEDGKPGPAHMNGHEDE)
+          return false;
+        else
+          return vdScrollableControl1.BaseControl.ActiveDocument.IsDirty;
+
+      }
+    }
+
+    public void SaveAndClose() {
+      if (!AELAPPAGDEPKEAJGILLGEDGKPGPAHMNGHEDE) {
+        // SilentSave is set before Close so the closing handlers see it and save without
+        // prompting.
+        SilentSave = true;
+        this.Close();
+      }
+    }
+    public override string ToString() {
+      return this.Text;
+    }
+
+    private void itmReverseVertexes_ItemClick(object sender, ItemClickEventArgs e) {
+      ReverseVertexes();
+      // The control is refreshed because the vertex order changed without any command routing
+      // through the drawing.
+      vdScrollableControl1.Refresh();
+    }
+    private void barButtonItem2_ItemClick(object sender, ItemClickEventArgs e) {
+      this.application.Commands.CommandRouter("");
+    }
+    private void barButtonItem3_ItemClick(object sender, ItemClickEventArgs e) {
+      this.application.Commands.CommandRouter("");
+    }
+    private void barButtonItem4_ItemClick(object sender, ItemClickEventArgs e) {
+      this.application.Commands.CommandRouter("");
+    }
+    private void barButtonItem5_ItemClick(object sender, ItemClickEventArgs e) {
+      this.application.Commands.CommandRouter("");
+    }
+    private void barButtonItem6_ItemClick(object sender, ItemClickEventArgs e) {
+    }
+
+    private bool IsTimeStampUnchanged(DateTime timeStamp, string filePath) {
+      bool unchanged;
+      try {
+        FileInfo info = new FileInfo(filePath);
+        DateTime lastWrite = info.LastWriteTimeUtc;
+        // The comparison is on exact UTC ticks, so the stored stamp should come from GetTimeStamp
+        // on the same file. Any failure, such as a bad path or denied access, counts as changed.
+        unchanged = lastWrite.Equals(timeStamp);
+      } catch {
+        unchanged = false;
+      }
+      return unchanged;
+    }
+
+    public DateTime GetTimeStamp(string filePath) {
+      DateTime timeStamp;
+      try {
+        FileInfo info = new FileInfo(filePath);
+        timeStamp = info.LastWriteTimeUtc;
+      } catch {
+        // If the file cannot be read, the current time is returned. A later IsTimeStampUnchanged
+        // against the real file will then almost surely report a change.
+        timeStamp = DateTime.UtcNow;
+      }
+      return timeStamp;
+    }
+
+    private void barButtonItem7_ItemClick(object sender, ItemClickEventArgs e) {
+      this.application.Commands.CommandRouter("");
+    }
+    private void barButtonItem8_ItemClick(object sender, ItemClickEventArgs e) {
+      this.application.Commands.CommandRouter("");
+    }
+    private void barButtonItem9_ItemClick(object sender, ItemClickEventArgs e) {
+      MessageBox.Show("");
+    }
+
+    private void UpdateOsnapButtons() {
+      // Each button shows checked only when every bit of its mask is set in osnapMode. The 2047
+      // mask is bits 1 through 1024 together (1+2+4+...+1024), so that button lights only when all
+      // eleven of those modes are on at once.
+      JBHDKMBGPJPBFBDOLGMPKGKNLCCBGIMDCFFJ.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 2047) == 2047;
+      MKNHHBJADNEDJAKPKOHHBAJOPDMFFEHBDBGA.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 1024) == 1024;
+      MFNPJGEBBLLFLNAHFFGCHIHLKOHEDJHAHAEH.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 4) == 4;
+      PJABIGJEAOIKMGEDLOOGBOGIODEJOCLJLKEM.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 8192) == 8192;
+      BBOHCNOBFHIJCOPKLAOHPMNJPKOOLLJPEFDL.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 1) == 1;
+      GLOCMCEMKBIAFDEHDDBFJJLAEJLAIGNAECKK.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 8) == 8;
+      HIANFNJFDDMFEMCANOOOPNFFNKPMLJIPHHBP.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 64) == 64;
+      KLAOMKCKDCGMFIOKGJKDINBHCHLOBHPLCKGH.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 2) == 2;
+      HACHLDIGJLIMKMBGJCHDLOBJNCPLOFFHANBJ.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 32) == 32;
+      DBNANNAMFDIBANLFOEDNBEHEPCFBEOMKDIKA.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 128) == 128;
+      HLGODDDNIDPBIKKNCBLMCBMEODDJHAGLJDMI.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 0) == 0;
+      HOAIAENAKFEMOFDAJFPKKMABNPBOEOODAKNF.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 16) == 16;
+      FKHFLEBGEEGEAOEDHBGCPDGOODLODIEGCNNN.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 256) == 256;
+      MBJNAOCMOEDKNNBFCPDBLKODOIBPPKLLJKIC.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 512) == 512;
+
+      // This recomputes the button set from the zero mask above. It ends up checked exactly when
+      // no other snap button is checked, so it mirrors an empty snap set.
+      HLGODDDNIDPBIKKNCBLMCBMEODDJHAGLJDMI.Checked = !(BBOHCNOBFHIJCOPKLAOHPMNJPKOOLLJPEFDL.Checked
+        | KLAOMKCKDCGMFIOKGJKDINBHCHLOBHPLCKGH.Checked
+        | JBHDKMBGPJPBFBDOLGMPKGKNLCCBGIMDCFFJ.Checked
+        | MKNHHBJADNEDJAKPKOHHBAJOPDMFFEHBDBGA.Checked
+        | MFNPJGEBBLLFLNAHFFGCHIHLKOHEDJHAHAEH.Checked
+        | PJABIGJEAOIKMGEDLOOGBOGIODEJOCLJLKEM.Checked
+        | GLOCMCEMKBIAFDEHDDBFJJLAEJLAIGNAECKK.Checked
+        | HIANFNJFDDMFEMCANOOOPNFFNKPMLJIPHHBP.Checked
+        | HACHLDIGJLIMKMBGJCHDLOBJNCPLOFFHANBJ.Checked
+        | DBNANNAMFDIBANLFOEDNBEHEPCFBEOMKDIKA.Checked
+        | HOAIAENAKFEMOFDAJFPKKMABNPBOEOODAKNF.Checked
+        | FKHFLEBGEEGEAOEDHBGCPDGOODLODIEGCNNN.Checked
+        | MBJNAOCMOEDKNNBFCPDBLKODOIBPPKLLJKIC.Checked);
+
+      // While the 8192 button is checked, every captioned entry in this menu is disabled, and
+      // unchecking it enables them again. Entries with an empty caption are left alone.
+      for (int i = 0; i < DEONBKDLDGKFNBBIMOKHABCAOKMGILHLCKHA.ItemLinks.Count - 1; i++) {
+        BarItemLink link = DEONBKDLDGKFNBBIMOKHABCAOKMGILHLCKHA.ItemLinks[i];
+        if (link.Item.Caption != "")
+          link.Item.Enabled = !PJABIGJEAOIKMGEDLOOGBOGIODEJOCLJLKEM.Checked;
+      }
+    }
+
+    private void itmOsnapNone_ItemClick(object sender, ItemClickEventArgs e) {
+      BarCheckItem item = (BarCheckItem)e.Item;
+      // Clicking this item while it is unchecked changes nothing in osnapMode. The refresh below
+      // then sets its state from the remaining flags.
+      if (item.Checked)
+        DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = 0;
+      // The other buttons are refreshed here so their checks clear after the mode is reset to 0.
+      UpdateOsnapButtons();
+    }
+
+    private void itmOsnapEndpoint_ItemClick(object sender, ItemClickEventArgs e) {
+      BarCheckItem item = (BarCheckItem)e.Item;
+      if (item.Checked)
+        DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | (OsnapMode)1;
+      else
+        DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ (OsnapMode)1;
+      UpdateOsnapButtons();
+    }
+
+    private void itmOsnapMidpoint_ItemClick(object sender, ItemClickEventArgs e) {
+      BarCheckItem item = (BarCheckItem)e.Item;
+      if (item.Checked)
+        DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | (OsnapMode)2;
+      else
+        DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ (OsnapMode)2;
+      UpdateOsnapButtons();
+    }
+
+    private void itmOsnapCenter_ItemClick(object sender, ItemClickEventArgs e) {
+      BarCheckItem item = (BarCheckItem)e.Item;
+      if (item.Checked)
+        DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | (OsnapMode)4;
+      else
+        DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ (OsnapMode)4;
+      UpdateOsnapButtons();
+    }
+  }
+}

@@ -1,0 +1,241 @@
+namespace AldaVio
+{
+    using System;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using VectorDraw.Geometry;
+    using VectorDraw.Professional.Control;
+    using VectorDraw.Professional.vdCollections;
+    using VectorDraw.Professional.vdObjects;
+    using VectorDraw.Professional.vdPrimaries;
+    using VectorDraw.Render;
+    using AldaVio.Interfaces;
+    using AldaVio.Translation;
+
+    public partial class frmDraw : Form, IGlobalDrawingSettingsChanged, IIsDirtySaveAndClose
+    {
+        private void ActionLayoutActivated(object Sender, vdLayout laystl, vdSelection sel)
+        {
+            // The first flag blocks the handler completely. The second is a one-shot flag that is
+            // cleared here, so grips are refreshed only once per setting.
+            if (CGEPDBOLIDHDADNJPHEBJCDKEOIKFJELEAKK)
+                return;
+            if (LIPENBHKHHGDLNMIPEABCNPAPNODJGJPOAPB)
+                LIPENBHKHHGDLNMIPEABCNPAPNODJGJPOAPB = false;
+            else
+                return;
+            // With an empty selection, grips are hidden on every entity in the layout and the
+            // status line shows the document. Otherwise only the selected figures show grips.
+            if (sel.Count == 0)
+            {
+                foreach (vdFigure fig in laystl.Entities)
+                {
+                    fig.ShowGrips = false;
+                    fig.Invalidate();
+                }
+                application.StatusLine.ShowLine(vdScrollableControl1.BaseControl.ActiveDocument);
+                return;
+            }
+            foreach (vdFigure fig in sel)
+            {
+                fig.ShowGrips = true;
+                fig.Invalidate();
+            }
+            application.StatusLine.ShowLine(sel);
+        }
+
+        protected override void OnDeactivate(EventArgs e)
+        {
+            this.Validate();
+            // Only when hosted as an MDI child of frmMain does this clear the command line's
+            // document and the selection state.
+            frmMain main = this.MdiParent as frmMain;
+            if (main == null)
+                return;
+            application.MainForm.CommandLine.SelectDocument(null);
+            EFIEFLFCIGEOHEBPGPDCIGMMFKNDBILAJAIO(null);
+            base.OnDeactivate(e);
+        }
+
+        /// <summary>
+        /// Returning false means the form handles no command keys itself, so keystrokes go through
+        /// normal message processing.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            return false;
+        }
+
+        private void frmDraw_Load(object sender, EventArgs e)
+        {
+            // Pushing false onto the freeze stack keeps entity draw events firing for this
+            // document while the form is in use.
+            this.vdScrollableControl1.BaseControl.ActiveDocument.FreezeEntityDrawEvents.Push(false);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnUndoStoreValue += new VectorDraw.Professional.vdObjects.vdDocument.UndoStoreValueEventHandler(JPFJLMONEGODKAJLLBKABPBEANONPINNECJG);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnProgress += new VectorDraw.Professional.Utilities.ProgressEventHandler(LJKKJGONOABLIGECPPPEEKMJCBJAJJCJPAFC);
+            vdScrollableControl1.BaseControl.MouseMoveAfter += new MouseMoveAfterEventHandler(EJGGHGKIOKALKALIFCFBIAACIKIFOAKAPHLE);
+            dynamicDrawHelper.VD = vdScrollableControl1.BaseControl.ActiveDocument;
+            this.vdScrollableControl1.BaseControl.ActiveDocument.EnableAutoGripOn = true;
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnGetOpenFileFilterFormat += new VectorDraw.Professional.vdObjects.vdDocument.GetOpenFileFilterFormatEventHandler(MBGLKGCEIKLKFCBKAAEBEBKHGGLGMLNKNEMM);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnGetSaveFileFilterFormat += new VectorDraw.Professional.vdObjects.vdDocument.GetSaveFileFilterFormatEventHandler(GBHCPFPNBLMMJIJPHAGJKPEGIGMHHEPOPINO);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnActionDraw += new VectorDraw.Professional.vdObjects.vdDocument.ActionDrawEventHandler(IDDGMCOMHPBFFOFCDCIFJHKIOEFAIEPIPALO);
+            this.vdScrollableControl1.BaseControl.MouseWheel += new MouseEventHandler(LHABKLCJPJAAOIECHGKJGGFIIPMIAFBCCHMN);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnFigureDrawGrips += new VectorDraw.Professional.vdObjects.vdDocument.FigureDrawGripsEventHandler(FGNFLLMAJNDNLCNOEHJHJGIFMMGLMPDAKHAC);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnActionDrawOsnap += new VectorDraw.Professional.vdObjects.vdDocument.ActionDrawOsnapEventHandler(MHDBFOOKFGFLLGOPIFFGMKAAKCMBDLHPGEMA);
+            this.vdScrollableControl1.BaseControl.FigureDrawGrips += new VectorDraw.Professional.Control.FigureDrawGripsEventHandler(OJGLOFHCLJMCFPLHEJNLLJDJPPBAHPIICKNJ);
+            this.vdScrollableControl1.BaseControl.MouseMove += new MouseEventHandler(NMBECLBGBIKPHGEFHMAKKIPLEAEICCFOGADO);
+            this.vdScrollableControl1.BaseControl.DoubleClick += new EventHandler(LHNKIFDNCEJFFGBEGEHJPCHODECGGPGKAJCE);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnActionJobLoop += new vdDocument.ActionJobLoopEventHandler(DEOHCMCNMADEDCBNNJLPGJNEANOFCJDNMOLI);
+            this.vdScrollableControl1.BaseControl.DragEnter += new DragEnterEventHandler(KJCCBIMKPELDOBMHDPKKIKNDIAGBDPILMMEC);
+            this.vdScrollableControl1.BaseControl.DragDrop += new DragDropEventHandler(PJNMGKJBDFCGOLDEHNEMOKNEHOFDKGOLGPDI);
+            this.vdScrollableControl1.BaseControl.DragOver += new DragOverEventHandler(IIPNIMLLCEPFFALMMNIAGKPIAFAKNDJLKIOG);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnActionError += new VectorDraw.Professional.vdObjects.vdDocument.ActionErrorEventHandler(HJJPGEJJAPJGBMDCGDFHPBCCOBFLDNBFPCAI);
+            this.vdScrollableControl1.BaseControl.ActionLayoutActivated += new VectorDraw.Professional.Control.ActionLayoutActivatedEventHandler(OLIELEABFMKKJPMIKINHGHPNBHHOHAOOBKPL);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnAfterModifyObject += new VectorDraw.Professional.vdObjects.vdDocument.AfterModifyObjectEventHandler(ILJCHDFJPLLAOIOFGOEKMDHPHHFNAENIJIJB);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.GenericError += new VectorDraw.Professional.vdObjects.vdDocument.GenericErrorEventHandler(PICFLEHHKPNPCHHCPBNLKONNDGCPGAKABGJC);
+            this.vdScrollableControl1.BaseControl.AfterAddItem += new VectorDraw.Professional.Control.AfterAddItemEventHandler(EEBMPNMKIFCNIEAAOILHIEBDMJGPJNNIGGIO);
+            this.vdScrollableControl1.BaseControl.EraseObject += new VectorDraw.Professional.Control.EraseObjectEventHandler(OLEKMKEKBHMFDBHFAIMJODCGOOBEOEAJPHNI);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnDrawAfter += new VectorDraw.Professional.vdObjects.vdDocument.DrawAfterEventHandler(ActionDraw);
+            BJMCKBIALEEBMOAJOAHEIELBEAAPFACCJPIH = new grTextStyle("Standard");
+            this.vdScrollableControl1.BaseControl.DrawOverAll += new DrawOverAllEventHandler(BEMIAHMKGHHHMMIAMJNCLDKFHCMBKPDALPKG);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnNoFileFind += new VectorDraw.Professional.vdObjects.vdDocument.NoFileFindEventHandler(document_NoFileFind);
+
+            string supportPath = ApplicationPaths.GetExchangeDWGFolder();
+            // The entry is joined with "=" and added only if the exact pair is not already
+            // present. This keeps repeated loads from adding duplicates, and ";" is used only when
+            // other paths already exist.
+            supportPath = supportPath + "=" + ApplicationPaths.GetAssemblyPath();
+            if (!vdScrollableControl1.BaseControl.ActiveDocument.SupportPath.Contains(supportPath))
+            {
+                if (vdScrollableControl1.BaseControl.ActiveDocument.SupportPath == "")
+                    vdScrollableControl1.BaseControl.ActiveDocument.SupportPath = supportPath;
+                else
+                    vdScrollableControl1.BaseControl.ActiveDocument.SupportPath = vdScrollableControl1.BaseControl.ActiveDocument.SupportPath + ";" + supportPath;
+            }
+            DNPKMMOMEMGNMJEDMABABILBNBINOGGOKAGF(AELAPPAGDEPKEAJGILLGEDGKPGPAHMNGHEDE);
+            // The bar manager is forced to initialise so its items exist before translation runs.
+            // The Begin/End pair batches the text changes into a single update.
+            barManager1.ForceInitialize();
+            barManager1.BeginUpdate();
+            AldaVio.Translation.xlate.xLateForm(this);
+            barManager1.EndUpdate();
+            DJIHKIDKNGIDFDMEMFLCAIMANODHLBKMJCLB();
+            // This flag is set last, after all handlers and translation are in place.
+            EEABJEMGCEKHIOBADMGCDOEDNBNJEAPGMDEA = true;
+        }
+
+        private void document_NoFileFind(object sender, ref string fileName, ref bool success)
+        {
+            // This only reports the missing file and leaves fileName and success unchanged.
+            application.MainForm.CommandLine.WriteText(xlate.TR("File Find error : ") + fileName);
+        }
+
+        private void ActionDraw(object sender, vdRender rndr)
+        {
+            // Enterprise, Pro and XLT modes never get a watermark. For other modes it is drawn
+            // only while printing to a printer or a print preview.
+            if (application.AppMode == AppModes.ENTERPRISE)
+                return;
+            if (application.AppMode == AppModes.PRO)
+                return;
+            if (application.AppMode == AppModes.XLT)
+                return;
+            if (rndr.IsPrinting)
+            {
+                if (rndr.Display == VectorDraw.Render.vdRender.DisplayMode.Printer || rndr.Display == VectorDraw.Render.vdRender.DisplayMode.PrintPreview)
+                    DrawWaterMark(rndr);
+            }
+        }
+
+        private void DrawWaterMark(vdRender tmpGraphics)
+        {
+            double Scale;
+            VectorDraw.Professional.vdObjects.vdDocument vd;
+            vd = vdScrollableControl1.BaseControl.ActiveDocument;
+            Scale = 1.0;
+            if (tmpGraphics.Display == VectorDraw.Render.vdRender.DisplayMode.Printer
+                || tmpGraphics.Display == VectorDraw.Render.vdRender.DisplayMode.PrintPreview
+                || tmpGraphics.Display == VectorDraw.Render.vdRender.DisplayMode.Bitmap
+                || tmpGraphics.Display == VectorDraw.Render.vdRender.DisplayMode.Screen)
+            {
+                // In landscape the paper's width runs along the output height, so Scale divides by
+                // the width. Scale stays 1.0 for any other display mode.
+                if (!vd.ActiveLayOut.Printer.LandScape)
+                    Scale = (double)tmpGraphics.Height / vd.ActiveLayOut.Printer.paperSize.Height;
+                else
+                    Scale = (double)tmpGraphics.Height / vd.ActiveLayOut.Printer.paperSize.Width;
+            }
+            bool IsLayout = tmpGraphics.IsPrinting;
+            if (IsLayout)
+                tmpGraphics.PushToViewCS();
+            if (application.AppMode == AppModes.PRO)
+                return;
+            if (application.AppMode == AppModes.XLT)
+                return;
+            // Only trial mode replaces the watermark text; other modes that get this far keep the
+            // current value.
+            if (application.AppMode == AppModes.TRIAL)
+                ODCDPNHDIMDHFOOFICPKOJDPCGIHBJEIFJOO = BKAOBKAFDOGADNOKMGCEKMOIMPOMHOHCFMEA;
+            VectorDraw.Geometry.gPoint BasePoint;
+            VectorDraw.Geometry.Box box;
+            VectorDraw.Geometry.Box box2;
+            VectorDraw.Geometry.Matrix pTm;
+            double font_size;
+            box = BJMCKBIALEEBMOAJOAHEIELBEAAPFACCJPIH.GetTextBox(ODCDPNHDIMDHFOOFICPKOJDPCGIHBJEIFJOO, null);
+            box2 = new Box(box);
+            // The backing rectangle is the text box grown by a quarter of its height on every
+            // side, so the white fill leaves a margin around the letters.
+            box2.Inflate(box.Height * 0.25);
+            pTm = new Matrix();
+            // This sizes the text so the string's box is 10 pixels wide, times the paper scale.
+            // For a 200-unit box at PixelSize 0.5 and Scale 2, that is 0.5 * 10 / 200 * 2 = 0.05
+            // per text unit.
+            font_size = tmpGraphics.PixelSize * 10.0 / box.Width * Scale;
+            if (tmpGraphics.Display == VectorDraw.Render.vdRender.DisplayMode.Printer || tmpGraphics.Display == VectorDraw.Render.vdRender.DisplayMode.Screen)
+            {
+                // On a printer or the screen the size is set from the box height instead, so the
+                // text is 10 pixels tall and Scale is not applied.
+                font_size = tmpGraphics.PixelSize * 10.0 / box.Height;
+            }
+            // The mark sits 15 pixels in from the lower-left corner of the clip bounds. It is
+            // lifted by the padded box width times the font size, so it stays inside the visible
+            // area.
+            BasePoint = new VectorDraw.Geometry.gPoint(tmpGraphics.ClipBounds.Xmin + tmpGraphics.PixelSize * 15.0, tmpGraphics.ClipBounds.Ymin + (box2.Width * font_size + tmpGraphics.PixelSize * 15.0));
+            if (IsLayout)
+            {
+                if (tmpGraphics.Display == VectorDraw.Render.vdRender.DisplayMode.Bitmap || tmpGraphics.Display == VectorDraw.Render.vdRender.DisplayMode.PrintPreview)
+                {
+                    // Preview and bitmap output work in paper-scaled coordinates, so the whole
+                    // base point is multiplied by Scale, not just the font size.
+                    BasePoint = new VectorDraw.Geometry.gPoint((tmpGraphics.ClipBounds.Xmin + tmpGraphics.PixelSize * 15.0) * Scale, (tmpGraphics.ClipBounds.Ymin + (box2.Width * font_size + tmpGraphics.PixelSize * 15.0)) * Scale);
+                }
+                // Printer margins are in hundredths of an inch, so this converts them to
+                // millimetres and shifts the mark below the top margin. For example, a margin of
+                // 50 gives 25.4 * 50 / 100 = 12.7.
+                BasePoint.y = BasePoint.y + 25.4 * vd.ActiveLayOut.Printer.margins.top / 100.0;
+            }
+            // Scaling comes before translation, so the text is resized about its own origin and
+            // then moved to BasePoint.
+            pTm.ScaleMatrix(font_size, font_size, font_size);
+            pTm.TranslateMatrix(BasePoint);
+            // The pushes must be matched by the pops below in reverse order. The outer PushMatrix
+            // saves the current state, and the pen style pushes are each popped right after their
+            // draw call.
+            tmpGraphics.PushMatrix();
+            tmpGraphics.PushMatrix(pTm);
+            // A white fill is drawn first, so the black text stays readable over the drawing
+            // beneath it.
+            tmpGraphics.PushPenstyle(new VectorDraw.Render.vdGdiPenStyle(Color.White, 150));
+            Draw.Rect(tmpGraphics, this, box2);
+            tmpGraphics.PopPenstyle();
+            tmpGraphics.PushPenstyle(new VectorDraw.Render.vdGdiPenStyle(Color.Black, 255));
+            Draw.Text(tmpGraphics, this, BJMCKBIALEEBMOAJOAHEIELBEAAPFACCJPIH, null, ODCDPNHDIMDHFOOFICPKOJDPCGIHBJEIFJOO, box);
+            tmpGraphics.PopPenstyle();
+            tmpGraphics.PopMatrix();
+            tmpGraphics.PopMatrix();
+            // This pops the view coordinate system pushed above for layouts, so it must stay last.
+            if (IsLayout)
+                tmpGraphics.PopMatrix();
+        }
+    }
+}

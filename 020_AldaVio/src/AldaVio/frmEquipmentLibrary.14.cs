@@ -1,0 +1,306 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout.Utils;
+using AldaVio.GlobalDataAccess;
+using AldaVio.ProjectFile.DAL;
+using AldaVio.Translation;
+using AldaVio.VDControls;
+using VectorDraw.Professional.Control;
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Generics;
+using VectorDraw.Professional.vdPrimaries;
+using Microsoft.Win32;
+using VectorDraw.Geometry;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using AldaVio.Interfaces;
+using DevExpress.XtraPrinting;
+
+namespace AldaVio
+{
+    /// <summary>
+    /// A form that provides UI for the Equipment Library.
+    /// </summary>
+    public partial class frmEquipmentLibrary : XtraForm, IGlobalDrawingSettingsChanged
+
+    {
+
+        #region Methods
+
+        /// <summary>
+        /// Loads a block set up to edit
+        /// </summary>
+        /// <returns>true if all successful</returns>
+        public bool PrepareEdit()
+        {
+
+            // Editing needs the system's inputs and outputs to line up against, so stop here
+            // rather than show a half-filled form.
+            if (SysInfoToEdit == null)
+            {
+                throw new NullReferenceException("");
+            }
+
+            IODAAHEMHPDIKJMLHALNGEFOPNAKGEHCBNAM.SelectedIndex = 0;
+            IODAAHEMHPDIKJMLHALNGEFOPNAKGEHCBNAM.Enabled = false;
+            MFAFPLIIMKFDKPEAKIFJKBHDGIPCPAMOFDNB.PageEnabled = false;
+
+            #region Tabs
+
+            if (EditMode == EquipmentLibraryEditModes.EditBlockInPlace)
+            {
+                JEMGDEKEBAPNLLDJCAHHIPPFLFPGCOEFJEIC.SelectedTabPage = CFAPONGKCIOAJAHIJDAJIMNDBPMHJEKBFLBN;
+                CFAPONGKCIOAJAHIJDAJIMNDBPMHJEKBFLBN.PageEnabled = true;
+                PDNNIGFBLAPBLOBNIDLPJNNLNDNLHOEEEPIH.PageVisible = true;
+            }
+            else if (EditMode == EquipmentLibraryEditModes.EditBlockReference)
+            {
+                JEMGDEKEBAPNLLDJCAHHIPPFLFPGCOEFJEIC.SelectedTabPage = GFMLCNDBBNCLPMFFDHMCJJGENGGNKCBOJGDD;
+                CFAPONGKCIOAJAHIJDAJIMNDBPMHJEKBFLBN.PageVisible = false;
+                PDNNIGFBLAPBLOBNIDLPJNNLNDNLHOEEEPIH.PageEnabled = false;
+            }
+
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(IPOGBOFDNKOMFBACGMACLBIOGAOKICLAFIJJ, LayoutVisibility.Always);
+
+            #endregion
+
+            #region Load Block
+
+            // Clear earlier query conditions so this load filters only on the block's
+            // EquipmentGUID.
+            DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO.QueryReset();
+            DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO.Query.Where(DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO.Query.EquipmentGUID == MJLPBCENJIONDBNBOKBPIIDOCFHAADHNOILD.EquipmentGUID);
+            // No matching library record means there is nothing to edit, so the caller gets false.
+            if (!DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO.Query.Load())
+            {
+                return false;
+            }
+
+            // Refresh the binding source after the load, and move to the first row so that Current
+            // is the loaded equipment.
+            HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.ResetBindings(false);
+            HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.MoveFirst();
+            DCNJDFGJBOCFNLFFHLOFMNHAGDLHKOFNMAIA.DataSource = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC;
+
+            Equipment equipment = (Equipment)HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.Current;
+
+            if (equipment == null)
+            {
+                return false;
+            }
+
+            #endregion
+
+            #region Inputs
+
+            // DisplayOrder -1 marks an input that is not yet matched to the edited list.
+            // AcceptChanges keeps this reset from counting as a user edit.
+            foreach (Inputs inputy in equipment.InputsCollectionByFKEquip)
+            {
+                inputy.IsSelected = false;
+                inputy.DisplayOrder = -1;
+                inputy.AcceptChanges();
+            }
+
+            if (DEGGPIEPIFKEICIAJKOAGDJCCNAAGGBBCCGH != null)
+            {
+                int inputsCountDisplay = DEGGPIEPIFKEICIAJKOAGDJCCNAAGGBBCCGH.Count;
+                for (int i = 0; i <= DEGGPIEPIFKEICIAJKOAGDJCCNAAGGBBCCGH.Count - 1; i++)
+                {
+                    Boolean isFound = false;
+                    // When no input with this name exists, the edited one is attached and the
+                    // block is scanned again, so the new row also gets DisplayOrder i.
+                    while (!isFound)
+                    {
+                        for (int j = 0; j <= equipment.InputsCollectionByFKEquip.Count - 1; j++)
+                        {
+                            // Inputs are matched by Name alone, so the first one with the same
+                            // name wins.
+                            if (equipment.InputsCollectionByFKEquip[j].Name == DEGGPIEPIFKEICIAJKOAGDJCCNAAGGBBCCGH[i].Name)
+                            {
+                                // DisplayOrder is a short, so a position above 32767 makes the
+                                // parse throw. For example, an edited list A, B against block
+                                // inputs B, C, A gives A=0 and B=1.
+                                equipment.InputsCollectionByFKEquip[j].DisplayOrder = short.Parse(i.ToString());
+                                isFound = true;
+                                break;
+                            }
+                        }
+                        if (!isFound)
+                        {
+                            equipment.InputsCollectionByFKEquip.AttachEntity(DEGGPIEPIFKEICIAJKOAGDJCCNAAGGBBCCGH[i]);
+                            UpdateEquipment(equipment);
+                        }
+                    }
+                }
+
+                // inputs that are not on the edited list go to the end
+                foreach (Inputs inputy in equipment.InputsCollectionByFKEquip)
+                {
+                    // Rows still at -1 are numbered after the edited ones. With 2 edited inputs, C
+                    // from the example above becomes 2, and a further unmatched input becomes 3.
+                    if (inputy.DisplayOrder == -1)
+                    {
+                        inputy.DisplayOrder = short.Parse((inputsCountDisplay++).ToString());
+                    }
+                }
+
+                // An empty Sort string clears any sort expression on the collection.
+                equipment.InputsCollectionByFKEquip.Sort = "";
+            }
+
+            // The grid and the binding source are cleared before being bound again, so the grid
+            // rebuilds from the reordered collection instead of keeping its old rows.
+            BJNAJCPKBFPPAINGANHFCKGKDEDHLNEPPKIF.DataSource = null;
+            HOEJEKKEPLDIFMEALCEHBPMPKGIPAPAIBOHC.DataSource = null;
+            HOEJEKKEPLDIFMEALCEHBPMPKGIPAPAIBOHC.DataSource = equipment.InputsCollectionByFKEquip;
+            BJNAJCPKBFPPAINGANHFCKGKDEDHLNEPPKIF.DataSource = HOEJEKKEPLDIFMEALCEHBPMPKGIPAPAIBOHC;
+
+            #endregion
+
+            #region Outputs
+
+            // Same as for inputs: -1 marks an output that is not yet matched, and AcceptChanges
+            // keeps the reset from counting as a change.
+            foreach (Outputs equip in equipment.OutputsCollectionByFkEquipment)
+            {
+                equip.IsSelected = false;
+                equip.DisplayOrder = -1;
+                equip.AcceptChanges();
+            }
+
+            if (JKKIIIGBBMEAOGEDKAAKJCIALGHPHMBJMBLB != null)
+            {
+                int outputsCountDisplay = OutputsToEdit.Count;
+                for (int i = 0; i <= OutputsToEdit.Count - 1; i++)
+                {
+                    Boolean isFound = false;
+                    // An output missing from the block is attached, and the loop scans again until
+                    // it is found by Name.
+                    while (!isFound)
+                    {
+                        for (int j = 0; j <= equipment.OutputsCollectionByFkEquipment.Count - 1; j++)
+                        {
+                            if (equipment.OutputsCollectionByFkEquipment[j].Name == OutputsToEdit[i].Name)
+                            {
+                                equipment.OutputsCollectionByFkEquipment[j].DisplayOrder = short.Parse(i.ToString());
+                                isFound = true;
+                                break;
+                            }
+                        }
+                        if (!isFound)
+                        {
+                            equipment.OutputsCollectionByFkEquipment.AttachEntity(OutputsToEdit[i]);
+                            UpdateEquipment(equipment);
+                        }
+                    }
+                }
+
+                // outputs that are not on the edited list go to the end
+                foreach (Outputs equip in equipment.OutputsCollectionByFkEquipment)
+                {
+                    if (equip.DisplayOrder == -1)
+                    {
+                        // Unmatched outputs continue the numbering after the edited count, for
+                        // example 3 edited outputs leave the next at 3.
+                        equip.DisplayOrder = short.Parse((outputsCountDisplay++).ToString());
+                    }
+                }
+
+                equipment.OutputsCollectionByFkEquipment.Sort = "";
+            }
+
+            // Unbind first so the grid picks up the new order of the outputs.
+            LJEOOMACHHKHIKNIHBLOFGLCDKELJBDCPCPP.DataSource = null;
+            KKOECGDNFDLGCCLFDLIPDKLLOKJLGOHINIBK.DataSource = null;
+            KKOECGDNFDLGCCLFDLIPDKLLOKJLGOHINIBK.DataSource = equipment.OutputsCollectionByFkEquipment;
+            LJEOOMACHHKHIKNIHBLOFGLCDKELJBDCPCPP.DataSource = KKOECGDNFDLGCCLFDLIPDKLLOKJLGOHINIBK;
+
+            #endregion
+
+            #region Last Bits
+
+            FCHHDILFHHIMGLIEOPJGDPAFMKMIPOIDJKCF.Text = xlate.TR("OK");
+            EGIOHHHHMEICLPKLNBBNKHBPGJKPFGGPKJJC.Enabled = false;
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(HJBFELOEOJMGKEAPHEEEPJACGEDCEHKJDFLP, false);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(EHKAAFGHFJFJAEJAKPLMMDCFGNIHPNIFDINN, false);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ICKMBOENDAOLAOAAHLGLFGEMELHCBEAGFJCD, false);
+            FGFOCKAKAFFKOMMKIGMDMDIGAJMONIOLPEFC.Enabled = false;
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(EFGACGHDCINBJOAMKBLLDGAOMEGBDNHKBBJJ, LayoutVisibility.Never);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(PAINMHPLLCPLMOEIJJINKDAEFILFEAPPDKMN, false);
+            OMDOFGHALCGGOJADKMFDNJOIPDHMANIDGPPO.Enabled = false;
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(MFADIMNFDPMFAAGCKOGKOKPLJFHPCNGDJFGH, false);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(FCBHCAHFNPPGDEFNJIFFJHDMCPCCDCHIPKEM, false);
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(CHFOBGMLPIGHJMILAJPLBCAOLGBOKLMIPHDP, false);
+            FKIHFFJFAOCBECLKEHLAFHNPAIGDNGJKJHHI.Visible = false;
+            LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked = false;
+
+            if (DEGGPIEPIFKEICIAJKOAGDJCCNAAGGBBCCGH != null)
+            {
+                // Selects the first N grid rows, where N is the number of edited inputs.
+                for (int r = 0; r <= DEGGPIEPIFKEICIAJKOAGDJCCNAAGGBBCCGH.Count - 1; r++) HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.SelectRow(r);
+            }
+
+            if (JKKIIIGBBMEAOGEDKAAKJCIALGHPHMBJMBLB != null)
+            {
+                // Selects the first N output rows in the same way.
+                for (int r = 0; r <= OutputsToEdit.Count - 1; r++) FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.SelectRow(r);
+            }
+
+            #endregion
+
+            #region Display Properties
+
+            DisplayPropertyInfo tmpDic = null;
+            DisplayPropertyInfo dic = null;
+
+            // The block's own settings are read only when DisplayParams holds text. Otherwise only
+            // the defaults below are used.
+            if (!String.IsNullOrEmpty(equipment.DisplayParams))
+            {
+                tmpDic = new DisplayPropertyInfo(equipment.DisplayParams);
+            }
+
+            // With a project open, its saved border-text variables are the base. Without one, the
+            // preset default values are used.
+            if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectLocation != null)
+            {
+                string savedDisplays = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "DefaultBorderTextVariables", string.Empty, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                dic = new DisplayPropertyInfo(savedDisplays);
+            }
+            else
+            {
+                dic = new DisplayPropertyInfo(PresetModes.DefaultValues);
+            }
+
+            // From the block's own settings, only the shape mode, shape path and stock shape
+            // number are applied over the base.
+            if (tmpDic != null)
+            {
+                dic.ShapeMode = tmpDic.ShapeMode;
+                dic.ShapePath = tmpDic.ShapePath;
+                dic.StockShapeNumber = tmpDic.StockShapeNumber;
+            }
+
+            DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.SelectedObject = dic;
+
+            // The handler is attached after the grid gets the object, so the setup above does not
+            // raise change events.
+            dic.PropertyChanged += this.propsGrid_PropertyChanged;
+
+            DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.Rows[""].ChildRows[""].Properties.RowEdit = FECPPOGKFLCEFFPFDJNBCPBKBIKEPJGDNGMG;
+
+            #endregion
+
+            return true;
+
+        }
+
+        #endregion
+
+    }
+
+}

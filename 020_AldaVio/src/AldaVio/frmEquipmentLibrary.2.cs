@@ -1,0 +1,198 @@
+using System;
+using System.Windows.Forms;
+using AldaVio.Forms.ZDockDynamic;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.ActionUtilities;
+using VectorDraw.Professional.Utilities;
+using VectorDraw.Professional.ObjectSnaps;
+using DevExpress.XtraBars;
+using VectorDraw.Professional.vdCollections;
+using AldaVio.Interfaces;
+using DevExpress.XtraWizard;
+using VectorDraw.Actions;
+using VectorDraw.Professional.dSettings;
+using DevExpress.XtraEditors;
+using VectorDraw.Professional.PlotSetting;
+using AldaVio.Properties;
+using AldaVio.Translation;
+
+namespace AldaVio
+{
+    public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm, IGlobalDrawingSettingsChanged
+    {
+        /// <summary>
+        /// reset the grids with the new data
+        /// </summary>
+        private void ResetBinding()
+        {
+            // Clearing both data sources first forces the grids to drop their old bindings, so
+            // reassigning the same object on the next lines still makes them rebind and re-read
+            // it.
+            this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = null;
+            this.DCNJDFGJBOCFNLFFHLOFMNHAGDLHKOFNMAIA.DataSource = null;
+
+            // Both grids share one data source, so they always show the same items after a reset.
+            this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC;
+            this.DCNJDFGJBOCFNLFFHLOFMNHAGDLHKOFNMAIA.DataSource = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC;
+
+            IMLEDPJMJPJKKBDEGMOGIMPKLMIBFNDIFBED();
+        }
+
+        private void fileBindingSource_CurrentItemChanged(object sender, EventArgs e)
+        {
+            // Ignore item changes until this flag is set, so events raised while the form is still
+            // binding do not touch the property grid or preview.
+            if (!this.DMLFAGEEAMHPMFAJGCADNLIHKCKEFEMHCCMA)
+                return;
+
+            DisplayPropertyInfo info = (DisplayPropertyInfo)this.DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.SelectedObject;
+
+            KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF display =
+                FJANHHLBGEEGDLFJNOJKDKGOBDGDHKJEGGLJ.Current as KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF;
+            if (display == null)
+                return;
+
+            // Every newly chosen item starts in front elevation, whatever mode was shown before;
+            // this runs before the item is assigned so the reload sees the new mode.
+            info.CreationMode = CreationModes.MechanicalFrontElevation;
+            //reload the property grid
+            info.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF = display;
+
+            // With this flag set the property grid is still updated but the drawing preview is
+            // left as it is.
+            if (this.ILGCAFLGCKFIDPCJHNOPOGMGPGOJEOCBPFOH)
+                return;
+
+            //set the drawing preview
+            UpdatePreview(IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument);
+        }
+
+        private void displayPropertyInfo_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            DisplayPropertyInfo info = (DisplayPropertyInfo)this.DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.SelectedObject;
+            if (info == null)
+                return;
+
+            // Only a change to one named property moves the view selector; ToLower makes the name
+            // match case-insensitive against the looked-up text.
+            if (e.PropertyName.ToLower() != FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(572992))
+                return;
+
+            //keep the elevation selection in step with the creation mode
+            switch (info.CreationMode)
+            {
+                // The selector's item order must match these indices: functional block 0, low
+                // detail 1, high detail 2, front 3, plan 4, side 5. Any other mode leaves the
+                // selection unchanged.
+                case CreationModes.FunctionalBlock:
+                    this.IODAAHEMHPDIKJMLHALNGEFOPNAKGEHCBNAM.SelectedIndex = 0;
+                    break;
+                case CreationModes.ConceptLowDetail:
+                    this.IODAAHEMHPDIKJMLHALNGEFOPNAKGEHCBNAM.SelectedIndex = 1;
+                    break;
+                case CreationModes.ConceptHighDetail:
+                    this.IODAAHEMHPDIKJMLHALNGEFOPNAKGEHCBNAM.SelectedIndex = 2;
+                    break;
+                case CreationModes.MechanicalFrontElevation:
+                    this.IODAAHEMHPDIKJMLHALNGEFOPNAKGEHCBNAM.SelectedIndex = 3;
+                    break;
+                case CreationModes.MechanicalPlanView:
+                    this.IODAAHEMHPDIKJMLHALNGEFOPNAKGEHCBNAM.SelectedIndex = 4;
+                    break;
+                case CreationModes.MechanicalSideElevation:
+                    this.IODAAHEMHPDIKJMLHALNGEFOPNAKGEHCBNAM.SelectedIndex = 5;
+                    break;
+            }
+        }
+
+        private void ButtonGrid_PropertyGrid_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            //color selection button
+            DisplayPropertyInfo info = (DisplayPropertyInfo)DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.SelectedObject;
+
+            //give the color a default palette if it has none
+            if (info.BodyColor.Palette == null)
+                info.BodyColor.Palette = new vdPalette();
+
+            // The colour dialog edits info.BodyColor in place, which is why the palette is given a
+            // value above before it opens.
+            VectorDraw.Professional.Dialogs.frmColor dialog = new VectorDraw.Professional.Dialogs.frmColor(info.BodyColor, false, true);
+            if (dialog.ShowDialog() == DialogResult.Cancel)
+                return;
+
+            // Refresh repaints the property grid so the colour chosen in the dialog shows.
+            DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.Refresh();
+
+            // Without an open project there is nowhere to store a default, so the choice stays on
+            // this item only.
+            if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectLocation == null)
+                return;
+
+            string modeAsString = ((string)SettingsPaths.Project.Get(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573020), bool.TrueString, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD));
+            bool showDialog = true;
+            // If the stored value is missing or not "True"/"False", TryParse fails and sets
+            // showDialog to false (the default for bool), so the prompt is skipped rather than
+            // shown; the true initializer is always overwritten.
+            bool.TryParse(modeAsString, out showDialog);
+            if (!showDialog)
+                return;
+
+            if (MessageBox.Show(this,
+                    xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573106)),
+                    xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573236)),
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                return;
+
+            //set the setting
+            SettingsPaths.Project.Set(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573282),
+                info.ToString(), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+        }
+
+        private void ButtonGrid_Locations_Click(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            ucDescriptorLocations dialog = new ucDescriptorLocations();
+            // The current delimiter is read from a child row of the property grid and handed to
+            // the dialog as its starting value.
+            string s = DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.Rows[FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573330)]
+                .ChildRows[FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573360)]
+                .Grid.EditingValue.ToString();
+
+            dialog.LocationDelimiter = s;
+            if (dialog.ShowDialog() == DialogResult.Cancel)
+                return;
+
+            // Writing to the row's editing value, not the object, lets the property grid apply the
+            // new value as though it were typed.
+            DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.Rows[FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573408)]
+                .ChildRows[FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573438)]
+                .Grid.EditingValue = dialog.LKCOBPLJJDEPFHKGOFKOICAMMGMNPGNEHKCM;
+
+            if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectLocation == null)
+                return;
+
+            string modeAsString = ((string)SettingsPaths.Project.Get(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573486), bool.TrueString, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD));
+            bool showDialog = true;
+            // TryParse overwrites showDialog; an unparsable stored value yields false, which skips
+            // the prompt, so only a parsable "True" (including the bool.TrueString default) keeps
+            // asking.
+            bool.TryParse(modeAsString, out showDialog);
+            if (!showDialog)
+                return;
+
+            if (MessageBox.Show(this,
+                    xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573572)),
+                    xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573702)),
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                return;
+
+            // The whole display info is saved as its string form, so the stored default carries
+            // every property, not just the locations.
+            DisplayPropertyInfo info = (DisplayPropertyInfo)DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.SelectedObject;
+
+            //set the setting
+            SettingsPaths.Project.Set(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573748),
+                info.ToString(), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+        }
+    }
+}

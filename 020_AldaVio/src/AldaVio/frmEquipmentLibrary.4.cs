@@ -1,0 +1,224 @@
+using System;
+using System.Windows.Forms;
+using AldaVio.GlobalDataAccess;
+using DevExpress.XtraEditors;
+using AldaVio.DataAccess;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Generics;
+using VectorDraw.Geometry;
+using EntitySpaces.Core;
+using AldaVio.FilesManager;
+using VectorDraw.Professional.vdCollections;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraBars;
+using AldaVio.Exceptions;
+using GlobalDAL;
+using AldaVio.Utilities;
+using VectorDraw.Serialize;
+using VectorDraw.Render;
+using VectorDraw.Professional.ZoomSupport;
+using DevExpress.Data;
+using OpenVDF;
+using _Object = System.Object;
+using AldaVio.Interfaces;
+using wcScrollableControl;
+using VistaDB;
+
+
+
+namespace AldaVio
+{
+    public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm, IGlobalDrawingSettingsChanged
+    {
+        #region Event Handlers
+
+        //SelectionButton_Click
+        private void SelectionButton_Click(object sender, EventArgs e)
+        {
+            SimpleButton button = (SimpleButton)sender;
+
+            // The direct cast above already throws on a non-SimpleButton sender, so this only
+            // guards a null sender.
+            if (button == null)
+                return;
+
+            // Suppresses the per-row preview refresh in both grids' SelectionChanged handlers
+            // while rows are selected one by one; the preview is refreshed once after both loops.
+            PCMMGOPFNJBONENKAHADBKELHCBLKPGPLOAM = true;
+
+            // Rows are matched by comparing the "Equipment_Type" cell text to the button caption,
+            // so every row of that type is added to the selection. A null cell would throw on
+            // ToString().
+            for (int i = 0; i <= HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.RowCount - 1; i++)
+            {
+                if (HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.GetRowCellValue(i, "Equipment_Type").ToString() == button.Text)
+                    HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.SelectRow(i);
+            }
+
+            for (int i = 0; i <= FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.RowCount - 1; i++)
+            {
+                if (FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.GetRowCellValue(i, "Equipment_Type").ToString() == button.Text)
+                    FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.SelectRow(i);
+            }
+
+            // Reset before the final refresh, otherwise later user selections would never update
+            // the preview.
+            PCMMGOPFNJBONENKAHADBKELHCBLKPGPLOAM = false;
+
+            if (LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked)
+                UpdatePreview(IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument);
+        }
+
+        //grvLibraryEquipments_SelectionChanged
+        private void grvLibraryEquipments_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
+        {
+            // While this flag is set, both the SelRow sync and the preview refresh are skipped.
+            if (DCJEDDKJLPOKOJBGNHPDMGIKNPJJFCMLINIL)
+                return;
+
+            // Mirrors the grid's selection state into the bound "SelRow" column for every row, so
+            // the flag always matches what the user sees as selected.
+            for (int i = 0; i <= HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.RowCount - 1; i++)
+            {
+                HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.SetRowCellValue(i, HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.Columns["SelRow"], HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.IsRowSelected(i));
+            }
+
+            // The SelRow sync still runs during a button-driven bulk selection; only the preview
+            // refresh is deferred.
+            if (PCMMGOPFNJBONENKAHADBKELHCBLKPGPLOAM)
+                return;
+
+            if (LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked)
+                UpdatePreview(IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument);
+        }
+
+        //grvEquipments_SelectionChanged
+        private void grvEquipments_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
+        {
+            if (DCJEDDKJLPOKOJBGNHPDMGIKNPJJFCMLINIL)
+                return;
+
+            // Same SelRow sync as the library grid, applied to this grid's own rows.
+            for (int i = 0; i <= FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.RowCount - 1; i++)
+            {
+                FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.SetRowCellValue(i, FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.Columns["SelRow"], FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.IsRowSelected(i));
+            }
+
+            if (PCMMGOPFNJBONENKAHADBKELHCBLKPGPLOAM)
+                return;
+
+            if (LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked)
+                UpdatePreview((vdDocument)IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument);
+        }
+
+        //BtnSave_ItemClick
+        private void btnSave_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO.Save();
+            NENFIMOGACGEBEDGEGPFHBKJGANIMGGOLLNK.Save();
+            // After both saves succeed, the pending-changes flag is cleared and the control bound
+            // to it is disabled.
+            AMPOHEHEOIOJEAILOCLBFPDJGENEOPHEDIPB = false;
+            NBPNEIKEOMOPLLLIDFOAOJJACFNGGCLIFBLK.Enabled = AMPOHEHEOIOJEAILOCLBFPDJGENEOPHEDIPB;
+        }
+
+        //btnEditPorts_Click
+        private void btnEditPorts_Click(object sender, EventArgs e)
+        {
+            // Both permissions are required; holding only one of them still gives the denial
+            // message.
+            Boolean canEditLibrary = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermsCollection.HasPermission(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, "EquipmentLibrary_Edit");
+            Boolean canEditPorts = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermsCollection.HasPermission(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, "EquipmentLibrary_EditPorts");
+
+            if (canEditLibrary && canEditPorts)
+            {
+                Equipment selEquipment = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.Current as Equipment;
+
+                // Nothing is current, for example on an empty list, so no dialog is opened.
+                if (selEquipment == null)
+                    return;
+
+                frmAddPorts portInput = new frmAddPorts(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, selEquipment.EquipmentGUID.Value, this);
+                portInput.ShowDialog(this);
+                // The port dialog is modal, so the buttons and ports refresh only after it closes
+                // and any edits are in place.
+                UpdateButtonsState();
+                RefreshPorts();
+            }
+            else
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("You do not have permission to edit the ports of this equipment.");
+            }
+        }
+
+        //BtnCancel_ItemClick
+        private void BtnCancel_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // Reverts both collections first, then the current equipment's input and output child
+            // collections. These child edits are not covered by the top-level reject.
+            NENFIMOGACGEBEDGEGPFHBKJGANIMGGOLLNK.RejectChanges();
+            DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO.RejectChanges();
+            Equipment selEquipment = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.Current as Equipment;
+
+            if (selEquipment == null)
+                return;
+
+            selEquipment.OutputsCollectionByFkEquipment.RejectChanges();
+            selEquipment.InputsCollectionByFKEquip.RejectChanges();
+            // The pending-changes flag is not cleared here, so the control keeps whatever state
+            // the flag already had.
+            BNBNDMCOGHOGIAINDHFCIJPGIPNNFLNIJNOG.Enabled = AMPOHEHEOIOJEAILOCLBFPDJGENEOPHEDIPB;
+        }
+
+        //chkShowFloatingPreview_CheckedChanged
+        private void chkShowFloatingPreview_CheckedChanged(object sender, EventArgs e)
+        {
+            // The preference is stored as the text of a bool, so "True" or "False", in the
+            // user-level settings.
+            SettingsUtilities.SetProjectSetting(SettingsPaths.User, "ShowEquipmentLibraryPreview", AEMMCCMGBDJDEIKAFLNJMKLKPABKOHPFGLEJ.Checked.ToString());
+            UpdateButtonsState();
+        }
+
+        //cmbEquipments_EditValueChanged
+        private void cmbEquipments_EditValueChanged(object source, EventArgs e)
+        {
+            String Str = null;
+            EquipmentQuery qry;
+
+            // With this option checked the text is used as a prefix filter. Empty text gives "%",
+            // which matches everything.
+            if (LPCPJPKONMPFNDDHEHBOKBPECNCFAFMBEMJJ.Checked)
+            {
+                FilterEquipments(KDJLOJGNHKGNHADFKJBHENOKMGHNCAFHGDJE.Text + "%");
+            }
+            else
+            {
+                OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.Clear();
+
+                if (!String.IsNullOrEmpty(KDJLOJGNHKGNHADFKJBHENOKMGHNCAFHGDJE.Text))
+                {
+                    // Prefix pattern: "AB" becomes "AB%". With empty text Str stays null when
+                    // passed on.
+                    Str = KDJLOJGNHKGNHADFKJBHENOKMGHNCAFHGDJE.Text + '%';
+                }
+                qry = EquipmentFromBarcode(Str);
+
+                OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.Clear();
+                OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.Load(qry);
+                // Setting DataSource to null first forces the binding and grid to rebind even
+                // though the same object is reassigned.
+                HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.DataSource = null;
+                HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.DataSource = OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL;
+                MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = null;
+                MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC;
+                RestoreGridState();
+            }
+
+            // Permissions are reapplied after each filter change, because a reload can replace the
+            // entities they were set on.
+            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Identity.MyGroup, DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO);
+            UpdatePreview(IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument);
+        }
+        #endregion
+	}
+}

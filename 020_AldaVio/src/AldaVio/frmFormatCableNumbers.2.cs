@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using AldaVio.ProjectFile.DAL;
+using AldaVio.Translation;
+using AldaVio;
+
+namespace AldaVio
+{
+  public partial class frmFormatCableNumbers : DevExpress.XtraEditors.XtraForm
+  {
+    public Enums.FormatModes FormatMode
+    {
+      get { return BOBAHHGPJDLPPBGJBAAJCLNABOHMHNMGNBMC; }
+      set { BOBAHHGPJDLPPBGJBAAJCLNABOHMHNMGNBMC = value; }
+    }
+
+    /// <summary>
+    /// The workspace is stored before SetControlFields is called with it, and it supplies the
+    /// format collections read on refresh.
+    /// </summary>
+    public frmFormatCableNumbers(Workspace ws, Enums.FormatModes mode)
+    {
+      InitializeComponent();
+
+      IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO = new Dictionary<string, string>();
+
+      BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD = new Dictionary<string, string>();
+
+      Localize.xLateForm(this);
+      LoadFormatTokens();
+      JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD = ws;
+      SetControlFields(ws);
+
+      // The mode is stored so that a later refresh reads the same collection the caption names.
+      FormatMode = mode;
+      switch(mode)
+      {
+        case Enums.FormatModes.SysNames:
+          this.Text = xlate.TR("Format sys-names");
+          break;
+        case Enums.FormatModes.Cables:
+          this.Text = xlate.TR("Format cable numbers");
+          break;
+      }
+
+      CFPDKIOKHHNKGPGHBFMEONMDJMAMFKDMGBLI.Text = xlate.TR(CFPDKIOKHHNKGPGHBFMEONMDJMAMFKDMGBLI.Text);
+      // These two fields start blank.
+      JGBOKBENMAIIFMHNKFIDKNEIONHMNELCMDOP.Text = string.Empty;
+      KFBNFKLACBFNDBHFHECNIIKHHAKGNHLIPHIK.Text = string.Empty;
+      // A second translation pass runs after the caption and label text have been set above.
+      xlate.xLateForm(this);
+    }
+
+    private void btnRefresh_Click(object sender, EventArgs e)
+    {
+      PrepareRefresh();
+      switch (FormatMode)
+      {
+        // Any mode other than Cables, including SysNames, falls through to the sys-name formats
+        // collection.
+        default:
+          // QueryReset clears any earlier query state so that LoadAll brings back every saved
+          // format, not a filtered subset.
+          JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.QueryReset();
+          JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.LoadAll();
+          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.DataSource = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection;
+          // DisplayMember and ValueMember are both the format name, so EditValue holds the name
+          // itself rather than a key.
+          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.DisplayMember = (string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.Query.FormatName;
+          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.ValueMember = (string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.Query.FormatName;
+          
+          // Columns are cleared first because the button can be clicked again; without this each
+          // refresh would add the three columns once more.
+          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.Columns.Clear();
+          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.Query.FormatName));
+          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.Query.FormatMaskSimple));
+          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.Query.SelectedFormat));
+          
+          // Every row flagged as selected is visited with no break, so if several are flagged the
+          // last one wins for the drop-down value, the remembered name and the mask. If none is
+          // flagged, those keep whatever values they had before.
+          foreach ( SysNameFormatMaster sys in JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection)
+          {
+            // SelectedFormat is nullable; reading Value throws when a row has no flag stored.
+            if (sys.SelectedFormat.Value)
+            {
+              NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue = sys.FormatName;
+              JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC = (String)sys.FormatName;
+              KOJPOLDKNFPNIEGLJICLILJCMKGFEOEFKLBG = sys.FormatMaskSimple;
+            }
+          }
+          break;
+        case Enums.FormatModes.Cables:
+          JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.QueryReset();
+          JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.LoadAll();
+          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.DataSource = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection;
+          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.DisplayMember = (string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.Query.FormatName;
+          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.ValueMember = (string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.Query.FormatName;
+
+          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.Columns.Clear();
+          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.Query.FormatName));
+          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.Query.FormatMaskSimple));
+          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.Query.SelectedFormat));
+
+          foreach (CableNoFormatMaster com in JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection)
+          {
+            if (com.SelectedFormat.Value)
+            {
+              NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue = com.FormatName;
+              JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC = (string)com.FormatName;
+              KOJPOLDKNFPNIEGLJICLILJCMKGFEOEFKLBG = com.FormatMaskSimple;
+            }
+          }
+          break;
+      }
+      // The flag is set only after the list and selection have been rebuilt.
+      EEABJEMGCEKHIOBADMGCDOEDNBNJEAPGMDEA = true;
+    }
+  }
+}

@@ -1,0 +1,152 @@
+namespace AldaVio
+{
+    #region using directives
+
+    using System;
+    using System.Windows.Forms;
+
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraGrid;
+    using DevExpress.XtraGrid.Columns;
+    using DevExpress.XtraGrid.Views.Base;
+    using DevExpress.XtraGrid.Views.Grid;
+    using DevExpress.XtraEditors.Repository;
+
+    using Enums = AldaVio.Enums;
+    using AldaVio.ProjectFile;
+    using AldaVio.ProjectFile.DAL;    
+    
+    #endregion
+
+	/// <summary>
+	/// Format Cable Numbers
+	/// </summary>
+    public partial class frmFormatCableNumbers : DevExpress.XtraEditors.XtraForm
+	{
+        #region Private Methods
+
+        /// <summary>
+        /// Hides the first twelve columns and gives Column13 to Column15 their combo box and button
+        /// editors.
+        /// </summary>
+        private void ConfigureCableNoColumns()
+        {
+            this.GridView.Columns["Column01"].Visible = false;
+            this.GridView.Columns["Column02"].Visible = false;
+            this.GridView.Columns["Column03"].Visible = false;
+            this.GridView.Columns["Column04"].Visible = false;
+            this.GridView.Columns["Column05"].Visible = false;
+            this.GridView.Columns["Column06"].Visible = false;
+            this.GridView.Columns["Column07"].Visible = false;
+            this.GridView.Columns["Column08"].Visible = false;
+            this.GridView.Columns["Column09"].Visible = false;
+            this.GridView.Columns["Column10"].Visible = false;
+            this.GridView.Columns["Column11"].Visible = false;
+            this.GridView.Columns["Column12"].Visible = false;
+
+            this.GridView.Columns["Column13"].ColumnEdit = this.RepositoryItemComboBox2;
+            this.GridView.Columns["Column14"].ColumnEdit = this.RepositoryItemComboBox3;
+            this.GridView.Columns["Column15"].ColumnEdit = this.RepositoryItemButtonEdit;
+        }
+
+        /// <summary>
+        /// Hides Column16 to Column27; Column28 and Column29 use combo box editors and Column30 a
+        /// button editor.
+        /// </summary>
+        private void ConfigureSysNameColumns()
+        {
+            this.GridView.Columns["Column16"].Visible = false;
+            this.GridView.Columns["Column17"].Visible = false;
+            this.GridView.Columns["Column18"].Visible = false;
+            this.GridView.Columns["Column19"].Visible = false;
+            this.GridView.Columns["Column20"].Visible = false;
+            this.GridView.Columns["Column21"].Visible = false;
+            this.GridView.Columns["Column22"].Visible = false;
+            this.GridView.Columns["Column23"].Visible = false;
+            this.GridView.Columns["Column24"].Visible = false;
+            this.GridView.Columns["Column25"].Visible = false;
+            this.GridView.Columns["Column26"].Visible = false;
+            this.GridView.Columns["Column27"].Visible = false;
+
+            this.GridView.Columns["Column28"].ColumnEdit = this.RepositoryItemComboBox1;
+            this.GridView.Columns["Column29"].ColumnEdit = this.RepositoryItemComboBox3;
+            this.GridView.Columns["Column30"].ColumnEdit = this.RepositoryItemButtonEdit;
+        }
+
+        #endregion
+
+        #region Events Handler
+
+        private void FormatCableNumbers_Shown(object sender, EventArgs e)
+        {
+            // The form takes focus once it is first shown.
+            this.Focus();
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            // Apparatus mode edits cable-number formats; every other mode edits system-name
+            // formats.
+            if (this.formatMode == Enums.FormatModes.Apparatus)
+            {
+                // EditValue is cast to Guid, so an empty lookup throws before the null check below
+                // is reached.
+                CableNoFormatMaster selectedRow = this.workspace.DataAccess.CableNoFormatMasters
+                    .FindByPrimaryKey((Guid)this.LUESysFormat.EditValue);
+                // A key with no matching format master aborts the save with an exception and
+                // nothing is written.
+                if (selectedRow == null)
+                    throw new ArgumentException("No Cable No Format was Selected");
+                // Changes on the selected master's child rows are applied first, then the master
+                // collection is saved.
+                selectedRow.AllEntities.ApplyChanges();
+                this.workspace.DataAccess.CableNoFormatMasters.Save();
+            }
+            else
+            {
+                SysNameFormatMaster mySysName = this.workspace.DataAccess.SysNameFormatMasters
+                    .FindByPrimaryKey((Guid)this.LUESysFormat.EditValue);
+                if (mySysName == null)
+                    throw new ArgumentException("Haven't Current Sys_Name Format");
+                // Here the child rows are saved directly, then the system-name master collection
+                // is saved.
+                mySysName.AllEntities.Save();
+                this.workspace.DataAccess.SysNameFormatMasters.Save();
+            }
+        }
+
+        private void BtnCancel_Click(object sender, EventArgs e)
+        {
+            if (this.formatMode == Enums.FormatModes.Apparatus)
+            {
+                // Unlike OK, which uses FindByPrimaryKey, this branch looks the master up through
+                // FindCableNoFormatMaster and casts the result.
+                CableNoFormatMaster selectedRow = (CableNoFormatMaster)this.FindCableNoFormatMaster(
+                    this.workspace.DataAccess.CableNoFormatMasters, (Guid)this.LUESysFormat.EditValue);
+                if (selectedRow == null)
+                    throw new ArgumentException("No Cable No Format was Selected");
+                // The selected row is reverted first, then every pending change in the
+                // cable-number master collection.
+                selectedRow.RejectChanges();
+                this.workspace.DataAccess.CableNoFormatMasters.RejectChanges();
+            }
+            else
+            {
+                SysNameFormatMaster mySysName = this.workspace.DataAccess.SysNameFormatMasters
+                    .FindByPrimaryKey((Guid)this.LUESysFormat.EditValue);
+                if (mySysName == null)
+                    throw new ArgumentException("Havenot Current Sys_Name Format");
+                // Child rows are reverted before the master collection, so both levels go back to
+                // their stored values.
+                mySysName.AllEntities.RejectChanges();
+                this.workspace.DataAccess.SysNameFormatMasters.RejectChanges();
+            }
+
+            // The grid is refreshed so it shows the reverted values rather than the discarded
+            // edits.
+            this.gridControl.RefreshDataSource();
+        }
+
+        #endregion        
+    }
+}

@@ -1,0 +1,166 @@
+namespace AldaVio
+{
+  using DevExpress.XtraGrid;
+  using DevExpress.XtraGrid.Columns;
+  using DevExpress.XtraGrid.Repository;
+  using DevExpress.XtraGrid.Views.Grid;
+  using DevExpress.XtraLayout;
+  using ProjectFile.DAL;
+  using System;
+  using System.Text;
+  using System.Windows.Forms;
+  using AldaVio;
+  using AldaVio.Enums;
+  using AldaVio.Translation;
+
+  public partial class frmFormatCableNumbers : DevExpress.XtraEditors.XtraForm
+  {
+    #region form code
+
+    private void EDNDPMGCLNMJFFFIGCMHAEKBMGHHMHBLNBKB()
+    {
+      StringBuilder builder = new StringBuilder();
+      StringBuilder sample = new StringBuilder();
+      if (this.BOBAHHGPJDLPPBGJBAAJCLNABOHMHNMGNBMC == FormatModes.SysNames)
+      {
+        // Both branches look up the master by casting the editor's EditValue to Guid, so a null or
+        // non-Guid selection throws before the lookup runs.
+        SysNameFormatMaster master = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SysNameFormatMasterCollection.FindByPrimaryKey((Guid) this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+        if (master == null)
+        {
+          throw new ArgumentNullException("SysNameFormatMaster");
+        }
+        // With no active grid sort the details are taken in descending SortOrder; only an explicit
+        // ascending sort on the grid reverses that.
+        if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SortInfo.Count > 0)
+        {
+          if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SortInfo[0].SortOrder == DevExpress.Data.ColumnSortOrder.Ascending)
+          {
+            master.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "SortOrder Asc";
+          }
+          else
+          {
+            master.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "SortOrder Desc";
+          }
+        }
+        else
+        {
+          master.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "SortOrder Desc";
+        }
+        System.Collections.Generic.IEnumerator<SysNameFormatDetail> enumerator = master.SysNameFormatDetailCollectionByFKSysNameFormatDetail.GetEnumerator();
+        try
+        {
+          while (enumerator.MoveNext())
+          {
+            SysNameFormatDetail current = enumerator.Current;
+            // For this field the lookup value is replaced by the row's Delimiter text, so the
+            // preview shows that literal instead of a stored sample.
+            if (current.Field.ToUpper() == "INTRACT SEGMENT")
+            {
+              this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[(string) current.Field] = (string) current.Delimiter;
+            }
+            // Every Field must already be a key in the lookup; a missing key throws
+            // KeyNotFoundException.
+            builder.Append(this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[(string) current.Field]);
+            // Delimiter is used as the pattern here with no empty check, unlike the Format check
+            // in the cable branch; an invalid pattern throws ArgumentException and stops the whole
+            // preview.
+            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(current.Delimiter);
+            // Only the first match is appended; a value with no match adds an empty string, so the
+            // match preview can be shorter than the composed name.
+            sample.Append(regex.Match(this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[(string) current.Field]).ToString());
+          }
+        }
+        finally
+        {
+          if (enumerator != null)
+          {
+            enumerator.Dispose();
+          }
+        }
+      }
+      else
+      {
+        CableNoFormatMaster master2 = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.FindByPrimaryKey((Guid) this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+        if (master2 == null)
+        {
+          throw new ArgumentNullException("CableFormatMaster");
+        }
+        if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SortInfo.Count > 0)
+        {
+          if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SortInfo[0].SortOrder == DevExpress.Data.ColumnSortOrder.Ascending)
+          {
+            master2.CableNoFormatDetailCollectionByFKCableNoFormatDetail.Sort = "SortOrder Asc";
+          }
+          else
+          {
+            master2.CableNoFormatDetailCollectionByFKCableNoFormatDetail.Sort = "SortOrder Desc";
+          }
+        }
+        else
+        {
+          master2.CableNoFormatDetailCollectionByFKCableNoFormatDetail.Sort = "SortOrder Desc";
+        }
+        foreach (CableNoFormatDetail detail2 in master2.CableNoFormatDetailCollectionByFKCableNoFormatDetail)
+        {
+          // A CONSTANT part copies its Format into the lookup, so the same text is both the
+          // composed value and the pattern it is matched against.
+          if (detail2.Field.ToUpper() == "CONSTANT")
+          {
+            this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[detail2.Field] = detail2.Format;
+          }
+          builder.Append(this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[detail2.Field]);
+          // Parts with an empty Format still add their value to the name but nothing to the match
+          // preview.
+          if (!string.IsNullOrEmpty(detail2.Format))
+          {
+            System.Text.RegularExpressions.Regex regex2 = new System.Text.RegularExpressions.Regex(detail2.Format);
+            sample.Append(regex2.Match(this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[detail2.Field]).ToString());
+          }
+        }
+      }
+      this.JGBOKBENMAIIFMHNKFIDKNEIONHMNELCMDOP.Text = builder.ToString();
+      this.KFBNFKLACBFNDBHFHECNIIKHHAKGNHLIPHIK.Text = sample.ToString();
+    }
+
+
+    private void PBDGOKLGKJIGAHDFAFNAMPILMEAEDPFOPFON(object b, EventArgs c)
+    {
+      // The refresh must run first so the preview below reads current values.
+      this.IMLHDKKHPIEIACEIPJIPGHOPHPIJHCHKCPPH();
+      this.EDNDPMGCLNMJFFFIGCMHAEKBMGHHMHBLNBKB();
+    }
+
+
+    private void LCLLNBBFJLJDEHFPGNPKHLJBEICMKOFEEJOG(object b, EventArgs c)
+    {
+      if (!string.IsNullOrEmpty(this.GEBDNOOGDOIDACNMEFEGNEHGANIIIHHMFDMG.Text))
+      {
+        try
+        {
+          // The Regex is built only to see whether the constructor throws on the pattern; the
+          // object itself is discarded.
+          new System.Text.RegularExpressions.Regex(this.GEBDNOOGDOIDACNMEFEGNEHGANIIIHHMFDMG.Text);
+        }
+        catch (Exception exception)
+        {
+          DevExpress.XtraEditors.XtraMessageBox.Show(this, xlate.TR("Regular Expression Error") + exception.Message);
+          return;
+        }
+        DevExpress.XtraEditors.XtraMessageBox.Show(this, xlate.TR("Sample for interface button 1"));
+      }
+      else
+      {
+        DevExpress.XtraEditors.XtraMessageBox.Show(this, xlate.TR("Sample Error"));
+      }
+    }
+
+
+    private void OKLAPAPDJEEDODKIAAJPKEBKICDAFNOOMPOM(object b, EventArgs c)
+    {
+    }
+
+
+    #endregion
+  }
+}

@@ -1,0 +1,116 @@
+using System;
+using DevExpress.XtraEditors;
+using AldaVio.ProjectFile.DAL;
+using VectorDraw.Generics;
+using DevExpress.XtraEditors.Controls;
+using AutomationControls.XtraEditors;
+using DevExpress.Utils;
+
+using AldaVio.Globalization;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+
+namespace AldaVio
+{
+    public partial class frmFormatSysNames  : XtraForm
+    {
+        private void frmFormatSysNames_Load(object sender, EventArgs e)
+        {
+            // EditValue must hold a Guid; the cast throws if it is null or another type.
+            SysNameFormatMaster formatMaster = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            if (formatMaster == null)
+                throw new ArgumentNullException(Strings.SysNameFormatNotSelected);
+
+            // Columns are cleared so the grid builds them from the new data source, and
+            // ChildViewLoad can then find them by field name.
+            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns.Clear();
+
+            // Clearing the data source first makes the grid rebind even when the same collection
+            // is assigned again.
+            this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = null;
+            this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = formatMaster.SysNameFormatDetailCollectionByFKSysNameFormatDetail;
+
+            ChildViewLoad();
+
+            // Exactly one master ends up with SelectedFormat true, the one whose FormatGUID
+            // matches the chosen format.
+            foreach (SysNameFormatMaster master in JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SysNameFormatMasterCollection)
+            {
+                master.SelectedFormat = master.FormatGUID == formatMaster.FormatGUID;
+            }
+
+            InitializeSelfRefFormat();
+            CheckFormatSeperators();
+        }
+
+
+        private void ChildViewLoad()
+        {
+
+            // Access level 3 hides SelectionOrder and HexPrefixFormatID; every other level hides
+            // RetainOnProject, and only 3 and 9 leave the format selector enabled.
+            switch (Common.AccessFilter)
+            {
+                case 3:
+                    DisableColumns(JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["SelectionOrder"]);
+                    DisableColumns(JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["HexPrefixFormatID"]);
+                    JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["HexPrefixFormatID"].Visible = false;
+                    JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["SelectionOrder"].Visible = false;
+                    NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Enabled = true;
+                    break;
+                default:
+                    DisableColumns(JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["RetainOnProject"]);
+                    JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["RetainOnProject"].Visible = false;
+                    NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Enabled = false;
+                    if (Common.AccessFilter == 9)
+                    {
+                        NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Enabled = true;
+
+                        DisableColumns(JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["SelectionOrder"]);
+                        JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["SelectionOrder"].ColumnEdit = JNIHCAAAKNIONIGOFLEHOAEHKEPKLKCLCKGP;
+                        JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["HexPrefixFormatID"].ColumnEdit = NCCIJEKCOFIDAJOMDPGFFPCLOELLBGMGFEGL;
+                    }
+                    break;
+
+            }
+            
+            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["FormatName"].ColumnEdit = HLKPINDBMCMJLLMBHDJCMELCMJLCKGKOEIBM;
+            
+        }
+
+        private void tsbClose_Click(object b, EventArgs c)
+        {
+            this.Close();
+        }
+        
+        private void tsbSave_Click(object b, EventArgs c)
+        {
+            // Looks up the format chosen in NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF again at save
+            // time, so a change of selection after load saves the newly chosen format's parts.
+            SysNameFormatMaster formatMaster = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            if (formatMaster == null)
+                throw new System.ArgumentException(Strings.SysNameFormatNotSelected);
+
+            // The chosen format's parts are saved first, then the whole master collection, which
+            // carries the SelectedFormat flags set on load.
+            formatMaster.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Save();
+
+            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SysNameFormatMasterCollection.Save();
+        }
+
+        private void tsbNew_Click(object sender, EventArgs e)
+        {
+            SysNameFormatMaster formatMaster = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            if (formatMaster == null)
+                throw new System.ArgumentException(Strings.SysNameFormatNotSelected);
+
+            formatMaster.SysNameFormatDetailCollectionByFKSysNameFormatDetail.AddNew();
+            // The grid does not pick up rows added to its bound collection on its own, so the
+            // refresh below is needed.
+            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.AddNew();
+            
+            // Need to refresh child view in order to populate newly added rows
+            MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.RefreshDataSource();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+using Microsoft.SqlServer.Management.Smo;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors;
+using AldaVio.Localization;
+
+namespace AldaVio
+{
+    public partial class frmFormatSysNames : DevExpress.XtraEditors.XtraForm
+    {
+    }
+}

@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+
+namespace AldaVio
+{
+    public partial class frmMain : DevExpress.XtraEditors.XtraForm, AldaVio.Interfaces.IGlobalDrawingSettingsChanged
+    {
+        /// <summary>
+        /// Parameterless form used when there is no workspace. It sets the same fields but never
+        /// attaches the command-line select handler or a project.
+        /// </summary>
+        public frmMain()
+        {
+            CDKBPNNOGDFEBNPPGHMOJLEMENDHOKJJDGLE = PJJBGMNIEPONPELBEFNDJHBALLFJJCIFCKNK.Base64Decode("prKqtLSkoqI=");
+            CNEANHHOJOIPNGOIGHNGPAMGPGPPLNBCPMPA = PJJBGMNIEPONPELBEFNDJHBALLFJJCIFCKNK.Base64Decode("pKK0tLSkoqI=");
+            LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO = new Dictionary<DevExpress.XtraBars.Bar, Boolean>();
+            JKNPAILBOFFEPJCNJOFGDNNMEDFNDNLCAIIO = new List<DevExpress.XtraBars.BarCheckItem>();
+            PDNNJPKDNJOMJAEGFJJAIHAHIIMNLECLHCHJ = new List<DevExpress.XtraBars.Bar>();
+            FHJCAKLBOOPKKAHDMKHPPNCJBBOCNAGIGCDF = new List<DevExpress.XtraBars.Bar>();
+            GIIEOBPFDGPBPEDDEPABOHMLHPABAIPEIFLM = new List<DevExpress.XtraBars.Bar>();
+            JAFEMJKKOHNOEFJNBLAENFHAKMDIOIGJACMO = new List<DevExpress.XtraBars.Bar>();
+            DNHGJIINNPIEJHJPPGBGDBDPDIMADAAMBIMJ = new List<DevExpress.XtraBars.Bar>();
+            APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD = "";
+
+            InitializeComponent();
+        }
+
+        private void m_mActions_DynamicActionEvents(object sender, DevExpress.XtraBars.ShortcutItemClickEventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// Builds the main window around the given workspace. Field setup and InitializeComponent
+        /// must run first, because the steps below use controls that InitializeComponent creates.
+        /// </summary>
+        public frmMain(Workspace application)
+        {
+            CDKBPNNOGDFEBNPPGHMOJLEMENDHOKJJDGLE = PJJBGMNIEPONPELBEFNDJHBALLFJJCIFCKNK.Base64Decode("prKqtLSkoqI=");
+            CNEANHHOJOIPNGOIGHNGPAMGPGPPLNBCPMPA = PJJBGMNIEPONPELBEFNDJHBALLFJJCIFCKNK.Base64Decode("pKK0tLSkoqI=");
+            LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO = new Dictionary<DevExpress.XtraBars.Bar, Boolean>();
+            JKNPAILBOFFEPJCNJOFGDNNMEDFNDNLCAIIO = new List<DevExpress.XtraBars.BarCheckItem>();
+            PDNNJPKDNJOMJAEGFJJAIHAHIIMNLECLHCHJ = new List<DevExpress.XtraBars.Bar>();
+            FHJCAKLBOOPKKAHDMKHPPNCJBBOCNAGIGCDF = new List<DevExpress.XtraBars.Bar>();
+            GIIEOBPFDGPBPEDDEPABOHMLHPABAIPEIFLM = new List<DevExpress.XtraBars.Bar>();
+            JAFEMJKKOHNOEFJNBLAENFHAKMDIOIGJACMO = new List<DevExpress.XtraBars.Bar>();
+            DNHGJIINNPIEJHJPPGBGDBDPDIMADAAMBIMJ = new List<DevExpress.XtraBars.Bar>();
+            APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD = "";
+
+            InitializeComponent();
+            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK = application;
+
+            SuspendLayout();
+
+            GLDNDLJOPBCDEODFMMOKALLNBIMIGMOJLCGL.parentform = this;
+
+            AHNAJGNGKHIIEKLMOCKNPGAHEGGFELILICIA.parentWin = this;
+
+            // Subscribed once per construction. Creating this form again with the same command
+            // line would add a second handler.
+            CommandLine.onSelect += new EventHandler(CommandLine_onSelect);
+            // The command line works on the same workspace object that every drawing window opened
+            // from this form receives.
+            CommandLine.vdPrj = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK;
+        }
+
+        void barManager1_CreateCustomizationForm(object sender, DevExpress.XtraBars.CreateCustomizationFormEventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// After a selection, the command line and its container are hidden, and the check item is
+        /// cleared so its state matches.
+        /// </summary>
+        void CommandLine_onSelect(object sender, EventArgs e)
+        {
+            COLGBBMOJBJIMAMHDIMOEJHENNGNMOHLICIM.Visible = false;
+            CommandLine.Visible = false;
+            DPMGHOKKDBNJFJEEGLKEHDIGDKJIDGKJKMFM.Checked = false;
+        }
+
+        void dockManager1_DockPanelEvent(object sender, DevExpress.XtraBars.Docking.DockPanelEventArgs e)
+        {
+
+        }
+
+        private void xtraForm1_Activated(object sender, EventArgs e)
+        {
+            if (CommandLine.Visible == false) CommandLine.SetFocus();
+        }
+
+        private void newPrdButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            try
+            {
+                // Each click opens a separate drawing window, and all of them share one workspace.
+                frmDraw mdiChild = new frmDraw(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+                // Setting MdiParent throws if this form is not an MDI container. The catch below
+                // then shows the exception text instead of opening the window.
+                mdiChild.MdiParent = this;
+                mdiChild.Show();
+            }
+            catch (Exception ex) { frmWarning.Instance.ShowWarning(ex.ToString()); }
+        }
+    }
+
+}

@@ -1,0 +1,250 @@
+namespace AldaVio
+{
+  using DevExpress.XtraBars;
+  using DevExpress.XtraBars.Docking;
+  using DevExpress.XtraEditors;
+  using DevExpress.XtraTab;
+  using System;
+  using System.Collections.Generic;
+  using System.IO;
+  using System.Runtime.CompilerServices;
+  using System.Windows.Forms;
+  using AldaVio.Interfaces;
+  using AldaVio.Plugins;
+
+  public partial class frmMain : XtraForm, IGlobalDrawingSettingsChanged
+  {
+    /// <summary>
+    /// Prepares the main window: look and feel, plugins, toolbars,
+    /// command line file, trial timer, help and simulation commands.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void frmMain_Load(object sender, EventArgs e)
+    {
+      #region Look and feel
+
+      string skinName = (string)ApplicationSettings.ReadSetting(SettingsPaths.User, "Appearance", "Skin");
+      this.MCAKHCFKBGFACEPOOBHMHEGFNHFJPOCKAJNF.LookAndFeel.SetSkinStyle(skinName);
+      this.FillSkinList(this.GIPELCPKNKOPHENFKBAMHIKIHEMAKGDLCHBP, this.MCAKHCFKBGFACEPOOBHMHEGFNHFJPOCKAJNF.LookAndFeel);
+
+      this.Icon = this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.ProgramIcon;
+      this.HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Stop();
+
+      #endregion
+
+      this.IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO = new Utilities(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+      this.TheDockManager.ActiveChildChanged += new DockPanelEventHandler(this.TheDockManager_ActiveChildChanged);
+
+      this.TheBarManager.AllowCustomization = false;
+      this.BNEMBGEAOHGONHONDDJHFLAEKIHPKHAABGAJ.Visibility = BarItemVisibility.Never;
+      this.TheBarManager.ShortcutItemClick += new ShortcutItemClickEventHandler(this.TheBarManager_ShortcutItemClick);
+      this.OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI = new frmCheckForUpdates(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+
+      this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DrawingManager.Clear();
+      this.TheTabManager.ClosePageButtonShowMode = ClosePageButtonShowMode.InActiveTabPageHeader;
+      this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DrawingManager.Refresh();
+
+      this.InitializeLayout();
+      // Layout stays suspended until ResumeLayout below, so the controls initialised in between do
+      // not relayout one by one.
+      this.SuspendLayout();
+
+      this.TheProjectExplorer.InitControl(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+      this.GLDNDLJOPBCDEODFMMOKALLNBIMIGMOJLCGL.InitControl(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+
+      #region Plugins
+
+      this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.HasCommandLineSwitch("/log");
+      AldaVio.PluginIntegration.PluginIntegration plIntegration = new AldaVio.PluginIntegration.PluginIntegration(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+      string path = this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GetApplicationPath();
+
+      // The plugin dictionary is created even under /noplugins, so it is empty rather than null
+      // when no plugins load.
+      this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.LoadedPlugins = new Dictionary<PluginInfo, IPluginCore>();
+      // The /noplugins switch skips plugin loading entirely.
+      if (!this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.HasCommandLineSwitch("/noplugins"))
+      {
+        plIntegration.LoadPlugins(path, this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+      }
+
+      #endregion
+
+      #region Save the toolbars' visibilities and hide them
+
+      // Each toolbar's current visibility is recorded before it is hidden. A bar already in the
+      // dictionary has its entry overwritten rather than added again, since Add would throw on a
+      // duplicate key.
+      foreach (Bar bar in this.GIIEOBPFDGPBPEDDEPABOHMLHPABAIPEIFLM)
+      {
+        if (this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO.ContainsKey(bar))
+        {
+          this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO[bar] = bar.Visible;
+        }
+        else
+        {
+          this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO.Add(bar, bar.Visible);
+        }
+        bar.Visible = false;
+      }
+
+      // Same record-then-hide step for the second group of bars, sharing one dictionary with the
+      // first.
+      foreach (Bar bar in this.FHJCAKLBOOPKKAHDMKHPPNCJBBOCNAGIGCDF)
+      {
+        if (this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO.ContainsKey(bar))
+        {
+          this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO[bar] = bar.Visible;
+        }
+        else
+        {
+          this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO.Add(bar, bar.Visible);
+        }
+        bar.Visible = false;
+      }
+
+      // Same record-then-hide step for the third group of bars.
+      foreach (Bar bar in this.PDNNJPKDNJOMJAEGFJJAIHAHIIMNLECLHCHJ)
+      {
+        if (this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO.ContainsKey(bar))
+        {
+          this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO[bar] = bar.Visible;
+        }
+        else
+        {
+          this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO.Add(bar, bar.Visible);
+        }
+        bar.Visible = false;
+      }
+
+      #endregion
+
+      // The drawing manager is cleared again after plugins load and before any command-line file
+      // is opened.
+      this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DrawingManager.Clear();
+
+      #region Open the file passed on the command line
+
+      // Set to true only when the command-line file matched one of the handled extensions.
+      this.ILBGBBFAEIGDMPHNIBKPOELBDHFJNEIIOJLO = false;
+      if (this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CommandLineArgs.Length > 0)
+      {
+        // The extension test runs on a lower-cased copy so ".WPP" and ".wpp" match alike, but the
+        // original argument, with its casing, is what gets opened.
+        string fileName = this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CommandLineArgs[0].ToLower();
+
+        // Only the first command-line argument is considered. An extension outside these lists
+        // opens nothing and leaves the flag false.
+        if (fileName.EndsWith(".wpp") ||
+            fileName.EndsWith(".vpj") ||
+            fileName.EndsWith(".wpz") ||
+            fileName.EndsWith(".vpz") ||
+            fileName.EndsWith(".xl"))
+        {
+          Commands.OpenFile(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CommandLineArgs[0], false);
+          this.ILBGBBFAEIGDMPHNIBKPOELBDHFJNEIIOJLO = true;
+        }
+        else if (fileName.EndsWith(".wcp"))
+        {
+          Commands.OpenProject(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CommandLineArgs[0]);
+          this.ILBGBBFAEIGDMPHNIBKPOELBDHFJNEIIOJLO = true;
+        }
+        else if (fileName.EndsWith(".xls"))
+        {
+          Commands.ImportSpreadsheet(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CommandLineArgs[0]);
+          this.ILBGBBFAEIGDMPHNIBKPOELBDHFJNEIIOJLO = true;
+        }
+      }
+
+      #endregion
+
+      #region Trial timer
+
+      this.APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD = (string)ApplicationSettings.ReadSetting(SettingsPaths.Application, "General", "StartTime");
+      // A StartTime setting of exactly "Yes" (case-sensitive) stops the trial timer and shows the
+      // fixed caption instead of starting a countdown.
+      if (this.APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD == "Yes")
+      {
+        this.HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Stop();
+        this.HGHDJNAEIMDIJOMKFPIFECGCPAKCOELOJDBI.Caption = this.CNEANHHOJOIPNGOIGHNGPAMGPGPPLNBCPMPA;
+      }
+      else
+      {
+        // The stored value is passed to ConvertSetTime with a leading "0" added, so a stored "12"
+        // is converted as "012"; the trial timer is started only on this path.
+        this.APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD = string.Concat("0", this.APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD);
+        this.StartTime = this.ConvertSetTime(this.APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD);
+        this.HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Start();
+      }
+
+      #endregion
+
+      this.RegisterStockCommandInfosWithMenuItems();
+
+      this.AHNAJGNGKHIIEKLMOCKNPGAHEGGFELILICIA.LoadLayout(this.GetProjectExplorerLayout());
+      this.CommandLine.InitCommandLine();
+
+      this.WindowState = FormWindowState.Maximized;
+      this.CommandLine.Visible = true;
+      this.COLGBBMOJBJIMAMHDIMOEJHENNGNMOHLICIM.Visible = true;
+      // The layout is resumed without an immediate pass; PerformLayout runs after the bar layout
+      // is restored.
+      this.ResumeLayout(false);
+
+      // These calls, then RestoreBarLayout, then EndInit, run in this order after layout resumes.
+      this.FKJECFAMMCLOGLMNFIMCFGDNJOPAACHNCPGP.ForceInitialize();
+      this.FKJECFAMMCLOGLMNFIMCFGDNJOPAACHNCPGP.ForceLinkCreate();
+      this.RestoreBarLayout();
+      this.PerformLayout();
+      this.FKJECFAMMCLOGLMNFIMCFGDNJOPAACHNCPGP.EndInit();
+      this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DrawingManager.Initialize();
+
+      // The dialog appears only when no project is open after the command-line handling above.
+      if (this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GetProjectCount() == 0)
+      {
+        frmXLEx form = new frmXLEx(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+        form.ShowDialog();
+      }
+
+      this.AKKDJCNJMBKKLHGDBCHPKIFMHFBCPFGJGNPE.RunWorkerAsync();
+      this.NKBHKBPPOICMAOEJBNOHAHEELFPHFKFEFBPM.ActivePanel = this.NKBHKBPPOICMAOEJBNOHAHEELFPHFKFEFBPM.Panels["dpProjectExplorer"];
+
+      #region Help
+
+      // The help namespace is set only when a file with this exact name exists under the
+      // application path; otherwise it stays unchanged.
+      string helpFile = Path.Combine(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GetApplicationPath(), "documentation");
+      if (File.Exists(helpFile))
+      {
+        this.INJIODDFJEENJHJMNJGDACGBHLKDFFJNJHBH.HelpNamespace = helpFile;
+      }
+
+      #endregion
+
+      #region Simulation commands
+
+      // Both simulation buttons are created on the bar manager and wired to their handlers here.
+      BarButtonItem showSimulationItem = new BarButtonItem(this.TheBarManager, AldaVio.Translation.xlate.TR("Show drawing simulation..."));
+      showSimulationItem.Name = "ACTION_ShowSimulation";
+      showSimulationItem.ItemClick += new ItemClickEventHandler(this.ShowSimulation_ItemClick);
+
+      BarButtonItem demoSimulationItem = new BarButtonItem(this.TheBarManager, AldaVio.Translation.xlate.TR("Demonstration Drawing"));
+      demoSimulationItem.Name = "ACTION_DemoSimulation";
+      demoSimulationItem.ItemClick += new ItemClickEventHandler(this.DemoSimulation_ItemClick);
+
+      #endregion
+
+      this.TheBarManager.ShowToolbarsContextMenu += new ShowToolbarsContextMenuEventHandler(this.TheBarManager_ShowToolbarsContextMenu);
+      this.GLDNDLJOPBCDEODFMMOKALLNBIMIGMOJLCGL.SettingsChanged();
+      this.DHMHDFAGFIPMMCONOBFKDOOHDPCMJMPKIAAH.Caption = "&About";
+      this.HBJKEDLIJNHEODLDKGHPCMDIECLEOLCODGCL.Visibility = BarItemVisibility.Never;
+
+      // Runs after the form is fully set up, so listeners see the finished main window.
+      this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.OnMainFormLoaded(null);
+      this.CommandLine.Focus();
+
+      // Set at the very end of loading, after every earlier step has completed.
+      this.EEABJEMGCEKHIOBADMGCDOEDNBNJEAPGMDEA = true;
+      this.FOEDNFCMEPBNKHOMCLFMPKDLCOAKPLNIDFLL.Enabled = true;
+    }
+  }
+}

@@ -1,0 +1,283 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraTreeList;
+using DevExpress.Utils;
+
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraEditors.Controls;
+using AldaVio.Properties;
+using AldaVio.Interfaces;
+using AldaVio.Translation;
+using System.Linq;
+
+namespace AldaVio
+{
+    public partial class frmMain : DevExpress.XtraEditors.XtraForm, AldaVio.Interfaces.IGlobalDrawingSettingsChanged
+    {        
+        #region Miscellaneous Methods & Routines
+        
+
+        private void InitializePanelDocking() {
+            //walk through all docking windows
+            //Add docking windows to menu
+            //and add click handlers to the menu to set show the necessary
+            //docking window
+            
+            
+            //start by going through the first set of docking panels
+            BarSubItem viewSub = (BarSubItem)this.FKJECFAMMCLOGLMNFIMCFGDNJOPAACHNCPGP.Items["barSubItemView"];
+            foreach (DockPanel panel in NKBHKBPPOICMAOEJBNOHAHEELFPHFKFEFBPM.RootPanels)
+            {
+                // The comparison is case-insensitive, so "documents" or "DOCUMENTS" is skipped as
+                // well.
+                if(panel.Text.ToLower() != "Documents".ToLower())
+                {   //strip the Documents panel from the listing
+                    //The Documents panel is just an interesting internal workings that should not
+                    //be manipulated by the user because it will cause errors
+                    bool hasPanelMenuItem = false;
+                    //check menu items to see if it's already in "view" menu
+                    foreach (BarItemLink item in viewSub.ItemLinks)
+                    {
+                        // A link whose Tag is this panel is reused instead of adding a second
+                        // check item, but it still gets the click handler attached here.
+                        BarItem link = item.Item;
+                        if (link.Tag is DevExpress.XtraBars.Docking.DockPanel)
+                        {
+                            DockPanel testPanel = (DockPanel)link.Tag;
+                            if (testPanel == panel)
+                            {
+                                hasPanelMenuItem = true;
+                                //store a reference to the check item
+                                JKNPAILBOFFEPJCNJOFGDNNMEDFNDNLCAIIO.Add(link as BarCheckItem);
+                                // If this method runs more than once, the handler is attached
+                                // again each time and runs once per attachment on every click.
+                                link.ItemClick += new ItemClickEventHandler(menuClickHandler);
+                                break;
+                            }
+                        }
+                    }
+                    if (!hasPanelMenuItem)
+                    {
+                        //item is not in the view menu already so add it
+                        BarCheckItem checkItem = new BarCheckItem(this.FKJECFAMMCLOGLMNFIMCFGDNJOPAACHNCPGP, panel.Visibility == DockVisibility.Visible);
+                        checkItem.Tag = panel;
+                        checkItem.Caption = panel.Text;
+                        JKNPAILBOFFEPJCNJOFGDNNMEDFNDNLCAIIO.Add(checkItem);
+                        viewSub.ItemLinks.Add(checkItem);
+                        checkItem.ItemClick += new ItemClickEventHandler(menuClickHandler);
+                    }
+                }
+            }
+            //add new menu item to "view" menu to show/hide command line
+            DPMGHOKKDBNJFJEEGLKEHDIGDKJIDGKJKMFM = new BarCheckItem(this.FKJECFAMMCLOGLMNFIMCFGDNJOPAACHNCPGP, this.CommandLine.Visible);
+            DPMGHOKKDBNJFJEEGLKEHDIGDKJIDGKJKMFM.Tag = this.CommandLine;
+            DPMGHOKKDBNJFJEEGLKEHDIGDKJIDGKJKMFM.Caption = xlate.TR("Command Line");
+            JKNPAILBOFFEPJCNJOFGDNNMEDFNDNLCAIIO.Add(DPMGHOKKDBNJFJEEGLKEHDIGDKJIDGKJKMFM);
+            viewSub.ItemLinks.Add(DPMGHOKKDBNJFJEEGLKEHDIGDKJIDGKJKMFM);
+            //add click handler for commandLine menu
+            DPMGHOKKDBNJFJEEGLKEHDIGDKJIDGKJKMFM.ItemClick += new ItemClickEventHandler(menuClickHandler);
+        }
+
+        #region About Item
+        /// <summary>
+        /// Shows or hides the docking panel or command line linked to the clicked item
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void menuClickHandler(object sender, ItemClickEventArgs e)
+        {
+            BarItem item = e.Item;
+            if (item.Tag is DevExpress.XtraBars.Docking.DockPanel)
+            {
+                DockPanel panel = (DockPanel)item.Tag;
+                // Reads Checked after the click has toggled it, so a checked item means the user
+                // wants the panel shown.
+                if (((BarCheckItem)item).Checked)
+                {
+                    panel.Show();
+                }
+                else
+                {
+                    panel.Hide();
+                }
+            }
+            // Handles the command line item added in InitializePanelDocking; its container and the
+            // control are shown or hidden together so no empty frame is left behind.
+            if (item.Tag is ucCommandLine)
+            {
+                ucCommandLine panel = (ucCommandLine)item.Tag;
+                if (((BarCheckItem)item).Checked)
+                {
+                    this.COLGBBMOJBJIMAMHDIMOEJHENNGNMOHLICIM.Visible = true;
+                    panel.Visible = true;
+                }
+                else
+                {
+                    this.COLGBBMOJBJIMAMHDIMOEJHENNGNMOHLICIM.Visible = false;
+                    panel.Visible = false;
+                }
+            }
+        }
+
+        private void settingChangedHandler(string name, bool value, ref bool handled)
+        {
+        }
+
+        private void barItemClickHandler(object sender, ItemClickEventArgs e)
+        {
+        }
+
+        #endregion
+
+        #region Reports
+        /// <summary>
+        /// Shows the report window
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void reportsMenuClickHandler(object sender, ItemClickEventArgs e)
+        {   
+            frmReports win;
+            win = new frmReports(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            win.Show();
+            // Setting MdiParent after Show makes the report window an MDI child of this form.
+            win.MdiParent = this;
+        }
+        #endregion
+
+        internal void MergeDockWindows(Form parent)
+        {
+            this.AddOwnedForm(parent);
+        }
+
+        public void Alert(string msg)
+        {
+            XtraMessageBox.Show(msg);
+        }
+
+        /// <summary>
+        /// Shows the a Special message on the Status Bar
+        /// </summary>
+        /// <param name="msg"></param>
+        public void ShowInStatusBar(string msg)
+        {
+            // A null or empty message puts "Ready" back, untranslated, unlike the translated
+            // "Ready" set on closing.
+            if(!string.IsNullOrEmpty(msg))
+            {
+                this.GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Caption = msg;
+            }
+            else
+            {
+                this.GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Caption = "Ready";                
+            }            
+        }
+
+        /// <summary>
+        /// Runs before the form closes: lists every dirty MDI child in the save dialog, saves the
+        /// checked ones, then stores project, layout and skin. Cancelling the dialog sets e.Cancel
+        /// and returns before anything is stored.
+        /// </summary>
+        private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            frmSaveSelect win;
+            string productName;
+            Form[] mdiWindows;
+
+
+            win = new frmSaveSelect(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            mdiWindows = this.MdiChildren;
+            foreach (Form win2 in mdiWindows)
+            {
+                if (win2 is IIsDirtySaveAndClose)
+                {
+
+                    if (((IIsDirtySaveAndClose)win2).IsDirty)
+                        win.NAIKKBEMEDIKPJLPLJEKJNFMJEFPLGNPLNKM.Items.Add(win2);
+                }
+            }
+
+            // The dialog is only shown when at least one child reports IsDirty; with none, closing
+            // goes straight on to storing settings.
+            if (win.NAIKKBEMEDIKPJLPLJEKJNFMJEFPLGNPLNKM.Items.Count > 0)
+            {
+                if (DialogResult.Cancel == win.ShowDialog())
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                foreach (CheckedListBoxItem item in win.NAIKKBEMEDIKPJLPLJEKJNFMJEFPLGNPLNKM.Items)
+                {
+                    // Unchecked items are left unsaved, so their changes are discarded when the
+                    // form closes.
+                    if (item.CheckState == CheckState.Checked && item.Value is IIsDirtySaveAndClose)
+                    {
+                        IIsDirtySaveAndClose document = (IIsDirtySaveAndClose)item.Value;
+                        this.GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Caption = xlate.TR("Saving ") + document.Title;
+                        // Refresh repaints the caption now, because Save runs on the UI thread and
+                        // the status bar would otherwise not update until it returns.
+                        this.GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Refresh();
+                        document.Save();
+                    }
+                }
+            }
+
+            this.HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Stop();
+            this.GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Caption = AldaVio.Translation.xlate.TR("Ready");
+            this.GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Refresh();
+
+            // Without a loaded project the previous LastLoadedProject value is kept as it was.
+            if (this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation != null)
+            {
+                string currentProject = System.Convert.ToString(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation);
+                SettingsUtilities.SetProjectSetting(SettingsPaths.User, "LastLoadedProject", currentProject);
+            }
+
+
+            productName = AldaVioVersionNumber.NorviLix.ToString();
+            {
+                string temp = productName + " - ";
+                // The layout is written to a file named from the product name followed by " - ",
+                // so anything that loads the layout must build the same name.
+                this.NKBHKBPPOICMAOEJBNOHAHEELFPHFKFEFBPM.SaveLayoutToXml(temp);
+                SettingsUtilities.SetProjectSetting(SettingsPaths.User, "skin", this.MCAKHCFKBGFACEPOOBHMHEGFNHFJPOCKAJNF.LookAndFeel.SkinName);
+            }
+
+            string settingSaveExitBeforeLoseChanges = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "SaveExitBeforeLoseChanges", true.ToString());
+            bool saveExitBeforeLoseChanges = false;
+
+            // A stored value that is not a valid bool is ignored and no message is shown.
+            if (bool.TryParse(settingSaveExitBeforeLoseChanges, out saveExitBeforeLoseChanges))
+            {
+                if (saveExitBeforeLoseChanges)
+                {
+                    this.GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Caption = xlate.TR(@"Verifying Document(s) are saved");
+                    this.GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Refresh();
+                }
+            }
+        }
+
+        private void mergeHandler(object sender, BarManagerMergeEventArgs e)
+        {
+            // The parent form is checked first; the child form is only checked when the parent is
+            // neither frmDraw nor frmReports.
+            if (e.ParentManager.Form is frmDraw)
+            {
+                MergeBarMenus(e.ParentManager, PDNNJPKDNJOMJAEGFJJAIHAHIIMNLECLHCHJ);//Main Menus
+            }
+            else if (e.ParentManager.Form is frmReports)
+            {
+                MergeBarMenus(e.ParentManager, GIIEOBPFDGPBPEDDEPABOHMLHPABAIPEIFLM);//Main Status Bars
+            }
+            else if (e.ChildManager.Form is AldaVio.GridFormBase.GridFormBase)
+            {
+                MergeBarMenus(e.ParentManager, FHJCAKLBOOPKKAHDMKHPPNCJBBOCNAGIGCDF);//Main Toolbars
+            }
+        }
+
+        #endregion
+    }
+}

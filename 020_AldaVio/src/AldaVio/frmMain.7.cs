@@ -1,0 +1,249 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Alerter;
+using AldaVio.Interfaces;
+using AldaVio.Plugin;
+using AldaVio.Translation;
+
+namespace AldaVio
+{
+    public partial class frmMain : DevExpress.XtraEditors.XtraForm, IGlobalDrawingSettingsChanged
+    {
+        #region Class Methods
+
+        internal MRUItem[] GetMRUItems()
+        {
+            // Reads the six MRU slots, MRU0 to MRU5. An empty slot still produces an MRUItem, so
+            // the array always has six elements.
+            string[] fileNames = new string[6];
+            MRUItem[] items = new MRUItem[6];
+
+            for (int i = 0; i <= 5; i++)
+            {
+                fileNames[i] = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "MRU" + i.ToString(), "");
+                items[i] = new MRUItem(fileNames[i]);
+            }
+
+            return items;
+        }
+
+        /// <summary>
+        /// Blanks every slot instead of removing it, so later reads see empty strings.
+        /// </summary>
+        internal void ClearMRUItems()
+        {
+            for (int i = 0; i <= 5; i++)
+            {
+                SettingsUtilities.SetProjectSetting(SettingsPaths.User, "MRU" + i.ToString(), "");
+            }
+        }
+
+        internal void AddMRUItem(string fileName, string caption)
+        {
+            string[] fileNames = new string[6];
+            Queue<MRUItem> items = new Queue<MRUItem>();
+
+            for (int i = 0; i <= 5; i++)
+            {
+                fileNames[i] = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "MRU" + i.ToString(), "");
+                // Empty slots are skipped, so the list is compacted whenever it is written back.
+                if (string.IsNullOrEmpty(fileNames[i]))
+                    continue;
+
+                items.Enqueue(new MRUItem(fileNames[i]));
+            }
+
+            MRUItem newItem = new MRUItem(fileName, caption);
+            // A duplicate ends the call before anything is written, so the list keeps its order.
+            // Equality is whatever MRUItem defines.
+            if (items.Contains(newItem))
+                return;
+
+            // The list holds at most six entries. When it is full, the oldest entry leaves the
+            // queue before the new one goes in at the end.
+            if (items.Count >= 6)
+                items.Dequeue();
+
+            items.Enqueue(newItem);
+
+            for (int i = 0; i <= items.Count - 1; i++)
+            {
+                // Items are written back oldest first, so slot MRU0 holds the oldest entry. Slots
+                // past items.Count keep whatever they held before, because only the first
+                // items.Count slots are rewritten.
+                SettingsUtilities.SetProjectSetting(SettingsPaths.User, "MRU" + i.ToString(), items.ToArray()[i].ToString());
+            }
+        }
+
+        /// <summary>
+        /// Treats tickCount as seconds and formats it as minutes and seconds. For example, 125
+        /// gives "02:05". Past 99 minutes the minute part grows to three digits.
+        /// </summary>
+        public string ConvertToTime(long tickCount)
+        {
+            long tickCounter = tickCount;
+            string Time;
+            long min;
+            min = (tickCounter / 60);
+            Time = min.ToString("00") + ":" + (tickCounter % 60).ToString("00");
+            return Time;
+        }
+        #endregion
+        #region Class Events
+
+        private void barButtonRunCommand1_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CommandLine.PostExecuteCommand("");
+        }
+
+        private void barButtonRunCommand2_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CommandLine.PostExecuteCommand("");
+        }
+
+        private void timer_Timer(object sender, EventArgs e)
+        {
+            // Called once per timer tick. The status bar shows the countdown, and when it reaches
+            // zero every open document is autosaved and the countdown starts again from the
+            // configured interval.
+            StartTime -= 1;
+
+            HGHDJNAEIMDIJOMKFPIFECGCPAKCOELOJDBI.Caption = CDKBPNNOGDFEBNPPGHMOJLEMENDHOKJJDGLE + ConvertToTime(StartTime);
+
+            // The check is for exact equality, so the count must start above zero. A start of zero
+            // or less would count down without ever triggering a save.
+            if (StartTime != 0)
+                return;
+
+            // The timer is stopped during the save so that no tick can run in the middle of
+            // AutoSaveAll.
+            HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Stop();
+            Commands.AutoSaveAll(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            StartTime = ConvertSetTime(APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD);
+            HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Start();
+        }
+
+        public void SettingsChanged()
+        {
+            APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "", "");
+
+            // An empty setting switches autosave off. The timer stops and the caption is replaced.
+            if (APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD == "")
+            {
+                HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Stop();
+                HGHDJNAEIMDIJOMKFPIFECGCPAKCOELOJDBI.Caption = CNEANHHOJOIPNGOIGHNGPAMGPGPPLNBCPMPA;
+                HGHDJNAEIMDIJOMKFPIFECGCPAKCOELOJDBI.Refresh();
+            }
+            else
+            {
+                APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD = string.Format("", APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD);
+                StartTime = ConvertSetTime(APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD);
+                HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Start();
+            }
+
+            // Falls back to "VS2003" when no layout style has been stored.
+            string layoutStyle = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "UI\\Layout\\LayoutStyle", "VS2003");
+            MCAKHCFKBGFACEPOOBHMHEGFNHFJPOCKAJNF.LookAndFeel.SetSkinStyle(layoutStyle);
+        }
+        #endregion
+
+        private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+        }
+
+        private void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
+        {
+
+        }
+
+        private void barButtonItem2_ItemClick(object sender, ItemClickEventArgs e)
+        {
+
+        }
+
+        private void barButtonItem11_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (!Commands.IsActiveProject(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, true)) return;
+
+            Process.Start(Path.GetDirectoryName(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.ProjectFileName));
+        }
+
+        private void barButtonItem14_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            string Path = SettingsUtilities.GetProjectSetting(SettingsPaths.Application);
+            Path = System.IO.Path.GetDirectoryName(Path);
+            Process.Start(Path);
+        }
+
+        private void barButtonItemUserSettings_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            string path = SettingsUtilities.GetProjectSetting(SettingsPaths.User);
+            path = System.IO.Path.GetDirectoryName(path);
+            Process.Start(path);
+        }
+
+        private void bgwfeedback(object sender, DoWorkEventArgs e)
+        {
+            // Runs on a background worker thread. The result is stored first, and the timer is
+            // then enabled through Invoke so that this happens on the UI thread.
+            LOEALJKIGHKABEBLDFPAMMMAJGAJJMIOLEMN = OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI.hasinternet(false);
+            this.Invoke(new MethodInvoker(EnableUpdateAlertTimer));
+        }
+
+        private void alertControl_AlertClick(object sender, AlertClickEventArgs e)
+        {
+            OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI.Show();
+        }
+
+        private void EnableUpdateAlertTimer()
+        {
+            ELOBEPJOCFCGPOGLPAOILKJEAJGNIPKJJFJN.Enabled = true;
+        }
+
+        private void updateAlertTimer_Tick(object sender, EventArgs e)
+        {
+            // Turned off straight away, so the alert appears only once for each check.
+            ELOBEPJOCFCGPOGLPAOILKJEAJGNIPKJJFJN.Enabled = false;
+
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(ShowUpdateAlert));
+                return;
+            }
+
+            ShowUpdateAlert();
+        }
+
+        private void ShowUpdateAlert()
+        {
+            if (!LOEALJKIGHKABEBLDFPAMMMAJGAJJMIOLEMN)
+                return;
+
+            AlertInfo info = new AlertInfo(xlate.TR(""), xlate.TR(""), Properties.Resources.Update);
+
+            BHCOLCDMCLMFOPAAHLEMAMAIAKOJGLFEOLDF.ShowPinButton = false;
+            BHCOLCDMCLMFOPAAHLEMAMAIAKOJGLFEOLDF.FormLocation = AlertFormLocation.BottomRight;
+            // A handler is attached every time the alert is shown, so repeated calls add repeated
+            // handlers.
+            BHCOLCDMCLMFOPAAHLEMAMAIAKOJGLFEOLDF.AlertClick += new AlertClickEventHandler(alertControl_AlertClick);
+            BHCOLCDMCLMFOPAAHLEMAMAIAKOJGLFEOLDF.Show(this, info);
+
+            // The version display is refreshed only when that window is already open.
+            if (!OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI.Visible)
+                return;
+
+            if (OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI.InvokeRequired)
+            {
+                OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI.Invoke(new MethodInvoker(OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI.RefreshVersion));
+                return;
+            }
+
+            OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI.RefreshVersion();
+        }
+    }
+}

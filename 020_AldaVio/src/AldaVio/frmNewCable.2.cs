@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using DevExpress.Utils;
+using System.Data;
+using System.Xml.Serialization;
+
+using System.Linq;
+using System.Xml.Schema;
+using DevExpress.XtraBars;
+using VectorDraw.Geometry;
+using DevExpress.XtraEditors;
+using VectorDraw.Actions;
+using VectorDraw.Professional.vdPrimaries;
+using VectorDraw.Professional.vdObjects;
+using VDrawBaseControl;
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Professional.vdFigures;
+using System.Windows.Forms;
+ 
+
+using DevExpress.Utils.Menu;
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
+using AldaVio.ProjectFile.DAL;
+using AldaVio.GlobalDataAccess;
+using AldaVio.ProjectFile.BLL;
+
+
+namespace AldaVio
+{
+    public partial class frmNewCable : DevExpress.XtraEditors.XtraForm
+    {
+
+        #region Contructor
+
+        public frmNewCable(Workspace ws)
+        {
+            // The list is created before InitializeComponent so it already exists if anything
+            // during setup touches it.
+            EDBACOBINHKHIDDCOCIBCAAPMLEOFKDAMGFO = new List<CableNoInfo>();
+
+            //initialize form
+            InitializeComponent();
+            NNAFHGFLBGDANDLANCDCGIFIMIAPNMCCDEBL();
+
+            //keep current workspace in memeber
+            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK = ws;
+
+            Icon = global::AldaVio.Properties.Resources.AldaVioForm;
+        }
+
+    #endregion
+
+        #region Form Events
+
+        private void frmNewWire_Load(object sender, EventArgs e)
+        {
+            // A fresh cable record is created each time the form loads, so values from an earlier
+            // use of this form are not carried over.
+            CableToWorkWith = new ProjectFile.DAL.Cables();
+            Translation.xlate.xLateForm(this);
+        }
+
+        #endregion
+
+
+        private void OnCmbCableTypeManufacturer_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            // Clearing the cable type here keeps it from pointing at a type of the manufacturer
+            // that was picked before.
+            CIGMNADEDOPEOEEFJBECCLLGPAMLAOFMIFDP.Text = null;
+            OECBOBHIJELAEFBAEMMJPNGIKKNJBHBLNBBH.Properties.Items.Clear();
+            GlobalDataAccess.ManufacturersCollection manufCol = new GlobalDataAccess.ManufacturersCollection();
+            manufCol.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalEquipmentConnection.Name;
+            // Manufacturers come from the shared equipment library connection, not from the
+            // project database.
+            manufCol.Query.Load();
+            // Sorting is applied after the load, so the list shows in name order whatever order
+            // the query returns.
+            manufCol.Sort = GlobalDataAccess.ManufacturersMetadata.ColumnNames.ManufacturerName;
+            foreach (GlobalDataAccess.Manufacturers manuf in manufCol)
+                OECBOBHIJELAEFBAEMMJPNGIKKNJBHBLNBBH.Properties.Items.Add(manuf.ManufacturerName);
+        }
+
+        /// <summary>
+        /// This copies the dialog fields into CableToWorkWith and then sets its cable number. It
+        /// has to run after the form has loaded, since the cable is created in the load handler.
+        /// </summary>
+        private void StoreCableProperties()
+        {
+            //store all cable properties in the newly created cable
+            CableToWorkWith.CableType = (string)CIGMNADEDOPEOEEFJBECCLLGPAMLAOFMIFDP.EditValue;
+            // Text is used rather than EditValue, so a manufacturer typed by hand is kept too.
+            CableToWorkWith.CableTypeManu = OECBOBHIJELAEFBAEMMJPNGIKKNJBHBLNBBH.Text;
+            CableToWorkWith.Description = FJHOICDAECLDBMAGFJMODDNBPAMBLJDLNBFO.Text;
+            CableToWorkWith.SignalClass = (string)JPPGAJMBKANHCBBGFMCPFJGLBPLBOLIKAFHD.EditValue;
+            CableToWorkWith.SignalCode = (string)KCMPBFGMGBDKMFFEDJNNLGHCHBOBCJKCFJPH.EditValue;
+            CableToWorkWith.WireTypeManu = (string)LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM.EditValue;
+            CableToWorkWith.BrakedownElement = (string)HIPDEGNJKPDMEDMPKNGOMJBGOGIBCACMMCJE.EditValue;
+            CableToWorkWith.Integrator = (string)JOJJENBGBCPIOGPHICKNMKGGGJHOLIAKFMIM.EditValue;
+
+            int length;
+            // A length that does not parse as a whole number, such as "12.5" or an empty box, is
+            // skipped and the cable keeps whatever length it already had.
+            if (int.TryParse(BJHFCDMIBOHAHOOEJIMFAPKMINLADBFIGHLH.Text, out length))
+                CableToWorkWith.Length = length;
+
+            CableToWorkWith.Sheet = HGDHDFFAHIICAFCNOAOLKEIHPFNJADKJOIIN.Text;
+            CableToWorkWith.SignalType = (string)EEFDECIFNEHDFAODEAFMOOJEOLKHBEPHGLMM.EditValue;
+            CableToWorkWith.SRCAlias = BHCGMINOKEGAOMOENNIHDIJKGGOABMADAFFB.Text;
+            CableToWorkWith.Fragment2 = CEEJLJJDFEKJOJNMIPJHOMGIIAJOFCJCNPGN.Text;
+            CableToWorkWith.DESTPin = (string)POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB.EditValue;
+            CableToWorkWith.SRCPin = (string)EFGKODNJAFHBHOGABHFIDNFHLPFCEJANJNNJ.EditValue;
+            CableToWorkWith.System = (string)LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC.EditValue;
+            CableToWorkWith.User1 = (string)HBONOHDAFEJADAGEGLFAJNFEBGNGKDCEOBPN.EditValue;
+            CableToWorkWith.User2 = LAGFICODCFMOPHCLDIGECAFIMIFMOJFIJDPN.Text;
+            CableToWorkWith.User3 = GFNDENPCMGNIFNIOBJFINDEOGPKEHGLPKCAN.Text;
+            CableToWorkWith.Application = OEDOHCGIAPCABPJOIDIFCHJIBKHGPBMMHHPN.Text;
+            CableToWorkWith.Fragment1 = HNKLHMNPLKIHFJGBIJOKANGHAHGEGIKMLKDF.Text;
+
+            CableNumberHelper helper = new CableNumberHelper(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+
+            ProjectFile.DAL.CableNoFormatMasterCollection formats = (ProjectFile.DAL.CableNoFormatMasterCollection)LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.CableNoFormatMaster;
+
+            // Only the first numbering format in the project is used, so a project with several
+            // formats always numbers cables by formats[0]. An empty format collection makes this
+            // index fail. The number is built without committing it, so saving the cable is left
+            // to the caller.
+            CableToWorkWith.CableNo = helper.ColectAllPartsNoCommit(formats[0], formats[0].CableNoFormatMasterID);
+        }
+
+        private void OnCmbCableTypeName_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            CIGMNADEDOPEOEEFJBECCLLGPAMLAOFMIFDP.Properties.Items.Clear();
+            // With no manufacturer picked there is nothing to filter by, so the type list stays
+            // empty.
+            if (string.IsNullOrEmpty((string)OECBOBHIJELAEFBAEMMJPNGIKKNJBHBLNBBH.EditValue))
+                return;
+
+            GlobalDataAccess.ManufacturersCollection manufCol = new GlobalDataAccess.ManufacturersCollection();
+            manufCol.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalEquipmentConnection.Name;
+            GlobalDataAccess.CableTypesCollection typeCol = new GlobalDataAccess.CableTypesCollection();
+            typeCol.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalEquipmentConnection.Name;
+            manufCol.Query.Where(manufCol.Query.ManufacturerName.Equal(OECBOBHIJELAEFBAEMMJPNGIKKNJBHBLNBBH.EditValue));
+            // If no manufacturer row matches the entered name, the list stays cleared instead of
+            // failing on manufCol[0] below. When several rows share the name, only the first one's
+            // types are listed.
+            if (!manufCol.Query.Load())
+                return;
+
+            typeCol.QueryReset();
+            typeCol.Query.Where(typeCol.Query.ManufacturerID.Equal(manufCol[0].ManufacturerID));
+            typeCol.Query.Load();
+            typeCol.Sort = GlobalDataAccess.CableTypesMetadata.ColumnNames.CableTypeName;
+            for (int i = 0; i < typeCol.Count; i++)
+                CIGMNADEDOPEOEEFJBECCLLGPAMLAOFMIFDP.Properties.Items.Add(typeCol[i].CableTypeName);
+        }
+
+        private void OnCmbFunction_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            // Each time the system list opens, the current pin value is reset.
+            EFGKODNJAFHBHOGABHFIDNFHLPFCEJANJNNJ.EditValue = null;
+            LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC.Properties.Items.Clear();
+
+            ProjectFile.DAL.SystemsCollection sysCol = new ProjectFile.DAL.SystemsCollection();
+            // Systems are read through the global library connection settings and every row is
+            // loaded, so entries with empty names are skipped below.
+            sysCol.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalDataAccess.GlobalLibConnSettings.Name;
+            sysCol.LoadAll();
+            sysCol.Sort = ProjectFile.DAL.SystemsMetadata.ColumnNames.SystemName;
+
+            foreach (ProjectFile.DAL.Systems sy in sysCol)
+            {
+                if (string.IsNullOrEmpty(sy.SystemName))
+                    continue;
+                LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC.Properties.Items.Add(sy.SystemName);
+            }
+        }
+
+        private void OnCmbWireType_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            // Each time this list opens, the signal code is reset. The list itself is filled with
+            // the wire types found on the systems rows.
+            KCMPBFGMGBDKMFFEDJNNLGHCHBOBCJKCFJPH.EditValue = null;
+            LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM.Properties.Items.Clear();
+
+            ProjectFile.DAL.SystemsCollection sysCol = new ProjectFile.DAL.SystemsCollection();
+            sysCol.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalDataAccess.GlobalLibConnSettings.Name;
+            sysCol.LoadAll();
+            // This sorts by wire type so the list reads in order. Empty wire types are skipped,
+            // but repeated values are each added.
+            sysCol.Sort = ProjectFile.DAL.SystemsMetadata.ColumnNames.WireType;
+
+            foreach (ProjectFile.DAL.Systems sy in sysCol)
+            {
+                if (string.IsNullOrEmpty(sy.WireType))
+                    continue;
+                LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM.Properties.Items.Add(sy.WireType);
+            }
+        }
+
+
+
+        #region Properties
+
+        public ProjectFile.DAL.Cables CableToWorkWith
+        {
+            get { return CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK; }
+            set { CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK = value; }
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,6 @@
+namespace AldaVio
+{
+    public partial class frmNewCableType : FormBase
+    {
+    }
+}

@@ -1,0 +1,89 @@
+using System;
+using System.Text;
+using DevExpress.XtraEditors;
+using AldaVio.Globals;
+using AldaVio.Globals.Settings;
+using AldaVio.Translation;
+
+namespace AldaVio
+{
+    public partial class frmNewProject : XtraForm
+    {
+        // load the last used new-project settings into the form
+        private void frmNewProject_Load(object sender, EventArgs e)
+        {
+            // An unsaved location reads back as an empty string, which the check below treats like
+            // a cleared one.
+            BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProject_Location", "");
+            if (string.IsNullOrEmpty(BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text))
+            {
+                // Empty location falls back to the user's documents folder, so the field is never
+                // blank after load.
+                BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            }
+
+            // With no saved server, the default is this machine's name.
+            IDHGLOILNCJDOFKBCIFAIMGGAAOMEKLEADCP.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProject_WindowsAuthServerName",
+                System.Environment.MachineName);
+            ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProject_WindowsAuthUser", "");
+            JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProject_SQLAuthPassword", "");
+
+            // Windows authentication defaults to checked when never saved; a saved value that does
+            // not parse as a bool leaves it unchecked, because TryParse sets false on failure.
+            string szValue = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProject_WindowsAuth", bool.TrueString);
+            bool bShouldSave = false;
+            bool.TryParse(szValue, out bShouldSave);
+            NDGPGHEHPCJNKNFAIEBLBBGPLKEFBDNNHBBN.Checked = bShouldSave;
+
+            // The password-policy choice defaults to unchecked, and an unparsable value also gives
+            // unchecked.
+            string szOKPasswordPolicy = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProject_OKPasswordPolicy",
+                    false.ToString());
+            bool bOKPasswordPolicy = false;
+            bool.TryParse(szOKPasswordPolicy, out bOKPasswordPolicy);
+            LKIIGJGDPPPDBDHOHNHNOEJHNNLLCMPAGEAG.Checked = bOKPasswordPolicy;
+        }
+
+        // build the summary of the new project parameters
+        private void UpdateSummary()
+        {
+            StringBuilder szSummary = new StringBuilder();
+            szSummary.Append(xlate.TR("New project will be created with the following parameters:"));
+            // Two line breaks leave a blank line between the heading and the parameter list.
+            szSummary.AppendLine();
+            szSummary.AppendLine();
+            // Append, not AppendLine, so the description follows on the same line as the project
+            // name.
+            szSummary.Append(xlate.TR("Project name") + ": " + CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text);
+            szSummary.AppendLine(xlate.TR("Description") + ": " + MEFDOIIEOHLCGFNHCGJKGCLLCLMJMHCOBGPA.Text);
+            szSummary.AppendLine(xlate.TR("Location") + ": " + BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text);
+
+            if (NKMGJEKFADEPDENLMDCKCCKGFFMKCNNNHIEE.Checked)
+            {
+                szSummary.AppendLine(xlate.TR("Project data will be stored in a local database file."));
+            }
+            else
+            {
+                szSummary.AppendLine(xlate.TR("Server") + ": " + IDHGLOILNCJDOFKBCIFAIMGGAAOMEKLEADCP.Text);
+                // No line break follows, so the authentication text continues on this line.
+                szSummary.Append(xlate.TR("Import project") + ": " + JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.Text);
+
+                if (NDGPGHEHPCJNKNFAIEBLBBGPLKEFBDNNHBBN.Checked)
+                {
+                    szSummary.Append(xlate.TR("With Windows authentication account"));
+                }
+                else
+                {
+                    szSummary.Append(xlate.TR("With SQL Server authentication"));
+                    szSummary.AppendLine(xlate.TR("With username") + ": " + CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text);
+                    szSummary.Append(xlate.TR("and password") + ": " + JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM.Text);
+                }
+            }
+
+            // Ends the last parameter line before the closing instruction.
+            szSummary.AppendLine();
+            szSummary.Append(xlate.TR("Press OK to create the project."));
+            HMHNCPGAFPNJHLFGIINJEBMBDPGHGOHHIJFJ.Text = szSummary.ToString();
+        }
+    }
+}

@@ -1,0 +1,274 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using AldaVio.ProjectFileFunctions;
+using AldaVio.HelperClasses;
+using System.IO;
+using AldaVio.Translation;
+using AldaVio.ShowMessages;
+using AldaVio.ProjectFile.DAL;
+using EntitySpaces.Core;
+using AldaVio.Delegates;
+using EntitySpaces.Interfaces;
+using DevExpress.XtraWizard;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms.Design;
+
+
+
+
+
+
+
+namespace AldaVio
+{
+    public partial class frmNewProject : XtraForm
+    {
+        #region Private Methods (3) 
+
+        /// <summary>
+        /// Runs the whole creation synchronously on the UI thread and logs each step to txtOutput.
+        /// Any exception stops the remaining steps and is reported, not rethrown, so folders, the
+        /// project file or the database made before the failure stay on disk.
+        /// </summary>
+        private void CreateProject()
+        {
+            // Disables the wizard's third child control while creation runs. The finally block
+            // always re-enables it, on success, early return or exception.
+            wizardControl1.Controls[2].Enabled = false;
+            txtOutput.Clear();
+
+            using (HourGlass hg = new HourGlass())
+            {
+                try
+                {
+                    setOutputLine(xlate.TR("Starting Project Creation. Please be patient."));
+
+                    //1.-Creating project folder
+                    string folderName = txtProjectPath.Text + Path.DirectorySeparatorChar + txtName.Text;
+                    setOutputLine(xlate.TR("Creating project folder: ") + folderName);
+                    Directory.CreateDirectory(folderName);
+
+                    string folderNameFinal = folderName + Path.DirectorySeparatorChar + xlate.TR("Drawings");
+                    Directory.CreateDirectory(folderNameFinal);
+                    setOutputLine(xlate.TR("Created folder: ") + folderNameFinal);
+
+                    folderNameFinal = folderName + Path.DirectorySeparatorChar + xlate.TR("Database");
+                    Directory.CreateDirectory(folderNameFinal);
+                    setOutputLine(xlate.TR("Created database folder: ") + folderNameFinal);
+                    setOutputLine(xlate.TR("Project folder structure has been created"));
+
+                    //2.-Creating the project file
+                    setOutputLine(xlate.TR("Creating project file."));
+                    _projectlocatorfile = new ProjectLocatorFile();
+                    _projectlocatorfile.DatabaseName = txtDBName.Text;
+                    _projectlocatorfile.Plant = txtPlant.Text;
+                    _projectlocatorfile.DataSource = txtDBDataSource.Text;
+                    _projectlocatorfile.DatabasePassword = txtDBPass.Text;
+                    _projectlocatorfile.DatabasePath = folderNameFinal;
+                    _projectlocatorfile.DatabaseUser = txtDBUser.Text;
+                    _projectlocatorfile.FileName = txtName.Text + ".wcp";
+                    _projectlocatorfile.ProjectGuid = Guid.NewGuid();
+                    _projectlocatorfile.ProjectPath = folderName;
+                    _projectlocatorfile.ProjectName = txtName.Text;
+                    _projectlocatorfile.DatabaseFileName = txtName.Text + ".vdb3";
+                    _projectlocatorfile.UseLocalDatabase = cbUseWindowsAuthentication.Checked;
+                    _projectlocatorfile.UseWindowsSecurity = cbDBInfo.Checked;
+                    _projectlocatorfile.Save(_projectlocatorfile);
+                    setOutputLine(xlate.TR("Project file created: ") + _projectlocatorfile.FileName);
+
+                    //3.-Creating the project database
+                    if (cbUseWindowsAuthentication.Checked)
+                    {
+                        setOutputLine(xlate.TR("Creating local Project Database. Please, wait..."));
+                        _projectlocatorfile.ProviderMetaDataKey = "esVistaDB";
+                        CreateLocalDatabase(folderNameFinal);
+                    }
+                    else
+                    {
+                        setOutputLine(xlate.TR("Creating Project Database. Please, wait..."));
+                        _projectlocatorfile.ProviderMetaDataKey = "esSqlServer";
+                        if (!CreateDatabase(_projectlocatorfile))
+                        {
+                            setOutputLine(xlate.TR("The Project Database could not be created. Please check the database server, user name and password and try again."));
+                            setOutputLine(xlate.TR("Project Creation has been aborted."));
+                            // Returns before the project is opened or filled. The folders and the
+                            // .wcp file already written are left in place.
+                            return;
+                        }
+                        // The last data source setting is stored only when a server database was
+                        // created successfully.
+                        SettingsManager.SetValue(SettingsPaths.Application, "LastDataSource", txtDBName.Text);
+                    }
+
+                    setOutputLine(xlate.TR("Opening project."));
+                    // The project must be opened first, because the collections filled below are
+                    // reached through _workspace.DataAccess.
+                    Commands.OpenProject(_workspace, _projectlocatorfile);
+
+                    #region Fill in DataBase
+
+                    setOutputLine(xlate.TR("Filling in Project Database."));
+                    _workspace.DataAccess.ProjectInfoCollection.LoadAll();
+                    // Index 0 is the added row only if LoadAll returned no rows, which holds for a
+                    // newly created database.
+                    _workspace.DataAccess.ProjectInfoCollection.AddNew();
+
+                    _workspace.DataAccess.ProjectInfoCollection[0].DateCreated = DateTime.Now.Date;
+                    _workspace.DataAccess.ProjectInfoCollection[0].DateModified = DateTime.Now.Date;
+                    _workspace.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID = _projectlocatorfile.ProjectGuid;
+                    _workspace.DataAccess.ProjectInfoCollection[0].ProjectName = txtName.Text;
+                    _workspace.DataAccess.ProjectInfoCollection[0].ProjectLeadPerson = txtProjectLeadPerson.Text;
+
+                    _workspace.DataAccess.ProjectInfoCollection.Save();
+                    // Reloads after Save so that index 0 reflects the stored row before its GUID
+                    // is copied into the account and revision records.
+                    _workspace.DataAccess.ProjectInfoCollection.LoadAll();
+
+                    setOutputLine(xlate.TR("Creating account information."));
+                    _workspace.DataAccess.AccountInfoCollection.AddNew();
+                    _workspace.DataAccess.AccountInfoCollection[0].ProjectID = _workspace.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
+                    _workspace.DataAccess.AccountInfoCollection.Save();
+
+                    // The first revision is linked to the project by the same GUID as the account
+                    // record.
+                    _workspace.DataAccess.ProjectRevisionsCollections.AddNew();
+                    _workspace.DataAccess.ProjectRevisionsCollections[0].ProjectID = _workspace.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
+                    _workspace.DataAccess.ProjectRevisionsCollections[0].RevisionName = "REV. 0";
+                    _workspace.DataAccess.ProjectRevisionsCollections[0].RevisionDescription = "Updated First Rev.";
+                    _workspace.DataAccess.ProjectRevisionsCollections[0].RevisionDate = DateTime.Now.Date;
+                    _workspace.DataAccess.ProjectRevisionsCollections.Save();
+
+                    setOutputLine(xlate.TR("Project Database has been filled in."));
+
+                    #endregion
+
+                    #region Create SysName File
+
+                    setOutputLine(xlate.TR("Creating default SysName file."));
+
+                    SysNameHelper sysnamefile = new SysNameHelper(_workspace);
+                    sysnamefile.UseSystemNameData(_workspace);
+
+                    #endregion
+
+                    #region Create Cable Number file
+
+                    setOutputLine(xlate.TR("Creating default Cable Numbers file."));
+
+                    CableNumberHelper cablenumberfile = new CableNumberHelper(_workspace);
+                    cablenumberfile.UseCableNumberData(_workspace);
+
+                    #endregion
+
+                    setOutputLine(xlate.TR("Finished Project Creation."));
+                    // Raised last, so listeners see a project whose database, SysName and cable
+                    // number data are already in place.
+                    _workspace.OnCurrentProjectChanged(new WCCurrentProjectChangedEventArgs(_workspace.CurrentProjectLocatorFile));
+                }
+                catch (Exception ex)
+                {
+                    // Only the message is shown; the exception type and stack trace are not
+                    // logged.
+                    setOutputLine(xlate.TR("An error has occurred during Project Creation.\r\n"));
+                    setOutputLine(ex.Message);
+                }
+                finally
+                {
+                    wizardControl1.Controls[2].Enabled = true;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Appends one line and scrolls to it. DoEvents lets the form repaint during the long
+        /// synchronous run, but it can also dispatch other queued UI events while creation is in
+        /// progress.
+        /// </summary>
+        private void setOutputLine(string outputTextLine)
+        {
+            txtOutput.AppendText(outputTextLine + "\r\n");
+            txtOutput.ScrollToCaret();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Creates the server database, then runs the table script against it. Returns false on any
+        /// failure so the caller can abort.
+        /// </summary>
+        private bool CreateDatabase(ProjectLocatorFile projectLocatorFile)
+        {
+            SqlConnection conn = new SqlConnection();
+            string myConnectionString = BuildConnectionString();
+            conn.ConnectionString = myConnectionString;
+
+            try
+            {
+                if (conn.State != ConnectionState.Open)
+                {
+                    conn.Open();
+                }
+
+                // Inside a bracketed identifier, a closing bracket is escaped by doubling it: a]b
+                // becomes [a]]b]. A null name becomes empty.
+                string databaseName = (projectLocatorFile.DatabaseName ?? "").Replace("]", "]]");
+                // Switches to master and creates the database in one batch.
+                string sqlstatementCreateDB = "USE master CREATE DATABASE " + "[" + databaseName + "]";
+                if (!ExecuteSqlScript(sqlstatementCreateDB, projectLocatorFile, conn))
+                {
+                    return false;
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return false;
+            }
+
+            // The table script is read from the shared application folder, under Reports.
+            string output = ApplicationPaths.GetCommonAldaVioFolderPath(AldaVioVersionNumber.NorviLix) + @"\Reports\CreateTables.sql";
+            TextReader reader = new StreamReader(output);
+            string AllText = null;
+
+            try
+            {
+                AllText = reader.ReadToEnd();
+                reader.Close();
+            }
+            catch (Exception)
+            {
+                setOutputLine(xlate.TR("You did not select an Excel file. Please select your standard Excel checker file."));
+                reader.Close();
+                return false;
+            }
+
+            // Every occurrence of the placeholder TemplateProject in the script is replaced by the
+            // real database name.
+            AllText = AllText.Replace("TemplateProject", projectLocatorFile.DatabaseName);
+            // GO is a batch separator understood by SQL tools, not a T-SQL statement, so it is
+            // stripped. Only GO lines preceded by CRLF are removed; a GO on the first line, or
+            // with other line endings, stays in the script.
+            AllText = AllText.Replace("\r\nGO", "");
+
+            return ExecuteSqlScript(AllText, projectLocatorFile, conn);
+        }
+
+        #endregion Private Methods 
+
+        #region Event Handlers (2) 
+
+        private void txtDBName_DoubleClick(object sender, EventArgs e)
+        {
+            // Double-clicking the database name field moves focus to the project name field.
+            txtName.Focus();
+        }
+
+        private void cbUseWindowsAuthentication_CheckedChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        #endregion Event Handlers 
+    }
+}

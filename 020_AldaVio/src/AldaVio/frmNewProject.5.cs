@@ -1,0 +1,216 @@
+using DevExpress.XtraEditors;
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using System.ComponentModel;
+using System.Data;
+using AldaVio.Translation;
+using AldaVio.ProjectFileFunctions;
+namespace AldaVio
+{
+    public partial class frmNewProject : XtraForm
+    {
+        /// <summary>
+        /// Runs one non-query command on the given connection. Returns false only when the command
+        /// raises a SqlException, after showing its message; errors from opening the connection are
+        /// not caught here and reach the caller. The data parameter is not read.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool AttachToServerOnNetwork(string query, ProjectLocatorFile data, SqlConnection con)
+        {
+            // Closes an already open connection first, so Open below always starts a fresh session
+            // instead of throwing on an open one.
+            if (con.State == ConnectionState.Open)
+            {
+                con.Close();
+            }
+            con.Open();
+            // The command is kept in a field, so each call replaces the one from the previous
+            // call.
+            DJNFAOMGAACPKAJJIBAMJCJONGOLCJGFFCDI = new SqlCommand(query, con);
+            try
+            {
+                DJNFAOMGAACPKAJJIBAMJCJONGOLCJGFFCDI.ExecuteNonQuery();
+            }
+            catch (SqlException ex)
+            {
+                XtraMessageBox.Show(this, ex.Message.ToString());
+                return false;
+            }
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CopyWWTXTFile(string path)
+        {
+            // Environment variable references in the string are expanded before the file name is
+            // appended.
+            string source = Environment.ExpandEnvironmentVariables("Variable") + "Variable";
+            // The destination is the project path and name joined with no separator, so
+            // ProjectPath must already end in one. An existing file is overwritten. The path
+            // parameter is not read.
+            System.IO.File.Copy(source, KFJGLDCLKODGGIDFOEGLNJJGIEBFCHDEOAPM.ProjectPath + KFJGLDCLKODGGIDFOEGLNJJGIEBFCHDEOAPM.ProjectName, true);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CreateProject_Http(object sender, EventArgs e)
+        {
+            SqlConnection m_con = new SqlConnection();
+            m_con.ConnectionString = strMYData();
+            try
+            {
+                // A new SqlConnection always starts closed, so this test always passes here.
+                if (m_con.State != ConnectionState.Open)
+                {
+                    m_con.Open();
+                }
+                XtraMessageBox.Show(this, "Variable");
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, ex.Message);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private string strMYData()
+        {
+            string myData = string.Format("Project Id:{0}", IDHGLOILNCJDOFKBCIFAIMGGAAOMEKLEADCP.Text);
+
+            // A checked box writes ReadOnly "No", an unchecked one writes "Yes".
+            myData += string.Format(NDGPGHEHPCJNKNFAIEBLBBGPLKEFBDNNHBBN.Checked
+                ? "\r\nProject ReadOnly:No\r\nProject Username:{0}\r\nProject Password:{1}"
+                : "\r\nProject ReadOnly:Yes\r\nProject Username:{0}\r\nProject Password:{1}",
+                ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text, JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM.Text);
+
+            return myData;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CheckName_TextChanged(object sender, CancelEventArgs e)
+        {
+            if (LKIIGJGDPPPDBDHOHNHNOEJHNNLLCMPAGEAG.Checked)
+            {
+                BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text = CleanFileName(BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CheckPath_TextChanged(object sender, EventArgs e)
+        {
+            if (LKIIGJGDPPPDBDHOHNHNOEJHNNLLCMPAGEAG.Checked)
+            {
+                // The return value of this call is discarded.
+                Pathing.GetUNCPath(BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text);
+                string path = OEODKOCMODGINNMNCFGCPMJJLNKHPGBCIDAD();
+                if (path != null)
+                {
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this, path, Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+            }
+
+            // Example: folder "C:\Work" and name "Job1" give "C:\Work\Job1" on Windows.
+            LPPJJKNKOKOAJPCEAEHPMINKLLBFJOGNOPDK.Text = BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text + Path.DirectorySeparatorChar + CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text;
+            ONBHENNOGCFCLOOLNCNPFELAPKIIDLNJBJEJ.Text = LPPJJKNKOKOAJPCEAEHPMINKLLBFJOGNOPDK.Text + Path.DirectorySeparatorChar + xlate.TR("Variable");
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void A_load()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void rdStandAlone_CheckedChanged(object sender, EventArgs e)
+        {
+            EDBKNLIIEEJGHCBKEJJDNELNGGFHMELNPLJL.Visible = NKMGJEKFADEPDENLMDCKCCKGFFMKCNNNHIEE.Checked;
+            HOKMAGMJGKALIIGKELICDFBLBNEIAPJIIJAL.Visible = LKIIGJGDPPPDBDHOHNHNOEJHNNLLCMPAGEAG.Checked;
+            ONBHENNOGCFCLOOLNCNPFELAPKIIDLNJBJEJ.Visible = LKIIGJGDPPPDBDHOHNHNOEJHNNLLCMPAGEAG.Checked;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ThisForm_Shown(object sender, EventArgs e)
+        {
+            // Runs the path update only when a folder is already filled in, so the derived fields
+            // are set before the user makes any edit.
+            if (!string.IsNullOrEmpty(BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text))
+            {
+                CheckPath_TextChanged(null, null);
+            }
+            JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.Text = CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text;
+            JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.Text = JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.Text.Replace("Variable", "Variable");
+            JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.Text = JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.Text.Replace("Variable", "Variable");
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SearchFolder(string path, bool append)
+        {
+            // The top-level call clears the list. Recursive calls pass true so they add to it.
+            if (!append)
+            {
+                IMDKAJDCNFCGPLLLGNNKOIJNLOPCEHOCFCPI.Clear();
+            }
+            DirectoryInfo di1 = new DirectoryInfo(path);
+            DirectoryInfo[] directories = null;
+            try
+            {
+                directories = di1.GetDirectories();
+            }
+            catch (Exception)
+            {
+                // A folder whose subfolders cannot be listed is skipped whole, its own files
+                // included. GetFiles below has no such guard.
+                return;
+            }
+            if (directories != null)
+            {
+                foreach (DirectoryInfo dir in directories)
+                {
+                    // Subfolders are walked before this folder's files, so deeper names come first
+                    // in the list.
+                    SearchFolder(dir.FullName, true);
+                }
+            }
+            FileInfo[] files = di1.GetFiles("Variable");
+            foreach (FileInfo fi1 in files)
+            {
+                // Only the bare file name is stored, so the same name found in two folders appears
+                // twice.
+                IMDKAJDCNFCGPLLLGNNKOIJNLOPCEHOCFCPI.Add(fi1.Name.ToString());
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void tmrStart_Tick(object sender, EventArgs e)
+        {
+            // Stops the timer first so the start-up routine runs only once.
+            JBMCEGKKCLKJEJPCJNNMJBLBFBCJJJFEPIDN.Enabled = false;
+            OKBFEJADLBFBGLBELEKLLLEPECHPDOBBAIOP();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void txtProjectName_Validating(object sender, CancelEventArgs e)
+        {
+            if (!AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.Text, 0, 1))
+            {
+                JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.ErrorText = null;
+                return;
+            }
+            // Blocks focus from leaving the box until the name passes the check.
+            e.Cancel = true;
+            JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.ErrorText = "Variable";
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null)
+            {
+                OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+    }
+}

@@ -1,0 +1,220 @@
+using System;
+using System.Windows.Forms;
+using System.Threading;
+
+using System.IO;
+using System.Windows.Forms;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using ICSharpCode.SharpZipLib;
+using ICSharpCode.SharpZipLib.Zip;
+
+using FolderZipper;
+using AldaVio.Classes;
+using VectorDraw.Professional.vdCollections;
+using AldaVio.Classes.vdActions;
+using VectorDraw.Professional.vdPrimaries;
+using VectorDraw.Generics;
+using VectorDraw.Professional.Components;
+using VectorDraw.Serialize;
+using VectorDraw.Geometry;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Actions;
+using VectorDraw.Professional.ComponentModel;
+using DevExpress.XtraTreeList;
+using VectorDraw.Professional.Data;
+using EntitySpaces.Core;
+using AldaVio.ProjectFile.DAL;
+using AldaVio.Data.DAL;
+using AldaVio.Translation;
+
+#if BETA
+using AldaVio.Globals;
+#endif
+using AldaVio.GlobalDataAccess;
+
+namespace AldaVio
+{
+    public partial class frmPackUp : DevExpress.XtraEditors.XtraForm
+    {
+        private void SetUp()
+        {
+            PHHMAMBAPNGBHCMPKPBLOKNKDAEEMMDNIEMG.Items.Clear();
+            PHHMAMBAPNGBHCMPKPBLOKNKDAEEMMDNIEMG.Refresh();
+            AddToProgressBars("Preparing the project for packing...");
+            AddToProgressBars("Looking for the reserved file names...");
+
+            string reservedFile = null;
+            if (File.Exists(Path.Combine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation, "vecReservedFileNames.xml")))
+            {
+                reservedFile = Path.Combine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation, "vecReservedFileNames.xml");
+            }
+            else
+            {
+                string sourceFile = Path.Combine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GetApplicationDataDirectory(), "vecReservedFileNames.xml");
+
+                if (!File.Exists(Path.Combine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GetApplicationDataDirectory(), "vecReservedFileNames.xml")))
+                {
+                    AddToProgressBars("Reserved file names were not found.");
+                    AddToProgressBars("Packing aborted.");
+                    MessageBox.Show(this, "Reserved file names were not found. Packing aborted.");
+                    return;
+                }
+
+                try
+                {
+                    reservedFile = Path.Combine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation, "vecReservedFileNames.xml");
+                    File.Copy(sourceFile, reservedFile);
+                    AddToProgressBars("Reserved file names copied to the project.");
+                }
+                catch (Exception ex)
+                {
+                    AddToProgressBars("Unable to copy the reserved file names.");
+                    AddToProgressBars("Packing aborted.");
+                    MessageBox.Show(this, "Unable to copy the reserved file names: " + ex.Message);
+                    return;
+                }
+            }
+
+            AddToProgressBars("Reserved file names found.");
+            AddToProgressBars("Synchronizing the project...");
+            string syncFile = "file:///" + reservedFile;
+            DoSync(syncFile);
+
+            SaveImagesToProjectFolder();
+            CreateFolders();
+
+            if (GLOCNPFOBFICEOCMLLAKDBNOLJBHIAGAINIK.Checked)
+            {
+                AddToProgressBars("Please wait while zipping the project.");
+                FolderZipper.ZipUtilities.ZipProgressGross += new ProgressHandler(syncProgressBar);
+                FolderZipper.ZipUtilities.CreateZip(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.ToString(),
+                    BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text, null, FMLEJLMJIPLGFAEBDBOOICNHAGGAFGJGNFJI.Checked);
+                AddToProgressBars("Compress successful!");
+                HiClient.DeleteRootFiles(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation);
+            }
+
+            if (OGOPHJOPONCJPPBOCPNIGPCIMOIFFILHDOHN.Checked)
+            {
+                // when it checked out also change lock status in DB
+                LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.ProjectInfoCollection[0].CheckedOut = true;
+                LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.ProjectInfoCollection[0].Lock = "Locked by " + Environment.MachineName + Environment.UserName;
+
+                LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.ProjectInfoCollection[0].ExpectedReturnDate = Convert.ToDateTime(GMKHIGIIODPMFOOJNIMFFGMLJLFBPGKEMHLH.DateTime);
+
+                LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.ProjectInfoCollection.Save();
+                AddToProgressBars("Extraction Completed! Check out successful!");
+            }
+
+            if (DialogResult.Yes == MessageBox.Show
+                (xlate.TR("Would you like to open the project folder?"),
+                 "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk))
+            {
+                System.Diagnostics.Process.Start(Path.GetDirectoryName(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.ToString()));
+            }
+
+            GAPFGJAPCLCOJALPCBLOHMDEFBFPDCMIKNHB = true;
+        }
+
+        #region AddToProgressBars(String sMessage)
+        private void AddToProgressBars(String sMessage)
+        {
+            PHHMAMBAPNGBHCMPKPBLOKNKDAEEMMDNIEMG.Items.Add(sMessage);
+            PHHMAMBAPNGBHCMPKPBLOKNKDAEEMMDNIEMG.Refresh();
+            PHHMAMBAPNGBHCMPKPBLOKNKDAEEMMDNIEMG.Update();
+            PHHMAMBAPNGBHCMPKPBLOKNKDAEEMMDNIEMG.TopIndex = PHHMAMBAPNGBHCMPKPBLOKNKDAEEMMDNIEMG.Items.Count - 1;
+        }
+        #endregion
+
+        #region mainProgressBar(object sender, DALProgressEventArgs e)
+        private void mainProgressBar(object sender, DALProgressEventArgs e)
+        {
+            if (e.val <= e.max)
+            {
+                CPIAEEHPEFBPOLIDHDDIBDBEBDALKGHFGCPL.Properties.Maximum = e.max;
+                CPIAEEHPEFBPOLIDHDDIBDBEBDALKGHFGCPL.EditValue = e.val;
+                CPIAEEHPEFBPOLIDHDDIBDBEBDALKGHFGCPL.Refresh();
+                Application.DoEvents();
+            }
+        }
+        #endregion
+
+        #region messageProgressBar(object sender, DALProgressEventArgs e)
+        private void messageProgressBar(object sender, DALProgressEventArgs e)
+        {
+            if (e.val <= e.max)
+            {
+                BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.Properties.Maximum = e.max;
+                BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.EditValue = e.val;
+                BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.Refresh();
+
+                AddToProgressBars(e.message);
+                Application.DoEvents();
+            }
+        }
+        #endregion
+
+        #region syncProgressBar(Object sender, ProgressEventArgs e)
+        private void syncProgressBar(Object sender, ProgressEventArgs e)
+        {
+            if (e.val <= e.max)
+            {
+                BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.Properties.Maximum = e.max;
+                BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.EditValue = e.val;
+                BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.Refresh();
+                AddToProgressBars(e.message);
+                Application.DoEvents();
+            }
+        }
+        #endregion
+
+        #region SaveImagesToProjectFolder()
+        private void SaveImagesToProjectFolder()
+        {
+            DrawingsCollection dwgCollExport = new DrawingsCollection();
+
+            #region Change connection string with new ProjectName
+            dwgCollExport.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.ProjectName;
+            #endregion
+
+            if (dwgCollExport.LoadAll())
+            {
+                AddToProgressBars("Drawings loaded.");
+                AddToProgressBars("Collecting raster images...");
+
+                VectorDraw.Professional.Components.vdDocumentComponent drw = new VectorDraw.Professional.Components.vdDocumentComponent();
+
+                foreach (Drawings dwg in dwgCollExport)
+                {
+                    drw = null;
+                    drw = new VectorDraw.Professional.Components.vdDocumentComponent();
+                    drw.Document.EnsureDefaults();
+                    if (drw.Document.Open(dwg.DrawingPath))
+                    {
+                        AddToProgressBars(AldaVio.Translation.xlate.TR("Saving drawing : ") + dwg.DrawingPath);
+
+                        foreach (vdImageDef imgDef in drw.Document.ImageDefManager)
+                        {
+                            if (File.Exists(imgDef.FileName))
+                            {
+                                string strPath = Path.Combine(Path.GetDirectoryName(dwg.DrawingPath as string), Path.GetFileName(imgDef.FileName));
+                                if (!string.Equals(Path.GetFullPath(imgDef.FileName), Path.GetFullPath(strPath), StringComparison.OrdinalIgnoreCase))
+                                    File.Copy(imgDef.FileName, strPath, true);
+                                AddToProgressBars("Saved Raster using DrawingPath: " + Path.GetFileName(imgDef.FileName));
+                            }
+                            else
+                            {
+                                AddToProgressBars(AldaVio.Translation.xlate.TR("Unable to find ") + Path.GetFileName(imgDef.FileName));
+                            }
+                        }
+                    }
+                    else
+                    {
+                        AddToProgressBars(AldaVio.Translation.xlate.TR("Error while loading drawing file: ") + Path.GetFileName(dwg.FileName));
+                    }
+                }
+            }
+        } 
+        #endregion 
+    }
+}

@@ -1,0 +1,183 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
+using VectorDraw.Geometry;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Professional.vdPrimaries;
+using VectorDraw.Professional.vdFigures;
+
+namespace AldaVio
+{
+    public partial class frmPrintManager2 : DevExpress.XtraEditors.XtraForm
+    {
+        #region Enums
+        public enum PrintArea
+        {
+            WIREFRAME,
+            CUSTOM
+        };
+        public enum Orientation 
+        { 
+            Landscape, 
+            Portrait 
+        }
+        public enum Plot
+        {
+            ALL,
+            SELECTION,
+            CURRENT
+        }
+        #endregion
+
+        #region Private Methods
+
+        /// <summary>
+        /// Method to initialize dialog items with "mprinter" settings
+        /// </summary>
+        private void Initialize()
+        {
+
+            if (mprinter == null) return;
+
+            // IsPrinterToForm stays true until the end of the method, so handlers can tell that
+            // control changes come from the printer settings and not from the user.
+            IsPrinterToForm = true;
+            // Change handling is off only while the paper list is rebuilt and selected, and it is
+            // turned back on right after that block.
+            mFireChangedEvent = false;
+
+            //Fill paper sizes
+            StringArray tomr = (StringArray)mprinter.PaperNames;
+            // An empty paper list leaves the combo contents as they were.
+            if (tomr.Count>0)
+            {
+                this.JAALFOGPPCDCDMJDBPGAJELHFMCJIMMIBNEK.Properties.Items.Clear();
+                string sPaper = mprinter.GetPaper();
+                int i = 0;
+                int iSel = 0;
+                foreach (string l in tomr)
+                {
+                    this.JAALFOGPPCDCDMJDBPGAJELHFMCJIMMIBNEK.Properties.Items.Add(l);
+                    if (sPaper == l) 
+                    {
+                        // If a name occurs more than once, the last match wins. If nothing
+                        // matches, iSel stays 0 and the first paper is chosen.
+                        iSel = i;
+                    }
+                    i++;
+                }
+                // With "(A4)" current, the A4 checkbox is ticked and the combo keeps no selection.
+                if (sPaper == "(A4)")
+                {
+                    this.IOJLNCGKOBMLNJMJNAEDCHDNMNNIDHLICHGI.Checked = true;
+                }
+                else
+                {
+                    // This check lets iSel equal the item count, so it does not catch an index one
+                    // past the end. Since iSel only takes loop positions, it stays in range
+                    // anyway.
+                    if (iSel > this.JAALFOGPPCDCDMJDBPGAJELHFMCJIMMIBNEK.Properties.Items.Count) iSel = 0;
+                    this.JAALFOGPPCDCDMJDBPGAJELHFMCJIMMIBNEK.SelectedIndex = iSel;
+                }
+            }
+            this.mFireChangedEvent = true;
+
+            //Fill Orientation
+            if (mprinter.orientation == true)
+            {
+                morientation = Orientation.Portrait;
+            }
+            else
+            {
+                morientation = Orientation.Landscape;
+            }
+
+            //Fill print area
+            if (PrintArea.CUSTOM == FLIJOKPNAIJDHIIMODIHKPDEHFECPNMBEGIA)
+            {
+                this.PDBPGFANNLLPCCAAOOPBKOFGGHNEOHFFGPKC.Checked= true;
+            }
+            else
+            {
+                this.FHHCOEBFJDIHBPPMBPEHMHAANDDBHNDILHCG.Checked = true;
+            }
+
+            //Fill wireframe
+            this.OBNABIMBNGHKFIKMJAGPOLHCMEMJLELPCOGH.Text = LUnits.DefaultTypeConverter.FormatLength((mprinter.paperSize.Height / 100.0));
+            this.PDJMBJGHKDFOOMHAOJNCGFIPAILLOMCDBPFE.Text = LUnits.DefaultTypeConverter.FormatLength((mprinter.paperSize.Width / 100.0));
+
+            //Fill margins
+            this.CGHEOLKCFOPINNBJNCMBNKPENEEOOEFAIAID.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Left / 100.0);
+            this.LDIOKEKHGKFIFFGFIFJNLHJKOOLGOIGPDOLG.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Right / 100.0);
+            this.CJFHICHHLJENAGFPDCJLIFIJNPGINOEGBOFO.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Top / 100.0);
+            this.POGOADBMGKODODDJPLAIJOELOJDCLCGILBLL.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Bottom / 100.0);
+
+            //fill options
+            this.APFMFFEJEIJCIDDAOEONOEJPNGDMIMIJILPE.Checked = mprinter.KeepAspectRatio;
+            this.AAAKCGGDLFPBNFLIOMINDHFIAOEIFEEKDGHM.Checked = mprinter.OutInBlackWhite;
+            switch (mplot)
+            {
+                case Plot.ALL :
+                    
+                    // ALL is split by mPartial into two different radio buttons.
+                    if (mPartial)
+                    {
+                        this.HJOCIIKACPONLHJAKGFFLLMIHPADFJNJDPDM.Checked = true;
+                    }
+                    else
+                    {
+                        this.FNDGJDNBDCACJAHPJELJOGLEBPPEPLKJMAJD.Checked = true;
+                    }
+
+                    break;
+                case Plot.CURRENT :
+                    this.AGIAANGKAIIDJJHLIAABBOAAAOICNLBIAJOJ.Checked = true;
+                    break;
+                case Plot.SELECTION:
+                    this.HNFIAOHLPOLPNMCMKIOJEKAAGODCMEDHLLGA.Checked = true;
+                    break;
+            }
+
+
+            //copies
+            if (mprinter.Copies == 0)
+            {
+                // A copy count of 0 is shown as 1, so the spin edit never starts at zero.
+                this.DAJIHFFHAIPMEFCDJDONHDHMEMJBHLMJLJKL.EditValue = 1;
+            }
+            else
+            {
+                this.DAJIHFFHAIPMEFCDJDONHDHMEMJBHLMJLJKL.EditValue = mprinter.Copies;
+            }
+
+            //scale to fit
+            this.DLCGGDGALFAINONOKMAAFAHALDHHGBAOGAEE.Checked = true;
+            // Here the division is by 100 in integer form if the bound box is integral, so 2970
+            // shows as 29. The text is appended on each call, so calling twice adds the size
+            // twice.
+            this.OKAPHFPKCNGMEMFMNGCFBIOHOCBMBECDLMCN.Text = OKAPHFPKCNGMEMFMNGCFBIOHOCBMBECDLMCN.Text + "(" + (mprinter.printboundbox.Width / 100) + "," + (mprinter.printboundbox.Height / 100) + ")";
+            this.DPGKNCBGPHOJLIPPJNJFMABEDFABDOLBCMFF.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Scale);
+            this.GCKHOPIPDDEPCDIEHGKNOPBIPMCCKNNPHKIE.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator);
+
+            if (mScaleToFit == true)
+            {
+                this.CPGGNLAAODLGHOBEMECBIDIOOBNKJALJBODN.Checked = true;
+            }
+            else
+            {
+                this.CPGGNLAAODLGHOBEMECBIDIOOBNKJALJBODN.Checked = false;
+            }
+
+            // This call runs the handler with null sender and args so dependent controls refresh
+            // to match the values just set.
+            this.DGECKNMIMGCFMLIOIOIDKOMPKPPLBBJPFGDE(null, null);
+
+            // Cleared last so later edits count as user changes.
+            IsPrinterToForm = false;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,150 @@
+using System;
+using System.Drawing;
+using System.IO;
+using EntitySpaces.Interfaces;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Columns;
+using AldaVio.Delegates;
+using AldaVio.ProjectFile.DAL;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdCollections;
+using AldaVio.GridFormBase;
+using AldaVio.DivisionAddIns;
+using System.Windows.Forms;
+using AldaVio.SpecMergeAddIn;
+using DevExpress.Utils;
+using EntitySpaces.Core;
+using AldaVio.Common;
+using AldaVio.Constants;
+
+namespace AldaVio
+{
+    public partial class frmProjectSystemsGrid : AldaVio.GridFormBase.GridFormBase, INeedsRefresh
+    {
+        /// <summary>
+        /// Loads the systems, sets up the grid columns and wires the handlers. Columns can only be
+        /// configured after BindGrid has created them.
+        /// </summary>
+        private void frmProjectSystemsGrid_Load(object sender, EventArgs e)
+        {
+            SystemsCollection systems;
+            // If the connection name matches the open project, the form works on that project's
+            // own collection. Any other name is loaded separately and opened read-only.
+            if (LGLAGAGLMCIBDIDNNBOOOMMCIJHFHLCMEJJL == JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Connection.Name)
+            {
+                systems = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection;
+                // The collection is shared with the open project, so earlier query criteria are
+                // cleared first. Otherwise LoadAll could return a filtered leftover instead of
+                // every system.
+                systems.QueryReset();
+                systems.LoadAll();
+                Collection = systems;
+
+                // This reads the first project info row. A checked-out project makes the grid
+                // read-only.
+                bool? checkedOut = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectInfoCollection[0].CheckedOut;
+                if (checkedOut.Value)
+                {
+                    ReadOnly = true;
+                }
+            }
+            else
+            {
+                systems = new SystemsCollection();
+                // The connection name must be set before LoadAll, so the query runs against the
+                // other project's database rather than the default one.
+                systems.es.Connection.Name = LGLAGAGLMCIBDIDNNBOOOMMCIJHFHLCMEJJL;
+                systems.LoadAll();
+                Collection = systems;
+
+                ReadOnly = true;
+                this.Text = xlate("Systems for project: ") + Path.GetFileNameWithoutExtension(LGLAGAGLMCIBDIDNNBOOOMMCIJHFHLCMEJJL);
+                ShowChangesList = false;
+            }
+
+            // The grid columns exist only after binding, so every column lookup below must come
+            // after this call. A name that isn't found in the view makes the indexer return null
+            // and the next member access throw.
+            BindGrid();
+
+            this.gvwMain.Columns[(string)systems.Query.SystemID].Visible = false;
+            this.gvwMain.Columns[(string)systems.Query.ProjectID].Visible = false;
+            this.gvwMain.Columns[(string)systems.Query.User5].Visible = false;
+            this.gvwMain.Columns["Column1"].Visible = false;
+            this.gvwMain.Columns["Column2"].Visible = false;
+            this.gvwMain.Columns["Column3"].Visible = false;
+            this.gvwMain.Columns["Column4"].Visible = false;
+            this.gvwMain.Columns["Column5"].Visible = false;
+            this.gvwMain.Columns["Column6"].Visible = false;
+            this.gvwMain.Columns[(string)systems.Query.User6].Visible = false;
+            this.gvwMain.Columns[(string)systems.Query.User7].Visible = false;
+            this.gvwMain.Columns[(string)systems.Query.SysNameMask].Visible = false;
+            this.gvwMain.Columns[(string)systems.Query.User8].Visible = false;
+            this.gvwMain.Columns[(string)systems.Query.User2].Visible = false;
+            this.gvwMain.Columns[(string)systems.Query.User3].Visible = false;
+            this.gvwMain.Columns[(string)systems.Query.User9].Visible = false;
+            this.gvwMain.Columns[(string)systems.Query.DateAdded].Visible = false;
+            this.gvwMain.Columns[(string)systems.Query.DateModified].Visible = false;
+
+            ShowChangesList = true;
+
+            this.gvwMain.Columns[(string)systems.Query.Flags].ColumnEdit = MHCBPKNFIBOBOOIGCEOBGEJPOHIBEOBOJNLJ;
+            this.gvwMain.Columns[(string)systems.Query.Manufacturer].ColumnEdit = MKEHFNONNFEMFHDALPFMLKJJLBOBEEMEDHAD;
+            this.gvwMain.Columns[(string)systems.Query.Conflict].ColumnEdit = CPJDOBMIMEGLLNICBJBHLNDDLPLPODCDFCJI;
+            this.gvwMain.Columns[(string)systems.Query.Standard].ColumnEdit = ONGDKCBADFJOHBBFHJHKEALFLKEOCFHEIMLL;
+            this.gvwMain.Columns[(string)systems.Query.Group].OptionsColumn.AllowEdit = false;
+
+            this.gvwMain.Columns[(string)systems.Query.Sysname].AppearanceCell.Options.UseForeColor = true;
+            this.gvwMain.Columns[(string)systems.Query.Sysname].AppearanceCell.ForeColor = Color.Blue;
+
+            this.gvwMain.Columns[JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.Query.User1.ToString()].Caption = "Caption1";
+            this.gvwMain.Columns[JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.Query.User2.ToString()].Caption = "Caption2";
+            this.gvwMain.Columns[JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.Query.User3.ToString()].Caption = "Caption3";
+            this.gvwMain.Columns[JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.Query.User4.ToString()].Caption = "Caption4";
+
+            AldaVio.Translation.xlate.xLateForm(this);
+
+            this.barButtonItemCableOptimization.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+
+            systemsGrid.ContextMenuStrip = KGBCNLOONBIEAAAACICEPIJAAHNENCNNMEKJ;
+
+            // The handler is attached after the repository editor has been assigned to the
+            // Manufacturer column.
+            MKEHFNONNFEMFHDALPFMLKJJLBOBEEMEDHAD.EditValueChanged += new EventHandler(repositoryManufacturer_EditValueChanged);
+
+            // BeginSort and EndSort batch the sort changes into one re-sort. The finally block
+            // makes sure EndSort always runs, so the view is not left with sorting suspended if a
+            // lookup throws.
+            gvwMain.BeginSort();
+
+            try
+            {
+                // Group summary sort settings are cleared so that the ascending order on the Group
+                // column decides the row order.
+                gvwMain.GroupSummarySortInfo.Clear();
+                this.gvwMain.Columns[systems.Query.Group.ToString()].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+            }
+            finally
+            {
+                gvwMain.EndSort();
+            }
+
+            this.Text = xlate("&Systems");
+            OPOLLHHDKDHNMCAFHBNIPDKKFMCIKNJOPCBM = this.Text;
+
+            base.Refreshed += new WCGenericEventHandler(frmProjectSystemsGrid_Refreshed);
+            this.gvwMain.DoubleClick += new EventHandler(gvwMain_DoubleClick);
+            this.gvwMain.MasterRowGetRelationName += new MasterRowGetRelationNameEventHandler(gvwMain_MasterRowGetRelationName);
+
+            // The whole view is made non-editable here, after the per-column editors have been
+            // set, and it allows selection of individual cells.
+            this.gvwMain.OptionsBehavior.Editable = false;
+            this.gvwMain.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
+
+            ApplyGridSettings();
+
+            // The grid is refreshed last, once the handlers and saved grid settings are in place.
+            RefreshGrid();
+        }
+    }
+}

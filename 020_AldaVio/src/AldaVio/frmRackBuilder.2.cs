@@ -1,0 +1,163 @@
+namespace AldaVio
+{
+	using DevExpress.XtraEditors;
+	using DevExpress.XtraEditors.Controls;
+	using DevExpress.XtraLayout;
+	using FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF;
+	using GlobalDAL;
+	using System;
+	using System.Runtime.CompilerServices;
+	using System.Windows.Forms;
+	using VectorDraw.Actions;
+	using VectorDraw.Geometry;
+	using VectorDraw.Professional.vdObjects;
+	using VectorDraw.Serialize;
+	using AldaVio.IO.Mechanical;
+	using AldaVio.ProjectFile.DAL;
+	using AldaVio.Properties;
+
+	public partial class frmRackBuilder : XtraForm
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void btnBuild_Click(object b, EventArgs c)
+		{
+			// The build only starts after the user confirms; answering No leaves the dialog open
+			// with nothing changed.
+			if (DialogResult.No == XtraMessageBox.Show(this, Translation.xlate.TR(KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(469154)) + this.GDFJAKEPICBAKDGPJDLAHPFJCDNPKFJFEAGF.Text + this.EOPLNMCLAMJOIDBBMFDEJADMLANKHDLPIAMO.EditValue, Translation.xlate.TR(KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(469560)), MessageBoxButtons.YesNo))
+			{
+				return;
+			}
+			Utilities utilities = new Utilities(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+			utilities.ProgressEvent += new ProgressHandler(this.utilities_ProgressEvent);
+			utilities.Frame = Convert.ToInt32(this.FLBJPJHLPGHPALJCBMNOOFBDPJPACACMIAJO.EditValue);
+			utilities.ChassisWidth = Convert.ToDouble(this.IJNNOFGBJCECPEGOMCPIAGINOPGNOEBJLPKO.EditValue);
+			utilities.SlotDelimiter = (string) this.BHLCGFDIPPMGGAMMCIFIPDOFIJNDLJONJECC.EditValue;
+			string str = utilities.PreFlightMECHProjectSystemsInDrawing(this.JCOJLFJAKEPAFIAEIOMOBFPLNGNNJBBILDBA);
+			// A non-empty preflight result means problems were found; declining to continue shows
+			// them in a status report and keeps the dialog open without touching the drawing.
+			if (!string.IsNullOrEmpty(str) && (DialogResult.No == XtraMessageBox.Show(this, Translation.xlate.TR(KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(469588)), Translation.xlate.TR(KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(469984)), MessageBoxButtons.YesNo)))
+			{
+				frmStatusReport report = new frmStatusReport(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+				report.StatusText = str;
+				report.ShowDialog();
+				return;
+			}
+			// The dialog is hidden and given an OK result before the build runs, so the caller
+			// sees OK even though the drawing work happens afterwards.
+			base.Hide();
+			base.DialogResult = DialogResult.OK;
+			MechanicalViewRules rules = (MechanicalViewRules) this.HDICEIPLOBCKOLIPGKNJNLJMIHNAMEOEHFJK.EditValue;
+			// The project setting is read as text with "False" as its default; anything that does
+			// not parse as a boolean is treated as false.
+			string varName = (string) SettingsManager.GetSetting(SettingsPaths.Project, KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(470012), false.ToString(), this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+			bool flag;
+			if (!bool.TryParse(varName, out flag))
+			{
+				flag = false;
+			}
+			// The insertion point falls back to the origin when the editor holds no gPoint.
+			gPoint point = new gPoint(0.0, 0.0);
+			if (this.EOPLNMCLAMJOIDBBMFDEJADMLANKHDLPIAMO.EditValue is gPoint)
+			{
+				point = (gPoint) this.EOPLNMCLAMJOIDBBMFDEJADMLANKHDLPIAMO.EditValue;
+			}
+			vdDocument document = (vdDocument) this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ActiveDocument;
+			// Opening an undo group before the build and closing it after lets every drawing
+			// change made by the build be undone as one step.
+			document.UndoHistory.StoreUndoGroup(true, Translation.xlate.TR(KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(470074)));
+			utilities.PreflightMECHProjectSystems(this.JCOJLFJAKEPAFIAEIOMOBFPLNGNNJBBILDBA, document, Convert.ToDouble(this.AKBNFLHDKKBILPLNOMCBPPFIGFEHKHCAOCME.EditValue), this.KLMKDCPEKGAGEIDAJGKNIHJMDLDAEELAMLAI.Checked, Convert.ToDouble(this.GDFJAKEPICBAKDGPJDLAHPFJCDNPKFJFEAGF.EditValue), rules, true, true, true, null, null, null, Convert.ToInt32(this.MKABHPHBDHONMFCINNOGBNFMKCGENAOPCEDN.EditValue), flag, point);
+			// This closes the undo group opened above; skipping it would leave the group open.
+			document.UndoHistory.StoreUndoGroup(false, Translation.xlate.TR(KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(470102)));
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void utilities_ProgressEvent(object b, ProgressEventArgs c)
+		{
+			((Commands) this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CommandAction).SetProgress(c.text, c.val);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void btnCancel_Click(object b, EventArgs c)
+		{
+			this.DialogResult = DialogResult.Cancel;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void btnAddLocation_Click(object b, EventArgs c)
+		{
+			// A location is added only once; selecting a system whose location is already listed
+			// just refreshes.
+			if (!this.KNPECGBNJPMNIEPMDLDIFABFNCFKAHMELMNP.Items.Contains(((Systems) this.FJFODPFPCLNIMGGNOKCIMNLMLMCBOJMNFAPF.SelectedItem).Location))
+			{
+				this.KNPECGBNJPMNIEPMDLDIFABFNCFKAHMELMNP.Items.Add(((Systems) this.FJFODPFPCLNIMGGNOKCIMNLMLMCBOJMNFAPF.SelectedItem).Location);
+			}
+			this.HIHFDEOJHLEPDFCAKHNKDEGEOGBHMNLKBMKD();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void frmRackBuilder_Load(object b, EventArgs c)
+		{
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void btnSkip_Click(object b, EventArgs c)
+		{
+			base.Hide();
+			// Skip hides the dialog with Ignore so the caller can tell it apart from a build (OK)
+			// or a cancel.
+			base.DialogResult = DialogResult.Ignore;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void cboViewRules_SelectedIndexChanged(object b, EventArgs c)
+		{
+			this.LPLAMAFBIJODHEKABJGHNMAMLDDFGHJDLEJF.Enabled = false;
+			// Only view rules at index 1 and 2 enable the dependent control; every other choice
+			// disables it.
+			if ((this.HDICEIPLOBCKOLIPGKNJNLJMIHNAMEOEHFJK.SelectedIndex == 1) || (this.HDICEIPLOBCKOLIPGKNJNLJMIHNAMEOEHFJK.SelectedIndex == 2))
+			{
+				this.LPLAMAFBIJODHEKABJGHNMAMLDDFGHJDLEJF.Enabled = true;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void txtNewLocation_ButtonClick(object b, ButtonPressedEventArgs c)
+		{
+			// Only the Up button adds a location; empty text or a location already in the list is
+			// ignored.
+			if (c.Button.Kind != ButtonPredefines.Up)
+			{
+				return;
+			}
+			if (string.IsNullOrEmpty((string) this.KPNHLHKBCHHMIBPJJGFMMCKJKDAFJFCEJPNI.EditValue))
+			{
+				return;
+			}
+			if (this.KNPECGBNJPMNIEPMDLDIFABFNCFKAHMELMNP.Items.Contains(this.KPNHLHKBCHHMIBPJJGFMMCKJKDAFJFCEJPNI.EditValue))
+			{
+				return;
+			}
+			this.KNPECGBNJPMNIEPMDLDIFABFNCFKAHMELMNP.Items.Add(this.KPNHLHKBCHHMIBPJJGFMMCKJKDAFJFCEJPNI.EditValue);
+			// The filter is cleared before adding so the new row is not hidden by a stale filter.
+			this.JCOJLFJAKEPAFIAEIOMOBFPLNGNNJBBILDBA.Filter = null;
+			AldaVio.ProjectFile.DAL.Systems systems = (AldaVio.ProjectFile.DAL.Systems) this.JCOJLFJAKEPAFIAEIOMOBFPLNGNNJBBILDBA.AddNew();
+			// The new entry in the first collection is marked unavailable, while the second
+			// collection gets a row carrying the same location.
+			systems.Available = false;
+			systems.Location = (string) this.KPNHLHKBCHHMIBPJJGFMMCKJKDAFJFCEJPNI.EditValue;
+			systems = (AldaVio.ProjectFile.DAL.Systems) this.PMPIFGPIDNNCLKNIOPJPGIGKFFNCBCNABFPP.AddNew();
+			systems.Location = (string) this.KPNHLHKBCHHMIBPJJGFMMCKJKDAFJFCEJPNI.EditValue;
+			this.HIHFDEOJHLEPDFCAKHNKDEGEOGBHMNLKBMKD();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null))
+			{
+				this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using DevExpress.XtraEditors;
+using VectorDraw.Professional.vdObjects;
+using AldaVio.Lib.Common;
+using VectorDraw.Geometry;
+using AldaVio.ProjectFile.DAL;
+using AldaVio.ProjectFile.Common;
+using AldaVio.CADLib;
+using AldaVio.DAL;
+using EntitySpaces.Core;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors.Controls;
+
+namespace AldaVio
+{
+    public partial class frmRackBuilder : XtraForm
+    {
+        /// <summary>
+        /// Dialog for building rack elevation views; InitializeComponent wires OK, view rule,
+        /// spacing and starting-point handlers defined in other partial files.
+        /// </summary>
+        public frmRackBuilder()
+        {
+            // Must run first; every designer control and event subscription is created here.
+            InitializeComponent();
+        }
+    }
+}

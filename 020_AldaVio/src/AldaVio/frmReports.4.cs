@@ -1,0 +1,11 @@
+namespace AldaVio
+{
+    using System.Windows.Forms;
+    using DevExpress.XtraReports.UserDesigner;
+    using DevExpress.XtraEditors;
+
+    public partial class frmReports : XtraForm
+    {
+    }
+
+}

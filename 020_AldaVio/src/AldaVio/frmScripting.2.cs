@@ -1,0 +1,276 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using QWhale.Common;
+using QWhale.Editor;
+using QWhale.Editor.Dialogs;
+using QWhale.Syntax;
+using DevExpress.LookAndFeel;
+using QWhale.Syntax.Parsers;
+using VectorDraw.Professional.Utils;
+
+namespace AldaVio
+{
+    public partial class frmScripting : DevExpress.XtraEditors.XtraForm
+    {
+        public frmScripting(Workspace ws)
+        {
+            InitializeComponent();
+
+            wspace = ws;
+            this.Text = smForm.smCS_EditorTitle;
+            // Docks the editor inside the workspace's main window as an MDI child, so ws.MainForm
+            // must already be an MDI container.
+            this.MdiParent = ws.MainForm;
+
+            InitOpen();
+			memRTF.SelectionChanged += new EventHandler(memRTF_SelectionChanged);
+            rtPadClear();
+            savetbButton.Enabled = false;
+
+			Modified = false;
+
+            smSS = new SyntaxSettings();
+			smSS.LoadFromEdit(memRTF);
+            dlgSS = new DlgSyntaxSettings();
+
+            // Goes through the same path as the New command, which sets Open, the document name
+            // and the starter text before the configured script text replaces it below.
+            clearRtfButton_Click(clearRtfButton, null);
+
+            netSyntaxParser1.RegisterAllAssemblies();
+            memRTF.Text = smForm.smCS_ScriptText;
+        }
+
+        private FontStyle GetFontStyle()
+        {
+            FontStyle fs = new FontStyle();
+            fs = FontStyle.Regular;
+            if (bbInsertBoldCmd.Down)
+            {
+                fs |= FontStyle.Bold;
+            }
+            if (bbInsItalicCmd.Down)
+            {
+                fs |= FontStyle.Italic;
+            }
+            if (bbInsertUnderlineCmd.Down)
+            {
+                fs |= FontStyle.Underline;
+            }
+            return fs;
+        }
+
+        private void ActionClick(object sender, ItemClickEventArgs e)
+        {
+            if (e.Item.Category == barManager1.Categories[smEditMenuPluginCmd])
+                tbbUpList.Enabled = Modified;
+        }
+
+        private void viewSyntaxButton_Click(object sender, ItemClickEventArgs e)
+        {
+        }
+
+       #region Properties
+
+        protected string DocName
+        {
+            get
+            {
+            	return mDocuName;
+            }
+            set
+            {
+                if (value == mDocuName) return;
+                mDocuName = value;
+                // While no document is open the status bar shows nothing, although the name is
+                // still stored.
+                if (!Open)
+                {
+                    bsiDocName.Caption = "";
+                    return;
+                }
+                bsiDocName.Caption = mDocuName;
+            }
+        }
+        protected bool Open
+        {
+            get
+            {
+                return mOpen;
+            }
+            set
+            {
+                // InitOpen reruns only when the open state really changes, so repeated assignments
+                // do not re-walk every bar item.
+                if (value == mOpen) return;
+                mOpen = value;
+                InitOpen();
+            }
+        }
+
+
+        protected bool Modified
+        {
+            get
+            {
+                return memRTF.Modified;
+            }
+            set
+            {
+                // Returning on an unchanged value keeps the status captions and the upload button
+                // as they are when the flag is set again to the same state.
+                if (value == memRTF.Modified)
+                    return;
+				memRTF.Modified = value;
+                savetbButton.Enabled = memRTF.Modified;
+                if (memRTF.Modified)
+                {
+                    bsiModified.Caption = smForm.smCS_Modified;
+                    return;
+                }
+                bsiModified.Caption = smForm.smCS_NotModified;
+                // Only clearing the flag disables the upload button; setting it leaves the button
+                // to ActionClick.
+                tbbUpList.Enabled = false;
+            }
+        }
+
+        protected void InitOpen()
+        {
+
+            BarManagerCategory c =
+            (BarManagerCategory)barManager1.Categories[smEditMenuName];
+
+
+
+            foreach (BarItem b in barManager1.Items)
+            {
+                if (b.Category != c) continue;
+
+                // Every item in the edit menu category follows the open state, so none stay usable
+                // after the script is closed.
+                b.Enabled = Open;
+
+            }
+
+            c = (BarManagerCategory)barManager1.Categories[smFormatMenu];
+            foreach (BarItem d in barManager1.Items)
+            {
+
+                if (d.Category != c) continue;
+                d.Enabled = Open;
+
+            }
+            
+
+            BarSubItem bsutobb = opennovb;
+            BarSubItem bsrecentbb = recentnovb;
+            BarButtonItem savebb=savenovb;
+            BarButtonItem saveasbb=saveasnovb;
+            
+            bsutobb.Enabled=
+            bsrecentbb.Enabled=
+            savebb.Enabled=
+            saveasbb.Enabled=
+            rununovb.Enabled=
+            Open;
+
+            // Disabling the editor also turns off Find, because InitEdit copies memRTF.Enabled
+            // into it.
+            bbPaste.Enabled=
+            memRTF.Enabled = Open;
+        }
+
+        protected void InitFormat()
+        {
+        }
+
+        protected void InitEdit(bool flg)
+        {
+            bbCopy.Enabled = flg;
+            bbCut.Enabled = flg;
+            bbDelete.Enabled = flg;
+            bbFind.Enabled = memRTF.Enabled;
+        }
+
+        void memRTF_SelectionChanged(object sender, EventArgs e)
+        {
+            InitFormat();
+            // Copy, Cut and Delete are enabled only while a non-empty selection exists.
+            InitEdit(memRTF.Selection.Length > 0);
+        }
+        #endregion
+
+        #region Simple Events
+        private void viewSummaryButton_Click(object sender, ItemClickEventArgs e)
+        {
+        }
+
+        private void viewCodepagesButton_Click(object sender, ItemClickEventArgs e)
+        {
+
+        }
+
+        private void viewOptionsButton_Click(object sender, ItemClickEventArgs e)
+        {
+
+        }
+
+        private void clearRtfButton_Click(object sender, ItemClickEventArgs e)
+        {
+	        // If the user cancels the save prompt, the current script and its state are left
+	        // untouched.
+	        if (!SaveQuestion())
+                return;
+	        Open = true;
+	        DocName = smNewFileName;
+	        rtPadClear();
+            memRTF.Text = smForm.smCS_NewScriptText;
+        }
+
+        private void exitButton_Click(object sender, ItemClickEventArgs e)
+        {
+            if (!SaveQuestion())
+                return;
+            DocName = smForm.smCS_ClosedFileName;
+            rtPadClear();
+            // Set last so the menus are disabled only after the text has been cleared.
+            Open = false;
+        }
+        #endregion
+
+        #region Open, Save
+        protected void rtPadClear()
+        {
+            RefreshForm(true);
+            tbbUpList.Enabled = false;
+            memRTF.Clear();
+	        // Called directly because clearing the text may not raise SelectionChanged, and the
+	        // edit buttons must drop back to disabled.
+	        memRTF_SelectionChanged(null, null);
+            // Must be paired with RefreshForm(true) above, which saved the cursor this call
+            // restores.
+            RefreshForm(false); 
+        }
+
+        protected void RefreshForm(bool all)
+        {
+            if (!all)
+            {
+                Cursor.Current = mOldCursor;
+                return;
+            }
+            // The previous cursor is saved before the wait cursor replaces it; a second true call
+            // without a false in between would overwrite it with the wait cursor.
+            mOldCursor = Cursor.Current;
+            Cursor.Current = Cursors.WaitCursor;
+            this.Refresh();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,293 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Data;
+using System.Data.SqlClient;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using EntitySpaces.Interfaces;
+using AldaVio.Translation;
+using AldaVio.ProjectFileFunctions;
+
+// Custom classes
+using AldaVio.GlobalDataAccess;
+
+namespace AldaVio
+{
+    public partial class frmSyncEquip : DevExpress.XtraEditors.XtraForm
+    {
+        public frmSyncEquip(Workspace ws)
+        {
+            InitializeComponent();
+
+            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD = ws;
+            this.Icon = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ApplicationIcon;
+            this.Text = xlate.TR("Sincronizar equipamiento");
+
+            xlate.xLateForm(this);
+        }
+
+        /// <summary>
+        /// The checkbox chooses server mode: the server-only controls are enabled, and the browse
+        /// button is hidden because a connection string is typed, not picked from a file.
+        /// </summary>
+        private void chkSyncGlobalDB_CheckedChanged(object sender, EventArgs e)
+        {
+            OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Enabled = OBCMAMJNJKGCGMAIKHOJLHKLCNFFHIICMENE.Checked;
+            NKKEJJLOBNBFDBFCILMMMLOFOPFCNCJKFJNE.Enabled = OBCMAMJNJKGCGMAIKHOJLHKLCNFFHIICMENE.Checked;
+            LKKMCHBELEBHKJEOKHFEBJJDDFDCHJOOAMOF.Enabled = OBCMAMJNJKGCGMAIKHOJLHKLCNFFHIICMENE.Checked;
+            FHKAEJODIBPOMNMCEIINNJHJPIHIEBDBKLKJ.Properties.Buttons[0].Visible = !OBCMAMJNJKGCGMAIKHOJLHKLCNFFHIICMENE.Checked;
+
+            if (OBCMAMJNJKGCGMAIKHOJLHKLCNFFHIICMENE.Checked)
+            {
+                EMJDOHGGDBIIOIAFMMAEEMGAHHAEIBHBDBNK.Text = xlate.TR("Ruta de la base de datos global:");
+                FHKAEJODIBPOMNMCEIINNJHJPIHIEBDBKLKJ.Text = xlate.TR("Cadena de conexión");
+            }
+            else
+            {
+                EMJDOHGGDBIIOIAFMMAEEMGAHHAEIBHBDBNK.Text = xlate.TR("Ruta de la base de datos global remota:");
+                // Leaving server mode clears the field so a connection string is not taken as a
+                // file path.
+                FHKAEJODIBPOMNMCEIINNJHJPIHIEBDBKLKJ.Text = null;
+            }
+        }
+
+        private void btnSyncDB_ButtonPressed(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            // In server mode the field holds a connection string, so the file picker is not
+            // offered.
+            if (OBCMAMJNJKGCGMAIKHOJLHKLCNFFHIICMENE.Checked) return;
+
+            KDEEJGFDGIOBLPLGOGJNFADLBDEGEKJJDMDF.Filter = "Local Database File (*.wcg)|*.wcg";
+            KDEEJGFDGIOBLPLGOGJNFADLBDEGEKJJDMDF.FilterIndex = 0;
+            KDEEJGFDGIOBLPLGOGJNFADLBDEGEKJJDMDF.InitialDirectory = Application.StartupPath;
+            KDEEJGFDGIOBLPLGOGJNFADLBDEGEKJJDMDF.Multiselect = false;
+            if (KDEEJGFDGIOBLPLGOGJNFADLBDEGEKJJDMDF.ShowDialog(this) == DialogResult.Cancel) return;
+            FHKAEJODIBPOMNMCEIINNJHJPIHIEBDBKLKJ.Text = KDEEJGFDGIOBLPLGOGJNFADLBDEGEKJJDMDF.FileName;
+        }
+
+        /// <summary>
+        /// Sync only runs once the field passes validation; it is always verbose from this button.
+        /// </summary>
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.Validate(FHKAEJODIBPOMNMCEIINNJHJPIHIEBDBKLKJ))
+            {
+                DoSync(OBCMAMJNJKGCGMAIKHOJLHKLCNFFHIICMENE.Checked, JKNMNHCCGKPELAHLCFHIOJGEPAIEJLNPJOBD(), true);
+            }
+        }
+
+        /// <summary>
+        /// The remote copy is reached with the SQL Server provider when IsServer is true, otherwise
+        /// as a VistaDB file; remoteConnStr must match that choice.
+        /// </summary>
+        public void DoSync(bool IsServer, string remoteConnStr, bool verbose)
+        {
+            EntitySpaces.Interfaces.esConnectionElement remoteConn;
+
+            SyncDirection direction = new SyncDirection();
+            wcSynchronizer synchronizer;
+            List<SyncStats> syncStats;
+
+            remoteConn = new EntitySpaces.Interfaces.esConnectionElement();
+
+            if (IsServer)
+            {
+                remoteConn.Name = "LocalSQLDataProvider";
+                remoteConn.Provider = "AldaVio.DataAccess.LocalSQLDataProvider";
+                remoteConn.ProviderClass = "DataProvider";
+                remoteConn.SqlAccessType = EntitySpaces.Interfaces.esSqlAccessType.DynamicSQL;
+                remoteConn.ConnectionString = remoteConnStr;
+                remoteConn.ProviderMetadataKey = "esDefault";
+                remoteConn.DatabaseVersion = "2005";
+            }
+            else
+            {
+                remoteConn.Name = "VistaDBConnection";
+                remoteConn.Provider = "EntitySpaces.VistaDBProvider";
+                remoteConn.ProviderClass = "VistaDBProvider";
+                remoteConn.SqlAccessType = EntitySpaces.Interfaces.esSqlAccessType.DynamicSQL;
+                remoteConn.ConnectionString = remoteConnStr;
+                remoteConn.ProviderMetadataKey = "esDefault";
+            }
+
+            // The connection is registered globally so the synchronizer can resolve it by name,
+            // and it is removed again once SynchronizeAll returns; if SynchronizeAll throws, the
+            // removal is skipped and the entry stays registered.
+            EntitySpaces.Interfaces.esConfigSettings.ConnectionInfo.Connections.Add(remoteConn);
+
+            // Index 0 pulls from the remote copy, 1 pushes to it, 2 does both; any other index
+            // leaves the direction at its default value.
+            switch (PLNECAAFCEPJCKDFOOIKCPDPFJLNGKHOJMEK.SelectedIndex)
+            {
+                case 0:
+                    direction = SyncDirection.FromRemote;
+                    break;
+                case 1:
+                    direction = SyncDirection.ToRemote;
+                    break;
+                case 2:
+                    direction = SyncDirection.TwoWays;
+                    break;
+                default:
+                    break;
+            }
+
+            synchronizer = new wcSynchronizer();
+            synchronizer.OnLocalDBProgress += new DALSyncProgressHandler(btnSync_OnLocalDBProgress);
+            synchronizer.OnRemoteDBProgress += new DALSyncProgressHandler(btnSync_OnRemoteDBProgress);
+
+            string selVal = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "wcServerConfig", "InflictPriority");
+            
+            // Any setting value other than exactly "Server" (after trimming) selects the remote
+            // configuration for the local global connection, including an empty value.
+            bool isRemoteConfig = (selVal.Trim() != "Server") ? true : false;
+
+            // Conflicts are always resolved in favour of the remote copy, whatever direction was
+            // chosen.
+            syncStats = synchronizer.SynchronizeAll(
+                this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GetGlobalConnection(isRemoteConfig), 
+                remoteConn, 
+                null,
+                null,
+                direction,
+                ConflictDirective.RemoteOverwritesLocal);
+
+            EntitySpaces.Interfaces.esConfigSettings.ConnectionInfo.Connections.Remove(remoteConn);
+
+            // A null result ends the sync without a report and without closing the dialog with OK.
+            if (syncStats == null)
+            {
+                return;
+            }
+
+            StringBuilder b = new StringBuilder();
+            foreach (SyncStats s in syncStats)
+            {
+                b.Append(s.ToString());
+            }
+            frmStatusReport frm = new frmStatusReport(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            frm.Status = b.ToString();
+            frm.Owner = this;
+
+            if (verbose)
+            {
+                // Display the conflicts and errors
+                frm.ShowDialog();
+            }
+
+            // The dialog closes with OK even when verbose is false and no report was shown.
+            DialogResult = DialogResult.OK;
+
+            return;
+        }
+
+        /// <summary>
+        /// Progress events with a value above the maximum are ignored so the bar never receives an
+        /// out-of-range value.
+        /// </summary>
+        void btnSync_OnLocalDBProgress(object sender, DALProgressEventArgs e)
+        {
+            if (e.val <= e.max)
+            {
+                DOIDNAJEIKBAAGBJKCKGNKNGICBEHCLIJCMJ.Properties.Maximum = e.max;
+                DOIDNAJEIKBAAGBJKCKGNKNGICBEHCLIJCMJ.EditValue = e.val;
+                DOIDNAJEIKBAAGBJKCKGNKNGICBEHCLIJCMJ.Refresh();
+                applicationStatus(e.message);
+                // DoEvents keeps the form repainting while the sync runs on the UI thread; it also
+                // lets the user click controls mid-sync.
+                Application.DoEvents();
+            }
+        }
+
+        /// <summary>
+        /// Only the local side updates the status caption; the remote side only moves its own bar.
+        /// </summary>
+        void btnSync_OnRemoteDBProgress(object sender, DALProgressEventArgs e)
+        {
+            if (e.val <= e.max)
+            {
+                HEEOPMMHFMKIGJBBCGHHCKBFPBPEJANIMBJM.Properties.Maximum = e.max;
+                HEEOPMMHFMKIGJBBCGHHCKBFPBPEJANIMBJM.EditValue = e.val;
+                HEEOPMMHFMKIGJBBCGHHCKBFPBPEJANIMBJM.Refresh();
+                Application.DoEvents();
+            }
+        }
+
+        private void applicationStatus(string message)
+        {
+            GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Caption = message;
+        }
+
+        /// <summary>
+        /// Despite its name, this only reports whether a SQL connection could be opened.
+        /// </summary>
+        private void btnImportGlobal_Click(object sender, EventArgs e)
+        {
+            string message = xlate.TR("La conexión con la base de datos se realizó correctamente.");
+            if (!IsDBsSynchronized())
+            {
+                message = xlate.TR("No se pudo conectar con la base de datos.");
+            }
+
+            XtraMessageBox.Show(this, message, xlate.TR("Probar conexión"));
+        }
+
+        /// <summary>
+        /// Returns true only if the connection string opens; any exception, including a malformed
+        /// string, yields false. The connection is never closed here.
+        /// </summary>
+        private bool IsDBsSynchronized()
+        {
+            System.Data.SqlClient.SqlConnection conn;
+            bool synchronized = false;
+
+            conn = new System.Data.SqlClient.SqlConnection();
+            conn.ConnectionString = JKNMNHCCGKPELAHLCFHIOJGEPAIEJLNPJOBD();
+
+            try
+            {
+                if (conn.State != ConnectionState.Open)
+                {
+                    conn.Open();
+                }
+                synchronized = true;
+            }
+            catch (System.Exception)
+            {
+                synchronized = false;
+            }
+
+            return synchronized;
+        }
+        
+        /// <summary>
+        /// Any open connection is closed and reopened first, so the command always runs on a fresh
+        /// open. Only SqlException is caught; a failure in Open propagates.
+        /// </summary>
+        private bool ExecuteCommand(string command, ProjectLocatorFile projLoc, SqlConnection conn)
+        {
+            SqlCommand cmd;
+            if (conn.State == ConnectionState.Open)
+            {
+                conn.Close();
+            }
+            conn.Open();
+
+            cmd = new SqlCommand(command, conn);
+            try
+            {
+                cmd.ExecuteNonQuery();
+            }
+            catch (SqlException e)
+            {
+                XtraMessageBox.Show(this, e.Message.ToString());
+                return false;
+            }
+
+            return true;
+        }
+    }
+}

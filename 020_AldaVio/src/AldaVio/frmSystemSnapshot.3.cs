@@ -1,0 +1,185 @@
+namespace AldaVio
+{
+    using DevExpress.Utils;
+    using DevExpress.XtraBars;
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraEditors.Repository;
+    using ProjectFile;
+    using ProjectFile.DAL;
+    using System;
+    using System.IO;
+    using System.Windows.Forms;
+    using VectorDraw.Professional;
+    using VectorDraw.Professional.ActionUtilities;
+    using VectorDraw.Professional.Control;
+    using VectorDraw.Professional.vdCollections;
+    using VectorDraw.Professional.vdObjects;
+
+    public partial class frmSystemSnapshot : XtraForm
+    {
+        private void CreateSnapshot_Click(object sender, EventArgs e)
+        {
+            FileInfo fileInfo;
+            DisplayPropertyInfo displayInfo;
+            string settingValue;
+            string fileName;
+            vdSelection selection;
+            Utilities.SnapshotRecursionModes modes;
+            string message;
+            AldaVio.ProjectFile.DAL.Systems project;
+            this.KGEFMLKBIEOIALHLPIGJAFEIDHENDAOKJIFE.Stopped = false;
+            // Clear what the last snapshot drew and purge what is left, so a second run starts
+            // from an empty drawing instead of stacking blocks on the old ones.
+            this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.ActiveLayOut.Entities.RemoveAll();
+            this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.Purge();
+            // Let queued window messages run so the cleared drawing shows before the long build
+            // starts with redraw turned off.
+            System.Windows.Forms.Application.DoEvents();
+            this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.Redraw();
+            // Redraw stays off while the blocks are built and is turned back on only at the end.
+            // An early return after this point leaves it off.
+            this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.DisableRedraw = true;
+            selection = new vdSelection();
+            // Reuse the named selection when the document already holds one, so repeated runs
+            // never add a second set with the same name.
+            selection = (vdSelection) this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.Selections.FindName("vd_System_Select");
+            if (selection == null)
+            {
+                selection = (vdSelection) this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.Selections.Add("vd_System_Select");
+            }
+            // Map the recursion choice to a mode: 0 gives None, 1 Circuits, 2 Guess. Any other
+            // value also falls back to None.
+            switch (Convert.ToInt32(this.PLNECAAFCEPJCKDFOOIKCPDPFJLNGKHOJMEK.EditValue))
+            {
+                case 0:
+                    modes = Utilities.SnapshotRecursionModes.None;
+                    break;
+
+                case 1:
+                    modes = Utilities.SnapshotRecursionModes.Circuits;
+                    break;
+
+                case 2:
+                    modes = Utilities.SnapshotRecursionModes.Guess;
+                    break;
+
+                default:
+                    modes = Utilities.SnapshotRecursionModes.None;
+                    break;
+            }
+            message = "";
+            // Reset any earlier query before loading all systems, so the lookup by key below
+            // searches the full set.
+            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.Systems.QueryReset();
+            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.Systems.LoadAll();
+            // The cast to Guid needs the system picker to hold a value. With nothing chosen there
+            // it throws before the null check.
+            project = (AldaVio.ProjectFile.DAL.Systems) this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.Systems.FindByPrimaryKey((Guid) this.EGMGFCPGKGGOCEBCKCBOPKBIFIPIDHFFJNMP.EditValue);
+            if (project == null)
+            {
+                XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR("No System Selected."));
+                return;
+            }
+            fileInfo = (FileInfo) this.LDLINLNOFNBBDPMCOLFMKIGGGEGHPONLCLAK.EditValue;
+            // A stored block setting wins when present. An empty or missing setting falls back to
+            // the default display values.
+            settingValue = (string) ISIUtility.GetAppSetting(SettingsPaths.Project, "PRB_EquipmentBlocks", string.Empty);
+            displayInfo = null;
+            if ((settingValue != null) && !(settingValue == ""))
+            {
+                displayInfo = new DisplayPropertyInfo(settingValue);
+            }
+            else
+            {
+                displayInfo = new DisplayPropertyInfo(PresetModes.DefaultValues);
+            }
+            // Whatever the setting holds, the snapshot always draws functional blocks with stock
+            // shapes and no rotation. Only the width comes from the form.
+            displayInfo.CreationMode = CreationModes.FunctionalBlock;
+            displayInfo.ShapeMode = ShapeModes.StockShape;
+            displayInfo.Rotation = 0;
+            displayInfo.VirtualWidth = Convert.ToDouble(this.IBPEFAELPPGIAAHCDKCLJOOPEOBEHJIBNGEA.EditValue);
+            fileName = fileInfo.ToString();
+            if (System.Windows.Forms.Form.ActiveForm != null)
+            {
+                this.IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SystemSnapShot(project, this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument, true, null, this.MFPDCOANLFPPFMBKKAKLMEBLDODNAHOEEIPJ.Checked, modes, fileName, displayInfo);
+            }
+            else
+            {
+                this.IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SystemSnapShot(project, this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument, true, null, this.MFPDCOANLFPPFMBKKAKLMEBLDODNAHOEEIPJ.Checked, modes, fileName, displayInfo);
+            }
+            // Zoom to the drawing's extents so the whole snapshot fits in the view.
+            this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.CommandAction.Zoom("E", null, null);
+            if (!message.Equals(""))
+            {
+                XtraMessageBox.Show(this, message);
+            }
+            this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.DisableRedraw = false;
+            this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.Redraw();
+            // Set only once the snapshot is drawn; the start of this handler cleared it.
+            this.KGEFMLKBIEOIALHLPIGJAFEIDHENDAOKJIFE.Stopped = true;
+            this.Focus();
+        }
+
+        private void CopySnapshot_Click(object sender, EventArgs e)
+        {
+            // Clear the clipboard first so a failed copy never leaves an older snapshot there.
+            Clipboard.Clear();
+            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ClosePipeDocument();
+            if (this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.CommandAction.CmdClipCopy("WCAD_SSNAP_COPY"))
+            {
+                XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR("Snapshot Copied To Clipboard."));
+                this.Close();
+            }
+            else
+            {
+                XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR("Error Copying Snapshot : Pre-Defined Replacement Block Could Not Be Found."));
+            }
+        }
+
+        private void EmptyHandler(object sender, EventArgs e)
+        {
+        }
+
+        private void PrintSnapshot_Click(object sender, EventArgs e)
+        {
+            this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.CommandAction.CmdPrintDialog("WCAD_AP_PRNT", "WCAD_AP_PRNT");
+        }
+
+        public void FollowCables(PortDescriptionInfo pdiStart)
+        {
+            AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection();
+            cables.es.Connection.Name = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection.Name;
+            // Match cables on both the port description reference and the port type. The loaded
+            // collection is not kept after this method returns.
+            cables.Query.Where(cables.Query.PortDescriptionRef == pdiStart.PortDescription.Ref, cables.Query.PortType == pdiStart.Type);
+            cables.Query.Load();
+        }
+
+        private void CloseItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this.Close();
+        }
+
+        private void Control_EventRaised(object sender, EventArgs e)
+        {
+            this.DJIHKIDKNGIDFDMEMFLCAIMANODHLBKMJCLB();
+        }
+
+        private void CopyItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // The forwarded sender is this menu item, and the event arguments are null; the copy
+            // handler reads neither.
+            this.CopySnapshot_Click(sender, null);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null))
+            {
+                this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,265 @@
+using System;
+using System.Windows.Forms;
+
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using DevExpress.XtraBars;
+
+using AldaVio.EAL;
+using AldaVio.EAL.Objects.Cables;
+using AldaVio.EAL.Objects.SpecializedCables;
+using AldaVio.Translation;
+using AldaVio.WCExceptions;
+using AldaVio.TreeViewManagement.TreeViewNodes;
+using AldaVio.Interfaces;
+using AldaVio.Delegates;
+using AldaVio.Plugin;
+
+
+using VectorDraw.Geometry;
+using VectorDraw.Professional.ConstDef;
+using VectorDraw.Professional.ConstObjects;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdCollections;
+
+using AldaVio.Drawing;
+
+namespace AldaVio
+{
+    public partial class ucDrawCables : DevExpress.XtraEditors.XtraUserControl, AldaVio.Interfaces.IGlobalDrawingSettingsChanged
+    {
+        #region Private Attributes
+        /// <summary>
+        /// Must run before the control is used: it stores the workspace, hooks project events, sets
+        /// input ranges, creates default settings and prepares the three drawing surfaces.
+        /// </summary>
+        public void InitControl(Workspace ws)
+        {
+            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD = ws;
+            this.KANPPHBAPLNDIMNBEHJAECJOAHIIEBGOAMHN.Visible = false;
+
+            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnectionChanged += new AldaVio.Delegates.WCCurrentProjectChangedDelegate(ws_CurrentProjectConnectionChanged);
+            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ProjectChanging += new WCProjectChangingDelegate(ws_ProjectChanging);
+            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ProjectChanged += new WCProjectChangingDelegate(ws_ProjectChanged);
+
+            // Both quantity inputs accept whole numbers from 2 to 65000.
+            PFFKJIIDFAJFJIHFJOLAKMFDBBDLHMJNGFIL.Properties.IsFloatValue = false;
+            PFFKJIIDFAJFJIHFJOLAKMFDBBDLHMJNGFIL.Properties.MinValue = 2;
+            PFFKJIIDFAJFJIHFJOLAKMFDBBDLHMJNGFIL.Properties.MaxValue = 65000;
+
+            IGOFPANBPIICPLIJCKLFEOHOMHHDMIGICIOB.Properties.IsFloatValue = false;
+            IGOFPANBPIICPLIJCKLFEOHOMHHDMIGICIOB.Properties.MinValue = 2;
+            IGOFPANBPIICPLIJCKLFEOHOMHHDMIGICIOB.Properties.MaxValue = 65000;
+
+            // The settings object starts as a default here; ws_ProjectChanged replaces it with the
+            // saved per-project settings once a project is loaded.
+            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH = new DrawCableInfo();
+            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(FCNCDFMMEHALKNMFNBBMCAGAKJLONLKFJNAJ);
+
+            HJJOKIBDKFGEKKJLFNIGLLHLANCAANINLDPP();
+            IEPFHOEAKFPGNCJLAMJINOMNHAGFMFMLKKKL = false;
+
+            // Each drawing surface needs a document before its ActiveDocument can be used on the
+            // following lines.
+            this.JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.EnsureDocument();
+            this.ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.EnsureDocument();
+            this.AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.EnsureDocument();
+
+            this.JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.DefaultDir = AldaVio.CommonPaths.Paths.GetAppDataDir();
+            this.ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.DefaultDir = AldaVio.CommonPaths.Paths.GetAppDataDir();
+            this.AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.DefaultDir = AldaVio.CommonPaths.Paths.GetAppDataDir();
+
+            JELIFPHMDKKEGECMGACGEDIOMNLEIEFLFPBK();
+
+            // A nonzero result from dwu for this workspace ends setup here, so the toolbar items
+            // and the check box below keep their designer state; only a zero result disables them.
+            if ((int)dwu(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD) != 0)
+            {
+                return;
+            }
+
+            DAALKHJEDAJIPICMBKHAKNFFOAMMKMOBBDEE.Enabled = false;
+            BFBOJKGGFNGHLMDGLHHILBGGOALHHJMCIHMD.Enabled = false;
+            EBNPHNNEMGIEKCEIJJNPAFEEIMHJBMDDNLAG.Enabled = false;
+            ICBGODJJLDNMPOKBBAEFEBFILCFHGLNOALCH.Checked = false;
+            ICBGODJJLDNMPOKBBAEFEBFILCFHGLNOALCH.Enabled = false;
+        }
+
+        
+        void ws_ProjectChanging(object sender, AldaVio.Delegates.WCProjectChangingEventArgs e)
+        {
+            if (e.OldProjectLocatorFile == null)
+            {
+                return;
+            }
+
+            // The handler is detached before saving, so nothing written into the settings object
+            // from here on reaches the change handler during the switch.
+            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(FCNCDFMMEHALKNMFNBBMCAGAKJLONLKFJNAJ);
+
+            // Settings are written under the name of the project being left, so this must run in
+            // ProjectChanging while the old locator is still available; a null old locator means
+            // no project was open and nothing is saved.
+            string sSettingsFile = string.Format(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161192), e.OldProjectLocatorFile.Database);
+            dtw(sSettingsFile, EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH);
+        }
+
+        void ws_ProjectChanged(object sender, AldaVio.Delegates.WCProjectChangingEventArgs e)
+        {
+            // With no project loaded there is no database name to build the settings path from, so
+            // the current settings object and its subscription are left as they are.
+            if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Project == null)
+            {
+                return;
+            }
+
+            string str1 = string.Format(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161132), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Project.Database);
+
+            // The handler is detached from the old settings object before it is replaced, so a
+            // discarded object cannot keep raising change events into this control.
+            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(FCNCDFMMEHALKNMFNBBMCAGAKJLONLKFJNAJ);
+            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH = null;
+
+            // A missing file leaves the settings null, and a failed or empty read from dwy is also
+            // treated as null; both cases fall through to a fresh default object below.
+            if (System.IO.File.Exists(str1))
+            {
+                EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH = (DrawCableInfo)dwy(str1);
+            }
+
+            if (EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH == null)
+            {
+                EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH = new DrawCableInfo();
+            }
+
+            // Whichever object survives, loaded or new, gets exactly one subscription, matching
+            // the single removal done in ProjectChanging.
+            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(FCNCDFMMEHALKNMFNBBMCAGAKJLONLKFJNAJ);
+
+            // Refreshes the controls from the newly loaded settings, the same step InitControl
+            // runs for the initial default settings.
+            HJJOKIBDKFGEKKJLFNIGLLHLANCAANINLDPP();
+        }
+
+        void ws_CurrentProjectConnectionChanged(object sender, AldaVio.Delegates.WCCurrentProjectChangedEventArgs e)
+        {
+        }
+        #endregion
+
+        #region Event Handlers
+
+        /// <summary>
+        /// Every click first hides all option panels and re-enables the four inputs, so each branch
+        /// only has to show its own panel and disable what does not apply.
+        /// </summary>
+        private void barManager_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            IBODDKIKMIFHEHNONLFJDKMKHCHOMOBBEPAE.Visible = false;
+            NAHJPBKILEDBPDCMPDCFDLMOBAEKOJHDIOPP.Visible = false;
+            JLCFKAJLFCOLILGJGOKIJGDLCIMNMIHKHDDC.Visible = false;
+            MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.Visible = false;
+            IPCAKNMPMFJCPKMMJFJGPFFJJJLLOLJPKJEP.Visible = false;
+            KDKNECMDAGLALHGDOHPDFKAHGHIOGIKPCGMG.Visible = false;
+
+            MOPPPKFHFOHKJMADJOMAHLDEPIKNOPMPAJLM.Enabled = true;
+            LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = true;
+            PFFKJIIDFAJFJIHFJOLAKMFDBBDLHMJNGFIL.Enabled = true;
+            IGOFPANBPIICPLIJCKLFEOHOMHHDMIGICIOB.Enabled = true;
+
+            if (e.Item.Equals(CNFMECPMHFECDKFDGDNNAHGIBMBDOKBJOEHD))
+            {
+                IIPAMBKCBLOPMDEMPEFCBPMKHBFJLEDILIBB.SelectedIndex = 0;
+                IBODDKIKMIFHEHNONLFJDKMKHCHOMOBBEPAE.Visible = true;
+            }
+
+            if (e.Item.Equals(BFBOJKGGFNGHLMDGLHHILBGGOALHHJMCIHMD))
+            {
+                KDJADAEODFEGJPHNOJFNMNCOBALAJEPDKFBN.Text = AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161252));
+                MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.Visible = true;
+                // Here the second quantity is preset and its group stays enabled, while the first
+                // group is disabled.
+                LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = false;
+                MOPPPKFHFOHKJMADJOMAHLDEPIKNOPMPAJLM.Enabled = true;
+                IGOFPANBPIICPLIJCKLFEOHOMHHDMIGICIOB.Text = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161278);
+            }
+
+            if (e.Item.Equals(EBNPHNNEMGIEKCEIJJNPAFEEIMHJBMDDNLAG))
+            {
+                KDJADAEODFEGJPHNOJFNMNCOBALAJEPDKFBN.Text = AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161284));
+                MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.Visible = true;
+                // The mirror case of the branch above: the first quantity is preset and the second
+                // group is disabled.
+                LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = true;
+                MOPPPKFHFOHKJMADJOMAHLDEPIKNOPMPAJLM.Enabled = false;
+                PFFKJIIDFAJFJIHFJOLAKMFDBBDLHMJNGFIL.Text = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161310);
+            }
+
+            if (e.Item.Equals(FAMECPPOEDIALFIDMCDHGHGOAMAMIPNLDLIO))
+            {
+                IIPAMBKCBLOPMDEMPEFCBPMKHBFJLEDILIBB.SelectedIndex = 0;
+                NAHJPBKILEDBPDCMPDCFDLMOBAEKOJHDIOPP.Visible = true;
+            }
+
+            if (e.Item.Equals(GNFHADCNGAMHIJGOAJGMPPDGAFEAAPFDFHDK))
+            {
+                IIPAMBKCBLOPMDEMPEFCBPMKHBFJLEDILIBB.SelectedIndex = 0;
+                JLCFKAJLFCOLILGJGOKIJGDLCIMNMIHKHDDC.Visible = true;
+            }
+
+            if (e.Item.Equals(DAALKHJEDAJIPICMBKHAKNFFOAMMKMOBBDEE))
+            {
+                KDJADAEODFEGJPHNOJFNMNCOBALAJEPDKFBN.Text = AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161316));
+                MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.Visible = true;
+                LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = true;
+                MOPPPKFHFOHKJMADJOMAHLDEPIKNOPMPAJLM.Enabled = true;
+                // Both groups stay enabled, but the first quantity input is switched off and only
+                // the second is preset.
+                PFFKJIIDFAJFJIHFJOLAKMFDBBDLHMJNGFIL.Enabled = false;
+                IGOFPANBPIICPLIJCKLFEOHOMHHDMIGICIOB.Text = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161344);
+            }
+
+            if (e.Item.Equals(MIKKJODGEPPJHLNGNNPMAMNFOKIMJMMFNHEP))
+            {
+                KDKNECMDAGLALHGDOHPDFKAHGHIOGIKPCGMG.Visible = true;
+            }
+
+            // The relationship is chosen by item name, independently of the panel branches above,
+            // so a single click can both show a panel and set a relationship; an unnamed item sets
+            // none.
+            string sItemName = e.Item.Name;
+            if (sItemName == null)
+            {
+                return;
+            }
+
+            // Each relationship assignment goes to the settings object, whose change handler then
+            // responds; an item name that matches none of these leaves the relationship unchanged.
+            if (sItemName == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161350))
+            {
+                EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.OneToOne;
+            }
+            else if (sItemName == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161376))
+            {
+                EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.ManyToOne;
+            }
+            else if (sItemName == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161404))
+            {
+                EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.OneToMany;
+            }
+            else if (sItemName == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161432))
+            {
+                EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.TerminalToOne;
+            }
+            else if (sItemName == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161464))
+            {
+                EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.OneToTerminal;
+            }
+            else if (sItemName == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161498))
+            {
+                EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.ManyToMany;
+            }
+        }
+        #endregion
+
+    }
+}

@@ -1,0 +1,184 @@
+namespace AldaVio
+{
+    using DevExpress.XtraEditors;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using AldaVio.Interfaces;
+    using VectorDraw.Geometry;
+    using VectorDraw.Professional.Components;
+    using VectorDraw.Professional.Control;
+    using VectorDraw.Professional.vdObjects;
+    using System;
+    using VectorDraw.Professional.vdCollections;
+    using DevExpress.Data;
+    using VectorDraw.Professional.vdPrimaries;
+    using VectorDraw.Professional.Constants;
+    using VectorDraw.Professional.vdFigures;
+    using VectorDraw.Professional.ActionUtilities;
+    using VectorDraw.Render;
+
+    public partial class ucDrawCables : XtraUserControl, IGlobalDrawingSettingsChanged
+    {
+        #region Functions
+        private void btnReset_Click(object sender, EventArgs e)
+        {
+            // When this check fails, the handler leaves the layout, lists and views as they are.
+            if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(892))
+            {
+                return;
+            }
+
+            // Positions are reset before docking so each panel starts from the origin when Fill is
+            // applied.
+            IBODDKIKMIFHEHNONLFJDKMKHCHOMOBBEPAE.Location = new Point(0, 0);
+            NAHJPBKILEDBPDCMPDCFDLMOBAEKOJHDIOPP.Location = new Point(0, 0);
+            JLCFKAJLFCOLILGJGOKIJGDLCIMNMIHKHDDC.Location = new Point(0, 0);
+            MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.Location = new Point(0, 0);
+            IPCAKNMPMFJCPKMMJFJGPFFJJJLLOLJPKJEP.Location = new Point(0, 0);
+            KDKNECMDAGLALHGDOHPDFKAHGHIOGIKPCGMG.Location = new Point(0, 0);
+
+            IBODDKIKMIFHEHNONLFJDKMKHCHOMOBBEPAE.Dock = DockStyle.Fill;
+            NAHJPBKILEDBPDCMPDCFDLMOBAEKOJHDIOPP.Dock = DockStyle.Fill;
+            JLCFKAJLFCOLILGJGOKIJGDLCIMNMIHKHDDC.Dock = DockStyle.Fill;
+            MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.Dock = DockStyle.Fill;
+            IPCAKNMPMFJCPKMMJFJGPFFJJJLLOLJPKJEP.Dock = DockStyle.Fill;
+            KDKNECMDAGLALHGDOHPDFKAHGHIOGIKPCGMG.Dock = DockStyle.Fill;
+
+            // Every panel is hidden first so that exactly one, the first, ends up visible.
+            IBODDKIKMIFHEHNONLFJDKMKHCHOMOBBEPAE.Visible = false;
+            NAHJPBKILEDBPDCMPDCFDLMOBAEKOJHDIOPP.Visible = false;
+            JLCFKAJLFCOLILGJGOKIJGDLCIMNMIHKHDDC.Visible = false;
+            MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.Visible = false;
+            IPCAKNMPMFJCPKMMJFJGPFFJJJLLOLJPKJEP.Visible = false;
+            KDKNECMDAGLALHGDOHPDFKAHGHIOGIKPCGMG.Visible = false;
+
+            CNFMECPMHFECDKFDGDNNAHGIBMBDOKBJOEHD.Enabled = true;
+            IBODDKIKMIFHEHNONLFJDKMKHCHOMOBBEPAE.Visible = true;
+
+            // Clearing the groups empties both lists before the views are refreshed.
+            PLLANDNPAIFPPPHGNDAGGACCBMBPPOHBOHCA.Groups.Clear();
+            ELDNCJIGPIIGKGHJIANOCKPBEMKEPAGNBKON.Groups.Clear();
+
+            EEKAGDKIBFOPELFMGNKIDMFBHOKIOJLDIJOF(null);
+            GNCBCIOKDPILEJEEIKFDNGHGPLJEKGNBEGEP();
+            GAIFENDFACJACELGAEIOJOMHJLAAFJCCNPOJ(null, null);
+
+            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.Refresh();
+            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.Refresh();
+            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.Refresh();
+
+            // Cursor and UCS axis are turned off after the refresh, leaving the views without
+            // these markers once the reset is done.
+            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.GlobalRenderProperties.ShowCursor = false;
+            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.GlobalRenderProperties.ShowCursor = false;
+            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.GlobalRenderProperties.ShowCursor = false;
+
+            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.ShowUCSAxis = false;
+            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.ShowUCSAxis = false;
+            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.ShowUCSAxis = false;
+        }
+
+        private void InsertDrawing()
+        {
+            if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(896))
+            {
+                return;
+            }
+            // Guard against re-entry while a drawing is in progress. The flag must be cleared on
+            // every exit after this point, as at the null return and at the end.
+            if (IEPFHOEAKFPGNCJLAMJINOMNHAGFMFMLKKKL)
+                return;
+            IEPFHOEAKFPGNCJLAMJINOMNHAGFMFMLKKKL = true;
+
+            DrawCableFunctions dcf;
+            vdPolyline map_cable, cable3d, map_cable2;
+
+            // The same display settings go to each of the three views so they look and pick alike:
+            // no auto grips, axis and pick size 10.
+            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.EnableAutoGripOn = false;
+            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.GlobalRenderProperties.AxisSize = 10;
+            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.GlobalRenderProperties.PickSize = 10;
+            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.EnableAutoGripOn = false;
+            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.GlobalRenderProperties.AxisSize = 10;
+            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.GlobalRenderProperties.PickSize = 10;
+            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.EnableAutoGripOn = false;
+            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.GlobalRenderProperties.AxisSize = 10;
+            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.GlobalRenderProperties.PickSize = 10;
+
+            // All three views take the same background colour, so the drawings blend with the
+            // panel behind them.
+            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.Palette.Background = MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.BackColor;
+            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.Palette.Background = MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.BackColor;
+            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.Palette.Background = MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.BackColor;
+
+            // Existing entities are removed first so repeated calls replace the sample cable
+            // instead of stacking copies.
+            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.ActiveLayOut.Entities.RemoveAll();
+            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.Redraw(true);
+            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.ActiveLayOut.Entities.RemoveAll();
+            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.Redraw(true);
+            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.ActiveLayOut.Entities.RemoveAll();
+            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.Redraw(true);
+
+            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.ShowUCSAxis = false;
+            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.ShowUCSAxis = false;
+            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.ShowUCSAxis = false;
+
+            dcf = new DrawCableFunctions(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+
+            // All three cables share these endpoints, a span of 20 along X and 10 along Y from the
+            // origin.
+            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.StartPoint = new gPoint(0, 0);
+            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.EndPoint = new gPoint(20, 10);
+
+            // A null result stops the whole drawing before any view gets a cable, and the flag is
+            // reset here so a later call can run again.
+            map_cable = (vdPolyline)dcf.CreateMapCable(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161528), EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH, null, null, JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument);
+            if (map_cable == null)
+            {
+                IEPFHOEAKFPGNCJLAMJINOMNHAGFMFMLKKKL = false;
+                return;
+            }
+            // The entity is bound to the target document before setDocumentDefaults, so the
+            // defaults come from the view it is added to.
+            map_cable.SetUnRegisterDocument(JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument);
+            map_cable.setDocumentDefaults();
+            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.ActiveLayOut.Entities.AddItem(map_cable);
+
+            // This view is the only one that gets the 3D form. The other two get the map form.
+            cable3d = (vdPolyline)dcf.CreateCable3D(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161544), EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH, null, null, ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument);
+            cable3d.SetUnRegisterDocument(ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument);
+            cable3d.setDocumentDefaults();
+            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.ActiveLayOut.Entities.AddItem(cable3d);
+
+            map_cable2 = (vdPolyline)dcf.CreateMapCable(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161560), EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH, null, null, AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument);
+            map_cable2.SetUnRegisterDocument(AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument);
+            map_cable2.setDocumentDefaults();
+            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.ActiveLayOut.Entities.AddItem(map_cable2);
+
+            // Zooming runs only after every cable is added, so each view fits content that is
+            // already there.
+            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.CommandAction.Zoom(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161576), null, null);
+            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.CommandAction.Zoom(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161582), null, null);
+            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.CommandAction.Zoom(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161588), null, null);
+
+            IEPFHOEAKFPGNCJLAMJINOMNHAGFMFMLKKKL = false;
+        }
+        private void ConditionChangeEvent_ConditionChanged(object sender, string colName, ref bool value)
+        {
+            // The column name is upper-cased before the comparison, so it matches regardless of
+            // case. Other columns leave value as the caller passed it.
+            if (colName.ToUpper() == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161594)) value = true;
+        }
+        private void ConditionChangeEvent_ConditionGetValues(ref string strCond)
+        {
+            // The caller's string is always overwritten, whatever it held on entry.
+            strCond = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161606);
+        }
+        public void simpleButton1_Click(object sender, System.EventArgs e)
+        {
+            PCEFICIKMLOGIBNLFNNDGGLDOKCFIPMEIBHM();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,237 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraLayout;
+using AldaVio.Interfaces;
+
+namespace AldaVio;
+
+public partial class ucDrawCables :
+    XtraUserControl,
+    IGlobalDrawingSettingsChanged
+{
+    /// <summary>
+    /// Saves the cable settings of the project being left before loading the new project's
+    /// settings, so both file paths are built from a project location plus "Cables.wcp".
+    /// </summary>
+    public void CurrentProjectChanged(string oldProjectPath)
+    {
+        string str = string.Empty;
+        if (!string.IsNullOrEmpty(oldProjectPath))
+        {
+            str = oldProjectPath + "Cables.wcp";
+            // With no settings loaded yet, nothing is written for the old project.
+            if (_cableInfo != null)
+                DrawCableInfo.Write(str, _cableInfo);
+        }
+
+        if (Globals.CurrentProjectLocation == null)
+            return;
+        str = Globals.CurrentProjectLocation.ToString() + "Cables.wcp";
+        var cableInfo = DrawCableInfo.Read(str);
+        // When the new project has no readable settings file, the previous settings object stays
+        // bound to the grids and its handler stays attached.
+        if (cableInfo == null)
+            return;
+        // Detach from the old settings object before swapping so its property changes no longer
+        // reach this panel.
+        if (_cableInfo != null)
+            _cableInfo.PropertyChanged -= CableInfo_PropertyChanged;
+        _cableInfo = null;
+        _cableInfo = cableInfo;
+        _cableInfo.PropertyChanged += CableInfo_PropertyChanged;
+        gridControlCables.DataSource = _cableInfo;
+        // Both grids share one data source, so edits in either show the same settings object.
+        vGridControlCableDetails.DataSource = gridControlCables.DataSource;
+        gridControlCables.Enabled = true;
+        UpdateCableSummary();
+        // A relationship value outside these six cases leaves the relationship buttons unchanged.
+        switch (_cableInfo.CableRelationship)
+        {
+            case DrawCableInfo.CableRelationships.OneToMany:
+                barCheckItemOneToMany.Down = true;
+                break;
+            case DrawCableInfo.CableRelationships.ManyToOne:
+                barCheckItemManyToOne.Down = true;
+                break;
+            case DrawCableInfo.CableRelationships.ManyToMany:
+                barCheckItemManyToMany.Down = true;
+                break;
+            case DrawCableInfo.CableRelationships.OneToTerminal:
+                barCheckItemOneToTerminal.Down = true;
+                break;
+            case DrawCableInfo.CableRelationships.TerminalToOne:
+                barCheckItemTerminalToOne.Down = true;
+                break;
+            case DrawCableInfo.CableRelationships.OneToOne:
+                barCheckItemOneToOne.Down = true;
+                break;
+        }
+        UpdateRelationshipButtons();
+    }
+
+    public string CurrentProjectPath() => null;
+
+    private void barButtonItemDefaults_ItemClick(object sender, ItemClickEventArgs e)
+    {
+    }
+
+    /// <summary>
+    /// Throws if no project settings have been loaded yet, since the settings field is still null.
+    /// </summary>
+    private void barCheckItemShowCableLines_ItemClick(object sender, ItemClickEventArgs e) =>
+        _cableInfo.ShowCableLines = barCheckItemShowCableLines.Down;
+
+    private void barButtonItemOptionPage_ItemClick(
+        object sender,
+        ItemClickEventArgs e)
+    {
+        // Layout is suspended so hiding every page and showing the chosen one repaints once.
+        SuspendLayout();
+        panelCableOptions.Visible = false;
+        panelLabelOptions.Visible = false;
+        panelLineOptions.Visible = false;
+        panelLayerOptions.Visible = false;
+        panelAdvancedOptions.Visible = false;
+        // Only the advanced page is ever shown; any other option button leaves all pages hidden.
+        if (e.Item.Equals(barButtonItemAdvanced))
+            panelAdvancedOptions.Visible = true;
+        ResumeLayout();
+    }
+
+    private void gridControlCables_Click(object sender, EventArgs e)
+    {
+    }
+
+    private void radioGroupEntryMode_SelectedIndexChanged(
+        object sender,
+        EventArgs e)
+    {
+        var radioGroup = (RadioGroup)sender;
+        if (radioGroup == null)
+            return;
+        // Index 0 means single entry; every other index means multi entry, and the index also
+        // picks the matching tab page.
+        if (radioGroup.SelectedIndex != 0)
+            _cableInfo.EntryDatabaseSelection = DrawCableInfo.DatabaseEntryModes.MultiEntry;
+        else
+            _cableInfo.EntryDatabaseSelection = DrawCableInfo.DatabaseEntryModes.SingleEntry;
+        entryModeTabControl.SelectedTabPageIndex = radioGroup.SelectedIndex;
+    }
+
+    private void radioGroupEntryMode_EditValueChanged(object sender, EventArgs e)
+    {
+    }
+
+    private void spinEdit_Spin(
+        object sender,
+        SpinEventArgs e)
+    {
+        var edit = (BaseEdit)sender;
+        if (edit == null || edit.Parent == null)
+            return;
+        edit.Parent.Refresh();
+    }
+
+    private void checkEditSingleConnections_CheckedChanged(object sender, EventArgs e)
+    {
+        // In viewer mode the many-sided relationship buttons stay disabled whatever the check box
+        // says.
+        if (Globals.AppMode == AppModes.Viewer)
+        {
+            barCheckItemManyToMany.Enabled = false;
+            barCheckItemManyToOne.Enabled = false;
+            barCheckItemOneToMany.Enabled = false;
+        }
+        else
+        {
+            barCheckItemManyToMany.Enabled = !checkEditSingleConnections.Checked;
+            barCheckItemManyToOne.Enabled = !checkEditSingleConnections.Checked;
+            barCheckItemOneToMany.Enabled = !checkEditSingleConnections.Checked;
+        }
+
+        // These controls follow the check box in every mode, including viewer mode.
+        panelControlFanOut.Enabled = !checkEditSingleConnections.Checked;
+        spinEditFanOut.Enabled = !checkEditSingleConnections.Checked;
+        barButtonItemGrouping.Enabled = !checkEditSingleConnections.Checked;
+        barButtonItemAdvanced.Enabled = !checkEditSingleConnections.Checked;
+        checkEditOneToOneOnly.Enabled = !checkEditSingleConnections.Checked;
+    }
+
+    private void checkEditOneToOneOnly_CheckedChanged(object sender, EventArgs e)
+    {
+        layoutControlGroupOptions.Enabled = !checkEditOneToOneOnly.Checked;
+        // One-to-one only forces single connections off and locks that box, so the two options are
+        // never both checked.
+        if (checkEditOneToOneOnly.Checked)
+        {
+            checkEditSingleConnections.Checked = false;
+            checkEditSingleConnections.Enabled = false;
+        }
+        else
+        {
+            checkEditSingleConnections.Enabled = true;
+        }
+
+        // Unlike the single-connections handler, this enables the buttons even in viewer mode.
+        barCheckItemManyToMany.Enabled = !checkEditOneToOneOnly.Checked;
+        barCheckItemManyToOne.Enabled = !checkEditOneToOneOnly.Checked;
+        barCheckItemOneToMany.Enabled = !checkEditOneToOneOnly.Checked;
+        barCheckItemOneToTerminal.Enabled = !checkEditOneToOneOnly.Checked;
+        barCheckItemTerminalToOne.Enabled = !checkEditOneToOneOnly.Checked;
+        barButtonItemGrouping.Enabled = !checkEditOneToOneOnly.Checked;
+        barButtonItemAdvanced.Enabled = !checkEditOneToOneOnly.Checked;
+    }
+
+    private void barButtonItemApplySettings_ItemClick(
+        object sender,
+        ItemClickEventArgs e)
+    {
+        _cableInfo.CableDrawSetting = cableDrawSettingControl.CableDrawSetting;
+    }
+
+    public void SettingsChanged()
+    {
+        // Viewer mode never writes cable lines to the drawing, so the option is cleared and locked
+        // before returning.
+        if (Globals.AppMode == AppModes.Viewer)
+        {
+            barCheckItemManyToMany.Enabled = false;
+            barCheckItemManyToOne.Enabled = false;
+            barCheckItemOneToMany.Enabled = false;
+            barButtonItemWriteCablesLinesDrawing.Checked = false;
+            barButtonItemWriteCablesLinesDrawing.Enabled = false;
+            return;
+        }
+
+        barCheckItemManyToMany.Enabled = true;
+        barCheckItemManyToOne.Enabled = true;
+        barCheckItemOneToMany.Enabled = true;
+        barButtonItemWriteCablesLinesDrawing.Enabled = true;
+
+        // The setting defaults to true when absent; a stored value that is not a valid boolean
+        // leaves the check state as it was.
+        if (
+            !bool.TryParse(
+                SettingsUtilities.GetProjectSetting(SettingsPaths.User,
+                    "Cables-WriteDrawing",
+                    true.ToString()), out var result)) return;
+        barButtonItemWriteCablesLinesDrawing.Checked = result;
+    }
+
+    /// <summary>
+    /// The check state is stored as a "True"/"False" string under the same key that the settings
+    /// handler reads back.
+    /// </summary>
+    private void barButtonItemWriteCablesLinesDrawing_ItemClick(
+        object sender,
+        ItemClickEventArgs e) =>
+        SettingsUtilities.WriteSetting(SettingsPaths.User, "Cables-WriteDrawing",
+            barButtonItemWriteCablesLinesDrawing.Checked.ToString());
+
+    private void ucDrawCables_Load(object sender, EventArgs e)
+    {
+    }
+}

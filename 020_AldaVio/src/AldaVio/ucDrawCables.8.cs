@@ -1,0 +1,87 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using VectorDraw.Actions.IEntity;
+using VectorDraw.Professional.ActionCollection;
+using VectorDraw.Professional.CommandLines;
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Professional.Constants;
+using VectorDraw.Professional.vdFigures;
+using AldaVio.DAL;
+using AldaVio.BAL;
+using whutil;
+using VectorDraw.Professional.Actions;
+using AldaVio.DAL.Structure;
+using AldaVio.Interfaces;
+
+namespace AldaVio
+{
+    public partial class ucDrawCables : DevExpress.XtraEditors.XtraUserControl, IGlobalDrawingSettingsChanged
+    {
+        /// <summary>
+        /// Four editors follow the check state of the prefix option, enabled only while it is
+        /// ticked.
+        /// </summary>
+        void chkEditUsePrefix_CheckedChanged(object sender, EventArgs e)
+        {
+            this.ENDBGMBFEJDMFIDPBJJCKGDFCBOMMLGHDCLG.Enabled = this.FDBDDACEFLMGCCOGOGNHICLMFHBCHBMMGNDN.Checked;
+            this.BHDALDMLKCKKOEIAPDAMMOPHPOHODHCCKPDL.Enabled = this.FDBDDACEFLMGCCOGOGNHICLMFHBCHBMMGNDN.Checked;
+            this.KFFJHMBLEIBMMLBIHKNKOIBGHINJGBEKKMEI.Enabled = this.FDBDDACEFLMGCCOGOGNHICLMFHBCHBMMGNDN.Checked;
+            this.DJIJHLBGHDLLHGCNOMGPLFENMFFHOLJGOKCP.Enabled = this.FDBDDACEFLMGCCOGOGNHICLMFHBCHBMMGNDN.Checked;
+        }
+
+        void comboBoxEditDefaultCableType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Selecting index 2 shows a message and resets the choice to index 0, so the combo
+            // never stays on index 2.
+            if (KFFJHMBLEIBMMLBIHKNKOIBGHINJGBEKKMEI.SelectedIndex == 2) {
+                XtraMessageBox.Show("No cable type available.\nPlease insert a new cable type and try this again");
+                KFFJHMBLEIBMMLBIHKNKOIBGHINJGBEKKMEI.SelectedIndex = 0;
+            }
+        }
+
+        /// <summary>
+        /// An empty prefix only sets ErrorText; e.Cancel is never set, so focus can still leave the
+        /// field.
+        /// </summary>
+        void txtEditPrefix_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (string.IsNullOrEmpty(ENDBGMBFEJDMFIDPBJJCKGDFCBOMMLGHDCLG.Text)) {
+                ENDBGMBFEJDMFIDPBJJCKGDFCBOMMLGHDCLG.ErrorText = "Cable Prefix must have a value";
+            }
+        }
+
+        /// <summary>
+        /// The list items, groups and images are cleared before LoadSettings runs so the reload
+        /// starts empty and does not append duplicates.
+        /// </summary>
+        void btnApply_Click(object sender, EventArgs e)
+        {
+            this.LOOJLLAKMCHLPHCMHAMEPPIOCHPLNAFDFLBJ.Properties.Items.Clear();
+            this.PLLANDNPAIFPPPHGNDAGGACCBMBPPOHBOHCA.Groups.Clear();
+            this.ELDNCJIGPIIGKGHJIANOCKPBEMKEPAGNBKON.Groups.Clear();
+            this.CMPHGCHGBFAGMPKMHLMCCONKJBMALHHCAINK.Images.Clear();
+            this.LGIADHLPFPKIKKEEADLIGBKDALIGLOOMFHGO.Images.Clear();
+            // Null is passed as the argument, so the reload must cope without one.
+            this.LoadSettings(null);
+        }
+
+        void btnPrintCtrl_Click(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            // The field is disposed only on the managed path (disposing true) and only when it is
+            // non-null.
+            if (disposing && (OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null)) {
+                OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,248 @@
+using System;
+using System.Data;
+
+using CommonUtilities;
+
+using AldaVio.CommonPaths;
+using AldaVio;
+using AldaVio.Delegates;
+using AldaVio.ProjectFile.DAL;
+using AldaVio.ProjectFileFunctions;
+
+using Application = AldaVio.Application;
+
+namespace AldaVio
+{
+    public partial class ucProjectExplorer : DevExpress.XtraEditors.XtraUserControl
+    {
+        #region
+        /// <summary>
+        /// Recursively mirrors the folder tree under path into the tree list and adds a node for
+        /// each .swp file that has a matching drawing record in the given connection's database.
+        /// Files without a record are left out.
+        /// </summary>
+        private void AddDrawingNodes(string path, DevExpress.XtraTreeList.Nodes.TreeListNode parentNode, ProjectLocatorConnectionElement connection)
+        {
+            System.IO.DirectoryInfo folder, subFolder;
+            DevExpress.XtraTreeList.Nodes.TreeListNode folderNode;
+            System.IO.FileInfo file;
+            DrawingsCollection drawings;
+            Drawings drawing;
+            DevExpress.XtraTreeList.Nodes.TreeListNode drawingNode;
+            CommandInfo command;
+            // With no connection there is no database to match files against, so nothing is added,
+            // not even folders.
+            if (connection == null)
+            {
+                return;
+            }
+
+            folder = new System.IO.DirectoryInfo(path);
+            System.IO.DirectoryInfo[] subFolders = folder.GetDirectories();
+            for (int folderIndex = 0; folderIndex < subFolders.Length; folderIndex++)
+            {
+                subFolder = subFolders[folderIndex];
+                // Folders whose name contains "_BAK" or "_bak" are skipped with their whole
+                // subtree. Other casings such as "_Bak" are still listed.
+                if (subFolder.ToString().IndexOf("_BAK") < 0 && subFolder.ToString().IndexOf("_bak") < 0)
+                {
+                    // Folder nodes use image 0 and select image 1. Their Tag holds a
+                    // DrawingFolderInfo rather than a command.
+                    folderNode = NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { subFolder.ToString() }, parentNode.Id, 0, 1, -1);
+                    folderNode.Tag = new DrawingFolderInfo(subFolder.FullName);
+                    AddDrawingNodes(subFolder.FullName, folderNode, connection);
+                }
+            }
+
+            System.IO.FileInfo[] files = folder.GetFiles("*.swp");
+            for (int fileIndex = 0; fileIndex < files.Length; fileIndex++)
+            {
+                file = files[fileIndex];
+                drawings = new DrawingsCollection();
+                // The query runs on the related project's named connection, not the current
+                // project's, so drawings are read from the project the folder belongs to.
+                drawings.es.Connection.Name = connection.ConnectionElement.Name;
+                drawings.DetachEntityCollection();
+                // Matching is by exact full path, so a drawing whose stored Fullname differs in
+                // case or form from the file on disk gets no node.
+                drawings.Query.Where(drawings.Query.Fullname.Equal(file.FullName));
+                if (drawings.Query.Load())
+                {
+                    // Only the first match is used if several records share the same full path.
+                    drawing = (Drawings)drawings[0];
+                    drawingNode = NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { drawing.DrawingName, "OpenedByOtherSwitch", string.Empty, drawing.DrawingShort, drawing.Description, drawing.Fullname }, parentNode.Id, 35, 35, -1);
+                    command = new CommandInfo();
+                    command.Caption = "Opendrawingintab";
+                    // The node's command carries the path and true; the double-click or command
+                    // handler reads these parameters in this order.
+                    command.Parameters = new object[] { LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, drawing.Fullname, true };
+                    command.Tag = drawing;
+                    drawingNode.Tag = command;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Mirrors the backup folder tree and adds one restore command node for each .drw file.
+        /// Unlike AddDrawingNodes, no folder is filtered and no database lookup is made.
+        /// </summary>
+        private void AddBackupFileNodes(string path, DevExpress.XtraTreeList.Nodes.TreeListNode parentNode)
+        {
+            System.IO.DirectoryInfo folder, subFolder;
+            DevExpress.XtraTreeList.Nodes.TreeListNode folderNode, fileNode;
+            CommandInfo command;
+            System.IO.DirectoryInfo[] subFolders;
+            folder = new System.IO.DirectoryInfo(path);
+            subFolders = folder.GetDirectories();
+            int folderIndex;
+            for (folderIndex = 0; folderIndex < subFolders.Length; folderIndex++)
+            {
+                subFolder = subFolders[folderIndex];
+                folderNode = NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { subFolder.ToString() }, Convert.ToInt32(parentNode.Id), 0, 1, -1);
+                AddBackupFileNodes(subFolder.FullName, folderNode);
+            }
+            System.IO.FileInfo[] files = folder.GetFiles("*.drw");
+
+            for (int fileIndex = 0; fileIndex < files.Length; fileIndex++)
+            {
+                System.IO.FileInfo file = files[fileIndex];
+                fileNode = NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { file.Name }, parentNode.Id, 28, 28, -1);
+                command = new CommandInfo("CommandCaption_RestoreBackupFile", string.Empty, new object[] { LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, file.FullName });
+                fileNode.Tag = command;
+            }
+        }
+        #endregion
+
+        #region
+        /// <summary>
+        /// Opens the tree list's column customization window.
+        /// </summary>
+        private void CustomizeColumnsClick(object sender, EventArgs e) => NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.ColumnsCustomization();
+
+        private void OpenProjectFolderClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            // Without a current project there is no folder to open.
+            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation == null)
+            {
+                return;
+            }
+            // Process.Start on a directory path opens it in the shell's file browser.
+            System.Diagnostics.Process.Start(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.ProjectPath);
+        }
+
+        private void ProjectInfoClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            frmProjectInfoGrid projectInfo;
+            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation == null)
+            {
+                return;
+            }
+            projectInfo = new frmProjectInfoGrid(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            projectInfo.MdiParent = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.ParentContainer;
+            projectInfo.Show();
+        }
+
+        private void RefreshClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) => RefreshNodes(false);
+
+        /// <summary>
+        /// Reads the BypassCheck project setting, "False" by default. A value that does not parse
+        /// leaves bypass false, so the tree is refreshed.
+        /// </summary>
+        public void RefreshNodes()
+        {
+            string bypassSetting;
+            bool bypass;
+
+            bypass = false;
+            bypassSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.ProjectExplorerSetting, "BypassCheck", false.ToString());
+            bool.TryParse(bypassSetting, out bypass);
+            // Refresh button clicks call RefreshNodes(false) directly, so the setting only affects
+            // callers of this overload.
+            RefreshNodes(bypass);
+        }
+
+        public void RefreshNodes(bool bypass)
+        {
+            DevExpress.XtraTreeList.Nodes.TreeListNode openDrawingNode;
+            string backupPath;
+            if (bypass)
+            {
+                return;
+            }
+
+            // With no project open, the main tree is cleared and both event handlers still run, so
+            // subscribers can add their own nodes to an empty explorer.
+            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation == null)
+            {
+                KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC.Nodes.Clear();
+                if (OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG != null)
+                {
+                    OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG(this, new QueryProjectExplorerNodes(KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC, LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK));
+                }
+                if (AAJBJNLCKKGFLANPEKICDPBHCAAEIFDHHCLA != null)
+                {
+                    AAJBJNLCKKGFLANPEKICDPBHCAAEIFDHHCLA(this, new QueryProjectExplorerNodes(LGAPOLCFKDNHGKJHDHFNOBFMINLEEMCJNJKJ, LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK));
+                }
+                return;
+            }
+
+            // Settings and project state are loaded before the trees are cleared and rebuilt, so
+            // the nodes built below reflect the current state.
+            ProjectExplorerSettings.Load(System.IO.Path.Combine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.ProjectPath, "ProjectExplorer"), LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.RefreshProjectState();
+            KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC.Nodes.Clear();
+            JHKHNBMHEADONNJFNDJFMGBOAFGJMLKEFKEO.Nodes.Clear();
+            if (OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG != null)
+            {
+                OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG(this, new QueryProjectExplorerNodes(KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC, LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK));
+            }
+            // These two category nodes are registered before the backup files are appended under
+            // the same parent.
+            RegisterChildNode(Application.GetResource("Pendingtransferdrawings"), "TransferDrawingProjectExplorerPending", JHKHNBMHEADONNJFNDJFMGBOAFGJMLKEFKEO, 33, 33);
+            RegisterChildNode(Application.GetResource("Backupfiles"), "RestoreBackupProjectExplorerBackup", JHKHNBMHEADONNJFNDJFMGBOAFGJMLKEFKEO, 33, 33);
+
+            backupPath = (string)AldaVio.CommonPaths.Paths.GetSupportPath("Backup");
+            AddBackupFileNodes(backupPath, JHKHNBMHEADONNJFNDJFMGBOAFGJMLKEFKEO);
+
+            // The node returned here becomes the parent for the project folder nodes. The same
+            // field is later reused for each related project node.
+            KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN = RefreshOldTreeNode((AldaVio.ProjectFileFunctions.ProjectLocatorFile)LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation, KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC);
+            AddProjectFolderNodes((string)LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.ProjectPath, KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN);
+            // The shared drawings collection is detached before reloading, so LoadAll starts from
+            // fresh data rather than merging into earlier entities.
+            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.DetachEntityCollection();
+            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.LoadAll();
+
+            openDrawingNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { Application.GetResource("Selectdrawingtoopen") }, KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC);
+            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.RelatedProjectsCollection.LoadAll();
+            // Related project nodes are built only when the database lists related projects. Each
+            // is filled through its own connection.
+            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.RelatedProjectsCollection.Count > 0)
+            {
+                foreach (ProjectLocatorConnectionElement connection in LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.RelatedProjectsConnections)
+                {
+                    KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN = AddRelatedProjectNode(connection, openDrawingNode);
+                    AddDrawingNodes((string)connection.Plf.ProjectPath, KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN, connection);
+                }
+            }
+
+            if (AAJBJNLCKKGFLANPEKICDPBHCAAEIFDHHCLA != null)
+            {
+                AAJBJNLCKKGFLANPEKICDPBHCAAEIFDHHCLA(this, new QueryProjectExplorerNodes(LGAPOLCFKDNHGKJHDHFNOBFMINLEEMCJNJKJ, LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK));
+            }
+
+            // Connections are detached only after every drawing query above has run.
+            KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC.ExpandAll();
+            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DetackAllConnections();
+        }
+
+        private void ProjectExplorerLoad(object sender, EventArgs e)
+        {
+            // The return value is discarded here.
+            AldaVio.CommonPaths.Paths.GetSupportPath("demo.aspx");
+            NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.ExpandAll();
+            NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.OptionsBehavior.Editable = true;
+        }
+        #endregion
+    }
+}

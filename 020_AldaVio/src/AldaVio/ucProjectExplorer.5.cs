@@ -1,0 +1,213 @@
+using System;
+using System.Windows.Forms;
+
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList.Nodes;
+using DevExpress.XtraTreeList;
+
+using AldaVio;
+using AldaVio.Delegates;
+using AldaVio.ProjectFileFunctions;
+using AldaVio.ProjectFile.DAL;
+using AldaVio.Translation;
+
+namespace AldaVio
+{
+    public partial class ucProjectExplorer : XtraUserControl
+    {
+        #region Project level
+
+        /// <summary>
+        /// Used to open/load project in the workspace and create related nodes in the Project Explorer
+        /// </summary>
+        public void OpenProject(string Path)
+        {
+            // The tree is emptied before the null check, so a null path still leaves an empty
+            // explorer; nothing else in this method runs on null.
+            this.KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC.Nodes.Clear();
+            if (Path == null)
+            {
+                XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR(EncryptedStrings.Get(806576)));
+                return;
+            }
+
+            Console.WriteLine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.ProjectPath + EncryptedStrings.Get(806654), LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.LoadRelatedProjectsConnections();
+
+            //append the current project nodes
+            this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN = CreateProjectNodes(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.TheProjectFile, this.KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC);
+            // The node returned by CreateProjectNodes is the relations folder, not the project
+            // node itself, so project files are appended under that folder.
+            AppendProjectFiles(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.TheProjectFile.ProjectPath, this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN);
+            if (this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN != null)
+                this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN.Expanded = true;
+            this.KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC.ExpandAll();
+
+            TreeListNode root = this.NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { AldaVio.Translation.xlate.TR(EncryptedStrings.Get(806674)) }, this.KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC);
+            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.RelatedProjectsCollection.LoadAll();
+
+            // The collection is loaded and counted here, but the loop walks
+            // RelatedProjectsConnections, loaded earlier by LoadRelatedProjectsConnections; the
+            // count only gates whether the loop runs.
+            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.RelatedProjectsCollection.Count > 0)
+            {
+                foreach (ProjectLocatorConnectionElement rlf in LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.RelatedProjectsConnections)
+                {
+                    // The field is overwritten by each related project node, so after the loop it
+                    // holds the last related project's node, or the current project's node if none
+                    // were added.
+                    this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN = AppendRelatedProjectNode(rlf, root);
+                    AppendRelatedProjectFiles(
+                       rlf.Plf.ProjectPath,
+                       this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN,
+                       rlf);
+                }
+            }
+
+            if (AAJBJNLCKKGFLANPEKICDPBHCAAEIFDHHCLA != null)
+                AAJBJNLCKKGFLANPEKICDPBHCAAEIFDHHCLA(this, new QueryProjectExplorerNodes(this.LGAPOLCFKDNHGKJHDHFNOBFMINLEEMCJNJKJ, LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK));
+
+            // The recent entry is the project path joined directly with the file name, so the path
+            // is expected to end with a separator.
+            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.TheProjectFile != null)
+                LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.AddRecentProject(
+                    LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.TheProjectFile.ProjectName,
+                    LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.TheProjectFile.ProjectPath + LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.FileName);
+
+            FillRecentProjects(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.RecentProjects);
+
+            this.imcboCurrProj.EditValue = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.ProjectName;
+
+            // This reads TheProjectFile.ProjectName without the null check used above, so a null
+            // project file throws here.
+            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.ProjectStatusItem.Caption =
+                AldaVio.Translation.xlate.TR(EncryptedStrings.Get(806734)) + LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.TheProjectFile.ProjectName;
+        }
+
+        /// <summary>
+        /// Used to close/unload a project in the workspace
+        /// </summary>
+        /// <param name="showWarnings">If true, the user is warned and the open document windows are closed</param>
+        /// <returns>If project succeeded to close</returns>
+        public bool CloseProject(bool showWarnings)
+        {
+            // The start-up window alone does not count as an open document, so closing with only
+            // it open shows no warning.
+            bool startUpOpen = false;
+            foreach (Form f in LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.MdiChildren)
+            {
+                if (f is frmStartUp)
+                    startUpOpen = true;
+            }
+
+            if (showWarnings)
+            {
+                bool onlyStartUp = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.MdiChildren.Length == 1 && startUpOpen;
+                if (!onlyStartUp && LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.MdiChildren.Length > 0)
+                {
+                    XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR(EncryptedStrings.Get(806776)));
+
+                    // The child array is taken before closing, and each Close removes a form from
+                    // MdiChildren, so the loop never walks a list that changes under it.
+                    Form[] forms = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.MdiChildren;
+                    foreach (Form form in forms)
+                        form.Close();
+                }
+            }
+
+            // Listeners are told of the change before the project file is set to null, so they
+            // still see the outgoing project.
+            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.OnProjectChanging(new WCProjectChangingEventArgs(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.TheProjectFile, null));
+            // This assigns the member of this control, not the one on the object used above.
+            TheProjectFile = null;
+
+            //clear the project explorer nodes...
+            this.NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.Nodes.Clear();
+
+            // A null node set tells subscribers there is no project to add nodes for.
+            if (OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG != null)
+                OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG(this, new QueryProjectExplorerNodes(null, LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK));
+
+            ShowNodeProperties(null);
+            this.NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.Refresh();
+
+            // The stored node is hidden rather than removed; after Clear it is no longer in the
+            // tree.
+            if (this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN != null)
+                this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN.Visible = false;
+
+            // The method never returns false; callers cannot use the result to detect a failed
+            // close.
+            return true;
+        }
+
+        /// <summary>
+        /// Builds the project node with its relations and elements folders and returns the
+        /// relations folder. Only the first ProjectInfo row decides check-out; with no rows the
+        /// project is treated as not checked out.
+        /// </summary>
+        private TreeListNode CreateProjectNodes(ProjectLocatorFile loc, TreeListNode parent)
+        {
+            bool isCheckedOut = false;
+            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.ProjectInfoCollection.Count > 0)
+                isCheckedOut = ((esProjectInfo)((esProjectInfoCollection)LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.ProjectInfoCollection)[0]).CheckedOut.Value;
+
+            TreeListNode projectNode;
+            TreeListNode result;
+            TreeListNode projElem;
+
+            // A checked-out project gets a prefixed caption and a reduced set of element nodes.
+            if (isCheckedOut)
+            {
+                projectNode = this.NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(
+                    new object[] { EncryptedStrings.Get(806846) + loc.ProjectName, null, null, null, null, loc.ProjectPath },
+                    parent);
+
+                //append relations' folder
+                result = this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(806880)), EncryptedStrings.Get(806940), projectNode, 0, 0);
+
+                if (loc.UseFileBasedDatabase)
+                    projElem = this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(806976)), EncryptedStrings.Get(807038), projectNode, 0, 0);
+                else
+                    projElem = this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807076)), EncryptedStrings.Get(807146), projectNode, 0, 0);
+            }
+            else
+            {
+                projectNode = this.NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(
+                    new object[] { loc.ProjectName, null, null, null, null, loc.ProjectPath },
+                    parent);
+
+                result = this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807184)), EncryptedStrings.Get(807220), projectNode, 0, 0);
+
+                if (loc.UseFileBasedDatabase)
+                    projElem = this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807256)), EncryptedStrings.Get(807294), projectNode, 0, 0);
+                else
+                    projElem = this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807332)), EncryptedStrings.Get(807378), projectNode, 0, 0);
+            }
+
+            // The last two numbers are passed twice each, likely as image indexes; 26 and 27
+            // alternate between the element entries.
+            this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807416)), EncryptedStrings.Get(807434), projElem, 26, 26);
+            if (!isCheckedOut)
+                this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807482)), EncryptedStrings.Get(807514), projElem, 27, 27);
+            this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807580)), EncryptedStrings.Get(807596), projElem, 26, 26);
+
+            //if Project is not checked out the remaining elements are appended too
+            if (!isCheckedOut)
+            {
+                this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807642)), EncryptedStrings.Get(807684), projElem, 27, 27);
+                this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807746)), EncryptedStrings.Get(807766), projElem, 26, 26);
+                this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807802)), EncryptedStrings.Get(807828), projElem, 26, 26);
+                this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807868)), EncryptedStrings.Get(807892), projElem, 26, 26);
+                this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807920)), EncryptedStrings.Get(807950), projElem, 26, 26);
+                // These two entries go under the relations folder, not the elements folder, and
+                // only for a project that is not checked out.
+                this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(808004)), EncryptedStrings.Get(808036), result, 36, 36);
+                this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(808060)), EncryptedStrings.Get(808094), result, 37, 37);
+            }
+
+            return result;
+        }
+        #endregion
+    }
+}

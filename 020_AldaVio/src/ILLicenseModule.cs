@@ -1,0 +1,18 @@
+using System.Runtime.CompilerServices;
+
+internal partial class ILLicenseModule
+{
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public ILLicenseModule()
+	{
+		// The runtime guard starts before InitializeInstance runs on this object.
+		Initialize();
+		InitializeInstance(this);
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static void Initialize()
+	{
+		RuntimeGuard.Initialize();
+	}
+}
