@@ -78,7 +78,7 @@ namespace AldaVio.GlobalDataAccess
 
 		IEnumerator<CablePairs> IEnumerable<CablePairs>.GetEnumerator()
 		{
-			foreach (CablePairs entity in this)
+			foreach (CablePairs entity in (System.Collections.IEnumerable)this)
 				yield return entity;
 		}
 
@@ -248,12 +248,12 @@ namespace AldaVio.GlobalDataAccess
                 return stats;  // Nothing to do ...
             }
 
-            if (conflictHereCollection == null && conflictDirective == ConflictDirective.PreserveConflicts)
+            if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
             {
                 return stats;  // Nothing to do ...
             }
 
-            if (conflictThereCollection == null && conflictDirective == ConflictDirective.PreserveConflicts)
+            if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
             {
                 return stats;  // Nothing to do ...
             }
@@ -482,7 +482,7 @@ namespace AldaVio.GlobalDataAccess
 
             // Conflicts Fourth        
             progress = 0;
-            // PreserveConflicts
+            // CopyToCoflictdb
             if (conflictHereCollection != null)
             {
                 foreach (CablePairs changed in ConflictsThis)

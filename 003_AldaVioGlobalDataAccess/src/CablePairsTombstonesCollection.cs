@@ -102,7 +102,7 @@ namespace AldaVio.GlobalDataAccess
 
 		IEnumerator<CablePairsTombstones> IEnumerable<CablePairsTombstones>.GetEnumerator()
 		{
-			foreach (CablePairsTombstones obj in this)
+			foreach (CablePairsTombstones obj in (System.Collections.IEnumerable)this)
 				yield return obj;
 			
 			yield break;

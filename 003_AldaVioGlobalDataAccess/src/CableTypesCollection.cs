@@ -129,7 +129,7 @@ namespace AldaVio.GlobalDataAccess
 
 		IEnumerator<CableTypes> IEnumerable<CableTypes>.GetEnumerator()
 		{
-			foreach (CableTypes obj in this)
+			foreach (CableTypes obj in (System.Collections.IEnumerable)this)
 			{
 				yield return obj;
 			}
@@ -172,7 +172,7 @@ namespace AldaVio.GlobalDataAccess
 		/// <summary>
 		/// Brings this collection and IncomingCollection into agreement. Tombstones from both sides
 		/// are applied first, then adds and updates are found by key and ModifiedOn. Import writes
-		/// only here, Export only there, and Bidirectional both. With ConflictDirective.Sync, both
+		/// only here, Export only there, and Bidirectional both. With ConflictDirective.CopyToCoflictdb, both
 		/// conflict collections must be non-null or the call returns empty stats without changes.
 		/// </summary>
 		public SyncStats Sync(CableTypesCollection IncomingCollection, SyncDirection syncDirection,
@@ -196,12 +196,12 @@ namespace AldaVio.GlobalDataAccess
 				return syncStats;
 			}
 
-			if (conflictHereCollection == null && conflictDirective == ConflictDirective.Sync)
+			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 			{
 				return syncStats;
 			}
 
-			if (conflictThereCollection == null && conflictDirective == ConflictDirective.Sync)
+			if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 			{
 				return syncStats;
 			}

@@ -82,7 +82,7 @@ namespace AldaVio.GlobalDataAccess
 		/// </summary>
 		IEnumerator<CableTypesTombstones> System.Collections.Generic.IEnumerable<CableTypesTombstones>.GetEnumerator()
 		{		
-			foreach (CableTypesTombstones emp in this)
+			foreach (CableTypesTombstones emp in (System.Collections.IEnumerable)this)
 				yield return emp;				
 		}
 		#endregion

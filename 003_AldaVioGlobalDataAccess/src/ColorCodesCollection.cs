@@ -178,7 +178,7 @@ namespace AldaVio.GlobalDataAccess
 		/// SyncDirection enum member e.g. SyncDirection.Bidirectional.
 		/// </param>
 		/// <param name="conflictDirective">
-		/// ConflictDirective enum member e.g. ConflictDirective.MostRecentWins.
+		/// ConflictDirective enum member e.g. ConflictDirective.CopyToCoflictdb.
 		/// </param>
 		/// <param name="conflictHereCollection">		
 		///     Collection of type <see cref="ColorCodesCollection"/> that represents the conflicts table
@@ -210,12 +210,12 @@ namespace AldaVio.GlobalDataAccess
 				return s;
 			}
 			
-			if (conflictHereCollection == null && conflictDirective == ConflictDirective.MostRecentWins)
+			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 			{
 				return s;
 			}
 			
-			if (conflictThereCollection == null && conflictDirective == ConflictDirective.MostRecentWins)
+			if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 			{
 				return s;
 			}

@@ -82,7 +82,7 @@ namespace AldaVio.GlobalDataAccess
 		/// </summary>
 		IEnumerator<ColorCodesTombstones> System.Collections.Generic.IEnumerable<ColorCodesTombstones>.GetEnumerator()
 		{		
-			foreach (ColorCodesTombstones emp in this)
+			foreach (ColorCodesTombstones emp in (System.Collections.IEnumerable)this)
 				yield return emp;				
 		}
 		#endregion

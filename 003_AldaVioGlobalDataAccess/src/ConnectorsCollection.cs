@@ -101,14 +101,14 @@ namespace AldaVio.GlobalDataAccess
 
             // if its designed to have a 0 / empty list of conflicts           
             if (conflictHereCollection == null
-                && conflictDirective == ConflictDirective.IgnoreConflictsDoNotSync)
+                && conflictDirective == ConflictDirective.CopyToCoflictdb)
             {
-                // With IgnoreConflictsDoNotSync a null conflict collection means conflicts cannot
+                // With CopyToCoflictdb a null conflict collection means conflicts cannot
                 // be logged, so nothing is synced and empty stats are returned.
                 return stats;
             }
             if (conflictThereCollection == null
-                && conflictDirective == ConflictDirective.IgnoreConflictsDoNotSync)
+                && conflictDirective == ConflictDirective.CopyToCoflictdb)
             {
                 return stats;
             }
@@ -576,7 +576,7 @@ public override void RejectChanges()
 
 		IEnumerator<Connectors> IEnumerable<Connectors>.GetEnumerator()
 		{
-			foreach (Connectors emp in this)
+			foreach (Connectors emp in (System.Collections.IEnumerable)this)
 				yield return emp;
 		}
 

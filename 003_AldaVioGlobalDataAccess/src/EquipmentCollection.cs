@@ -289,7 +289,7 @@ namespace AldaVio.GlobalDataAccess
 		///</summary>
 		///<param name="IncomingCollection">Required</param>
 		///<param name="syncDirection">Options: Bidirectional, Import or Export</param>
-		///<param name="conflictDirective">Options: CreateConflictCollections, HaltSyncOnConflict, LeaveConflictsUnchanged</param>
+		///<param name="conflictDirective">Options: CopyToCoflictdb or Fail</param>
 		///<param name="conflictHereCollection">Conditionally Required</param>
 		///<param name="conflictThereCollection">Conditionally Required</param>
 		public SyncStats Sync(EquipmentCollection IncomingCollection,                                 
@@ -316,12 +316,12 @@ namespace AldaVio.GlobalDataAccess
             if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
                 return stats;
 
-            // With CreateConflictCollections, a missing conflict target ends the sync early with
+            // With CopyToCoflictdb, a missing conflict target ends the sync early with
             // empty stats and no changes.
-            if (conflictHereCollection == null && conflictDirective == ConflictDirective.CreateConflictCollections)
+            if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
                 return stats;
 
-            if (conflictThereCollection == null && conflictDirective == ConflictDirective.CreateConflictCollections)
+            if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
                 return stats;
 
 			if (_syncHandler != null)

@@ -194,14 +194,14 @@ namespace AldaVio.GlobalDataAccess
 				return syncStats;
 			}
 
-			// With TrackConflict, a missing conflict collection on either side means nothing is
+			// With CopyToCoflictdb, a missing conflict collection on either side means nothing is
 			// synced at all.
-			if (conflictHereCollection == null && conflictDirective == ConflictDirective.TrackConflict)
+			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 			{
 				return syncStats;
 			}
 
-			if (conflictThereCollection == null && conflictDirective == ConflictDirective.TrackConflict)
+			if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 			{
 				return syncStats;
 			}

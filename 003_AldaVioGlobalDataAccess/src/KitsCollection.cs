@@ -198,7 +198,7 @@ namespace AldaVio.GlobalDataAccess
 			if (IncomingCollection == null)
 			{
 				// Import with an empty incoming side returns zeroed stats. Under
-				// ConflictDirective.Log, a missing conflict collection on either side also returns
+				// ConflictDirective.CopyToCoflictdb, a missing conflict collection on either side also returns
 				// zeroed stats before any scanning.
 				throw new NullReferenceException("IncomingCollection cannot be null");
 			}
@@ -206,11 +206,11 @@ namespace AldaVio.GlobalDataAccess
 			{
 				return stats;
 			}
-			else if (conflictHereCollection == null && conflictDirective == ConflictDirective.Log)
+			else if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 			{
 				return stats;
 			}
-			else if (conflictThereCollection == null && conflictDirective == ConflictDirective.Log)
+			else if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 			{
 				return stats;
 			}

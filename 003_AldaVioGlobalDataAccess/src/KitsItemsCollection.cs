@@ -127,7 +127,7 @@ namespace AldaVio.GlobalDataAccess
 
         IEnumerator<KitsItems> IEnumerable<KitsItems>.GetEnumerator()
         {
-            foreach (KitsItems obj in this)
+            foreach (KitsItems obj in (System.Collections.IEnumerable)this)
                     yield return obj;
         }
 
@@ -161,7 +161,7 @@ namespace AldaVio.GlobalDataAccess
         /// <summary>
         /// Compares this collection with IncomingCollection and applies adds, deletes and updates
         /// in the directions that syncDirection allows. Conflicts are rows changed after a
-        /// tombstone for them was written. With TrackInTheseCollections, both conflict collections
+        /// tombstone for them was written. With CopyToCoflictdb, both conflict collections
         /// must be non-null or nothing is done.
         /// </summary>
         public SyncStats Sync(KitsItemsCollection IncomingCollection, SyncDirection syncDirection, ConflictDirective conflictDirective, KitsItemsCollection conflictHereCollection, KitsItemsCollection conflictThereCollection)
@@ -178,10 +178,10 @@ namespace AldaVio.GlobalDataAccess
             if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
                 return stats;
 
-            if (conflictHereCollection == null && conflictDirective == ConflictDirective.TrackInTheseCollections)
+            if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
                 return stats;
 
-            if (conflictThereCollection == null && conflictDirective == ConflictDirective.TrackInTheseCollections)
+            if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
                 return stats;
 
             if (bd != null)

@@ -133,7 +133,7 @@ namespace AldaVio.GlobalDataAccess
 		
 		IEnumerator<Manufacturers> IEnumerable<Manufacturers>.GetEnumerator()
 		{
-			foreach (Manufacturers obj in this)
+			foreach (Manufacturers obj in (System.Collections.IEnumerable)this)
 			{
 			    yield return obj;
 			}
@@ -169,7 +169,7 @@ namespace AldaVio.GlobalDataAccess
 		/// <summary>
 		/// Merges this collection with IncomingCollection. Rows named in either side's tombstones
 		/// are deleted on both sides; rows on one side only are copied to the other; shared rows
-		/// take the newer copy when it is more than one second newer. With NoSync only this side
+		/// take the newer copy when it is more than one second newer. With Import only this side
 		/// changes, with Export only the incoming side changes, with Bidirectional both do.
 		/// Conflict rows are always written to any conflict collection passed in.
 		/// </summary>
@@ -191,19 +191,19 @@ namespace AldaVio.GlobalDataAccess
 			{
 				throw new NullReferenceException("IncomingCollection cannot be null");			
 			}
-			// A NoSync run with nothing incoming has nothing to bring here, so it ends with empty
+			// An Import run with nothing incoming has nothing to bring here, so it ends with empty
 			// statistics.
-			if (syncDirection == SyncDirection.NoSync && !IncomingCollection.HasData)
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
 			{
 				return syncStats;
 			}
-			// Both checks test UseConflictingHere, so that directive needs both conflict
+			// Both checks test CopyToCoflictdb, so that directive needs both conflict
 			// collections or the run stops with empty statistics.
-			if (conflictHereCollection == null && conflictDirective == ConflictDirective.UseConflictingHere)
+			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 			{
 				return syncStats;
 			}
-			if (conflictThereCollection == null && conflictDirective == ConflictDirective.UseConflictingHere)
+			if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 			{
 				return syncStats;
 			}
@@ -398,7 +398,7 @@ namespace AldaVio.GlobalDataAccess
 			int rowIndex;
 			
 			// Were deleting stuff
-			if(syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.NoSync)
+			if(syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.Import)
 			{
 				// Deletions are only marked here; the rows are removed from the database by the
 				// Save calls further down.
@@ -417,7 +417,7 @@ namespace AldaVio.GlobalDataAccess
 			
 			// Adding items will now just ADD to MEMORY no save, saves will happen later
 			rowIndex = 0;
-			if(syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.NoSync)
+			if(syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.Import)
 			{
 				foreach(Manufacturers item in addToThisList)
 				{
@@ -453,7 +453,7 @@ namespace AldaVio.GlobalDataAccess
 			}
 			
 			// Replacing items jsut changes the replace list items in memory, saves will happen later
-			if(syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.NoSync)
+			if(syncDirection == SyncDirection.Bidirectional || syncDirection == SyncDirection.Import)
 			{
 				rowIndex = 0;
 				foreach(Manufacturers item in replaceInThisList)

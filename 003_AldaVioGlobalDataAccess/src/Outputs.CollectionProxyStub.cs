@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Xml.Serialization;
-using AldaVio.GlobalDataAccess.Interfaces;
 using EntitySpaces.Interfaces;
 using EntitySpaces.Core;
 

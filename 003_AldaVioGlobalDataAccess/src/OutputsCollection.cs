@@ -4,7 +4,6 @@ using System.Data;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using AldaVio.GlobalDataAccess.Interfaces;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
 
@@ -231,11 +230,11 @@ namespace AldaVio.GlobalDataAccess
 				return stats;
 			
 			//if we got no conflict this and no differences then there is no sync needed NoForward
-			if(conflictHereCollection == null && conflictDirective == ConflictDirective.ThereOverwritesHere)
+			if(conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 				return stats;
 			
 			//if we got no conflict collection there and no differences then there is no sync needed NoBackward
-			if(conflictThereCollection == null && conflictDirective == ConflictDirective.ThereOverwritesHere)
+			if(conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 				return stats;
 			
 			//first raise progress event -> beginning scan of collection

@@ -121,7 +121,7 @@ namespace AldaVio.GlobalDataAccess
 
 		IEnumerator<OutputsTombstones> IEnumerable<OutputsTombstones>.GetEnumerator()
 		{
-			foreach (OutputsTombstones obj in this)
+			foreach (OutputsTombstones obj in (System.Collections.IEnumerable)this)
 				yield return obj;
 			
 			yield break;

@@ -79,10 +79,10 @@ namespace AldaVio.GlobalDataAccess
 				
 			// Saving conflicts needs both conflict collections; if either is missing the sync does
 			// nothing and returns empty stats.
-			if (conflictHereCollection == null && conflictDirective == ConflictDirective.SaveConflicts) 
+			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) 
 				return stats;
 				
-			if (conflictThereCollection == null && conflictDirective == ConflictDirective.SaveConflicts) 
+			if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) 
 				return stats;
 			
 			if (this.SyncProgress != null)
@@ -514,7 +514,7 @@ namespace AldaVio.GlobalDataAccess
 
 		IEnumerator<AldaVio.GlobalDataAccess.PinOutProfiles> IEnumerable<AldaVio.GlobalDataAccess.PinOutProfiles>.GetEnumerator()
 		{
-			foreach (AldaVio.GlobalDataAccess.PinOutProfiles item in this)
+			foreach (AldaVio.GlobalDataAccess.PinOutProfiles item in (System.Collections.IEnumerable)this)
 				yield return item;
 		}
 		

@@ -171,12 +171,12 @@ namespace AldaVio.GlobalDataAccess
 
             // If we are supposed to resolve conflicts and we don't provide anywhere
             // to put them just quit now
-            if (conflictHereCollection == null && conflictDirective == ConflictDirective.ResolveConflicts)
+            if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
             {
                 return syncStats;
             }
 
-            if (conflictThereCollection == null && conflictDirective == ConflictDirective.ResolveConflicts)
+            if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
             {
                 return syncStats;
             }

@@ -78,14 +78,14 @@ namespace AldaVio.GlobalDataAccess
                 return stats;
             }
 
-            // With SaveConflictHere, both conflict collections are required. If either is missing,
+            // With CopyToCoflictdb, both conflict collections are required. If either is missing,
             // Sync returns empty stats and changes nothing.
-            if (conflictHereCollection == null && conflictDirective == ConflictDirective.SaveConflictHere)
+            if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
             {
                 return stats;
             }
 
-            if (conflictThereCollection == null && conflictDirective == ConflictDirective.SaveConflictHere)
+            if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
             {
                 return stats;
             }

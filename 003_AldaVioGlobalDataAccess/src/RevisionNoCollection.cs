@@ -67,12 +67,12 @@ namespace AldaVio.GlobalDataAccess
 				if (IncomingCollection.HasData == false)
 					return syncStats;
 
-			// With Ignore and no conflict collection to write to, the sync does nothing and
+			// With CopyToCoflictdb and no conflict collection to write to, the sync does nothing and
 			// returns empty stats, even if there are deletes or adds pending.
-			if (conflictHereCollection == null && conflictDirective == ConflictDirective.Ignore)
+			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 				return syncStats;
 
-			if (conflictThereCollection == null && conflictDirective == ConflictDirective.Ignore)
+			if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 				return syncStats;
 
 			if (SyncProgress != null)
@@ -476,7 +476,7 @@ namespace AldaVio.GlobalDataAccess
 
 		IEnumerator<RevisionNo> IEnumerable<RevisionNo>.GetEnumerator()
 		{
-		    foreach (RevisionNo entity in this)
+		    foreach (RevisionNo entity in (System.Collections.IEnumerable)this)
 				yield return entity;
 		}
 

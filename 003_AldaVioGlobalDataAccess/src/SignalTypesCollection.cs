@@ -169,10 +169,10 @@ namespace AldaVio.GlobalDataAccess
 			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
 				return s;
 
-			if (conflictHereCollection == null && conflictDirective == ConflictDirective.Here)
+			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 				return s;
 
-			if (conflictThereCollection == null && conflictDirective == ConflictDirective.Here)
+			if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
 				return s;
             
 			if (SyncProgress != null)

@@ -33,7 +33,7 @@ namespace AldaVio.GlobalDataAccess
 			{
 				// Each access builds a new query item bound to this query, so reading the same
 				// property twice gives two separate items.
-				return new EntitySpaces.Interfaces.esQueryItem(this, CablePairsTombstonesMetadata.ColumnNames.ID, EntitySpaces.Interfaces.esSystemType.Guid);
+				return new EntitySpaces.Interfaces.esQueryItem(this, CablePairsTombstonesMetadata.ColumnNames.Id, EntitySpaces.Interfaces.esSystemType.Guid);
 			}
 		} 
 		

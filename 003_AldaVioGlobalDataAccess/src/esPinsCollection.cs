@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 
 using EntitySpaces.Interfaces;
 using EntitySpaces.DynamicQuery;
-using EntitySpaces.LoaderProvider;
 using EntitySpaces.Core;
 
 namespace AldaVio.GlobalDataAccess

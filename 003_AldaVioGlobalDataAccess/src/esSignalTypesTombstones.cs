@@ -7,7 +7,6 @@ using System.ComponentModel;
 
 using EntitySpaces.Interfaces;
 using EntitySpaces.DynamicQuery;
-using EntitySpaces.LoaderProvider;
 using EntitySpaces.Core;
 
 namespace AldaVio.GlobalDataAccess

@@ -180,14 +180,14 @@ namespace AldaVio.GlobalDataAccess
 
             }
 
-            // MergeToNew needs both conflict collections; if either is null the sync returns empty
+            // CopyToCoflictdb needs both conflict collections; if either is null the sync returns empty
             // stats without changing anything.
-            if (conflictHereCollection == null && conflictDirective == ConflictDirective.MergeToNew)
+            if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
             {
                 return syncStats;
             }
 
-            if (conflictThereCollection == null && conflictDirective == ConflictDirective.MergeToNew)
+            if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
             {
                 return syncStats;
             }

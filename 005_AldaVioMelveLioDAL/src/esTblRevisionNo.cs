@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 
 using EntitySpaces.Interfaces;
 using EntitySpaces.Core;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
@@ -564,7 +565,40 @@ namespace AldaVio.OldProject.DAL
 			private esTblNamedPaths entity;
 		}
 		#endregion
+		#region IHierarchical Properties
+
 		
+		/// <summary>
+		/// There are no child relations, so the list is always empty.
+		/// </summary>
+		protected override List<esPropertyDescriptor> GetHierarchicalProperties()
+		{
+			List<esPropertyDescriptor> props = new List<esPropertyDescriptor>();
+			return props;
+		}		
+		#endregion
+
+		#region ApplyPreSaveKeys, ApplyPostSaveKeys, ApplyPostOneSaveKeys Methods
+
+		/// <summary>
+		/// No keys are propagated before or after a save; this table has no foreign-key hookups
+		/// here.
+		/// </summary>
+		protected override void ApplyPreSaveKeys()
+		{
+		}
+		
+		protected override void ApplyPostSaveKeys()
+		{
+		}
+
+		protected override void ApplyPostOneSaveKeys()
+		{
+		}
+		
+		#endregion
+
+
 		#region Query Logic
 		protected void InitQuery(esTblNamedPathsQuery query)
 		{

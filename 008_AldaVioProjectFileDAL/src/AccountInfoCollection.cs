@@ -29,7 +29,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// <returns></returns>
 		IEnumerator<AccountInfo> IEnumerable<AccountInfo>.GetEnumerator()
 		{
-			foreach (AccountInfo entity in this)
+			foreach (AccountInfo entity in (System.Collections.IEnumerable)this)
 				yield return entity;
 		} 
 

@@ -43,7 +43,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		IEnumerator<BOMDetail> IEnumerable<BOMDetail>.GetEnumerator()
 		{
-			foreach (BOMDetail obj in this)
+			foreach (BOMDetail obj in (System.Collections.IEnumerable)this)
 				yield return obj;
 		}
 		
@@ -182,7 +182,7 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            if (syncDirection == SyncDirection.None && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
                 return syncStats;
 
             // With CopyToCoflictdb, a missing conflict collection on either side ends the sync

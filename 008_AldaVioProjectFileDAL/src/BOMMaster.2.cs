@@ -139,7 +139,7 @@ namespace AldaVio.ProjectFile.DAL
 
         IEnumerator<BOMMaster> IEnumerable<BOMMaster>.GetEnumerator()
         {
-            foreach (BOMMaster emp in this)
+            foreach (BOMMaster emp in (System.Collections.IEnumerable)this)
                 yield return emp;
         }
 

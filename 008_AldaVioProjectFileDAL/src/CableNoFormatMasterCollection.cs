@@ -110,7 +110,7 @@ namespace AldaVio.ProjectFile.DAL
 
 	IEnumerator<CableNoFormatMaster> IEnumerable<CableNoFormatMaster>.GetEnumerator()
 	{
-		foreach (CableNoFormatMaster obj in this)
+		foreach (CableNoFormatMaster obj in (System.Collections.IEnumerable)this)
 		{
 			yield return obj; 
 		}
@@ -177,8 +177,8 @@ namespace AldaVio.ProjectFile.DAL
 		if (IncomingCollection == null)
 			throw new System.NullReferenceException("IncomingCollection cannot be null");
 
-		// An export with nothing incoming ends early and returns empty stats.
-		if (syncDirection == SyncDirection.Export && !IncomingCollection.HasData)
+		// An import with nothing incoming ends early and returns empty stats.
+		if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
 			return stats;
 
 		// With CopyToCoflictdb, both conflict collections are required; if either is missing the

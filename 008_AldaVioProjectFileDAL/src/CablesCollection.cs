@@ -72,8 +72,8 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null)
                 throw new System.NullReferenceException("IncomingCollection cannot be null");
 
-            // An export with nothing on the incoming side returns empty stats and changes nothing.
-            if (syncDirection == SyncDirection.Export && !IncomingCollection.HasData)
+            // An import with nothing on the incoming side returns empty stats and changes nothing.
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
                 return stats;
 
             // CopyToCoflictdb needs both conflict collections, and without either one the sync is

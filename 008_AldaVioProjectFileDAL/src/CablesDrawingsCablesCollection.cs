@@ -188,9 +188,9 @@ namespace AldaVio.ProjectFile.DAL
 			if (IncomingCollection == null)
 				throw new NullReferenceException("IncomingCollection cannot be null");
 
-			// An export from an incoming collection that has no data returns empty stats and
+			// An import from an incoming collection that has no data returns empty stats and
 			// changes nothing.
-			if (syncDirection == SyncDirection.Export && !IncomingCollection.HasData)
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
 				return stats;
 
 			// Copying to conflict collections needs both of them. If either is missing, nothing is

@@ -1,4 +1,6 @@
 using System;
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
 
 namespace AldaVio.ProjectFile.DAL
 {
@@ -7,10 +9,10 @@ namespace AldaVio.ProjectFile.DAL
 	/// </summary>
 
 	[Serializable]
-	public class CablesDrawingsCablesTombstonesMetadata : EntitySpaces.Core.esMetadata, EntitySpaces.Interfaces.IMetadata
+	public class CablesDrawingsCablesTombstonesMetadata : esMetadata, EntitySpaces.Interfaces.IMetadata
 	{
 		private static CablesDrawingsCablesTombstonesMetadata meta;
-		protected static System.Collections.Generic.Dictionary<string, EntitySpaces.Core.esMetadata.MapToMeta> mapDelegates;
+		protected static System.Collections.Generic.Dictionary<string, esMetadata.MapToMeta> mapDelegates;
 
 		protected CablesDrawingsCablesTombstonesMetadata()
 		{

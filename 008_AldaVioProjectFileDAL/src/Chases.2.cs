@@ -92,7 +92,7 @@ namespace AldaVio.ProjectFile.DAL
 
         IEnumerator<Chases> IEnumerable<Chases>.GetEnumerator()
         {
-            foreach (Chases obj in this)
+            foreach (Chases obj in (System.Collections.IEnumerable)this)
             {
                 yield return obj;
             }
@@ -170,9 +170,9 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            // An Export with nothing incoming returns an empty stats object with no progress
+            // An Import with nothing incoming returns an empty stats object with no progress
             // events and no save.
-            if (syncDirection == SyncDirection.Export && IncomingCollection.HasData == false)
+            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
                 return stats;
 
             // CopyToCoflictdb needs both conflict stores. If either is missing, the whole sync is

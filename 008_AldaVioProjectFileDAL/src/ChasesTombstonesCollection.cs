@@ -131,7 +131,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// </summary>
 		IEnumerator<ChasesTombstones> IEnumerable<ChasesTombstones>.GetEnumerator()
 		{
-			foreach(ChasesTombstones obj in this)
+			foreach(ChasesTombstones obj in (System.Collections.IEnumerable)this)
 			{
 				yield return obj;
 			}

@@ -10,7 +10,6 @@ using System.Xml.Serialization;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
 
-using AldaVio.ProjectFile.Base;
 
 namespace AldaVio.ProjectFile.DAL
 {
@@ -674,7 +673,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		    // if there is no data in the syncDirection specified, return 0 immediately
 
-		    if (syncDirection == SyncDirection.None)
+		    if (syncDirection == SyncDirection.Import)
 			if (!IncomingCollection.HasData)
 			    return stats;
 

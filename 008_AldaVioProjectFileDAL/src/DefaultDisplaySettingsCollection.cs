@@ -53,9 +53,9 @@ namespace AldaVio.ProjectFile.DAL
 			stats.CollectionName = es.Destination;
 
 			if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
-			// A bidirectional sync against an empty incoming collection returns zeroed stats and
-			// changes nothing, so it never deletes or copies everything here.
-			if (syncDirection == SyncDirection.Bidirectional && !IncomingCollection.HasData) return stats;
+			// An import from an empty incoming collection returns zeroed stats and changes
+			// nothing.
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData) return stats;
 			// With CopyToCoflictdb both conflict collections must be given; if either is missing,
 			// nothing is merged.
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return stats;

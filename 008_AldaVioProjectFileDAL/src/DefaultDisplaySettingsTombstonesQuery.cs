@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 
 using EntitySpaces.Core;
-using EntitySpaces.Core.Interfaces;
 using EntitySpaces.Interfaces;
 using EntitySpaces.DynamicQuery;
 using System.Diagnostics;

@@ -131,7 +131,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		IEnumerator<DiscrepancyReport> IEnumerable<DiscrepancyReport>.GetEnumerator()
 		{
-			foreach (DiscrepancyReport obj in this)
+			foreach (DiscrepancyReport obj in (System.Collections.IEnumerable)this)
 			{
 				yield return obj;
 			}
@@ -186,7 +186,7 @@ namespace AldaVio.ProjectFile.DAL
             syncStats.CollectionName = this.es.Destination;
 
             if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
-            if (syncDirection == SyncDirection.Export && !IncomingCollection.HasData) return syncStats;
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData) return syncStats;
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return syncStats;
             if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return syncStats;
 

@@ -68,7 +68,7 @@ namespace AldaVio.ProjectFile.DAL
 
             // With no direction and no incoming data, nothing needs to be done, so empty stats are
             // returned before any loading.
-            if (syncDirection == SyncDirection.None && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
                     return stats;
 
             // Copying conflicts needs both conflict collections; if either is missing, Sync

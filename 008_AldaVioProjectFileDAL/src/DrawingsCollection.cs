@@ -246,9 +246,9 @@ namespace AldaVio.ProjectFile.DAL
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
 
-            // With NoSync and an empty incoming set there is nothing to record, so empty stats
+            // With Import and an empty incoming set there is nothing to record, so empty stats
             // come back.
-            if (syncDirection == SyncDirection.NoSync &&
+            if (syncDirection == SyncDirection.Import &&
                 IncomingCollection.HasData == false
                )
             {

@@ -220,8 +220,8 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null)
                 throw new System.NullReferenceException("IncomingCollection cannot be null");
 
-            // An export with an empty incoming side ends here with zeroed stats.
-            if (syncDirection == SyncDirection.Export && !IncomingCollection.HasData)
+            // An import with an empty incoming side ends here with zeroed stats.
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
                 return syncStats;
 
             // Copying conflicts needs both conflict collections; if either is missing the sync

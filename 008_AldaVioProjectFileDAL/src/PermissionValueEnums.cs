@@ -168,12 +168,12 @@ namespace AldaVio.ProjectFile.DAL
 			SyncStats syncStats = new SyncStats();
 			syncStats.CollectionName = this.es.Destination;
 			
-			// Export with an empty incoming collection, or a CopyToCoflictdb directive with either
+			// Import with an empty incoming collection, or a CopyToCoflictdb directive with either
 			// conflict collection null, returns empty statistics and changes nothing.
 			if(IncomingCollection == null)
 				throw new NullReferenceException("IncomingCollection cannot be null");
 			
-			if(syncDirection == SyncDirection.Export && !IncomingCollection.HasData)
+			if(syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
 				return syncStats;
 			
 			if(conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)

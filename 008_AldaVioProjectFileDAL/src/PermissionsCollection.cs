@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using EntitySpaces.Core;
-using EntitySpaces.Core.Interfaces;
 using EntitySpaces.Interfaces;
 using EntitySpaces.DynamicQuery;
 using System.Xml;
@@ -67,9 +66,9 @@ namespace AldaVio.ProjectFile.DAL
             stats.CollectionName = es.Destination;
 
             if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
-            // An export with nothing incoming, or a CopyToCoflictdb directive without both
+            // An import with nothing incoming, or a CopyToCoflictdb directive without both
             // conflict collections, returns empty stats before anything is loaded or changed.
-            if (syncDirection == SyncDirection.Export && !IncomingCollection.HasData) return stats;
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData) return stats;
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return stats;
             if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return stats;
 

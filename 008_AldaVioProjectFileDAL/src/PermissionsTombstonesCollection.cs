@@ -126,7 +126,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		IEnumerator<PermissionsTombstones> IEnumerable<PermissionsTombstones>.GetEnumerator()
 		{
-			foreach (esEntity entity in this)
+			foreach (esEntity entity in (System.Collections.IEnumerable)this)
 			{
 				// The "as" cast yields null for any entity that is not a PermissionsTombstones.
 				yield return entity as PermissionsTombstones;

@@ -202,7 +202,7 @@ namespace AldaVio.ProjectFile.DAL
 				throw new NullReferenceException("IncomingCollection cannot be null");
 
 			// Determine if the incoming collection has data to sync
-			if (syncDirection == SyncDirection.Bidirectional)
+			if (syncDirection == SyncDirection.Import)
 				if (!IncomingCollection.HasData)
 					return ss;
 

@@ -3,8 +3,6 @@ using System.Diagnostics;
 using System.Xml.Serialization;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
-using EntitySpaces.MetadataProviders;
-using EntitySpaces.SqlClientProvider;
 
 namespace AldaVio.ProjectFile.DAL
 {

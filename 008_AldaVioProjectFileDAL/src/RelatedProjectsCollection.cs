@@ -107,7 +107,7 @@ namespace AldaVio.ProjectFile.DAL
  
 		IEnumerator<RelatedProjects> IEnumerable<RelatedProjects>.GetEnumerator()
 		{
-			foreach (RelatedProjects item in this)
+			foreach (RelatedProjects item in (System.Collections.IEnumerable)this)
 				yield return item;
 		}
  
@@ -140,7 +140,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// Merges this collection with IncomingCollection. Rows are keyed by RelatedProjGUID; a
 		/// deletion record on either side removes the row from both, and a row changed after its
 		/// deletion date is also copied to the matching conflict collection. Returns early with
-		/// empty stats when an export has no incoming data or a conflict collection is missing
+		/// empty stats when an import has no incoming data or a conflict collection is missing
 		/// under CopyToCoflictdb.
 		/// </summary>
 		public SyncStats Sync(RelatedProjectsCollection IncomingCollection, SyncDirection syncDirection, ConflictDirective conflictDirective, RelatedProjectsCollection conflictHereCollection, RelatedProjectsCollection conflictThereCollection)
@@ -155,7 +155,7 @@ namespace AldaVio.ProjectFile.DAL
 			if (IncomingCollection == null)
 				throw new NullReferenceException("IncomingCollection cannot be null");
 
-			if (syncDirection == SyncDirection.Export && !IncomingCollection.HasData)
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
 				return stats;
 
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)

@@ -185,9 +185,9 @@ namespace AldaVio.ProjectFile.DAL
             if(IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            // An export with no incoming data ends here with empty stats. LoadAll is never called,
+            // An import with no incoming data ends here with empty stats. LoadAll is never called,
             // so tombstones on either side are not processed.
-            if (syncDirection == SyncDirection.Export && IncomingCollection.HasData == false)
+            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
             {
                 // Nothing to Sync 
                 return syncStats;

@@ -121,7 +121,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// </summary>
 		IEnumerator<SalesMasterData> IEnumerable<SalesMasterData>.GetEnumerator()
 		{
-			foreach (object entity in this)
+			foreach (object entity in (System.Collections.IEnumerable)this)
 				yield return entity as SalesMasterData;
 		}
 
@@ -176,7 +176,7 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
             // With no direction and an empty incoming side, there is nothing to scan, so empty
             // stats are returned.
-            if (syncDirection == SyncDirection.None && ! IncomingCollection.HasData) return ss;
+            if (syncDirection == SyncDirection.Import && ! IncomingCollection.HasData) return ss;
 
             // Conflict copying needs both target collections; if either is missing, sync returns
             // without doing anything.

@@ -74,9 +74,9 @@ namespace AldaVio.ProjectFile.DAL {
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            // An export with an empty incoming collection returns the blank stats, with only
+            // An import with an empty incoming collection returns the blank stats, with only
             // CollectionName set.
-            if (syncDirection == SyncDirection.Export)
+            if (syncDirection == SyncDirection.Import)
                 if (IncomingCollection.HasData == false) return ss;
 
             // With CopyToCoflictdb, a missing conflict collection on either side ends the sync

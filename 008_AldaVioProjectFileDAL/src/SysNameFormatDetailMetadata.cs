@@ -280,7 +280,7 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			// The check uses mapName but the store and return use the literal "esDefault". These
 			// agree only because registration always passes "esDefault".
-			if (!SysNameFormatDetailMetadata._providerMetadataMaps.ContainsKey(mapName))
+			if (!this._providerMetadataMaps.ContainsKey(mapName))
 			{
 				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();
 
@@ -316,10 +316,10 @@ namespace AldaVio.ProjectFile.DAL
 				
 	
 				
-				SysNameFormatDetailMetadata._providerMetadataMaps["esDefault"] = meta;
+				this._providerMetadataMaps["esDefault"] = meta;
 			}
 
-			return SysNameFormatDetailMetadata._providerMetadataMaps["esDefault"];
+			return this._providerMetadataMaps["esDefault"];
 		}
 
 		static private int _VISTADB = RegisterDelegateVISTADB();
@@ -350,7 +350,7 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			// As above, the cache check uses mapName while the store uses "VISTADB". Registration
 			// always passes "VISTADB".
-			if (!SysNameFormatDetailMetadata._providerMetadataMaps.ContainsKey(mapName))
+			if (!this._providerMetadataMaps.ContainsKey(mapName))
 			{
 				esProviderSpecificMetadata meta = new esProviderSpecificMetadata();
 
@@ -387,10 +387,10 @@ namespace AldaVio.ProjectFile.DAL
 				
 	
 				
-				SysNameFormatDetailMetadata._providerMetadataMaps["VISTADB"] = meta;
+				this._providerMetadataMaps["VISTADB"] = meta;
 			}
 
-			return SysNameFormatDetailMetadata._providerMetadataMaps["VISTADB"];
+			return this._providerMetadataMaps["VISTADB"];
 		}
 
 		#endregion

@@ -9,8 +9,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
-using EntitySpaces.MetadataProviders;
-using EntitySpaces.SqlClientProvider;
 
 namespace AldaVio.ProjectFile.DAL
 {
@@ -91,7 +89,7 @@ namespace AldaVio.ProjectFile.DAL
 			if (IncomingCollection == null)
 				throw new NullReferenceException("IncomingCollection cannot be null");
 				
-			if (syncDirection == SyncDirection.None && !IncomingCollection.HasData)
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
 				return syncStatOut;
 			
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)

@@ -109,7 +109,7 @@ namespace AldaVio.ProjectFile.DAL
 
         IEnumerator< SysnamesCablesSysnames> IEnumerable< SysnamesCablesSysnames>.GetEnumerator()
         {
-            foreach (SysnamesCablesSysnames obj in this)
+            foreach (SysnamesCablesSysnames obj in (System.Collections.IEnumerable)this)
             {
                 yield return obj;
             }
@@ -172,9 +172,9 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            // An export from an empty incoming collection returns zeroed stats and changes
+            // An import from an empty incoming collection returns zeroed stats and changes
             // nothing.
-            if (syncDirection == SyncDirection.Export && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
                 return ret;
 
             // CopyToCoflictdb needs both conflict collections; if either is missing, nothing is

@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using EntitySpaces;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
-using SessionManager = EntitySpaces.Core.esDataProvider.SessionManager;
 
 #endregion
 

@@ -68,9 +68,9 @@ namespace AldaVio.ProjectFile.DAL
 			if(IncomingCollection == null)
 				throw new NullReferenceException("IncomingCollection cannot be null");
 
-			// When exporting from an empty source there is nothing to send, and the empty stats
+			// When importing from an empty source there is nothing to bring in, and the empty stats
 			// are returned before either side is touched.
-			if(syncDirection == SyncDirection.Export && !IncomingCollection.HasData) // No data to export so done
+			if(syncDirection == SyncDirection.Import && !IncomingCollection.HasData) // No data to import so done
 				return stats; // Special Case
 
 			// With CopyToCoflictdb, a missing conflict collection for either side stops the sync

@@ -56,9 +56,9 @@ namespace AldaVio.ProjectFile.DAL
 			if (IncomingCollection == null)
 				throw new NullReferenceException("IncomingCollection cannot be null");
 
-			// An export with an empty incoming side returns zeroed stats, with no scan and no
+			// An import with an empty incoming side returns zeroed stats, with no scan and no
 			// save.
-			if (syncDirection == SyncDirection.Export && IncomingCollection.HasData == false)
+			if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
 				return stats;
 
 			// With CopyToCoflictdb, both conflict targets are required. If either is null the sync

@@ -378,7 +378,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		IEnumerator<TblProjectPrefs> IEnumerable<TblProjectPrefs>.GetEnumerator()
 		{
-			foreach (TblProjectPrefs obj in this)
+			foreach (TblProjectPrefs obj in (System.Collections.IEnumerable)this)
 				yield return obj;
 		}
 

@@ -82,9 +82,8 @@ namespace AldaVio.ProjectFile.DAL
 				throw new NullReferenceException ("IncomingCollection cannot be null");
 			}
 
-			// A bidirectional sync against an empty incoming side returns zero stats at once, so
-			// nothing is pushed from here into an empty target.
-			if (syncDirection == SyncDirection.Bidirectional && !IncomingCollection.HasData)
+			// An import from an empty incoming side returns zero stats at once.
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
 			{
 				return stats;
 			}

@@ -127,7 +127,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		System.Collections.Generic.IEnumerator<UnassignedCables> System.Collections.Generic.IEnumerable<UnassignedCables>.GetEnumerator()
 		{
-			foreach (UnassignedCables obj in this)
+			foreach (UnassignedCables obj in (System.Collections.IEnumerable)this)
 				yield return obj;
 		}
 
@@ -181,8 +181,8 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            // if we are syncing Export only, and the incoming collection is empty, nothing to sync
-            if (syncDirection == SyncDirection.Export && !IncomingCollection.HasData)
+            // if we are syncing Import only, and the incoming collection is empty, nothing to sync
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
                 return stats;
 
             // With CopyToCoflictdb a missing conflict target ends the sync before anything is

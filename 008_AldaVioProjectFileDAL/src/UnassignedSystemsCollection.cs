@@ -48,9 +48,9 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            // An export with an empty incoming side returns before anything is scanned, so every
+            // An import with an empty incoming side returns before anything is scanned, so every
             // count in the returned stats stays zero.
-            if (syncDirection == SyncDirection.Export && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
                 return info;
 
             // With CopyToCoflictdb, both conflict collections must be supplied. If either is null

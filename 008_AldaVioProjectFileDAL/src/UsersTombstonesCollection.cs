@@ -128,7 +128,7 @@ namespace AldaVio.ProjectFile.DAL
         /// </summary>
         IEnumerator<UsersTombstones> IEnumerable<UsersTombstones>.GetEnumerator()
         {
-            foreach (UsersTombstones obj in this)
+            foreach (UsersTombstones obj in (System.Collections.IEnumerable)this)
             {
                 yield return obj;
             }

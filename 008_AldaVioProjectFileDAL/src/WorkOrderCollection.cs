@@ -5,7 +5,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml.Serialization;
-using AldaVio.ProjectFile.DAL.Delegates;
 using EntitySpaces.Interfaces;
 using EntitySpaces.Core;
 
@@ -126,7 +125,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		IEnumerator<WorkOrder> IEnumerable<WorkOrder>.GetEnumerator()
 		{
-			foreach (WorkOrder entity in this)
+			foreach (WorkOrder entity in (System.Collections.IEnumerable)this)
 				yield return entity;
 		}
 
@@ -190,8 +189,8 @@ namespace AldaVio.ProjectFile.DAL
 			if (IncomingCollection == null)
 				throw new System.NullReferenceException("IncomingCollection cannot be null");
 
-			// An export from an empty source does nothing, and the stats come back all zero.
-			if (syncDirection == SyncDirection.Export && IncomingCollection.HasData == false)
+			// An import from an empty source does nothing, and the stats come back all zero.
+			if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
 				return stats;
 
 			// CopyToCoflictdb needs both conflict collections; if either is missing the sync is

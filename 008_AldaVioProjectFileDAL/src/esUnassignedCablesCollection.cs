@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 
 using EntitySpaces.Core;
-using EntitySpaces.Core.Interfaces;
 using EntitySpaces.Interfaces;
 using EntitySpaces.DynamicQuery;
 

@@ -501,6 +501,14 @@ namespace AldaVio.Translation
             }
         }
 
+        /// <summary>
+        /// Shows an error message to the user; the callers pass the text already translated (or as is).
+        /// </summary>
+        public static void Error(IWin32Window owner, string message)
+        {
+            MessageBox.Show(owner, message, TR("Error", null, typeof(xlate).FullName), MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
         public static void xLateBarManager(BarManager bm)
         {
             if (xlate.TranslationMode == TranslationModes.Bypass) return;

@@ -1,3 +1,5 @@
+using AldaVio.Delegates;
+
 namespace AldaVio.BaseForms
 {
 	/// <summary>

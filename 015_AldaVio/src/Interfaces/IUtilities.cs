@@ -29,7 +29,9 @@ namespace AldaVio.Interfaces
         /// </summary>
         event ProgressHandler Progress;
         event AldaVio.Delegates.WCGenericEventHandler CommandHistory;
+        event AldaVio.Delegates.WCGenericEventHandler WCGenericEvent;
         int GridSpacing { get; set; }
+        void ConnectToSQLServer();
         int SlotCount { get; set; }
         string SlotDelimiter { get; set; }
         double PanelWidth { get; set; }
@@ -61,6 +63,7 @@ namespace AldaVio.Interfaces
         bool BuildProjectSystemsInDrawing(SystemsCollection systemsCol, vdDocument VD, int GridSpacing, int MaxCols, bool PullFromProjectCablesDBOnly, gPoint StartingPoint, DisplayPropertyInfo pi, SignalTypesCollection LimitToTheseSignalTypes);
 
         string UpdateSystemInAllDrawings(AldaVio.ProjectFile.DAL.SystemsCollection SystemsCol, string sNewSysName, List<Drawings> OpenDrawings);
+        string UpdateSystemInAllDrawings(AldaVio.ProjectFile.DAL.SystemsCollection SystemsCol, string sNewSysName, List<Drawings> OpenDrawings, DrawingsCollection drawingsCol);
         /// <summary>
         /// NewSysNameIfAny may be empty when systems are only updated and not renamed.
         /// </summary>

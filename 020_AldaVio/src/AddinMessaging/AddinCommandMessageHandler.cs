@@ -22,7 +22,7 @@ namespace AddinMessaging
 			Type type = GetType();
 			// The method is looked up by name at run time with exactly one string parameter;
 			// renaming or changing that signature makes the lookup return null.
-			MethodInfo method = type.GetMethod(StringTable.Get(824096), new Type[1] { typeof(string) });
+			MethodInfo method = type.GetMethod(StringProtection.StringTable.Get(824096), new Type[1] { typeof(string) });
 			try
 			{
 				// Any exception from the lookup target is swallowed, so a failed command is silent
@@ -45,9 +45,9 @@ namespace AddinMessaging
 		{
 			// Compares only the thread's name, so an unnamed thread or one with a different name
 			// always triggers the message.
-			if (Thread.CurrentThread.Name != StringTable.Get(824108))
+			if (Thread.CurrentThread.Name != StringProtection.StringTable.Get(824108))
 			{
-				ShowMessage(StringTable.Get(824138));
+				ShowMessage(StringProtection.StringTable.Get(824138));
 			}
 		}
 
@@ -66,7 +66,7 @@ namespace AddinMessaging
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetWorkspace()
 		{
-			return WorkspaceHost.GetWorkspace();
+			return AldaVio.Workspace.Current;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -5,7 +5,16 @@ namespace AldaVio
 		XLT,
 		PRO,
 		ENTERPRISE,
-		TRIAL
+		TRIAL,
+		DEMO,
+		Master,
+		Schematics,
+		User,
+		Viewer,
+		MultipleUser,
+		None,
+		Professional,
+		Lite
 	}//AppModes
 	/// <summary>
 	/// Selects which kind of block representation a create-block call builds.

@@ -18,6 +18,11 @@ namespace AldaVio
         internal Workspace workspace;
         private frmReports reportsForm;
 
+        internal Workspace Workspace
+        {
+            get { return workspace; }
+        }
+
         internal frmReports ReportsForm
         {
             get { return reportsForm; }
@@ -91,10 +96,10 @@ namespace AldaVio
         private void BlankReport_AfterPrint(object sender, EventArgs e)
         {
             // The workspace is null until BindToApplication is called, so the shared workspace
-            // from WorkspaceManager is used instead.
+            // from Workspace.Current is used instead.
             if (workspace == null)
             {
-                workspace = WorkspaceManager.GetWorkspace();
+                workspace = AldaVio.Workspace.Current;
             }
             // Full editions keep every print-preview command; every other mode falls through and
             // hides three of them.

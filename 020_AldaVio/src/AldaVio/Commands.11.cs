@@ -13,7 +13,6 @@
     using VectorDraw.Actions;
 
     using AldaVio;
-    using AldaVio.Plugin;
     using AldaVio.CommonPaths;
     using AldaVio.ProjectFile.DAL;
 
@@ -146,7 +145,7 @@
             {
                 try
                 {
-                    frmMain mf = ((frmMain)this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm);
+                    frmMain mf = ((frmMain)this.activeWorkspace.MainForm);
                     mf.BarProgress.EditValue = value;
                     mf.BarProgress.Refresh();
                 }
@@ -156,8 +155,8 @@
             {
                 try
                 {
-                    ((frmMain)this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm).BarProgress.EditValue = val * 100 / max;
-                    ((frmMain)this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm).BarProgress.Refresh();
+                    ((frmMain)this.activeWorkspace.MainForm).BarProgress.EditValue = val * 100 / max;
+                    ((frmMain)this.activeWorkspace.MainForm).BarProgress.Refresh();
                     // DoEvents lets the bar repaint during long work on the UI thread.
                     Application.DoEvents();
                 }
@@ -168,12 +167,12 @@
             {
                 if (string.IsNullOrEmpty(status))
                 {
-                    ((frmMain)this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm).BarStatus.Caption = "";
-                    this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.BarStatus.Refresh();
+                    ((frmMain)this.activeWorkspace.MainForm).BarStatus.Caption = "";
+                    this.activeWorkspace.MainForm.BarStatus.Refresh();
                     return;
                 }
-                ((frmMain)this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm).BarStatus.Caption = status;
-                this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.BarStatus.Refresh();
+                ((frmMain)this.activeWorkspace.MainForm).BarStatus.Caption = status;
+                this.activeWorkspace.MainForm.BarStatus.Refresh();
             }
             public static void SetStatusBarText(string status, Workspace ws)
             {
@@ -223,13 +222,13 @@
 
             public void LoadDocProperties(object obj)
             {
-                ((frmMain)this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm).MainPropGrid.SelectedObject = null;
-                this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.MainPropGrid.SelectedObject = obj;
+                ((frmMain)this.activeWorkspace.MainForm).MainPropGrid.SelectedObject = null;
+                this.activeWorkspace.MainForm.MainPropGrid.SelectedObject = obj;
             }
 
             public void ShowAbout()
             {
-                AboutBox about = new AboutBox(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+                AboutBox about = new AboutBox(this.activeWorkspace);
                 about.ShowDialog();
             }
 

@@ -1,7 +1,5 @@
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraNavBar;
-using ProjectImporter;
-using QWhale.Editor.Suites;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -23,8 +21,6 @@ namespace AldaVio
 {
     public partial class Commands
     {
-        private Workspace parent;
-
         /// <summary>
         /// List of commands registered by the applicaiton and its plugins
         /// </summary>
@@ -40,12 +36,12 @@ namespace AldaVio
             if (!IsActiveDrawing(ws, true)) return;
             // Viewports are picked only from a paper layout; the layout name is compared in lower
             // case against a stored name.
-            if (ws.ActiveDrawing.ActiveLayOut.ToLower() == EncodedStrings.Table.Get(139120))
+            if (ws.ActiveDrawing.ActiveLayOut.ToLower() == StringProtection.StringTable.Get(139120))
             {
-                System.Windows.Forms.MessageBox.Show(EncodedStrings.Table.Get(139134));
+                System.Windows.Forms.MessageBox.Show(StringProtection.StringTable.Get(139134));
                 return;
             }
-            ws.ActiveDrawing.Prompt(EncodedStrings.Table.Get(139210));
+            ws.ActiveDrawing.Prompt(StringProtection.StringTable.Get(139210));
 
             // ask for selecting a viewport
             if (ws.ActiveDrawing.ActionUtility.getUserEntity(out fg, out ip) != StatusCode.Normal)
@@ -115,7 +111,7 @@ namespace AldaVio
             //adding event handler for messenger
             u.SBMessage += new WCGenericEventHandler(ws.Commands.util_SBMessage);
             u.ScanDrawingsForCables();
-            ws.MainForm.CommandLine.AppendHistory(EncodedStrings.Table.Get(139244));
+            ws.MainForm.CommandLine.AppendHistory(StringProtection.StringTable.Get(139244));
             // Handlers are detached after the scan so this Utilities instance holds no reference
             // to the Commands object; they are not detached if the scan throws.
             u.SBMessage -= new WCGenericEventHandler(ws.Commands.util_SBMessage);
@@ -179,7 +175,7 @@ namespace AldaVio
             // since a specific one is shown instead.
             if (IsActiveProject(ws, false))
             {
-                System.Windows.Forms.MessageBox.Show(EncodedStrings.Table.Get(139292));
+                System.Windows.Forms.MessageBox.Show(StringProtection.StringTable.Get(139292));
 
                 return;
             }
@@ -194,7 +190,7 @@ namespace AldaVio
         internal bool ParseCommandFile()
         {
             string commandsFile;
-            commandsFile = String.Format(EncodedStrings.Table.Get(139380), ApplicationPaths.GetUserAppSettingsFolderPath(AldaVioVersionNumber.NorviLix));
+            commandsFile = String.Format(StringProtection.StringTable.Get(139380), ApplicationPaths.GetUserAppSettingsFolderPath(AldaVioVersionNumber.NorviLix));
 
             //Init
             commandInfos = new System.Collections.Generic.List<CommandInfo>();
@@ -211,7 +207,7 @@ namespace AldaVio
 
                     while (null != (line = sr.ReadLine()))
                     {
-                        if (String.IsNullOrEmpty(line) || line.StartsWith(EncodedStrings.Table.Get(139420)))
+                        if (String.IsNullOrEmpty(line) || line.StartsWith(StringProtection.StringTable.Get(139420)))
                             continue;
                         // A line whose first comma is at position 0 or that has no comma at all is
                         // skipped before splitting; a blank first field never becomes a command.
@@ -265,11 +261,11 @@ namespace AldaVio
 
             // Duplicates are judged by CommandInfo's equality; when one already exists, the new
             // unsaved instance is returned, not the stored one, and no change event fires.
-            if (parent.Commands.CommandInfos.Contains(ci))
+            if (activeWorkspace.Commands.CommandInfos.Contains(ci))
                 return ci;
 
-            parent.Commands.CommandInfos.Add(ci);
-            parent.Commands.OnCommandInfosChanged();
+            activeWorkspace.Commands.CommandInfos.Add(ci);
+            activeWorkspace.Commands.OnCommandInfosChanged();
 
             return ci;
         }
@@ -277,17 +273,17 @@ namespace AldaVio
         public CommandInfo RegisterCommand(CommandInfo ci)
         {
             CommandInfo commandInfo;
-            if (parent.Commands.CommandInfos.Contains(ci) == false)
+            if (activeWorkspace.Commands.CommandInfos.Contains(ci) == false)
             {
-                parent.Commands.CommandInfos.Add(ci);
-                parent.Commands.OnCommandInfosChanged();
+                activeWorkspace.Commands.CommandInfos.Add(ci);
+                activeWorkspace.Commands.OnCommandInfosChanged();
 
                 return ci;
             }
 
             // Contains found a match, so Find by ID is expected to return it; if equality and ID
             // disagree, commandInfo could be null and the Args assignment would throw.
-            commandInfo = parent.Commands.CommandInfos.Find(delegate(CommandInfo ci1) { return (ci.ID == ci1.ID); });
+            commandInfo = activeWorkspace.Commands.CommandInfos.Find(delegate(CommandInfo ci1) { return (ci.ID == ci1.ID); });
             // Only non-null Args overwrite the stored entry, so registering again without Args
             // keeps the earlier ones.
             if (ci.Args != null)

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using AldaVio.CommonPaths;
 using AldaVio.Translation;
-using AldaVio.Plugin;
 using AldaVio.Interfaces;
 
 namespace AldaVio
@@ -344,7 +343,7 @@ namespace AldaVio
         public virtual void Script()
         {
             // Each call opens a new, non-modal scripting window.
-            frmScripting frmScripting = new frmScripting(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            frmScripting frmScripting = new frmScripting(activeWorkspace);
             frmScripting.Show();
         }
 

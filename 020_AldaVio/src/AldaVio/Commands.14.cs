@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using EntitySpaces.Interfaces;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.Plugin;
+using AldaVio.Plugins;
 using AldaVio.PluginIntegration;
 using System.Reflection;
 using System.IO;
@@ -93,10 +93,10 @@ namespace AldaVio
                         // are still processed.
                         projectLocator = (AldaVio.ProjectFileFunctions.ProjectLocatorFile)relatedProject.Path;
                     } catch (System.Exception ex) {
-                        xlate.Error(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm, string.Format(AldaVio.Translation.xlate.TR("Error loading related project: {0}"), ex.Message));
+                        xlate.Error(activeWorkspace.MainForm, string.Format(AldaVio.Translation.xlate.TR("Error loading related project: {0}"), ex.Message));
                         continue;
                     }
-                    if (projectLocator == null) { xlate.Error(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm, AldaVio.Translation.xlate.TR("The related project locator file does not exist")); }
+                    if (projectLocator == null) { xlate.Error(activeWorkspace.MainForm, AldaVio.Translation.xlate.TR("The related project locator file does not exist")); }
                     else {
                         connectionString = string.Empty;
                         connectionElement = new EntitySpaces.Interfaces.esConnectionElement();
@@ -130,10 +130,10 @@ namespace AldaVio
                         try {
                             lockCables.LoadAll();
                         } catch (System.Data.SqlClient.SqlException ex) {
-                            xlate.Error(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm, AldaVio.Translation.xlate.TR("Unable to load locked cables: ") + ex.Message);
+                            xlate.Error(activeWorkspace.MainForm, AldaVio.Translation.xlate.TR("Unable to load locked cables: ") + ex.Message);
                             continue;
                         } catch (VistaDB.Diagnostic.VistaDBException vDbEx) {
-                            xlate.Error(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm, AldaVio.Translation.xlate.TR("Unable to load locked cables: ") + vDbEx.ErrorText);
+                            xlate.Error(activeWorkspace.MainForm, AldaVio.Translation.xlate.TR("Unable to load locked cables: ") + vDbEx.ErrorText);
                             continue;
                         }
                         // Reached only when the test load succeeded, so the workspace lists only

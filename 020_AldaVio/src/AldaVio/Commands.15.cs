@@ -55,8 +55,8 @@ namespace AldaVio
 
 		static void WaitWorker_RunWorkerCompleted( object sender, RunWorkerCompletedEventArgs e )
 		{
-			BHCDHLFDLHNFPBENIJJJPAJDKPGBGGJEPHCN.Close();
-			BHCDHLFDLHNFPBENIJJJPAJDKPGBGGJEPHCN.Dispose();
+			WaitForm_.Close();
+			WaitForm_.Dispose();
 		}
 
 		static void WaitWorker_DoWork( object sender, DoWorkEventArgs e )

@@ -24,9 +24,7 @@ using VectorDraw.Professional.MdiForm;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFile.DAL.EntitySpaces.Interfaces;
 using AldaVio.Delegates;
-using AldaVio.Core;
 using AldaVio.Properties;
 using AldaVio.Interfaces;
 

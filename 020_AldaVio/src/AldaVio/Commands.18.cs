@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdPrimaries;
-using AldaVio.Forms;
 using AldaVio.CommonPaths;
 using System.IO;
 using AldaVio.Plugins;
@@ -20,11 +19,8 @@ using EntitySpaces.Interfaces;
 using EntitySpaces.Core;
 using AldaVio.ProjectFile;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.Themes;
-using AldaVio.Drawing;
 using VectorDraw.Professional.Control;
 using AldaVio.ProjectFileFunctions;
-using AldaVio.Import;
 
 namespace AldaVio
 {
@@ -211,7 +207,7 @@ namespace AldaVio
         {
             // Gives the plugin's namespace-qualified class name, used together with the assembly
             // path to find the plugin type.
-            return ((PluginInfo)plugin).NameSpaceDotClass1;
+            return ((PluginInfo)plugin).Type;
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]

@@ -294,6 +294,6 @@ namespace AldaVio
 
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void AppendHistory(string History) => ((frmMain)this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK).CommandLine.AppendHistory(History);
+        public void AppendHistory(string History) => ((frmMain)this.activeWorkspace).CommandLine.AppendHistory(History);
     }
 }

@@ -17,10 +17,7 @@ using AldaVio;
 using AldaVio.Translation;
 using System.Diagnostics.CodeAnalysis;
 using DevExpress.XtraBars;
-using AldaVio.AldaVioDAL;
 using DevExpress.Utils;
-using MSDataSetDAL;
-using MSGlobalDAL;
 using VectorDraw.Actions;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.ActionUtility;
@@ -123,7 +120,7 @@ namespace AldaVio
             // one line of the command line.
             foreach (var cmdInfo in ws.Commands.CommandInfos)
             {
-                ((frmMain)ws.MainForm).CommandLine.AppendText(cmdInfo.Name + " " + cmdInfo.Category + " " + cmdInfo.Help);
+                ((frmMain)ws.MainForm).CommandLine.AppendHistory(cmdInfo.Name + " " + cmdInfo.Category + " " + cmdInfo.Help);
             }
         }
         #endregion

@@ -17,7 +17,6 @@ using VectorDraw.Professional.dlgParameter;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.Components.UserControls;
 using VectorDraw.Professional.Tools.SegroPropertyManager;
-using AldaVio.Menu;
 
 namespace AldaVio
 {

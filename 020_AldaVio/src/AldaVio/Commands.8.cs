@@ -18,26 +18,12 @@ using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Render;
 using VectorDraw.Serialize;
-using AldaVio.Core;
-using AldaVio.ControlPanel;
 using AldaVio.Delegates;
-using AldaVio.Parsers;
-using AldaVio.SyntaxParser;
-using AldaVio.Core.Common;
-using AldaVio.Midware;
 using QWhale.Editor;
 using InputBoxes;
-using ProjectDAL;
-using AldaVio.Events.WinWaitForm;
-using CommonDAL;
 using QWhale;
 using AldaVio.Interfaces;
-using AldaVio.Events.Common;
 using EntitySpaces.LoaderSimple;
-using AldaVio.Report;
-using AldaVio.Events.Report;
-using AldaVio.Events.Project;
-using AldaVio.Events.Export;
 using VectorDraw.Professional.vdPrimaries.Layouts;
 
 namespace AldaVio
@@ -84,7 +70,7 @@ namespace AldaVio
         #endregion
         public Commands(Workspace ws)
         {
-            this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK = ws; 
+            this.activeWorkspace = ws; 
             #region Initial CommandInfos
             // CommandInfos must be filled before it is copied on the next line, and the copy
             // exists before the command map is built.
@@ -95,7 +81,7 @@ namespace AldaVio
         }       
         public void ShowLibrary()
         {
-            frmEquipmentLibrary frm = new frmEquipmentLibrary(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            frmEquipmentLibrary frm = new frmEquipmentLibrary(activeWorkspace);
             frm.ShowDialog();
         }
         /// <summary>

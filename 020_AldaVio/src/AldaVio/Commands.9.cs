@@ -18,10 +18,7 @@ using QWhale.Editor;
 using QWhale.Syntax;
 using QWhale.Common;
 
-using AldaVio.Classes;
 using AldaVio.Delegates;
-using AldaVio.Core;
-using AldaVio.Forms;
 
 namespace AldaVio
 {
@@ -40,7 +37,7 @@ namespace AldaVio
             PermissionsValues permValue;
             string cmdName;
 
-            permValue = GetPermission(ci, this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.PermsCollection, true, this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            permValue = GetPermission(ci, this.activeWorkspace.DataAccess.PermsCollection, true, this.activeWorkspace);
             if (permValue == PermissionsValues.AllowNone)
                 return false;
 
@@ -57,17 +54,17 @@ namespace AldaVio
             // Built-in names are compared lower-cased, so the resource strings they are matched
             // against must be lower case to ever match.
             cmdName = ci.Name.ToLower();
-            if (cmdName == StringResources.Get(137100))
+            if (cmdName == StringProtection.StringTable.Get(137100))
             {
-                this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.OpenProject();
+                this.activeWorkspace.OpenProject();
                 return true;
             }
-            else if (cmdName == StringResources.Get(137118))
+            else if (cmdName == StringProtection.StringTable.Get(137118))
             {
-                ((frmMain)this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm).ProjectManager.CloseProject(true);
+                ((frmMain)this.activeWorkspace.MainForm).ProjectManager.CloseProject(true);
                 return true;
             }
-            else if (cmdName == StringResources.Get(137146))
+            else if (cmdName == StringProtection.StringTable.Get(137146))
             {
                 return true;
             }
@@ -83,7 +80,7 @@ namespace AldaVio
                 }
                 else
                 {
-                    routeText = string.Format(StringResources.Get(137156), ci.CommandText, ci.Params[1].ToString());
+                    routeText = string.Format(StringProtection.StringTable.Get(137156), ci.CommandText, ci.Params[1].ToString());
                 }
                 this.ILPCNFHBAFDDIADLGCACOBADOHDDPHOCJEKC.Invoke(this,
                     new WCGenericEventArgs("Route", routeText));
@@ -91,7 +88,7 @@ namespace AldaVio
 
             // LastCommand is recorded before invocation, so it is set even when the invoked method
             // fails.
-            this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.LastCommand = ci;
+            this.activeWorkspace.LastCommand = ci;
             return CommandInvoker.Invoke(
                 ci.Assembly, ci.TypeName, ci.MethodName,
                 InvokeMode.Static,
@@ -104,7 +101,7 @@ namespace AldaVio
         /// </summary>
         public bool CommandRouter(string CommandName)
         {
-            CommandInfo ci = this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands[CommandName];
+            CommandInfo ci = this.activeWorkspace.Commands[CommandName];
             if (ci != null) return CommandRouter(ci);
             if (this.DKPGMIOAPLCOLHCFNAOAANKDGONHCDOCACDG != null)
             {
@@ -119,7 +116,7 @@ namespace AldaVio
         /// </summary>
         public bool CommandRouter(string CommandName, params object[] xtraParams)
         {
-            CommandInfo ci = this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.GetCommandInfoByNameOrShortCut(CommandName);
+            CommandInfo ci = this.activeWorkspace.Commands.GetCommandInfoByNameOrShortCut(CommandName);
             if (ci != null) return CommandRouter(ci, xtraParams);
             if (DKPGMIOAPLCOLHCFNAOAANKDGONHCDOCACDG != null)
             {
@@ -143,9 +140,9 @@ namespace AldaVio
             // This branch repeats the permission check but skips OnBeforeCommandExecute, so
             // before-execute handlers never see these commands.
             if (!string.IsNullOrEmpty(ci.Assembly)
-                && ci.Assembly.ToLower().Contains(StringResources.Get(137316)))
+                && ci.Assembly.ToLower().Contains(StringProtection.StringTable.Get(137316)))
             {
-                permValue = GetPermission(ci, this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.PermsCollection, true, this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+                permValue = GetPermission(ci, this.activeWorkspace.DataAccess.PermsCollection, true, this.activeWorkspace);
 
                 if (permValue == PermissionsValues.AllowNone)
                     return false;
@@ -156,20 +153,20 @@ namespace AldaVio
                         new WCGenericEventArgs("Route", ci.CommandText));
                 }
 
-                this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.LastCommand = ci;
+                this.activeWorkspace.LastCommand = ci;
                 // Checked after LastCommand is set, so a command rejected for lack of a drawing
                 // still becomes LastCommand.
-                if (!IsActiveDrawing(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, true)) return false;
+                if (!IsActiveDrawing(this.activeWorkspace, true)) return false;
                 return CommandInvoker.Invoke(
                     ci.Assembly, ci.TypeName, ci.MethodName,
                     InvokeMode.Static,
-                    new object[] { this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.ActiveDrawing });
+                    new object[] { this.activeWorkspace.ActiveDrawing });
             }
 
             // With no Params the workspace becomes the sole argument of the invoked method.
             if (ci.Params == null)
             {
-                return CommandRouter(ci, new object[] { this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK });
+                return CommandRouter(ci, new object[] { this.activeWorkspace });
             }
             else
             {

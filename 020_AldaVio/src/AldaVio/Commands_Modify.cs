@@ -21,11 +21,11 @@ namespace AldaVio {
             // redraws at the end.
             if (set.Count <= 0)
             {
-                ((vdCommandAction)doc.CommandAction).CmdStretch(ResourceStrings.Table.Get(131270), ResourceStrings.Table.Get(131282), ResourceStrings.Table.Get(131294), ResourceStrings.Table.Get(131306), ResourceStrings.Table.Get(131318));
+                ((vdCommandAction)doc.CommandAction).CmdStretch(StringProtection.StringTable.Get(131270), StringProtection.StringTable.Get(131282), StringProtection.StringTable.Get(131294), StringProtection.StringTable.Get(131306), StringProtection.StringTable.Get(131318));
                 return;
             }
             else
-                ((vdCommandAction)doc.CommandAction).CmdStretch(set, ResourceStrings.Table.Get(131222), ResourceStrings.Table.Get(131234), ResourceStrings.Table.Get(131246), ResourceStrings.Table.Get(131258));
+                ((vdCommandAction)doc.CommandAction).CmdStretch(set, StringProtection.StringTable.Get(131222), StringProtection.StringTable.Get(131234), StringProtection.StringTable.Get(131246), StringProtection.StringTable.Get(131258));
             
             doc.Redraw(true);
         }
@@ -42,7 +42,7 @@ namespace AldaVio {
             // selection, the preselected items are exploded directly.
             if (set.Count <= 0)
             {
-                ((vdCommandAction)doc.CommandAction).CmdExplode(ResourceStrings.Table.Get(131330));
+                ((vdCommandAction)doc.CommandAction).CmdExplode(StringProtection.StringTable.Get(131330));
                 return;
             }
             else
@@ -77,11 +77,11 @@ namespace AldaVio {
             // edges and the objects to trim. A preselected set is used as the cutting edges.
             if (set.Count <= 0)
             {
-                doc.CommandAction.CmdTrim(ResourceStrings.Table.Get(131354), ResourceStrings.Table.Get(131366));
+                doc.CommandAction.CmdTrim(StringProtection.StringTable.Get(131354), StringProtection.StringTable.Get(131366));
                 return;
             }
             else
-                doc.CommandAction.CmdTrim(set, ResourceStrings.Table.Get(131342));
+                doc.CommandAction.CmdTrim(set, StringProtection.StringTable.Get(131342));
             doc.Redraw(true);
         }
         #endregion
@@ -99,11 +99,11 @@ namespace AldaVio {
             // set is used as the boundaries.
             if (set.Count <= 0)
             {
-                doc.CommandAction.CmdExtend(ResourceStrings.Table.Get(131390), ResourceStrings.Table.Get(131402));
+                doc.CommandAction.CmdExtend(StringProtection.StringTable.Get(131390), StringProtection.StringTable.Get(131402));
                 return;
             }
             else
-                doc.CommandAction.CmdExtend(set, ResourceStrings.Table.Get(131378));
+                doc.CommandAction.CmdExtend(set, StringProtection.StringTable.Get(131378));
             doc.Redraw(true);
         }
         #endregion
@@ -131,7 +131,7 @@ namespace AldaVio {
                 vdSelection set = doc.GetSelection(true);
                 // Corner always prompts for both objects. The selection read just above does not
                 // feed into it.
-                doc.CommandAction.CmdCorner(ResourceStrings.Table.Get(131414), ResourceStrings.Table.Get(131426), 0.0);
+                doc.CommandAction.CmdCorner(StringProtection.StringTable.Get(131414), StringProtection.StringTable.Get(131426), 0.0);
         }
         #endregion
 
@@ -145,7 +145,7 @@ namespace AldaVio {
                 // Called only for its side effect, as the existing note says; the returned
                 // selection is discarded.
                 ws.ActiveDrawing.GetSelection(true);//just to flush.
-                ((vdCommandAction)doc.CommandAction).CmdOffset(ResourceStrings.Table.Get(131438), ResourceStrings.Table.Get(131450), ResourceStrings.Table.Get(131462));
+                ((vdCommandAction)doc.CommandAction).CmdOffset(StringProtection.StringTable.Get(131438), StringProtection.StringTable.Get(131450), StringProtection.StringTable.Get(131462));
         }
         #endregion
 
@@ -160,11 +160,11 @@ namespace AldaVio {
             // points.
             if (set.Count <= 0)
             {
-                doc.CommandAction.CmdBreak(ResourceStrings.Table.Get(131498), ResourceStrings.Table.Get(131510), ResourceStrings.Table.Get(131522));
+                doc.CommandAction.CmdBreak(StringProtection.StringTable.Get(131498), StringProtection.StringTable.Get(131510), StringProtection.StringTable.Get(131522));
                 return;
             }
             else
-                doc.CommandAction.CmdBreak(set, ResourceStrings.Table.Get(131474), ResourceStrings.Table.Get(131486));
+                doc.CommandAction.CmdBreak(set, StringProtection.StringTable.Get(131474), StringProtection.StringTable.Get(131486));
             doc.Redraw(true);
         }
         #endregion
@@ -182,7 +182,7 @@ namespace AldaVio {
             
             
             // Without this flag the command does nothing at all, even when a drawing is active.
-            if (!ResourceStrings.Table.GetFlag(688)) return;
+            if (!StringProtection.StringTable.IsIntact(688)) return;
             if (!IsActiveDrawing(ws, true)) return;
 
             doc = (vdDocument)ws.ActiveDrawing;
@@ -192,7 +192,7 @@ namespace AldaVio {
             // dialog. If the pick is declined, the command ends without a redraw.
             if (set.Count <= 0)
             {
-                doc.Prompt(ResourceStrings.Table.Get(131622));
+                doc.Prompt(StringProtection.StringTable.Get(131622));
                 if (((vdCommandAction)doc.CommandAction).CmdSelect(null))
                 {
                     doc.Prompt(null);
@@ -224,7 +224,7 @@ namespace AldaVio {
                 drs = frm.ShowDialog();
                 if (drs == System.Windows.Forms.DialogResult.Ignore)
                 {
-                    doc.Prompt(ResourceStrings.Table.Get(131534));
+                    doc.Prompt(StringProtection.StringTable.Get(131534));
                     ((frmDraw)((vdDocument)ws.ActiveDrawing).ActionControl).SelectionPaneControl.Hide();
                     ((VectorDraw.Professional.ActionUtility.Utility)ws.ActiveDrawing.ActiveLayOut.ActionUtility).getUserPoint(out pt1);
                     // If no first point is picked, the prompt is cleared and the dialog reopens
@@ -235,7 +235,7 @@ namespace AldaVio {
                     }
                     else
                     {
-                        doc.Prompt(ResourceStrings.Table.Get(131580));
+                        doc.Prompt(StringProtection.StringTable.Get(131580));
                         // The second point is picked relative to the first, so the two picks
                         // together set both the horizontal and vertical spacing.
                         pt2 = (gPoint)doc.ActiveLayOut.ActionUtility.getUserRefPoint(pt1);

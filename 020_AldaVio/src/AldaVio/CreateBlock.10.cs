@@ -1,18 +1,11 @@
 using System.Windows.Forms;
-using AldaVio.Plugin;
-using AldaVio.Plugin.Entity;
-using AldaVio.Plugin.UndoRedo;
 using VectorDraw.Actions;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.Utilities;
-using BodDataset;
 using VectorDraw.Serialize;
-using ProjectDAL;
-using ProjectBase;
-using AldaVio.Plugin.Enum;
 using AldaVio.Common;
 
 namespace AldaVio

@@ -7,11 +7,8 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdUnits;
-using AldaVio.GeneralGraphicsTools;
 using VectorDraw.Professional.Actions;
 using VectorDraw.Render;
-using GlobalFunctions;
-using GlobalObjects;
 
 namespace AldaVio
 {

@@ -13,7 +13,6 @@ using VectorDraw.Professional.Constants;
 using VectorDraw.Render;
 using VectorDraw.Geometry;
 
-using AldaVio.BaseDAL;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.GlobalDataAccess;
 

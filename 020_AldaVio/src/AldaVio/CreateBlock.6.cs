@@ -1,7 +1,6 @@
 using System;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdFigures;
-using QP5.Classes;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdCollections;

@@ -159,7 +159,7 @@ namespace AldaVio
                 {
                     // The signal type lookup decides the pin colour and layer. Only the first
                     // matching row is used.
-                    SignalTypesCollection signalTypes = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalSignalTypesCollection;
+                    SignalTypesCollection signalTypes = Workspace1.DataAccess.GlobalSignalTypesCollection;
                     signalTypes.QueryReset();
                     signalTypes.Query.Where(signalTypes.Query.Type.Equal(matchingOutput.Type));
                     if (signalTypes.Query.Load())

@@ -32,7 +32,7 @@ namespace AldaVio
                                         List<Outputs> OPs, DisplayPropertyInfo pvInfo, Systems pvSystem)
         {
             if (this.VD == null) throw new NullReferenceException(GetLocalResourceObject(Convert.ToString(-36157775953654857l<<HandlingUtilities.dsitwe)));
-            AldaVio.ProjectImporter.Utilities utilities = new AldaVio.ProjectImporter.Utilities(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            AldaVio.ProjectImporter.Utilities utilities = new AldaVio.ProjectImporter.Utilities(Workspace1);
             bool aFlag = false;
             foreach (Outputs output in OPs)
                 output.TagString = null;
@@ -74,7 +74,7 @@ namespace AldaVio
                 block = document.Blocks.FindName(fileNameWithoutExtension);
                 if (block == null && !File.Exists(pvInfo.ShapePath))
                 {
-                    XtraMessageBox.Show(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.MainForm, GetLocalResourceObject(Convert.ToString(-36157775953654985l<<HandlingUtilities.dsitwe)));
+                    XtraMessageBox.Show(Workspace1.MainForm, GetLocalResourceObject(Convert.ToString(-36157775953654985l<<HandlingUtilities.dsitwe)));
                 }
                 else
                 {

@@ -22,8 +22,8 @@ namespace AldaVio
         {
             // The shared signal-type list is reset and reloaded so the check runs against its
             // current stored state.
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalSignalTypesCollection.QueryReset();
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalSignalTypesCollection.LoadAll();
+            Workspace1.DataAccess.GlobalSignalTypesCollection.QueryReset();
+            Workspace1.DataAccess.GlobalSignalTypesCollection.LoadAll();
             List<AldaVio.GlobalDataAccess.Inputs> nonDefined = new List<Inputs>();
             bool exist;
             // An input is left out only when its Type is in the shared list and an input with the
@@ -32,7 +32,7 @@ namespace AldaVio
             foreach (var item in blkIOs)
             {
                 exist = false;
-                foreach (var type in JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalSignalTypesCollection)
+                foreach (var type in Workspace1.DataAccess.GlobalSignalTypesCollection)
                     if (type.Type == item.Type)
                     {
                         exist = false;
@@ -62,8 +62,8 @@ namespace AldaVio
         List<AldaVio.GlobalDataAccess.Outputs> KontrolleriYap(List<AldaVio.GlobalDataAccess.Outputs> blkIOs)
         {
             // The shared list is reloaded again here, so each overload reads it fresh.
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalSignalTypesCollection.QueryReset();
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalSignalTypesCollection.LoadAll();
+            Workspace1.DataAccess.GlobalSignalTypesCollection.QueryReset();
+            Workspace1.DataAccess.GlobalSignalTypesCollection.LoadAll();
 
             List<AldaVio.GlobalDataAccess.Outputs> nonDefined = new List<Outputs>();
             bool exist;
@@ -72,7 +72,7 @@ namespace AldaVio
             foreach (var item in blkIOs)
             {
                 exist = false;
-                foreach (var type in JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalSignalTypesCollection)
+                foreach (var type in Workspace1.DataAccess.GlobalSignalTypesCollection)
                     if (type.Type == item.Type)
                     {
                         exist = false;
@@ -124,7 +124,7 @@ namespace AldaVio
             // This box is measured before any picture is added, so the position is worked out from
             // the block without the picture.
             originalboundingbox = b.BoundingBox();
-            EquipmentLibraryHelpers helper = new EquipmentLibraryHelpers(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            EquipmentLibraryHelpers helper = new EquipmentLibraryHelpers(Workspace1);
 
             #region Has Image
             // Image mode places a raster picture by its lower-left corner. DWGIcon mode places an

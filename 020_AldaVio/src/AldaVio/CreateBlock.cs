@@ -12,7 +12,6 @@ using VectorDraw.Professional.vdFigures.vdFig3D;
 using VectorDraw.Professional.vdPrimaries;
 using QWhale.Syntax;
 using QWhale.Editor;
-using QWhale.Syntax.Lexers;
 using QWhale.Syntax.Parsers;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Interfaces;

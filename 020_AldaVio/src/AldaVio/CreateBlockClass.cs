@@ -7,7 +7,6 @@ using AldaVio.GlobalDataAccess;
 using CSScriptLibrary;
 using VectorDraw.Render;
 using VectorDraw.Generics;
-using AldaVio.CommandLine;
 using System.Windows.Forms;
 
 namespace AldaVio

@@ -18,7 +18,7 @@ namespace AldaVio
     /// project. Each collection reaches its database through the connection name given to it by the
     /// Set...Connection(s) methods, so those must run before any load or save.
     /// </summary>
-    public class DataAccess
+    public partial class DataAccess
     {
         private Workspace _parentWorkspace;
         private Permissions.DAL.PermissionsCollection _permsCollection;
@@ -26,6 +26,18 @@ namespace AldaVio
         public DataAccess(Workspace ws)
         {
             _parentWorkspace = ws;
+        }
+
+        /// <summary>
+        /// The folder that |DataDirectory| stands for in connection strings.
+        /// </summary>
+        public static class DataDirectory
+        {
+            public static string Path
+            {
+                get { return (string)AppDomain.CurrentDomain.GetData("DataDirectory"); }
+                set { AppDomain.CurrentDomain.SetData("DataDirectory", value); }
+            }
         }
 
         #region Properties
@@ -119,7 +131,7 @@ namespace AldaVio
         {
             esConnectionElement conn = null;
 
-            if (!PASSWORDS.CheckLOCK(3360))
+            if (!StringProtection.StringTable.IsIntact(3360))
             {
                 conn = new esConnectionElement();
                 SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "GlobalDatabaseUser", "jdoe");
@@ -171,7 +183,7 @@ namespace AldaVio
         /// </summary>
         internal void ApplyUpdateScripts(bool useSqlServer, esConnectionElement ceelm) //note: to be called ONLY from LoadProject method
         {
-			if (PASSWORDS.CheckLOCK(3364))
+			if (StringProtection.StringTable.IsIntact(3364))
 				return;
 
             if (useSqlServer)
@@ -324,7 +336,7 @@ namespace AldaVio
         {
             esConnectionElement ceelm = null;
 
-            if (!PASSWORDS.CheckLOCK(3368))
+            if (!StringProtection.StringTable.IsIntact(3368))
             {
                 ceelm = new esConnectionElement();
                 bool useVista = forceVista;
@@ -425,12 +437,12 @@ namespace AldaVio
 		}
 
         /// <summary>
-        /// The collections are rebuilt only when CheckLOCK(3372) is true. Otherwise the properties
+        /// The collections are rebuilt only when IsIntact(3372) is true. Otherwise the properties
         /// keep whatever they held before, and may be null.
         /// </summary>
         public void SetGlobalCollectionConnections(esConnectionElement conn)
         {
-            if (!PASSWORDS.CheckLOCK(3372))
+            if (!StringProtection.StringTable.IsIntact(3372))
                 return;
 
             // New collections drop any unsaved edits made to the previous ones.
@@ -463,7 +475,7 @@ namespace AldaVio
         /// </summary>
         public void SaveGlobalDataIfChanged()
         {
-            if (PASSWORDS.CheckLOCK(3376))
+            if (StringProtection.StringTable.IsIntact(3376))
                 return;
             if (GlobalEquipmentCollection.IsDirty) 
                 GlobalEquipmentCollection.Save(esSqlAccessType.DynamicSQL);
@@ -502,7 +514,7 @@ namespace AldaVio
         /// </summary>
         public void SetProjectCollectionsConnections(esConnectionElement conn)
         {
-            if (PASSWORDS.CheckLOCK(3380))
+            if (StringProtection.StringTable.IsIntact(3380))
                 return;
             AccountInfoCollection = new ProjectFile.DAL.AccountInfoCollection();
             BomDetailCollection = new ProjectFile.DAL.BOMDetailCollection();
@@ -572,7 +584,7 @@ namespace AldaVio
         /// </summary>
         public void SaveProjectDataIfChanged()
         {
-            if (PASSWORDS.CheckLOCK(3384))
+            if (StringProtection.StringTable.IsIntact(3384))
                 return;
             if (AccountInfoCollection.IsDirty)
                 AccountInfoCollection.Save(esSqlAccessType.DynamicSQL);
@@ -652,7 +664,7 @@ namespace AldaVio
         /// </summary>
         public bool ProjectDataIsDirty()
         {
-            if (!PASSWORDS.CheckLOCK(3388))
+            if (!StringProtection.StringTable.IsIntact(3388))
             {
                 if (AccountInfoCollection == null) return false;
 
@@ -688,12 +700,12 @@ namespace AldaVio
         }
 
         /// <summary>
-        /// Runs only when CheckLOCK(3392) is true. QueryReset before each LoadAll clears any
+        /// Runs only when IsIntact(3392) is true. QueryReset before each LoadAll clears any
         /// earlier Where clause, so the whole table is read.
         /// </summary>
         public void ProjectDataLoadAll()
         {
-            if (!PASSWORDS.CheckLOCK(3392))
+            if (!StringProtection.StringTable.IsIntact(3392))
                 return;
             try
             {
@@ -762,12 +774,12 @@ namespace AldaVio
         }
         #region Load Global Data
         /// <summary>
-        /// Runs only when CheckLOCK(3396) is false. This needs SetGlobalCollectionConnections to
+        /// Runs only when IsIntact(3396) is false. This needs SetGlobalCollectionConnections to
         /// have created the collections.
         /// </summary>
         public void GlobalDataLoadAll()
         {
-            if (PASSWORDS.CheckLOCK(3396))
+            if (StringProtection.StringTable.IsIntact(3396))
                 return;
             try
             {

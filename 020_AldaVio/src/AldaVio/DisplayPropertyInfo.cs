@@ -8,7 +8,6 @@ using System.Globalization;
 using VectorDraw.Professional.PropertiesExtention;
 using System.Drawing.Design;
 using System.Windows.Forms.Design;
-using BLC;
 
 
 

@@ -5,7 +5,6 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.Utilities;
 using VectorDraw.Geometry;
-using AldaVio_Classes;
 using System.IO;
 using VectorDraw.Render;
 using VectorDraw.Professional.ActionUtilities;

@@ -1,12 +1,9 @@
 using System;
 
-using QWhale.Syntax.Engine;
 using AldaVio.Interfaces;
 using AldaVio;
-using QWhale.Preprocessor;
 using QWhale.Common;
 using QWhale.Editor;
-using QWhale.ScriptHelper;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Geometry;

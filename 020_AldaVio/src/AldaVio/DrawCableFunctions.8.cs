@@ -8,7 +8,6 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Geometry;
 using VectorDraw.Render;
-using AldaVio.Plugin;
 using AldaVio.Interfaces;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Translation;
@@ -278,7 +277,7 @@ namespace AldaVio
             string penClr = null;
             bool isbylayercolor;
 
-            if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD == null)
+            if (ws == null)
             {
                 return;
             }
@@ -293,18 +292,18 @@ namespace AldaVio
             if (cdi.CableBubbleDrawMode == DrawCableInfo.CableBubbleDrawModes.Rubberband)
                 return;
 
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalSignalTypesCollection.Query.Load();
+            ws.DataAccess.GlobalSignalTypesCollection.Query.Load();
             // The collection is reloaded and filtered on every call, so the first entry after
             // filtering is the record for this signal type. If no record matches, nothing is
             // changed.
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalSignalTypesCollection.Filter = string.Format("", cdi.SignalType);
+            ws.DataAccess.GlobalSignalTypesCollection.Filter = string.Format("", cdi.SignalType);
 
-            if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalSignalTypesCollection.Count == 0)
+            if (ws.DataAccess.GlobalSignalTypesCollection.Count == 0)
             {
                 return;
             }
 
-            st = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalSignalTypesCollection[0];
+            st = ws.DataAccess.GlobalSignalTypesCollection[0];
             
             baseLayer = (vdLayer)VD.Layers.FindName(cdi.SignalType);
             dwgLayer = (vdLayer)VD.Layers.FindName(cdi.SignalType + "_dwg");
@@ -329,7 +328,7 @@ namespace AldaVio
 
             isbylayercolor = false;
 
-            if (Commands.IsActiveProject(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, false))
+            if (Commands.IsActiveProject(ws, false))
             {
                 // If there is no active project or the setting fails to parse, isbylayercolor
                 // stays false and the _dwg layer gets an explicit pen colour.

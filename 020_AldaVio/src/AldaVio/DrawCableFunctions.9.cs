@@ -4,14 +4,12 @@ using System.Linq;
 using VectorDraw.Professional.vdObjects;
 using AldaVio.Interfaces;
 using VectorDraw.Professional.vdFigures;
-using AldaVio.Plugin.Utils;
 using VectorDraw.Render;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Geometry;
 using VectorDraw.Generics;
 using PointOnSide = GlobalDAL.Utilities.GeometryFunctions.PointOnSide;
 using System.Windows.Forms;
-using GlobalDAL.Utilities;
 
 namespace AldaVio
 {

@@ -8,7 +8,6 @@ using VectorDraw.Professional.Constants;
 using AldaVio;
 using AldaVio.Interfaces;
 using VectorDraw.Professional.vdCollections;
-using DataAccessLayer;
 
 namespace AldaVio
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using AldaVio.Plugin;
 
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdObjects;
@@ -130,8 +129,8 @@ namespace AldaVio
                     // polyline handling below.
                     if (!string.IsNullOrEmpty((string)XDataFunctions.GetWCEntity_Type(gripFigure)))
                     {
-                        if (!((string)XDataFunctions.GetWCEntity_Type(gripFigure) == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(445074))
-                            && !((string)XDataFunctions.GetWCEntity_Type(gripFigure) == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(445088)))
+                        if (!((string)XDataFunctions.GetWCEntity_Type(gripFigure) == StringProtection.StringTable.Get(445074))
+                            && !((string)XDataFunctions.GetWCEntity_Type(gripFigure) == StringProtection.StringTable.Get(445088)))
                         {
                             return false;
                         }
@@ -158,7 +157,7 @@ namespace AldaVio
                             {
                                 // Removing the inline points is wrapped in its own undo group, so
                                 // the user can undo it apart from the move itself.
-                                VD.UndoHistory.StoreUndoGroup(true, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(445112)));
+                                VD.UndoHistory.StoreUndoGroup(true, xlate.TR(StringProtection.StringTable.Get(445112)));
                                 KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.CPIECKIEEAAOGLLCBKPAHKMHKEIPMGNABOPA.PLLFGFKADJNJPCCIAGFEDNHOLIGFLILLNPDO((vdPolyline)selectedFigure);
                                 moveFunctions.RemoveInlinePoints((vdPolyline)selectedFigure, moveInfo);
                                 VD.UndoHistory.StoreUndoGroup(false);
@@ -201,7 +200,7 @@ namespace AldaVio
                             KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.LICIODEKFFPNFFHMKPBDPHACAPIPAPGMJNNH.AKMFHPINHEMDCLHCGPIOFFFOEGDALLOKJEII(GetGripIndex());
                             isMovingGrip = true;
                         }
-                        VD.ToolTipText = xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(445140));
+                        VD.ToolTipText = xlate.TR(StringProtection.StringTable.Get(445140));
                     }
                 }
                 else if (gripFigure is vdInsert)
@@ -268,18 +267,18 @@ namespace AldaVio
                 string entityType = (string)XDataFunctions.GetWCEntity_Type(selectedFigure);
                 if (string.IsNullOrEmpty(entityType))
                     return false;
-                if (entityType.ToLower() == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(443850)
-                    || entityType.ToLower() == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(443864))
+                if (entityType.ToLower() == StringProtection.StringTable.Get(443850)
+                    || entityType.ToLower() == StringProtection.StringTable.Get(443864))
                 {
                     // With Ctrl held, the grip is moved by the raw cursor offset instead of
                     // applying the routed preview.
                     if (GetAsyncKeyState(Keys.ControlKey) < 0)
                     {
-                        VD.UndoHistory.StoreUndoGroup(true, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(443888)));
+                        VD.UndoHistory.StoreUndoGroup(true, xlate.TR(StringProtection.StringTable.Get(443888)));
                         grips = selectedFigure.GetGripPoints();
                         if (GetGripIndex() >= grips.Count - 1)
                             selectedFigure.MoveGripPointsAt(gripIndexes, gripPoint.x - grips[GetGripIndex()].x, gripPoint.y - grips[GetGripIndex()].y, 0.0);
-                        VD.UndoHistory.StoreUndoGroup(false, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(443910)));
+                        VD.UndoHistory.StoreUndoGroup(false, xlate.TR(StringProtection.StringTable.Get(443910)));
                         result = true;
                     }
                     else
@@ -293,7 +292,7 @@ namespace AldaVio
                             return result;
                         }
                         vdPolyline cable = (vdPolyline)selectedFigure;
-                        VD.UndoHistory.StoreUndoGroup(true, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(443932)));
+                        VD.UndoHistory.StoreUndoGroup(true, xlate.TR(StringProtection.StringTable.Get(443932)));
                         // The preview list is cloned so the committed cable and later previews
                         // never share one Vertexes instance.
                         cable.VertexList = (Vertexes)VertexList.Clone();
@@ -320,7 +319,7 @@ namespace AldaVio
                         // throw.
                         foreach (vdXProperty property in cable.XProperties)
                         {
-                            if (!property.Name.Contains(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(443954)))
+                            if (!property.Name.Contains(StringProtection.StringTable.Get(443954)))
                                 continue;
                             string[] parts = property.PropValue.ToString().Split(new char[] { '|' });
                             if (parts.Length != 2)
@@ -328,7 +327,7 @@ namespace AldaVio
                             int pointIndex = Convert.ToInt32(parts[1]);
                             pointIndex += addedCount;
                             parts[1] = pointIndex.ToString();
-                            property.PropValue = string.Concat(parts[0], FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(443964), parts[1]);
+                            property.PropValue = string.Concat(parts[0], StringProtection.StringTable.Get(443964), parts[1]);
                         }
                         // The destination index stored in the cable's database reference is
                         // shifted by the same amount, then written back so the reference and the
@@ -343,7 +342,7 @@ namespace AldaVio
                         // Ends the running command action after the commit, so no further
                         // user-point loop stays open on this cable.
                         VD.CommandAction.Cancel();
-                        VD.UndoHistory.StoreUndoGroup(false, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(443970)));
+                        VD.UndoHistory.StoreUndoGroup(false, xlate.TR(StringProtection.StringTable.Get(443970)));
                         isMovingGrip = false;
                         result = true;
                     }
@@ -353,11 +352,11 @@ namespace AldaVio
             {
                 if (Mode == DrawType.wcInsert)
                 {
-                    VD.UndoHistory.StoreUndoGroup(true, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(443992)));
+                    VD.UndoHistory.StoreUndoGroup(true, xlate.TR(StringProtection.StringTable.Get(443992)));
                     grips = selectedFigure.GetGripPoints();
                     if (GetGripIndex() >= grips.Count - 1)
                         selectedFigure.MoveGripPointsAt(gripIndexes, gripPoint.x - grips[GetGripIndex()].x, gripPoint.y - grips[GetGripIndex()].y, 0.0);
-                    VD.UndoHistory.StoreUndoGroup(false, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(444018)));
+                    VD.UndoHistory.StoreUndoGroup(false, xlate.TR(StringProtection.StringTable.Get(444018)));
                     result = false;
                 }
                 else if (Mode == DrawType.wcInsertAndWires)
@@ -365,7 +364,7 @@ namespace AldaVio
                     vdInsert insert = (vdInsert)selectedFigure;
                     if (insert == null)
                         return false;
-                    VD.UndoHistory.StoreUndoGroup(true, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(444044)));
+                    VD.UndoHistory.StoreUndoGroup(true, xlate.TR(StringProtection.StringTable.Get(444044)));
                     grips = selectedFigure.GetGripPoints();
                     // The form is found from the action control, because MoveEntWithWires needs
                     // the application of the form that actually hosts the document.
@@ -373,7 +372,7 @@ namespace AldaVio
                     // The wires are moved from the box and reference point captured at pick time
                     // to the new point. VD is passed by reference.
                     DynamicEntityMoveFunctions.MoveEntWithWires(gripBoundingBox, insert, RefPoint, gripPoint, ref VD, true, form.application);
-                    VD.UndoHistory.StoreUndoGroup(false, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(444092)));
+                    VD.UndoHistory.StoreUndoGroup(false, xlate.TR(StringProtection.StringTable.Get(444092)));
                     utilities.SlotCount = 11;
                     if (Commands.IsActiveProject((Workspace)drawForm.application, false))
                     {
@@ -382,7 +381,7 @@ namespace AldaVio
                             return false;
                         // An empty system name, or one equal to the excluded value, skips the
                         // location update.
-                        if (!string.IsNullOrEmpty(system.Sysname) && system.Sysname.ToUpper() != FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(444140))
+                        if (!string.IsNullOrEmpty(system.Sysname) && system.Sysname.ToUpper() != StringProtection.StringTable.Get(444140))
                         {
                             system = (Systems)utilities.GetMechSytemLocationFromDWG(system, VD);
                             if (system != null)
@@ -390,10 +389,10 @@ namespace AldaVio
                                 // The systems table is updated before Location is joined with
                                 // Elevation, and the cables table after it. Elevation is cleared
                                 // only after both updates, so the order of these steps matters.
-                                string message = string.Format(xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(444158)), system.Sysname, system.Location, system.Elevation);
+                                string message = string.Format(xlate.TR(StringProtection.StringTable.Get(444158)), system.Sysname, system.Location, system.Elevation);
                                 DevExpress.XtraEditors.XtraMessageBox.Show(drawForm, message);
                                 utilities.UpdateSystemInSystemsDB(system, false);
-                                system.Location = string.Concat(system.Location, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(445020), system.Elevation);
+                                system.Location = string.Concat(system.Location, StringProtection.StringTable.Get(445020), system.Elevation);
                                 utilities.UpdateSystemInCablesDB(system, false, null);
                                 system.Elevation = null;
                                 systemsCollection.AttachEntity(system);
@@ -406,11 +405,11 @@ namespace AldaVio
             }
             else
             {
-                VD.UndoHistory.StoreUndoGroup(true, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(445026)));
+                VD.UndoHistory.StoreUndoGroup(true, xlate.TR(StringProtection.StringTable.Get(445026)));
                 grips = selectedFigure.GetGripPoints();
                 if (GetGripIndex() >= grips.Count - 1)
                     selectedFigure.MoveGripPointsAt(gripIndexes, gripPoint.x - grips[GetGripIndex()].x, gripPoint.y - grips[GetGripIndex()].y, 0.0);
-                VD.UndoHistory.StoreUndoGroup(false, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(445050)));
+                VD.UndoHistory.StoreUndoGroup(false, xlate.TR(StringProtection.StringTable.Get(445050)));
                 result = false;
             }
 
@@ -451,7 +450,7 @@ namespace AldaVio
                 return false;
             gripIndexes = new Int32Array();
             gripIndexes.AddItem(GetGripIndex());
-            lineType = (vdLineType)VD.LineTypes.FindName(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(445282));
+            lineType = (vdLineType)VD.LineTypes.FindName(StringProtection.StringTable.Get(445282));
             bounds = null;
             location = action.OsnapOrthoMouseLocation;
 
@@ -498,9 +497,9 @@ namespace AldaVio
                     // Both the drawing info and the cable functions must be set before a cable is
                     // drawn. Otherwise an exception is thrown instead of a silent no-op.
                     if (cableDrawingInfo == null)
-                        throw new NullReferenceException(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(445300));
+                        throw new NullReferenceException(StringProtection.StringTable.Get(445300));
                     if (cableFunctions == null)
-                        throw new NullReferenceException(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(445346));
+                        throw new NullReferenceException(StringProtection.StringTable.Get(445346));
                     // Property-changed events are frozen while the start and end points are set on
                     // every mouse move. They are unfrozen after the draw, so listeners are not
                     // fired per frame.
@@ -508,7 +507,7 @@ namespace AldaVio
                     cableDrawingInfo.CableBubbleDrawMode = DrawCableInfo.CableBubbleDrawModes.Rubberband;
                     cableDrawingInfo.StartPoint = action.ReferencePoint;
                     cableDrawingInfo.EndPoint = action.OrthoPoint;
-                    cable = cableFunctions.DrawCableEx(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(445402), cableDrawingInfo, null, null, VD);
+                    cable = cableFunctions.DrawCableEx(StringProtection.StringTable.Get(445402), cableDrawingInfo, null, null, VD);
                     cable.LineType = VD.LineTypes.DPIDash;
                     cable.PenColor.ColorIndex = 2;
                     cable.Draw(action.Render);
@@ -654,7 +653,7 @@ namespace AldaVio
             vdCircle circle;
             vdCircle endCircle;
 
-            if (FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(1812))
+            if (StringProtection.StringTable.IsIntact(1812))
                 return;
             arrows = new Vertexes();
             point = new gPoint();

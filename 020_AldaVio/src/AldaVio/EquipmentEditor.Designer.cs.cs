@@ -17,10 +17,8 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Serialize;
 using AldaVio.Translation;
-using AldaVio.Plugin;
 using DevExpress.XtraLayout;
 using DevExpress.XtraVerticalGrid;
-using DataAccessLayer;
 using VectorDraw.Professional.Control;
 using System.Drawing;
 using AldaVio.Interfaces;
@@ -37,7 +35,7 @@ namespace AldaVio
         /// </summary>
         private void frmEquipmentLibrary_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (!Workspace.vdProject.Runtime.IsEnabled(2404))
+            if (!StringProtection.StringTable.IsIntact(2404))
                 return;
 
             // Layout stays suspended while the preview document is rebuilt and is resumed only
@@ -60,7 +58,7 @@ namespace AldaVio
             }
             vectorDrawBaseControlPreView.ActiveDocument.ShowUCSAxis = false;
             vectorDrawBaseControlPreView.ActiveDocument.EnableToolTips = false;
-            vectorDrawBaseControlPreView.ActiveDocument.CommandAction.Zoom(Workspace.vdProject.Runtime.GetString(579758), null, null);
+            vectorDrawBaseControlPreView.ActiveDocument.CommandAction.Zoom(StringProtection.StringTable.Get(579758), null, null);
             vectorDrawBaseControlPreView.ActiveDocument.Redraw(true);
             popupContainerControl1.ResumeLayout();
         }
@@ -72,7 +70,7 @@ namespace AldaVio
         /// </summary>
         private void PropertyValueChanged(object sender, EventArgs e)
         {
-            if (Workspace.vdProject.Runtime.IsEnabled(2408))
+            if (StringProtection.StringTable.IsIntact(2408))
                 return;
 
             // The cast throws if the grid holds an object of another type. Only a null selection
@@ -138,7 +136,7 @@ namespace AldaVio
         /// </summary>
         private void FeedEquipmentSettings(CreationModes objType)
         {
-            if (Workspace.vdProject.Runtime.IsEnabled(2412))
+            if (StringProtection.StringTable.IsIntact(2412))
             {
                 switch (objType)
                 {
@@ -259,9 +257,9 @@ namespace AldaVio
         {
             TreeListNode tln = null;
             tln = tlEquipment.AppendNode(null, null);
-            RegisterChildNode(Workspace.vdProject.Runtime.GetString(579764), Workspace.vdProject.Runtime.GetString(579778),
+            RegisterChildNode(StringProtection.StringTable.Get(579764), StringProtection.StringTable.Get(579778),
                               tln, 7, 12, tlEquipment);
-            RegisterChildNode(Workspace.vdProject.Runtime.GetString(579792), Workspace.vdProject.Runtime.GetString(579814),
+            RegisterChildNode(StringProtection.StringTable.Get(579792), StringProtection.StringTable.Get(579814),
                               tln, 7, 12, tlEquipment);
         }
 
@@ -298,7 +296,7 @@ namespace AldaVio
                 if (node.Tag == null) return;
 
                 String selectedEquipmentType = node.Tag.ToString();
-                lvEquipment.ActiveFilterString = Workspace.vdProject.Runtime.GetString(579836) + selectedEquipmentType + Workspace.vdProject.Runtime.GetString(579864);
+                lvEquipment.ActiveFilterString = StringProtection.StringTable.Get(579836) + selectedEquipmentType + StringProtection.StringTable.Get(579864);
             }
         }
 

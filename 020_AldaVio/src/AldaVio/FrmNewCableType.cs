@@ -69,7 +69,7 @@ namespace AldaVio
 			bool hasColorCodes = false;
 
 			ColorCodesCollection CColorCollection = new ColorCodesCollection();
-			CColorCollection.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.ConnectionElement.Name;
+			CColorCollection.es.Connection.Name = workspace.ConnectionElement.Name;
 
 			// A blank colour-code name skips the lookup; hasColorCodes then stays false and every
 			// conductor falls back to its number as its colour.
@@ -191,7 +191,7 @@ namespace AldaVio
 					// Pair number and pair colour are set here after the branches above, so
 					// whatever those branches assigned to the pair colour is replaced.
 					cblPairs.PairNumber = 1;
-					cblPairs.PairColorCode = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(102788);
+					cblPairs.PairColorCode = StringProtection.StringTable.Get(102788);
 					cblPairs.PairID = 1;
 					cblPairs.ConductorGauge = (string.IsNullOrEmpty(JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableGuage) ? string.Empty : JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableGuage);
 				}
@@ -200,7 +200,7 @@ namespace AldaVio
 			// The second save persists the conductor records; refreshing afterwards lets other
 			// views see both the cable type and its conductors.
 			JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.Collection.Save();
-			LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.EmitNeedsRefresh();
+			workspace.DataAccess.EmitNeedsRefresh();
 			Close();
 		}
 
@@ -208,10 +208,10 @@ namespace AldaVio
 		{
 			// The new row starts from fixed defaults and is bound to the editor so the user's
 			// edits land straight on it.
-			JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.CableTypes.AddNew();
+			JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO = workspace.DataAccess.CableTypes.AddNew();
 			JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableTypeID = 1;
-			JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableTypeName = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(102794);
-			JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableConductors = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(102800);
+			JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableTypeName = StringProtection.StringTable.Get(102794);
+			JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableConductors = StringProtection.StringTable.Get(102800);
 			JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableMultiCore = false;
 			DILEEAGKCLNMPIJBBPMNLJCFOINAECBAIGGJ.DataSource = JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO;
 			LPFNJBGEIEDDEDJPCFLJAPEHJICAAGNBBGMO.Checked = false;

@@ -19,7 +19,7 @@ namespace AldaVio
             this.BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.SelectedPageChanging += new WizardPageChangingEventHandler(this.OnWizardSelectedPageChanging);
             this.BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.CancelClick += new System.ComponentModel.CancelEventHandler(this.OnWizardCancelClick);
             this.BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.FinishClick += new System.ComponentModel.CancelEventHandler(this.OnWizardFinishClick);
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD = ws;
+            this.workspace = ws;
             this.SetupValidation();
             this.BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.ButtonClick += new ButtonPressedEventHandler(this.OnFolderButtonClick);
             this.Icon = Resources.newicon;
@@ -47,9 +47,9 @@ namespace AldaVio
             // The name must be non-empty and hold no illegal path or file characters. The folder
             // must be non-empty, use legal path characters and already exist.
             NotEmptyNoIllegalPathAndFileChars noIllegalPathAndFileChars = new NotEmptyNoIllegalPathAndFileChars();
-            noIllegalPathAndFileChars.ErrorText = Language.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(82246);
+            noIllegalPathAndFileChars.ErrorText = StringProtection.StringTable.Get(82246);
             NotEmptyNoIllegalPathCharsMustExist pathCharsMustExist = new NotEmptyNoIllegalPathCharsMustExist();
-            pathCharsMustExist.ErrorText = Language.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(82390);
+            pathCharsMustExist.ErrorText = StringProtection.StringTable.Get(82390);
             this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.SetValidationRule(this.CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP, noIllegalPathAndFileChars);
             this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.SetValidationRule(this.BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD, pathCharsMustExist);
         }
@@ -68,13 +68,13 @@ namespace AldaVio
             // The message may use {0} for the localized text; any index above {0} throws
             // FormatException. Refresh repaints at once, so the text shows even while the UI
             // thread stays busy.
-            this.KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Text = string.Format(message, (object) Language.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(82462));
+            this.KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Text = string.Format(message, (object) StringProtection.StringTable.Get(82462));
             this.KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Refresh();
         }
 
         private void ShowStatus(string message, bool append)
         {
-            this.KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Text = string.Format(message, (object) Language.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(82468));
+            this.KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Text = string.Format(message, (object) StringProtection.StringTable.Get(82468));
             this.KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Refresh();
         }
 

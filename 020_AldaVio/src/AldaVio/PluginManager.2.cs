@@ -6,9 +6,7 @@ using System.Windows.Forms;
 
 using AldaVio.PluginIntegration;
 using AldaVio.Plugins;
-using AldaVio.Plugin;
 using GlobalDAL;
-using ProjectDAL;
 using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
 
@@ -48,7 +46,7 @@ namespace AldaVio
                 return;
 
             Plugin = (PluginInfo)OBPKJELFKEFAIODOAAMIKNDPJPPEEDOLAIDB.GetRow(OBPKJELFKEFAIODOAAMIKNDPJPPEEDOLAIDB.FocusedRowHandle);
-            pluginIntegrator = new PluginIntegration.PluginIntegration(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            pluginIntegrator = new PluginIntegration.PluginIntegration(_workspace);
 
             // The load result is kept so the message can be chosen after the lists have been
             // rebuilt.
@@ -56,9 +54,9 @@ namespace AldaVio
 
             // The entry is removed whatever the load result was, so a failed or refused add-in
             // also leaves the unloaded list until the lists are rebuilt from another source.
-            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.UnLoadedPlugins.ContainsKey(Plugin))
+            if (_workspace.UnLoadedPlugins.ContainsKey(Plugin))
             {
-                LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.UnLoadedPlugins.Remove(Plugin);
+                _workspace.UnLoadedPlugins.Remove(Plugin);
             }
 
             // Rebuilding the lists before the message box opens means the grids already show the
@@ -123,7 +121,7 @@ namespace AldaVio
 
             if (File.Exists(Plugin.DllLocation))
             {
-                LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.OpenPlugin(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, Plugin.DllLocation);
+                _workspace.Commands.OpenPlugin(_workspace, Plugin.DllLocation);
             }
             else
             {
@@ -154,7 +152,7 @@ namespace AldaVio
 
         private void btnHelp_Click(object sender, System.EventArgs e)
         {
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandRouter("");
+            _workspace.Commands.CommandRouter("");
         }
 
         /// <summary>
@@ -162,20 +160,20 @@ namespace AldaVio
         /// </summary>
         private void btnInstallPlugins_Click(object sender, System.EventArgs e)
         {
-            PluginIntegration.PluginIntegration pluginIntegrator = new PluginIntegration.PluginIntegration(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            PluginIntegration.PluginIntegration pluginIntegrator = new PluginIntegration.PluginIntegration(_workspace);
 
             // Add-ins are unloaded before both lists are cleared so that nothing loaded is left
             // without an entry in a list.
             pluginIntegrator.UnloadAllPlugins();
 
-            string fileName = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.PluginsPath;
+            string fileName = _workspace.PluginsPath;
 
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.LoadedPlugins.Clear();
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.UnLoadedPlugins.Clear();
+            _workspace.LoadedPlugins.Clear();
+            _workspace.UnLoadedPlugins.Clear();
 
             // The install runs on empty lists, so after it finishes the lists hold only what the
             // package provided.
-            pluginIntegrator.InstallPluginFromPackage(fileName, LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            pluginIntegrator.InstallPluginFromPackage(fileName, _workspace);
 
             PopulateLists();
         }

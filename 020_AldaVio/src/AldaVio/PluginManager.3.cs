@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
-using AldaVio.Plugin;
 using System.IO;
 using CSScriptLibrary;
 using System.Diagnostics;
-using AldaVio.Core;
 
 
 namespace AldaVio

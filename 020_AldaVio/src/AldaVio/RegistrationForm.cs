@@ -49,7 +49,7 @@ internal partial class RegistrationForm : DevExpress.XtraEditors.XtraForm
         {
             int timestamp;
 
-            if (!ResourceStrings.IsSet(52))
+            if (!StringProtection.StringTable.IsIntact(52))
             {
                 LicenseRecord loaded = LoadLicense();
                 if (loaded != null)
@@ -85,14 +85,14 @@ internal partial class RegistrationForm : DevExpress.XtraEditors.XtraForm
 
                 if (CheckLicenseState(LELHDEGOFIGOMOKDAMLGCJPKNBKEHBJAGAOC) != 0)
                 {
-                    BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = string.Format(xlate.TR(ResourceStrings.Get(21362)), GetContactInfo());
+                    BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(21362)), GetContactInfo());
                     HAFMNDDKCEPOPELPMHCBKNDPOFPOBGCILNEA.Visible = false;
                     HNNDBBNFEBBKIEIHJHBPPIBNLJMNEJMJOEGA.Visible = false;
                     EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Visible = false;
                     ADPPMLMAKLBDIJPKCHDJJBCOKDJOPNIEOAML = false;
                     AHMMFDFMICPDKCAMNFIMEOHKJEPAMNHMABNN = true;
                     ExitButton_Click(null, null);
-                    EOJCGMIKBEKDDFCHKPMDAAAJIMMAGIJODMFB.Text = ResourceStrings.Get(21656);
+                    EOJCGMIKBEKDDFCHKPMDAAAJIMMAGIJODMFB.Text = StringProtection.StringTable.Get(21656);
                     return 1;
                 }
 
@@ -106,7 +106,7 @@ internal partial class RegistrationForm : DevExpress.XtraEditors.XtraForm
 
                     if (LELHDEGOFIGOMOKDAMLGCJPKNBKEHBJAGAOC.Period <= 0)
                     {
-                        string setting = (string)ReadSetting(SettingsPaths.Application, ResourceStrings.Get(22008), ResourceStrings.Get(22036));
+                        string setting = (string)ReadSetting(SettingsPaths.Application, StringProtection.StringTable.Get(22008), StringProtection.StringTable.Get(22036));
                         int choice = ParseInt(setting);
                         int seconds;
                         switch (choice)
@@ -134,19 +134,19 @@ internal partial class RegistrationForm : DevExpress.XtraEditors.XtraForm
                     }
 
                     timestamp = GetTimestamp();
-                    request = string.Format(ResourceStrings.Get(22042), new object[] { JIDJFHNCGDGMKDPFHLNOAACMKGBODPCONCNJ.Text, LELHDEGOFIGOMOKDAMLGCJPKNBKEHBJAGAOC.GetProductCode(), LELHDEGOFIGOMOKDAMLGCJPKNBKEHBJAGAOC.Period, timestamp.ToString(), GetClientInfo() });
+                    request = string.Format(StringProtection.StringTable.Get(22042), new object[] { JIDJFHNCGDGMKDPFHLNOAACMKGBODPCONCNJ.Text, LELHDEGOFIGOMOKDAMLGCJPKNBKEHBJAGAOC.GetProductCode(), LELHDEGOFIGOMOKDAMLGCJPKNBKEHBJAGAOC.Period, timestamp.ToString(), GetClientInfo() });
                     reply = SendRequest(request);
 
                     if (string.IsNullOrEmpty(reply))
                     {
                         EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Enabled = true;
                         EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Visible = true;
-                        EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Text = xlate.TR(ResourceStrings.Get(22678));
+                        EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Text = xlate.TR(StringProtection.StringTable.Get(22678));
                         BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = ILNBGKOKKCEEGBIGPAHPCKGCOKNFOAMKKMPP;
                         return 1;
                     }
 
-                    if (ResponseMatches(reply, ResourceStrings.Get(22266)))
+                    if (ResponseMatches(reply, StringProtection.StringTable.Get(22266)))
                     {
                         ProcessResponse(reply, 0);
                         if (ADPPMLMAKLBDIJPKCHDJJBCOKDJOPNIEOAML)
@@ -156,21 +156,21 @@ internal partial class RegistrationForm : DevExpress.XtraEditors.XtraForm
                         return 1;
                     }
 
-                    if (ResponseMatches(reply, ResourceStrings.Get(22302)))
+                    if (ResponseMatches(reply, StringProtection.StringTable.Get(22302)))
                     {
                         EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Enabled = true;
                         EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Visible = true;
-                        EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Text = xlate.TR(ResourceStrings.Get(22338));
-                        BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = xlate.TR(ResourceStrings.Get(22366));
+                        EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Text = xlate.TR(StringProtection.StringTable.Get(22338));
+                        BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = xlate.TR(StringProtection.StringTable.Get(22366));
                         return 1;
                     }
 
-                    if (reply == ResourceStrings.Get(22490))
+                    if (reply == StringProtection.StringTable.Get(22490))
                     {
                         EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Enabled = true;
                         EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Visible = true;
-                        EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Text = xlate.TR(ResourceStrings.Get(22526));
-                        BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = xlate.TR(ResourceStrings.Get(22554));
+                        EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Text = xlate.TR(StringProtection.StringTable.Get(22526));
+                        BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = xlate.TR(StringProtection.StringTable.Get(22554));
                     }
                     return 1;
                 }
@@ -179,27 +179,27 @@ internal partial class RegistrationForm : DevExpress.XtraEditors.XtraForm
                 {
                     TimeSpan elapsed = GetNow() - new DateTime(1970, 1, 1, 0, 0, 0);
                     timestamp = (int)elapsed.TotalSeconds;
-                    string query = string.Format(ResourceStrings.Get(21668), new object[] { JIDJFHNCGDGMKDPFHLNOAACMKGBODPCONCNJ.Text, LELHDEGOFIGOMOKDAMLGCJPKNBKEHBJAGAOC.GetProductCode(), LELHDEGOFIGOMOKDAMLGCJPKNBKEHBJAGAOC.Period, timestamp.ToString(), GetClientInfo() });
+                    string query = string.Format(StringProtection.StringTable.Get(21668), new object[] { JIDJFHNCGDGMKDPFHLNOAACMKGBODPCONCNJ.Text, LELHDEGOFIGOMOKDAMLGCJPKNBKEHBJAGAOC.GetProductCode(), LELHDEGOFIGOMOKDAMLGCJPKNBKEHBJAGAOC.Period, timestamp.ToString(), GetClientInfo() });
                     string answer = SendRequest(query);
 
                     if (string.IsNullOrEmpty(answer))
                     {
                         EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Enabled = true;
                         EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Visible = true;
-                        EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Text = xlate.TR(ResourceStrings.Get(21980));
+                        EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Text = xlate.TR(StringProtection.StringTable.Get(21980));
                         BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = ILNBGKOKKCEEGBIGPAHPCKGCOKNFOAMKKMPP;
                     }
-                    else if (answer.Contains(ResourceStrings.Get(21892)))
+                    else if (answer.Contains(StringProtection.StringTable.Get(21892)))
                     {
                         ADPPMLMAKLBDIJPKCHDJJBCOKDJOPNIEOAML = true;
                         return 0;
                     }
-                    else if (ResponseMatches(answer, ResourceStrings.Get(21908)))
+                    else if (ResponseMatches(answer, StringProtection.StringTable.Get(21908)))
                     {
                         ProcessResponse(answer, 0);
                         return 0;
                     }
-                    else if (answer == ResourceStrings.Get(21944))
+                    else if (answer == StringProtection.StringTable.Get(21944))
                     {
                         ADPPMLMAKLBDIJPKCHDJJBCOKDJOPNIEOAML = true;
                         return 0;

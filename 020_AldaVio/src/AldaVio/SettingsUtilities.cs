@@ -3,7 +3,6 @@ using System.Data;
 using WCCommonPaths;
 using System.Xml;
 using AldaVio.ProjectFileFunctions;
-using AldaVio.Utilities;
 using AldaVio.Translation;
 using System.IO;
 
@@ -18,7 +17,7 @@ namespace AldaVio
             // The check is on the folder that holds the user settings file, not on the file
             // itself. If that folder already exists, nothing is copied, even when some of its
             // files are gone.
-            if (!Directory.Exists(Path.GetDirectoryName(getDirectoryPath(SettingsPaths.User))))
+            if (!Directory.Exists(Path.GetDirectoryName(GetSettingsFilePath(SettingsPaths.User))))
             {
                 try
                 {
@@ -26,10 +25,10 @@ namespace AldaVio
                     string[] configFiles;
                     string CopyFile;
 
-                    Args = Path.GetDirectoryName(getDirectoryPath(SettingsPaths.User));
+                    Args = Path.GetDirectoryName(GetSettingsFilePath(SettingsPaths.User));
                     Directory.CreateDirectory(Args);
                     // copy the files here
-                    configFiles = Directory.GetFiles(string.Format(@"{0}\Configuration\UserProfile", ApplicationPaths.GetAssemblyPath()));
+                    configFiles = Directory.GetFiles(Path.Combine(ApplicationPaths.GetAssemblyPath(), "Configuration", "UserProfile"));
                     foreach (string file in configFiles)
                     {
                         CopyFile = Path.GetFileName(file);
@@ -68,14 +67,14 @@ namespace AldaVio
             return true;
         }
 
-        private static string getDirectoryPath(SettingsPaths sp, Workspace ws)
+        private static string GetSettingsFilePath(SettingsPaths sp, Workspace ws)
         {
             string path;
 
             // Only Project level needs a workspace. With none given, the current workspace
             // supplies the project folder.
             if ((sp == SettingsPaths.Project) && (ws == null))
-                ws = My.MyProject.CurrentWorkspace;
+                ws = AldaVio.Workspace.Current;
 
             path = string.Empty;
 
@@ -97,11 +96,11 @@ namespace AldaVio
                     break;
             }
             return path;
-        } // eof function( getDirectoryPath )
+        } // eof function( GetSettingsFilePath )
 
-        internal static string getDirectoryPath(SettingsPaths sp)
+        internal static string GetSettingsFilePath(SettingsPaths sp)
         {
-            return getDirectoryPath(sp, default(Workspace));
+            return GetSettingsFilePath(sp, default(Workspace));
         }
 
         public static System.Data.DataSet GetProjectSettings(SettingsPaths sp, string dsName)
@@ -115,14 +114,14 @@ namespace AldaVio
             string path;
 
             if ((sp == SettingsPaths.Project) && (ws == null))
-                ws = My.MyProject.CurrentWorkspace;
+                ws = AldaVio.Workspace.Current;
 
             path = string.Empty;
 
             try
             {
                 ds = new System.Data.DataSet(dsName);
-                path = getDirectoryPath(sp, ws);
+                path = GetSettingsFilePath(sp, ws);
                 // ReadXml loads both the schema and the rows. A file written with WriteSchema
                 // therefore comes back with the same columns.
                 ds.ReadXml(path);
@@ -232,7 +231,7 @@ namespace AldaVio
                     dr[0]["SettingValue"] = Value;
                     // WriteSchema keeps the column definitions in the file, which lets
                     // GetProjectSettings rebuild the table with the same shape.
-                    ds.WriteXml(getDirectoryPath(sp, ws), System.Data.XmlWriteMode.WriteSchema);
+                    ds.WriteXml(GetSettingsFilePath(sp, ws), System.Data.XmlWriteMode.WriteSchema);
                 }
                 else
                 {
@@ -244,7 +243,7 @@ namespace AldaVio
                     tempAssignedVar[1] = Value;
                     ary = tempAssignedVar;
                     ds.Tables[0].Rows.Add(ary);
-                    ds.WriteXml(getDirectoryPath(sp, ws), System.Data.XmlWriteMode.WriteSchema);
+                    ds.WriteXml(GetSettingsFilePath(sp, ws), System.Data.XmlWriteMode.WriteSchema);
                 }
             }
             catch (XmlException ex)
@@ -266,7 +265,7 @@ namespace AldaVio
             {
                 string path;
 
-                path = getDirectoryPath(sp, ws);
+                path = GetSettingsFilePath(sp, ws);
                 // The whole table replaces the file for that level, with its schema. Rows that are
                 // not in dt are lost.
                 dt.WriteXml(path, System.Data.XmlWriteMode.WriteSchema);

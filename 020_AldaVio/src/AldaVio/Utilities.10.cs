@@ -63,23 +63,23 @@ public partial class Utilities : IUtilities
 
         lay = new vdLayout();
         vdInsert vdi = new vdInsert();
-        lay = (vdLayout)VD.LayOuts[EncodedStrings.Table.Get(43510)];
+        lay = (vdLayout)VD.LayOuts[StringProtection.StringTable.Get(43510)];
         VD.ActiveLayOut = lay;
 
-        cableFilter.Types.AddItem(EncodedStrings.Table.Get(43524));
-        cableList = (vdSelection) VD.Selections[EncodedStrings.Table.Get(43544)];
+        cableFilter.Types.AddItem(StringProtection.StringTable.Get(43524));
+        cableList = (vdSelection) VD.Selections[StringProtection.StringTable.Get(43544)];
         // If the named selection does not exist yet it is added and then fetched again, so
         // cableList is not null when FilterSelect runs.
         if (cableList == null) 
         {
-            VD.Selections.Add(EncodedStrings.Table.Get(43568));
-            cableList = (vdSelection)VD.Selections[EncodedStrings.Table.Get(43592)];
+            VD.Selections.Add(StringProtection.StringTable.Get(43568));
+            cableList = (vdSelection)VD.Selections[StringProtection.StringTable.Get(43592)];
         }
         cableList.FilterSelect(cableFilter);
 
         if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
         {
-            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(EncodedStrings.Table.Get(43616), xlate.TR(EncodedStrings.Table.Get(43628))));
+            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(43616), xlate.TR(StringProtection.StringTable.Get(43628))));
         }
 
         // Loop runs from 0 to Count - 1, so an empty selection skips it and only the final status
@@ -107,15 +107,15 @@ public partial class Utilities : IUtilities
             {
                 // Old and new insertion points are the same, so the symbol is not moved; the call
                 // only rebuilds the wires attached to it.
-                DynamicEntityMoveFunctions.MoveEntWithWires(vdi.BoundingBox, vdi, vdi.InsertionPoint, vdi.InsertionPoint, ref VD, true, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                DynamicEntityMoveFunctions.MoveEntWithWires(vdi.BoundingBox, vdi, vdi.InsertionPoint, vdi.InsertionPoint, ref VD, true, vdBranch);
             }
             else if (AvoidOtherCables == 0)
             {
-                DynamicEntityMoveFunctions.MoveEntWithWires(vdi.BoundingBox, vdi, vdi.InsertionPoint, vdi.InsertionPoint, ref VD, true, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, false);
+                DynamicEntityMoveFunctions.MoveEntWithWires(vdi.BoundingBox, vdi, vdi.InsertionPoint, vdi.InsertionPoint, ref VD, true, vdBranch, false);
             }
             else
             {
-                DynamicEntityMoveFunctions.MoveEntWithWires(vdi.BoundingBox, vdi, vdi.InsertionPoint, vdi.InsertionPoint, ref VD, true, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, true);
+                DynamicEntityMoveFunctions.MoveEntWithWires(vdi.BoundingBox, vdi, vdi.InsertionPoint, vdi.InsertionPoint, ref VD, true, vdBranch, true);
             }
 
             // Regenerating after each cable means later reroutes work against the geometry left by
@@ -129,7 +129,7 @@ public partial class Utilities : IUtilities
 
         if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
         {
-            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(EncodedStrings.Table.Get(43664), System.String.Empty));
+            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(43664), System.String.Empty));
         }
         // Progress is reported as total 100 at step 0 when the work is done.
         if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
@@ -159,24 +159,24 @@ public partial class Utilities : IUtilities
         cableFilter = new vdFilterObject();
 
         lay = new vdLayout();
-        lay = VD.LayOuts.FindName(EncodedStrings.Table.Get(43676));
+        lay = VD.LayOuts.FindName(StringProtection.StringTable.Get(43676));
         VD.ActiveLayOut = lay;
 
-        cableFilter.Types.AddItem(EncodedStrings.Table.Get(43690));
-        cableFilter.Types.AddItem(EncodedStrings.Table.Get(43714));
+        cableFilter.Types.AddItem(StringProtection.StringTable.Get(43690));
+        cableFilter.Types.AddItem(StringProtection.StringTable.Get(43714));
         // Unlike ReRouteCables, this method does not create the selection when it is missing, so a
         // missing selection fails at FilterSelect.
-        cableList = (vdSelection)VD.Selections[EncodedStrings.Table.Get(43730)];
+        cableList = (vdSelection)VD.Selections[StringProtection.StringTable.Get(43730)];
         cableList.FilterSelect(cableFilter);
 
         if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
         {
-            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(EncodedStrings.Table.Get(43744), xlate.TR(EncodedStrings.Table.Get(43756))));
+            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(43744), xlate.TR(StringProtection.StringTable.Get(43756))));
         }
 
         // The deletions are bracketed between two Undo calls so they form one block in the undo
         // history.
-        VD.CommandAction.Undo(EncodedStrings.Table.Get(43846));
+        VD.CommandAction.Undo(StringProtection.StringTable.Get(43846));
 
         for (int ii = 0; ii <= cableList.Count - 1; ii++)
         {
@@ -190,8 +190,8 @@ public partial class Utilities : IUtilities
             string entHANDLE = cableList[ii].ToString();
 
             if (!string.IsNullOrEmpty(entHANDLE)
-                && (entHANDLE.ToUpper() == EncodedStrings.Table.Get(43860)
-                    || entHANDLE.ToUpper() == EncodedStrings.Table.Get(43874)))
+                && (entHANDLE.ToUpper() == StringProtection.StringTable.Get(43860)
+                    || entHANDLE.ToUpper() == StringProtection.StringTable.Get(43874)))
             {
                 // Entities are flagged as Deleted rather than removed, so indexes into cableList
                 // stay valid during the loop.
@@ -199,7 +199,7 @@ public partial class Utilities : IUtilities
             }
         }
 
-        VD.CommandAction.Undo(EncodedStrings.Table.Get(43898));
+        VD.CommandAction.Undo(StringProtection.StringTable.Get(43898));
 
         if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
         {
@@ -208,7 +208,7 @@ public partial class Utilities : IUtilities
 
         if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
         {
-            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(EncodedStrings.Table.Get(43908), System.String.Empty));
+            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(43908), System.String.Empty));
         }
     }
 #endregion
@@ -231,20 +231,20 @@ public partial class Utilities : IUtilities
 
         lay = new vdLayout();
 
-        lay = VD.LayOuts.FindName(EncodedStrings.Table.Get(43920));
+        lay = VD.LayOuts.FindName(StringProtection.StringTable.Get(43920));
 
         VD.ActiveLayOut = lay;
 
-        cableFilter.Types.AddItem(EncodedStrings.Table.Get(43934));
-        cableList = (vdSelection)VD.Selections[EncodedStrings.Table.Get(43958)];
+        cableFilter.Types.AddItem(StringProtection.StringTable.Get(43934));
+        cableList = (vdSelection)VD.Selections[StringProtection.StringTable.Get(43958)];
         cableList.FilterSelect(cableFilter);
 
         // As in ClearAllCables, the fillets are wrapped between two Undo calls so one undo reverts
         // every cable.
-        VD.CommandAction.Undo(EncodedStrings.Table.Get(43972));
+        VD.CommandAction.Undo(StringProtection.StringTable.Get(43972));
         if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
         {
-            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(EncodedStrings.Table.Get(43986), xlate.TR(EncodedStrings.Table.Get(43998))));
+            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(43986), xlate.TR(StringProtection.StringTable.Get(43998))));
         }
 
         for (int i = 0; i <= cableList.Count - 1; i++)
@@ -264,7 +264,7 @@ public partial class Utilities : IUtilities
             cable.Invalidate();
         }
             
-        VD.CommandAction.Undo(EncodedStrings.Table.Get(44042));
+        VD.CommandAction.Undo(StringProtection.StringTable.Get(44042));
 
         if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
         {
@@ -273,7 +273,7 @@ public partial class Utilities : IUtilities
 
         if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
         {
-            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(EncodedStrings.Table.Get(44052), System.String.Empty));
+            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(44052), System.String.Empty));
         }
     }
 

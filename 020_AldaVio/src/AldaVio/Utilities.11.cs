@@ -40,7 +40,7 @@ namespace AldaVio
                 double y = 0;
                 //Query the distinct locations
                 SystemsCollection oSystemsCol = new SystemsCollection();
-                oSystemsCol.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection;
+                oSystemsCol.es.Connection.Name = vdBranch.CurrentProjectConnection;
                 oSystemsCol.Query.es.Distinct = true;
                 oSystemsCol.Query.Select(oSystemsCol.Query.Location);
                 oSystemsCol.Query.Load();
@@ -153,7 +153,7 @@ namespace AldaVio
                     TxT.Update();
                 }
                 #region Create the rack
-                CreateBlock oblk = new CreateBlock(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                CreateBlock oblk = new CreateBlock(vdBranch);
                 if (sysCol.Count == 0)
                 {
                     // An empty sysCol is reported as a problem instead of silently returning an
@@ -317,7 +317,7 @@ namespace AldaVio
                             TxtToGroup.Invalidate();
                             // Location extended data with blank fields marks the placeholder and
                             // records the current user.
-                            XDataFunctions.SetWCXD(TxtToGroup, AldaVio.FormsAndFunctions.PWC_ALDAVIO_XDATA_LOCATION, "", "", "", "", "", "", "", JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentUser);
+                            XDataFunctions.SetWCXD(TxtToGroup, AldaVio.FormsAndFunctions.PWC_ALDAVIO_XDATA_LOCATION, "", "", "", "", "", "", "", vdBranch.CurrentUser);
                             TxtToGroup.ToolTip = xlate.TR("Click Build Wire Labels to update");
                             // Each placeholder also adds an entry to the returned problem list,
                             // and no separator is added between entries.

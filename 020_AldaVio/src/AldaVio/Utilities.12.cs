@@ -12,7 +12,6 @@ using AldaVio.Translation;
 
 using gPoint = System.Drawing.Point;
 
-using AldaVio.Classes;
 
 
 namespace AldaVio

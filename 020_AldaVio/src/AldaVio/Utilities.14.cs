@@ -13,11 +13,9 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraBars;
 using AldaVio.ProjectFile.DAL;
 using EntitySpaces.Core;
-using AldaVio.Forms;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Filtering;
 using VectorDraw.Actions;
-using AldaVio.Classes;
 using DevExpress.XtraReports.UI;
 using AldaVio.Interfaces;
 
@@ -106,7 +104,7 @@ namespace AldaVio
 						VD.ActiveLayOut.Entities.AddItem(ObjText);
 						// Only the location label carries the rack data (unit count, direction and
 						// version) as extended data, so it acts as the rack's base marker.
-						XDataFunctions.SetWCXD(ObjText, VDFigureHelper.WC_OBJECT_NAMES.WCBASE, iUnits.ToString(), HOCOHPHOLFGAFBDPNFCPJKCMKKNOGOKAFDOI.ToString(), TopDown.ToString(), string.Empty, string.Empty, string.Empty, string.Empty, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.AppVersion);
+						XDataFunctions.SetWCXD(ObjText, VDFigureHelper.WC_OBJECT_NAMES.WCBASE, iUnits.ToString(), HOCOHPHOLFGAFBDPNFCPJKCMKKNOGOKAFDOI.ToString(), TopDown.ToString(), string.Empty, string.Empty, string.Empty, string.Empty, vdBranch.AppVersion);
 						ObjText.Invalidate();
 					}
 					ObjText = null;
@@ -161,7 +159,7 @@ namespace AldaVio
 						ObjText.Layer = VD.Layers.FindName(WCLayers.ChassisLayer);
 
 						VD.ActiveLayOut.Entities.AddItem(ObjText);
-						XDataFunctions.SetWCXD(ObjText, VDFigureHelper.WC_OBJECT_NAMES.WCBASE, iUnits.ToString(), HOCOHPHOLFGAFBDPNFCPJKCMKKNOGOKAFDOI.ToString(), TopDown.ToString(), string.Empty, string.Empty, string.Empty, string.Empty, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.AppVersion);
+						XDataFunctions.SetWCXD(ObjText, VDFigureHelper.WC_OBJECT_NAMES.WCBASE, iUnits.ToString(), HOCOHPHOLFGAFBDPNFCPJKCMKKNOGOKAFDOI.ToString(), TopDown.ToString(), string.Empty, string.Empty, string.Empty, string.Empty, vdBranch.AppVersion);
 						ObjText.Update();
 					}
 					else
@@ -182,7 +180,7 @@ namespace AldaVio
 						VD.ActiveLayOut.Entities.AddItem(ObjText);
 						// Number labels get extended data with every field empty except the
 						// version.
-						XDataFunctions.SetWCXD(ObjText, VDFigureHelper.WC_OBJECT_NAMES.WCBASE, "", "", "", "", "", "", "", JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.AppVersion);
+						XDataFunctions.SetWCXD(ObjText, VDFigureHelper.WC_OBJECT_NAMES.WCBASE, "", "", "", "", "", "", "", vdBranch.AppVersion);
 						ObjText.Update();
 						ObjText.Update();
 					}
@@ -220,8 +218,8 @@ namespace AldaVio
 		/// </summary>
 		public void ZoomShowWCEntity(string Handle, AldaVio.ProjectFile.DAL.Drawings drawing)
 		{
-			Commands.OpenDrawing(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, drawing.Name, false);
-			ZoomShowWCEntity(Handle, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ActiveDrawing);
+			Commands.OpenDrawing(vdBranch, drawing.Name, false);
+			ZoomShowWCEntity(Handle, vdBranch.ActiveDrawing);
 
 		}
 		public void ZoomShowWCEntity(string Handle, vdDocument VD)
@@ -259,7 +257,7 @@ namespace AldaVio
 			{
 				// If the handle is not found, everything stays hidden and the user only gets a
 				// prompt.
-				JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ActiveDrawing.ActionControl.Prompt(StringTable.sCancelOperation);
+				vdBranch.ActiveDrawing.ActionControl.Prompt(StringTable.sCancelOperation);
 			}
 			VD.Redraw(false);
 			VD.CommandAction.RegenAll();

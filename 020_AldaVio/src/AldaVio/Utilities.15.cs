@@ -38,7 +38,6 @@ using AldaVio.Interfaces;
 using ICSharpCode.SharpZipLib.Zip;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Delegates;
-using ProjectImporter;
 using Microsoft.SqlServer.Management.Smo;
 
 namespace AldaVio

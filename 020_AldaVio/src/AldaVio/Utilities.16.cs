@@ -7,7 +7,6 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.Constants;
 
-using AldaVio.Core;
 
 namespace AldaVio
 {

@@ -59,8 +59,8 @@ namespace AldaVio
 
                 // The shared collection is reset on every pass so that where-clauses from the
                 // previous cable do not pile up.
-                JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CablesCollection.QueryReset();
-                CablesCollection query = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CablesCollection;
+                vdBranch.DataAccess.CablesCollection.QueryReset();
+                CablesCollection query = vdBranch.DataAccess.CablesCollection;
                 // All four end fields must match together.
                 query.Query.es.DefaultConjunction = esConjunction.And;
 
@@ -101,7 +101,7 @@ namespace AldaVio
                 DrawCableInfo info = new DrawCableInfo(xdata);
                 if (info == null) continue;
 
-                DrawCableFunctions dcf = new DrawCableFunctions(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                DrawCableFunctions dcf = new DrawCableFunctions(vdBranch);
 
                 DrawCableInfo.AuxTextVariables textToUse;
                 string auxText=null;

@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using AldaVio.Interfaces;
 using VectorDraw.Render;
 using VDrawBaseControl;
-using ProjectImporter;
-using AldaVio.Common.XDataFunctions;
-using ProjectFile.DAL;
 using VDrawDotNet.Services;
 using DevExpress.XtraReports.UI;
 
@@ -29,13 +26,13 @@ namespace AldaVio
 
             // Without the project key the location separator falls back to "LOC". Otherwise the
             // FuseAttribute project setting supplies it.
-            if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD == null)
+            if (vdBranch == null)
             {
                 separator = "LOC";
             }
             else
             {
-                separator = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "FuseSettings", "FuseAttribute", JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                separator = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "FuseSettings", "FuseAttribute", vdBranch);
             }
 
             aSystem = new Systems();

@@ -19,21 +19,21 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool UpdateSystemInSystemsDB(AldaVio.ProjectFile.DAL.Systems sys, bool UpdateAlias)
         {
-            ((AldaVio.ProjectFile.DAL.SystemsCollection)this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection).Query.Where(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.Query.Sysname == ((AldaVio.ProjectFile.DAL.esSystems)sys).Sysname);
+            ((AldaVio.ProjectFile.DAL.SystemsCollection)this.vdBranch.DataAccess.SystemsCollection).Query.Where(this.vdBranch.DataAccess.SystemsCollection.Query.Sysname == ((AldaVio.ProjectFile.DAL.esSystems)sys).Sysname);
             // Load returns false when no stored system has this Sysname; nothing is changed or
             // saved in that case.
-            if (!((EntitySpaces.Interfaces.esDynamicQuery)((AldaVio.ProjectFile.DAL.SystemsCollection)this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection).Query).Load())
+            if (!((EntitySpaces.Interfaces.esDynamicQuery)((AldaVio.ProjectFile.DAL.SystemsCollection)this.vdBranch.DataAccess.SystemsCollection).Query).Load())
             {
                 return false;
             }
-            ((AldaVio.ProjectFile.DAL.esSystemsCollection)this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection)[0].Location = ((AldaVio.ProjectFile.DAL.esSystems)sys).Location;
-            ((DataAccess)this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess).SystemsCollection[0].Elevation = ((AldaVio.ProjectFile.DAL.esSystems)sys).Elevation;
+            ((AldaVio.ProjectFile.DAL.esSystemsCollection)this.vdBranch.DataAccess.SystemsCollection)[0].Location = ((AldaVio.ProjectFile.DAL.esSystems)sys).Location;
+            ((DataAccess)this.vdBranch.DataAccess).SystemsCollection[0].Elevation = ((AldaVio.ProjectFile.DAL.esSystems)sys).Elevation;
             // The alias is copied only on request; otherwise the stored alias is kept as it is.
             if (UpdateAlias)
             {
-                this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection[0].Alias = ((AldaVio.ProjectFile.DAL.esSystems)sys).Alias;
+                this.vdBranch.DataAccess.SystemsCollection[0].Alias = ((AldaVio.ProjectFile.DAL.esSystems)sys).Alias;
             }
-            ((EntitySpaces.Core.esEntityCollection)this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection).Save();
+            ((EntitySpaces.Core.esEntityCollection)this.vdBranch.DataAccess.SystemsCollection).Save();
             // True means the row was found and Save was called; the result of Save is not checked
             // here.
             return true;
@@ -87,17 +87,17 @@ namespace AldaVio
             VectorDraw.Professional.vdCollections.vdSelection selection;
 
             cables = new AldaVio.ProjectFile.DAL.CablesCollection();
-            cables.es.Connection.Name = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection.Name;
+            cables.es.Connection.Name = this.vdBranch.CurrentProjectConnection.Name;
             // Source and destination cables are loaded into separate collections on the current
             // project connection, so a cable that starts and ends at this system is in both.
             cables.Query.Where(cables.Query.SrcSys == ((AldaVio.ProjectFile.DAL.esSystems)system).Sysname);
             DestinationCables = new AldaVio.ProjectFile.DAL.CablesCollection();
-            DestinationCables.es.Connection.Name = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection.Name;
+            DestinationCables.es.Connection.Name = this.vdBranch.CurrentProjectConnection.Name;
             DestinationCables.Query.Where(DestinationCables.Query.DestSys == ((AldaVio.ProjectFile.DAL.esSystems)system).Sysname);
             cables.Query.Load();
             DestinationCables.Query.Load();
 
-            connectivity = new ConnectivityBuilder.CableConnectivity(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            connectivity = new ConnectivityBuilder.CableConnectivity(this.vdBranch);
             // Structure changes raised while drawing cables are passed on through
             // eh_StructureChange to this class's own listeners.
             connectivity.StructureChanged += new AldaVio.Delegates.WCGenericEventHandler(eh_StructureChange);
@@ -116,12 +116,12 @@ namespace AldaVio
                 txt = new VectorDraw.Professional.vdFigures.vdText();
                 txt.SetUnRegisterDocument(VD);
                 txt.setDocumentDefaults();
-                txt.TextString = AldaVio.Translation.xlate.TR(49060);
+                txt.TextString = StringProtection.StringTable.Get(49060);
                 txt.InsertionPoint = new VectorDraw.Geometry.gPoint(0, 0);
                 txt.Height = 1;
                 VD.ActiveLayOut.Entities.AddItem(txt);
                 txt.Invalidate();
-                VD.CommandAction.Zoom(AldaVio.Translation.xlate.TR(49110), null, null);
+                VD.CommandAction.Zoom(StringProtection.StringTable.Get(49110), null, null);
                 VD.Redraw(false);
                 txt = null;
                 return false;
@@ -129,15 +129,15 @@ namespace AldaVio
 
             // The selection is looked up by name and created only when absent, so repeated
             // snapshots reuse one selection.
-            selection = VD.Selections.FindName(AldaVio.Translation.xlate.TR(49116));
+            selection = VD.Selections.FindName(StringProtection.StringTable.Get(49116));
             if (selection == null)
             {
-                VD.Selections.Add(AldaVio.Translation.xlate.TR(49130));
-                selection = VD.Selections.FindName(AldaVio.Translation.xlate.TR(49144));
+                VD.Selections.Add(StringProtection.StringTable.Get(49130));
+                selection = VD.Selections.FindName(StringProtection.StringTable.Get(49144));
             }
             // This undo call and the one after drawing enclose the block and cable drawing; both
             // run on the success and failure paths after this point, so they stay paired.
-            VD.CommandAction.Undo(AldaVio.Translation.xlate.TR(49158));
+            VD.CommandAction.Undo(StringProtection.StringTable.Get(49158));
 
             // The assignment inside the condition keeps the build result as the return value.
             if (result = BuildProjectSystemInDrawing(system, VD, new VectorDraw.Geometry.gPoint(0, 0), e, pi, SortDisplayOrder))
@@ -155,22 +155,22 @@ namespace AldaVio
                 txt = new VectorDraw.Professional.vdFigures.vdText();
                 txt.SetUnRegisterDocument(VD);
                 txt.setDocumentDefaults();
-                txt.TextString = AldaVio.Translation.xlate.TR(49172);
+                txt.TextString = StringProtection.StringTable.Get(49172);
                 txt.InsertionPoint = new VectorDraw.Geometry.gPoint(0, 0);
                 txt.Height = 1;
                 VD.ActiveLayOut.Entities.AddItem(txt);
                 txt.Invalidate();
-                VD.CommandAction.Zoom(AldaVio.Translation.xlate.TR(49222), null, null);
+                VD.CommandAction.Zoom(StringProtection.StringTable.Get(49222), null, null);
                 VD.Redraw(false);
                 txt = null;
             }
 
             DestinationCables = null;
             cables = null;
-            VD.CommandAction.Undo(AldaVio.Translation.xlate.TR(49228));
+            VD.CommandAction.Undo(StringProtection.StringTable.Get(49228));
             // Listeners are told the structure changed whether or not the build succeeded.
             if (this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                                                 this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new AldaVio.Delegates.WCGenericEventArgs(AldaVio.Translation.xlate.TR(49238), AldaVio.Translation.xlate.TR(49250)));
+                                                 this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new AldaVio.Delegates.WCGenericEventArgs(StringProtection.StringTable.Get(49238), StringProtection.StringTable.Get(49250)));
             return result;
         }
 

@@ -5,32 +5,19 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Geometry;
 using DevExpress.XtraEditors;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.AppFun;
-using AldaVio.Drawing.Simply.DAL;
 using VectorDraw.Generics;
-using Aldavio.Netlist.Funcs;
 using VectorDraw.Professional.vdPrimaries;
-using AldaVio.Globals.Data;
 using AldaVio.Interfaces;
 using System.Globalization;
-using AldaVio.BlockImportWizard;
 using VectorDraw.Actions;
-using AldaVio.Core;
 using VectorDraw.Professional.ToolUtils;
-using AldaVio.Diagnostics;
-using AldaVio.Drawing.Formboard;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.Constants;
 using System.Drawing.Imaging;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Checksums;
-using CSScripting;
 using VectorDraw.Professional.vdResources;
-using GlobalEquipImport.DAL;
-using GlobalEquipImport.Win_Dal;
 using VectorDraw.Professional.EventArguments;
-using ErrorHandling;
-using AldaVio.Files;
 
 
 namespace AldaVio
@@ -157,7 +144,7 @@ namespace AldaVio
 
                             // The delimiter is read from the project settings on each slot-based
                             // move, so a project can set its own separator.
-                            SlotDelimiter = SettingsManager.GetSetting(SettingsPaths.Project, ConstantData.SlotDelimiterSetting, ConstantData.SlotDelimiter, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                            SlotDelimiter = SettingsManager.GetSetting(SettingsPaths.Project, ConstantData.SlotDelimiterSetting, ConstantData.SlotDelimiter, vdBranch);
                             // An index of 0 or -1 rejects values that have no delimiter or start
                             // with it, so both the row and the column part must be present.
                             if (sys.Elevation.IndexOf(SlotDelimiter) <= 0)

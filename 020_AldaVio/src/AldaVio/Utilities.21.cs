@@ -14,11 +14,8 @@ using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.Components;
 
-using AldaVio.ProjectFile.BLL;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFile.WatchDog;
 using AldaVio.Delegates;
-using AldaVio.ClassExtenders;
 
 
 namespace AldaVio
@@ -59,7 +56,7 @@ namespace AldaVio
                 // only noted in the report.
                 if (string.IsNullOrEmpty(CurrentDWG.DrawingPath))
                 {
-                    strOutputResult.AppendLine(string.Format(AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(50958)), CurrentDWG.DrawingPath));
+                    strOutputResult.AppendLine(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(50958)), CurrentDWG.DrawingPath));
                     continue;
                 }
 
@@ -86,7 +83,7 @@ namespace AldaVio
                 {
                     if (WarningHappened != null)
                     {
-                        WarningHappened(this, new WCGenericEventArgs(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(50494), string.Format(AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(50506)), CurrentDWG.DrawingName)));
+                        WarningHappened(this, new WCGenericEventArgs(StringProtection.StringTable.Get(50494), string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(50506)), CurrentDWG.DrawingName)));
                     }
                     // Edit the copy already open in the form, not the file on disk, so the user's
                     // unsaved work is kept and the change shows at once.
@@ -97,7 +94,7 @@ namespace AldaVio
                         // A successful rewrite is saved straight back to the drawing's own path. A
                         // failed save is only reported and does not stop the loop.
                         if (!CurrentFrm.vdScrollableControl1.BaseControl.ActiveDocument.SaveAs(CurrentDWG.DrawingPath))
-                            strOutputResult.AppendLine(string.Format(AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(50652)), CurrentDWG.DrawingName));
+                            strOutputResult.AppendLine(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(50652)), CurrentDWG.DrawingName));
                     }
                     continue;
                 }
@@ -106,7 +103,7 @@ namespace AldaVio
                 // remaining drawings are still processed.
                 if (!System.IO.File.Exists(CurrentDWG.DrawingPath))
                 {
-                    strOutputResult.AppendLine(string.Format(AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(50910)), CurrentDWG.DrawingPath));
+                    strOutputResult.AppendLine(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(50910)), CurrentDWG.DrawingPath));
                     continue;
                 }
 
@@ -120,14 +117,14 @@ namespace AldaVio
 
                 if (WarningHappened != null)
                 {
-                    WarningHappened(this, new WCGenericEventArgs(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(50712), string.Format(AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(50724)), CurrentDWG.DrawingName)));
+                    WarningHappened(this, new WCGenericEventArgs(StringProtection.StringTable.Get(50712), string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(50724)), CurrentDWG.DrawingName)));
                 }
                 // Changes made here stay in the loaded component. The report below is built from
                 // that component for the drawing's path.
                 reReferencedItems = ReReferencePointersInOneDrawing(SourceDWGName, DestDWGName, (vdDocument)vdDOCComp.Document);
                 if (reReferencedItems > 0)
                 {
-                    strOutputResult.AppendLine(string.Format(AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(50786)), reReferencedItems.ToString(), CurrentDWG.DrawingName));
+                    strOutputResult.AppendLine(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(50786)), reReferencedItems.ToString(), CurrentDWG.DrawingName));
                     strReport = WCUtilitiesBLL.GetRereferencedReportString(m_Wspace, vdDOCComp, CurrentDWG.DrawingPath);
                     if (!string.IsNullOrEmpty(strReport))
                         strOutputResult.AppendLine(strReport);
@@ -156,7 +153,7 @@ namespace AldaVio
 
             foreach (Systems currentsys in (System.Collections.Generic.IEnumerable<Systems>)all)
             {
-                if (currentsys.EntityType != FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(51006))
+                if (currentsys.EntityType != StringProtection.StringTable.Get(51006))
                     continue;
                 // The stored handle is resolved back to an insert. A handle that no longer exists
                 // or is not an insert gives null and is skipped.
@@ -164,12 +161,12 @@ namespace AldaVio
                 if (dragnDrop == null)
                     continue;
 
-                if (Convert.ToString(currentsys.AppID) == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(51024))
+                if (Convert.ToString(currentsys.AppID) == StringProtection.StringTable.Get(51024))
                 {
                     // The first tag must equal the source name exactly, with its case kept. It is
                     // rewritten only when the set succeeds, and each success adds one to the
                     // count.
-                    if (Convert.ToString((object)SafeGetAttributeValueFromTagString(dragnDrop, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(51046))) == SourceDWGName && SafeSetAttributeValue(dragnDrop, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(51058), DestDWGName))
+                    if (Convert.ToString((object)SafeGetAttributeValueFromTagString(dragnDrop, StringProtection.StringTable.Get(51046))) == SourceDWGName && SafeSetAttributeValue(dragnDrop, StringProtection.StringTable.Get(51058), DestDWGName))
                     {
                         ++converted;
                         // Update regenerates the insert so the new attribute text is drawn.
@@ -177,18 +174,18 @@ namespace AldaVio
                     }
                     // The second tag is compared against the upper-cased source name. One insert
                     // can therefore add up to 2 to the count, one for each tag.
-                    if (Convert.ToString((object)SafeGetAttributeValueFromTagString(dragnDrop, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(51070))) != SourceDWGName.ToUpper())
+                    if (Convert.ToString((object)SafeGetAttributeValueFromTagString(dragnDrop, StringProtection.StringTable.Get(51070))) != SourceDWGName.ToUpper())
                         continue;
-                    if (!SafeSetAttributeValue(dragnDrop, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(51082), DestDWGName))
+                    if (!SafeSetAttributeValue(dragnDrop, StringProtection.StringTable.Get(51082), DestDWGName))
                         continue;
                     ++converted;
                     dragnDrop.Update();
                 }
-                else if (Convert.ToString(currentsys.AppID) == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(51094) || Convert.ToString(currentsys.AppID) == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(51116))
+                else if (Convert.ToString(currentsys.AppID) == StringProtection.StringTable.Get(51094) || Convert.ToString(currentsys.AppID) == StringProtection.StringTable.Get(51116))
                 {
                     // These app ids carry a single tag, also compared against the upper-cased
                     // source name. The insert is only invalidated for redraw, not regenerated.
-                    if (Convert.ToString((object)SafeGetAttributeValueFromTagString(dragnDrop, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(51136))) != SourceDWGName.ToUpper() || !SafeSetAttributeValue(dragnDrop, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(51156), DestDWGName))
+                    if (Convert.ToString((object)SafeGetAttributeValueFromTagString(dragnDrop, StringProtection.StringTable.Get(51136))) != SourceDWGName.ToUpper() || !SafeSetAttributeValue(dragnDrop, StringProtection.StringTable.Get(51156), DestDWGName))
                         continue;
                     ++converted;
                     // The returned count is the number of attributes changed, not the number of
@@ -214,7 +211,7 @@ namespace AldaVio
             int versionNumber;
 
             // Only entities passing this filter, taken from every layer, are examined.
-            selection = RetreiveFilteredSelectSetFromAllLayers(new string[] { FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(51176) }, VD, false, true, null);
+            selection = RetreiveFilteredSelectSetFromAllLayers(new string[] { StringProtection.StringTable.Get(51176) }, VD, false, true, null);
             currentInsert = new vdInsert();
 
             // The cancel flag is checked on every pass. Cancelling returns the pointers gathered
@@ -242,7 +239,7 @@ namespace AldaVio
                 // above, and each branch accepts only its own block name.
                 if (versionNumber == 2)
                 {
-                    if (currentInsert.Block.Name.ToLower() != FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(51196))
+                    if (currentInsert.Block.Name.ToLower() != StringProtection.StringTable.Get(51196))
                         continue;
                     // AddNew both creates the entry and appends it to the returned collection, so
                     // a block that fails the name test never adds an empty entry.
@@ -254,7 +251,7 @@ namespace AldaVio
                 }
                 else if (versionNumber >= 3)
                 {
-                    if (currentInsert.Block.Name.ToLower() != FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(51214))
+                    if (currentInsert.Block.Name.ToLower() != StringProtection.StringTable.Get(51214))
                         continue;
                     pointer = pointers.AddNew();
                     pointer.Handle = currentInsert.Handle.ToString();

@@ -48,7 +48,7 @@ namespace AldaVio
             end = null;
             filterWires = new vdFilterObject();
             filterDevice = new vdFilterObject();
-            util = new Utilities(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            util = new Utilities(vdBranch);
 
             // The three named selections are reused between calls and emptied first, so entries
             // from an earlier placement never leak into this result.
@@ -173,7 +173,7 @@ namespace AldaVio
                 cables = new Cables();
 
             stColl = new AldaVio.GlobalDataAccess.SignalTypesCollection();
-            stColl.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalEquipmentConnection.Value;
+            stColl.es.Connection.Name = vdBranch.GlobalEquipmentConnection.Value;
             stColl.QueryReset();
             if (UseSourceSig)
             {

@@ -22,11 +22,9 @@ using VectorDraw.Professional.Control;
 
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Delegates;
-using AldaVio.Plugin;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
 using AldaVio.Interfaces;
-using AldaVio.Syntax;
 using DevExpress.XtraEditors;
 using AldaVio.Properties;
 using System.Diagnostics;
@@ -37,7 +35,6 @@ using FileAssociation;
 using FileAssociation.Info;
 using AldaVio.Translation;
 using VectorDraw.Professional.vdObjects.OpenVDF;
-using AldaVio.Data.Providers;
 using VectorDraw.Professional.vdFigures.Security;
 namespace AldaVio
 {
@@ -53,13 +50,13 @@ namespace AldaVio
 
             // This does nothing when there is no usable data access, and then no progress or
             // status events are raised either.
-            if (!this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.HasValidDataAccess)
+            if (!this.vdBranch.HasValidDataAccess)
                 return;
 
             // The whole drawings table is reloaded, so every drawing in the project is rescanned
             // on each call.
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.DrawingsCollection.QueryReset();
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.DrawingsCollection.LoadAll();
+            this.vdBranch.DataAccess.DrawingsCollection.QueryReset();
+            this.vdBranch.DataAccess.DrawingsCollection.LoadAll();
 
             sb = new StringBuilder();
             sysname = xlate.TR("Unassigned");
@@ -72,7 +69,7 @@ namespace AldaVio
                 item.SysnamesDrawingsSysnamesCollection.QueryReset();
             }
 
-            foreach (Drawings dwg in this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.DrawingsCollection)
+            foreach (Drawings dwg in this.vdBranch.DataAccess.DrawingsCollection)
             {
                 if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null) // raise the event
                     this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs("Out.", xlate.TR(Properties.Resources.OUTCURDRAWING) + dwg.DrawingPath));
@@ -185,7 +182,7 @@ namespace AldaVio
             }
 
             // All drawing rows are saved together once every drawing has been scanned.
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.DrawingsCollection.Save();
+            this.vdBranch.DataAccess.DrawingsCollection.Save();
 
             // A final progress event with total 100 and position 0 carries the "clean up" text.
             if (this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
@@ -203,19 +200,19 @@ namespace AldaVio
             StringBuilder sb;
             string sysname;
 
-            if (!this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.HasValidDataAccess)
+            if (!this.vdBranch.HasValidDataAccess)
                 return;
 
             // Only drawings whose stored path equals drawingPath exactly are loaded. A path that
             // differs in form from the stored one finds nothing, and the method then only raises
             // the final progress event.
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.DrawingsCollection.Query.Where(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.DrawingsCollection.Query.DrawingPath == drawingPath);
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.DrawingsCollection.Query.Load();
+            this.vdBranch.DataAccess.DrawingsCollection.Query.Where(this.vdBranch.DataAccess.DrawingsCollection.Query.DrawingPath == drawingPath);
+            this.vdBranch.DataAccess.DrawingsCollection.Query.Load();
 
             sb = new StringBuilder();
             sysname = xlate.TR("Unassigned");
 
-            foreach (Drawings dwg in this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.DrawingsCollection)
+            foreach (Drawings dwg in this.vdBranch.DataAccess.DrawingsCollection)
             {
                 if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null) // raise the event
                     this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs("Out.", xlate.TR(Properties.Resources.OUTCURDRAWING) + dwg.DrawingPath));

@@ -16,13 +16,13 @@ namespace AldaVio {
 
         public void ScanDrawingsForCables() {
             // The scan stops without touching any drawing when this check fails.
-            if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(224))
+            if (!StringProtection.StringTable.IsIntact(224))
                 return;
 
             DrawingsCollection drawings = new DrawingsCollection();
-            drawings.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Connection.Name;
+            drawings.es.Connection.Name = vdBranch.Connection.Name;
             drawings.LoadAll();
-            drawings.Sort = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(52006);
+            drawings.Sort = StringProtection.StringTable.Get(52006);
 
             // Progress is reported before the exclusion check, so excluded drawings still move it
             // forward. The maximum is Count - 1, so the last drawing reports a full bar.
@@ -33,7 +33,7 @@ namespace AldaVio {
                     PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(drawings.Count - 1, currDrawingNo, null));
 
                 if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                    BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(52040),FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(52052) + currDrawing.DrawingName)); 
+                    BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(52040),StringProtection.StringTable.Get(52052) + currDrawing.DrawingName)); 
 
                 // A null ExcludeFromProject counts as included; only an explicit true skips the
                 // drawing.
@@ -46,7 +46,7 @@ namespace AldaVio {
 
                 if (!vdcmp.Document.Open(currDrawing.DrawingPath)) {
                     if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                        BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(52080), xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(52092)) + currDrawing.DrawingName));
+                        BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(52080), xlate.TR(StringProtection.StringTable.Get(52092)) + currDrawing.DrawingName));
                     continue;
                 }
 
@@ -82,7 +82,7 @@ namespace AldaVio {
                         newUnassigned.CableType = currCable.CableType;
                         // Takes the first loaded project, so at least one project must be loaded
                         // or this throws.
-                        newUnassigned.ProjectID = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectCollection[0].ProjectGUID;
+                        newUnassigned.ProjectID = vdBranch.DataAccess.ProjectCollection[0].ProjectGUID;
                         newUnassigned.Handle = currCable.Handle;
                         newUnassigned.FKDrawing = currDrawing.DrawingGUID;
                         newUnassigned.DestSys = currCable.DestSys;
@@ -109,10 +109,10 @@ namespace AldaVio {
                     newCable.DestPin = currCable.DestPin;
                     newCable.Handle = currCable.Handle;
 
-                    JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.QueryReset();
+                    vdBranch.DataAccess.SystemsCollection.QueryReset();
 
                     ssystems = new SystemsCollection();
-                    ssystems.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Connection.Name;
+                    ssystems.es.Connection.Name = vdBranch.Connection.Name;
                     ssystems.QueryReset();
                     ssystems.Query.Where(ssystems.Query.Sysname.Equal(currCable.SRCSys));
                     // When no system matches the source name, the cable keeps its drawing row but
@@ -121,7 +121,7 @@ namespace AldaVio {
                         continue;
 
                     dsystems = new SystemsCollection();
-                    dsystems.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Connection.Name;
+                    dsystems.es.Connection.Name = vdBranch.Connection.Name;
                     dsystems.QueryReset();
                     dsystems.Query.Where(dsystems.Query.Sysname.Equal(currCable.DestSys));
                     if (!dsystems.Query.Load())
@@ -135,13 +135,13 @@ namespace AldaVio {
                     destsysGUID = dsystems[0].SysNameGUID.Value;
                     Console.WriteLine(destsysGUID.ToString());
 
-                    JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CablesCollection.QueryReset();
+                    vdBranch.DataAccess.CablesCollection.QueryReset();
                     // CableGUID must have a value or Value throws. A cable missing from the
                     // database gets no system links.
-                    dbCable = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CablesCollection.FindByPrimaryKey(currCable.CableGUID.Value);
+                    dbCable = vdBranch.DataAccess.CablesCollection.FindByPrimaryKey(currCable.CableGUID.Value);
                     
                     if (dbCable == null) {
-                        JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CablesCollection.Save();
+                        vdBranch.DataAccess.CablesCollection.Save();
                         continue;
                     }
 
@@ -173,13 +173,13 @@ namespace AldaVio {
                     newSysCable.SrcSys = dbCable.SRCSys;
                     newSysCable.SysNameID = destsysGUID;
 
-                    JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CablesCollection.Save();
+                    vdBranch.DataAccess.CablesCollection.Save();
                 }
             }
 
             // Final saves write whatever the per-cable saves above did not, including the
             // drawing-level collections.
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.Save();
+            vdBranch.DataAccess.Save();
             drawings.Save();
         }
     }

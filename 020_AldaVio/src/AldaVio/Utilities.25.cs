@@ -21,16 +21,7 @@ namespace AldaVio
     using AldaVio.DAL;
     using AldaVio.Data;
     using AldaVio.Enums;
-    using AldaVio.Exceptions;
     using AldaVio.Interfaces;
-    using AldaVio.ListData;
-    using AldaVio.Plugin;
-    using AldaVio.Plugin.Data;
-    using AldaVio.Plugin.Report;
-    using AldaVio.Printing;
-    using AldaVio.ProjectData;
-    using AldaVio.Utility;
-    using AldaVio.UX;
     using System;
     using System.Drawing.Printing;
     using System.Runtime.CompilerServices;
@@ -49,7 +40,7 @@ namespace AldaVio
         {
             string formatMaskSimple = "";
 
-            SysNameFormatMasterCollection fmats = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SysNameFormatMasterCollection;
+            SysNameFormatMasterCollection fmats = vdBranch.DataAccess.SysNameFormatMasterCollection;
             fmats.QueryReset();
             // Only the format flagged as selected is used. If no row matches, the import stops
             // with a message.
@@ -58,12 +49,12 @@ namespace AldaVio
             {
                 formatMaskSimple = fmats[0].FormatMaskSimple;
             }
-            else return xTranslation.Translation.GetTranslation(52124);
+            else return StringProtection.StringTable.Get(52124);
 
             // A selected format that has an empty simple mask also stops the import, because new
             // systems would get no description.
             if (string.IsNullOrEmpty(formatMaskSimple))
-                return xTranslation.Translation.GetTranslation(52276);
+                return StringProtection.StringTable.Get(52276);
 
             try
             {
@@ -73,31 +64,31 @@ namespace AldaVio
                 {
                     SystemsCollection systems = GetSystemsFromDrawing(doc);
                     // A null result means no system names could be read from the drawing.
-                    if (systems == null) return xTranslation.Translation.GetTranslation(52464);
+                    if (systems == null) return StringProtection.StringTable.Get(52464);
 
                     if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                        BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL.Invoke(this, new WCGenericEventArgs(xTranslation.Translation.GetTranslation(52514),
-                                                                         xTranslation.Translation.GetTranslation(52526)));
+                        BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL.Invoke(this, new WCGenericEventArgs(StringProtection.StringTable.Get(52514),
+                                                                         StringProtection.StringTable.Get(52526)));
                     // This translated text is the placeholder name that marks a figure without an
                     // assigned system.
-                    string sysnamePrefix = xTranslation.Translation.GetTranslation(52564);
+                    string sysnamePrefix = StringProtection.StringTable.Get(52564);
 
                     // The shared systems and drawings collections are reloaded so later lookups
                     // see the current database and not an earlier filtered query.
-                    JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.QueryReset();
-                    JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.LoadAll();
+                    vdBranch.DataAccess.SystemsCollection.QueryReset();
+                    vdBranch.DataAccess.SystemsCollection.LoadAll();
 
-                    JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.DrawingsCollection.QueryReset();
-                    JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.DrawingsCollection.LoadAll();
+                    vdBranch.DataAccess.DrawingsCollection.QueryReset();
+                    vdBranch.DataAccess.DrawingsCollection.LoadAll();
                     
                     // The drawing is located by the document's file name. If no row matches, the
                     // import stops before anything is written.
-                    JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.DrawingsCollection.Filter = String.Format(xTranslation.Translation.GetTranslation(52582), doc.FileName);
+                    vdBranch.DataAccess.DrawingsCollection.Filter = String.Format(StringProtection.StringTable.Get(52582), doc.FileName);
 
-                    if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.DrawingsCollection.Count < 1)
-                        return xTranslation.Translation.GetTranslation(52624);
+                    if (vdBranch.DataAccess.DrawingsCollection.Count < 1)
+                        return StringProtection.StringTable.Get(52624);
 
-                    Drawings drawing = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.DrawingsCollection[0];
+                    Drawings drawing = vdBranch.DataAccess.DrawingsCollection[0];
 
                     UnassignedSystemsCollection unassignedSysnames = (UnassignedSystemsCollection)drawing.UnassignedSystemsCollectionByFKDrawing;
 
@@ -125,7 +116,7 @@ namespace AldaVio
                             // The filter is cleared before it is set again, so Count reflects only
                             // this handle.
                             unassignedSysnames.Filter = null;
-                            unassignedSysnames.Filter = String.Format(xTranslation.Translation.GetTranslation(52672), system.Handle);
+                            unassignedSysnames.Filter = String.Format(StringProtection.StringTable.Get(52672), system.Handle);
 
                             // The Guid? is converted to a string before the empty check, and a
                             // null Guid? gives an empty string. A placeholder is therefore
@@ -145,12 +136,12 @@ namespace AldaVio
                             continue;
                         }
 
-                        SystemsCollection existingSystemNames = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.GetSystemsBySysname(system.Sysname);
+                        SystemsCollection existingSystemNames = vdBranch.DataAccess.SystemsCollection.GetSystemsBySysname(system.Sysname);
 
                         unassignedSysnames.Filter = null;
                         // Before a real name is stored, any unassigned row for the same figure
                         // GUID is removed, because the figure now carries a real name.
-                        unassignedSysnames.Filter = String.Format(xTranslation.Translation.GetTranslation(52716), system.SysNameGUID.ToString());
+                        unassignedSysnames.Filter = String.Format(StringProtection.StringTable.Get(52716), system.SysNameGUID.ToString());
 
                         if(unassignedSysnames.Count > 0)
                         {
@@ -166,14 +157,14 @@ namespace AldaVio
                             system.Description = formatMaskSimple;
 
                             system.EndEdit();
-                            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.AttachEntity(system);
-                            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.Save();
+                            vdBranch.DataAccess.SystemsCollection.AttachEntity(system);
+                            vdBranch.DataAccess.SystemsCollection.Save();
 
-                            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.MainForm.CommandLine.Log(String.Format(xTranslation.Translation.GetTranslation(52760), system.Sysname));
+                            vdBranch.MainForm.CommandLine.Log(String.Format(StringProtection.StringTable.Get(52760), system.Sysname));
 
                             // The name is queried again after saving, so the link row uses the
                             // SysNameGUID as it was stored in the database.
-                            SystemsCollection sys = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.GetSystemsBySysname(system.Sysname);
+                            SystemsCollection sys = vdBranch.DataAccess.SystemsCollection.GetSystemsBySysname(system.Sysname);
 
                             if (sys != null && !String.IsNullOrEmpty(system.SysNameGUID.ToString()))
                             {
@@ -189,7 +180,7 @@ namespace AldaVio
                                     newSysname.Sysname = system.Sysname;
                                     newSysname.EndEdit();
                                     drawing.SysnamesDrawingsSysnamesCollectionByDrawingID.Save();
-                                    JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.MainForm.CommandLine.Log(String.Format("Saved sysname {0}", system.Sysname));
+                                    vdBranch.MainForm.CommandLine.Log(String.Format("Saved sysname {0}", system.Sysname));
                                 }
                             }
                         }
@@ -229,7 +220,7 @@ namespace AldaVio
                                         {
                                             drawing.SysnamesDrawingsSysnamesCollectionByDrawingID.Save();
 
-                                            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.MainForm.CommandLine.Log(String.Format(xTranslation.Translation.GetTranslation(52932), system.Sysname));
+                                            vdBranch.MainForm.CommandLine.Log(String.Format(StringProtection.StringTable.Get(52932), system.Sysname));
                                         }
                                         catch
                                         {
@@ -243,11 +234,11 @@ namespace AldaVio
                 }
                 // Filters and queries on the shared collections are reset so other callers do not
                 // inherit this import's state. Exceptions skip this reset.
-                JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.DrawingsCollection.Filter = null;
-                JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.Filter = null;
+                vdBranch.DataAccess.DrawingsCollection.Filter = null;
+                vdBranch.DataAccess.SystemsCollection.Filter = null;
 
-                JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.DrawingsCollection.QueryReset();
-                JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.QueryReset();
+                vdBranch.DataAccess.DrawingsCollection.QueryReset();
+                vdBranch.DataAccess.SystemsCollection.QueryReset();
 
                 // The final progress and empty status events tell the UI that the import is
                 // finished.

@@ -6,10 +6,8 @@ using VectorDraw.Professional.vdObjects;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdCollections;
-using AldaVio.DataServices;
 using AldaVio.Interfaces;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFile.BLL;
 using AldaVio.GlobalDataAccess;
 
 using VectorDraw.Professional.vdPrimaries;
@@ -17,16 +15,12 @@ using VectorDraw.Professional.Constants;
 using VectorDraw.Geometry.Math;
 using VectorDraw.Serialize;
 using CSScriptLibrary;
-using OpenVDF.Objects.MasterData;
 using System.Data;
 using AldaVio.Delegates;
 using System.Xml.Serialization;
 using System.Security.Cryptography;
 using System.Security.Principal;
 using System.Linq.Expressions;
-using AldaVio.Plugin.Interfaces;
-using AldaVio.Plugin;
-using AldaVio.Plugin.Namespace.Interfaces;
 using VectorDraw.Actions;
 
 namespace AldaVio
@@ -45,7 +39,7 @@ namespace AldaVio
             bool bUpdated;
 
             strSeparator = GetSetting(SettingsPaths.Project, "RackElevationSeparator", "-",
-                JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                vdBranch);
             bUpdated = false;
 
             if (ins != null)
@@ -175,20 +169,20 @@ namespace AldaVio
 
             // The shared manufacturer query is reset before the early return, so no filter from an
             // earlier lookup carries over into the next one.
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalManufacturersCollection.QueryReset();
+            vdBranch.DataAccess.GlobalManufacturersCollection.QueryReset();
 
             if (String.IsNullOrEmpty(sys.Manufacturer))
                 return null;
 
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalManufacturersCollection.Query.Where(
-                    JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalManufacturersCollection.Query.ManufacturerName == sys.Manufacturer);
+            vdBranch.DataAccess.GlobalManufacturersCollection.Query.Where(
+                    vdBranch.DataAccess.GlobalManufacturersCollection.Query.ManufacturerName == sys.Manufacturer);
 
             // Returns null when no manufacturer matches; otherwise only the first match is used,
             // so duplicate manufacturer names resolve to whichever loads first.
-            if (!JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalManufacturersCollection.Query.Load())
+            if (!vdBranch.DataAccess.GlobalManufacturersCollection.Query.Load())
                 return null;
 
-            globEquipCol = (AldaVio.GlobalDataAccess.EquipmentCollection)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalManufacturersCollection[0].Equipment;
+            globEquipCol = (AldaVio.GlobalDataAccess.EquipmentCollection)vdBranch.DataAccess.GlobalManufacturersCollection[0].Equipment;
 
             // Equipment is matched by name within that manufacturer only; duplicates again resolve
             // to the first row loaded.
@@ -229,7 +223,7 @@ namespace AldaVio
             pi.StockShapeNumber = 0;
 
             vdSelection vdSel = new vdSelection();
-            createblock = new CreateBlock(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            createblock = new CreateBlock(vdBranch);
             createblock.VD = VD;
 
             // A pending cancel stops the build before anything is changed on the equipment or the

@@ -30,7 +30,7 @@ namespace AldaVio
             dcSourceComponent.Document.OnProgress += new ProgressEventHandler(Document_OnProgress);
 
             // first prepare a new list of DWGs
-            if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null) BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(EncodedStrings.Decoder.Get(39502), EncodedStrings.Decoder.Get(39514)));
+            if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null) BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(39502), StringProtection.StringTable.Get(39514)));
             StringBuilder Status = new StringBuilder();
             int updatedDrawingsCount;
             AldaVio.ProjectFile.DAL.SystemsCollection DWGSystems = null;
@@ -71,7 +71,7 @@ namespace AldaVio
                         // back as false on the entity.
                         if (drawingsCol[drawingCounter].ExcludeFromProject.Value || OpenDrawings.Contains(drawingsCol[drawingCounter])) continue;
 
-                        if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null) BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(EncodedStrings.Decoder.Get(39582), string.Format(AldaVio.Translation.xlate.TR(EncodedStrings.Decoder.Get(39594)), drawingsCol[drawingCounter].DrawingName)));
+                        if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null) BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(39582), string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(39594)), drawingsCol[drawingCounter].DrawingName)));
 
                         // open it in vectordraw
                         dcSourceComponent = null;
@@ -89,9 +89,9 @@ namespace AldaVio
                             // skipped. The remaining drawings are still processed.
                             if (!ConversionUtilities.OpenDwg(dcSourceComponent.Document, drawingsCol[drawingCounter].DrawingPath))
                             {
-                                Status.AppendLine(EncodedStrings.Decoder.Get(39624));
-                                Status.AppendLine(string.Format(AldaVio.Translation.xlate.TR(EncodedStrings.Decoder.Get(39696)), Path.GetFileName(drawingsCol[drawingCounter].DrawingPath)));
-                                Status.AppendLine(EncodedStrings.Decoder.Get(39736));
+                                Status.AppendLine(StringProtection.StringTable.Get(39624));
+                                Status.AppendLine(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(39696)), Path.GetFileName(drawingsCol[drawingCounter].DrawingPath)));
+                                Status.AppendLine(StringProtection.StringTable.Get(39736));
                                 continue;
                             }
                             if (string.IsNullOrEmpty(dcSourceComponent.Document.FileName)) // hack to save files from old versions
@@ -101,9 +101,9 @@ namespace AldaVio
                         }
                         catch (Exception e)
                         {
-                            Status.AppendLine(EncodedStrings.Decoder.Get(39808));
-                            Status.AppendLine(string.Format(AldaVio.Translation.xlate.TR(EncodedStrings.Decoder.Get(39880)), Path.GetFileName(drawingsCol[drawingCounter].DrawingPath), e.Message));
-                            Status.AppendLine(EncodedStrings.Decoder.Get(39958));
+                            Status.AppendLine(StringProtection.StringTable.Get(39808));
+                            Status.AppendLine(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(39880)), Path.GetFileName(drawingsCol[drawingCounter].DrawingPath), e.Message));
+                            Status.AppendLine(StringProtection.StringTable.Get(39958));
                             continue;
                         }
 
@@ -145,28 +145,28 @@ namespace AldaVio
                                             // matched system.
                                             if (!drawingsCol[drawingCounter].CheckedOut.Value)
                                             {
-                                                Status.AppendLine(EncodedStrings.Decoder.Get(40030));
-                                                Status.AppendLine(string.Format(AldaVio.Translation.xlate.TR(EncodedStrings.Decoder.Get(40102)), sysInCol.Sysname, sysInCol.Handle));
-                                                Status.AppendLine(string.Format(AldaVio.Translation.xlate.TR(EncodedStrings.Decoder.Get(40170)), Path.GetFileName(drawingsCol[drawingCounter].DrawingPath)));
-                                                Status.AppendLine(AldaVio.Translation.xlate.TR(EncodedStrings.Decoder.Get(40186)));
+                                                Status.AppendLine(StringProtection.StringTable.Get(40030));
+                                                Status.AppendLine(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(40102)), sysInCol.Sysname, sysInCol.Handle));
+                                                Status.AppendLine(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(40170)), Path.GetFileName(drawingsCol[drawingCounter].DrawingPath)));
+                                                Status.AppendLine(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(40186)));
                                             }
                                             else
                                             {
                                                 #region Hack To Add To Discrepancy Report When Drawing Is Checked Out
 
-                                                Status.AppendLine(EncodedStrings.Decoder.Get(40284));
-                                                Status.AppendLine(string.Format(AldaVio.Translation.xlate.TR(EncodedStrings.Decoder.Get(40332)), drawingsCol[drawingCounter].DrawingName, sysInCol.Sysname));
-                                                Status.AppendLine(AldaVio.Translation.xlate.TR(EncodedStrings.Decoder.Get(40438)));
+                                                Status.AppendLine(StringProtection.StringTable.Get(40284));
+                                                Status.AppendLine(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(40332)), drawingsCol[drawingCounter].DrawingName, sysInCol.Sysname));
+                                                Status.AppendLine(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(40438)));
                                                 DiscReport = DiscRepCol.AddNew();
                                                 DiscReport.SysName = sysInCol.Sysname;
-                                                DiscReport.Category = EncodedStrings.Decoder.Get(40512);
-                                                DiscReport.Description = string.Format(EncodedStrings.Decoder.Get(40534), drawingsCol[drawingCounter].DrawingName, sysInCol.Sysname);
+                                                DiscReport.Category = StringProtection.StringTable.Get(40512);
+                                                DiscReport.Description = string.Format(StringProtection.StringTable.Get(40534), drawingsCol[drawingCounter].DrawingName, sysInCol.Sysname);
                                                 // Saves the discrepancy collection right away for
                                                 // each record rather than once at the end, so
                                                 // records written before a cancel or an exception
                                                 // are kept.
                                                 DiscReport.Collection.Save();
-                                                Status.AppendLine(EncodedStrings.Decoder.Get(40632));
+                                                Status.AppendLine(StringProtection.StringTable.Get(40632));
 
                                                 #endregion
                                             }
@@ -179,7 +179,7 @@ namespace AldaVio
                                         // UpdateSystemInDrawing reported a change and whether or
                                         // not the drawing is checked out.
                                         Status.AppendLine(MoveMechSysInDwg(sysInCol, dcSourceComponent.Document));
-                                        Status.AppendLine(EncodedStrings.Decoder.Get(40680));
+                                        Status.AppendLine(StringProtection.StringTable.Get(40680));
                                         updatedDrawingsCount++;
                                     }
                                 }
@@ -195,7 +195,7 @@ namespace AldaVio
                                 {
                                     if (!drawingsCol[drawingCounter].CheckedOut.Value)
                                     {
-                                        string Result = DataUtilities.vdCommandAction_Save(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, dcSourceComponent, dcSourceComponent.Document.FileName);
+                                        string Result = DataUtilities.vdCommandAction_Save(vdBranch, dcSourceComponent, dcSourceComponent.Document.FileName);
                                         if (!string.IsNullOrEmpty(Result)) Status.AppendLine(Result);
                                     }
                                 }
@@ -203,7 +203,7 @@ namespace AldaVio
                                 {
                                     // A save failure is logged with the file name, and the loop
                                     // carries on with the next drawing.
-                                    Status.AppendLine(string.Format(EncodedStrings.Decoder.Get(40752), dcSourceComponent.Document.FileName));
+                                    Status.AppendLine(string.Format(StringProtection.StringTable.Get(40752), dcSourceComponent.Document.FileName));
                                 }
 
                                 #endregion
@@ -211,26 +211,26 @@ namespace AldaVio
                         }
                         else
                         {
-                            if (string.IsNullOrEmpty(drawingsCol[drawingCounter].DrawingPath)) Status.AppendLine(string.Format(AldaVio.Translation.xlate.TR(EncodedStrings.Decoder.Get(40832)), drawingsCol[drawingCounter].DrawingName));
-                            Status.AppendLine(string.Format(AldaVio.Translation.xlate.TR(EncodedStrings.Decoder.Get(40898)), drawingsCol[drawingCounter].DrawingName)); // drawing does not have this value assigned i.e no match
+                            if (string.IsNullOrEmpty(drawingsCol[drawingCounter].DrawingPath)) Status.AppendLine(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(40832)), drawingsCol[drawingCounter].DrawingName));
+                            Status.AppendLine(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(40898)), drawingsCol[drawingCounter].DrawingName)); // drawing does not have this value assigned i.e no match
                         }
                     }
                     // if dwg has been moved we can't process it;
                     else
                     {
-                        Status.AppendLine(string.Format(AldaVio.Translation.xlate.TR(EncodedStrings.Decoder.Get(40936)), drawingsCol[drawingCounter].DrawingName));
+                        Status.AppendLine(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(40936)), drawingsCol[drawingCounter].DrawingName));
                     }
 
                     // Adds a line only while the whole log is still empty, so at most one such
                     // line can appear in a run.
-                    if (Status.Length == 0) Status.AppendLine(string.Format(EncodedStrings.Decoder.Get(40978), drawingsCol[drawingCounter].DrawingName));
+                    if (Status.Length == 0) Status.AppendLine(string.Format(StringProtection.StringTable.Get(40978), drawingsCol[drawingCounter].DrawingName));
                 }
             }
 
             // Clears the cancel flag so the next operation starts uncancelled, whether this run
             // finished or was cancelled.
             bCancelCurrentOperation = false;
-            if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null) BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(EncodedStrings.Decoder.Get(41046), ""));
+            if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null) BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(41046), ""));
             // Final progress call to signal completion to listeners.
             if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null) PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
 

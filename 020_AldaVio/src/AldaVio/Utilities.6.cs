@@ -14,10 +14,7 @@ using VectorDraw.Generics;
 
 using AldaVio.Delegates;
 using AldaVio.Interfaces;
-using AldaVio.Interfaces.GlobalEquipment;
-using AldaVio.Interfaces.GlobalEquipment.Operations;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.COMMON;
 using AldaVio.Translation;
 
 namespace AldaVio
@@ -28,7 +25,7 @@ namespace AldaVio
         public string UpdateSystemInAllDrawings(SystemsCollection SystemsToUpdate, string NewSysNameIfAny)
         {
             StringBuilder builder = new StringBuilder();
-            Form mainForm = (Form)this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.MainForm;
+            Form mainForm = (Form)this.vdBranch.MainForm;
 
             foreach (Form child in mainForm.MdiChildren)
             {
@@ -43,8 +40,8 @@ namespace AldaVio
                 if (this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
                 {
                     this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(
-                        FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(41098),
-                        string.Format(xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(41110)), Path.GetFileName(document.FileName))));
+                        StringProtection.StringTable.Get(41098),
+                        string.Format(xlate.TR(StringProtection.StringTable.Get(41110)), Path.GetFileName(document.FileName))));
                 }
 
                 SystemsCollection collection = this.GetSystemsFromDrawing(document);
@@ -78,9 +75,9 @@ namespace AldaVio
 
                         if (this.UpdateSystemInDrawing(document, systems))
                         {
-                            builder.AppendLine(string.Format(xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(41166)), systems.SystemName));
-                            builder.AppendLine(string.Format(xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(41194)), Path.GetFileName(document.FileName)));
-                            builder.AppendLine(xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(41210)));
+                            builder.AppendLine(string.Format(xlate.TR(StringProtection.StringTable.Get(41166)), systems.SystemName));
+                            builder.AppendLine(string.Format(xlate.TR(StringProtection.StringTable.Get(41194)), Path.GetFileName(document.FileName)));
+                            builder.AppendLine(xlate.TR(StringProtection.StringTable.Get(41210)));
                         }
 
                         if (!string.IsNullOrEmpty(NewSysNameIfAny))
@@ -94,7 +91,7 @@ namespace AldaVio
                         // reported no change, so its text is always added to the report.
                         string str2 = this.MoveMechSysInDwg(systems, document);
                         builder.AppendLine(str2);
-                        builder.AppendLine(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(41308));
+                        builder.AppendLine(StringProtection.StringTable.Get(41308));
                         builder.AppendLine("");
                     }
                 }
@@ -124,8 +121,8 @@ namespace AldaVio
             if (this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
             {
                 this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(
-                    FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(41348),
-                    FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(41360)));
+                    StringProtection.StringTable.Get(41348),
+                    StringProtection.StringTable.Get(41360)));
             }
 
             StringBuilder builder = new StringBuilder();
@@ -134,11 +131,11 @@ namespace AldaVio
             // The separator joins location and elevation on destination ends only; source ends
             // take sys.LocationWithElevation instead.
             string separator = (string)Settings.GetSetting(SettingsPaths.Project,
-                FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(41442),
-                FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(41480),
-                this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                StringProtection.StringTable.Get(41442),
+                StringProtection.StringTable.Get(41480),
+                this.vdBranch);
 
-            DataAccess dataAccess = (DataAccess)this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess;
+            DataAccess dataAccess = (DataAccess)this.vdBranch.DataAccess;
 
             // QueryReset clears the previous Where so the source and destination queries do not
             // combine their filters.
@@ -187,7 +184,7 @@ namespace AldaVio
 
             if (builder2.Length > 0)
             {
-                builder.AppendLine(xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(41486)));
+                builder.AppendLine(xlate.TR(StringProtection.StringTable.Get(41486)));
                 builder.AppendLine(builder2.ToString());
                 builder.AppendLine("");
             }
@@ -235,7 +232,7 @@ namespace AldaVio
 
             if (builder2.Length > 0)
             {
-                builder.AppendLine(xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(41630)));
+                builder.AppendLine(xlate.TR(StringProtection.StringTable.Get(41630)));
                 builder.AppendLine(builder2.ToString());
                 builder.AppendLine("");
             }
@@ -243,7 +240,7 @@ namespace AldaVio
             if (this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
             {
                 this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(
-                    FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(41784), ""));
+                    StringProtection.StringTable.Get(41784), ""));
             }
 
             dataAccess.CablesCollection.Save();

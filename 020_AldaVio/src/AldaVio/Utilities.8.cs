@@ -3,7 +3,7 @@ using AldaVio.ProjectFile.DAL;
 
 namespace AldaVio
 {
-    public class Utilities : AldaVio.Interfaces.IUtilities
+    public partial class Utilities : AldaVio.Interfaces.IUtilities
     {
         #region IUtilities Members
 

@@ -5,15 +5,11 @@ using VectorDraw.Geometry;
 using VectorDraw.Professional.PrdDataBase;
 using VectorDraw.Professional.vdCollections;
 using EntitySpaces.Core;
-using AldaVio.BLL;
 using VectorDraw.Professional.TextRenderer;
 using System.Windows.Forms;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Generics;
-using AldaVio.CCMUControl.BLL;
-using AldaVio.EquipmentFile.DAL;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.Frames;
 using VectorDraw.Professional.vdPrimaries;
 
 namespace AldaVio
@@ -35,7 +31,7 @@ namespace AldaVio
             int progress = -1;
             string[] ShortCable;
 
-            drawCables = new DrawCableFunctions(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            drawCables = new DrawCableFunctions(this.vdBranch);
 
             strLongestArea = String.Empty;
 
@@ -121,7 +117,7 @@ namespace AldaVio
 
                 RatsNestLine.VertexList = VerXTemp;
 
-                XDataFunctions.SetWCXD(RatsNestLine, LanguageStrRepo.Strings.CableInfoXD, crItem.CableGUID.ToString(), "", "", "", "", "", "", JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ActiveProjectName);
+                XDataFunctions.SetWCXD(RatsNestLine, LanguageStrRepo.Strings.CableInfoXD, crItem.CableGUID.ToString(), "", "", "", "", "", "", vdBranch.ActiveProjectName);
                 RatsNestLine.ToolTip = String.Format(LanguageStrRepo.Strings.RatsNestDetails,
                                         crItem.CableNo,
                                         crItem.SRCSys,
@@ -134,7 +130,7 @@ namespace AldaVio
                 DetailsToSave.StartPoint = SourcePoint;
                 DetailsToSave.EndPoint = DestPoint;
 
-                drawCables.AddCableToDrawing(RatsNestLine, DetailsToSave, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ActiveDrawing, SignalLayers.BaseLayer);
+                drawCables.AddCableToDrawing(RatsNestLine, DetailsToSave, vdBranch.ActiveDrawing, SignalLayers.BaseLayer);
                 DrawCableFunctions.SetLineType(VD, RatsNestLine, LanguageStrRepo.Strings.RatsNestLineType, LanguageStrRepo.Strings.RatsNestLineTypeFile);
 
                 VD.ActiveLayOut.Entities.AddItem(RatsNestLine);
@@ -152,7 +148,7 @@ namespace AldaVio
                     // bottom-aligned.
                     TagInfo.InsertionPoint = VerXTemp[0];
                     TagInfo.Height = 0.25;
-                    XDataFunctions.SetWCXD(TagInfo, LanguageStrRepo.Strings.CableNoXD, "", "", "", "", RatsNestLine.Handle.ToStringValue(), "", "", JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ActiveProjectName);
+                    XDataFunctions.SetWCXD(TagInfo, LanguageStrRepo.Strings.CableNoXD, "", "", "", "", RatsNestLine.Handle.ToStringValue(), "", "", vdBranch.ActiveProjectName);
 
                     TagInfo.TextString = crItem.CableNo;
                     TagInfo.HorJustify = VdConstHorJust.VdTextHorLeft;
@@ -164,7 +160,7 @@ namespace AldaVio
                     // handle is appended after the second tag is added.
                     strLongestArea = TagInfo.Handle.ToStringValue() + ":";
 
-                    drawCables.AddTextToDrawing(TagInfo, DetailsToSave, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.SettingsFile, SignalLayers.CableNO);
+                    drawCables.AddTextToDrawing(TagInfo, DetailsToSave, vdBranch.SettingsFile, SignalLayers.CableNO);
 
                     TagInfo.Invalidate();
 
@@ -174,14 +170,14 @@ namespace AldaVio
 
                     TagInfo.InsertionPoint = VerXTemp[1];
                     TagInfo.TextString = crItem.CableNo;
-                    XDataFunctions.SetWCXD(TagInfo, LanguageStrRepo.Strings.CableNoXD, "", "", "", "", RatsNestLine.Handle.ToStringValue(), "", "", JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.AppVersion);
+                    XDataFunctions.SetWCXD(TagInfo, LanguageStrRepo.Strings.CableNoXD, "", "", "", "", RatsNestLine.Handle.ToStringValue(), "", "", vdBranch.AppVersion);
 
                     TagInfo.HorJustify = VdConstHorJust.VdTextHorRight;
                     TagInfo.VerJustify = VdConstVerJust.VdTextVerBottom;
                     TagInfo.Height = 0.25;
                     TagInfo.Update();
 
-                    drawCables.AddTextToDrawing(TagInfo, DetailsToSave, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.SettingsFile, SignalLayers.CableNO);
+                    drawCables.AddTextToDrawing(TagInfo, DetailsToSave, vdBranch.SettingsFile, SignalLayers.CableNO);
 
                     VD.ActiveLayOut.Entities.AddItem(TagInfo);
 

@@ -5,15 +5,11 @@ using System.Data;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 
-using OpenVDF;
 
 using VectorDraw.Professional.vdObjects;
 
 using AldaVio.ProjectFileFunctions;
 using AldaVio.SettingsForm;
-using AldaVio.ToDoFunctions;
-using AldaVio.Permissions.UIFunctions;
-using AldaVio.ReportFunctions;
 
 namespace AldaVio
 {

@@ -14,7 +14,7 @@ namespace AldaVio
             // empty string once the input passes.
             if (b.EditValue == null || b.Text.Length == 0)
             {
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, xlate.TR(StringTable.Get(298640)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, xlate.TR(StringProtection.StringTable.Get(298640)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                 return false;
             }
             ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, "");
@@ -45,7 +45,7 @@ namespace AldaVio
                 ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, "");
                 return true;
             }
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, xlate.TR(StringTable.Get(298694)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, xlate.TR(StringProtection.StringTable.Get(298694)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
             return false;
         }
 
@@ -60,7 +60,7 @@ namespace AldaVio
             // An empty generated name is only a Warning, while a name over the limit is Critical.
             if (s == null || s.Length == 0)
             {
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, xlate.TR(StringTable.Get(298746)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Warning);
+                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, xlate.TR(StringProtection.StringTable.Get(298746)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Warning);
                 return false;
             }
             // The limit applies to the full generated name, not to the edit that gets the error
@@ -70,7 +70,7 @@ namespace AldaVio
                 ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, "");
                 return true;
             }
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, string.Format(xlate.TR(StringTable.Get(298880)), max.ToString()), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, string.Format(xlate.TR(StringProtection.StringTable.Get(298880)), max.ToString()), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
             return false;
         }
 
@@ -82,7 +82,7 @@ namespace AldaVio
                 ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, "");
                 return true;
             }
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, string.Format(xlate.TR(StringTable.Get(298976)), max.ToString()), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, string.Format(xlate.TR(StringProtection.StringTable.Get(298976)), max.ToString()), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
             return false;
         }
 
@@ -109,12 +109,12 @@ namespace AldaVio
             // the loop and passes. EditValue must be non-null, or ToString throws.
             for (int i = 0; i < BDDHFFMJGHCJHODKEOJIIBAJFBBDNEBAAHMC.EditValue.ToString().Length - 1; i++)
             {
-                if (BDDHFFMJGHCJHODKEOJIIBAJFBBDNEBAAHMC.EditValue.ToString().Substring(i, 1) != StringTable.Get(299072))
+                if (BDDHFFMJGHCJHODKEOJIIBAJFBBDNEBAAHMC.EditValue.ToString().Substring(i, 1) != StringProtection.StringTable.Get(299072))
                     invalid = true;
             }
             if (invalid)
             {
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(BDDHFFMJGHCJHODKEOJIIBAJFBBDNEBAAHMC, xlate.TR(StringTable.Get(299078)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(BDDHFFMJGHCJHODKEOJIIBAJFBBDNEBAAHMC, xlate.TR(StringProtection.StringTable.Get(299078)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                 return false;
             }
             ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(BDDHFFMJGHCJHODKEOJIIBAJFBBDNEBAAHMC, "");
@@ -129,9 +129,9 @@ namespace AldaVio
             // passes.
             if (LFJCMKIJFDEKGCACJGODHBNPHGGDFHBOKOKM.Checked || MMDMBEBGAAKHLBBEPFCMLMKBPBLEINPIICMI.Checked || EAPFDMKOFKAGJLBKKCPPPDMFEKFGHOKEILFC.Checked)
                 return true;
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(LFJCMKIJFDEKGCACJGODHBNPHGGDFHBOKOKM, xlate.TR(StringTable.Get(299136)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(MMDMBEBGAAKHLBBEPFCMLMKBPBLEINPIICMI, xlate.TR(StringTable.Get(299186)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(EAPFDMKOFKAGJLBKKCPPPDMFEKFGHOKEILFC, xlate.TR(StringTable.Get(299236)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(LFJCMKIJFDEKGCACJGODHBNPHGGDFHBOKOKM, xlate.TR(StringProtection.StringTable.Get(299136)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(MMDMBEBGAAKHLBBEPFCMLMKBPBLEINPIICMI, xlate.TR(StringProtection.StringTable.Get(299186)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(EAPFDMKOFKAGJLBKKCPPPDMFEKFGHOKEILFC, xlate.TR(StringProtection.StringTable.Get(299236)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
             return false;
         }
 
@@ -162,9 +162,9 @@ namespace AldaVio
         {
             // The preview uses 1 as a sample number when numbering is on, and null when it is off.
             if (ACIBFCCBAAJEGDBGLEMMFGHLIACBHEADLFMP.Checked)
-                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringTable.Get(299286)), MakeName(1));
+                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299286)), MakeName(1));
             else
-                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringTable.Get(299314)), MakeName(null));
+                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299314)), MakeName(null));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -177,18 +177,18 @@ namespace AldaVio
         private void txtPrefix_Validating(object sender, CancelEventArgs e)
         {
             if (ACIBFCCBAAJEGDBGLEMMFGHLIACBHEADLFMP.Checked)
-                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringTable.Get(299342)), MakeName(1));
+                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299342)), MakeName(1));
             else
-                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringTable.Get(299370)), MakeName(null));
+                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299370)), MakeName(null));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void txtSuffix_Validating(object sender, CancelEventArgs e)
         {
             if (ACIBFCCBAAJEGDBGLEMMFGHLIACBHEADLFMP.Checked)
-                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringTable.Get(299398)), MakeName(1));
+                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299398)), MakeName(1));
             else
-                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringTable.Get(299426)), MakeName(null));
+                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299426)), MakeName(null));
         }
 
         /// <summary>

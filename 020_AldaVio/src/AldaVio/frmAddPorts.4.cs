@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
-using AldaVio.ProjectDataAccess;
 
 namespace AldaVio
 {
@@ -39,7 +38,7 @@ namespace AldaVio
         {
             // Runs once before the dialog uses the workspace. Calling it twice depends on what
             // Initialize does with repeated calls.
-            RuntimeProtection.Instance.Initialize();
+            RuntimeProtection.Bootstrap.Initialize();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

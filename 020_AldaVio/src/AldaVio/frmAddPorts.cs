@@ -92,7 +92,7 @@ namespace AldaVio
             Icon = ws.ProgramIcon;
             // The title is looked up through the translation layer so it follows the user's
             // language.
-            Text = AldaVio.Translation.xlate.TR(EncryptedStrings.Get(297500));
+            Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(297500));
             EquipmentFK = EquipmentPK;
             frme = frm;
         }
@@ -112,7 +112,7 @@ namespace AldaVio
 
             // Reads the remembered filter per user. The get and set calls take different encrypted
             // keys, so whether the same setting round-trips depends on what those keys resolve to.
-            txtFilter.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.User, EncryptedStrings.Get(297522), EncryptedStrings.Get(297572));
+            txtFilter.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.User, StringProtection.StringTable.Get(297522), StringProtection.StringTable.Get(297572));
             // The closing handler is attached here rather than in the designer, so the filter is
             // saved only for forms whose Load event ran.
             FormClosing += new FormClosingEventHandler(frmAddPorts_FormClosing);
@@ -120,7 +120,7 @@ namespace AldaVio
 
         private void frmAddPorts_FormClosing(object sender, FormClosingEventArgs e)
         {
-            SettingsUtilities.SetProjectSetting(SettingsPaths.User, EncryptedStrings.Get(297582), txtFilter.Text);
+            SettingsUtilities.SetProjectSetting(SettingsPaths.User, StringProtection.StringTable.Get(297582), txtFilter.Text);
         }
 
         /// <summary>
@@ -153,8 +153,8 @@ namespace AldaVio
 
             // Sorting is applied after loading and before binding, so the lists show up already
             // ordered.
-            Ws.DataAccess.GlobalSignalTypesCollection.Sort = EncryptedStrings.Get(297632);
-            Ws.DataAccess.GlobalConnectorsCollection.Sort = EncryptedStrings.Get(297652);
+            Ws.DataAccess.GlobalSignalTypesCollection.Sort = StringProtection.StringTable.Get(297632);
+            Ws.DataAccess.GlobalConnectorsCollection.Sort = StringProtection.StringTable.Get(297652);
 
             connectorsBindingSource.DataSource = Ws.DataAccess.GlobalConnectorsCollection;
             signalTypesBindingSource.DataSource = Ws.DataAccess.GlobalSignalTypesCollection;
@@ -166,14 +166,14 @@ namespace AldaVio
         private void FillComboBoxes()
         {
             // Items are appended, so calling this method twice would duplicate the choices.
-            cboDataType.Properties.Items.Add(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(297682)));
-            cboDataType.Properties.Items.Add(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(297698)));
+            cboDataType.Properties.Items.Add(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(297682)));
+            cboDataType.Properties.Items.Add(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(297698)));
             // Index 0 preselects the first added item; this works only because the Add calls come
             // first and the list starts empty.
             cboDataType.SelectedIndex = 0;
 
-            cboSignificanceType.Properties.Items.Add(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(297710)));
-            cboSignificanceType.Properties.Items.Add(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(297726)));
+            cboSignificanceType.Properties.Items.Add(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(297710)));
+            cboSignificanceType.Properties.Items.Add(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(297726)));
             cboSignificanceType.SelectedIndex = 0;
         }
 
@@ -187,11 +187,11 @@ namespace AldaVio
                 // With Add Type checked the preview passes 1 to GetPreviewText; otherwise it
                 // passes null. That is the only difference between the two branches apart from the
                 // label prefix.
-                lblPreview.Text = AldaVio.Translation.xlate.TR(EncryptedStrings.Get(297744)) + GetPreviewText(1);
+                lblPreview.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(297744)) + GetPreviewText(1);
             }
             else
             {
-                lblPreview.Text = AldaVio.Translation.xlate.TR(EncryptedStrings.Get(297772)) + GetPreviewText(null);
+                lblPreview.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(297772)) + GetPreviewText(null);
             }
         }
 
@@ -228,7 +228,7 @@ namespace AldaVio
                 return false;
             // Connector and signal type are both required. The || short-circuits, so the signal
             // type is not checked while the connector is empty.
-            if (!ValidateRequired(lookUpConnector, DevExpress.XtraEditors.DXErrorProvider.ErrorType.Warning, EncryptedStrings.Get(297800)) || !ValidateRequired(lookUpSignalType, DevExpress.XtraEditors.DXErrorProvider.ErrorType.Warning, EncryptedStrings.Get(297874)))
+            if (!ValidateRequired(lookUpConnector, DevExpress.XtraEditors.DXErrorProvider.ErrorType.Warning, StringProtection.StringTable.Get(297800)) || !ValidateRequired(lookUpSignalType, DevExpress.XtraEditors.DXErrorProvider.ErrorType.Warning, StringProtection.StringTable.Get(297874)))
                 return false;
             // Both lookups get the same limit of 10.
             if (!ValidateLookUp(lookUpConnector, 10))

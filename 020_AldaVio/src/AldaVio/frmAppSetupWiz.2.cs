@@ -54,7 +54,7 @@ namespace AldaVio
 
             // Only cells of one column carry a color swatch; every other column keeps the grid's
             // default drawing.
-            if (e.Column.FieldName != FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(492642))
+            if (e.Column.FieldName != StringProtection.StringTable.Get(492642))
                 return;
             
             // The swatch is a square whose side is the row height less 6, inset 10 px from the
@@ -66,7 +66,7 @@ namespace AldaVio
             vdColor c0 = new vdColor();
             c0.Palette = new vdPalette();
 
-            if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRowCellValue(e.RowHandle, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(492656)).ToString().ToLower() == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(492668))
+            if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(492656)).ToString().ToLower() == StringProtection.StringTable.Get(492668))
             {
                 if (KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.MGLKFACKDEDLNBNLGKMPNJIAMNIGLGLAMKPP.OPHJJEBFPLBEFIGBOCNJOBCDMOCHPDMFJJMD(e.DisplayText.ToString()))
                 {
@@ -95,9 +95,9 @@ namespace AldaVio
             // Rows whose compared values match none of the three expected strings get no further
             // drawing; only the focused-row and field-name checks above and this one decide
             // whether a swatch appears.
-            if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRowCellValue(e.RowHandle, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(492704)).ToString().ToLower() != FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(492716)
-                && this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRowCellValue(e.RowHandle, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(492740)).ToString().ToLower() != FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(492752)
-                && this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRowCellValue(e.RowHandle, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(492778)).ToString().ToLower() != FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(492790))
+            if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(492704)).ToString().ToLower() != StringProtection.StringTable.Get(492716)
+                && this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(492740)).ToString().ToLower() != StringProtection.StringTable.Get(492752)
+                && this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(492778)).ToString().ToLower() != StringProtection.StringTable.Get(492790))
                 return;
 
             // This repeats the index, packed value or name rules used above, but a value that
@@ -137,38 +137,38 @@ namespace AldaVio
             string connectionMode = string.Empty;
 
             if (this.KDKCILMCENJMKONPHGGLPIIIFGAPPDLJGJDH.Checked)
-                connectionMode = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(492826);
+                connectionMode = StringProtection.StringTable.Get(492826);
             else if (this.HABPKHFJOKHGBAFHHAGDKEMCLGFDCIDMMOCA.Checked)
-                connectionMode = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(492836);
+                connectionMode = StringProtection.StringTable.Get(492836);
             else if (this.OHIBKIFCGABDNBGMGBLKKJLAHKKILLEBDPBO.Checked)
-                connectionMode = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(492850);
+                connectionMode = StringProtection.StringTable.Get(492850);
 
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(492864), connectionMode);
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(492864), connectionMode);
             // client connection parameters
             SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "DatabaseClientConnStr", this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text.Trim());
             // Server and catalog are trimmed before saving, while the connection test reads the
             // same boxes untrimmed, so surrounding spaces can make the test and the saved values
             // differ.
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(492952), this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text.Trim());
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(493004), this.JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH.Text.Trim());
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(492952), this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text.Trim());
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493004), this.JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH.Text.Trim());
             SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "EnableBackUp", this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked.ToString());
             // eneble detailed logging
             SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "IsDetailedLogging", this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Checked.ToString());
             // database type
             if (string.IsNullOrEmpty(this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.Text))
-                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(493128), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(493182));
+                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493128), StringProtection.StringTable.Get(493182));
             else
                 SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "DatabaseType", this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.Text);
 
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(493250), this.KOKIPFDCADIHOBMNOEFHNFNAFFBNPGMGKGGP.Text);
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493250), this.KOKIPFDCADIHOBMNOEFHNFNAFFBNPGMGKGGP.Text);
 
             // activate streaming mode
             if (this.HBCDLKFOECCMDPLPKMAMGGOHBPBIHGFONHED.Checked)
-                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(493280), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(493322));
+                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493280), StringProtection.StringTable.Get(493322));
             else if (this.NNBBIECIJFFIPEPEHNHBEIBHAMLOKEAHNOHN.Checked)
-                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(493328), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(493370));
+                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493328), StringProtection.StringTable.Get(493370));
             else
-                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(493376), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(493418));
+                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493376), StringProtection.StringTable.Get(493418));
 
             // Pending edits are accepted before the row count check, so the count is taken on the
             // accepted rows.
@@ -206,7 +206,7 @@ namespace AldaVio
                     conn.Open();
                 }
 
-                DevExpress.XtraEditors.XtraMessageBox.Show(this, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(493424));
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, StringProtection.StringTable.Get(493424));
 
                 // The connection is closed only on this path; an exception thrown by Open, or
                 // after it, skips this close.
@@ -219,20 +219,20 @@ namespace AldaVio
                 AldaVio.GlobalDataAccess.EquipmentCollection eqC = new global::AldaVio.GlobalDataAccess.EquipmentCollection();
 
                 EntitySpaces.Interfaces.esConnectionElement con = new EntitySpaces.Interfaces.esConnectionElement();
-                con.Name = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(494072);
+                con.Name = StringProtection.StringTable.Get(494072);
 
                 // The checkbox picks one of two middle parts for the connection string, the same
                 // choice that JKNMNHCCGKPELAHLCFHIOJGEPAIEJLNPJOBD makes.
-                string connStr = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(494096) + this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text + 
-                    (this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked ? FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(494248) : FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(494210))
+                string connStr = StringProtection.StringTable.Get(494096) + this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text + 
+                    (this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked ? StringProtection.StringTable.Get(494248) : StringProtection.StringTable.Get(494210))
 						+ this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text + this.JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH.Text;
 
 				con.ConnectionString = connStr;
-                con.Provider = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(494302);
-                con.ProviderClass = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(494366);
+                con.Provider = StringProtection.StringTable.Get(494302);
+                con.ProviderClass = StringProtection.StringTable.Get(494366);
                 con.SqlAccessType = EntitySpaces.Interfaces.esSqlAccessType.DynamicSQL;
-                con.ProviderMetadataKey = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(494394);
-                con.DatabaseVersion = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(494416);
+                con.ProviderMetadataKey = StringProtection.StringTable.Get(494394);
+                con.DatabaseVersion = StringProtection.StringTable.Get(494416);
 
                 // add and query the connection
                 esConfigSettings.ConnectionInfo.Connections.Add(con);
@@ -242,7 +242,7 @@ namespace AldaVio
                 eqC.es.Connection.Name = con.Name;
                 eqC.Query.Load();
 
-                DevExpress.XtraEditors.XtraMessageBox.Show(this, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(494460));
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, StringProtection.StringTable.Get(494460));
 
                 // The temporary connection is removed only after a successful load; when Load
                 // throws, it stays in the global connection list and a later test adds a second
@@ -263,8 +263,8 @@ namespace AldaVio
         /// </summary>
         private string JKNMNHCCGKPELAHLCFHIOJGEPAIEJLNPJOBD()
         {
-            return FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(494608) + this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text +
-                (this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked ? FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(494728) : FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(494690))
+            return StringProtection.StringTable.Get(494608) + this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text +
+                (this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked ? StringProtection.StringTable.Get(494728) : StringProtection.StringTable.Get(494690))
                 + this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text + this.JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH.Text;
         }
 

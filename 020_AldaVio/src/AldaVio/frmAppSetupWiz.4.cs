@@ -15,8 +15,6 @@ using EntitySpaces.Interfaces;
 using EntitySpaces.DynamicQuery;
 using AldaVio.CommonPaths;
 using AldaVio.Interfaces;
-using AldaVio.GlobalDrawingSettings;
-using AldaVio.Commands;
 using VectorDraw.Professional.vdPrimaries;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;

@@ -7,7 +7,7 @@ namespace AldaVio
         {
             global::AldaVio.Permissions.DAL.UsersCollection users;
             global::AldaVio.Permissions.DAL.Users user;
-            if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(1980))
+            if (!StringProtection.StringTable.IsIntact(1980))
             {
                 return;
             }
@@ -22,14 +22,14 @@ namespace AldaVio
             ((global::EntitySpaces.Interfaces.esDynamicQuery)users.Query).Where(new object[] { (global::EntitySpaces.Interfaces.esQueryItem)krx(krw(users)) == global::System.Environment.UserName });
             if (ksg(users.Query))
             {
-                kup(kva(users, 0), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(501126));
+                kup(kva(users, 0), StringProtection.StringTable.Get(501126));
                 kvs(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, true);
                 ((Identity)ksb(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD)).MyGroup = ((global::AldaVio.Permissions.DAL.esUsers)kva(users, 0)).Group;
                 kuo(ksb(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD), ksc(kva(users, 0)));
                 return;
             }
             user = users.AddNew();
-            kup(user, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(501094));
+            kup(user, StringProtection.StringTable.Get(501094));
             ((global::AldaVio.Permissions.DAL.esUsers)user).UserName = global::System.Environment.UserName;
             ((global::EntitySpaces.Core.esEntityCollection)users).Save();
             kvs(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, true);

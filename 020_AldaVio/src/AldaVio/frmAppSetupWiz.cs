@@ -14,14 +14,7 @@ using DevExpress.Utils.Menu;
 using AldaVio.Translation;
 using System.IO;
 using DevExpress.XtraGrid.Menu;
-using AldaVio.Localization;
-using AldaVio.Gui;
 using AldaVio.Common;
-using AldaVio.Printing;
-using AldaVio.EstimatedReports;
-using VariableInserter;
-using VariableInserter.Gui;
-using AldaVio.Gui.VariableInserterHelper;
 
 
 namespace AldaVio

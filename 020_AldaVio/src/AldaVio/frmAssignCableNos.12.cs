@@ -28,7 +28,6 @@ namespace AldaVio
     using EntitySpaces.Core;
     using AldaVio.Delegates;
     using AldaVio.GlobalDataAccess;
-    using AldaVio.WpExtended;
 
     public partial class frmAssignCableNos : XtraForm
     {

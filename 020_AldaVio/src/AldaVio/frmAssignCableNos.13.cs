@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using AldaVio.Core;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.GlobalDataAccess;
 using DevExpress.XtraEditors.DXErrorProvider;

@@ -15,8 +15,6 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraPrinting.Drawing;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.GlobalDataAccess;
-using AldaVio.Utilities;
-using AldaVio.Core;
 
 namespace AldaVio
 {

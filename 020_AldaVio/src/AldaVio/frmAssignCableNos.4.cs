@@ -11,13 +11,11 @@ using VectorDraw.Generics;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdObjects;
-using AldaVio.Core;
 using AldaVio.Enums;
 using VectorDraw.Professional.vdCollections;
 using AldaVio.ProjectFile.DAL;
 using EntitySpaces.Interfaces;
 using QWhale.Syntax;
-using AldaVio.WindowManangment;
 namespace AldaVio
 {
     public partial class frmAssignCableNos : XtraForm

@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using AldaVio.CommonDefinitions;
 
 namespace AldaVio
 {
@@ -41,7 +40,7 @@ namespace AldaVio
             // OK.
             if (!SaveCable())
             {
-                XtraMessageBox.Show(this, StringTable.Default.GetString(453090));
+                XtraMessageBox.Show(this, StringProtection.StringTable.Get(453090));
             }
 
             LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Enabled = true;

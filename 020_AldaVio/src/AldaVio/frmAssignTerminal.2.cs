@@ -24,7 +24,7 @@ namespace AldaVio
 			#region Outputs
 
 			UnassignedCablesCollection availableCables = new UnassignedCablesCollection();
-			availableCables.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection.Name;
+			availableCables.es.Connection.Name = workspace.CurrentProjectConnection.Name;
 			// With no system name neither grid is filled, and nothing below runs. The check comes
 			// after the collection is built, so that object is simply discarded.
 			if (string.IsNullOrEmpty(HFMDLGBKFDBMDBCJEINIEMNBHIALMEMFNAKA.Sysname))
@@ -52,7 +52,7 @@ namespace AldaVio
 			// both tables the cable number and Status 2 overwrite the "Unassigned" text and Status
 			// 1.
 			CablesCollection cables = new CablesCollection();
-			cables.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection.Name;
+			cables.es.Connection.Name = workspace.CurrentProjectConnection.Name;
 			cables.Query.Where(cables.Query.SRCSys == HFMDLGBKFDBMDBCJEINIEMNBHIALMEMFNAKA.Sysname);
 
 			if (cables.Query.Load())
@@ -75,7 +75,7 @@ namespace AldaVio
 			#region Inputs
 
 			availableCables = new UnassignedCablesCollection();
-			availableCables.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection.Name;
+			availableCables.es.Connection.Name = workspace.CurrentProjectConnection.Name;
 			availableCables.Query.Where(availableCables.Query.DestSys == HFMDLGBKFDBMDBCJEINIEMNBHIALMEMFNAKA.Sysname);
 
 			if (availableCables.Query.Load())
@@ -94,7 +94,7 @@ namespace AldaVio
 			}
 
 			cables = new CablesCollection();
-			cables.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection.Name;
+			cables.es.Connection.Name = workspace.CurrentProjectConnection.Name;
 			// The incoming lookup below matches on the cell's display text, while the other three
 			// passes cast the cell value to string; a display format on the Connector column would
 			// affect only this pass.

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Columns;
 using System.Data;
 using AldaVio.GlobalDataAccess;
 using EntitySpaces.Loader;
-using AldaVio.FrameWork;
 using EntitySpaces.Core;
 
 namespace AldaVio
@@ -64,8 +63,8 @@ namespace AldaVio
 
             this.KKPICKBEHGDJGLOCPMBDPBFGBKEMPCHKOELB = doc;
             this.JMBFDJLHIFBIHFCBDKPHPFONCKHKGCIIBKBC = Insert;
-            this.JNBNOFBBOCDFBEIBENKOKHJHPMNFKPLNIDPD = (vdAttrib)Insert.Attributes.FindName(Language.GetString(561308));
-            this.PAGEDIMFJJKALDONFALKHNCJGBEKGHACFLKN = (vdAttrib)Insert.Attributes.FindName(Language.GetString(561322));
+            this.JNBNOFBBOCDFBEIBENKOKHJHPMNFKPLNIDPD = (vdAttrib)Insert.Attributes.FindName(StringProtection.StringTable.Get(561308));
+            this.PAGEDIMFJJKALDONFALKHNCJGBEKGHACFLKN = (vdAttrib)Insert.Attributes.FindName(StringProtection.StringTable.Get(561322));
             // An insert without the first attribute cannot take an input row, so its control is
             // disabled here and btnInsert_Click then skips input rows.
             if (JNBNOFBBOCDFBEIBENKOKHJHPMNFKPLNIDPD == null)
@@ -80,25 +79,25 @@ namespace AldaVio
             // Two separately loaded collections: this one is only filtered to test the saved GUID,
             // so the bound SysColl and its current row stay untouched.
             all = new SystemsCollection();
-            all.es.Connection.Name = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Connection.Name;
+            all.es.Connection.Name = this.workspace.Connection.Name;
             all.LoadAll();
-            all.Sort = Language.GetString(561356);
+            all.Sort = StringProtection.StringTable.Get(561356);
 
             SysColl = new SystemsCollection();
-            SysColl.es.Connection.Name = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Connection.Name;
+            SysColl.es.Connection.Name = this.workspace.Connection.Name;
             SysColl.LoadAll();
-            SysColl.Sort = Language.GetString(561382);
+            SysColl.Sort = StringProtection.StringTable.Get(561382);
             this.EHMGNBPCLALPOMKLPNCLIOFJFJABLAMHIAFN.DataSource = null;
             this.EHMGNBPCLALPOMKLPNCLIOFJFJABLAMHIAFN.DataSource = SysColl;
 
-            strSettings = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, Language.GetString(561408), null, this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            strSettings = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(561408), null, this.workspace);
             systemGuid = Guid.Empty;
             // The Guid constructor throws FormatException on a stored value that is not a GUID.
             if (!string.IsNullOrEmpty(strSettings))
                 systemGuid = new Guid(strSettings);
             if (systemGuid != Guid.Empty)
             {
-                all.Filter = Language.GetString(561450) + systemGuid.ToString() + Language.GetString(561484);
+                all.Filter = StringProtection.StringTable.Get(561450) + systemGuid.ToString() + StringProtection.StringTable.Get(561484);
                 // The saved system is restored only when exactly one row still matches; otherwise
                 // the filter is cleared and nothing is preselected.
                 if (all.Count == 1)
@@ -135,7 +134,7 @@ namespace AldaVio
             }
             // A missing user setting defaults to "True"; bool.Parse throws on any stored value
             // other than true or false.
-            this.OFDOGMBDNOJIKMKHOAELABBMCONIHPJKINFE.Checked = bool.Parse(SettingsUtilities.GetProjectSetting(SettingsPaths.User, Language.GetString(561490), true.ToString()));
+            this.OFDOGMBDNOJIKMKHOAELABBMCONIHPJKINFE.Checked = bool.Parse(SettingsUtilities.GetProjectSetting(SettingsPaths.User, StringProtection.StringTable.Get(561490), true.ToString()));
             MLAKHGONLDKKLFCEJIOENKHIHCADDGNGOPKE();
         }
         #endregion
@@ -180,8 +179,8 @@ namespace AldaVio
                     vdInsert myTerminalInsert = (vdInsert)MJPAOCJFMEOILMGDMOONIIEHCMPIHDDDHMGK[i];
                     // The attribute fields are reassigned per insert, so after the loop they refer
                     // to the last insert processed, not the one passed to InitForm.
-                    JNBNOFBBOCDFBEIBENKOKHJHPMNFKPLNIDPD = (vdAttrib)myTerminalInsert.Attributes.FindName(Language.GetString(561544));
-                    PAGEDIMFJJKALDONFALKHNCJGBEKGHACFLKN = (vdAttrib)myTerminalInsert.Attributes.FindName(Language.GetString(561558));
+                    JNBNOFBBOCDFBEIBENKOKHJHPMNFKPLNIDPD = (vdAttrib)myTerminalInsert.Attributes.FindName(StringProtection.StringTable.Get(561544));
+                    PAGEDIMFJJKALDONFALKHNCJGBEKGHACFLKN = (vdAttrib)myTerminalInsert.Attributes.FindName(StringProtection.StringTable.Get(561558));
                     // When this box is checked each insert is handled with null input and output,
                     // so no rows are read.
                     if (OCOAEMIAKBNGOJECAOHBOGHHFFGPCIMKJOPD.Checked)
@@ -211,18 +210,18 @@ namespace AldaVio
             if (LIEFEBOIPBEIFHDPKNPDDOHCGBDMLIPHOGIK.Checked)
             {
                 SettingsUtilities.SetProjectSetting(SettingsPaths.Project,
-                                                    Language.GetString(561574),
-                                                    HBLBJCEHNCBFFHNLNMDDAGNMKEKOCLHDNPJM.Text.ToString(), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                                                    StringProtection.StringTable.Get(561574),
+                                                    HBLBJCEHNCBFFHNLNMDDAGNMKEKOCLHDNPJM.Text.ToString(), workspace);
             }
             else
             {
                 SettingsUtilities.SetProjectSetting(SettingsPaths.Project,
-                                                    Language.GetString(561616),
-                                                    null, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                                                    StringProtection.StringTable.Get(561616),
+                                                    null, workspace);
             }
 
             SettingsUtilities.SetProjectSetting(SettingsPaths.User,
-                                                Language.GetString(561658),
+                                                StringProtection.StringTable.Get(561658),
                                                 OFDOGMBDNOJIKMKHOAELABBMCONIHPJKINFE.Checked.ToString());
 
             // Settings are written before closing, so the next InitForm reads the choices made

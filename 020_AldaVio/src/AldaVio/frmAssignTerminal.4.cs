@@ -9,14 +9,9 @@ using EntitySpaces.Interfaces;
 using AldaVio.GlobalDataAccess;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdPrimaries;
-using AldaVio.Globals;
 using EntitySpaces.Core;
-using AldaVio.Controls.Reports;
-using AldaVio.Controls.Reports.ConfigurationManager;
-using AldaVio.Globals.Security;
 using AldaVio.Translation;
 
-using AldaVio.Controls.UnassignedTerminalsControl;
 
 namespace AldaVio
 {

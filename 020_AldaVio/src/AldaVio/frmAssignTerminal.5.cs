@@ -12,7 +12,6 @@ using EntitySpaces.Core;
 
 using AldaVio.ProjectFile.DAL;
 using AldaVio.GlobalDataAccess;
-using AldaVio.Base;
 
 
 namespace AldaVio

@@ -14,7 +14,6 @@ namespace AldaVio
 	using VectorDraw.Professional.vdPrimaries;
 	using AldaVio.GlobalDataAccess;
 	using AldaVio.ProjectFile.DAL;
-	using AldaVio.ProjectDataAccess;
 	using System.Drawing;
 
 	public partial class frmAssignTerminal : DevExpress.XtraEditors.XtraForm
@@ -100,7 +99,7 @@ namespace AldaVio
 
 			// A true result here ends the handler before any grid setup or loading, so the grids
 			// keep whatever they showed before.
-			if (FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(2236))
+			if (StringProtection.StringTable.IsIntact(2236))
 				return;
 
 			// Both grids get the same single-row focus style each time the selection changes. The
@@ -134,7 +133,7 @@ namespace AldaVio
 			// that case a message is shown and the previous equipment and grids stay as they were.
 			if (systemToWorkWith == null)
 			{
-				CELHHGJKOJFNPCGDAAKOJNNJBACCLKJFHIIC(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(560746));
+				CELHHGJKOJFNPCGDAAKOJNNJBACCLKJFHIIC(StringProtection.StringTable.Get(560746));
 				return;
 			}
 			// The equipment is kept in a field, and its two child collections feed the input and
@@ -145,14 +144,14 @@ namespace AldaVio
 			// from a system picked earlier.
 			if (equipment == null)
 			{
-				CELHHGJKOJFNPCGDAAKOJNNJBACCLKJFHIIC(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(560774));
+				CELHHGJKOJFNPCGDAAKOJNNJBACCLKJFHIIC(StringProtection.StringTable.Get(560774));
 				inputsBindingSource.DataSource = null;
 				outputsBindingSource.DataSource = null;
 				return;
 			}
 
-			((EntitySpaces.Core.esEntityCollection)equipment.InputsCollectionByFKEquip).Sort = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(560816);
-			((EntitySpaces.Core.esEntityCollection)equipment.OutputsCollectionByFkEquipment).Sort = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(560836);
+			((EntitySpaces.Core.esEntityCollection)equipment.InputsCollectionByFKEquip).Sort = StringProtection.StringTable.Get(560816);
+			((EntitySpaces.Core.esEntityCollection)equipment.OutputsCollectionByFkEquipment).Sort = StringProtection.StringTable.Get(560836);
 			((EntitySpaces.Core.esEntityCollection)equipment.InputsCollectionByFKEquip).AllowEdit = false;
 			((EntitySpaces.Core.esEntityCollection)equipment.OutputsCollectionByFkEquipment).AllowEdit = false;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-using AldaVio.Core;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.GlobalDataAccess;
 using DevExpress.XtraEditors.Controls;

@@ -27,7 +27,6 @@ namespace AldaVio
     using VDF;
     using AldaVio.Interfaces;
     using AldaVio.ProjectFile.DAL;
-    using AldaVio.ProjectFile.DAL.Globals;
     using AldaVio.Translation;
 
     public partial class frmAutoBlock : Form

@@ -10,7 +10,6 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.GlobalDataAccess;
-using AldaVio.GlobalCommon.Algorithms;
 using DevExpress.XtraLayout;
 using System.Collections.Generic;
 using DevExpress.XtraEditors.Repository;
@@ -116,12 +115,12 @@ namespace AldaVio
             {
                 // Each selected system contributes one clause built from its Sysname, so the
                 // clause count always equals the selection count.
-                filter.Append(string.Concat(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809878), entSystems.Sysname));
+                filter.Append(string.Concat(StringProtection.StringTable.Get(809878), entSystems.Sysname));
             }
             string filterText = filter.ToString();
             // The last separator is located so the trailing one left by the loop can be cut off;
             // with no selected systems nothing is found and the filter stays null.
-            int index = filterText.LastIndexOf(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809930));
+            int index = filterText.LastIndexOf(StringProtection.StringTable.Get(809930));
             if (index != -1)
             {
                 // Remove(index) drops everything from the final separator onward, leaving a filter
@@ -182,7 +181,7 @@ namespace AldaVio
             allSystems = new AldaVio.ProjectFile.DAL.SystemsCollection();
             allSystems.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             allSystems.LoadAll();
-            allSystems.Sort = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809940);
+            allSystems.Sort = StringProtection.StringTable.Get(809940);
 
             lstAvailableSystems.DataSource = allSystems;
 
@@ -209,7 +208,7 @@ namespace AldaVio
             // connection.
             signalTypes.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
             signalTypes.LoadAll();
-            signalTypes.Sort = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809966);
+            signalTypes.Sort = StringProtection.StringTable.Get(809966);
 
             chkSignalTypes.Items.Clear();
             // Items are added one by one, so any data binding is removed first to keep the list

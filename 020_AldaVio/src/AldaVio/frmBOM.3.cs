@@ -6,7 +6,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList;
 using EntitySpaces.Interfaces;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.Reports;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
 

@@ -11,8 +11,6 @@ using VectorDraw.Professional.vdObjects;
 using VectorDraw.Render;
 using VectorDraw.Serialize;
 using VectorDraw.Professional.vdPrimaries;
-using AldaVio.Core;
-using AldaVio.Functions;
 using AldaVio.ProjectFile.DAL;
 using Query = EntitySpaces.Interfaces.esQueryItem;
 using Where = EntitySpaces.Interfaces.esQueryItem;

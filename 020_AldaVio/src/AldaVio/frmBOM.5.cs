@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.Instrument;
-using AldaVio.Miscelaneous.ZekUtils;
 using EntitySpaces.Interfaces;
 using ExceptionLogger;
 using DevExpress.XtraEditors.Filtering;
@@ -12,9 +10,7 @@ using DevExpress.Data.Filtering;
 using DevExpress.Data.Filtering.Helpers;
 using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
-using AldaVio.Configuration;
 using DevExpress.XtraEditors.Filtering.Templates;
-using AldaVio.ReportSystem;
 using DevExpress.XtraEditors.Controls;
 
 namespace AldaVio

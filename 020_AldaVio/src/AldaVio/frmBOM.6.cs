@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using QWhaleClasses;
-using ProjectDAL;
 
 using DevExpress.Data;
 using DevExpress.XtraEditors;
@@ -12,8 +10,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using DevExpress.XtraPrinting;
-using AldaVio.BLL;
-using Obnetra.AldaVio.DAL;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Data.SqlClient;

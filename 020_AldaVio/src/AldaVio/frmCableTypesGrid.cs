@@ -5,11 +5,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
 using AldaVio.Permissions.DAL;
-using AldaVio.WindowHandler;
 using AldaVio.Translation;
 using AldaVio.GridFormBase;
-using AldaVio.ErrorHandler;
-using OpenVDF;
 using EntitySpaces.Interfaces;
 using AldaVio.GlobalDataAccess;
 

@@ -2,16 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Views.Layout;
-using AldaVio.LayoutServices;
-using AldaVio.Controls.RichText;
-using AldaVio.Resources;
-using AldaVio.AppSpecific;
-using AldaVio.ImportSystem.PhysicalData;
-using ProjectImporter;
-using AldaVio.FiltersAndSorts;
-using AldaVio.Engine;
-using AldaVio.Core;
-using AldaVio.Dynasty.DAL;
 using EntitySpaces.Interfaces;
 using EntitySpaces.Core;
 namespace AldaVio

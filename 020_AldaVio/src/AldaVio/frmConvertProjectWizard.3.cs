@@ -8,8 +8,6 @@ namespace AldaVio
 	using System.IO;
 	using EntitySpaces.Interfaces;
 	
-    using ProjectImportTool;
-    using AppGlobal;
     using AldaVio.Properties;
     using AldaVio.HelperClasses;
 

@@ -12,7 +12,6 @@ using DevExpress.Utils;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.ProjectFileFunctions;
 using AldaVio.CommonPaths;
-using AldaVio.Plugin;
 using AldaVio.OldProject.DAL;
 
 namespace AldaVio

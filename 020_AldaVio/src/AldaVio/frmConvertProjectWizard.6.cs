@@ -20,20 +20,12 @@ using AldaVio.ProjectFile.DAL;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
 using QWhale.Syntax;
-using AldaVio.ProjectInterface;
-using AldaVio.Plugin;
 using VectorDraw.Professional.Interface;
 using VectorDraw.Generics;
 using VectorDraw.Professional;
-using Project;
-using Global;
 using AldaVio.OldProject.DAL;
 using VectorDraw.Professional.vdObjects;
 using DevExpress.XtraWizard;
-using ProjectDatabase;
-using GlobalDatabase;
-using PermissionsDatabase;
-using AldaVioVersion;
 using DevExpress.XtraNavBar;
 
 
@@ -192,7 +184,7 @@ namespace AldaVio
             // Clears the importer's globals before pointing them at the current workspace, so
             // nothing is left from an earlier run.
             ProjectImporter.ProjectWizardGlobals.Clear();
-            ProjectImporter.ProjectWizardGlobals.Workspace = Commands.CURRENTWorkspace;
+            ProjectImporter.ProjectWizardGlobals.Workspace = AldaVio.Workspace.Current;
 
             // The importer takes "path|name|name" in one string. The log lines below recover the
             // path by cutting at the first '|', so a path holding '|' would be cut short. Each
@@ -207,7 +199,7 @@ namespace AldaVio
             {
                 // A true result means the import finished. False takes the abort branch, which
                 // hides the progress bar and label and returns without a locator.
-                cancel = Commands.CURRENTWorkspace.ImportProjectFromFile(oldProjectFileName);  //开始转换工程
+                cancel = AldaVio.Workspace.Current.ImportProjectFromFile(oldProjectFileName);  //开始转换工程
             }
             catch (Exception ex)
             {
@@ -238,7 +230,7 @@ namespace AldaVio
             ProjectLocatorFile plFile = null;
             try
             {
-                plFile = Commands.CURRENTWorkspace.GetProjectLocatorFileFromLocalDBForDevEnvironment();
+                plFile = AldaVio.Workspace.Current.GetProjectLocatorFileFromLocalDBForDevEnvironment();
             }
             catch (Exception ex)
             {
@@ -279,7 +271,7 @@ namespace AldaVio
 
             // Folder for exports: <UserFilesDirectory>\Projects\<ProjectName>\Wirelists\Google
             // Earth Export.
-            this.projectExtractPath = Path.Combine(Commands.CURRENTWorkspace.UserFilesDirectory,
+            this.projectExtractPath = Path.Combine(AldaVio.Workspace.Current.UserFilesDirectory,
                         Path.Combine("Projects",
                             Path.Combine(plFile.ProjectName,
                             Path.Combine("Wirelists", "Google Earth Export"))));
@@ -311,7 +303,7 @@ namespace AldaVio
             try
             {
                 // Errors while closing are ignored so that OpenProject below still runs.
-                Commands.CloseActiveProjectEx(Commands.CURRENTWorkspace, false); //关闭已打开的项目
+                Commands.CloseActiveProjectEx(AldaVio.Workspace.Current, false); //关闭已打开的项目
 
                 this.Refresh();
                 Application.DoEvents();
@@ -320,7 +312,7 @@ namespace AldaVio
             {
             }
 
-            Commands.OpenProject(Commands.CURRENTWorkspace, newLocatorFile);
+            Commands.OpenProject(AldaVio.Workspace.Current, newLocatorFile);
             // The database file is checked as given, then under DatabasePath. It throws only when
             // neither exists.
             if (!File.Exists(newLocatorFile.DatabaseFileName))
@@ -341,7 +333,7 @@ namespace AldaVio
         /// </summary>
         private void SaveProject()
         {
-            DataAccess local = Commands.CURRENTWorkspace.DataAccess;
+            DataAccess local = AldaVio.Workspace.Current.DataAccess;
 
             try
             {

@@ -11,7 +11,6 @@ using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Actions;
 using VectorDraw.Render;
-using AldaVio.BOM;
 using AldaVio.Interfaces;
 using AldaVio.Translation;
 using wcControls;

@@ -18,7 +18,7 @@ namespace AldaVio
             // Each toolbar button routes one command name, taken from the string table by its
             // index, through the shared CommandRouter. The other commandButton handlers follow the
             // same pattern.
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(368884));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(368884));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UnusedEventHandler(object sender, EventArgs e)
@@ -47,12 +47,12 @@ namespace AldaVio
             // The title is the file name alone, and the translated suffix from the string table is
             // added only while the document is modified. The name comes from Path.GetFileName, so
             // folders never show in the title.
-            this.Text = vdScrollableControl1.BaseControl.ActiveDocument.IsModified ? Path.GetFileName(vdScrollableControl1.BaseControl.ActiveDocument.FileName) + FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(368896) : Path.GetFileName(vdScrollableControl1.BaseControl.ActiveDocument.FileName);
+            this.Text = vdScrollableControl1.BaseControl.ActiveDocument.IsModified ? Path.GetFileName(vdScrollableControl1.BaseControl.ActiveDocument.FileName) + StringProtection.StringTable.Get(368896) : Path.GetFileName(vdScrollableControl1.BaseControl.ActiveDocument.FileName);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton02_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(368902));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(368902));
         }
         /// <summary>
         /// Autosaves the active document, and every outcome ends in a status message, including
@@ -68,7 +68,7 @@ namespace AldaVio
             // dereference null, so this returns at once.
             if (vdScrollableControl1.BaseControl.ActiveDocument == null)
             {
-                OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(368922)), this.Name));
+                OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(368922)), this.Name));
                 return;
             }
             // An autosave is skipped while a command still has open loops, so a drawing is never
@@ -76,7 +76,7 @@ namespace AldaVio
             // not its Text.
             if (vdScrollableControl1.BaseControl.ActiveDocument.CommandAction.OpenLoops > 0)
             {
-                OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(368992)), this.Name));
+                OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(368992)), this.Name));
                 return;
             }
             // This field is reset to null on every path that gets past the two early returns,
@@ -85,12 +85,12 @@ namespace AldaVio
             // A missing file only adds a status message and does not stop the save, so a drawing
             // with no file on disk is still written to FileName below.
             if (!File.Exists(vdScrollableControl1.BaseControl.ActiveDocument.FileName))
-                OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369068)), this.Text));
+                OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(369068)), this.Text));
             // An unmodified document is not written again. This check follows the file check, so a
             // missing file can give two messages in one call.
             if (!vdScrollableControl1.BaseControl.ActiveDocument.IsModified)
             {
-                OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369164)), this.Text));
+                OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(369164)), this.Text));
                 return;
             }
             // Saves to the document's own FileName, so the autosave overwrites the drawing in
@@ -99,10 +99,10 @@ namespace AldaVio
             erorrString = application.SaveThisDocument(vdScrollableControl1.BaseControl.ActiveDocument, vdScrollableControl1.BaseControl.ActiveDocument.FileName);
             if (!string.IsNullOrEmpty(erorrString))
             {
-                OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369216)), this.Text, erorrString));
+                OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(369216)), this.Text, erorrString));
                 return;
             }
-            OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369316)), this.Name));
+            OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(369316)), this.Name));
         }
         /// <summary>
         /// Locks or unlocks all items of one toolbar. Items linked from several bars are switched
@@ -115,7 +115,7 @@ namespace AldaVio
             {
                 // Only the bar whose BarName equals this table string is changed, and every other
                 // bar keeps its items as they are.
-                if (bar.BarName == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369348))
+                if (bar.BarName == StringProtection.StringTable.Get(369348))
                 {
                     foreach (BarItemLink link in bar.ItemLinks)
                     {
@@ -129,57 +129,57 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton03_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369360));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369360));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton04_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369380));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369380));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton05_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369418));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369418));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton06_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369448));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369448));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton07_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369484));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369484));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton08_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369528));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369528));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton09_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369568));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369568));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton10_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369598));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369598));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton11_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369638));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369638));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton12_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369682));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369682));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton13_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369704));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369704));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UnusedItemClick(object sender, ItemClickEventArgs e)
@@ -195,72 +195,72 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton15_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369732));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369732));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton16_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369766));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369766));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton17_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369796));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369796));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton18_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369832));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369832));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton19_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369858));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369858));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton20_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369898));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369898));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton21_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369924));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369924));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton22_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369946));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369946));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton23_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(369982));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(369982));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton24_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(370012));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(370012));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton25_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(370048));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(370048));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton26_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(370090));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(370090));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton27_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(370112));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(370112));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton28_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(370144));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(370144));
         }
         /// <summary>
         /// Part of an interface this form implements; the form ignores checked-state changes.
@@ -284,23 +284,23 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton29_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(370182));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(370182));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowMessage_ItemClick(object sender, ItemClickEventArgs e)
         {
-            DevExpress.XtraEditors.XtraMessageBox.Show(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(370216));
+            DevExpress.XtraEditors.XtraMessageBox.Show(StringProtection.StringTable.Get(370216));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OpenLink_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Process.Start opens the table string with the shell's default handler for it.
-            Process.Start(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(370258));
+            Process.Start(StringProtection.StringTable.Get(370258));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void commandButton30_ItemClick(object sender, ItemClickEventArgs e)
         {
-            application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(370300));
+            application.Commands.CommandRouter(StringProtection.StringTable.Get(370300));
         }
         /// <summary>
         /// Repeats the last routed command.

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.Data;
 
 using QWhale.Syntax;
-using QWhale.Editor.CodeComplete;
 using QWhale.Common;
 
 using DevExpress.XtraBars;
@@ -15,9 +14,7 @@ using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraPrinting;
 
-using ReportWizard;
 using AldaVio.Data;
-using AldaVio.UICommon;
 
 using VectorDraw.Actions;
 using VectorDraw.Generics;
@@ -35,29 +32,15 @@ using VectorDraw.Professional.vdFigures.HatchObjects;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.Tools;
 
-using AldaVio.App;
-using AldaVio.Data.CabMap;
-using AldaVio.Flex;
-using AldaVio.HarnessTaskPane;
 using AldaVio.Properties;
-using AldaVio.CavityFillingNew.Library;
-using AldaVio.EquipmentManagment;
 
 using CompCondData = AldaVio.Data.CompCondData;
-using AldaVio.UICommon.Snap;
 using QWhale.Syntax.Parsers;
 using CSScriptLibrary;
 
-using AldaVio.Data.Helper;
 using AldaVio.Interfaces;
-using AldaVio.Libraries.Communication;
-using AldaVio.Plugin;
-using AldaVio.DrcEditor;
 
-using AldaVio.Licensing;
 
-using ReportWizard.Translation;
-using AldaVio.Messaging;
 using Utilities;
 
 namespace AldaVio {

@@ -68,7 +68,6 @@ using AldaVio.Interfaces;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.ActionUtilities;
 using DevExpress.XtraRichEdit.Model;
-using AldaVio.Plugin;
 using DevExpress.XtraVerticalGrid.ViewInfo;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraRichEdit.Layout;
@@ -240,42 +239,42 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
       /// </summary>
       private void barCommand1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
       {
-        application.Commands.CommandExecute(EncodedStrings.Table.Get(370756));
+        application.Commands.CommandExecute(StringProtection.StringTable.Get(370756));
       }
 
       private void barCommand2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
       {
-        application.Commands.CommandExecute(EncodedStrings.Table.Get(370766));
+        application.Commands.CommandExecute(StringProtection.StringTable.Get(370766));
       }
 
       private void barCommand3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
       {
-        application.Commands.CommandExecute(EncodedStrings.Table.Get(370788));
+        application.Commands.CommandExecute(StringProtection.StringTable.Get(370788));
       }
 
       private void barCommand4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
       {
-        application.Commands.CommandExecute(EncodedStrings.Table.Get(370812));
+        application.Commands.CommandExecute(StringProtection.StringTable.Get(370812));
       }
 
       private void barCommand5_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
       {
-        application.Commands.CommandExecute(EncodedStrings.Table.Get(370832));
+        application.Commands.CommandExecute(StringProtection.StringTable.Get(370832));
       }
 
       private void barCommand6_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
       {
-        application.Commands.CommandExecute(EncodedStrings.Table.Get(370852));
+        application.Commands.CommandExecute(StringProtection.StringTable.Get(370852));
       }
 
       private void barCommand7_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
       {
-        application.Commands.CommandExecute(EncodedStrings.Table.Get(370872));
+        application.Commands.CommandExecute(StringProtection.StringTable.Get(370872));
       }
 
       private void barCommand8_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
       {
-        application.Commands.CommandExecute(EncodedStrings.Table.Get(370892));
+        application.Commands.CommandExecute(StringProtection.StringTable.Get(370892));
       }
 
       /// <summary>
@@ -287,22 +286,22 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
 
       private void barCommand9_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
       {
-        application.Commands.CommandExecute(EncodedStrings.Table.Get(370924));
+        application.Commands.CommandExecute(StringProtection.StringTable.Get(370924));
       }
 
       private void barCommand10_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
       {
-        application.Commands.CommandExecute(EncodedStrings.Table.Get(370946));
+        application.Commands.CommandExecute(StringProtection.StringTable.Get(370946));
       }
 
       private void barCommand11_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
       {
-        application.Commands.CommandExecute(EncodedStrings.Table.Get(370962));
+        application.Commands.CommandExecute(StringProtection.StringTable.Get(370962));
       }
 
       private void barCommand12_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
       {
-        application.Commands.CommandExecute(EncodedStrings.Table.Get(370976));
+        application.Commands.CommandExecute(StringProtection.StringTable.Get(370976));
       }
     }
 }

@@ -21,14 +21,8 @@ using VectorDraw.Professional.vdDimensions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 
-using AldaVio.FormUtilities;
-using AldaVio.Plugin;
-using AldaVio.Reports.Interface;
 using AldaVio.Interfaces;
-using AldaVio.FormWindowTypes;
-using AldaVio.Reports;
 
-using Common;
 using CSScriptLibrary;
 using DevExpress.XtraVerticalGrid;
 

@@ -8,7 +8,6 @@ using AldaVio.ProjectFile.DAL;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Translation;
 using AldaVio.Interfaces;
-using AldaVio.Utilities;
 
 namespace AldaVio
 {
@@ -26,7 +25,7 @@ namespace AldaVio
             DialogResult dres;
 
             //Limited edition: only a fixed number of systems may be named
-            if (application.AppMode == AppModes.Demo)
+            if (application.AppMode == AppModes.DEMO)
             {
                 var limitSystemsCollection = new SystemsCollection();
                 limitSystemsCollection.es.Connection.Name = application.CurrentProjectConnection.Name;

@@ -23,13 +23,8 @@ using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Render;
 using AldaVio.Translation;
 using AldaVio.Interfaces;
-using AldaVio.DraftingFunctions;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.GlobalEquipment;
 using AldaVio.GlobalDataAccess;
-using AldaVio.Projects;
-using AldaVio.Keys;
-using AldaVio.CableTracing;
 
 namespace AldaVio
 {

@@ -20,11 +20,8 @@ using VectorDraw.Professional.vdPrimaries;
 
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using CableDBWizard;
-using IS;
 using InputBoxes;
 
-using ProjectFileExImport;
 
 using AldaVio.Translation;
 
@@ -36,9 +33,7 @@ using GlobalEquipmentImporter;
 using AldaVio.Interfaces;
 
 using VectorDraw.Professional.Utils;
-using AldaVio.ProjectFile.DAL.Projects;
 using System.Windows;
-using WCInputBox;
 using AldaVio;
 
 namespace AldaVio

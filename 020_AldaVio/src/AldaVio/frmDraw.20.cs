@@ -15,11 +15,9 @@ using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Geometry;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Interfaces;
-using AldaVio.Plugin;
 using QWhale.Common;
 using QWhale.Syntax;
 using AldaVio.Translation;
-using AldaVio.ProjectExplorer;
 
 namespace AldaVio
 {

@@ -25,10 +25,7 @@ using VectorDraw.Professional.vdExtForms;
 using VectorDraw.Professional.ControlCenter;
 using AldaVio.ProjectFile.DAL;
 using VectorDraw.Professional;
-using wcEditor;
-using AldaVio.Plugin;
 using InputBoxes;
-using NavigationTools.Forms;
 namespace AldaVio
 {
     public partial class frmDraw : System.Windows.Forms.Form, AldaVio.Interfaces.IGlobalDrawingSettingsChanged

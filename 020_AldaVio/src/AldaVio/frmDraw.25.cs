@@ -20,12 +20,9 @@ using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdUIDialogs;
 using VectorDraw.Professional.vdUIDockWindows;
 using WinMsgMannager;
-using AldaVio.DataAccess;
 using AldaVio.GlobalDataAccess;
-using AldaVio.Internationalization;
 using AldaVio.Interfaces;
 using AldaVio.ProjectFile.DAL;
-using DrawingHelpers;
 namespace AldaVio
 {
     public partial class frmDraw : Form, IGlobalDrawingSettingsChanged, IDrawingHost, IIsDirtySaveAndClose

@@ -127,7 +127,7 @@ namespace AldaVio
         private void document_NoFileFind(object sender, ref string fileName, ref bool success)
         {
             // This only reports the missing file and leaves fileName and success unchanged.
-            application.MainForm.CommandLine.WriteText(xlate.TR("File Find error : ") + fileName);
+            application.MainForm.CommandLine.AppendHistory(xlate.TR("File Find error : ") + fileName);
         }
 
         private void ActionDraw(object sender, vdRender rndr)

@@ -31,14 +31,14 @@ namespace AldaVio
 				cancel = false;
 				return;
 			}
-			vdXProperty property = (vdXProperty)hxz(polyline.XProperties, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(364610));
+			vdXProperty property = (vdXProperty)hxz(polyline.XProperties, StringProtection.StringTable.Get(364610));
 			// A missing property or a property with no value returns without touching cancel, so
 			// whatever the caller passed in stands.
 			if (property == null || property.PropValue == null)
 			{
 				return;
 			}
-			if (property.PropValue.ToString() == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(364636))
+			if (property.PropValue.ToString() == StringProtection.StringTable.Get(364636))
 			{
 				// Only a polyline whose property value matches this string gets the extra drawing;
 				// every other polyline is drawn normally.
@@ -50,7 +50,7 @@ namespace AldaVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnDrawOsnap(object sender, OsnapMode mode, vdRender render, ref bool cancel)
 		{
-			if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(1540))
+			if (!StringProtection.StringTable.IsIntact(1540))
 			{
 				return;
 			}
@@ -69,7 +69,7 @@ namespace AldaVio
 				cancel = true;
 				return;
 			}
-			if (info.Contains(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(364650)))
+			if (info.Contains(StringProtection.StringTable.Get(364650)))
 			{
 				// The split pieces are passed on in the order 0, 2, 1. A matching info string
 				// needs at least three '|'-separated parts, or parts[2] throws.
@@ -77,7 +77,7 @@ namespace AldaVio
 				if (mainForm != null)
 				{
 					// The composed message is handed to the main form with a value of 10000.
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(mainForm, AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(364656), parts[0], parts[2], parts[1]), 10000);
+					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(mainForm, AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(StringProtection.StringTable.Get(364656), parts[0], parts[2], parts[1]), 10000);
 				}
 			}
 			// One size value is shared by every marker below. The circle radius, the half-width of
@@ -141,7 +141,7 @@ namespace AldaVio
 			// Top-justified text at center.y + size places the label against the top edge of the
 			// box.
 			text.InsertionPoint = new gPoint(center.x, center.y + size);
-			text.TextString = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(364722);
+			text.TextString = StringProtection.StringTable.Get(364722);
 			text.Height = size;
 			text.VerJustify = VdConstVerJust.VdTextVerJustTop;
 			text.PenColor = new vdColor(iff());
@@ -160,7 +160,7 @@ namespace AldaVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnDrawingMouseUp(object sender, MouseEventArgs e)
 		{
-			if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(1544))
+			if (!StringProtection.StringTable.IsIntact(1544))
 			{
 				return;
 			}
@@ -191,7 +191,7 @@ namespace AldaVio
 			{
 				return;
 			}
-			application.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(364730));
+			application.Commands.CommandRouter(StringProtection.StringTable.Get(364730));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -230,13 +230,13 @@ namespace AldaVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void GetDefaultCommand(ref string command)
 		{
-			command = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(364750);
+			command = StringProtection.StringTable.Get(364750);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnFormLoad(object sender, EventArgs e)
 		{
-			if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(1548))
+			if (!StringProtection.StringTable.IsIntact(1548))
 			{
 				return;
 			}
@@ -265,7 +265,7 @@ namespace AldaVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void FillBlockList()
 		{
-			if (FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(1552))
+			if (StringProtection.StringTable.IsIntact(1552))
 			{
 				return;
 			}

@@ -16,24 +16,10 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using AldaVio.Enums;
 using System.Linq.Expressions;
-using AldaVio.Exceptions;
 using System.Data.Common;
-using AldaVio.BLL;
 using System.Text.RegularExpressions;
-using AldaVio.Sessions;
 using System.Dynamic;
-using AldaVio.Base;
-using AldaVio.Logging;
-using AldaVio.Entities.SubLevel;
-using AldaVio.Entities;
-using AldaVio.Entities.SubLevel.Equipments;
-using AldaVio.Secure.DbEncryption;
-using AldaVio.Bases.DrawingSettings;
 using AldaVio.Controls;
-using AldaVio.Entities.Collections;
-using AldaVio.DesignAlgorithms.Calculator;
-using AldaVio.Named;
-using AldaVio.Commands.AldaVioCommandHelper;
 using DevExpress.XtraBars;
 
 namespace AldaVio

@@ -26,7 +26,7 @@ namespace AldaVio
         {
             // Fills the stock shape list only when this check passes; otherwise the list is left
             // as it was and no entries are added.
-            if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(2392))
+            if (!StringProtection.StringTable.IsIntact(2392))
                 return;
 
             // Each block builds one entry and adds it; list order follows the order of the blocks,
@@ -35,7 +35,7 @@ namespace AldaVio
 
             si = new StockShapesInfo();
             nok(si, nbz());
-            nol(si, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(578394));
+            nol(si, StringProtection.StringTable.Get(578394));
             AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
 
             si = new StockShapesInfo();
@@ -43,35 +43,35 @@ namespace AldaVio
             si.ShapeNumber = 1;
             nus(si, true);
             nut(si, true);
-            nol(si, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(578474));
+            nol(si, StringProtection.StringTable.Get(578474));
             AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
 
             si = new StockShapesInfo();
             nok(si, nca());
             nta(si, 0);
             nuu(si, true);
-            si.Description = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(578526);
+            si.Description = StringProtection.StringTable.Get(578526);
             AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
 
             si = new StockShapesInfo();
             nok(si, ncb());
             nta(si, 0);
             si.TearLeft = true;
-            si.Description = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(578610);
+            si.Description = StringProtection.StringTable.Get(578610);
             AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
 
             si = new StockShapesInfo();
             nok(si, ncc());
             nta(si, 0);
             si.TearRight = true;
-            nol(si, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(578690));
+            nol(si, StringProtection.StringTable.Get(578690));
             AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
 
             si = new StockShapesInfo();
             nok(si, ncd());
             si.ShapeNumber = 0;
             nuv(si, true);
-            nol(si, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(578772));
+            nol(si, StringProtection.StringTable.Get(578772));
             AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
 
             si = new StockShapesInfo();
@@ -83,7 +83,7 @@ namespace AldaVio
             // while the other bows in.
             si.BulgeRight = 0.3;
             nxd(si, -0.3);
-            si.Description = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(578850);
+            si.Description = StringProtection.StringTable.Get(578850);
             AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
 
             si = new StockShapesInfo();
@@ -91,7 +91,7 @@ namespace AldaVio
             nta(si, 2);
             nuw(si, true);
             si.BulgeLeft = 0.3;
-            nol(si, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(578890));
+            nol(si, StringProtection.StringTable.Get(578890));
             AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
 
             si = new StockShapesInfo();
@@ -101,7 +101,7 @@ namespace AldaVio
             nux(si, true);
             nxe(si, 0.3);
             si.BulgeLeft = 0.3;
-            nol(si, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(578934));
+            nol(si, StringProtection.StringTable.Get(578934));
             AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
 
             si = new StockShapesInfo();
@@ -110,7 +110,7 @@ namespace AldaVio
             si.TearRight = true;
             nxd(si, 0.0);
             nxe(si, 0.3);
-            si.Description = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(578964);
+            si.Description = StringProtection.StringTable.Get(578964);
             AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
 
             si = new StockShapesInfo();
@@ -121,7 +121,7 @@ namespace AldaVio
             // Both sides get the same bulge of -0.15 here, giving a symmetric shape.
             nxe(si, -0.15);
             nxd(si, -0.15);
-            si.Description = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579006);
+            si.Description = StringProtection.StringTable.Get(579006);
             AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
 
             si = new StockShapesInfo();
@@ -133,7 +133,7 @@ namespace AldaVio
             nux(si, false);
             si.BulgeRight = 0.0;
             nxd(si, 0.15);
-            nol(si, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579050));
+            nol(si, StringProtection.StringTable.Get(579050));
             AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
 
             si = new StockShapesInfo();
@@ -143,7 +143,7 @@ namespace AldaVio
             nux(si, false);
             nxe(si, 0.0);
             nxd(si, 0.0);
-            nol(si, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579072));
+            nol(si, StringProtection.StringTable.Get(579072));
             AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
 
             si = new StockShapesInfo();
@@ -153,7 +153,7 @@ namespace AldaVio
             si.TearRight = false;
             nxe(si, 0.0);
             nxd(si, -0.15);
-            nol(si, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579094));
+            nol(si, StringProtection.StringTable.Get(579094));
             AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
 
             si = new StockShapesInfo();
@@ -163,7 +163,7 @@ namespace AldaVio
             nux(si, false);
             si.BulgeRight = -0.15;
             si.BulgeLeft = 0.0;
-            nol(si, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579116));
+            nol(si, StringProtection.StringTable.Get(579116));
             AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
 
             si = new StockShapesInfo();
@@ -173,7 +173,7 @@ namespace AldaVio
             si.TearRight = true;
             nxe(si, 0.15);
             nxd(si, 0.15);
-            si.Description = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579138);
+            si.Description = StringProtection.StringTable.Get(579138);
             AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
         }
 
@@ -183,7 +183,7 @@ namespace AldaVio
         /// </summary>
         private void InitMechStencilInfos()
         {
-            if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(2396))
+            if (!StringProtection.StringTable.IsIntact(2396))
                 return;
 
             // One template object is built per block and appended, so list order matches the order
@@ -191,41 +191,41 @@ namespace AldaVio
             KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF ps;
 
             ps = new KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF();
-            nom(ps, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579160));
-            non(ps, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579192));
+            nom(ps, StringProtection.StringTable.Get(579160));
+            non(ps, StringProtection.StringTable.Get(579192));
             noo(ps, ncm());
-            nop(ps, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579234));
+            nop(ps, StringProtection.StringTable.Get(579234));
             OGHABCKEPMCKGKPDFBNHOIHGPBNLOBFKKKME.Add(ps);
 
             ps = new KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF();
-            nom(ps, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579278));
-            non(ps, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579300));
+            nom(ps, StringProtection.StringTable.Get(579278));
+            non(ps, StringProtection.StringTable.Get(579300));
             ps.EJOAIHICAFLKDDDLPJEABFNGEJHFGJPHCNEF((Bitmap)ncn());
-            nop(ps, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579332));
+            nop(ps, StringProtection.StringTable.Get(579332));
             OGHABCKEPMCKGKPDFBNHOIHGPBNLOBFKKKME.Add(ps);
 
             ps = new KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF();
-            nom(ps, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579366));
-            non(ps, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579378));
+            nom(ps, StringProtection.StringTable.Get(579366));
+            non(ps, StringProtection.StringTable.Get(579378));
             ps.EJOAIHICAFLKDDDLPJEABFNGEJHFGJPHCNEF((Bitmap)nco());
-            nop(ps, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579460));
+            nop(ps, StringProtection.StringTable.Get(579460));
             OGHABCKEPMCKGKPDFBNHOIHGPBNLOBFKKKME.Add(ps);
 
             ps = new KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF();
-            nom(ps, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579486));
+            nom(ps, StringProtection.StringTable.Get(579486));
             // This entry sets its second text through a different member than the other blocks
             // use.
-            ps.PMMCOHCGLHGGKPBGAEGDLMHPEOBPDPLHDJDG(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579518));
+            ps.PMMCOHCGLHGGKPBGAEGDLMHPEOBPDPLHDJDG(StringProtection.StringTable.Get(579518));
             noo(ps, Resources._35_half_left128);
-            nop(ps, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579560));
+            nop(ps, StringProtection.StringTable.Get(579560));
             OGHABCKEPMCKGKPDFBNHOIHGPBNLOBFKKKME.Add(ps);
 
             ps = new KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF();
-            nom(ps, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579620));
-            non(ps, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579654));
+            nom(ps, StringProtection.StringTable.Get(579620));
+            non(ps, StringProtection.StringTable.Get(579654));
             noo(ps, Resources._3d_half_right128);
             // This entry sets its last text through a different member than the other blocks use.
-            ps.BJPHEPHDLKBCFMKAGGOPNEPHMBHOCHMFAFOD(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(579696));
+            ps.BJPHEPHDLKBCFMKAGGOPNEPHMBHOCHMFAFOD(StringProtection.StringTable.Get(579696));
             OGHABCKEPMCKGKPDFBNHOIHGPBNLOBFKKKME.Add(ps);
         }
 
@@ -239,7 +239,7 @@ namespace AldaVio
 
         private void GraphicPropGrid_SelectedObjectsChanged(object sender, EventArgs e)
         {
-            if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(2400))
+            if (!StringProtection.StringTable.IsIntact(2400))
                 return;
 
             // Both casts throw if the grid's object or the selected lookup row is of another type,

@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTreeList.Nodes;
-using OpenVDF.Utils;
 using VectorDraw.Actions;
 using VectorDraw.Generics;
 using VectorDraw.Geometry;
@@ -18,10 +17,8 @@ using VectorDraw.Professional.Actions;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using WinMsgMannager;
-using AldaVio.Forms;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Interfaces;
-using AldaVio.LayoutSettings;
 using AldaVio.Translation;
 
 namespace AldaVio

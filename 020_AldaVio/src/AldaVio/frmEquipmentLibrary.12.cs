@@ -20,9 +20,6 @@ using DevExpress.Utils.Drawing;
 using DevExpress.Utils;
 
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectData;
-using AldaVio.CoreServices;
-using AldaVio.CoreServices.Settings;
 using AldaVio.Interfaces;
 
 using QWhale.Common;
@@ -50,8 +47,8 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
                         }
                         // Row 2 takes index 1 and row 1 takes index 2; the ascending re-sort then
                         // shows them in swapped places.
-                        view.SetRowCellValue(row, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(580002), row - 1);
-                        view.SetRowCellValue(row - 1, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(580016), row);
+                        view.SetRowCellValue(row, StringProtection.StringTable.Get(580002), row - 1);
+                        view.SetRowCellValue(row - 1, StringProtection.StringTable.Get(580016), row);
                     }
                     // The re-sort runs on every pass of the loop, whether or not the current row
                     // was selected.
@@ -61,7 +58,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
                         // the displayed order.
                         view.SortInfo.Clear();
                         view.BeginSort();
-                        view.Columns[FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(580030)].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+                        view.Columns[StringProtection.StringTable.Get(580030)].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
                     }
                     finally
                     {
@@ -88,13 +85,13 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
                         LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked = wasChecked;
                         return;
                     }
-                    view.SetRowCellValue(row + 1, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(580044), row);
-                    view.SetRowCellValue(row, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(580058), row + 1);
+                    view.SetRowCellValue(row + 1, StringProtection.StringTable.Get(580044), row);
+                    view.SetRowCellValue(row, StringProtection.StringTable.Get(580058), row + 1);
                     try
                     {
                         view.SortInfo.Clear();
                         view.BeginSort();
-                        view.Columns[FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(580072)].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+                        view.Columns[StringProtection.StringTable.Get(580072)].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
                     }
                     finally
                     {
@@ -118,7 +115,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 			// change the indexes run 0, 1, 2 with no gaps or duplicates.
 			for (int row = 0; row <= FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.RowCount - 1; row++)
 			{
-                FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.SetRowCellValue(row, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(580086), row);
+                FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.SetRowCellValue(row, StringProtection.StringTable.Get(580086), row);
 			}
 		}
 		
@@ -132,7 +129,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 
 			for (int row = 0; row <= HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.RowCount - 1; row++)
 			{
-                HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.SetRowCellValue(row, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(580100), row);
+                HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.SetRowCellValue(row, StringProtection.StringTable.Get(580100), row);
 			}
 		}
 		
@@ -141,9 +138,9 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 		{
 			// The preview only refreshes when this check passes; otherwise a message is shown and
 			// nothing is drawn.
-			if (!nud(nex(ncu(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD)), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(580114)))
+			if (!nud(nex(ncu(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD)), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, StringProtection.StringTable.Get(580114)))
             {
-                XtraMessageBox.Show(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(580134));
+                XtraMessageBox.Show(StringProtection.StringTable.Get(580134));
                 return;
             }
 			if ( !Commands.IsActiveDrawing(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, true))

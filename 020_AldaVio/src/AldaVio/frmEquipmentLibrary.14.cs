@@ -6,7 +6,6 @@ using DevExpress.XtraLayout.Utils;
 using AldaVio.GlobalDataAccess;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Translation;
-using AldaVio.VDControls;
 using VectorDraw.Professional.Control;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdObjects;

@@ -15,7 +15,6 @@ using EntitySpaces.Interfaces;
 using AldaVio.GlobalDataAccess;
 using AldaVio.CommonPaths;
 using AldaVio.Permissions.DAL;
-using AldaVio.MyProjectDAL;
 using System.IO;
 
 namespace AldaVio

@@ -21,9 +21,7 @@ using EntitySpaces.Core;
 using VectorDraw.Actions;
 
 using AldaVio.GlobalDataAccess;
-using AldaVio.Core;
 
-using AldaVio.Plugin;
 
 using AldaVio;
 using AldaVio.Interfaces;
@@ -99,7 +97,7 @@ namespace AldaVio
 
 			// The comparison is against the lower-cased text, so the string from StringTable is
 			// expected in lower case for a match.
-			if (textEdit.Text.ToLower() != StringTable.Get(589280))
+			if (textEdit.Text.ToLower() != StringProtection.StringTable.Get(589280))
 				return;
 
 			// A match moves focus to DefaultEditor.
@@ -130,7 +128,7 @@ namespace AldaVio
 
 			this.Text = string.Format(LangResourceUtility.GetString("frmEquipementLibrary_FormTitle"), equipment.UpToManufacturersByFKManufacturer.ManufacturerName, equipment.PartNumber, equipment.es.DataID.ToString());
 
-			SetStatusText(string.Format(LangResourceUtility.GetString(StringTable.Get(589906)), equipment.PartNumber.ToString(), equipment.InputsCollectionByFKEquip.Count.ToString(), equipment.OutputsCollectionByFkEquipment.Count.ToString()));
+			SetStatusText(string.Format(LangResourceUtility.GetString(StringProtection.StringTable.Get(589906)), equipment.PartNumber.ToString(), equipment.InputsCollectionByFKEquip.Count.ToString(), equipment.OutputsCollectionByFkEquipment.Count.ToString()));
 		}
 
 		private void EquipmentsGridView_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -173,26 +171,26 @@ namespace AldaVio
 
 				if (index == 0)
 				{
-					gRView[index].Columns[StringTable.Get(589536)].VisibleIndex = 0;
-					gRView[index].Columns[StringTable.Get(589548)].VisibleIndex = 1;
-					gRView[index].Columns[StringTable.Get(589560)].VisibleIndex = 2;
-					gRView[index].Columns[StringTable.Get(589572)].VisibleIndex = 3;
-					ApplyViewLayout(gRView[index], StringTable.Get(589590));
+					gRView[index].Columns[StringProtection.StringTable.Get(589536)].VisibleIndex = 0;
+					gRView[index].Columns[StringProtection.StringTable.Get(589548)].VisibleIndex = 1;
+					gRView[index].Columns[StringProtection.StringTable.Get(589560)].VisibleIndex = 2;
+					gRView[index].Columns[StringProtection.StringTable.Get(589572)].VisibleIndex = 3;
+					ApplyViewLayout(gRView[index], StringProtection.StringTable.Get(589590));
 				}
 				else if (index == 1)
 				{
-					gRView[index].Columns[StringTable.Get(589628)].VisibleIndex = 0;
-					gRView[index].Columns[StringTable.Get(589640)].VisibleIndex = 1;
-					gRView[index].Columns[StringTable.Get(589652)].VisibleIndex = 2;
-					gRView[index].Columns[StringTable.Get(589664)].VisibleIndex = 2;
-					ApplyViewLayout(gRView[index], StringTable.Get(589682));
+					gRView[index].Columns[StringProtection.StringTable.Get(589628)].VisibleIndex = 0;
+					gRView[index].Columns[StringProtection.StringTable.Get(589640)].VisibleIndex = 1;
+					gRView[index].Columns[StringProtection.StringTable.Get(589652)].VisibleIndex = 2;
+					gRView[index].Columns[StringProtection.StringTable.Get(589664)].VisibleIndex = 2;
+					ApplyViewLayout(gRView[index], StringProtection.StringTable.Get(589682));
 				}
 				else if (index == 2)
 				{
-					gRView[index].Columns[StringTable.Get(589722)].VisibleIndex = 0;
-					gRView[index].Columns[StringTable.Get(589740)].VisibleIndex = 1;
-					gRView[index].Columns[StringTable.Get(589764)].VisibleIndex = 2;
-					ApplyViewLayout(gRView[index], StringTable.Get(589790));
+					gRView[index].Columns[StringProtection.StringTable.Get(589722)].VisibleIndex = 0;
+					gRView[index].Columns[StringProtection.StringTable.Get(589740)].VisibleIndex = 1;
+					gRView[index].Columns[StringProtection.StringTable.Get(589764)].VisibleIndex = 2;
+					ApplyViewLayout(gRView[index], StringProtection.StringTable.Get(589790));
 					// Only the third level, terminals, shows editor buttons at all times.
 					SetShowButtonMode(gRView[index], ShowButtonModeEnum.ShowAlways);
 				}
@@ -218,7 +216,7 @@ namespace AldaVio
 
 				c = new VectorDraw.Professional.vdObjects.vdColor();
 				AssignPalette(c, DetailVdControl.ActiveDocument.Palette);
-				c.FromString(GetDrawingSetting(StringTable.Get(590002)));
+				c.FromString(GetDrawingSetting(StringProtection.StringTable.Get(590002)));
 				SetPaletteBackground(DetailVdControl.ActiveDocument.Palette, GetSystemColor(c));
 				LoadPalette(DetailVdControl.ActiveDocument, ReadPaletteFile(GetSettingsFilePath(SettingsPaths.User, @"ColorPalette.Palette", @"ColorPalette.Xml")));
 				DetailVdControl.ActiveDocument.CommandAction.RegenAll();

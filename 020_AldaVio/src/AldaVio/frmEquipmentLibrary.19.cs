@@ -8,16 +8,11 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using VectorDraw.Generics;
 using VectorDraw.Professional.vdCollections;
-using AldaVio.Classes;
 using AldaVio.Controls;
-using AldaVio.Controls.Menu_Toolbars;
-using AldaVio.DevXtraGrid;
-using AldaVio.Enum;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Interfaces;
 using AldaVio.Properties;
 using AldaVio.Translation;
-using xDevXtraGrid;
 namespace AldaVio
 {
 	public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm, IGlobalDrawingSettingsChanged

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AldaVio.Forms.ZDockDynamic;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.ActionUtilities;
@@ -76,7 +75,7 @@ namespace AldaVio
 
             // Only a change to one named property moves the view selector; ToLower makes the name
             // match case-insensitive against the looked-up text.
-            if (e.PropertyName.ToLower() != FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(572992))
+            if (e.PropertyName.ToLower() != StringProtection.StringTable.Get(572992))
                 return;
 
             //keep the elevation selection in step with the creation mode
@@ -129,7 +128,7 @@ namespace AldaVio
             if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectLocation == null)
                 return;
 
-            string modeAsString = ((string)SettingsPaths.Project.Get(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573020), bool.TrueString, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD));
+            string modeAsString = ((string)SettingsPaths.Project.Get(StringProtection.StringTable.Get(573020), bool.TrueString, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD));
             bool showDialog = true;
             // If the stored value is missing or not "True"/"False", TryParse fails and sets
             // showDialog to false (the default for bool), so the prompt is skipped rather than
@@ -139,13 +138,13 @@ namespace AldaVio
                 return;
 
             if (MessageBox.Show(this,
-                    xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573106)),
-                    xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573236)),
+                    xlate.TR(StringProtection.StringTable.Get(573106)),
+                    xlate.TR(StringProtection.StringTable.Get(573236)),
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
 
             //set the setting
-            SettingsPaths.Project.Set(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573282),
+            SettingsPaths.Project.Set(StringProtection.StringTable.Get(573282),
                 info.ToString(), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
         }
 
@@ -154,8 +153,8 @@ namespace AldaVio
             ucDescriptorLocations dialog = new ucDescriptorLocations();
             // The current delimiter is read from a child row of the property grid and handed to
             // the dialog as its starting value.
-            string s = DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.Rows[FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573330)]
-                .ChildRows[FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573360)]
+            string s = DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.Rows[StringProtection.StringTable.Get(573330)]
+                .ChildRows[StringProtection.StringTable.Get(573360)]
                 .Grid.EditingValue.ToString();
 
             dialog.LocationDelimiter = s;
@@ -164,14 +163,14 @@ namespace AldaVio
 
             // Writing to the row's editing value, not the object, lets the property grid apply the
             // new value as though it were typed.
-            DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.Rows[FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573408)]
-                .ChildRows[FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573438)]
+            DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.Rows[StringProtection.StringTable.Get(573408)]
+                .ChildRows[StringProtection.StringTable.Get(573438)]
                 .Grid.EditingValue = dialog.LKCOBPLJJDEPFHKGOFKOICAMMGMNPGNEHKCM;
 
             if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectLocation == null)
                 return;
 
-            string modeAsString = ((string)SettingsPaths.Project.Get(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573486), bool.TrueString, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD));
+            string modeAsString = ((string)SettingsPaths.Project.Get(StringProtection.StringTable.Get(573486), bool.TrueString, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD));
             bool showDialog = true;
             // TryParse overwrites showDialog; an unparsable stored value yields false, which skips
             // the prompt, so only a parsable "True" (including the bool.TrueString default) keeps
@@ -181,8 +180,8 @@ namespace AldaVio
                 return;
 
             if (MessageBox.Show(this,
-                    xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573572)),
-                    xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573702)),
+                    xlate.TR(StringProtection.StringTable.Get(573572)),
+                    xlate.TR(StringProtection.StringTable.Get(573702)),
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
 
@@ -191,7 +190,7 @@ namespace AldaVio
             DisplayPropertyInfo info = (DisplayPropertyInfo)DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.SelectedObject;
 
             //set the setting
-            SettingsPaths.Project.Set(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(573748),
+            SettingsPaths.Project.Set(StringProtection.StringTable.Get(573748),
                 info.ToString(), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
         }
     }

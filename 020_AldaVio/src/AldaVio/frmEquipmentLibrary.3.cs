@@ -1,17 +1,12 @@
-using Equipment.BusinessEquipment;
 using AldaVio.Interfaces;
 using AldaVio.GlobalDataAccess;
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
-using AldaVio.Objects;
 
-using AldaVio.SettingsKey;
-using ProjectFileUtilities;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
-using AldaVio.BusinessFiles;
 
 namespace AldaVio
 {

@@ -65,8 +65,8 @@ namespace AldaVio
 				AddToGlobalLibrary(_Row, false);
 				return;
 			}
-			string _mk = xlate.TR(XO.CQ(576366));
-			XtraMessageBox.Show(this, _mk, xlate.TR(XO.CQ(576532)));
+			string _mk = xlate.TR(StringProtection.StringTable.Get(576366));
+			XtraMessageBox.Show(this, _mk, xlate.TR(StringProtection.StringTable.Get(576532)));
 		}
 		/// <summary>
 		/// Returns 1 when the item was copied and 0 when it was skipped, so callers can total
@@ -82,7 +82,7 @@ namespace AldaVio
 			if (_Manufacturer == null)
 			{
 				if (false == silent)
-					CELHHGJKOJFNPCGDAAKOJNNJBACCLKJFHIIC(xlate.TR(XO.CQ(576562)), 3000);
+					CELHHGJKOJFNPCGDAAKOJNNJBACCLKJFHIIC(xlate.TR(StringProtection.StringTable.Get(576562)), 3000);
 				return 0;
 			}
 			ManufacturersCollection _Manufacturers = new ManufacturersCollection();
@@ -105,7 +105,7 @@ namespace AldaVio
 			if (_eV.Query.Load())
 			{
 				if (false == silent)
-					XtraMessageBox.Show(this, xlate.TR(XO.CQ(576632)));
+					XtraMessageBox.Show(this, xlate.TR(StringProtection.StringTable.Get(576632)));
 				return 0;
 			}
 			_eV.QueryReset();
@@ -113,13 +113,13 @@ namespace AldaVio
 			if (_eV.Query.Load())
 			{
 				if (false == silent)
-					XtraMessageBox.Show(this, xlate.TR(XO.CQ(576726)));
+					XtraMessageBox.Show(this, xlate.TR(StringProtection.StringTable.Get(576726)));
 				return 0;
 			}
 			Equipment _yu = _eV.AddNew();
 			foreach (esColumnMetadata _Column in _Row.es.Meta.Columns)
 			{
-				if (_Column.PropertyName.ToLower() != XO.CQ(576820))
+				if (_Column.PropertyName.ToLower() != StringProtection.StringTable.Get(576820))
 				{
 					_yu.SetColumn(_Column.PropertyName, _Row.GetColumn(_Column.PropertyName));
 				}
@@ -138,7 +138,7 @@ namespace AldaVio
 				_NewInput.FKEquip = _yu.EquipmentGUID;
 				foreach (esColumnMetadata _Column in _Inputs.es.Meta.Columns)
 				{
-					if (_Column.Name.ToLower() != XO.CQ(576850))
+					if (_Column.Name.ToLower() != StringProtection.StringTable.Get(576850))
 					{
 						_NewInput.SetColumn(_Column.PropertyName, _Inputs.GetColumn(_Column.PropertyName));
 					}
@@ -151,7 +151,7 @@ namespace AldaVio
 				_newOutput.FkEquipment = _yu.EquipmentGUID;
 				foreach (esColumnMetadata op in _Outputs.es.Meta.Columns)
 				{
-					if (op.Name.ToLower() != XO.CQ(576868))
+					if (op.Name.ToLower() != StringProtection.StringTable.Get(576868))
 					{
 						_newOutput.SetColumn(op.PropertyName, _Outputs.GetColumn(op.PropertyName));
 					}
@@ -161,7 +161,7 @@ namespace AldaVio
 			// Saved again after the child collections.
 			_yu.Save();
 			if (false == silent)
-				CELHHGJKOJFNPCGDAAKOJNNJBACCLKJFHIIC(xlate.TR(XO.CQ(576894)) + _Row.EquipmentName, 3000);
+				CELHHGJKOJFNPCGDAAKOJNNJBACCLKJFHIIC(xlate.TR(StringProtection.StringTable.Get(576894)) + _Row.EquipmentName, 3000);
 			return 1;
 		}
 		/// <summary>

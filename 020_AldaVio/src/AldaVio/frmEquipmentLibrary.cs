@@ -16,7 +16,6 @@ using EntitySpaces.Interfaces;
 using AldaVio;
 using AldaVio.Interfaces;
 
-using AldaVio.Dialogs;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Helpers;
 using AldaVio.Permissions;

@@ -2,20 +2,15 @@ using System;
 using System.Windows.Forms;
 using AldaVio.Translation;
 using DevExpress.XtraEditors;
-using AldaVio.SettingDialogs;
 using AldaVio.GlobalDataAccess;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 using System.ComponentModel;
-using VDrawUtilities;
 using VectorDraw.Professional.vdCollections;
 using AldaVio.CommonPaths;
 using VectorDraw.Generics;
-using AldaVio.EquipmentLibrary;
 using VectorDraw.Actions;
 using EntitySpaces.Core;
-using AldaVio.GlobalPackets;
-using AldaVio.MiscDesignInterfaces;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
@@ -114,9 +109,9 @@ namespace AldaVio
                 return;
             }
 
-            SetFormCaption(this, string.Format(xlate.TR(StringTable.Get(572434)), ((esManufacturers)GetManufacturer(equipment)).ManufacturerName, equipment.EquipmentName, FormatRowState(GetRowState(equipment.es))));
+            SetFormCaption(this, string.Format(xlate.TR(StringProtection.StringTable.Get(572434)), ((esManufacturers)GetManufacturer(equipment)).ManufacturerName, equipment.EquipmentName, FormatRowState(GetRowState(equipment.es))));
 
-            string format = xlate.TR(StringTable.Get(572508));
+            string format = xlate.TR(StringProtection.StringTable.Get(572508));
             string name = equipment.EquipmentName.ToString();
             int inputs = GetCollectionCount(equipment.InputsCollectionByFKEquip);
             string inputsText = inputs.ToString();
@@ -162,13 +157,13 @@ namespace AldaVio
                 propertyGridEquipment.SelectedObject = null;
                 propertyGridEquipment.SelectedObject = displayInfo;
                 displayInfo.PropertyChanged += new PropertyChangedEventHandler(displayPropertyInfo_PropertyChanged);
-                ((BaseRow)GetChildRow(GetChildRows(propertyGridEquipment.Rows[StringTable.Get(572580)]), StringTable.Get(572610))).Properties.RowEdit = repositoryItemButtonEditInputs;
+                ((BaseRow)GetChildRow(GetChildRows(propertyGridEquipment.Rows[StringProtection.StringTable.Get(572580)]), StringProtection.StringTable.Get(572610))).Properties.RowEdit = repositoryItemButtonEditInputs;
             }
 
             // Button handlers are attached on every load, not only for new equipment, so the
             // outputs editor and both click handlers work in every edit mode.
             repositoryItemButtonEditInputs.ButtonClick += new ButtonPressedEventHandler(repositoryItemButtonEditInputs_ButtonClick);
-            ((BaseRow)GetChildRow(GetChildRows(propertyGridEquipment.Rows[StringTable.Get(572658)]), StringTable.Get(572688))).Properties.RowEdit = repositoryItemButtonEditOutputs;
+            ((BaseRow)GetChildRow(GetChildRows(propertyGridEquipment.Rows[StringProtection.StringTable.Get(572658)]), StringProtection.StringTable.Get(572688))).Properties.RowEdit = repositoryItemButtonEditOutputs;
             repositoryItemButtonEditOutputs.ButtonClick += new ButtonPressedEventHandler(repositoryItemButtonEditOutputs_ButtonClick);
             LoadSignalTypesAndConnectors();
             ProcessPendingEvents();
@@ -209,7 +204,7 @@ namespace AldaVio
             {
                 // The concept dialog is shown by default; the stored user setting can turn it off,
                 // and a value that is not "True" or "False" makes bool.Parse throw.
-                if (bool.Parse(SettingsUtilities.GetProjectSetting(SettingsPaths.User, StringTable.Get(572716), true.ToString())))
+                if (bool.Parse(SettingsUtilities.GetProjectSetting(SettingsPaths.User, StringProtection.StringTable.Get(572716), true.ToString())))
                 {
                     frmLibConcept concept = new frmLibConcept(hostApp);
                     ShowOwnedForm(concept, this);
@@ -230,7 +225,7 @@ namespace AldaVio
 
             // The setting is parsed as a short, so a non-numeric or out-of-range stored value
             // throws here; any nonzero value starts the background load.
-            int autoLoad = short.Parse(SettingsUtilities.GetProjectSetting(SettingsPaths.Application, StringTable.Get(572894), StringTable.Get(572936)));
+            int autoLoad = short.Parse(SettingsUtilities.GetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(572894), StringProtection.StringTable.Get(572936)));
             // IsBusy is checked because RunWorkerAsync throws if the worker is already running.
             if (autoLoad != 0 && !backgroundWorkerLoad.IsBusy)
             {
@@ -260,7 +255,7 @@ namespace AldaVio
             signalTypes.es.Connection.Name = (string)GetConnectionName(hostApp.GlobalEquipmentConnection);
             signalTypes.QueryReset();
             signalTypes.LoadAll();
-            signalTypes.Sort = StringTable.Get(572942);
+            signalTypes.Sort = StringProtection.StringTable.Get(572942);
             // Setting DataSource to null first forces the lookup to rebind even if it already held
             // a collection.
             repositoryItemLookUpSignalTypes.DataSource = null;
@@ -271,7 +266,7 @@ namespace AldaVio
             connectors.es.Connection.Name = (string)GetConnectionName(hostApp.GlobalEquipmentConnection);
             connectors.QueryReset();
             connectors.LoadAll();
-            connectors.Sort = StringTable.Get(572962);
+            connectors.Sort = StringProtection.StringTable.Get(572962);
             repositoryItemLookUpConnectors.DataSource = null;
             repositoryItemLookUpConnectors.DataSource = connectors;
             ((PermissionsFunctions)GetPermissionsFunctions(GetDataAccess(hostApp))).SetPermissionsOnCollection((string)GetUserName(GetCurrentUser(hostApp)), connectors);

@@ -23,7 +23,6 @@ namespace AldaVio
     using VectorDraw.Professional.vdObjects;
     using VectorDraw.Professional.vdPrimaries;
     using AldaVio;
-    using AldaVio.Core;
     using AldaVio.Enums;
     using AldaVio.Equipment_Library;
     using AldaVio.Interfaces;

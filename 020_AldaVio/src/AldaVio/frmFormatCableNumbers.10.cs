@@ -13,8 +13,6 @@ namespace AldaVio
     using System.Text;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
-    using AldaVio.Language;
-    using AldaVio.Plugin;
     using AldaVio.ProjectFile.DAL;
     using AldaVio.ProjectFileFunctions;
     using AldaVio.Properties;

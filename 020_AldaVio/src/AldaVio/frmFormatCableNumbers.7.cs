@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using AldaVio.Enums;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Translation;
-using AldaVio.UI.RibbonFormControls;
 
 namespace AldaVio
 {

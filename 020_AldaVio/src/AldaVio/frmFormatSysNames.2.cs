@@ -124,7 +124,7 @@ namespace AldaVio
 		{
 			System.Text.StringBuilder strMask = new System.Text.StringBuilder();
 			System.Text.StringBuilder strFormat = new System.Text.StringBuilder();
-			AldaVio.ProjectFile.DAL.SysNameFormatMaster mast = (AldaVio.ProjectFile.DAL.SysNameFormatMaster) JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((System.Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+			AldaVio.ProjectFile.DAL.SysNameFormatMaster mast = (AldaVio.ProjectFile.DAL.SysNameFormatMaster) _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((System.Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
 			
 			if (mast == null)
 				throw new ArgumentException(
@@ -158,7 +158,7 @@ namespace AldaVio
 		
 		private void ok_Click(object b, EventArgs c)
 		{
-			AldaVio.ProjectFile.DAL.SysNameFormatMaster mast = (AldaVio.ProjectFile.DAL.SysNameFormatMaster) JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((System.Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+			AldaVio.ProjectFile.DAL.SysNameFormatMaster mast = (AldaVio.ProjectFile.DAL.SysNameFormatMaster) _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((System.Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
 			if (mast == null) 
 				throw new ArgumentException(
 					"frmFormatSysNames.cmbFormat_EditValueChanged: cmbFormat.EditValue cannot be null.");
@@ -179,7 +179,7 @@ namespace AldaVio
 				case DialogResult.Yes:
 					// save the format
 					mast.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Save();
-					JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.Save();
+					_ws.DataAccess.ProjectSysNameFormatMasterCollection.Save();
 					break;
 			}
 			
@@ -187,7 +187,7 @@ namespace AldaVio
 			// the change notice below runs only when it differs.
 			if (mast.FormatName == JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC)
 			{
-				AldaVio.ProjectFile.DAL.SystemsCollection coll = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection;
+				AldaVio.ProjectFile.DAL.SystemsCollection coll = _ws.DataAccess.SystemsCollection;
 				// QueryReset clears the conditions of any earlier query on the shared collection
 				// before a new one is built.
 				coll.QueryReset();
@@ -216,7 +216,7 @@ namespace AldaVio
 							
 							// The filter is applied again so the workspace shows the renamed
 							// systems.
-							JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ApplyNewFilter();
+							_ws.DataAccess.ApplyNewFilter();
 						}
 					}
 				}
@@ -226,7 +226,7 @@ namespace AldaVio
 			{
 				XtraMessageBox.Show(AldaVio.Translation.xlate.TR("The system name format has been changed."));
 				// Other parts of the workspace receive the new format name with this event.
-				JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.RaiseGenericEvent(new AldaVio.Delegates.WCGenericEventArgs("SysNameFormatChanged", ((AldaVio.ProjectFile.DAL.esSysNameFormatMaster)mast).FormatName));
+				_ws.RaiseGenericEvent(new AldaVio.Delegates.WCGenericEventArgs("SysNameFormatChanged", ((AldaVio.ProjectFile.DAL.esSysNameFormatMaster)mast).FormatName));
 			}
 			
 			Console.WriteLine(((AldaVio.ProjectFile.DAL.esSysNameFormatMaster)mast).FormatMaskSimple);

@@ -3,10 +3,8 @@ using DevExpress.XtraEditors;
 using AldaVio.ProjectFile.DAL;
 using VectorDraw.Generics;
 using DevExpress.XtraEditors.Controls;
-using AutomationControls.XtraEditors;
 using DevExpress.Utils;
 
-using AldaVio.Globalization;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 
@@ -17,7 +15,7 @@ namespace AldaVio
         private void frmFormatSysNames_Load(object sender, EventArgs e)
         {
             // EditValue must hold a Guid; the cast throws if it is null or another type.
-            SysNameFormatMaster formatMaster = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            SysNameFormatMaster formatMaster = _ws.DataAccess.SysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
             if (formatMaster == null)
                 throw new ArgumentNullException(Strings.SysNameFormatNotSelected);
 
@@ -34,7 +32,7 @@ namespace AldaVio
 
             // Exactly one master ends up with SelectedFormat true, the one whose FormatGUID
             // matches the chosen format.
-            foreach (SysNameFormatMaster master in JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SysNameFormatMasterCollection)
+            foreach (SysNameFormatMaster master in _ws.DataAccess.SysNameFormatMasterCollection)
             {
                 master.SelectedFormat = master.FormatGUID == formatMaster.FormatGUID;
             }
@@ -87,7 +85,7 @@ namespace AldaVio
         {
             // Looks up the format chosen in NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF again at save
             // time, so a change of selection after load saves the newly chosen format's parts.
-            SysNameFormatMaster formatMaster = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            SysNameFormatMaster formatMaster = _ws.DataAccess.SysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
             if (formatMaster == null)
                 throw new System.ArgumentException(Strings.SysNameFormatNotSelected);
 
@@ -95,19 +93,19 @@ namespace AldaVio
             // carries the SelectedFormat flags set on load.
             formatMaster.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Save();
 
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SysNameFormatMasterCollection.Save();
+            _ws.DataAccess.SysNameFormatMasterCollection.Save();
         }
 
         private void tsbNew_Click(object sender, EventArgs e)
         {
-            SysNameFormatMaster formatMaster = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            SysNameFormatMaster formatMaster = _ws.DataAccess.SysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
             if (formatMaster == null)
                 throw new System.ArgumentException(Strings.SysNameFormatNotSelected);
 
             formatMaster.SysNameFormatDetailCollectionByFKSysNameFormatDetail.AddNew();
             // The grid does not pick up rows added to its bound collection on its own, so the
             // refresh below is needed.
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.AddNew();
+            _ws.DataAccess.ProjectSysNameFormatMasterCollection.AddNew();
             
             // Need to refresh child view in order to populate newly added rows
             MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.RefreshDataSource();

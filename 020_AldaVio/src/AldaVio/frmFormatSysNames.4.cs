@@ -18,7 +18,7 @@ namespace AldaVio
             this.NCCIJEKCOFIDAJOMDPGFFPCLOELLBGMGFEGL.Items.Clear();
             // The cast to Guid throws unless the lookup editor's EditValue holds a Guid, so a
             // format master must be selected before this runs.
-            SysNameFormatMaster byPkSysNameFormatMaster = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid) this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            SysNameFormatMaster byPkSysNameFormatMaster = this._ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid) this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
             if (byPkSysNameFormatMaster == null)
             {
                 throw new ArgumentNullException("SysNameFormatMaster cannot be null");
@@ -99,7 +99,7 @@ namespace AldaVio
         {
             StringBuilder builder = new StringBuilder();
             StringBuilder builder2 = new StringBuilder();
-            SysNameFormatMaster byPkSysNameFormatMaster = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid) this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            SysNameFormatMaster byPkSysNameFormatMaster = this._ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid) this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
             if (byPkSysNameFormatMaster == null)
             {
                 throw new ArgumentNullException("SysNameFormatMaster cannot be null");

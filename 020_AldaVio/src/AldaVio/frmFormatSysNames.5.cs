@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Microsoft.SqlServer.Management.Smo;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
-using AldaVio.Localization;
 
 namespace AldaVio
 {

@@ -22,13 +22,13 @@ namespace AldaVio
         {
             // Confirmation comes before the file dialog, so answering No costs nothing. Only No
             // cancels; any other result goes on.
-            if (DialogResult.No == XtraMessageBox.Show(this, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(227184)), xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(227376)), MessageBoxButtons.YesNo))
+            if (DialogResult.No == XtraMessageBox.Show(this, xlate.TR(StringProtection.StringTable.Get(227184)), xlate.TR(StringProtection.StringTable.Get(227376)), MessageBoxButtons.YesNo))
                 return;
 
             OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Filter = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(227446);
+            dialog.Filter = StringProtection.StringTable.Get(227446);
             dialog.Multiselect = false;
-            dialog.Title = xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(227526));
+            dialog.Title = xlate.TR(StringProtection.StringTable.Get(227526));
             if (dialog.ShowDialog() == DialogResult.Cancel)
                 return;
 
@@ -37,14 +37,14 @@ namespace AldaVio
             // that case.
             if (projectFile == null)
             {
-                XtraMessageBox.Show(this, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(227562)));
+                XtraMessageBox.Show(this, xlate.TR(StringProtection.StringTable.Get(227562)));
                 return;
             }
             // Importing a project into itself is refused, since a sync from a database to itself
             // has nothing to add.
-            if (projectFile.FullName == JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ProjectLocatorFile.FullName)
+            if (projectFile.FullName == _ws.ProjectLocatorFile.FullName)
             {
-                XtraMessageBox.Show(this, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(227630)));
+                XtraMessageBox.Show(this, xlate.TR(StringProtection.StringTable.Get(227630)));
                 return;
             }
 
@@ -55,13 +55,13 @@ namespace AldaVio
                 // For file-based projects the connection string is built from the database folder
                 // and file name in the locator file; otherwise the stored connection string is
                 // used as is.
-                connectionString = string.Format(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(227700), System.IO.Path.Combine(projectFile.DatabasePath, projectFile.DatabaseFileName));
-                newCon.Name = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(227728);
+                connectionString = string.Format(StringProtection.StringTable.Get(227700), System.IO.Path.Combine(projectFile.DatabasePath, projectFile.DatabaseFileName));
+                newCon.Name = StringProtection.StringTable.Get(227728);
                 newCon.ConnectionString = connectionString;
-                newCon.Provider = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(227752);
-                newCon.ProviderClass = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(227812);
+                newCon.Provider = StringProtection.StringTable.Get(227752);
+                newCon.ProviderClass = StringProtection.StringTable.Get(227812);
                 newCon.SqlAccessType = esSqlAccessType.DynamicSQL;
-                newCon.ProviderMetadataKey = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(227840);
+                newCon.ProviderMetadataKey = StringProtection.StringTable.Get(227840);
                 // The connection is added to the global EntitySpaces settings before any
                 // collection names it, because each collection resolves its connection by name
                 // when loading.
@@ -70,13 +70,13 @@ namespace AldaVio
             else
             {
                 connectionString = projectFile.ConnectionString;
-                newCon.Name = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(227858);
+                newCon.Name = StringProtection.StringTable.Get(227858);
                 newCon.ConnectionString = connectionString;
-                newCon.Provider = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(227882);
-                newCon.ProviderClass = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(227946);
+                newCon.Provider = StringProtection.StringTable.Get(227882);
+                newCon.ProviderClass = StringProtection.StringTable.Get(227946);
                 newCon.SqlAccessType = esSqlAccessType.DynamicSQL;
-                newCon.DatabaseVersion = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(227974);
-                newCon.ProviderMetadataKey = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(227986);
+                newCon.DatabaseVersion = StringProtection.StringTable.Get(227974);
+                newCon.ProviderMetadataKey = StringProtection.StringTable.Get(227986);
                 esConfigSettings.ConnectionInfo.Connections.Add(newCon);
             }
 
@@ -87,7 +87,7 @@ namespace AldaVio
             masterCollection.LoadAll();
 
             SysNameFormatMasterCollection oldMastercollection = new SysNameFormatMasterCollection();
-            oldMastercollection.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Connection.Name;
+            oldMastercollection.es.Connection.Name = _ws.Connection.Name;
             oldMastercollection.LoadAll();
 
             SysNameFormatDetailCollection detailCollection = new SysNameFormatDetailCollection();
@@ -95,7 +95,7 @@ namespace AldaVio
             detailCollection.LoadAll();
 
             SysNameFormatDetailCollection oldDetailcollection = new SysNameFormatDetailCollection();
-            oldDetailcollection.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Connection.Name;
+            oldDetailcollection.es.Connection.Name = _ws.Connection.Name;
             oldDetailcollection.LoadAll();
 
             // One-way sync from the imported project's records into this project's collection;
@@ -107,7 +107,7 @@ namespace AldaVio
             CableNoFormatMasterCollection cablemasterCollection = new CableNoFormatMasterCollection();
             // This source collection is pointed at a fixed connection name rather than
             // newCon.Name, unlike the other source collections loaded from the imported project.
-            cablemasterCollection.es.Connection.Name = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(228008);
+            cablemasterCollection.es.Connection.Name = StringProtection.StringTable.Get(228008);
             cablemasterCollection.LoadAll();
 
             CableNoFormatDetailCollection cabledetailCollection = new CableNoFormatDetailCollection();
@@ -115,23 +115,23 @@ namespace AldaVio
             cabledetailCollection.LoadAll();
 
             CableNoFormatDetailCollection cableOlddetailCollection = new CableNoFormatDetailCollection();
-            cableOlddetailCollection.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Connection.Name;
+            cableOlddetailCollection.es.Connection.Name = _ws.Connection.Name;
             cableOlddetailCollection.LoadAll();
 
             // The cable master target is the shared DataAccess collection, not a freshly loaded
             // one like the other three syncs, so what it adds lands in the collection the rest of
             // the program reads.
-            SyncStats dmasterCableCollectionStats = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasters.Sync(cablemasterCollection, SyncDirection.OneWay, ConflictDirective.KeepHere, null, null);
+            SyncStats dmasterCableCollectionStats = _ws.DataAccess.CableNoFormatMasters.Sync(cablemasterCollection, SyncDirection.OneWay, ConflictDirective.KeepHere, null, null);
             SyncStats detailcableCollectionStats = cableOlddetailCollection.Sync(cabledetailCollection, SyncDirection.OneWay, ConflictDirective.KeepHere, null, null);
 
             StringBuilder syncMessage = new StringBuilder();
             // Reports the added counts from the sync stats; a value of zero means every imported
             // record already existed here.
-            syncMessage.AppendLine(string.Format(xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(228032)), masterCollectionStats.RecordsAddedHere.ToString(), detailCollectionStats.RecordsAddedHere.ToString()));
+            syncMessage.AppendLine(string.Format(xlate.TR(StringProtection.StringTable.Get(228032)), masterCollectionStats.RecordsAddedHere.ToString(), detailCollectionStats.RecordsAddedHere.ToString()));
             syncMessage.AppendLine();
-            syncMessage.AppendLine(string.Format(xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(228140)), dmasterCableCollectionStats.RecordsAddedHere.ToString(), detailcableCollectionStats.RecordsAddedHere.ToString()));
+            syncMessage.AppendLine(string.Format(xlate.TR(StringProtection.StringTable.Get(228140)), dmasterCableCollectionStats.RecordsAddedHere.ToString(), detailcableCollectionStats.RecordsAddedHere.ToString()));
             syncMessage.AppendLine();
-            syncMessage.Append(xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(228258)));
+            syncMessage.Append(xlate.TR(StringProtection.StringTable.Get(228258)));
             XtraMessageBox.Show(this, syncMessage.ToString());
 
             // Removes the temporary connection registered above so it is not left in the global
@@ -158,42 +158,42 @@ namespace AldaVio
             if (e.Button.Kind == ButtonPredefines.Up)
             {
                 InputBoxes.InputBoxes newFormul = new InputBoxes.InputBoxes();
-                string newFormulaName = newFormul.InputBox(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(228422), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(228460));
+                string newFormulaName = newFormul.InputBox(StringProtection.StringTable.Get(228422), StringProtection.StringTable.Get(228460));
                 // A null result means the input box was cancelled, so nothing is saved.
                 if (newFormulaName == null)
                     return;
 
                 SysNameFormatMasterCollection collection = new SysNameFormatMasterCollection();
-                collection.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Connection.Name;
+                collection.es.Connection.Name = _ws.Connection.Name;
                 // Format names are checked against the current project before the second prompt,
                 // so a duplicate name is rejected without asking for the format text.
                 collection.Query.Where(collection.Query.FormatName.Equal(newFormulaName));
                 if (collection.Query.Load())
                 {
-                    XtraMessageBox.Show(this, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(228484)));
+                    XtraMessageBox.Show(this, xlate.TR(StringProtection.StringTable.Get(228484)));
                     return;
                 }
 
-                string newFormula = newFormul.InputBox(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(228576), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(228628));
+                string newFormula = newFormul.InputBox(StringProtection.StringTable.Get(228576), StringProtection.StringTable.Get(228628));
                 if ((System.Object)newFormula == null) return;
 
                 // The record is saved at once, and the shared collection is reloaded so that
                 // lookups bound to it show the new format.
-                SysNameFormatMaster updatedformula = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SysNameFormatMasters.AddNew();
+                SysNameFormatMaster updatedformula = _ws.DataAccess.SysNameFormatMasters.AddNew();
                 updatedformula.FormatName = newFormulaName;
                 updatedformula.FormatMasterJson = newFormula;
                 updatedformula.Save();
-                JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SysNameFormatMasters.LoadAll();
+                _ws.DataAccess.SysNameFormatMasters.LoadAll();
                 return;
             }
 
             if (e.Button.Kind != ButtonPredefines.Down)
                 return;
 
-            if (XtraMessageBox.Show(this, String.Format(xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(228652)), this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Text), xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(228750)), MessageBoxButtons.YesNo) == DialogResult.No) return;
+            if (XtraMessageBox.Show(this, String.Format(xlate.TR(StringProtection.StringTable.Get(228652)), this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Text), xlate.TR(StringProtection.StringTable.Get(228750)), MessageBoxButtons.YesNo) == DialogResult.No) return;
             // The cast requires the editor's EditValue to hold a Guid. If the key is not found,
             // newMaster is null and the next line throws.
-            SysNameFormatMaster newMaster = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SysNameFormatMasters.FindByPrimaryKey((Guid)this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            SysNameFormatMaster newMaster = _ws.DataAccess.SysNameFormatMasters.FindByPrimaryKey((Guid)this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
             // The record is only marked as deleted here; nothing in this method saves it.
             newMaster.MarkAsDeleted();
         }
@@ -204,9 +204,9 @@ namespace AldaVio
             // A change in this column fills the row's other column from the lookup dictionary. The
             // indexer throws KeyNotFoundException when the new value is not a key, and e.Value
             // being null throws before that.
-            if (e.Column.Name == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(228780))
+            if (e.Column.Name == StringProtection.StringTable.Get(228780))
             {
-                this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SetRowCellValue(e.RowHandle, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(228800), this.IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO[e.Value.ToString()]);
+                this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(228800), this.IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO[e.Value.ToString()]);
                 return;
             }
 
@@ -220,17 +220,17 @@ namespace AldaVio
         {
             // Convert.ToString turns a null or DBNull cell into an empty string, so empty cells
             // end here instead of failing the lookup below.
-            if (string.IsNullOrEmpty(Convert.ToString(this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetFocusedRowCellValue(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(228816)))))
+            if (string.IsNullOrEmpty(Convert.ToString(this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetFocusedRowCellValue(StringProtection.StringTable.Get(228816)))))
                 return;
 
             // Checking ContainsKey first keeps the indexer below from throwing for a value with no
             // entry.
-            if (!this.IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO.ContainsKey(Convert.ToString(this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetFocusedRowCellValue(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(228830)))))
+            if (!this.IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO.ContainsKey(Convert.ToString(this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetFocusedRowCellValue(StringProtection.StringTable.Get(228830)))))
                 return;
 
             // The key here comes from the display text, while the checks above used the raw cell
             // value; the two must agree for the lookup to succeed.
-            this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SetRowCellValue(this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.FocusedRowHandle, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(228844), this.IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO[this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetFocusedRowCellDisplayText(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(228860)).ToString()]);
+            this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SetRowCellValue(this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.FocusedRowHandle, StringProtection.StringTable.Get(228844), this.IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO[this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetFocusedRowCellDisplayText(StringProtection.StringTable.Get(228860)).ToString()]);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

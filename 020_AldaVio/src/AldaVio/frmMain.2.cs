@@ -48,7 +48,7 @@ namespace AldaVio
             APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD = "";
 
             InitializeComponent();
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK = application;
+            _workspace = application;
 
             SuspendLayout();
 
@@ -61,7 +61,7 @@ namespace AldaVio
             CommandLine.onSelect += new EventHandler(CommandLine_onSelect);
             // The command line works on the same workspace object that every drawing window opened
             // from this form receives.
-            CommandLine.vdPrj = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK;
+            CommandLine.vdPrj = _workspace;
         }
 
         void barManager1_CreateCustomizationForm(object sender, DevExpress.XtraBars.CreateCustomizationFormEventArgs e)
@@ -95,7 +95,7 @@ namespace AldaVio
             try
             {
                 // Each click opens a separate drawing window, and all of them share one workspace.
-                frmDraw mdiChild = new frmDraw(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+                frmDraw mdiChild = new frmDraw(_workspace);
                 // Setting MdiParent throws if this form is not an MDI container. The catch below
                 // then shows the exception text instead of opening the window.
                 mdiChild.MdiParent = this;

@@ -27,44 +27,44 @@ namespace AldaVio
       this.MCAKHCFKBGFACEPOOBHMHEGFNHFJPOCKAJNF.LookAndFeel.SetSkinStyle(skinName);
       this.FillSkinList(this.GIPELCPKNKOPHENFKBAMHIKIHEMAKGDLCHBP, this.MCAKHCFKBGFACEPOOBHMHEGFNHFJPOCKAJNF.LookAndFeel);
 
-      this.Icon = this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.ProgramIcon;
+      this.Icon = this._workspace.ProgramIcon;
       this.HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Stop();
 
       #endregion
 
-      this.IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO = new Utilities(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+      this.IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO = new Utilities(this._workspace);
       this.TheDockManager.ActiveChildChanged += new DockPanelEventHandler(this.TheDockManager_ActiveChildChanged);
 
       this.TheBarManager.AllowCustomization = false;
       this.BNEMBGEAOHGONHONDDJHFLAEKIHPKHAABGAJ.Visibility = BarItemVisibility.Never;
       this.TheBarManager.ShortcutItemClick += new ShortcutItemClickEventHandler(this.TheBarManager_ShortcutItemClick);
-      this.OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI = new frmCheckForUpdates(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+      this.OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI = new frmCheckForUpdates(this._workspace);
 
-      this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DrawingManager.Clear();
+      this._workspace.DrawingManager.Clear();
       this.TheTabManager.ClosePageButtonShowMode = ClosePageButtonShowMode.InActiveTabPageHeader;
-      this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DrawingManager.Refresh();
+      this._workspace.DrawingManager.Refresh();
 
       this.InitializeLayout();
       // Layout stays suspended until ResumeLayout below, so the controls initialised in between do
       // not relayout one by one.
       this.SuspendLayout();
 
-      this.TheProjectExplorer.InitControl(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
-      this.GLDNDLJOPBCDEODFMMOKALLNBIMIGMOJLCGL.InitControl(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+      this.TheProjectExplorer.InitControl(this._workspace);
+      this.GLDNDLJOPBCDEODFMMOKALLNBIMIGMOJLCGL.InitControl(this._workspace);
 
       #region Plugins
 
-      this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.HasCommandLineSwitch("/log");
-      AldaVio.PluginIntegration.PluginIntegration plIntegration = new AldaVio.PluginIntegration.PluginIntegration(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
-      string path = this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GetApplicationPath();
+      this._workspace.HasCommandLineSwitch("/log");
+      AldaVio.PluginIntegration.PluginIntegration plIntegration = new AldaVio.PluginIntegration.PluginIntegration(this._workspace);
+      string path = this._workspace.GetApplicationPath();
 
       // The plugin dictionary is created even under /noplugins, so it is empty rather than null
       // when no plugins load.
-      this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.LoadedPlugins = new Dictionary<PluginInfo, IPluginCore>();
+      this._workspace.LoadedPlugins = new Dictionary<PluginInfo, IPluginCore>();
       // The /noplugins switch skips plugin loading entirely.
-      if (!this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.HasCommandLineSwitch("/noplugins"))
+      if (!this._workspace.HasCommandLineSwitch("/noplugins"))
       {
-        plIntegration.LoadPlugins(path, this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+        plIntegration.LoadPlugins(path, this._workspace);
       }
 
       #endregion
@@ -120,17 +120,17 @@ namespace AldaVio
 
       // The drawing manager is cleared again after plugins load and before any command-line file
       // is opened.
-      this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DrawingManager.Clear();
+      this._workspace.DrawingManager.Clear();
 
       #region Open the file passed on the command line
 
       // Set to true only when the command-line file matched one of the handled extensions.
       this.ILBGBBFAEIGDMPHNIBKPOELBDHFJNEIIOJLO = false;
-      if (this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CommandLineArgs.Length > 0)
+      if (this._workspace.CommandLineArgs.Length > 0)
       {
         // The extension test runs on a lower-cased copy so ".WPP" and ".wpp" match alike, but the
         // original argument, with its casing, is what gets opened.
-        string fileName = this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CommandLineArgs[0].ToLower();
+        string fileName = this._workspace.CommandLineArgs[0].ToLower();
 
         // Only the first command-line argument is considered. An extension outside these lists
         // opens nothing and leaves the flag false.
@@ -140,17 +140,17 @@ namespace AldaVio
             fileName.EndsWith(".vpz") ||
             fileName.EndsWith(".xl"))
         {
-          Commands.OpenFile(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CommandLineArgs[0], false);
+          Commands.OpenFile(this._workspace, this._workspace.CommandLineArgs[0], false);
           this.ILBGBBFAEIGDMPHNIBKPOELBDHFJNEIIOJLO = true;
         }
         else if (fileName.EndsWith(".wcp"))
         {
-          Commands.OpenProject(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CommandLineArgs[0]);
+          Commands.OpenProject(this._workspace, this._workspace.CommandLineArgs[0]);
           this.ILBGBBFAEIGDMPHNIBKPOELBDHFJNEIIOJLO = true;
         }
         else if (fileName.EndsWith(".xls"))
         {
-          Commands.ImportSpreadsheet(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CommandLineArgs[0]);
+          Commands.ImportSpreadsheet(this._workspace, this._workspace.CommandLineArgs[0]);
           this.ILBGBBFAEIGDMPHNIBKPOELBDHFJNEIIOJLO = true;
         }
       }
@@ -196,12 +196,12 @@ namespace AldaVio
       this.RestoreBarLayout();
       this.PerformLayout();
       this.FKJECFAMMCLOGLMNFIMCFGDNJOPAACHNCPGP.EndInit();
-      this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DrawingManager.Initialize();
+      this._workspace.DrawingManager.Initialize();
 
       // The dialog appears only when no project is open after the command-line handling above.
-      if (this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GetProjectCount() == 0)
+      if (this._workspace.GetProjectCount() == 0)
       {
-        frmXLEx form = new frmXLEx(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+        frmXLEx form = new frmXLEx(this._workspace);
         form.ShowDialog();
       }
 
@@ -212,7 +212,7 @@ namespace AldaVio
 
       // The help namespace is set only when a file with this exact name exists under the
       // application path; otherwise it stays unchanged.
-      string helpFile = Path.Combine(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GetApplicationPath(), "documentation");
+      string helpFile = Path.Combine(this._workspace.GetApplicationPath(), "documentation");
       if (File.Exists(helpFile))
       {
         this.INJIODDFJEENJHJMNJGDACGBHLKDFFJNJHBH.HelpNamespace = helpFile;
@@ -239,7 +239,7 @@ namespace AldaVio
       this.HBJKEDLIJNHEODLDKGHPCMDIECLEOLCODGCL.Visibility = BarItemVisibility.Never;
 
       // Runs after the form is fully set up, so listeners see the finished main window.
-      this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.OnMainFormLoaded(null);
+      this._workspace.OnMainFormLoaded(null);
       this.CommandLine.Focus();
 
       // Set at the very end of loading, after every earlier step has completed.

@@ -12,13 +12,7 @@ using VectorDraw.Actions;
 using System.IO;
 using EntitySpaces.Core;
 using DevExpress.XtraBars;
-using PermissionsDataObjects;
-using PermissionsBusinessObjects;
 using AldaVio.Interfaces;
-using ReportWizard;
-using ProjectImporter;
-using ProjectDataObjects;
-using ProjectBusinessObjects;
 using AldaVio.Translation;
 
 using Microsoft.Win32;

@@ -141,7 +141,7 @@ namespace AldaVio
         private void reportsMenuClickHandler(object sender, ItemClickEventArgs e)
         {   
             frmReports win;
-            win = new frmReports(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            win = new frmReports(this._workspace);
             win.Show();
             // Setting MdiParent after Show makes the report window an MDI child of this form.
             win.MdiParent = this;
@@ -188,7 +188,7 @@ namespace AldaVio
             Form[] mdiWindows;
 
 
-            win = new frmSaveSelect(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            win = new frmSaveSelect(this._workspace);
             mdiWindows = this.MdiChildren;
             foreach (Form win2 in mdiWindows)
             {
@@ -230,9 +230,9 @@ namespace AldaVio
             this.GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Refresh();
 
             // Without a loaded project the previous LastLoadedProject value is kept as it was.
-            if (this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation != null)
+            if (this._workspace.CurrentProjectLocation != null)
             {
-                string currentProject = System.Convert.ToString(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation);
+                string currentProject = System.Convert.ToString(this._workspace.CurrentProjectLocation);
                 SettingsUtilities.SetProjectSetting(SettingsPaths.User, "LastLoadedProject", currentProject);
             }
 

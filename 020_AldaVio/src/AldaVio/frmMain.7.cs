@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Alerter;
 using AldaVio.Interfaces;
-using AldaVio.Plugin;
 using AldaVio.Translation;
 
 namespace AldaVio
@@ -98,12 +97,12 @@ namespace AldaVio
 
         private void barButtonRunCommand1_ItemClick(object sender, ItemClickEventArgs e)
         {
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CommandLine.PostExecuteCommand("");
+            _workspace.CommandLine.PostExecuteCommand("");
         }
 
         private void barButtonRunCommand2_ItemClick(object sender, ItemClickEventArgs e)
         {
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CommandLine.PostExecuteCommand("");
+            _workspace.CommandLine.PostExecuteCommand("");
         }
 
         private void timer_Timer(object sender, EventArgs e)
@@ -123,7 +122,7 @@ namespace AldaVio
             // The timer is stopped during the save so that no tick can run in the middle of
             // AutoSaveAll.
             HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Stop();
-            Commands.AutoSaveAll(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            Commands.AutoSaveAll(_workspace);
             StartTime = ConvertSetTime(APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD);
             HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Start();
         }
@@ -168,9 +167,9 @@ namespace AldaVio
 
         private void barButtonItem11_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (!Commands.IsActiveProject(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, true)) return;
+            if (!Commands.IsActiveProject(this._workspace, true)) return;
 
-            Process.Start(Path.GetDirectoryName(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.ProjectFileName));
+            Process.Start(Path.GetDirectoryName(_workspace.ProjectFileName));
         }
 
         private void barButtonItem14_ItemClick(object sender, ItemClickEventArgs e)

@@ -44,7 +44,7 @@ namespace AldaVio
             {
                 // Cascading runs only when showing, so that re-shown documents are laid out again;
                 // hiding leaves the layout untouched.
-                this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.LayoutMdi(MdiLayout.Cascade);
+                this._workspace.LayoutMdi(MdiLayout.Cascade);
             }
         }
 
@@ -54,7 +54,7 @@ namespace AldaVio
             frm = new frmAddEditPlugin();
             // The editor is bound to the document active at the time it opens, and Show keeps it
             // modeless while the user goes on working.
-            frm.Document = this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.ActiveDocument;
+            frm.Document = this._workspace.ActiveDocument;
             frm.Show();
         }
 
@@ -114,17 +114,17 @@ namespace AldaVio
 
         private void mnuIntersection_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ((Commands)this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurDrawing).CommandRouter(Resources.cmdIntersectionCommand);
+            ((Commands)this._workspace.CurDrawing).CommandRouter(Resources.cmdIntersectionCommand);
         }
 
         private void mnuStart_ItemClick(object sender, ItemClickEventArgs e)
         {
-            this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandRouter(Resources.cmdStartCommand);
+            this._workspace.Commands.CommandRouter(Resources.cmdStartCommand);
         }
 
         private void mnuExit_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ((Commands)this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurDrawing).CommandRouter(WinMsg.APP_Exit_NAME );
+            ((Commands)this._workspace.CurDrawing).CommandRouter(WinMsg.APP_Exit_NAME );
         }
 
         private void UpdatePanelButtons()

@@ -18,11 +18,9 @@ using VectorDraw.Professional.CADCommandLine;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Render;
 using AldaVio.Interfaces;
-using AldaVio.Plugin;
 using VectorDraw.Professional.vdApp;
 using System.Security.Principal;
 using VectorDraw.Generics;
-using AldaVio.Translation.Language;
 using DevExpress.XtraBars;
 using System.ComponentModel.Design;
 

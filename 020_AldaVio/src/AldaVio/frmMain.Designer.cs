@@ -3,7 +3,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using AldaVio.Core;
 using AldaVio.Interfaces;
 using AldaVio.Properties;
 
@@ -14,7 +13,7 @@ namespace AldaVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void RegisterStockCommandInfosWithMenuItems()
 		{
-			Commands commands = this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands;
+			Commands commands = this._workspace.Commands;
 			CommandInfo commandInfo;
 			this.BMPDAMJIIANJNLAMGIJPPFHFBMEONMAIKJMG.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_Back");
 			this.AHEFCAKIPIDEOCLNLBGJJAEDNDLNHAAFCFOD.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_Grab");
@@ -66,7 +65,7 @@ namespace AldaVio
 			commandInfo = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_Right");
 			commandInfo.Args = new object[]
 			{
-				this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK,
+				this._workspace,
 				""
 			};
 			this.GBINFOCGIBIDCHOMBMBHJKKPEJODBFNFALDH.Tag = commandInfo;

@@ -20,13 +20,10 @@ using DevExpress.Skins;
 using DevExpress.Utils.Drawing;
 
 using AldaVio.Interfaces;
-using ProjectDAL;
 using GlobalDAL;
-using EquipmentImporter;
 
 using DevExpress.XtraEditors.Repository;
 
-using Common;
 
 using VectorDraw.Professional.vdPrimaries;
 using vdFigures = VectorDraw.Professional.vdFigures;

@@ -25,7 +25,6 @@ using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.GlobalDataAccess;
-using AldaVio.ProjectFile.BLL;
 
 
 namespace AldaVio
@@ -46,7 +45,7 @@ namespace AldaVio
             NNAFHGFLBGDANDLANCDCGIFIMIAPNMCCDEBL();
 
             //keep current workspace in memeber
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK = ws;
+            _Workspace = ws;
 
             Icon = global::AldaVio.Properties.Resources.AldaVioForm;
         }
@@ -73,7 +72,7 @@ namespace AldaVio
             CIGMNADEDOPEOEEFJBECCLLGPAMLAOFMIFDP.Text = null;
             OECBOBHIJELAEFBAEMMJPNGIKKNJBHBLNBBH.Properties.Items.Clear();
             GlobalDataAccess.ManufacturersCollection manufCol = new GlobalDataAccess.ManufacturersCollection();
-            manufCol.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalEquipmentConnection.Name;
+            manufCol.es.Connection.Name = _Workspace.GlobalEquipmentConnection.Name;
             // Manufacturers come from the shared equipment library connection, not from the
             // project database.
             manufCol.Query.Load();
@@ -120,9 +119,9 @@ namespace AldaVio
             CableToWorkWith.Application = OEDOHCGIAPCABPJOIDIFCHJIBKHGPBMMHHPN.Text;
             CableToWorkWith.Fragment1 = HNKLHMNPLKIHFJGBIJOKANGHAHGEGIKMLKDF.Text;
 
-            CableNumberHelper helper = new CableNumberHelper(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            CableNumberHelper helper = new CableNumberHelper(_Workspace);
 
-            ProjectFile.DAL.CableNoFormatMasterCollection formats = (ProjectFile.DAL.CableNoFormatMasterCollection)LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.CableNoFormatMaster;
+            ProjectFile.DAL.CableNoFormatMasterCollection formats = (ProjectFile.DAL.CableNoFormatMasterCollection)_Workspace.DataAccess.CableNoFormatMaster;
 
             // Only the first numbering format in the project is used, so a project with several
             // formats always numbers cables by formats[0]. An empty format collection makes this
@@ -140,9 +139,9 @@ namespace AldaVio
                 return;
 
             GlobalDataAccess.ManufacturersCollection manufCol = new GlobalDataAccess.ManufacturersCollection();
-            manufCol.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalEquipmentConnection.Name;
+            manufCol.es.Connection.Name = _Workspace.GlobalEquipmentConnection.Name;
             GlobalDataAccess.CableTypesCollection typeCol = new GlobalDataAccess.CableTypesCollection();
-            typeCol.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalEquipmentConnection.Name;
+            typeCol.es.Connection.Name = _Workspace.GlobalEquipmentConnection.Name;
             manufCol.Query.Where(manufCol.Query.ManufacturerName.Equal(OECBOBHIJELAEFBAEMMJPNGIKKNJBHBLNBBH.EditValue));
             // If no manufacturer row matches the entered name, the list stays cleared instead of
             // failing on manufCol[0] below. When several rows share the name, only the first one's
@@ -167,7 +166,7 @@ namespace AldaVio
             ProjectFile.DAL.SystemsCollection sysCol = new ProjectFile.DAL.SystemsCollection();
             // Systems are read through the global library connection settings and every row is
             // loaded, so entries with empty names are skipped below.
-            sysCol.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalDataAccess.GlobalLibConnSettings.Name;
+            sysCol.es.Connection.Name = _Workspace.GlobalDataAccess.GlobalLibConnSettings.Name;
             sysCol.LoadAll();
             sysCol.Sort = ProjectFile.DAL.SystemsMetadata.ColumnNames.SystemName;
 
@@ -187,7 +186,7 @@ namespace AldaVio
             LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM.Properties.Items.Clear();
 
             ProjectFile.DAL.SystemsCollection sysCol = new ProjectFile.DAL.SystemsCollection();
-            sysCol.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalDataAccess.GlobalLibConnSettings.Name;
+            sysCol.es.Connection.Name = _Workspace.GlobalDataAccess.GlobalLibConnSettings.Name;
             sysCol.LoadAll();
             // This sorts by wire type so the list reads in order. Empty wire types are skipped,
             // but repeated values are each added.

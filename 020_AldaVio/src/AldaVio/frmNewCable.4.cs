@@ -7,7 +7,7 @@ namespace AldaVio
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SourceSystem_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(2700))
+            if (StringProtection.StringTable.IsIntact(2700))
             {
                 return;
             }
@@ -17,7 +17,7 @@ namespace AldaVio
             var systemsToWorkWith = new AldaVio.ProjectFile.DAL.SystemsCollection();
             // Binds the lookup to the open project so systems come from the same file the cable is
             // added to.
-            systemsToWorkWith.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectConnection.Name;
+            systemsToWorkWith.es.Connection.Name = _Workspace.CurrentProjectConnection.Name;
             systemsToWorkWith.Query.Where(systemsToWorkWith.Query.Sysname == LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC.Text);
             // When no system matches the typed name, the alias and ID stay cleared rather than
             // keeping the previous system's values.
@@ -32,7 +32,7 @@ namespace AldaVio
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void DestinationSystem_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(2704))
+            if (StringProtection.StringTable.IsIntact(2704))
             {
                 return;
             }
@@ -41,7 +41,7 @@ namespace AldaVio
             HIPDEGNJKPDMEDMPKNGOMJBGOGIBCACMMCJE.Text = null;
             JPPGAJMBKANHCBBGFMCPFJGLBPLBOLIKAFHD.Text = null;
             var systemsToWorkWith = new AldaVio.ProjectFile.DAL.SystemsCollection();
-            systemsToWorkWith.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectConnection.Name;
+            systemsToWorkWith.es.Connection.Name = _Workspace.CurrentProjectConnection.Name;
             systemsToWorkWith.Query.Where(systemsToWorkWith.Query.Sysname == LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM.Text);
             if (!systemsToWorkWith.Query.Load())
             {
@@ -58,7 +58,7 @@ namespace AldaVio
             if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)
             {
                 frmAssignSysNames frmAssignLocations = default(frmAssignSysNames);
-                frmAssignLocations = new frmAssignSysNames(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+                frmAssignLocations = new frmAssignSysNames(_Workspace);
                 // Both arguments are null, so the naming dialog starts with no system preselected.
                 frmAssignLocations.InitNew(null, null);
                 // Modal; the new cable form waits until the naming dialog closes.
@@ -72,7 +72,7 @@ namespace AldaVio
             frmAssignSysNames frmAssignLocations = default(frmAssignSysNames);
             if ((e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis))
             {
-                frmAssignLocations = new frmAssignSysNames(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+                frmAssignLocations = new frmAssignSysNames(_Workspace);
                 frmAssignLocations.InitNew(null, null);
                 frmAssignLocations.ShowDialog();
             }
@@ -84,7 +84,7 @@ namespace AldaVio
             AldaVio.ProjectFile.DAL.CablesCollection cablesCollection;
             // This guard is inverted compared with the system handlers: validation returns early
             // when the check is false.
-            if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(2708))
+            if (!StringProtection.StringTable.IsIntact(2708))
             {
                 return;
             }
@@ -97,7 +97,7 @@ namespace AldaVio
             cablesCollection = new AldaVio.ProjectFile.DAL.CablesCollection();
             // The query must run against the currently open project's connection, or it would look
             // for duplicates in another database.
-            cablesCollection.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectConnection.Name;
+            cablesCollection.es.Connection.Name = _Workspace.CurrentProjectConnection.Name;
             // Matches on exact equality with the typed text, so names that differ only in spacing
             // are treated as different cables.
             cablesCollection.Query.Where((EntitySpaces.Interfaces.esQueryItem)pen(cablesCollection.Query) == this.HNKLHMNPLKIHFJGBIJOKANGHAHGEGIKMLKDF.Text);
@@ -107,7 +107,7 @@ namespace AldaVio
             }
             // Answering No keeps focus in the cable number field; any other answer lets the
             // duplicate name through.
-            if ((DevExpress.XtraEditors.XtraMessageBox.Show(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(668626), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(668764), System.Windows.Forms.MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.No))
+            if ((DevExpress.XtraEditors.XtraMessageBox.Show(StringProtection.StringTable.Get(668626), StringProtection.StringTable.Get(668764), System.Windows.Forms.MessageBoxButtons.YesNo) != System.Windows.Forms.DialogResult.No))
             {
                 return;
             }

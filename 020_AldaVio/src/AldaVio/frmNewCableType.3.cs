@@ -6,12 +6,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
-using AldaVio.GlobalEquipmentConnectionBroker;
 using AldaVio.Translation;
-using AldaVio.Utilities;
 using AldaVio.GlobalDataAccess;
 using DevExpress.XtraEditors.DXErrorProvider;
-using AldaVio.Library.Windows;
 namespace AldaVio
 {
 	public partial class frmNewCableType : FormBase
@@ -59,19 +56,19 @@ namespace AldaVio
 			if(edit.EditValue != null && edit.Text.Trim().Length != 0)
 				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, "");
 			else
-				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(103648), ErrorType.Critical);
+				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, StringProtection.StringTable.Get(103648), ErrorType.Critical);
 		}
 		private void ValidateUniqueCableType (BaseEdit edit)
 		{
 			CableTypesCollection cableTypes = new CableTypesCollection();
-			((esEntityCollection)cableTypes).es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalEquipmentConnection.ToString();
+			((esEntityCollection)cableTypes).es.Connection.Name = workspace.GlobalEquipmentConnection.ToString();
 			// Duplicates are checked within one manufacturer, so the same name under a different
 			// manufacturer passes.
 			cableTypes.Query.Where(cableTypes.Query.CableType == Convert.ToString(edit.EditValue), cableTypes.Query.ManufacturerID == (string)EFECFFHBFFOIHIFIGKOJADKDEMDPLLFLGPPE.EditValue);
 			// Load returns true when at least one matching row exists, which means the name is
 			// already taken.
 			if(cableTypes.Query.Load())
-				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(103702), ErrorType.Critical);
+				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, StringProtection.StringTable.Get(103702), ErrorType.Critical);
 			else
 				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, "");
 		}
@@ -81,14 +78,14 @@ namespace AldaVio
 			if(Convert.ToString(edit.EditValue).Length <= maxLength)
 				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, "");
 			else
-				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, string.Format(xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(103786)), maxLength.ToString()), ErrorType.Critical);
+				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, string.Format(xlate.TR(StringProtection.StringTable.Get(103786)), maxLength.ToString()), ErrorType.Critical);
 		}
 		private void ValidateText (BaseEdit edit)
 		{
 			if(IsTextValid(edit.Text))
 				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, "");
 			else
-				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(103882)), ErrorType.Critical);
+				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, xlate.TR(StringProtection.StringTable.Get(103882)), ErrorType.Critical);
 		}
 		private void SpinEdit_Validating (object sender, CancelEventArgs e)
 		{
@@ -117,7 +114,7 @@ namespace AldaVio
 			if(string.IsNullOrEmpty(MEJMEPLCAFNPECCHAECHMAJGLAKIPCEKDMNP.EditValue.ToString()))
 				return;
 			ColorCodesCollection colorCodes = new ColorCodesCollection();
-			colorCodes.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalEquipmentConnection.ToString();
+			colorCodes.es.Connection.Name = workspace.GlobalEquipmentConnection.ToString();
 			colorCodes.Query.Where(colorCodes.Query.CCName == MEJMEPLCAFNPECCHAECHMAJGLAKIPCEKDMNP.Text);
 			// Results are sorted, but only the count is used below.
 			colorCodes.Query.OrderBy((string)GetColorCodeSortItem(colorCodes.Query), esOrderByDirection.Ascending);
@@ -132,13 +129,13 @@ namespace AldaVio
 			{
 				if(conductors <= colorCodes.Count)
 					return;
-				XtraMessageBox.Show(this, string.Format(xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(103928)), colorCodes.Count.ToString()));
+				XtraMessageBox.Show(this, string.Format(xlate.TR(StringProtection.StringTable.Get(103928)), colorCodes.Count.ToString()));
 			}
 			else
 			{
 				if(pairs <= colorCodes.Count)
 					return;
-				XtraMessageBox.Show(this, string.Format(xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(104290)), colorCodes.Count.ToString()));
+				XtraMessageBox.Show(this, string.Format(xlate.TR(StringProtection.StringTable.Get(104290)), colorCodes.Count.ToString()));
 			}
 		}
 		private void bindingSource_AddingNew (object sender, AddingNewEventArgs e)

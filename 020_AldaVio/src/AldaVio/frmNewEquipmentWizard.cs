@@ -11,7 +11,6 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.CommandLine;
 using VectorDraw.Render;
-using Structures;
 using VectorDraw.Actions;
 using VectorDraw.Professional.Printer;
 using AldaVio.GlobalDataAccess;
@@ -22,13 +21,11 @@ using DevExpress.Utils;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.VectorObjects;
 using VectorDraw.Professional.Printing;
-using AldaVio.ProjectDataAccess;
 using VectorDraw.Professional.Components;
 using VectorDraw.Professional.Enumerators;
 using AldaVio.Properties;
 using VectorDraw.Professional.CalBackSnaps;
 using vdFlowChart;
-using Interfaces;
 using DevExpress.Data.Filtering;
 
 namespace AldaVio

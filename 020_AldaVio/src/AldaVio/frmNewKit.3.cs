@@ -27,7 +27,7 @@ namespace AldaVio
             BBBFMCJLPNIGBPAFCFILKLBFHGANGJKEKNCP = new KitsCollection();
             NNAFHGFLBGDANDLANCDCGIFIMIAPNMCCDEBL();
 
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD = ws;
+            workspace = ws;
             this.Icon = ws.ApplicationIcon;
             this.Text = AldaVio.Translation.xlate.TR("New BOM User");
             AldaVio.Translation.xlate.xLateForm(this); // Note OK
@@ -40,18 +40,18 @@ namespace AldaVio
             this.BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.CancelClick += new CancelEventHandler(wizardControl1_CancelClick);
             // Connection names must be set before the AddNew, LoadAll and queries below use these
             // collections.
-            CHDOLIHKFGBNLINEELPGMPKFOAGIBEOCKJLA.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalEquipmentConnection;
-            HKODOPLDOGOCGJFGIFKHKIHOEPBPADIIGFPO.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalKitsConnection;
-            IPCDDPBJMDHDAOJPHGPJECLGGFMEKOJCKJLP.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalKitsConnection;
+            CHDOLIHKFGBNLINEELPGMPKFOAGIBEOCKJLA.es.Connection.Name = workspace.GlobalEquipmentConnection;
+            HKODOPLDOGOCGJFGIFKHKIHOEPBPADIIGFPO.es.Connection.Name = workspace.GlobalKitsConnection;
+            IPCDDPBJMDHDAOJPHGPJECLGGFMEKOJCKJLP.es.Connection.Name = workspace.GlobalKitsConnection;
             // This one new kit row is what the bound editor edits and what Finish saves.
             AJAFBHBPICBJDCDMGAAPLGEPCEHFFPBBFNKI = IPCDDPBJMDHDAOJPHGPJECLGGFMEKOJCKJLP.AddNew();
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalManufacturersCollection.QueryReset();
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalManufacturersCollection.LoadAll();
+            workspace.GlobalManufacturersCollection.QueryReset();
+            workspace.GlobalManufacturersCollection.LoadAll();
             // The manufacturers are reloaded from scratch each time the form loads, so the list
             // reflects the current data.
-            this.DPAHFLKCGGFAPJKCKEGLGMCKPNKKJBCKCLMG.DataSource = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalManufacturersCollection;
+            this.DPAHFLKCGGFAPJKCKEGLGMCKPNKKJBCKCLMG.DataSource = workspace.GlobalManufacturersCollection;
             OFBPAHOIGKHPDHLBOJOBNMJGFBIFILKFNMAG.DataSource = AJAFBHBPICBJDCDMGAAPLGEPCEHFFPBBFNKI;
-            BBBFMCJLPNIGBPAFCFILKLBFHGANGJKEKNCP.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalKitsConnection;
+            BBBFMCJLPNIGBPAFCFILKLBFHGANGJKEKNCP.es.Connection.Name = workspace.GlobalKitsConnection;
         }
 
         void wizardControl1_FinishClick(object sender, CancelEventArgs e)

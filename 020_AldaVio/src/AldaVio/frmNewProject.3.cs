@@ -1,8 +1,6 @@
 using System;
 using System.Text;
 using DevExpress.XtraEditors;
-using AldaVio.Globals;
-using AldaVio.Globals.Settings;
 using AldaVio.Translation;
 
 namespace AldaVio

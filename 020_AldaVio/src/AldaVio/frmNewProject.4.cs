@@ -5,7 +5,6 @@ using AldaVio.ProjectFileFunctions;
 using AldaVio.HelperClasses;
 using System.IO;
 using AldaVio.Translation;
-using AldaVio.ShowMessages;
 using AldaVio.ProjectFile.DAL;
 using EntitySpaces.Core;
 using AldaVio.Delegates;

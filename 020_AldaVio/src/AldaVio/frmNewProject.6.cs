@@ -9,13 +9,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.Utils.Drawing;
 using System.IO;
-using ProjectDAL;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Controls;
 using System.Security.Cryptography;
 using System.Drawing;
 using System.Web.Services.Protocols;
-using ProjectImporter;
 using ExceptionLogger;
 using GlobalDAL;
 

@@ -17,7 +17,7 @@ namespace AldaVio
     {
         private Workspace workspace;
         private ProjectFileFunctions.ProjectLocatorFile projectLocator;
-        private string defaultProjectName = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(86516);
+        private string defaultProjectName = StringProtection.StringTable.Get(86516);
         private SqlDataReader reader;
         private SqlCommand command;
         /// <summary>
@@ -137,21 +137,21 @@ namespace AldaVio
         {
             // Only paths whose UNC form starts with the configured two-character prefix count as
             // network paths; Substring throws if the resolved path is shorter than two characters.
-            if (Pathing.GetUNCPath(txtProjectFolder.Text).Substring(0, 2) != FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(86648))
+            if (Pathing.GetUNCPath(txtProjectFolder.Text).Substring(0, 2) != StringProtection.StringTable.Get(86648))
                 return null;
             // The flag is static, so the warning appears once per process, not once per dialog,
             // and later network paths return null.
             if (networkWarningShown)
                 return null;
             networkWarningShown = true;
-            return xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(86656));
+            return xlate.TR(StringProtection.StringTable.Get(86656));
         }
 
         private void wizardControl1_CancelClick(object sender, CancelEventArgs e)
         {
             // The validation provider keeps its error provider in a non-public field, so it is
             // read by reflection; if the field name changes, f is null and cancelling throws.
-            FieldInfo f = typeof(DXValidationProvider).GetField(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(87048), BindingFlags.Instance | BindingFlags.NonPublic);
+            FieldInfo f = typeof(DXValidationProvider).GetField(StringProtection.StringTable.Get(87048), BindingFlags.Instance | BindingFlags.NonPublic);
             DXErrorProvider dx = f.GetValue(dxValidationProvider1) as DXErrorProvider;
             foreach (Control c in dxValidationProvider1.InvalidControls)
             {

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using AldaVio.ProjectFileFunctions;
 using AldaVio.Translation;
-using AldaVio.Utilities;
 using System.IO;
-using AldaVio.UndoRedo;
 
 namespace AldaVio
 {

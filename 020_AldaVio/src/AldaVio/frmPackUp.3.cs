@@ -10,9 +10,7 @@ using ICSharpCode.SharpZipLib;
 using ICSharpCode.SharpZipLib.Zip;
 
 using FolderZipper;
-using AldaVio.Classes;
 using VectorDraw.Professional.vdCollections;
-using AldaVio.Classes.vdActions;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Generics;
 using VectorDraw.Professional.Components;
@@ -25,11 +23,9 @@ using DevExpress.XtraTreeList;
 using VectorDraw.Professional.Data;
 using EntitySpaces.Core;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.Data.DAL;
 using AldaVio.Translation;
 
 #if BETA
-using AldaVio.Globals;
 #endif
 using AldaVio.GlobalDataAccess;
 

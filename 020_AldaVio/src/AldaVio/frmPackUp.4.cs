@@ -6,19 +6,16 @@ using DevExpress.Utils;
 using System.IO;
 using DevExpress.XtraEditors.Repository;
 using EntitySpaces.DynamicQuery.ProviderSchema;
-using ProjectDAL;
 using EntitySpaces.Interfaces;
 using DevExpress.XtraWizard;
 using AldaVio.CommonPaths;
 using ICSharpCode.SharpZipLib;
 using System.Windows.Forms;
-using FileAssociationsParser;
 
         using EntitySpaces.Core;
         using EntitySpaces.Interfaces;
         using EntitySpaces.DynamicQuery.Generics;
         using EntitySpaces.DynamicQuery;
-        using SourceControl.Data;
 namespace AldaVio
 {
     public partial class frmPackUp : DevExpress.XtraEditors.XtraForm

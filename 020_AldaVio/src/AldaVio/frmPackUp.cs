@@ -78,12 +78,12 @@ namespace AldaVio
 			this.wizardControl.Controls.Add(this.welcomePage);
 			this.wizardControl.Controls.Add(this.optionsPage);
 			this.wizardControl.Controls.Add(this.completionPage);
-			this.wizardControl.Name = StringStore.Get(719248);
+			this.wizardControl.Name = StringProtection.StringTable.Get(719248);
 			this.wizardControl.Pages.AddRange(new DevExpress.XtraWizard.BaseWizardPage[] {
 				this.welcomePage,
 				this.optionsPage,
 				this.completionPage});
-			this.wizardControl.Text = StringStore.Get(719280);
+			this.wizardControl.Text = StringProtection.StringTable.Get(719280);
 			this.wizardControl.WizardStyle = DevExpress.XtraWizard.WizardStyle.WizardAero;
 			this.wizardControl.CancelClick += new System.ComponentModel.CancelEventHandler(this.wizardControl_CancelClick);
 			this.wizardControl.FinishClick += new System.ComponentModel.CancelEventHandler(this.wizardControl_FinishClick);
@@ -91,25 +91,25 @@ namespace AldaVio
 			// welcomePage
 			// 
 			this.welcomePage.Controls.Add(this.lblWelcome);
-			this.welcomePage.Name = StringStore.Get(719314);
+			this.welcomePage.Name = StringProtection.StringTable.Get(719314);
 			this.welcomePage.Size = new System.Drawing.Size(517, 219);
-			this.welcomePage.Text = StringStore.Get(719354);
+			this.welcomePage.Text = StringProtection.StringTable.Get(719354);
 			// 
 			// lblWelcome
 			// 
 			this.lblWelcome.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.lblWelcome.Location = new System.Drawing.Point(0, 0);
-			this.lblWelcome.Name = StringStore.Get(719432);
+			this.lblWelcome.Name = StringProtection.StringTable.Get(719432);
 			this.lblWelcome.Size = new System.Drawing.Size(22, 13);
 			this.lblWelcome.TabIndex = 0;
-			this.lblWelcome.Text = StringStore.Get(719446);
+			this.lblWelcome.Text = StringProtection.StringTable.Get(719446);
 			// 
 			// optionsPage
 			// 
 			this.optionsPage.Controls.Add(this.optionsLayout);
-			this.optionsPage.Name = StringStore.Get(719460);
+			this.optionsPage.Name = StringProtection.StringTable.Get(719460);
 			this.optionsPage.Size = new System.Drawing.Size(517, 219);
-			this.optionsPage.Text = StringStore.Get(719486);
+			this.optionsPage.Text = StringProtection.StringTable.Get(719486);
 			// 
 			// optionsLayout
 			// 
@@ -120,23 +120,23 @@ namespace AldaVio
 			this.optionsLayout.Controls.Add(this.chkEnableDate);
 			this.optionsLayout.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.optionsLayout.Location = new System.Drawing.Point(0, 0);
-			this.optionsLayout.Name = StringStore.Get(719506);
+			this.optionsLayout.Name = StringProtection.StringTable.Get(719506);
 			this.optionsLayout.Root = this.optionsRoot;
 			this.optionsLayout.Size = new System.Drawing.Size(517, 219);
 			this.optionsLayout.TabIndex = 0;
-			this.optionsLayout.Text = StringStore.Get(719538);
+			this.optionsLayout.Text = StringProtection.StringTable.Get(719538);
 			// 
 			// chkOption
 			// 
 			this.chkOption.Enabled = false;
 			this.chkOption.Location = new System.Drawing.Point(260, 134);
-			this.chkOption.Name = StringStore.Get(719570);
-			this.chkOption.Properties.Caption = StringStore.Get(719606);
+			this.chkOption.Name = StringProtection.StringTable.Get(719570);
+			this.chkOption.Properties.Caption = StringProtection.StringTable.Get(719606);
 			this.chkOption.Size = new System.Drawing.Size(233, 18);
 			this.chkOption.StyleController = this.optionsLayout;
-			toolTipTitleItem1.Text = StringStore.Get(719694);
+			toolTipTitleItem1.Text = StringProtection.StringTable.Get(719694);
 			toolTipItem1.LeftIndent = 6;
-			toolTipItem1.Text = StringStore.Get(719776);
+			toolTipItem1.Text = StringProtection.StringTable.Get(719776);
 			superToolTip1.Items.Add(toolTipTitleItem1);
 			superToolTip1.Items.Add(toolTipItem1);
 			this.chkOption.SuperTip = superToolTip1;
@@ -146,7 +146,7 @@ namespace AldaVio
 			// 
 			this.txtFolder.Enabled = false;
 			this.txtFolder.Location = new System.Drawing.Point(139, 156);
-			this.txtFolder.Name = StringStore.Get(720052);
+			this.txtFolder.Name = StringProtection.StringTable.Get(720052);
 			this.txtFolder.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
 				new DevExpress.XtraEditors.Controls.EditorButton()});
 			this.txtFolder.Size = new System.Drawing.Size(354, 20);
@@ -159,7 +159,7 @@ namespace AldaVio
 			this.dateEdit.EditValue = null;
 			this.dateEdit.Enabled = false;
 			this.dateEdit.Location = new System.Drawing.Point(139, 66);
-			this.dateEdit.Name = StringStore.Get(720068);
+			this.dateEdit.Name = StringProtection.StringTable.Get(720068);
 			this.dateEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
 				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.dateEdit.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -171,8 +171,8 @@ namespace AldaVio
 			// chkEnableFolder
 			// 
 			this.chkEnableFolder.Location = new System.Drawing.Point(24, 134);
-			this.chkEnableFolder.Name = StringStore.Get(720092);
-			this.chkEnableFolder.Properties.Caption = StringStore.Get(720106);
+			this.chkEnableFolder.Name = StringProtection.StringTable.Get(720092);
+			this.chkEnableFolder.Properties.Caption = StringProtection.StringTable.Get(720106);
 			this.chkEnableFolder.Size = new System.Drawing.Size(232, 18);
 			this.chkEnableFolder.StyleController = this.optionsLayout;
 			this.chkEnableFolder.TabIndex = 5;
@@ -181,8 +181,8 @@ namespace AldaVio
 			// chkEnableDate
 			// 
 			this.chkEnableDate.Location = new System.Drawing.Point(24, 44);
-			this.chkEnableDate.Name = StringStore.Get(720140);
-			this.chkEnableDate.Properties.Caption = StringStore.Get(720164);
+			this.chkEnableDate.Name = StringProtection.StringTable.Get(720140);
+			this.chkEnableDate.Properties.Caption = StringProtection.StringTable.Get(720164);
 			this.chkEnableDate.Size = new System.Drawing.Size(469, 18);
 			this.chkEnableDate.StyleController = this.optionsLayout;
 			this.chkEnableDate.TabIndex = 4;
@@ -190,82 +190,82 @@ namespace AldaVio
 			// 
 			// optionsRoot
 			// 
-			this.optionsRoot.CustomizationFormText = StringStore.Get(720202);
+			this.optionsRoot.CustomizationFormText = StringProtection.StringTable.Get(720202);
 			this.optionsRoot.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
 			this.optionsRoot.GroupBordersVisible = false;
 			this.optionsRoot.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
 				this.dateGroup,
 				this.folderGroup});
 			this.optionsRoot.Location = new System.Drawing.Point(0, 0);
-			this.optionsRoot.Name = StringStore.Get(720244);
+			this.optionsRoot.Name = StringProtection.StringTable.Get(720244);
 			this.optionsRoot.Size = new System.Drawing.Size(517, 219);
 			this.optionsRoot.Spacing = new DevExpress.XtraLayout.Utils.Padding(0, 0, 0, 0);
-			this.optionsRoot.Text = StringStore.Get(720286);
+			this.optionsRoot.Text = StringProtection.StringTable.Get(720286);
 			this.optionsRoot.TextVisible = false;
 			// 
 			// dateGroup
 			// 
-			this.dateGroup.CustomizationFormText = StringStore.Get(720328);
+			this.dateGroup.CustomizationFormText = StringProtection.StringTable.Get(720328);
 			this.dateGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
 				this.dateItem,
 				this.chkEnableDateItem});
 			this.dateGroup.Location = new System.Drawing.Point(0, 0);
-			this.dateGroup.Name = StringStore.Get(720366);
+			this.dateGroup.Name = StringProtection.StringTable.Get(720366);
 			this.dateGroup.Size = new System.Drawing.Size(497, 90);
-			this.dateGroup.Text = StringStore.Get(720408);
+			this.dateGroup.Text = StringProtection.StringTable.Get(720408);
 			// 
 			// dateItem
 			// 
 			this.dateItem.Control = this.dateEdit;
-			this.dateItem.CustomizationFormText = StringStore.Get(720446);
+			this.dateItem.CustomizationFormText = StringProtection.StringTable.Get(720446);
 			this.dateItem.Location = new System.Drawing.Point(0, 22);
-			this.dateItem.Name = StringStore.Get(720492);
+			this.dateItem.Name = StringProtection.StringTable.Get(720492);
 			this.dateItem.Size = new System.Drawing.Size(473, 24);
-			this.dateItem.Text = StringStore.Get(720530);
+			this.dateItem.Text = StringProtection.StringTable.Get(720530);
 			this.dateItem.TextSize = new System.Drawing.Size(111, 13);
 			// 
 			// chkEnableDateItem
 			// 
 			this.chkEnableDateItem.Control = this.chkEnableDate;
-			this.chkEnableDateItem.CustomizationFormText = StringStore.Get(720576);
+			this.chkEnableDateItem.CustomizationFormText = StringProtection.StringTable.Get(720576);
 			this.chkEnableDateItem.Location = new System.Drawing.Point(0, 0);
-			this.chkEnableDateItem.Name = StringStore.Get(720616);
+			this.chkEnableDateItem.Name = StringProtection.StringTable.Get(720616);
 			this.chkEnableDateItem.Size = new System.Drawing.Size(473, 22);
-			this.chkEnableDateItem.Text = StringStore.Get(720656);
+			this.chkEnableDateItem.Text = StringProtection.StringTable.Get(720656);
 			this.chkEnableDateItem.TextSize = new System.Drawing.Size(0, 0);
 			this.chkEnableDateItem.TextToControlDistance = 0;
 			this.chkEnableDateItem.TextVisible = false;
 			// 
 			// folderGroup
 			// 
-			this.folderGroup.CustomizationFormText = StringStore.Get(720696);
+			this.folderGroup.CustomizationFormText = StringProtection.StringTable.Get(720696);
 			this.folderGroup.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
 				this.folderItem,
 				this.chkEnableFolderItem,
 				this.chkOptionItem});
 			this.folderGroup.Location = new System.Drawing.Point(0, 90);
-			this.folderGroup.Name = StringStore.Get(720724);
+			this.folderGroup.Name = StringProtection.StringTable.Get(720724);
 			this.folderGroup.Size = new System.Drawing.Size(497, 109);
-			this.folderGroup.Text = StringStore.Get(720766);
+			this.folderGroup.Text = StringProtection.StringTable.Get(720766);
 			// 
 			// folderItem
 			// 
 			this.folderItem.Control = this.txtFolder;
-			this.folderItem.CustomizationFormText = StringStore.Get(720794);
+			this.folderItem.CustomizationFormText = StringProtection.StringTable.Get(720794);
 			this.folderItem.Location = new System.Drawing.Point(0, 22);
-			this.folderItem.Name = StringStore.Get(720834);
+			this.folderItem.Name = StringProtection.StringTable.Get(720834);
 			this.folderItem.Size = new System.Drawing.Size(473, 43);
-			this.folderItem.Text = StringStore.Get(720874);
+			this.folderItem.Text = StringProtection.StringTable.Get(720874);
 			this.folderItem.TextSize = new System.Drawing.Size(111, 13);
 			// 
 			// chkEnableFolderItem
 			// 
 			this.chkEnableFolderItem.Control = this.chkEnableFolder;
-			this.chkEnableFolderItem.CustomizationFormText = StringStore.Get(720914);
+			this.chkEnableFolderItem.CustomizationFormText = StringProtection.StringTable.Get(720914);
 			this.chkEnableFolderItem.Location = new System.Drawing.Point(0, 0);
-			this.chkEnableFolderItem.Name = StringStore.Get(720954);
+			this.chkEnableFolderItem.Name = StringProtection.StringTable.Get(720954);
 			this.chkEnableFolderItem.Size = new System.Drawing.Size(236, 22);
-			this.chkEnableFolderItem.Text = StringStore.Get(720994);
+			this.chkEnableFolderItem.Text = StringProtection.StringTable.Get(720994);
 			this.chkEnableFolderItem.TextSize = new System.Drawing.Size(0, 0);
 			this.chkEnableFolderItem.TextToControlDistance = 0;
 			this.chkEnableFolderItem.TextVisible = false;
@@ -273,11 +273,11 @@ namespace AldaVio
 			// chkOptionItem
 			// 
 			this.chkOptionItem.Control = this.chkOption;
-			this.chkOptionItem.CustomizationFormText = StringStore.Get(721034);
+			this.chkOptionItem.CustomizationFormText = StringProtection.StringTable.Get(721034);
 			this.chkOptionItem.Location = new System.Drawing.Point(236, 0);
-			this.chkOptionItem.Name = StringStore.Get(721074);
+			this.chkOptionItem.Name = StringProtection.StringTable.Get(721074);
 			this.chkOptionItem.Size = new System.Drawing.Size(237, 22);
-			this.chkOptionItem.Text = StringStore.Get(721114);
+			this.chkOptionItem.Text = StringProtection.StringTable.Get(721114);
 			this.chkOptionItem.TextSize = new System.Drawing.Size(0, 0);
 			this.chkOptionItem.TextToControlDistance = 0;
 			this.chkOptionItem.TextVisible = false;
@@ -285,9 +285,9 @@ namespace AldaVio
 			// completionPage
 			// 
 			this.completionPage.Controls.Add(this.progressLayout);
-			this.completionPage.Name = StringStore.Get(721154);
+			this.completionPage.Name = StringProtection.StringTable.Get(721154);
 			this.completionPage.Size = new System.Drawing.Size(517, 219);
-			this.completionPage.Text = StringStore.Get(721200);
+			this.completionPage.Text = StringProtection.StringTable.Get(721200);
 			// 
 			// progressLayout
 			// 
@@ -296,16 +296,16 @@ namespace AldaVio
 			this.progressLayout.Controls.Add(this.prgFile);
 			this.progressLayout.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.progressLayout.Location = new System.Drawing.Point(0, 0);
-			this.progressLayout.Name = StringStore.Get(721286);
+			this.progressLayout.Name = StringProtection.StringTable.Get(721286);
 			this.progressLayout.Root = this.progressRoot;
 			this.progressLayout.Size = new System.Drawing.Size(517, 219);
 			this.progressLayout.TabIndex = 0;
-			this.progressLayout.Text = StringStore.Get(721318);
+			this.progressLayout.Text = StringProtection.StringTable.Get(721318);
 			// 
 			// lstLog
 			// 
 			this.lstLog.Location = new System.Drawing.Point(12, 12);
-			this.lstLog.Name = StringStore.Get(721350);
+			this.lstLog.Name = StringProtection.StringTable.Get(721350);
 			this.lstLog.Size = new System.Drawing.Size(493, 151);
 			this.lstLog.StyleController = this.progressLayout;
 			this.lstLog.TabIndex = 6;
@@ -313,7 +313,7 @@ namespace AldaVio
 			// prgTotal
 			// 
 			this.prgTotal.Location = new System.Drawing.Point(12, 189);
-			this.prgTotal.Name = StringStore.Get(721370);
+			this.prgTotal.Name = StringProtection.StringTable.Get(721370);
 			this.prgTotal.Size = new System.Drawing.Size(493, 18);
 			this.prgTotal.StyleController = this.progressLayout;
 			this.prgTotal.TabIndex = 5;
@@ -321,14 +321,14 @@ namespace AldaVio
 			// prgFile
 			// 
 			this.prgFile.Location = new System.Drawing.Point(12, 167);
-			this.prgFile.Name = StringStore.Get(721386);
+			this.prgFile.Name = StringProtection.StringTable.Get(721386);
 			this.prgFile.Size = new System.Drawing.Size(493, 18);
 			this.prgFile.StyleController = this.progressLayout;
 			this.prgFile.TabIndex = 4;
 			// 
 			// progressRoot
 			// 
-			this.progressRoot.CustomizationFormText = StringStore.Get(721404);
+			this.progressRoot.CustomizationFormText = StringProtection.StringTable.Get(721404);
 			this.progressRoot.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
 			this.progressRoot.GroupBordersVisible = false;
 			this.progressRoot.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
@@ -336,20 +336,20 @@ namespace AldaVio
 				this.prgTotalItem,
 				this.lstLogItem});
 			this.progressRoot.Location = new System.Drawing.Point(0, 0);
-			this.progressRoot.Name = StringStore.Get(721446);
+			this.progressRoot.Name = StringProtection.StringTable.Get(721446);
 			this.progressRoot.Size = new System.Drawing.Size(517, 219);
 			this.progressRoot.Spacing = new DevExpress.XtraLayout.Utils.Padding(0, 0, 0, 0);
-			this.progressRoot.Text = StringStore.Get(721488);
+			this.progressRoot.Text = StringProtection.StringTable.Get(721488);
 			this.progressRoot.TextVisible = false;
 			// 
 			// prgFileItem
 			// 
 			this.prgFileItem.Control = this.prgFile;
-			this.prgFileItem.CustomizationFormText = StringStore.Get(721530);
+			this.prgFileItem.CustomizationFormText = StringProtection.StringTable.Get(721530);
 			this.prgFileItem.Location = new System.Drawing.Point(0, 155);
-			this.prgFileItem.Name = StringStore.Get(721570);
+			this.prgFileItem.Name = StringProtection.StringTable.Get(721570);
 			this.prgFileItem.Size = new System.Drawing.Size(497, 22);
-			this.prgFileItem.Text = StringStore.Get(721610);
+			this.prgFileItem.Text = StringProtection.StringTable.Get(721610);
 			this.prgFileItem.TextSize = new System.Drawing.Size(0, 0);
 			this.prgFileItem.TextToControlDistance = 0;
 			this.prgFileItem.TextVisible = false;
@@ -357,11 +357,11 @@ namespace AldaVio
 			// prgTotalItem
 			// 
 			this.prgTotalItem.Control = this.prgTotal;
-			this.prgTotalItem.CustomizationFormText = StringStore.Get(721650);
+			this.prgTotalItem.CustomizationFormText = StringProtection.StringTable.Get(721650);
 			this.prgTotalItem.Location = new System.Drawing.Point(0, 177);
-			this.prgTotalItem.Name = StringStore.Get(721690);
+			this.prgTotalItem.Name = StringProtection.StringTable.Get(721690);
 			this.prgTotalItem.Size = new System.Drawing.Size(497, 22);
-			this.prgTotalItem.Text = StringStore.Get(721730);
+			this.prgTotalItem.Text = StringProtection.StringTable.Get(721730);
 			this.prgTotalItem.TextSize = new System.Drawing.Size(0, 0);
 			this.prgTotalItem.TextToControlDistance = 0;
 			this.prgTotalItem.TextVisible = false;
@@ -369,11 +369,11 @@ namespace AldaVio
 			// lstLogItem
 			// 
 			this.lstLogItem.Control = this.lstLog;
-			this.lstLogItem.CustomizationFormText = StringStore.Get(721770);
+			this.lstLogItem.CustomizationFormText = StringProtection.StringTable.Get(721770);
 			this.lstLogItem.Location = new System.Drawing.Point(0, 0);
-			this.lstLogItem.Name = StringStore.Get(721810);
+			this.lstLogItem.Name = StringProtection.StringTable.Get(721810);
 			this.lstLogItem.Size = new System.Drawing.Size(497, 155);
-			this.lstLogItem.Text = StringStore.Get(721850);
+			this.lstLogItem.Text = StringProtection.StringTable.Get(721850);
 			this.lstLogItem.TextSize = new System.Drawing.Size(0, 0);
 			this.lstLogItem.TextToControlDistance = 0;
 			this.lstLogItem.TextVisible = false;
@@ -390,9 +390,9 @@ namespace AldaVio
 			this.Controls.Add(this.wizardControl);
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
-			this.Name = StringStore.Get(721890);
+			this.Name = StringProtection.StringTable.Get(721890);
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.Text = StringStore.Get(721912);
+			this.Text = StringProtection.StringTable.Get(721912);
 			this.Load += new System.EventHandler(this.frmPackUp_Load);
 			((System.ComponentModel.ISupportInitialize)this.wizardControl).EndInit();
 			this.wizardControl.ResumeLayout(false);

@@ -176,7 +176,7 @@ namespace AldaVio
             FLIJOKPNAIJDHIIMODIHKPDEHFECPNMBEGIA = PrintArea.Window;
             Translator.Translate(this);
             LoadSettings();
-            Icon = Program.Workspace.ProgramIcon;
+            Icon = AldaVio.Workspace.Current.ProgramIcon;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -251,7 +251,7 @@ namespace AldaVio
             // printer may change paper and orientation.
             RefreshControls();
             // The caption names the printer that is now selected.
-            Text = string.Concat(EncryptedStrings.Get(431276), GlobalizedDictionary.Dictionary[EncryptedStrings.Get(431286)], mprinter.PrinterName, EncryptedStrings.Get(431316));
+            Text = string.Concat(StringProtection.StringTable.Get(431276), GlobalizedDictionary.Dictionary[StringProtection.StringTable.Get(431286)], mprinter.PrinterName, StringProtection.StringTable.Get(431316));
             DrawPreview();
         }
 

@@ -5,7 +5,6 @@ using EntitySpaces.Core;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.ProjectFileFunctions;
 using DevExpress.XtraEditors;
-using AldaVio.System_Info;
 
 namespace AldaVio
 {

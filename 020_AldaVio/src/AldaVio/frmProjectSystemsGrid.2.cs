@@ -9,13 +9,10 @@ using AldaVio.ProjectFile.DAL;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdCollections;
 using AldaVio.GridFormBase;
-using AldaVio.DivisionAddIns;
 using System.Windows.Forms;
-using AldaVio.SpecMergeAddIn;
 using DevExpress.Utils;
 using EntitySpaces.Core;
 using AldaVio.Common;
-using AldaVio.Constants;
 
 namespace AldaVio
 {
@@ -30,9 +27,9 @@ namespace AldaVio
             SystemsCollection systems;
             // If the connection name matches the open project, the form works on that project's
             // own collection. Any other name is loaded separately and opened read-only.
-            if (LGLAGAGLMCIBDIDNNBOOOMMCIJHFHLCMEJJL == JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Connection.Name)
+            if (LGLAGAGLMCIBDIDNNBOOOMMCIJHFHLCMEJJL == workspace.Connection.Name)
             {
-                systems = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection;
+                systems = workspace.DataAccess.SystemsCollection;
                 // The collection is shared with the open project, so earlier query criteria are
                 // cleared first. Otherwise LoadAll could return a filtered leftover instead of
                 // every system.
@@ -42,7 +39,7 @@ namespace AldaVio
 
                 // This reads the first project info row. A checked-out project makes the grid
                 // read-only.
-                bool? checkedOut = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectInfoCollection[0].CheckedOut;
+                bool? checkedOut = workspace.DataAccess.ProjectInfoCollection[0].CheckedOut;
                 if (checkedOut.Value)
                 {
                     ReadOnly = true;
@@ -97,10 +94,10 @@ namespace AldaVio
             this.gvwMain.Columns[(string)systems.Query.Sysname].AppearanceCell.Options.UseForeColor = true;
             this.gvwMain.Columns[(string)systems.Query.Sysname].AppearanceCell.ForeColor = Color.Blue;
 
-            this.gvwMain.Columns[JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.Query.User1.ToString()].Caption = "Caption1";
-            this.gvwMain.Columns[JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.Query.User2.ToString()].Caption = "Caption2";
-            this.gvwMain.Columns[JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.Query.User3.ToString()].Caption = "Caption3";
-            this.gvwMain.Columns[JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection.Query.User4.ToString()].Caption = "Caption4";
+            this.gvwMain.Columns[workspace.DataAccess.SystemsCollection.Query.User1.ToString()].Caption = "Caption1";
+            this.gvwMain.Columns[workspace.DataAccess.SystemsCollection.Query.User2.ToString()].Caption = "Caption2";
+            this.gvwMain.Columns[workspace.DataAccess.SystemsCollection.Query.User3.ToString()].Caption = "Caption3";
+            this.gvwMain.Columns[workspace.DataAccess.SystemsCollection.Query.User4.ToString()].Caption = "Caption4";
 
             AldaVio.Translation.xlate.xLateForm(this);
 

@@ -148,7 +148,7 @@ namespace AldaVio
             var lookUpEdit = (DevExpress.XtraEditors.LookUpEdit)view.ActiveEditor;
             // The manufacturer comes from the focused row of gridView1, whichever view raised the
             // event.
-            AldaVio.GlobalDataAccess.Manufacturers manufacturer = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalManufacturersCollection.FindByManufacturerName(gridView1.GetFocusedRowCellDisplayText("ManufacturerName").ToString());
+            AldaVio.GlobalDataAccess.Manufacturers manufacturer = workspace.DataAccess.GlobalManufacturersCollection.FindByManufacturerName(gridView1.GetFocusedRowCellDisplayText("ManufacturerName").ToString());
 
             // With no matching manufacturer, the lookup keeps its previous data source.
             if (null == manufacturer)
@@ -202,20 +202,20 @@ namespace AldaVio
 
             // Pending edits are discarded before reloading, so LoadAll starts from stored data and
             // unsaved changes made elsewhere in this collection are lost.
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalManufacturersCollection.RejectChanges();
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalManufacturersCollection.LoadAll();
+            workspace.DataAccess.GlobalManufacturersCollection.RejectChanges();
+            workspace.DataAccess.GlobalManufacturersCollection.LoadAll();
             // Sort is set after LoadAll so the freshly loaded rows are ordered by name.
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalManufacturersCollection.Sort = "ManufacturerName";
+            workspace.DataAccess.GlobalManufacturersCollection.Sort = "ManufacturerName";
 
-            DAJCBFJFFEJMCOMGEEGKEGPEMHOKBILBJFOJ.DataSource = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalManufacturersCollection;
+            DAJCBFJFFEJMCOMGEEGKEGPEMHOKBILBJFOJ.DataSource = workspace.DataAccess.GlobalManufacturersCollection;
             // This is bound to the binding source, not to the collection directly, so both
             // controls share one current position.
             MKEHFNONNFEMFHDALPFMLKJJLBOBEEMEDHAD.DataSource = DAJCBFJFFEJMCOMGEEGKEGPEMHOKBILBJFOJ;
 
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalManufacturerItemsCollection.RejectChanges();
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalManufacturerItemsCollection.LoadAll();
+            workspace.DataAccess.GlobalManufacturerItemsCollection.RejectChanges();
+            workspace.DataAccess.GlobalManufacturerItemsCollection.LoadAll();
 
-            MODFPEJIDIIKLAINKOAILNOHLLCHFCCCCDIL.DataSource = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalManufacturerItemsCollection;
+            MODFPEJIDIIKLAINKOAILNOHLLCHFCCCCDIL.DataSource = workspace.DataAccess.GlobalManufacturerItemsCollection;
         }
         #endregion
     }

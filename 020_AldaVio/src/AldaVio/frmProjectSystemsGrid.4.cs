@@ -10,19 +10,19 @@ namespace AldaVio
             if (e == null)
                 return;
             InputBoxes.InputBoxes input = new InputBoxes.InputBoxes();
-            string m = input.GetUserStringInput(e.Sysname, AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(242438)) + e.Sysname, AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(242470)) + e.Sysname, 50);
+            string m = input.GetUserStringInput(e.Sysname, AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(242438)) + e.Sysname, AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(242470)) + e.Sysname, 50);
             // A null result means the input box was cancelled, so nothing is changed.
             if (m == null)
                 return;
             AldaVio.ProjectFile.DAL.SystemsCollection o = new AldaVio.ProjectFile.DAL.SystemsCollection();
-            o.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection.Name;
+            o.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             o.Query.Where(o.Query.Sysname == m);
             // This is an exact-name match against the current project's systems. Any hit,
             // including the row being renamed, rejects the new name and leaves everything
             // unchanged.
             if (o.Query.Load())
             {
-                DevExpress.XtraEditors.XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(242526)));
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(242526)));
                 return;
             }
             System.Text.StringBuilder p = new System.Text.StringBuilder();
@@ -39,7 +39,7 @@ namespace AldaVio
             // shows nothing.
             if (string.IsNullOrEmpty(p.ToString()) == false)
             {
-                frmStatusReport x = new frmStatusReport(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                frmStatusReport x = new frmStatusReport(workspace);
                 x.StatusMessage = p.ToString();
                 x.ShowDialog();
             }
@@ -62,7 +62,7 @@ namespace AldaVio
             p.Append(IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.UpdateSystemInAllDrawings(m, null));
             if (string.IsNullOrEmpty(p.ToString()) == false)
             {
-                frmStatusReport o = new frmStatusReport(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                frmStatusReport o = new frmStatusReport(workspace);
                 o.StatusMessage = p.ToString();
                 o.ShowDialog();
             }
@@ -79,7 +79,7 @@ namespace AldaVio
             DevExpress.XtraGrid.Views.Grid.GridView view = MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
             if (view == null)
                 return;
-            object o = view.GetFocusedRowCellValue(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(242614));
+            object o = view.GetFocusedRowCellValue(StringProtection.StringTable.Get(242614));
             if (o == null)
                 return;
             
@@ -97,11 +97,11 @@ namespace AldaVio
 			}
 			if (e == System.Guid.Empty)
 				return;
-            string name = (string)view.GetFocusedRowCellValue(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(242636));
+            string name = (string)view.GetFocusedRowCellValue(StringProtection.StringTable.Get(242636));
             if (string.IsNullOrEmpty(name))
                 return;
             AldaVio.ProjectFile.DAL.DrawingsCollection m = new AldaVio.ProjectFile.DAL.DrawingsCollection();
-            m.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection.Name;
+            m.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             {
                 AldaVio.ProjectFile.DAL.esDrawingsQuery query = m.Query;
                 query.Where(query.DrawingGUID == e);
@@ -142,7 +142,7 @@ namespace AldaVio
                 b.AppendLine(e.ToString());
             }
 
-            System.Windows.Forms.DialogResult r = DevExpress.XtraEditors.XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(242664)) + b.ToString(), AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(243352)), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.DialogResult r = DevExpress.XtraEditors.XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(242664)) + b.ToString(), AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(243352)), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk);
             // Answering No discards the queue, so the same rows are not offered again on the next
             // save.
             if (r == System.Windows.Forms.DialogResult.No)
@@ -151,7 +151,7 @@ namespace AldaVio
                 return;
             }
 
-            Utilities m = new Utilities(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            Utilities m = new Utilities(workspace);
             // The status and progress handlers are attached only for this batch and detached after
             // the report.
             m.SBMessage += new AldaVio.Delegates.WCGenericEventHandler(DNOMNCMLGHKIEFEAKCIBHIDCLPHNIFGHMCMF);
@@ -172,7 +172,7 @@ namespace AldaVio
             p.Append(m.UpdateSystemInAllDrawings(o, null));
             if (string.IsNullOrEmpty(p.ToString()) == false)
             {
-                frmStatusReport y = new frmStatusReport(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                frmStatusReport y = new frmStatusReport(workspace);
                 y.StatusMessage = p.ToString();
                 y.ShowDialog();
             }
@@ -213,7 +213,7 @@ namespace AldaVio
             }
 
             // The queued system list is inserted into the translated prompt through string.Format.
-            System.Windows.Forms.DialogResult r = DevExpress.XtraEditors.XtraMessageBox.Show(this, string.Format(AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(243384)), m.ToString()), AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(244072)), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.DialogResult r = DevExpress.XtraEditors.XtraMessageBox.Show(this, string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(243384)), m.ToString()), AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(244072)), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk);
             if (r == System.Windows.Forms.DialogResult.No)
             {
                 // Declining clears the queue that was just built.
@@ -221,7 +221,7 @@ namespace AldaVio
                 return;
             }
 
-            Utilities x = new Utilities(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            Utilities x = new Utilities(workspace);
             x.SBMessage += new AldaVio.Delegates.WCGenericEventHandler(DNOMNCMLGHKIEFEAKCIBHIDCLPHNIFGHMCMF);
             x.Progress += new ProgressHandler(GOOOJLBAKGDJJPBNMPNKMOHIOHCJBEKHKLNJ);
             AldaVio.ProjectFile.DAL.SystemsCollection y = new AldaVio.ProjectFile.DAL.SystemsCollection();
@@ -238,7 +238,7 @@ namespace AldaVio
             s.Append(x.UpdateSystemInAllDrawings(y, null));
             if (string.IsNullOrEmpty(s.ToString()) == false)
             {
-                frmStatusReport o = new frmStatusReport(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                frmStatusReport o = new frmStatusReport(workspace);
                 o.StatusMessage = s.ToString();
                 o.ShowDialog();
             }

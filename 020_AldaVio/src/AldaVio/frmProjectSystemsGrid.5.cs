@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.StyleFormatConditions;
 using DevExpress.XtraEditors.Controls;
-using AldaVio.Global.DAL;
 using DevExpress.XtraGrid;
 
 

@@ -22,8 +22,6 @@ namespace AldaVio
     using DevExpress.Data.Filtering;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Base;
-    using Syntax;
-    using AldaVio.Controls.Forms;
     using DevExpress.XtraTreeList.StyleFormatConditions;
     using DevExpress.XtraTreeList.Columns;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;

@@ -3,7 +3,6 @@ namespace AldaVio
 	using DevExpress.XtraEditors;
 	using DevExpress.XtraEditors.Controls;
 	using DevExpress.XtraLayout;
-	using FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF;
 	using GlobalDAL;
 	using System;
 	using System.Runtime.CompilerServices;
@@ -12,7 +11,6 @@ namespace AldaVio
 	using VectorDraw.Geometry;
 	using VectorDraw.Professional.vdObjects;
 	using VectorDraw.Serialize;
-	using AldaVio.IO.Mechanical;
 	using AldaVio.ProjectFile.DAL;
 	using AldaVio.Properties;
 
@@ -23,11 +21,11 @@ namespace AldaVio
 		{
 			// The build only starts after the user confirms; answering No leaves the dialog open
 			// with nothing changed.
-			if (DialogResult.No == XtraMessageBox.Show(this, Translation.xlate.TR(KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(469154)) + this.GDFJAKEPICBAKDGPJDLAHPFJCDNPKFJFEAGF.Text + this.EOPLNMCLAMJOIDBBMFDEJADMLANKHDLPIAMO.EditValue, Translation.xlate.TR(KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(469560)), MessageBoxButtons.YesNo))
+			if (DialogResult.No == XtraMessageBox.Show(this, Translation.xlate.TR(StringProtection.StringTable.Get(469154)) + this.GDFJAKEPICBAKDGPJDLAHPFJCDNPKFJFEAGF.Text + this.EOPLNMCLAMJOIDBBMFDEJADMLANKHDLPIAMO.EditValue, Translation.xlate.TR(StringProtection.StringTable.Get(469560)), MessageBoxButtons.YesNo))
 			{
 				return;
 			}
-			Utilities utilities = new Utilities(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+			Utilities utilities = new Utilities(this.workspace);
 			utilities.ProgressEvent += new ProgressHandler(this.utilities_ProgressEvent);
 			utilities.Frame = Convert.ToInt32(this.FLBJPJHLPGHPALJCBMNOOFBDPJPACACMIAJO.EditValue);
 			utilities.ChassisWidth = Convert.ToDouble(this.IJNNOFGBJCECPEGOMCPIAGINOPGNOEBJLPKO.EditValue);
@@ -35,9 +33,9 @@ namespace AldaVio
 			string str = utilities.PreFlightMECHProjectSystemsInDrawing(this.JCOJLFJAKEPAFIAEIOMOBFPLNGNNJBBILDBA);
 			// A non-empty preflight result means problems were found; declining to continue shows
 			// them in a status report and keeps the dialog open without touching the drawing.
-			if (!string.IsNullOrEmpty(str) && (DialogResult.No == XtraMessageBox.Show(this, Translation.xlate.TR(KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(469588)), Translation.xlate.TR(KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(469984)), MessageBoxButtons.YesNo)))
+			if (!string.IsNullOrEmpty(str) && (DialogResult.No == XtraMessageBox.Show(this, Translation.xlate.TR(StringProtection.StringTable.Get(469588)), Translation.xlate.TR(StringProtection.StringTable.Get(469984)), MessageBoxButtons.YesNo)))
 			{
-				frmStatusReport report = new frmStatusReport(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+				frmStatusReport report = new frmStatusReport(this.workspace);
 				report.StatusText = str;
 				report.ShowDialog();
 				return;
@@ -49,7 +47,7 @@ namespace AldaVio
 			MechanicalViewRules rules = (MechanicalViewRules) this.HDICEIPLOBCKOLIPGKNJNLJMIHNAMEOEHFJK.EditValue;
 			// The project setting is read as text with "False" as its default; anything that does
 			// not parse as a boolean is treated as false.
-			string varName = (string) SettingsManager.GetSetting(SettingsPaths.Project, KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(470012), false.ToString(), this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+			string varName = (string) SettingsManager.GetSetting(SettingsPaths.Project, StringProtection.StringTable.Get(470012), false.ToString(), this.workspace);
 			bool flag;
 			if (!bool.TryParse(varName, out flag))
 			{
@@ -61,19 +59,19 @@ namespace AldaVio
 			{
 				point = (gPoint) this.EOPLNMCLAMJOIDBBMFDEJADMLANKHDLPIAMO.EditValue;
 			}
-			vdDocument document = (vdDocument) this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ActiveDocument;
+			vdDocument document = (vdDocument) this.workspace.ActiveDocument;
 			// Opening an undo group before the build and closing it after lets every drawing
 			// change made by the build be undone as one step.
-			document.UndoHistory.StoreUndoGroup(true, Translation.xlate.TR(KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(470074)));
+			document.UndoHistory.StoreUndoGroup(true, Translation.xlate.TR(StringProtection.StringTable.Get(470074)));
 			utilities.PreflightMECHProjectSystems(this.JCOJLFJAKEPAFIAEIOMOBFPLNGNNJBBILDBA, document, Convert.ToDouble(this.AKBNFLHDKKBILPLNOMCBPPFIGFEHKHCAOCME.EditValue), this.KLMKDCPEKGAGEIDAJGKNIHJMDLDAEELAMLAI.Checked, Convert.ToDouble(this.GDFJAKEPICBAKDGPJDLAHPFJCDNPKFJFEAGF.EditValue), rules, true, true, true, null, null, null, Convert.ToInt32(this.MKABHPHBDHONMFCINNOGBNFMKCGENAOPCEDN.EditValue), flag, point);
 			// This closes the undo group opened above; skipping it would leave the group open.
-			document.UndoHistory.StoreUndoGroup(false, Translation.xlate.TR(KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(470102)));
+			document.UndoHistory.StoreUndoGroup(false, Translation.xlate.TR(StringProtection.StringTable.Get(470102)));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void utilities_ProgressEvent(object b, ProgressEventArgs c)
 		{
-			((Commands) this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CommandAction).SetProgress(c.text, c.val);
+			((Commands) this.workspace.CommandAction).SetProgress(c.text, c.val);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,10 +1,7 @@
 using DevExpress.XtraEditors;
 using VectorDraw.Professional.vdObjects;
-using AldaVio.Lib.Common;
 using VectorDraw.Geometry;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFile.Common;
-using AldaVio.CADLib;
 using AldaVio.DAL;
 using EntitySpaces.Core;
 using DevExpress.XtraEditors.Repository;

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
-using AldaVio.CADLib;
 using AldaVio.ProjectFile.DAL;
-using AldaVio.ProjectFile.Common;
-using AldaVio.Lib.Common;
 using System.Windows.Forms;
 using System;
 

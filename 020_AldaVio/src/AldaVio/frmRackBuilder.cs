@@ -13,7 +13,6 @@ using VectorDraw.Serialize;
 using EntitySpaces.Interfaces;
 using AldaVio.ProjectFile.DAL;
 using DevExpress.XtraPrinting;
-using AldaVio.Plugin;
 
 namespace AldaVio
 {
@@ -117,15 +116,15 @@ namespace AldaVio
             // always cover the same set of locations in the same order.
             foreach (string location in lstSystemList.Items)
             {
-                allFilter.Append(string.Format(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(468928), location));
-                selectedFilter.Append(string.Format(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(468972), location));
+                allFilter.Append(string.Format(StringProtection.StringTable.Get(468928), location));
+                selectedFilter.Append(string.Format(StringProtection.StringTable.Get(468972), location));
             }
 
             string filter = allFilter.ToString();
             // The filter for the all-systems collection is built from the same locations as the
             // other filter. Its trailing piece starts at the last match of this marker, and Remove
             // cuts from that point to the end of the string.
-            int index = filter.LastIndexOf(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(469026));
+            int index = filter.LastIndexOf(StringProtection.StringTable.Get(469026));
             // If the marker is not found, for example when the location list is empty, both
             // collections keep the filters they already had.
             if (index == -1)
@@ -136,13 +135,13 @@ namespace AldaVio
             filter = filter.Remove(index);
             // Only the all-systems filter gets this leading text. The selected filter is used just
             // as it was joined.
-            filter = string.Concat(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(469034), filter);
+            filter = string.Concat(StringProtection.StringTable.Get(469034), filter);
             _allSystems.Filter = filter;
 
             filter = selectedFilter.ToString();
             // This marker is looked up separately because the selected filter uses its own
             // fragment format.
-            index = filter.LastIndexOf(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(469086));
+            index = filter.LastIndexOf(StringProtection.StringTable.Get(469086));
             filter = filter.Remove(index);
             _selectedSystems.Filter = filter;
         }
@@ -186,7 +185,7 @@ namespace AldaVio
             // Clearing the list and resetting both filters directly skips ApplySystemFilters. That
             // method would return early on an empty list and leave the old filters in place.
             lstSystemList.Items.Clear();
-            _allSystems.Filter = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(469096);
+            _allSystems.Filter = StringProtection.StringTable.Get(469096);
             // A null filter removes all filtering from the selected collection, while the
             // all-systems collection gets a fixed filter instead.
             _selectedSystems.Filter = null;

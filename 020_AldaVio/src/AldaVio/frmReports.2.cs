@@ -30,7 +30,7 @@ namespace AldaVio
             {
                 // The app context must be on the report before CreateDocument runs, because the
                 // layout is loaded into this same report instance afterwards.
-                this.GetReport().JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD;
+                this.GetReport().workspace = this.workspace;
                 this.GetReport().CreateDocument();
                 // The layout is loaded before the designer opens the report, so the designer shows
                 // the file's content rather than the blank report.
@@ -39,7 +39,7 @@ namespace AldaVio
                 this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.OpenReport(this.GetReport());
                 this.SetText(this.GetTitleControl(this.GetReport()), this.Translate("Wire and Terminal report"));
                 // Any title or name stored in the loaded layout is overwritten with fixed values.
-                this.GetReport().Name = xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(288584));
+                this.GetReport().Name = xlate.TR(StringProtection.StringTable.Get(288584));
             }
             else
             {
@@ -53,7 +53,7 @@ namespace AldaVio
             // CreateReport resets the panel, so settings made earlier would not be the ones in
             // effect.
             this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)101, CommandVisibility.None);
-            this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.AddCommandHandler(new WizardCommandHandler(this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH, this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, this));
+            this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.AddCommandHandler(new WizardCommandHandler(this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH, this.workspace, this));
             this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.ReportStateChanged += new ReportStateEventHandler(this.XRReportDesigner_1_ReportStateChanged);
             // Command 2 is set to visibility 1 for every mode. The restricted branches below then
             // override it to None.
@@ -70,9 +70,9 @@ namespace AldaVio
 
             // The default AppModes value gets the most restricted setup. Commands and panels are
             // hidden, and a watermark is applied on top of the common setup above.
-            if (this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.AppMode == default(AppModes))
+            if (this.workspace.AppMode == default(AppModes))
             {
-                XtraMessageBox.Show(this, this.Translate(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(288682)));
+                XtraMessageBox.Show(this, this.Translate(StringProtection.StringTable.Get(288682)));
                 this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)9, CommandVisibility.None);
                 this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)12, CommandVisibility.None);
                 this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)4, CommandVisibility.None);
@@ -97,17 +97,17 @@ namespace AldaVio
                 // runs it twice.
                 this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.ExecCommand((ReportCommand)11);
             }
-            else if (this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.AppMode != AppModes.XLT)
+            else if (this.workspace.AppMode != AppModes.XLT)
             {
                 // The XLT mode skips this block and keeps every command left visible by the common
                 // setup.
-                if (this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.AppMode == AppModes.TRIAL)
+                if (this.workspace.AppMode == AppModes.TRIAL)
                 {
                     // TRIAL only changes the watermark text. No commands are hidden here, unlike
                     // the default mode.
                     this.GetReport().Watermark.Text = "This feature is not available in trial mode";
                 }
-                else if (this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.AppMode == AppModes.PRO && !this.LoadProjectData(this.GetProjectData(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess), this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(288916)))
+                else if (this.workspace.AppMode == AppModes.PRO && !this.LoadProjectData(this.GetProjectData(this.workspace.DataAccess), this.workspace, StringProtection.StringTable.Get(288916)))
                 {
                     this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)9, CommandVisibility.None);
                     this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)12, CommandVisibility.None);
@@ -137,7 +137,7 @@ namespace AldaVio
                 // Any exception from the query handler is swallowed. The method then falls through
                 // to the full project load, so a failing handler never stops the designer from
                 // opening.
-                this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.OnQueryReportDataSource(args);
+                this.workspace.OnQueryReportDataSource(args);
             }
             catch
             {
@@ -153,9 +153,9 @@ namespace AldaVio
             }
             else
             {
-                this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectDataLoadAll();
-                this.PrepareReportData(this.GetReportData(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD));
-                this.SetBindingSource(this.GetReport().bindingSource1, this.GetReportData(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD));
+                this.workspace.DataAccess.ProjectDataLoadAll();
+                this.PrepareReportData(this.GetReportData(this.workspace));
+                this.SetBindingSource(this.GetReport().bindingSource1, this.GetReportData(this.workspace));
                 this.SetReportDataSource(this.GetReport(), this.GetReport().bindingSource1);
             }
         }
@@ -165,7 +165,7 @@ namespace AldaVio
         {
             // This only affects trial mode. Command 26 on the printing system is hidden each time
             // the margins warning is raised.
-            if (this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.AppMode != AppModes.TRIAL)
+            if (this.workspace.AppMode != AppModes.TRIAL)
             {
                 return;
             }
@@ -178,7 +178,7 @@ namespace AldaVio
         {
             // The trial restriction is applied again after printing, in case the printing system's
             // command state was rebuilt.
-            if (this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.AppMode == AppModes.TRIAL)
+            if (this.workspace.AppMode == AppModes.TRIAL)
             {
                 PrintingSystem printingSystem = ((XtraReport)sender).PrintingSystem;
                 printingSystem.SetCommandVisibility((PrintingSystemCommand)26, DevExpress.XtraPrinting.CommandVisibility.None);
@@ -195,13 +195,13 @@ namespace AldaVio
             // A null file name marks the report as unsaved.
             this.SetPanelFileName(this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH, null);
             this.GetReport().SetOwnerForm(this);
-            this.GetReport().JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD;
+            this.GetReport().workspace = this.workspace;
             this.GetReport().CreateDocument();
             // The binding source is cleared and DataSource is nulled before the data is rebound,
             // so no stale data from an earlier report stays attached.
             this.SetBindingSource(this.GetReport().bindingSource1, null);
             this.GetReport().DataSource = null;
-            this.SetBindingSource(this.GetReport().bindingSource1, this.GetReportData(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD));
+            this.SetBindingSource(this.GetReport().bindingSource1, this.GetReportData(this.workspace));
             this.GetReport().DataSource = this.GetReport().bindingSource1;
             // The report is opened in the panel only after its data source is set, so the designer
             // sees the bound fields.

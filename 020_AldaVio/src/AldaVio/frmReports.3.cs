@@ -85,7 +85,7 @@ namespace AldaVio
 			XtraReport newreport = CreateReport();
 
 			// Start the wizard
-			wcXtraReportWizardRunner runner = new wcXtraReportWizardRunner(newreport,JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);			
+			wcXtraReportWizardRunner runner = new wcXtraReportWizardRunner(newreport,workspace);			
 			if(runner.Run() == DialogResult.OK) {
 				// The host is fetched but not used; Site must be non-null here or this line
 				// throws.
@@ -108,7 +108,7 @@ namespace AldaVio
 				newreport = CreateReport();
 
 				// Start the wizard
-				runner = new wcXtraReportWizardRunner(newreport,JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+				runner = new wcXtraReportWizardRunner(newreport,workspace);
 				runner.Run();
 				// Unlike NewWithWizard, the refresh runs whatever the wizard returns, cancel
 				// included.
@@ -120,7 +120,7 @@ namespace AldaVio
 
 			// Bar state is saved only when this window is the active MDI child, so closing an
 			// inactive report window leaves the shared bars untouched.
-			if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.WindowDisplayManager.ActiveMDIchildForm == this) KillMenus();
+			if (workspace.WindowDisplayManager.ActiveMDIchildForm == this) KillMenus();
 		}
 
 		internal void KillMenus() {
@@ -131,10 +131,10 @@ namespace AldaVio
 			sFormName = sFormName + " Edit Reports";
 			// The toolbar belongs to the MDI parent, so nothing is saved outside MDI mode; the
 			// parent must be a frmMain or the cast throws.
-			if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.WindowDisplayManager.MDI) 
+			if (workspace.WindowDisplayManager.MDI) 
 			{
 				bs = new BarStates();
-				bs.BarState(((frmMain)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.WindowDisplayManager.MDIparentForm).TheBarManager);
+				bs.BarState(((frmMain)workspace.WindowDisplayManager.MDIparentForm).TheBarManager);
 
 			}
 		}

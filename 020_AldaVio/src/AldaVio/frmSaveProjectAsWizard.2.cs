@@ -40,7 +40,7 @@ namespace AldaVio
 					WriteStatus("Saving Project as... Starting...");
 
 					//Make sure something is entered for the Location...
-					if( JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectLocation == null )
+					if( workspace.CurrentProjectLocation == null )
 					{
 						WriteStatus("Project Location Was null. Returning.");
 						return;
@@ -48,7 +48,7 @@ namespace AldaVio
 
 					// This cast throws if CurrentProjectLocation is not a ProjectLocatorFile, and
 					// the outer catch reports it.
-					ProjectLocatorFile currentLocator = (ProjectLocatorFile)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectLocation;
+					ProjectLocatorFile currentLocator = (ProjectLocatorFile)workspace.CurrentProjectLocation;
 
 					//Given the new Project Name, create a project locater...
 					WriteStatus("Determining new project locator file name... ");
@@ -245,16 +245,16 @@ namespace AldaVio
 					}
 
 					WriteStatus("Setting IsNew*Project to false...");
-					JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.IsNewProject = false;
+					workspace.IsNewProject = false;
 
 					WriteStatus("Setting CurrentProjectLocation to New .wcLocater File... ");
 					// From here on, DataAccess is expected to work against the new locator's
 					// database.
-					JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectLocation = locator;
+					workspace.CurrentProjectLocation = locator;
 
 					WriteStatus("Saving data to new database...");
 
-					DataAccess dataAccess = (DataAccess)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess;
+					DataAccess dataAccess = (DataAccess)workspace.DataAccess;
 
 					// Index 0 is assumed to exist. With the checkbox off and an empty collection,
 					// [0] throws and the outer catch reports the failure.

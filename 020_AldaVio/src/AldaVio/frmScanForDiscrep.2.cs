@@ -115,7 +115,7 @@ namespace AldaVio
 			// 
 			// layoutControlGroup1
 			// 
-			this.layoutControlGroup1.CustomizationFormText = EncodedStrings.Table.Get(714840);
+			this.layoutControlGroup1.CustomizationFormText = StringProtection.StringTable.Get(714840);
 			this.layoutControlGroup1.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
 			this.layoutControlGroup1.GroupBordersVisible = false;
 			this.layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] {
@@ -137,20 +137,20 @@ namespace AldaVio
             this.layoutItemRadio2,
             this.layoutItemButton3});
 			this.layoutControlGroup1.Location = new System.Drawing.Point(0, 0);
-			this.layoutControlGroup1.Name = EncodedStrings.Table.Get(714852);
+			this.layoutControlGroup1.Name = StringProtection.StringTable.Get(714852);
 			this.layoutControlGroup1.Padding = new DevExpress.XtraLayout.Utils.Padding(0, 0, 0, 0);
 			this.layoutControlGroup1.Size = new System.Drawing.Size(452, 293);
-			this.layoutControlGroup1.Text = EncodedStrings.Table.Get(714864);
+			this.layoutControlGroup1.Text = StringProtection.StringTable.Get(714864);
 			this.layoutControlGroup1.TextVisible = false;
 			// 
 			// layoutItemCheck1
 			// 
 			this.layoutItemCheck1.Control = this.checkEdit1;
-			this.layoutItemCheck1.CustomizationFormText = EncodedStrings.Table.Get(714876);
+			this.layoutItemCheck1.CustomizationFormText = StringProtection.StringTable.Get(714876);
 			this.layoutItemCheck1.Location = new System.Drawing.Point(0, 53);
-			this.layoutItemCheck1.Name = EncodedStrings.Table.Get(714916);
+			this.layoutItemCheck1.Name = StringProtection.StringTable.Get(714916);
 			this.layoutItemCheck1.Size = new System.Drawing.Size(432, 23);
-			this.layoutItemCheck1.Text = EncodedStrings.Table.Get(714956);
+			this.layoutItemCheck1.Text = StringProtection.StringTable.Get(714956);
 			this.layoutItemCheck1.TextSize = new System.Drawing.Size(0, 0);
 			this.layoutItemCheck1.TextToControlDistance = 0;
 			this.layoutItemCheck1.TextVisible = false;
@@ -158,11 +158,11 @@ namespace AldaVio
 			// layoutItemCheck2
 			// 
 			this.layoutItemCheck2.Control = this.checkEdit2;
-			this.layoutItemCheck2.CustomizationFormText = EncodedStrings.Table.Get(714996);
+			this.layoutItemCheck2.CustomizationFormText = StringProtection.StringTable.Get(714996);
 			this.layoutItemCheck2.Location = new System.Drawing.Point(0, 76);
-			this.layoutItemCheck2.Name = EncodedStrings.Table.Get(715036);
+			this.layoutItemCheck2.Name = StringProtection.StringTable.Get(715036);
 			this.layoutItemCheck2.Size = new System.Drawing.Size(432, 23);
-			this.layoutItemCheck2.Text = EncodedStrings.Table.Get(715076);
+			this.layoutItemCheck2.Text = StringProtection.StringTable.Get(715076);
 			this.layoutItemCheck2.TextSize = new System.Drawing.Size(0, 0);
 			this.layoutItemCheck2.TextToControlDistance = 0;
 			this.layoutItemCheck2.TextVisible = false;
@@ -170,11 +170,11 @@ namespace AldaVio
 			// layoutItemCheck3
 			// 
 			this.layoutItemCheck3.Control = this.checkEdit3;
-			this.layoutItemCheck3.CustomizationFormText = EncodedStrings.Table.Get(715116);
+			this.layoutItemCheck3.CustomizationFormText = StringProtection.StringTable.Get(715116);
 			this.layoutItemCheck3.Location = new System.Drawing.Point(0, 99);
-			this.layoutItemCheck3.Name = EncodedStrings.Table.Get(715156);
+			this.layoutItemCheck3.Name = StringProtection.StringTable.Get(715156);
 			this.layoutItemCheck3.Size = new System.Drawing.Size(432, 23);
-			this.layoutItemCheck3.Text = EncodedStrings.Table.Get(715196);
+			this.layoutItemCheck3.Text = StringProtection.StringTable.Get(715196);
 			this.layoutItemCheck3.TextSize = new System.Drawing.Size(0, 0);
 			this.layoutItemCheck3.TextToControlDistance = 0;
 			this.layoutItemCheck3.TextVisible = false;
@@ -182,11 +182,11 @@ namespace AldaVio
 			// layoutItemCheck5
 			// 
 			this.layoutItemCheck5.Control = this.checkEdit5;
-			this.layoutItemCheck5.CustomizationFormText = EncodedStrings.Table.Get(715236);
+			this.layoutItemCheck5.CustomizationFormText = StringProtection.StringTable.Get(715236);
 			this.layoutItemCheck5.Location = new System.Drawing.Point(0, 145);
-			this.layoutItemCheck5.Name = EncodedStrings.Table.Get(715276);
+			this.layoutItemCheck5.Name = StringProtection.StringTable.Get(715276);
 			this.layoutItemCheck5.Size = new System.Drawing.Size(432, 23);
-			this.layoutItemCheck5.Text = EncodedStrings.Table.Get(715316);
+			this.layoutItemCheck5.Text = StringProtection.StringTable.Get(715316);
 			this.layoutItemCheck5.TextSize = new System.Drawing.Size(0, 0);
 			this.layoutItemCheck5.TextToControlDistance = 0;
 			this.layoutItemCheck5.TextVisible = false;
@@ -194,11 +194,11 @@ namespace AldaVio
 			// layoutItemButton1
 			// 
 			this.layoutItemButton1.Control = this.simpleButton1;
-			this.layoutItemButton1.CustomizationFormText = EncodedStrings.Table.Get(715356);
+			this.layoutItemButton1.CustomizationFormText = StringProtection.StringTable.Get(715356);
 			this.layoutItemButton1.Location = new System.Drawing.Point(256, 247);
-			this.layoutItemButton1.Name = EncodedStrings.Table.Get(715396);
+			this.layoutItemButton1.Name = StringProtection.StringTable.Get(715396);
 			this.layoutItemButton1.Size = new System.Drawing.Size(88, 26);
-			this.layoutItemButton1.Text = EncodedStrings.Table.Get(715436);
+			this.layoutItemButton1.Text = StringProtection.StringTable.Get(715436);
 			this.layoutItemButton1.TextSize = new System.Drawing.Size(0, 0);
 			this.layoutItemButton1.TextToControlDistance = 0;
 			this.layoutItemButton1.TextVisible = false;
@@ -206,11 +206,11 @@ namespace AldaVio
 			// layoutItemButton2
 			// 
 			this.layoutItemButton2.Control = this.simpleButton2;
-			this.layoutItemButton2.CustomizationFormText = EncodedStrings.Table.Get(715476);
+			this.layoutItemButton2.CustomizationFormText = StringProtection.StringTable.Get(715476);
 			this.layoutItemButton2.Location = new System.Drawing.Point(344, 247);
-			this.layoutItemButton2.Name = EncodedStrings.Table.Get(715516);
+			this.layoutItemButton2.Name = StringProtection.StringTable.Get(715516);
 			this.layoutItemButton2.Size = new System.Drawing.Size(88, 26);
-			this.layoutItemButton2.Text = EncodedStrings.Table.Get(715556);
+			this.layoutItemButton2.Text = StringProtection.StringTable.Get(715556);
 			this.layoutItemButton2.TextSize = new System.Drawing.Size(0, 0);
 			this.layoutItemButton2.TextToControlDistance = 0;
 			this.layoutItemButton2.TextVisible = false;
@@ -218,11 +218,11 @@ namespace AldaVio
 			// layoutItemProgress1
 			// 
 			this.layoutItemProgress1.Control = this.progressBarControl1;
-			this.layoutItemProgress1.CustomizationFormText = EncodedStrings.Table.Get(715596);
+			this.layoutItemProgress1.CustomizationFormText = StringProtection.StringTable.Get(715596);
 			this.layoutItemProgress1.Location = new System.Drawing.Point(0, 205);
-			this.layoutItemProgress1.Name = EncodedStrings.Table.Get(715636);
+			this.layoutItemProgress1.Name = StringProtection.StringTable.Get(715636);
 			this.layoutItemProgress1.Size = new System.Drawing.Size(432, 16);
-			this.layoutItemProgress1.Text = EncodedStrings.Table.Get(715676);
+			this.layoutItemProgress1.Text = StringProtection.StringTable.Get(715676);
 			this.layoutItemProgress1.TextSize = new System.Drawing.Size(0, 0);
 			this.layoutItemProgress1.TextToControlDistance = 0;
 			this.layoutItemProgress1.TextVisible = false;
@@ -230,61 +230,61 @@ namespace AldaVio
 			// layoutItemProgress2
 			// 
 			this.layoutItemProgress2.Control = this.progressBarControl2;
-			this.layoutItemProgress2.CustomizationFormText = EncodedStrings.Table.Get(715716);
+			this.layoutItemProgress2.CustomizationFormText = StringProtection.StringTable.Get(715716);
 			this.layoutItemProgress2.Location = new System.Drawing.Point(0, 221);
-			this.layoutItemProgress2.Name = EncodedStrings.Table.Get(715756);
+			this.layoutItemProgress2.Name = StringProtection.StringTable.Get(715756);
 			this.layoutItemProgress2.Size = new System.Drawing.Size(432, 16);
-			this.layoutItemProgress2.Text = EncodedStrings.Table.Get(715796);
+			this.layoutItemProgress2.Text = StringProtection.StringTable.Get(715796);
 			this.layoutItemProgress2.TextSize = new System.Drawing.Size(0, 0);
 			this.layoutItemProgress2.TextToControlDistance = 0;
 			this.layoutItemProgress2.TextVisible = false;
 			// 
 			// emptySpaceItem1
 			// 
-			this.emptySpaceItem1.CustomizationFormText = EncodedStrings.Table.Get(715836);
+			this.emptySpaceItem1.CustomizationFormText = StringProtection.StringTable.Get(715836);
 			this.emptySpaceItem1.Location = new System.Drawing.Point(0, 237);
-			this.emptySpaceItem1.Name = EncodedStrings.Table.Get(715870);
+			this.emptySpaceItem1.Name = StringProtection.StringTable.Get(715870);
 			this.emptySpaceItem1.Size = new System.Drawing.Size(432, 10);
-			this.emptySpaceItem1.Text = EncodedStrings.Table.Get(715904);
+			this.emptySpaceItem1.Text = StringProtection.StringTable.Get(715904);
 			this.emptySpaceItem1.TextSize = new System.Drawing.Size(0, 0);
 			// 
 			// simpleLabelItem1
 			// 
-			this.simpleLabelItem1.AppearanceItemCaption.Font = new System.Drawing.Font(EncodedStrings.Table.Get(715938), 10F, System.Drawing.FontStyle.Bold);
+			this.simpleLabelItem1.AppearanceItemCaption.Font = new System.Drawing.Font(StringProtection.StringTable.Get(715938), 10F, System.Drawing.FontStyle.Bold);
 			this.simpleLabelItem1.AppearanceItemCaption.Options.UseFont = true;
-			this.simpleLabelItem1.CustomizationFormText = EncodedStrings.Table.Get(715954);
+			this.simpleLabelItem1.CustomizationFormText = StringProtection.StringTable.Get(715954);
 			this.simpleLabelItem1.Location = new System.Drawing.Point(0, 0);
-			this.simpleLabelItem1.Name = EncodedStrings.Table.Get(716018);
+			this.simpleLabelItem1.Name = StringProtection.StringTable.Get(716018);
 			this.simpleLabelItem1.Size = new System.Drawing.Size(432, 20);
-			this.simpleLabelItem1.Text = EncodedStrings.Table.Get(716054);
+			this.simpleLabelItem1.Text = StringProtection.StringTable.Get(716054);
 			this.simpleLabelItem1.TextSize = new System.Drawing.Size(197, 16);
 			// 
 			// emptySpaceItem2
 			// 
-			this.emptySpaceItem2.CustomizationFormText = EncodedStrings.Table.Get(716118);
+			this.emptySpaceItem2.CustomizationFormText = StringProtection.StringTable.Get(716118);
 			this.emptySpaceItem2.Location = new System.Drawing.Point(141, 247);
-			this.emptySpaceItem2.Name = EncodedStrings.Table.Get(716152);
+			this.emptySpaceItem2.Name = StringProtection.StringTable.Get(716152);
 			this.emptySpaceItem2.Size = new System.Drawing.Size(115, 26);
-			this.emptySpaceItem2.Text = EncodedStrings.Table.Get(716186);
+			this.emptySpaceItem2.Text = StringProtection.StringTable.Get(716186);
 			this.emptySpaceItem2.TextSize = new System.Drawing.Size(0, 0);
 			// 
 			// emptySpaceItem3
 			// 
-			this.emptySpaceItem3.CustomizationFormText = EncodedStrings.Table.Get(716220);
+			this.emptySpaceItem3.CustomizationFormText = StringProtection.StringTable.Get(716220);
 			this.emptySpaceItem3.Location = new System.Drawing.Point(0, 168);
-			this.emptySpaceItem3.Name = EncodedStrings.Table.Get(716254);
+			this.emptySpaceItem3.Name = StringProtection.StringTable.Get(716254);
 			this.emptySpaceItem3.Size = new System.Drawing.Size(432, 37);
-			this.emptySpaceItem3.Text = EncodedStrings.Table.Get(716288);
+			this.emptySpaceItem3.Text = StringProtection.StringTable.Get(716288);
 			this.emptySpaceItem3.TextSize = new System.Drawing.Size(0, 0);
 			// 
 			// layoutItemCheck4
 			// 
 			this.layoutItemCheck4.Control = this.checkEdit4;
-			this.layoutItemCheck4.CustomizationFormText = EncodedStrings.Table.Get(716322);
+			this.layoutItemCheck4.CustomizationFormText = StringProtection.StringTable.Get(716322);
 			this.layoutItemCheck4.Location = new System.Drawing.Point(0, 122);
-			this.layoutItemCheck4.Name = EncodedStrings.Table.Get(716362);
+			this.layoutItemCheck4.Name = StringProtection.StringTable.Get(716362);
 			this.layoutItemCheck4.Size = new System.Drawing.Size(432, 23);
-			this.layoutItemCheck4.Text = EncodedStrings.Table.Get(716402);
+			this.layoutItemCheck4.Text = StringProtection.StringTable.Get(716402);
 			this.layoutItemCheck4.TextSize = new System.Drawing.Size(0, 0);
 			this.layoutItemCheck4.TextToControlDistance = 0;
 			this.layoutItemCheck4.TextVisible = false;
@@ -292,11 +292,11 @@ namespace AldaVio
 			// layoutItemRadio1
 			// 
 			this.layoutItemRadio1.Control = this.radioOption1;
-			this.layoutItemRadio1.CustomizationFormText = EncodedStrings.Table.Get(716544);
+			this.layoutItemRadio1.CustomizationFormText = StringProtection.StringTable.Get(716544);
 			this.layoutItemRadio1.Location = new System.Drawing.Point(0, 20);
-			this.layoutItemRadio1.Name = EncodedStrings.Table.Get(716586);
+			this.layoutItemRadio1.Name = StringProtection.StringTable.Get(716586);
 			this.layoutItemRadio1.Size = new System.Drawing.Size(216, 23);
-			this.layoutItemRadio1.Text = EncodedStrings.Table.Get(716628);
+			this.layoutItemRadio1.Text = StringProtection.StringTable.Get(716628);
 			this.layoutItemRadio1.TextSize = new System.Drawing.Size(0, 0);
 			this.layoutItemRadio1.TextToControlDistance = 0;
 			this.layoutItemRadio1.TextVisible = false;
@@ -304,11 +304,11 @@ namespace AldaVio
 			// layoutItemRadio2
 			// 
 			this.layoutItemRadio2.Control = this.radioOption2;
-			this.layoutItemRadio2.CustomizationFormText = EncodedStrings.Table.Get(716670);
+			this.layoutItemRadio2.CustomizationFormText = StringProtection.StringTable.Get(716670);
 			this.layoutItemRadio2.Location = new System.Drawing.Point(216, 20);
-			this.layoutItemRadio2.Name = EncodedStrings.Table.Get(716712);
+			this.layoutItemRadio2.Name = StringProtection.StringTable.Get(716712);
 			this.layoutItemRadio2.Size = new System.Drawing.Size(216, 23);
-			this.layoutItemRadio2.Text = EncodedStrings.Table.Get(716754);
+			this.layoutItemRadio2.Text = StringProtection.StringTable.Get(716754);
 			this.layoutItemRadio2.TextSize = new System.Drawing.Size(0, 0);
 			this.layoutItemRadio2.TextToControlDistance = 0;
 			this.layoutItemRadio2.TextVisible = false;
@@ -316,22 +316,22 @@ namespace AldaVio
 			// layoutItemButton3
 			// 
 			this.layoutItemButton3.Control = this.simpleButton3;
-			this.layoutItemButton3.CustomizationFormText = EncodedStrings.Table.Get(716796);
+			this.layoutItemButton3.CustomizationFormText = StringProtection.StringTable.Get(716796);
 			this.layoutItemButton3.Location = new System.Drawing.Point(0, 247);
-			this.layoutItemButton3.Name = EncodedStrings.Table.Get(716838);
+			this.layoutItemButton3.Name = StringProtection.StringTable.Get(716838);
 			this.layoutItemButton3.Size = new System.Drawing.Size(141, 26);
-			this.layoutItemButton3.Text = EncodedStrings.Table.Get(716880);
+			this.layoutItemButton3.Text = StringProtection.StringTable.Get(716880);
 			this.layoutItemButton3.TextSize = new System.Drawing.Size(0, 0);
 			this.layoutItemButton3.TextToControlDistance = 0;
 			this.layoutItemButton3.TextVisible = false;
 			// 
 			// emptySpaceItem4
 			// 
-			this.emptySpaceItem4.CustomizationFormText = EncodedStrings.Table.Get(716442);
+			this.emptySpaceItem4.CustomizationFormText = StringProtection.StringTable.Get(716442);
 			this.emptySpaceItem4.Location = new System.Drawing.Point(0, 43);
-			this.emptySpaceItem4.Name = EncodedStrings.Table.Get(716476);
+			this.emptySpaceItem4.Name = StringProtection.StringTable.Get(716476);
 			this.emptySpaceItem4.Size = new System.Drawing.Size(432, 10);
-			this.emptySpaceItem4.Text = EncodedStrings.Table.Get(716510);
+			this.emptySpaceItem4.Text = StringProtection.StringTable.Get(716510);
 			this.emptySpaceItem4.TextSize = new System.Drawing.Size(0, 0);
 			// 
 			// layoutControl1
@@ -350,25 +350,25 @@ namespace AldaVio
 			this.layoutControl1.Controls.Add(this.simpleButton1);
 			this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.layoutControl1.Location = new System.Drawing.Point(0, 0);
-			this.layoutControl1.Name = EncodedStrings.Table.Get(711650);
+			this.layoutControl1.Name = StringProtection.StringTable.Get(711650);
 			this.layoutControl1.Root = this.layoutControlGroup1;
 			this.layoutControl1.Size = new System.Drawing.Size(452, 293);
 			this.layoutControl1.TabIndex = 0;
-			this.layoutControl1.Text = EncodedStrings.Table.Get(711682);
+			this.layoutControl1.Text = StringProtection.StringTable.Get(711682);
 			// 
 			// checkEdit5
 			// 
 			this.checkEdit5.EditValue = true;
 			this.checkEdit5.Location = new System.Drawing.Point(12, 157);
-			this.checkEdit5.Name = EncodedStrings.Table.Get(712610);
-			this.checkEdit5.Properties.Caption = EncodedStrings.Table.Get(712652);
+			this.checkEdit5.Name = StringProtection.StringTable.Get(712610);
+			this.checkEdit5.Properties.Caption = StringProtection.StringTable.Get(712652);
 			this.checkEdit5.Size = new System.Drawing.Size(428, 19);
 			this.checkEdit5.StyleController = this.layoutControl1;
-			toolTipTitleItem3.Text = EncodedStrings.Table.Get(712780);
+			toolTipTitleItem3.Text = StringProtection.StringTable.Get(712780);
 			toolTipItem2.LeftIndent = 6;
-			toolTipItem2.Text = EncodedStrings.Table.Get(712820);
+			toolTipItem2.Text = StringProtection.StringTable.Get(712820);
 			toolTipTitleItem4.LeftIndent = 6;
-			toolTipTitleItem4.Text = EncodedStrings.Table.Get(713052);
+			toolTipTitleItem4.Text = StringProtection.StringTable.Get(713052);
 			superToolTip2.Items.Add(toolTipTitleItem3);
 			superToolTip2.Items.Add(toolTipItem2);
 			superToolTip2.Items.Add(toolTipSeparatorItem2);
@@ -380,15 +380,15 @@ namespace AldaVio
 			// 
 			this.checkEdit3.EditValue = true;
 			this.checkEdit3.Location = new System.Drawing.Point(12, 111);
-			this.checkEdit3.Name = EncodedStrings.Table.Get(713308);
-			this.checkEdit3.Properties.Caption = EncodedStrings.Table.Get(713356);
+			this.checkEdit3.Name = StringProtection.StringTable.Get(713308);
+			this.checkEdit3.Properties.Caption = StringProtection.StringTable.Get(713356);
 			this.checkEdit3.Size = new System.Drawing.Size(428, 19);
 			this.checkEdit3.StyleController = this.layoutControl1;
-			toolTipTitleItem5.Text = EncodedStrings.Table.Get(713430);
+			toolTipTitleItem5.Text = StringProtection.StringTable.Get(713430);
 			toolTipItem3.LeftIndent = 6;
-			toolTipItem3.Text = EncodedStrings.Table.Get(713480);
+			toolTipItem3.Text = StringProtection.StringTable.Get(713480);
 			toolTipTitleItem6.LeftIndent = 6;
-			toolTipTitleItem6.Text = EncodedStrings.Table.Get(713600);
+			toolTipTitleItem6.Text = StringProtection.StringTable.Get(713600);
 			superToolTip3.Items.Add(toolTipTitleItem5);
 			superToolTip3.Items.Add(toolTipItem3);
 			superToolTip3.Items.Add(toolTipSeparatorItem3);
@@ -400,15 +400,15 @@ namespace AldaVio
 			// 
 			this.checkEdit2.EditValue = true;
 			this.checkEdit2.Location = new System.Drawing.Point(12, 88);
-			this.checkEdit2.Name = EncodedStrings.Table.Get(713772);
-			this.checkEdit2.Properties.Caption = EncodedStrings.Table.Get(713808);
+			this.checkEdit2.Name = StringProtection.StringTable.Get(713772);
+			this.checkEdit2.Properties.Caption = StringProtection.StringTable.Get(713808);
 			this.checkEdit2.Size = new System.Drawing.Size(428, 19);
 			this.checkEdit2.StyleController = this.layoutControl1;
-			toolTipTitleItem7.Text = EncodedStrings.Table.Get(713866);
+			toolTipTitleItem7.Text = StringProtection.StringTable.Get(713866);
 			toolTipItem4.LeftIndent = 6;
-			toolTipItem4.Text = EncodedStrings.Table.Get(713900);
+			toolTipItem4.Text = StringProtection.StringTable.Get(713900);
 			toolTipTitleItem8.LeftIndent = 6;
-			toolTipTitleItem8.Text = EncodedStrings.Table.Get(714090);
+			toolTipTitleItem8.Text = StringProtection.StringTable.Get(714090);
 			superToolTip4.Items.Add(toolTipTitleItem7);
 			superToolTip4.Items.Add(toolTipItem4);
 			superToolTip4.Items.Add(toolTipSeparatorItem4);
@@ -421,8 +421,8 @@ namespace AldaVio
 			this.radioOption2.EditValue = true;
 			this.radioOption2.Location = new System.Drawing.Point(228, 32);
 			this.radioOption2.MenuManager = this.barManager1;
-			this.radioOption2.Name = EncodedStrings.Table.Get(711790);
-			this.radioOption2.Properties.Caption = EncodedStrings.Table.Get(711810);
+			this.radioOption2.Name = StringProtection.StringTable.Get(711790);
+			this.radioOption2.Properties.Caption = StringProtection.StringTable.Get(711810);
 			this.radioOption2.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
 			this.radioOption2.Properties.RadioGroupIndex = 1;
 			this.radioOption2.Size = new System.Drawing.Size(212, 19);
@@ -445,7 +445,7 @@ namespace AldaVio
 			// 
 			// bar1
 			// 
-			this.bar1.BarName = EncodedStrings.Table.Get(711866);
+			this.bar1.BarName = StringProtection.StringTable.Get(711866);
 			this.bar1.CanDockStyle = DevExpress.XtraBars.BarCanDockStyle.Bottom;
 			this.bar1.DockCol = 0;
 			this.bar1.DockRow = 0;
@@ -455,19 +455,19 @@ namespace AldaVio
 			this.bar1.OptionsBar.AllowQuickCustomization = false;
 			this.bar1.OptionsBar.DrawDragBorder = false;
 			this.bar1.OptionsBar.UseWholeRow = true;
-			this.bar1.Text = EncodedStrings.Table.Get(711890);
+			this.bar1.Text = StringProtection.StringTable.Get(711890);
 			// 
 			// barStaticItem1
 			// 
-			this.barStaticItem1.Caption = EncodedStrings.Table.Get(711914);
+			this.barStaticItem1.Caption = StringProtection.StringTable.Get(711914);
 			this.barStaticItem1.Id = 0;
-			this.barStaticItem1.Name = EncodedStrings.Table.Get(711930);
+			this.barStaticItem1.Name = StringProtection.StringTable.Get(711930);
 			this.barStaticItem1.TextAlignment = System.Drawing.StringAlignment.Near;
 			// 
 			// progressBarControl1
 			// 
 			this.progressBarControl1.Location = new System.Drawing.Point(12, 217);
-			this.progressBarControl1.Name = EncodedStrings.Table.Get(712530);
+			this.progressBarControl1.Name = StringProtection.StringTable.Get(712530);
 			this.progressBarControl1.Size = new System.Drawing.Size(428, 12);
 			this.progressBarControl1.StyleController = this.layoutControl1;
 			this.progressBarControl1.TabIndex = 10;
@@ -475,7 +475,7 @@ namespace AldaVio
 			// progressBarControl2
 			// 
 			this.progressBarControl2.Location = new System.Drawing.Point(12, 233);
-			this.progressBarControl2.Name = EncodedStrings.Table.Get(712488);
+			this.progressBarControl2.Name = StringProtection.StringTable.Get(712488);
 			this.progressBarControl2.Size = new System.Drawing.Size(428, 12);
 			this.progressBarControl2.StyleController = this.layoutControl1;
 			this.progressBarControl2.TabIndex = 11;
@@ -484,15 +484,15 @@ namespace AldaVio
 			// 
 			this.checkEdit1.EditValue = true;
 			this.checkEdit1.Location = new System.Drawing.Point(12, 65);
-			this.checkEdit1.Name = EncodedStrings.Table.Get(714262);
-			this.checkEdit1.Properties.Caption = EncodedStrings.Table.Get(714302);
+			this.checkEdit1.Name = StringProtection.StringTable.Get(714262);
+			this.checkEdit1.Properties.Caption = StringProtection.StringTable.Get(714302);
 			this.checkEdit1.Size = new System.Drawing.Size(428, 19);
 			this.checkEdit1.StyleController = this.layoutControl1;
-			toolTipTitleItem9.Text = EncodedStrings.Table.Get(714354);
+			toolTipTitleItem9.Text = StringProtection.StringTable.Get(714354);
 			toolTipItem5.LeftIndent = 6;
-			toolTipItem5.Text = EncodedStrings.Table.Get(714392);
+			toolTipItem5.Text = StringProtection.StringTable.Get(714392);
 			toolTipTitleItem10.LeftIndent = 6;
-			toolTipTitleItem10.Text = EncodedStrings.Table.Get(714622);
+			toolTipTitleItem10.Text = StringProtection.StringTable.Get(714622);
 			superToolTip5.Items.Add(toolTipTitleItem9);
 			superToolTip5.Items.Add(toolTipItem5);
 			superToolTip5.Items.Add(toolTipSeparatorItem5);
@@ -503,19 +503,19 @@ namespace AldaVio
 			// simpleButton2
 			// 
 			this.simpleButton2.Location = new System.Drawing.Point(356, 259);
-			this.simpleButton2.Name = EncodedStrings.Table.Get(712572);
+			this.simpleButton2.Name = StringProtection.StringTable.Get(712572);
 			this.simpleButton2.Size = new System.Drawing.Size(84, 22);
 			this.simpleButton2.StyleController = this.layoutControl1;
 			this.simpleButton2.TabIndex = 9;
-			this.simpleButton2.Text = EncodedStrings.Table.Get(712594);
+			this.simpleButton2.Text = StringProtection.StringTable.Get(712594);
 			this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
 			// 
 			// radioOption1
 			// 
 			this.radioOption1.Location = new System.Drawing.Point(12, 32);
 			this.radioOption1.MenuManager = this.barManager1;
-			this.radioOption1.Name = EncodedStrings.Table.Get(711940);
-			this.radioOption1.Properties.Caption = EncodedStrings.Table.Get(711958);
+			this.radioOption1.Name = StringProtection.StringTable.Get(711940);
+			this.radioOption1.Properties.Caption = StringProtection.StringTable.Get(711958);
 			this.radioOption1.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
 			this.radioOption1.Properties.RadioGroupIndex = 1;
 			this.radioOption1.Size = new System.Drawing.Size(212, 19);
@@ -527,15 +527,15 @@ namespace AldaVio
 			// 
 			this.checkEdit4.EditValue = true;
 			this.checkEdit4.Location = new System.Drawing.Point(12, 134);
-			this.checkEdit4.Name = EncodedStrings.Table.Get(711990);
-			this.checkEdit4.Properties.Caption = EncodedStrings.Table.Get(712032);
+			this.checkEdit4.Name = StringProtection.StringTable.Get(711990);
+			this.checkEdit4.Properties.Caption = StringProtection.StringTable.Get(712032);
 			this.checkEdit4.Size = new System.Drawing.Size(428, 19);
 			this.checkEdit4.StyleController = this.layoutControl1;
-			toolTipTitleItem1.Text = EncodedStrings.Table.Get(712096);
+			toolTipTitleItem1.Text = StringProtection.StringTable.Get(712096);
 			toolTipItem1.LeftIndent = 6;
-			toolTipItem1.Text = EncodedStrings.Table.Get(712136);
+			toolTipItem1.Text = StringProtection.StringTable.Get(712136);
 			toolTipTitleItem2.LeftIndent = 6;
-			toolTipTitleItem2.Text = EncodedStrings.Table.Get(712248);
+			toolTipTitleItem2.Text = StringProtection.StringTable.Get(712248);
 			superToolTip1.Items.Add(toolTipTitleItem1);
 			superToolTip1.Items.Add(toolTipItem1);
 			superToolTip1.Items.Add(toolTipSeparatorItem1);
@@ -546,21 +546,21 @@ namespace AldaVio
 			// simpleButton1
 			// 
 			this.simpleButton1.Location = new System.Drawing.Point(268, 259);
-			this.simpleButton1.Name = EncodedStrings.Table.Get(714818);
+			this.simpleButton1.Name = StringProtection.StringTable.Get(714818);
 			this.simpleButton1.Size = new System.Drawing.Size(84, 22);
 			this.simpleButton1.StyleController = this.layoutControl1;
 			this.simpleButton1.TabIndex = 4;
-			this.simpleButton1.Text = EncodedStrings.Table.Get(714832);
+			this.simpleButton1.Text = StringProtection.StringTable.Get(714832);
 			this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
 			// 
 			// simpleButton3
 			// 
 			this.simpleButton3.Location = new System.Drawing.Point(12, 259);
-			this.simpleButton3.Name = EncodedStrings.Table.Get(711714);
+			this.simpleButton3.Name = StringProtection.StringTable.Get(711714);
 			this.simpleButton3.Size = new System.Drawing.Size(137, 22);
 			this.simpleButton3.StyleController = this.layoutControl1;
 			this.simpleButton3.TabIndex = 15;
-			this.simpleButton3.Text = EncodedStrings.Table.Get(711734);
+			this.simpleButton3.Text = StringProtection.StringTable.Get(711734);
 			this.simpleButton3.Click += new System.EventHandler(this.simpleButton3_Click);
 			// 
 			// frmScanForDiscrep
@@ -574,9 +574,9 @@ namespace AldaVio
 			this.Controls.Add(this.barDockControlBottom);
 			this.Controls.Add(this.barDockControlTop);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-			this.Name = EncodedStrings.Table.Get(716922);
+			this.Name = StringProtection.StringTable.Get(716922);
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			this.Text = EncodedStrings.Table.Get(716960);
+			this.Text = StringProtection.StringTable.Get(716960);
 			this.Load += new System.EventHandler(this.frmScanForDiscrep_Load);
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutItemCheck1)).EndInit();

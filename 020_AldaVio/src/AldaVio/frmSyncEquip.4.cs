@@ -22,22 +22,14 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraPrinting;
 
 using AldaVio.GlobalDataAccess;
-using AldaVio.ProjectDataAccess;
 using AldaVio.Translation;
 using VectorDraw.Common;
 using VectorDraw.Generics;
 
-using AldaVio.AldaVio_Permissions;
-using AldaVio.PermissionsDataAccess;
-using AldaVio.SettingsDataAccess;
-using AldaVio.Plugin.Application;
 using VectorDraw.Serialize;
 using AldaVio.Controls;
 using AldaVio.CommonPaths;
-using AldaVio.PropertyGrid;
 
-using AldaVio.Plugin;
-using AldaVio.Metadata;
 
 using VectorDraw.Professional.Components;
 using VectorDraw.Professional.ComponentCollection;

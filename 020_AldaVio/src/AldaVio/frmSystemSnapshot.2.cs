@@ -50,10 +50,8 @@ using vdFcnv;
 using VectorDraw.Professional.LayerTree;
 using VectorDraw.Professional.vdFigures.UserControls;
 
-using ProjectDAL;
 using EntitySpaces.Core;
 using EntitySpaces.DynamicQuery;
-using PermissionsDAL;
 
 using AldaVio.Data;
 using AldaVio.Properties;

@@ -70,11 +70,11 @@ namespace AldaVio
             message = "";
             // Reset any earlier query before loading all systems, so the lookup by key below
             // searches the full set.
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.Systems.QueryReset();
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.Systems.LoadAll();
+            this.workspace.DataAccess.Systems.QueryReset();
+            this.workspace.DataAccess.Systems.LoadAll();
             // The cast to Guid needs the system picker to hold a value. With nothing chosen there
             // it throws before the null check.
-            project = (AldaVio.ProjectFile.DAL.Systems) this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.Systems.FindByPrimaryKey((Guid) this.EGMGFCPGKGGOCEBCKCBOPKBIFIPIDHFFJNMP.EditValue);
+            project = (AldaVio.ProjectFile.DAL.Systems) this.workspace.DataAccess.Systems.FindByPrimaryKey((Guid) this.EGMGFCPGKGGOCEBCKCBOPKBIFIPIDHFFJNMP.EditValue);
             if (project == null)
             {
                 XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR("No System Selected."));
@@ -125,7 +125,7 @@ namespace AldaVio
         {
             // Clear the clipboard first so a failed copy never leaves an older snapshot there.
             Clipboard.Clear();
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ClosePipeDocument();
+            this.workspace.ClosePipeDocument();
             if (this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.CommandAction.CmdClipCopy("WCAD_SSNAP_COPY"))
             {
                 XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR("Snapshot Copied To Clipboard."));
@@ -149,7 +149,7 @@ namespace AldaVio
         public void FollowCables(PortDescriptionInfo pdiStart)
         {
             AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection();
-            cables.es.Connection.Name = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection.Name;
+            cables.es.Connection.Name = this.workspace.CurrentProjectConnection.Name;
             // Match cables on both the port description reference and the port type. The loaded
             // collection is not kept after this method returns.
             cables.Query.Where(cables.Query.PortDescriptionRef == pdiStart.PortDescription.Ref, cables.Query.PortType == pdiStart.Type);

@@ -42,7 +42,7 @@ namespace AldaVio
                 fences[3] = WUR.y;
             }
 
-            vdSelection selection = VD.Selections.FindName(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(554790));
+            vdSelection selection = VD.Selections.FindName(StringProtection.StringTable.Get(554790));
             // Clears earlier picks from this named selection so they don't add to these extents.
             selection.RemoveAll();
             selection.Select((RenderSelect.SelectingMode)2, points);

@@ -21,7 +21,7 @@ namespace AldaVio
 
     private static string GetString(int id)
     {
-      return FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(id);
+      return StringProtection.StringTable.Get(id);
     }
 
     /// <summary>

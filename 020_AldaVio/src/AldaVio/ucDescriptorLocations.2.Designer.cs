@@ -10,24 +10,12 @@ using VectorDraw.Professional.vdSelections;
 using VectorDraw.Professional.vdFigures;
 using System.ComponentModel;
 using DevExpress.XtraTreeList;
-using vdDescWorksheetClasses;
-using CustomDescriptors;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.Actions.ActionsDef;
-using aldaVioDesktop;
-using AldaVio.CustomComponents;
-using GeneralDM;
-using ProjectDM;
-using MasterDataDM;
-using AldaVio.Entities;
 using EntitySpaces.Interfaces;
-using GeneralLoader;
-using GeneralDM.Enums;
 using DevExpress.XtraEditors.Mask;
-using aldaVio.ExtendedEntities.Exceptions;
 using AldaVio;
 using DevExpress.XtraEditors.Controls;
-using AldaVio.VectorGraphicsModule;
 using VectorDrawBase.Entities;
 namespace AldaVio
 {

@@ -24,10 +24,10 @@ namespace AldaVio
         builder.Append(this.HKCPHOKKOKMFDGKPCMIAKEDOBILDLEBEHDPP[index].Text);
         builder.Append("-");
         // A slot whose Tag is null takes the fallback string instead of throwing on ToString.
-        builder.Append((this.HKCPHOKKOKMFDGKPCMIAKEDOBILDLEBEHDPP[index].Tag == null) ? FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(13838) : this.HKCPHOKKOKMFDGKPCMIAKEDOBILDLEBEHDPP[index].Tag.ToString());
-        builder.Append(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(13846));
+        builder.Append((this.HKCPHOKKOKMFDGKPCMIAKEDOBILDLEBEHDPP[index].Tag == null) ? StringProtection.StringTable.Get(13838) : this.HKCPHOKKOKMFDGKPCMIAKEDOBILDLEBEHDPP[index].Tag.ToString());
+        builder.Append(StringProtection.StringTable.Get(13846));
       }
-      builder.Append(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(13852));
+      builder.Append(StringProtection.StringTable.Get(13852));
       // EditValue is dereferenced directly, so a null value in either editor throws here.
       builder.Append(this.HHLNBKJPMEKDBIEFKLGMDGFOHOKJEALLDDKO.EditValue.ToString());
       builder.Append("-");

@@ -226,13 +226,13 @@ namespace AldaVio
 					return true;
 				}
 				
-				dxErrorProvider.SetError(edit, AldaVio.Translation.xlate.TR(StringResources.Instance.GetString(13724)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+				dxErrorProvider.SetError(edit, AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(13724)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
 				
 				return false;
 				
 			} catch {
 				
-				dxErrorProvider.SetError(edit, AldaVio.Translation.xlate.TR(StringResources.Instance.GetString(13800)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+				dxErrorProvider.SetError(edit, AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(13800)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
 				return false;
 			}
 		}

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
 using VectorDraw.Professional.Control;
 
-using AldaVio.Core;
 using AldaVio.Interfaces;
 using Containers = AldaVio.Core.Objects;
 

@@ -5,15 +5,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraBars;
 
-using AldaVio.EAL;
-using AldaVio.EAL.Objects.Cables;
-using AldaVio.EAL.Objects.SpecializedCables;
 using AldaVio.Translation;
-using AldaVio.WCExceptions;
-using AldaVio.TreeViewManagement.TreeViewNodes;
 using AldaVio.Interfaces;
 using AldaVio.Delegates;
-using AldaVio.Plugin;
 
 
 using VectorDraw.Geometry;
@@ -22,7 +16,6 @@ using VectorDraw.Professional.ConstObjects;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdCollections;
 
-using AldaVio.Drawing;
 
 namespace AldaVio
 {
@@ -100,7 +93,7 @@ namespace AldaVio
             // Settings are written under the name of the project being left, so this must run in
             // ProjectChanging while the old locator is still available; a null old locator means
             // no project was open and nothing is saved.
-            string sSettingsFile = string.Format(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161192), e.OldProjectLocatorFile.Database);
+            string sSettingsFile = string.Format(StringProtection.StringTable.Get(161192), e.OldProjectLocatorFile.Database);
             dtw(sSettingsFile, EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH);
         }
 
@@ -113,7 +106,7 @@ namespace AldaVio
                 return;
             }
 
-            string str1 = string.Format(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161132), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Project.Database);
+            string str1 = string.Format(StringProtection.StringTable.Get(161132), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Project.Database);
 
             // The handler is detached from the old settings object before it is replaced, so a
             // discarded object cannot keep raising change events into this control.
@@ -174,24 +167,24 @@ namespace AldaVio
 
             if (e.Item.Equals(BFBOJKGGFNGHLMDGLHHILBGGOALHHJMCIHMD))
             {
-                KDJADAEODFEGJPHNOJFNMNCOBALAJEPDKFBN.Text = AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161252));
+                KDJADAEODFEGJPHNOJFNMNCOBALAJEPDKFBN.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(161252));
                 MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.Visible = true;
                 // Here the second quantity is preset and its group stays enabled, while the first
                 // group is disabled.
                 LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = false;
                 MOPPPKFHFOHKJMADJOMAHLDEPIKNOPMPAJLM.Enabled = true;
-                IGOFPANBPIICPLIJCKLFEOHOMHHDMIGICIOB.Text = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161278);
+                IGOFPANBPIICPLIJCKLFEOHOMHHDMIGICIOB.Text = StringProtection.StringTable.Get(161278);
             }
 
             if (e.Item.Equals(EBNPHNNEMGIEKCEIJJNPAFEEIMHJBMDDNLAG))
             {
-                KDJADAEODFEGJPHNOJFNMNCOBALAJEPDKFBN.Text = AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161284));
+                KDJADAEODFEGJPHNOJFNMNCOBALAJEPDKFBN.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(161284));
                 MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.Visible = true;
                 // The mirror case of the branch above: the first quantity is preset and the second
                 // group is disabled.
                 LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = true;
                 MOPPPKFHFOHKJMADJOMAHLDEPIKNOPMPAJLM.Enabled = false;
-                PFFKJIIDFAJFJIHFJOLAKMFDBBDLHMJNGFIL.Text = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161310);
+                PFFKJIIDFAJFJIHFJOLAKMFDBBDLHMJNGFIL.Text = StringProtection.StringTable.Get(161310);
             }
 
             if (e.Item.Equals(FAMECPPOEDIALFIDMCDHGHGOAMAMIPNLDLIO))
@@ -208,14 +201,14 @@ namespace AldaVio
 
             if (e.Item.Equals(DAALKHJEDAJIPICMBKHAKNFFOAMMKMOBBDEE))
             {
-                KDJADAEODFEGJPHNOJFNMNCOBALAJEPDKFBN.Text = AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161316));
+                KDJADAEODFEGJPHNOJFNMNCOBALAJEPDKFBN.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(161316));
                 MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.Visible = true;
                 LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = true;
                 MOPPPKFHFOHKJMADJOMAHLDEPIKNOPMPAJLM.Enabled = true;
                 // Both groups stay enabled, but the first quantity input is switched off and only
                 // the second is preset.
                 PFFKJIIDFAJFJIHFJOLAKMFDBBDLHMJNGFIL.Enabled = false;
-                IGOFPANBPIICPLIJCKLFEOHOMHHDMIGICIOB.Text = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161344);
+                IGOFPANBPIICPLIJCKLFEOHOMHHDMIGICIOB.Text = StringProtection.StringTable.Get(161344);
             }
 
             if (e.Item.Equals(MIKKJODGEPPJHLNGNNPMAMNFOKIMJMMFNHEP))
@@ -234,27 +227,27 @@ namespace AldaVio
 
             // Each relationship assignment goes to the settings object, whose change handler then
             // responds; an item name that matches none of these leaves the relationship unchanged.
-            if (sItemName == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161350))
+            if (sItemName == StringProtection.StringTable.Get(161350))
             {
                 EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.OneToOne;
             }
-            else if (sItemName == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161376))
+            else if (sItemName == StringProtection.StringTable.Get(161376))
             {
                 EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.ManyToOne;
             }
-            else if (sItemName == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161404))
+            else if (sItemName == StringProtection.StringTable.Get(161404))
             {
                 EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.OneToMany;
             }
-            else if (sItemName == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161432))
+            else if (sItemName == StringProtection.StringTable.Get(161432))
             {
                 EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.TerminalToOne;
             }
-            else if (sItemName == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161464))
+            else if (sItemName == StringProtection.StringTable.Get(161464))
             {
                 EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.OneToTerminal;
             }
-            else if (sItemName == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161498))
+            else if (sItemName == StringProtection.StringTable.Get(161498))
             {
                 EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.ManyToMany;
             }

@@ -23,7 +23,7 @@ namespace AldaVio
         private void btnReset_Click(object sender, EventArgs e)
         {
             // When this check fails, the handler leaves the layout, lists and views as they are.
-            if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(892))
+            if (!StringProtection.StringTable.IsIntact(892))
             {
                 return;
             }
@@ -80,7 +80,7 @@ namespace AldaVio
 
         private void InsertDrawing()
         {
-            if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(896))
+            if (!StringProtection.StringTable.IsIntact(896))
             {
                 return;
             }
@@ -133,7 +133,7 @@ namespace AldaVio
 
             // A null result stops the whole drawing before any view gets a cable, and the flag is
             // reset here so a later call can run again.
-            map_cable = (vdPolyline)dcf.CreateMapCable(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161528), EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH, null, null, JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument);
+            map_cable = (vdPolyline)dcf.CreateMapCable(StringProtection.StringTable.Get(161528), EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH, null, null, JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument);
             if (map_cable == null)
             {
                 IEPFHOEAKFPGNCJLAMJINOMNHAGFMFMLKKKL = false;
@@ -146,21 +146,21 @@ namespace AldaVio
             JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.ActiveLayOut.Entities.AddItem(map_cable);
 
             // This view is the only one that gets the 3D form. The other two get the map form.
-            cable3d = (vdPolyline)dcf.CreateCable3D(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161544), EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH, null, null, ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument);
+            cable3d = (vdPolyline)dcf.CreateCable3D(StringProtection.StringTable.Get(161544), EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH, null, null, ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument);
             cable3d.SetUnRegisterDocument(ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument);
             cable3d.setDocumentDefaults();
             ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.ActiveLayOut.Entities.AddItem(cable3d);
 
-            map_cable2 = (vdPolyline)dcf.CreateMapCable(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161560), EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH, null, null, AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument);
+            map_cable2 = (vdPolyline)dcf.CreateMapCable(StringProtection.StringTable.Get(161560), EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH, null, null, AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument);
             map_cable2.SetUnRegisterDocument(AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument);
             map_cable2.setDocumentDefaults();
             AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.ActiveLayOut.Entities.AddItem(map_cable2);
 
             // Zooming runs only after every cable is added, so each view fits content that is
             // already there.
-            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.CommandAction.Zoom(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161576), null, null);
-            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.CommandAction.Zoom(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161582), null, null);
-            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.CommandAction.Zoom(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161588), null, null);
+            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.CommandAction.Zoom(StringProtection.StringTable.Get(161576), null, null);
+            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.CommandAction.Zoom(StringProtection.StringTable.Get(161582), null, null);
+            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.CommandAction.Zoom(StringProtection.StringTable.Get(161588), null, null);
 
             IEPFHOEAKFPGNCJLAMJINOMNHAGFMFMLKKKL = false;
         }
@@ -168,12 +168,12 @@ namespace AldaVio
         {
             // The column name is upper-cased before the comparison, so it matches regardless of
             // case. Other columns leave value as the caller passed it.
-            if (colName.ToUpper() == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161594)) value = true;
+            if (colName.ToUpper() == StringProtection.StringTable.Get(161594)) value = true;
         }
         private void ConditionChangeEvent_ConditionGetValues(ref string strCond)
         {
             // The caller's string is always overwritten, whatever it held on entry.
-            strCond = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(161606);
+            strCond = StringProtection.StringTable.Get(161606);
         }
         public void simpleButton1_Click(object sender, System.EventArgs e)
         {

@@ -25,7 +25,7 @@ namespace AldaVio
             DrawCableFunctions dc;
             string sinitialblockname;
 
-            if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(912)) return;
+            if (!StringProtection.StringTable.IsIntact(912)) return;
             if (this.parentform.ActiveMdiChild == null) return;
             if (this.parentform.ActiveMdiChild is frmDraw)
             {
@@ -90,12 +90,12 @@ namespace AldaVio
             // select-and-move step runs only in that case.
             if (ins.Block != null)
             {
-                activeform.vdScrollableControl1.BaseControl.ActiveDocument.CommandAction.CmdSelect(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(164374));
+                activeform.vdScrollableControl1.BaseControl.ActiveDocument.CommandAction.CmdSelect(StringProtection.StringTable.Get(164374));
                 sel = activeform.vdScrollableControl1.BaseControl.ActiveDocument.Selections.FindName("AUTOPLACEINSERT");
                 if (sel == null)
                 {
-                    activeform.vdScrollableControl1.BaseControl.ActiveDocument.Selections.Add(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(164400));
-                    sel = activeform.vdScrollableControl1.BaseControl.ActiveDocument.Selections.FindName(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(164414));
+                    activeform.vdScrollableControl1.BaseControl.ActiveDocument.Selections.Add(StringProtection.StringTable.Get(164400));
+                    sel = activeform.vdScrollableControl1.BaseControl.ActiveDocument.Selections.FindName(StringProtection.StringTable.Get(164414));
                 }
                 // The named selection is emptied and then refilled with every selectable entity.
                 // Only its first entry is checked and moved.
@@ -115,7 +115,7 @@ namespace AldaVio
                 }
             }
 
-            if (DraggingItem.Name.ToLower().StartsWith(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(164428)))
+            if (DraggingItem.Name.ToLower().StartsWith(StringProtection.StringTable.Get(164428)))
             {
                 // For entries whose name starts with this prefix, the vertex order is reversed.
                 // The cable then runs in the opposite direction, and Update applies the change.
@@ -148,7 +148,7 @@ namespace AldaVio
 
         private void rdoWireTypes_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(916))
+            if (StringProtection.StringTable.IsIntact(916))
                 return;
             if (EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH == null)
                 return;

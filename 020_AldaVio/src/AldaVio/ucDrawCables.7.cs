@@ -27,9 +27,9 @@ public partial class ucDrawCables :
                 DrawCableInfo.Write(str, _cableInfo);
         }
 
-        if (Globals.CurrentProjectLocation == null)
+        if (AldaVio.Workspace.Current.CurrentProjectLocation == null)
             return;
-        str = Globals.CurrentProjectLocation.ToString() + "Cables.wcp";
+        str = AldaVio.Workspace.Current.CurrentProjectLocation.ToString() + "Cables.wcp";
         var cableInfo = DrawCableInfo.Read(str);
         // When the new project has no readable settings file, the previous settings object stays
         // bound to the grids and its handler stays attached.
@@ -139,7 +139,7 @@ public partial class ucDrawCables :
     {
         // In viewer mode the many-sided relationship buttons stay disabled whatever the check box
         // says.
-        if (Globals.AppMode == AppModes.Viewer)
+        if (AldaVio.Workspace.Current.AppMode == AppModes.Viewer)
         {
             barCheckItemManyToMany.Enabled = false;
             barCheckItemManyToOne.Enabled = false;
@@ -196,7 +196,7 @@ public partial class ucDrawCables :
     {
         // Viewer mode never writes cable lines to the drawing, so the option is cleared and locked
         // before returning.
-        if (Globals.AppMode == AppModes.Viewer)
+        if (AldaVio.Workspace.Current.AppMode == AppModes.Viewer)
         {
             barCheckItemManyToMany.Enabled = false;
             barCheckItemManyToOne.Enabled = false;

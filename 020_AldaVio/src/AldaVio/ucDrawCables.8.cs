@@ -8,10 +8,8 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.vdFigures;
 using AldaVio.DAL;
-using AldaVio.BAL;
 using whutil;
 using VectorDraw.Professional.Actions;
-using AldaVio.DAL.Structure;
 using AldaVio.Interfaces;
 
 namespace AldaVio

@@ -5,7 +5,6 @@ using DevExpress.XtraTreeList.Nodes;
 using VectorDraw.Geometry;
 using DevExpress.XtraEditors;
 using AldaVio.Interfaces;
-using AldaVio.Database;
 using AldaVio.ProjectFileFunctions;
 using System.IO;
 using DevExpress.XtraEditors.Controls;
@@ -21,8 +20,6 @@ using VectorDraw.Professional.UndoRedo;
 using DevExpress.XtraBars;
 using AldaVio.Translation;
 using VectorDraw.Professional.vdPalette;
-using AldaVio.UserControls;
-using AldaVio.Enumerations;
 using System.Text.RegularExpressions;
 using VectorDraw.Actions;
 

@@ -258,14 +258,14 @@ namespace AldaVio
             {
                 Sort();
                 // The active workspace is saved, not the ws argument.
-                WorkspaceManager.Instance.GetActiveWorkspace().Commands.SaveCommandInfos();
+                AldaVio.Workspace.Current.Commands.SaveCommandInfos();
             }
         }
 
         public void GetSettings(Workspace ws)
         {
             // The ws argument is ignored, and the active workspace is loaded instead.
-            InitShortCuts(WorkspaceManager.Instance.GetActiveWorkspace());
+            InitShortCuts(AldaVio.Workspace.Current);
         }
 
         public void RestoreDefaults(Workspace ws)

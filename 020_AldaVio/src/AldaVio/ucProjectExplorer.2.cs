@@ -6,7 +6,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using AldaVio.Delegates;
-using AldaVio.ProjectExplorer;
 using AldaVio.ProjectFile.DAL;
 
 namespace AldaVio
@@ -112,7 +111,7 @@ namespace AldaVio
                                                                               // CheckedOut is read through Value, so a drawing
                                                                               // whose CheckedOut has no value throws here instead
                                                                               // of being routed.
-                                                                              this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandRouter(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(804970), LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, dr.ToString(), dr.CheckedOut.Value);
+                                                                              this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandRouter(StringProtection.StringTable.Get(804970), LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, dr.ToString(), dr.CheckedOut.Value);
                                                                               return;
                                                                           }
 
@@ -120,7 +119,7 @@ namespace AldaVio
                                                                           // plus one argument; a tag with no '|' leaves only
                                                                           // parts[0] and reading parts[1] throws
                                                                           // IndexOutOfRangeException.
-                                                                          if (t.Tag.ToString().Contains(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(804996)))
+                                                                          if (t.Tag.ToString().Contains(StringProtection.StringTable.Get(804996)))
                                                                           {
                                                                               string[] parts = t.Tag.ToString().Split('|');
                                                                               this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandRouter(parts[0].ToString(), LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, parts[1]);
@@ -146,7 +145,7 @@ namespace AldaVio
                                                                               // Tags passing this check have their first two
                                                                               // characters stripped and the rest routed as the
                                                                               // command with an extra true flag.
-                                                                              if (t.Tag.ToString().StartsWith(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(805002)))
+                                                                              if (t.Tag.ToString().StartsWith(StringProtection.StringTable.Get(805002)))
                                                                               {
                                                                                   this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandRouter(t.Tag.ToString().Substring(2), LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, true);
                                                                                   return;
@@ -166,7 +165,7 @@ namespace AldaVio
             LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK = ws;
             // InitControl must run before any double-click or reload, because the handlers use the
             // workspace stored here.
-            LGMAFEBGBLOGDNOJOJONPKJDFMPNBFODJHEO(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(804924));
+            LGMAFEBGBLOGDNOJOJONPKJDFMPNBFODJHEO(StringProtection.StringTable.Get(804924));
             ((TreeListColumn)(NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.Columns[1])).Visible = false;
             ((TreeListColumn)(NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.Columns[2])).Visible = false;
             // Only the first column stays visible, and it is kept at least 300 pixels wide so
@@ -190,7 +189,7 @@ namespace AldaVio
                 // back, letting subscribers add their own entries with a null parent.
                 if (OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG != null)
                     OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG(this, new QueryProjectExplorerNodes(null, LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK));
-                LGMAFEBGBLOGDNOJOJONPKJDFMPNBFODJHEO(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(805010));
+                LGMAFEBGBLOGDNOJOJONPKJDFMPNBFODJHEO(StringProtection.StringTable.Get(805010));
                 this.RefreshNodes();
                 // Every node is expanded after the rebuild, so earlier collapse state is not kept.
                 NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.ExpandAll();

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Controls;
 using AldaVio.Common;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Translation;
-using AldaVio.Common.Interfaces;
 
 namespace AldaVio
 {

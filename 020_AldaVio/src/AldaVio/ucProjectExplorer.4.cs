@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 
-using CommonUtilities;
 
 using AldaVio.CommonPaths;
 using AldaVio;

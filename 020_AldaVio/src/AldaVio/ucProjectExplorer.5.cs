@@ -27,11 +27,11 @@ namespace AldaVio
             this.KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC.Nodes.Clear();
             if (Path == null)
             {
-                XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR(EncryptedStrings.Get(806576)));
+                XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(806576)));
                 return;
             }
 
-            Console.WriteLine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.ProjectPath + EncryptedStrings.Get(806654), LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            Console.WriteLine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.ProjectPath + StringProtection.StringTable.Get(806654), LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
             LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.LoadRelatedProjectsConnections();
 
             //append the current project nodes
@@ -43,7 +43,7 @@ namespace AldaVio
                 this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN.Expanded = true;
             this.KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC.ExpandAll();
 
-            TreeListNode root = this.NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { AldaVio.Translation.xlate.TR(EncryptedStrings.Get(806674)) }, this.KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC);
+            TreeListNode root = this.NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(806674)) }, this.KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC);
             LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.RelatedProjectsCollection.LoadAll();
 
             // The collection is loaded and counted here, but the loop walks
@@ -81,7 +81,7 @@ namespace AldaVio
             // This reads TheProjectFile.ProjectName without the null check used above, so a null
             // project file throws here.
             LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.ProjectStatusItem.Caption =
-                AldaVio.Translation.xlate.TR(EncryptedStrings.Get(806734)) + LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.TheProjectFile.ProjectName;
+                AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(806734)) + LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.TheProjectFile.ProjectName;
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace AldaVio
                 bool onlyStartUp = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.MdiChildren.Length == 1 && startUpOpen;
                 if (!onlyStartUp && LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.MdiChildren.Length > 0)
                 {
-                    XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR(EncryptedStrings.Get(806776)));
+                    XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(806776)));
 
                     // The child array is taken before closing, and each Close removes a form from
                     // MdiChildren, so the loop never walks a list that changes under it.
@@ -160,16 +160,16 @@ namespace AldaVio
             if (isCheckedOut)
             {
                 projectNode = this.NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(
-                    new object[] { EncryptedStrings.Get(806846) + loc.ProjectName, null, null, null, null, loc.ProjectPath },
+                    new object[] { StringProtection.StringTable.Get(806846) + loc.ProjectName, null, null, null, null, loc.ProjectPath },
                     parent);
 
                 //append relations' folder
-                result = this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(806880)), EncryptedStrings.Get(806940), projectNode, 0, 0);
+                result = this.RegisterChildNode(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(806880)), StringProtection.StringTable.Get(806940), projectNode, 0, 0);
 
                 if (loc.UseFileBasedDatabase)
-                    projElem = this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(806976)), EncryptedStrings.Get(807038), projectNode, 0, 0);
+                    projElem = this.RegisterChildNode(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(806976)), StringProtection.StringTable.Get(807038), projectNode, 0, 0);
                 else
-                    projElem = this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807076)), EncryptedStrings.Get(807146), projectNode, 0, 0);
+                    projElem = this.RegisterChildNode(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(807076)), StringProtection.StringTable.Get(807146), projectNode, 0, 0);
             }
             else
             {
@@ -177,33 +177,33 @@ namespace AldaVio
                     new object[] { loc.ProjectName, null, null, null, null, loc.ProjectPath },
                     parent);
 
-                result = this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807184)), EncryptedStrings.Get(807220), projectNode, 0, 0);
+                result = this.RegisterChildNode(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(807184)), StringProtection.StringTable.Get(807220), projectNode, 0, 0);
 
                 if (loc.UseFileBasedDatabase)
-                    projElem = this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807256)), EncryptedStrings.Get(807294), projectNode, 0, 0);
+                    projElem = this.RegisterChildNode(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(807256)), StringProtection.StringTable.Get(807294), projectNode, 0, 0);
                 else
-                    projElem = this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807332)), EncryptedStrings.Get(807378), projectNode, 0, 0);
+                    projElem = this.RegisterChildNode(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(807332)), StringProtection.StringTable.Get(807378), projectNode, 0, 0);
             }
 
             // The last two numbers are passed twice each, likely as image indexes; 26 and 27
             // alternate between the element entries.
-            this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807416)), EncryptedStrings.Get(807434), projElem, 26, 26);
+            this.RegisterChildNode(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(807416)), StringProtection.StringTable.Get(807434), projElem, 26, 26);
             if (!isCheckedOut)
-                this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807482)), EncryptedStrings.Get(807514), projElem, 27, 27);
-            this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807580)), EncryptedStrings.Get(807596), projElem, 26, 26);
+                this.RegisterChildNode(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(807482)), StringProtection.StringTable.Get(807514), projElem, 27, 27);
+            this.RegisterChildNode(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(807580)), StringProtection.StringTable.Get(807596), projElem, 26, 26);
 
             //if Project is not checked out the remaining elements are appended too
             if (!isCheckedOut)
             {
-                this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807642)), EncryptedStrings.Get(807684), projElem, 27, 27);
-                this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807746)), EncryptedStrings.Get(807766), projElem, 26, 26);
-                this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807802)), EncryptedStrings.Get(807828), projElem, 26, 26);
-                this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807868)), EncryptedStrings.Get(807892), projElem, 26, 26);
-                this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(807920)), EncryptedStrings.Get(807950), projElem, 26, 26);
+                this.RegisterChildNode(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(807642)), StringProtection.StringTable.Get(807684), projElem, 27, 27);
+                this.RegisterChildNode(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(807746)), StringProtection.StringTable.Get(807766), projElem, 26, 26);
+                this.RegisterChildNode(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(807802)), StringProtection.StringTable.Get(807828), projElem, 26, 26);
+                this.RegisterChildNode(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(807868)), StringProtection.StringTable.Get(807892), projElem, 26, 26);
+                this.RegisterChildNode(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(807920)), StringProtection.StringTable.Get(807950), projElem, 26, 26);
                 // These two entries go under the relations folder, not the elements folder, and
                 // only for a project that is not checked out.
-                this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(808004)), EncryptedStrings.Get(808036), result, 36, 36);
-                this.RegisterChildNode(AldaVio.Translation.xlate.TR(EncryptedStrings.Get(808060)), EncryptedStrings.Get(808094), result, 37, 37);
+                this.RegisterChildNode(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(808004)), StringProtection.StringTable.Get(808036), result, 36, 36);
+                this.RegisterChildNode(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(808060)), StringProtection.StringTable.Get(808094), result, 37, 37);
             }
 
             return result;

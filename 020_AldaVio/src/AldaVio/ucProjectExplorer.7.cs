@@ -12,7 +12,6 @@ using DevExpress.XtraBars.Localization;
 using System.Data.Sql;
 using System.Data;
 
-using NorviLix.Properties;
 namespace AldaVio
 {
     public partial class ucProjectExplorer : DevExpress.XtraEditors.XtraUserControl

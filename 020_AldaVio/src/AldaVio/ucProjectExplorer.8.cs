@@ -8,7 +8,6 @@ using Microsoft.Win32;
 using AldaVio.ProjectFile.DAL;
 using DevExpress.XtraTreeList.Nodes;
 using System.IO;
-using AldaVio.ProjectFile.Driving;
 using AldaVio.HelperClasses;
 using AldaVio.Translation;
 
@@ -77,7 +76,7 @@ namespace AldaVio
                 CommandInfo commandInfo = (CommandInfo)focusedNode.Tag;
                 // Only the one command name compared here can be renamed in place; other command
                 // nodes ignore a double-click.
-                if (commandInfo.CommandName != FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809104))
+                if (commandInfo.CommandName != StringProtection.StringTable.Get(809104))
                     return;
                 NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.OptionsBehavior.Editable = true;
                 NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.ShowEditor();
@@ -176,12 +175,12 @@ namespace AldaVio
 
         private void btnOpenProject_Click(object sender, EventArgs e)
         {
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandExecute(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809130));
+            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandExecute(StringProtection.StringTable.Get(809130));
         }
 
         private void btnProjectCommand_Click(object sender, EventArgs e)
         {
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandExecute( FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809154) );
+            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandExecute( StringProtection.StringTable.Get(809154) );
         }
 
         private void imcboCurrProj_Properties_ButtonPressed(object sender, ButtonPressedEventArgs e)
@@ -189,7 +188,7 @@ namespace AldaVio
             // Only the Delete button clears the list; other combo buttons are ignored.
             if (e.Button.Kind != ButtonPredefines.Delete)
                 return;
-            if (DialogResult.Yes != XtraMessageBox.Show(this, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809172)), xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809228)), MessageBoxButtons.YesNo))
+            if (DialogResult.Yes != XtraMessageBox.Show(this, xlate.TR(StringProtection.StringTable.Get(809172)), xlate.TR(StringProtection.StringTable.Get(809228)), MessageBoxButtons.YesNo))
                 return;
 
             LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.DKDOHMOJJCMNICDFPLAJAMMPIFKMOLLOCCEF();
@@ -229,25 +228,25 @@ namespace AldaVio
             bool? checkedOut = drawing.CheckedOut;
             if (checkedOut == false)
             {
-                XtraMessageBox.Show(this, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809242)));
+                XtraMessageBox.Show(this, xlate.TR(StringProtection.StringTable.Get(809242)));
                 return;
             }
 
-            string str = string.Concat(xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809298)), drawing.DrawingNumber);
-            if (DialogResult.No == XtraMessageBox.Show(this, str, xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809468)), MessageBoxButtons.YesNo))
+            string str = string.Concat(xlate.TR(StringProtection.StringTable.Get(809298)), drawing.DrawingNumber);
+            if (DialogResult.No == XtraMessageBox.Show(this, str, xlate.TR(StringProtection.StringTable.Get(809468)), MessageBoxButtons.YesNo))
                 return;
 
             // The filter is cleared and the whole collection reloaded so that the row is read
             // fresh from the store instead of from the copy held in the tree node.
             LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.ClearFilter();
             LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.LoadAll();
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.Filter = string.Concat(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809504), drawing.DrawingGUID, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809538));
+            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.Filter = string.Concat(StringProtection.StringTable.Get(809504), drawing.DrawingGUID, StringProtection.StringTable.Get(809538));
 
             // Only exactly one row matching the GUID is updated; zero rows or duplicates show a
             // message and leave the check-out untouched.
             if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.Count != 1)
             {
-                XtraMessageBox.Show(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809544));
+                XtraMessageBox.Show(StringProtection.StringTable.Get(809544));
                 return;
             }
 

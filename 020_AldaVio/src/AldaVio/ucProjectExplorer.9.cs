@@ -38,13 +38,13 @@ namespace AldaVio
         {
             // If this check returns true, the handler returns before the confirmation is shown, so
             // no drawing is touched and the tree is not refreshed.
-            if (FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(3260))
+            if (StringProtection.StringTable.IsIntact(3260))
                 return;
 
             // The prompt text and caption are both fetched and passed through sft before use. The
             // dialog shows whatever strings come back.
-            string message = (string)sft((object)FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809598));
-            string caption = (string)sft((object)FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809788));
+            string message = (string)sft((object)StringProtection.StringTable.Get(809598));
+            string caption = (string)sft((object)StringProtection.StringTable.Get(809788));
             // Only an explicit No cancels. A YesNo box offers no other way to close, so every
             // other path continues with the check-in of all drawings.
             if (XtraMessageBox.Show((IWin32Window)this, message, caption, MessageBoxButtons.YesNo) == DialogResult.No)
@@ -115,7 +115,7 @@ namespace AldaVio
 
             // The translated text and the drawing's path are combined by smd and handed on through
             // sin. The path is used as stored, with no check that it exists.
-            sin(smd((object)xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(809834)), (object)drawing.DrawingPath));
+            sin(smd((object)xlate.TR(StringProtection.StringTable.Get(809834)), (object)drawing.DrawingPath));
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using AldaVio.Plugin;
 
 using VectorDraw.Geometry;
 using VectorDraw.Actions;
@@ -20,35 +19,24 @@ using System.Threading;
 using Timer = System.Windows.Forms.Timer;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Translation;
-using AldaVio.Base;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.Tools;
-using AldaVio.ListEventArgs;
 using DevExpress.XtraEditors;
-using AldaVio.Objects;
 using AldaVio.Controls;
 using DevExpress.XtraRichEdit;
 using EntitySpaces.Core;
-using AldaVio.DataAccess;
 using VectorDraw.Professional.ComponentOthers;
-using AldaVio.DataHandlers;
 using VectorDraw.Professional.PromptSelectionResult;
 using VectorDraw.Professional;
-using AldaVio.DataConfigurations;
 using VectorDraw.Errors;
 using DevExpress.XtraEditors.Controls;
-using AldaVio.DataHandlers.VDHandlers;
 using EntitySpaces.Loader;
-using AldaVio.DCD;
 using vdFramedControl;
-using AldaVio.Forms;
 using AldaVio;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using EntitySpaces.Interfaces;
 using GlobalDAL;
-using AldaVio.GlobalDataAccess.BLL;
-using AldaVio.GlobalDataAccess.DAL_;
 
 
 

@@ -15,7 +15,7 @@ namespace FenbeVioFunctionality
 
         public string GetSettingsFilePath() 
         {
-            return string.Format(StringDecryptor.GetString(789052), System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), StringDecryptor.GetString(789078));
+            return string.Format(StringProtection.StringTable.Get(789052), System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), StringProtection.StringTable.Get(789078));
         }
 
         /// <summary>
@@ -25,31 +25,31 @@ namespace FenbeVioFunctionality
         {
             DataTable table = new DataTable();
             DataColumn firstColumn = new DataColumn();
-            firstColumn.ColumnName = StringDecryptor.GetString(789132);
-            firstColumn.DataType = System.Type.GetType(StringDecryptor.GetString(789102));
+            firstColumn.ColumnName = StringProtection.StringTable.Get(789132);
+            firstColumn.DataType = System.Type.GetType(StringProtection.StringTable.Get(789102));
             table.Columns.Add(firstColumn);
 
             DataColumn secondColumn = new DataColumn();
-            secondColumn.ColumnName = StringDecryptor.GetString(789172);
-            secondColumn.DataType = System.Type.GetType(StringDecryptor.GetString(789142));
+            secondColumn.ColumnName = StringProtection.StringTable.Get(789172);
+            secondColumn.DataType = System.Type.GetType(StringProtection.StringTable.Get(789142));
             table.Columns.Add(secondColumn);
 
             DataColumn thirdColumn = new DataColumn();
-            thirdColumn.ColumnName = StringDecryptor.GetString(789216);
-            thirdColumn.DataType = System.Type.GetType(StringDecryptor.GetString(789186));
+            thirdColumn.ColumnName = StringProtection.StringTable.Get(789216);
+            thirdColumn.DataType = System.Type.GetType(StringProtection.StringTable.Get(789186));
             table.Columns.Add(thirdColumn);
 
             DataColumn fourthColumn = new DataColumn();
-            fourthColumn.ColumnName = StringDecryptor.GetString(789264);
-            fourthColumn.DataType = System.Type.GetType(StringDecryptor.GetString(789234));
+            fourthColumn.ColumnName = StringProtection.StringTable.Get(789264);
+            fourthColumn.DataType = System.Type.GetType(StringProtection.StringTable.Get(789234));
             table.Columns.Add(fourthColumn);
 
             DataColumn fifthColumn = new DataColumn();
-            fifthColumn.ColumnName = StringDecryptor.GetString(789306);
-            fifthColumn.DataType = System.Type.GetType(StringDecryptor.GetString(789276));
+            fifthColumn.ColumnName = StringProtection.StringTable.Get(789306);
+            fifthColumn.DataType = System.Type.GetType(StringProtection.StringTable.Get(789276));
             table.Columns.Add(fifthColumn);
 
-            table.TableName = StringDecryptor.GetString(789322);
+            table.TableName = StringProtection.StringTable.Get(789322);
             // WriteSchema stores the column types with the data, so ReadXml restores them instead
             // of treating every column as text.
             table.WriteXml(settingsFilePath, XmlWriteMode.WriteSchema, true);
@@ -68,7 +68,7 @@ namespace FenbeVioFunctionality
             table = new DataTable();
             table.ReadXml(settingsFilePath);
             // A primary key is required for Rows.Find; it also makes duplicate keys rejected.
-            table.PrimaryKey = new DataColumn[] { table.Columns[StringDecryptor.GetString(789342)] };
+            table.PrimaryKey = new DataColumn[] { table.Columns[StringProtection.StringTable.Get(789342)] };
             return table;
         }
 
@@ -80,13 +80,13 @@ namespace FenbeVioFunctionality
         {
             DataTable table = LoadTable();
             DataRow row = table.NewRow();
-            row[StringDecryptor.GetString(789352)] = key;
-            row[StringDecryptor.GetString(789362)] = value1;
-            row[StringDecryptor.GetString(789376)] = value2;
-            row[StringDecryptor.GetString(789394)] = value3;
-            row[StringDecryptor.GetString(789406)] = value4;
+            row[StringProtection.StringTable.Get(789352)] = key;
+            row[StringProtection.StringTable.Get(789362)] = value1;
+            row[StringProtection.StringTable.Get(789376)] = value2;
+            row[StringProtection.StringTable.Get(789394)] = value3;
+            row[StringProtection.StringTable.Get(789406)] = value4;
             table.Rows.Add(row);
-            table.TableName = StringDecryptor.GetString(789422);
+            table.TableName = StringProtection.StringTable.Get(789422);
             table.WriteXml(settingsFilePath, XmlWriteMode.WriteSchema, true);
 
             return null;
@@ -114,7 +114,7 @@ namespace FenbeVioFunctionality
         public bool ContainsOrAdd(string key, string value1, string value2, string value3, string value4)
         {
             DataTable table = LoadTable();
-            table.PrimaryKey = new DataColumn[] { table.Columns[StringDecryptor.GetString(789442)] };
+            table.PrimaryKey = new DataColumn[] { table.Columns[StringProtection.StringTable.Get(789442)] };
 
             DataRow existingRow = table.Rows.Find(key);
             if (existingRow == null)

@@ -54,7 +54,7 @@ namespace KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG {
 
         public static PermissionsValues JLPFBFEGAEDDHDAAFOJGJCOMIPGJLPEILGKJ(CommandInfo command, PermissionsCollection permissions, bool showMessage, Workspace workspace) {
             PermissionsValues result = PermissionsValues.AllowNone;
-            if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(2964)) {
+            if (!StringProtection.StringTable.IsIntact(2964)) {
                 result = PermissionsValues.AllowAll;
                 NagCounter++;
                 string methodName = (string)command.MethodName;
@@ -97,7 +97,7 @@ namespace KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG {
         }
 
         private static string Text(int id) {
-            return FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(id);
+            return StringProtection.StringTable.Get(id);
         }
 
         private static Dictionary<string, int> GetCommandIndexes() {
@@ -192,7 +192,7 @@ namespace KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG {
         }
 
         private static PermissionsValues GetStoredPermissions(PermissionsCollection permissions, Workspace workspace, string name) {
-            if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(2968)) {
+            if (!StringProtection.StringTable.IsIntact(2968)) {
                 if (workspace.AppMode == AppModes.XL || workspace.AppMode == AppModes.XLT || workspace.AppMode == AppModes.TRIAL) {
                     return FullPermissions;
                 }

@@ -59,7 +59,7 @@ namespace KeyValidation
 			string group1 = null;
 			string group2, group3, group4, group5, group6, group7;
 
-			if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(2892))
+			if (!StringProtection.StringTable.IsIntact(2892))
 			{
 				// A state of 0 rejects every key.
 				if (State == 0)

@@ -23,7 +23,7 @@ namespace Licensing
         public static bool ShowLicenseMessage()
         {
             LicenseValidator.ShowMessage(
-                StringTable.Get(835144));
+                StringProtection.StringTable.Get(835144));
             return false;
         }
 
@@ -33,7 +33,7 @@ namespace Licensing
         public static bool ShowLicenseNotice()
         {
             LicenseValidator.ShowMessage(
-                StringTable.Get(835276));
+                StringProtection.StringTable.Get(835276));
             return false;
         }
 

@@ -35,35 +35,35 @@ namespace Licensing
 						return;
 					case XmlNodeType.Element:
 						name = reader.Name;
-						if (TryReadParameter(reader, name, Protection.EncodedStrings.Decode(833002), ref HAHFFHNHIOMCCMLJLBJMIHOKFEDHHLOFDJAG))
+						if (TryReadParameter(reader, name, StringProtection.StringTable.Get(833002), ref HAHFFHNHIOMCCMLJLBJMIHOKFEDHHLOFDJAG))
 						{
 							continue;
 						}
-						if (TryReadParameter(reader, name, Protection.EncodedStrings.Decode(833020), ref GPIBEHHPMGFCNELODCOOOFLCOCNIAPKHJOII))
+						if (TryReadParameter(reader, name, StringProtection.StringTable.Get(833020), ref GPIBEHHPMGFCNELODCOOOFLCOCNIAPKHJOII))
 						{
 							continue;
 						}
-						if (TryReadParameter(reader, name, Protection.EncodedStrings.Decode(833040), ref DMCFOAMMGGDCIHLNGPFIKJDGAFKNMPLCGEAO))
+						if (TryReadParameter(reader, name, StringProtection.StringTable.Get(833040), ref DMCFOAMMGGDCIHLNGPFIKJDGAFKNMPLCGEAO))
 						{
 							continue;
 						}
-						if (TryReadParameter(reader, name, Protection.EncodedStrings.Decode(833046), ref ECLOGGILOOMOLGNNGKLIDEIOEDAHONMPLJKM))
+						if (TryReadParameter(reader, name, StringProtection.StringTable.Get(833046), ref ECLOGGILOOMOLGNNGKLIDEIOEDAHONMPLJKM))
 						{
 							continue;
 						}
-						if (TryReadParameter(reader, name, Protection.EncodedStrings.Decode(833052), ref JKHLIJEEELJNEIGHJLNAIDAKEODIPNJKAEIO))
+						if (TryReadParameter(reader, name, StringProtection.StringTable.Get(833052), ref JKHLIJEEELJNEIGHJLNAIDAKEODIPNJKAEIO))
 						{
 							continue;
 						}
-						if (TryReadParameter(reader, name, Protection.EncodedStrings.Decode(833060), ref INKMOPFDIGDHJBKFFEMEBFFOLHGJKLMOBKPF))
+						if (TryReadParameter(reader, name, StringProtection.StringTable.Get(833060), ref INKMOPFDIGDHJBKFFEMEBFFOLHGJKLMOBKPF))
 						{
 							continue;
 						}
-						if (TryReadParameter(reader, name, Protection.EncodedStrings.Decode(833068), ref ADNLGOMOKEJHBGMJGHMGBDEHLNMIFPCMPOOE))
+						if (TryReadParameter(reader, name, StringProtection.StringTable.Get(833068), ref ADNLGOMOKEJHBGMJGHMGBDEHLNMIFPCMPOOE))
 						{
 							continue;
 						}
-						if (TryReadParameter(reader, name, Protection.EncodedStrings.Decode(833088), ref MCCEFEIBCFFEAKICKGCNCANBNIPFCPAPLENF))
+						if (TryReadParameter(reader, name, StringProtection.StringTable.Get(833088), ref MCCEFEIBCFFEAKICKGCNCANBNIPFCPAPLENF))
 						{
 							continue;
 						}
@@ -117,18 +117,18 @@ namespace Licensing
 				// rather than padded.
 				if (data.Length != LBJFPCLBEHNAGOECGPJNJMBNJMPHLNALLPJN)
 				{
-					throw new ArgumentException(Protection.EncodedStrings.Decode(833094));
+					throw new ArgumentException(StringProtection.StringTable.Get(833094));
 				}
 				if (IsSameReference(HAHFFHNHIOMCCMLJLBJMIHOKFEDHHLOFDJAG, null))
 				{
-					throw new ArgumentException(Protection.EncodedStrings.Decode(833166));
+					throw new ArgumentException(StringProtection.StringTable.Get(833166));
 				}
 				BigNumber value = new BigNumber(data);
 				// Input at or above the modulus would be reduced by the modular exponentiation and
 				// could not come back unchanged, so it is rejected.
 				if (IsGreaterOrEqual(value, HAHFFHNHIOMCCMLJLBJMIHOKFEDHHLOFDJAG))
 				{
-					throw new ArgumentException(Protection.EncodedStrings.Decode(833192));
+					throw new ArgumentException(StringProtection.StringTable.Get(833192));
 				}
 				value = value.ModPow(GPIBEHHPMGFCNELODCOOOFLCOCNIAPKHJOII, HAHFFHNHIOMCCMLJLBJMIHOKFEDHHLOFDJAG);
 				// The result of the exponentiation may have leading zero bytes dropped, so it is
@@ -141,16 +141,16 @@ namespace Licensing
 			{
 				if (data.Length != LBJFPCLBEHNAGOECGPJNJMBNJMPHLNALLPJN)
 				{
-					throw new ArgumentException(Protection.EncodedStrings.Decode(833238));
+					throw new ArgumentException(StringProtection.StringTable.Get(833238));
 				}
 				if (Object.ReferenceEquals(MCCEFEIBCFFEAKICKGCNCANBNIPFCPAPLENF, null))
 				{
-					throw new ArgumentException(Protection.EncodedStrings.Decode(833310));
+					throw new ArgumentException(StringProtection.StringTable.Get(833310));
 				}
 				BigNumber value = new BigNumber(data);
 				if (value >= HAHFFHNHIOMCCMLJLBJMIHOKFEDHHLOFDJAG)
 				{
-					throw new ArgumentException(Protection.EncodedStrings.Decode(833352));
+					throw new ArgumentException(StringProtection.StringTable.Get(833352));
 				}
 				value = (BigNumber)ModPow(value, MCCEFEIBCFFEAKICKGCNCANBNIPFCPAPLENF, HAHFFHNHIOMCCMLJLBJMIHOKFEDHHLOFDJAG);
 				byte[] bytes = value.GetBytes();
@@ -182,7 +182,7 @@ namespace Licensing
 			{
 				if (useOaep)
 				{
-					throw new ArgumentException(Protection.EncodedStrings.Decode(833398));
+					throw new ArgumentException(StringProtection.StringTable.Get(833398));
 				}
 				int dataLength = data.Length;
 				// The block is 0x00, 0x02, the padding, 0x00, then the data, with at least 8
@@ -191,7 +191,7 @@ namespace Licensing
 				int paddingLength = LBJFPCLBEHNAGOECGPJNJMBNJMPHLNALLPJN - 3 - dataLength;
 				if (paddingLength < 8)
 				{
-					throw new ArgumentException(Protection.EncodedStrings.Decode(833468));
+					throw new ArgumentException(StringProtection.StringTable.Get(833468));
 				}
 				byte[] block = new byte[LBJFPCLBEHNAGOECGPJNJMBNJMPHLNALLPJN];
 				block[0] = 0;
@@ -223,14 +223,14 @@ namespace Licensing
 			{
 				if (useOaep)
 				{
-					throw new ArgumentException(Protection.EncodedStrings.Decode(833500));
+					throw new ArgumentException(StringProtection.StringTable.Get(833500));
 				}
 				byte[] block = ApplyPrivateKey(data);
 				// A block that does not start with 0x00 0x02 was not made by EncryptPkcs1's layout
 				// and is rejected before the payload is searched.
 				if (block[0] != 0 || block[1] != 2)
 				{
-					throw new ArgumentException(Protection.EncodedStrings.Decode(833570));
+					throw new ArgumentException(StringProtection.StringTable.Get(833570));
 				}
 				int blockLength = block.Length;
 				// The first zero byte after the header ends the padding, and the payload follows
@@ -247,22 +247,22 @@ namespace Licensing
 						return result;
 					}
 				}
-				throw new ArgumentException(Protection.EncodedStrings.Decode(833620));
+				throw new ArgumentException(StringProtection.StringTable.Get(833620));
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public DigestKind ParseDigestKind(string name)
 			{
 				// The name is compared without regard to case. Names other than the two known ones
 				// throw.
-				if (string.Compare(name, (string)Normalize(Protection.EncodedStrings.Decode(833654)), true) == 0)
+				if (string.Compare(name, (string)Normalize(StringProtection.StringTable.Get(833654)), true) == 0)
 				{
 					return DigestKind.Primary;
 				}
-				if (string.Compare(name, (string)Normalize(Protection.EncodedStrings.Decode(833664)), true) == 0)
+				if (string.Compare(name, (string)Normalize(StringProtection.StringTable.Get(833664)), true) == 0)
 				{
 					return DigestKind.Secondary;
 				}
-				throw new ArgumentException(Protection.EncodedStrings.Decode(833676));
+				throw new ArgumentException(StringProtection.StringTable.Get(833676));
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public byte[] ProcessDigestByName(byte[] data, string digestName)

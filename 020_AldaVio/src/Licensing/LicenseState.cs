@@ -79,7 +79,7 @@ namespace Licensing
             try
             {
                 var storagePath = LicenseValidator.GetStoragePath(
-                    LicenseValidator.ResolveStorageName(StringTable.Get(834310)));
+                    LicenseValidator.ResolveStorageName(StringProtection.StringTable.Get(834310)));
                 LicenseValidator.SaveLicense(storagePath, key);
             }
             catch (Exception)

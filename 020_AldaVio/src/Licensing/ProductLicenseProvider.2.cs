@@ -122,7 +122,7 @@ LicenseData data, Type type, byte[] key, byte[] iv) {
                         data.LastCheck = DateTime.Now;
                         try {
                             basePath = LicenseStrings.RegistryRoot;
-                            subKey = RegistrySubKey + "" + Helpers.GetString(832966);
+                            subKey = RegistrySubKey + "" + StringProtection.StringTable.Get(832966);
                             root = Registry.CurrentUser;
                             // Each root selection repeats the scope test, so all three registry
                             // calls use the same hive only if UseMachineScope returns the same
@@ -142,7 +142,7 @@ LicenseData data, Type type, byte[] key, byte[] iv) {
                             key = root.OpenSubKey(basePath + "" + subKey, true);
                             if (key != null) {
 
-                                key.SetValue(Helpers.GetString(832972),
+                                key.SetValue(StringProtection.StringTable.Get(832972),
                                     data.Encrypt(cipherKey,
                                     cipherIV));
                                 key.Close();

@@ -98,40 +98,40 @@ namespace Licensing
             static LicenseStrings()
             {
                 EnsureInitialized();
-                Text01 = StringDecoder.Instance.Decode(827188);
-                Text02 = StringDecoder.Instance.Decode(827238);
-                Text03 = StringDecoder.Instance.Decode(827254);
-                Text04 = StringDecoder.Instance.Decode(827292);
-                Text05 = StringDecoder.Instance.Decode(827324);
-                Text06 = StringDecoder.Instance.Decode(827362);
-                Text07 = StringDecoder.Instance.Decode(827404);
-                Text08 = StringDecoder.Instance.Decode(827446);
-                Text09 = StringDecoder.Instance.Decode(827484);
-                Text10 = StringDecoder.Instance.Decode(827522);
-                Text11 = StringDecoder.Instance.Decode(827568);
-                Text12 = StringDecoder.Instance.Decode(827602);
-                Text13 = StringDecoder.Instance.Decode(827664);
-                Text14 = StringDecoder.Instance.Decode(827696);
-                Text15 = StringDecoder.Instance.Decode(827722);
-                Text16 = StringDecoder.Instance.Decode(827752);
-                Text17 = StringDecoder.Instance.Decode(827776);
-                Text18 = StringDecoder.Instance.Decode(827814);
-                Text19 = StringDecoder.Instance.Decode(827846);
-                Text20 = StringDecoder.Instance.Decode(827888);
-                Text21 = StringDecoder.Instance.Decode(827924);
-                Text22 = StringDecoder.Instance.Decode(827962);
-                Text23 = StringDecoder.Instance.Decode(827996);
-                Text24 = StringDecoder.Instance.Decode(828032);
-                NumberAKey = StringDecoder.Instance.Decode(828060);
-                NumberBKey = StringDecoder.Instance.Decode(828066);
-                UserCountKey = StringDecoder.Instance.Decode(828072);
-                NumberCKey = StringDecoder.Instance.Decode(828078);
-                SerialKey = StringDecoder.Instance.Decode(828084);
-                StartDateKey = StringDecoder.Instance.Decode(828090);
-                EndDateKey = StringDecoder.Instance.Decode(828096);
-                HolderKey = StringDecoder.Instance.Decode(828102);
-                Text33 = StringDecoder.Instance.Decode(828108);
-                Text34 = StringDecoder.Instance.Decode(828116);
+                Text01 = StringProtection.StringTable.Get(827188);
+                Text02 = StringProtection.StringTable.Get(827238);
+                Text03 = StringProtection.StringTable.Get(827254);
+                Text04 = StringProtection.StringTable.Get(827292);
+                Text05 = StringProtection.StringTable.Get(827324);
+                Text06 = StringProtection.StringTable.Get(827362);
+                Text07 = StringProtection.StringTable.Get(827404);
+                Text08 = StringProtection.StringTable.Get(827446);
+                Text09 = StringProtection.StringTable.Get(827484);
+                Text10 = StringProtection.StringTable.Get(827522);
+                Text11 = StringProtection.StringTable.Get(827568);
+                Text12 = StringProtection.StringTable.Get(827602);
+                Text13 = StringProtection.StringTable.Get(827664);
+                Text14 = StringProtection.StringTable.Get(827696);
+                Text15 = StringProtection.StringTable.Get(827722);
+                Text16 = StringProtection.StringTable.Get(827752);
+                Text17 = StringProtection.StringTable.Get(827776);
+                Text18 = StringProtection.StringTable.Get(827814);
+                Text19 = StringProtection.StringTable.Get(827846);
+                Text20 = StringProtection.StringTable.Get(827888);
+                Text21 = StringProtection.StringTable.Get(827924);
+                Text22 = StringProtection.StringTable.Get(827962);
+                Text23 = StringProtection.StringTable.Get(827996);
+                Text24 = StringProtection.StringTable.Get(828032);
+                NumberAKey = StringProtection.StringTable.Get(828060);
+                NumberBKey = StringProtection.StringTable.Get(828066);
+                UserCountKey = StringProtection.StringTable.Get(828072);
+                NumberCKey = StringProtection.StringTable.Get(828078);
+                SerialKey = StringProtection.StringTable.Get(828084);
+                StartDateKey = StringProtection.StringTable.Get(828090);
+                EndDateKey = StringProtection.StringTable.Get(828096);
+                HolderKey = StringProtection.StringTable.Get(828102);
+                Text33 = StringProtection.StringTable.Get(828108);
+                Text34 = StringProtection.StringTable.Get(828116);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -266,7 +266,7 @@ namespace Licensing
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal bool IsMatch(string value)
             {
-                if (StringEquals(value, StringDecoder.Instance.Decode(828122))) return true;
+                if (StringEquals(value, StringProtection.StringTable.Get(828122))) return true;
                 return false;
             }
 

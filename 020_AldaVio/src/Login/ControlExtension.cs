@@ -12,7 +12,7 @@ namespace Login {
         public static void DrawVerticalColumnHeader(DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgs
             e) {
             // Under this condition the default header drawing is left untouched.
-            if (FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(3108)) {
+            if (StringProtection.StringTable.IsIntact(3108)) {
                 return;
             }
             System.Drawing.Rectangle captionRect;

@@ -8,13 +8,13 @@ namespace NGIAOLHABIGIABEPLGIPEKIOPDCEPDLGNHPD
     {
         private void IPNDHKILBNNOFEAJDPOBNAKNELOHNAEJKPCB(object sender, EventArgs args)
         {
-            if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(64))
+            if (!StringProtection.StringTable.IsIntact(64))
                 return;
             if (!DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM())
             {
                 EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Visible = true;
-                EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Text = AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(24694));
-                BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(24722));
+                EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(24694));
+                BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(24722));
                 return;
             }
             // SelectedIndex is -1 when no re-check interval is picked. In that case only a message
@@ -24,19 +24,19 @@ namespace NGIAOLHABIGIABEPLGIPEKIOPDCEPDLGNHPD
                 string request = "";
                 string response = "";
                 IGFLGDJKFNKMDGECJPIJDNHFGLDHEMHHLMHG.Text = "";
-                request = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(24160);
-                BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(24206);
+                request = StringProtection.StringTable.Get(24160);
+                BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = StringProtection.StringTable.Get(24206);
                 response = this.JIIBOFJFNCKNAPLIGKGBKOOCIGIPPIGMDEML(request);
                 // The sum is at most 1 when the marker is absent (IndexOf gives -1, so 0) or sits
                 // at index 0 (1). Only a match at index 1 or later reaches the activation branch.
-                if (1 + response.IndexOf(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(24294), 0) <= 1)
+                if (1 + response.IndexOf(StringProtection.StringTable.Get(24294), 0) <= 1)
                 {
                     BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = ILNBGKOKKCEEGBIGPAHPCKGCOKNFOAMKKMPP;
                     HNNDBBNFEBBKIEIHJHBPPIBNLJMNEJMJOEGA.Enabled = false;
                 }
                 else
                 {
-                    BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(24304);
+                    BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = StringProtection.StringTable.Get(24304);
                     // This repaints the status now, so the new text shows before the request call
                     // blocks the UI thread.
                     BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Refresh();
@@ -53,7 +53,7 @@ namespace NGIAOLHABIGIABEPLGIPEKIOPDCEPDLGNHPD
                     // is kept as it is.
                     if (LELHDEGOFIGOMOKDAMLGCJPKNBKEHBJAGAOC.BDKJOOOENLFNBPIPPCEIAMPIOGGHMINDEPIN <= 0)
                     {
-                        string setting = AldaVio.SettingsUtilities.GetProjectSetting(AldaVio.SettingsPaths.Application, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(24336), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(24364));
+                        string setting = AldaVio.SettingsUtilities.GetProjectSetting(AldaVio.SettingsPaths.Application, StringProtection.StringTable.Get(24336), StringProtection.StringTable.Get(24364));
                         // int.Parse throws if the setting is null or not a plain integer. Only the
                         // values 0 to 4 map to specific intervals.
                         int option = int.Parse(setting);
@@ -87,7 +87,7 @@ namespace NGIAOLHABIGIABEPLGIPEKIOPDCEPDLGNHPD
                     }
                     // The request carries the entered key, two licence values, the timestamp and
                     // the machine name, in the order of the format placeholders.
-                    request = string.Format(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(24370), JIDJFHNCGDGMKDPFHLNOAACMKGBODPCONCNJ.Text, LELHDEGOFIGOMOKDAMLGCJPKNBKEHBJAGAOC.JNDNLPAIILFNJEENNEEMGCAHPIILMDECPCPM(), LELHDEGOFIGOMOKDAMLGCJPKNBKEHBJAGAOC.EIENALEAMJHOEKEKEGAHKKOIBEBIEJGGOHDM(), timestamp.ToString(), System.Environment.MachineName);
+                    request = string.Format(StringProtection.StringTable.Get(24370), JIDJFHNCGDGMKDPFHLNOAACMKGBODPCONCNJ.Text, LELHDEGOFIGOMOKDAMLGCJPKNBKEHBJAGAOC.JNDNLPAIILFNJEENNEEMGCAHPIILMDECPCPM(), LELHDEGOFIGOMOKDAMLGCJPKNBKEHBJAGAOC.EIENALEAMJHOEKEKEGAHKKOIBEBIEJGGOHDM(), timestamp.ToString(), System.Environment.MachineName);
                     response = this.JIIBOFJFNCKNAPLIGKGBKOOCIGIPPIGMDEML(request);
                     // When this returns true, the handler stops without touching the form.
                     if (HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
@@ -98,32 +98,32 @@ namespace NGIAOLHABIGIABEPLGIPEKIOPDCEPDLGNHPD
                     {
                         EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Enabled = true;
                         EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Visible = true;
-                        EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Text = AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(24846));
+                        EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(24846));
                         BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = ILNBGKOKKCEEGBIGPAHPCKGCOKNFOAMKKMPP;
                         return;
                     }
                     // Any reply other than this constant is taken as the answer. It is stored, and
                     // the chosen index is saved as a user setting, although the interval above is
                     // read from a project setting.
-                    if (response != FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(24594))
+                    if (response != StringProtection.StringTable.Get(24594))
                     {
                         this.IEEDMGJHEJKGHIMNKJJEIFFHHLMILOLIMAEC(response, 0);
-                        AldaVio.SettingsUtilities.SetUserSetting(AldaVio.SettingsPaths.Application, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(24630), HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.SelectedIndex.ToString());
+                        AldaVio.SettingsUtilities.SetUserSetting(AldaVio.SettingsPaths.Application, StringProtection.StringTable.Get(24630), HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.SelectedIndex.ToString());
                         return;
                     }
                     // This is reached only when the reply equals the 24594 constant. Unless it
                     // also equals 24658, the retry button and error text are shown.
-                    if (response != FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(24658))
+                    if (response != StringProtection.StringTable.Get(24658))
                     {
                         EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Enabled = true;
                         EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Visible = true;
-                        EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Text = AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(24694));
-                        BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(24722));
+                        EAAOEFKLBNGBOABGAJPDKKKJICECIHLICEHB.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(24694));
+                        BMECMKAHIOGKFPOCEMGCDHDELOEFDJPBJPNH.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(24722));
                     }
                 }
             }
             else {
-                MessageBox.Show(AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(24078)));
+                MessageBox.Show(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(24078)));
             }
         }
     }

@@ -27,9 +27,9 @@ namespace NGIAOLHABIGIABEPLGIPEKIOPDCEPDLGNHPD
 			// Substring(10, 9) needs an entry of at least 19 characters, or it throws; the check
 			// above only catches a null entry.
 			string text = ((string)lj(this.JIDJFHNCGDGMKDPFHLNOAACMKGBODPCONCNJ)).Substring(10, 9);
-			text = (string)qf(text, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(36960), "");
+			text = (string)qf(text, StringProtection.StringTable.Get(36960), "");
 			string text2 = (string)text.Clone();
-			text = (string)qf(lj(this.KLOCEHDOCBKFDBDHHFLLFFOFKMCLALADEHFA), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(36966), "");
+			text = (string)qf(lj(this.KLOCEHDOCBKFDBDHHFLLFFOFKMCLALADEHFA), StringProtection.StringTable.Get(36966), "");
 			string text3 = (string)text.Clone();
 			text = null;
 			// Pairs the first eight characters of both cleaned strings, so each must hold at least
@@ -46,7 +46,7 @@ namespace NGIAOLHABIGIABEPLGIPEKIOPDCEPDLGNHPD
 			// the position on by five: 4, 9, 14 and so on, while it stays within that length.
 			while (position <= text4.Length)
 			{
-				text = (string)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)text, position++, (object)FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(36972));
+				text = (string)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)text, position++, (object)StringProtection.StringTable.Get(36972));
 				position += 4;
 			}
 			// Both sides go through kz before the compare, so the entered value and the stored
@@ -74,15 +74,15 @@ namespace NGIAOLHABIGIABEPLGIPEKIOPDCEPDLGNHPD
 			for (int num = 0; num < array.Length; num++)
 			{
 				Process process = array[num];
-				if (((string)mr(process)).ToLower() == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(36978) || (string)ky(mr(process)) == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(36996) || (string)ky(process.ProcessName) == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(37014))
+				if (((string)mr(process)).ToLower() == StringProtection.StringTable.Get(36978) || (string)ky(mr(process)) == StringProtection.StringTable.Get(36996) || (string)ky(process.ProcessName) == StringProtection.StringTable.Get(37014))
 				{
 					return true;
 				}
-				if (pd(((string)mr(process)).ToLower(), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(37030)))
+				if (pd(((string)mr(process)).ToLower(), StringProtection.StringTable.Get(37030)))
 				{
 					return true;
 				}
-				if (((string)ky(mr(process))).Contains(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(37048)))
+				if (((string)ky(mr(process))).Contains(StringProtection.StringTable.Get(37048)))
 				{
 					return true;
 				}
@@ -108,25 +108,25 @@ namespace NGIAOLHABIGIABEPLGIPEKIOPDCEPDLGNHPD
 		{
 			// Saves the checkbox state as its string form under the application settings path,
 			// each time the state changes.
-			qp(AldaVio.SettingsPaths.Application, (object)FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(37070), (object)ms(JPACCECGBALAGFHBHOHAGBACDEDCIEGNHEGJ).ToString());
+			qp(AldaVio.SettingsPaths.Application, (object)StringProtection.StringTable.Get(37070), (object)ms(JPACCECGBALAGFHBHOHAGBACDEDCIEGNHEGJ).ToString());
 		}
 
 		private void UpdateLicenseInfo(object sender, EventArgs e)
 		{
 			int expirationDay = 0;
-			string text = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(37124);
+			string text = StringProtection.StringTable.Get(37124);
 			string data = JIIBOFJFNCKNAPLIGKGBKOOCIGIPPIGMDEML(text);
 			// Ends here and leaves the remaining labels as they were.
 			if (lf(data))
 			{
-				om(this.CIFNDCMPKBOIJHLNIODFIONGMPDLLBCCJDOO, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(37180));
+				om(this.CIFNDCMPKBOIJHLNIODFIONGMPDLLBCCJDOO, StringProtection.StringTable.Get(37180));
 				return;
 			}
 			// Only data that passes this check is split. The index read below needs at least two
 			// '|' separated fields.
-			if (!ov(data, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(37244)))
+			if (!ov(data, StringProtection.StringTable.Get(37244)))
 			{
-				((BaseLayoutItem)this.CIFNDCMPKBOIJHLNIODFIONGMPDLLBCCJDOO).Text = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(37250);
+				((BaseLayoutItem)this.CIFNDCMPKBOIJHLNIODFIONGMPDLLBCCJDOO).Text = StringProtection.StringTable.Get(37250);
 				return;
 			}
 			string[] array = (string[])ow(data, new char[] { '|' });
@@ -134,7 +134,7 @@ namespace NGIAOLHABIGIABEPLGIPEKIOPDCEPDLGNHPD
 			// throwing.
 			if (!int.TryParse(array[1], out expirationDay))
 			{
-				((BaseLayoutItem)this.CIFNDCMPKBOIJHLNIODFIONGMPDLLBCCJDOO).Text = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(37314);
+				((BaseLayoutItem)this.CIFNDCMPKBOIJHLNIODFIONGMPDLLBCCJDOO).Text = StringProtection.StringTable.Get(37314);
 				return;
 			}
 			int today = qi();
@@ -142,12 +142,12 @@ namespace NGIAOLHABIGIABEPLGIPEKIOPDCEPDLGNHPD
 			// after today.
 			int difference = (expirationDay > today) ? (expirationDay - today) : (today - expirationDay);
 			DateTime expirationDate = NCEIHAMDJLFBMAAGHFOEECDIDPHPDLEDIPOG(expirationDay);
-			((BaseLayoutItem)this.CIFNDCMPKBOIJHLNIODFIONGMPDLLBCCJDOO).Text = string.Format(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(37378), expirationDate.ToString());
+			((BaseLayoutItem)this.CIFNDCMPKBOIJHLNIODFIONGMPDLLBCCJDOO).Text = string.Format(StringProtection.StringTable.Get(37378), expirationDate.ToString());
 			DateTime currentDate = nm(today);
-			((BaseLayoutItem)this.MPNGHLEPMKOOLCFNGFACMJLGJNMJNBNGAEDM).Text = string.Format(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(37414), currentDate.ToString());
+			((BaseLayoutItem)this.MPNGHLEPMKOOLCFNGFACMJLGJNMJNBNGAEDM).Text = string.Format(StringProtection.StringTable.Get(37414), currentDate.ToString());
 			// The gap is read as seconds. For example, 90061 shows as 1.01:01:01.
 			TimeSpan timeSpan = new TimeSpan(0, 0, difference);
-			om(this.IOPIKOEKDONEHFABKAIEPDLHIAHNBHHDFEHG, pa(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(37464), timeSpan.ToString()));
+			om(this.IOPIKOEKDONEHFABKAIEPDLHIAHNBHHDFEHG, pa(StringProtection.StringTable.Get(37464), timeSpan.ToString()));
 		}
 
 		/// <summary>

@@ -5,18 +5,13 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using AldaVio.Interfaces;
-using NGIAOLHABIGIABEPLGIPEKIOPDCEPDLGNHPD.DEJJBGCCLHIAHPGILBLGMBOILLKFEENJKDNE;
 using GlobalDAL;
-using AldaVio.Plugin;
-using NGIAOLHABIGIABEPLGIPEKIOPDCEPDLGNHPD.WCWW1;
 using DevExpress.XtraVerticalGrid.Design;
 using VectorDraw.Serialize;
-using NorviLix.DEJJBGCCLHIAHPGILBLGMBOILLKFEENJKDNE;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Formatters.Binary;
 using VistaDB.DDA;
-using NGIAOLHABIGIABEPLGIPEKIOPDCEPDLGNHPD.HNEHJCOAKMPHKFEONOOGFMLJJKIMHBNNBOPNNK;
 
 namespace NGIAOLHABIGIABEPLGIPEKIOPDCEPDLGNHPD
 {

@@ -27,7 +27,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
         /// </summary>
         private void InitializeComponent()
         {
-            if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(2960))
+            if (!StringProtection.StringTable.IsIntact(2960))
             {
                 return;
             }
@@ -126,20 +126,20 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // 
             this.layoutControlMain.Controls.Add(this.btnOk);
             this.layoutControlMain.Controls.Add(this.tabControl);
-            resources.ApplyResources(this.layoutControlMain, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(726888));
-            this.layoutControlMain.Name = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(726920);
+            resources.ApplyResources(this.layoutControlMain, StringProtection.StringTable.Get(726888));
+            this.layoutControlMain.Name = StringProtection.StringTable.Get(726920);
             this.layoutControlMain.Root = this.layoutGroupMain;
             // 
             // btnOk
             // 
-            resources.ApplyResources(this.btnOk, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(726952));
+            resources.ApplyResources(this.btnOk, StringProtection.StringTable.Get(726952));
             this.btnOk.Name = "btnOk";
             this.btnOk.StyleController = this.layoutControlMain;
             this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
             // 
             // tabControl
             // 
-            resources.ApplyResources(this.tabControl, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727012));
+            resources.ApplyResources(this.tabControl, StringProtection.StringTable.Get(727012));
             this.tabControl.Name = "XtraTabControl";
             this.tabControl.SelectedTabPage = this.tabSheet;
             this.tabControl.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.tabSheet, this.tabText, this.tabLogElements, this.tabVersion, this.tabFileList, this.tabTest });
@@ -148,7 +148,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // 
             this.tabSheet.Controls.Add(this.layoutControlSheet);
             this.tabSheet.Name = "tabSheet";
-            resources.ApplyResources(this.tabSheet, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727108));
+            resources.ApplyResources(this.tabSheet, StringProtection.StringTable.Get(727108));
             // 
             // layoutControlSheet
             // 
@@ -158,7 +158,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             this.layoutControlSheet.Controls.Add(this.lblSheetName);
             this.layoutControlSheet.Controls.Add(this.lblMessage);
             this.layoutControlSheet.Controls.Add(this.lblDescription);
-            resources.ApplyResources(this.layoutControlSheet, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727136));
+            resources.ApplyResources(this.layoutControlSheet, StringProtection.StringTable.Get(727136));
             this.layoutControlSheet.HiddenItems.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.itemWcScrollable, this.itemVdScrollable });
             this.layoutControlSheet.Name = "layoutControl1";
             this.layoutControlSheet.Root = this.layoutGroupSheet;
@@ -166,47 +166,47 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // vdScrollable
             // 
             this.vdScrollable.BackColor = System.Drawing.SystemColors.Control;
-            resources.ApplyResources(this.vdScrollable, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727200));
+            resources.ApplyResources(this.vdScrollable, StringProtection.StringTable.Get(727200));
             this.vdScrollable.Name = "scrollableControl";
             this.vdScrollable.ShowLayoutPopupMenu = true;
             // 
             // wcScrollable
             // 
-            resources.ApplyResources(this.wcScrollable, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727288));
-            this.wcScrollable.LookAndFeel.SkinName = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727332);
-            this.wcScrollable.Name = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727356);
+            resources.ApplyResources(this.wcScrollable, StringProtection.StringTable.Get(727288));
+            this.wcScrollable.LookAndFeel.SkinName = StringProtection.StringTable.Get(727332);
+            this.wcScrollable.Name = StringProtection.StringTable.Get(727356);
             this.wcScrollable.ShowLayoutTabs = false;
             // 
             // pbSheet
             // 
-            resources.ApplyResources(this.pbSheet, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727400));
+            resources.ApplyResources(this.pbSheet, StringProtection.StringTable.Get(727400));
             this.pbSheet.Name = "pbSheet";
             this.pbSheet.TabStop = false;
             // 
             // lblSheetName
             // 
-            resources.ApplyResources(this.lblSheetName, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727452));
-            this.lblSheetName.Name = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727490);
+            resources.ApplyResources(this.lblSheetName, StringProtection.StringTable.Get(727452));
+            this.lblSheetName.Name = StringProtection.StringTable.Get(727490);
             this.lblSheetName.StyleController = this.layoutControlSheet;
             // 
             // lblMessage
             // 
-            this.lblMessage.Appearance.Font = new System.Drawing.Font(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727528), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMessage.Appearance.Font = new System.Drawing.Font(StringProtection.StringTable.Get(727528), 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblMessage.Appearance.Options.UseFont = true;
-            resources.ApplyResources(this.lblMessage, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727544));
-            this.lblMessage.Name = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727572);
+            resources.ApplyResources(this.lblMessage, StringProtection.StringTable.Get(727544));
+            this.lblMessage.Name = StringProtection.StringTable.Get(727572);
             this.lblMessage.StyleController = this.layoutControlSheet;
             // 
             // lblDescription
             // 
-            resources.ApplyResources(this.lblDescription, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727600));
-            this.lblDescription.Name = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727630);
+            resources.ApplyResources(this.lblDescription, StringProtection.StringTable.Get(727600));
+            this.lblDescription.Name = StringProtection.StringTable.Get(727630);
             this.lblDescription.StyleController = this.layoutControlSheet;
             // 
             // itemWcScrollable
             // 
             this.itemWcScrollable.Control = this.wcScrollable;
-            resources.ApplyResources(this.itemWcScrollable, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727660));
+            resources.ApplyResources(this.itemWcScrollable, StringProtection.StringTable.Get(727660));
             this.itemWcScrollable.Location = new System.Drawing.Point(154, 128);
             this.itemWcScrollable.Name = "SheetControlItem";
             this.itemWcScrollable.Size = new System.Drawing.Size(232, 108);
@@ -216,7 +216,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // itemVdScrollable
             // 
             this.itemVdScrollable.Control = this.vdScrollable;
-            resources.ApplyResources(this.itemVdScrollable, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727744));
+            resources.ApplyResources(this.itemVdScrollable, StringProtection.StringTable.Get(727744));
             this.itemVdScrollable.Location = new System.Drawing.Point(0, 200);
             this.itemVdScrollable.Name = "conversionMessageItem";
             this.itemVdScrollable.Size = new System.Drawing.Size(415, 31);
@@ -225,7 +225,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // 
             // layoutGroupSheet
             // 
-            resources.ApplyResources(this.layoutGroupSheet, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727828));
+            resources.ApplyResources(this.layoutGroupSheet, StringProtection.StringTable.Get(727828));
             this.layoutGroupSheet.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.itemSheetName, this.emptySpaceSheet, this.itemDescription, this.itemPicture, this.itemMessage, this.itemSheetDescription });
             this.layoutGroupSheet.Location = new System.Drawing.Point(0, 0);
             this.layoutGroupSheet.Name = "Root1";
@@ -235,7 +235,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // itemSheetName
             // 
             this.itemSheetName.Control = this.lblSheetName;
-            resources.ApplyResources(this.itemSheetName, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727882));
+            resources.ApplyResources(this.itemSheetName, StringProtection.StringTable.Get(727882));
             this.itemSheetName.Location = new System.Drawing.Point(0, 17);
             this.itemSheetName.Name = "layoutControlItem1";
             this.itemSheetName.Size = new System.Drawing.Size(427, 17);
@@ -243,7 +243,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // 
             // emptySpaceSheet
             // 
-            resources.ApplyResources(this.emptySpaceSheet, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(727962));
+            resources.ApplyResources(this.emptySpaceSheet, StringProtection.StringTable.Get(727962));
             this.emptySpaceSheet.Location = new System.Drawing.Point(115, 131);
             this.emptySpaceSheet.Name = "emptySpaceItem3";
             this.emptySpaceSheet.Size = new System.Drawing.Size(312, 79);
@@ -252,7 +252,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // itemDescription
             // 
             this.itemDescription.Control = this.lblDescription;
-            resources.ApplyResources(this.itemDescription, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(728030));
+            resources.ApplyResources(this.itemDescription, StringProtection.StringTable.Get(728030));
             this.itemDescription.Location = new System.Drawing.Point(0, 51);
             this.itemDescription.MaxSize = new System.Drawing.Size(0, 80);
             this.itemDescription.MinSize = new System.Drawing.Size(111, 80);
@@ -266,7 +266,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // itemPicture
             // 
             this.itemPicture.Control = this.pbSheet;
-            resources.ApplyResources(this.itemPicture, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(728110));
+            resources.ApplyResources(this.itemPicture, StringProtection.StringTable.Get(728110));
             this.itemPicture.Location = new System.Drawing.Point(0, 131);
             this.itemPicture.Name = "layoutControlItem4";
             this.itemPicture.Size = new System.Drawing.Size(115, 79);
@@ -277,7 +277,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // itemMessage
             // 
             this.itemMessage.Control = this.lblMessage;
-            resources.ApplyResources(this.itemMessage, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(728190));
+            resources.ApplyResources(this.itemMessage, StringProtection.StringTable.Get(728190));
             this.itemMessage.Location = new System.Drawing.Point(0, 0);
             this.itemMessage.Name = "MessageLineItem";
             this.itemMessage.Size = new System.Drawing.Size(427, 17);
@@ -285,7 +285,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // 
             // itemSheetDescription
             // 
-            resources.ApplyResources(this.itemSheetDescription, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(728270));
+            resources.ApplyResources(this.itemSheetDescription, StringProtection.StringTable.Get(728270));
             this.itemSheetDescription.Location = new System.Drawing.Point(0, 34);
             this.itemSheetDescription.Name = "SheetItemDescription";
             this.itemSheetDescription.Size = new System.Drawing.Size(427, 17);
@@ -295,23 +295,23 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // 
             this.tabText.Controls.Add(this.rtbText);
             this.tabText.Name = "tabText";
-            resources.ApplyResources(this.tabText, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(728334));
+            resources.ApplyResources(this.tabText, StringProtection.StringTable.Get(728334));
             // 
             // rtbText
             // 
-            resources.ApplyResources(this.rtbText, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(728362));
-            this.rtbText.Name = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(728390);
+            resources.ApplyResources(this.rtbText, StringProtection.StringTable.Get(728362));
+            this.rtbText.Name = StringProtection.StringTable.Get(728390);
             this.rtbText.TextChanged += new System.EventHandler(this.rtbText_TextChanged);
             // 
             // tabLogElements
             // 
             this.tabLogElements.Controls.Add(this.rtbLogElements);
             this.tabLogElements.Name = "tabLogElements";
-            resources.ApplyResources(this.tabLogElements, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(728446));
+            resources.ApplyResources(this.tabLogElements, StringProtection.StringTable.Get(728446));
             // 
             // rtbLogElements
             // 
-            resources.ApplyResources(this.rtbLogElements, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(728474));
+            resources.ApplyResources(this.rtbLogElements, StringProtection.StringTable.Get(728474));
             this.rtbLogElements.Name = "rtbLogElements";
             this.rtbLogElements.TextChanged += new System.EventHandler(this.rtbLogElements_TextChanged);
             // 
@@ -319,7 +319,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // 
             this.tabVersion.Controls.Add(this.layoutControlVersion);
             this.tabVersion.Name = "tabVersion";
-            resources.ApplyResources(this.tabVersion, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(728558));
+            resources.ApplyResources(this.tabVersion, StringProtection.StringTable.Get(728558));
             // 
             // layoutControlVersion
             // 
@@ -328,48 +328,48 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             this.layoutControlVersion.Controls.Add(this.edtVersion);
             this.layoutControlVersion.Controls.Add(this.edtVesrionConversion);
             this.layoutControlVersion.Controls.Add(this.edtFileModificationDateTime);
-            resources.ApplyResources(this.layoutControlVersion, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(728586));
+            resources.ApplyResources(this.layoutControlVersion, StringProtection.StringTable.Get(728586));
             this.layoutControlVersion.Name = "layoutControlVersion";
             this.layoutControlVersion.Root = this.layoutGroupVersion;
             // 
             // btnOpenFolder
             // 
-            resources.ApplyResources(this.btnOpenFolder, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(728650));
+            resources.ApplyResources(this.btnOpenFolder, StringProtection.StringTable.Get(728650));
             this.btnOpenFolder.Name = "btnOpenFolder";
             this.btnOpenFolder.StyleController = this.layoutControlVersion;
             this.btnOpenFolder.Click += new System.EventHandler(this.btnOpenFolder_Click);
             // 
             // edtLastConversion
             // 
-            resources.ApplyResources(this.edtLastConversion, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(728738));
+            resources.ApplyResources(this.edtLastConversion, StringProtection.StringTable.Get(728738));
             this.edtLastConversion.Name = "edtLastConversion";
             this.edtLastConversion.Properties.ReadOnly = true;
             this.edtLastConversion.StyleController = this.layoutControlVersion;
             // 
             // edtVersion
             // 
-            resources.ApplyResources(this.edtVersion, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(728806));
+            resources.ApplyResources(this.edtVersion, StringProtection.StringTable.Get(728806));
             this.edtVersion.Name = "edtVersion";
             this.edtVersion.Properties.ReadOnly = true;
             this.edtVersion.StyleController = this.layoutControlVersion;
             // 
             // edtVesrionConversion
             // 
-            resources.ApplyResources(this.edtVesrionConversion, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(728874));
+            resources.ApplyResources(this.edtVesrionConversion, StringProtection.StringTable.Get(728874));
             this.edtVesrionConversion.Name = "edtVesrionConversion";
             this.edtVesrionConversion.Properties.ReadOnly = true;
             this.edtVesrionConversion.StyleController = this.layoutControlVersion;
             // 
             // edtFileModificationDateTime
             // 
-            resources.ApplyResources(this.edtFileModificationDateTime, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(728914));
+            resources.ApplyResources(this.edtFileModificationDateTime, StringProtection.StringTable.Get(728914));
             this.edtFileModificationDateTime.Name = "edtFileModificationDateTime";
             this.edtFileModificationDateTime.Properties.ReadOnly = true;
             this.edtFileModificationDateTime.StyleController = this.layoutControlVersion;
             // 
             // layoutGroupVersion
             // 
-            resources.ApplyResources(this.layoutGroupVersion, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(728974));
+            resources.ApplyResources(this.layoutGroupVersion, StringProtection.StringTable.Get(728974));
             this.layoutGroupVersion.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.itemFileModificationDateTime, this.itemVersionConversion, this.itemVersion, this.itemLastConversion, this.itemOpenFolder, this.emptySpaceVersion1, this.emptySpaceVersion2 });
             this.layoutGroupVersion.Location = new System.Drawing.Point(0, 0);
             this.layoutGroupVersion.Name = "Root2";
@@ -379,7 +379,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // itemFileModificationDateTime
             // 
             this.itemFileModificationDateTime.Control = this.edtFileModificationDateTime;
-            resources.ApplyResources(this.itemFileModificationDateTime, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(729058));
+            resources.ApplyResources(this.itemFileModificationDateTime, StringProtection.StringTable.Get(729058));
             this.itemFileModificationDateTime.Location = new System.Drawing.Point(0, 0);
             this.itemFileModificationDateTime.Name = "layoutControlItem6";
             this.itemFileModificationDateTime.Size = new System.Drawing.Size(428, 24);
@@ -388,7 +388,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // itemVersionConversion
             // 
             this.itemVersionConversion.Control = this.edtVesrionConversion;
-            resources.ApplyResources(this.itemVersionConversion, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(729138));
+            resources.ApplyResources(this.itemVersionConversion, StringProtection.StringTable.Get(729138));
             this.itemVersionConversion.Location = new System.Drawing.Point(0, 24);
             this.itemVersionConversion.Name = "layoutControlItem15";
             this.itemVersionConversion.Size = new System.Drawing.Size(428, 24);
@@ -397,7 +397,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // itemVersion
             // 
             this.itemVersion.Control = this.edtVersion;
-            resources.ApplyResources(this.itemVersion, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(729218));
+            resources.ApplyResources(this.itemVersion, StringProtection.StringTable.Get(729218));
             this.itemVersion.Location = new System.Drawing.Point(0, 48);
             this.itemVersion.Name = "layoutControlItem5";
             this.itemVersion.Size = new System.Drawing.Size(428, 24);
@@ -406,7 +406,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // itemLastConversion
             // 
             this.itemLastConversion.Control = this.edtLastConversion;
-            resources.ApplyResources(this.itemLastConversion, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(729298));
+            resources.ApplyResources(this.itemLastConversion, StringProtection.StringTable.Get(729298));
             this.itemLastConversion.Location = new System.Drawing.Point(0, 72);
             this.itemLastConversion.Name = "layoutControlItem14";
             this.itemLastConversion.Size = new System.Drawing.Size(428, 24);
@@ -415,7 +415,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // itemOpenFolder
             // 
             this.itemOpenFolder.Control = this.btnOpenFolder;
-            resources.ApplyResources(this.itemOpenFolder, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(729382));
+            resources.ApplyResources(this.itemOpenFolder, StringProtection.StringTable.Get(729382));
             this.itemOpenFolder.Location = new System.Drawing.Point(249, 184);
             this.itemOpenFolder.Name = "layoutControlItem2";
             this.itemOpenFolder.Size = new System.Drawing.Size(179, 26);
@@ -425,7 +425,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // 
             // emptySpaceVersion1
             // 
-            resources.ApplyResources(this.emptySpaceVersion1, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(729466));
+            resources.ApplyResources(this.emptySpaceVersion1, StringProtection.StringTable.Get(729466));
             this.emptySpaceVersion1.Location = new System.Drawing.Point(0, 184);
             this.emptySpaceVersion1.Name = "emptySpaceItem4";
             this.emptySpaceVersion1.Size = new System.Drawing.Size(249, 26);
@@ -433,7 +433,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // 
             // emptySpaceVersion2
             // 
-            resources.ApplyResources(this.emptySpaceVersion2, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(729534));
+            resources.ApplyResources(this.emptySpaceVersion2, StringProtection.StringTable.Get(729534));
             this.emptySpaceVersion2.Location = new System.Drawing.Point(0, 96);
             this.emptySpaceVersion2.Name = "emptySpaceItem5";
             this.emptySpaceVersion2.Size = new System.Drawing.Size(428, 88);
@@ -442,12 +442,12 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // tabFileList
             // 
             this.tabFileList.Controls.Add(this.lbFileList);
-            this.tabFileList.Name = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(729602);
-            resources.ApplyResources(this.tabFileList, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(729630));
+            this.tabFileList.Name = StringProtection.StringTable.Get(729602);
+            resources.ApplyResources(this.tabFileList, StringProtection.StringTable.Get(729630));
             // 
             // lbFileList
             // 
-            resources.ApplyResources(this.lbFileList, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(729658));
+            resources.ApplyResources(this.lbFileList, StringProtection.StringTable.Get(729658));
             this.lbFileList.HorizontalScrollbar = true;
             this.lbFileList.Name = "lbFileList";
             // 
@@ -455,17 +455,17 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // 
             this.tabTest.Controls.Add(this.btnTest);
             this.tabTest.Name = "tabTest";
-            resources.ApplyResources(this.tabTest, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(729730));
+            resources.ApplyResources(this.tabTest, StringProtection.StringTable.Get(729730));
             // 
             // btnTest
             // 
-            resources.ApplyResources(this.btnTest, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(729758));
+            resources.ApplyResources(this.btnTest, StringProtection.StringTable.Get(729758));
             this.btnTest.Name = "btnClose";
             this.btnTest.Click += new System.EventHandler(this.btnTest_Click);
             // 
             // layoutGroupMain
             // 
-            resources.ApplyResources(this.layoutGroupMain, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(729818));
+            resources.ApplyResources(this.layoutGroupMain, StringProtection.StringTable.Get(729818));
             this.layoutGroupMain.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] { this.itemTabs, this.itemOk, this.emptySpaceMain });
             this.layoutGroupMain.Location = new System.Drawing.Point(0, 0);
             this.layoutGroupMain.Name = "Root";
@@ -475,7 +475,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // itemTabs
             // 
             this.itemTabs.Control = this.tabControl;
-            resources.ApplyResources(this.itemTabs, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(729902));
+            resources.ApplyResources(this.itemTabs, StringProtection.StringTable.Get(729902));
             this.itemTabs.Location = new System.Drawing.Point(0, 0);
             this.itemTabs.Name = "SheetItem";
             this.itemTabs.Size = new System.Drawing.Size(459, 263);
@@ -486,7 +486,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // itemOk
             // 
             this.itemOk.Control = this.btnOk;
-            resources.ApplyResources(this.itemOk, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(729982));
+            resources.ApplyResources(this.itemOk, StringProtection.StringTable.Get(729982));
             this.itemOk.Location = new System.Drawing.Point(336, 263);
             this.itemOk.Name = "DoubleClickItem";
             this.itemOk.Size = new System.Drawing.Size(123, 26);
@@ -496,7 +496,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // 
             // emptySpaceMain
             // 
-            resources.ApplyResources(this.emptySpaceMain, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(730062));
+            resources.ApplyResources(this.emptySpaceMain, StringProtection.StringTable.Get(730062));
             this.emptySpaceMain.Location = new System.Drawing.Point(0, 263);
             this.emptySpaceMain.Name = "emptySpaceItem1";
             this.emptySpaceMain.Size = new System.Drawing.Size(336, 26);
@@ -505,7 +505,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // frmConversionProperty
             // 
             this.AcceptButton = this.btnOk;
-            resources.ApplyResources(this, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(730130));
+            resources.ApplyResources(this, StringProtection.StringTable.Get(730130));
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.layoutControlMain);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;

@@ -29,7 +29,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
 
             // The same call with a different number guards InitializeComponent; if it returns
             // false here, every field on the version tab keeps its designer text.
-            if (!FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(2956))
+            if (!StringProtection.StringTable.IsIntact(2956))
             {
                 return;
             }
@@ -65,7 +65,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             // values strictly between them are shown as the computed timestamp.
             if (pWC.AKPNBINDPGKBGJBJAKFJDOCNMLJDBBJNAHHE().LELHDEGOFIGOMOKDAMLGCJPKNBKEHBJAGAOC.EIENALEAMJHOEKEKEGAHKKOIBEBIEJGGOHDM() == 0)
             {
-                edtLastConversion.Text = xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(726744));
+                edtLastConversion.Text = xlate.TR(StringProtection.StringTable.Get(726744));
             }
             else if (pWC.AKPNBINDPGKBGJBJAKFJDOCNMLJDBBJNAHHE().LELHDEGOFIGOMOKDAMLGCJPKNBKEHBJAGAOC.EIENALEAMJHOEKEKEGAHKKOIBEBIEJGGOHDM() != int.MaxValue)
             {
@@ -73,7 +73,7 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
             }
             else
             {
-                edtLastConversion.Text = xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(726774));
+                edtLastConversion.Text = xlate.TR(StringProtection.StringTable.Get(726774));
             }
         }
 
@@ -200,12 +200,12 @@ namespace NGIEGEJFPFFCLGELOEDJFGEOMMJKBJLHMNCB
 
                 foreach (System.Diagnostics.ProcessModule mod in proc.Modules)
                 {
-                    lbFileList.Items.Add(string.Format(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(726788), mod.FileName, mod.FileVersionInfo.FileVersion));
+                    lbFileList.Items.Add(string.Format(StringProtection.StringTable.Get(726788), mod.FileName, mod.FileVersionInfo.FileVersion));
                 }
             }
             catch
             {
-                lbFileList.Items.Add(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(726806));
+                lbFileList.Items.Add(StringProtection.StringTable.Get(726806));
             }
         }
 

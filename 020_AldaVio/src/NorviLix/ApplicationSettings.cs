@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using Microsoft.Win32;
 using Protection;
-using NorviLix.Licensing;
 
 namespace NorviLix
 {
@@ -19,7 +18,7 @@ namespace NorviLix
             StartTime = DateTime.Now;
             DataPath = LicenseStore.Paths.DefaultPath;
             Items = new SortedList();
-            DisplayName = RuntimeHelper.GetString(834256);
+            DisplayName = StringProtection.StringTable.Get(834256);
             ApplyDefaults(this);
         }
 
@@ -88,7 +87,7 @@ namespace NorviLix
                         try
                         {
                             string root = LicenseStore.Paths.RegistryRoot;
-                            string subKey = LicenseStore.ProductName + RuntimeHelper.GetString(834274);
+                            string subKey = LicenseStore.ProductName + StringProtection.StringTable.Get(834274);
                             RegistryKey hive = Registry.CurrentUser;
                             if (LicenseStore.UseLocalMachine())
                                 hive = Registry.LocalMachine;
@@ -96,7 +95,7 @@ namespace NorviLix
                             if (key != null)
                             {
                                 LicenseStore.StoredValue fromRegistry = new LicenseStore.StoredValue();
-                                fromRegistry.Load((string)key.GetValue(RuntimeHelper.GetString(834280)), LicenseStore.Key, LicenseStore.IV);
+                                fromRegistry.Load((string)key.GetValue(StringProtection.StringTable.Get(834280)), LicenseStore.Key, LicenseStore.IV);
                                 // A copy replaces the current best only when its Revision is
                                 // strictly greater, so on a tie the earlier source wins: the
                                 // registry, then the program folder, then shared program data. For
@@ -161,7 +160,7 @@ namespace NorviLix
                 // When this check reports locked, the setter returns before taking the lock, so
                 // none of the three copies is read or written and the assignment is silently
                 // dropped.
-                if (RuntimeHelper.IsLocked(3476))
+                if (StringProtection.StringTable.IsIntact(3476))
                     return;
 
                 try
@@ -176,7 +175,7 @@ namespace NorviLix
                         try
                         {
                             string root = LicenseStore.Paths.RegistryRoot;
-                            string subKey = LicenseStore.ProductName + RuntimeHelper.GetString(834286);
+                            string subKey = LicenseStore.ProductName + StringProtection.StringTable.Get(834286);
                             RegistryKey hive = Registry.CurrentUser;
                             if (LicenseStore.UseLocalMachine())
                                 hive = Registry.LocalMachine;
@@ -184,7 +183,7 @@ namespace NorviLix
                             if (key != null)
                             {
                                 LicenseStore.StoredValue fromRegistry = new LicenseStore.StoredValue();
-                                fromRegistry.Load((string)key.GetValue(RuntimeHelper.GetString(834292)), LicenseStore.Key, LicenseStore.IV);
+                                fromRegistry.Load((string)key.GetValue(StringProtection.StringTable.Get(834292)), LicenseStore.Key, LicenseStore.IV);
                                 if (current == null || fromRegistry.Revision > current.Revision)
                                     current = fromRegistry;
                             }
@@ -235,7 +234,7 @@ namespace NorviLix
                         try
                         {
                             string root = LicenseStore.Paths.RegistryRoot;
-                            string subKey = LicenseStore.ProductName + RuntimeHelper.GetString(834298);
+                            string subKey = LicenseStore.ProductName + StringProtection.StringTable.Get(834298);
                             // This chooses the same hive as the reads, so the getter finds what
                             // the setter stored.
                             RegistryKey hive = LicenseStore.UseLocalMachine() ? Registry.LocalMachine : Registry.CurrentUser;
@@ -246,7 +245,7 @@ namespace NorviLix
                             RegistryKey key = hive.OpenSubKey(root + subKey, true);
                             if (key != null)
                             {
-                                key.SetValue(RuntimeHelper.GetString(834304), current.Encrypt(LicenseStore.Key, LicenseStore.IV));
+                                key.SetValue(StringProtection.StringTable.Get(834304), current.Encrypt(LicenseStore.Key, LicenseStore.IV));
                                 // The key is closed only on the success path. If SetValue throws,
                                 // the handle is left for the finalizer.
                                 key.Close();

@@ -83,7 +83,7 @@ namespace NorviLix
             {
                 iterations++;
                 if (iterations == 98)
-                    Console.WriteLine(EncodedStrings.Table.Get(817610));
+                    Console.WriteLine(StringProtection.StringTable.Get(817610));
                 // With more than 25 vertexes the stepping is treated as not converging, and the
                 // detour is used instead.
                 if (vertexes.Count > 25)
@@ -213,7 +213,7 @@ namespace NorviLix
                 vertexes.Add(new VectorDraw.Geometry.Vertex(extents[0] - MarginWidth, extents[3] + MarginHeight, 0d));
                 vertexes.Add(new VectorDraw.Geometry.Vertex(extents[0] - MarginWidth, end.y, 0d));
                 vertexes.Add(end);
-                Console.WriteLine(EncodedStrings.Table.Get(817628));
+                Console.WriteLine(StringProtection.StringTable.Get(817628));
             }
             else
             {
@@ -224,7 +224,7 @@ namespace NorviLix
                 vertexes.Add(new VectorDraw.Geometry.Vertex(extents[2] + MarginWidth, extents[3] + MarginHeight, 0d));
                 vertexes.Add(new VectorDraw.Geometry.Vertex(extents[2] + MarginWidth, end.y, 0d));
                 vertexes.Add(end);
-                Console.WriteLine(EncodedStrings.Table.Get(817744));
+                Console.WriteLine(StringProtection.StringTable.Get(817744));
             }
         }
 

@@ -24,7 +24,7 @@ try
 // Empty means that no usable serial has been found yet. The loop keeps going only while this stays
 // empty.
 string hostHD=string.Empty;
-ManagementClass mc=new ManagementClass(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(826908));
+ManagementClass mc=new ManagementClass(StringProtection.StringTable.Get(826908));
  ManagementObjectCollection moc=(ManagementObjectCollection)tkw(mc);
 ManagementObjectCollection.ManagementObjectEnumerator enumerator=moc.GetEnumerator();
 try
@@ -39,24 +39,24 @@ try
 // This object is only considered while nothing has been accepted yet and both property lookups
 // return non-null. Any exception raised while reading an object is swallowed by the inner catch,
 // and the loop moves on to the next object.
-if ( tfv(hostHD,string.Empty)  && ((PropertyDataCollection)tkt(mo))[FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(826942)]!=null && tkx(((PropertyDataCollection)tkt(mo))[FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(826968)])!=null)
+if ( tfv(hostHD,string.Empty)  && ((PropertyDataCollection)tkt(mo))[StringProtection.StringTable.Get(826942)]!=null && tkx(((PropertyDataCollection)tkt(mo))[StringProtection.StringTable.Get(826968)])!=null)
 {
-hostHD=((PropertyData)tmu(mo.Properties,FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(826994))).Value.ToString();
+hostHD=((PropertyData)tmu(mo.Properties,StringProtection.StringTable.Get(826994))).Value.ToString();
 // A value containing the tested substring is rejected by clearing it. The loop then tries the next
 // object instead of using it.
-if(hostHD.Length>0 && tmx(hostHD,FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(827020))>=0 )
+if(hostHD.Length>0 && tmx(hostHD,StringProtection.StringTable.Get(827020))>=0 )
 hostHD="";
 // These further checks can also reject a value that has already been read. They only run when the
 // property exists and its value is non-null.
-if(tmu(tkt(mo),FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(827038))!=null && 
-((PropertyDataCollection)tkt(mo))[FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(827068)].Value != null)
+if(tmu(tkt(mo),StringProtection.StringTable.Get(827038))!=null && 
+((PropertyDataCollection)tkt(mo))[StringProtection.StringTable.Get(827068)].Value != null)
 {
  // An exact string match on this property discards the candidate.
- if(tkx(mo.Properties[FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(827098)]).ToString()==FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(827128))
+ if(tkx(mo.Properties[StringProtection.StringTable.Get(827098)]).ToString()==StringProtection.StringTable.Get(827128))
 hostHD="";
 // A second exact match on another property discards the candidate as well. Value is dereferenced
 // without a null check, so a null here throws and is absorbed by the inner catch.
-if(mo.Properties[FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(827138)].Value.ToString()==FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(827168))
+if(mo.Properties[StringProtection.StringTable.Get(827138)].Value.ToString()==StringProtection.StringTable.Get(827168))
 hostHD="";
 }
 // Leaving the loop on the first non-empty value means later objects can never override it.
@@ -131,7 +131,7 @@ FBLFOOCCFEAGIPCOOJLNFLHICBPKKAHMHJGC adapterInfo=(FBLFOOCCFEAGIPCOOJLNFLHICBPKKA
 // Each address byte is formatted with the fetched format string and appended in order. The
 // result's length depends on the adapter's reported address length.
 for(int i=0;i<adapterInfo.NKBNHGHNHOHHKGCOPFAAPGAFKGNHMNGFKNLB;i++)
-address=(string)tmr(address,adapterInfo.IEIACBGBCJALNKLBKCLHFGBAIPDHPBGCNLJN[i].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(827180)));
+address=(string)tmr(address,adapterInfo.IEIACBGBCJALNKLBKCLHFGBAIPDHPBGCNLJN[i].ToString(StringProtection.StringTable.Get(827180)));
 // On success the buffer is freed here with FreeHGlobal. The failure branch releases it through a
 // different call.
 Marshal.FreeHGlobal(IP);

@@ -11,15 +11,13 @@ using System.IO;
 using System.Text;
 using System.Collections;
 using ODKAGBHIHBFNHONDOHHMJADHLDICJCHCMJKC;
-using FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF;
-using IDMKKFPHFONMHEOCJDHOGNANOCPBEACCHLBG;
 
 namespace ODKAGBHIHBFNHONDOHHMJADHLDICJCHCMJKC {
     internal partial class FALINAFEIJDHJMEBJOJLMFLJGMPGIKKIMFLE : System.ComponentModel.LicenseProvider {
         private partial class HJKJECCPJLIHDGBLJNDLLIBPPEOJHMCLBOAD {
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal bool MatchesKey(string value) {
-                if (value == KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(832900)) return true;
+                if (value == StringProtection.StringTable.Get(832900)) return true;
                 return false;
             }
 

@@ -29,7 +29,7 @@ namespace ODKAGBHIHBFNHONDOHHMJADHLDICJCHCMJKC
                         {
                             if (attribute.GetType().FullName == "AHFMFKIHEOLAAGGAMEBEMIGOFACDKLHOAGPP.AHAECFMDKPDHBEMELAIENJGMLJLPJCOAOFBK")
                             {
-                                types[i].InvokeMember(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825658), System.Reflection.BindingFlags.InvokeMethod, null, null, new object[] { message });
+                                types[i].InvokeMember(StringProtection.StringTable.Get(825658), System.Reflection.BindingFlags.InvokeMethod, null, null, new object[] { message });
                                 // Stop after the first matching type so the message is shown only
                                 // once.
                                 return;
@@ -52,7 +52,7 @@ namespace ODKAGBHIHBFNHONDOHHMJADHLDICJCHCMJKC
                         // The response is written only when both checks return non-null, so
                         // nothing is written outside an HTTP request.
                         if (tiy() != null && tkf(tiy()) != null)
-                            tmp(((System.Web.HttpContext)tiy()).Response, string.Concat(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825684), message, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825764)));
+                            tmp(((System.Web.HttpContext)tiy()).Response, string.Concat(StringProtection.StringTable.Get(825684), message, StringProtection.StringTable.Get(825764)));
                     }
                     catch { }
                 }
@@ -87,7 +87,7 @@ namespace ODKAGBHIHBFNHONDOHHMJADHLDICJCHCMJKC
                         {
                             string baseUri = asm.CodeBase;
                             Uri b = new Uri(baseUri);
-                            if (b.Scheme == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825794)) FALINAFEIJDHJMEBJOJLMFLJGMPGIKKIMFLE.LMFKLPCMANFNPLCDFDKBKEMAAMLOMJAKENLP = UrlToPath(baseUri);
+                            if (b.Scheme == StringProtection.StringTable.Get(825794)) FALINAFEIJDHJMEBJOJLMFLJGMPGIKKIMFLE.LMFKLPCMANFNPLCDFDKBKEMAAMLOMJAKENLP = UrlToPath(baseUri);
                             else FALINAFEIJDHJMEBJOJLMFLJGMPGIKKIMFLE.LMFKLPCMANFNPLCDFDKBKEMAAMLOMJAKENLP = b.ToString();
                             return FALINAFEIJDHJMEBJOJLMFLJGMPGIKKIMFLE.LMFKLPCMANFNPLCDFDKBKEMAAMLOMJAKENLP;
                         }
@@ -98,7 +98,7 @@ namespace ODKAGBHIHBFNHONDOHHMJADHLDICJCHCMJKC
                     string escapedBaseURI = asm.EscapedCodeBase;
                     Uri localaddress = new Uri(escapedBaseURI);
 
-                    if (localaddress.Scheme == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825806)) FALINAFEIJDHJMEBJOJLMFLJGMPGIKKIMFLE.LMFKLPCMANFNPLCDFDKBKEMAAMLOMJAKENLP = (string)tkk(escapedBaseURI);
+                    if (localaddress.Scheme == StringProtection.StringTable.Get(825806)) FALINAFEIJDHJMEBJOJLMFLJGMPGIKKIMFLE.LMFKLPCMANFNPLCDFDKBKEMAAMLOMJAKENLP = (string)tkk(escapedBaseURI);
                     else FALINAFEIJDHJMEBJOJLMFLJGMPGIKKIMFLE.LMFKLPCMANFNPLCDFDKBKEMAAMLOMJAKENLP = localaddress.ToString();
                 }
 
@@ -143,57 +143,57 @@ namespace ODKAGBHIHBFNHONDOHHMJADHLDICJCHCMJKC
                     // given format string. The hash only feeds the key; nothing here depends on
                     // MD5 being collision-resistant.
                     byte[] machine = md5Hash.ComputeHash(((Encoding)tja()).GetBytes((string)tjb()));
-                    keyStr = machine[3].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825818));
-                    keyStr = string.Concat(keyStr, machine[11].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825826)), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825834));
+                    keyStr = machine[3].ToString(StringProtection.StringTable.Get(825818));
+                    keyStr = string.Concat(keyStr, machine[11].ToString(StringProtection.StringTable.Get(825826)), StringProtection.StringTable.Get(825834));
                 }
-                else keyStr = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825840);
+                else keyStr = StringProtection.StringTable.Get(825840);
 
                 if (appPath)
                 {
                     byte[] appPathData = md5Hash.ComputeHash(((Encoding)tja()).GetBytes((string)tjc()));
-                    keyStr = keyStr + appPathData[3].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825854));
-                    keyStr = string.Concat(keyStr, appPathData[11].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825862)), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825870));
+                    keyStr = keyStr + appPathData[3].ToString(StringProtection.StringTable.Get(825854));
+                    keyStr = string.Concat(keyStr, appPathData[11].ToString(StringProtection.StringTable.Get(825862)), StringProtection.StringTable.Get(825870));
                 }
                 else
                 {
                     // With appPath off, this segment is derived from keyStr itself, not from a new
                     // input; reordering steps would change every later byte.
                     byte[] asPr = md5Hash.ComputeHash(Encoding.Unicode.GetBytes(keyStr));
-                    keyStr += asPr[6].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825876));
-                    keyStr = string.Concat(keyStr, asPr[7].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825884)), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825892));
+                    keyStr += asPr[6].ToString(StringProtection.StringTable.Get(825876));
+                    keyStr = string.Concat(keyStr, asPr[7].ToString(StringProtection.StringTable.Get(825884)), StringProtection.StringTable.Get(825892));
                 }
 
                 if (store)
                 {
                     byte[] pa = md5Hash.ComputeHash(((Encoding)tja()).GetBytes(BNIHOHMGJBMIFCANFHJJFJLFPMCKLIACPBIK()));
-                    keyStr = keyStr + pa[3].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825898));
-                    keyStr = string.Concat(keyStr, pa[11].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825906)), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825914));
+                    keyStr = keyStr + pa[3].ToString(StringProtection.StringTable.Get(825898));
+                    keyStr = string.Concat(keyStr, pa[11].ToString(StringProtection.StringTable.Get(825906)), StringProtection.StringTable.Get(825914));
                 }
                 else
                 {
                     byte[] pass = md5Hash.ComputeHash(((Encoding)tja()).GetBytes(keyStr));
-                    keyStr = keyStr + pass[15].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825920));
-                    keyStr = string.Concat(keyStr, pass[7].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825928)), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825936));
+                    keyStr = keyStr + pass[15].ToString(StringProtection.StringTable.Get(825920));
+                    keyStr = string.Concat(keyStr, pass[7].ToString(StringProtection.StringTable.Get(825928)), StringProtection.StringTable.Get(825936));
                 }
 
                 if (interLeft)
                 {
                     byte[] AASD = md5Hash.ComputeHash(((Encoding)tja()).GetBytes(OFPHAACNMMLLHPGCPFOJCLEAHJBNDNPMDBLG()));
-                    keyStr = keyStr + AASD[3].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825942));
-                    keyStr = string.Concat(keyStr, AASD[11].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825950)), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825958));
+                    keyStr = keyStr + AASD[3].ToString(StringProtection.StringTable.Get(825942));
+                    keyStr = string.Concat(keyStr, AASD[11].ToString(StringProtection.StringTable.Get(825950)), StringProtection.StringTable.Get(825958));
                 }
                 else
                 {
                     byte[] p = md5Hash.ComputeHash(((Encoding)tja()).GetBytes(keyStr));
-                    keyStr = keyStr + p[2].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825964));
-                    keyStr = string.Concat(keyStr, p[14].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825972)), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825980));
+                    keyStr = keyStr + p[2].ToString(StringProtection.StringTable.Get(825964));
+                    keyStr = string.Concat(keyStr, p[14].ToString(StringProtection.StringTable.Get(825972)), StringProtection.StringTable.Get(825980));
                 }
 
                 if (interRight)
                 {
                     byte[] password = md5Hash.ComputeHash(Encoding.Unicode.GetBytes((string)tjd()));
-                    keyStr += password[3].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825986));
-                    keyStr = string.Concat(keyStr, password[11].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(825994)), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(826002));
+                    keyStr += password[3].ToString(StringProtection.StringTable.Get(825986));
+                    keyStr = string.Concat(keyStr, password[11].ToString(StringProtection.StringTable.Get(825994)), StringProtection.StringTable.Get(826002));
                 }
                 else
                 {
@@ -201,8 +201,8 @@ namespace ODKAGBHIHBFNHONDOHHMJADHLDICJCHCMJKC
                     // other steps go through tja(); keep each encoding as it is or existing keys
                     // will no longer match.
                     byte[] dat = md5Hash.ComputeHash(Encoding.Unicode.GetBytes(keyStr));
-                    keyStr = keyStr + dat[1].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(826008));
-                    keyStr = string.Concat(keyStr, dat[9].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(826016)), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(826024));
+                    keyStr = keyStr + dat[1].ToString(StringProtection.StringTable.Get(826008));
+                    keyStr = string.Concat(keyStr, dat[9].ToString(StringProtection.StringTable.Get(826016)), StringProtection.StringTable.Get(826024));
                 }
 
                 // The date segment has no trailing separator, unlike the earlier segments, so the
@@ -210,14 +210,14 @@ namespace ODKAGBHIHBFNHONDOHHMJADHLDICJCHCMJKC
                 if (noSaltDate)
                 {
                     byte[] date = md5Hash.ComputeHash(((Encoding)tja()).GetBytes((string)tje()));
-                    keyStr = keyStr + date[3].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(826030));
-                    keyStr = keyStr + date[11].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(826038));
+                    keyStr = keyStr + date[3].ToString(StringProtection.StringTable.Get(826030));
+                    keyStr = keyStr + date[11].ToString(StringProtection.StringTable.Get(826038));
                 }
                 else
                 {
                     byte[] mac = md5Hash.ComputeHash(((Encoding)tja()).GetBytes(keyStr));
-                    keyStr = keyStr + mac[6].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(826046));
-                    keyStr = keyStr + mac[8].ToString(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(826054));
+                    keyStr = keyStr + mac[6].ToString(StringProtection.StringTable.Get(826046));
+                    keyStr = keyStr + mac[8].ToString(StringProtection.StringTable.Get(826054));
                 }
 
                 return keyStr;

@@ -30,7 +30,7 @@ namespace OfflineInstaller
                 string path = Path.Combine(appDir, assemblyFile);
                 if (!FileExists(path))
                 {
-                    ShowMessage(Format(AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(448222)), path));
+                    ShowMessage(Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(448222)), path));
                     return false;
                 }
                 // Loading from bytes also picks up a symbol file sitting next to the add-in; if
@@ -89,9 +89,9 @@ namespace OfflineInstaller
             {
                 // The format string takes the method name, the assembly's full name and the type
                 // name as arguments 0, 1 and 2.
-                string message = (string)Format(Translate(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(448276)), methodName, GetFullName(assembly), typeName);
+                string message = (string)Format(Translate(StringProtection.StringTable.Get(448276)), methodName, GetFullName(assembly), typeName);
                 System.Windows.Forms.MessageBox.Show(message,
-                    AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(448436)));
+                    AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(448436)));
                 return false;
             }
 
@@ -106,8 +106,8 @@ namespace OfflineInstaller
                 return true;
             }
 
-            string d = string.Format(AldaVio.Translation.xlate.TR(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(448454)));
-            ShowMessage(d, Translate(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(448588)));
+            string d = string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(448454)));
+            ShowMessage(d, Translate(StringProtection.StringTable.Get(448588)));
             return false;
         }
 
@@ -121,7 +121,7 @@ namespace OfflineInstaller
                 byte[] rawAssembly = new byte[stream.Length];
                 // A single Read call is relied on to fill the whole buffer.
                 stream.Read(rawAssembly, 0, rawAssembly.Length);
-                string symbolsPath = System.IO.Path.ChangeExtension(path, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(448606));
+                string symbolsPath = System.IO.Path.ChangeExtension(path, StringProtection.StringTable.Get(448606));
                 if (System.IO.File.Exists(symbolsPath))
                 {
                     System.IO.FileStream symbolsStream = new System.IO.FileStream(symbolsPath, System.IO.FileMode.Open);

@@ -74,10 +74,7 @@ namespace RuntimeSupport
 			return objArray.ComputeHash(
 				(byte[])GetBytes(
 					(object)Encoding
-						.Unicode, (object)FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF
-								.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC
-									.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(
-				835408)));
+						.Unicode, (object)StringProtection.StringTable.Get(835408)));
 		}
 		
 	    [MethodImpl(MethodImplOptions.NoInlining)]

@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using AldaVio.VectorDrawImplementation;
-using AldaVio.Plugin;
-using AldaVio.Localizer;
 
 using QWhale.Common;
-using AldaVio.AutoCAD;
 
 namespace StartPage
 {

@@ -26,10 +26,7 @@ using System.Data;
 using EntitySpaces.Interfaces;
 using DevExpress.XtraEditors.Code;
 using VectorDraw.Render;
-using Project.Classes;
 using GlobalDAL;
-using Classes;
-using KFIJLKMEMBAGGEBCEOCKLBFGJHIADOGCGMJH;
 
 namespace TerminalTools
 {
@@ -50,15 +47,15 @@ namespace TerminalTools
 
         public static vdAttrib FindAttribAtPoint(vdDocument doc, gPoint position)
         {
-            vdSelection sel = doc.Selections.FindName(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(675022));
+            vdSelection sel = doc.Selections.FindName(StringProtection.StringTable.Get(675022));
             vdFilterObject filter = new vdFilterObject();
             filter.LayOuts.AddItem(doc.ActiveLayOut.Name.ToString());
-            filter.Types.AddItem(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(675036));
+            filter.Types.AddItem(StringProtection.StringTable.Get(675036));
             // The selection window is built in pixels around the clicked point, so the world point
             // is converted to pixels first and the corners are converted back to view space.
             gPoint transformed = doc.World2PixelMatrix.Transform(position);
             if (sel == null)
-                sel = doc.Selections.Add(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(675056));
+                sel = doc.Selections.Add(StringProtection.StringTable.Get(675056));
             // The named selection is reused between calls, so it is emptied first to keep earlier
             // picks from being returned.
             sel.RemoveAll();
@@ -86,7 +83,7 @@ namespace TerminalTools
                         // only when its insertion point lies within 0.1 of the clicked point and
                         // its tag has the expected prefix. The first match wins.
                         if (position.AreEqual(bt.InsertionPoint, .1))
-                            if (bt.TagString.StartsWith(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(675070)))
+                            if (bt.TagString.StartsWith(StringProtection.StringTable.Get(675070)))
                                 return bt;
                     }
                 }
@@ -102,7 +99,7 @@ namespace TerminalTools
         {
             if (string.IsNullOrEmpty(att.TagString))
                 return false;
-            if (att.TagString.Substring(0, 4).ToUpper() == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(675078))
+            if (att.TagString.Substring(0, 4).ToUpper() == StringProtection.StringTable.Get(675078))
                 return true;
             return false;
         }
@@ -111,7 +108,7 @@ namespace TerminalTools
         {
             if (string.IsNullOrEmpty(att.TagString))
                 return false;
-            if (att.TagString.Substring(0, 4).ToUpper() == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(675090))
+            if (att.TagString.Substring(0, 4).ToUpper() == StringProtection.StringTable.Get(675090))
                 return true;
             return false;
         }
@@ -122,7 +119,7 @@ namespace TerminalTools
         /// </summary>
         public static bool StoreTaggedValue(vdAttrib att)
         {
-            if (att.TagString.Contains(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(675102)))
+            if (att.TagString.Contains(StringProtection.StringTable.Get(675102)))
             {
                 storedValue = att.ValueString;
                 return true;
@@ -179,7 +176,7 @@ namespace TerminalTools
             string a = string.Empty;
             if (str == null)
                 return null;
-            if (!str.Contains(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(675112)))
+            if (!str.Contains(StringProtection.StringTable.Get(675112)))
                 return null;
             switch (NSDType)
             {

@@ -49,14 +49,14 @@ namespace AldaVio.CommonPaths
             // must handle a null result.
             if (string.IsNullOrEmpty(path))
             {
-                AldaVio.GlobalObjects.Workspace.ShowErrorMessage(string.Format("ID {0} not found. Please check if the software is correctly installed", ID));
+                AldaVio.Workspace.Current.ShowErrorMessage(string.Format("ID {0} not found. Please check if the software is correctly installed", ID));
                 return ret;
             }
             // Also when the folder does not exist on disk, column 2 is returned rather than the
             // stored path.
             if (!Directory.Exists(path))
             {
-                AldaVio.GlobalObjects.Workspace.ShowErrorMessage(string.Format("Support {0} not found. Aborting...", ID));
+                AldaVio.Workspace.Current.ShowErrorMessage(string.Format("Support {0} not found. Aborting...", ID));
                 return ret;
             }
             return path;
@@ -205,7 +205,7 @@ namespace AldaVio.CommonPaths
             string[] FolderInCurFolder;
             // Throws NullReferenceException rather than returning false when no project is open,
             // so callers must check for an open project first or catch it.
-            if (!Commands.IsActiveProject(AldaVio.GlobalObjects.Workspace.FormRef, false)) throw new NullReferenceException("No project is currently open");
+            if (!Commands.IsActiveProject(AldaVio.Workspace.Current, false)) throw new NullReferenceException("No project is currently open");
             // IsFolder reads the file system attributes, so the path must already exist or this
             // throws.
             bool IsFolderCheck = IsFolder(FileOrFolderToSearchFor);
@@ -213,7 +213,7 @@ namespace AldaVio.CommonPaths
             //Check if the file resides in the project root dir
             if (!IsFolderCheck)
             {
-                FilesInCurFolder = Directory.GetFiles(AldaVio.GlobalObjects.Workspace.FormRef.CurrentProjectLocation.ProjectPath);
+                FilesInCurFolder = Directory.GetFiles(AldaVio.Workspace.Current.CurrentProjectLocation.ProjectPath);
                 foreach (string file in FilesInCurFolder)
                 {
                     // Matches compare full paths case-insensitively, so the argument must be an
@@ -223,7 +223,7 @@ namespace AldaVio.CommonPaths
                 }
             }
             //search some folders down...
-            FolderInCurFolder = Directory.GetDirectories(AldaVio.GlobalObjects.Workspace.FormRef.CurrentProjectLocation.ProjectPath);
+            FolderInCurFolder = Directory.GetDirectories(AldaVio.Workspace.Current.CurrentProjectLocation.ProjectPath);
             // Only the project root and its direct subfolders are searched; a file two or more
             // levels down is never found and the method returns false.
             for (int i = 0; i < FolderInCurFolder.Length; ++i)

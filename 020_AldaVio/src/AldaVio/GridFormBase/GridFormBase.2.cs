@@ -13,9 +13,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using AldaVio.CommonPaths;
-using AldaVio.FormBase;
 using AldaVio.Interfaces;
-using AldaVio.Security;
 using AldaVio.Delegates;
 using AldaVio.Translation;
 

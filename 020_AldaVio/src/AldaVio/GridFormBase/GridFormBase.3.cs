@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.XtraExport;
-using AldaVio.GeneralRoutines;
 using DevExpress.XtraGrid.Export;
 using DevExpress.Utils;
 using DevExpress.XtraGrid;
@@ -25,10 +24,10 @@ namespace AldaVio.GridFormBase
 			string name = this.Text;
 			// Adding 1 to LastIndexOf makes start 0 when the separator is absent, so the title is
 			// only trimmed when the separator occurs.
-			int start = name.LastIndexOf(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(57284)) + 1;
+			int start = name.LastIndexOf(StringProtection.StringTable.Get(57284)) + 1;
 			if (start > 0)
 				name = name.Substring(start, name.Length - start);
-			dialog.Filter = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(57290) + filter;
+			dialog.Filter = StringProtection.StringTable.Get(57290) + filter;
 			dialog.FileName = name;
 			// This overwrites the name derived from the form title; the caller's fileName is what
 			// the dialog shows.
@@ -50,7 +49,7 @@ namespace AldaVio.GridFormBase
 
 		private void ExportHtml_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			string fileName = ShowSaveFileDialog(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(57314), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(57344));
+			string fileName = ShowSaveFileDialog(StringProtection.StringTable.Get(57314), StringProtection.StringTable.Get(57344));
 			if (fileName != "")
 			{
 				EJNJGJNNGFJLAEELGMPJLKICCJMODBKDGHBE(new DevExpress.XtraExport.ExportHtmlProvider(fileName));
@@ -60,7 +59,7 @@ namespace AldaVio.GridFormBase
 
 		private void ExportText_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			string fileName = ShowSaveFileDialog(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(57390), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(57420));
+			string fileName = ShowSaveFileDialog(StringProtection.StringTable.Get(57390), StringProtection.StringTable.Get(57420));
 			if (fileName == "")
 				return;
 
@@ -74,8 +73,8 @@ namespace AldaVio.GridFormBase
 			string separator = delimiterForm.SelectedItem;
 			// One choice from the delimiter form is mapped to a different separator string before
 			// it reaches the provider.
-			if (separator == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(57456))
-				separator = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(57466);
+			if (separator == StringProtection.StringTable.Get(57456))
+				separator = StringProtection.StringTable.Get(57466);
 			provider.Separator = separator;
 			// Column widths are not padded, so fields carry only the separator between them.
 			provider.AlignColumnWidth = false;
@@ -85,7 +84,7 @@ namespace AldaVio.GridFormBase
 
 		private void ExportXls_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			string fileName = ShowSaveFileDialog(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(57472), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(57524));
+			string fileName = ShowSaveFileDialog(StringProtection.StringTable.Get(57472), StringProtection.StringTable.Get(57524));
 			if (fileName == "")
 				return;
 			EJNJGJNNGFJLAEELGMPJLKICCJMODBKDGHBE(new DevExpress.XtraExport.ExportXlsProvider(fileName));
@@ -94,7 +93,7 @@ namespace AldaVio.GridFormBase
 
 		private void ExportXml_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			string fileName = ShowSaveFileDialog(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(57570), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(57598));
+			string fileName = ShowSaveFileDialog(StringProtection.StringTable.Get(57570), StringProtection.StringTable.Get(57598));
 			if (fileName == "")
 				return;
 			EJNJGJNNGFJLAEELGMPJLKICCJMODBKDGHBE(new DevExpress.XtraExport.ExportXmlProvider(fileName));
@@ -114,9 +113,9 @@ namespace AldaVio.GridFormBase
 
 		private void DeleteSelectedRows(GridView view)
 		{
-			string message = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(57640);
+			string message = StringProtection.StringTable.Get(57640);
 			// The prompt appends the number of selected rows so the user sees how many will go.
-			if (MessageBox.Show(this, message + view.GetSelectedRows().Length.ToString(), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(57726), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+			if (MessageBox.Show(this, message + view.GetSelectedRows().Length.ToString(), StringProtection.StringTable.Get(57726), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				return;
 			try
 			{
@@ -138,7 +137,7 @@ namespace AldaVio.GridFormBase
 		private void IncrementSelectedCells(GridView view)
 		{
 			// This check can end the fill before any cell is touched.
-			if (FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.HAJNFDLJNFEOGBKEHENNHIFBMMHKHIFBIBKJ(252))
+			if (StringProtection.StringTable.IsIntact(252))
 				return;
 
 			GridColumn column = null;
@@ -241,7 +240,7 @@ namespace AldaVio.GridFormBase
 
 		public void NeedsRefresh()
 		{
-			this.Text = this.Text + FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(57770);
+			this.Text = this.Text + StringProtection.StringTable.Get(57770);
 		}
 
 		private void ClearChanges(object sender, EventArgs e)

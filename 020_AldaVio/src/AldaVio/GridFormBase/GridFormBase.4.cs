@@ -7,7 +7,6 @@ using DevExpress.XtraBars;
 using System.Resources;
 using DevExpress.XtraGrid;
 using AldaVio.Interfaces;
-using PermissionsDAL;
 
 namespace AldaVio.GridFormBase
 {

@@ -138,7 +138,7 @@ namespace AldaVio.GridFormBase
 				IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN = value;
 				if (Application == null)
 				{
-					throw new NullReferenceException(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(56514));
+					throw new NullReferenceException(StringProtection.StringTable.Get(56514));
 				}
 				// The grid binds through the binding source, so the source must point at the
 				// collection before it is handed to the grid. A null collection still clears both
@@ -181,7 +181,7 @@ namespace AldaVio.GridFormBase
 				// collection.
 				if (IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN == null)
 				{
-					throw new NullReferenceException(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(56644));
+					throw new NullReferenceException(StringProtection.StringTable.Get(56644));
 				}
 				GELKIIEJLBEMDFKJLKABAPFJMIGCJNKANOPB = value;
 				// Read-only turns off edit, delete and new together. Setting false enables all

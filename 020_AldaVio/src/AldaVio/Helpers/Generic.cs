@@ -66,7 +66,7 @@ namespace AldaVio.Helpers
        gPoints pl = new gPoints();
        pl.Add(pp);
        pl.Add(pp1);
-       vdSelection sel = doc.Selections.FindName(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(206220));
+       vdSelection sel = doc.Selections.FindName(StringProtection.StringTable.Get(206220));
        // Clearing first keeps figures from an earlier pick out of this extent.
        sel.RemoveAll();
        try

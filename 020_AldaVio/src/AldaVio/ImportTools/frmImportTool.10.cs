@@ -31,7 +31,7 @@ namespace AldaVio.ImportTools
 
             // If string 1704 is not valid, the load does nothing and the mapping column keeps
             // whatever values it already had.
-            if (!StringTable.IsValid(1704))
+            if (!StringProtection.StringTable.IsIntact(1704))
                 return;
 
             // If no import mode is checked, rItemcb stays null and the Contains call below throws
@@ -64,7 +64,7 @@ namespace AldaVio.ImportTools
                 }
                 else
                 {
-                    dr[1] = StringTable.Get(414644);
+                    dr[1] = StringProtection.StringTable.Get(414644);
                 }
             }
 
@@ -74,7 +74,7 @@ namespace AldaVio.ImportTools
         private void cbEquipPath_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (ShouldWarnOnPathChange())
-                MessageBox.Show(StringTable.Get(414664));
+                MessageBox.Show(StringProtection.StringTable.Get(414664));
         }
 
         private void btnInsert_Click(object sender, EventArgs e)
@@ -116,7 +116,7 @@ namespace AldaVio.ImportTools
         private void gvEquips_CustomDrawRowIndicator(object sender, RowIndicatorCustomDrawEventArgs e)
         {
             if (e.Info.IsRowIndicator)
-                e.Info.DisplayText = StringTable.Get(414672) + e.RowHandle.ToString();
+                e.Info.DisplayText = StringProtection.StringTable.Get(414672) + e.RowHandle.ToString();
         }
 
         private void btnFillDown_Click(object sender, EventArgs e)
@@ -168,7 +168,7 @@ namespace AldaVio.ImportTools
             else if (GHHDENIMGFLLEABHFANFCCBCJIFHHPOLCBOF.Checked)
             {
                 ILFLOJEGJLGBPNJMGADKLOGGHAFJPHDOBDPG.Image = Resources.import1;
-                MessageBox.Show(StringTable.Get(414684));
+                MessageBox.Show(StringProtection.StringTable.Get(414684));
             }
         }
 

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using Microsoft.Win32;
 
-using AldaVio.Common.ExceptionHandler;
 
 namespace AldaVio.ImportTools
 {

@@ -15,7 +15,7 @@ namespace AldaVio.ImportTools
         /// </summary>
         private void ImportCables()
         {
-            if (!StringTable.Verify(1684)) return;
+            if (!StringProtection.StringTable.IsIntact(1684)) return;
 
             // Create instances of the objects needed
             GlobalDataAccess.EquipmentCollection eqColl = new AldaVio.GlobalDataAccess.EquipmentCollection();
@@ -46,17 +46,17 @@ namespace AldaVio.ImportTools
             // or its mask is empty; every new system gets this mask.
             if (!sysNameFormat.Query.Load())
             {
-                AddLogMessage(StringTable.Get(395738));
+                AddLogMessage(StringProtection.StringTable.Get(395738));
                 return;
             }
             // The format details are sorted before the master is synchronized with them.
-            sysNameFormat[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = StringTable.Get(395558);
+            sysNameFormat[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = StringProtection.StringTable.Get(395558);
             sh.SynchronizeSysNameFormatMaster(sysNameFormat[0], sysNameFormat[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail);
 
             SysMask = sysNameFormat[0].FormatMaskSimple;
             if (string.IsNullOrEmpty(SysMask))
             {
-                AddLogMessage(StringTable.Get(395580));
+                AddLogMessage(StringProtection.StringTable.Get(395580));
                 return;
             }
 
@@ -67,16 +67,16 @@ namespace AldaVio.ImportTools
             // every new cable gets this mask.
             if (!cableFormat.Query.Load())
             {
-                AddLogMessage(StringTable.Get(396096));
+                AddLogMessage(StringProtection.StringTable.Get(396096));
                 return;
             }
-            cableFormat[0].CableNoFormatDetailCollectionByFKCableNoFormatDetail.Sort = StringTable.Get(395896);
+            cableFormat[0].CableNoFormatDetailCollectionByFKCableNoFormatDetail.Sort = StringProtection.StringTable.Get(395896);
             cnh.SynchronizeCableFormatMaster(cableFormat[0], cableFormat[0].CableNoFormatDetailCollectionByFKCableNoFormatDetail);
 
             CableMask = cableFormat[0].FormatMaskSimple;
             if (string.IsNullOrEmpty(CableMask))
             {
-                AddLogMessage(StringTable.Get(395918));
+                AddLogMessage(StringProtection.StringTable.Get(395918));
                 return;
             }
 
@@ -87,7 +87,7 @@ namespace AldaVio.ImportTools
             sysColl.es.Connection.Name = ProjectFile.DataAccess.CurrentProjectConnection.Name;
 
             // Separator between location and sub location
-            string separator = ReadSetting(SettingsPaths.Project, StringTable.Get(396274), StringTable.Get(396312), ProjectFile.DataAccess.CurrentProjectConnection);
+            string separator = ReadSetting(SettingsPaths.Project, StringProtection.StringTable.Get(396274), StringProtection.StringTable.Get(396312), ProjectFile.DataAccess.CurrentProjectConnection);
 
             lstLog.Items.Clear();
             // Position is set to the zero-based row index, so the maximum is Count - 1 and the bar
@@ -102,7 +102,7 @@ namespace AldaVio.ImportTools
                 this.pgbProgress.Refresh();
 
                 // Rows marked to be skipped
-                int markIdx = GetColumnIndex(StringTable.Get(396318));
+                int markIdx = GetColumnIndex(StringProtection.StringTable.Get(396318));
                 if (markIdx != -1)
                 {
                     string markValue = _dataRow[markIdx].ToString();
@@ -111,11 +111,11 @@ namespace AldaVio.ImportTools
                     // marked.
                     if (!bool.TryParse(markValue, out isMarked))
                     {
-                        if (markValue.ToLower() == StringTable.Get(396340))
+                        if (markValue.ToLower() == StringProtection.StringTable.Get(396340))
                         {
                             isMarked = true;
                         }
-                        else if (markValue.ToLower() == StringTable.Get(396358))
+                        else if (markValue.ToLower() == StringProtection.StringTable.Get(396358))
                         {
                             isMarked = false;
                         }
@@ -126,16 +126,16 @@ namespace AldaVio.ImportTools
                 }
 
                 // Cable number
-                int cableNoIdx = GetColumnIndex(StringTable.Get(396380));
+                int cableNoIdx = GetColumnIndex(StringProtection.StringTable.Get(396380));
                 if (cableNoIdx == -1)
                 {
                     // Row numbers in the log are zero-based indexes into the import table.
-                    AddLogMessage(String.Format(StringTable.Get(396398), i.ToString()));
+                    AddLogMessage(String.Format(StringProtection.StringTable.Get(396398), i.ToString()));
                     continue;
                 }
                 if (string.IsNullOrEmpty(_dataRow[cableNoIdx].ToString()))
                 {
-                    AddLogMessage(String.Format(StringTable.Get(396582), i.ToString()));
+                    AddLogMessage(String.Format(StringProtection.StringTable.Get(396582), i.ToString()));
                     continue;
                 }
 
@@ -145,14 +145,14 @@ namespace AldaVio.ImportTools
                 // systems nor its fields are imported.
                 if (cableColl.Query.Load())
                 {
-                    AddLogMessage(String.Format(StringTable.Get(396754), _dataRow[cableNoIdx].ToString(), i.ToString()));
+                    AddLogMessage(String.Format(StringProtection.StringTable.Get(396754), _dataRow[cableNoIdx].ToString(), i.ToString()));
                     continue;
                 }
                 cable = cableColl.AddNew(); // Create new cable object
                 cable.CableNo = _dataRow[cableNoIdx].ToString();
 
                 // Source system
-                int sysNameIdx = GetColumnIndex(StringTable.Get(396920));
+                int sysNameIdx = GetColumnIndex(StringProtection.StringTable.Get(396920));
                 if (sysNameIdx != -1 && !string.IsNullOrEmpty(_dataRow[sysNameIdx].ToString()))
                 {
                     sysColl.QueryReset();
@@ -164,7 +164,7 @@ namespace AldaVio.ImportTools
                         system = sysColl.AddNew();
                         system.Sysname = _dataRow[sysNameIdx].ToString();
 
-                        int locationIdx = GetColumnIndex(StringTable.Get(396936));
+                        int locationIdx = GetColumnIndex(StringProtection.StringTable.Get(396936));
                         if (locationIdx != -1 && !string.IsNullOrEmpty(_dataRow[locationIdx].ToString()))
                         {
                             string location = _dataRow[locationIdx].ToString();
@@ -183,7 +183,7 @@ namespace AldaVio.ImportTools
                             }
                         }
 
-                        int aliasIdx = GetColumnIndex(StringTable.Get(396952));
+                        int aliasIdx = GetColumnIndex(StringProtection.StringTable.Get(396952));
                         if (aliasIdx != -1)
                         {
                             system.Alias = _dataRow[aliasIdx].ToString();
@@ -192,12 +192,12 @@ namespace AldaVio.ImportTools
                         // The system is saved at once, so it stays even if mapping this cable's
                         // columns fails later.
                         sysColl.Save();
-                        AddLogMessage(String.Format(StringTable.Get(396972), _dataRow[sysNameIdx].ToString()));
+                        AddLogMessage(String.Format(StringProtection.StringTable.Get(396972), _dataRow[sysNameIdx].ToString()));
                     }
                 }
 
                 // Destination system
-                int targetSysIdx = GetColumnIndex(StringTable.Get(397240));
+                int targetSysIdx = GetColumnIndex(StringProtection.StringTable.Get(397240));
                 if (targetSysIdx != -1 && !string.IsNullOrEmpty(_dataRow[targetSysIdx].ToString()))
                 {
                     sysColl.QueryReset();
@@ -207,7 +207,7 @@ namespace AldaVio.ImportTools
                         system = sysColl.AddNew();
                         system.Sysname = _dataRow[targetSysIdx].ToString();
 
-                        int targetLocationIdx = GetColumnIndex(StringTable.Get(397258));
+                        int targetLocationIdx = GetColumnIndex(StringProtection.StringTable.Get(397258));
                         if (targetLocationIdx != -1 && !string.IsNullOrEmpty(_dataRow[targetLocationIdx].ToString()))
                         {
                             string location = _dataRow[targetLocationIdx].ToString();
@@ -223,14 +223,14 @@ namespace AldaVio.ImportTools
                             }
                         }
 
-                        int descriptionIdx = GetColumnIndex(StringTable.Get(397276));
+                        int descriptionIdx = GetColumnIndex(StringProtection.StringTable.Get(397276));
                         if (descriptionIdx != -1)
                         {
                             system.Description = _dataRow[descriptionIdx].ToString();
                         }
                         system.SysNameMask = SysMask;
                         sysColl.Save();
-                        AddLogMessage(String.Format(StringTable.Get(397296), _dataRow[targetSysIdx].ToString()));
+                        AddLogMessage(String.Format(StringProtection.StringTable.Get(397296), _dataRow[targetSysIdx].ToString()));
                     }
                 }
 
@@ -242,23 +242,23 @@ namespace AldaVio.ImportTools
                     // the same order.
                     string propertyName = _mappingTable.Rows[col][1].ToString();
                     // These two property names are not written onto the cable.
-                    if (propertyName.ToLower() == StringTable.Get(397564) ||
-                        propertyName.ToLower() == StringTable.Get(397584))
+                    if (propertyName.ToLower() == StringProtection.StringTable.Get(397564) ||
+                        propertyName.ToLower() == StringProtection.StringTable.Get(397584))
                     {
                         continue;
                     }
 
-                    if (propertyName.ToLower() == StringTable.Get(397602) ||
-                        propertyName.ToLower() == StringTable.Get(397624) ||
-                        propertyName.ToLower() == StringTable.Get(397656))
+                    if (propertyName.ToLower() == StringProtection.StringTable.Get(397602) ||
+                        propertyName.ToLower() == StringProtection.StringTable.Get(397624) ||
+                        propertyName.ToLower() == StringProtection.StringTable.Get(397656))
                     {
                         // Yes/no style text in these three boolean columns becomes "True" or
                         // "False", which SetColumn can take; other text is passed on unchanged.
-                        if (_dataRow[col].ToString().ToLower() == StringTable.Get(397678))
+                        if (_dataRow[col].ToString().ToLower() == StringProtection.StringTable.Get(397678))
                         {
                             _dataRow[col] = true.ToString();
                         }
-                        else if (_dataRow[col].ToString().ToLower() == StringTable.Get(397696))
+                        else if (_dataRow[col].ToString().ToLower() == StringProtection.StringTable.Get(397696))
                         {
                             _dataRow[col] = false.ToString();
                         }
@@ -277,7 +277,7 @@ namespace AldaVio.ImportTools
                     {
                         // A value that cannot be set is logged by property name, and the rest of
                         // the row is still mapped and the cable is still saved.
-                        AddLogMessage(String.Format(StringTable.Get(397718), propertyName));
+                        AddLogMessage(String.Format(StringProtection.StringTable.Get(397718), propertyName));
                     }
                 }
 
@@ -288,7 +288,7 @@ namespace AldaVio.ImportTools
                 importedCount++;
             }
 
-            AddLogMessage(String.Format(StringTable.Get(397872), importedCount.ToString()));
+            AddLogMessage(String.Format(StringProtection.StringTable.Get(397872), importedCount.ToString()));
             pgbTotalProgress.Position = 0;
             pgbTotalProgress.Refresh();
             // Other views are told to reload once, after all rows are done.

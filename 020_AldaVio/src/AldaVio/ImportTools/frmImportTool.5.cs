@@ -1,17 +1,8 @@
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using AldaVio.Data.Projects.TableAdapters;
-using AldaVio.Data.GlobalSettings.TableAdapters;
 using AldaVio.Data;
 using AldaVio.Settings;
 using AldaVio.Common;
-using AldaVio.BLL;
-using AldaVio.MasterDetailForms;
-using AldaVio.ImportTools.Properties;
-using AldaVio.ImportTools.ProjectImporters;
-using AldaVio.ImportTools.ProjectDataLoad;
-using AldaVio.TempCore.TransEx;
-using AldaVio.AutoConfig;
 using VectorDraw.Serialize;
 
 

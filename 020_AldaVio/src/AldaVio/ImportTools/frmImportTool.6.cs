@@ -18,9 +18,6 @@ using AldaVio.GlobalDataAccess;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.Enums;
 using System.Xml.Serialization;
-using AldaVio.ProjectDataAccess;
-using AldaVio.Base;
-using AldaVio.ExceptionLogger;
 
 namespace AldaVio.ImportTools
 {

@@ -21,10 +21,10 @@ namespace AldaVio.ImportTools
             ManufacturersCollection manufacturerCollection = new ManufacturersCollection();
 
             SystemsCollection systemCollection = new SystemsCollection();
-            SysNameHelper helper = new SysNameHelper(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            SysNameHelper helper = new SysNameHelper(workspace);
 
             SysNameFormatMasterCollection sysNameFormatCollection = new SysNameFormatMasterCollection();
-            sysNameFormatCollection.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectConnection.Name;
+            sysNameFormatCollection.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             sysNameFormatCollection.QueryReset();
             sysNameFormatCollection.Query.Where(sysNameFormatCollection.Query.IsDefault == true);
 
@@ -33,12 +33,12 @@ namespace AldaVio.ImportTools
             // any row is read.
             if (!sysNameFormatCollection.Query.Load())
             {
-                AddMessage(TextResources.Instance.GetText(404650));
+                AddMessage(StringProtection.StringTable.Get(404650));
                 return;
             }
             // The format details are sorted before the pattern is built from them, so their order
             // decides the resulting regex.
-            sysNameFormatCollection[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = TextResources.Instance.GetText(404470);
+            sysNameFormatCollection[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = StringProtection.StringTable.Get(404470);
 
             helper.EnsureRegex(sysNameFormatCollection[0], sysNameFormatCollection[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail);
 
@@ -48,17 +48,17 @@ namespace AldaVio.ImportTools
             // branch can therefore never be reached.
             if (string.IsNullOrEmpty(regex))
             {
-                AddMessage(TextResources.Instance.GetText(404492));
+                AddMessage(StringProtection.StringTable.Get(404492));
                 return;
             }
 
             // Manufacturer and equipment lookups run against the shared library connection, while
             // system-name duplicates are checked against the current project.
-            equipmentCollection.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalEquipmentConnection.Name;
-            manufacturerCollection.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalEquipmentConnection.Name;
-            systemCollection.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectConnection.Name;
+            equipmentCollection.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
+            manufacturerCollection.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
+            systemCollection.es.Connection.Name = workspace.CurrentProjectConnection.Name;
 
-            string path = SectionsHelper.ReadKey(SettingsPaths.Project, TextResources.Instance.GetText(404808), TextResources.Instance.GetText(404846), LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            string path = SectionsHelper.ReadKey(SettingsPaths.Project, StringProtection.StringTable.Get(404808), StringProtection.StringTable.Get(404846), workspace);
 
             CHMDMCGFDCJMFLDJFLDDHOMNJBBCCOBJFMAM.Items.Clear();
             // The bar runs from 0 to the last row index, so Position = i reaches the maximum on
@@ -74,10 +74,10 @@ namespace AldaVio.ImportTools
                 // The column lookups are repeated for every row, so a missing system column yields
                 // the same message per row, deduplicated by AddMessage.
                 int columnIndex_System = -1;
-                columnIndex_System = FindColumnIndex(TextResources.Instance.GetText(404852));
+                columnIndex_System = FindColumnIndex(StringProtection.StringTable.Get(404852));
                 if (columnIndex_System == -1)
                 {
-                    AddMessage(TextResources.Instance.GetText(404870));
+                    AddMessage(StringProtection.StringTable.Get(404870));
                     // Without a system name the rest of the row is not checked.
                     continue;
                 }
@@ -85,18 +85,18 @@ namespace AldaVio.ImportTools
                 if (string.IsNullOrEmpty(dr[columnIndex_System].ToString()))
                 {
                     // Row numbers in messages are zero-based indexes into the table.
-                    AddMessage(string.Format(TextResources.Instance.GetText(405008), i.ToString()));
+                    AddMessage(string.Format(StringProtection.StringTable.Get(405008), i.ToString()));
                     continue;
                 }
                 systemCollection.QueryReset();
                 systemCollection.Query.Where(systemCollection.Query.Name == dr[columnIndex_System].ToString());
                 if (systemCollection.Query.Load())
                 {
-                    AddMessage(string.Format(TextResources.Instance.GetText(405172), dr[columnIndex_System].ToString()));
+                    AddMessage(string.Format(StringProtection.StringTable.Get(405172), dr[columnIndex_System].ToString()));
                 }
                 else if (string.IsNullOrEmpty(regex))
                 {
-                    AddMessage(TextResources.Instance.GetText(405348));
+                    AddMessage(StringProtection.StringTable.Get(405348));
                 }
                 else
                 {
@@ -108,19 +108,19 @@ namespace AldaVio.ImportTools
                     // only matches part of the name still fails here.
                     if (match.Value != dr[columnIndex_System].ToString())
                     {
-                        AddMessage(string.Format(TextResources.Instance.GetText(405386), dr[columnIndex_System].ToString()));
+                        AddMessage(string.Format(StringProtection.StringTable.Get(405386), dr[columnIndex_System].ToString()));
                     }
                 }
 
                 int columnIndex_Manufacturer = -1;
-                columnIndex_Manufacturer = FindColumnIndex(TextResources.Instance.GetText(405606));
+                columnIndex_Manufacturer = FindColumnIndex(StringProtection.StringTable.Get(405606));
                 if (columnIndex_Manufacturer == -1)
                 {
-                    AddMessage(TextResources.Instance.GetText(405634));
+                    AddMessage(StringProtection.StringTable.Get(405634));
                 }
                 else if (string.IsNullOrEmpty(dr[columnIndex_Manufacturer].ToString()))
                 {
-                    AddMessage(string.Format(TextResources.Instance.GetText(405694), i.ToString()));
+                    AddMessage(string.Format(StringProtection.StringTable.Get(405694), i.ToString()));
                 }
                 else
                 {
@@ -129,19 +129,19 @@ namespace AldaVio.ImportTools
                     manufacturerCollection.Query.Where(manufacturerCollection.Query.DevisionName == dr[columnIndex_Manufacturer].ToString());
                     if (!manufacturerCollection.Query.Load())
                     {
-                        AddMessage(string.Format(TextResources.Instance.GetText(405768), dr[columnIndex_Manufacturer].ToString()));
+                        AddMessage(string.Format(StringProtection.StringTable.Get(405768), dr[columnIndex_Manufacturer].ToString()));
                     }
                 }
 
                 int columnIndex_Equipment = -1;
-                columnIndex_Equipment = FindColumnIndex(TextResources.Instance.GetText(405974));
+                columnIndex_Equipment = FindColumnIndex(StringProtection.StringTable.Get(405974));
                 if (columnIndex_Equipment == -1)
                 {
-                    AddMessage(TextResources.Instance.GetText(406004));
+                    AddMessage(StringProtection.StringTable.Get(406004));
                 }
                 else if (string.IsNullOrEmpty(dr[columnIndex_Equipment].ToString()))
                 {
-                    AddMessage(string.Format(TextResources.Instance.GetText(406068), i.ToString()));
+                    AddMessage(string.Format(StringProtection.StringTable.Get(406068), i.ToString()));
                 }
                 else
                 {
@@ -149,21 +149,21 @@ namespace AldaVio.ImportTools
                     equipmentCollection.Query.Where(equipmentCollection.Query.Name == dr[columnIndex_Equipment].ToString());
                     if (!equipmentCollection.Query.Load())
                     {
-                        AddMessage(string.Format(TextResources.Instance.GetText(406144), dr[columnIndex_Equipment].ToString()));
+                        AddMessage(string.Format(StringProtection.StringTable.Get(406144), dr[columnIndex_Equipment].ToString()));
                     }
                 }
 
                 int columnIndex_SystemNo = -1;
                 int columnIndex_File = -1;
-                columnIndex_SystemNo = FindColumnIndex(TextResources.Instance.GetText(406334));
-                columnIndex_File = FindColumnIndex(TextResources.Instance.GetText(406356));
+                columnIndex_SystemNo = FindColumnIndex(StringProtection.StringTable.Get(406334));
+                columnIndex_File = FindColumnIndex(StringProtection.StringTable.Get(406356));
 
                 // Without a system-number column the file checks are skipped; a file column
                 // without it only raises a notice.
                 if (columnIndex_SystemNo == -1)
                 {
                     if (columnIndex_File > -1)
-                        AddMessage(TextResources.Instance.GetText(406376));
+                        AddMessage(StringProtection.StringTable.Get(406376));
                     continue;
                 }
 
@@ -173,24 +173,24 @@ namespace AldaVio.ImportTools
                 {
                     if (string.IsNullOrEmpty(dr[columnIndex_File].ToString()))
                     {
-                        AddMessage(string.Format(TextResources.Instance.GetText(407002), i.ToString()));
+                        AddMessage(string.Format(StringProtection.StringTable.Get(407002), i.ToString()));
                     }
                     continue;
                 }
 
                 // Reached only when the system-number column exists and this row leaves it empty;
                 // the message is added before the file checks below.
-                AddMessage(string.Format(TextResources.Instance.GetText(406432), i.ToString()));
+                AddMessage(string.Format(StringProtection.StringTable.Get(406432), i.ToString()));
 
                 if (columnIndex_File == -1)
                 {
-                    AddMessage(TextResources.Instance.GetText(406606));
+                    AddMessage(StringProtection.StringTable.Get(406606));
                     continue;
                 }
 
                 if (string.IsNullOrEmpty(dr[columnIndex_File].ToString()))
                 {
-                    AddMessage(string.Format(TextResources.Instance.GetText(406660), i.ToString()));
+                    AddMessage(string.Format(StringProtection.StringTable.Get(406660), i.ToString()));
                     continue;
                 }
 
@@ -199,16 +199,16 @@ namespace AldaVio.ImportTools
                 // compared as written.
                 if (dr[columnIndex_File].ToString().IndexOf(path) == -1)
                 {
-                    AddMessage(string.Format(TextResources.Instance.GetText(406726), dr[columnIndex_File].ToString(), path, i.ToString()));
+                    AddMessage(string.Format(StringProtection.StringTable.Get(406726), dr[columnIndex_File].ToString(), path, i.ToString()));
                 }
             }
 
             // The list was cleared before the loop, so an empty list here means every row passed;
             // the closing message itself is then added on top.
             if (CHMDMCGFDCJMFLDJFLDDHOMNJBBCCOBJFMAM.Items.Count == 0)
-                AddMessage(TextResources.Instance.GetText(407066));
+                AddMessage(StringProtection.StringTable.Get(407066));
             else
-                AddMessage(TextResources.Instance.GetText(407112));
+                AddMessage(StringProtection.StringTable.Get(407112));
 
             // The progress bar is reset once validation finishes.
             AOAHJOPCEDJAEHDAJMLFDJDGNHNMOENMBMFD.Position = 0;

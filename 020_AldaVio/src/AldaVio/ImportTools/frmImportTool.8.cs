@@ -15,7 +15,6 @@ using EntitySpaces.Core;
 
 using AldaVio.Interfaces;
 
-using GlobalTools;
 using VectorDraw;
 using VectorDraw.Geometry;
 using VectorDraw.Render;

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using AldaVio.Translation;
-using GlobalEntities.Entities;
-using GlobalDAL.DALObjects;
 using VectorDraw.Professional.vdFigures;
 using System.Runtime.CompilerServices;
 

@@ -22,7 +22,7 @@ namespace AldaVio.ImportTools
             DataRow row;
             int j = -1;
 
-            SysNameHelper sysNameHelper = new SysNameHelper(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            SysNameHelper sysNameHelper = new SysNameHelper(workspace);
             
             
             string newSysName = string.Empty;
@@ -40,7 +40,7 @@ namespace AldaVio.ImportTools
             // Loads the SysName master rows that use the System_Name mask. From them we get the
             // field that IsNextSysName compares on.
             SysNameMasterCollection sysNameMasters = new SysNameMasterCollection();       // This is used to get the visible parts of the selected sysname format
-            sysNameMasters.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectConnection.Name;
+            sysNameMasters.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             
             sysNameMasters.QueryReset();
             sysNameMasters.Query.Where(sysNameMasters.Query.SelectedMask == (int)SysNameParts.System_Name).Load();
@@ -125,12 +125,12 @@ namespace AldaVio.ImportTools
                         // with the next column.
                         try
                         {
-                            equipments.Query.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalEquipmentConnection.Name;
+                            equipments.Query.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
 
                             // Load manufacturers
-                            manufacturers.Query.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalEquipmentConnection.Name;
+                            manufacturers.Query.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
 
-                            systems.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectConnection.Name;
+                            systems.es.Connection.Name = workspace.CurrentProjectConnection.Name;
                         }
                         catch
                         {

@@ -5,12 +5,9 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using SqlQuery.SqlPlusForm;
-using AldaVio.Runtime;
 using DevExpress.XtraRichEdit.Export.Rtf;
 using System.IO;
 using DevExpress.XtraEditors;
-using HelperFunctions;
 
 namespace AldaVio.ImportTools
 {
@@ -105,7 +102,7 @@ namespace AldaVio.ImportTools
             workspace = ws;
             // The dialog takes its icon from the workspace.
             this.Icon = ws.Icon;
-            this.Text = Translator.Translate(EncodedStrings.Get(388806));
+            this.Text = Translator.Translate(StringProtection.StringTable.Get(388806));
         }
 
         private void txtFileName_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -114,7 +111,7 @@ namespace AldaVio.ImportTools
             // back after the dialog closes.
             OpenFileDialog dialog = new OpenFileDialog();
             dialog.Multiselect = false;
-            dialog.Filter = EncodedStrings.Get(388832);
+            dialog.Filter = StringProtection.StringTable.Get(388832);
             dialog.FilterIndex = 1;
             dialog.RestoreDirectory = true;
             // Cancelling the dialog leaves the current file name and the sheet box state
@@ -125,7 +122,7 @@ namespace AldaVio.ImportTools
             // The sheet picker is enabled only for the two extensions compared here, matched
             // without regard to case; any other extension disables it, including a file with no
             // extension, where GetExtension returns an empty string.
-            cboSheet.Enabled = extension.ToLower() == EncodedStrings.Get(388900) || extension.ToLower() == EncodedStrings.Get(388912);
+            cboSheet.Enabled = extension.ToLower() == StringProtection.StringTable.Get(388900) || extension.ToLower() == StringProtection.StringTable.Get(388912);
         }
 
         private void wizardControl1_SelectedPageChanging(object sender, DevExpress.XtraWizard.WizardPageChangingEventArgs e)
@@ -135,7 +132,7 @@ namespace AldaVio.ImportTools
             string pageName = e.PrevPage.Name;
             if (pageName == null) return;
 
-            if (pageName == EncodedStrings.Get(388924))
+            if (pageName == StringProtection.StringTable.Get(388924))
             {
                 // Going back from any page skips validation, so the user can always return to fix
                 // an earlier step.
@@ -144,7 +141,7 @@ namespace AldaVio.ImportTools
                 // cannot be built.
                 e.Cancel = !PrepareMapping();
             }
-            else if (pageName == EncodedStrings.Get(388956))
+            else if (pageName == StringProtection.StringTable.Get(388956))
             {
                 if (e.Direction != DevExpress.XtraWizard.Direction.Forward) return;
                 // An invalid mapping keeps the wizard on the mapping page, and the preview is only
@@ -155,14 +152,14 @@ namespace AldaVio.ImportTools
                     FillPreview();
                 }
             }
-            else if (pageName == EncodedStrings.Get(388986))
+            else if (pageName == StringProtection.StringTable.Get(388986))
             {
                 if (e.Direction != DevExpress.XtraWizard.Direction.Forward) return;
                 // The timer only starts the work; the page change goes ahead without waiting for
                 // it to finish.
                 timer1.Enabled = true;
             }
-            else if (pageName == EncodedStrings.Get(389024))
+            else if (pageName == StringProtection.StringTable.Get(389024))
             {
                 // Only a forward move from this page starts the second timer; moving back does
                 // nothing here.
@@ -203,7 +200,7 @@ namespace AldaVio.ImportTools
             {
                 if (string.IsNullOrEmpty(row[1].ToString()))
                 {
-                    XtraMessageBox.Show(EncodedStrings.Get(389062));
+                    XtraMessageBox.Show(StringProtection.StringTable.Get(389062));
                     return false;
                 }
             }
@@ -214,12 +211,12 @@ namespace AldaVio.ImportTools
                 // This value is lower-cased before it is compared, so the exemption ignores case;
                 // the duplicate test below does not, so targets that differ only in case count as
                 // different.
-                if (row[1].ToString().ToLower() == EncodedStrings.Get(389190)) continue;
+                if (row[1].ToString().ToLower() == StringProtection.StringTable.Get(389190)) continue;
                 if (usedTargets.Contains(row[1].ToString()))
                 {
                     // The clashing target name fills the message placeholder, so the user sees
                     // which target is mapped more than once.
-                    XtraMessageBox.Show(string.Format(EncodedStrings.Get(389210), row[1].ToString()));
+                    XtraMessageBox.Show(string.Format(StringProtection.StringTable.Get(389210), row[1].ToString()));
                     return false;
                 }
                 usedTargets.Add(row[1].ToString());

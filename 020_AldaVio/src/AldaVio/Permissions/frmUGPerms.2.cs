@@ -11,9 +11,7 @@ using AldaVio.Permissions.DAL;
 using EntitySpaces.Interfaces;
 
 using CubicOrange.Windows.Forms.ActiveDirectory;
-using AldaVio.Permissions.Controls;
 using EntitySpaces.Core;
-using AldaVio.Objects;
 
 namespace AldaVio.Permissions
 {

@@ -31,7 +31,7 @@ namespace AldaVio.PluginIntegration
 		public PluginIntegration()
 		{
 			Use();
-			ws = (Workspace)Workspace.Current;
+			ws = Workspace.Current;
 		}
 
 		public void LoadPlugins(string Path, Workspace ws)

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.IO;
-using AldaVio.GlobalDAL;
 using System.Xml.Serialization;
 using EntitySpaces.DynamicQuery;
 using EntitySpaces.Interfaces;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.IO;
 using AldaVio.Translation;
-using AldaVio.Plugin;
 using CSScriptLibrary;
 using DevExpress.Data;
 using DevExpress.XtraEditors;

@@ -13,38 +13,38 @@ namespace AldaVio.SettingsForm
   {
     private static readonly HashSet<string> SettingsRowExemptNames = new HashSet<string>
     {
-      EncodedStrings.Get(73546),
-      EncodedStrings.Get(73602),
-      EncodedStrings.Get(73642),
-      EncodedStrings.Get(73706),
-      EncodedStrings.Get(73754),
-      EncodedStrings.Get(73800),
-      EncodedStrings.Get(73838),
-      EncodedStrings.Get(73900)
+      StringProtection.StringTable.Get(73546),
+      StringProtection.StringTable.Get(73602),
+      StringProtection.StringTable.Get(73642),
+      StringProtection.StringTable.Get(73706),
+      StringProtection.StringTable.Get(73754),
+      StringProtection.StringTable.Get(73800),
+      StringProtection.StringTable.Get(73838),
+      StringProtection.StringTable.Get(73900)
     };
 
     private static readonly HashSet<string> UserSettingsRowExemptNames = new HashSet<string>
     {
-      EncodedStrings.Get(74124),
-      EncodedStrings.Get(74160),
-      EncodedStrings.Get(74210),
-      EncodedStrings.Get(74248),
-      EncodedStrings.Get(74308),
-      EncodedStrings.Get(74360),
-      EncodedStrings.Get(74408),
-      EncodedStrings.Get(74486),
-      EncodedStrings.Get(74540),
-      EncodedStrings.Get(74562)
+      StringProtection.StringTable.Get(74124),
+      StringProtection.StringTable.Get(74160),
+      StringProtection.StringTable.Get(74210),
+      StringProtection.StringTable.Get(74248),
+      StringProtection.StringTable.Get(74308),
+      StringProtection.StringTable.Get(74360),
+      StringProtection.StringTable.Get(74408),
+      StringProtection.StringTable.Get(74486),
+      StringProtection.StringTable.Get(74540),
+      StringProtection.StringTable.Get(74562)
     };
 
     private static readonly HashSet<string> AdditionalSettingsRowExemptNames = new HashSet<string>
     {
-      EncodedStrings.Get(74784),
-      EncodedStrings.Get(74820),
-      EncodedStrings.Get(74868),
-      EncodedStrings.Get(74938),
-      EncodedStrings.Get(74974),
-      EncodedStrings.Get(74998)
+      StringProtection.StringTable.Get(74784),
+      StringProtection.StringTable.Get(74820),
+      StringProtection.StringTable.Get(74868),
+      StringProtection.StringTable.Get(74938),
+      StringProtection.StringTable.Get(74974),
+      StringProtection.StringTable.Get(74998)
     };
 
     private void OnSettingsEvent(object sender, EventArgs e)
@@ -57,21 +57,21 @@ namespace AldaVio.SettingsForm
     /// </summary>
     private void OnSettingsRowValidate(object sender, ValidateRowEventArgs e)
     {
-      string text = LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.RowHandle, EncodedStrings.Get(73528)).ToString();
+      string text = LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(73528)).ToString();
       if (SettingsRowExemptNames.Contains(text))
         return;
       // This check does not return, so the value check below still runs; if both fail, the second
       // ErrorText is the one shown.
-      if (LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.RowHandle, EncodedStrings.Get(73986)) == null)
+      if (LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(73986)) == null)
       {
-        e.ErrorText = xlate.TR(EncodedStrings.Get(74000));
+        e.ErrorText = xlate.TR(StringProtection.StringTable.Get(74000));
         e.Valid = false;
       }
       // Setting e.Valid to false keeps the grid on the row until it is corrected or the edit is
       // cancelled.
-      if (SettingsValueCheck.IsValid(LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.RowHandle, EncodedStrings.Get(74054)).ToString()))
+      if (SettingsValueCheck.IsValid(LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(74054)).ToString()))
         return;
-      e.ErrorText = xlate.TR(EncodedStrings.Get(74068));
+      e.ErrorText = xlate.TR(StringProtection.StringTable.Get(74068));
       e.Valid = false;
     }
 
@@ -81,17 +81,17 @@ namespace AldaVio.SettingsForm
     /// </summary>
     private void OnUserSettingsRowValidate(object sender, ValidateRowEventArgs e)
     {
-      string text = HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(e.RowHandle, EncodedStrings.Get(74106)).ToString();
+      string text = HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(74106)).ToString();
       if (UserSettingsRowExemptNames.Contains(text))
         return;
-      if (HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(e.RowHandle, EncodedStrings.Get(74652)) == null)
+      if (HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(74652)) == null)
       {
-        e.ErrorText = xlate.TR(EncodedStrings.Get(74666));
+        e.ErrorText = xlate.TR(StringProtection.StringTable.Get(74666));
         e.Valid = false;
       }
-      if (SettingsValueCheck.IsValid(HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(e.RowHandle, EncodedStrings.Get(74720)).ToString()))
+      if (SettingsValueCheck.IsValid(HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(74720)).ToString()))
         return;
-      e.ErrorText = xlate.TR(EncodedStrings.Get(74734));
+      e.ErrorText = xlate.TR(StringProtection.StringTable.Get(74734));
       e.Valid = false;
     }
 
@@ -101,39 +101,39 @@ namespace AldaVio.SettingsForm
     /// </summary>
     private void OnAdditionalSettingsRowValidate(object sender, ValidateRowEventArgs e)
     {
-      string text = OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(e.RowHandle, EncodedStrings.Get(74772)).ToString();
+      string text = OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(74772)).ToString();
       if (AdditionalSettingsRowExemptNames.Contains(text))
         return;
-      if (OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(e.RowHandle, EncodedStrings.Get(75024)) == null)
+      if (OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(75024)) == null)
       {
-        e.ErrorText = xlate.TR(EncodedStrings.Get(75038));
+        e.ErrorText = xlate.TR(StringProtection.StringTable.Get(75038));
         e.Valid = false;
       }
-      if (SettingsValueCheck.IsAccepted(OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(e.RowHandle, EncodedStrings.Get(75092)).ToString()))
+      if (SettingsValueCheck.IsAccepted(OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(75092)).ToString()))
         return;
-      e.ErrorText = xlate.TR(EncodedStrings.Get(75106));
+      e.ErrorText = xlate.TR(StringProtection.StringTable.Get(75106));
       e.Valid = false;
     }
 
     private void LoadUserSettings()
     {
-      FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA = (DataSet) SettingsStore.Load(SettingsPaths.User, EncodedStrings.Get(75144));
+      FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA = (DataSet) SettingsStore.Load(SettingsPaths.User, StringProtection.StringTable.Get(75144));
       // Only the first table of the loaded DataSet is shown; any other tables are ignored.
       this.FIGNGIINOGEPMHDJEFBHICDDIPPPBPHKPJIA.DataSource = FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA.Tables[0];
       // PopulateColumns must run after the DataSource is assigned, because the columns are built
       // from the table's schema; the Columns lookup below depends on it.
       this.HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.PopulateColumns();
       // The key column is locked so a setting can't be renamed; only its value can be edited.
-      this.HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.Columns[EncodedStrings.Get(75156)].OptionsColumn.AllowEdit = false;
+      this.HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.Columns[StringProtection.StringTable.Get(75156)].OptionsColumn.AllowEdit = false;
     }
 
     private void LoadApplicationSettings()
     {
-      GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM = (DataSet) SettingsStore.Load(SettingsPaths.Application, EncodedStrings.Get(75174));
+      GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM = (DataSet) SettingsStore.Load(SettingsPaths.Application, StringProtection.StringTable.Get(75174));
       this.JLCAHDLMBPHMABCMIFPMPFGFPNAJJLMGBGGE.DataSource = GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM.Tables[0];
       this.LGODCIJFAFGIBJGFGDMOAPNNLJPCBGNEIPOD.PopulateColumns();
       // The key column is locked here for the same reason as in LoadUserSettings.
-      this.LGODCIJFAFGIBJGFGDMOAPNNLJPCBGNEIPOD.Columns[EncodedStrings.Get(75186)].OptionsColumn.AllowEdit = false;
+      this.LGODCIJFAFGIBJGFGDMOAPNNLJPCBGNEIPOD.Columns[StringProtection.StringTable.Get(75186)].OptionsColumn.AllowEdit = false;
     }
 
     private void OnReloadRequested(object sender, EventArgs e)
@@ -152,7 +152,7 @@ namespace AldaVio.SettingsForm
     {
       try
       {
-        this.AFHCKBMFMKBGAOPHPHNPAOGLMHHOIPEDMLPM.Text = this.CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.GetFocusedRowCellDisplayText(EncodedStrings.Get(75204));
+        this.AFHCKBMFMKBGAOPHPHNPAOGLMHHOIPEDMLPM.Text = this.CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.GetFocusedRowCellDisplayText(StringProtection.StringTable.Get(75204));
       }
       catch (ArgumentNullException)
       {

@@ -13,12 +13,12 @@ namespace AldaVio.SettingsForm
 
         private void OnCustomRowFilter(object b, RowFilterEventArgs c)
         {
-            if (!system.check(380))
+            if (!StringProtection.StringTable.IsIntact(380))
                 return;
 
             string condition = null;
-            if (HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(c.ListSourceRow, system.load_string(76318)) != null)
-                condition = HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(c.ListSourceRow, system.load_string(76336)).ToString();
+            if (HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(c.ListSourceRow, StringProtection.StringTable.Get(76318)) != null)
+                condition = HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(c.ListSourceRow, StringProtection.StringTable.Get(76336)).ToString();
             // Rows with a null or empty condition are never hidden.
             if (string.IsNullOrEmpty(condition))
                 return;
@@ -29,45 +29,45 @@ namespace AldaVio.SettingsForm
             {
                 conditions = new Dictionary<string, int>(39)
                 {
-                    {system.load_string(76354), 0},
-                    {system.load_string(76396), 1},
-                    {system.load_string(76424), 2},
-                    {system.load_string(76456), 3},
-                    {system.load_string(76508), 4},
-                    {system.load_string(76564), 5},
-                    {system.load_string(76622), 6},
-                    {system.load_string(76676), 7},
-                    {system.load_string(76730), 8},
-                    {system.load_string(76780), 9},
-                    {system.load_string(76810), 10},
-                    {system.load_string(76860), 11},
-                    {system.load_string(76894), 12},
-                    {system.load_string(76936), 13},
-                    {system.load_string(76978), 14},
-                    {system.load_string(77006), 15},
-                    {system.load_string(77026), 16},
-                    {system.load_string(77048), 17},
-                    {system.load_string(77074), 18},
-                    {system.load_string(77100), 19},
-                    {system.load_string(77144), 20},
-                    {system.load_string(77156), 21},
-                    {system.load_string(77168), 22},
-                    {system.load_string(77180), 23},
-                    {system.load_string(77192), 24},
-                    {system.load_string(77204), 25},
-                    {system.load_string(77216), 26},
-                    {system.load_string(77228), 27},
-                    {system.load_string(77270), 28},
-                    {system.load_string(77324), 29},
-                    {system.load_string(77348), 30},
-                    {system.load_string(77364), 31},
-                    {system.load_string(77406), 32},
-                    {system.load_string(77460), 33},
-                    {system.load_string(77520), 34},
-                    {system.load_string(77558), 35},
-                    {system.load_string(77626), 36},
-                    {system.load_string(77682), 37},
-                    {system.load_string(77714), 38}
+                    {StringProtection.StringTable.Get(76354), 0},
+                    {StringProtection.StringTable.Get(76396), 1},
+                    {StringProtection.StringTable.Get(76424), 2},
+                    {StringProtection.StringTable.Get(76456), 3},
+                    {StringProtection.StringTable.Get(76508), 4},
+                    {StringProtection.StringTable.Get(76564), 5},
+                    {StringProtection.StringTable.Get(76622), 6},
+                    {StringProtection.StringTable.Get(76676), 7},
+                    {StringProtection.StringTable.Get(76730), 8},
+                    {StringProtection.StringTable.Get(76780), 9},
+                    {StringProtection.StringTable.Get(76810), 10},
+                    {StringProtection.StringTable.Get(76860), 11},
+                    {StringProtection.StringTable.Get(76894), 12},
+                    {StringProtection.StringTable.Get(76936), 13},
+                    {StringProtection.StringTable.Get(76978), 14},
+                    {StringProtection.StringTable.Get(77006), 15},
+                    {StringProtection.StringTable.Get(77026), 16},
+                    {StringProtection.StringTable.Get(77048), 17},
+                    {StringProtection.StringTable.Get(77074), 18},
+                    {StringProtection.StringTable.Get(77100), 19},
+                    {StringProtection.StringTable.Get(77144), 20},
+                    {StringProtection.StringTable.Get(77156), 21},
+                    {StringProtection.StringTable.Get(77168), 22},
+                    {StringProtection.StringTable.Get(77180), 23},
+                    {StringProtection.StringTable.Get(77192), 24},
+                    {StringProtection.StringTable.Get(77204), 25},
+                    {StringProtection.StringTable.Get(77216), 26},
+                    {StringProtection.StringTable.Get(77228), 27},
+                    {StringProtection.StringTable.Get(77270), 28},
+                    {StringProtection.StringTable.Get(77324), 29},
+                    {StringProtection.StringTable.Get(77348), 30},
+                    {StringProtection.StringTable.Get(77364), 31},
+                    {StringProtection.StringTable.Get(77406), 32},
+                    {StringProtection.StringTable.Get(77460), 33},
+                    {StringProtection.StringTable.Get(77520), 34},
+                    {StringProtection.StringTable.Get(77558), 35},
+                    {StringProtection.StringTable.Get(77626), 36},
+                    {StringProtection.StringTable.Get(77682), 37},
+                    {StringProtection.StringTable.Get(77714), 38}
                 };
             }
 
@@ -85,7 +85,7 @@ namespace AldaVio.SettingsForm
 
         private void OnCustomDrawCell(object b, RowCellCustomDrawEventArgs c)
         {
-            if (!system.check(384))
+            if (!StringProtection.StringTable.IsIntact(384))
                 return;
 
             // In the focused view, the other cells of the focused row keep the grid's default
@@ -95,7 +95,7 @@ namespace AldaVio.SettingsForm
                 OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK == OHGHOOAADEAIPDIPOLIMHJOJNIOCEDJJBLMA.FocusedView)
                 return;
 
-            if (c.Column.FieldName != system.load_string(77750))
+            if (c.Column.FieldName != StringProtection.StringTable.Get(77750))
                 return;
 
             // The swatch is a square whose side is the cell height minus 6, inset 10 from the left
@@ -107,7 +107,7 @@ namespace AldaVio.SettingsForm
             // A fresh palette is attached so that ColorIndex resolves against it.
             color.Palette = new vdPalette();
 
-            if (OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(c.RowHandle, system.load_string(77764)).ToString().ToUpper() == system.load_string(77776))
+            if (OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(c.RowHandle, StringProtection.StringTable.Get(77764)).ToString().ToUpper() == StringProtection.StringTable.Get(77776))
             {
                 if (helpers.is_numeric(c.CellValue.ToString()))
                 {
@@ -138,9 +138,9 @@ namespace AldaVio.SettingsForm
 
             // This block can also run when the first one did. It then repaints the swatch with the
             // colour from the raw cell value.
-            if (OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(c.RowHandle, system.load_string(77812)).ToString().ToUpper() == system.load_string(77824) ||
-                OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(c.RowHandle, system.load_string(77848)).ToString().ToUpper() == system.load_string(77860) ||
-                OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(c.RowHandle, system.load_string(77886)).ToString().ToUpper() == system.load_string(77898))
+            if (OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(c.RowHandle, StringProtection.StringTable.Get(77812)).ToString().ToUpper() == StringProtection.StringTable.Get(77824) ||
+                OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(c.RowHandle, StringProtection.StringTable.Get(77848)).ToString().ToUpper() == StringProtection.StringTable.Get(77860) ||
+                OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(c.RowHandle, StringProtection.StringTable.Get(77886)).ToString().ToUpper() == StringProtection.StringTable.Get(77898))
             {
                 if (helpers.is_numeric(c.CellValue.ToString()))
                 {
@@ -171,7 +171,7 @@ namespace AldaVio.SettingsForm
             RowCellCustomDrawEventArgs b, Rectangle c, vdColor e)
         {
             SizeF textwidth = new SizeF();
-            if (!system.check(388))
+            if (!StringProtection.StringTable.IsIntact(388))
             {
                 SolidBrush f = new SolidBrush(e.SystemColor);
                 b.Graphics.FillRectangle(f, c);

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using AldaVio.SettingsForm.DAL;
 using VectorDraw.Professional.vdCollections;
 
 
@@ -15,20 +14,20 @@ namespace AldaVio.SettingsForm
         {
             // Only the one column gets a custom editor; every other column keeps the editor it has
             // by default.
-            if (e.Column.FieldName == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(77934))
+            if (e.Column.FieldName == StringProtection.StringTable.Get(77934))
             {
                 // ToString() on the cell value throws NullReferenceException when that cell is
                 // null, since nothing here checks for null first.
-                string value = OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(e.RowHandle, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(77948)).ToString();
+                string value = OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(77948)).ToString();
 
-                if (value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(77960)
-                    || value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(77994))
+                if (value == StringProtection.StringTable.Get(77960)
+                    || value == StringProtection.StringTable.Get(77994))
                 {
                     e.RepositoryItem = JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB;
                 }
-                else if (value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78026)
-                    || value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78050)
-                    || value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78072))
+                else if (value == StringProtection.StringTable.Get(78026)
+                    || value == StringProtection.StringTable.Get(78050)
+                    || value == StringProtection.StringTable.Get(78072))
                 {
                     e.RepositoryItem = IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB;
                 }
@@ -45,7 +44,7 @@ namespace AldaVio.SettingsForm
             {
                 // The cast also accepts null, giving an empty label; a non-string value throws
                 // InvalidCastException, which is not caught.
-                JGLLAGAFPELPLPJLGPPKIHOFPGFKDIBGOHMI.Text = (string)OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetFocusedRowCellValue(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78096));
+                JGLLAGAFPELPLPJLGPPKIHOFPGFKDIBGOHMI.Text = (string)OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetFocusedRowCellValue(StringProtection.StringTable.Get(78096));
             }
             catch (ArgumentNullException)
             {
@@ -63,30 +62,30 @@ namespace AldaVio.SettingsForm
         /// </summary>
         private void gridView2_CustomRowCellEdit(object sender, CustomRowCellEditEventArgs e)
         {
-            if (e.Column.FieldName != FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78122))
+            if (e.Column.FieldName != StringProtection.StringTable.Get(78122))
                 return;
 
             // ToString() is called on the cell value directly, so a null cell throws
             // NullReferenceException here; the null check below never fires, because ToString()
             // never returns null.
-            string value = LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.RowHandle, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78136)).ToString();
+            string value = LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(78136)).ToString();
             if (value == null)
                 return;
 
-            if (value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78154))
+            if (value == StringProtection.StringTable.Get(78154))
             {
                 e.RepositoryItem = JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB;
             }
-            else if (value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78218))
+            else if (value == StringProtection.StringTable.Get(78218))
             {
                 e.RepositoryItem = DCLPFAHEKHNCCAKBGANHOCDCLBGIIGFEIHHC;
             }
-            else if (value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78258))
+            else if (value == StringProtection.StringTable.Get(78258))
             {
                 e.RepositoryItem = PALODFNMMKOEGPIELKOGNPIFIKBHMNGMPPNF;
             }
-            else if (value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78314)
-                || value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78400))
+            else if (value == StringProtection.StringTable.Get(78314)
+                || value == StringProtection.StringTable.Get(78400))
             {
                 e.RepositoryItem = JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB;
             }
@@ -97,15 +96,15 @@ namespace AldaVio.SettingsForm
             string value = null;
             // The cell is read twice, once for the null test and once for the text, so a null cell
             // leaves value null and the row keeps default filtering.
-            if (LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.ListSourceRow, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78462)) != null)
-                value = LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.ListSourceRow, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78480)).ToString();
+            if (LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.ListSourceRow, StringProtection.StringTable.Get(78462)) != null)
+                value = LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.ListSourceRow, StringProtection.StringTable.Get(78480)).ToString();
 
             if (string.IsNullOrEmpty(value))
                 return;
 
             // Hiding needs both Visible false and Handled true; without Handled the grid applies
             // its own filter and the row may reappear.
-            if (value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78498))
+            if (value == StringProtection.StringTable.Get(78498))
             {
                 e.Visible = false;
                 e.Handled = true;
@@ -119,13 +118,13 @@ namespace AldaVio.SettingsForm
         private void gridView2_CustomRowFilter2(object sender, RowFilterEventArgs e)
         {
             string value = null;
-            if (LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.ListSourceRow, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78540)) != null)
-                value = LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.ListSourceRow, FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78552)).ToString();
+            if (LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.ListSourceRow, StringProtection.StringTable.Get(78540)) != null)
+                value = LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.ListSourceRow, StringProtection.StringTable.Get(78552)).ToString();
 
             if (string.IsNullOrEmpty(value))
                 return;
 
-            if (value == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(78564))
+            if (value == StringProtection.StringTable.Get(78564))
             {
                 e.Visible = false;
                 e.Handled = true;

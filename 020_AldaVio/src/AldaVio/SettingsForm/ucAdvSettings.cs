@@ -152,16 +152,16 @@ namespace AldaVio.SettingsForm
             layoutControl1.Cursor = Cursors.Default;
             layoutControl1.Dock = DockStyle.Fill;
             layoutControl1.Location = new Point(0, 0);
-            layoutControl1.Name = EncodedStrings.Table.Get(67992);
+            layoutControl1.Name = StringProtection.StringTable.Get(67992);
             layoutControl1.Root = layoutControlGroup1;
             layoutControl1.Size = new Size(682, 372);
             layoutControl1.TabIndex = 0;
-            layoutControl1.Text = EncodedStrings.Table.Get(68024);
+            layoutControl1.Text = StringProtection.StringTable.Get(68024);
             // 
             // xtraTabControl1
             // 
             xtraTabControl1.Location = new Point(12, 12);
-            xtraTabControl1.Name = EncodedStrings.Table.Get(68056);
+            xtraTabControl1.Name = StringProtection.StringTable.Get(68056);
             xtraTabControl1.SelectedTabPage = xtraTabPage3;
             xtraTabControl1.Size = new Size(658, 348);
             xtraTabControl1.TabIndex = 4;
@@ -170,10 +170,10 @@ namespace AldaVio.SettingsForm
             // xtraTabPage3
             // 
             xtraTabPage3.Controls.Add(layoutControl4);
-            xtraTabPage3.Name = EncodedStrings.Table.Get(68090);
+            xtraTabPage3.Name = StringProtection.StringTable.Get(68090);
             xtraTabPage3.Size = new Size(651, 319);
-            xtraTabPage3.Text = EncodedStrings.Table.Get(68116);
-            xtraTabPage3.Tooltip = EncodedStrings.Table.Get(68158);
+            xtraTabPage3.Text = StringProtection.StringTable.Get(68116);
+            xtraTabPage3.Tooltip = StringProtection.StringTable.Get(68158);
             // 
             // layoutControl4
             // 
@@ -182,17 +182,17 @@ namespace AldaVio.SettingsForm
             layoutControl4.Cursor = Cursors.Default;
             layoutControl4.Dock = DockStyle.Fill;
             layoutControl4.Location = new Point(0, 0);
-            layoutControl4.Name = EncodedStrings.Table.Get(68250);
+            layoutControl4.Name = StringProtection.StringTable.Get(68250);
             layoutControl4.Root = layoutControlGroup4;
             layoutControl4.Size = new Size(651, 319);
             layoutControl4.TabIndex = 0;
-            layoutControl4.Text = EncodedStrings.Table.Get(68282);
+            layoutControl4.Text = StringProtection.StringTable.Get(68282);
             // 
             // gridControl3
             // 
             gridControl3.Location = new Point(12, 12);
             gridControl3.MainView = gridView3;
-            gridControl3.Name = EncodedStrings.Table.Get(68314);
+            gridControl3.Name = StringProtection.StringTable.Get(68314);
             gridControl3.RepositoryItems.AddRange(new RepositoryItem[] { repositoryItemComboBox2, repositoryItemComboBox3, repositoryItemComboBox4, repositoryItemComboBox5 });
             gridControl3.Size = new Size(627, 243);
             gridControl3.TabIndex = 6;
@@ -201,7 +201,7 @@ namespace AldaVio.SettingsForm
             // gridView3
             // 
             gridView3.GridControl = gridControl3;
-            gridView3.Name = EncodedStrings.Table.Get(68368);
+            gridView3.Name = StringProtection.StringTable.Get(68368);
             gridView3.OptionsView.ShowGroupPanel = false;
             gridView3.FocusedRowChanged += new FocusedRowChangedEventHandler(gridView3_FocusedRowChanged);
             gridView3.CustomRowFilter += new RowFilterEventHandler(gridView3_CustomRowFilter);
@@ -212,75 +212,75 @@ namespace AldaVio.SettingsForm
             // 
             repositoryItemComboBox2.AutoHeight = false;
             repositoryItemComboBox2.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
-            repositoryItemComboBox2.Name = EncodedStrings.Table.Get(68406);
+            repositoryItemComboBox2.Name = StringProtection.StringTable.Get(68406);
             repositoryItemComboBox2.TextEditStyle = TextEditStyles.HideTextEditor;
             // 
             // repositoryItemComboBox3
             // 
             repositoryItemComboBox3.AutoHeight = false;
             repositoryItemComboBox3.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
-            repositoryItemComboBox3.Name = EncodedStrings.Table.Get(68438);
+            repositoryItemComboBox3.Name = StringProtection.StringTable.Get(68438);
             // 
             // repositoryItemComboBox4
             // 
             repositoryItemComboBox4.AutoHeight = false;
             repositoryItemComboBox4.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
-            repositoryItemComboBox4.Name = EncodedStrings.Table.Get(68472);
+            repositoryItemComboBox4.Name = StringProtection.StringTable.Get(68472);
             // 
             // repositoryItemComboBox5
             // 
             repositoryItemComboBox5.AutoHeight = false;
             repositoryItemComboBox5.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
-            repositoryItemComboBox5.Name = EncodedStrings.Table.Get(68494);
+            repositoryItemComboBox5.Name = StringProtection.StringTable.Get(68494);
             // 
             // panelControl1
             // 
             panelControl1.Controls.Add(labelControl1);
             panelControl1.Controls.Add(labelControl2);
             panelControl1.Location = new Point(12, 259);
-            panelControl1.Name = EncodedStrings.Table.Get(68526);
+            panelControl1.Name = StringProtection.StringTable.Get(68526);
             panelControl1.Size = new Size(627, 48);
             panelControl1.TabIndex = 5;
             // 
             // labelControl1
             // 
             labelControl1.Location = new Point(17, 24);
-            labelControl1.Name = EncodedStrings.Table.Get(68556);
+            labelControl1.Name = StringProtection.StringTable.Get(68556);
             labelControl1.Size = new Size(20, 13);
             labelControl1.TabIndex = 1;
-            labelControl1.Text = EncodedStrings.Table.Get(68590);
+            labelControl1.Text = StringProtection.StringTable.Get(68590);
             // 
             // labelControl2
             // 
-            labelControl2.Appearance.Font = new Font(EncodedStrings.Table.Get(68602), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            labelControl2.Appearance.Font = new Font(StringProtection.StringTable.Get(68602), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             labelControl2.Appearance.Options.UseFont = true;
             labelControl2.Location = new Point(5, 5);
-            labelControl2.Name = EncodedStrings.Table.Get(68618);
+            labelControl2.Name = StringProtection.StringTable.Get(68618);
             labelControl2.Size = new Size(64, 13);
             labelControl2.TabIndex = 0;
-            labelControl2.Text = EncodedStrings.Table.Get(68658);
+            labelControl2.Text = StringProtection.StringTable.Get(68658);
             // 
             // layoutControlGroup4
             // 
-            layoutControlGroup4.CustomizationFormText = EncodedStrings.Table.Get(68684);
+            layoutControlGroup4.CustomizationFormText = StringProtection.StringTable.Get(68684);
             layoutControlGroup4.Items.AddRange(new BaseLayoutItem[] { layoutControlItem6, layoutControlItem5 });
             layoutControlGroup4.Location = new Point(0, 0);
-            layoutControlGroup4.Name = EncodedStrings.Table.Get(68726);
+            layoutControlGroup4.Name = StringProtection.StringTable.Get(68726);
             layoutControlGroup4.Size = new Size(651, 319);
-            layoutControlGroup4.Text = EncodedStrings.Table.Get(68768);
+            layoutControlGroup4.Text = StringProtection.StringTable.Get(68768);
             layoutControlGroup4.TextVisible = false;
             // 
             // layoutControlItem6
             // 
             layoutControlItem6.Control = panelControl1;
-            layoutControlItem6.CustomizationFormText = EncodedStrings.Table.Get(68810);
+            layoutControlItem6.CustomizationFormText = StringProtection.StringTable.Get(68810);
             layoutControlItem6.Location = new Point(0, 247);
             layoutControlItem6.MinSize = new Size(0, 52);
             layoutControlItem6.MaxSize = new Size(111, 52);
-            layoutControlItem6.Name = EncodedStrings.Table.Get(68850);
+            layoutControlItem6.Name = StringProtection.StringTable.Get(68850);
             layoutControlItem6.Size = new Size(631, 52);
             layoutControlItem6.SizeConstraintsType = SizeConstraintsType.Custom;
-            layoutControlItem6.Text = EncodedStrings.Table.Get(68890);
+            layoutControlItem6.Text = StringProtection.StringTable.Get(68890);
             layoutControlItem6.TextSize = new Size(0, 0);
             layoutControlItem6.TextToControlDistance = 0;
             layoutControlItem6.TextVisible = false;
@@ -288,11 +288,11 @@ namespace AldaVio.SettingsForm
             // layoutControlItem5
             // 
             layoutControlItem5.Control = gridControl3;
-            layoutControlItem5.CustomizationFormText = EncodedStrings.Table.Get(68930);
+            layoutControlItem5.CustomizationFormText = StringProtection.StringTable.Get(68930);
             layoutControlItem5.Location = new Point(0, 0);
-            layoutControlItem5.Name = EncodedStrings.Table.Get(68970);
+            layoutControlItem5.Name = StringProtection.StringTable.Get(68970);
             layoutControlItem5.Size = new Size(631, 247);
-            layoutControlItem5.Text = EncodedStrings.Table.Get(69010);
+            layoutControlItem5.Text = StringProtection.StringTable.Get(69010);
             layoutControlItem5.TextSize = new Size(0, 0);
             layoutControlItem5.TextToControlDistance = 0;
             layoutControlItem5.TextVisible = false;
@@ -300,9 +300,9 @@ namespace AldaVio.SettingsForm
             // xtraTabPage1
             // 
             xtraTabPage1.Controls.Add(layoutControl2);
-            xtraTabPage1.Name = EncodedStrings.Table.Get(69050);
+            xtraTabPage1.Name = StringProtection.StringTable.Get(69050);
             xtraTabPage1.Size = new Size(651, 319);
-            xtraTabPage1.Text = EncodedStrings.Table.Get(69084);
+            xtraTabPage1.Text = StringProtection.StringTable.Get(69084);
             // 
             // layoutControl2
             // 
@@ -310,17 +310,17 @@ namespace AldaVio.SettingsForm
             layoutControl2.Cursor = Cursors.Default;
             layoutControl2.Dock = DockStyle.Fill;
             layoutControl2.Location = new Point(0, 0);
-            layoutControl2.Name = EncodedStrings.Table.Get(69110);
+            layoutControl2.Name = StringProtection.StringTable.Get(69110);
             layoutControl2.Root = layoutControlGroup2;
             layoutControl2.Size = new Size(651, 319);
             layoutControl2.TabIndex = 0;
-            layoutControl2.Text = EncodedStrings.Table.Get(69142);
+            layoutControl2.Text = StringProtection.StringTable.Get(69142);
             // 
             // gridControl1
             // 
             gridControl1.Location = new Point(12, 12);
             gridControl1.MainView = gridView1;
-            gridControl1.Name = EncodedStrings.Table.Get(69174);
+            gridControl1.Name = StringProtection.StringTable.Get(69174);
             gridControl1.RepositoryItems.AddRange(new RepositoryItem[] { repositoryItemComboBox1 });
             gridControl1.Size = new Size(627, 295);
             gridControl1.TabIndex = 4;
@@ -329,33 +329,33 @@ namespace AldaVio.SettingsForm
             // gridView1
             // 
             gridView1.GridControl = gridControl1;
-            gridView1.Name = EncodedStrings.Table.Get(69192);
+            gridView1.Name = StringProtection.StringTable.Get(69192);
             gridView1.OptionsView.ShowGroupPanel = false;
             // 
             // repositoryItemComboBox1
             // 
             repositoryItemComboBox1.AutoHeight = false;
             repositoryItemComboBox1.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
-            repositoryItemComboBox1.Name = EncodedStrings.Table.Get(69206);
+            repositoryItemComboBox1.Name = StringProtection.StringTable.Get(69206);
             // 
             // layoutControlGroup2
             // 
-            layoutControlGroup2.CustomizationFormText = EncodedStrings.Table.Get(69232);
+            layoutControlGroup2.CustomizationFormText = StringProtection.StringTable.Get(69232);
             layoutControlGroup2.Items.AddRange(new BaseLayoutItem[] { layoutControlItem2 });
             layoutControlGroup2.Location = new Point(0, 0);
-            layoutControlGroup2.Name = EncodedStrings.Table.Get(69274);
+            layoutControlGroup2.Name = StringProtection.StringTable.Get(69274);
             layoutControlGroup2.Size = new Size(651, 319);
-            layoutControlGroup2.Text = EncodedStrings.Table.Get(69316);
+            layoutControlGroup2.Text = StringProtection.StringTable.Get(69316);
             layoutControlGroup2.TextVisible = false;
             // 
             // layoutControlItem2
             // 
             layoutControlItem2.Control = gridControl1;
-            layoutControlItem2.CustomizationFormText = EncodedStrings.Table.Get(69358);
+            layoutControlItem2.CustomizationFormText = StringProtection.StringTable.Get(69358);
             layoutControlItem2.Location = new Point(0, 0);
-            layoutControlItem2.Name = EncodedStrings.Table.Get(69400);
+            layoutControlItem2.Name = StringProtection.StringTable.Get(69400);
             layoutControlItem2.Size = new Size(631, 299);
-            layoutControlItem2.Text = EncodedStrings.Table.Get(69442);
+            layoutControlItem2.Text = StringProtection.StringTable.Get(69442);
             layoutControlItem2.TextSize = new Size(0, 0);
             layoutControlItem2.TextToControlDistance = 0;
             layoutControlItem2.TextVisible = false;
@@ -363,9 +363,9 @@ namespace AldaVio.SettingsForm
             // xtraTabPage2
             // 
             xtraTabPage2.Controls.Add(layoutControl3);
-            xtraTabPage2.Name = EncodedStrings.Table.Get(69484);
+            xtraTabPage2.Name = StringProtection.StringTable.Get(69484);
             xtraTabPage2.Size = new Size(651, 319);
-            xtraTabPage2.Text = EncodedStrings.Table.Get(69520);
+            xtraTabPage2.Text = StringProtection.StringTable.Get(69520);
             // 
             // layoutControl3
             // 
@@ -374,43 +374,43 @@ namespace AldaVio.SettingsForm
             layoutControl3.Cursor = Cursors.Default;
             layoutControl3.Dock = DockStyle.Fill;
             layoutControl3.Location = new Point(0, 0);
-            layoutControl3.Name = EncodedStrings.Table.Get(69550);
+            layoutControl3.Name = StringProtection.StringTable.Get(69550);
             layoutControl3.Root = layoutControlGroup3;
             layoutControl3.Size = new Size(651, 319);
             layoutControl3.TabIndex = 0;
-            layoutControl3.Text = EncodedStrings.Table.Get(69582);
+            layoutControl3.Text = StringProtection.StringTable.Get(69582);
             // 
             // panelControl2
             // 
             panelControl2.Controls.Add(labelControl3);
             panelControl2.Controls.Add(labelControl4);
             panelControl2.Location = new Point(12, 248);
-            panelControl2.Name = EncodedStrings.Table.Get(69614);
+            panelControl2.Name = StringProtection.StringTable.Get(69614);
             panelControl2.Size = new Size(627, 59);
             panelControl2.TabIndex = 5;
             // 
             // labelControl3
             // 
             labelControl3.Location = new Point(23, 25);
-            labelControl3.Name = EncodedStrings.Table.Get(69644);
+            labelControl3.Name = StringProtection.StringTable.Get(69644);
             labelControl3.Size = new Size(0, 13);
             labelControl3.TabIndex = 1;
             // 
             // labelControl4
             // 
-            labelControl4.Appearance.Font = new Font(EncodedStrings.Table.Get(69706), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            labelControl4.Appearance.Font = new Font(StringProtection.StringTable.Get(69706), 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             labelControl4.Appearance.Options.UseFont = true;
             labelControl4.Location = new Point(5, 5);
-            labelControl4.Name = EncodedStrings.Table.Get(69722);
+            labelControl4.Name = StringProtection.StringTable.Get(69722);
             labelControl4.Size = new Size(75, 13);
             labelControl4.TabIndex = 0;
-            labelControl4.Text = EncodedStrings.Table.Get(69776);
+            labelControl4.Text = StringProtection.StringTable.Get(69776);
             // 
             // gridControl2
             // 
             gridControl2.Location = new Point(12, 12);
             gridControl2.MainView = gridView2;
-            gridControl2.Name = EncodedStrings.Table.Get(69806);
+            gridControl2.Name = StringProtection.StringTable.Get(69806);
             gridControl2.RepositoryItems.AddRange(new RepositoryItem[] { repositoryItemButtonEdit1 });
             gridControl2.Size = new Size(627, 232);
             gridControl2.TabIndex = 4;
@@ -419,7 +419,7 @@ namespace AldaVio.SettingsForm
             // gridView2
             // 
             gridView2.GridControl = gridControl2;
-            gridView2.Name = EncodedStrings.Table.Get(69842);
+            gridView2.Name = StringProtection.StringTable.Get(69842);
             gridView2.OptionsView.ShowGroupPanel = false;
             gridView2.FocusedRowChanged += new FocusedRowChangedEventHandler(gridView2_FocusedRowChanged);
             gridView2.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(gridView2_SelectionChanged);
@@ -428,26 +428,26 @@ namespace AldaVio.SettingsForm
             // 
             repositoryItemButtonEdit1.AutoHeight = false;
             repositoryItemButtonEdit1.Buttons.AddRange(new EditorButton[] { new EditorButton() });
-            repositoryItemButtonEdit1.Name = EncodedStrings.Table.Get(69874);
+            repositoryItemButtonEdit1.Name = StringProtection.StringTable.Get(69874);
             // 
             // layoutControlGroup3
             // 
-            layoutControlGroup3.CustomizationFormText = EncodedStrings.Table.Get(69928);
+            layoutControlGroup3.CustomizationFormText = StringProtection.StringTable.Get(69928);
             layoutControlGroup3.Items.AddRange(new BaseLayoutItem[] { layoutControlItem3, layoutControlItem4 });
             layoutControlGroup3.Location = new Point(0, 0);
-            layoutControlGroup3.Name = EncodedStrings.Table.Get(69970);
+            layoutControlGroup3.Name = StringProtection.StringTable.Get(69970);
             layoutControlGroup3.Size = new Size(651, 319);
-            layoutControlGroup3.Text = EncodedStrings.Table.Get(70012);
+            layoutControlGroup3.Text = StringProtection.StringTable.Get(70012);
             layoutControlGroup3.TextVisible = false;
             // 
             // layoutControlItem3
             // 
             layoutControlItem3.Control = gridControl2;
-            layoutControlItem3.CustomizationFormText = EncodedStrings.Table.Get(70054);
+            layoutControlItem3.CustomizationFormText = StringProtection.StringTable.Get(70054);
             layoutControlItem3.Location = new Point(0, 0);
-            layoutControlItem3.Name = EncodedStrings.Table.Get(70094);
+            layoutControlItem3.Name = StringProtection.StringTable.Get(70094);
             layoutControlItem3.Size = new Size(631, 236);
-            layoutControlItem3.Text = EncodedStrings.Table.Get(70134);
+            layoutControlItem3.Text = StringProtection.StringTable.Get(70134);
             layoutControlItem3.TextSize = new Size(0, 0);
             layoutControlItem3.TextToControlDistance = 0;
             layoutControlItem3.TextVisible = false;
@@ -455,14 +455,14 @@ namespace AldaVio.SettingsForm
             // layoutControlItem4
             // 
             layoutControlItem4.Control = panelControl2;
-            layoutControlItem4.CustomizationFormText = EncodedStrings.Table.Get(70174);
+            layoutControlItem4.CustomizationFormText = StringProtection.StringTable.Get(70174);
             layoutControlItem4.Location = new Point(0, 236);
             layoutControlItem4.MinSize = new Size(0, 63);
             layoutControlItem4.MaxSize = new Size(111, 63);
-            layoutControlItem4.Name = EncodedStrings.Table.Get(70214);
+            layoutControlItem4.Name = StringProtection.StringTable.Get(70214);
             layoutControlItem4.Size = new Size(631, 63);
             layoutControlItem4.SizeConstraintsType = SizeConstraintsType.Custom;
-            layoutControlItem4.Text = EncodedStrings.Table.Get(70254);
+            layoutControlItem4.Text = StringProtection.StringTable.Get(70254);
             layoutControlItem4.TextSize = new Size(0, 0);
             layoutControlItem4.TextToControlDistance = 0;
             layoutControlItem4.TextVisible = false;
@@ -470,10 +470,10 @@ namespace AldaVio.SettingsForm
             // xtraTabPage4
             // 
             xtraTabPage4.Controls.Add(layoutControl5);
-            xtraTabPage4.Name = EncodedStrings.Table.Get(70294);
+            xtraTabPage4.Name = StringProtection.StringTable.Get(70294);
             xtraTabPage4.Size = new Size(651, 319);
-            xtraTabPage4.Text = EncodedStrings.Table.Get(70314);
-            xtraTabPage4.Tooltip = EncodedStrings.Table.Get(70326);
+            xtraTabPage4.Text = StringProtection.StringTable.Get(70314);
+            xtraTabPage4.Tooltip = StringProtection.StringTable.Get(70326);
             // 
             // layoutControl5
             // 
@@ -481,17 +481,17 @@ namespace AldaVio.SettingsForm
             layoutControl5.Cursor = Cursors.Default;
             layoutControl5.Dock = DockStyle.Fill;
             layoutControl5.Location = new Point(0, 0);
-            layoutControl5.Name = EncodedStrings.Table.Get(70374);
+            layoutControl5.Name = StringProtection.StringTable.Get(70374);
             layoutControl5.Root = layoutControlGroup5;
             layoutControl5.Size = new Size(651, 319);
             layoutControl5.TabIndex = 0;
-            layoutControl5.Text = EncodedStrings.Table.Get(70406);
+            layoutControl5.Text = StringProtection.StringTable.Get(70406);
             // 
             // gridControl4
             // 
             gridControl4.Location = new Point(12, 12);
             gridControl4.MainView = gridView4;
-            gridControl4.Name = EncodedStrings.Table.Get(70438);
+            gridControl4.Name = StringProtection.StringTable.Get(70438);
             gridControl4.RepositoryItems.AddRange(new RepositoryItem[] { repositoryItemCheckEdit1, repositoryItemComboBox6, repositoryItemComboBox7 });
             gridControl4.Size = new Size(627, 295);
             gridControl4.TabIndex = 4;
@@ -500,7 +500,7 @@ namespace AldaVio.SettingsForm
             // gridView4
             // 
             gridView4.GridControl = gridControl4;
-            gridView4.Name = EncodedStrings.Table.Get(70458);
+            gridView4.Name = StringProtection.StringTable.Get(70458);
             gridView4.OptionsView.ShowGroupPanel = false;
             gridView4.CustomRowFilter += new RowFilterEventHandler(gridView4_CustomRowFilter);
             gridView4.CustomRowCellEdit += new CustomRowCellEditEventHandler(gridView4_CustomRowCellEdit);
@@ -508,39 +508,39 @@ namespace AldaVio.SettingsForm
             // repositoryItemCheckEdit1
             // 
             repositoryItemCheckEdit1.AutoHeight = false;
-            repositoryItemCheckEdit1.Name = EncodedStrings.Table.Get(70474);
+            repositoryItemCheckEdit1.Name = StringProtection.StringTable.Get(70474);
             // 
             // repositoryItemComboBox6
             // 
             repositoryItemComboBox6.AutoHeight = false;
             repositoryItemComboBox6.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
-            repositoryItemComboBox6.Items.AddRange(new object[] { EncodedStrings.Table.Get(70526), EncodedStrings.Table.Get(70538) });
-            repositoryItemComboBox6.Name = EncodedStrings.Table.Get(70552);
+            repositoryItemComboBox6.Items.AddRange(new object[] { StringProtection.StringTable.Get(70526), StringProtection.StringTable.Get(70538) });
+            repositoryItemComboBox6.Name = StringProtection.StringTable.Get(70552);
             // 
             // repositoryItemComboBox7
             // 
             repositoryItemComboBox7.AutoHeight = false;
             repositoryItemComboBox7.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
-            repositoryItemComboBox7.Name = EncodedStrings.Table.Get(70602);
+            repositoryItemComboBox7.Name = StringProtection.StringTable.Get(70602);
             // 
             // layoutControlGroup5
             // 
-            layoutControlGroup5.CustomizationFormText = EncodedStrings.Table.Get(70626);
+            layoutControlGroup5.CustomizationFormText = StringProtection.StringTable.Get(70626);
             layoutControlGroup5.Items.AddRange(new BaseLayoutItem[] { layoutControlItem7 });
             layoutControlGroup5.Location = new Point(0, 0);
-            layoutControlGroup5.Name = EncodedStrings.Table.Get(70668);
+            layoutControlGroup5.Name = StringProtection.StringTable.Get(70668);
             layoutControlGroup5.Size = new Size(651, 319);
-            layoutControlGroup5.Text = EncodedStrings.Table.Get(70710);
+            layoutControlGroup5.Text = StringProtection.StringTable.Get(70710);
             layoutControlGroup5.TextVisible = false;
             // 
             // layoutControlItem7
             // 
             layoutControlItem7.Control = gridControl4;
-            layoutControlItem7.CustomizationFormText = EncodedStrings.Table.Get(70752);
+            layoutControlItem7.CustomizationFormText = StringProtection.StringTable.Get(70752);
             layoutControlItem7.Location = new Point(0, 0);
-            layoutControlItem7.Name = EncodedStrings.Table.Get(70792);
+            layoutControlItem7.Name = StringProtection.StringTable.Get(70792);
             layoutControlItem7.Size = new Size(631, 299);
-            layoutControlItem7.Text = EncodedStrings.Table.Get(70832);
+            layoutControlItem7.Text = StringProtection.StringTable.Get(70832);
             layoutControlItem7.TextSize = new Size(0, 0);
             layoutControlItem7.TextToControlDistance = 0;
             layoutControlItem7.TextVisible = false;
@@ -548,10 +548,10 @@ namespace AldaVio.SettingsForm
             // xtraTabPage5
             // 
             xtraTabPage5.Controls.Add(layoutControl6);
-            xtraTabPage5.Name = EncodedStrings.Table.Get(70872);
+            xtraTabPage5.Name = StringProtection.StringTable.Get(70872);
             xtraTabPage5.Size = new Size(651, 319);
-            xtraTabPage5.Text = EncodedStrings.Table.Get(70898);
-            xtraTabPage5.Tooltip = EncodedStrings.Table.Get(70934);
+            xtraTabPage5.Text = StringProtection.StringTable.Get(70898);
+            xtraTabPage5.Tooltip = StringProtection.StringTable.Get(70934);
             // 
             // layoutControl6
             // 
@@ -559,17 +559,17 @@ namespace AldaVio.SettingsForm
             layoutControl6.Cursor = Cursors.Default;
             layoutControl6.Dock = DockStyle.Fill;
             layoutControl6.Location = new Point(0, 0);
-            layoutControl6.Name = EncodedStrings.Table.Get(71018);
+            layoutControl6.Name = StringProtection.StringTable.Get(71018);
             layoutControl6.Root = layoutControlGroup6;
             layoutControl6.Size = new Size(651, 319);
             layoutControl6.TabIndex = 0;
-            layoutControl6.Text = EncodedStrings.Table.Get(71050);
+            layoutControl6.Text = StringProtection.StringTable.Get(71050);
             // 
             // gridControl5
             // 
             gridControl5.Location = new Point(12, 35);
             gridControl5.MainView = gridView5;
-            gridControl5.Name = EncodedStrings.Table.Get(71082);
+            gridControl5.Name = StringProtection.StringTable.Get(71082);
             gridControl5.Size = new Size(627, 272);
             gridControl5.TabIndex = 4;
             gridControl5.ViewCollection.AddRange(new BaseView[] { gridView5 });
@@ -577,54 +577,54 @@ namespace AldaVio.SettingsForm
             // gridView5
             // 
             gridView5.GridControl = gridControl5;
-            gridView5.Name = EncodedStrings.Table.Get(71108);
+            gridView5.Name = StringProtection.StringTable.Get(71108);
             gridView5.OptionsView.ShowGroupPanel = false;
             gridView5.CustomRowFilter += new RowFilterEventHandler(gridView5_CustomRowFilter);
             gridView5.CustomRowCellEdit += new CustomRowCellEditEventHandler(gridView5_CustomRowCellEdit);
             // 
             // layoutControlGroup6
             // 
-            layoutControlGroup6.CustomizationFormText = EncodedStrings.Table.Get(71130);
+            layoutControlGroup6.CustomizationFormText = StringProtection.StringTable.Get(71130);
             layoutControlGroup6.Items.AddRange(new BaseLayoutItem[] { layoutControlItem8, simpleLabelItem1 });
             layoutControlGroup6.Location = new Point(0, 0);
-            layoutControlGroup6.Name = EncodedStrings.Table.Get(71172);
+            layoutControlGroup6.Name = StringProtection.StringTable.Get(71172);
             layoutControlGroup6.Size = new Size(651, 319);
-            layoutControlGroup6.Text = EncodedStrings.Table.Get(71184);
+            layoutControlGroup6.Text = StringProtection.StringTable.Get(71184);
             layoutControlGroup6.TextVisible = false;
             // 
             // layoutControlItem8
             // 
             layoutControlItem8.Control = gridControl5;
-            layoutControlItem8.CustomizationFormText = EncodedStrings.Table.Get(71196);
+            layoutControlItem8.CustomizationFormText = StringProtection.StringTable.Get(71196);
             layoutControlItem8.Location = new Point(0, 23);
-            layoutControlItem8.Name = EncodedStrings.Table.Get(71238);
+            layoutControlItem8.Name = StringProtection.StringTable.Get(71238);
             layoutControlItem8.Size = new Size(631, 276);
-            layoutControlItem8.Text = EncodedStrings.Table.Get(71280);
+            layoutControlItem8.Text = StringProtection.StringTable.Get(71280);
             layoutControlItem8.TextSize = new Size(0, 0);
             layoutControlItem8.TextToControlDistance = 0;
             layoutControlItem8.TextVisible = false;
             // 
             // simpleLabelItem1
             // 
-            simpleLabelItem1.AppearanceItemCaption.Font = new Font(EncodedStrings.Table.Get(71322), 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            simpleLabelItem1.AppearanceItemCaption.Font = new Font(StringProtection.StringTable.Get(71322), 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             simpleLabelItem1.AppearanceItemCaption.Options.UseFont = true;
             simpleLabelItem1.AppearanceItemCaption.Options.UseTextOptions = true;
             simpleLabelItem1.AppearanceItemCaption.TextOptions.HAlignment = HorzAlignment.Center;
-            simpleLabelItem1.CustomizationFormText = EncodedStrings.Table.Get(71338);
+            simpleLabelItem1.CustomizationFormText = StringProtection.StringTable.Get(71338);
             simpleLabelItem1.Location = new Point(0, 0);
-            simpleLabelItem1.Name = EncodedStrings.Table.Get(71380);
+            simpleLabelItem1.Name = StringProtection.StringTable.Get(71380);
             simpleLabelItem1.Size = new Size(631, 23);
-            simpleLabelItem1.Text = EncodedStrings.Table.Get(71424);
+            simpleLabelItem1.Text = StringProtection.StringTable.Get(71424);
             simpleLabelItem1.TextSize = new Size(161, 19);
             simpleLabelItem1.Visibility = LayoutVisibility.Never;
             // 
             // xtraTabPage6
             // 
             xtraTabPage6.Controls.Add(layoutControl7);
-            xtraTabPage6.Name = EncodedStrings.Table.Get(71466);
+            xtraTabPage6.Name = StringProtection.StringTable.Get(71466);
             xtraTabPage6.Size = new Size(651, 319);
-            xtraTabPage6.Text = EncodedStrings.Table.Get(71512);
-            xtraTabPage6.Tooltip = EncodedStrings.Table.Get(71552);
+            xtraTabPage6.Text = StringProtection.StringTable.Get(71512);
+            xtraTabPage6.Tooltip = StringProtection.StringTable.Get(71552);
             // 
             // layoutControl7
             // 
@@ -632,60 +632,60 @@ namespace AldaVio.SettingsForm
             layoutControl7.Cursor = Cursors.Default;
             layoutControl7.Dock = DockStyle.Fill;
             layoutControl7.Location = new Point(0, 0);
-            layoutControl7.Name = EncodedStrings.Table.Get(71634);
+            layoutControl7.Name = StringProtection.StringTable.Get(71634);
             layoutControl7.Root = layoutControlGroup7;
             layoutControl7.Size = new Size(651, 319);
             layoutControl7.TabIndex = 0;
-            layoutControl7.Text = EncodedStrings.Table.Get(71666);
+            layoutControl7.Text = StringProtection.StringTable.Get(71666);
             // 
             // ucKBShortCuts1
             // 
             ucKBShortCuts1.Location = new Point(12, 12);
-            ucKBShortCuts1.Name = EncodedStrings.Table.Get(71698);
+            ucKBShortCuts1.Name = StringProtection.StringTable.Get(71698);
             ucKBShortCuts1.Size = new Size(627, 295);
             ucKBShortCuts1.TabIndex = 4;
             ucKBShortCuts1.Load += new EventHandler(ucKBShortCuts1_Load);
             // 
             // layoutControlGroup7
             // 
-            layoutControlGroup7.CustomizationFormText = EncodedStrings.Table.Get(71730);
+            layoutControlGroup7.CustomizationFormText = StringProtection.StringTable.Get(71730);
             layoutControlGroup7.Items.AddRange(new BaseLayoutItem[] { layoutControlItem9 });
             layoutControlGroup7.Location = new Point(0, 0);
-            layoutControlGroup7.Name = EncodedStrings.Table.Get(71772);
+            layoutControlGroup7.Name = StringProtection.StringTable.Get(71772);
             layoutControlGroup7.Size = new Size(651, 319);
-            layoutControlGroup7.Text = EncodedStrings.Table.Get(71814);
+            layoutControlGroup7.Text = StringProtection.StringTable.Get(71814);
             layoutControlGroup7.TextVisible = false;
             // 
             // layoutControlItem9
             // 
             layoutControlItem9.Control = ucKBShortCuts1;
-            layoutControlItem9.CustomizationFormText = EncodedStrings.Table.Get(71856);
+            layoutControlItem9.CustomizationFormText = StringProtection.StringTable.Get(71856);
             layoutControlItem9.Location = new Point(0, 0);
-            layoutControlItem9.Name = EncodedStrings.Table.Get(71896);
+            layoutControlItem9.Name = StringProtection.StringTable.Get(71896);
             layoutControlItem9.Size = new Size(631, 299);
-            layoutControlItem9.Text = EncodedStrings.Table.Get(71936);
+            layoutControlItem9.Text = StringProtection.StringTable.Get(71936);
             layoutControlItem9.TextSize = new Size(0, 0);
             layoutControlItem9.TextToControlDistance = 0;
             layoutControlItem9.TextVisible = false;
             // 
             // layoutControlGroup1
             // 
-            layoutControlGroup1.CustomizationFormText = EncodedStrings.Table.Get(71976);
+            layoutControlGroup1.CustomizationFormText = StringProtection.StringTable.Get(71976);
             layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] { layoutControlItem1 });
             layoutControlGroup1.Location = new Point(0, 0);
-            layoutControlGroup1.Name = EncodedStrings.Table.Get(72018);
+            layoutControlGroup1.Name = StringProtection.StringTable.Get(72018);
             layoutControlGroup1.Size = new Size(682, 372);
-            layoutControlGroup1.Text = EncodedStrings.Table.Get(72030);
+            layoutControlGroup1.Text = StringProtection.StringTable.Get(72030);
             layoutControlGroup1.TextVisible = false;
             // 
             // layoutControlItem1
             // 
             layoutControlItem1.Control = xtraTabControl1;
-            layoutControlItem1.CustomizationFormText = EncodedStrings.Table.Get(72042);
+            layoutControlItem1.CustomizationFormText = StringProtection.StringTable.Get(72042);
             layoutControlItem1.Location = new Point(0, 0);
-            layoutControlItem1.Name = EncodedStrings.Table.Get(72082);
+            layoutControlItem1.Name = StringProtection.StringTable.Get(72082);
             layoutControlItem1.Size = new Size(662, 352);
-            layoutControlItem1.Text = EncodedStrings.Table.Get(72122);
+            layoutControlItem1.Text = StringProtection.StringTable.Get(72122);
             layoutControlItem1.TextSize = new Size(0, 0);
             layoutControlItem1.TextToControlDistance = 0;
             layoutControlItem1.TextVisible = false;
@@ -699,7 +699,7 @@ namespace AldaVio.SettingsForm
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(layoutControl1);
-            Name = EncodedStrings.Table.Get(72162);
+            Name = StringProtection.StringTable.Get(72162);
             Size = new Size(682, 372);
             Load += new EventHandler(ucAdvSettings_Load);
             ((ISupportInitialize)layoutControl1).EndInit();

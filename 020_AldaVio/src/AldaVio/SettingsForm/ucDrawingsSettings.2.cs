@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.XtraEditors;
 using VectorDraw.Professional.vdObjects;
-using AldaVio.Plugin;
 using AldaVio.Translation;
 
 namespace AldaVio.SettingsForm

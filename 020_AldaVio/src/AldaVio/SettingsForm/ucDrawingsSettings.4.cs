@@ -13,14 +13,11 @@ using VectorDraw.Professional.vdObjects;
 
 using VectorDraw.Generics;
 
-using AldaVio.Cad;
 using AldaVio.Enums;
 using AldaVio.Interfaces;
 using AldaVio.Properties;
-using AldaVio.Commands;
 using VectorDraw.Professional.dsManagers;
 using VectorDraw.Professional.vdCollections;
-using AldaVio.SettingsForm.LibWizard;
 
 #endregion
 

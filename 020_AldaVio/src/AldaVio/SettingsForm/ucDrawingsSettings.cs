@@ -2,20 +2,12 @@ using System.Windows.Forms;
 using System.Drawing;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Render;
-using AldaVio.Forms;
-using AldaVio.Services;
-using AldaVio.Splash;
 using DevExpress.XtraEditors;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdCommandLine;
-using AldaVio.Plugin;
-using AldaVio.Plugin.CustomInterfaces;
 using VectorDraw.Professional.vdFigures;
-using AldaVio.Forms.Settings;
 using VectorDraw.Professional.ActionUtilities;
 using DevExpress.LookAndFeel;
-using AldaVio.Utilities;
-using AldaVio.Panels;
 using VectorDraw.Professional.vdObjects;
 
 namespace AldaVio.SettingsForm

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using AldaVio.SupportPaths;
 
 namespace AldaVio.SettingsForm
 {
@@ -45,13 +44,13 @@ namespace AldaVio.SettingsForm
         /// </summary>
         public void SaveSettings(Workspace ws)
         {
-            CommonPaths.Paths.SetSupportPath(ProtectedStrings.Get(786886), this.txtPath1.Text);
-            CommonPaths.Paths.SetSupportPath(ProtectedStrings.Get(786906), this.txtPath2.Text);
-            CommonPaths.Paths.SetSupportPath(ProtectedStrings.Get(786926), this.txtPath4.Text);
-            CommonPaths.Paths.SetSupportPath(ProtectedStrings.Get(786944), this.txtPath3.Text);
-            CommonPaths.Paths.SetSupportPath(ProtectedStrings.Get(786970), this.txtPath6.Text);
-            CommonPaths.Paths.SetSupportPath(ProtectedStrings.Get(786992), this.txtPath7.Text);
-            CommonPaths.Paths.SetSupportPath(ProtectedStrings.Get(787022), this.txtPath5.Text);
+            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(786886), this.txtPath1.Text);
+            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(786906), this.txtPath2.Text);
+            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(786926), this.txtPath4.Text);
+            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(786944), this.txtPath3.Text);
+            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(786970), this.txtPath6.Text);
+            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(786992), this.txtPath7.Text);
+            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(787022), this.txtPath5.Text);
         }
 
         /// <summary>
@@ -63,31 +62,31 @@ namespace AldaVio.SettingsForm
         {
             String path = null;
 
-            path = CommonPaths.Paths.GetSupportPath(ProtectedStrings.Get(787066));
+            path = CommonPaths.Paths.GetSupportPath(StringProtection.StringTable.Get(787066));
             val += path;
             this.txtPath1.Text = path;
 
-            path = CommonPaths.Paths.GetSupportPath(ProtectedStrings.Get(787086));
+            path = CommonPaths.Paths.GetSupportPath(StringProtection.StringTable.Get(787086));
             val += path;
             this.txtPath2.Text = path;
 
-            path = CommonPaths.Paths.GetSupportPath(ProtectedStrings.Get(787106));
+            path = CommonPaths.Paths.GetSupportPath(StringProtection.StringTable.Get(787106));
             val += path;
             this.txtPath4.Text = path;
 
-            path = CommonPaths.Paths.GetSupportPath(ProtectedStrings.Get(787124));
+            path = CommonPaths.Paths.GetSupportPath(StringProtection.StringTable.Get(787124));
             val += path;
             this.txtPath3.Text = path;
 
-            path = CommonPaths.Paths.GetSupportPath(ProtectedStrings.Get(787150));
+            path = CommonPaths.Paths.GetSupportPath(StringProtection.StringTable.Get(787150));
             val += path;
             this.txtPath7.Text = path;
 
-            path = CommonPaths.Paths.GetSupportPath(ProtectedStrings.Get(787180));
+            path = CommonPaths.Paths.GetSupportPath(StringProtection.StringTable.Get(787180));
             val += path;
             this.txtPath6.Text = path;
 
-            path = CommonPaths.Paths.GetSupportPath(ProtectedStrings.Get(787202));
+            path = CommonPaths.Paths.GetSupportPath(StringProtection.StringTable.Get(787202));
             val += path;
             this.txtPath5.Text = path;
         }
@@ -112,7 +111,7 @@ namespace AldaVio.SettingsForm
             System.Windows.Forms.FolderBrowserDialog dlg = new System.Windows.Forms.FolderBrowserDialog();
             dlg.ShowNewFolderButton = false;
             ButtonEdit editor = (ButtonEdit)sender;
-            dlg.Description = ProtectedStrings.Get(787246);
+            dlg.Description = StringProtection.StringTable.Get(787246);
             // Starting at the Desktop root lets the user reach any drive or network location.
             dlg.RootFolder = Environment.SpecialFolder.Desktop;
             if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
@@ -195,16 +194,16 @@ namespace AldaVio.SettingsForm
             this.layoutControl1.Controls.Add(this.txtPath1);
             this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControl1.Location = new System.Drawing.Point(0, 0);
-            this.layoutControl1.Name = ProtectedStrings.Get(787288);
+            this.layoutControl1.Name = StringProtection.StringTable.Get(787288);
             this.layoutControl1.Root = this.layoutControlGroup1;
             this.layoutControl1.Size = new System.Drawing.Size(626, 331);
             this.layoutControl1.TabIndex = 0;
-            this.layoutControl1.Text = ProtectedStrings.Get(787320);
+            this.layoutControl1.Text = StringProtection.StringTable.Get(787320);
             // 
             // txtPath7
             // 
             this.txtPath7.Location = new System.Drawing.Point(156, 196);
-            this.txtPath7.Name = ProtectedStrings.Get(787352);
+            this.txtPath7.Name = StringProtection.StringTable.Get(787352);
             this.txtPath7.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.txtPath7.Size = new System.Drawing.Size(458, 20);
@@ -215,7 +214,7 @@ namespace AldaVio.SettingsForm
             // txtPath6
             // 
             this.txtPath6.Location = new System.Drawing.Point(156, 172);
-            this.txtPath6.Name = ProtectedStrings.Get(787390);
+            this.txtPath6.Name = StringProtection.StringTable.Get(787390);
             this.txtPath6.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.txtPath6.Size = new System.Drawing.Size(458, 20);
@@ -226,7 +225,7 @@ namespace AldaVio.SettingsForm
             // txtPath5
             // 
             this.txtPath5.Location = new System.Drawing.Point(156, 148);
-            this.txtPath5.Name = ProtectedStrings.Get(787412);
+            this.txtPath5.Name = StringProtection.StringTable.Get(787412);
             this.txtPath5.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.txtPath5.Size = new System.Drawing.Size(458, 20);
@@ -237,7 +236,7 @@ namespace AldaVio.SettingsForm
             // txtPath4
             // 
             this.txtPath4.Location = new System.Drawing.Point(156, 124);
-            this.txtPath4.Name = ProtectedStrings.Get(787438);
+            this.txtPath4.Name = StringProtection.StringTable.Get(787438);
             this.txtPath4.Properties.Appearance.Options.UseTextOptions = true;
             this.txtPath4.Properties.Appearance.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisPath;
             this.txtPath4.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -250,7 +249,7 @@ namespace AldaVio.SettingsForm
             // txtPath3
             // 
             this.txtPath3.Location = new System.Drawing.Point(156, 100);
-            this.txtPath3.Name = ProtectedStrings.Get(787456);
+            this.txtPath3.Name = StringProtection.StringTable.Get(787456);
             this.txtPath3.Properties.Appearance.Options.UseTextOptions = true;
             this.txtPath3.Properties.Appearance.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisPath;
             this.txtPath3.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -263,7 +262,7 @@ namespace AldaVio.SettingsForm
             // txtPath2
             // 
             this.txtPath2.Location = new System.Drawing.Point(156, 76);
-            this.txtPath2.Name = ProtectedStrings.Get(787472);
+            this.txtPath2.Name = StringProtection.StringTable.Get(787472);
             this.txtPath2.Properties.Appearance.Options.UseTextOptions = true;
             this.txtPath2.Properties.Appearance.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisPath;
             this.txtPath2.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -276,7 +275,7 @@ namespace AldaVio.SettingsForm
             // txtPath1
             // 
             this.txtPath1.Location = new System.Drawing.Point(156, 52);
-            this.txtPath1.Name = ProtectedStrings.Get(787492);
+            this.txtPath1.Name = StringProtection.StringTable.Get(787492);
             this.txtPath1.Properties.Appearance.Options.UseTextOptions = true;
             this.txtPath1.Properties.Appearance.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisPath;
             this.txtPath1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -288,7 +287,7 @@ namespace AldaVio.SettingsForm
             // 
             // layoutControlGroup1
             // 
-            this.layoutControlGroup1.CustomizationFormText = ProtectedStrings.Get(787512);
+            this.layoutControlGroup1.CustomizationFormText = StringProtection.StringTable.Get(787512);
             this.layoutControlGroup1.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
             this.layoutControlGroup1.GroupBordersVisible = false;
             this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
@@ -305,80 +304,80 @@ namespace AldaVio.SettingsForm
             this.lciPath6,
             this.lciPath7});
             this.layoutControlGroup1.Location = new System.Drawing.Point(0, 0);
-            this.layoutControlGroup1.Name = ProtectedStrings.Get(787554);
+            this.layoutControlGroup1.Name = StringProtection.StringTable.Get(787554);
             this.layoutControlGroup1.Size = new System.Drawing.Size(626, 331);
             this.layoutControlGroup1.Spacing = new DevExpress.XtraLayout.Utils.Padding(0, 0, 0, 0);
-            this.layoutControlGroup1.Text = ProtectedStrings.Get(787566);
+            this.layoutControlGroup1.Text = StringProtection.StringTable.Get(787566);
             this.layoutControlGroup1.TextVisible = false;
             // 
             // lblTitle
             // 
-            this.lblTitle.AppearanceItemCaption.Font = new System.Drawing.Font(ProtectedStrings.Get(787578), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTitle.AppearanceItemCaption.Font = new System.Drawing.Font(StringProtection.StringTable.Get(787578), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblTitle.AppearanceItemCaption.Options.UseFont = true;
-            this.lblTitle.CustomizationFormText = ProtectedStrings.Get(787594);
+            this.lblTitle.CustomizationFormText = StringProtection.StringTable.Get(787594);
             this.lblTitle.Location = new System.Drawing.Point(0, 0);
-            this.lblTitle.Name = ProtectedStrings.Get(787624);
+            this.lblTitle.Name = StringProtection.StringTable.Get(787624);
             this.lblTitle.Size = new System.Drawing.Size(606, 23);
-            this.lblTitle.Text = ProtectedStrings.Get(787660);
+            this.lblTitle.Text = StringProtection.StringTable.Get(787660);
             this.lblTitle.TextSize = new System.Drawing.Size(140, 19);
             // 
             // lblSubtitle
             // 
-            this.lblSubtitle.CustomizationFormText = ProtectedStrings.Get(787690);
+            this.lblSubtitle.CustomizationFormText = StringProtection.StringTable.Get(787690);
             this.lblSubtitle.Location = new System.Drawing.Point(29, 23);
-            this.lblSubtitle.Name = ProtectedStrings.Get(787754);
+            this.lblSubtitle.Name = StringProtection.StringTable.Get(787754);
             this.lblSubtitle.Size = new System.Drawing.Size(577, 17);
-            this.lblSubtitle.Text = ProtectedStrings.Get(787790);
+            this.lblSubtitle.Text = StringProtection.StringTable.Get(787790);
             this.lblSubtitle.TextAlignMode = DevExpress.XtraLayout.TextAlignModeItem.AutoSize;
             this.lblSubtitle.TextSize = new System.Drawing.Size(151, 13);
             // 
             // lciPath1
             // 
             this.lciPath1.Control = this.txtPath1;
-            this.lciPath1.CustomizationFormText = ProtectedStrings.Get(787854);
+            this.lciPath1.CustomizationFormText = StringProtection.StringTable.Get(787854);
             this.lciPath1.Location = new System.Drawing.Point(0, 40);
-            this.lciPath1.Name = ProtectedStrings.Get(787888);
+            this.lciPath1.Name = StringProtection.StringTable.Get(787888);
             this.lciPath1.Size = new System.Drawing.Size(606, 24);
-            this.lciPath1.Text = ProtectedStrings.Get(787928);
+            this.lciPath1.Text = StringProtection.StringTable.Get(787928);
             this.lciPath1.TextSize = new System.Drawing.Size(140, 13);
             // 
             // lciPath2
             // 
             this.lciPath2.Control = this.txtPath2;
-            this.lciPath2.CustomizationFormText = ProtectedStrings.Get(787962);
+            this.lciPath2.CustomizationFormText = StringProtection.StringTable.Get(787962);
             this.lciPath2.Location = new System.Drawing.Point(0, 64);
-            this.lciPath2.Name = ProtectedStrings.Get(787996);
+            this.lciPath2.Name = StringProtection.StringTable.Get(787996);
             this.lciPath2.Size = new System.Drawing.Size(606, 24);
-            this.lciPath2.Text = ProtectedStrings.Get(788036);
+            this.lciPath2.Text = StringProtection.StringTable.Get(788036);
             this.lciPath2.TextSize = new System.Drawing.Size(140, 13);
             // 
             // lciPath3
             // 
             this.lciPath3.Control = this.txtPath3;
-            this.lciPath3.CustomizationFormText = ProtectedStrings.Get(788070);
+            this.lciPath3.CustomizationFormText = StringProtection.StringTable.Get(788070);
             this.lciPath3.Location = new System.Drawing.Point(0, 88);
-            this.lciPath3.Name = ProtectedStrings.Get(788116);
+            this.lciPath3.Name = StringProtection.StringTable.Get(788116);
             this.lciPath3.Size = new System.Drawing.Size(606, 24);
-            this.lciPath3.Text = ProtectedStrings.Get(788156);
+            this.lciPath3.Text = StringProtection.StringTable.Get(788156);
             this.lciPath3.TextSize = new System.Drawing.Size(140, 13);
             // 
             // lciPath4
             // 
             this.lciPath4.Control = this.txtPath4;
-            this.lciPath4.CustomizationFormText = ProtectedStrings.Get(788202);
+            this.lciPath4.CustomizationFormText = StringProtection.StringTable.Get(788202);
             this.lciPath4.Location = new System.Drawing.Point(0, 112);
-            this.lciPath4.Name = ProtectedStrings.Get(788232);
+            this.lciPath4.Name = StringProtection.StringTable.Get(788232);
             this.lciPath4.Size = new System.Drawing.Size(606, 24);
-            this.lciPath4.Text = ProtectedStrings.Get(788272);
+            this.lciPath4.Text = StringProtection.StringTable.Get(788272);
             this.lciPath4.TextSize = new System.Drawing.Size(140, 13);
             // 
             // emptySpaceItem1
             // 
-            this.emptySpaceItem1.CustomizationFormText = ProtectedStrings.Get(788302);
+            this.emptySpaceItem1.CustomizationFormText = StringProtection.StringTable.Get(788302);
             this.emptySpaceItem1.Location = new System.Drawing.Point(0, 23);
-            this.emptySpaceItem1.Name = ProtectedStrings.Get(788336);
+            this.emptySpaceItem1.Name = StringProtection.StringTable.Get(788336);
             this.emptySpaceItem1.Size = new System.Drawing.Size(29, 17);
-            this.emptySpaceItem1.Text = ProtectedStrings.Get(788370);
+            this.emptySpaceItem1.Text = StringProtection.StringTable.Get(788370);
             this.emptySpaceItem1.TextSize = new System.Drawing.Size(0, 0);
             // 
             // lblNote
@@ -386,51 +385,51 @@ namespace AldaVio.SettingsForm
             this.lblNote.AppearanceItemCaption.Options.UseTextOptions = true;
             this.lblNote.AppearanceItemCaption.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Top;
             this.lblNote.AppearanceItemCaption.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.lblNote.CustomizationFormText = resources.GetString(ProtectedStrings.Get(788404));
+            this.lblNote.CustomizationFormText = resources.GetString(StringProtection.StringTable.Get(788404));
             this.lblNote.Location = new System.Drawing.Point(39, 208);
-            this.lblNote.Name = ProtectedStrings.Get(788484);
+            this.lblNote.Name = StringProtection.StringTable.Get(788484);
             this.lblNote.Size = new System.Drawing.Size(567, 103);
-            this.lblNote.Text = resources.GetString(ProtectedStrings.Get(788520));
+            this.lblNote.Text = resources.GetString(StringProtection.StringTable.Get(788520));
             this.lblNote.TextAlignMode = DevExpress.XtraLayout.TextAlignModeItem.CustomSize;
             this.lblNote.TextSize = new System.Drawing.Size(50, 20);
             // 
             // emptySpaceItem2
             // 
-            this.emptySpaceItem2.CustomizationFormText = ProtectedStrings.Get(788566);
+            this.emptySpaceItem2.CustomizationFormText = StringProtection.StringTable.Get(788566);
             this.emptySpaceItem2.Location = new System.Drawing.Point(0, 208);
-            this.emptySpaceItem2.Name = ProtectedStrings.Get(788600);
+            this.emptySpaceItem2.Name = StringProtection.StringTable.Get(788600);
             this.emptySpaceItem2.Size = new System.Drawing.Size(39, 103);
-            this.emptySpaceItem2.Text = ProtectedStrings.Get(788634);
+            this.emptySpaceItem2.Text = StringProtection.StringTable.Get(788634);
             this.emptySpaceItem2.TextSize = new System.Drawing.Size(0, 0);
             // 
             // lciPath5
             // 
             this.lciPath5.Control = this.txtPath5;
-            this.lciPath5.CustomizationFormText = ProtectedStrings.Get(788668);
+            this.lciPath5.CustomizationFormText = StringProtection.StringTable.Get(788668);
             this.lciPath5.Location = new System.Drawing.Point(0, 136);
-            this.lciPath5.Name = ProtectedStrings.Get(788706);
+            this.lciPath5.Name = StringProtection.StringTable.Get(788706);
             this.lciPath5.Size = new System.Drawing.Size(606, 24);
-            this.lciPath5.Text = ProtectedStrings.Get(788746);
+            this.lciPath5.Text = StringProtection.StringTable.Get(788746);
             this.lciPath5.TextSize = new System.Drawing.Size(140, 13);
             // 
             // lciPath6
             // 
             this.lciPath6.Control = this.txtPath6;
-            this.lciPath6.CustomizationFormText = ProtectedStrings.Get(788784);
+            this.lciPath6.CustomizationFormText = StringProtection.StringTable.Get(788784);
             this.lciPath6.Location = new System.Drawing.Point(0, 160);
-            this.lciPath6.Name = ProtectedStrings.Get(788802);
+            this.lciPath6.Name = StringProtection.StringTable.Get(788802);
             this.lciPath6.Size = new System.Drawing.Size(606, 24);
-            this.lciPath6.Text = ProtectedStrings.Get(788842);
+            this.lciPath6.Text = StringProtection.StringTable.Get(788842);
             this.lciPath6.TextSize = new System.Drawing.Size(140, 13);
             // 
             // lciPath7
             // 
             this.lciPath7.Control = this.txtPath7;
-            this.lciPath7.CustomizationFormText = ProtectedStrings.Get(788860);
+            this.lciPath7.CustomizationFormText = StringProtection.StringTable.Get(788860);
             this.lciPath7.Location = new System.Drawing.Point(0, 184);
-            this.lciPath7.Name = ProtectedStrings.Get(788920);
+            this.lciPath7.Name = StringProtection.StringTable.Get(788920);
             this.lciPath7.Size = new System.Drawing.Size(606, 24);
-            this.lciPath7.Text = ProtectedStrings.Get(788960);
+            this.lciPath7.Text = StringProtection.StringTable.Get(788960);
             this.lciPath7.TextSize = new System.Drawing.Size(140, 13);
             // 
             // ucSupportPaths
@@ -438,7 +437,7 @@ namespace AldaVio.SettingsForm
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.layoutControl1);
-            this.Name = ProtectedStrings.Get(789020);
+            this.Name = StringProtection.StringTable.Get(789020);
             this.Size = new System.Drawing.Size(626, 331);
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).EndInit();
             this.layoutControl1.ResumeLayout(false);

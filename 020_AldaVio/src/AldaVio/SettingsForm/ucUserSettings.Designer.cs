@@ -348,20 +348,20 @@ namespace AldaVio.SettingsForm
             // 
             // simpleLabelItem2
             // 
-            this.simpleLabelItem2.CustomizationFormText = EncryptedStrings.Get(257534);
+            this.simpleLabelItem2.CustomizationFormText = StringProtection.StringTable.Get(257534);
             this.simpleLabelItem2.Location = new System.Drawing.Point(26, 23);
-            this.simpleLabelItem2.Name = EncryptedStrings.Get(257578);
+            this.simpleLabelItem2.Name = StringProtection.StringTable.Get(257578);
             this.simpleLabelItem2.Size = new System.Drawing.Size(494, 17);
-            this.simpleLabelItem2.Text = EncryptedStrings.Get(257614);
+            this.simpleLabelItem2.Text = StringProtection.StringTable.Get(257614);
             this.simpleLabelItem2.TextSize = new System.Drawing.Size(214, 13);
             // 
             // emptySpaceItem1
             // 
-            this.emptySpaceItem1.CustomizationFormText = EncryptedStrings.Get(257658);
+            this.emptySpaceItem1.CustomizationFormText = StringProtection.StringTable.Get(257658);
             this.emptySpaceItem1.Location = new System.Drawing.Point(0, 23);
-            this.emptySpaceItem1.Name = EncryptedStrings.Get(257692);
+            this.emptySpaceItem1.Name = StringProtection.StringTable.Get(257692);
             this.emptySpaceItem1.Size = new System.Drawing.Size(26, 17);
-            this.emptySpaceItem1.Text = EncryptedStrings.Get(257726);
+            this.emptySpaceItem1.Text = StringProtection.StringTable.Get(257726);
             this.emptySpaceItem1.TextSize = new System.Drawing.Size(0, 0);
             // 
             // emptySpaceItem2
@@ -406,11 +406,11 @@ namespace AldaVio.SettingsForm
             // item3
             // 
             this.item3.Control = this.behaviour_AllowLeftClickToCancelCommandInProgress_ckb;
-            this.item3.CustomizationFormText = EncryptedStrings.Get(258102);
+            this.item3.CustomizationFormText = StringProtection.StringTable.Get(258102);
             this.item3.Location = new System.Drawing.Point(0, 108);
-            this.item3.Name = EncryptedStrings.Get(258142);
+            this.item3.Name = StringProtection.StringTable.Get(258142);
             this.item3.Size = new System.Drawing.Size(520, 22);
-            this.item3.Text = EncryptedStrings.Get(258182);
+            this.item3.Text = StringProtection.StringTable.Get(258182);
             this.item3.TextSize = new System.Drawing.Size(0, 0);
             this.item3.TextToControlDistance = 0;
             this.item3.TextVisible = false;

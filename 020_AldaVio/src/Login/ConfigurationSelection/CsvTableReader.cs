@@ -12,8 +12,8 @@ namespace Login.ConfigurationSelection {
         public static DataTable ReadCsv(string path, bool hasHeader, string separator) {
             char[] separators = null;
             // One configured separator value is swapped for another before splitting.
-            if (separator == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(789452)) {
-                separator = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(789462);
+            if (separator == StringProtection.StringTable.Get(789452)) {
+                separator = StringProtection.StringTable.Get(789462);
             }
             separators = separator.ToCharArray();
             DataTable table = new DataTable();
@@ -31,14 +31,14 @@ namespace Login.ConfigurationSelection {
                     for (int i = 0; i < columns.Length; i++) {
                         // Header names are cleaned by a text replacement before they become column
                         // names.
-                        columns[i] = columns[i].Replace(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(789468), FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(789474));
+                        columns[i] = columns[i].Replace(StringProtection.StringTable.Get(789468), StringProtection.StringTable.Get(789474));
                         table.Columns.Add(columns[i], typeof(string));
                     }
                 } else {
                     // Without a header, columns get a fixed prefix plus a one-based index, so
                     // three fields give names ending in 1, 2 and 3.
                     for (int i = 0; i < columns.Length; i++) {
-                        table.Columns.Add(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(789480) + (i + 1).ToString(), typeof(string));
+                        table.Columns.Add(StringProtection.StringTable.Get(789480) + (i + 1).ToString(), typeof(string));
                     }
                 }
                 for (int i = firstRow; i < lines.Length; i++) {

@@ -11,13 +11,13 @@ namespace NorviLix.Drawing {
 			// Separator strings come from a string table by index, so the triple's exact
 			// punctuation is not visible here; FromText strips two such strings before splitting
 			// on commas.
-			text.Append(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(127280));
+			text.Append(StringProtection.StringTable.Get(127280));
 			text.Append(color.Red.ToString());
-			text.Append(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(127286));
+			text.Append(StringProtection.StringTable.Get(127286));
 			text.Append(color.Green.ToString());
-			text.Append(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(127292));
+			text.Append(StringProtection.StringTable.Get(127292));
 			text.Append(color.Blue.ToString());
-			text.Append(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(127298));
+			text.Append(StringProtection.StringTable.Get(127298));
 			return text;
 		}
 
@@ -33,7 +33,7 @@ namespace NorviLix.Drawing {
 			// Any comma means a triple. Fewer than three parts throws IndexOutOfRangeException,
 			// extra parts are ignored, and a channel outside 0 to 255 makes Convert.ToByte throw.
 			if (System.Linq.Enumerable.Contains<char>(value, ',')) {
-				string cleaned = value.Replace(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(127304), "").Replace(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(127310), "");
+				string cleaned = value.Replace(StringProtection.StringTable.Get(127304), "").Replace(StringProtection.StringTable.Get(127310), "");
 				string[] parts = cleaned.Split(new char[] { ',' });
 				color = new VectorDraw.Professional.vdObjects.vdColor();
 				color.Red = System.Convert.ToByte(parts[0]);
@@ -42,19 +42,19 @@ namespace NorviLix.Drawing {
 				return color;
 			}
 			string lower = value.ToLower();
-			if (lower == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(127316)
-				|| lower.StartsWith(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(127334))) {
+			if (lower == StringProtection.StringTable.Get(127316)
+				|| lower.StartsWith(StringProtection.StringTable.Get(127334))) {
 				color = new VectorDraw.Professional.vdObjects.vdColor();
 				color.ByLayer = true;
 				return color;
 			}
-			if (lower == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(127346)) {
+			if (lower == StringProtection.StringTable.Get(127346)) {
 				color = new VectorDraw.Professional.vdObjects.vdColor();
 				color.ByBlock = true;
 				return color;
 			}
 			// This keyword gives a default colour with no flags or channels set.
-			if (lower == FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(127364)) {
+			if (lower == StringProtection.StringTable.Get(127364)) {
 				return new VectorDraw.Professional.vdObjects.vdColor();
 			}
 			// Text that fails this check or does not parse as a short returns null rather than a

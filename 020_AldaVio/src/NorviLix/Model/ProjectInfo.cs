@@ -44,7 +44,7 @@ internal partial class ProjectInfo
     private ProjectInfo()
     {
         HEIMPFOIEFEIJIPBBFAHEMOAKHOIMNCOKNDF.MPJECJNINNPALCFJAMIKBDPJGODKPHDOBFFC.SLV0fFIsptsZtjvFft17();
-        _status = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(736686);
+        _status = StringProtection.StringTable.Get(736686);
         AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this);
     }
 
@@ -58,7 +58,7 @@ internal partial class ProjectInfo
         InitializeRuntime();
         // The status gets its default text before the text fields below are set. Reading it back
         // with GetStatus returns this default until SetStatus replaces it.
-        _status = FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(737038);
+        _status = StringProtection.StringTable.Get(737038);
         AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this);
         // Id and owner id come from the arguments. Index, sort order, revision and page count keep
         // their default of zero, and the lock flag stays false.

@@ -12,15 +12,11 @@ using VectorDraw.Serialize;
 using VectorDraw.Geometry;
 using VectorDraw.Render;
 using AldaVio.Data;
-using AldaVio.Data.Entity;
 using System.Windows.Forms;
 using VectorDraw.Professional.Symbols;
 using DevExpress.XtraEditors;
 using System.Xml.Serialization;
 using System.Web.Services.Description;
-using AldaVio.BO;
-using AldaVio.Plugin;
-using AldaVio.Translation.Resource;
 
 
 namespace AldaVio.Components.Layout
@@ -75,9 +71,9 @@ namespace AldaVio.Components.Layout
             selectionArea.Add(new gPoint(startPoint.x, previousPoint.y));
             selectionArea.Add(new gPoint(previousPoint.x, startPoint.y));
             filter.LayOuts.AddItem(doc.ActiveLayOut.Name.ToString());
-            filter.Types.AddItem(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(237724));
+            filter.Types.AddItem(StringProtection.StringTable.Get(237724));
 
-            vdSelection selection = (vdSelection)doc.Selections.FindName(FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(237748));
+            vdSelection selection = (vdSelection)doc.Selections.FindName(StringProtection.StringTable.Get(237748));
             selection.RemoveAll();
             try
             {
@@ -101,7 +97,7 @@ namespace AldaVio.Components.Layout
                 restart = false;
                 foreach (vdFigure selectedObject in selection)
                 {
-                    if (selectedObject._TypeName != FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(237762)
+                    if (selectedObject._TypeName != StringProtection.StringTable.Get(237762)
                         || selectedObject.XProperties.Count == 0)
                         continue;
                     selectedPolyline = (vdPolyline)selectedObject;
@@ -227,11 +223,11 @@ namespace AldaVio.Components.Layout
         {
             Console.WriteLine(string.Concat(new string[]
             {
-                FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(237786),
+                StringProtection.StringTable.Get(237786),
                 lastPickedPoint.ToString(),
-                FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(237862),
+                StringProtection.StringTable.Get(237862),
                 nextPickedPoint.ToString(),
-                FJILKFJODGBJEKBHGABCHAALGGBIEFCEDGCF.KLGELHIHCBDAJKPLGDJBBNEHGEPEDOHLECJC.EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(237888),
+                StringProtection.StringTable.Get(237888),
                 checkGrip.ToString()
             }));
 

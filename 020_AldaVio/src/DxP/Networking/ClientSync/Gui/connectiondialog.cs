@@ -21,30 +21,30 @@ namespace DxP.Networking.ClientSync.Gui {
             {
                 return 0;
             }
-            string command = string.Format(ResourceStrings.Get(32890), backEndInfo.GetServerHostname(), backEndInfo.GetServerPort());
+            string command = string.Format(StringProtection.StringTable.Get(32890), backEndInfo.GetServerHostname(), backEndInfo.GetServerPort());
             output = QueryServer(command);
-            if (TextStartsWith(output, ResourceStrings.Get(33026)))
+            if (TextStartsWith(output, StringProtection.StringTable.Get(33026)))
             {
                 return 0;
             }
-            if (output.Contains(ResourceStrings.Get(33062)))
+            if (output.Contains(StringProtection.StringTable.Get(33062)))
             {
                 return 0;
             }
-            if (TextStartsWith(output, ResourceStrings.Get(33078)))
+            if (TextStartsWith(output, StringProtection.StringTable.Get(33078)))
             {
                 return 1;
             }
             // If none of the known prefixes or markers match, only the trimmed first part of the
             // output is compared.
             string firstLine = (string)TrimOutput(output);
-            if (firstLine == ResourceStrings.Get(33130))
+            if (firstLine == StringProtection.StringTable.Get(33130))
             {
                 return 0;
             }
             // An unrecognised reply clears the host key, credentials and sync interval, then
             // saves, so stale settings are not kept for a host whose key could not be checked.
-            statusLabel.Text = ResourceStrings.Get(33136);
+            statusLabel.Text = StringProtection.StringTable.Get(33136);
             XtraMessageBox.Show("Backup server key could not be validated. \nPlease check if the server hostname settings are correct.");
             this.backEndInfo.SetHostKey("");
             SetUserName(this.backEndInfo, "");
@@ -83,8 +83,8 @@ namespace DxP.Networking.ClientSync.Gui {
             string output = "";
             if (!silent)
             {
-                string question = string.Format(ResourceStrings.Get(33584), Application.ProductName);
-                if (ShowQuestion(question, FormatCaption(ResourceStrings.Get(33902), Application.ProductName), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                string question = string.Format(StringProtection.StringTable.Get(33584), Application.ProductName);
+                if (ShowQuestion(question, FormatCaption(StringProtection.StringTable.Get(33902), Application.ProductName), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 {
                     return string.Empty;
                 }
@@ -93,7 +93,7 @@ namespace DxP.Networking.ClientSync.Gui {
             // the query fails or returns nothing.
             AssignValue(backEndInfo, CurrentTime());
             SaveBackEndInfo(backEndInfo);
-            command = (string)FormatText(ResourceStrings.Get(33930), hostnameEdit.Text, ServerPortOf(backEndInfo));
+            command = (string)FormatText(StringProtection.StringTable.Get(33930), hostnameEdit.Text, ServerPortOf(backEndInfo));
             output = QueryServer(command);
             // An empty reply means the server gave no output. In silent mode the translated
             // message is returned for the caller to show instead of opening a box.
@@ -101,21 +101,21 @@ namespace DxP.Networking.ClientSync.Gui {
             {
                 if (silent)
                 {
-                    return xlate.TR(ResourceStrings.Get(34542));
+                    return xlate.TR(StringProtection.StringTable.Get(34542));
                 }
-                XtraMessageBox.Show(xlate.TR(ResourceStrings.Get(34434)));
+                XtraMessageBox.Show(xlate.TR(StringProtection.StringTable.Get(34434)));
                 connectionAccepted = false;
                 return string.Empty;
             }
             // The non-silent branch here does not return, so execution falls through to storing
             // the output as the host key.
-            if (output == ResourceStrings.Get(34040))
+            if (output == StringProtection.StringTable.Get(34040))
             {
                 if (silent)
                 {
-                    return (string)Translate(ResourceStrings.Get(34184));
+                    return (string)Translate(StringProtection.StringTable.Get(34184));
                 }
-                XtraMessageBox.Show(xlate.TR(ResourceStrings.Get(34076)));
+                XtraMessageBox.Show(xlate.TR(StringProtection.StringTable.Get(34076)));
                 connectionAccepted = false;
             }
             // After the key is stored, the dialog switches to a connect step: the OK button is
@@ -123,8 +123,8 @@ namespace DxP.Networking.ClientSync.Gui {
             StoreHostKey(output, 1);
             SetVisible(connectButton, false);
             connectionAccepted = false;
-            SetText(statusLabel, Translate(ResourceStrings.Get(34292)));
-            connectButton.Text = xlate.TR(ResourceStrings.Get(34354));
+            SetText(statusLabel, Translate(StringProtection.StringTable.Get(34292)));
+            connectButton.Text = xlate.TR(StringProtection.StringTable.Get(34354));
             SetVisible(connectButton, true);
             SetEnabled(connectButton, true);
             okButton.Visible = false;
@@ -139,7 +139,7 @@ namespace DxP.Networking.ClientSync.Gui {
             SetSyncInterval(backEndInfo, 0);
             keyEdit.Text = "";
             SaveBackEndInfo(backEndInfo);
-            return xlate.TR(ResourceStrings.Get(34372));
+            return xlate.TR(StringProtection.StringTable.Get(34372));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -167,7 +167,7 @@ namespace DxP.Networking.ClientSync.Gui {
                 case 4:
                     if (showNeverWarning)
                     {
-                        XtraMessageBox.Show(this, ResourceStrings.Get(34650));
+                        XtraMessageBox.Show(this, StringProtection.StringTable.Get(34650));
                     }
                     // "Never" is stored as int.MaxValue seconds, far beyond any real interval, so
                     // a due time is never reached in practice.
@@ -194,7 +194,7 @@ namespace DxP.Networking.ClientSync.Gui {
             {
                 return;
             }
-            string message = (string)Translate(ResourceStrings.Get(34986));
+            string message = (string)Translate(StringProtection.StringTable.Get(34986));
             XtraMessageBox.Show(this, message);
         }
 
@@ -230,7 +230,7 @@ namespace DxP.Networking.ClientSync.Gui {
             // hidden falls through to the changed-host path.
             if (validator.Validate(hostnameEdit.Text) && IsFormVisible(this))
             {
-                ShowMessage(Translate(ResourceStrings.Get(36626)));
+                ShowMessage(Translate(StringProtection.StringTable.Get(36626)));
                 backEndInfo.SetServerHostname(string.Empty);
                 backEndInfo.SetLastReset(CurrentTime());
                 connectionAccepted = false;
@@ -241,7 +241,7 @@ namespace DxP.Networking.ClientSync.Gui {
             }
             SetVisible(checkButton, false);
             okButton.Enabled = false;
-            SetText(connectButton, Translate(ResourceStrings.Get(36928)));
+            SetText(connectButton, Translate(StringProtection.StringTable.Get(36928)));
             connectButton.Enabled = true;
             // Marks the host as changed, so the next OK in Normal mode closes the dialog as
             // accepted.

@@ -1,0 +1,22 @@
+using System;
+using System.Data.Common;
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
+using AldaVio.GlobalDataAccess;
+
+namespace AldaVio.GlobalDataAccess
+{
+	[Serializable]
+	[System.Diagnostics.DebuggerDisplay("LastQuery = {es.LastQuery}")]
+	public class InputsTombstonesQuery : esInputsTombstonesQuery
+	{
+		public InputsTombstonesQuery()
+		{
+		}
+
+		public InputsTombstonesQuery(string joinAlias)
+		{
+			this.es.JoinAlias = joinAlias;
+		}
+	}
+}

@@ -1,0 +1,98 @@
+using System;
+using System.Data;
+using System.Data.SqlTypes;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.Collections.Generic;
+
+using EntitySpaces.Core;
+using EntitySpaces.Interfaces;
+
+using AldaVio.GlobalDataAccess;
+
+namespace AldaVio.GlobalDataAccess
+{
+	[Serializable]
+	[System.Diagnostics.DebuggerDisplay("RevisionNoTombstones ({Id})")]
+	public class RevisionNoTombstones : esRevisionNoTombstones
+	{
+        #region Foreign Keys
+
+		protected override List<esPropertyDescriptor> GetHierarchicalProperties()
+		{
+            List<esPropertyDescriptor> props = new List<esPropertyDescriptor>();
+
+			return props;
+		}
+        #endregion
+
+		protected override void ApplyPreSaveKeys()
+		{
+		}
+
+		protected override void ApplyPostSaveKeys()
+		{
+		}
+
+		protected override void ApplyPostOneSaveKeys()
+		{
+		}
+
+		public RevisionNoTombstones()
+		{
+		}
+
+        public RevisionNoTombstones(DataRow row) : base(row)
+		{
+		}
+
+		protected override EntitySpaces.Interfaces.IMetadata Meta
+		{
+			get
+			{
+                return RevisionNoTombstonesMetadata.Meta();
+			}
+		}
+
+		protected override esRevisionNoTombstonesQuery GetDynamicQuery()
+		{
+            if (this.query == null)
+			{
+                this.query = new RevisionNoTombstonesQuery();
+				this.InitQuery(this.query);
+			}
+
+			return this.query;
+		}
+
+        [System.ComponentModel.Browsable(false)]
+        public RevisionNoTombstonesQuery Query
+		{
+			get
+			{
+                if (this.query == null)
+				{
+                    this.query = new RevisionNoTombstonesQuery();
+					this.InitQuery(this.query);
+				}
+
+				return this.query;
+			}
+		}
+
+        public void QueryReset()
+        {
+			this.query = null;
+        }
+
+        public bool Load(RevisionNoTombstonesQuery query)
+		{
+			this.query = query;
+			this.InitQuery(this.query);
+			return this.Query.Load();
+		}
+
+        private RevisionNoTombstonesQuery query;
+	}
+}

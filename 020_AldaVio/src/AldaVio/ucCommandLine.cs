@@ -1,0 +1,117 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using AldaVio;
+using VectorDraw.Professional.vdObjects;
+
+/// <summary>
+/// The main window's command line: a history of what ran and was reported, and an input line.
+/// Text typed in the input line runs as a command of the workspace (Commands.CommandExecute) when
+/// Enter is pressed.
+/// </summary>
+public class ucCommandLine : UserControl
+{
+    readonly TextBox history = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill, TabStop = false };
+    readonly TextBox input = new TextBox { Dock = DockStyle.Bottom };
+    readonly ProgressBar progress = new ProgressBar { Dock = DockStyle.Bottom, Height = 8, Visible = false };
+    readonly PictureBox busy = new PictureBox { Dock = DockStyle.Right, Width = 16, Visible = false };
+
+    public ucCommandLine()
+    {
+        Controls.Add(history);
+        Controls.Add(busy);
+        Controls.Add(progress);
+        Controls.Add(input);
+        input.KeyDown += input_KeyDown;
+    }
+
+    /// <summary>
+    /// The workspace whose commands the command line runs.
+    /// </summary>
+    public Workspace vdPrj { get; set; }
+
+    /// <summary>
+    /// The drawing the command line is working with (null when none).
+    /// </summary>
+    public vdDocument Document { get; private set; }
+
+    /// <summary>
+    /// The main window hides the command line when this is raised.
+    /// </summary>
+    public event EventHandler onSelect;
+
+    /// <summary>
+    /// The text in the input line.
+    /// </summary>
+    public override string Text
+    {
+        get { return input.Text; }
+        set { input.Text = value; }
+    }
+
+    public void InitCommandLine()
+    {
+        history.Clear();
+        ResetInput(true);
+    }
+
+    public void AppendHistory(string text)
+    {
+        history.AppendText(text + Environment.NewLine);
+    }
+
+    /// <summary>
+    /// Records a command that has run and clears the input line for the next one.
+    /// </summary>
+    public void PostExecuteCommand(string command)
+    {
+        if (!string.IsNullOrEmpty(command))
+            AppendHistory(command);
+        ResetInput(true);
+    }
+
+    public void ResetInput(bool focus)
+    {
+        input.Clear();
+        if (focus)
+            SetFocus();
+    }
+
+    public void SetFocus()
+    {
+        input.Focus();
+    }
+
+    public void SelectDocument(vdDocument document)
+    {
+        Document = document;
+    }
+
+    public void UpdateProgress(int max, int value)
+    {
+        progress.Maximum = Math.Max(max, 1);
+        progress.Value = Math.Max(0, Math.Min(value, progress.Maximum));
+        progress.Visible = value > 0 && value < max;
+    }
+
+    /// <summary>
+    /// Shows or hides the busy mark beside the history.
+    /// </summary>
+    public void UpdatePictureBox(bool visible)
+    {
+        busy.Visible = visible;
+    }
+
+    void input_KeyDown(object sender, KeyEventArgs e)
+    {
+        if (e.KeyCode != Keys.Enter)
+            return;
+        e.SuppressKeyPress = true;
+        string command = input.Text.Trim();
+        if (command.Length == 0 || vdPrj == null)
+            return;
+        AppendHistory(command);
+        ResetInput(true);
+        vdPrj.Commands.CommandExecute(command);
+    }
+}

@@ -1,0 +1,56 @@
+using System.Data;
+using System.IO;
+using AldaVio;
+using Paths = AldaVio.CommonPaths.Paths;
+
+namespace WCCommonPaths
+{
+    /// <summary>
+    /// Create-if-missing helpers for the settings files and the support path file. A settings
+    /// file is a data set "Settings" with one table "Settings" (SettingName, SettingValue),
+    /// written with its schema so that SettingsUtilities reads it back with the same columns.
+    /// </summary>
+    public static class CommonPaths
+    {
+        public static void CreateApplicationDataDirIfNotFound(string path) { CreateSettingsFileIfNotFound(path); }
+        public static void CreateProjectDataDirIfNotFound(string path) { CreateSettingsFileIfNotFound(path); }
+        public static void CreateDrawingSettingsDirIfNotFound(string path) { CreateSettingsFileIfNotFound(path); }
+        public static void CreateUserDataDirIfNotFound(string path) { CreateSettingsFileIfNotFound(path); }
+
+        static void CreateSettingsFileIfNotFound(string path)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            if (File.Exists(path))
+                return;
+            DataSet ds = new DataSet("Settings");
+            DataTable table = ds.Tables.Add("Settings");
+            table.Columns.Add("SettingName", typeof(string));
+            table.Columns.Add("SettingValue", typeof(string));
+            ds.WriteXml(path, XmlWriteMode.WriteSchema);
+        }
+
+        /// <summary>
+        /// Writes the support path table (Name, Path, DefaultPath, Description, ID) with one row
+        /// for each path token that Paths.GetFullPathFromSupportPath knows.
+        /// </summary>
+        public static void createDefaultSupportPathFile()
+        {
+            DataTable table = new DataTable("SupportPaths");
+            foreach (string column in new[] { "Name", "Path", "DefaultPath", "Description", "ID" })
+                table.Columns.Add(column, typeof(string));
+            AddPath(table, "Application", Paths.AppDir(), "%APPDIR%");
+            AddPath(table, "Application data", Paths.GetAppDataDir(), "%APPDATADIR%");
+            AddPath(table, "Current project", "", "%CURRENTPROJDIR%");
+            AddPath(table, "User data", Paths.GetUserDataDir(), "%USERDATADIR%");
+            AddPath(table, "Library", Path.Combine(Paths.GetAppDataDir(), "Library"), "%LIBRARYDIR%");
+            AddPath(table, "Temporary files", Path.GetTempPath(), "%TEMPDIR%");
+            Directory.CreateDirectory(Path.GetDirectoryName(Paths.GetSupportPathFilePath()));
+            table.WriteXml(Paths.GetSupportPathFilePath(), XmlWriteMode.WriteSchema);
+        }
+
+        static void AddPath(DataTable table, string name, string path, string id)
+        {
+            table.Rows.Add(name, path, path, name, id);
+        }
+    }
+}

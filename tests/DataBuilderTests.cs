@@ -1,0 +1,162 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DataBuilder;
+using VistaDB;
+using VistaDB.DDA;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    /// <summary>
+    /// DataBuilder's jobs through MainForm's own methods (under Xvfb). The dialogs they open are
+    /// answered by a timer: a filled-in dialog is accepted, a message box gets Yes or OK.
+    /// </summary>
+    public class DataBuilderTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "dbtests_" + Guid.NewGuid().ToString("N"));
+        readonly Timer answerer = new Timer();
+        readonly MainForm form;
+        Action<Form> fill = f => { };
+
+        public DataBuilderTests()
+        {
+            Directory.CreateDirectory(dir);
+            answerer.Interval = 50;
+            answerer.Tick += (s, e) => Answer();
+            answerer.Start();
+            form = new MainForm();
+            form.Show();
+            Set("autoSaveConfigFile", true);
+        }
+
+        public void Dispose()
+        {
+            answerer.Stop();
+            Call("ClearDatabase");
+            form.Dispose();
+            try { Directory.Delete(dir, true); } catch { }
+        }
+
+        void Answer()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (f == form || !f.Modal) continue;
+                Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => new[] { "Yes", "OK" }.Contains(b.Text.Replace("&", "")));
+                if (f.GetType().Assembly == typeof(MainForm).Assembly) { fill(f); f.DialogResult = DialogResult.OK; }
+                else if (yes != null) yes.PerformClick();
+            }
+        }
+
+        object Call(string method, params object[] args)
+        {
+            return typeof(MainForm).GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(form, args);
+        }
+
+        T Get<T>(string field) { return (T)typeof(MainForm).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form); }
+        void Set(string field, object value) { typeof(MainForm).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value); }
+        IVistaDBDatabase Db { get { return Get<IVistaDBDatabase>("database"); } }
+        TreeView Tree { get { return Get<TreeView>("mainTreeView"); } }
+        TreeNode Table(string name) { return Tree.Nodes[0].Nodes["keyTbls"].Nodes.Cast<TreeNode>().First(n => n.Text == name); }
+
+        void CreateDatabase()
+        {
+            fill = f => ((CreateDBForm)f).FileName = Path.Combine(dir, "shop.vdb3");
+            Call("CreateDatabase");
+        }
+
+        void CreateTable(string name, params object[] columns)
+        {
+            fill = f =>
+            {
+                TableEditForm t = (TableEditForm)f;
+                t.TableName = name;
+                for (int i = 0; i < columns.Length; i += 3)
+                    t.AddColumn((string)columns[i], (VistaDBType)columns[i + 1], 50, true, (bool)columns[i + 2]);
+            };
+            Call("CreateTable");
+        }
+
+        /// <summary>Two tables, an index on the child and a foreign key from child to parent.</summary>
+        void BuildShop()
+        {
+            CreateDatabase();
+            CreateTable("Customers", "Id", VistaDBType.Int, true, "Name", VistaDBType.NVarChar, false);
+            CreateTable("Orders", "Id", VistaDBType.Int, true, "CustomerId", VistaDBType.Int, false);
+            Tree.SelectedNode = Table("Orders");
+            fill = f => { IndexEditForm i = (IndexEditForm)f; i.IndexName = "ByCustomer"; i.KeyExpression = "CustomerId"; };
+            Call("CreateIndex");
+            Tree.SelectedNode = Table("Orders");
+            fill = f => { RelationShipEditForm r = (RelationShipEditForm)f; r.PrimaryTableName = "Customers"; r.ForeignKey = "CustomerId"; };
+            Call("CreateFK");
+        }
+
+        [Fact]
+        public void CreateDatabaseShowsItInTheTree()
+        {
+            CreateDatabase();
+            Assert.True(File.Exists(Path.Combine(dir, "shop.vdb3")));
+            Assert.Equal("shop.vdb3", Tree.Nodes[0].Text);
+            Assert.NotNull(Tree.Nodes[0].Nodes["keyTbls"]);
+        }
+
+        [Fact]
+        public void SchemaChangesAreReadBack()
+        {
+            BuildShop();
+            IVistaDBTableSchema orders = Db.TableSchema("Orders");
+            Assert.Equal("CustomerId", orders.Indexes["ByCustomer"].KeyExpression);
+            Assert.True(orders.Indexes["PrimaryKey"].Primary);
+            IVistaDBRelationshipInformation fk = orders.ForeignKeys.Values.Single();
+            Assert.Equal("Customers", fk.PrimaryTable);
+            Assert.Equal("CustomerId", fk.ForeignKey);
+            Assert.Contains(Tree.Nodes[0].Nodes["keyRels"].Nodes.Cast<TreeNode>(), n => n.Text == fk.Name);
+        }
+
+        [Fact]
+        public void SqlQueryReturnsRows()
+        {
+            BuildShop();
+            Call("ShowSQLWnd");
+            SQLForm sql = Get<SQLForm>("sqlForm");
+            sql.QueryText = "INSERT INTO Customers (Id, Name) VALUES (1, 'Ann')";
+            sql.RunQuery();
+            sql.QueryText = "SELECT Name FROM Customers WHERE Id = 1";
+            sql.RunQuery();
+            Assert.Equal("Ann", sql.Result.Rows[0][0]);
+            sql.QueryText = "INSERT INTO Orders (Id, CustomerId) VALUES (1, 99)";
+            sql.RunQuery();
+            Assert.StartsWith("Error", sql.Messages);
+        }
+
+        [Fact]
+        public void ViewMadeInTheSqlWindowShowsItsColumns()
+        {
+            BuildShop();
+            Call("ShowSQLWnd");
+            SQLForm sql = Get<SQLForm>("sqlForm");
+            sql.QueryText = "CREATE VIEW CustomerNames AS SELECT Name FROM Customers";
+            sql.RunQuery();
+            TreeNode view = Tree.Nodes[0].Nodes["keyViews"].Nodes["keyView"];
+            Assert.Equal("CustomerNames", view.Text);
+            Assert.Equal("Name", view.Nodes["keyViewCols"].Nodes["keyViewCol"].Text);
+        }
+
+        [Fact]
+        public void PackedDatabaseReopensWithItsSchema()
+        {
+            BuildShop();
+            form.PackDatabase();
+            Assert.False(Db.IsClosed);
+            Call("ClearDatabase");
+            Assert.Null(Db);
+            Set("fileName", Path.Combine(dir, "shop.vdb3"));
+            Assert.True(form.OpenDatabase(false));
+            Assert.NotNull(Table("Orders").Nodes["keyIdxs"].Nodes["keyIdx"]);
+            Assert.Equal(1, Table("Orders").Nodes["keyFKeys"].Nodes.Count);
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System.ComponentModel;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    /// <summary>
+    /// The main program's start: its licence check refuses when no licence is installed.
+    /// </summary>
+    public class MainProgramTests
+    {
+        // Licensed the way AldaVio.Program is, by the program's own provider.
+        [LicenseProvider("Licensing.AppLicenseProvider, AldaVio")]
+        class LicensedLikeProgram
+        {
+        }
+
+        [Fact]
+        public void LicenceValidationRefusesWithoutAnInstalledLicence()
+        {
+            var ex = Assert.Throws<LicenseException>(() => LicenseManager.Validate(typeof(LicensedLikeProgram)));
+            Assert.Contains("No licence", ex.Message);
+            Assert.False(LicenseManager.IsValid(typeof(LicensedLikeProgram)));
+        }
+    }
+}

@@ -1,0 +1,242 @@
+-- MelveLio (old global equipment) database: the tables ImportFromMelveLio (004) reads, with every
+-- column of their metadata classes in 005_AldaVioMelveLioDAL. An old .mdb file is a SQLite file here.
+
+CREATE TABLE [SignalDefault] (
+  [key] int NOT NULL,
+  [Type] nvarchar(50),
+  [Color] nvarchar(50),
+  [SignalType] nvarchar(50),
+  [OnLayer] nvarchar(50),
+  [CableManu] nvarchar(50),
+  [CableType] nvarchar(50),
+  [CableNoPrefix] nvarchar(50),
+  [CableStartingNo] nvarchar(50),
+  [s_GUID] uniqueidentifier,
+  [s_ColLineage] image,
+  [s_Generation] int,
+  [s_Lineage] image,
+  PRIMARY KEY ([key])
+);
+
+CREATE TABLE [tblCablePairs] (
+  [PairID] int NOT NULL,
+  [CableTypeID] int,
+  [PairNumber] int,
+  [PairColorCode] nvarchar(50),
+  [ConductorNumber] nvarchar(50),
+  [ConductorColor] nvarchar(50),
+  [ConductorGauge] nvarchar(50),
+  [Note] nvarchar(255),
+  [s_ColLineage] image,
+  [s_Generation] int,
+  [s_GUID] uniqueidentifier,
+  [s_Lineage] image,
+  PRIMARY KEY ([PairID])
+);
+
+CREATE TABLE [tblCableTypes] (
+  [CableTypeID] int NOT NULL,
+  [ManufacturerID] nvarchar(50),
+  [CableType] nvarchar(50),
+  [CableDescription] nvarchar(50),
+  [CableMultiCore] bit NOT NULL,
+  [CableCoreNumber] nvarchar(50),
+  [CableCoreScheme] nvarchar(50),
+  [CableRating] nvarchar(50),
+  [CableConductors] nvarchar(50),
+  [CableStandardLen] nvarchar(50),
+  [CableWeight] nvarchar(50),
+  [CableOD] nvarchar(50),
+  [CableCharZ] nvarchar(50),
+  [CableGuage] nvarchar(50),
+  [CableVendor1] nvarchar(50),
+  [CableVendor2] nvarchar(50),
+  [CableCost1] money,
+  [CableCost2] money,
+  [CableShielding] nvarchar(50),
+  [s_ColLineage] image,
+  [s_Generation] int,
+  [s_GUID] uniqueidentifier,
+  [s_Lineage] image,
+  PRIMARY KEY ([CableTypeID])
+);
+
+CREATE TABLE [tblColorCodes] (
+  [CCID] int NOT NULL,
+  [CCName] nvarchar(50),
+  [CCDescription] nvarchar(50),
+  [ConductorNumber] nvarchar(50),
+  [ColorCode] nvarchar(50),
+  [Notes] nvarchar(255),
+  [s_ColLineage] image,
+  [s_Generation] int,
+  [s_GUID] uniqueidentifier,
+  [s_Lineage] image,
+  PRIMARY KEY ([CCID])
+);
+
+CREATE TABLE [tblConnectors] (
+  [Primary key] int NOT NULL,
+  [Connector] nvarchar(50),
+  [Description] nvarchar(50),
+  [DefaultPinOut] nvarchar(50),
+  [Manufacturer] nvarchar(50),
+  [PartNumber] nvarchar(50),
+  [TerminationMethod] nvarchar(50),
+  [ConnVendor1] nvarchar(50),
+  [ConnVendor2] nvarchar(50),
+  [ConnCost1] money,
+  [ConnCost2] money,
+  [s_ColLineage] image,
+  [s_Generation] int,
+  [s_GUID] uniqueidentifier,
+  [s_Lineage] image,
+  PRIMARY KEY ([Primary key])
+);
+
+CREATE TABLE [tblEquipment] (
+  [EquipmentName] nvarchar(50),
+  [Abbreviation] nvarchar(50),
+  [AccessoryOf] nvarchar(50),
+  [EquipmentDescription] nvarchar(50),
+  [ManufacturerID] nvarchar(50),
+  [EquipmentID] int NOT NULL,
+  [EquipmentType] nvarchar(50),
+  [EquipmentWeight] int,
+  [EquipmentWeightValue] nvarchar(50),
+  [EquipmentHeight] int,
+  [EquipmentHValue] nvarchar(50),
+  [EquipmentWidth] int,
+  [EquipmentWValue] nvarchar(50),
+  [EquipmentDepth] int,
+  [EquipmentDValue] nvarchar(50),
+  [EquipmentPower] int,
+  [EquipmentPValue] nvarchar(50),
+  [EquipmentVoltage] nvarchar(50),
+  [EquipmentVValue] nvarchar(50),
+  [DisplayAsDA] bit NOT NULL,
+  [BlockRef] nvarchar(255),
+  [EquipmentVendor1] nvarchar(50),
+  [EquipmentVendor2] nvarchar(50),
+  [EquipmentCost1] money,
+  [EquipmentCost2] money,
+  [Image] image,
+  [ImagePath] nvarchar(255),
+  [DocumentPath] nvarchar(255),
+  [DWGIconPath] nvarchar(255),
+  [SKU] nvarchar(50),
+  [Approved] bit NOT NULL,
+  [Category] ntext,
+  [IndustrySectors] ntext,
+  [Synonyms] ntext,
+  [DisplayParams] ntext,
+  [s_ColLineage] image,
+  [s_Generation] int,
+  [User1] nvarchar(255),
+  [s_GUID] uniqueidentifier,
+  [User2] nvarchar(255),
+  [s_Lineage] image,
+  [User3] nvarchar(255),
+  [Gen_Category] int,
+  [User4] nvarchar(255),
+  [Gen_Image] int,
+  [Gen_IndustrySectors] int,
+  [Gen_Synonyms] int,
+  [Gen_TempField*0] int,
+  PRIMARY KEY ([EquipmentID])
+);
+
+CREATE TABLE [tblInputs] (
+  [EquipmentID] int,
+  [Name] nvarchar(32),
+  [Type] nvarchar(10),
+  [Conn] nvarchar(10),
+  [InputID] int NOT NULL,
+  [DisplayOrder] smallint,
+  [PinType] nvarchar(10),
+  [s_ColLineage] image,
+  [s_Generation] int,
+  [s_GUID] uniqueidentifier,
+  [s_Lineage] image,
+  PRIMARY KEY ([InputID])
+);
+
+CREATE TABLE [tblManufacturers] (
+  [ManufacturerID] nvarchar(16),
+  [ManufacturerName] nvarchar(50),
+  [DisplayInEquipment] bit NOT NULL,
+  [DisplayInJackFields] bit NOT NULL,
+  [DisplayInRouters] bit NOT NULL,
+  [DisplayInCableTypes] bit NOT NULL,
+  [DisplayInJBoxes] bit NOT NULL,
+  [ManfacturerWebSite] ntext,
+  [ManufacturerImage] image,
+  [s_ColLineage] image,
+  [s_Generation] int,
+  [s_GUID] uniqueidentifier,
+  [s_Lineage] image,
+  [Gen_ManfacturerWebSite] int,
+  [Gen_ManufacturerImage] int,
+  PRIMARY KEY ([ManufacturerID])
+);
+
+CREATE TABLE [tblOutputs] (
+  [EquipmentID] int,
+  [Name] nvarchar(32),
+  [Type] nvarchar(10),
+  [Conn] nvarchar(10),
+  [OutputID] int NOT NULL,
+  [DisplayOrder] smallint,
+  [PinType] nvarchar(10),
+  [s_ColLineage] image,
+  [s_Generation] int,
+  [s_GUID] uniqueidentifier,
+  [s_Lineage] image,
+  PRIMARY KEY ([OutputID])
+);
+
+CREATE TABLE [tblPinOutProfiles] (
+  [PtoPKey] int NOT NULL,
+  [PinoutProfileName] nvarchar(50),
+  [Conn1] nvarchar(50),
+  [Pin1] nvarchar(50),
+  [Function1] nvarchar(50),
+  [Conn2] nvarchar(50),
+  [Pin2] nvarchar(50),
+  [Function2] nvarchar(50),
+  [CableManu] nvarchar(50),
+  [CablePN] nvarchar(50),
+  [Conductor] nvarchar(50),
+  [ColorCode] nvarchar(50),
+  [PairNumber] nvarchar(50),
+  [PairColorCode] nvarchar(50),
+  [Notes] nvarchar(50),
+  [Gauge] nvarchar(50),
+  [Conn1JumperedTo] nvarchar(50),
+  [Conn2JumperedTo] nvarchar(50),
+  [TerminationMethod1] nvarchar(50),
+  [TerminationMethod2] nvarchar(50),
+  [DetailSheet] nvarchar(50),
+  [s_ColLineage] image,
+  [s_Generation] int,
+  [s_GUID] uniqueidentifier,
+  [s_Lineage] image,
+  PRIMARY KEY ([PtoPKey])
+);
+
+CREATE TABLE [tblPins] (
+  [PinOutKey] int NOT NULL,
+  [ConnectorKey] int,
+  [ConnectorName] nvarchar(50),
+  [ProfileName] nvarchar(50),
+  [PinNumber] nvarchar(32),
+  [Function] nvarchar(255),
+  [Conductor] nvarchar(50),
+  [JumperedTo] nvarchar(50),
+  [s_ColLineage] image,
+  [s_Generation] int,
+  [s_GUID] uniqueidentifier,
+  [s_Lineage] image,
+  PRIMARY KEY ([PinOutKey])
+);
+

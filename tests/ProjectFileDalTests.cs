@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using EntitySpaces.Interfaces;
+using AldaVio.ProjectFile.DAL;
+using Mono.Data.Sqlite;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    /// <summary>The project data library (008) on project databases made from the shipped schema.</summary>
+    public class ProjectFileDalTests
+    {
+        static string SchemaFile()
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "AldaVio.slnx")))
+                dir = dir.Parent;
+            return Path.Combine(dir.FullName, "020_AldaVio", "Support", "Database", "CreateProjectDatabase.sql");
+        }
+
+        /// <summary>Makes a new project database file from the schema and registers a connection to it.</summary>
+        static esConnectionElement NewProjectDatabase()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "project-" + Guid.NewGuid().ToString("N") + ".vdb3");
+            using (SqliteConnection conn = new SqliteConnection("Data Source=" + file))
+            {
+                conn.Open();
+                using (SqliteCommand cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = File.ReadAllText(SchemaFile());
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            if (esProviderFactory.Factory == null)
+                esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
+            esConnectionElement element = new esConnectionElement();
+            element.Name = "Project " + file;
+            element.ConnectionString = "Data Source=" + file;
+            element.ProviderMetadataKey = "VISTADB";
+            element.SqlAccessType = esSqlAccessType.DynamicSQL;
+            esConfigSettings.ConnectionInfo.Connections.Add(element);
+            return element;
+        }
+
+        /// <summary>A drawing with a cable between two systems, as a drawing job stores them.</summary>
+        static void AddDrawingWithCable(string connection)
+        {
+            DrawingsCollection drawings = new DrawingsCollection();
+            drawings.es.Connection.Name = connection;
+            Drawings drawing = drawings.AddNew();
+            drawing.DrawingName = "Rack room";
+            drawing.DrawingPath = "Drawings/RackRoom.vcd";
+            drawings.Save();
+
+            SystemsCollection systems = new SystemsCollection();
+            systems.es.Connection.Name = connection;
+            Systems amp = systems.AddNew();
+            amp.Sysname = "AMP-1";
+            amp.EquipmentName = "Amplifier";
+            Systems speaker = systems.AddNew();
+            speaker.Sysname = "SPK-1";
+            speaker.EquipmentName = "Speaker";
+            systems.Save();
+
+            CablesCollection cables = new CablesCollection();
+            cables.es.Connection.Name = connection;
+            Cables cable = cables.AddNew();
+            cable.CableNo = "C-001";
+            cable.SRCSys = "AMP-1";
+            cable.SRCPin = "OUT 1";
+            cable.DestSys = "SPK-1";
+            cable.DestPin = "IN";
+            cables.Save();
+
+            CablesDrawingsCables onDrawing = drawing.CablesDrawingsCablesCollectionByDrawingID.AddNew();
+            onDrawing.CableID = cable.CableGUID;
+            onDrawing.FigureHandle = "1F";
+            onDrawing.CableNo = cable.CableNo;
+            drawing.Save();
+        }
+
+        /// <summary>Reloads the drawing, follows its cable to both systems and checks them.</summary>
+        static void AssertDrawingWithCable(string connection)
+        {
+            DrawingsCollection drawings = new DrawingsCollection();
+            drawings.es.Connection.Name = connection;
+            Assert.True(drawings.LoadAll());
+            Drawings drawing = Assert.Single(drawings);
+            Assert.Equal("Rack room", drawing.DrawingName);
+            CablesDrawingsCables onDrawing = Assert.Single(drawing.CablesDrawingsCablesCollectionByDrawingID);
+
+            CablesCollection cables = new CablesCollection();
+            cables.es.Connection.Name = connection;
+            Assert.NotNull(cables.FindBySourceSystem("AMP-1"));
+            Cables cable = Assert.Single(cables);
+            Assert.Equal(onDrawing.CableID, cable.CableGUID);
+            Assert.Equal("SPK-1", cable.DestSys);
+
+            SystemsCollection systems = new SystemsCollection();
+            systems.es.Connection.Name = connection;
+            Assert.NotNull(systems.FindBySysName(cable.DestSys));
+            Assert.Equal("Speaker", Assert.Single(systems).EquipmentName);
+        }
+
+        [Fact]
+        public void DrawingSystemsAndCableAreSavedAndReloaded()
+        {
+            string connection = NewProjectDatabase().Name;
+            AddDrawingWithCable(connection);
+            AssertDrawingWithCable(connection);
+        }
+
+        [Fact]
+        public void SynchronizerCopiesProjectIntoEmptyDatabase()
+        {
+            esConnectionElement project = NewProjectDatabase();
+            esConnectionElement copy = NewProjectDatabase();
+            AddDrawingWithCable(project.Name);
+
+            List<SyncStats> stats = new wcSynchronizer().SynchronizeAll(project, copy, null, null, SyncDirection.Export, ConflictDirective.Fail);
+
+            Assert.DoesNotContain(stats, s => s.CollectionName.Contains("FAILED"));
+            AssertDrawingWithCable(copy.Name);
+        }
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Linq;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdObjects;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    /// <summary>SimpleCAD (009): its form, with its command handlers, driven the way a user types on its command line.</summary>
+    public class SimpleCADTests : IDisposable
+    {
+        private readonly SimpleCAD.Form1 form = new SimpleCAD.Form1();
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "simplecad_" + Guid.NewGuid().ToString("N"));
+        private readonly vdControls.vdFramedControl framed;
+
+        public SimpleCADTests()
+        {
+            Directory.CreateDirectory(dir);
+            form.Show();
+            framed = form.Controls.OfType<vdControls.vdFramedControl>().Single();
+        }
+
+        public void Dispose()
+        {
+            form.Close();
+            form.Dispose();
+            Directory.Delete(dir, true);
+        }
+
+        private vdDocument Doc => framed.BaseControl.ActiveDocument;
+        private void Type(string line) => framed.CommandLine.TypeLine(line);
+
+        [Fact]
+        public void LineAndCircleAreSavedAndOpenedAgain()
+        {
+            string file = Path.Combine(dir, "drawing.vdml");
+            Type("line 0,0 10,0 ");
+            Type("circle 5,5 3");
+            Type("saveas " + file);
+            Type("new");
+            Assert.Empty(Doc.Model.Entities);
+
+            Type("open " + file);
+
+            vdLine line = Assert.Single(Doc.Model.Entities.OfType<vdLine>());
+            Assert.True(line.StartPoint.AreEqual(new VectorDraw.Geometry.gPoint(0, 0)) && line.EndPoint.AreEqual(new VectorDraw.Geometry.gPoint(10, 0)));
+            vdCircle circle = Assert.Single(Doc.Model.Entities.OfType<vdCircle>());
+            Assert.True(circle.Center.AreEqual(new VectorDraw.Geometry.gPoint(5, 5)));
+            Assert.Equal(3.0, circle.Radius);
+        }
+
+        [Fact]
+        public void UndoCommandTakesBackTheLastDrawing()
+        {
+            Type("line 0,0 10,0 ");
+            Type("circle 5,5 3");
+
+            Type("undo");
+
+            Assert.False(Doc.Model.Entities.OfType<vdLine>().Single().Deleted);
+            Assert.True(Doc.Model.Entities.OfType<vdCircle>().Single().Deleted);
+            Type("undo");
+            Type("undo");
+            Assert.Contains("Nothing to undo", framed.CommandLine.HistoryText);
+        }
+
+        [Fact]
+        public void OpeningADrawingNotInTheStandInFormatIsReported()
+        {
+            string file = Path.Combine(dir, "real.dwg");
+            File.WriteAllBytes(file, new byte[] { 0x41, 0x43, 0x31, 0x30, 0x31, 0x35 });
+
+            Type("open " + file);
+
+            Assert.Contains("Error Open", framed.CommandLine.HistoryText);
+            Assert.Empty(Doc.Model.Entities);
+        }
+    }
+}
