@@ -113,7 +113,9 @@ namespace AldaVio.Tests
             IVistaDBRelationshipInformation fk = orders.ForeignKeys.Values.Single();
             Assert.Equal("Customers", fk.PrimaryTable);
             Assert.Equal("CustomerId", fk.ForeignKey);
-            Assert.Contains(Tree.Nodes[0].Nodes["keyRels"].Nodes.Cast<TreeNode>(), n => n.Text == fk.Name);
+            Tree.SelectedNode = Tree.Nodes[0].Nodes["keyRels"];
+            Assert.Contains(Tree.SelectedNode.Nodes.Cast<TreeNode>(), n => n.Text == fk.Name);
+            Assert.Equal(2, Get<RelationshipDiagram>("relationshipDiagram").BlockCount);
         }
 
         [Fact]
@@ -143,6 +145,36 @@ namespace AldaVio.Tests
             TreeNode view = Tree.Nodes[0].Nodes["keyViews"].Nodes["keyView"];
             Assert.Equal("CustomerNames", view.Text);
             Assert.Equal("Name", view.Nodes["keyViewCols"].Nodes["keyViewCol"].Text);
+        }
+
+        [Fact]
+        public void IdentitySetOnAColumnFillsNewRows()
+        {
+            BuildShop();
+            CreateTable("Notes", "Id", VistaDBType.Int, false, "Text", VistaDBType.NVarChar, false);
+            Tree.SelectedNode = Table("Notes").Nodes["keyCols"].Nodes["keyCol"];
+            fill = f => { IdentDefaultEditForm i = (IdentDefaultEditForm)f; i.SeedExpression = "100"; i.StepExpression = "10"; };
+            Assert.True((bool)Call("SetIdentity", "Notes", "Id"));
+            Call("ShowSQLWnd");
+            SQLForm sql = Get<SQLForm>("sqlForm");
+            sql.QueryText = "INSERT INTO Notes (Text) VALUES ('a'); INSERT INTO Notes (Text) VALUES ('b')";
+            sql.RunQuery();
+            sql.QueryText = "SELECT Id FROM Notes ORDER BY Id";
+            sql.RunQuery();
+            Assert.Equal(new object[] { 100, 110 }, sql.Result.Rows.Cast<System.Data.DataRow>().Select(r => r[0]).ToArray());
+        }
+
+        [Fact]
+        public void NewPasswordIsAskedForOnReopen()
+        {
+            CreateDatabase();
+            fill = f => ((EncryptionForm)f).NewPwd = "pw";
+            form.ChangeDatabasePassword();
+            Call("ClearDatabase");
+            Set("fileName", Path.Combine(dir, "shop.vdb3"));
+            fill = f => ((PasswordInputForm)f).Password = "pw";
+            Assert.True(form.OpenDatabase(false));
+            Assert.Equal("pw", Get<string>("password"));
         }
 
         [Fact]

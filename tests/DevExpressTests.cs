@@ -126,5 +126,36 @@ namespace AldaVio.Tests
                 Assert.Equal(35, view.GetRowCellValue(1, colLength));
             }
         }
+
+        [Fact]
+        public void CellEditedInTheGridChangesTheBoundDalEntity()
+        {
+            AldaVio.ProjectFile.DAL.DrawingsCollection drawings = new AldaVio.ProjectFile.DAL.DrawingsCollection();
+            drawings.AddNew().DrawingName = "Rack room";
+            drawings.AddNew().DrawingName = "Stage";
+
+            using (Form f = new Form())
+            {
+                GridControl grid = new GridControl { Dock = DockStyle.Fill };
+                GridView view = new GridView();
+                GridColumn colName = new GridColumn { FieldName = "DrawingName", Visible = true, VisibleIndex = 0 };
+                view.Columns.Add(colName);
+                grid.MainView = view;
+                grid.DataSource = drawings;
+                f.Controls.Add(grid);
+                f.Show();
+                Application.DoEvents();
+
+                DataGridView dgv = grid.Controls.OfType<DataGridView>().Single();
+                dgv.CurrentCell = dgv.Rows[1].Cells[0];
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = "Stage left";
+                dgv.EndEdit();
+                view.UpdateCurrentRow();
+
+                Assert.Equal("Stage left", ((AldaVio.ProjectFile.DAL.Drawings)view.GetRow(1)).DrawingName);
+                Assert.Equal("Rack room", ((AldaVio.ProjectFile.DAL.Drawings)view.GetRow(0)).DrawingName);
+            }
+        }
     }
 }

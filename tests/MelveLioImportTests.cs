@@ -52,7 +52,7 @@ namespace AldaVio.Tests
             }
         }
 
-        [Fact(Skip = "005's TblPinsCollection and SignalDefaultCollection typed enumerators foreach over themselves (endless recursion, the test host dies)")]
+        [Fact]
         public void ImportMelveLioCopiesTheOldRowsAndCountsThem()
         {
             esConnectionElement target = GlobalDalTests.NewGlobalDatabase();

@@ -66,6 +66,19 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void FilletplCommandRoundsThePickedPolyline()
+        {
+            Type("pline 0,0 10,0 10,10 ");
+
+            Type("filletpl 5,0 2");
+
+            vdPolyline pl = Assert.Single(Doc.Model.Entities.OfType<vdPolyline>());
+            Assert.Equal(4, pl.VertexList.Count);
+            Assert.True(pl.VertexList[1].AreEqual(new VectorDraw.Geometry.gPoint(8, 0), 1e-9));
+            Assert.Equal(Math.Tan(Math.PI / 8), pl.VertexList[1].Bulge, 9);
+        }
+
+        [Fact]
         public void OpeningADrawingNotInTheStandInFormatIsReported()
         {
             string file = Path.Combine(dir, "real.dwg");

@@ -21,6 +21,8 @@ namespace DataBuilder
 		private IVistaDBDatabase database;
 		private string tableName;
 		private DataGridView dataGridView;
+		private Panel panelBlob;
+		private MyPictureBox pictureBoxBlob;
 		private string nullText;
 
 		public DataForm(MainForm parent)
@@ -39,7 +41,30 @@ namespace DataBuilder
 			dataGridView.RowValidated += new DataGridViewCellEventHandler(dataGridView_RowValidated);
 			dataGridView.UserDeletingRow += new DataGridViewRowCancelEventHandler(dataGridView_UserDeletingRow);
 			dataGridView.DataError += new DataGridViewDataErrorEventHandler(dataGridView_DataError);
+			dataGridView.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(dataGridView_DataBindingComplete);
+			dataGridView.CurrentCellChanged += new EventHandler(dataGridView_CurrentCellChanged);
+			pictureBoxBlob = new MyPictureBox();
+			pictureBoxBlob.SizeMode = PictureBoxSizeMode.AutoSize;
+			panelBlob = new Panel();
+			panelBlob.Dock = DockStyle.Bottom;
+			panelBlob.Height = 150;
+			panelBlob.AutoScroll = true;
+			panelBlob.Visible = false;
+			panelBlob.Controls.Add(pictureBoxBlob);
 			Controls.Add(dataGridView);
+			Controls.Add(panelBlob);
+		}
+
+		/// <summary>
+		/// A binary cell (an image or other blob) is shown below the grid.
+		/// </summary>
+		private void dataGridView_CurrentCellChanged(object sender, EventArgs e)
+		{
+			DataGridViewCell cell = dataGridView.CurrentCell;
+			bool binary = cell != null && dataGridView.Columns[cell.ColumnIndex].ValueType == typeof(byte[]);
+			if (binary)
+				pictureBoxBlob.ImageFromByteArray = cell.Value;
+			panelBlob.Visible = binary;
 		}
 
 		public DataTable Data
@@ -68,8 +93,6 @@ namespace DataBuilder
 					isView ? "SELECT * FROM [" + tableName + "]" : "SELECT rowid AS " + RowIdColumn + ", * FROM [" + tableName + "]", conn))
 					adapter.Fill(table);
 				dataGridView.DataSource = table;
-				if (!isView)
-					dataGridView.Columns[RowIdColumn].Visible = false;
 				dataGridView.ReadOnly = readOnly || isView;
 				dataGridView.AllowUserToAddRows = dataGridView.AllowUserToDeleteRows = !(readOnly || isView);
 				dataGridView.DefaultCellStyle.NullValue = nullText;
@@ -164,6 +187,15 @@ namespace DataBuilder
 				VistaDBErrorBox.Show(ex, "Delete row");
 				e.Cancel = true;
 			}
+		}
+
+		/// <summary>
+		/// The rowid only finds the row again; it is not shown.
+		/// </summary>
+		private void dataGridView_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+		{
+			if (dataGridView.Columns.Contains(RowIdColumn))
+				dataGridView.Columns[RowIdColumn].Visible = false;
 		}
 
 		private void dataGridView_DataError(object sender, DataGridViewDataErrorEventArgs e)

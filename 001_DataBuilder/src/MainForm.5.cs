@@ -43,9 +43,12 @@ namespace DataBuilder
 		/// <summary>
 		/// Rebuilds the whole tree from the open database: tables with their columns, indexes,
 		/// constraints and foreign keys, views, relationships, programmability and the SQL node.
+		/// The node selected before is selected again if it is still there, otherwise the database node.
 		/// </summary>
 		internal void FillTreeView()
 		{
+			string selectedPath = mainTreeView.SelectedNode == null ? null : mainTreeView.SelectedNode.FullPath;
+			TreeNode select = null;
 			mainTreeView.BeginUpdate();
 			try
 			{
@@ -60,6 +63,18 @@ namespace DataBuilder
 				FillTreeViewNode(TypeOfInfo.Programmability, AddNode(root.Nodes, KeyProgrammability, "Programmability", ImgFolder));
 				AddNode(root.Nodes, KeySQL, "SQL Query", ImgSql);
 				root.Expand();
+				select = root;
+				string[] path = selectedPath == null ? new string[0] : selectedPath.Split(new string[] { mainTreeView.PathSeparator }, StringSplitOptions.None);
+				for (int i = 1; i < path.Length && path[0] == root.Text; i++)
+				{
+					TreeNode child = null;
+					foreach (TreeNode node in select.Nodes)
+						if (child == null && node.Text == path[i])
+							child = node;
+					if (child == null)
+						break;
+					select = child;
+				}
 			}
 			catch (VistaDBException e)
 			{
@@ -69,6 +84,8 @@ namespace DataBuilder
 			{
 				mainTreeView.EndUpdate();
 			}
+			if (select != null)
+				mainTreeView.SelectedNode = select;
 		}
 
 		private static TreeNode AddNode(TreeNodeCollection nodes, string key, string text, int image)
@@ -260,6 +277,8 @@ namespace DataBuilder
 		{
 			TreeNode node = selected ? mainTreeView.SelectedNode : null;
 			string key = node == null ? null : node.Name;
+			if (relationshipDiagram != null && key != KeyRels)
+				relationshipDiagram.Hide();
 			bool write = database != null && !ReadOnly;
 			bool inTable = TableNode() != null;
 
@@ -464,9 +483,23 @@ namespace DataBuilder
 			AddProperty(3, "Description", column.Description);
 		}
 
+		private RelationshipDiagram relationshipDiagram;
+
+		/// <summary>
+		/// Lists every relationship, with the table diagram below the list.
+		/// </summary>
 		private void GetRelationshipsInformation(bool updateColumns)
 		{
 			PrepareListView(TypeOfInfo.Relationships, updateColumns);
+			if (relationshipDiagram == null)
+			{
+				relationshipDiagram = new RelationshipDiagram(imageListDBIcons.Images[ImgTable]);
+				relationshipDiagram.Dock = DockStyle.Bottom;
+				relationshipDiagram.Height = mainSplitContainer.Panel2.Height / 2;
+				relationshipDiagram.Parent = mainSplitContainer.Panel2;
+			}
+			relationshipDiagram.SetRelationships(database.Relationships);
+			relationshipDiagram.Show();
 			foreach (IVistaDBRelationshipInformation relation in database.Relationships)
 			{
 				ListViewItem item = listViewMain.Items.Add(relation.Name, ImgForeignKey);

@@ -44,7 +44,7 @@ namespace AldaVio.MelveLio.DAL
 		#region IEnumerable<SignalDefault> Members
         IEnumerator<SignalDefault> IEnumerable<SignalDefault>.GetEnumerator()
         {
-            foreach (object obj in this)
+            foreach (object obj in (System.Collections.IEnumerable)this)
 			{
 				// Uses "as", so an element of another type is yielded as null.
 				yield return obj as SignalDefault;

@@ -46,7 +46,7 @@ namespace AldaVio.MelveLio.DAL
 		#region IEnumerable<TblPins> Members
         IEnumerator<TblPins> IEnumerable<TblPins>.GetEnumerator()
         {
-            foreach (object obj in this)
+            foreach (object obj in (System.Collections.IEnumerable)this)
 			{
 				// Uses "as", so an element that is not a TblPins is yielded as null rather than
 				// throwing.

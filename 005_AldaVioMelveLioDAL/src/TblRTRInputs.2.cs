@@ -45,7 +45,7 @@ namespace AldaVio.MelveLio.DAL
 
 		IEnumerator<TblRTRInputs> IEnumerable<TblRTRInputs>.GetEnumerator()
 		{
-			foreach (TblRTRInputs emp in this)
+			foreach (TblRTRInputs emp in (System.Collections.IEnumerable)this)
 				yield return emp;
 		}
 

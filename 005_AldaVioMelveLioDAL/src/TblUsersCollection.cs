@@ -45,7 +45,7 @@ namespace AldaVio.MelveLio.DAL
 		/// </summary>
 		IEnumerator<TblUsers> IEnumerable<TblUsers>.GetEnumerator()
 		{
-			foreach (TblUsers obj in this)
+			foreach (TblUsers obj in (System.Collections.IEnumerable)this)
 			{
 				yield return obj;
 			}

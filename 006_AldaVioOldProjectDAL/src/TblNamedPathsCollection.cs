@@ -154,7 +154,7 @@ namespace AldaVio.OldProject.DAL
 		/// </summary>
 		IEnumerator<TblNamedPaths> IEnumerable<TblNamedPaths>.GetEnumerator()
 		{
-			foreach (TblNamedPaths obj in this)
+			foreach (TblNamedPaths obj in (System.Collections.IEnumerable)this)
 			{
 				yield return obj;
 			}

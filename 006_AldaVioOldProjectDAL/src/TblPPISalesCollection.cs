@@ -115,7 +115,7 @@ namespace AldaVio.OldProject.DAL
 
 		IEnumerator<TblPPISales> IEnumerable<TblPPISales>.GetEnumerator()
 		{
-			foreach (TblPPISales entity in this)
+			foreach (TblPPISales entity in (System.Collections.IEnumerable)this)
 				yield return entity;
 		}
 

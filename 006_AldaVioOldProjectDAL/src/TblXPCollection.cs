@@ -129,7 +129,7 @@ namespace AldaVio.OldProject.DAL
     
 	    IEnumerator<TblXP> IEnumerable<TblXP>.GetEnumerator()
 	    {
-		    foreach (TblXP obj in this)
+		    foreach (TblXP obj in (System.Collections.IEnumerable)this)
 		    {
 			    yield return obj;
 		    }

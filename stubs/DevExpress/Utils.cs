@@ -175,8 +175,10 @@ namespace DevExpress.Utils
 
     public class ImageCollectionStreamer { }
 
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         readonly List<Image> images = new List<Image>();
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container.Add(this); }

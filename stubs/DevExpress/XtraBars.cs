@@ -149,7 +149,24 @@ namespace DevExpress.XtraBars
         int updateCount;
         BarManager mergedChild;
 
-        public BarManager() { Bars = new Bars(this); Items = new BarItems(this); managers.Add(this); }
+        public BarManager() { Bars = new Bars(this); Items = new BarItems(this); managers.Add(this); if (filter == null) Application.AddMessageFilter(filter = new ShortcutFilter()); }
+        static ShortcutFilter filter;
+
+        // Key presses in the active form (or its active MDI child) reach the shortcuts of its bar items.
+        class ShortcutFilter : IMessageFilter
+        {
+            public bool PreFilterMessage(ref Message m)
+            {
+                if (m.Msg != 0x100 && m.Msg != 0x104) return false;
+                Keys key = (Keys)((int)(long)m.WParam & 0xFFFF) | Control.ModifierKeys;
+                Form active = System.Windows.Forms.Form.ActiveForm;
+                if (active == null) return false;
+                Form child = active.ActiveMdiChild;
+                foreach (BarManager bm in managers.ToList())
+                    if ((bm.form == child && child != null) || bm.form == active) if (bm.ProcessShortcut(key)) return true;
+                return false;
+            }
+        }
         public BarManager(IContainer container) : this() { container.Add(this); }
 
         public Bars Bars { get; }
@@ -196,11 +213,9 @@ namespace DevExpress.XtraBars
             set
             {
                 if (form is Form) ((Form)form).MdiChildActivate -= OnMdiChildActivate;
-                if (form != null) form.KeyDown -= OnFormKeyDown;
                 form = value;
-                if (form is Form) { ((Form)form).MdiChildActivate += OnMdiChildActivate; ((Form)form).KeyPreview = true; }
-                if (form != null) form.KeyDown += OnFormKeyDown;
-                Changed();
+                if (form is Form) ((Form)form).MdiChildActivate += OnMdiChildActivate;
+                Build();
             }
         }
 
@@ -242,17 +257,17 @@ namespace DevExpress.XtraBars
         internal void RaiseItemClick(ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }
         internal void RaiseItemPress(ItemClickEventArgs e) { ItemPress?.Invoke(this, e); }
 
-        void OnFormKeyDown(object sender, KeyEventArgs e)
+        internal bool ProcessShortcut(Keys key)
         {
             foreach (BarItem item in Items.ToList())
             {
-                if (item.ItemShortcut == null || !item.ItemShortcut.IsExist || item.ItemShortcut.Key != e.KeyData || !item.Enabled) continue;
+                if (item.ItemShortcut == null || !item.ItemShortcut.IsExist || item.ItemShortcut.Key != key || !item.Enabled) continue;
                 ShortcutItemClickEventArgs se = new ShortcutItemClickEventArgs(item, item.ItemShortcut);
                 ShortcutItemClick?.Invoke(this, se);
                 if (!se.Cancel) item.PerformClick();
-                e.Handled = true;
-                return;
+                return true;
             }
+            return false;
         }
 
         // An activated MDI child with a bar manager of its own is merged into this manager.

@@ -286,7 +286,7 @@ namespace DevExpress.XtraTabbedMdi
             {
                 if (mdiParent != null) { mdiParent.MdiChildActivate -= OnActivate; mdiParent.Controls.Remove(strip); }
                 mdiParent = value;
-                if (mdiParent != null) { mdiParent.MdiChildActivate += OnActivate; mdiParent.Controls.Add(strip); }
+                if (mdiParent != null) { mdiParent.MdiChildActivate += OnActivate; mdiParent.Controls.Add(strip); strip.BringToFront(); strip.Visible = false; }
             }
         }
         void OnActivate(object sender, EventArgs e)
@@ -295,6 +295,8 @@ namespace DevExpress.XtraTabbedMdi
             if (active != null && Pages[active] == null)
             {
                 XtraMdiTabPage page = new XtraMdiTabPage(active);
+                // A tabbed child fills the area below the tabs.
+                active.WindowState = FormWindowState.Maximized;
                 Pages.Add(page);
                 active.FormClosed += (s, e2) => { Pages.Remove(page); Sync(); PageRemoved?.Invoke(this, new MdiTabPageEventArgs(page)); };
                 active.TextChanged += (s, e2) => Sync();
@@ -500,6 +502,8 @@ namespace DevExpress.XtraNavBar
         protected override void ClearItems() { base.ClearItems(); owner.Rebuild(); }
     }
 
+    public class OptionsNavPane { public int ExpandedWidth { get; set; } = 180; public bool ShowExpandButton { get; set; } = true; public bool ShowOverflowPanel { get; set; } = true; }
+
     public class NavItemCollection : Collection<NavBarItem>
     {
         public NavBarItem Add() { NavBarItem i = new NavBarItem(); Add(i); return i; }
@@ -520,7 +524,7 @@ namespace DevExpress.XtraNavBar
         public object View { get; set; }
         public object PaintStyleKind { get; set; }
         public object PaintStyleName { get; set; }
-        public object OptionsNavPane { get; } = new object();
+        public OptionsNavPane OptionsNavPane { get; } = new OptionsNavPane();
         public bool StoreDefaultPaintStyleName { get; set; }
         public int LinkInterval { get; set; }
         public string ContentButtonHint { get; set; } = "";
@@ -530,8 +534,8 @@ namespace DevExpress.XtraNavBar
         public event NavBarGroupEventHandler GroupCollapsed;
         public void BeginUpdate() { updateCount++; }
         public void EndUpdate() { if (--updateCount <= 0) { updateCount = 0; Rebuild(); } }
-        public void BeginInit() { BeginUpdate(); }
-        public void EndInit() { EndUpdate(); }
+        public override void BeginInit() { BeginUpdate(); }
+        public override void EndInit() { EndUpdate(); }
         internal void Rebuild()
         {
             if (updateCount > 0) return;
@@ -635,7 +639,8 @@ namespace DevExpress.XtraWizard
         public int Count { get { return list.Count; } }
         public BaseWizardPage this[int index] { get { return list[index]; } }
         public void Add(BaseWizardPage page) { owner.AddPage(page); }
-        public void AddRange(BaseWizardPage[] pages) { foreach (BaseWizardPage p in pages) Add(p); }
+        // The pages take the order given here, whatever order they were added to the control in.
+        public void AddRange(BaseWizardPage[] pages) { foreach (BaseWizardPage p in pages) { Add(p); list.Remove(p); list.Add(p); } owner.ShowFirstPage(); }
         public void Insert(int index, BaseWizardPage page) { Add(page); list.Remove(page); list.Insert(index, page); }
         public void Remove(BaseWizardPage page) { list.Remove(page); owner.pageHost.Controls.Remove(page); }
         public bool Contains(BaseWizardPage page) { return list.Contains(page); }
@@ -697,6 +702,9 @@ namespace DevExpress.XtraWizard
         bool RaiseButton(EventHandler h) { h?.Invoke(this, EventArgs.Empty); return false; }
         bool RaiseCancel() { CancelEventArgs e = new CancelEventArgs(); CancelClick?.Invoke(this, e); return e.Cancel; }
 
+        bool navigated;
+        internal void ShowFirstPage() { if (!navigated && Pages.Count > 0 && selected != Pages[0]) ShowPage(Pages[0], Direction.Forward, null); }
+
         internal void AddPage(BaseWizardPage page)
         {
             if (!Pages.list.Contains(page)) Pages.list.Add(page);
@@ -740,6 +748,7 @@ namespace DevExpress.XtraWizard
             SelectedPageChanging?.Invoke(this, e);
             if (e.Cancel || e.Page == null) return;
             if (selected != null) { if (direction == Direction.Forward) selected.RaiseCommit(); else selected.RaiseRollback(); }
+            navigated = true;
             ShowPage(e.Page, direction, selected);
         }
         void ShowPage(BaseWizardPage page, Direction direction, BaseWizardPage prev)
@@ -749,7 +758,7 @@ namespace DevExpress.XtraWizard
             header.Text = page.Text;
             page.RaiseInit();
             UpdateButtons();
-            SelectedPageChanged?.Invoke(this, new WizardPageChangedEventArgs(prev, page, direction));
+            if (prev != null) SelectedPageChanged?.Invoke(this, new WizardPageChangedEventArgs(prev, page, direction));
         }
         internal void UpdateButtons()
         {

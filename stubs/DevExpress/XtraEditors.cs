@@ -97,8 +97,10 @@ namespace DevExpress.XtraEditors
     }
 
     // Base of the DevExpress controls: appearance, look and feel and a super tool tip.
-    public class BaseControl : Control
+    public class BaseControl : Control, ISupportInitialize
     {
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
         public BaseControl()
         {
             Appearance.Changed += (s, e) => ApplyAppearance();
@@ -588,7 +590,7 @@ namespace DevExpress.XtraEditors
             Spin.Minimum = limited ? Properties.MinValue : decimal.MinValue;
             Spin.Maximum = limited ? Properties.MaxValue : decimal.MaxValue;
             Spin.Increment = Properties.Increment;
-            Spin.DecimalPlaces = Properties.IsFloatValue ? 2 : 0;
+            Spin.DecimalPlaces = Properties.IsFloatValue ? Math.Max(0, (int)((decimal.GetBits(Properties.Increment)[3] >> 16) & 0xFF)) : 0;
             Spin.ReadOnly = Properties.ReadOnly;
         }
         protected override void UpdateInner()

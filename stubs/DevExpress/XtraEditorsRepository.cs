@@ -251,7 +251,7 @@ namespace DevExpress.XtraEditors.Mask
 namespace DevExpress.XtraEditors.Repository
 {
     // Editor settings; an editor owns one as Properties, a grid column may use one as its ColumnEdit.
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, ISupportInitialize
     {
         bool readOnly;
         string nullText = "";
@@ -624,8 +624,10 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public enum ConditionOperator { None, Equals, NotEquals, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual, BeginsWith, EndsWith, Contains, NotContains, Like, NotLike, IsBlank, IsNotBlank, AnyOf, NotAnyOf }
 
     // Error icons beside controls, on a Windows Forms ErrorProvider.
-    public class DXErrorProvider : Component
+    public class DXErrorProvider : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         readonly ErrorProvider provider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
         readonly Dictionary<Control, KeyValuePair<string, ErrorType>> errors = new Dictionary<Control, KeyValuePair<string, ErrorType>>();
         public DXErrorProvider() { }

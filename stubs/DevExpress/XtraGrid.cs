@@ -132,8 +132,8 @@ namespace DevExpress.XtraGrid
         public object DataSource { get { return dataSource; } set { dataSource = value; Bind(); DataSourceChanged?.Invoke(this, EventArgs.Empty); } }
         public string DataMember { get { return dataMember; } set { dataMember = value ?? ""; Bind(); } }
 
-        public void BeginInit() { initializing = true; }
-        public void EndInit() { initializing = false; Bind(); }
+        public override void BeginInit() { initializing = true; }
+        public override void EndInit() { initializing = false; Bind(); }
         public void BeginUpdate() { Grid.SuspendLayout(); }
         public void EndUpdate() { Grid.ResumeLayout(); Grid.Invalidate(); }
         public void ForceInitialize() { Bind(); }
@@ -187,6 +187,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
+        public bool AllowMoveToCustomizationForm { get; set; } = true;
         public bool TabStop { get; set; } = true;
         public bool AllowIncrementalSearch { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; }
@@ -398,7 +399,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public int ListSourceRowIndex { get; }
     }
 
-    public abstract class BaseView : Component
+    public abstract class BaseView : Component, ISupportInitialize
     {
         public GridControl GridControl { get; set; }
         public string Name { get; set; } = "";
@@ -550,6 +551,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     g.MultiSelect = gv.OptionsSelection.MultiSelect;
                     g.SelectionMode = gv.OptionsSelection.MultiSelect && gv.OptionsSelection.MultiSelectMode == GridMultiSelectMode.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect;
                     g.RowHeadersVisible = gv.OptionsView.ShowIndicator;
+                    IBindingList bl = List as IBindingList;
+                    g.AllowUserToAddRows = editable && gv.OptionsView.NewItemRowPosition != NewItemRowPosition.None && bl != null && bl.AllowNew;
                     g.AutoSizeColumnsMode = gv.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 }
             }
@@ -594,6 +597,8 @@ namespace DevExpress.XtraGrid.Views.Base
             g.SelectionChanged += (s, e) => { if (GridControl.MainView == this && !syncing) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle)); };
             g.RowsAdded += (s, e) => { if (GridControl.MainView == this) RowCountChanged?.Invoke(this, EventArgs.Empty); };
             g.RowsRemoved += (s, e) => { if (GridControl.MainView == this) RowCountChanged?.Invoke(this, EventArgs.Empty); };
+            // A row started in the new-item row is a new row of the list.
+            g.UserAddedRow += (s, e) => { if (GridControl.MainView == this) InitNewRow?.Invoke(this, new DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs(e.Row.Index - 1)); };
             g.CellFormatting += (s, e) =>
             {
                 if (GridControl.MainView != this || e.RowIndex < 0 || e.ColumnIndex < 0) return;
@@ -648,11 +653,16 @@ namespace DevExpress.XtraGrid.Views.Base
             if (now != lastFocused) { int prev = lastFocused; lastFocused = now; FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now)); }
         }
 
-        public override int RowCount { get { return Grid == null ? 0 : Grid.Rows.Count; } }
+        public override int RowCount { get { return Grid == null ? 0 : Grid.Rows.Count - (Grid.NewRowIndex >= 0 ? 1 : 0); } }
         public int DataRowCount { get { return RowCount; } }
         public int FocusedRowHandle
         {
-            get { DataGridView g = Grid; return g == null || g.CurrentCell == null ? (RowCount > 0 && g.CurrentRow != null ? g.CurrentRow.Index : GridControl.InvalidRowHandle) : g.CurrentCell.RowIndex; }
+            get
+            {
+                DataGridView g = Grid;
+                int row = g == null ? -1 : g.CurrentCell != null ? g.CurrentCell.RowIndex : g.CurrentRow != null ? g.CurrentRow.Index : -1;
+                return row < 0 ? GridControl.InvalidRowHandle : row == g.NewRowIndex ? GridControl.NewItemRowHandle : row;
+            }
             set
             {
                 DataGridView g = Grid;
@@ -780,7 +790,7 @@ namespace DevExpress.XtraGrid.Views.Base
             HashSet<int> rows = new HashSet<int>(g.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex));
             foreach (DataGridViewRow r in g.SelectedRows) rows.Add(r.Index);
             if (rows.Count == 0 && g.CurrentCell != null) rows.Add(g.CurrentCell.RowIndex);
-            return rows.Where(r => r >= 0).OrderBy(r => r).ToArray();
+            return rows.Where(r => r >= 0 && r < RowCount).OrderBy(r => r).ToArray();
         }
         public bool IsRowSelected(int rowHandle) { return GetSelectedRows().Contains(rowHandle); }
         public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) foreach (DataGridViewCell c in Grid.Rows[rowHandle].Cells) c.Selected = true; }
@@ -929,11 +939,23 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public ColumnHeaderCustomDrawEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, GridColumn column) : base(cache, bounds, appearance) { Column = column; }
         public GridColumn Column { get; }
-        public object Info { get; } = new object();
-        public HeaderPainter Painter { get; } = new HeaderPainter();
+        public HeaderObjectInfoArgs Info { get; internal set; } = new HeaderObjectInfoArgs();
+        public HeaderPainter Painter { get; internal set; }
     }
+    public class HeaderObjectInfoArgs { public Rectangle CaptionRect { get; set; } public string Caption { get; set; } = ""; public Rectangle Bounds { get; set; } }
     // Draws a column header the default way (the grid draws it when the handler does not set Handled).
-    public class HeaderPainter { public void DrawObject(object info) { } }
+    public class HeaderPainter
+    {
+        readonly GraphicsCache cache;
+        internal HeaderPainter(GraphicsCache cache) { this.cache = cache; }
+        public void DrawObject(object info)
+        {
+            HeaderObjectInfoArgs h = info as HeaderObjectInfoArgs;
+            if (h == null) return;
+            ControlPaint.DrawButton(cache.Graphics, h.Bounds, ButtonState.Normal);
+            TextRenderer.DrawText(cache.Graphics, h.Caption, Control.DefaultFont, h.CaptionRect, SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+        }
+    }
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
     public class RowIndicatorCustomDrawEventArgs : CustomDrawEventArgs
     {
@@ -1003,7 +1025,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (GridControl.MainView != this || CustomDrawColumnHeader == null || e.RowIndex != -1 || e.ColumnIndex < 0) return;
                 AppearanceObject ap = new AppearanceObject { BackColor = e.CellStyle.BackColor, ForeColor = e.CellStyle.ForeColor, Font = e.CellStyle.Font };
-                ColumnHeaderCustomDrawEventArgs ce = new ColumnHeaderCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.CellBounds, ap, g.Columns[e.ColumnIndex].Tag as GridColumn);
+                GraphicsCache cache = new GraphicsCache(e.Graphics);
+                ColumnHeaderCustomDrawEventArgs ce = new ColumnHeaderCustomDrawEventArgs(cache, e.CellBounds, ap, g.Columns[e.ColumnIndex].Tag as GridColumn) { Painter = new HeaderPainter(cache), Info = new HeaderObjectInfoArgs { Bounds = e.CellBounds, CaptionRect = e.CellBounds, Caption = g.Columns[e.ColumnIndex].HeaderText } };
                 CustomDrawColumnHeader(this, ce);
                 if (ce.Handled) e.Handled = true;
             };
@@ -1075,9 +1098,10 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public BandedGridColumnCollection Columns { get; } = new BandedGridColumnCollection();
         public GridBandCollection Children { get; } = new GridBandCollection();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
-        public object OptionsBand { get; } = new object();
+        public OptionsBand OptionsBand { get; } = new OptionsBand();
         public object Tag { get; set; }
     }
+    public class OptionsBand { public bool AllowMove { get; set; } = true; public bool AllowSize { get; set; } = true; public bool FixedWidth { get; set; } public bool ShowInCustomizationForm { get; set; } = true; public bool AllowHotTrack { get; set; } = true; public bool AllowPress { get; set; } = true; }
     public class GridBandCollection : Collection<GridBand> { public void AddRange(GridBand[] bands) { foreach (GridBand b in bands) Add(b); } }
     public class BandedGridColumn : GridColumn
     {

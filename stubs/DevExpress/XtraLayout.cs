@@ -88,7 +88,7 @@ namespace DevExpress.XtraLayout
         public AppearanceObject ControlDisabled { get; } = new AppearanceObject();
     }
 
-    public class BaseLayoutItem : Component
+    public class BaseLayoutItem : Component, ISupportInitialize
     {
         string text = "";
         bool textVisible = true;
@@ -146,6 +146,8 @@ namespace DevExpress.XtraLayout
         public Control Control { get { return control; } set { control = value; Owner?.PlaceNew(this); } }
         public ContentAlignment ControlAlignment { get; set; }
         public bool ContentVisible { get; set; } = true;
+        public VertAlignment ContentVertAlignment { get; set; }
+        public HorzAlignment ContentHorzAlignment { get; set; }
         public override bool Enabled { get { return control == null || control.Enabled; } set { if (control != null) control.Enabled = value; } }
         internal override IEnumerable<Control> AllControls() { if (control != null) yield return control; }
     }
@@ -311,7 +313,7 @@ namespace DevExpress.XtraLayout
             UpdateVisibility();
         }
 
-        int TextWidth(BaseLayoutItem i) { return i.TextSize.Width > 0 ? i.TextSize.Width : TextRenderer.MeasureText(i.Text, i.AppearanceItemCaption.Font).Width; }
+        int TextWidth(BaseLayoutItem i) { return Math.Max(i.TextSize.Width, TextRenderer.MeasureText(i.Text, i.AppearanceItemCaption.Font).Width); }
 
         // Controls of hidden items, collapsed groups and unselected tab pages are hidden.
         internal void UpdateVisibility()

@@ -236,8 +236,8 @@ namespace DevExpress.XtraTreeList
         public void EndUnboundLoad() { EndUpdate(); }
         public void BeginUpdate() { if (updateCount++ == 0) tree.BeginUpdate(); }
         public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) tree.EndUpdate(); }
-        public void BeginInit() { }
-        public void EndInit() { }
+        public override void BeginInit() { }
+        public override void EndInit() { }
         public void ExpandAll() { tree.ExpandAll(); }
         public void CollapseAll() { tree.CollapseAll(); }
         public void BestFitColumns() { }
@@ -344,8 +344,8 @@ namespace DevExpress.XtraVerticalGrid
         public event CustomDrawRowValueCellEventHandler CustomDrawRowValueCell;
         public event EventHandler FocusedRowChanged;
         protected void RaiseCellValueChanged(CellValueChangedEventArgs e) { CellValueChanging?.Invoke(this, e); CellValueChanged?.Invoke(this, e); }
-        public void BeginInit() { }
-        public void EndInit() { }
+        public override void BeginInit() { }
+        public override void EndInit() { }
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public void ExpandAllRows() { }
@@ -399,8 +399,10 @@ namespace DevExpress.XtraPrinting
 
     // Pages of plain lines (a report's rows) or a control's picture, printed or previewed through
     // System.Drawing.Printing.
-    public class PrintingSystem : Component
+    public class PrintingSystem : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         readonly Dictionary<PrintingSystemCommand, CommandVisibility> visibility = new Dictionary<PrintingSystemCommand, CommandVisibility>();
         public PrintingSystem() { }
         public PrintingSystem(IContainer container) { container.Add(this); }

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace QWhale.Common
@@ -45,11 +46,21 @@ namespace QWhale.Syntax.Lexer
 
 namespace QWhale.Syntax.Parsers
 {
-    public class CsParser : SyntaxParser
+    /// <summary>
+    /// A parser of a .NET language; it keeps the assemblies registered for its code completion.
+    /// </summary>
+    public class NetSyntaxParser : SyntaxParser
     {
+        public List<Assembly> Assemblies { get; } = new List<Assembly>();
+
+        public void RegisterAllAssemblies()
+        {
+            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+                if (!Assemblies.Contains(a)) Assemblies.Add(a);
+        }
     }
 
-    public class NetSyntaxParser : SyntaxParser
+    public class CsParser : NetSyntaxParser
     {
     }
 }
@@ -88,6 +99,23 @@ namespace QWhale.Editor
     public interface IOutlining
     {
         bool AllowOutlining { get; set; }
+    }
+
+    /// <summary>
+    /// Collapsible regions; a plain text box has none collapsed, so expanding leaves the text as it is.
+    /// </summary>
+    public interface ICollapsable
+    {
+        void FullExpand();
+    }
+
+    /// <summary>
+    /// Where a point of the editor falls: line and column, counted from 0.
+    /// </summary>
+    public class HitTestInfo
+    {
+        public int Line { get; set; }
+        public int Column { get; set; }
     }
 
     public interface IEditPages
@@ -130,7 +158,9 @@ namespace QWhale.Editor
     public interface ISelection
     {
         SelectionOptions Options { get; set; }
-        bool CanPaste { get; }
+        int Length { get; }
+        int SelectionLength { get; }
+        bool CanPaste();
         void Copy();
         void Cut();
         void Paste();
@@ -143,7 +173,7 @@ namespace QWhale.Editor
     /// <summary>
     /// The code editor: a multi-line text box with the editor's settings objects.
     /// </summary>
-    public class SyntaxEdit : UserControl, IEditBraceMatching, IOutlining, IEditPages, IEditSyntaxPaint, IScrolling, IPrinting, ISelection, IScrollingButtons
+    public class SyntaxEdit : UserControl, IEditBraceMatching, IOutlining, IEditPages, IEditSyntaxPaint, IScrolling, IPrinting, ISelection, IScrollingButtons, ICollapsable
     {
         readonly TextBox box = new TextBox { Multiline = true, Dock = DockStyle.Fill, ScrollBars = ScrollBars.Both, WordWrap = false, AcceptsTab = true, AcceptsReturn = true };
         readonly List<IScrollingButton> vertButtons = new List<IScrollingButton>();
@@ -226,7 +256,9 @@ namespace QWhale.Editor
             }
         }
 
-        bool ISelection.CanPaste { get { return !box.ReadOnly && Clipboard.ContainsText(); } }
+        int ISelection.Length { get { return box.SelectionLength; } }
+        int ISelection.SelectionLength { get { return box.SelectionLength; } }
+        bool ISelection.CanPaste() { return !box.ReadOnly && Clipboard.ContainsText(); }
         void ISelection.Copy() { box.Copy(); }
         void ISelection.Cut() { box.Cut(); }
         void ISelection.Paste() { box.Paste(); }
@@ -249,6 +281,24 @@ namespace QWhale.Editor
                 if (i < lines.Length) lines[i] = edit(lines[i]);
             box.Lines = lines;
             box.Modified = true;
+        }
+
+        void ICollapsable.FullExpand() { }
+
+        /// <summary>
+        /// The line and column of the character nearest to a point given in the editor's client
+        /// coordinates.
+        /// </summary>
+        public void HitTest(Point point, out HitTestInfo info)
+        {
+            int at = box.GetCharIndexFromPosition(box.PointToClient(PointToScreen(point)));
+            int line = box.GetLineFromCharIndex(at);
+            info = new HitTestInfo { Line = line, Column = at - box.GetFirstCharIndexFromLine(line) };
+        }
+
+        public void Clear()
+        {
+            box.Clear();
         }
 
         public void LoadFile(string fileName)

@@ -1,37 +1,22 @@
-// Stand-ins for the drawing converters vdxFcnv (DWG open/save) and OpenVDF (file preview). The
-// VectorDraw stand-in has one plain file format, so a "DWG" is opened and saved in that format.
-// Only what the main program calls.
+// Stand-in for the drawing preview reader OpenVDF (file preview), on the VectorDraw stand-in's own
+// plain file format. (vdxFcnv, the DWG converter,
+// stands in the VectorDraw stand-in, stubs/VectorDraw/Surface.cs.) Only what the main program calls.
 using System.Drawing;
 using VectorDraw.Professional.vdObjects;
-
-namespace vdxFcnv
-{
-    public static class ConversionUtilities
-    {
-        public static bool OpenDwg(vdDocument doc, string fileName)
-        {
-            return doc.Open(fileName);
-        }
-
-        public static bool SaveDwg(vdDocument doc, string fileName)
-        {
-            return doc.SaveAs(fileName);
-        }
-    }
-}
 
 namespace OpenVDF
 {
     public static class ConversionUtilities
     {
         /// <summary>
-        /// The preview image stored in a drawing file (null when the file has none or does not
-        /// open).
+        /// The preview image of a drawing file: the one stored in it, else its model drawn small
+        /// (null when the file does not open).
         /// </summary>
         public static Image OpenVdf_FilePreview(string fileName)
         {
             vdDocument doc = new vdDocument();
-            return doc.Open(fileName) ? doc.FileProperties.Preview : null;
+            if (!doc.Open(fileName)) return null;
+            return doc.FileProperties.Preview ?? doc.Model.Printer.DrawToBitmap(128, 128);
         }
     }
 }

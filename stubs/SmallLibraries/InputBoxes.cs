@@ -30,6 +30,16 @@ namespace InputBoxes
             return Ask(title, prompt, defaultValue, maxLength);
         }
 
+        public string InputBox(string prompt, string title)
+        {
+            return Ask(title, prompt, "", 0);
+        }
+
+        public object ShowInputBox(string prompt, string title, string defaultValue)
+        {
+            return Ask(title, prompt, defaultValue, 0);
+        }
+
         /// <summary>
         /// The selected items of the list, or null when cancelled or nothing is selected.
         /// </summary>

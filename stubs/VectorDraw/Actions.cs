@@ -45,21 +45,32 @@ namespace VectorDraw.Professional.vdObjects
 {
     using VectorDraw.Actions;
 
+    /// <summary>The document's action utility (the object the document's ActionUtility, ActionUtilityObj and Utility give).</summary>
+    public class vdActionUtility : VectorDraw.Professional.ActionUtility.Utility
+    {
+        public vdActionUtility(vdDocument doc) : base(doc) { }
+    }
+}
+
+namespace VectorDraw.Professional.ActionUtility
+{
+    using VectorDraw.Actions;
+
     /// <summary>Gets points, distances, strings, entities and selections from the user.</summary>
-    public class vdActionUtility
+    public class Utility
     {
         internal static readonly object Cancel = new object();
         private readonly vdDocument doc;
         private readonly Queue<object> input = new Queue<object>();
         private string[] accepted; private string acceptedDefault;
-        public vdActionUtility(vdDocument doc) { this.doc = doc; }
+        public Utility(vdDocument doc) { this.doc = doc; }
         /// <summary>The last point the user gave (the base of "@dx,dy" points).</summary>
         public gPoint LastPoint { get; private set; }
         public bool IsWaiting { get; private set; }
         internal int Pending => input.Count;
         internal void PostText(string text) => input.Enqueue(text ?? "");
         internal void PostPoint(gPoint p) => input.Enqueue(p);
-        internal void PostCancel() => input.Enqueue(Cancel);
+        internal void PostCancel() { if (IsWaiting) input.Enqueue(Cancel); }
         internal object TakeNext() => input.Count > 0 ? input.Dequeue() : null;
         internal void ClearInput() => input.Clear();
 
@@ -82,7 +93,7 @@ namespace VectorDraw.Professional.vdObjects
                 {
                     while (input.Count == 0)
                     {
-                        if (!CanWait()) return Cancel;
+                        if (!CanWait() || doc.RaiseActionJobLoop()) return Cancel;
                         Application.DoEvents();
                         Thread.Sleep(15);
                     }
@@ -91,7 +102,7 @@ namespace VectorDraw.Professional.vdObjects
                     return o;
                 }
             }
-            finally { IsWaiting = false; doc.ActiveLayOut.OverAllActiveActions.Remove(action); }
+            finally { IsWaiting = false; doc.ActiveLayOut.OverAllActiveActions.Remove(action); doc.Invalidate(); }
         }
         private gPoint AsPoint(object o, gPoint reference)
         {
@@ -235,6 +246,12 @@ namespace VectorDraw.Professional.vdObjects
         }
     }
 
+}
+
+namespace VectorDraw.Professional.ActionUtilities
+{
+    using VectorDraw.Actions;
+
     /// <summary>
     /// The drawing and editing commands. Arguments given as objects (selection, point, number) are used;
     /// a null or a text argument is asked from the user (the text, when given, is the prompt).
@@ -245,7 +262,7 @@ namespace VectorDraw.Professional.vdObjects
         public vdCommandAction(vdDocument doc) { this.doc = doc; }
         public vdSelection PreviousSelection { get; private set; } = new vdSelection("prev");
         public bool OpenLoops => doc.ActionUtility.IsWaiting;
-        private vdActionUtility U => doc.ActionUtility;
+        private VectorDraw.Professional.ActionUtility.Utility U => doc.ActionUtility;
 
         private static string PromptOf(object arg, string fallback) => arg is string s && s.Length > 0 && s != "user" && s != "prev" ? s : fallback;
         internal gPoint PointArg(object arg, string prompt, gPoint reference)
@@ -311,7 +328,7 @@ namespace VectorDraw.Professional.vdObjects
                 object o = U.Wait("CmdPolyLine", BaseAction.valueType.POINT, a);
                 doc.Prompt(null);
                 if (o is string s && (s == "c" || s == "C" || s.Equals("close", StringComparison.OrdinalIgnoreCase))) { pl.Flag = VdConstPlineFlag.PlFlagCLOSE; break; }
-                if (o == vdActionUtility.Cancel || o is string e && e.Length == 0) break;
+                if (o == VectorDraw.Professional.ActionUtility.Utility.Cancel || o is string e && e.Length == 0) break;
                 gPoint p = o as gPoint ?? gPoint.Parse(o as string);
                 if (p == (gPoint)null) continue;
                 pl.VertexList.Add(p); a = p;
@@ -490,20 +507,27 @@ namespace VectorDraw.Professional.vdObjects
             Add(ins);
             return true;
         }
-        /// <summary>Saves the block's entities as the model of a new drawing file (stand-in format).</summary>
-        public bool CmdWriteBlock(object fileName, object blockName)
+        /// <summary>
+        /// Writes a block (by name) or a selection as the model of a new drawing file in the stand-in's
+        /// format, moved so that the base point lands on the origin.
+        /// </summary>
+        public bool CmdWriteBlock(object blockOrSelection, object basePoint, object fileName)
         {
-            vdBlock blk = blockName as vdBlock ?? doc.Blocks.FindName(blockName as string);
             string file = fileName as string;
-            if (blk == null || string.IsNullOrEmpty(file)) return false;
+            IEnumerable<vdFigure> figures = blockOrSelection is vdSelection sel ? sel : (IEnumerable<vdFigure>)(blockOrSelection as vdBlock ?? doc.Blocks.FindName(blockOrSelection as string))?.Entities;
+            if (figures == null || string.IsNullOrEmpty(file)) return false;
+            gPoint bp = basePoint as gPoint ?? new gPoint();
+            var m = new Matrix(); m.TranslateMatrix(-bp.x, -bp.y, -bp.z);
             var outDoc = new vdDocument();
-            foreach (vdFigure f in blk.Entities)
+            foreach (vdFigure f in figures)
             {
                 if (f.Deleted) continue;
                 var c = (vdFigure)f.Clone(outDoc);
+                c.ShowGrips = false;
                 if (f.Layer != null) c.Layer = outDoc.Layers.Add(f.Layer.Name);
                 if (c is vdText t && t.Style != null) t.Style = outDoc.TextStyles.Add(t.Style.Name);
                 if (c is vdInsert i && i.Block != null) i.Block = CopyBlock(i.Block, outDoc);
+                c.Transformby(m);
                 outDoc.Model.Entities.AddItem(c);
             }
             return outDoc.SaveAs(file);

@@ -4,10 +4,12 @@
 using System;
 using System.Collections.Generic;
 using VectorDraw.Geometry;
+using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Render;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdCollections;
 
 namespace VectorDraw.Professional.vdCollections
 {
@@ -113,25 +115,6 @@ namespace VectorDraw.Professional.vdCollections
         public vdBlock AddFromFile(string fileName) => AddFromFile(fileName, false);
     }
 
-    public partial class vdFilterObject
-    {
-        public StringArray Types { get; set; } = new StringArray();
-        public StringArray LayOuts { get; set; } = new StringArray();
-        public StringArray Layers { get; set; } = new StringArray();
-        public void AddText(string typeName) => Types.AddItem(typeName);
-        public bool Accepts(vdFigure f)
-        {
-            if (Types.Count > 0 && !Types.Exists(t => string.Equals(t, f.GetType().Name, StringComparison.OrdinalIgnoreCase))) return false;
-            if (Layers.Count > 0 && (f.Layer == null || !Layers.Exists(l => string.Equals(l, f.Layer.Name, StringComparison.OrdinalIgnoreCase)))) return false;
-            if (LayOuts.Count > 0)
-            {
-                vdLayout lay = (f.Owner as vdEntities)?.Owner as vdLayout;
-                if (lay == null || !LayOuts.Exists(l => string.Equals(l, lay.Name, StringComparison.OrdinalIgnoreCase))) return false;
-            }
-            return true;
-        }
-    }
-
     /// <summary>A named set of figures; Select fills it from the active layout by mode.</summary>
     public partial class vdSelection : List<vdFigure>
     {
@@ -150,6 +133,7 @@ namespace VectorDraw.Professional.vdCollections
             Add(fig); return true;
         }
         public bool AddItem(vdFigure fig) => AddItem(fig, true, AddItemCheck.Standard);
+        public bool AddItem(vdFigure fig, bool checkExists) => AddItem(fig, checkExists, AddItemCheck.Standard);
         public void RemoveItem(vdFigure fig) => Remove(fig);
         public void RemoveAll() => Clear();
         public Box GetBoundingBox() { var b = new Box(); foreach (vdFigure f in this) if (!f.Deleted) b.AddBox(f.BoundingBox); return b; }
@@ -241,4 +225,28 @@ namespace VectorDraw.Professional.vdPrimaries
     {
         public static vdLineType WithSegments(this vdLineType lt, params double[] seg) { lt.Segments.Clear(); lt.Segments.AddRange(seg); return lt; }
     }
+}
+
+namespace VectorDraw.Professional.vdObjects
+{
+    public partial class vdFilterObject
+    {
+        public StringArray Types { get; set; } = new StringArray();
+        public StringArray LayOuts { get; set; } = new StringArray();
+        public StringArray Layers { get; set; } = new StringArray();
+        public void AddText(string typeName) => Types.AddItem(typeName);
+        public bool Accepts(vdFigure f)
+        {
+            if (Visibility > 0 && !f.Visible || Visibility < 0 && f.Visible) return false;
+            if (Types.Count > 0 && !Types.Exists(t => string.Equals(t, f.GetType().Name, StringComparison.OrdinalIgnoreCase))) return false;
+            if (Layers.Count > 0 && (f.Layer == null || !Layers.Exists(l => string.Equals(l, f.Layer.Name, StringComparison.OrdinalIgnoreCase)))) return false;
+            if (LayOuts.Count > 0)
+            {
+                vdLayout lay = (f.Owner as vdEntities)?.Owner as vdLayout;
+                if (lay == null || !LayOuts.Exists(l => string.Equals(l, lay.Name, StringComparison.OrdinalIgnoreCase))) return false;
+            }
+            return true;
+        }
+    }
+
 }

@@ -9,6 +9,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using VectorDraw.Geometry;
+using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Render;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
@@ -95,6 +96,13 @@ namespace VectorDraw.Professional.Control
             r.GlobalProperties = doc.GlobalRenderProperties;
             vdRender draw = CustomRender(doc, r) ?? r;
             doc.ActiveLayOut.DrawOn(draw, doc.Palette.Background);
+            VectorDraw.Actions.BaseAction action = doc.ActiveLayOut.OverAllActiveAction;
+            if (action?.ReferencePoint != null && action.MouseLocation != null && !doc.RaiseActionDraw(action))
+            {
+                r.PushPenstyle(doc.GlobalRenderProperties.RubberBandColor, 0);
+                r.DrawLine(this, action.ReferencePoint, action.MouseLocation);
+                r.PopPenstyle();
+            }
             doc.RaiseDrawAfter(r);
             bool cancel = false;
             DrawOverAll?.Invoke(this, r, ref cancel);
@@ -291,7 +299,8 @@ namespace VectorDraw.Professional.vdCommandLine
         private string FileName(FileDialog dialog)
         {
             if (doc.ActionUtility.Pending > 0) { doc.Prompt("File name:"); string s = doc.ActionUtility.getUserString(); doc.Prompt(null); return string.IsNullOrEmpty(s) ? null : s; }
-            dialog.Filter = "Drawings (VectorDraw stand-in format)|*.vdml;*.vds;*.xml|All files|*.*";
+            string filter = "Drawings (VectorDraw stand-in format)|*.vdml;*.vds;*.xml;*.dwg|All files|*.*";
+            dialog.Filter = dialog is OpenFileDialog ? doc.OpenFileFilter(filter) : doc.SaveFileFilter(filter);
             using (dialog) return dialog.ShowDialog(this) == DialogResult.OK ? dialog.FileName : null;
         }
         private bool Open()
@@ -331,6 +340,8 @@ namespace vdScrollableControl
         }
         public VectorDrawBaseControl BaseControl { get; } = new VectorDrawBaseControl { Dock = DockStyle.None };
         public vdRuler RulerObject { get; }
+        /// <summary>Kept; the stand-in has no layout tab strip to show a menu on.</summary>
+        public bool ShowLayoutPopupMenu { get; set; }
         public vdScrollableControl()
         {
             RulerObject = new vdRuler(this);
@@ -374,11 +385,8 @@ namespace vdScrollableControl
     }
 }
 
-namespace vdControls
+namespace vdPropertyGrid
 {
-    using VectorDraw.Professional.Control;
-    using VectorDraw.Professional.vdCommandLine;
-
     /// <summary>A property grid showing the figures whose grips are shown (or the document).</summary>
     public class vdPropertyGrid : PropertyGrid
     {
@@ -391,13 +399,20 @@ namespace vdControls
         }
     }
 
+}
+
+namespace vdControls
+{
+    using VectorDraw.Professional.Control;
+    using VectorDraw.Professional.vdCommandLine;
+
     /// <summary>Drawing with ruler, command line below and property grid at the right.</summary>
     public class vdFramedControl : UserControl
     {
         private uint historyLines = 3, gridWidth = 300;
         public vdScrollableControl.vdScrollableControl ScrollableControl { get; } = new vdScrollableControl.vdScrollableControl { Dock = DockStyle.Fill };
         public vdCommandLine CommandLine { get; } = new vdCommandLine { Dock = DockStyle.Bottom };
-        public vdPropertyGrid vdGrid { get; } = new vdPropertyGrid { Dock = DockStyle.Right };
+        public global::vdPropertyGrid.vdPropertyGrid vdGrid { get; } = new global::vdPropertyGrid.vdPropertyGrid { Dock = DockStyle.Right };
         public VectorDrawBaseControl BaseControl => ScrollableControl.BaseControl;
         public bool DisplayPolarCoord { get; set; }
         public uint HistoryLines { get => historyLines; set { historyLines = value; CommandLine.Height = (int)(value + 2) * 16; } }

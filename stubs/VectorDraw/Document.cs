@@ -10,6 +10,7 @@ using System.IO;
 using System.Windows.Forms;
 using VectorDraw.Actions;
 using VectorDraw.Geometry;
+using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Render;
 using VectorDraw.Professional.UndoRedo;
 using VectorDraw.Professional.vdCollections;
@@ -56,6 +57,8 @@ namespace VectorDraw.Professional.vdPrimaries
         public void RenderToGraphics(Graphics g, Box window, int width, int height)
         {
             var r = new GDIPlusRender(null) { Width = width, Height = height, graphics = g, ForegroundColor = Color.Black };
+            if (window == null || window.IsEmpty) window = Entities.GetBoundingBox(true, false);
+            if (window.IsEmpty) window = Limits;
             r.ViewCenter = window.MidPoint; r.ViewSize = Math.Max(window.Height, window.Width * height / Math.Max(width, 1));
             DrawOn(r, Color.White);
         }

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Xml.Serialization;
 using VectorDraw.Geometry;
+using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Render;
 using VectorDraw.Generics;
 using VectorDraw.Professional.Constants;

@@ -10,6 +10,7 @@ using System.Reflection;
 using System.Xml;
 using System.Xml.Serialization;
 using VectorDraw.Geometry;
+using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdPrimaries;
@@ -195,7 +196,7 @@ namespace VectorDraw.Professional.vdObjects
             }
             if (t == typeof(Vector)) { gPoint p = gPoint.Parse(s); return new Vector(p.x, p.y, p.z); }
             if (t == typeof(gPoint)) return gPoint.Parse(s);
-            if (t == typeof(vdColor)) return vdColor.FromString(s);
+            if (t == typeof(vdColor)) return vdColor.Parse(s);
             if (t == typeof(DoubleArray)) { var d = new DoubleArray(); foreach (string x in s.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries)) d.Add(D(x)); return d; }
             if (t.IsEnum) return Enum.Parse(t, s);
             if (t == typeof(double) || t == typeof(bool) || t == typeof(int) || t == typeof(short) || t == typeof(long) || t == typeof(float)) return Convert.ChangeType(s, t, Inv);

@@ -51,16 +51,16 @@ namespace VectorDraw.Professional.vdObjects
         public int Red => color.R;
         public int Green => color.G;
         public int Blue => color.B;
-        public static vdColor FromString(string s)
+        /// <summary>Sets the colour from text: "ByLayer", "ByBlock", an index, "#AARRGGBB" or a colour name.</summary>
+        public void FromString(string s)
         {
-            var c = new vdColor();
-            if (string.IsNullOrEmpty(s) || s.Equals("ByLayer", StringComparison.OrdinalIgnoreCase)) return c;
-            if (s.Equals("ByBlock", StringComparison.OrdinalIgnoreCase)) { c.ColorFlag = ColorType.ByBlock; return c; }
-            if (s.StartsWith("#") && int.TryParse(s.Substring(1), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out int argb)) { c.SystemColor = Color.FromArgb(argb); return c; }
-            if (short.TryParse(s, out short i)) { c.ColorIndex = i; return c; }
-            c.SystemColor = Color.FromName(s);
-            return c;
+            if (string.IsNullOrEmpty(s) || s.Equals("ByLayer", StringComparison.OrdinalIgnoreCase)) { ColorFlag = ColorType.ByLayer; return; }
+            if (s.Equals("ByBlock", StringComparison.OrdinalIgnoreCase)) { ColorFlag = ColorType.ByBlock; return; }
+            if (s.StartsWith("#") && int.TryParse(s.Substring(1), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out int argb)) { SystemColor = Color.FromArgb(argb); return; }
+            if (short.TryParse(s, out short i)) { ColorIndex = i; return; }
+            SystemColor = Color.FromName(s);
         }
+        internal static vdColor Parse(string s) { var c = new vdColor(); c.FromString(s); return c; }
         public override string ToString() => ColorFlag == ColorType.ByLayer ? "ByLayer" : ColorFlag == ColorType.ByBlock ? "ByBlock"
             : ColorFlag == ColorType.Index ? index.ToString() : "#" + color.ToArgb().ToString("X8");
     }
@@ -100,44 +100,6 @@ namespace VectorDraw.Professional.vdObjects
 
 namespace VectorDraw.Professional.vdPrimaries
 {
-    /// <summary>Base of every document object: handle, owner, document, extended properties, deleted flag.</summary>
-    public class vdPrimary : vdObject
-    {
-        private vdDocument document;
-        private bool deleted;
-        [XmlIgnore] public object Owner { get; set; }
-        [XmlIgnore] public vdDocument Document { get => document; set => document = value; }
-        [XmlIgnore] public vdXProperties XProperties { get; set; } = new vdXProperties();
-        public string _TypeName => GetType().Name;
-        [XmlIgnore]
-        public bool Deleted
-        {
-            get => deleted;
-            set { if (deleted != value && document != null) document.UndoHistory.StoreProperty(this, "Deleted", deleted); deleted = value; }
-        }
-        public virtual void SetUnRegisterDocument(vdDocument doc) { document = doc; }
-        public virtual void setDocumentDefaults() { }
-        public void SetDocumentDefaults() => setDocumentDefaults();
-        public virtual void Update() { }
-        public object GetXProperty(string name) => XProperties.FindName(name)?.PropValue;
-        public virtual vdPrimary Clone(vdDocument doc)
-        {
-            var c = (vdPrimary)MemberwiseClone();
-            c.document = doc ?? document;
-            c.Handle = new vdHandle();
-            c.Owner = null;
-            c.XProperties = XProperties.CloneList();
-            c.CloneParts();
-            return c;
-        }
-        public object Clone() => Clone(null);
-        /// <summary>Deep-copies the reference-typed parts a subclass owns (points, vertexes...).</summary>
-        protected virtual void CloneParts() { }
-        public override string ToString() => GetType().Name;
-    }
-
-    public class vdBaseObject : vdPrimary { }
-
     public class vdTableObject : vdPrimary
     {
         public string Name { get; set; }
@@ -240,6 +202,12 @@ namespace VectorDraw.Professional.vdPrimaries
         public virtual gPoints GetGripPoints() => new gPoints();
         public virtual void MoveGripPointsAt(Int32Array indexes, double dx, double dy, double dz) { }
         public void Invalidate() { Document?.Invalidate(); }
+        /// <summary>Extended data by name, kept in the XProperties.</summary>
+        public void SetXData(string name, object value) => XProperties.Add(name).PropValue = value;
+        public void SetXDataField(string name, object value) => SetXData(name, value);
+        public object GetXData(string name) => XProperties.FindName(name)?.PropValue;
+        public void DrawGrips(vdRender render) { foreach (gPoint g in GetGripPoints()) render.DrawGrip(g); }
+        public void UpdateFromModel() => Update();
         public void Refresh() => Invalidate();
         public void Erase() { Deleted = true; Invalidate(); }
         public void MatchProperties(vdFigure from, vdDocument doc)
@@ -284,7 +252,7 @@ namespace VectorDraw.Professional.vdPrimaries
                 if (HatchProperties.DrawBoundary) DrawOutline(render);
             }
             else DrawOutline(render);
-            if (HighLight || ShowGrips)
+            if ((HighLight || ShowGrips) && Document?.RaiseFigureDrawGrips(this, render) != true)
                 foreach (gPoint g in GetGripPoints()) render.DrawGrip(g);
             render.PopPenstyle();
         }
@@ -294,17 +262,6 @@ namespace VectorDraw.Professional.vdPrimaries
             if (IsClosedShape && pts.Count > 2) pts.Add(pts[0]);
             if (pts.Count == 1) render.DrawPoint(this, pts[0]); else render.DrawPLine(this, pts);
         }
-    }
-
-    public class vdHatchProperties
-    {
-        public VectorDraw.Professional.Constants.VdConstFill FillMode { get; set; }
-        public vdColor FillColor { get; set; } = new vdColor();
-        public bool DrawBoundary { get; set; } = true;
-        public string HatchPatternName { get; set; }
-        public vdHatchProperties() { }
-        public vdHatchProperties(VectorDraw.Professional.Constants.VdConstFill mode) { FillMode = mode; }
-        public void SetUnRegisterDocument(vdDocument doc) { }
     }
 
     public class vdAttribDefs : List<VectorDraw.Professional.vdFigures.vdAttribDef>
@@ -330,4 +287,61 @@ namespace VectorDraw.Professional.Constants
     public enum VdConstPlineFlag { PlFlagOPEN = 0, PlFlagCLOSE = 1 }
     public enum VdConstDimType { dim_Aligned, dim_Rotated, dim_Angular, dim_Radial, dim_Diameter }
     public enum VdConstInters { VdIntOnBothOperands, VdIntExtendThis, VdIntExtendArg, VdIntExtendBoth }
+}
+
+namespace VectorDraw.Professional.vdObjects
+{
+    /// <summary>Base of every document object: handle, owner, document, extended properties, deleted flag.</summary>
+    public class vdPrimary : vdObject
+    {
+        private vdDocument document;
+        private bool deleted;
+        [XmlIgnore] public object Owner { get; set; }
+        [XmlIgnore] public vdDocument Document { get => document; set => document = value; }
+        [XmlIgnore] public vdXProperties XProperties { get; set; } = new vdXProperties();
+        public string _TypeName => GetType().Name;
+        [XmlIgnore]
+        public bool Deleted
+        {
+            get => deleted;
+            set { if (deleted != value && document != null) document.UndoHistory.StoreProperty(this, "Deleted", deleted); deleted = value; }
+        }
+        public virtual void SetUnRegisterDocument(vdDocument doc) { document = doc; }
+        public virtual void setDocumentDefaults() { }
+        public void SetDocumentDefaults() => setDocumentDefaults();
+        public virtual void Update() { }
+        public object GetXProperty(string name) => XProperties.FindName(name)?.PropValue;
+        public virtual vdPrimary Clone(vdDocument doc)
+        {
+            var c = (vdPrimary)MemberwiseClone();
+            c.document = doc ?? document;
+            c.Handle = new vdHandle();
+            c.Owner = null;
+            c.XProperties = XProperties.CloneList();
+            c.CloneParts();
+            return c;
+        }
+        public object Clone() => Clone(null);
+        /// <summary>Deep-copies the reference-typed parts a subclass owns (points, vertexes...).</summary>
+        protected virtual void CloneParts() { }
+        public override string ToString() => GetType().Name;
+    }
+
+    public class vdBaseObject : vdPrimary { }
+
+}
+
+namespace VectorDraw.Professional.vdObjects
+{
+    public class vdHatchProperties
+    {
+        public VectorDraw.Professional.Constants.VdConstFill FillMode { get; set; }
+        public vdColor FillColor { get; set; } = new vdColor();
+        public bool DrawBoundary { get; set; } = true;
+        public string HatchPatternName { get; set; }
+        public vdHatchProperties() { }
+        public vdHatchProperties(VectorDraw.Professional.Constants.VdConstFill mode) { FillMode = mode; }
+        public void SetUnRegisterDocument(vdDocument doc) { }
+    }
+
 }

@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using VectorDraw.Geometry;
+using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Render;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
@@ -90,6 +91,11 @@ namespace VectorDraw.Professional.vdObjects
         public event GetOpenFileFilterFormatEventHandler OnGetOpenFileFilterFormat;
         public event GetSaveFileFilterFormatEventHandler OnGetSaveFileFilterFormat;
         internal void RaiseDrawAfter(vdRender r) => OnDrawAfter?.Invoke(this, r);
+        internal bool RaiseActionDraw(object action) { bool cancel = false; OnActionDraw?.Invoke(this, action, false, ref cancel); return cancel; }
+        internal bool RaiseActionJobLoop() { bool cancel = false; OnActionJobLoop?.Invoke(this, ref cancel); return cancel; }
+        internal bool RaiseFigureDrawGrips(object figure, vdRender r) { bool cancel = false; OnFigureDrawGrips?.Invoke(figure, r, ref cancel); return cancel; }
+        internal string OpenFileFilter(string filter) { OnGetOpenFileFilterFormat?.Invoke(ref filter); return filter; }
+        internal string SaveFileFilter(string filter) { OnGetSaveFileFilterFormat?.Invoke(ref filter); return filter; }
 
         public OsnapMode osnapMode { get; set; }
         public int PointStyleMode { get; set; }
@@ -197,7 +203,7 @@ namespace VectorDraw.Professional.vdPrimaries
             if (Document == null) return;
             foreach (vdBlock b in Document.Blocks) { string n = b.Name; int i = 1; while (!seen.Add(n)) n = b.Name + "_" + i++; b.Name = n; }
         }
-        public bool Print() => Printer.PrintOut();
+        public vdPrint Print => Printer;
         /// <summary>The figure under a pixel of the layout's view (within pickSize pixels).</summary>
         public vdFigure GetEntityFromPoint(Point pixel, int pickSize, bool checkOnlyVisible, vdDocument.LockLayerMethodEnum lockMethod)
         {
@@ -242,7 +248,13 @@ namespace VectorDraw.Professional.Control
         internal void RaiseActionEnd(string name) => ActionEnd?.Invoke(this, name);
         internal bool RaiseEraseObject(object fig) { bool cancel = false; EraseObject?.Invoke(fig, ref cancel); return cancel; }
         internal bool RaiseKeyDown(KeyEventArgs e) { bool cancel = false; vdKeyDown?.Invoke(e, ref cancel); return cancel; }
-        protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); MouseMoveAfter?.Invoke(e); }
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            VectorDraw.Actions.BaseAction action = ActiveDocument.ActiveLayOut.OverAllActiveAction;
+            if (action != null) { action.MouseLocation = ActiveDocument.ActiveLayOut.Render.Pixel2View(e.Location); if (action.ReferencePoint != null) Invalidate(); }
+            MouseMoveAfter?.Invoke(e);
+        }
         protected override void OnDragEnter(DragEventArgs e) { bool cancel = false; vdDragEnter?.Invoke(e, ref cancel); if (!cancel) base.OnDragEnter(e); }
         protected override void OnDragOver(DragEventArgs e) { bool cancel = false; vdDragOver?.Invoke(e, ref cancel); if (!cancel) base.OnDragOver(e); }
     }

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using VectorDraw.Geometry;
+using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Render;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
@@ -53,7 +54,7 @@ namespace VectorDraw.Professional.vdObjects
         /// <summary>A packed 0xRRGGBB value (the colour index table is not used).</summary>
         public void FromInt32(int value) => SystemColor = Color.FromArgb(255, (value >> 16) & 255, (value >> 8) & 255, value & 255);
         public void FromSystemColor(Color c) => SystemColor = c;
-        public string ColorName { get => ToString(); set => CopyFrom(FromString(value)); }
+        public string ColorName { get => ToString(); set => FromString(value); }
         public void SetUnRegisterDocument(vdDocument doc) { }
     }
 
@@ -91,6 +92,10 @@ namespace VectorDraw.Professional.vdObjects
         }
     }
 
+}
+
+namespace VectorDraw.Professional.ActionUtilities
+{
     public partial class vdCommandAction
     {
         private static readonly List<vdFigure> clipboard = new List<vdFigure>();
@@ -166,11 +171,6 @@ namespace VectorDraw.Professional.vdCollections
         public bool FindItem(vdFigure fig) => Contains(fig);
     }
 
-    public partial class vdFilterObject
-    {
-        public bool NestedObjects { get; set; }
-    }
-
     public partial class vdSelection
     {
         /// <summary>Adds the active layout's figures the filter accepts.</summary>
@@ -225,4 +225,15 @@ namespace VectorDraw.Professional.vdFigures
             ViewCenter = b.MidPoint; ViewSize = Math.Max(b.Height, b.Width * Height / Math.Max(Width, 1e-9));
         }
     }
+}
+
+namespace VectorDraw.Professional.vdObjects
+{
+    public partial class vdFilterObject
+    {
+        public bool NestedObjects { get; set; }
+        /// <summary>1: visible figures only, -1: invisible ones only, 0: both.</summary>
+        public int Visibility { get; set; }
+    }
+
 }

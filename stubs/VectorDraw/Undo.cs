@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using VectorDraw.Geometry;
+using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Professional.vdObjects;
 
 namespace VectorDraw.Professional.UndoRedo
@@ -27,7 +28,7 @@ namespace VectorDraw.Professional.UndoRedo
         public void UpdateObjectPropertyValue(bool update, bool invalidate)
         {
             ObjectOfProperty.GetType().GetProperty(PropertyName).SetValue(ObjectOfProperty, CopyOf(Value), null);
-            if (update && ObjectOfProperty is VectorDraw.Professional.vdPrimaries.vdPrimary p) p.Update();
+            if (update && ObjectOfProperty is VectorDraw.Professional.vdObjects.vdPrimary p) p.Update();
             if (invalidate && ObjectOfProperty is VectorDraw.Professional.vdPrimaries.vdFigure f) f.Invalidate();
         }
     }

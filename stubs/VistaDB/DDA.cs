@@ -777,8 +777,9 @@ namespace VistaDB.DDA
             if (TableExists(s.Name))
                 throw new VistaDBException(141, "Table already exists: " + s.Name);
             List<string> cols = new List<string>();
+            // An identity column stays nullable in SQLite: its value is filled in after the insert (see CreateIdentity).
             foreach (ColumnInfo c in s.Columns)
-                cols.Add(Q(c.Name) + " " + Types.Declared(c.Type, c.MaxLength) + (c.AllowNull ? "" : " NOT NULL"));
+                cols.Add(Q(c.Name) + " " + Types.Declared(c.Type, c.MaxLength) + (c.AllowNull || s.Identities[c.Name] != null ? "" : " NOT NULL"));
             BeginTransaction();
             try
             {
@@ -837,7 +838,7 @@ namespace VistaDB.DDA
         public ArrayList EnumTables()
         {
             ArrayList list = new ArrayList();
-            foreach (object[] r in Rows("SELECT name FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite%' AND substr(name, 1, 6) <> '__vdb_' ORDER BY name"))
+            foreach (object[] r in Rows("SELECT name FROM sqlite_master WHERE type = 'table' AND substr(name, 1, 7) <> 'sqlite_' AND substr(name, 1, 6) <> '__vdb_' ORDER BY name"))
                 list.Add(r[0]);
             return list;
         }

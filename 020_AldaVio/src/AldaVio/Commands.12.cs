@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using VectorDraw.Actions;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.ActionUtility;
-using VectorDraw.Professional.Dialogs.EntityProperty;
-using VectorDraw.Professional.PromptSelectionCursor;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdPrimaries;

@@ -20,7 +20,6 @@ using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.ActionUtility;
-using VectorDraw.Professional.MdiForm;
 using EntitySpaces.Core;
 using EntitySpaces.Interfaces;
 using AldaVio.ProjectFile.DAL;

@@ -10,8 +10,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Remoting;
 
 
-using wcGlobals = AldaVio.Globals.Globals; // This is to get around a warning about ambigous references when II used global
-using wcIndex = AldaVio.Globals.Index;
 using CSScriptLibrary;
 using AldaVio;
 using AldaVio.Translation;

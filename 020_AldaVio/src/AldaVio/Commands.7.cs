@@ -3,20 +3,14 @@ using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using VectorDraw.Professional.Vector;
 using VectorDraw.Actions;
 using VectorDraw.Geometry;
-using VectorDraw.Professional.ActionCollection;
 using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.vdPrimitives;
 using VectorDraw.Render;
-using VectorDraw.Professional.dlgParameter;
 using VectorDraw.Professional.Constants;
-using VectorDraw.Professional.Components.UserControls;
-using VectorDraw.Professional.Tools.SegroPropertyManager;
 
 namespace AldaVio
 {

@@ -2,11 +2,7 @@ using System;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using CVToolTable = EntitySpaces.DynamicEntitySpaces.Tables.CV_TOOL.CV_TOOL;
-using CVPanelTable = EntitySpaces.DynamicEntitySpaces.Tables.CV_PANEL.CV_PANEL;
-using CVTerminalTable = EntitySpaces.DynamicEntitySpaces.Tables.CV_TERMINAL.CV_TERMINAL;
 using accessibilityType = System.Int32;
-using VDisplay = VectorDraw.Render.VectorDrawTrueDoubleBuffer;
 using VectorDraw.Actions;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.ActionUtility;
@@ -23,8 +19,6 @@ using QWhale.Editor;
 using InputBoxes;
 using QWhale;
 using AldaVio.Interfaces;
-using EntitySpaces.LoaderSimple;
-using VectorDraw.Professional.vdPrimaries.Layouts;
 
 namespace AldaVio
 {

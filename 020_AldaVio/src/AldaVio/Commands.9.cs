@@ -11,8 +11,6 @@ using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Professional.Dialogs;
 using VectorDraw.Geometry;
-using VectorDraw.Professional.vdTables;
-using VectorDraw.Professional.Geometry;
 
 using QWhale.Editor;
 using QWhale.Syntax;

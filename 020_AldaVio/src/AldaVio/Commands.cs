@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using EntitySpaces.Core;
 
 using VectorDraw.Professional.ActionUtilities;
-using VectorDraw.Professional.ComponentModel;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;

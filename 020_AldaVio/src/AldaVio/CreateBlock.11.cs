@@ -1,22 +1,14 @@
 using System;
-using VectorDraw.Professional.vdBlockInserts;
 using VectorDraw.Professional.vdCollections;
-using VectorDraw.Professional.vdCurves;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdCommandLine;
-using VectorDraw.Professional.vdSelection;
 using VectorDraw.Render;
 using VectorDraw.Actions;
-using VectorDraw.Actions.ActionUtilities;
-using VectorDraw.Actions.TemporaryGraphics;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.TextRenderer.TextGDI;
-using VectorDraw.Professional.TrueTypeFontProvider;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Serialize;
-using VectorDraw.Professional.dSettings;
 
 namespace AldaVio
 {

@@ -1,13 +1,10 @@
 using System;
 using AldaVio.GlobalDataAccess;
 using VectorDraw.Geometry;
-using VectorDraw.Professional.ObjectSnap;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.vdUnits;
-using VectorDraw.Professional.Actions;
 using VectorDraw.Render;
 
 namespace AldaVio

@@ -2,7 +2,6 @@ using System;
 using AldaVio.GlobalDataAccess;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.ComponentModel;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.Constants;

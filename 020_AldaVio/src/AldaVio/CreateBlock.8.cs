@@ -13,7 +13,6 @@ using VectorDraw.Geometry;
 using VectorDraw.Render;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.vdDatabase;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdCollections;
 

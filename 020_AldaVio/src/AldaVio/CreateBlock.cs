@@ -7,8 +7,6 @@ using AldaVio.ProjectFile.DAL;
 using VectorDraw.Professional.vdCollections;
 using System.Text.RegularExpressions;
 using VectorDraw.Professional.Constants;
-using VectorDraw.Professional.vdCollections.dbList;
-using VectorDraw.Professional.vdFigures.vdFig3D;
 using VectorDraw.Professional.vdPrimaries;
 using QWhale.Syntax;
 using QWhale.Editor;

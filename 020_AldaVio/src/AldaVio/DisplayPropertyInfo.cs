@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using VectorDraw.Professional.vdObjects;
 using System.Globalization;
-using VectorDraw.Professional.PropertiesExtention;
 using System.Drawing.Design;
 using System.Windows.Forms.Design;
 

@@ -12,12 +12,8 @@ using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdFigures;
 using System.Windows;
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.vdBuilder;
 using VectorDraw.Professional.Constants;
-using VectorDraw.Professional.ConstantObjects;
 using VectorDraw.Render;
-using VectorDraw.Professional.EventArguments;
-using VectorDraw.Professional.ToolBarTools;
 using AldaVio.Interfaces;
 
 namespace AldaVio

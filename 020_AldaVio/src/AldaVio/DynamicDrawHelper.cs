@@ -8,7 +8,6 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Geometry;
 
-using VectorDraw.Professional.CommandLine;
 using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Render;
 using VectorDraw.Actions;

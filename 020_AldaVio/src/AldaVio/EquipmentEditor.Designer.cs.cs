@@ -12,7 +12,6 @@ using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Geometry;
 using VectorDraw.Render;
 using VectorDraw.Actions;
-using VectorDraw.Professional.vdSelections;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Serialize;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using AldaVio.PluginIntegration;
 using AldaVio.Plugins;
 using GlobalDAL;
-using Microsoft.SqlServer.Management.Common;
 using Microsoft.SqlServer.Management.Smo;
 
 using DevExpress.Utils;
@@ -20,10 +19,8 @@ using DevExpress.XtraTreeList;
 
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.MdiForms;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdCollections;
-using VectorDraw.Professional.ActionObjects;
 using AldaVio.Translation;
 
 namespace AldaVio

@@ -15,7 +15,6 @@ using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.vdOperations;
 //end VD stuff
 
 using DevExpress.Data.PivotGrid;
@@ -28,14 +27,9 @@ using AldaVio.Delegates;
 using AldaVio.Interfaces;
 
 using AldaVio.Translation;
-using VectorDraw.Professional.ObjectSnaps;
-using WCStrTable = VectorDraw.Professional.TxBuffer.vdCMDTables;
 using AldaVio.ProjectFile;
-using VectorDraw.Professional.Memory;
-using VectorDraw.Serialize.VDF;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraVerticalGrid.Rows;
-using VectorDraw.LispInterpreter;
 
 namespace AldaVio
 {
@@ -77,9 +71,9 @@ public partial class Utilities : IUtilities
         }
         cableList.FilterSelect(cableFilter);
 
-        if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+        if (WCGenericEvent != null)
         {
-            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(43616), xlate.TR(StringProtection.StringTable.Get(43628))));
+            WCGenericEvent(this, new WCGenericEventArgs(StringProtection.StringTable.Get(43616), xlate.TR(StringProtection.StringTable.Get(43628))));
         }
 
         // Loop runs from 0 to Count - 1, so an empty selection skips it and only the final status
@@ -127,9 +121,9 @@ public partial class Utilities : IUtilities
         // the next operation starts uncancelled.
         bCancelCurrentOperation = false;
 
-        if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+        if (WCGenericEvent != null)
         {
-            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(43664), System.String.Empty));
+            WCGenericEvent(this, new WCGenericEventArgs(StringProtection.StringTable.Get(43664), System.String.Empty));
         }
         // Progress is reported as total 100 at step 0 when the work is done.
         if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
@@ -169,9 +163,9 @@ public partial class Utilities : IUtilities
         cableList = (vdSelection)VD.Selections[StringProtection.StringTable.Get(43730)];
         cableList.FilterSelect(cableFilter);
 
-        if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+        if (WCGenericEvent != null)
         {
-            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(43744), xlate.TR(StringProtection.StringTable.Get(43756))));
+            WCGenericEvent(this, new WCGenericEventArgs(StringProtection.StringTable.Get(43744), xlate.TR(StringProtection.StringTable.Get(43756))));
         }
 
         // The deletions are bracketed between two Undo calls so they form one block in the undo
@@ -206,9 +200,9 @@ public partial class Utilities : IUtilities
             PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
         }
 
-        if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+        if (WCGenericEvent != null)
         {
-            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(43908), System.String.Empty));
+            WCGenericEvent(this, new WCGenericEventArgs(StringProtection.StringTable.Get(43908), System.String.Empty));
         }
     }
 #endregion
@@ -242,9 +236,9 @@ public partial class Utilities : IUtilities
         // As in ClearAllCables, the fillets are wrapped between two Undo calls so one undo reverts
         // every cable.
         VD.CommandAction.Undo(StringProtection.StringTable.Get(43972));
-        if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+        if (WCGenericEvent != null)
         {
-            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(43986), xlate.TR(StringProtection.StringTable.Get(43998))));
+            WCGenericEvent(this, new WCGenericEventArgs(StringProtection.StringTable.Get(43986), xlate.TR(StringProtection.StringTable.Get(43998))));
         }
 
         for (int i = 0; i <= cableList.Count - 1; i++)
@@ -271,9 +265,9 @@ public partial class Utilities : IUtilities
             PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
         }
 
-        if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+        if (WCGenericEvent != null)
         {
-            BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(44052), System.String.Empty));
+            WCGenericEvent(this, new WCGenericEventArgs(StringProtection.StringTable.Get(44052), System.String.Empty));
         }
     }
 

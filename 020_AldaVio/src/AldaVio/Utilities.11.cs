@@ -9,7 +9,6 @@ using VectorDraw.Professional.vdPrimaries;
 using AldaVio.Delegates;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.GlobalDataAccess;
-using EntitySpaces.Collections;
 using System.Globalization;
 using AldaVio.Interfaces;
 using AldaVio.Translation;
@@ -44,9 +43,9 @@ namespace AldaVio
                 oSystemsCol.Query.es.Distinct = true;
                 oSystemsCol.Query.Select(oSystemsCol.Query.Location);
                 oSystemsCol.Query.Load();
-                if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+                if (WCGenericEvent != null)
                 {
-                    BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs("Building Rack System...", xlate.TR("Reading Rack Locations...")));
+                    WCGenericEvent(this, new WCGenericEventArgs("Building Rack System...", xlate.TR("Reading Rack Locations...")));
                 }
 
                 foreach (Systems oSystems in sysCol)
@@ -128,9 +127,9 @@ namespace AldaVio
                         }
                     }
                 }
-                else if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+                else if (WCGenericEvent != null)
                 {
-                    BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs("Building Rack System...", xlate.TR("Building Rack System Locations...")));
+                    WCGenericEvent(this, new WCGenericEventArgs("Building Rack System...", xlate.TR("Building Rack System Locations...")));
                 }
 
                 foreach (RackLocationInfo oRackLoc in JHDGGPBNIJAOEFAAKDJKOGLICFNFHCFCEHAM)
@@ -344,9 +343,9 @@ namespace AldaVio
                 {
                     PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
                 }
-                if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+                if (WCGenericEvent != null)
                 {
-                    BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs("Building Rack Systems...", string.Empty));
+                    WCGenericEvent(this, new WCGenericEventArgs("Building Rack Systems...", string.Empty));
                 }
                 //Set Workspace State to not busy
                 oFormDraw.IsBusy = false;

@@ -29,8 +29,8 @@ namespace AldaVio
             string tempStr = "";
             int counter;
 
-            if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new AldaVio.Delegates.WCGenericEventArgs(WCGenericEventArgs.DELEGATEGENERICMID, xlate.TR("Validating current systems with the current drawing...")));
+            if (WCGenericEvent != null)
+                WCGenericEvent(this, new AldaVio.Delegates.WCGenericEventArgs(WCGenericEventArgs.DELEGATEGENERICMID, xlate.TR("Validating current systems with the current drawing...")));
 
             // Starts at -1 with a post-increment, so the first progress event reports -1 against a
             // maximum of Count - 1.
@@ -62,8 +62,8 @@ namespace AldaVio
             if (this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
                 PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
 
-            if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new AldaVio.Delegates.WCGenericEventArgs(WCGenericEventArgs.DELEGATEGENERICMID, xlate.TR("System validation complete.")));
+            if (WCGenericEvent != null)
+                WCGenericEvent(this, new AldaVio.Delegates.WCGenericEventArgs(WCGenericEventArgs.DELEGATEGENERICMID, xlate.TR("System validation complete.")));
 
             return tempStr;
         }

@@ -5,7 +5,6 @@ using VectorDraw.Actions;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
-using VectorDraw.Professional.ActionLayouts;
 using VectorDraw.Geometry;
 using System.Runtime.CompilerServices;
 using AldaVio.Interfaces;

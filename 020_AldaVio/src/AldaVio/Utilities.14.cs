@@ -8,7 +8,6 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.Constants;
 using DevExpress.XtraGrid.Views.Grid;
-using globaldal = AldaVio.GlobalDAL;
 using DevExpress.XtraGrid;
 using DevExpress.XtraBars;
 using AldaVio.ProjectFile.DAL;

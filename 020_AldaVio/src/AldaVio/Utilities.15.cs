@@ -18,7 +18,6 @@ using VectorDraw.Professional.vdObjects;
 
 using VectorDraw.Geometry;
 
-using ExceptionLogger;
 using VectorDraw.Serialize;
 using Microsoft.Win32;
 using VectorDraw.Professional;
@@ -219,8 +218,8 @@ namespace AldaVio
             if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
                 PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
 
-            if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(Locale.Properties.Resources.DRAWING_CABLES_RESET, Translator.Translate(Locale.Properties.Resources.DRAWING_CABLES_RESET_MESSAGE)));
+            if (WCGenericEvent != null)
+                WCGenericEvent(this, new WCGenericEventArgs(Locale.Properties.Resources.DRAWING_CABLES_RESET, Translator.Translate(Locale.Properties.Resources.DRAWING_CABLES_RESET_MESSAGE)));
 
             return true;
         }

@@ -9,7 +9,6 @@ using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdCollections; 
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.vdPrimaryLists;
 
 namespace AldaVio
 {
@@ -46,8 +45,8 @@ namespace AldaVio
 
             int numTexts=0;
 
-            if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs("Info", MessageManager.GetMessage("RecoveringCableInfo")));
+            if (WCGenericEvent != null)
+                WCGenericEvent(this, new WCGenericEventArgs("Info", MessageManager.GetMessage("RecoveringCableInfo")));
 
             foreach (Cables c in cables)
             {
@@ -148,8 +147,8 @@ namespace AldaVio
             // A final report is sent even though the loop's own maximum was Count - 1.
             if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null) PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
 
-            if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs("Done", String.Empty));
+            if (WCGenericEvent != null)
+                WCGenericEvent(this, new WCGenericEventArgs("Done", String.Empty));
 
             return true;
         }

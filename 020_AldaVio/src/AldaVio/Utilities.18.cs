@@ -6,8 +6,6 @@ using VectorDraw.Professional.vdCollections;
 using System.Windows.Forms;
 using AldaVio.Interfaces;
 using VectorDraw.Render;
-using VDrawBaseControl;
-using VDrawDotNet.Services;
 using DevExpress.XtraReports.UI;
 
 

@@ -169,8 +169,8 @@ namespace AldaVio
             cables = null;
             VD.CommandAction.Undo(StringProtection.StringTable.Get(49228));
             // Listeners are told the structure changed whether or not the build succeeded.
-            if (this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                                                 this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new AldaVio.Delegates.WCGenericEventArgs(StringProtection.StringTable.Get(49238), StringProtection.StringTable.Get(49250)));
+            if (this.WCGenericEvent != null)
+                                                 this.WCGenericEvent(this, new AldaVio.Delegates.WCGenericEventArgs(StringProtection.StringTable.Get(49238), StringProtection.StringTable.Get(49250)));
             return result;
         }
 
@@ -180,7 +180,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void eh_StructureChange(object sender, AldaVio.Delegates.WCGenericEventArgs e)
         {
-            if (this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null) this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(sender, e);
+            if (this.WCGenericEvent != null) this.WCGenericEvent(sender, e);
         }
 	}
 }

@@ -172,8 +172,8 @@ namespace AldaVio
             }
 
             insert = null;
-            if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new AldaVio.Delegates.WCGenericEventArgs("EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38598)", ""));
+            if (WCGenericEvent != null)
+                WCGenericEvent(this, new AldaVio.Delegates.WCGenericEventArgs("EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38598)", ""));
             // Cleared on every exit, including when no insert was found.
             bCancelCurrentOperation = false;
             return result;

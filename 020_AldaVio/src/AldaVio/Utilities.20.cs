@@ -10,14 +10,10 @@ using VectorDraw.Professional.vdPrimaries;
 using AldaVio.Interfaces;
 using System.Globalization;
 using VectorDraw.Actions;
-using VectorDraw.Professional.ToolUtils;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.Constants;
 using System.Drawing.Imaging;
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
-using VectorDraw.Professional.vdResources;
-using VectorDraw.Professional.EventArguments;
 
 
 namespace AldaVio

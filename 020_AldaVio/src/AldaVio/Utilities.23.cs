@@ -34,8 +34,6 @@ using System.Data;
 using FileAssociation;
 using FileAssociation.Info;
 using AldaVio.Translation;
-using VectorDraw.Professional.vdObjects.OpenVDF;
-using VectorDraw.Professional.vdFigures.Security;
 namespace AldaVio
 {
     public partial class Utilities : IUtilities
@@ -71,8 +69,8 @@ namespace AldaVio
 
             foreach (Drawings dwg in this.vdBranch.DataAccess.DrawingsCollection)
             {
-                if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null) // raise the event
-                    this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs("Out.", xlate.TR(Properties.Resources.OUTCURDRAWING) + dwg.DrawingPath));
+                if (WCGenericEvent != null) // raise the event
+                    this.WCGenericEvent(this, new WCGenericEventArgs("Out.", xlate.TR(Properties.Resources.OUTCURDRAWING) + dwg.DrawingPath));
 
                 Debug.WriteLine(dwg.DrawingPath);
 
@@ -214,8 +212,8 @@ namespace AldaVio
 
             foreach (Drawings dwg in this.vdBranch.DataAccess.DrawingsCollection)
             {
-                if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null) // raise the event
-                    this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs("Out.", xlate.TR(Properties.Resources.OUTCURDRAWING) + dwg.DrawingPath));
+                if (WCGenericEvent != null) // raise the event
+                    this.WCGenericEvent(this, new WCGenericEventArgs("Out.", xlate.TR(Properties.Resources.OUTCURDRAWING) + dwg.DrawingPath));
 
                 Debug.WriteLine(dwg.DrawingPath);
 

@@ -32,8 +32,8 @@ namespace AldaVio {
                 if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
                     PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(drawings.Count - 1, currDrawingNo, null));
 
-                if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                    BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(52040),StringProtection.StringTable.Get(52052) + currDrawing.DrawingName)); 
+                if (WCGenericEvent != null)
+                    WCGenericEvent(this, new WCGenericEventArgs(StringProtection.StringTable.Get(52040),StringProtection.StringTable.Get(52052) + currDrawing.DrawingName)); 
 
                 // A null ExcludeFromProject counts as included; only an explicit true skips the
                 // drawing.
@@ -45,8 +45,8 @@ namespace AldaVio {
                 vdcmp.Document.New();
 
                 if (!vdcmp.Document.Open(currDrawing.DrawingPath)) {
-                    if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                        BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(52080), xlate.TR(StringProtection.StringTable.Get(52092)) + currDrawing.DrawingName));
+                    if (WCGenericEvent != null)
+                        WCGenericEvent(this, new WCGenericEventArgs(StringProtection.StringTable.Get(52080), xlate.TR(StringProtection.StringTable.Get(52092)) + currDrawing.DrawingName));
                     continue;
                 }
 

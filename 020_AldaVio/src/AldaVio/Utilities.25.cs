@@ -8,16 +8,12 @@ namespace AldaVio
     using QWhale.Syntax.Parsers;
     using VectorDraw.Geometry;
     using VectorDraw.Professional.ActionUtilities;
-    using VectorDraw.Professional.CmdLine;
     using VectorDraw.Professional.Constants;
-    using VectorDraw.Professional.VDCommandLine;
     using VectorDraw.Professional.vdCollections;
     using VectorDraw.Professional.vdObjects;
     using VectorDraw.Professional.vdPrimaries;
     using VectorDraw.Render;
     using VectorDraw.Serialize;
-    using VectorDraw.Serialize.CADReader;
-    using VectorDraw.Serialize.DWG;
     using AldaVio.DAL;
     using AldaVio.Data;
     using AldaVio.Enums;
@@ -66,8 +62,8 @@ namespace AldaVio
                     // A null result means no system names could be read from the drawing.
                     if (systems == null) return StringProtection.StringTable.Get(52464);
 
-                    if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                        BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL.Invoke(this, new WCGenericEventArgs(StringProtection.StringTable.Get(52514),
+                    if (WCGenericEvent != null)
+                        WCGenericEvent.Invoke(this, new WCGenericEventArgs(StringProtection.StringTable.Get(52514),
                                                                          StringProtection.StringTable.Get(52526)));
                     // This translated text is the placeholder name that marks a figure without an
                     // assigned system.
@@ -244,8 +240,8 @@ namespace AldaVio
                 // finished.
                 if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
                     PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD.Invoke(this, new ProgressEventArgs(100, 0, null));
-                if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                    BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL.Invoke(this, new WCGenericEventArgs(null, null));
+                if (WCGenericEvent != null)
+                    WCGenericEvent.Invoke(this, new WCGenericEventArgs(null, null));
             }
             catch (Exception e)
             {

@@ -12,7 +12,6 @@ using AldaVio.GlobalDataAccess;
 
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.Constants;
-using VectorDraw.Geometry.Math;
 using VectorDraw.Serialize;
 using CSScriptLibrary;
 using System.Data;
@@ -119,8 +118,8 @@ namespace AldaVio
             }
 
             // Listeners are notified even when no insert was given, so they fire on every call.
-            if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new AldaVio.Delegates.WCGenericEventArgs("Update", ""));
+            if (WCGenericEvent != null)
+                WCGenericEvent(this, new AldaVio.Delegates.WCGenericEventArgs("Update", ""));
 
             // The cancel flag is cleared on the way out, so a cancel request applies only to the
             // operation in progress.

@@ -30,7 +30,7 @@ namespace AldaVio
             dcSourceComponent.Document.OnProgress += new ProgressEventHandler(Document_OnProgress);
 
             // first prepare a new list of DWGs
-            if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null) BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(39502), StringProtection.StringTable.Get(39514)));
+            if (WCGenericEvent != null) WCGenericEvent(this, new WCGenericEventArgs(StringProtection.StringTable.Get(39502), StringProtection.StringTable.Get(39514)));
             StringBuilder Status = new StringBuilder();
             int updatedDrawingsCount;
             AldaVio.ProjectFile.DAL.SystemsCollection DWGSystems = null;
@@ -71,7 +71,7 @@ namespace AldaVio
                         // back as false on the entity.
                         if (drawingsCol[drawingCounter].ExcludeFromProject.Value || OpenDrawings.Contains(drawingsCol[drawingCounter])) continue;
 
-                        if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null) BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(39582), string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(39594)), drawingsCol[drawingCounter].DrawingName)));
+                        if (WCGenericEvent != null) WCGenericEvent(this, new WCGenericEventArgs(StringProtection.StringTable.Get(39582), string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(39594)), drawingsCol[drawingCounter].DrawingName)));
 
                         // open it in vectordraw
                         dcSourceComponent = null;
@@ -230,7 +230,7 @@ namespace AldaVio
             // Clears the cancel flag so the next operation starts uncancelled, whether this run
             // finished or was cancelled.
             bCancelCurrentOperation = false;
-            if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null) BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(StringProtection.StringTable.Get(41046), ""));
+            if (WCGenericEvent != null) WCGenericEvent(this, new WCGenericEventArgs(StringProtection.StringTable.Get(41046), ""));
             // Final progress call to signal completion to listeners.
             if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null) PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
 

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Services;
-using VectorDraw.Professional.ModelSpaceViews;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional;
 using VectorDraw.Actions;
@@ -37,9 +35,9 @@ namespace AldaVio
 
                 vdDocument document = draw.vdScrollableControl1.BaseControl.ActiveDocument;
 
-                if (this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+                if (this.WCGenericEvent != null)
                 {
-                    this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(
+                    this.WCGenericEvent(this, new WCGenericEventArgs(
                         StringProtection.StringTable.Get(41098),
                         string.Format(xlate.TR(StringProtection.StringTable.Get(41110)), Path.GetFileName(document.FileName))));
                 }
@@ -118,9 +116,9 @@ namespace AldaVio
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string UpdateSystemInCablesDB(Systems sys, bool OverWriteAlias, string sNewSysName)
         {
-            if (this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+            if (this.WCGenericEvent != null)
             {
-                this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(
+                this.WCGenericEvent(this, new WCGenericEventArgs(
                     StringProtection.StringTable.Get(41348),
                     StringProtection.StringTable.Get(41360)));
             }
@@ -237,9 +235,9 @@ namespace AldaVio
                 builder.AppendLine("");
             }
 
-            if (this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
+            if (this.WCGenericEvent != null)
             {
-                this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new WCGenericEventArgs(
+                this.WCGenericEvent(this, new WCGenericEventArgs(
                     StringProtection.StringTable.Get(41784), ""));
             }
 

@@ -2,10 +2,8 @@ using System;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Geometry;
-using VectorDraw.Professional.PrdDataBase;
 using VectorDraw.Professional.vdCollections;
 using EntitySpaces.Core;
-using VectorDraw.Professional.TextRenderer;
 using System.Windows.Forms;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Generics;
@@ -39,13 +37,13 @@ namespace AldaVio
             // would be reported as having no connection point.
             FillPtsLookUp(VD, true);
 
-            if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new AldaVio.Delegates.WCGenericEventArgs(LanguageStrRepo.Strings.Info, LanguageStrRepo.Strings.ProcRatsNest));
+            if (WCGenericEvent != null)
+                WCGenericEvent(this, new AldaVio.Delegates.WCGenericEventArgs(LanguageStrRepo.Strings.Info, LanguageStrRepo.Strings.ProcRatsNest));
 
             if (cablesCol.Count == 0)
             {
-                if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                    BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new AldaVio.Delegates.WCGenericEventArgs(LanguageStrRepo.Strings.Info, LanguageStrRepo.Strings.NoCablesToRatsNest));
+                if (WCGenericEvent != null)
+                    WCGenericEvent(this, new AldaVio.Delegates.WCGenericEventArgs(LanguageStrRepo.Strings.Info, LanguageStrRepo.Strings.NoCablesToRatsNest));
             }
 
             // Cancellation is checked before each cable, so a cable already drawn stays on the
@@ -198,8 +196,8 @@ namespace AldaVio
             if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
                 PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
 
-            if (BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null)
-                BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new AldaVio.Delegates.WCGenericEventArgs(LanguageStrRepo.Strings.Info, ""));
+            if (WCGenericEvent != null)
+                WCGenericEvent(this, new AldaVio.Delegates.WCGenericEventArgs(LanguageStrRepo.Strings.Info, ""));
 
             // An empty string means every cable was drawn; otherwise the string lists the cables
             // that were skipped.

@@ -68,6 +68,7 @@ public partial class Utilities : IUtilities
 	public event WCGenericEventHandler Error ;   
     public event WCGenericEventHandler CommandHistory;
 	public event WCGenericEventHandler SBMessage;   
+    public event WCGenericEventHandler WCGenericEvent;
 	public event ProgressHandler Progress;
     
     #region Properties

@@ -303,13 +303,13 @@ namespace AldaVio
                         continue;
 
                     // update the message
-                    if (this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null) this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new AldaVio.Delegates.WCGenericEventArgs(EXT.EXT0000994, string.Format(AldaVio.Translation.xlate.TR("Loading of drawing {0} ..."), dwg.DrawingName)));
+                    if (this.WCGenericEvent != null) this.WCGenericEvent(this, new AldaVio.Delegates.WCGenericEventArgs(EXT.EXT0000994, string.Format(AldaVio.Translation.xlate.TR("Loading of drawing {0} ..."), dwg.DrawingName)));
 
                     // open the drawing
                     if (!ConversionUtilities.OpenDwg(comp.Document, dwg.DrawingPath.ToString()))
                     {
                         // if it missing
-                        if (this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null) this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new AldaVio.Delegates.WCGenericEventArgs(EXT.EXT0000995, string.Format(AldaVio.Translation.xlate.TR("Unable to load drawing {0}, skipping."),dwg.DrawingName)));
+                        if (this.WCGenericEvent != null) this.WCGenericEvent(this, new AldaVio.Delegates.WCGenericEventArgs(EXT.EXT0000995, string.Format(AldaVio.Translation.xlate.TR("Unable to load drawing {0}, skipping."),dwg.DrawingName)));
                         continue;
                     }
 
@@ -324,15 +324,15 @@ namespace AldaVio
                         collectSystems.AttachEntity(s);
                 }
                 //TR:ED
-                else if (!string.IsNullOrEmpty(dwg.DrawingPath) && (this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null))
-                    this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new AldaVio.Delegates.WCGenericEventArgs(EXT.EXT0000996, string.Format(AldaVio.Translation.xlate.TR("Cannot Find Drawing {0} in the drawings directory"), (object)dwg.DrawingPath)));
+                else if (!string.IsNullOrEmpty(dwg.DrawingPath) && (this.WCGenericEvent != null))
+                    this.WCGenericEvent(this, new AldaVio.Delegates.WCGenericEventArgs(EXT.EXT0000996, string.Format(AldaVio.Translation.xlate.TR("Cannot Find Drawing {0} in the drawings directory"), (object)dwg.DrawingPath)));
             }
 
             // make sure the progress bar ends
             if (this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null) this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
 
             // update the message
-            if (this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL != null) this.BIIFKNHFGPIPFGJLHGPBPABIJAGCNIBFAGIL(this, new AldaVio.Delegates.WCGenericEventArgs(EXT.EXT0000997, string.Empty));
+            if (this.WCGenericEvent != null) this.WCGenericEvent(this, new AldaVio.Delegates.WCGenericEventArgs(EXT.EXT0000997, string.Empty));
 
             // done
             return collectSystems;

@@ -5,7 +5,6 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.Utilities;
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.vdViews;
 
 using EntitySpaces.Interfaces;
 using EntitySpaces.Core;

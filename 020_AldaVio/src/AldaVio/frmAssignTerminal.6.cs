@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using AldaVio.ProjectFile.DAL;
-using VdPropertyGrid;
 using DevExpress.Utils;
 
 namespace AldaVio

@@ -8,7 +8,6 @@ namespace AldaVio
     using DevExpress.XtraLayout.Utils;
     using EntitySpaces.Core;
     using EntitySpaces.Interfaces;
-    using ExceptionLogger;
     using GlobalDataAccess;
     using InputBoxes;
     using System;
@@ -21,10 +20,8 @@ namespace AldaVio
     using VectorDraw.Actions;
     using VectorDraw.Generics;
     using VectorDraw.Professional.ActionUtilities;
-    using VectorDraw.Professional.ComponentModel;
     using VectorDraw.Professional.vdFigures;
     using VectorDraw.Professional.vdPrimaries;
-    using VDF;
     using AldaVio.Interfaces;
     using AldaVio.ProjectFile.DAL;
     using AldaVio.Translation;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using AldaVio.ProjectFile.DAL;
 using EntitySpaces.Interfaces;
-using ExceptionLogger;
 using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;

@@ -3,8 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraLayout.Customization.Controls;
 using VectorDraw.Geometry;
-using VectorDraw.Professional.ActionCollection;
-using VectorDraw.Professional.CADObjects;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;

@@ -24,13 +24,7 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.vdTables;
-using VectorDraw.Professional.dObjects;
-using VectorDraw.Professional.MemoryManagement;
-using VectorDraw.Professional.vdFigures.BlockObjects;
-using VectorDraw.Professional.vdFigures.HatchObjects;
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.Tools;
 
 using AldaVio.Properties;
 
@@ -41,7 +35,6 @@ using CSScriptLibrary;
 using AldaVio.Interfaces;
 
 
-using Utilities;
 
 namespace AldaVio {
   public partial class frmDraw : Form, IGlobalDrawingSettingsChanged, IDrawing, IIsDirtySaveAndClose {

@@ -57,14 +57,12 @@ using VisibilityQuery = ProjectDAL.VisibilityQuery;
 using ZoomDocumentQuery = ProjectDAL.ZoomDocumentQuery;
 using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraVerticalGrid;
-using VectorDraw.Professional.vdObjectModel;
 using VectorDraw.Professional.vdCollections;
 using Worksheets = ProjectDAL.Worksheets;
 using WorksheetsQuery = ProjectDAL.WorksheetsQuery;
 using AldaVio.Interfaces;
    
 
-    using VDrawEventHandler = VectorDraw.Professional.Generics.vdFigure.vdEventHandler;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.ActionUtilities;
 using DevExpress.XtraRichEdit.Model;

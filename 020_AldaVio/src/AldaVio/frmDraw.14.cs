@@ -16,7 +16,6 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Render;
 using VectorDraw.Serialize;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.vdDimensions;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;

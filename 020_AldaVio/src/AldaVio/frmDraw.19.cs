@@ -11,9 +11,7 @@ using VectorDraw.Actions;
 using vdSpace = VectorDraw.Professional.vdCollections;
 
 using VectorDraw.Render;
-using VectorDraw.Professional.vdGraphicPaths;
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.ToolClasses;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdPrimaries;
@@ -32,7 +30,6 @@ using EntitySpaces.Core;
 using GlobalEquipmentImporter;
 using AldaVio.Interfaces;
 
-using VectorDraw.Professional.Utils;
 using System.Windows;
 using AldaVio;
 

@@ -13,19 +13,14 @@ using VectorDraw.Professional.Utilities;
 using VectorDraw.Actions;
 using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Geometry;
-using VectorDraw.Actions.Utility;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdFigures;
-using VectorDraw.Professional.ConvertToPDF;
-using VectorDraw.IO;
 using AldaVio.Interfaces;
 using DevExpress.XtraBars;
 using AldaVio.ProjectFile.DAL;
-using VectorDraw.Professional.CommandLine;
 using InputBoxes;
 using VectorDraw.Serialize;
 using System.Windows;
-using VectorDraw.Professional.Printing;
 using DevExpress.XtraWizard;
 using DevExpress.XtraEditors.Repository;
 using TranslationByMarkupTags;
@@ -35,17 +30,10 @@ using AldaVio.GlobalDataAccess;
 using InputBoxes;
 using System.Runtime.CompilerServices;
 using System.Security.AccessControl;
-using OurROExtended = AldaVio.ProjectFile.DAL.OurRCCollectionROExtended;
-using OurRO = AldaVio.ProjectFile.DAL.OurRCCollectionRO;
 using TranslationByMarkupTags.Sql;
 using VectorDraw.Professional.vdCollections;
-using VectorDraw.Professional.CommandLine.ActionMenus;
 using WinMsgMannager;
 using AldaVio.ProjectFile.DAL;
-using VectorDraw.DataComm;
-using VectorDraw.Professional.ComponentModel;
-using VectorDraw.Professional.ImportXML;
-using VectorDraw.Professional.CSSFilter;
 
 namespace AldaVio
 {

@@ -11,7 +11,6 @@ using VectorDraw.Professional.vdObjects;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraEditors.Controls;
-using VectorDraw.Professional.Actions;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Geometry;
@@ -23,8 +22,6 @@ using DevExpress.XtraEditors.Mask;
 using Microsoft.SqlServer.Management.Smo;
 using AldaVio.Interfaces;
 using System.Xml.Serialization;
-using vdDlgs;
-using vdSDWorkspace;
 
 
 

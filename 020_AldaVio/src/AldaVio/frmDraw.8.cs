@@ -10,7 +10,6 @@ using wcControls;
 using VectorDraw.Professional.ActionUtilities;
 using AldaVio.Interfaces;
 using VectorDraw.Actions;
-using VectorDraw.Professional.dSettings;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;

@@ -13,7 +13,6 @@ using DevExpress.XtraTreeList.Nodes;
 using VectorDraw.Actions;
 using VectorDraw.Generics;
 using VectorDraw.Geometry;
-using VectorDraw.Professional.Actions;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using WinMsgMannager;

@@ -30,7 +30,6 @@ using QWhale.Editor;
 using QWhale.Syntax;
 using QWhale.Common;
 using CSScriptLibrary;
-using ExceptionLogger;
 using AldaVio.Enums;
 
 namespace AldaVio

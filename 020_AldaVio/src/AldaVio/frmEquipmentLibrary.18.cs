@@ -21,7 +21,6 @@ using VectorDraw.Render;
 using VectorDraw.Geometry;
 using VectorDraw.Serialize;
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.dImageTasks;
 using VectorDraw.Professional.Utilities;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;

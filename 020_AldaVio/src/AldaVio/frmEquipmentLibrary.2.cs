@@ -4,15 +4,12 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Professional.Utilities;
-using VectorDraw.Professional.ObjectSnaps;
 using DevExpress.XtraBars;
 using VectorDraw.Professional.vdCollections;
 using AldaVio.Interfaces;
 using DevExpress.XtraWizard;
 using VectorDraw.Actions;
-using VectorDraw.Professional.dSettings;
 using DevExpress.XtraEditors;
-using VectorDraw.Professional.PlotSetting;
 using AldaVio.Properties;
 using AldaVio.Translation;
 

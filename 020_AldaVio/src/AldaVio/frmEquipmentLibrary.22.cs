@@ -23,7 +23,6 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Actions;
-using VectorDraw.Professional.ConstantValues;
 
 namespace AldaVio
 {

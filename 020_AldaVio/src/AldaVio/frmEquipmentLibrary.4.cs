@@ -12,7 +12,6 @@ using DevExpress.XtraBars;
 using GlobalDAL;
 using VectorDraw.Serialize;
 using VectorDraw.Render;
-using VectorDraw.Professional.ZoomSupport;
 using DevExpress.Data;
 using _Object = System.Object;
 using AldaVio.Interfaces;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
-using VectorDraw.Professional.Command;
 using VDCustomObjectsPlugin;
 using VDCustomObjectsPlugin.Properties;
 using WinMsgMannager;

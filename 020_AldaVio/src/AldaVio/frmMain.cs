@@ -7,14 +7,12 @@ using CSScriptLibrary;
 using VectorDraw.Actions;
 using VectorDraw.Geometry;
 using VectorDraw.Generics;
-using VectorDraw.Professional.ActionViews;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Serialize;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using VectorDraw.Professional.vdCollections;
-using VectorDraw.Professional.Command;
 
 using DevExpress.Skins;
 using DevExpress.Utils.Drawing;
@@ -29,7 +27,6 @@ using VectorDraw.Professional.vdPrimaries;
 using vdFigures = VectorDraw.Professional.vdFigures;
 
 
-using Microsoft.SqlServer.Management.Smo;
 
 using EntitySpaces.Core;
 

@@ -14,7 +14,6 @@ using DevExpress.XtraEditors;
 using VectorDraw.Actions;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdObjects;
-using VDrawBaseControl;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using System.Windows.Forms;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using VectorDraw.ExDialogs;
 using AldaVio.Translation;
 
 namespace AldaVio

@@ -19,7 +19,6 @@ namespace AldaVio
     using System.Resources;
     using AldaVio.GlobalDataAccess;
     using AldaVio.Translation;
-    using VectorDraw.ExDialogs;
 
     public partial class frmNewEquipmentWizard : DevExpress.XtraEditors.XtraForm
     {

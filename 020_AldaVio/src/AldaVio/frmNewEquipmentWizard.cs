@@ -9,23 +9,16 @@ using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.CommandLine;
 using VectorDraw.Render;
 using VectorDraw.Actions;
-using VectorDraw.Professional.Printer;
 using AldaVio.GlobalDataAccess;
 using System.Drawing;
 using DevExpress.XtraPrinting;
 using AldaVio.Translation;
 using DevExpress.Utils;
 using VectorDraw.Professional.Constants;
-using VectorDraw.Professional.VectorObjects;
-using VectorDraw.Professional.Printing;
 using VectorDraw.Professional.Components;
-using VectorDraw.Professional.Enumerators;
 using AldaVio.Properties;
-using VectorDraw.Professional.CalBackSnaps;
-using vdFlowChart;
 using DevExpress.Data.Filtering;
 
 namespace AldaVio

@@ -14,7 +14,6 @@ using DevExpress.XtraEditors.Controls;
 using System.Security.Cryptography;
 using System.Drawing;
 using System.Web.Services.Protocols;
-using ExceptionLogger;
 using GlobalDAL;
 
 namespace AldaVio

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using System.IO;
 using DevExpress.XtraEditors.Repository;
-using EntitySpaces.DynamicQuery.ProviderSchema;
 using EntitySpaces.Interfaces;
 using DevExpress.XtraWizard;
 using AldaVio.CommonPaths;
@@ -14,7 +13,6 @@ using System.Windows.Forms;
 
         using EntitySpaces.Core;
         using EntitySpaces.Interfaces;
-        using EntitySpaces.DynamicQuery.Generics;
         using EntitySpaces.DynamicQuery;
 namespace AldaVio
 {

@@ -11,7 +11,6 @@ using QWhale.Editor.Dialogs;
 using QWhale.Syntax;
 using DevExpress.LookAndFeel;
 using QWhale.Syntax.Parsers;
-using VectorDraw.Professional.Utils;
 
 namespace AldaVio
 {

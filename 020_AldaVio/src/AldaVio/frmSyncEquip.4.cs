@@ -23,7 +23,6 @@ using DevExpress.XtraPrinting;
 
 using AldaVio.GlobalDataAccess;
 using AldaVio.Translation;
-using VectorDraw.Common;
 using VectorDraw.Generics;
 
 using VectorDraw.Serialize;
@@ -32,8 +31,6 @@ using AldaVio.CommonPaths;
 
 
 using VectorDraw.Professional.Components;
-using VectorDraw.Professional.ComponentCollection;
-using VectorDraw.Database;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdFigures;

@@ -19,14 +19,10 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraEditors.Filtering;
 
 using VectorDraw.Geometry;
-using VectorDraw.Professional.dSetup;
 using VectorDraw.Render;
 using VectorDraw.Professional.Constants;
-using VectorDraw.Professional.dSetup.Private;
-using VectorDraw.Professional.GeometryUtility;
 using VectorDraw.Serialize;
 using VectorDraw.Professional.ActionUtilities;
-using VectorDraw.Professional.CommandLine;
 using VectorDraw.Actions;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdPrimaries;
@@ -34,21 +30,7 @@ using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.Utilities;
 using VectorDraw.Generics;
-using VectorDraw.Professional.Printing;
-using VectorDraw.Professional.vdFigures.EllipseUtilities;
-using VectorDraw.Professional.Memory;
-using VectorDraw.Professional.ErrorObjects;
-using VectorDraw.Professional.StyleManager;
-using VectorDraw.Professional.ThreadSafe;
-using VectorDraw.Professional.WaitIndicator;
-using VectorDraw.Professional.vdFigures.Isometric;
 
-using VectorDraw.FileEngines;
-using VectorDraw.Professional.PropertyBrowserHelper;
-using VectorDraw.Professional.dSetup.PropertyClasses;
-using vdFcnv;
-using VectorDraw.Professional.LayerTree;
-using VectorDraw.Professional.vdFigures.UserControls;
 
 using EntitySpaces.Core;
 using EntitySpaces.DynamicQuery;
@@ -56,10 +38,6 @@ using EntitySpaces.DynamicQuery;
 using AldaVio.Data;
 using AldaVio.Properties;
 using AldaVio.Translation;
-using VectorDraw.Professional.dGridView;
-using VectorDraw.Professional.dGridView.Renderer;
-using VdPlugins;
-using VectorDraw.Professional.DgnPlugIn;
 
 namespace AldaVio
 {

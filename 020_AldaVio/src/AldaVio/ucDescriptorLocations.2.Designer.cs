@@ -6,17 +6,14 @@ using System.Drawing;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdObjects;
 using DevExpress.XtraTreeList.Nodes;
-using VectorDraw.Professional.vdSelections;
 using VectorDraw.Professional.vdFigures;
 using System.ComponentModel;
 using DevExpress.XtraTreeList;
 using VectorDraw.Professional.vdCollections;
-using VectorDraw.Professional.Actions.ActionsDef;
 using EntitySpaces.Interfaces;
 using DevExpress.XtraEditors.Mask;
 using AldaVio;
 using DevExpress.XtraEditors.Controls;
-using VectorDrawBase.Entities;
 namespace AldaVio
 {
     public partial class ucDescriptorLocations : Form

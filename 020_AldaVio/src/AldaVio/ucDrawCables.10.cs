@@ -11,7 +11,6 @@ using DevExpress.XtraLayout;
 using VectorDraw.Professional.Control;
 
 using AldaVio.Interfaces;
-using Containers = AldaVio.Core.Objects;
 
 namespace AldaVio
 {

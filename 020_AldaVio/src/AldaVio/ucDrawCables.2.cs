@@ -11,8 +11,6 @@ using AldaVio.Delegates;
 
 
 using VectorDraw.Geometry;
-using VectorDraw.Professional.ConstDef;
-using VectorDraw.Professional.ConstObjects;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdCollections;
 

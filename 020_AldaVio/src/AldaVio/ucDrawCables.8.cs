@@ -1,15 +1,10 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using VectorDraw.Actions.IEntity;
-using VectorDraw.Professional.ActionCollection;
-using VectorDraw.Professional.CommandLines;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.vdFigures;
 using AldaVio.DAL;
-using whutil;
-using VectorDraw.Professional.Actions;
 using AldaVio.Interfaces;
 
 namespace AldaVio

@@ -11,7 +11,6 @@ using DevExpress.XtraEditors.Controls;
 using AldaVio.Delegates;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.ControlUtilities;
 using VectorDraw.Professional.Control;
 using VectorDraw.Render;
 using VectorDraw.Professional.vdPrimaries;
@@ -19,7 +18,6 @@ using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.UndoRedo;
 using DevExpress.XtraBars;
 using AldaVio.Translation;
-using VectorDraw.Professional.vdPalette;
 using System.Text.RegularExpressions;
 using VectorDraw.Actions;
 

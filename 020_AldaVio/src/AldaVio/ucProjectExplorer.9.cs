@@ -18,7 +18,6 @@ namespace AldaVio
     using System.Resources;
     using System.Windows.Forms;
     using VectorDraw.Generics;
-    using VectorDraw.Professional.DocumentObjects;
     using VectorDraw.Professional.vdCollections;
     using AldaVio.DAL;
     using AldaVio.ProjectFile.DAL;

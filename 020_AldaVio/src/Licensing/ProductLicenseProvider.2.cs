@@ -9,7 +9,6 @@ namespace Licensing {
     using System.Diagnostics;
 
     using ProductLicensing;
-    using Utilities;
     using RuntimeProtection;
 
     internal partial class ProductLicenseProvider :

@@ -7,14 +7,11 @@ using VectorDraw.Geometry;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdFigures;
-using VectorDraw.Professional.VectorObjects;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.Utilities;
-using VectorDraw.Professional.dbStructures;
 using VectorDraw.Serialize;
 using VectorDraw.Professional.ActionUtilities;
-using VectorDraw.Professional.Tools;
 using InputBoxes;
 using System.Windows.Interop;
 

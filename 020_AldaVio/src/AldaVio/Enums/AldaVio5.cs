@@ -90,7 +90,7 @@ namespace AldaVio.Enums
 	/// Valid values when the user right clicks and chooses from the Context Menu a System Name
 	/// this value is sent back to the caller to determine which SysName Code to display
 	/// </summary>
-	[TypeConverter(typeof(IGDFFPOCCEEPEOJGJNBAMEOHCCJAKPOAJABP.BABEPADMOBCIGIFNEBFFIOGOEHMCMFCEEPPD))]
+	[TypeConverter(typeof(AldaVio.Controls.UpperCaseEnumConverter))]
 	public enum SysNameFlags
 	{		Rack,
 		JackField,

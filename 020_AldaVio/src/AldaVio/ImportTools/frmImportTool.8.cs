@@ -21,10 +21,8 @@ using VectorDraw.Render;
 using VectorDraw.Actions;
 using VectorDraw.Professional.ActionUtilities;
 
-using VectorDraw.FileExtensions;
 using VectorDraw.Serialize;
 
-using VdPropertyGrid;
 using System.Text.RegularExpressions;
 using AldaVio.GlobalDataAccess; 
 

@@ -16,7 +16,6 @@ using VectorDraw.Generics;
 using AldaVio.Enums;
 using AldaVio.Interfaces;
 using AldaVio.Properties;
-using VectorDraw.Professional.dsManagers;
 using VectorDraw.Professional.vdCollections;
 
 #endregion
