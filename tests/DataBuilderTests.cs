@@ -11,8 +11,9 @@ using Xunit;
 namespace AldaVio.Tests
 {
     /// <summary>
-    /// DataBuilder's jobs through MainForm's own methods (under Xvfb). The dialogs they open are
-    /// answered by a timer: a filled-in dialog is accepted, a message box gets Yes or OK.
+    /// DataBuilder's jobs through MainForm's own methods (under Xvfb). The dialogs they open (on the
+    /// test's thread) are answered by a timer: a filled-in dialog is accepted, a message box gets Yes
+    /// or OK, anything else is cancelled.
     /// </summary>
     public class DataBuilderTests : IDisposable
     {
@@ -44,10 +45,11 @@ namespace AldaVio.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
             {
-                if (f == form || !f.Modal) continue;
+                if (f == form || !f.Modal || f.InvokeRequired) continue;
                 Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => new[] { "Yes", "OK" }.Contains(b.Text.Replace("&", "")));
                 if (f.GetType().Assembly == typeof(MainForm).Assembly) { fill(f); f.DialogResult = DialogResult.OK; }
                 else if (yes != null) yes.PerformClick();
+                else f.DialogResult = DialogResult.Cancel;
             }
         }
 

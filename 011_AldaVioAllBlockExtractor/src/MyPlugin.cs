@@ -23,7 +23,7 @@ namespace AldaVio.AllBlockExtractor
     public class MyPlugin: IPluginCore
         {
         
-        public bool HasPermissionToRun(IWorkspace ws, AldaVio.Interfaces.Identity id) {return true;}
+        public bool HasPermissionToRun(IWorkspace ws, AldaVio.Identity id) {return true;}
         public void Load(IWorkspace ws)
             {
             }

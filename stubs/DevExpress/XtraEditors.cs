@@ -394,11 +394,12 @@ namespace DevExpress.XtraEditors
             if (TextBox != null) TextBox.ReadOnly = Properties.ReadOnly || Properties.TextEditStyle != TextEditStyles.Standard;
             buttonsPanel.Controls.Clear();
             if (!ShowsButtons) return;
-            foreach (EditorButton eb in Properties.Buttons)
+            // An editor given no buttons shows the default one.
+            foreach (EditorButton eb in Properties.Buttons.Count == 0 ? new[] { new EditorButton() } : (IEnumerable<EditorButton>)Properties.Buttons)
             {
                 if (!eb.Visible) continue;
                 EditorButton current = eb;
-                Button b = new Button { Text = eb.DisplayText, Width = Math.Max(20, TextRenderer.MeasureText(eb.DisplayText, Font).Width + 8), Height = 20, Enabled = eb.Enabled, Margin = Padding.Empty, Image = eb.Image };
+                Button b = new Button { Text = eb.DisplayText, Width = Math.Max(24, TextRenderer.MeasureText(eb.DisplayText, Font).Width + 12), Height = 20, Enabled = eb.Enabled, Margin = Padding.Empty, Padding = Padding.Empty, Image = eb.Image };
                 b.Click += (s, e) => PerformClick(current);
                 buttonsPanel.Controls.Add(b);
             }

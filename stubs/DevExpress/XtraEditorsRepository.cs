@@ -347,7 +347,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         TextEditStyles textEditStyle;
-        public RepositoryItemButtonEdit() { Buttons.CollectionChanged += (s, e) => OnChanged(); Buttons.Add(new EditorButton()); }
+        public RepositoryItemButtonEdit() { Buttons.CollectionChanged += (s, e) => OnChanged(); }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnChanged(); } }
         public BorderStyles ButtonsStyle { get; set; }
@@ -360,7 +360,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
-        public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public event CloseUpEventHandler CloseUp;
         public event EventHandler Popup;
         public event CancelEventHandler QueryPopUp;

@@ -127,7 +127,8 @@ namespace DevExpress.XtraLayout
         public LayoutGroup Parent { get; internal set; }
         public LayoutControl Owner { get { BaseLayoutItem g = this; while (g.ParentItem != null) g = g.ParentItem; return g is LayoutGroup ? ((LayoutGroup)g).LayoutControlOwner : null; } }
         // The group holding this item, or for a tab page its tabbed group.
-        internal BaseLayoutItem ParentItem { get { TabbedGroup t; return Parent != null ? Parent : TabbedGroup.ParentTab.TryGetValue(this, out t) ? t : null; } }
+        internal BaseLayoutItem ParentItem { get { return (BaseLayoutItem)Parent ?? OwnerTab; } }
+        internal TabbedGroup OwnerTab;
         public LayoutVisibility Visibility { get { return visibility; } set { visibility = value; Owner?.UpdateVisibility(); } }
         public bool IsHidden { get { return visibility == LayoutVisibility.Never || visibility == LayoutVisibility.OnlyInCustomization; } }
         public virtual bool Enabled { get; set; } = true;
@@ -209,8 +210,7 @@ namespace DevExpress.XtraLayout
     public class TabbedGroup : BaseLayoutItem
     {
         LayoutGroup selected;
-        public TabbedGroup() { TabPages.Added = p => { ParentTab[p] = this; if (selected == null) selected = (LayoutGroup)p; Owner?.UpdateVisibility(); }; }
-        internal static readonly Dictionary<BaseLayoutItem, TabbedGroup> ParentTab = new Dictionary<BaseLayoutItem, TabbedGroup>();
+        public TabbedGroup() { TabPages.Added = p => { p.OwnerTab = this; if (selected == null) selected = (LayoutGroup)p; Owner?.UpdateVisibility(); }; }
         public BaseItemCollection TabPages { get; } = new BaseItemCollection();
         public event LayoutTabPageChangingEventHandler SelectedPageChanging;
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
@@ -372,7 +372,7 @@ namespace DevExpress.XtraLayout
                 }
             }
         }
-        bool IsShown(BaseLayoutItem i) { for (BaseLayoutItem x = i; x != null; x = x.ParentItem) { if (x.IsHidden) return false; TabbedGroup t; if (TabbedGroup.ParentTab.TryGetValue(x, out t) && t.SelectedTabPage != x) return false; } return true; }
+        bool IsShown(BaseLayoutItem i) { for (BaseLayoutItem x = i; x != null; x = x.ParentItem) { if (x.IsHidden) return false; if (x.OwnerTab != null && x.OwnerTab.SelectedTabPage != x) return false; } return true; }
         static Point AbsoluteLocation(BaseLayoutItem i) { Point p = Point.Empty; for (BaseLayoutItem x = i; x != null; x = x.ParentItem) p.Offset(x.Location); return p; }
 
         protected override void OnMouseClick(MouseEventArgs e)

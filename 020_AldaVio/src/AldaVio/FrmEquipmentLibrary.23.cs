@@ -55,10 +55,6 @@ namespace AldaVio
       ((LayoutViewColumn)column).LayoutViewField = (LayoutViewField)field;
     }
 
-    internal static void SetTextToControlDistance(object options, int value)
-    {
-      ((DevExpress.XtraLayout.OptionsItemTextGroup)options).TextToControlDistance = value;
-    }
 
     internal static object GetTreeListColumns(object treeList)
     {
@@ -212,20 +208,8 @@ namespace AldaVio
       ((Form)form).ClientSize = value;
     }
 
-    internal static object GetControls(object control)
-    {
-      return ((Control)control).Controls;
-    }
 
-    internal static void SetControlName(object control, object name)
-    {
-      ((Control)control).Name = (string)name;
-    }
 
-    internal static void SetStartPosition(object form, FormStartPosition value)
-    {
-      ((Form)form).StartPosition = value;
-    }
 
     internal static void SetWindowState(object form, FormWindowState value)
     {

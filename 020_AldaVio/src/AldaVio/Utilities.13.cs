@@ -39,8 +39,8 @@ namespace AldaVio
             int slot = 0;
             // The returned info is a struct; when no rack marker encloses the insertion point
             // every field is default, so location is null and the method returns null below.
-            Utilities.HDILGODMKLGALFLFGGFKHHBGOJFFHAHFCABN rackInfo = this.GetInsertLocationPropertiesFromDWG(Insert.InsertionPoint, VD, Insert);
-            string location = rackInfo.PDGCNMAPALJJGENPDAMDOKKAAEIODHJMMHMF;
+            Utilities.RackLocationInfo rackInfo = this.GetInsertLocationPropertiesFromDWG(Insert.InsertionPoint, VD, Insert);
+            string location = rackInfo.Location;
             if (string.IsNullOrEmpty(location))
                 return null;
 
@@ -48,27 +48,27 @@ namespace AldaVio
             double elevation;
             // When the 3D flag is set, elevation counts down from the rack's unit count; otherwise
             // it counts up from the marker, starting at 1.
-            if (rackInfo.ANIKHCAJFONJHABFDOAACKGEKIKLIJCNKFIJ)
+            if (rackInfo.Use3DInfo)
             {
-                if (rackInfo.FDCGFBFPJFHKBPCMHEMFFEEMFNGLNFKHCIAC == null)
+                if (rackInfo.MarkerPoint == null)
                     elevation = 0.0;
                 else
-                    elevation = rackInfo.FHGEAFGONFONBHJGJMAKBIFKNKENLMJDNGIO - Math.Round(Math.Floor((insertPoint.y - rackInfo.FDCGFBFPJFHKBPCMHEMFFEEMFNGLNFKHCIAC.y) / OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON), 0);
+                    elevation = rackInfo.RackUnits - Math.Round(Math.Floor((insertPoint.y - rackInfo.MarkerPoint.y) / OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON), 0);
             }
-            else if (rackInfo.FDCGFBFPJFHKBPCMHEMFFEEMFNGLNFKHCIAC == null)
+            else if (rackInfo.MarkerPoint == null)
             {
                 elevation = 0.0;
             }
             else
             {
                 // Example: a point 3.4 units above the marker gives floor(3.4) + 1 = 4.
-                elevation = Math.Round(Math.Floor((insertPoint.y - rackInfo.FDCGFBFPJFHKBPCMHEMFFEEMFNGLNFKHCIAC.y) / OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON) + 1.0, 0);
+                elevation = Math.Round(Math.Floor((insertPoint.y - rackInfo.MarkerPoint.y) / OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON) + 1.0, 0);
             }
-            this.SlotCount = rackInfo.NFFOJOICNNPKMHBKPDPCHPALEPEBODHGIMBN;
+            this.SlotCount = rackInfo.SlotCount;
 
             // Picks just left of the insert at the marker's height; a text hit there means the
             // insert is not in a slot, leaving slot at 0.
-            gPoint pixelPoint = VD.World2PixelMatrix.Transform(new gPoint(insertPoint.x - 0.6, rackInfo.FDCGFBFPJFHKBPCMHEMFFEEMFNGLNFKHCIAC.y));
+            gPoint pixelPoint = VD.World2PixelMatrix.Transform(new gPoint(insertPoint.x - 0.6, rackInfo.MarkerPoint.y));
             Point pt = new Point((int)pixelPoint.x, (int)pixelPoint.y);
             vdFigure figure = VD.ActiveLayOut.GetEntityFromPoint(pt, VD.GlobalRenderProperties.PickSize, false, vdDocument.LockLayerMethodEnum.DisableAll);
 
@@ -98,7 +98,7 @@ namespace AldaVio
                     // may be null or a non-text.
                     if (slot > this.SlotCount + 1)
                         break;
-                    pixelPoint = VD.World2PixelMatrix.Transform(new gPoint(insertPoint.x - (slot * slotWidth + 0.6), rackInfo.FDCGFBFPJFHKBPCMHEMFFEEMFNGLNFKHCIAC.y));
+                    pixelPoint = VD.World2PixelMatrix.Transform(new gPoint(insertPoint.x - (slot * slotWidth + 0.6), rackInfo.MarkerPoint.y));
                     pt = new Point((int)pixelPoint.x, (int)pixelPoint.y);
                     figure = VD.ActiveLayOut.GetEntityFromPoint(pt, 10, false, vdDocument.LockLayerMethodEnum.DisableAll);
                 }
@@ -124,10 +124,10 @@ namespace AldaVio
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private Utilities.HDILGODMKLGALFLFGGFKHHBGOJFFHAHFCABN GetInsertLocationPropertiesFromDWG(gPoint BasePoint, vdDocument VD, vdInsert Insert)
+        private Utilities.RackLocationInfo GetInsertLocationPropertiesFromDWG(gPoint BasePoint, vdDocument VD, vdInsert Insert)
         {
             vdSelection selSet = RetreiveFilteredSelectSetFromAllLayers(new string[] { "C-WIRE-FRAME" }, VD, false, false, null);
-            Utilities.HDILGODMKLGALFLFGGFKHHBGOJFFHAHFCABN returnClass = default(Utilities.HDILGODMKLGALFLFGGFKHHBGOJFFHAHFCABN);
+            Utilities.RackLocationInfo returnClass = default(Utilities.RackLocationInfo);
 
             // Reset on every call, so the containment test below always uses 19.0 as the rack
             // width.
@@ -180,11 +180,11 @@ namespace AldaVio
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static Utilities.HDILGODMKLGALFLFGGFKHHBGOJFFHAHFCABN GetRackInfoFromText(vdText text)
+        private static Utilities.RackLocationInfo GetRackInfoFromText(vdText text)
         {
-            Utilities.HDILGODMKLGALFLFGGFKHHBGOJFFHAHFCABN rackInfo = default(Utilities.HDILGODMKLGALFLFGGFKHHBGOJFFHAHFCABN);
-            rackInfo.PDGCNMAPALJJGENPDAMDOKKAAEIODHJMMHMF = text.TextString;
-            rackInfo.FDCGFBFPJFHKBPCMHEMFFEEMFNGLNFKHCIAC = text.InsertionPoint;
+            Utilities.RackLocationInfo rackInfo = default(Utilities.RackLocationInfo);
+            rackInfo.Location = text.TextString;
+            rackInfo.MarkerPoint = text.InsertionPoint;
 
             int rackUnits;
             // Fallbacks: 45 units, 11 slots and no 3D flag when the stored values are missing or
@@ -200,9 +200,9 @@ namespace AldaVio
             if (!bool.TryParse(XDataFunctions.GetWCDB_REF_3(text), out use3DInfo))
                 use3DInfo = false;
 
-            rackInfo.FHGEAFGONFONBHJGJMAKBIFKNKENLMJDNGIO = rackUnits;
-            rackInfo.NFFOJOICNNPKMHBKPDPCHPALEPEBODHGIMBN = slotCount;
-            rackInfo.ANIKHCAJFONJHABFDOAACKGEKIKLIJCNKFIJ = use3DInfo;
+            rackInfo.RackUnits = rackUnits;
+            rackInfo.SlotCount = slotCount;
+            rackInfo.Use3DInfo = use3DInfo;
             return rackInfo;
         }
 

@@ -31,8 +31,6 @@ using System.Diagnostics;
 using VectorDraw.Professional.Utilities;
 using DevExpress.XtraPrinting;
 using System.Data;
-using FileAssociation;
-using FileAssociation.Info;
 using AldaVio.Translation;
 namespace AldaVio
 {

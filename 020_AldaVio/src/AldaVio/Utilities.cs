@@ -310,5 +310,37 @@ public partial class Utilities : IUtilities
 		else
 			return sc;
 	}
+
+	/// <summary>
+	/// The cables the drawing's wires stand for: one cable record per polyline, from its first
+	/// vertex (source) to its last (destination). Like GetSystemsFromDrawing it returns null, not
+	/// an empty collection, when none is found or the operation is cancelled.
+	/// </summary>
+	public CablesCollection GetCablesFromDrawing(vdDocument VD)
+	{
+		CablesCollection cc = new CablesCollection();
+		vdSelection sset;
+		Cables c_temp;
+
+		sset = RetreiveFilteredSelectSetFromAllLayers(new string[] { "VdPolyline" }, VD, false, false, null);
+
+		for (int i = 0; i <= sset.Count - 1; i++)
+		{
+			if (bCancelCurrentOperation)
+				return null;
+			if (sset[i] is vdPolyline)
+			{
+				c_temp = CreateCableFromSD((vdPolyline)sset[i], VD, true);
+				if (c_temp != null)
+					cc.AttachEntity(c_temp);
+			}
+		}
+		bCancelCurrentOperation = false;
+
+		if (cc.Count == 0)
+			return null;
+		else
+			return cc;
+	}
 }
 }

@@ -19,15 +19,11 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetAscending(object b) => ((EntitySpaces.Interfaces.esQueryItem)b).Ascending;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetEquipmentName(object b) => ((AldaVio.GlobalDataAccess.esEquipmentQuery)b).EquipmentName;
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object OrderByItems(object b, object c) => ((EntitySpaces.Interfaces.esDynamicQuery)b).OrderBy((EntitySpaces.Interfaces.esOrderByItem[])c);
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LikeValue(object b, object c) => ((EntitySpaces.Interfaces.esQueryItem)b).Like(c);
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetCategory(object b) => ((AldaVio.GlobalDataAccess.esEquipmentQuery)b).Category;
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetEquipmentType(object b) => ((AldaVio.GlobalDataAccess.esEquipmentQuery)b).EquipmentType;
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object WhereItems(object b, object c) => ((EntitySpaces.Interfaces.esDynamicQuery)b).Where((object[])c);
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -36,8 +32,6 @@ namespace AldaVio
         internal static object CompareQueryItemToString(object b, object c) => (object)((EntitySpaces.Interfaces.esQueryItem)b == (string)c);
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool LoadQuery(object b) => ((EntitySpaces.Interfaces.esDynamicQuery)b).Load();
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool HasPermission(object b, object c, object e) => Utilities.PermissionChecker.HasPermission((AldaVio.Permissions.DAL.PermissionsCollection)b, (Workspace)c, (string)e);
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object FormatString(object b, object c) => string.Format((string)b, c);
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -94,8 +88,6 @@ namespace AldaVio
         internal static System.Windows.Forms.DialogResult ShowMessageWithCaption(object b, object c, object e) => DevExpress.XtraEditors.XtraMessageBox.Show((System.Windows.Forms.IWin32Window)b, (string)c, (string)e);
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetManufacturersQuery(object b) => ((AldaVio.GlobalDataAccess.ManufacturersCollection)b).Query;
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetManufacturerName(object b) => ((AldaVio.GlobalDataAccess.esManufacturersQuery)b).ManufacturerName;
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object AttachManufacturer(object b, object c) => ((AldaVio.GlobalDataAccess.esManufacturersCollection)b).AttachEntity((AldaVio.GlobalDataAccess.Manufacturers)c);
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -108,8 +108,6 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double GetBulgeRight(object b) => ((StockShapesInfo)b).BulgeRight;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetTearBottom(object b, bool value) => ((DisplayPropertyInfo)b).TearBottom = value;
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool GetTearLeft(object b) => ((StockShapesInfo)b).TearLeft;
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetTearLeftSide(object b, bool value) => ((DisplayPropertyInfo)b).TearLeftSide = value;
@@ -119,8 +117,6 @@ namespace AldaVio
         internal static void SetTearRightSide(object b, bool value) => ((DisplayPropertyInfo)b).TearRightSide = value;
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool GetTearTop(object b) => ((StockShapesInfo)b).TearTop;
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetTearTop(object b, bool value) => ((DisplayPropertyInfo)b).TearTop = value;
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool GetForceCenter(object b) => ((StockShapesInfo)b).ForceCenter;
         [MethodImpl(MethodImplOptions.NoInlining)]

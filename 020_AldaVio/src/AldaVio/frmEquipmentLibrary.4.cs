@@ -15,7 +15,6 @@ using VectorDraw.Render;
 using DevExpress.Data;
 using _Object = System.Object;
 using AldaVio.Interfaces;
-using wcScrollableControl;
 using VistaDB;
 
 

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
-using VDCustomObjectsPlugin;
-using VDCustomObjectsPlugin.Properties;
 using WinMsgMannager;
 using AldaVio.Enums;
 using AldaVio.Plugins;
