@@ -622,6 +622,14 @@ namespace AldaVio.ProjectFile.DAL
             else return null;            
         }
 
+		public SystemsCollection FindBySysNameGUID(System.Guid? sysNameGUID)
+        {
+            QueryReset();
+            Query.Where(Query.SysNameGUID == sysNameGUID);
+            if (Query.Load()) return this;
+            else return null;            
+        }
+
         public bool LoadDuplicateSysNames()
         {
             // Raw SQL returning only the name and its count. Each row in the result stands for a

@@ -1,11 +1,7 @@
 using System;
 using AldaVio.Interfaces;
-using VectorDraw.Professional.Command;
 
 
-using VectorDraw.Professional.ApplicationServices;
-using VectorDraw.Professional.Services;
-using VectorDraw.Professional.vdApp;
 using VectorDraw.Professional.vdCommandLine;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;

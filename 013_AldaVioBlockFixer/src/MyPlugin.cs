@@ -14,7 +14,6 @@ using System.IO;
 using VectorDraw.Serialize;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.Header;
 using AldaVio;
 using VectorDraw.Professional.Utilities;
 

@@ -21,6 +21,13 @@ namespace DevExpress.Utils
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
     public enum GroupElementLocation { Default, BeforeText, AfterText }
 
+    // Mouse event arguments a handler can mark as handled.
+    public class DXMouseEventArgs : MouseEventArgs
+    {
+        public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
+        public bool Handled { get; set; }
+    }
+
     public class FormatInfo
     {
         public FormatType FormatType { get; set; }

@@ -278,7 +278,18 @@ namespace DevExpress.XtraBars
             if (child == mergedChild) return;
             if (mergedChild != null) UnMerge?.Invoke(this, new BarManagerMergeEventArgs(this, mergedChild));
             mergedChild = child;
-            if (child != null) Merge?.Invoke(this, new BarManagerMergeEventArgs(this, child));
+            if (child == null) return;
+            active.FormClosed -= OnMergedChildClosed;
+            active.FormClosed += OnMergedChildClosed;
+            Merge?.Invoke(this, new BarManagerMergeEventArgs(this, child));
+        }
+
+        void OnMergedChildClosed(object sender, FormClosedEventArgs e)
+        {
+            if (mergedChild == null || mergedChild.form != sender) return;
+            BarManager child = mergedChild;
+            mergedChild = null;
+            UnMerge?.Invoke(this, new BarManagerMergeEventArgs(this, child));
         }
 
         public void SaveLayoutToXml(string xmlFile) { LayoutXml().Save(xmlFile); }
@@ -751,7 +762,12 @@ namespace DevExpress.XtraBars
             if (edit != null) { editor.Properties.Assign(edit); CopyItems(edit, editor.Properties); }
             editor.EditValue = editValue;
             editor.Width = Width > 0 ? Width : 120;
-            editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
+            // The editor's events are the repository item's events too.
+            editor.EditValueChanging += (s, e) => edit?.RaiseEditValueChanging(editor, e);
+            editor.EditValueChanged += (s, e) => { EditValue = editor.EditValue; edit?.RaiseEditValueChanged(editor, e); };
+            DevExpress.XtraEditors.ButtonEdit be = editor as DevExpress.XtraEditors.ButtonEdit;
+            RepositoryItemButtonEdit rbe = edit as RepositoryItemButtonEdit;
+            if (be != null && rbe != null) { be.ButtonClick += (s, e) => rbe.RaiseButtonClick(editor, e); be.ButtonPressed += (s, e) => rbe.RaiseButtonPressed(editor, e); }
             return new ToolStripControlHost(editor) { AutoSize = false, Width = editor.Width, Height = 22 };
         }
         static void CopyItems(RepositoryItem from, RepositoryItem to)

@@ -393,6 +393,9 @@ namespace DevExpress.XtraTab
             Tabs.ControlAdded += (s, e) => { if (lastPage == null) lastPage = Tabs.SelectedTab as XtraTabPage; };
         }
         public XtraTabPageCollection TabPages { get; }
+        public bool IsLoading { get; private set; }
+        public override void BeginInit() { IsLoading = true; }
+        public override void EndInit() { IsLoading = false; }
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
         public event EventHandler CloseButtonClick;
@@ -427,10 +430,9 @@ namespace DevExpress.XtraNavBar
     public class NavBarGroupEventArgs : EventArgs { public NavBarGroupEventArgs(NavBarGroup group) { Group = group; } public NavBarGroup Group { get; } }
     public enum NavBarGroupStyle { Default, SmallIconsText, LargeIconsText, SmallIconsList, LargeIconsList, ControlContainer }
 
-    public class NavBarItem : Component
+    // Common part of nav bar items and groups.
+    public class NavElement : Component
     {
-        public NavBarItem() { }
-        public NavBarItem(string caption) { Caption = caption; }
         public string Caption { get; set; } = "";
         public string Name { get; set; } = "";
         public string Hint { get; set; } = "";
@@ -438,11 +440,17 @@ namespace DevExpress.XtraNavBar
         public Image LargeImage { get; set; }
         public int SmallImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
-        public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public object Tag { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public class NavBarItem : NavElement
+    {
+        public NavBarItem() { }
+        public NavBarItem(string caption) { Caption = caption; }
+        public bool Enabled { get; set; } = true;
         public event NavBarLinkEventHandler LinkClicked;
         public event NavBarLinkEventHandler LinkPressed;
         internal void RaiseClicked(NavBarLinkEventArgs e) { LinkPressed?.Invoke(this, e); LinkClicked?.Invoke(this, e); }
@@ -468,21 +476,13 @@ namespace DevExpress.XtraNavBar
         protected override void RemoveItem(int index) { base.RemoveItem(index); group.NavBar?.Rebuild(); }
     }
 
-    public class NavBarGroup : Component
+    public class NavBarGroup : NavElement
     {
         public NavBarGroup() { ItemLinks = new NavLinkCollection(this); }
         public NavBarGroup(string caption) : this() { Caption = caption; }
         public NavBarControl NavBar { get; internal set; }
-        public string Caption { get; set; } = "";
-        public string Name { get; set; } = "";
         public bool Expanded { get; set; } = true;
-        public bool Visible { get; set; } = true;
         public NavBarGroupStyle GroupStyle { get; set; }
-        public Image SmallImage { get; set; }
-        public Image LargeImage { get; set; }
-        public object Tag { get; set; }
-        public string Hint { get; set; } = "";
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceBackground { get; } = new AppearanceObject();
         public NavLinkCollection ItemLinks { get; }
         public NavBarItemLink AddItem() { NavBarItem i = new NavBarItem(); NavBar?.Items.Add(i); return ItemLinks.Add(i); }

@@ -138,7 +138,13 @@ namespace DevExpress.XtraEditors
         public LabelLineStyle LineOrientation { get; set; }
         public LabelLineStyle LineStyle { get; set; }
         public bool LineVisible { get; set; }
-        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
+        // A label that sizes itself (the default) grows to fit its text.
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (AutoSizeMode == LabelAutoSizeMode.Default || AutoSizeMode == LabelAutoSizeMode.Horizontal) Width = Math.Max(Width, TextRenderer.MeasureText(Text, Font).Width + 2);
+            Invalidate();
+        }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -248,13 +254,22 @@ namespace DevExpress.XtraEditors
             {
                 inner.Dock = DockStyle.Fill;
                 Controls.Add(inner);
-                inner.KeyDown += (s, e) => OnKeyDown(e);
-                inner.KeyUp += (s, e) => OnKeyUp(e);
-                inner.KeyPress += (s, e) => OnKeyPress(e);
-                inner.Click += (s, e) => OnClick(e);
-                inner.DoubleClick += (s, e) => OnDoubleClick(e);
-                inner.MouseDown += (s, e) => OnMouseDown(e);
-                inner.MouseUp += (s, e) => OnMouseUp(e);
+                // The inner control's input is the editor's input, raised on the editor and on its Properties.
+                inner.KeyDown += (s, e) => { OnKeyDown(e); Properties.RaiseKeyDown(this, e); };
+                inner.KeyUp += (s, e) => { OnKeyUp(e); Properties.RaiseKeyUp(this, e); };
+                inner.KeyPress += (s, e) => { OnKeyPress(e); Properties.RaiseKeyPress(this, e); };
+                inner.Click += (s, e) => { OnClick(e); Properties.RaiseClick(this, e); };
+                inner.DoubleClick += (s, e) => { OnDoubleClick(e); Properties.RaiseDoubleClick(this, e); };
+                inner.MouseDown += (s, e) => { OnMouseDown(e); Properties.RaiseMouseDown(this, e); };
+                inner.MouseUp += (s, e) => { OnMouseUp(e); Properties.RaiseMouseUp(this, e); };
+                inner.MouseWheel += (s, e) =>
+                {
+                    DXMouseEventArgs dx = new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+                    Properties.RaiseMouseWheel(this, dx);
+                    if (dx.Handled && e is HandledMouseEventArgs) ((HandledMouseEventArgs)e).Handled = true;
+                };
+                inner.Enter += (s, e) => Properties.RaiseEnter(this, e);
+                inner.Leave += (s, e) => Properties.RaiseLeave(this, e);
             }
         }
 
@@ -382,7 +397,7 @@ namespace DevExpress.XtraEditors
     // A text box with buttons beside it; a button click raises ButtonClick and ButtonPressed.
     public class ButtonEdit : TextEdit
     {
-        readonly FlowLayoutPanel buttonsPanel = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, WrapContents = false, Margin = Padding.Empty, Padding = Padding.Empty };
+        readonly Panel buttonsPanel = new Panel { Dock = DockStyle.Right, Width = 0 };
         public ButtonEdit() { Controls.Add(buttonsPanel); }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemButtonEdit(); }
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
@@ -393,15 +408,18 @@ namespace DevExpress.XtraEditors
             base.ApplyProperties();
             if (TextBox != null) TextBox.ReadOnly = Properties.ReadOnly || Properties.TextEditStyle != TextEditStyles.Standard;
             buttonsPanel.Controls.Clear();
+            buttonsPanel.Width = 0;
             if (!ShowsButtons) return;
             // An editor given no buttons shows the default one.
             foreach (EditorButton eb in Properties.Buttons.Count == 0 ? new[] { new EditorButton() } : (IEnumerable<EditorButton>)Properties.Buttons)
             {
                 if (!eb.Visible) continue;
                 EditorButton current = eb;
-                Button b = new Button { Text = eb.DisplayText, Width = Math.Max(24, TextRenderer.MeasureText(eb.DisplayText, Font).Width + 12), Height = 20, Enabled = eb.Enabled, Margin = Padding.Empty, Padding = Padding.Empty, Image = eb.Image };
+                // A label with a border draws its caption even at the editor's small height.
+                Label b = new Label { Text = eb.DisplayText, Width = Math.Max(20, TextRenderer.MeasureText(eb.DisplayText, Font).Width + 8), Dock = DockStyle.Right, Enabled = eb.Enabled, Margin = Padding.Empty, Image = eb.Image, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle, TextAlign = ContentAlignment.MiddleCenter, BackColor = SystemColors.Control };
                 b.Click += (s, e) => PerformClick(current);
                 buttonsPanel.Controls.Add(b);
+                buttonsPanel.Width += b.Width;
             }
         }
         protected virtual bool ShowsButtons { get { return true; } }
@@ -439,9 +457,9 @@ namespace DevExpress.XtraEditors
         protected virtual object ItemValue(object item) { return item; }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemComboBox(); }
         public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
-        public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
-        protected virtual void OnSelectedIndexChanged(EventArgs e) { SelectedIndexChanged?.Invoke(this, e); SelectedValueChanged?.Invoke(this, e); }
+        public event EventHandler SelectedIndexChanged { add { Properties.SelectedIndexChanged += value; } remove { Properties.SelectedIndexChanged -= value; } }
+        public event EventHandler SelectedValueChanged { add { Properties.SelectedValueChanged += value; } remove { Properties.SelectedValueChanged -= value; } }
+        protected virtual void OnSelectedIndexChanged(EventArgs e) { Properties.RaiseSelectedIndexChanged(this, e); }
         protected virtual IList ItemsToShow { get { return Properties.Items; } }
         protected override void ApplyProperties()
         {
@@ -792,8 +810,39 @@ namespace DevExpress.XtraEditors
 
     public class ListBoxControl : BaseListBoxControl
     {
-        public ListBox.ObjectCollection Items { get { return list.Items; } }
+        public ListBoxItemCollection Items { get { return items ?? (items = new ListBoxItemCollection(list.Items)); } }
+        ListBoxItemCollection items;
     }
+
+    // The panel a popup container edit drops down.
+    public class PopupContainerControl : PanelControl { }
+
+    public class PopupContainerEdit : PopupBaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupContainerEdit(); }
+        public new RepositoryItemPopupContainerEdit Properties { get { return (RepositoryItemPopupContainerEdit)base.Properties; } }
+    }
+
+    // A scroll bar on the Windows Forms one; Scroll and ValueChanged come from this control.
+    public class ScrollBarBase : BaseControl
+    {
+        readonly ScrollBar bar;
+        protected ScrollBarBase(ScrollBar bar)
+        {
+            this.bar = bar; bar.Dock = DockStyle.Fill; Controls.Add(bar);
+            bar.Scroll += (s, e) => Scroll?.Invoke(this, e);
+            bar.ValueChanged += (s, e) => ValueChanged?.Invoke(this, e);
+        }
+        public new event ScrollEventHandler Scroll;
+        public event EventHandler ValueChanged;
+        public int Value { get { return bar.Value; } set { bar.Value = value; } }
+        public int Minimum { get { return bar.Minimum; } set { bar.Minimum = value; } }
+        public int Maximum { get { return bar.Maximum; } set { bar.Maximum = value; } }
+        public int SmallChange { get { return bar.SmallChange; } set { bar.SmallChange = value; } }
+        public int LargeChange { get { return bar.LargeChange; } set { bar.LargeChange = value; } }
+    }
+    public class HScrollBar : ScrollBarBase { public HScrollBar() : base(new System.Windows.Forms.HScrollBar()) { Height = 17; } }
+    public class VScrollBar : ScrollBarBase { public VScrollBar() : base(new System.Windows.Forms.VScrollBar()) { Width = 17; } }
 
     public class BaseCheckedListBoxControl : BaseListBoxControl
     {

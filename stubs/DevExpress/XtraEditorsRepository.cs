@@ -133,6 +133,26 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() { return Description ?? Convert.ToString(Value); }
     }
 
+    // The items of a list box control (its list box's own item list).
+    public class ListBoxItemCollection : IEnumerable
+    {
+        readonly ListBox.ObjectCollection items;
+        internal ListBoxItemCollection(ListBox.ObjectCollection items) { this.items = items; }
+        public int Count { get { return items.Count; } }
+        public object this[int index] { get { return items[index]; } set { items[index] = value; } }
+        public int Add(object item) { return items.Add(item); }
+        public void AddRange(object[] range) { items.AddRange(range); }
+        public void Insert(int index, object item) { items.Insert(index, item); }
+        public void Remove(object item) { items.Remove(item); }
+        public void RemoveAt(int index) { items.RemoveAt(index); }
+        public void Clear() { items.Clear(); }
+        public bool Contains(object item) { return items.Contains(item); }
+        public int IndexOf(object item) { return items.IndexOf(item); }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
+        public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
+    }
+
     public class CheckedListBoxItemCollection : NotifyingCollection<CheckedListBoxItem>
     {
         readonly BaseCheckedListBoxControl owner;
@@ -276,6 +296,16 @@ namespace DevExpress.XtraEditors.Repository
         public event ConvertEditValueEventHandler FormatEditValue;
         public event CustomDisplayTextEventHandler CustomDisplayText;
         internal void RaiseEditValueChanged(object sender, EventArgs e) { EditValueChanged?.Invoke(sender, e); }
+        internal void RaiseKeyDown(object sender, KeyEventArgs e) { KeyDown?.Invoke(sender, e); }
+        internal void RaiseKeyUp(object sender, KeyEventArgs e) { KeyUp?.Invoke(sender, e); }
+        internal void RaiseKeyPress(object sender, KeyPressEventArgs e) { KeyPress?.Invoke(sender, e); }
+        internal void RaiseClick(object sender, EventArgs e) { Click?.Invoke(sender, e); }
+        internal void RaiseDoubleClick(object sender, EventArgs e) { DoubleClick?.Invoke(sender, e); }
+        internal void RaiseMouseDown(object sender, MouseEventArgs e) { MouseDown?.Invoke(sender, e); }
+        internal void RaiseMouseUp(object sender, MouseEventArgs e) { MouseUp?.Invoke(sender, e); }
+        internal void RaiseMouseWheel(object sender, MouseEventArgs e) { MouseWheel?.Invoke(sender, e); }
+        internal void RaiseEnter(object sender, EventArgs e) { Enter?.Invoke(sender, e); }
+        internal void RaiseLeave(object sender, EventArgs e) { Leave?.Invoke(sender, e); }
         internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) { EditValueChanging?.Invoke(sender, e); }
 
         public string Name { get; set; } = "";
@@ -391,6 +421,7 @@ namespace DevExpress.XtraEditors.Repository
         public event ProcessNewValueEventHandler ProcessNewValue;
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
+        internal void RaiseSelectedIndexChanged(object sender, EventArgs e) { SelectedIndexChanged?.Invoke(sender, e); SelectedValueChanged?.Invoke(sender, e); }
         public override BaseEdit CreateEditor() { return new ComboBoxEdit(); }
     }
 
@@ -597,11 +628,22 @@ namespace DevExpress.XtraEditors.Repository
         public void AddRange(RepositoryItem[] items) { foreach (RepositoryItem i in items) Add(i); }
     }
 
-    public class PersistentRepository : Component
+    public class EditorsRepositoryBase : Component
+    {
+        public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
+    }
+
+    public class PersistentRepository : EditorsRepositoryBase
     {
         public PersistentRepository() { }
         public PersistentRepository(IContainer container) { container.Add(this); }
-        public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
+    }
+
+    public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
+    {
+        public PopupContainerControl PopupControl { get; set; }
+        public bool CloseOnOuterMouseClick { get; set; } = true;
+        public override BaseEdit CreateEditor() { return new PopupContainerEdit(); }
     }
 }
 
@@ -727,6 +769,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public DXValidationProvider() { }
         public DXValidationProvider(IContainer container) : base(container) { }
         public ValidationMode ValidationMode { get; set; }
+        public bool ValidateHiddenControls { get; set; } = true;
         public event ValidationFailedEventHandler ValidationFailed;
         public event EventHandler ValidationSucceeded;
         public void SetValidationRule(Control control, ValidationRuleBase rule) { if (rule == null) rules.Remove(control); else rules[control] = rule; }
@@ -738,7 +781,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public bool Validate(Control control)
         {
             ValidationRuleBase rule = GetValidationRule(control);
-            if (rule == null) return true;
+            if (rule == null || (!ValidateHiddenControls && !control.Visible)) return true;
             object value = control is BaseEdit ? ((BaseEdit)control).EditValue : control.Text;
             bool ok = rule.Validate(control, value);
             invalid.Remove(control);

@@ -267,7 +267,7 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumnCollection : Collection<GridColumn>
     {
         readonly ColumnView view;
-        internal GridColumnCollection(ColumnView view) { this.view = view; }
+        protected internal GridColumnCollection(ColumnView view) { this.view = view; }
         public GridColumn this[string fieldName] { get { return ColumnByFieldName(fieldName); } }
         public GridColumn ColumnByFieldName(string fieldName) { return this.FirstOrDefault(c => c.FieldName == fieldName); }
         public GridColumn ColumnByName(string name) { return this.FirstOrDefault(c => c.Name == name); }
@@ -447,7 +447,8 @@ namespace DevExpress.XtraGrid.Views.Base
         bool hooked, syncing;
         DataGridView hookedGrid;
 
-        public ColumnView() { Columns = new GridColumnCollection(this); SortInfo.View = this; OptionsBehavior.View = this; }
+        public ColumnView() { Columns = CreateColumnCollection(); SortInfo.View = this; OptionsBehavior.View = this; }
+        protected virtual GridColumnCollection CreateColumnCollection() { return new GridColumnCollection(this); }
         public ColumnView(GridControl grid) : this() { GridControl = grid; }
         public GridColumnCollection Columns { get; }
         public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
@@ -572,6 +573,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 foreach (object o in combo.Items) cc.Items.Add(o);
                 return cc;
             }
+            RepositoryItemButtonEdit button = c.ColumnEdit as RepositoryItemButtonEdit;
+            if (button != null && !(button is RepositoryItemPopupBase) && button.TextEditStyle != DevExpress.XtraEditors.Controls.TextEditStyles.Standard) return new DataGridViewButtonColumn { FlatStyle = FlatStyle.Popup };
             return new DataGridViewTextBoxColumn();
         }
 
@@ -585,9 +588,23 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (GridControl.MainView != this || syncing || e.RowIndex < 0 || e.ColumnIndex < 0) return;
                 GridColumn c = g.Columns[e.ColumnIndex].Tag as GridColumn;
                 CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, c, GetRowCellValue(e.RowIndex, c)));
+                if (c != null && c.ColumnEdit != null) c.ColumnEdit.RaiseEditValueChanged(this, EventArgs.Empty);
             };
             g.CellBeginEdit += (s, e) => { if (GridControl.MainView != this) return; CancelEventArgs ce = new CancelEventArgs(); ShowingEditor?.Invoke(this, ce); e.Cancel = ce.Cancel; if (!ce.Cancel) ShownEditor?.Invoke(this, EventArgs.Empty); };
             g.CellEndEdit += (s, e) => { if (GridControl.MainView == this) HiddenEditor?.Invoke(this, EventArgs.Empty); };
+            // The buttons of a column's button editor: a click on a button cell, or a double click on a text cell.
+            g.CellContentClick += (s, e) => { if (GridControl.MainView == this && e.RowIndex >= 0 && e.ColumnIndex >= 0 && g.Columns[e.ColumnIndex] is DataGridViewButtonColumn) PressColumnButton(g.Columns[e.ColumnIndex].Tag as GridColumn); };
+            g.CellDoubleClick += (s, e) => { if (GridControl.MainView == this && e.RowIndex >= 0 && e.ColumnIndex >= 0 && g.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn) PressColumnButton(g.Columns[e.ColumnIndex].Tag as GridColumn); };
+            // A column editor's EditValueChanging may refuse the value typed in the cell.
+            g.CellValidating += (s, e) =>
+            {
+                if (GridControl.MainView != this || syncing || e.RowIndex < 0 || e.ColumnIndex < 0 || !g.IsCurrentCellDirty) return;
+                GridColumn c = g.Columns[e.ColumnIndex].Tag as GridColumn;
+                if (c == null || c.ColumnEdit == null) return;
+                DevExpress.XtraEditors.Controls.ChangingEventArgs ce = new DevExpress.XtraEditors.Controls.ChangingEventArgs(g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value, e.FormattedValue);
+                c.ColumnEdit.RaiseEditValueChanging(this, ce);
+                if (ce.Cancel) { g.CancelEdit(); e.Cancel = true; }
+            };
             g.RowValidating += (s, e) =>
             {
                 if (GridControl.MainView != this || syncing || e.RowIndex < 0 || e.RowIndex >= g.Rows.Count || !g.IsCurrentRowDirty) return;
@@ -635,6 +652,16 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         protected virtual void OnHook(DataGridView g) { }
         protected virtual void OnFormatCell(int rowHandle, GridColumn column, DataGridViewCellStyle style) { }
+
+        void PressColumnButton(GridColumn c)
+        {
+            RepositoryItemButtonEdit be = c == null ? null : c.ColumnEdit as RepositoryItemButtonEdit;
+            if (be == null || be is RepositoryItemPopupBase) return;
+            DevExpress.XtraEditors.Controls.EditorButton b = be.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().FirstOrDefault(x => x.Visible) ?? new DevExpress.XtraEditors.Controls.EditorButton();
+            DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e = new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(b);
+            be.RaiseButtonPressed(this, e);
+            be.RaiseButtonClick(this, e);
+        }
 
         bool RaiseValidateRow(int rowHandle)
         {
@@ -1141,9 +1168,17 @@ namespace DevExpress.XtraGrid.Views.Layout
     public class LayoutViewCard : DevExpress.XtraLayout.LayoutControlGroup { }
     public class LayoutViewField : DevExpress.XtraLayout.LayoutControlItem { }
     public class LayoutViewColumn : GridColumn { public LayoutViewField LayoutViewField { get; set; } }
+    public class LayoutViewColumnCollection : GridColumnCollection
+    {
+        public LayoutViewColumnCollection(ColumnView view) : base(view) { }
+        public void AddRange(LayoutViewColumn[] columns) { foreach (LayoutViewColumn c in columns) Add(c); }
+    }
+    public class LayoutViewOptionsCarouselMode { public float PitchAngle { get; set; } public float RollAngle { get; set; } public int CardCount { get; set; } }
     public class LayoutView : ColumnView
     {
         public LayoutViewOptionsView OptionsView { get; } = new LayoutViewOptionsView();
+        protected override GridColumnCollection CreateColumnCollection() { return new LayoutViewColumnCollection(this); }
+        public new LayoutViewColumnCollection Columns { get { return (LayoutViewColumnCollection)base.Columns; } }
         public LayoutViewCard TemplateCard { get; set; }
         public Size CardMinSize { get; set; }
         public int CardHorzInterval { get; set; }
@@ -1151,7 +1186,7 @@ namespace DevExpress.XtraGrid.Views.Layout
         public string CardCaptionFormat { get; set; } = "";
         public object Appearance { get; } = new GridViewAppearances();
         public object OptionsItemText { get; } = new DevExpress.XtraLayout.OptionsItemText();
-        public object OptionsCarouselMode { get; } = new object();
+        public LayoutViewOptionsCarouselMode OptionsCarouselMode { get; } = new LayoutViewOptionsCarouselMode();
         public object OptionsSingleRecordMode { get; } = new object();
         public object OptionsMultiRecordMode { get; } = new object();
         public object HiddenItems { get; } = new DevExpress.XtraLayout.Utils.BaseItemCollection();

@@ -152,6 +152,14 @@ namespace DevExpress.XtraLayout
         public override bool Enabled { get { return control == null || control.Enabled; } set { if (control != null) control.Enabled = value; } }
         internal override IEnumerable<Control> AllControls() { if (control != null) yield return control; }
     }
+    // A layout item that shows an editor made from a repository item.
+    public class LayoutRepositoryItem : LayoutControlItem
+    {
+        public LayoutRepositoryItem() { }
+        public LayoutRepositoryItem(DevExpress.XtraEditors.Repository.RepositoryItem item) { RepositoryItem = item; }
+        public DevExpress.XtraEditors.Repository.RepositoryItem RepositoryItem { get; set; }
+        public int EditorPreferredWidth { get; set; }
+    }
     public class EmptySpaceItem : BaseLayoutItem { public EmptySpaceItem() { TextVisible = false; } public EmptySpaceItem(LayoutControlGroup parent) : this() { parent.AddItem(this); } }
     public class SimpleLabelItem : EmptySpaceItem { public SimpleLabelItem() { TextVisible = true; } }
     public class SimpleSeparator : EmptySpaceItem { }

@@ -1,7 +1,9 @@
 // Stand-in for DevExpress.XtraTreeList (on a TreeView), XtraVerticalGrid (PropertyGridControl on a
 // PropertyGrid), XtraPrinting and XtraReports (plain: printing prints the control's picture, a report
 // prints its rows as plain text lines, the designer panel shows an empty design surface), XtraRichEdit
-// (on a RichTextBox) and XtraSpellChecker (plain: it finds no misspelling).
+// (on a RichTextBox), XtraSpellChecker (plain: it finds no misspelling) and the filter control (a text box
+// holding the filter string). The internal placeholder classes make the namespaces the project's files
+// name only in using directives exist.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -774,9 +776,40 @@ namespace DevExpress.XtraSpellChecker
 
 namespace DevExpress.XtraEditors.Filtering
 {
+    using DevExpress.Data.Filtering.Helpers;
     public delegate void ShowFilterControlMenuEventHandler(object sender, ShowFilterControlMenuEventArgs e);
-    public class ShowFilterControlMenuEventArgs : EventArgs { public bool Cancel { get; set; } }
-    public class FilterControl : DevExpress.XtraEditors.BaseControl { public object SourceControl { get; set; } public string FilterString { get; set; } = ""; }
+    public class ShowFilterControlMenuEventArgs : EventArgs { public bool Cancel { get; set; } public object Menu { get; set; } }
+
+    public class FilterColumn
+    {
+        public FilterColumn(string fieldName, string caption, Type columnType, RepositoryItem editor, FilterColumnClauseClass clauseClass) { FieldName = fieldName; ColumnCaption = caption; ColumnType = columnType; ColumnEditor = editor; ClauseClass = clauseClass; }
+        public string FieldName { get; }
+        public string ColumnCaption { get; }
+        public Type ColumnType { get; }
+        public RepositoryItem ColumnEditor { get; }
+        public FilterColumnClauseClass ClauseClass { get; }
+    }
+    public class UnboundFilterColumn : FilterColumn
+    {
+        public UnboundFilterColumn(string caption, string fieldName, Type columnType, RepositoryItem editor, FilterColumnClauseClass clauseClass) : base(fieldName, caption, columnType, editor, clauseClass) { }
+    }
+    public class FilterColumnCollection : List<FilterColumn>
+    {
+        public new void Sort() { Sort((a, b) => string.Compare(a.ColumnCaption, b.ColumnCaption, StringComparison.CurrentCulture)); }
+        public FilterColumn this[string fieldName] { get { return Find(c => c.FieldName == fieldName); } }
+    }
+
+    // Holds the filter text over its columns; the text is typed in a box (no visual condition builder).
+    public class FilterControl : DevExpress.XtraEditors.BaseControl
+    {
+        readonly TextBox box = new TextBox { Dock = DockStyle.Fill, Multiline = true };
+        public FilterControl() { Controls.Add(box); box.TextChanged += (s, e) => FilterChanged?.Invoke(this, EventArgs.Empty); }
+        public object SourceControl { get; set; }
+        public FilterColumnCollection FilterColumns { get; } = new FilterColumnCollection();
+        public string FilterString { get { return box.Text; } set { box.Text = value ?? ""; } }
+        public event ShowFilterControlMenuEventHandler ShowFilterControlMenu;
+        public event EventHandler FilterChanged;
+    }
 }
 namespace DevExpress.XtraEditors.Filtering.Templates { internal class FilterTemplates { } }
 namespace DevExpress.XtraEditors.Container { public class EditorContainer : DevExpress.XtraEditors.BaseControl { public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection(); } }
@@ -784,7 +817,7 @@ namespace DevExpress.XtraEditors.ViewInfo { public class BaseEditViewInfo { } }
 namespace DevExpress.XtraEditors.Columns { internal class EditorColumns { } }
 namespace DevExpress.XtraEditors.Code { internal class EditorCode { } }
 namespace DevExpress.Data.Filtering { public class CriteriaOperator { public static CriteriaOperator Parse(string text, params object[] parameters) { return new CriteriaOperator { Text = text }; } public string Text { get; private set; } = ""; public override string ToString() { return Text; } } }
-namespace DevExpress.Data.Filtering.Helpers { internal class FilterHelpers { } }
+namespace DevExpress.Data.Filtering.Helpers { public enum FilterColumnClauseClass { Generic, String, DateTime, Lookup, Blob } }
 namespace DevExpress.Data.PivotGrid { internal class PivotData { } }
 namespace DevExpress.Data.Helpers { internal class DataHelpers { } }
 namespace DevExpress.Data.Browsing { internal class DataBrowsing { } }

@@ -11,6 +11,7 @@ using DevExpress.Utils;
 using DevExpress.XtraLayout;
 using AldaVio.Interfaces;
 using AldaVio.ProjectFile.DAL;
+using IOPt = AldaVio.IOPt;
 
 namespace testBench
 {

@@ -102,15 +102,15 @@ namespace AldaVio
 
 			if ( ws.DataAccess.ProjectInfoCollection.Count > 0 )
 			{
-				if ( String.IsNullOrEmpty( ws.DataAccess.ProjectInfoCollection[ 0 ].ElapsedTime1 ) == false )
+				if ( String.IsNullOrEmpty( ws.DataAccess.ProjectInfoCollection[ 0 ].TotalEditTime ) == false )
 				{
 					// If the stored value does not parse as a TimeSpan, it is left unchanged and
 					// this session's time is not saved.
 					try
 					{
-						TimeSpan ts = TimeSpan.Parse( ws.DataAccess.ProjectInfoCollection[ 0 ].ElapsedTime1 );
+						TimeSpan ts = TimeSpan.Parse( ws.DataAccess.ProjectInfoCollection[ 0 ].TotalEditTime );
 						ts = ts.Add( ws.StopWatch.Elapsed );
-						ws.DataAccess.ProjectInfoCollection[ 0 ].ElapsedTime1 = ts.ToString();
+						ws.DataAccess.ProjectInfoCollection[ 0 ].TotalEditTime = ts.ToString();
 						ws.DataAccess.ProjectInfoCollection.Save();
 					}
 					catch
@@ -119,7 +119,7 @@ namespace AldaVio
 				}
 				else
 				{
-					ws.DataAccess.ProjectInfoCollection[ 0 ].ElapsedTime1 = ws.StopWatch.Elapsed.ToString();
+					ws.DataAccess.ProjectInfoCollection[ 0 ].TotalEditTime = ws.StopWatch.Elapsed.ToString();
 				}
 			}
 

@@ -165,8 +165,8 @@ namespace AldaVio
                     {
                         // A GUI colour of "Gray" or an empty one keeps the type name as the layer
                         // name.
-                        if (!String.IsNullOrEmpty(signalTypes[0].GuiColor) && signalTypes[0].GuiColor != "Gray")
-                            layerName = signalTypes[0].GuiColor;
+                        if (!String.IsNullOrEmpty(signalTypes[0].Color) && signalTypes[0].Color != "Gray")
+                            layerName = signalTypes[0].Color;
 
                         if (!String.IsNullOrEmpty(layerName))
                         {

@@ -159,7 +159,7 @@ namespace AldaVio
             {
                 InputsCol.Add(input);
             }
-            foreach (Outputs output in equip.OutputsCollectionByFKEquip)
+            foreach (Outputs output in equip.OutputsCollectionByFkEquipment)
             {
                 OutputsCol.Add(output);
             }

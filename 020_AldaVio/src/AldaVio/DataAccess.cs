@@ -815,7 +815,7 @@ namespace AldaVio
         #region Project Synchronization
         /// <summary>
         /// Uses a new synchronizer for each call and re-raises its progress events through this
-        /// object. Changes flow both ways, and NullWins decides conflicts. The conflict connections
+        /// object. Changes flow both ways. The conflict connections
         /// receive the conflicting rows.
         /// </summary>
         public List<ProjectFile.DAL.SyncStats> SyncProjectDatabases(esConnectionElement Local, esConnectionElement remote, esConnectionElement localConflicts, esConnectionElement remoteConflicts)
@@ -823,7 +823,7 @@ namespace AldaVio
             ProjectFile.DAL.wcSynchronizer sync = new ProjectFile.DAL.wcSynchronizer();
             sync.SyncProgressGross += new ProjectFile.DAL.DALSyncProgressHandler(OnSyncProgressGross);
             sync.SyncProgressFine += new ProjectFile.DAL.DALSyncProgressHandler(OnSyncProgressFine);
-            return sync.SynchronizeAll(Local, remote, localConflicts, remoteConflicts, ProjectFile.DAL.SyncDirection.BothWays, ProjectFile.DAL.ConflictDirective.NullWins);
+            return sync.SynchronizeAll(Local, remote, localConflicts, remoteConflicts, ProjectFile.DAL.SyncDirection.Bidirectional, ProjectFile.DAL.ConflictDirective.CopyToCoflictdb);
         }
         public event ProjectFile.DAL.DALSyncProgressHandler SyncProgressGross;
         public event ProjectFile.DAL.DALSyncProgressHandler SyncProgressFine;

@@ -75,7 +75,7 @@ namespace AldaVio
 			// conductor falls back to its number as its colour.
 			if (!string.IsNullOrEmpty(JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableColorCode))
 			{
-				CColorCollection.Query.Where(CColorCollection.Query.ColorCodeName.Equal(MEJMEPLCAFNPECCHAECHMAJGLAKIPCEKDMNP.Text));
+				CColorCollection.Query.Where(CColorCollection.Query.CCName.Equal(MEJMEPLCAFNPECCHAECHMAJGLAKIPCEKDMNP.Text));
 				// Ascending sort order lines up list index with conductor or pair position.
 				CColorCollection.Query.OrderBy(CColorCollection.Query.SortOrder, esOrderByDirection.Ascending);
 				if (CColorCollection.Query.Load())

@@ -228,10 +228,10 @@ namespace AldaVio
 
                         if (bPlaceBlock)
                         {
-                            if (Utility.IsNumeric(oSystems.UData1))
+                            if (Utility.IsNumeric(oSystems.User1))
                             {
                                 double dy;
-                                if (!double.TryParse(oSystems.UData1, out dy))
+                                if (!double.TryParse(oSystems.User1, out dy))
                                     dy = 0;
                                 double finalyValue = 0;
                                 // A height of 0, whether parsed or from a failed parse, falls back
@@ -249,10 +249,10 @@ namespace AldaVio
                                 VD.Redraw(true);
                                 Application.DoEvents();
                             }
-                            else if (!string.IsNullOrEmpty(oSystems.UData1) && oSystems.UData1.IndexOf(SlotDelimiter) > 0)
+                            else if (!string.IsNullOrEmpty(oSystems.User1) && oSystems.User1.IndexOf(SlotDelimiter) > 0)
                             {
                                 string[] dailyCosts = null;
-                                dailyCosts = oSystems.UData1.Split(Convert.ToChar(SlotDelimiter));
+                                dailyCosts = oSystems.User1.Split(Convert.ToChar(SlotDelimiter));
                                 // The first part is the rack-unit height and the second is the
                                 // slot index. If either part is not numeric, the block goes at the
                                 // rack base point.
@@ -295,8 +295,8 @@ namespace AldaVio
                             gPoint txtPt;
                             // For the placeholder, the numeric height is parsed with the current
                             // culture.
-                            if (Utility.IsNumeric(oSystems.UData1))
-                                txtPt = new gPoint(x, (y + double.Parse(oSystems.UData1, NumberStyles.Any, NumberFormatInfo.CurrentInfo) - 1) * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON);
+                            if (Utility.IsNumeric(oSystems.User1))
+                                txtPt = new gPoint(x, (y + double.Parse(oSystems.User1, NumberStyles.Any, NumberFormatInfo.CurrentInfo) - 1) * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON);
                             else
                                 txtPt = new gPoint(x, y);
 

@@ -217,7 +217,7 @@ namespace AldaVio
 		/// </summary>
 		public void ZoomShowWCEntity(string Handle, AldaVio.ProjectFile.DAL.Drawings drawing)
 		{
-			Commands.OpenDrawing(vdBranch, drawing.Name, false);
+			Commands.OpenDrawing(vdBranch, drawing.DrawingPath, false);
 			ZoomShowWCEntity(Handle, vdBranch.ActiveDrawing);
 
 		}

@@ -90,7 +90,7 @@ namespace AldaVio
             cables.es.Connection.Name = this.vdBranch.CurrentProjectConnection.Name;
             // Source and destination cables are loaded into separate collections on the current
             // project connection, so a cable that starts and ends at this system is in both.
-            cables.Query.Where(cables.Query.SrcSys == ((AldaVio.ProjectFile.DAL.esSystems)system).Sysname);
+            cables.Query.Where(cables.Query.SRCSys == ((AldaVio.ProjectFile.DAL.esSystems)system).Sysname);
             DestinationCables = new AldaVio.ProjectFile.DAL.CablesCollection();
             DestinationCables.es.Connection.Name = this.vdBranch.CurrentProjectConnection.Name;
             DestinationCables.Query.Where(DestinationCables.Query.DestSys == ((AldaVio.ProjectFile.DAL.esSystems)system).Sysname);

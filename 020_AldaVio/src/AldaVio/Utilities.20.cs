@@ -102,7 +102,7 @@ namespace AldaVio
 
                             //To ensure no text blocks are altered.
                             if (SafeGetAttributeValueFromTagString(Ins, ConstantData.XData_DwgObject).ToUpper() !=
-                                sys.SystemNumber.ToUpper()) 
+                                sys.Sysname.ToUpper()) 
                                 continue;
 
                             double HorizontalSeperation;

@@ -247,7 +247,7 @@ namespace AldaVio
                     pointer.Handle = currentInsert.Handle.ToString();
                     pointer.EntityType = XDataFunctions.GetWCEntity_Type(currentInsert);
                     pointer.AppID = XDataFunctions.GetWCAppID(currentInsert);
-                    pointer.DB_REF_1 = XDataFunctions.GetWCDB_REF_1(currentInsert);
+                    pointer.DBRef = XDataFunctions.GetWCDB_REF_1(currentInsert);
                 }
                 else if (versionNumber >= 3)
                 {
@@ -258,7 +258,7 @@ namespace AldaVio
                     pointer.EntityType = XDataFunctions.GetWCEntity_Type(currentInsert);
                     // Version 3 and later pointers record the close set instead of the app id.
                     pointer.CloseSet = XDataFunctions.GetWCCloseSet(currentInsert);
-                    pointer.DB_REF_1 = XDataFunctions.GetWCDB_REF_1(currentInsert);
+                    pointer.DBRef = XDataFunctions.GetWCDB_REF_1(currentInsert);
                 }
             }
 

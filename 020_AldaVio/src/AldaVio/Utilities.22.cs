@@ -184,11 +184,11 @@ namespace AldaVio
                 stColl.Query.Where(stColl.Query.Type == pdiDst.Type);
             }
             // Only the first matching signal type is used. When nothing matches, CableTypeManu and
-            // CableTypeName keep whatever the record already held.
+            // CableType keep whatever the record already held.
             if (stColl.Query.Load())
             {
                 cables.CableTypeManu = stColl[0].CableManu != null ? stColl[0].CableManu : string.Empty;
-                cables.CableTypeName = !string.IsNullOrEmpty(stColl[0].MapName) ? stColl[0].MapName : string.Empty;
+                cables.CableType = !string.IsNullOrEmpty(stColl[0].CableType) ? stColl[0].CableType : string.Empty;
             }
             cables.Available = false;
 
@@ -196,12 +196,12 @@ namespace AldaVio
             cables.DestLoc = pdiDst.Sys != null ? pdiDst.Sys.Location : "<None>";
             cables.DestName = pdiDst.Name;
             cables.DestDescription = pdiDst.Sys != null ? pdiDst.Sys.Description : "<None>";
-            cables.ToDevice = pdiDst.Sys != null ? pdiDst.Sys.Name : "<None>";
+            cables.ToDevice = pdiDst.Sys != null ? pdiDst.Sys.Sysname : "<None>";
             cables.SRCType = pdiSrc.Type;
 
-            cables.SRCAlias = pdiSrc.Sys != null ? pdiSrc.Sys.Name : "<None>";
+            cables.SRCAlias = pdiSrc.Sys != null ? pdiSrc.Sys.Sysname : "<None>";
             cables.SRCConn = pdiSrc.Conn;
-            cables.SRCLocation = pdiSrc.Sys != null ? pdiSrc.Sys.Location : "<None>";
+            cables.SRCLoc = pdiSrc.Sys != null ? pdiSrc.Sys.Location : "<None>";
             cables.SRCPin = pdiSrc.Pin;
             cables.SRCDescription = pdiSrc.Sys != null ? pdiSrc.Sys.Description : AldaVio.Translation.xlate.TR("<None>");
             cables.ProjectName = System.IO.Path.GetFileNameWithoutExtension(VD.FileName);

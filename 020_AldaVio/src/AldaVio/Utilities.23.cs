@@ -62,7 +62,7 @@ namespace AldaVio
                 // This resets the query state of each project system's link collection once,
                 // before any drawing is scanned. New link rows from every drawing then collect in
                 // the same collections and are saved with sysCol.
-                item.SysnamesDrawingsSysnamesCollection.QueryReset();
+                item.SysnamesDrawingsSysnamesCollectionBySysNameID.QueryReset();
             }
 
             foreach (Drawings dwg in this.vdBranch.DataAccess.DrawingsCollection)
@@ -119,7 +119,7 @@ namespace AldaVio
                                 if (((Systems)s).Sysname.ToLower() == sysname.ToLower()) // if both systems equate then
                                 {
                                     UnassignedSystems unAssSys = dwg.UnassignedSystemsCollectionByFKDrawing.AddNew();
-                                    unAssSys.EquipmentName = ((Systems)s).Equipment;
+                                    unAssSys.EquipmentName = ((Systems)s).EquipmentName;
                                     unAssSys.Manufacturer = ((Systems)s).Manufacturer;
                                     unAssSys.FKDrawing = dwg.DrawingGUID;
                                     unAssSys.EntityType = s.EntityType;
@@ -151,13 +151,13 @@ namespace AldaVio
                                     if (unAssSys.Sysname.ToLower() == ((string)s.Sysname).ToLower())
                                     {
                                         // save it back to the model....
-                                        SysnamesDrawingsSysnames dSys = ((SysnamesDrawingsSysnames)s.SysnamesDrawingsSysnamesCollection.AddNew());
+                                        SysnamesDrawingsSysnames dSys = ((SysnamesDrawingsSysnames)s.SysnamesDrawingsSysnamesCollectionBySysNameID.AddNew());
 
                                         dSys.DrawingID = dwg.DrawingGUID;
                                         dSys.SysNameID = s.SysNameGUID;
                                         dSys.FigureHandle = unAssSys.Handle;
                                         dSys.DrawingName = dwg.DrawingName;
-                                        dSys.Sysname = s.Sysname;
+                                        dSys.SysName = s.Sysname;
                                         dSys.Save();
 
                                         sb.AppendLine(string.Format("Sysname: {0} \tDrawingPath: {1}", 
@@ -248,7 +248,7 @@ namespace AldaVio
                                 {
                                     UnassignedSystems unAssSys = dwg.UnassignedSystemsCollectionByFKDrawing.AddNew();
 
-                                    unAssSys.EquipmentName = s.Equipment;
+                                    unAssSys.EquipmentName = s.EquipmentName;
                                     unAssSys.Manufacturer = s.Manufacturer;
                                     unAssSys.FKDrawing = dwg.DrawingGUID;
                                     unAssSys.EntityType = s.EntityType;
@@ -275,12 +275,12 @@ namespace AldaVio
                                     if (unAssSys.Sysname.ToLower() == ((string)s.Sysname).ToLower())
                                     {
                                         // save it back to the model....
-                                        SysnamesDrawingsSysnames dSys = ((SysnamesDrawingsSysnamesCollection)s.SysnamesDrawingsSysnamesCollection).AddNew();
+                                        SysnamesDrawingsSysnames dSys = ((SysnamesDrawingsSysnamesCollection)s.SysnamesDrawingsSysnamesCollectionBySysNameID).AddNew();
                                         dSys.DrawingID = dwg.DrawingGUID;
                                         dSys.SysNameID = s.SysNameGUID;
                                         dSys.FigureHandle = unAssSys.Handle;
                                         dSys.DrawingPath = dwg.DrawingPath;
-                                        dSys.Sysname = s.Sysname;
+                                        dSys.SysName = s.Sysname;
                                         // The row is ended here and is stored by the sysCol.Save
                                         // call below. The row is filled with DrawingPath instead
                                         // of DrawingName.

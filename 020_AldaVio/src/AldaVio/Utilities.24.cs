@@ -53,7 +53,7 @@ namespace AldaVio {
                 // Old cable and unassigned rows for this drawing are deleted and saved before the
                 // rescan, so running it again does not duplicate rows. This runs only after the
                 // drawing opens, so a drawing that fails to open keeps its earlier rows.
-                currDrawing.CablesDrawingsCablesCollectionByFKDrawing.MarkAllAsDeleted();
+                currDrawing.CablesDrawingsCablesCollectionByDrawingID.MarkAllAsDeleted();
                 currDrawing.UnassignedCablesCollectionByFKDrawing.MarkAllAsDeleted();
                 currDrawing.Save();
 
@@ -88,14 +88,14 @@ namespace AldaVio {
                         newUnassigned.DestSys = currCable.DestSys;
                         newUnassigned.DestPin = currCable.DestPin;
                         newUnassigned.DestConn = currCable.DestConn;
-                        newUnassigned.UserName = Environment.UserName;
+                        newUnassigned.CreatedBy = Environment.UserName;
                         
                         continue;
                     }
                     
                     // This row is added before the system lookups below. If a lookup skips the
                     // cable, the row stays in the drawing's collection anyway.
-                    CablesDrawingsCables newCable = currDrawing.CablesDrawingsCablesCollectionByFKDrawing.AddNew();
+                    CablesDrawingsCables newCable = currDrawing.CablesDrawingsCablesCollectionByDrawingID.AddNew();
                     SysnamesCablesSysnames newSysCable;
 
                     Cables dbCable;
@@ -103,11 +103,11 @@ namespace AldaVio {
                     newCable.CableID = currCable.CableGUID;
                     newCable.DrawingID = currDrawing.DrawingGUID;
                     newCable.CableNo = currCable.CableNo;
-                    newCable.SRCSys = currCable.SRCSys;
-                    newCable.SRCPin = currCable.SRCPin;
+                    newCable.SrcSys = currCable.SRCSys;
+                    newCable.SrcPin = currCable.SRCPin;
                     newCable.DestSys = currCable.DestSys;
                     newCable.DestPin = currCable.DestPin;
-                    newCable.Handle = currCable.Handle;
+                    newCable.FigureHandle = currCable.Handle;
 
                     vdBranch.DataAccess.SystemsCollection.QueryReset();
 
@@ -158,8 +158,8 @@ namespace AldaVio {
                     newSysCable.DestPin = dbCable.DestPin;
                     newSysCable.DestSys = dbCable.DestSys;
                     newSysCable.DrawingName = dbCable.DrawingName;
-                    newSysCable.Handle = currCable.Handle;
-                    newSysCable.SRCPin = dbCable.SRCPin;
+                    newSysCable.FigureHandle = currCable.Handle;
+                    newSysCable.SrcPin = dbCable.SRCPin;
                     newSysCable.SrcSys = dbCable.SRCSys;
                     newSysCable.SysNameID = srcsysGUID;
 
@@ -168,8 +168,8 @@ namespace AldaVio {
                     newSysCable.DestPin = dbCable.DestPin;
                     newSysCable.DestSys = dbCable.DestSys;
                     newSysCable.DrawingName = dbCable.DrawingName;
-                    newSysCable.Handle = currCable.Handle;
-                    newSysCable.SRCPin = dbCable.SRCPin;
+                    newSysCable.FigureHandle = currCable.Handle;
+                    newSysCable.SrcPin = dbCable.SRCPin;
                     newSysCable.SrcSys = dbCable.SRCSys;
                     newSysCable.SysNameID = destsysGUID;
 

@@ -40,7 +40,7 @@ namespace AldaVio
             fmats.QueryReset();
             // Only the format flagged as selected is used. If no row matches, the import stops
             // with a message.
-            fmats.Query.Where(fmats.Query.IsSelected == true);
+            fmats.Query.Where(fmats.Query.SelectedFormat == true);
             if (fmats.Query.Load())
             {
                 formatMaskSimple = fmats[0].FormatMaskSimple;
@@ -132,7 +132,7 @@ namespace AldaVio
                             continue;
                         }
 
-                        SystemsCollection existingSystemNames = vdBranch.DataAccess.SystemsCollection.GetSystemsBySysname(system.Sysname);
+                        SystemsCollection existingSystemNames = vdBranch.DataAccess.SystemsCollection.FindBySysName(system.Sysname);
 
                         unassignedSysnames.Filter = null;
                         // Before a real name is stored, any unassigned row for the same figure
@@ -160,7 +160,7 @@ namespace AldaVio
 
                             // The name is queried again after saving, so the link row uses the
                             // SysNameGUID as it was stored in the database.
-                            SystemsCollection sys = vdBranch.DataAccess.SystemsCollection.GetSystemsBySysname(system.Sysname);
+                            SystemsCollection sys = vdBranch.DataAccess.SystemsCollection.FindBySysName(system.Sysname);
 
                             if (sys != null && !String.IsNullOrEmpty(system.SysNameGUID.ToString()))
                             {
@@ -173,7 +173,7 @@ namespace AldaVio
                                     newSysname.SysNameID = sys[0].SysNameGUID.Value;
                                     newSysname.SysNameDrawingGUID = system.SysNameDrawingGUID.ToString();
                                     newSysname.DrawingName = drawing.DrawingName;
-                                    newSysname.Sysname = system.Sysname;
+                                    newSysname.SysName = system.Sysname;
                                     newSysname.EndEdit();
                                     drawing.SysnamesDrawingsSysnamesCollectionByDrawingID.Save();
                                     vdBranch.MainForm.CommandLine.Log(String.Format("Saved sysname {0}", system.Sysname));
@@ -207,7 +207,7 @@ namespace AldaVio
                                         dSystem.SysNameID = existingSystemNames[0].SysNameGUID;
                                         dSystem.SysNameDrawingGUID = system.SysNameDrawingGUID.ToString();
                                         dSystem.DrawingName = drawing.DrawingName;
-                                        dSystem.Sysname = system.Sysname;
+                                        dSystem.SysName = system.Sysname;
                                         dSystem.EndEdit();
 
                                         // A failed save of one link row is ignored, so the other

@@ -181,7 +181,7 @@ namespace AldaVio
             if (!vdBranch.DataAccess.GlobalManufacturersCollection.Query.Load())
                 return null;
 
-            globEquipCol = (AldaVio.GlobalDataAccess.EquipmentCollection)vdBranch.DataAccess.GlobalManufacturersCollection[0].Equipment;
+            globEquipCol = (AldaVio.GlobalDataAccess.EquipmentCollection)vdBranch.DataAccess.GlobalManufacturersCollection[0].EquipmentCollectionByFKManufacturer;
 
             // Equipment is matched by name within that manufacturer only; duplicates again resolve
             // to the first row loaded.

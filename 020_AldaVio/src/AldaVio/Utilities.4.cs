@@ -93,7 +93,7 @@ namespace AldaVio
                     cablesCol.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
                     // Cables whose destination is this system become its inputs, using the
                     // destination pin and connector.
-                    cablesCol.Query.Where(cablesCol.Query.DestSys == systemsCol[i].SysName);
+                    cablesCol.Query.Where(cablesCol.Query.DestSys == systemsCol[i].Sysname);
 
                     if (cablesCol.Query.Load())
                     {
@@ -142,7 +142,7 @@ namespace AldaVio
                     cablesCol.QueryReset();
                     // Cables that start at this system become its outputs, using the origin pin
                     // and connector.
-                    cablesCol.Query.Where(cablesCol.Query.OrigSys == systemsCol[i].SysName);
+                    cablesCol.Query.Where(cablesCol.Query.SRCSys == systemsCol[i].Sysname);
 
                     if (cablesCol.Query.Load())
                     {
@@ -153,8 +153,8 @@ namespace AldaVio
                             Outputs NewOutput = new Outputs(); 
 
                             NewOutput.Type = cbl.SignalType;
-                            NewOutput.Name = cbl.OrigPin;
-                            NewOutput.Conn = cbl.OrigConn;
+                            NewOutput.Name = cbl.SRCPin;
+                            NewOutput.Conn = cbl.SRCConn;
 
                             lstOutputs.Add(NewOutput);
                         }
@@ -186,7 +186,7 @@ namespace AldaVio
                     if (IEHPJNMODEHINLGPAFLMFLODJIFCLDHFCCED != null)
                     {
                         IEHPJNMODEHINLGPAFLMFLODJIFCLDHFCCED(this, new AldaVio.Delegates.WCGenericEventArgs("LOADCONNECTORS",
-                            string.Format("Loading I/Os into {0} with SystemType {1}", systemsCol[i].PKSys, systemsCol[i].EquipmentName)));
+                            string.Format("Loading I/Os into {0} with SystemType {1}", systemsCol[i].SysNameGUID, systemsCol[i].EquipmentName)));
                     }
 
                     continue;

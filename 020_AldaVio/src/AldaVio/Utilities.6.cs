@@ -52,7 +52,7 @@ namespace AldaVio
                 {
                     foreach (Systems systems in SystemsToUpdate)
                     {
-                        if (systems2.SystemName != systems.SystemName)
+                        if (systems2.Sysname != systems.Sysname)
                         {
                             continue;
                         }
@@ -67,13 +67,13 @@ namespace AldaVio
                             // The rename is applied only for the UpdateSystemInDrawing call and
                             // undone below, so the caller's objects keep their old name and still
                             // match SystemName in the next drawing.
-                            oldName = systems.SystemName;
-                            systems.SystemName = NewSysNameIfAny;
+                            oldName = systems.Sysname;
+                            systems.Sysname = NewSysNameIfAny;
                         }
 
                         if (this.UpdateSystemInDrawing(document, systems))
                         {
-                            builder.AppendLine(string.Format(xlate.TR(StringProtection.StringTable.Get(41166)), systems.SystemName));
+                            builder.AppendLine(string.Format(xlate.TR(StringProtection.StringTable.Get(41166)), systems.Sysname));
                             builder.AppendLine(string.Format(xlate.TR(StringProtection.StringTable.Get(41194)), Path.GetFileName(document.FileName)));
                             builder.AppendLine(xlate.TR(StringProtection.StringTable.Get(41210)));
                         }
@@ -82,7 +82,7 @@ namespace AldaVio
                         {
                             // This restore has to come before MoveMechSysInDwg, which therefore
                             // runs with the old name.
-                            systems.SystemName = oldName;
+                            systems.Sysname = oldName;
                         }
 
                         // This runs for every matching system even when UpdateSystemInDrawing
@@ -140,7 +140,7 @@ namespace AldaVio
             dataAccess.CablesCollection.QueryReset();
             // Both queries filter on the old sys.SystemName, so sNewSysName must not already be
             // written onto sys before this call.
-            dataAccess.CablesCollection.Query.Where(dataAccess.CablesCollection.Query.SRCSys == sys.SystemName);
+            dataAccess.CablesCollection.Query.Where(dataAccess.CablesCollection.Query.SRCSys == sys.Sysname);
             if (dataAccess.CablesCollection.Query.Load())
             {
                 foreach (Cables cables in dataAccess.CablesCollection)
@@ -158,7 +158,7 @@ namespace AldaVio
                     }
                     else
                     {
-                        cables.SRCLoc = sys.LocationWithElevation;
+                        cables.SRCLoc = sys.QualifiedLocation;
                     }
 
                     if (OverWriteAlias)
@@ -193,7 +193,7 @@ namespace AldaVio
             plus = 0;
 
             dataAccess.CablesCollection.QueryReset();
-            dataAccess.CablesCollection.Query.Where(dataAccess.CablesCollection.Query.DestSys == sys.SystemName);
+            dataAccess.CablesCollection.Query.Where(dataAccess.CablesCollection.Query.DestSys == sys.Sysname);
             if (dataAccess.CablesCollection.Query.Load())
             {
                 foreach (Cables cables in dataAccess.CablesCollection)
@@ -215,7 +215,7 @@ namespace AldaVio
 
                     if (OverWriteAlias)
                     {
-                        cables.DestAlias = sys.Alias;
+                        cables.DSTAlias = sys.Alias;
                     }
 
                     if (!string.IsNullOrEmpty(sNewSysName))

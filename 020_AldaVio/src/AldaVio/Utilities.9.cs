@@ -83,20 +83,20 @@ namespace AldaVio
 
                 // Destination fields are only checked after the source point is found, so a cable
                 // with both ends bad is reported once, for the source.
-                if (String.IsNullOrEmpty(crItem.DestSysNo) || String.IsNullOrEmpty(crItem.DestPin))
+                if (String.IsNullOrEmpty(crItem.DestSys) || String.IsNullOrEmpty(crItem.DestPin))
                 {
                     ProblemCableNos += LanguageStrRepo.Strings.BrokenCableInfoErr;
                     continue;
                 }
 
-                DestPoint = IOPtFromList(crItem.DestSysNo, crItem.DestPin, true);
+                DestPoint = IOPtFromList(crItem.DestSys, crItem.DestPin, true);
                 if (DestPoint == null)
                 {
                     ShortCable = new string[6];
 
                     ShortCable[0] = ProblemCableNos;
                     ShortCable[1] = LanguageStrRepo.Strings.IOPtNotFoundTag;
-                    ShortCable[2] = crItem.DestSysNo;
+                    ShortCable[2] = crItem.DestSys;
                     ShortCable[3] = ":";
                     ShortCable[4] = crItem.DestPin;
                     ShortCable[5] = LanguageStrRepo.Strings.ProblemCableSeparator;
@@ -120,7 +120,7 @@ namespace AldaVio
                                         crItem.CableNo,
                                         crItem.SRCSys,
                                         crItem.SRCPin,
-                                        crItem.DestSysNo,
+                                        crItem.DestSys,
                                         crItem.DestPin);
 
                 DetailsToSave = new DrawCableInfo();

@@ -166,7 +166,7 @@ namespace AldaVio
             // The group permissions are applied to the global connector collection before the new
             // connector is added to it.
             AldaVio.GlobalDataAccess.Connectors newConn = (AldaVio.GlobalDataAccess.Connectors)gDataAccess.DataAccess.GlobalConnectorsCollection.AddNew();
-            newConn.Name = frmDlg.ItemName;
+            newConn.Connector = frmDlg.ItemName;
             newConn.Description = frmDlg.ItemDesc;
             newConn.EndEdit();
             ((EntitySpaces.Core.esEntity)newConn).Collection.Save();

@@ -46,7 +46,7 @@ namespace AldaVio
             // A profile matches only when both its source and destination connectors equal the
             // selected cable's. The Where needs a selected cable here, because it is not
             // null-checked before this point.
-            lCol.Query.Where(lCol.Query.Conn == CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SRCConn,
+            lCol.Query.Where(lCol.Query.Conn1 == CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SRCConn,
                 lCol.Query.Conn2 == CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestConn);
 
             // "<None>" is always the first entry, even when no profiles match.

@@ -126,7 +126,7 @@ namespace AldaVio
 		{
 			ManufacturersCollection CollManufacturers = new ManufacturersCollection();
 			CollManufacturers.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalEquipmentConnection.Name;
-			CollManufacturers.Query.Where(CollManufacturers.Query.IsCableManufacturer == true);
+			CollManufacturers.Query.Where(CollManufacturers.Query.DisplayInCableTypes == true);
 			CollManufacturers.Query.Load();
 			NPEPLFHDKNCFOMKDLDBANOPOOHPBAEENADKJ.DataSource = null;
 			NPEPLFHDKNCFOMKDLDBANOPOOHPBAEENADKJ.DataSource = CollManufacturers;

@@ -155,8 +155,8 @@ namespace AldaVio
             // numbered, its placeholder is deleted so it no longer counts as unassigned.
             AldaVio.ProjectFile.DAL.UnassignedCablesCollection unassignedCables = new AldaVio.ProjectFile.DAL.UnassignedCablesCollection();
             unassignedCables.es.Connection.Name = _app.CurrentProjectConnection.Name;
-            unassignedCables.Query.Where(unassignedCables.Query.DrawingID == this.parent.DrawingsItem.DrawingGUID
-                , unassignedCables.Query.CableID == this.cableFigure.Handle.ToString());
+            unassignedCables.Query.Where(unassignedCables.Query.FKDrawing == this.parent.DrawingsItem.DrawingGUID
+                , unassignedCables.Query.Handle == this.cableFigure.Handle.ToString());
             if (unassignedCables.Query.Load())
             {
                 _app.Commands.AppendHistory(string.Format(xlate.TR("Removed unassigned cable '{0}'"), this.cableFigure.Handle.ToString()));
@@ -170,8 +170,8 @@ namespace AldaVio
             {
                 // The same collection and query are reused with new criteria for the linked
                 // sheet's figure.
-                unassignedCables.Query.Where(unassignedCables.Query.DrawingID == drawing.DrawingGUID
-                    , unassignedCables.Query.CableID == otherCable.Handle.ToString());
+                unassignedCables.Query.Where(unassignedCables.Query.FKDrawing == drawing.DrawingGUID
+                    , unassignedCables.Query.Handle == otherCable.Handle.ToString());
                 if (unassignedCables.Query.Load())
                 {
                     _app.Commands.AppendHistory(string.Format(xlate.TR("Removed pointed unassigned cable '{0}'"), this.cableFigure.Handle.ToString()));
@@ -187,7 +187,7 @@ namespace AldaVio
             SystemsCollection sourceSystems = new SystemsCollection();
             sourceSystems.es.Connection.Name = _app.CurrentProjectConnection.Name;
             sourceSystems.QueryReset();
-            sourceSystems.Query.Where(sourceSystems.Query.SysName == this.cable.SRCSys);
+            sourceSystems.Query.Where(sourceSystems.Query.Sysname == this.cable.SRCSys);
 
             // System links are written only when both the source and the destination system names
             // resolve to rows. If either lookup fails, neither the link rows nor the drawing-cable
@@ -197,7 +197,7 @@ namespace AldaVio
                 SystemsCollection destSystems = new SystemsCollection();
                 destSystems.es.Connection.Name = _app.CurrentProjectConnection.Name;
                 destSystems.QueryReset();
-                destSystems.Query.Where(destSystems.Query.SysName == this.cable.DestSys);
+                destSystems.Query.Where(destSystems.Query.Sysname == this.cable.DestSys);
 
                 if (destSystems.Query.Load())
                 {
@@ -238,7 +238,7 @@ namespace AldaVio
                     cablesDrawingsCablesCollection.es.Connection.Name = _app.CurrentProjectConnection.Name;
                     CablesDrawingsCables cablesDrawingsCables = cablesDrawingsCablesCollection.AddNew();
                     cablesDrawingsCables.CableID = this.cable.CableGUID;
-                    cablesDrawingsCables.CableNumber = this.cable.CableNo;
+                    cablesDrawingsCables.CableNo = this.cable.CableNo;
                     cablesDrawingsCables.DestPin = this.cable.DestPin;
                     cablesDrawingsCables.DestSys = this.cable.DestSys;
                     cablesDrawingsCables.DrawingID = this.parent.DrawingsItem.DrawingGUID;
@@ -283,13 +283,13 @@ namespace AldaVio
                         cableConductors = (AldaVio.ProjectFile.DAL.CableConductors)cableConductorsCollection.AddNew();
                         cableConductors.CableID = this.cable.CableGUID;
                         cableConductors.CablePN = pinProfile.CablePN;
-                        cableConductors.ConductorColor = pinProfile.ConductorColor;
+                        cableConductors.ColorCode = pinProfile.ColorCode;
                         cableConductors.Conductor = pinProfile.Conductor;
                         cableConductors.Conn1 = pinProfile.Conn1;
                         cableConductors.Conn1JumperedTo = pinProfile.Conn1JumperedTo;
                         cableConductors.Conn2 = pinProfile.Conn2;
                         cableConductors.Conn2JumperedTo = pinProfile.Conn2JumperedTo;
-                        cableConductors.ProjectRevision = this.cable.ProjectRevision;
+                        cableConductors.CurrentProjectRevision = this.cable.ProjectRevision;
                         cableConductors.TotalBundlesInLayer = pinProfile.TotalBundlesInLayer;
                         cableConductors.WireTagGuid = pinProfile.WireTagGuid;
                         cableConductors.Gauge = pinProfile.Gauge;

@@ -52,7 +52,7 @@ namespace AldaVio
                 }
             }
 
-            utilities.SafeSetAttributeValue(insert, "EQUIPMENT_NAME", SystemToWorkWith.SysName);
+            utilities.SafeSetAttributeValue(insert, "EQUIPMENT_NAME", SystemToWorkWith.Sysname);
             utilities.SafeSetAttributeValue(insert, "EQUIPMENT_MANUFACTURER", CurrentEquipment.UpToManufacturers.ManufacturerName);
             utilities.SafeSetAttributeValue(insert, "ACTUAL_LOC", CurrentEquipment.EquipmentName);
             utilities.SafeSetAttributeValue(insert, "EQUIPMENT_TAG_NAME", SystemToWorkWith.Alias);
@@ -135,7 +135,7 @@ namespace AldaVio
             unassignedCables.QueryReset();
             // Loaded once for this drawing only; each iteration narrows it in memory with Filter
             // instead of querying again.
-            unassignedCables.Query.Where(unassignedCables.Query.DrawingFile == drawForm.DrawingsItem.DrawingGUID);
+            unassignedCables.Query.Where(unassignedCables.Query.FKDrawing == drawForm.DrawingsItem.DrawingGUID);
             unassignedCables.Query.Load();
 
             CablesCollection cables = new CablesCollection();
@@ -152,7 +152,7 @@ namespace AldaVio
                     cables.QueryReset();
                     // Matches on the tag read before the overwrite and the port name from the
                     // cloned attribute; only the first match is updated.
-                    cables.Query.Where(cables.Query.DestSysAlias == tagName, cables.Query.DestPin == inputPort.Name);
+                    cables.Query.Where(cables.Query.DSTAlias == tagName, cables.Query.DestPin == inputPort.Name);
                     if (cables.Query.Load())
                     {
                         // The destination end takes the new system name, location and alias, with
@@ -160,10 +160,10 @@ namespace AldaVio
                         cables[0].DestSys = SelectedSystem.SysName;
                         cables[0].DestPin = inputName;
                         cables[0].DestLoc = SelectedSystem.QualifiedLocation;
-                        cables[0].DestSysAlias = SelectedSystem.Alias;
+                        cables[0].DSTAlias = SelectedSystem.Alias;
                         cables.Save();
                         assigned = true;
-                        MyMessageBox(string.Format(xlate.TR(""), cables[0].CableNumber));
+                        MyMessageBox(string.Format(xlate.TR(""), cables[0].CableNo));
                     }
                 }
 
@@ -172,16 +172,16 @@ namespace AldaVio
                 if (outputAttrib != null && !string.IsNullOrEmpty(cable.DestSys))
                 {
                     cables.QueryReset();
-                    cables.Query.Where(cables.Query.SRCSysAlias == tagName, cables.Query.SRCPin == outputPort.Name);
+                    cables.Query.Where(cables.Query.SRCAlias == tagName, cables.Query.SRCPin == outputPort.Name);
                     if (cables.Query.Load())
                     {
                         cables[0].SRCSys = SelectedSystem.SysName;
                         cables[0].SRCPin = outputName;
-                        cables[0].SRCSysAlias = SelectedSystem.Alias;
+                        cables[0].SRCAlias = SelectedSystem.Alias;
                         cables[0].SRCLoc = SelectedSystem.QualifiedLocation;
                         cables.Save();
                         assigned = true;
-                        MyMessageBox(string.Format(xlate.TR(""), cables[0].CableNumber));
+                        MyMessageBox(string.Format(xlate.TR(""), cables[0].CableNo));
                     }
                 }
 
@@ -216,7 +216,7 @@ namespace AldaVio
                 sysnameDrawing.DrawingID = drawForm.DrawingsItem.DrawingGUID;
                 sysnameDrawing.DrawingName = drawForm.DrawingsItem.DrawingName;
                 sysnameDrawing.FigureHandle = insert.Handle.ToStringValue();
-                sysnameDrawing.SysName = SystemToWorkWith.SysName;
+                sysnameDrawing.SysName = SystemToWorkWith.Sysname;
                 sysnameDrawing.SysNameID = SystemToWorkWith.SysNameGUID;
                 sysnameDrawing.Save();
                 sysnameDrawings.Save();
@@ -225,7 +225,7 @@ namespace AldaVio
                 unassignedSystems.es.Connection.Name = CurrentProject.CurrentProjectConnection.Name;
                 // Removes this system from the drawing's unplaced list; only rows for this drawing
                 // and system name are deleted.
-                unassignedSystems.Query.Where(unassignedSystems.Query.DrawingFile == drawForm.DrawingsItem.DrawingGUID, unassignedSystems.Query.SysName == sysnameDrawing.SysName);
+                unassignedSystems.Query.Where(unassignedSystems.Query.FKDrawing == drawForm.DrawingsItem.DrawingGUID, unassignedSystems.Query.SysName == sysnameDrawing.SysName);
                 if (unassignedSystems.Query.Load())
                 {
                     unassignedSystems.MarkAllAsDeleted();

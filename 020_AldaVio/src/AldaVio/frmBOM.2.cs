@@ -178,7 +178,7 @@ namespace AldaVio
                                 // price could come from another maker's cable with the same name.
                                 cbType.Query.es.DefaultConjunction = esConjunction.And;
                                 cbType.Query.Where(cbType.Query.CableType == cbTemp.CableType,
-                                    cbType.Query.FKManufacturer == manufCollection[0].ManufacturerID);
+                                    cbType.Query.ManufacturerID == manufCollection[0].ManufacturerID);
                                 if (cbType.Query.Load())
                                 {
                                     bomDetail.Cost1 = (System.Double)cbType[0].CableCost1;
@@ -241,7 +241,7 @@ namespace AldaVio
                             if (!String.IsNullOrEmpty(cb.SRCConn))
                             {
                                 connectorsCollection.QueryReset();
-                                connectorsCollection.Query.Where(connectorsCollection.Query.ConnType == cb.SRCConn);
+                                connectorsCollection.Query.Where(connectorsCollection.Query.Connector == cb.SRCConn);
                                 if (connectorsCollection.Query.Load())
                                 {
                                     bomDetail.Cost1 = (System.Double)connectorsCollection[0].ConnCost1;
@@ -289,7 +289,7 @@ namespace AldaVio
                             if (!String.IsNullOrEmpty(cbTemp.DestConn))
                             {
                                 connectorsCollection.QueryReset();
-                                connectorsCollection.Query.Where(connectorsCollection.Query.ConnType == cbTemp.DestConn);
+                                connectorsCollection.Query.Where(connectorsCollection.Query.Connector == cbTemp.DestConn);
                                 if (connectorsCollection.Query.Load())
                                 {
                                     bomDetail.Cost1 = (System.Double)connectorsCollection[0].ConnCost1;

@@ -45,7 +45,7 @@ namespace AldaVio
             OAHLENFOODLCBJJJAFLDABHHOJIPICLPMINM.Refresh();
             // Unlike the ProgressEventArgs handler, the message is always passed on, even when
             // null or empty, and e.data must hold a string or the cast throws.
-            IAMDOPHMDAIFKENALICHPBCBNFDMFHFGEJEA((string)e.data);
+            IAMDOPHMDAIFKENALICHPBCBNFDMFHFGEJEA((string)e.message);
             Application.DoEvents();
         }
 

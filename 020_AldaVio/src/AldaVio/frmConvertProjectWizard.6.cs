@@ -352,9 +352,9 @@ namespace AldaVio
                 // revisions the new row stores 3.
                 accountinfo.ProjectRevisionCount = local.ProjectRevisionsCollections.Count + 1;
 
-                accountinfo.CreateDate = DateTime.Now;
+                accountinfo.CreatedOn = DateTime.Now;
 
-                accountinfo.ModifiedDate = DateTime.Now;
+                accountinfo.ModifiedOn = DateTime.Now;
             }
             catch (Exception ex)
             {

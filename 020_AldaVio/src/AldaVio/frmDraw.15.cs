@@ -202,9 +202,9 @@ namespace AldaVio
                     {
                         var sysNameFormatCollection = new SysNameFormatMasterCollection();
                         sysNameFormatCollection.es.Connection.Name = application.CurrentProjectConnection.Name;
-                        sysNameFormatCollection.Query.Where(sysNameFormatCollection.Query.IsDefault == true);
+                        sysNameFormatCollection.Query.Where(sysNameFormatCollection.Query.SelectedFormat == true);
                         if (sysNameFormatCollection.Query.Load())
-                            system.FKSysNameFormat = sysNameFormatCollection[0].SysNameFormatGUID;
+                            system.FKSysNameFormat = sysNameFormatCollection[0].FormatGUID;
                     }
 
                     var systemsCollection = new SystemsCollection();
@@ -228,10 +228,10 @@ namespace AldaVio
                 unassignedSystemsCollection.es.Connection.Name =
                     this.application.CurrentProjectConnection.Name;
                 // Unassigned-system rows for this insert are matched by drawing and by the insert
-                // handle kept in Remarks, then deleted now that the insert has a name.
+                // handle kept in FigureHandle, then deleted now that the insert has a name.
                 unassignedSystemsCollection.Query.Where(
                                     unassignedSystemsCollection.Query.FKDrawing == DrawingsItem.DrawingGUID,
-                                    unassignedSystemsCollection.Query.Remarks == ins.Handle.ToString());
+                                    unassignedSystemsCollection.Query.FigureHandle == ins.Handle.ToString());
                 if (unassignedSystemsCollection.Query.Load())
                 {
                     // The view is zoomed to extents only when matching unassigned rows were found.

@@ -51,8 +51,8 @@ namespace AldaVio
                         unassignedCables.es.Connection.Name = application.CurrentProjectConnection.Name;
                         // Handle and drawing GUID together identify the row; a handle alone can
                         // repeat across drawings.
-                        unassignedCables.Query.Where(unassignedCables.Query.EntityHandle == polyline.Handle.ToStringValue(),
-                            unassignedCables.Query.DrawingGUID == ((esDrawings)DrawingsItem).DrawingGUID);
+                        unassignedCables.Query.Where(unassignedCables.Query.Handle == polyline.Handle.ToStringValue(),
+                            unassignedCables.Query.FKDrawing == ((esDrawings)DrawingsItem).DrawingGUID);
                         // Only the first matching row is deleted, even when the query loads more
                         // than one.
                         if (unassignedCables.Query.Load())
@@ -211,8 +211,8 @@ namespace AldaVio
                             unassignedSystems.es.Connection.Name = application.CurrentProjectConnection.Name;
                             if (DrawingsItem != null)
                             {
-                                unassignedSystems.Query.Where(unassignedSystems.Query.EntityHandle == myInsert.Handle.ToStringValue(),
-                                    unassignedSystems.Query.DrawingGUID == ((esDrawings)DrawingsItem).DrawingGUID);
+                                unassignedSystems.Query.Where(unassignedSystems.Query.FigureHandle == myInsert.Handle.ToStringValue(),
+                                    unassignedSystems.Query.FKDrawing == ((esDrawings)DrawingsItem).DrawingGUID);
                                 if (unassignedSystems.Query.Load())
                                 {
                                     application.Commands.AppendHistory(string.Format(AldaVio.Translation.xlate.TR("Unassigned equipment {0} {1} removed."),
@@ -290,7 +290,7 @@ namespace AldaVio
                                         ((esSystems)ss).Available = true;
                                         ((esSystems)ss).Alias = AldaVio.Translation.xlate.TR("Unassigned");
                                         ss.Manufacturer = AldaVio.Translation.xlate.TR("Unassigned");
-                                        ss.Model = AldaVio.Translation.xlate.TR("Unassigned");
+                                        ss.EquipmentName = AldaVio.Translation.xlate.TR("Unassigned");
                                         ss.Room = AldaVio.Translation.xlate.TR("Unassigned");
                                         ss.Rack = AldaVio.Translation.xlate.TR("Unassigned");
                                         application.DataAccess.SystemsCollection.Save();
@@ -334,7 +334,7 @@ namespace AldaVio
             // Child rows are only marked here; they are written when the collection save below
             // runs.
             cable.SysnamesCablesSysnamesCollectionByCableID.MarkAllAsDeleted();
-            cable.CableWiresCollectionByCableID.MarkAllAsDeleted();
+            cable.CableConductorsCollectionByCableID.MarkAllAsDeleted();
             // The whole shared cable collection is saved, so any other pending change in it is
             // written at the same time.
             application.DataAccess.CablesCollection.Save();

@@ -526,7 +526,7 @@ namespace AldaVio
                }
                else if (assignDlg.IsMultiCore && assignDlg.IsAutoAssign)
                {
-                  cableNumber = (string)newCable.CableNumber;
+                  cableNumber = (string)newCable.CableNo;
                   // The selected pair index becomes the base that later ManyToMany segments add
                   // their pair number to.
                   pairOffset = assignDlg.cboCablePairs.SelectedIndex;

@@ -113,7 +113,7 @@ namespace AldaVio
                                     // Marking the link rows as deleted takes effect in the
                                     // following cbl.Save, together with the reset fields.
                                     item.CablesDrawingsCablesCollectionByCableID.MarkAllAsDeleted();
-                                    item.SysnamesCablesCollectionByCableID.MarkAllAsDeleted();
+                                    item.SysnamesCablesSysnamesCollectionByCableID.MarkAllAsDeleted();
                                     item.ReplacedBY = "";
                                     item.EndEdit();
                                     // This saves the whole collection, so every cable loaded for
@@ -121,7 +121,7 @@ namespace AldaVio
                                     cbl.Save();
                                     application.Commands.AppendHistory(string.Format(
                                     xlate.TR("Cable {0} is updated."),
-                                    item.Sysname)
+                                    item.CableNo)
                                 );
 
                                 }
@@ -255,7 +255,7 @@ namespace AldaVio
                             {
                                 int id;
                                 if (int.TryParse(str, out id))
-                                    sys.Query.Where(sys.Query.SysNameID == id);
+                                    sys.Query.Where(sys.Query.SysNameGUID == id);
                                 else
                                 {
                                     // As with cables, the previous query is reset only on the GUID

@@ -143,7 +143,7 @@ namespace AldaVio
             {
                 unassignedCable.SRCPort = pdiSrc.Name;
                 unassignedCable.SRCPin = (string)pdiSrc.Port;
-                unassignedCable.SourceSys = pdiSrc.System.Sysname;
+                unassignedCable.SRCSys = pdiSrc.System.Sysname;
             }
 
             // Links the unassigned cable to the drawing shown in this window through its GUID.
@@ -175,7 +175,7 @@ namespace AldaVio
             unassignedCable.CableName = cable.Conn;
             unassignedCable.SRCPort = cable.SRCPort;
             unassignedCable.SRCPin = cable.SRCPin;
-            unassignedCable.SourceSys = cable.SourceSys;
+            unassignedCable.SRCSys = cable.SRCSys;
 
             unassignedCable.FKDrawing = this.DrawingsItem.DrawingGUID;
 

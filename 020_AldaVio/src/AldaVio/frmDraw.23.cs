@@ -223,7 +223,7 @@ namespace AldaVio
                 foreach (var item in DA.SystemsCollection)
                 {
                     Systems Sys = item as Systems;
-                    vdAttributeDefinition attdef = Ins.SetAttributeValue("SYSNAME", Sys.SystemName);
+                    vdAttributeDefinition attdef = Ins.SetAttributeValue("SYSNAME", Sys.Sysname);
 
                 }
 
@@ -267,7 +267,7 @@ namespace AldaVio
                 {
                     Systems Sys = item as Systems;
 
-                    string SysName = Sys.SystemName;
+                    string SysName = Sys.Sysname;
 
                     if (txt.TextString.Contains(SysName))
                     {
@@ -311,12 +311,12 @@ namespace AldaVio
                 foreach (var item in enumerator)
                 {
                     Systems Sys = item as Systems;
-                    if (txt.TextString.Contains(Sys.SystemName))
+                    if (txt.TextString.Contains(Sys.Sysname))
                     {
                         if (!txt.TextString.Trim().ToUpper().StartsWith("TERMINAL") && !txt.TextString.Trim().ToUpper().StartsWith("TERMINAL ENCLOSURES"))
                         {
 
-                            vdAttributeDefinition attdef = Ins.SetAttributeValue("SYSNAME", Sys.SystemName);
+                            vdAttributeDefinition attdef = Ins.SetAttributeValue("SYSNAME", Sys.Sysname);
                         }
                         break;
 

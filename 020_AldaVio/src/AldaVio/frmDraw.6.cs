@@ -126,8 +126,8 @@ namespace AldaVio
                         {
                             UnassignedCablesCollection ucables = new UnassignedCablesCollection();
                             ucables.Query.Where(ucables.Query.EquipmentName == this.application.ConnectionElement.Name &&
-                                                ucables.Query.DrawingGUID == this.DrawingsItem.DrawingGUID &&
-                                                ucables.Query.EnittyHandle == line.Handle.ToStringValue());
+                                                ucables.Query.FKDrawing == this.DrawingsItem.DrawingGUID &&
+                                                ucables.Query.Handle == line.Handle.ToStringValue());
                             if (ucables.Query.Load())
                             {
                                 ucables.MarkAllAsDeleted();
@@ -140,7 +140,7 @@ namespace AldaVio
                             // The entity handle string doubles as the cable GUID, which ties the
                             // record back to the drawn polyline by the same key used in the query
                             // above.
-                            cable.CableGuid = line.Handle.ToStringValue();
+                            cable.Handle = line.Handle.ToStringValue();
                             AddUnassignedCable(cable);
                         }
                     }

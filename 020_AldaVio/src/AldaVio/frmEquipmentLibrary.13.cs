@@ -52,7 +52,7 @@ namespace  AldaVio
             if (equip == null) return;
             ProjectFile.DAL.Systems System = new ProjectFile.DAL.Systems();
             System.User1 = (string)equip.User1;
-            System.SystemName = equip.EquipmentName; 
+            System.Sysname = equip.EquipmentName; 
             // The Manufacturer field receives the equipment GUID as text, while the maker's name
             // goes into User2.
             System.Manufacturer = equip.EquipmentGUID.ToString();

@@ -41,8 +41,8 @@ namespace AldaVio
 
             DisplayPropertyInfo loDisplayInfo = null;
             DisplayPropertyInfo loSelectedInfo = null;
-            if (!string.IsNullOrEmpty(loEquipment.DisplayProperties))
-                loDisplayInfo = new DisplayPropertyInfo(loEquipment.DisplayProperties);
+            if (!string.IsNullOrEmpty(loEquipment.DisplayParams))
+                loDisplayInfo = new DisplayPropertyInfo(loEquipment.DisplayParams);
 
             // Without project settings the display panel falls back to the preset default values.
             if (CurrentProject.ProjectSettings != null)

@@ -41,7 +41,7 @@ namespace AldaVio
             eq.Select(eqMan.ManufacturerName, eq);
             // A left join keeps equipment with no matching manufacturer; those rows get a null
             // ManufacturerName and sort by that null value.
-            eq.LeftJoin(eqMan).On(eqMan.ManuGUID == eq.ManuGUID);
+            eq.LeftJoin(eqMan).On(eqMan.ManuGUID == eq.FKManufacturer);
             eq.OrderBy(eqMan.ManufacturerName.Ascending, eq.EquipmentName.Ascending);
 
             // With an empty search the shared library returns every row, while the local library

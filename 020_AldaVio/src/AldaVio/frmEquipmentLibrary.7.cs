@@ -130,9 +130,9 @@ namespace AldaVio
 			// The item is saved before its inputs and outputs so its GUID is in place for their
 			// foreign keys.
 			_yu.Save();
-			foreach (Inputs _Inputs in _Row.InputsCollectionByFkEquipment)
+			foreach (Inputs _Inputs in _Row.InputsCollectionByFKEquip)
 			{
-				Inputs _NewInput = _yu.InputsCollectionByFkEquipment.AddNew();
+				Inputs _NewInput = _yu.InputsCollectionByFKEquip.AddNew();
 				// The foreign key is set first; the column loop skips one column by name, so
 				// copied columns must not include that one.
 				_NewInput.FKEquip = _yu.EquipmentGUID;
@@ -144,7 +144,7 @@ namespace AldaVio
 					}
 				}
 			}
-			_yu.InputsCollectionByFkEquipment.Save();
+			_yu.InputsCollectionByFKEquip.Save();
 			foreach (Outputs _Outputs in _Row.OutputsCollectionByFkEquipment)
 			{
 				Outputs _newOutput = _yu.OutputsCollectionByFkEquipment.AddNew();

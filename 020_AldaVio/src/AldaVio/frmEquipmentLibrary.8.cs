@@ -182,7 +182,7 @@ namespace AldaVio
             newEquip.OutputsCollectionByFkEquipment.Save();
             newEquip.Collection.Save();
 
-            SetStatus(xlate.TR("ה- ציוד נשמר") + equip.Name, 3000);
+            SetStatus(xlate.TR("ה- ציוד נשמר") + equip.EquipmentName, 3000);
         }
 
         /// <summary>

@@ -98,7 +98,7 @@ namespace AldaVio
             }
 
             sysNameFormatDetails = sysNameFormatMaster
-                .SysNameFormatDetailCollectionByFKSysNameFormatMaster.GetEnumerator();
+                .SysNameFormatDetailCollectionByFKSysNameFormatDetail.GetEnumerator();
             try {
                 while(sysNameFormatDetails.MoveNext()) {
                     sysNameFormatDetail = sysNameFormatDetails.Current;

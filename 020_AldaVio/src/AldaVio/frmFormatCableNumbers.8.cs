@@ -90,18 +90,18 @@ namespace AldaVio
         {
           if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SortInfo[0].SortOrder == DevExpress.Data.ColumnSortOrder.Ascending)
           {
-            master2.CableNoFormatDetailCollectionByFKCableNoFormatDetail.Sort = "SortOrder Asc";
+            master2.CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "SortOrder Asc";
           }
           else
           {
-            master2.CableNoFormatDetailCollectionByFKCableNoFormatDetail.Sort = "SortOrder Desc";
+            master2.CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "SortOrder Desc";
           }
         }
         else
         {
-          master2.CableNoFormatDetailCollectionByFKCableNoFormatDetail.Sort = "SortOrder Desc";
+          master2.CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "SortOrder Desc";
         }
-        foreach (CableNoFormatDetail detail2 in master2.CableNoFormatDetailCollectionByFKCableNoFormatDetail)
+        foreach (CableNoFormatDetail detail2 in master2.CableNoFormatDetailCollectionByFKCableFormatMaster)
         {
           // A CONSTANT part copies its Format into the lookup, so the same text is both the
           // composed value and the pattern it is matched against.

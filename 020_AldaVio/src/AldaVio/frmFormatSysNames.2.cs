@@ -136,9 +136,9 @@ namespace AldaVio
 				// A named field is wrapped with its name in the complex mask, e.g. field "Area"
 				// with format "AA" followed by a literal "-" gives "[Area:AA]-" and a simple mask
 				// of "AA-".
-				if (field.FieldName != string.Empty) {
+				if (field.Field != string.Empty) {
 					strMask.Append("[");
-					strMask.Append(field.FieldName);
+					strMask.Append(field.Field);
 					strMask.Append(":");
 					strMask.Append(field.Format);
 					strMask.Append("]");

@@ -99,10 +99,9 @@ namespace AldaVio
             oldDetailcollection.LoadAll();
 
             // One-way sync from the imported project's records into this project's collection;
-            // with KeepHere, a record present on both sides keeps this project's values, so
             // RecordsAddedHere counts only records new to this project.
-            SyncStats masterCollectionStats = oldMastercollection.Sync(masterCollection, SyncDirection.OneWay, ConflictDirective.KeepHere, null, null);
-            SyncStats detailCollectionStats = oldDetailcollection.Sync(detailCollection, SyncDirection.OneWay, ConflictDirective.KeepHere, null, null);
+            SyncStats masterCollectionStats = oldMastercollection.Sync(masterCollection, SyncDirection.Import, ConflictDirective.Fail, null, null);
+            SyncStats detailCollectionStats = oldDetailcollection.Sync(detailCollection, SyncDirection.Import, ConflictDirective.Fail, null, null);
 
             CableNoFormatMasterCollection cablemasterCollection = new CableNoFormatMasterCollection();
             // This source collection is pointed at a fixed connection name rather than
@@ -121,8 +120,8 @@ namespace AldaVio
             // The cable master target is the shared DataAccess collection, not a freshly loaded
             // one like the other three syncs, so what it adds lands in the collection the rest of
             // the program reads.
-            SyncStats dmasterCableCollectionStats = _ws.DataAccess.CableNoFormatMasters.Sync(cablemasterCollection, SyncDirection.OneWay, ConflictDirective.KeepHere, null, null);
-            SyncStats detailcableCollectionStats = cableOlddetailCollection.Sync(cabledetailCollection, SyncDirection.OneWay, ConflictDirective.KeepHere, null, null);
+            SyncStats dmasterCableCollectionStats = _ws.DataAccess.CableNoFormatMasters.Sync(cablemasterCollection, SyncDirection.Import, ConflictDirective.Fail, null, null);
+            SyncStats detailcableCollectionStats = cableOlddetailCollection.Sync(cabledetailCollection, SyncDirection.Import, ConflictDirective.Fail, null, null);
 
             StringBuilder syncMessage = new StringBuilder();
             // Reports the added counts from the sync stats; a value of zero means every imported

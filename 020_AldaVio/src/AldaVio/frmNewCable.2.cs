@@ -109,7 +109,7 @@ namespace AldaVio
             CableToWorkWith.SignalType = (string)EEFDECIFNEHDFAODEAFMOOJEOLKHBEPHGLMM.EditValue;
             CableToWorkWith.SRCAlias = BHCGMINOKEGAOMOENNIHDIJKGGOABMADAFFB.Text;
             CableToWorkWith.Fragment2 = CEEJLJJDFEKJOJNMIPJHOMGIIAJOFCJCNPGN.Text;
-            CableToWorkWith.DESTPin = (string)POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB.EditValue;
+            CableToWorkWith.DestPin = (string)POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB.EditValue;
             CableToWorkWith.SRCPin = (string)EFGKODNJAFHBHOGABHFIDNFHLPFCEJANJNNJ.EditValue;
             CableToWorkWith.System = (string)LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC.EditValue;
             CableToWorkWith.User1 = (string)HBONOHDAFEJADAGEGLFAJNFEBGNGKDCEOBPN.EditValue;
@@ -126,7 +126,7 @@ namespace AldaVio
             // formats always numbers cables by formats[0]. An empty format collection makes this
             // index fail. The number is built without committing it, so saving the cable is left
             // to the caller.
-            CableToWorkWith.CableNo = helper.ColectAllPartsNoCommit(formats[0], formats[0].CableNoFormatMasterID);
+            CableToWorkWith.CableNo = helper.ColectAllPartsNoCommit(formats[0], formats[0].FormatGUID);
         }
 
         private void OnCmbCableTypeName_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
@@ -151,9 +151,9 @@ namespace AldaVio
             typeCol.QueryReset();
             typeCol.Query.Where(typeCol.Query.ManufacturerID.Equal(manufCol[0].ManufacturerID));
             typeCol.Query.Load();
-            typeCol.Sort = GlobalDataAccess.CableTypesMetadata.ColumnNames.CableTypeName;
+            typeCol.Sort = GlobalDataAccess.CableTypesMetadata.ColumnNames.CableType;
             for (int i = 0; i < typeCol.Count; i++)
-                CIGMNADEDOPEOEEFJBECCLLGPAMLAOFMIFDP.Properties.Items.Add(typeCol[i].CableTypeName);
+                CIGMNADEDOPEOEEFJBECCLLGPAMLAOFMIFDP.Properties.Items.Add(typeCol[i].CableType);
         }
 
         private void OnCmbFunction_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
@@ -167,13 +167,13 @@ namespace AldaVio
             // loaded, so entries with empty names are skipped below.
             sysCol.es.Connection.Name = _Workspace.GlobalDataAccess.GlobalLibConnSettings.Name;
             sysCol.LoadAll();
-            sysCol.Sort = ProjectFile.DAL.SystemsMetadata.ColumnNames.SystemName;
+            sysCol.Sort = ProjectFile.DAL.SystemsMetadata.ColumnNames.Sysname;
 
             foreach (ProjectFile.DAL.Systems sy in sysCol)
             {
-                if (string.IsNullOrEmpty(sy.SystemName))
+                if (string.IsNullOrEmpty(sy.Sysname))
                     continue;
-                LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC.Properties.Items.Add(sy.SystemName);
+                LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC.Properties.Items.Add(sy.Sysname);
             }
         }
 

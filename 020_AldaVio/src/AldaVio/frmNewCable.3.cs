@@ -36,7 +36,7 @@ namespace AldaVio
 
             // The project system row supplies the manufacturer name and model that link it to the
             // library; only the first match is used if several systems share the tag.
-            systems.Query.Where(systems.Query.SysName == equipmentTag);
+            systems.Query.Where(systems.Query.Sysname == equipmentTag);
             if (!systems.Query.Load())
                 return;
 
@@ -50,14 +50,14 @@ namespace AldaVio
 
             // Both conditions must hold: the model name alone is not unique across manufacturers.
             equipment.Query.Where(equipment.Query.ManufacturerID == manufacturers[0].ManufacturerID,
-                equipment.Query.EquipmentName == systems[0].Model);
+                equipment.Query.EquipmentName == systems[0].EquipmentName);
             if (!equipment.Query.Load())
                 return;
 
             // Sorting the child collection before enumerating lists outputs alphabetically by
             // name.
-            equipment[0].OutputsCollectionByFKEquip.Sort = "Name ASC";
-            foreach (GlobalDataAccess.Outputs output in equipment[0].OutputsCollectionByFKEquip)
+            equipment[0].OutputsCollectionByFkEquipment.Sort = "Name ASC";
+            foreach (GlobalDataAccess.Outputs output in equipment[0].OutputsCollectionByFkEquipment)
                 cboOutputs.Properties.Items.Add(output);
         }
         #endregion
@@ -81,7 +81,7 @@ namespace AldaVio
             if (string.IsNullOrEmpty(equipmentTag))
                 return;
 
-            systems.Query.Where(systems.Query.SysName == equipmentTag);
+            systems.Query.Where(systems.Query.Sysname == equipmentTag);
             if (!systems.Query.Load())
                 return;
 
@@ -92,7 +92,7 @@ namespace AldaVio
                 return;
 
             equipment.Query.Where(equipment.Query.ManufacturerID == manufacturers[0].ManufacturerID,
-                equipment.Query.EquipmentName == systems[0].Model);
+                equipment.Query.EquipmentName == systems[0].EquipmentName);
             if (!equipment.Query.Load())
                 return;
 

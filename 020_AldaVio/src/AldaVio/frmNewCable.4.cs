@@ -26,7 +26,7 @@ namespace AldaVio
                 return;
             }
             BHCGMINOKEGAOMOENNIHDIJKGGOABMADAFFB.Text = systemsToWorkWith[0].Alias;
-            POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB.Text = systemsToWorkWith[0].SystemID.ToString();
+            POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB.Text = systemsToWorkWith[0].SysNameGUID.ToString();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

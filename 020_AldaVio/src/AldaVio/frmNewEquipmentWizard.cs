@@ -176,7 +176,7 @@ namespace AldaVio
             Guid pkManufacturer = (Guid)ctrlLookManufacturer.EditValue;
             GlobalDataAccess.ManufacturersCollection q = new GlobalDataAccess.ManufacturersCollection();
             q.es.Connection.Name = m_app.ConnectionE.Name;
-            q.Query.Where(q.Query.ManufacturerGUID == pkManufacturer);
+            q.Query.Where(q.Query.ManuGUID == pkManufacturer);
 
             if (!q.Query.Load())
             {

@@ -204,7 +204,7 @@ namespace AldaVio
                     }
                     else
                     {
-                        AddToProgressBars(AldaVio.Translation.xlate.TR("Error while loading drawing file: ") + Path.GetFileName(dwg.FileName));
+                        AddToProgressBars(AldaVio.Translation.xlate.TR("Error while loading drawing file: ") + Path.GetFileName(dwg.DrawingPath));
                     }
                 }
             }

@@ -37,17 +37,17 @@ namespace AldaVio
             // entry stays registered.
             esConfigSettings.ConnectionInfo.Connections.Add(remoteConn);
 
-            AldaVio.GlobalDataAccess.SyncDirection direction = AldaVio.GlobalDataAccess.SyncDirection.SourceToTarget;
+            AldaVio.GlobalDataAccess.SyncDirection direction = AldaVio.GlobalDataAccess.SyncDirection.Export;
             AldaVio.GlobalDataAccess.wcSynchronizer synchronizer = new AldaVio.GlobalDataAccess.wcSynchronizer();
-            synchronizer.OverallProgress += new AldaVio.GlobalDataAccess.DALSyncProgressHandler(OnOverallSyncProgress);
-            synchronizer.TableProgress += new AldaVio.GlobalDataAccess.DALSyncProgressHandler(OnTableSyncProgress);
+            synchronizer.SyncProgressGross += new AldaVio.GlobalDataAccess.DALSyncProgressHandler(OnOverallSyncProgress);
+            synchronizer.SyncProgressFine += new AldaVio.GlobalDataAccess.DALSyncProgressHandler(OnTableSyncProgress);
 
             string setting = Paths.GetSetting(SettingsPaths.Application, "", "");
             // An empty or whitespace-only application setting selects the local global connection.
             // Any other value selects the non-local one.
             bool useLocal = setting.Trim().Equals("");
 
-            synchronizer.SynchronizeAll(((DataAccess)LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalData).GetGlobalConnection(useLocal), remoteConn, null, null, direction, AldaVio.GlobalDataAccess.ConflictDirective.SourceWins);
+            synchronizer.SynchronizeAll(((DataAccess)LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalData).GetGlobalConnection(useLocal), remoteConn, null, null, direction, AldaVio.GlobalDataAccess.ConflictDirective.Fail);
 
             esConfigSettings.ConnectionInfo.Connections.Remove(remoteConn);
         }
@@ -78,12 +78,12 @@ namespace AldaVio
             localConn.ProviderMetadataKey = "";
             esConfigSettings.ConnectionInfo.Connections.Add(localConn);
 
-            AldaVio.ProjectFile.DAL.SyncDirection direction = AldaVio.ProjectFile.DAL.SyncDirection.SourceToTarget;
+            AldaVio.ProjectFile.DAL.SyncDirection direction = AldaVio.ProjectFile.DAL.SyncDirection.Export;
             AldaVio.ProjectFile.DAL.wcSynchronizer synchronizer = new AldaVio.ProjectFile.DAL.wcSynchronizer();
-            synchronizer.OverallProgress += new AldaVio.ProjectFile.DAL.DALSyncProgressHandler(OnOverallSyncProgress);
-            synchronizer.TableProgress += new AldaVio.ProjectFile.DAL.DALSyncProgressHandler(OnTableSyncProgress);
+            synchronizer.SyncProgressGross += new AldaVio.ProjectFile.DAL.DALSyncProgressHandler(OnOverallSyncProgress);
+            synchronizer.SyncProgressFine += new AldaVio.ProjectFile.DAL.DALSyncProgressHandler(OnTableSyncProgress);
 
-            synchronizer.SynchronizeAll(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectConnection, localConn, null, null, direction, AldaVio.ProjectFile.DAL.ConflictDirective.SourceWins);
+            synchronizer.SynchronizeAll(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectConnection, localConn, null, null, direction, AldaVio.ProjectFile.DAL.ConflictDirective.Fail);
 
             synchronizer = null;
             esConfigSettings.ConnectionInfo.Connections.Remove(localConn);
@@ -108,7 +108,7 @@ namespace AldaVio
             BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.Properties.Maximum = e.max;
             BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.EditValue = e.val;
             BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.Refresh();
-            FMPEIGCDBHFJJJJNICCAENCJCBIOAFGCJLCC(e.msg);
+            FMPEIGCDBHFJJJJNICCAENCJCBIOAFGCJLCC(e.message);
             // DoEvents lets the form repaint while the sync runs on the UI thread. It also lets
             // other UI events run in the middle of the sync.
             Application.DoEvents();

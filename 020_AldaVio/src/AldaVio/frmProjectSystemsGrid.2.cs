@@ -64,7 +64,7 @@ namespace AldaVio
             // and the next member access throw.
             BindGrid();
 
-            this.gvwMain.Columns[(string)systems.Query.SystemID].Visible = false;
+            this.gvwMain.Columns[(string)systems.Query.SysNameGUID].Visible = false;
             this.gvwMain.Columns[(string)systems.Query.ProjectID].Visible = false;
             this.gvwMain.Columns[(string)systems.Query.User5].Visible = false;
             this.gvwMain.Columns["Column1"].Visible = false;

@@ -156,7 +156,7 @@ namespace AldaVio
                 return;
             }
 
-            lookUpEdit.Properties.DataSource = manufacturer.GlobalManufacturerItemsCollection;
+            lookUpEdit.Properties.DataSource = manufacturer.EquipmentCollectionByFKManufacturer;
         }
 
         private void repositoryItemLookUpEdit1_ButtonClick(object sender, System.EventArgs e)

@@ -237,7 +237,7 @@ public partial class frmProjectSystemsGrid : AldaVio.GridFormBase.GridFormBase, 
       {
          c.es.Connection.Name = workspace.CurrentProjectConnection.Name;
          // Only active format masters count; inactive ones are treated as undefined.
-         c.Query.Where(c.Query.IsActive == true);
+         c.Query.Where(c.Query.SelectedFormat == true);
 
          frmFormatSysNames f;
 

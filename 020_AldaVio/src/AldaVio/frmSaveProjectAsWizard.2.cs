@@ -142,17 +142,16 @@ namespace AldaVio
 							esConfigSettings.ConnectionInfo.Connections.Add( conn );
 
 							AldaVio.ProjectFile.DAL.wcSynchronizer sync = new AldaVio.ProjectFile.DAL.wcSynchronizer();
-							sync.SyncProgress += new AldaVio.ProjectFile.DAL.DALSyncProgressHandler( OnDataSyncProgress );
+							sync.SyncProgressGross += new AldaVio.ProjectFile.DAL.DALSyncProgressHandler( OnDataSyncProgress );
 							sync.SyncProgressFine += new AldaVio.ProjectFile.DAL.DALSyncProgressHandler( sync_SyncProgressFine );
-							// Copies data from the "ProjectDAL" connection into the new database,
-							// and the new side is overwritten on conflict.
+							// Copies data from the "ProjectDAL" connection into the new database.
 							List<AldaVio.ProjectFile.DAL.SyncStats> statsList = sync.SynchronizeAll(
 								esConfigSettings.ConnectionInfo.Connections["ProjectDAL"]
 								, conn
 								, (esConnectionElement)null
 								, (esConnectionElement)null
-								, AldaVio.ProjectFile.DAL.SyncDirection.MasterOnly
-								, AldaVio.ProjectFile.DAL.ConflictDirective.OverWriteSlave );
+								, AldaVio.ProjectFile.DAL.SyncDirection.Export
+								, AldaVio.ProjectFile.DAL.ConflictDirective.Fail );
 
 							// Removed before the null check, so the temporary name is not left
 							// registered when the method returns early. If SynchronizeAll throws,
@@ -169,7 +168,7 @@ namespace AldaVio
 							WriteStatus("Getting sync details...");
 							foreach (AldaVio.ProjectFile.DAL.SyncStats s in statsList)
 							{
-								WriteStatus(String.Format("Copied {0} {1} records.", s.CollectionName, s.RecordsAffected.ToString()));
+								WriteStatus(String.Format("Copied {0} {1} records.", s.CollectionName, s.FinalRecordCount.ToString()));
 							}
 						}
 					}
@@ -193,7 +192,7 @@ namespace AldaVio
 						esConfigSettings.ConnectionInfo.Connections.Add( conn );
 
 						AldaVio.ProjectFile.DAL.wcSynchronizer sync = new AldaVio.ProjectFile.DAL.wcSynchronizer();
-						sync.SyncProgress		+= new AldaVio.ProjectFile.DAL.DALSyncProgressHandler( OnDataSyncProgress );
+						sync.SyncProgressGross		+= new AldaVio.ProjectFile.DAL.DALSyncProgressHandler( OnDataSyncProgress );
 						sync.SyncProgressFine	+= new AldaVio.ProjectFile.DAL.DALSyncProgressHandler( sync_SyncProgressFine );
 
 						List<AldaVio.ProjectFile.DAL.SyncStats> statsList = sync.SynchronizeAll(
@@ -201,8 +200,8 @@ namespace AldaVio
 							, conn
 							, (esConnectionElement)null
 							, (esConnectionElement)null
-							, AldaVio.ProjectFile.DAL.SyncDirection.MasterOnly
-							, AldaVio.ProjectFile.DAL.ConflictDirective.OverWriteSlave );
+							, AldaVio.ProjectFile.DAL.SyncDirection.Export
+							, AldaVio.ProjectFile.DAL.ConflictDirective.Fail );
 
 						// This flag is not saved to disk in this branch, though the locator object
 						// is still made current below.
@@ -218,7 +217,7 @@ namespace AldaVio
 						WriteStatus("Getting sync details...");
 						foreach (AldaVio.ProjectFile.DAL.SyncStats s in statsList)
 						{
-							WriteStatus( String.Format("Copied {0} {1} records.", s.CollectionName, s.RecordsAffected.ToString()) );
+							WriteStatus( String.Format("Copied {0} {1} records.", s.CollectionName, s.FinalRecordCount.ToString()) );
 						}
 					}
 					//All we want to do is Save As...
@@ -268,7 +267,7 @@ namespace AldaVio
 					dataAccess.ProjectInfoCollection[0].DateModified = DateTime.Now.Date;
 
 					dataAccess.ProjectInfoCollection[0].ProejctInfoGUID = locator.ProjectGuid;
-					dataAccess.ProjectInfoCollection[0].ProjectName = CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text;
+					dataAccess.ProjectInfoCollection[0].Name = CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text;
 
 					dataAccess.ProjectInfoCollection.Save();
 					// Reloaded so that the GUID read at index 0 below comes from what was saved.
@@ -284,7 +283,7 @@ namespace AldaVio
 					if( JDPHKFLCLIPJKJNCBFHBHJJGJCHADNANANEA.Checked )
 						dataAccess.ProjectRevisionsCollections.AddNew();
 					dataAccess.ProjectRevisionsCollections[0].ProjectID = dataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
-					dataAccess.ProjectRevisionsCollections[0].Comments = "created data file...";
+					dataAccess.ProjectRevisionsCollections[0].Notes = "created data file...";
 					dataAccess.ProjectRevisionsCollections[0].RevisionDescription = "created data file...";
 
 					dataAccess.ProjectRevisionsCollections[0].RevisionDate = System.DateTime.Now.Date;

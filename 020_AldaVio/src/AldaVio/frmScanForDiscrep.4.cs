@@ -66,7 +66,7 @@ namespace AldaVio
                     if (string.IsNullOrEmpty(system.EquipmentName))
                     {
                         DiscrepancyReport discReport = discrepancies.AddNew();
-                        discReport.SubCategory = xlate.TR("System has no equipment assigned");
+                        discReport.Description = xlate.TR("System has no equipment assigned");
                         discReport.SysName = system.Sysname;
                         discReport.Category = xlate.TR("Dangling System");
                     }
@@ -79,7 +79,7 @@ namespace AldaVio
                         if (equip == null)
                         {
                             DiscrepancyReport tmp = discrepancies.AddNew();
-                            tmp.SubCategory = xlate.TR("Equipment not found");
+                            tmp.Description = xlate.TR("Equipment not found");
                             tmp.SysName = system.Sysname;
                             tmp.Category = xlate.TR("<No Tag>");
                         }
@@ -87,9 +87,9 @@ namespace AldaVio
                         {
                             // The bar range is reset for each piece of equipment, so it tracks
                             // ports within the current system, not progress across all systems.
-                            progressItems.Properties.Maximum = equip.Inputs.Count - 1;
+                            progressItems.Properties.Maximum = equip.InputsCollectionByFKEquip.Count - 1;
                             i = -1;
-                            foreach (Inputs input in equip.Inputs)
+                            foreach (Inputs input in equip.InputsCollectionByFKEquip)
                             {
                                 if (cancelRequested)
                                     return;
@@ -112,8 +112,8 @@ namespace AldaVio
                                 }
 
                                 DiscrepancyReport discRep = discrepancies.AddNew();
-                                discRep.SubCategory = xlate.TR("Unconnected input");
-                                discRep.PortType = input.SignalType;
+                                discRep.Description = xlate.TR("Unconnected input");
+                                discRep.PortType = input.Type;
                                 discRep.Port = input.Name;
                                 discRep.SysName = system.Sysname;
                                 discRep.Category = xlate.TR("Unconnected Port");
@@ -122,9 +122,9 @@ namespace AldaVio
                             if (cancelRequested)
                                 return;
 
-                            progressItems.Properties.Maximum = equip.Outputs.Count - 1;
+                            progressItems.Properties.Maximum = equip.OutputsCollectionByFkEquipment.Count - 1;
                             i = -1;
-                            foreach (Outputs output in equip.Outputs)
+                            foreach (Outputs output in equip.OutputsCollectionByFkEquipment)
                             {
                                 if (cancelRequested)
                                     return;
@@ -143,8 +143,8 @@ namespace AldaVio
                                 Application.DoEvents();
 
                                 DiscrepancyReport outRep = discrepancies.AddNew();
-                                outRep.SubCategory = xlate.TR("Unconnected output");
-                                outRep.PortType = output.SignalType;
+                                outRep.Description = xlate.TR("Unconnected output");
+                                outRep.PortType = output.Type;
                                 outRep.Port = output.Name;
                                 outRep.SysName = system.Sysname;
                                 outRep.Category = xlate.TR("Unconnected Port");
@@ -205,7 +205,7 @@ namespace AldaVio
                         progressItems.Update();
 
                         DiscrepancyReport tmp2 = discrepancies.AddNew();
-                        tmp2.SubCategory = "Multiple tags with the same name. Check connector numbers.";
+                        tmp2.Description = "Multiple tags with the same name. Check connector numbers.";
                         tmp2.SysName = errSys.Sysname;
                         tmp2.Category = xlate.TR("Duplicate Tag");
                     }
@@ -225,7 +225,7 @@ namespace AldaVio
                 dupCables.es.Connection.Name = ProjectContext.CurrentProjectConnection.Name;
                 // The same collection is reloaded for destination ports below. The second load
                 // replaces these rows rather than adding to them.
-                if (dupCables.LoadDuplicateSourcePorts())
+                if (dupCables.LoadDuplicateSrcPorts())
                 {
                     progressItems.Properties.Maximum = dupCables.Count - 1;
                     foreach (Cables cable in dupCables)
@@ -235,7 +235,7 @@ namespace AldaVio
 
                         DiscrepancyReport srcReport = discrepancies.AddNew();
                         srcReport.CableNo = cable.CableNo;
-                        srcReport.SubCategory = "Duplicate source port";
+                        srcReport.Description = "Duplicate source port";
                         srcReport.PortType = cable.SignalType;
                         srcReport.Port = cable.SRCPin;
                         srcReport.SysName = cable.SRCSys;
@@ -309,7 +309,7 @@ namespace AldaVio
                         continue;
 
                     DiscrepancyReport dwgReport = discrepancies.AddNew();
-                    dwgReport.SubCategory = "System not found in any open drawing";
+                    dwgReport.Description = "System not found in any open drawing";
                     dwgReport.SysName = prjSystem.Sysname;
                     dwgReport.Category = xlate.TR("Not in Drawing");
                 }

@@ -123,13 +123,13 @@ namespace AldaVio
             switch (PLNECAAFCEPJCKDFOOIKCPDPFJLNGKHOJMEK.SelectedIndex)
             {
                 case 0:
-                    direction = SyncDirection.FromRemote;
+                    direction = SyncDirection.Import;
                     break;
                 case 1:
-                    direction = SyncDirection.ToRemote;
+                    direction = SyncDirection.Export;
                     break;
                 case 2:
-                    direction = SyncDirection.TwoWays;
+                    direction = SyncDirection.Bidirectional;
                     break;
                 default:
                     break;
@@ -145,15 +145,13 @@ namespace AldaVio
             // configuration for the local global connection, including an empty value.
             bool isRemoteConfig = (selVal.Trim() != "Server") ? true : false;
 
-            // Conflicts are always resolved in favour of the remote copy, whatever direction was
-            // chosen.
             syncStats = synchronizer.SynchronizeAll(
                 this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GetGlobalConnection(isRemoteConfig), 
                 remoteConn, 
                 null,
                 null,
                 direction,
-                ConflictDirective.RemoteOverwritesLocal);
+                ConflictDirective.Fail);
 
             EntitySpaces.Interfaces.esConfigSettings.ConnectionInfo.Connections.Remove(remoteConn);
 

@@ -230,8 +230,4 @@ public partial class ucDrawCables :
         ItemClickEventArgs e) =>
         SettingsUtilities.WriteSetting(SettingsPaths.User, "Cables-WriteDrawing",
             barButtonItemWriteCablesLinesDrawing.Checked.ToString());
-
-    private void ucDrawCables_Load(object sender, EventArgs e)
-    {
-    }
 }

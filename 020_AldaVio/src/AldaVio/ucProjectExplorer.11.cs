@@ -68,7 +68,6 @@ namespace AldaVio
         /// </summary>
         internal static object ReReferencePointers(object b, object c, object e) => ((Utilities)b).ReReferencePointersInAllDrawings((string)c, (string)e);
         internal static bool IsNullOrEmpty(object b) => string.IsNullOrEmpty((string)b);
-        internal static void AppendHistory(object b, object c) => ((Commands)b).AppendHistory((string)c);
         internal static void SetStatusBarText(object b, object c) => ((Commands)b).SetStatusBarText((string)c);
         internal static object GetCurrentProjectConnection(object b) => ((Workspace)b).CurrentProjectConnection;
         internal static object GetCablesQuery(object b) => ((CablesCollection)b).Query;

@@ -147,7 +147,7 @@ namespace AldaVio
 				//Check for drawing entry.
 				drCollection = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection;
 				drCollection.QueryReset();
-				drCollection.Query.Where(drCollection.Query.FullName == fullPath);
+				drCollection.Query.Where(drCollection.Query.DrawingPath == fullPath);
 				
 				// A file with no matching FullName row in the drawings table gets no node; the
 				// match is by exact path.
@@ -160,17 +160,17 @@ namespace AldaVio
                 // Image 35 marks a checked-out drawing and 34 one that is not checked out.
                 if (dr.CheckedOut == true)
                 {
-                    lNode = (TreeListNode)NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { dr.DrawingName, dr.FullName, dr.CheckedOut, dr.DrawingShort, dr.CurrentRevision, dr.GUID }, ParentNode.Id, 35, 35, -1);
+                    lNode = (TreeListNode)NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { dr.DrawingName, dr.DrawingPath, dr.CheckedOut, dr.DrawingShort, dr.CurrentRevision, dr.DrawingGUID }, ParentNode.Id, 35, 35, -1);
                 }
                 else
                 {
-                    lNode = (TreeListNode)NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { dr.DrawingName, dr.FullName, dr.CheckedOut, dr.DrawingShort, dr.CurrentRevision, dr.GUID }, ParentNode.Id, 34, 34, -1);
+                    lNode = (TreeListNode)NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { dr.DrawingName, dr.DrawingPath, dr.CheckedOut, dr.DrawingShort, dr.CurrentRevision, dr.DrawingGUID }, ParentNode.Id, 34, 34, -1);
                 }
                 cInfo = new CommandInfo();
                 cInfo.CommandLongName = xlate.TR("Open Project Drawing");
                 // The open command receives the owning object, the drawing GUID and the check-out
                 // state as read during this scan.
-                cInfo.Args = new object[] { LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, dr.GUID, dr.CheckedOut};
+                cInfo.Args = new object[] { LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, dr.DrawingGUID, dr.CheckedOut};
                 lNode.Tag = cInfo;
 
 			}

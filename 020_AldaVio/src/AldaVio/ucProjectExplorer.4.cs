@@ -64,17 +64,17 @@ namespace AldaVio
                 drawings.DetachEntityCollection();
                 // Matching is by exact full path, so a drawing whose stored Fullname differs in
                 // case or form from the file on disk gets no node.
-                drawings.Query.Where(drawings.Query.Fullname.Equal(file.FullName));
+                drawings.Query.Where(drawings.Query.DrawingPath.Equal(file.FullName));
                 if (drawings.Query.Load())
                 {
                     // Only the first match is used if several records share the same full path.
                     drawing = (Drawings)drawings[0];
-                    drawingNode = NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { drawing.DrawingName, "OpenedByOtherSwitch", string.Empty, drawing.DrawingShort, drawing.Description, drawing.Fullname }, parentNode.Id, 35, 35, -1);
+                    drawingNode = NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { drawing.DrawingName, "OpenedByOtherSwitch", string.Empty, drawing.DrawingShort, drawing.DrawingLong, drawing.DrawingPath }, parentNode.Id, 35, 35, -1);
                     command = new CommandInfo();
                     command.Caption = "Opendrawingintab";
                     // The node's command carries the path and true; the double-click or command
                     // handler reads these parameters in this order.
-                    command.Parameters = new object[] { LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, drawing.Fullname, true };
+                    command.Parameters = new object[] { LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, drawing.DrawingPath, true };
                     command.Tag = drawing;
                     drawingNode.Tag = command;
                 }

@@ -12,8 +12,6 @@ using AldaVio.Delegates;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraLayout.Utils;
-using WCView = AldaVio.UI.WCView;
-using Project = AldaVio.ProjectFileFunctions.Project;
 
 namespace AldaVio
     {

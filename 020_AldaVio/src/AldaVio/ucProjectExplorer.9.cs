@@ -247,7 +247,6 @@ namespace AldaVio
         internal static void SetControlLocation(object target, Point value) => ((Control)target).Location = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetControlSize(object target, Size value) => ((Control)target).Size = value;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlText(object target, object value) => ((Control)target).Text = (string)value;

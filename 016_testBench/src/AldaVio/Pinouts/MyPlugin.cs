@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using AldaVio.Interfaces;
-using AldaVio.Constants;
 using DevExpress.XtraTreeList.Nodes;
 using System.Windows.Forms;
 using EntitySpaces.Interfaces;

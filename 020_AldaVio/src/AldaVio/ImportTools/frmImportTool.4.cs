@@ -37,7 +37,7 @@ namespace AldaVio.ImportTools
 
             // Query for masks
             sysNameFormat.QueryReset();
-            sysNameFormat.Query.Where(sysNameFormat.Query.DefaultFormat == true);
+            sysNameFormat.Query.Where(sysNameFormat.Query.SelectedFormat == true);
 
             string SysMask = null;
             string CableMask = null;
@@ -62,7 +62,7 @@ namespace AldaVio.ImportTools
 
             cableFormat.es.Connection.Name = ProjectFile.DataAccess.CurrentProjectConnection.Name;
             cableFormat.QueryReset();
-            cableFormat.Query.Where(cableFormat.Query.DefaultFormat == true);
+            cableFormat.Query.Where(cableFormat.Query.SelectedFormat == true);
             // Without a default cable number format, or with an empty mask, nothing is imported;
             // every new cable gets this mask.
             if (!cableFormat.Query.Load())
@@ -70,8 +70,8 @@ namespace AldaVio.ImportTools
                 AddLogMessage(StringProtection.StringTable.Get(396096));
                 return;
             }
-            cableFormat[0].CableNoFormatDetailCollectionByFKCableNoFormatDetail.Sort = StringProtection.StringTable.Get(395896);
-            cnh.SynchronizeCableFormatMaster(cableFormat[0], cableFormat[0].CableNoFormatDetailCollectionByFKCableNoFormatDetail);
+            cableFormat[0].CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = StringProtection.StringTable.Get(395896);
+            cnh.SynchronizeCableFormatMaster(cableFormat[0], cableFormat[0].CableNoFormatDetailCollectionByFKCableFormatMaster);
 
             CableMask = cableFormat[0].FormatMaskSimple;
             if (string.IsNullOrEmpty(CableMask))
@@ -281,7 +281,7 @@ namespace AldaVio.ImportTools
                     }
                 }
 
-                cable.CableNoMask = CableMask;
+                cable.CableMask = CableMask;
                 // Each cable is saved on its own, so rows already imported stay in the project if
                 // a later row fails.
                 cableColl.Save();

@@ -59,7 +59,7 @@ namespace AldaVio.ImportTools
 
             // Load the default system name format.
             sysNumberFormatColl.QueryReset();
-            sysNumberFormatColl.Query.Where(sysNumberFormatColl.Query.IsDefault == true);
+            sysNumberFormatColl.Query.Where(sysNumberFormatColl.Query.SelectedFormat == true);
             systemFormat = null;
             cableFormat = null;
             // Only the first default format is used. If none exists, validation stops before any
@@ -71,8 +71,8 @@ namespace AldaVio.ImportTools
             }
             // The format details are sorted before SetFormat so the helper receives them in their
             // defined order.
-            sysNumberFormatColl[0].SysNameFormatDetailCollection.Sort = "SortOrder ASC";
-            sysHelper.SetFormat(sysNumberFormatColl[0], sysNumberFormatColl[0].SysNameFormatDetailCollection);
+            sysNumberFormatColl[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "SortOrder ASC";
+            sysHelper.SetFormat(sysNumberFormatColl[0], sysNumberFormatColl[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail);
             systemFormat = sysNumberFormatColl[0].FormatMaskSimple;
             // An empty mask stops validation, because an empty mask would be used as the pattern
             // for every system name check.
@@ -85,14 +85,14 @@ namespace AldaVio.ImportTools
             // Load the default cable number format.
             cableNumberFormatMasterColl.es.Connection.Name = project.CurrentProjectConnection.Name;
             cableNumberFormatMasterColl.QueryReset();
-            cableNumberFormatMasterColl.Query.Where(sysNumberFormatColl.Query.IsDefault == true);
+            cableNumberFormatMasterColl.Query.Where(sysNumberFormatColl.Query.SelectedFormat == true);
             if (!cableNumberFormatMasterColl.Query.Load())
             {
                 AddMessage("No cable number format is defined.");
                 return;
             }
-            cableNumberFormatMasterColl[0].CableNoFormatDetailCollection.Sort = "SortOrder ASC";
-            cableNumberHelper.SetFormat(cableNumberFormatMasterColl[0], cableNumberFormatMasterColl[0].CableNoFormatDetailCollection);
+            cableNumberFormatMasterColl[0].CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "SortOrder ASC";
+            cableNumberHelper.SetFormat(cableNumberFormatMasterColl[0], cableNumberFormatMasterColl[0].CableNoFormatDetailCollectionByFKCableFormatMaster);
             cableFormat = cableNumberFormatMasterColl[0].FormatMaskSimple;
             if (string.IsNullOrEmpty(cableFormat))
             {
@@ -228,7 +228,7 @@ namespace AldaVio.ImportTools
                 if (!string.IsNullOrEmpty(item.Value.Manufacturer) && !string.IsNullOrEmpty(item.Value.Equip))
                 {
                     manufColl.QueryReset();
-                    manufColl.Query.Where(manufColl.Query.Manufacturer == item.Value.Manufacturer);
+                    manufColl.Query.Where(manufColl.Query.ManufacturerName == item.Value.Manufacturer);
                     if (!manufColl.Query.Load())
                     {
                         AddMessage(string.Format("Manufacturer {0} was not found.", item.Value.Manufacturer));
@@ -270,7 +270,7 @@ namespace AldaVio.ImportTools
                     continue;
                 }
                 cablesColl.QueryReset();
-                cablesColl.Query.Where(cablesColl.Query.CableNumber == dr[xCableNumber].ToString());
+                cablesColl.Query.Where(cablesColl.Query.CableNo == dr[xCableNumber].ToString());
                 // A cable number already in the project skips every remaining check for that row.
                 if (cablesColl.Query.Load())
                 {
@@ -331,7 +331,7 @@ namespace AldaVio.ImportTools
                 // The same variable is reused for the end system below.
                 sysNameValue = dr[xStartName].ToString();
                 sysColl.QueryReset();
-                sysColl.Query.Where(sysColl.Query.SysName == dr[xStartName].ToString());
+                sysColl.Query.Where(sysColl.Query.Sysname == dr[xStartName].ToString());
                 // The system name format is checked only for systems that are not yet in the
                 // project. Systems already in the project are accepted as they are.
                 if (!sysColl.Query.Load())
@@ -359,7 +359,7 @@ namespace AldaVio.ImportTools
                 }
                 sysNameValue = dr[xEndName].ToString();
                 sysColl.QueryReset();
-                sysColl.Query.Where(sysColl.Query.SysName == dr[xEndName].ToString());
+                sysColl.Query.Where(sysColl.Query.Sysname == dr[xEndName].ToString());
                 if (!sysColl.Query.Load())
                 {
                     AddMessage(string.Format("System {0} is not in the project.", sysNameValue));

@@ -26,7 +26,7 @@ namespace AldaVio.ImportTools
             SysNameFormatMasterCollection sysNameFormatCollection = new SysNameFormatMasterCollection();
             sysNameFormatCollection.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             sysNameFormatCollection.QueryReset();
-            sysNameFormatCollection.Query.Where(sysNameFormatCollection.Query.IsDefault == true);
+            sysNameFormatCollection.Query.Where(sysNameFormatCollection.Query.SelectedFormat == true);
 
             string regex = null;
             // Without a default naming format no name can be checked, so validation stops before
@@ -89,7 +89,7 @@ namespace AldaVio.ImportTools
                     continue;
                 }
                 systemCollection.QueryReset();
-                systemCollection.Query.Where(systemCollection.Query.Name == dr[columnIndex_System].ToString());
+                systemCollection.Query.Where(systemCollection.Query.Sysname == dr[columnIndex_System].ToString());
                 if (systemCollection.Query.Load())
                 {
                     AddMessage(string.Format(StringProtection.StringTable.Get(405172), dr[columnIndex_System].ToString()));
@@ -146,7 +146,7 @@ namespace AldaVio.ImportTools
                 else
                 {
                     equipmentCollection.QueryReset();
-                    equipmentCollection.Query.Where(equipmentCollection.Query.Name == dr[columnIndex_Equipment].ToString());
+                    equipmentCollection.Query.Where(equipmentCollection.Query.EquipmentName == dr[columnIndex_Equipment].ToString());
                     if (!equipmentCollection.Query.Load())
                     {
                         AddMessage(string.Format(StringProtection.StringTable.Get(406144), dr[columnIndex_Equipment].ToString()));

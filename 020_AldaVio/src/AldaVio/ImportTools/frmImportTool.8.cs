@@ -134,7 +134,7 @@ namespace AldaVio.ImportTools
 				Cables.QueryReset();
 				// This only finds cables already stored in the project. Two rows with the same
 				// number in the sheet are not flagged, because nothing is inserted here.
-				Cables.Query.Where(Cables.Query.Cable_ID == rowCurrentCable[CableNoIndex].ToString());
+				Cables.Query.Where(Cables.Query.CableNo == rowCurrentCable[CableNoIndex].ToString());
 				if (Cables.Query.Load())
 				{
 					AddValidationMessage(string.Format("CABLE NO {0} ALREADY EXISTS in ROW {1}. [DUPLICATE]", rowCurrentCable[CableNoIndex].ToString(), i.ToString()));

@@ -150,7 +150,7 @@ namespace AldaVio.Permissions
             cboGroup.Properties.Items.Clear();
             foreach (Groups group in GroupsCollection)
             {
-                cboGroup.Properties.Items.Add(group.Name);
+                cboGroup.Properties.Items.Add(group.GroupName);
             }
 
             repositoryItemGroupLookUp.DataSource = GroupsCollection;

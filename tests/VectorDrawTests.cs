@@ -1,0 +1,53 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using VectorDraw.Professional.vdPrimaries;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    /// <summary>010 wcControls: the scrollable drawing control of the main program, on the VectorDraw stand-in.</summary>
+    public class WcScrollableControlTests
+    {
+        private static T Part<T>(wcControls.wcScrollableControl c, string field) =>
+            (T)typeof(wcControls.wcScrollableControl).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c);
+
+        [Fact]
+        public void LayoutTabsFollowTheDocumentAndPickTheActiveLayout()
+        {
+            using (var form = new Form())
+            {
+                var control = new wcControls.wcScrollableControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                var doc = control.BaseControl.ActiveDocument;
+                var sheet = new vdLayout { Name = "Sheet1" };
+                sheet.SetUnRegisterDocument(doc);
+
+                doc.LayOuts.AddItem(sheet);
+
+                var tabs = Part<wcControls.ucLayouts>(control, "ucLayouts").xtraTabControl1;
+                Assert.Equal(new[] { "Model", "Sheet1" }, tabs.TabPages.Select(t => t.Text).ToArray());
+                tabs.SelectedTabPage = tabs.TabPages[1];
+                Assert.Same(sheet, doc.ActiveLayOut);
+            }
+        }
+
+        [Fact]
+        public void ZoomButtonsScaleTheView()
+        {
+            using (var form = new Form())
+            {
+                var control = new wcControls.wcScrollableControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                var lay = control.BaseControl.ActiveDocument.ActiveLayOut;
+                lay.ViewSize = 120;
+
+                Part<wcControls.vScroll>(control, "vScroll1").sbPlus.PerformClick();
+
+                Assert.Equal(100, lay.ViewSize, 9);
+            }
+        }
+    }
+}
