@@ -519,7 +519,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
-        public RepositoryItemTextEdit VistaTimeProperties { get; } = new RepositoryItemButtonEdit();
+        public RepositoryItemButtonEdit VistaTimeProperties { get; } = new RepositoryItemButtonEdit();
         public DefaultBoolean VistaDisplayMode { get; set; }
         public DefaultBoolean VistaEditTime { get; set; }
         public DateTime MinValue { get; set; }

@@ -308,6 +308,8 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public class ColumnViewOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; public bool EnableAppearanceHideSelection { get; set; } = true; public bool MultiSelect { get; set; } public bool InvertSelection { get; set; } public DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; } }
     public class ColumnViewOptionsFilter { public bool AllowFilterEditor { get; set; } = true; public bool AllowMRUFilterList { get; set; } = true; public bool AllowColumnMRUFilterList { get; set; } = true; public int MaxCheckedListItemCount { get; set; } }
+    public class OptionsColumnLayout { public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } public bool StoreLayout { get; set; } = true; }
+    public class OptionsLayoutGrid { public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout(); public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } public bool StoreDataSettings { get; set; } = true; public bool StoreVisualOptions { get; set; } = true; }
     public class ColumnViewOptionsPrint { public bool AutoWidth { get; set; } = true; public bool PrintHeader { get; set; } = true; public bool PrintDetails { get; set; } public bool ExpandAllDetails { get; set; } public bool UsePrintStyles { get; set; } public bool EnableAppearanceEvenRow { get; set; } }
     public class ViewPrintOptionsBase : ColumnViewOptionsPrint { }
 
@@ -454,6 +456,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
         public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
+        public OptionsLayoutGrid OptionsLayout { get; } = new OptionsLayoutGrid();
         public string ActiveFilterString { get; set; } = "";
         public bool ActiveFilterEnabled { get; set; } = true;
         public int SortedColumnsCount { get { return SortInfo.Count; } }
@@ -1015,6 +1018,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public int ColumnPanelRowHeight { get; set; } = -1;
+        public int ViewCaptionHeight { get; set; } = -1;
         public int RowHeight { get; set; } = -1;
         public int GroupCount { get { return 0; } }
         public int IndicatorWidth { get; set; } = -1;

@@ -135,6 +135,9 @@ namespace DevExpress.XtraLayout
         public void BeginInit() { }
         public void EndInit() { }
         public void RestoreFromCustomization() { Visibility = LayoutVisibility.Always; }
+        // Whether the item shows now: not hidden and on the selected page of every tabbed group above it.
+        public bool Visible { get { return Owner != null && Owner.IsShown(this); } }
+        public void Refresh() { Owner?.Invalidate(); }
         public void HideToCustomization() { Visibility = LayoutVisibility.OnlyInCustomization; }
         internal virtual IEnumerable<Control> AllControls() { yield break; }
     }
@@ -380,7 +383,7 @@ namespace DevExpress.XtraLayout
                 }
             }
         }
-        bool IsShown(BaseLayoutItem i) { for (BaseLayoutItem x = i; x != null; x = x.ParentItem) { if (x.IsHidden) return false; if (x.OwnerTab != null && x.OwnerTab.SelectedTabPage != x) return false; } return true; }
+        internal bool IsShown(BaseLayoutItem i) { for (BaseLayoutItem x = i; x != null; x = x.ParentItem) { if (x.IsHidden) return false; if (x.OwnerTab != null && x.OwnerTab.SelectedTabPage != x) return false; } return true; }
         static Point AbsoluteLocation(BaseLayoutItem i) { Point p = Point.Empty; for (BaseLayoutItem x = i; x != null; x = x.ParentItem) p.Offset(x.Location); return p; }
 
         protected override void OnMouseClick(MouseEventArgs e)

@@ -18,7 +18,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraTreeList.Columns
 {
-    public class TreeListOptionsColumn { public bool AllowEdit { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowSort { get; set; } = true; public bool AllowFocus { get; set; } = true; public bool AllowMove { get; set; } = true; public bool AllowSize { get; set; } = true; public bool ShowInCustomizationForm { get; set; } = true; public bool FixedWidth { get; set; } }
+    public class TreeListOptionsColumn { public bool AllowMoveToCustomizationForm { get; set; } = true; public bool AllowEdit { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowSort { get; set; } = true; public bool AllowFocus { get; set; } = true; public bool AllowMove { get; set; } = true; public bool AllowSize { get; set; } = true; public bool ShowInCustomizationForm { get; set; } = true; public bool FixedWidth { get; set; } }
     public class TreeListColumn : Component
     {
         public string Name { get; set; } = "";
@@ -142,7 +142,7 @@ namespace DevExpress.XtraTreeList
     public class TreeListHitInfo { public TreeListNode Node { get; set; } public TreeListColumn Column { get; set; } public HitInfoType HitInfoType { get; set; } }
 
     public class TreeListOptionsView { public bool ShowColumns { get; set; } = true; public bool ShowIndicator { get; set; } = true; public bool ShowHorzLines { get; set; } = true; public bool ShowVertLines { get; set; } = true; public bool ShowRoot { get; set; } = true; public bool ShowButtons { get; set; } = true; public bool ShowCheckBoxes { get; set; } public bool ShowFocusedFrame { get; set; } = true; public bool AutoWidth { get; set; } = true; public bool ShowSummaryFooter { get; set; } public bool EnableAppearanceEvenRow { get; set; } }
-    public class TreeListOptionsBehavior { public bool Editable { get; set; } = true; public bool DragNodes { get; set; } public bool EnableFiltering { get; set; } public bool AllowIncrementalSearch { get; set; } public bool ImmediateEditor { get; set; } = true; public bool ExpandNodeOnDrag { get; set; } = true; public bool AutoChangeParent { get; set; } = true; public bool CloseEditorOnLostFocus { get; set; } = true; public bool PopulateServiceColumns { get; set; } }
+    public class TreeListOptionsBehavior { public bool AutoPopulateColumns { get; set; } = true; public bool Editable { get; set; } = true; public bool DragNodes { get; set; } public bool EnableFiltering { get; set; } public bool AllowIncrementalSearch { get; set; } public bool ImmediateEditor { get; set; } = true; public bool ExpandNodeOnDrag { get; set; } = true; public bool AutoChangeParent { get; set; } = true; public bool CloseEditorOnLostFocus { get; set; } = true; public bool PopulateServiceColumns { get; set; } }
     public class TreeListOptionsSelection { public bool MultiSelect { get; set; } public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; public bool InvertSelection { get; set; } }
 
     // A tree of nodes with one value per column; the first column's text shows on a TreeView.
@@ -243,6 +243,7 @@ namespace DevExpress.XtraTreeList
         public void ExpandAll() { tree.ExpandAll(); }
         public void CollapseAll() { tree.CollapseAll(); }
         public void BestFitColumns() { }
+        public void ColumnsCustomization() { }
         public void PostEditor() { }
         public void CloseEditor() { }
         public void ShowEditor() { }

@@ -32,6 +32,16 @@ namespace AldaVio
 
         private CableErrors _CableErrorStatus;
 
+        public CableNoInfo(string cableNo, string srcSys, string dstSys, string srcPort, string dstPort, AvailableStatus status)
+        {
+            _CableNo = cableNo;
+            _SrcSys = srcSys;
+            _DstSys = dstSys;
+            _SrcPort = srcPort;
+            _DstPort = dstPort;
+            _Status = status;
+        }
+
         public string CableNo
         {
             // NoInlining keeps each accessor as its own call rather than letting the JIT fold it

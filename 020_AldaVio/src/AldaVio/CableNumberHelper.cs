@@ -19,6 +19,11 @@ namespace AldaVio
     {
         private Workspace _ws;
 
+        public CableNumberHelper(Workspace ws)
+        {
+            _ws = ws;
+        }
+
         /// <summary>
         /// Creates the two built-in formats. The first is marked selected and its mask is written
         /// to every cable, so existing cables match it right away.

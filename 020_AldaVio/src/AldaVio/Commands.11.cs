@@ -122,13 +122,13 @@
             /// </summary>
             public static bool FindDrawingsItem(Workspace ws, string fname, frmDraw f)
             {
-                if (ws.ProjectConnectionElement == null)
+                if (ws.CurrentProjectConnection == null)
                     return false;
                 using (DrawingsCollection drawings = new DrawingsCollection())
                 {
                     // The query must run against the project connection, so the name is set before
                     // the query is built.
-                    drawings.es.Connection.Name = ws.ProjectConnectionElement.Name;
+                    drawings.es.Connection.Name = ws.CurrentProjectConnection.Name;
                     drawings.QueryReset();
                     esDrawingsQuery dwQ = drawings.Query;
                     dwQ.Where(dwQ.DrawingPath == fname);

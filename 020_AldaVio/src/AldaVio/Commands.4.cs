@@ -25,7 +25,7 @@ namespace AldaVio
 			AldaVio.frmDraw  frm;
 			VectorDraw.Professional.vdCollections.vdSelection sel=null;
 
-			if (ws.IsActiveDrawing(true))
+			if (IsActiveDrawing(ws, true))
 			{
 				doc = (vdDocument)ws.ActiveDrawing;
 				frm = (frmDraw)(doc.ActionControl as Control).FindForm();
@@ -54,7 +54,7 @@ namespace AldaVio
 
 		public static void Select(Workspace ws)
 		{
-			if (ws.IsActiveDrawing(true))
+			if (IsActiveDrawing(ws, true))
 			{
 				vdDocument doc = (vdDocument)ws.ActiveDrawing;
 				frmDraw frm = (frmDraw)(doc.ActionControl as Control).FindForm();
@@ -70,7 +70,7 @@ namespace AldaVio
 
 		public static void SelectAll(Workspace ws)
 		{
-			if (!ws.IsActiveDrawing(true))
+			if (!IsActiveDrawing(ws, true))
 			{
 				return;
 			}
@@ -117,7 +117,7 @@ namespace AldaVio
 			vdDocument doc;
 			vdSelection sel;
 			
-			if (!ws.IsActiveDrawing(true)) return;
+			if (!IsActiveDrawing(ws, true)) return;
 			doc = (vdDocument)ws.ActiveDrawing;
 			
 			sel = doc.GetSelectionSet(true);
@@ -143,7 +143,7 @@ namespace AldaVio
 			vdDocument doc;
 			vdSelection sel;
 
-			if (ws.IsActiveDrawing(true)) doc = ws.ActiveDrawing;
+			if (IsActiveDrawing(ws, true)) doc = ws.ActiveDrawing;
 			else return;
 			
 			sel = doc.GetSelectionSet(true);
@@ -163,7 +163,7 @@ namespace AldaVio
 			vdDocument doc;
 			vdSelection sel;
 
-			if (ws.IsActiveDrawing(true)) doc =ws.ActiveDrawing;
+			if (IsActiveDrawing(ws, true)) doc =ws.ActiveDrawing;
 			else return;
 
 			sel = doc.GetSelectionSet(true);
@@ -184,7 +184,7 @@ namespace AldaVio
 			vdDocument doc;
 			vdSelection sel;
 
-			if (ws.IsActiveDrawing(true)) doc = (vdDocument)ws.ActiveDrawing;
+			if (IsActiveDrawing(ws, true)) doc = (vdDocument)ws.ActiveDrawing;
 			else return;
 			
 			sel = doc.GetSelectionSet(true);
@@ -205,7 +205,7 @@ namespace AldaVio
 			vdDocument doc;
 			vdSelection sel;
 
-			if (ws.IsActiveDrawing(true)) doc = (vdDocument)ws.ActiveDrawing;
+			if (IsActiveDrawing(ws, true)) doc = (vdDocument)ws.ActiveDrawing;
 			else return;
 			
 
@@ -225,7 +225,7 @@ namespace AldaVio
 			vdDocument doc;
 			vdSelection sel;
 
-			if (ws.IsActiveDrawing(true)) doc = ws.ActiveDrawing;
+			if (IsActiveDrawing(ws, true)) doc = ws.ActiveDrawing;
 			else return;
 			
 			sel = doc.GetSelectionSet(true);
@@ -243,7 +243,7 @@ namespace AldaVio
 		{
 			vdDocument doc;
 		
-			if (ws.IsActiveDrawing(true)) doc = (vdDocument)ws.ActiveDrawing;
+			if (IsActiveDrawing(ws, true)) doc = (vdDocument)ws.ActiveDrawing;
 			else return;
 
 			// A false result logs the translated clipboard message on the main form's command

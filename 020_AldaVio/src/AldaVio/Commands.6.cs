@@ -64,7 +64,7 @@ namespace AldaVio
                 height = parsedHeight;
 
             // The last argument, 16, is passed as is.
-            ActionMagnifier.getUserMagnifierPoint((vdDocument)ws.ActiveDocument, mode, height, 16);
+            ActionMagnifier.getUserMagnifierPoint((vdDocument)ws.ActiveDrawing, mode, height, 16);
         }
         #endregion
 
@@ -135,7 +135,7 @@ namespace AldaVio
                 return;
             #endregion preCheck
 
-            vdDocument doc = (vdDocument)ws.ActiveDocument;
+            vdDocument doc = (vdDocument)ws.ActiveDrawing;
             frmDraw drawForm = (frmDraw)((Control)doc.ActionControl).FindForm();
 
             frmZoomScale scaleForm = new frmZoomScale(ws);
@@ -253,7 +253,7 @@ namespace AldaVio
                 return;
             #endregion PreCheck
 
-            vdDocument doc = (vdDocument)ws.ActiveDocument;
+            vdDocument doc = (vdDocument)ws.ActiveDrawing;
 
             // Viewports belong only in paper space layouts, so the command stops in model space
             // before asking for a shape.

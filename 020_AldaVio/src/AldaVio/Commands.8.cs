@@ -181,7 +181,7 @@ namespace AldaVio
         {
             vdDocument doc;
             // Without an active drawing the method returns without prompting.
-            if(ws.HasActiveDrawing)
+            if(IsActiveDrawing(ws, false))
                  doc= ws.ActiveDrawing; 
             else
                 return;

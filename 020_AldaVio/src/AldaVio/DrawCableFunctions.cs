@@ -20,6 +20,36 @@ namespace AldaVio
             this.ws = ws;
         }
 
+        /// <summary>
+        /// Builds the cable polyline from cbi.StartPoint to cbi.EndPoint, square-routed through the
+        /// middle X when the ends are at different heights, and tags it as a cable with its drawing
+        /// info. The polyline is not added to the document: the caller adds or previews it.
+        /// </summary>
+        public vdPolyline DrawCableEx(string CableNumber, DrawCableInfo cbi, vdInsert SrcIns, vdInsert DestIns, vdDocument VD)
+        {
+            gPoint start = cbi.StartPoint, end = cbi.EndPoint;
+            if (SrcIns != null && start == null) start = SrcIns.InsertionPoint;
+            if (DestIns != null && end == null) end = DestIns.InsertionPoint;
+            if (start == null || end == null) return null;
+
+            vdPolyline pline = new vdPolyline();
+            pline.SetUnRegisterDocument(VD);
+            pline.setDocumentDefaults();
+            pline.VertexList.Add(new Vertex(start));
+            if (Math.Abs(start.y - end.y) > double.Epsilon && Math.Abs(start.x - end.x) > double.Epsilon)
+            {
+                double midX = (start.x + end.x) / 2.0;
+                pline.VertexList.Add(new Vertex(new gPoint(midX, start.y)));
+                pline.VertexList.Add(new Vertex(new gPoint(midX, end.y)));
+            }
+            pline.VertexList.Add(new Vertex(end));
+
+            AddXProperty(VD, pline, "Relationship", "AldaVio.CableBase");
+            AddXProperty(VD, pline, "CableInfo", cbi.ToString());
+            pline.ToolTip = string.Format(AldaVio.Translation.xlate.TR("S{0}"), CableNumber);
+            return pline;
+        }
+
         public static VdConstHorJust GetEndPointCableTextJustification(gPoint pt)
         {
             // With no active drawing or no insert at the point, the end text stays

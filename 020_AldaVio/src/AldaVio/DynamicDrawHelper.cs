@@ -50,6 +50,13 @@ namespace AldaVio
         private Box gripBoundingBox;
         private Vertexes originalVertexes;
         private bool isMovingGrip;
+
+        public DynamicDrawHelper(frmDraw form)
+        {
+            drawForm = form;
+            utilities = new Utilities(form.application);
+        }
+
         public MoveType MoveMode
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -703,6 +710,11 @@ namespace AldaVio
         {
             SetGripsActive(false);
             Mode = DrawType.wcDrawNone;
+        }
+
+        public void Redraw()
+        {
+            VD.Redraw(true);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -20,71 +20,71 @@ namespace AldaVio
 		/// </summary>
 		private void OnOKButtonClick(object sender, ItemClickEventArgs e)
 		{
-			ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.ClearErrors();
-			CGOHOENFFBHBFPHMJNAJFOMNAJMIENKCCODC(EFECFFHBFFOIHIFIGKOJADKDEMDPLLFLGPPE);
-			if (ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.HasErrors) return;
+			dxErrorProvider1.ClearErrors();
+			ValidateRequired(lookUpEdit1);
+			if (dxErrorProvider1.HasErrors) return;
 
-			CGOHOENFFBHBFPHMJNAJFOMNAJMIENKCCODC(LOKBNFCFMNGAADBOBANKKJPCNPCNKNCOMDJC);
-			if (ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.HasErrors) return;
+			ValidateRequired(textEdit1);
+			if (dxErrorProvider1.HasErrors) return;
 
-			IBFMLICDEJKAMCFNAPPKAOJNCCALCEMGMBCJ(LOKBNFCFMNGAADBOBANKKJPCNPCNKNCOMDJC);
-			if (ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.HasErrors) return;
+			ValidateUniqueCableType(textEdit1);
+			if (dxErrorProvider1.HasErrors) return;
 
 			// When the box is unchecked the pair count is forced to 1 so the check on it below
 			// still has a value to test.
-			if (DKONKANHDCLLGNKNNMEIOIJANJHIKOCPNLAF.Checked)
+			if (checkEdit1.Checked)
 			{
-				IDHLIDLHEHFDNIPJKIHJMNBODBCNFFKFHNGC(EAGCGFGAELIGPIGBKMINJBDKKIMACAKEICHJ);
-				if (ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.HasErrors) return;
+				ValidateText(spinEdit2);
+				if (dxErrorProvider1.HasErrors) return;
 			}
 			else
 			{
-				EAGCGFGAELIGPIGBKMINJBDKKIMACAKEICHJ.EditValue = 1;
+				spinEdit2.EditValue = 1;
 			}
 
-			IDHLIDLHEHFDNIPJKIHJMNBODBCNFFKFHNGC(ECIJFIJEIKEEEPLOJJPEJBBHEMJHLFLGHPCP);
-			if (ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.HasErrors) return;
+			ValidateText(spinEdit3);
+			if (dxErrorProvider1.HasErrors) return;
 
-			IDHLIDLHEHFDNIPJKIHJMNBODBCNFFKFHNGC(HMMBFFBBJNAPOCKEGDPDHPLMJPLIBANJINIF);
-			if (ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.HasErrors) return;
+			ValidateText(spinEdit1);
+			if (dxErrorProvider1.HasErrors) return;
 
-			IDHLIDLHEHFDNIPJKIHJMNBODBCNFFKFHNGC(EAGCGFGAELIGPIGBKMINJBDKKIMACAKEICHJ);
-			if (ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.HasErrors) return;
+			ValidateText(spinEdit2);
+			if (dxErrorProvider1.HasErrors) return;
 
-			if (!DHOCJBDJJGNBAFIJMBMHFBEEDDHKMGFMGMEG.Checked)
+			if (!checkEdit4.Checked)
 			{
-				CGOHOENFFBHBFPHMJNAJFOMNAJMIENKCCODC(MEJMEPLCAFNPECCHAECHMAJGLAKIPCEKDMNP);
-				if (ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.HasErrors) return;
+				ValidateRequired(comboBoxEdit1);
+				if (dxErrorProvider1.HasErrors) return;
 			}
 
 			// The colour-code name is copied onto the cable type and saved before the conductor
 			// records are added, so their foreign key has a saved parent.
-			JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableColorCode = MEJMEPLCAFNPECCHAECHMAJGLAKIPCEKDMNP.Text;
-			JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.Collection.Save();
+			cableTypes.CableCoreScheme = comboBoxEdit1.Text;
+			cableTypes.Collection.Save();
 
-			int numOfPairs = Convert.ToInt32(EAGCGFGAELIGPIGBKMINJBDKKIMACAKEICHJ.EditValue);
-			int totalConductors = Convert.ToInt32(ECIJFIJEIKEEEPLOJJPEJBBHEMJHLFLGHPCP.EditValue);
-			int conductorsPerPair = Convert.ToInt32(HMMBFFBBJNAPOCKEGDPDHPLMJPLIBANJINIF.EditValue);
+			int numOfPairs = Convert.ToInt32(spinEdit2.EditValue);
+			int totalConductors = Convert.ToInt32(spinEdit3.EditValue);
+			int conductorsPerPair = Convert.ToInt32(spinEdit1.EditValue);
 			int conductorIndex = 1;
 			bool hasColorCodes = false;
 
 			ColorCodesCollection CColorCollection = new ColorCodesCollection();
-			CColorCollection.es.Connection.Name = workspace.ConnectionElement.Name;
+			CColorCollection.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
 
 			// A blank colour-code name skips the lookup; hasColorCodes then stays false and every
 			// conductor falls back to its number as its colour.
-			if (!string.IsNullOrEmpty(JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableColorCode))
+			if (!string.IsNullOrEmpty(cableTypes.CableCoreScheme))
 			{
-				CColorCollection.Query.Where(CColorCollection.Query.CCName.Equal(MEJMEPLCAFNPECCHAECHMAJGLAKIPCEKDMNP.Text));
+				CColorCollection.Query.Where(CColorCollection.Query.CCName.Equal(comboBoxEdit1.Text));
 				// Ascending sort order lines up list index with conductor or pair position.
-				CColorCollection.Query.OrderBy(CColorCollection.Query.SortOrder, esOrderByDirection.Ascending);
+				CColorCollection.Query.OrderBy(CColorCollection.Query.ConductorNumber, esOrderByDirection.Ascending);
 				if (CColorCollection.Query.Load())
 				{
 					hasColorCodes = true;
 				}
 			}
 
-			if (DKONKANHDCLLGNKNNMEIOIJANJHIKOCPNLAF.Checked)
+			if (checkEdit1.Checked)
 			{
 				// One record per core of each pair; conductorIndex runs across pairs, e.g. 3 pairs
 				// of 2 cores give conductors 1 to 6.
@@ -92,7 +92,7 @@ namespace AldaVio
 				{
 					for (int core = 1; core <= conductorsPerPair; core++)
 					{
-						CablePairs cblPairs = JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CablePairsCollectionByFKCableType.AddNew();
+						CablePairs cblPairs = cableTypes.CablePairsCollectionByFKCableType.AddNew();
 						// Numbers are zero-padded to the width of the total count, e.g. 24
 						// conductors give "01".."24", so they sort as text.
 						cblPairs.ConductorNumber = (conductorIndex++).ToString().PadLeft(totalConductors.ToString().Length, '0');
@@ -103,7 +103,7 @@ namespace AldaVio
 							cblPairs.ConductorColor = cblPairs.ConductorNumber;
 							cblPairs.PairColorCode = cblPairs.ConductorColor.PadLeft(totalConductors.ToString().Length + 1, '0');
 						}
-						else if (NPCFOIBAGMJHEPKOHNKKCPEODPPOKOMFDJCD.Checked)
+						else if (checkEdit3.Checked)
 						{
 							// conductorIndex has already been incremented on the line above, so
 							// here it is one past the current conductor, and the lookup below
@@ -118,7 +118,7 @@ namespace AldaVio
 							}
 							cblPairs.PairColorCode = cblPairs.PairNumber.ToString();
 						}
-						else if (LPFNJBGEIEDDEDJPCFLJAPEHJICAAGNBBGMO.Checked)
+						else if (checkEdit2.Checked)
 						{
 							// If the set holds fewer entries than there are pairs, every pair
 							// falls back to its pair number as its colour.
@@ -140,10 +140,10 @@ namespace AldaVio
 							cblPairs.ConductorColor = cblPairs.ConductorNumber;
 						}
 
-						cblPairs.FKCableType = JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableTypeGUID;
-						cblPairs.FKCableType = JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableTypeGUID;
+						cblPairs.FKCableType = cableTypes.CableTypeGUID;
+						cblPairs.FKCableType = cableTypes.CableTypeGUID;
 						cblPairs.PairID = 1;
-						cblPairs.ConductorGauge = (string.IsNullOrEmpty(JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableGuage) ? string.Empty : JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableGuage);
+						cblPairs.ConductorGauge = (string.IsNullOrEmpty(cableTypes.CableGuage) ? string.Empty : cableTypes.CableGuage);
 					}
 				}
 			}
@@ -152,14 +152,14 @@ namespace AldaVio
 				// Without pairs each conductor stands alone, numbered 1 to totalConductors.
 				for (int i = 1; i <= totalConductors; i++)
 				{
-					CablePairs cblPairs = JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CablePairsCollectionByFKCableType.AddNew();
+					CablePairs cblPairs = cableTypes.CablePairsCollectionByFKCableType.AddNew();
 					cblPairs.ConductorNumber = i.ToString().PadLeft(totalConductors.ToString().Length, '0');
 
 					if (!hasColorCodes)
 					{
 						cblPairs.ConductorColor = cblPairs.ConductorNumber;
 					}
-					else if (NPCFOIBAGMJHEPKOHNKKCPEODPPOKOMFDJCD.Checked)
+					else if (checkEdit3.Checked)
 					{
 						if (CColorCollection.Count < i)
 						{
@@ -170,7 +170,7 @@ namespace AldaVio
 							cblPairs.ConductorColor = CColorCollection[i - 1].ColorCode;
 						}
 					}
-					else if (LPFNJBGEIEDDEDJPCFLJAPEHJICAAGNBBGMO.Checked)
+					else if (checkEdit2.Checked)
 					{
 						if (CColorCollection.Count < i)
 						{
@@ -187,19 +187,19 @@ namespace AldaVio
 						cblPairs.ConductorColor = cblPairs.ConductorNumber;
 					}
 
-					cblPairs.FKCableType = JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableTypeGUID;
+					cblPairs.FKCableType = cableTypes.CableTypeGUID;
 					// Pair number and pair colour are set here after the branches above, so
 					// whatever those branches assigned to the pair colour is replaced.
 					cblPairs.PairNumber = 1;
 					cblPairs.PairColorCode = StringProtection.StringTable.Get(102788);
 					cblPairs.PairID = 1;
-					cblPairs.ConductorGauge = (string.IsNullOrEmpty(JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableGuage) ? string.Empty : JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableGuage);
+					cblPairs.ConductorGauge = (string.IsNullOrEmpty(cableTypes.CableGuage) ? string.Empty : cableTypes.CableGuage);
 				}
 			}
 
 			// The second save persists the conductor records; refreshing afterwards lets other
 			// views see both the cable type and its conductors.
-			JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.Collection.Save();
+			cableTypes.Collection.Save();
 			workspace.DataAccess.EmitNeedsRefresh();
 			Close();
 		}
@@ -208,14 +208,14 @@ namespace AldaVio
 		{
 			// The new row starts from fixed defaults and is bound to the editor so the user's
 			// edits land straight on it.
-			JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO = workspace.DataAccess.CableTypes.AddNew();
-			JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableTypeID = 1;
-			JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableTypeName = StringProtection.StringTable.Get(102794);
-			JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableConductors = StringProtection.StringTable.Get(102800);
-			JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO.CableMultiCore = false;
-			DILEEAGKCLNMPIJBBPMNLJCFOINAECBAIGGJ.DataSource = JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO;
-			LPFNJBGEIEDDEDJPCFLJAPEHJICAAGNBBGMO.Checked = false;
-			BDAEOBACMOBNNFJGJDCPGMDHFEGNCCJIFMBM();
+			cableTypes = workspace.DataAccess.GlobalCableTypesCollection.AddNew();
+			cableTypes.CableTypeID = 1;
+			cableTypes.CableType = StringProtection.StringTable.Get(102794);
+			cableTypes.CableConductors = StringProtection.StringTable.Get(102800);
+			cableTypes.CableMultiCore = false;
+			bindingSource1.DataSource = cableTypes;
+			checkEdit2.Checked = false;
+			LoadLookups();
 		}
 	}
 }

@@ -20,7 +20,7 @@ namespace AldaVio {
                 return;
 
             DrawingsCollection drawings = new DrawingsCollection();
-            drawings.es.Connection.Name = vdBranch.Connection.Name;
+            drawings.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
             drawings.LoadAll();
             drawings.Sort = StringProtection.StringTable.Get(52006);
 
@@ -112,7 +112,7 @@ namespace AldaVio {
                     vdBranch.DataAccess.SystemsCollection.QueryReset();
 
                     ssystems = new SystemsCollection();
-                    ssystems.es.Connection.Name = vdBranch.Connection.Name;
+                    ssystems.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
                     ssystems.QueryReset();
                     ssystems.Query.Where(ssystems.Query.Sysname.Equal(currCable.SRCSys));
                     // When no system matches the source name, the cable keeps its drawing row but
@@ -121,7 +121,7 @@ namespace AldaVio {
                         continue;
 
                     dsystems = new SystemsCollection();
-                    dsystems.es.Connection.Name = vdBranch.Connection.Name;
+                    dsystems.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
                     dsystems.QueryReset();
                     dsystems.Query.Where(dsystems.Query.Sysname.Equal(currCable.DestSys));
                     if (!dsystems.Query.Load())

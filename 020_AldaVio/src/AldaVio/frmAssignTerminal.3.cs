@@ -79,12 +79,12 @@ namespace AldaVio
             // Two separately loaded collections: this one is only filtered to test the saved GUID,
             // so the bound SysColl and its current row stay untouched.
             all = new SystemsCollection();
-            all.es.Connection.Name = this.workspace.Connection.Name;
+            all.es.Connection.Name = this.workspace.CurrentProjectConnection.Name;
             all.LoadAll();
             all.Sort = StringProtection.StringTable.Get(561356);
 
             SysColl = new SystemsCollection();
-            SysColl.es.Connection.Name = this.workspace.Connection.Name;
+            SysColl.es.Connection.Name = this.workspace.CurrentProjectConnection.Name;
             SysColl.LoadAll();
             SysColl.Sort = StringProtection.StringTable.Get(561382);
             this.EHMGNBPCLALPOMKLPNCLIOFJFJABLAMHIAFN.DataSource = null;

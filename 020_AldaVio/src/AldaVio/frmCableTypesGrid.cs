@@ -22,6 +22,14 @@ namespace AldaVio
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
+
+        public frmCableTypesGrid(AldaVio.Workspace ws)
+        {
+            InitializeComponent();
+            app = ws;
+            bbiSaveAs.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+            bbiSaveAs.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnSaveAs_Click);
+        }
        
         private void btnNew_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -104,7 +112,7 @@ namespace AldaVio
             gridView1.OptionsView.ColumnAutoWidth = false;
 
             // The New handler is attached in Load, so it is wired once per load of this form.
-            barBtnNew.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnNew_Click);
+            bbiAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnNew_Click);
 
             GridView[] views = new GridView[1];
             string[] names = 

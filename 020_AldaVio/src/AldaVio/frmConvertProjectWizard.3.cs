@@ -54,7 +54,7 @@ namespace AldaVio
                     else
                     {
                         projectLocFile.UseFileBasedDatabase = false;
-                        projectLocFile.ServerName = providerTxt.Text;
+                        projectLocFile.DatabaseHost = providerTxt.Text;
                         projectLocFile.DatabaseName = projectNameTxt.Text;
                         projectLocFile.ViaUserConnection = windowsLogonBtn.Checked;
                         // Stored credentials are kept only for SQL logins; Windows logon uses the
@@ -90,7 +90,7 @@ namespace AldaVio
                         string connectionString = string.Empty;
                         if (windowsLogonBtn.Checked)
                             connectionString = string.Format("Persist Security Info=False;Integrated Security=SSPI;server={0};initial catalog={1}",
-                                projectLocFile.ServerName, projectLocFile.DatabaseName);
+                                projectLocFile.DatabaseHost, projectLocFile.DatabaseName);
                         else
                             connectionString = BuildSqlConnectionString(projectLocFile);
 

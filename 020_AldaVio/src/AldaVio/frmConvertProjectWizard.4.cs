@@ -63,7 +63,7 @@ namespace AldaVio
         {
             // Overwrites any existing file at the locator's path with the support-folder template,
             // so earlier contents of that file are lost.
-            File.Copy(Path.Combine(AldaVio.CommonPaths.Paths.GetSupportPath("Wizards"), "ConvertSettingsFile.xml"), Path.Combine(file.FolderPath, file.FileName), true);
+            File.Copy(Path.Combine(AldaVio.CommonPaths.Paths.GetSupportPath("Wizards"), "ConvertSettingsFile.xml"), Path.Combine(file.ProjectPath, file.FileName), true);
         }
 
         private string getConnectionString(ProjectFileFunctions.ProjectLocatorFile file)
@@ -73,9 +73,9 @@ namespace AldaVio
         {
             // With UseDefaultPassword set, the locator's own password is ignored and the fixed
             // default is used for its user name.
-            return string.Format("server={0};", file.ServerName)
+            return string.Format("server={0};", file.DatabaseHost)
                 + string.Format("database={0};", databaseName)
-                + string.Format(file.UseDefaultPassword ? "User ID={0};Password=<default password>" : "User ID={0};Password={1}", file.UserName, file.Password);
+                + string.Format(file.UseDefaultPassword ? "User ID={0};Password=<default password>" : "User ID={0};Password={1}", file.DatabaseUser, file.DatabasePassword);
         }
 
         private bool ConnectToLocalProjectDatabase(ProjectFileFunctions.ProjectLocatorFile file)

@@ -68,7 +68,7 @@ namespace AldaVio
             // dereference null, so this returns at once.
             if (vdScrollableControl1.BaseControl.ActiveDocument == null)
             {
-                OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(368922)), this.Name));
+                ShowXtraMessage(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(368922)), this.Name));
                 return;
             }
             // An autosave is skipped while a command still has open loops, so a drawing is never
@@ -76,7 +76,7 @@ namespace AldaVio
             // not its Text.
             if (vdScrollableControl1.BaseControl.ActiveDocument.CommandAction.OpenLoops > 0)
             {
-                OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(368992)), this.Name));
+                ShowXtraMessage(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(368992)), this.Name));
                 return;
             }
             // This field is reset to null on every path that gets past the two early returns,
@@ -85,12 +85,12 @@ namespace AldaVio
             // A missing file only adds a status message and does not stop the save, so a drawing
             // with no file on disk is still written to FileName below.
             if (!File.Exists(vdScrollableControl1.BaseControl.ActiveDocument.FileName))
-                OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(369068)), this.Text));
+                ShowXtraMessage(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(369068)), this.Text));
             // An unmodified document is not written again. This check follows the file check, so a
             // missing file can give two messages in one call.
             if (!vdScrollableControl1.BaseControl.ActiveDocument.IsModified)
             {
-                OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(369164)), this.Text));
+                ShowXtraMessage(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(369164)), this.Text));
                 return;
             }
             // Saves to the document's own FileName, so the autosave overwrites the drawing in
@@ -99,10 +99,10 @@ namespace AldaVio
             erorrString = application.SaveThisDocument(vdScrollableControl1.BaseControl.ActiveDocument, vdScrollableControl1.BaseControl.ActiveDocument.FileName);
             if (!string.IsNullOrEmpty(erorrString))
             {
-                OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(369216)), this.Text, erorrString));
+                ShowXtraMessage(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(369216)), this.Text, erorrString));
                 return;
             }
-            OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(369316)), this.Name));
+            ShowXtraMessage(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(369316)), this.Name));
         }
         /// <summary>
         /// Locks or unlocks all items of one toolbar. Items linked from several bars are switched

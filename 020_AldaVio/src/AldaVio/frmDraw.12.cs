@@ -57,7 +57,7 @@ namespace AldaVio {
       LIPENBHKHHGDLNMIPEABCNPAPNODJGJPOAPB = true;
     }
     private void tmrCAB2_Tick(object sender, EventArgs e) {
-      LJNONIBCKGEOKFIOODDGAAKCFIPLDACOIFIH.Enabled = false;
+      tmrCAB2.Enabled = false;
     }
 
     public void BeginUpdate() {

@@ -10,56 +10,10 @@ using QWhale.Editor;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
 
-using ActionLog = GlobalDAL.ActionLog;
-using CableEquip = ProjectDAL.CableEquip;
-using Connection = ProjectDAL.Connection;
-using Diameter = ProjectDAL.Diameter;
-using Equip = ProjectDAL.Equip;
-using FrameAddon = ProjectDAL.FrameAddon;
-using FrameWork = ProjectDAL.FrameWork;
-using GlobalView = ProjectDAL.GlobalView;
-using Line = ProjectDAL.Line;
-using Location = ProjectDAL.Location;
-using Marking = ProjectDAL.Marking;
-using PanelLduItem = ProjectDAL.PanelLduItem;
-using PanelPfd = ProjectDAL.PanelPfd;
-using PanelType = ProjectDAL.PanelType;
-using Parameter = ProjectDAL.Parameter;
-using Report = ProjectDAL.Report;
-using ReportTableRelation = ProjectDAL.ReportTableRelation;
-using SchedulerInfo = ProjectDAL.SchedulerInfo;
-using Signal = ProjectDAL.Signal;
-using StaticCommands = ProjectDAL.StaticCommands;
-using Symbol = ProjectDAL.Symbol;
-using Visibility = ProjectDAL.Visibility;
-using ZoomDocument = ProjectDAL.ZoomDocument;
 
-using CableEquipQuery = ProjectDAL.CableEquipQuery;
-using ConnectionQuery = ProjectDAL.ConnectionQuery;
-using DiameterQuery = ProjectDAL.DiameterQuery;
-using EquipQuery = ProjectDAL.EquipQuery;
-using FrameworkQuery = ProjectDAL.FrameworkQuery;
-using FrameAddonQuery = ProjectDAL.FrameAddonQuery;
-using GlobalViewQuery = ProjectDAL.GlobalViewQuery;
-using LineQuery = ProjectDAL.LineQuery;
-using LocationQuery = ProjectDAL.LocationQuery;
-using MarkingQuery = ProjectDAL.MarkingQuery;
-using PanelLduItemQuery = ProjectDAL.PanelLduItemQuery;
-using PanelpfdQuery = ProjectDAL.PanelpfdQuery;
-using PanelTypeQuery = ProjectDAL.PanelTypeQuery;
-using ParameterQuery = ProjectDAL.ParameterQuery;
-using ReportQuery = ProjectDAL.ReportQuery;
-using ReportTableRelationQuery = ProjectDAL.ReportTableRelationQuery;
-using SchedulerInfoQuery = ProjectDAL.SchedulerInfoQuery;
-using SignalQuery = ProjectDAL.SignalQuery;
-using SymbolQuery = ProjectDAL.SymbolQuery;
-using VisibilityQuery = ProjectDAL.VisibilityQuery;
-using ZoomDocumentQuery = ProjectDAL.ZoomDocumentQuery;
 using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraVerticalGrid;
 using VectorDraw.Professional.vdCollections;
-using Worksheets = ProjectDAL.Worksheets;
-using WorksheetsQuery = ProjectDAL.WorksheetsQuery;
 using AldaVio.Interfaces;
    
 
@@ -117,7 +71,7 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapInsertion;
         // Changing the mode value alone does not reach the drawing; ApplyOsnapMode must run after
         // every change.
-        ApplyOsnapMode();
+        UpdateOsnapButtons();
       }
 
       private void barOsnapPerpendicular_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -129,7 +83,7 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapPerpendicular;
         else
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapPerpendicular;
-        ApplyOsnapMode();
+        UpdateOsnapButtons();
       }
 
       private void barOsnapTangent_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -139,7 +93,7 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapTangent;
         else
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapTangent;
-        ApplyOsnapMode();
+        UpdateOsnapButtons();
       }
 
       private void barOsnapNearest_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -149,7 +103,7 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapNearest;
         else
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapNearest;
-        ApplyOsnapMode();
+        UpdateOsnapButtons();
       }
 
       private void barOsnapQuadrant_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -159,7 +113,7 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapQuadrant;
         else
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapQuadrant;
-        ApplyOsnapMode();
+        UpdateOsnapButtons();
       }
 
       private void barOsnapNode_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -169,7 +123,7 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapNode;
         else
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapNode;
-        ApplyOsnapMode();
+        UpdateOsnapButtons();
       }
 
       private void barOsnapIntersection_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -179,7 +133,7 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapIntersection;
         else
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapIntersection;
-        ApplyOsnapMode();
+        UpdateOsnapButtons();
       }
 
       private void barOsnapExtension_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -189,7 +143,7 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapExtension;
         else
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapExtension;
-        ApplyOsnapMode();
+        UpdateOsnapButtons();
       }
 
       private void barOsnapDisabled_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -201,7 +155,7 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapDisabled;
         else
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapDisabled;
-        ApplyOsnapMode();
+        UpdateOsnapButtons();
       }
 
       private void barOsnapAll_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -214,7 +168,7 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapAll;
         else
           DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapAll;
-        ApplyOsnapMode();
+        UpdateOsnapButtons();
       }
 
       /// <summary>
@@ -227,7 +181,7 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
         // XOR with 8192 touches only bit 13. For example, 8192 | 16 becomes 16, and 16 becomes
         // 8192 | 16.
         DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapDisabled;
-        ApplyOsnapMode();
+        UpdateOsnapButtons();
       }
 
       /// <summary>

@@ -7,7 +7,7 @@ namespace AldaVio
     public partial class frmDraw : System.Windows.Forms.Form, AldaVio.Interfaces.IGlobalDrawingSettingsChanged, AldaVio.Interfaces.IIsDirtySaveAndClose
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public virtual void AssignCableNumber(vdSelection sel)
+        public virtual void AssignCableNumbers(vdSelection sel)
         {
             // Holds back property-panel refreshes while cables are numbered, so the panel is not
             // redrawn for each cable.

@@ -330,9 +330,9 @@ namespace AldaVio
                   destinationVertexNo = wd.EndIndex;
                }
 
-               PortDescriptionInfo srcInfo = GetSrcDest.GetSRC(sourcePointerLocation, vdScrollableControl1.BaseControl.ActiveDocument, hostApplication);
+               PortDescriptionInfo srcInfo = GetSrcDest.GetSRC(sourcePointerLocation, vdScrollableControl1.BaseControl.ActiveDocument, IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO);
 
-               PortDescriptionInfo destInfo = GetSrcDest.GetDest(destinationPointerLocation, vdScrollableControl1.BaseControl.ActiveDocument, hostApplication);
+               PortDescriptionInfo destInfo = GetSrcDest.GetDest(destinationPointerLocation, vdScrollableControl1.BaseControl.ActiveDocument, IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO);
 
                if (srcInfo == null)
                {
@@ -450,7 +450,7 @@ namespace AldaVio
                   destInfo.Sys.Elevation = string.Empty;
                }
 
-               Cables newDestinationPointer = (Cables)CreateCables(hostApplication,
+               Cables newDestinationPointer = (Cables)CreateCableFromPorts(IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO,
                                                                    srcInfo,
                                                                    destInfo,
                                                                    vdScrollableControl1.BaseControl.ActiveDocument);

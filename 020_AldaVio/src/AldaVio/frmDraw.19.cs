@@ -215,7 +215,7 @@ namespace AldaVio
 
             return true;
         }
-        public bool DeAssignSysName(vdSelection sel)
+        public bool DeAssignSystemName(vdSelection sel)
         {
 
             if (sel == null) return false;

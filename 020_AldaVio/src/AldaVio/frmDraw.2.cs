@@ -72,7 +72,7 @@ namespace AldaVio
                         }
                     case Keys.F3:
                         {
-                            ToggleObjectSnap();
+                            ToggleOsnapDisabled();
                             break;
                         }
                     case Keys.F7:

@@ -55,13 +55,13 @@ namespace AldaVio
 
             if (DrawingsItem == null)
             {
-                ShowError(xlate.TR("No Sheetpointers exist in the project"));
+                ShowXtraMessage(xlate.TR("No Sheetpointers exist in the project"));
                 return;
             }
 
             // Any result of zero or more takes the drawing-selector path. Otherwise the pointer's
             // stored target is looked up and zoomed to, and nothing is linked.
-            if (LDLBHFMJGHMFNOBOBCHNPLJOHCKJHNPNPKAC(Keys.ControlKey) >= 0)
+            if (GetKeyState(Keys.ControlKey) >= 0)
             {
                 dwgSelector = new frmSelectDrawing(application);
 
@@ -177,7 +177,7 @@ namespace AldaVio
                 if (targetInsert != null)
                     break;
 
-                ShowError("The sheet pointer target could not be found");
+                ShowXtraMessage("The sheet pointer target could not be found");
             }
 
             sheetPointerFunctions = new SheetPointerFunctions(application);
@@ -219,14 +219,14 @@ namespace AldaVio
 
             if (xpropCable == null)
             {
-                ShowError(xlate.TR("The polyline has not been attached to a cable"));
+                ShowXtraMessage(xlate.TR("The polyline has not been attached to a cable"));
                 return;
             }
 
             // "-1" marks a database reference that has no matching cable record in the project.
             if (xpropCable.PropValue.ToString() == "-1")
             {
-                ShowError(xlate.TR("The attached cable database reference is not present in the project database"));
+                ShowXtraMessage(xlate.TR("The attached cable database reference is not present in the project database"));
                 return;
             }
 
@@ -236,13 +236,13 @@ namespace AldaVio
 
             if (xpropCable == null)
             {
-                ShowError(xlate.TR("XProperty could not be retrieved to its intended type"));
+                ShowXtraMessage(xlate.TR("XProperty could not be retrieved to its intended type"));
                 return;
             }
 
             if (xpropCable.PropValue == null)
             {
-                ShowError(xlate.TR("Operation Failed!, Contact Support"));
+                ShowXtraMessage(xlate.TR("Operation Failed!, Contact Support"));
                 return;
             }
 

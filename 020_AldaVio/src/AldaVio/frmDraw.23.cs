@@ -211,25 +211,6 @@ namespace AldaVio
 
             }
         }
-        /// <param name="Ins">insert</param>
-        void AssignSysNameToInsert(vdInsert Ins)
-        {
-
-            DataAccess DA = DataAccess.CreateInstanceFromUI();
-            vdAttDefinitions df = Ins.GetAttDefinitions;
-            vdAttDefinition def = df.GetAttDefinition("SYSNAME");
-            if (def != null)
-            {
-                foreach (var item in DA.SystemsCollection)
-                {
-                    Systems Sys = item as Systems;
-                    vdAttributeDefinition attdef = Ins.SetAttributeValue("SYSNAME", Sys.Sysname);
-
-                }
-
-            }
-        }
-
         void UDAssign(vdText txt, vdInsert Ins, string user)
         {
             DataAccess DA = DataAccess.CreateInstanceFromUI();
@@ -298,35 +279,6 @@ namespace AldaVio
             }
         }
 
-        /// <param name="Ins">insert</param>
-        void AssignSysNameToTerminal(vdInsert Ins)
-        {
-            vdAttDefinitions df = Ins.GetAttDefinitions;
-            vdAttDefinition def = df.GetAttDefinition("SYSNAME");
-            vdText txt = Ins.Texts;
-            DataAccess DA = DataAccess.CreateInstanceFromUI();
-            if (def != null)
-            {
-                var enumerator = DA.SystemsCollection;
-                foreach (var item in enumerator)
-                {
-                    Systems Sys = item as Systems;
-                    if (txt.TextString.Contains(Sys.Sysname))
-                    {
-                        if (!txt.TextString.Trim().ToUpper().StartsWith("TERMINAL") && !txt.TextString.Trim().ToUpper().StartsWith("TERMINAL ENCLOSURES"))
-                        {
-
-                            vdAttributeDefinition attdef = Ins.SetAttributeValue("SYSNAME", Sys.Sysname);
-                        }
-                        break;
-
-
-                    }
-
-                }
-
-            }
-        }
         #endregion
 
     }

@@ -73,14 +73,14 @@ namespace AldaVio
             this.vdScrollableControl1.BaseControl.ActiveDocument.FreezeEntityDrawEvents.Push(false);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnUndoStoreValue += new VectorDraw.Professional.vdObjects.vdDocument.UndoStoreValueEventHandler(JPFJLMONEGODKAJLLBKABPBEANONPINNECJG);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnProgress += new VectorDraw.Professional.Utilities.ProgressEventHandler(LJKKJGONOABLIGECPPPEEKMJCBJAJJCJPAFC);
-            vdScrollableControl1.BaseControl.MouseMoveAfter += new MouseMoveAfterEventHandler(EJGGHGKIOKALKALIFCFBIAACIKIFOAKAPHLE);
+            vdScrollableControl1.BaseControl.MouseMoveAfter += new MouseMoveAfterEventHandler(UpdateCoordinatesDisplay);
             dynamicDrawHelper.VD = vdScrollableControl1.BaseControl.ActiveDocument;
             this.vdScrollableControl1.BaseControl.ActiveDocument.EnableAutoGripOn = true;
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnGetOpenFileFilterFormat += new VectorDraw.Professional.vdObjects.vdDocument.GetOpenFileFilterFormatEventHandler(MBGLKGCEIKLKFCBKAAEBEBKHGGLGMLNKNEMM);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnGetSaveFileFilterFormat += new VectorDraw.Professional.vdObjects.vdDocument.GetSaveFileFilterFormatEventHandler(GBHCPFPNBLMMJIJPHAGJKPEGIGMHHEPOPINO);
-            this.vdScrollableControl1.BaseControl.ActiveDocument.OnActionDraw += new VectorDraw.Professional.vdObjects.vdDocument.ActionDrawEventHandler(IDDGMCOMHPBFFOFCDCIFJHKIOEFAIEPIPALO);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnActionDraw += new VectorDraw.Professional.vdObjects.vdDocument.ActionDrawEventHandler(OnActionEvent);
             this.vdScrollableControl1.BaseControl.MouseWheel += new MouseEventHandler(LHABKLCJPJAAOIECHGKJGGFIIPMIAFBCCHMN);
-            this.vdScrollableControl1.BaseControl.ActiveDocument.OnFigureDrawGrips += new VectorDraw.Professional.vdObjects.vdDocument.FigureDrawGripsEventHandler(FGNFLLMAJNDNLCNOEHJHJGIFMMGLMPDAKHAC);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnFigureDrawGrips += new VectorDraw.Professional.vdObjects.vdDocument.FigureDrawGripsEventHandler(OnDrawFigure);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnActionDrawOsnap += new VectorDraw.Professional.vdObjects.vdDocument.ActionDrawOsnapEventHandler(MHDBFOOKFGFLLGOPIFFGMKAAKCMBDLHPGEMA);
             this.vdScrollableControl1.BaseControl.FigureDrawGrips += new VectorDraw.Professional.Control.FigureDrawGripsEventHandler(OJGLOFHCLJMCFPLHEJNLLJDJPPBAHPIICKNJ);
             this.vdScrollableControl1.BaseControl.MouseMove += new MouseEventHandler(NMBECLBGBIKPHGEFHMAKKIPLEAEICCFOGADO);
@@ -90,14 +90,14 @@ namespace AldaVio
             this.vdScrollableControl1.BaseControl.DragDrop += new DragDropEventHandler(PJNMGKJBDFCGOLDEHNEMOKNEHOFDKGOLGPDI);
             this.vdScrollableControl1.BaseControl.DragOver += new DragOverEventHandler(IIPNIMLLCEPFFALMMNIAGKPIAFAKNDJLKIOG);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnActionError += new VectorDraw.Professional.vdObjects.vdDocument.ActionErrorEventHandler(HJJPGEJJAPJGBMDCGDFHPBCCOBFLDNBFPCAI);
-            this.vdScrollableControl1.BaseControl.ActionLayoutActivated += new VectorDraw.Professional.Control.ActionLayoutActivatedEventHandler(OLIELEABFMKKJPMIKINHGHPNBHHOHAOOBKPL);
+            this.vdScrollableControl1.BaseControl.ActionLayoutActivated += new VectorDraw.Professional.Control.ActionLayoutActivatedEventHandler(myLayout1_LayoutCloned);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnAfterModifyObject += new VectorDraw.Professional.vdObjects.vdDocument.AfterModifyObjectEventHandler(ILJCHDFJPLLAOIOFGOEKMDHPHHFNAENIJIJB);
-            this.vdScrollableControl1.BaseControl.ActiveDocument.GenericError += new VectorDraw.Professional.vdObjects.vdDocument.GenericErrorEventHandler(PICFLEHHKPNPCHHCPBNLKONNDGCPGAKABGJC);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.GenericError += new VectorDraw.Professional.vdObjects.vdDocument.GenericErrorEventHandler(OnProgressMessage);
             this.vdScrollableControl1.BaseControl.AfterAddItem += new VectorDraw.Professional.Control.AfterAddItemEventHandler(EEBMPNMKIFCNIEAAOILHIEBDMJGPJNNIGGIO);
-            this.vdScrollableControl1.BaseControl.EraseObject += new VectorDraw.Professional.Control.EraseObjectEventHandler(OLEKMKEKBHMFDBHFAIMJODCGOOBEOEAJPHNI);
+            this.vdScrollableControl1.BaseControl.EraseObject += new VectorDraw.Professional.Control.EraseObjectEventHandler(EntityDeletingHandler);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnDrawAfter += new VectorDraw.Professional.vdObjects.vdDocument.DrawAfterEventHandler(ActionDraw);
             BJMCKBIALEEBMOAJOAHEIELBEAAPFACCJPIH = new grTextStyle("Standard");
-            this.vdScrollableControl1.BaseControl.DrawOverAll += new DrawOverAllEventHandler(BEMIAHMKGHHHMMIAMJNCLDKFHCMBKPDALPKG);
+            this.vdScrollableControl1.BaseControl.DrawOverAll += new DrawOverAllEventHandler(DrawOverAllHandler);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnNoFileFind += new VectorDraw.Professional.vdObjects.vdDocument.NoFileFindEventHandler(document_NoFileFind);
 
             string supportPath = ApplicationPaths.GetExchangeDWGFolder();

@@ -24,7 +24,7 @@ namespace AldaVio
         return;
       if (this.application.AppMode == AppModes.XLT)
         return;
-      this.GKJGLIHDEJKCNANKGMNHGLGPHEOFPDMAAPAH(render);
+      this.DrawWaterMark(render);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -39,9 +39,9 @@ namespace AldaVio
         return;
       // A negative key state means Ctrl is held down. Only then, and only while this flag is set,
       // is the check skipped and the delete allowed.
-      if (this.JBJMODIALNMNFNNIOCPBAMBEJFEEADDPLFEE && LDLBHFMJGHMFNOBOBCHNPLJOHCKJHNPNPKAC(Keys.ControlKey) < 0)
+      if (this.JBJMODIALNMNFNNIOCPBAMBEJFEEADDPLFEE && GetKeyState(Keys.ControlKey) < 0)
         return;
-      this.CCCDOHMNONNMODOPLOEIOCBGLCKNCLEMIHMK(sender, ref cancel);
+      this.ValidateEntityDeletion(sender, ref cancel);
     }
   }
 }

@@ -180,7 +180,7 @@ namespace AldaVio
             if (act == null)
             {
                 message = "No active action";
-                OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(message);
+                ShowXtraMessage(message);
                 return;
             }
             // A cancelled action or one without a value is reported as a cleaned hyperlink rather
@@ -188,11 +188,11 @@ namespace AldaVio
             if (act.IsCanceled || act.Value == null)
             {
                 message = "Hyperlink of selected entity has been Cleaned";
-                OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(message);
+                ShowXtraMessage(message);
                 return;
             }
             message = (string)act.DescribeAction(DWG, DWG.ActiveLayOut);
-            OHMJOHPHDGJCANJLLJEGOFLKEDCKPEDKGOPH(message);
+            ShowXtraMessage(message);
         }
 
         private void myContainerControl1_DocumentDragEnter(DragEventArgs b, ref bool c)

@@ -31,7 +31,7 @@ namespace AldaVio
 				cancel = false;
 				return;
 			}
-			vdXProperty property = (vdXProperty)hxz(polyline.XProperties, StringProtection.StringTable.Get(364610));
+			vdXProperty property = (vdXProperty)FindXProperty(polyline.XProperties, StringProtection.StringTable.Get(364610));
 			// A missing property or a property with no value returns without touching cancel, so
 			// whatever the caller passed in stands.
 			if (property == null || property.PropValue == null)
@@ -97,7 +97,7 @@ namespace AldaVio
 			circle.Radius = size;
 			circle.PenWidth = render.PixelSize;
 			circle.Draw(render);
-			hlg(circle);
+			UpdatePrimary(circle);
 
 			vdRect rect = new vdRect();
 			rect.SetUnRegisterDocument(document);
@@ -111,7 +111,7 @@ namespace AldaVio
 			rect.PenColor = new vdColor(iff());
 			rect.PenWidth = render.PixelSize;
 			rect.Draw(render);
-			hlg(rect);
+			UpdatePrimary(rect);
 
 			vdLine line = new vdLine();
 			line.SetUnRegisterDocument(document);
@@ -147,7 +147,7 @@ namespace AldaVio
 			text.PenColor = new vdColor(iff());
 			text.PenWidth = render.PixelSize;
 			text.Draw(render);
-			hlg(text);
+			UpdatePrimary(text);
 			// Setting cancel to true after drawing the markers marks the osnap as handled here.
 			cancel = true;
 		}
@@ -253,7 +253,7 @@ namespace AldaVio
 			FillBlockList();
 			// Object snap for the document is set to endpoints and midpoints.
 			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(document, OsnapMode.END | OsnapMode.MID);
-			BAHCBEIONDCEGGGPMJIAHPEJHKIFHGKHDION = MdiParent as frmMain;
+			_MainForm = MdiParent as frmMain;
 			PBDDKBOPFOICHCEFPBENCAOIGDLLCJHHIDFL();
 			INJKHPGDBGFCKJFCAPPEMKOLEBCICCHCIPBM();
 			hvp(DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO, true);

@@ -23,7 +23,7 @@ using DevExpress.XtraBars;
 
 namespace AldaVio
 {
-    public partial class frmDraw : Form, IGlobalDrawingSettingsChanged, IWorkspace, IIsDirtySaveAndClose
+    public partial class frmDraw : Form, IGlobalDrawingSettingsChanged, IIsDirtySaveAndClose
     {
         private void UpdateCoordinatesDisplay(MouseEventArgs e)
         {

@@ -66,7 +66,7 @@ namespace AldaVio
 
         public frmDraw(Workspace ws)
         {
-            NNAFHGFLBGDANDLANCDCGIFIMIAPNMCCDEBL();
+            InitializeComponent();
 
             application = ws;
             // The mouse logic is a static setting on vdDocument, so this choice applies to every
@@ -81,8 +81,8 @@ namespace AldaVio
                 VectorDraw.Professional.vdObjects.vdDocument.MouseLogic = VectorDraw.Professional.vdObjects.vdDocument.MouseLogicEnum.ClassicCAD2000;
             }
 
-            vdScrollableControl1.BaseControl.GripSelectionModified += new GripSelectionModifiedEventHandler(BNPODDOKKMBMPKDGOAMKMONNJGBCGGNLMOJH);
-            vdScrollableControl1.BaseControl.vdKeyDown += new KeyDownEventHandler(AANCEIMBHNKPIAOIOEBKDAGBFHBHLIDHGADG);
+            vdScrollableControl1.BaseControl.GripSelectionModified += new GripSelectionModifiedEventHandler(ActionLayoutActivated);
+            vdScrollableControl1.BaseControl.vdKeyDown += new KeyDownEventHandler(HandleCommandLineKeyDown);
             vdScrollableControl1.BaseControl.AfterOpenDocument += new AfterOpenDocumentEventHandler(ACLKHFHPOGAEEIHJPBEEFCFDNPGENNAJOAMC);
             vdScrollableControl1.BaseControl.AfterNewDocument += new AfterNewDocumentEventHandler(OnAfterNewDocument);
             vdScrollableControl1.BaseControl.vdMouseUp += new MouseUpEventHandler(OnVdMouseUp);
@@ -95,8 +95,8 @@ namespace AldaVio
             IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.Progress += new ProgressHandler(OnUtilitiesProgress);
             this.dynamicDrawHelper = new DynamicDrawHelper(this);
 
-            ODCDPNHDIMDHFOOFICPKOJDPCGIHBJEIFJOO = (string)hld("");
-            BKAOBKAFDOGADNOKMGCEKMOIMPOMHOHCFMEA = (string)hld("");
+            ODCDPNHDIMDHFOOFICPKOJDPCGIHBJEIFJOO = (string)Translate("");
+            BKAOBKAFDOGADNOKMGCEKMOIMPOMHOHCFMEA = (string)Translate("");
 
             String xx = AldaVioVersionNumber.NorviLix;
             string layoutFile = xx + @"\user\default.xml";
@@ -104,7 +104,7 @@ namespace AldaVio
             if (File.Exists(layoutFile))
             {
                 BarStates barStates = new BarStates();
-                hxy(barStates, layoutFile);
+                LoadBarStatesFromFile(barStates, layoutFile);
                 // The saved states are pushed onto the bar manager only after they have been fully
                 // loaded from the file.
                 barStates.SyncToBarManager(barManager1);
@@ -126,7 +126,7 @@ namespace AldaVio
 
             hle(IFIOFLKPJAIPCNONOGJCMKLFMECAELFNKACI);
             hlf(IFIOFLKPJAIPCNONOGJCMKLFMECAELFNKACI);
-            hlg(IFIOFLKPJAIPCNONOGJCMKLFMECAELFNKACI);
+            UpdatePrimary(IFIOFLKPJAIPCNONOGJCMKLFMECAELFNKACI);
             // Clearing the pending item makes the three tidy steps run once per grip edit, not
             // again at the next matching action end.
             IFIOFLKPJAIPCNONOGJCMKLFMECAELFNKACI = null;
@@ -141,7 +141,7 @@ namespace AldaVio
             this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM.Visibility = BarItemVisibility.Always;
             vdSelection ss = this.GetGripSelection(true);
             WCGenericEventArgs theEvent = new WCGenericEventArgs(nameof(ContextMenu), string.Empty, true);
-            ifn(this.application, this.ContextMenu, theEvent);
+            RaiseQueryContextPopupMenuItems(this.application, this.ContextMenu, theEvent);
             // Any listener can cancel through the event args. The method then stops before the
             // selection checks, so the item stays visible with whatever drop-down it had last.
             if (theEvent.Cancel)
@@ -201,7 +201,7 @@ namespace AldaVio
                     else
                         this.CIEAKPMHHPCILDEAFPJHGDBMFDNFBFEHNCFH.Visibility = BarItemVisibility.Always;
 
-                    this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM.Caption = (string)hld("");
+                    this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM.Caption = (string)Translate("");
                     this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM.DropDownControl = popAldaVioCable;
                 }
 
@@ -217,7 +217,7 @@ namespace AldaVio
                     // drop-down from an earlier popup.
                     if (prop.PropValue.ToString().Contains("System"))
                     {
-                        this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM.Caption = (string)hld("");
+                        this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM.Caption = (string)Translate("");
                         this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM.DropDownControl = popAldaVioInsert;
                     }
                 }
@@ -268,7 +268,7 @@ namespace AldaVio
             // The command runs synchronously, so it has finished before the title and active
             // document are updated.
             doc.SendCommandSynchronized("_.MouseLogic");
-            string xx = this.NCHCMAGEMNHPMGALMNJOMLBBEKKHDBIALMEE();
+            string xx = this.GetDefaultName();
             this.Text = xx;
             // The cached document is replaced on every new document, so it always points at the
             // drawing that was just created.

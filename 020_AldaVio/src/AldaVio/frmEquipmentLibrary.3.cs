@@ -44,7 +44,7 @@ namespace AldaVio
             frmNewManufacturer frm = new frmNewManufacturer(this.ProjectManager);
             // AddNew attaches the new row to the shared manufacturers collection before the dialog
             // shows, so the row is in the collection whether or not the dialog saves it.
-            frm.Manufacturer = (Manufacturers)this.ProjectManager.DataAccess.ManufacturersCollection.AddNew();
+            frm.Manufacturer = (Manufacturers)this.ProjectManager.DataAccess.GlobalManufacturersCollection.AddNew();
             frm.StartPosition = FormStartPosition.CenterParent;
             frm.ShowDialog();
         }

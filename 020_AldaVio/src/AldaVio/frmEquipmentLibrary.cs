@@ -98,7 +98,7 @@ namespace AldaVio
 
             // The stored setting is a string, with "False" as the default when none is saved.
             // bool.Parse throws if the stored value is not a valid boolean.
-            this.checkEdit1.Checked = bool.Parse(SettingsUtilities.GetApplicationSetting(SettingsPaths.Application, "EquipmentLibraryOption", false.ToString()).ToString());
+            this.checkEdit1.Checked = bool.Parse(SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "EquipmentLibraryOption", false.ToString()).ToString());
 
             this._autoPopulate = Convert.ToBoolean(SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "EquipmentLibraryAutoPopulate", false.ToString()));
 

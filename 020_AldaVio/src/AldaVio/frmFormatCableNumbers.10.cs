@@ -354,11 +354,6 @@ namespace AldaVio
         /// <summary>
         /// The collection must derive from CollectionBase. An empty collection gives 0.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetCollectionCount(object collection)
-        {
-            return ((CollectionBase) collection).Count;
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DevExpress.Data.ColumnSortOrder GetSortOrder(object sortInfo)

@@ -12,8 +12,8 @@ namespace AldaVio
   {
     public Enums.FormatModes FormatMode
     {
-      get { return BOBAHHGPJDLPPBGJBAAJCLNABOHMHNMGNBMC; }
-      set { BOBAHHGPJDLPPBGJBAAJCLNABOHMHNMGNBMC = value; }
+      get { return formatMode; }
+      set { formatMode = value; }
     }
 
     /// <summary>
@@ -30,7 +30,7 @@ namespace AldaVio
 
       Localize.xLateForm(this);
       LoadFormatTokens();
-      JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD = ws;
+      workspace = ws;
       SetControlFields(ws);
 
       // The mode is stored so that a later refresh reads the same collection the caption names.
@@ -63,52 +63,52 @@ namespace AldaVio
         default:
           // QueryReset clears any earlier query state so that LoadAll brings back every saved
           // format, not a filtered subset.
-          JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.QueryReset();
-          JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.LoadAll();
-          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.DataSource = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection;
+          workspace.DataAccess.ProjectSysNameFormatMasterCollection.QueryReset();
+          workspace.DataAccess.ProjectSysNameFormatMasterCollection.LoadAll();
+          lookUpFormatFile.Properties.DataSource = workspace.DataAccess.ProjectSysNameFormatMasterCollection;
           // DisplayMember and ValueMember are both the format name, so EditValue holds the name
           // itself rather than a key.
-          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.DisplayMember = (string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.Query.FormatName;
-          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.ValueMember = (string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.Query.FormatName;
+          lookUpFormatFile.Properties.DisplayMember = (string)workspace.DataAccess.ProjectSysNameFormatMasterCollection.Query.FormatName;
+          lookUpFormatFile.Properties.ValueMember = (string)workspace.DataAccess.ProjectSysNameFormatMasterCollection.Query.FormatName;
           
           // Columns are cleared first because the button can be clicked again; without this each
           // refresh would add the three columns once more.
-          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.Columns.Clear();
-          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.Query.FormatName));
-          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.Query.FormatMaskSimple));
-          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection.Query.SelectedFormat));
+          lookUpFormatFile.Properties.Columns.Clear();
+          lookUpFormatFile.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)workspace.DataAccess.ProjectSysNameFormatMasterCollection.Query.FormatName));
+          lookUpFormatFile.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)workspace.DataAccess.ProjectSysNameFormatMasterCollection.Query.FormatMaskSimple));
+          lookUpFormatFile.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)workspace.DataAccess.ProjectSysNameFormatMasterCollection.Query.SelectedFormat));
           
           // Every row flagged as selected is visited with no break, so if several are flagged the
           // last one wins for the drop-down value, the remembered name and the mask. If none is
           // flagged, those keep whatever values they had before.
-          foreach ( SysNameFormatMaster sys in JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectSysNameFormatMasterCollection)
+          foreach ( SysNameFormatMaster sys in workspace.DataAccess.ProjectSysNameFormatMasterCollection)
           {
             // SelectedFormat is nullable; reading Value throws when a row has no flag stored.
             if (sys.SelectedFormat.Value)
             {
-              NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue = sys.FormatName;
+              lookUpFormatFile.EditValue = sys.FormatName;
               JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC = (String)sys.FormatName;
               KOJPOLDKNFPNIEGLJICLILJCMKGFEOEFKLBG = sys.FormatMaskSimple;
             }
           }
           break;
         case Enums.FormatModes.Cables:
-          JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.QueryReset();
-          JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.LoadAll();
-          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.DataSource = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection;
-          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.DisplayMember = (string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.Query.FormatName;
-          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.ValueMember = (string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.Query.FormatName;
+          workspace.DataAccess.CableNoFormatMasterCollection.QueryReset();
+          workspace.DataAccess.CableNoFormatMasterCollection.LoadAll();
+          lookUpFormatFile.Properties.DataSource = workspace.DataAccess.CableNoFormatMasterCollection;
+          lookUpFormatFile.Properties.DisplayMember = (string)workspace.DataAccess.CableNoFormatMasterCollection.Query.FormatName;
+          lookUpFormatFile.Properties.ValueMember = (string)workspace.DataAccess.CableNoFormatMasterCollection.Query.FormatName;
 
-          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.Columns.Clear();
-          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.Query.FormatName));
-          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.Query.FormatMaskSimple));
-          NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.Query.SelectedFormat));
+          lookUpFormatFile.Properties.Columns.Clear();
+          lookUpFormatFile.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)workspace.DataAccess.CableNoFormatMasterCollection.Query.FormatName));
+          lookUpFormatFile.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)workspace.DataAccess.CableNoFormatMasterCollection.Query.FormatMaskSimple));
+          lookUpFormatFile.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)workspace.DataAccess.CableNoFormatMasterCollection.Query.SelectedFormat));
 
-          foreach (CableNoFormatMaster com in JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection)
+          foreach (CableNoFormatMaster com in workspace.DataAccess.CableNoFormatMasterCollection)
           {
             if (com.SelectedFormat.Value)
             {
-              NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue = com.FormatName;
+              lookUpFormatFile.EditValue = com.FormatName;
               JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC = (string)com.FormatName;
               KOJPOLDKNFPNIEGLJICLILJCMKGFEOEFKLBG = com.FormatMaskSimple;
             }

@@ -137,11 +137,11 @@ namespace AldaVio
             StringBuilder complexMask = new StringBuilder();
             StringBuilder simpleMask = new StringBuilder();
 
-            if (this.BOBAHHGPJDLPPBGJBAAJCLNABOHMHNMGNBMC == FormatModes.BuildModeCableNumber)
+            if (this.formatMode == FormatModes.Cables)
             {
                 // The editor value is cast to Guid, so this needs a selected format. A key that is
                 // not found throws rather than previewing an empty mask.
-                CableNoFormatMaster cableNoMaskMaster = (CableNoFormatMaster) this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.FindByPrimaryKey((Guid) this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+                CableNoFormatMaster cableNoMaskMaster = (CableNoFormatMaster) this.workspace.DataAccess.CableNoFormatMasterCollection.FindByPrimaryKey((Guid) this.lookUpFormatFile.EditValue);
                 if (cableNoMaskMaster == null)
                 {
                     throw new ArgumentException("Invalid cable number format.");
@@ -176,7 +176,7 @@ namespace AldaVio
             }
             else
             {
-                SysNameFormatMaster systemNameFormatMaster = (SysNameFormatMaster) this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SysNameFormatMasterCollection.FindByPrimaryKey((Guid) this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+                SysNameFormatMaster systemNameFormatMaster = (SysNameFormatMaster) this.workspace.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid) this.lookUpFormatFile.EditValue);
                 if (systemNameFormatMaster == null)
                 {
                     throw new ArgumentException("Invalid system name format.");
@@ -218,12 +218,12 @@ namespace AldaVio
 
         private void cmdMoveUp_Click(object sender, EventArgs e)
         {
-            GridViewPos(this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC, true);
+            GridViewPos(this.gridView, true);
         }
 
         private void cmdMoveDown_Click(object sender, EventArgs e)
         {
-            GridViewPos(this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC, false);
+            GridViewPos(this.gridView, false);
         }
 
         private void cmdOK_Click(object sender, EventArgs e)

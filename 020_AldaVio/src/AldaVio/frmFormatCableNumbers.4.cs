@@ -35,21 +35,21 @@ namespace AldaVio
             string msg;
             SystemsCollection system;
 
-            if (BOBAHHGPJDLPPBGJBAAJCLNABOHMHNMGNBMC == FormatModes.Cable)
+            if (formatMode == FormatModes.Cables)
             {
                 //Validate for cable format.
-                if (NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue == null)
+                if (lookUpFormatFile.EditValue == null)
                     return;
                 // EditValue holds the format's Guid primary key. The cast throws if the lookup
                 // holds a value that is not a Guid.
-                cableFormatMaster = ((DataAccess)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess).CableNoFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+                cableFormatMaster = ((DataAccess)workspace.DataAccess).CableNoFormatMasterCollection.FindByPrimaryKey((Guid)lookUpFormatFile.EditValue);
 
                 // A selected key with no matching master means the lookup and the project data are
                 // out of step, so the operation is aborted.
                 if (cableFormatMaster == null)
                     throw new ArgumentException("Unable to perform the operation. Could not find the cable tag format in the project.");
                 //ask to save pending changes of the formats.
-                if (((DataAccess)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess).CableNoFormatMasterCollection.IsDirty ||
+                if (((DataAccess)workspace.DataAccess).CableNoFormatMasterCollection.IsDirty ||
                     cableFormatMaster.CableNoFormatDetailCollectionByFKCableFormatMaster.IsDirty)
                 {
                     msg = xlate.TR("One or more Cable Types within this project do not have a Cable Tag Format associated with them." +
@@ -67,8 +67,8 @@ namespace AldaVio
                         case DialogResult.Yes:
                             // This commits any cell still being edited into the binding source.
                             // Without it, the save below would miss the last edit.
-                            LFHLKLHIIIFNHIKDMLAKBIEJAACLNMEJJHNC.EndEdit();
-                            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.Save();
+                            formatBindingSource.EndEdit();
+                            workspace.DataAccess.CableNoFormatMasterCollection.Save();
                             cableFormatMaster.CableNoFormatDetailCollectionByFKCableFormatMaster.Save();
                             break;
                         case DialogResult.No:
@@ -80,7 +80,7 @@ namespace AldaVio
                 // Confirming the same format skips the mask migration and the event.
                 if (cableFormatMaster.FormatName != JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC)
                 {
-                    cablesInProject = (CablesCollection)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CablesCollection;
+                    cablesInProject = (CablesCollection)workspace.DataAccess.CablesCollection;
                     cablesInProject.QueryReset();
                     // This first query only checks whether any cables already carry the new
                     // format's simple mask. The update prompt appears only if at least one does.
@@ -108,7 +108,7 @@ namespace AldaVio
                                 DevExpress.XtraEditors.XtraMessageBox.Show(xlate.TR("Total number of Cables Changed : ") + cablesInProject.Count);
                                 // The data access layer is refreshed after saving so that other
                                 // views pick up the new masks.
-                                JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.Refresh();
+                                workspace.DataAccess.Refresh();
                             }
                         }
                     }
@@ -118,7 +118,7 @@ namespace AldaVio
                     DevExpress.XtraEditors.XtraMessageBox.Show(xlate.TR("The cable tag format has been updated."));
                     // The event carries the mode name and the new format name so listeners can
                     // tell cable changes from system changes.
-                    JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.OnAfterProjectSysNameFormatChanged(new WCGenericEventArgs(FormatModes.Cable.ToString(), cableFormatMaster.FormatName));
+                    workspace.OnAfterProjectSysNameFormatChanged(new WCGenericEventArgs(FormatModes.Cables.ToString(), cableFormatMaster.FormatName));
                 }
                 System.Diagnostics.Debug.WriteLine(cableFormatMaster.FormatMaskSimple);
                 System.Diagnostics.Debug.WriteLine(cableFormatMaster.FormatMaskComplex);
@@ -128,9 +128,9 @@ namespace AldaVio
             else
             {
                 //Validate for system format.
-                if (NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue == null)
+                if (lookUpFormatFile.EditValue == null)
                     return;
-                sysFormatMaster = (SysNameFormatMaster)((DataAccess)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess).ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+                sysFormatMaster = (SysNameFormatMaster)((DataAccess)workspace.DataAccess).ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)lookUpFormatFile.EditValue);
                 if (sysFormatMaster == null)
                     throw new ArgumentException("Unable to perform the operation. Could not find the system representation format in the project.");
 
@@ -144,7 +144,7 @@ namespace AldaVio
                 {
                     case DialogResult.Yes:
                         sysFormatMaster.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Save();
-                        ((DataAccess)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess).ProjectSysNameFormatMasterCollection.Save();
+                        ((DataAccess)workspace.DataAccess).ProjectSysNameFormatMasterCollection.Save();
                         break;
                     case DialogResult.No:
                         this.Close();
@@ -152,7 +152,7 @@ namespace AldaVio
                 }
                 if (sysFormatMaster.FormatName != JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC)
                 {
-                    system = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SystemsCollection;
+                    system = workspace.DataAccess.SystemsCollection;
                     system.QueryReset();
                     // As in the cable branch, this checks for systems already using the new mask.
                     // The migration query follows.
@@ -177,7 +177,7 @@ namespace AldaVio
                                 // loaded on the old mask and rewritten.
                                 system.Save();
                                 DevExpress.XtraEditors.XtraMessageBox.Show(xlate.TR("Total number of Systems Changed : ") + system.Count);
-                                JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.Refresh();
+                                workspace.DataAccess.Refresh();
                             }
                         }
                     }
@@ -186,7 +186,7 @@ namespace AldaVio
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(xlate.TR("The system format has been updated."));
                     // The same event is raised for systems, tagged with the System mode name.
-                    JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.OnAfterProjectSysNameFormatChanged(new WCGenericEventArgs(FormatModes.System.ToString(), sysFormatMaster.FormatName));
+                    workspace.OnAfterProjectSysNameFormatChanged(new WCGenericEventArgs(FormatModes.SysNames.ToString(), sysFormatMaster.FormatName));
                 }
                 System.Diagnostics.Debug.WriteLine(sysFormatMaster.FormatMaskSimple);
                 System.Diagnostics.Debug.WriteLine(sysFormatMaster.FormatMaskComplex);
@@ -207,12 +207,12 @@ namespace AldaVio
             SysNameFormatMaster cableSys;
             // Rebinds the grid to the parts of the newly chosen format and marks that format as
             // the selected one.
-            switch (BOBAHHGPJDLPPBGJBAAJCLNABOHMHNMGNBMC)
+            switch (formatMode)
             {
-                case FormatModes.Cable:
-                    if (NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue == null)
+                case FormatModes.Cables:
+                    if (lookUpFormatFile.EditValue == null)
                         return;
-                    cableFormat = (CableNoFormatMaster)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+                    cableFormat = (CableNoFormatMaster)workspace.DataAccess.CableNoFormatMasterCollection.FindByPrimaryKey((Guid)lookUpFormatFile.EditValue);
                     if (cableFormat == null)
                         throw new ArgumentNullException("Please select appropriate cable tag format to update information.");
                     // Parts are sorted by sequence number so the grid and the preview show them in
@@ -220,37 +220,37 @@ namespace AldaVio
                     cableFormat.CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "SEQUENCENUMBER";
                     // The data source is cleared first so that the binding really changes and the
                     // grid reloads, even when the same collection is assigned again.
-                    LFHLKLHIIIFNHIKDMLAKBIEJAACLNMEJJHNC.DataSource = null;
-                    LFHLKLHIIIFNHIKDMLAKBIEJAACLNMEJJHNC.DataSource = cableFormat.CableNoFormatDetailCollectionByFKCableFormatMaster;
+                    formatBindingSource.DataSource = null;
+                    formatBindingSource.DataSource = cableFormat.CableNoFormatDetailCollectionByFKCableFormatMaster;
                     // The grid is bound to the binding source, not straight to the collection, so
                     // that EndEdit on the source commits grid edits.
-                    MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = null;
-                    MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = LFHLKLHIIIFNHIKDMLAKBIEJAACLNMEJJHNC;
+                    gridControl.DataSource = null;
+                    gridControl.DataSource = formatBindingSource;
                     SetupGrid();
                     // After this loop exactly one cable format master has SelectedFormat set, the
                     // one whose Guid matches the selection.
-                    foreach (CableNoFormatMaster cableFormatMaster in ((DataAccess)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess).CableNoFormatMasterCollection)
+                    foreach (CableNoFormatMaster cableFormatMaster in ((DataAccess)workspace.DataAccess).CableNoFormatMasterCollection)
                         //also update the selction status.
                         cableFormatMaster.SelectedFormat = cableFormatMaster.FormatGUID == cableFormat.FormatGUID ? true : false;
                     break;
                 default:
-                    if (NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue == null)
+                    if (lookUpFormatFile.EditValue == null)
                         return;
-                    cableSys = (SysNameFormatMaster)((DataAccess)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess).ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+                    cableSys = (SysNameFormatMaster)((DataAccess)workspace.DataAccess).ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)lookUpFormatFile.EditValue);
                     if (cableSys == null)
                         throw new ArgumentNullException("Unable to find system cable information.");
                     //Get all the columns and then remove them.
                     cableSys.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "SEQUENCENUMBER";
                     // The columns are cleared before rebinding so that the grid builds them again
                     // for the system detail collection.
-                    JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns.Clear();
-                    MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = null;
-                    MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = cableSys.SysNameFormatDetailCollectionByFKSysNameFormatDetail;
+                    gridView.Columns.Clear();
+                    gridControl.DataSource = null;
+                    gridControl.DataSource = cableSys.SysNameFormatDetailCollectionByFKSysNameFormatDetail;
                     // The system part choices are filled after binding so they match the details
                     // now shown.
                     PopulateSystemComboBox();
                     // After this loop exactly one system format master is flagged as selected.
-                    foreach (SysNameFormatMaster thisMaster in ((DataAccess)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess).ProjectSysNameFormatMasterCollection)
+                    foreach (SysNameFormatMaster thisMaster in ((DataAccess)workspace.DataAccess).ProjectSysNameFormatMasterCollection)
                         thisMaster.SelectedFormat = thisMaster.FormatGUID == cableSys.FormatGUID ? true : false;
                     break;
             }

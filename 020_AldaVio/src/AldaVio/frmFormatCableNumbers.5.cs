@@ -12,7 +12,6 @@ namespace AldaVio
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraEditors.Repository;
 
-    using Enums = AldaVio.Enums;
     using AldaVio.ProjectFile;
     using AldaVio.ProjectFile.DAL;    
     
@@ -31,22 +30,22 @@ namespace AldaVio
         /// </summary>
         private void ConfigureCableNoColumns()
         {
-            this.GridView.Columns["Column01"].Visible = false;
-            this.GridView.Columns["Column02"].Visible = false;
-            this.GridView.Columns["Column03"].Visible = false;
-            this.GridView.Columns["Column04"].Visible = false;
-            this.GridView.Columns["Column05"].Visible = false;
-            this.GridView.Columns["Column06"].Visible = false;
-            this.GridView.Columns["Column07"].Visible = false;
-            this.GridView.Columns["Column08"].Visible = false;
-            this.GridView.Columns["Column09"].Visible = false;
-            this.GridView.Columns["Column10"].Visible = false;
-            this.GridView.Columns["Column11"].Visible = false;
-            this.GridView.Columns["Column12"].Visible = false;
+            this.gridView.Columns["Column01"].Visible = false;
+            this.gridView.Columns["Column02"].Visible = false;
+            this.gridView.Columns["Column03"].Visible = false;
+            this.gridView.Columns["Column04"].Visible = false;
+            this.gridView.Columns["Column05"].Visible = false;
+            this.gridView.Columns["Column06"].Visible = false;
+            this.gridView.Columns["Column07"].Visible = false;
+            this.gridView.Columns["Column08"].Visible = false;
+            this.gridView.Columns["Column09"].Visible = false;
+            this.gridView.Columns["Column10"].Visible = false;
+            this.gridView.Columns["Column11"].Visible = false;
+            this.gridView.Columns["Column12"].Visible = false;
 
-            this.GridView.Columns["Column13"].ColumnEdit = this.RepositoryItemComboBox2;
-            this.GridView.Columns["Column14"].ColumnEdit = this.RepositoryItemComboBox3;
-            this.GridView.Columns["Column15"].ColumnEdit = this.RepositoryItemButtonEdit;
+            this.gridView.Columns["Column13"].ColumnEdit = this.repositoryItemComboPartNumbers;
+            this.gridView.Columns["Column14"].ColumnEdit = this.repositoryItemComboBox;
+            this.gridView.Columns["Column15"].ColumnEdit = this.repositoryItemButtonEdit;
         }
 
         /// <summary>
@@ -55,22 +54,22 @@ namespace AldaVio
         /// </summary>
         private void ConfigureSysNameColumns()
         {
-            this.GridView.Columns["Column16"].Visible = false;
-            this.GridView.Columns["Column17"].Visible = false;
-            this.GridView.Columns["Column18"].Visible = false;
-            this.GridView.Columns["Column19"].Visible = false;
-            this.GridView.Columns["Column20"].Visible = false;
-            this.GridView.Columns["Column21"].Visible = false;
-            this.GridView.Columns["Column22"].Visible = false;
-            this.GridView.Columns["Column23"].Visible = false;
-            this.GridView.Columns["Column24"].Visible = false;
-            this.GridView.Columns["Column25"].Visible = false;
-            this.GridView.Columns["Column26"].Visible = false;
-            this.GridView.Columns["Column27"].Visible = false;
+            this.gridView.Columns["Column16"].Visible = false;
+            this.gridView.Columns["Column17"].Visible = false;
+            this.gridView.Columns["Column18"].Visible = false;
+            this.gridView.Columns["Column19"].Visible = false;
+            this.gridView.Columns["Column20"].Visible = false;
+            this.gridView.Columns["Column21"].Visible = false;
+            this.gridView.Columns["Column22"].Visible = false;
+            this.gridView.Columns["Column23"].Visible = false;
+            this.gridView.Columns["Column24"].Visible = false;
+            this.gridView.Columns["Column25"].Visible = false;
+            this.gridView.Columns["Column26"].Visible = false;
+            this.gridView.Columns["Column27"].Visible = false;
 
-            this.GridView.Columns["Column28"].ColumnEdit = this.RepositoryItemComboBox1;
-            this.GridView.Columns["Column29"].ColumnEdit = this.RepositoryItemComboBox3;
-            this.GridView.Columns["Column30"].ColumnEdit = this.RepositoryItemButtonEdit;
+            this.gridView.Columns["Column28"].ColumnEdit = this.repositoryItemComboCodes;
+            this.gridView.Columns["Column29"].ColumnEdit = this.repositoryItemComboBox;
+            this.gridView.Columns["Column30"].ColumnEdit = this.repositoryItemButtonEdit;
         }
 
         #endregion
@@ -87,12 +86,12 @@ namespace AldaVio
         {
             // Apparatus mode edits cable-number formats; every other mode edits system-name
             // formats.
-            if (this.formatMode == Enums.FormatModes.Apparatus)
+            if (this.formatMode == Enums.FormatModes.Cables)
             {
                 // EditValue is cast to Guid, so an empty lookup throws before the null check below
                 // is reached.
-                CableNoFormatMaster selectedRow = this.workspace.DataAccess.CableNoFormatMasters
-                    .FindByPrimaryKey((Guid)this.LUESysFormat.EditValue);
+                CableNoFormatMaster selectedRow = this.workspace.DataAccess.CableNoFormatMasterCollection
+                    .FindByPrimaryKey((Guid)this.lookUpFormatFile.EditValue);
                 // A key with no matching format master aborts the save with an exception and
                 // nothing is written.
                 if (selectedRow == null)
@@ -100,46 +99,46 @@ namespace AldaVio
                 // Changes on the selected master's child rows are applied first, then the master
                 // collection is saved.
                 selectedRow.AllEntities.ApplyChanges();
-                this.workspace.DataAccess.CableNoFormatMasters.Save();
+                this.workspace.DataAccess.CableNoFormatMasterCollection.Save();
             }
             else
             {
-                SysNameFormatMaster mySysName = this.workspace.DataAccess.SysNameFormatMasters
-                    .FindByPrimaryKey((Guid)this.LUESysFormat.EditValue);
+                SysNameFormatMaster mySysName = this.workspace.DataAccess.ProjectSysNameFormatMasterCollection
+                    .FindByPrimaryKey((Guid)this.lookUpFormatFile.EditValue);
                 if (mySysName == null)
                     throw new ArgumentException("Haven't Current Sys_Name Format");
                 // Here the child rows are saved directly, then the system-name master collection
                 // is saved.
                 mySysName.AllEntities.Save();
-                this.workspace.DataAccess.SysNameFormatMasters.Save();
+                this.workspace.DataAccess.ProjectSysNameFormatMasterCollection.Save();
             }
         }
 
         private void BtnCancel_Click(object sender, EventArgs e)
         {
-            if (this.formatMode == Enums.FormatModes.Apparatus)
+            if (this.formatMode == Enums.FormatModes.Cables)
             {
                 // Unlike OK, which uses FindByPrimaryKey, this branch looks the master up through
                 // FindCableNoFormatMaster and casts the result.
-                CableNoFormatMaster selectedRow = (CableNoFormatMaster)this.FindCableNoFormatMaster(
-                    this.workspace.DataAccess.CableNoFormatMasters, (Guid)this.LUESysFormat.EditValue);
+                CableNoFormatMaster selectedRow = (CableNoFormatMaster)FindCableNoFormatMaster(
+                    this.workspace.DataAccess.CableNoFormatMasterCollection, (Guid)this.lookUpFormatFile.EditValue);
                 if (selectedRow == null)
                     throw new ArgumentException("No Cable No Format was Selected");
                 // The selected row is reverted first, then every pending change in the
                 // cable-number master collection.
                 selectedRow.RejectChanges();
-                this.workspace.DataAccess.CableNoFormatMasters.RejectChanges();
+                this.workspace.DataAccess.CableNoFormatMasterCollection.RejectChanges();
             }
             else
             {
-                SysNameFormatMaster mySysName = this.workspace.DataAccess.SysNameFormatMasters
-                    .FindByPrimaryKey((Guid)this.LUESysFormat.EditValue);
+                SysNameFormatMaster mySysName = this.workspace.DataAccess.ProjectSysNameFormatMasterCollection
+                    .FindByPrimaryKey((Guid)this.lookUpFormatFile.EditValue);
                 if (mySysName == null)
                     throw new ArgumentException("Havenot Current Sys_Name Format");
                 // Child rows are reverted before the master collection, so both levels go back to
                 // their stored values.
                 mySysName.AllEntities.RejectChanges();
-                this.workspace.DataAccess.SysNameFormatMasters.RejectChanges();
+                this.workspace.DataAccess.ProjectSysNameFormatMasterCollection.RejectChanges();
             }
 
             // The grid is refreshed so it shows the reverted values rather than the discarded

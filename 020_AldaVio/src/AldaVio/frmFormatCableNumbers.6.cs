@@ -56,13 +56,13 @@ namespace AldaVio
                         return;
                     // The mode decides which table the new name is checked and stored in: cable
                     // number formats in New mode, system name formats otherwise.
-                    if (BOBAHHGPJDLPPBGJBAAJCLNABOHMHNMGNBMC == FormatModes.New)
+                    if (formatMode == FormatModes.Cables)
                     {
                         CableNoFormatMasterCollection cSource = new CableNoFormatMasterCollection();
                         // The lookup collection is created fresh, so it must be pointed at the
                         // project's connection before querying, or the duplicate check runs
                         // against the default connection.
-                        cSource.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Connection.Name;
+                        cSource.es.Connection.Name = workspace.CurrentProjectConnection.Name;
                         cSource.Query.Where(cSource.Query.FormatName == formatName);
                         // Load returns true when any row matched, which means the name is already
                         // used in this table; the add is refused before the definition is asked
@@ -80,7 +80,7 @@ namespace AldaVio
                         if (cableNumberFormat == null) return;
                         // The new entity is added to the project's shared collection rather than
                         // the lookup collection, so anything bound to that collection sees it.
-                        CableNoFormatMasterCollection cableMasters = ((DataAccess)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess).ProjectCableNoFormatMasterCollection;
+                        CableNoFormatMasterCollection cableMasters = ((DataAccess)workspace.DataAccess).CableNoFormatMasterCollection;
                         CableNoFormatMaster cEntity = cableMasters.AddNew();
                         cEntity.FormatName = formatName;
                         cEntity.CableNoFormat = cableNumberFormat;
@@ -91,7 +91,7 @@ namespace AldaVio
                         return;
                     }
                     SysNameFormatMasterCollection sysSource = new SysNameFormatMasterCollection();
-                    sysSource.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Connection.Name;
+                    sysSource.es.Connection.Name = workspace.CurrentProjectConnection.Name;
                     sysSource.Query.Where(sysSource.Query.FormatName == formatName);
                     if (sysSource.Query.Load())
                     {
@@ -103,7 +103,7 @@ namespace AldaVio
                    "Please enter format Value");//title
                     if (systemNameFormat == null)
                         return;
-                    SysNameFormatMasterCollection sysMasters = ((DataAccess)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess).ProjectSysNameFormatMasterCollection;
+                    SysNameFormatMasterCollection sysMasters = ((DataAccess)workspace.DataAccess).ProjectSysNameFormatMasterCollection;
                     SysNameFormatMaster sEntity = sysMasters.AddNew();
                     sEntity.FormatName = formatName;
                     sEntity.SysNameFormat = systemNameFormat;
@@ -116,21 +116,21 @@ namespace AldaVio
                 case ButtonPredefines.Down:
                 // Delete acts on the row selected in the format editor, and only after the user
                 // answers Yes; No leaves everything unchanged.
-                if (System.Windows.Forms.DialogResult.No == XtraMessageBox.Show(this, string.Format(xlate.TR("This will remove all currently seleced format definition values\r\nfor all {0} cable types.\r\n\r\nDo you wish to continue?"), NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Text), xlate.TR("Confirm"), System.Windows.Forms.MessageBoxButtons.YesNo))
+                if (System.Windows.Forms.DialogResult.No == XtraMessageBox.Show(this, string.Format(xlate.TR("This will remove all currently seleced format definition values\r\nfor all {0} cable types.\r\n\r\nDo you wish to continue?"), lookUpFormatFile.Text), xlate.TR("Confirm"), System.Windows.Forms.MessageBoxButtons.YesNo))
                     return;
-                    if (BOBAHHGPJDLPPBGJBAAJCLNABOHMHNMGNBMC == FormatModes.New)
+                    if (formatMode == FormatModes.Cables)
                     {
                         // The editor's EditValue is cast to a Guid primary key, so a selected
                         // format is required before this runs.
-                        CableNoFormatMaster cEntityMaster = ((DataAccess)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess).ProjectCableNoFormatMasterCollection
-                        .FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+                        CableNoFormatMaster cEntityMaster = ((DataAccess)workspace.DataAccess).CableNoFormatMasterCollection
+                        .FindByPrimaryKey((Guid)lookUpFormatFile.EditValue);
                         // MarkAsDeleted only flags the row in the collection; no Save follows
                         // here, so the removal is stored only when the collection is saved later.
                         cEntityMaster.MarkAsDeleted();
                         return;
                     }
-                    ((DataAccess)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess)
-                    .ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue).MarkAsDeleted();
+                    ((DataAccess)workspace.DataAccess)
+                    .ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)lookUpFormatFile.EditValue).MarkAsDeleted();
                     break;
                     #endregion
             }
@@ -147,7 +147,7 @@ namespace AldaVio
             // by the new value's text, and skips validation and refresh for that edit.
             if (e.Column.Name == "gridColumnCableFormat")
             {
-                JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SetRowCellValue(e.RowHandle, "FormatName", IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO[e.Value.ToString()]);
+                gridView.SetRowCellValue(e.RowHandle, "FormatName", IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO[e.Value.ToString()]);
                 return;
             }
             // Every other column change revalidates the formats and then reloads the grid.

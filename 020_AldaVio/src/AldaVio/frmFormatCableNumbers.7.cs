@@ -20,17 +20,17 @@ namespace AldaVio
         private void btnToken_Click(object sender, ButtonPressedEventArgs e) {
             // ToString on the cell value throws if the focused row has no value in that column; an
             // empty string stops the handler before any lookup.
-            if(string.IsNullOrEmpty(JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetFocusedRowCellValue("PMGKDLHBEOAFNCJIKGLDMEPOBHNACFJKGEIL").ToString())) {
+            if(string.IsNullOrEmpty(gridView.GetFocusedRowCellValue("PMGKDLHBEOAFNCJIKGLDMEPOBHNACFJKGEIL").ToString())) {
                 return;
             }
             // The key checked is the display text of one column, but the lookup below uses the
             // value of a different column; if those differ, the indexer throws
             // KeyNotFoundException.
-            if(!IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO.ContainsKey(JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetFocusedRowCellDisplayText("KFOBJDMHAENLCPGIEJBKNDHFMOLACGPEJBIH").ToString())) {
+            if(!IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO.ContainsKey(gridView.GetFocusedRowCellDisplayText("KFOBJDMHAENLCPGIEJBKNDHFMOLACGPEJBIH").ToString())) {
                 return;
             }
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SetRowCellValue(JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.FocusedRowHandle, "NBHELCKJAGMODFIPHEKNBLJCGDMAOFPIKBEHN",
-                IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO[JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetFocusedRowCellValue("GJDLOHPMAKFBCENIGHJMLKODBAEPFNCJMHIG").ToString()]);
+            gridView.SetRowCellValue(gridView.FocusedRowHandle, "NBHELCKJAGMODFIPHEKNBLJCGDMAOFPIKBEHN",
+                IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO[gridView.GetFocusedRowCellValue("GJDLOHPMAKFBCENIGHJMLKODBAEPFNCJMHIG").ToString()]);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -48,18 +48,18 @@ namespace AldaVio
 
             // Cable mode reads cable number details; every other mode falls through to the system
             // name details below.
-            if(BOBAHHGPJDLPPBGJBAAJCLNABOHMHNMGNBMC == FormatModes.Cable) {
-                NCCIJEKCOFIDAJOMDPGFFPCLOELLBGMGFEGL.Items.Clear();
+            if(formatMode == FormatModes.Cables) {
+                repositoryItemComboBox.Items.Clear();
 
                 // The cast to Guid throws if the lookup editor has no value selected.
-                cableFormatMaster = (CableNoFormatMaster)((DataAccess)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess).ProjectCableNoFormatMasterCollection
-                    .FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+                cableFormatMaster = (CableNoFormatMaster)((DataAccess)workspace.DataAccess).CableNoFormatMasterCollection
+                    .FindByPrimaryKey((Guid)lookUpFormatFile.EditValue);
                 // An unknown key aborts filling, leaving the list cleared and empty.
                 if(cableFormatMaster == null) {
                     throw new ArgumentNullException();
                 }
 
-                cableFormatDetails = cableFormatMaster.CableNoFormatDetailCollectionByFKCableFormatMaster
+                cableFormatDetails = ((IEnumerable<CableNoFormatDetail>)cableFormatMaster.CableNoFormatDetailCollectionByFKCableFormatMaster)
                     .GetEnumerator();
                 try {
                     while(cableFormatDetails.MoveNext()) {
@@ -78,7 +78,7 @@ namespace AldaVio
                         if(cableFormatDetail.Field == "LHHDBGGPHJCDCMHBBGDIDKFFKEJIJIDJDOMP") {
                             continue;
                         }
-                        NCCIJEKCOFIDAJOMDPGFFPCLOELLBGMGFEGL.Items.Add(cableFormatDetail.Field);
+                        repositoryItemComboBox.Items.Add(cableFormatDetail.Field);
                     }
                 }
                 finally {
@@ -89,16 +89,16 @@ namespace AldaVio
                 return;
             }
 
-            NCCIJEKCOFIDAJOMDPGFFPCLOELLBGMGFEGL.Items.Clear();
+            repositoryItemComboBox.Items.Clear();
 
-            sysNameFormatMaster = (SysNameFormatMaster)((DataAccess)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess).ProjectSysNameFormatMasterCollection
-                .FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            sysNameFormatMaster = (SysNameFormatMaster)((DataAccess)workspace.DataAccess).ProjectSysNameFormatMasterCollection
+                .FindByPrimaryKey((Guid)lookUpFormatFile.EditValue);
             if(sysNameFormatMaster == null) {
                 throw new ArgumentNullException();
             }
 
-            sysNameFormatDetails = sysNameFormatMaster
-                .SysNameFormatDetailCollectionByFKSysNameFormatDetail.GetEnumerator();
+            sysNameFormatDetails = ((IEnumerable<SysNameFormatDetail>)sysNameFormatMaster
+                .SysNameFormatDetailCollectionByFKSysNameFormatDetail).GetEnumerator();
             try {
                 while(sysNameFormatDetails.MoveNext()) {
                     sysNameFormatDetail = sysNameFormatDetails.Current;
@@ -112,7 +112,7 @@ namespace AldaVio
                     if(sysNameFormatDetail.Field == "TRADE_SIZE") {
                         continue;
                     }
-                    NCCIJEKCOFIDAJOMDPGFFPCLOELLBGMGFEGL.Items.Add(sysNameFormatDetail.Field);
+                    repositoryItemComboBox.Items.Add(sysNameFormatDetail.Field);
                 }
             }
             finally {
@@ -136,7 +136,7 @@ namespace AldaVio
                 return;
             }
 
-            rowType = JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRowCellValue(e.RowHandle, "HJMBOEKAFDNGCLPIJHEMKBOFLDANCGPJIEMK").ToString();
+            rowType = gridView.GetRowCellValue(e.RowHandle, "HJMBOEKAFDNGCLPIJHEMKBOFLDANCGPJIEMK").ToString();
             // Rows of these four types get no repository item, so the grid falls back to the
             // column's own editor and the field picker is not offered there.
             if(rowType == "ALNGFPDCKOEHJBMIFLGNDKPAECOHBJMILGFD"
@@ -149,7 +149,7 @@ namespace AldaVio
 
             // The picker holds the field list built by FillFieldList, so it reflects the format
             // selected when that list was last filled.
-            e.RepositoryItem = NCCIJEKCOFIDAJOMDPGFFPCLOELLBGMGFEGL;
+            e.RepositoryItem = repositoryItemComboBox;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -169,7 +169,7 @@ namespace AldaVio
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FormatCableNumbers_Load(object sender, EventArgs e) {
-            IMLHDKKHPIEIACEIPJIPGHOPHPIJHCHKCPPH();
+            btnRefresh_Click(this, EventArgs.Empty);
             EDNDPMGCLNMJFFFIGCMHAEKBMGHHMHBLNBKB();
         }
     }

@@ -21,20 +21,20 @@ namespace AldaVio
     {
       StringBuilder builder = new StringBuilder();
       StringBuilder sample = new StringBuilder();
-      if (this.BOBAHHGPJDLPPBGJBAAJCLNABOHMHNMGNBMC == FormatModes.SysNames)
+      if (this.formatMode == FormatModes.SysNames)
       {
         // Both branches look up the master by casting the editor's EditValue to Guid, so a null or
         // non-Guid selection throws before the lookup runs.
-        SysNameFormatMaster master = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SysNameFormatMasterCollection.FindByPrimaryKey((Guid) this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+        SysNameFormatMaster master = this.workspace.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid) this.lookUpFormatFile.EditValue);
         if (master == null)
         {
           throw new ArgumentNullException("SysNameFormatMaster");
         }
         // With no active grid sort the details are taken in descending SortOrder; only an explicit
         // ascending sort on the grid reverses that.
-        if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SortInfo.Count > 0)
+        if (this.gridView.SortInfo.Count > 0)
         {
-          if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SortInfo[0].SortOrder == DevExpress.Data.ColumnSortOrder.Ascending)
+          if (this.gridView.SortInfo[0].SortOrder == DevExpress.Data.ColumnSortOrder.Ascending)
           {
             master.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "SortOrder Asc";
           }
@@ -47,7 +47,7 @@ namespace AldaVio
         {
           master.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "SortOrder Desc";
         }
-        System.Collections.Generic.IEnumerator<SysNameFormatDetail> enumerator = master.SysNameFormatDetailCollectionByFKSysNameFormatDetail.GetEnumerator();
+        System.Collections.Generic.IEnumerator<SysNameFormatDetail> enumerator = ((System.Collections.Generic.IEnumerable<SysNameFormatDetail>)master.SysNameFormatDetailCollectionByFKSysNameFormatDetail).GetEnumerator();
         try
         {
           while (enumerator.MoveNext())
@@ -81,14 +81,14 @@ namespace AldaVio
       }
       else
       {
-        CableNoFormatMaster master2 = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.CableNoFormatMasterCollection.FindByPrimaryKey((Guid) this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+        CableNoFormatMaster master2 = this.workspace.DataAccess.CableNoFormatMasterCollection.FindByPrimaryKey((Guid) this.lookUpFormatFile.EditValue);
         if (master2 == null)
         {
           throw new ArgumentNullException("CableFormatMaster");
         }
-        if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SortInfo.Count > 0)
+        if (this.gridView.SortInfo.Count > 0)
         {
-          if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SortInfo[0].SortOrder == DevExpress.Data.ColumnSortOrder.Ascending)
+          if (this.gridView.SortInfo[0].SortOrder == DevExpress.Data.ColumnSortOrder.Ascending)
           {
             master2.CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "SortOrder Asc";
           }
@@ -127,7 +127,7 @@ namespace AldaVio
     private void PBDGOKLGKJIGAHDFAFNAMPILMEAEDPFOPFON(object b, EventArgs c)
     {
       // The refresh must run first so the preview below reads current values.
-      this.IMLHDKKHPIEIACEIPJIPGHOPHPIJHCHKCPPH();
+      this.btnRefresh_Click(this, EventArgs.Empty);
       this.EDNDPMGCLNMJFFFIGCMHAEKBMGHHMHBLNBKB();
     }
 

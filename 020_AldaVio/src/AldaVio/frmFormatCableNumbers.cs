@@ -181,7 +181,6 @@ namespace AldaVio
             this.memoInstructions.Size = new System.Drawing.Size(550, 107);
             this.memoInstructions.StyleController = this.layoutControl;
             this.memoInstructions.TabIndex = 13;
-            this.memoInstructions.EditValueChanged += new System.EventHandler(this.memoInstructions_EditValueChanged);
             // 
             // btnSelect
             // 
@@ -191,7 +190,6 @@ namespace AldaVio
             this.btnSelect.StyleController = this.layoutControl;
             this.btnSelect.TabIndex = 12;
             this.btnSelect.Text = "Select...";
-            this.btnSelect.Click += new System.EventHandler(this.btnSelect_Click);
             // 
             // lblSelectFiles
             // 
@@ -219,7 +217,7 @@ namespace AldaVio
             this.btnFormat.StyleController = this.layoutControl;
             this.btnFormat.TabIndex = 9;
             this.btnFormat.Text = "Format";
-            this.btnFormat.Click += new System.EventHandler(this.btnFormat_Click);
+            this.btnFormat.Click += new System.EventHandler(this.PBDGOKLGKJIGAHDFAFNAMPILMEAEDPFOPFON);
             // 
             // btnCancel
             // 
@@ -229,7 +227,7 @@ namespace AldaVio
             this.btnCancel.StyleController = this.layoutControl;
             this.btnCancel.TabIndex = 8;
             this.btnCancel.Text = "Cancel";
-            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            this.btnCancel.Click += new System.EventHandler(this.BtnCancel_Click);
             // 
             // btnOK
             // 
@@ -239,7 +237,7 @@ namespace AldaVio
             this.btnOK.StyleController = this.layoutControl;
             this.btnOK.TabIndex = 7;
             this.btnOK.Text = "OK";
-            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            this.btnOK.Click += new System.EventHandler(this.btnOk_Click);
             // 
             // btnConfirm
             // 
@@ -249,7 +247,7 @@ namespace AldaVio
             this.btnConfirm.StyleController = this.layoutControl;
             this.btnConfirm.TabIndex = 6;
             this.btnConfirm.Text = "OK";
-            this.btnConfirm.Click += new System.EventHandler(this.btnConfirm_Click);
+            this.btnConfirm.Click += new System.EventHandler(this.OnCreateFormatClicked);
             // 
             // gridControl
             // 
@@ -275,7 +273,7 @@ namespace AldaVio
             // 
             // cableBindingSource
             // 
-            this.cableBindingSource.DataSource = typeof(CableFiles);
+            this.cableBindingSource.DataSource = typeof(AldaVio.ProjectFile.DAL.Cables);
             // 
             // persistentRepository
             // 
@@ -349,7 +347,7 @@ namespace AldaVio
             this.repositoryItemButtonEdit.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.repositoryItemButtonEdit.Name = "repositoryItemButtonEdit";
-            this.repositoryItemButtonEdit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.repositoryItemButtonEdit_ButtonClick);
+            this.repositoryItemButtonEdit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.btnToken_Click);
             // 
             // gridView
             // 
@@ -374,12 +372,9 @@ namespace AldaVio
             this.gridView.Name = "gridView";
             this.gridView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Top;
             this.gridView.OptionsView.ShowGroupPanel = false;
-            this.gridView.EndSorting += new System.EventHandler(this.gridView_EndSorting);
-            this.gridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView_CellValueChanged);
-            this.gridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.gridView_CustomRowCellEdit);
-            this.gridView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gridView_RowUpdated);
-            this.gridView.RowCountChanged += new System.EventHandler(this.gridView_RowCountChanged);
-            this.gridView.ShowingEditor += new System.ComponentModel.CancelEventHandler(this.gridView_ShowingEditor);
+            this.gridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView1_CellValueChanged);
+            this.gridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.gridProperties_CustomRowCellEdit);
+            this.gridView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gridView1_RowUpdated);
             // 
             // colChange
             // 
@@ -517,11 +512,11 @@ namespace AldaVio
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Up, "New", -1, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleLeft, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", null, null, false),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Down)});
-            this.lookUpFormatFile.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.lookUpFormatFile_ButtonClick);
+            this.lookUpFormatFile.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.formatInfoRepoRibbonBar1_buttonPressed);
             this.lookUpFormatFile.Size = new System.Drawing.Size(488, 20);
             this.lookUpFormatFile.StyleController = this.layoutControl;
             this.lookUpFormatFile.TabIndex = 4;
-            this.lookUpFormatFile.EditValueChanged += new System.EventHandler(this.lookUpFormatFile_EditValueChanged);
+            this.lookUpFormatFile.EditValueChanged += new System.EventHandler(this.LookUpEdit_SelectedIndexChanged);
             // 
             // layoutRoot
             // 
@@ -829,21 +824,19 @@ namespace AldaVio
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             this.refreshToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
             this.refreshToolStripMenuItem.Text = "Refresh";
-            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.refreshToolStripMenuItem_Click);
+            this.refreshToolStripMenuItem.Click += new System.EventHandler(this.btnRefresh_Click);
             // 
             // saveLayoutToolStripMenuItem
             // 
             this.saveLayoutToolStripMenuItem.Name = "saveLayoutToolStripMenuItem";
             this.saveLayoutToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
             this.saveLayoutToolStripMenuItem.Text = "Save Layout";
-            this.saveLayoutToolStripMenuItem.Click += new System.EventHandler(this.saveLayoutToolStripMenuItem_Click);
             // 
             // removeLayoutToolStripMenuItem
             // 
             this.removeLayoutToolStripMenuItem.Name = "removeLayoutToolStripMenuItem";
             this.removeLayoutToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
             this.removeLayoutToolStripMenuItem.Text = "Remove Layout";
-            this.removeLayoutToolStripMenuItem.Click += new System.EventHandler(this.removeLayoutToolStripMenuItem_Click);
             // 
             // helpToolStripMenuItem
             // 
@@ -858,7 +851,6 @@ namespace AldaVio
             this.onHelpToolStripMenuItem.Name = "onHelpToolStripMenuItem";
             this.onHelpToolStripMenuItem.Size = new System.Drawing.Size(103, 22);
             this.onHelpToolStripMenuItem.Text = "OnHelp";
-            this.onHelpToolStripMenuItem.Click += new System.EventHandler(this.onHelpToolStripMenuItem_Click);
             // 
             // layoutToolStripMenuItem
             // 
@@ -874,14 +866,12 @@ namespace AldaVio
             this.showCustomizationToolStripMenuItem.Name = "showCustomizationToolStripMenuItem";
             this.showCustomizationToolStripMenuItem.Size = new System.Drawing.Size(269, 22);
             this.showCustomizationToolStripMenuItem.Text = "Show Customization Form";
-            this.showCustomizationToolStripMenuItem.Click += new System.EventHandler(this.showCustomizationToolStripMenuItem_Click);
             // 
             // closeCustomizationToolStripMenuItem
             // 
             this.closeCustomizationToolStripMenuItem.Name = "closeCustomizationToolStripMenuItem";
             this.closeCustomizationToolStripMenuItem.Size = new System.Drawing.Size(269, 22);
             this.closeCustomizationToolStripMenuItem.Text = "Close Customization Form";
-            this.closeCustomizationToolStripMenuItem.Click += new System.EventHandler(this.closeCustomizationToolStripMenuItem_Click);
             // 
             // viewToolStripMenuItem
             // 
@@ -896,11 +886,10 @@ namespace AldaVio
             this.viewHelpToolStripMenuItem.Name = "viewHelpToolStripMenuItem";
             this.viewHelpToolStripMenuItem.Size = new System.Drawing.Size(113, 22);
             this.viewHelpToolStripMenuItem.Text = "OnHelp";
-            this.viewHelpToolStripMenuItem.Click += new System.EventHandler(this.viewHelpToolStripMenuItem_Click);
             // 
             // formatBindingSource
             // 
-            this.formatBindingSource.DataSource = typeof(CableFormats);
+            this.formatBindingSource.DataSource = typeof(AldaVio.ProjectFile.DAL.CableNoFormatDetail);
             // 
             // openFileDialog
             // 
@@ -921,7 +910,7 @@ namespace AldaVio
             this.Name = "format_cable_number";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Format Cable Numbers";
-            this.Load += new System.EventHandler(this.frmFormatCableNumbers_Load);
+            this.Load += new System.EventHandler(this.FormatCableNumbers_Load);
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl)).EndInit();
             this.layoutControl.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.memoInstructions.Properties)).EndInit();

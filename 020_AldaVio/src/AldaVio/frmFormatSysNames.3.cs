@@ -15,7 +15,7 @@ namespace AldaVio
         private void frmFormatSysNames_Load(object sender, EventArgs e)
         {
             // EditValue must hold a Guid; the cast throws if it is null or another type.
-            SysNameFormatMaster formatMaster = _ws.DataAccess.SysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            SysNameFormatMaster formatMaster = _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
             if (formatMaster == null)
                 throw new ArgumentNullException(Strings.SysNameFormatNotSelected);
 
@@ -32,7 +32,7 @@ namespace AldaVio
 
             // Exactly one master ends up with SelectedFormat true, the one whose FormatGUID
             // matches the chosen format.
-            foreach (SysNameFormatMaster master in _ws.DataAccess.SysNameFormatMasterCollection)
+            foreach (SysNameFormatMaster master in _ws.DataAccess.ProjectSysNameFormatMasterCollection)
             {
                 master.SelectedFormat = master.FormatGUID == formatMaster.FormatGUID;
             }
@@ -85,7 +85,7 @@ namespace AldaVio
         {
             // Looks up the format chosen in NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF again at save
             // time, so a change of selection after load saves the newly chosen format's parts.
-            SysNameFormatMaster formatMaster = _ws.DataAccess.SysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            SysNameFormatMaster formatMaster = _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
             if (formatMaster == null)
                 throw new System.ArgumentException(Strings.SysNameFormatNotSelected);
 
@@ -93,12 +93,12 @@ namespace AldaVio
             // carries the SelectedFormat flags set on load.
             formatMaster.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Save();
 
-            _ws.DataAccess.SysNameFormatMasterCollection.Save();
+            _ws.DataAccess.ProjectSysNameFormatMasterCollection.Save();
         }
 
         private void tsbNew_Click(object sender, EventArgs e)
         {
-            SysNameFormatMaster formatMaster = _ws.DataAccess.SysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            SysNameFormatMaster formatMaster = _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
             if (formatMaster == null)
                 throw new System.ArgumentException(Strings.SysNameFormatNotSelected);
 

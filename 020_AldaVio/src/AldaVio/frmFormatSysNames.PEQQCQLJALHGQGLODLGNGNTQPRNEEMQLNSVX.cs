@@ -120,7 +120,7 @@ namespace AldaVio
             // The cable master target is the shared DataAccess collection, not a freshly loaded
             // one like the other three syncs, so what it adds lands in the collection the rest of
             // the program reads.
-            SyncStats dmasterCableCollectionStats = _ws.DataAccess.CableNoFormatMasters.Sync(cablemasterCollection, SyncDirection.Import, ConflictDirective.Fail, null, null);
+            SyncStats dmasterCableCollectionStats = _ws.DataAccess.CableNoFormatMasterCollection.Sync(cablemasterCollection, SyncDirection.Import, ConflictDirective.Fail, null, null);
             SyncStats detailcableCollectionStats = cableOlddetailCollection.Sync(cabledetailCollection, SyncDirection.Import, ConflictDirective.Fail, null, null);
 
             StringBuilder syncMessage = new StringBuilder();
@@ -178,11 +178,11 @@ namespace AldaVio
 
                 // The record is saved at once, and the shared collection is reloaded so that
                 // lookups bound to it show the new format.
-                SysNameFormatMaster updatedformula = _ws.DataAccess.SysNameFormatMasters.AddNew();
+                SysNameFormatMaster updatedformula = _ws.DataAccess.ProjectSysNameFormatMasterCollection.AddNew();
                 updatedformula.FormatName = newFormulaName;
                 updatedformula.FormatMasterJson = newFormula;
                 updatedformula.Save();
-                _ws.DataAccess.SysNameFormatMasters.LoadAll();
+                _ws.DataAccess.ProjectSysNameFormatMasterCollection.LoadAll();
                 return;
             }
 
@@ -192,7 +192,7 @@ namespace AldaVio
             if (XtraMessageBox.Show(this, String.Format(xlate.TR(StringProtection.StringTable.Get(228652)), this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Text), xlate.TR(StringProtection.StringTable.Get(228750)), MessageBoxButtons.YesNo) == DialogResult.No) return;
             // The cast requires the editor's EditValue to hold a Guid. If the key is not found,
             // newMaster is null and the next line throws.
-            SysNameFormatMaster newMaster = _ws.DataAccess.SysNameFormatMasters.FindByPrimaryKey((Guid)this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            SysNameFormatMaster newMaster = _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
             // The record is only marked as deleted here; nothing in this method saves it.
             newMaster.MarkAsDeleted();
         }

@@ -97,7 +97,7 @@ namespace AldaVio
         private void frmMain_KeyDown(object sender, KeyEventArgs e)
         {
             // Hotkeys act only on an active drawing; without one every key is ignored.
-            if (m_Workspace.HasActiveDrawing(false) == false)
+            if (Commands.IsActiveDrawing(m_Workspace, false) == false)
             {
                 return;
             }

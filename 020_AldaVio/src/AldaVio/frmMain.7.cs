@@ -97,12 +97,12 @@ namespace AldaVio
 
         private void barButtonRunCommand1_ItemClick(object sender, ItemClickEventArgs e)
         {
-            _workspace.CommandLine.PostExecuteCommand("");
+            CommandLine.PostExecuteCommand("");
         }
 
         private void barButtonRunCommand2_ItemClick(object sender, ItemClickEventArgs e)
         {
-            _workspace.CommandLine.PostExecuteCommand("");
+            CommandLine.PostExecuteCommand("");
         }
 
         private void timer_Timer(object sender, EventArgs e)

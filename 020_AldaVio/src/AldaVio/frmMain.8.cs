@@ -51,7 +51,7 @@ namespace AldaVio
             frm = new frmAddEditPlugin();
             // The editor is bound to the document active at the time it opens, and Show keeps it
             // modeless while the user goes on working.
-            frm.Document = this._workspace.ActiveDocument;
+            frm.Document = this._workspace.ActiveDrawing;
             frm.Show();
         }
 

@@ -16,6 +16,13 @@ namespace AldaVio
 {
     public class frmManuGrid : AldaVio.GridFormBase.GridFormBase, INeedsRefresh
     {
+        public frmManuGrid(Workspace ws)
+        {
+            InitializeComponent();
+            m_owner = ws;
+            title = Text;
+        }
+
         #region Dispose
 
         /// <summary>
@@ -91,45 +98,45 @@ namespace AldaVio
             // Hyperlink!!!
             rwebLink = new RepositoryItemHyperLinkEdit();
             rwebLink.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-            gridView.Columns[m_owner.DataAccess.GlobalManufacturersCollection.Query.ManufacturerName.ToString()].OptionsColumn.AllowEdit = true;
+            gridView1.Columns[m_owner.DataAccess.GlobalManufacturersCollection.Query.ManufacturerName.ToString()].OptionsColumn.AllowEdit = true;
 
             RepositoryItemPictureEdit r = new RepositoryItemPictureEdit();
             r.AutoHeight = true;
-            gridView.Columns[m_owner.DataAccess.GlobalManufacturersCollection.Query.ManufacturerImage.ToString()].ColumnEdit = r;
-            gridView.Columns[m_owner.DataAccess.GlobalManufacturersCollection.Query.ManfacturerWebSite.ToString()].ColumnEdit = rwebLink;
+            gridView1.Columns[m_owner.DataAccess.GlobalManufacturersCollection.Query.ManufacturerImage.ToString()].ColumnEdit = r;
+            gridView1.Columns[m_owner.DataAccess.GlobalManufacturersCollection.Query.ManfacturerWebSite.ToString()].ColumnEdit = rwebLink;
 
-            gridView.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
+            gridView1.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
 
-            gridView.Columns[(string)m_owner.DataAccess.GlobalManufacturersCollection.Query.ManuGUID].OptionsColumn.AllowEdit = false;
-            gridView.Columns[(string)m_owner.DataAccess.GlobalManufacturersCollection.Query.ManuGUID].AppearanceCell.BackColor = Color.Linen;
-            gridView.Columns[(string)m_owner.DataAccess.GlobalManufacturersCollection.Query.ManuGUID].AppearanceCell.ForeColor = Color.Black;
-            gridView.Columns[(string)m_owner.DataAccess.GlobalManufacturersCollection.Query.ManuGUID].Visible = false;
-            gridView.Columns[(string)m_owner.DataAccess.GlobalManufacturersCollection.Query.UserAdded].Visible = false;
+            gridView1.Columns[(string)m_owner.DataAccess.GlobalManufacturersCollection.Query.ManuGUID].OptionsColumn.AllowEdit = false;
+            gridView1.Columns[(string)m_owner.DataAccess.GlobalManufacturersCollection.Query.ManuGUID].AppearanceCell.BackColor = Color.Linen;
+            gridView1.Columns[(string)m_owner.DataAccess.GlobalManufacturersCollection.Query.ManuGUID].AppearanceCell.ForeColor = Color.Black;
+            gridView1.Columns[(string)m_owner.DataAccess.GlobalManufacturersCollection.Query.ManuGUID].Visible = false;
+            gridView1.Columns[(string)m_owner.DataAccess.GlobalManufacturersCollection.Query.UserAdded].Visible = false;
 
-            gridView.Columns[m_owner.DataAccess.GlobalManufacturersCollection.Query.ManufacturerID.ToString()].OptionsColumn.AllowEdit = false;
-            gridView.Columns[(string)m_owner.DataAccess.GlobalManufacturersCollection.Query.ManufacturerID].AppearanceCell.BackColor = Color.Linen;
-            gridView.Columns[(string)m_owner.DataAccess.GlobalManufacturersCollection.Query.ManufacturerID].AppearanceCell.ForeColor = Color.Black;
+            gridView1.Columns[m_owner.DataAccess.GlobalManufacturersCollection.Query.ManufacturerID.ToString()].OptionsColumn.AllowEdit = false;
+            gridView1.Columns[(string)m_owner.DataAccess.GlobalManufacturersCollection.Query.ManufacturerID].AppearanceCell.BackColor = Color.Linen;
+            gridView1.Columns[(string)m_owner.DataAccess.GlobalManufacturersCollection.Query.ManufacturerID].AppearanceCell.ForeColor = Color.Black;
 
-            gridControl.ViewRegistered += new DevExpress.XtraGrid.ViewOperationEventHandler(View_Registered);
-            gridControl.ViewRemoved += new DevExpress.XtraGrid.ViewOperationEventHandler(View_Removed);
-            gridControl.DoubleClick += new EventHandler(frmManuGrid_DoubleClick);
+            gridControl1.ViewRegistered += new DevExpress.XtraGrid.ViewOperationEventHandler(View_Registered);
+            gridControl1.ViewRemoved += new DevExpress.XtraGrid.ViewOperationEventHandler(View_Removed);
+            gridControl1.DoubleClick += new EventHandler(frmManuGrid_DoubleClick);
 
             // Sort by ManuName
             try
             {
-                gridView.SortInfo.Clear();
-                gridView.BeginSort();
-                gridView.Columns[m_owner.DataAccess.GlobalManufacturersCollection.Query.ManufacturerName.ToString()].SortOrder =
+                gridView1.SortInfo.Clear();
+                gridView1.BeginSort();
+                gridView1.Columns[m_owner.DataAccess.GlobalManufacturersCollection.Query.ManufacturerName.ToString()].SortOrder =
                         DevExpress.Data.ColumnSortOrder.Ascending;
             }
             finally
             {
-                gridView.EndSort();
+                gridView1.EndSort();
             }
             Refreshed += new AldaVio.Delegates.WCGenericEventHandler(OnRefreshed);
             CheckPermissions();
-            gridView.OptionsView.RowAutoHeight = true;
-            gridView.OptionsView.ShowAutoFilterRow = true;
+            gridView1.OptionsView.RowAutoHeight = true;
+            gridView1.OptionsView.ShowAutoFilterRow = true;
             ResumeLayout();
         }
 
@@ -141,12 +148,12 @@ namespace AldaVio
                 return;
             }
 
-            GridHitInfo t = gridView.CalcHitInfo((sender as Control).PointToClient(Control.MousePosition));
+            GridHitInfo t = gridView1.CalcHitInfo((sender as Control).PointToClient(Control.MousePosition));
             if (t.RowHandle < 0)
                 return;
 
             frmNewManufacturer frm = new frmNewManufacturer(m_owner);
-            frm.m_Manufacturer = bindingSource.Current as Manufacturers;
+            frm.Manufacturer = bindingSource1.Current as Manufacturers;
             frm.ShowDialog();
         }
 
@@ -165,7 +172,7 @@ namespace AldaVio
         void bbiAdd_ItemClick(object sender, ItemClickEventArgs e)
         {
             frmNewManufacturer frm = new frmNewManufacturer(m_owner);
-            frm.m_Manufacturer = (Manufacturers)m_owner.DataAccess.GlobalManufacturersCollection.AddNew();
+            frm.Manufacturer = (Manufacturers)m_owner.DataAccess.GlobalManufacturersCollection.AddNew();
             frm.Show();
             frm.BringToFront();
         }
@@ -176,7 +183,7 @@ namespace AldaVio
 
         void DataSource_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
         {
-            SetModified();
+            SetPropIsDirty();
         }
         #endregion Methods 
 

@@ -120,7 +120,7 @@ namespace AldaVio
 
             CableNumberHelper helper = new CableNumberHelper(_Workspace);
 
-            ProjectFile.DAL.CableNoFormatMasterCollection formats = (ProjectFile.DAL.CableNoFormatMasterCollection)_Workspace.DataAccess.CableNoFormatMaster;
+            ProjectFile.DAL.CableNoFormatMasterCollection formats = (ProjectFile.DAL.CableNoFormatMasterCollection)_Workspace.DataAccess.CableNoFormatMasterCollection;
 
             // Only the first numbering format in the project is used, so a project with several
             // formats always numbers cables by formats[0]. An empty format collection makes this

@@ -18,74 +18,74 @@ namespace AldaVio
 		}
 		private void PairsCheck_CheckedChanged (object sender, EventArgs e)
 		{
-			HMMBFFBBJNAPOCKEGDPDHPLMJPLIBANJINIF.Enabled = DKONKANHDCLLGNKNNMEIOIJANJHIKOCPNLAF.Checked;
-			EAGCGFGAELIGPIGBKMINJBDKKIMACAKEICHJ.Enabled = DKONKANHDCLLGNKNNMEIOIJANJHIKOCPNLAF.Checked;
-			LPFNJBGEIEDDEDJPCFLJAPEHJICAAGNBBGMO.Enabled = DKONKANHDCLLGNKNNMEIOIJANJHIKOCPNLAF.Checked;
+			spinEdit1.Enabled = checkEdit1.Checked;
+			spinEdit2.Enabled = checkEdit1.Checked;
+			checkEdit2.Enabled = checkEdit1.Checked;
 			// When checked, the count editors stay as they are. When unchecked, all three counts
 			// reset to 1.
-			if(DKONKANHDCLLGNKNNMEIOIJANJHIKOCPNLAF.Checked)
+			if(checkEdit1.Checked)
 				return;
-			HMMBFFBBJNAPOCKEGDPDHPLMJPLIBANJINIF.EditValue = 1;
-			EAGCGFGAELIGPIGBKMINJBDKKIMACAKEICHJ.EditValue = 1;
-			ECIJFIJEIKEEEPLOJJPEJBBHEMJHLFLGHPCP.EditValue = 1;
+			spinEdit1.EditValue = 1;
+			spinEdit2.EditValue = 1;
+			spinEdit3.EditValue = 1;
 		}
 		private void PairCount_EditValueChanged (object sender, EventArgs e)
 		{
 			// Clears every error on the provider, not only the ones for the count editors.
-			ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.ClearErrors();
-			int pairs = Convert.ToInt32(EAGCGFGAELIGPIGBKMINJBDKKIMACAKEICHJ.EditValue);
-			int conductorsPerPair = Convert.ToInt32(HMMBFFBBJNAPOCKEGDPDHPLMJPLIBANJINIF.EditValue);
+			dxErrorProvider1.ClearErrors();
+			int pairs = Convert.ToInt32(spinEdit2.EditValue);
+			int conductorsPerPair = Convert.ToInt32(spinEdit1.EditValue);
 			// The conductor minimum is pairs times conductors per pair, e.g. 4 pairs of 2 gives a
 			// minimum of 8.
-			ECIJFIJEIKEEEPLOJJPEJBBHEMJHLFLGHPCP.Properties.MinValue = pairs * conductorsPerPair;
+			spinEdit3.Properties.MinValue = pairs * conductorsPerPair;
 			// Re-runs the colour code check so a warning appears as soon as a count outgrows the
 			// selected code.
 			ColorCode_EditValueChanged(null, null);
 		}
 		private void ConductorsPerPair_EditValueChanged (object sender, EventArgs e)
 		{
-			ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.ClearErrors();
-			int pairs = Convert.ToInt32(EAGCGFGAELIGPIGBKMINJBDKKIMACAKEICHJ.EditValue);
-			int conductorsPerPair = Convert.ToInt32(HMMBFFBBJNAPOCKEGDPDHPLMJPLIBANJINIF.EditValue);
-			ECIJFIJEIKEEEPLOJJPEJBBHEMJHLFLGHPCP.Properties.MinValue = pairs * conductorsPerPair;
+			dxErrorProvider1.ClearErrors();
+			int pairs = Convert.ToInt32(spinEdit2.EditValue);
+			int conductorsPerPair = Convert.ToInt32(spinEdit1.EditValue);
+			spinEdit3.Properties.MinValue = pairs * conductorsPerPair;
 			ColorCode_EditValueChanged(null, null);
 		}
 		private void ValidateRequired (BaseEdit edit)
 		{
 			// A value of only whitespace counts as missing, the same as null.
 			if(edit.EditValue != null && edit.Text.Trim().Length != 0)
-				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, "");
+				dxErrorProvider1.SetError(edit, "");
 			else
-				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, StringProtection.StringTable.Get(103648), ErrorType.Critical);
+				dxErrorProvider1.SetError(edit, StringProtection.StringTable.Get(103648), ErrorType.Critical);
 		}
 		private void ValidateUniqueCableType (BaseEdit edit)
 		{
 			CableTypesCollection cableTypes = new CableTypesCollection();
-			((esEntityCollection)cableTypes).es.Connection.Name = workspace.GlobalEquipmentConnection.ToString();
+			((esEntityCollection)cableTypes).es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
 			// Duplicates are checked within one manufacturer, so the same name under a different
 			// manufacturer passes.
-			cableTypes.Query.Where(cableTypes.Query.CableType == Convert.ToString(edit.EditValue), cableTypes.Query.ManufacturerID == (string)EFECFFHBFFOIHIFIGKOJADKDEMDPLLFLGPPE.EditValue);
+			cableTypes.Query.Where(cableTypes.Query.CableType == Convert.ToString(edit.EditValue), cableTypes.Query.ManufacturerID == (string)lookUpEdit1.EditValue);
 			// Load returns true when at least one matching row exists, which means the name is
 			// already taken.
 			if(cableTypes.Query.Load())
-				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, StringProtection.StringTable.Get(103702), ErrorType.Critical);
+				dxErrorProvider1.SetError(edit, StringProtection.StringTable.Get(103702), ErrorType.Critical);
 			else
-				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, "");
+				dxErrorProvider1.SetError(edit, "");
 		}
 		private void ValidateMaxLength (BaseEdit edit, int maxLength)
 		{
 			// A null value converts to an empty string here, so it always passes the length check.
 			if(Convert.ToString(edit.EditValue).Length <= maxLength)
-				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, "");
+				dxErrorProvider1.SetError(edit, "");
 			else
-				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, string.Format(xlate.TR(StringProtection.StringTable.Get(103786)), maxLength.ToString()), ErrorType.Critical);
+				dxErrorProvider1.SetError(edit, string.Format(xlate.TR(StringProtection.StringTable.Get(103786)), maxLength.ToString()), ErrorType.Critical);
 		}
 		private void ValidateText (BaseEdit edit)
 		{
 			if(IsTextValid(edit.Text))
-				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, "");
+				dxErrorProvider1.SetError(edit, "");
 			else
-				ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(edit, xlate.TR(StringProtection.StringTable.Get(103882)), ErrorType.Critical);
+				dxErrorProvider1.SetError(edit, xlate.TR(StringProtection.StringTable.Get(103882)), ErrorType.Critical);
 		}
 		private void SpinEdit_Validating (object sender, CancelEventArgs e)
 		{
@@ -94,12 +94,12 @@ namespace AldaVio
 		{
 			// Clears every error on the provider before the colour code editor is enabled or
 			// disabled.
-			ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.ClearErrors();
-			MEJMEPLCAFNPECCHAECHMAJGLAKIPCEKDMNP.Enabled = !DHOCJBDJJGNBAFIJMBMHFBEEDDHKMGFMGMEG.Checked;
+			dxErrorProvider1.ClearErrors();
+			comboBoxEdit1.Enabled = !checkEdit4.Checked;
 			// Checking this box clears the colour code, so the colour code check returns early
 			// from then on.
-			if(DHOCJBDJJGNBAFIJMBMHFBEEDDHKMGFMGMEG.Checked)
-				MEJMEPLCAFNPECCHAECHMAJGLAKIPCEKDMNP.EditValue = null;
+			if(checkEdit4.Checked)
+				comboBoxEdit1.EditValue = null;
 		}
 		/// <summary>
 		/// Warns, without blocking, when the selected colour code has fewer entries than the cable
@@ -109,23 +109,23 @@ namespace AldaVio
 		private void ColorCode_EditValueChanged (object sender, EventArgs e)
 		{
 			// Nothing to check when no colour code is chosen, either null or an empty string.
-			if(MEJMEPLCAFNPECCHAECHMAJGLAKIPCEKDMNP.EditValue == null)
+			if(comboBoxEdit1.EditValue == null)
 				return;
-			if(string.IsNullOrEmpty(MEJMEPLCAFNPECCHAECHMAJGLAKIPCEKDMNP.EditValue.ToString()))
+			if(string.IsNullOrEmpty(comboBoxEdit1.EditValue.ToString()))
 				return;
 			ColorCodesCollection colorCodes = new ColorCodesCollection();
-			colorCodes.es.Connection.Name = workspace.GlobalEquipmentConnection.ToString();
-			colorCodes.Query.Where(colorCodes.Query.CCName == MEJMEPLCAFNPECCHAECHMAJGLAKIPCEKDMNP.Text);
+			colorCodes.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
+			colorCodes.Query.Where(colorCodes.Query.CCName == comboBoxEdit1.Text);
 			// Results are sorted, but only the count is used below.
-			colorCodes.Query.OrderBy((string)GetColorCodeSortItem(colorCodes.Query), esOrderByDirection.Ascending);
+			colorCodes.Query.OrderBy(colorCodes.Query.ConductorNumber, esOrderByDirection.Ascending);
 			// An unknown colour code name loads no rows and produces no warning.
 			if(!colorCodes.Query.Load())
 				return;
-			int conductors = Convert.ToInt32(ECIJFIJEIKEEEPLOJJPEJBBHEMJHLFLGHPCP.EditValue);
-			int pairs = Convert.ToInt32(EAGCGFGAELIGPIGBKMINJBDKKIMACAKEICHJ.EditValue);
+			int conductors = Convert.ToInt32(spinEdit3.EditValue);
+			int pairs = Convert.ToInt32(spinEdit2.EditValue);
 			// When checked, the whole conductor count is compared to the number of entries.
 			// Otherwise the pair count is compared.
-			if(NPCFOIBAGMJHEPKOHNKKCPEODPPOKOMFDJCD.Checked)
+			if(checkEdit3.Checked)
 			{
 				if(conductors <= colorCodes.Count)
 					return;

@@ -128,6 +128,80 @@ namespace AldaVio
 
 		private CableTypes cableTypes;
 
+		public frmNewCableType(Workspace ws)
+		{
+			InitializeComponent();
+			workspace = ws;
+		}
+
+		/// <summary>
+		/// The new cable type (bindingSource1) with name, manufacturer and details, the pair and
+		/// conductor counts and the colour code options; OK and Cancel on the base tool bar.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.components = new Container();
+			this.layoutControl1 = new LayoutControl { Dock = DockStyle.Fill };
+			this.layoutControlGroup1 = this.layoutControl1.Root;
+			this.bindingSource1 = new BindingSource(this.components);
+			this.dxErrorProvider1 = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider(this.components);
+			this.textEdit1 = new TextEdit(); this.textEdit2 = new TextEdit(); this.textEdit3 = new TextEdit(); this.textEdit4 = new TextEdit();
+			this.lookUpEdit1 = new LookUpEdit();
+			this.checkEdit1 = new CheckEdit { Text = "Pairs" };
+			this.checkEdit2 = new CheckEdit { Text = "Colour Code per Pair" };
+			this.checkEdit3 = new CheckEdit { Text = "Colour Code per Conductor" };
+			this.checkEdit4 = new CheckEdit { Text = "No Colour Code" };
+			this.spinEdit1 = new SpinEdit { EditValue = 1 };
+			this.spinEdit2 = new SpinEdit { EditValue = 1 };
+			this.spinEdit3 = new SpinEdit { EditValue = 1 };
+			this.comboBoxEdit1 = new ComboBoxEdit();
+			this.SuspendLayout();
+			this.textEdit1.DataBindings.Add(new Binding("EditValue", this.bindingSource1, "CableType", true));
+			this.textEdit2.DataBindings.Add(new Binding("EditValue", this.bindingSource1, "CableDescription", true));
+			this.textEdit3.DataBindings.Add(new Binding("EditValue", this.bindingSource1, "CableGuage", true));
+			this.textEdit4.DataBindings.Add(new Binding("EditValue", this.bindingSource1, "CableOD", true));
+			this.lookUpEdit1.DataBindings.Add(new Binding("EditValue", this.bindingSource1, "ManufacturerID", true));
+			this.textEdit1.Validating += new CancelEventHandler(this.Editor_Validating);
+			this.spinEdit3.Validating += new CancelEventHandler(this.SpinEdit_Validating);
+			this.checkEdit1.CheckedChanged += new System.EventHandler(this.PairsCheck_CheckedChanged);
+			this.spinEdit2.EditValueChanged += new System.EventHandler(this.PairCount_EditValueChanged);
+			this.spinEdit1.EditValueChanged += new System.EventHandler(this.ConductorsPerPair_EditValueChanged);
+			this.checkEdit4.CheckedChanged += new System.EventHandler(this.NoColorCode_CheckedChanged);
+			this.comboBoxEdit1.EditValueChanged += new System.EventHandler(this.ColorCode_EditValueChanged);
+			this.bindingSource1.AddingNew += new AddingNewEventHandler(this.bindingSource_AddingNew);
+			this.bindingSource1.BindingComplete += new BindingCompleteEventHandler(this.bindingSource_BindingComplete);
+			this.bindingSource1.CurrentChanged += new System.EventHandler(this.bindingSource_CurrentChanged);
+			this.bindingSource1.CurrentItemChanged += new System.EventHandler(this.bindingSource_CurrentItemChanged);
+			this.bindingSource1.DataError += new BindingManagerDataErrorEventHandler(this.bindingSource_DataError);
+			this.bindingSource1.DataMemberChanged += new System.EventHandler(this.bindingSource_DataMemberChanged);
+			this.bindingSource1.DataSourceChanged += new System.EventHandler(this.bindingSource_DataSourceChanged);
+			this.bindingSource1.ListChanged += new ListChangedEventHandler(this.bindingSource_ListChanged);
+			this.bindingSource1.PositionChanged += new System.EventHandler(this.bindingSource_PositionChanged);
+			this.layoutControlItem1 = this.layoutControlGroup1.AddItem("Cable Type", this.textEdit1);
+			this.layoutControlItem2 = this.layoutControlGroup1.AddItem("Manufacturer", this.lookUpEdit1);
+			this.layoutControlItem3 = this.layoutControlGroup1.AddItem("Description", this.textEdit2);
+			this.layoutControlItem4 = this.layoutControlGroup1.AddItem("Gauge", this.textEdit3);
+			this.layoutControlItem5 = this.layoutControlGroup1.AddItem("Outer Diameter", this.textEdit4);
+			this.layoutControlItem6 = this.layoutControlGroup1.AddItem("", this.checkEdit1);
+			this.layoutControlItem7 = this.layoutControlGroup1.AddItem("Pairs", this.spinEdit2);
+			this.layoutControlItem8 = this.layoutControlGroup1.AddItem("Conductors per Pair", this.spinEdit1);
+			this.layoutControlItem9 = this.layoutControlGroup1.AddItem("Conductors", this.spinEdit3);
+			this.layoutControlItem10 = this.layoutControlGroup1.AddItem("Colour Code", this.comboBoxEdit1);
+			this.layoutControlItem11 = this.layoutControlGroup1.AddItem("", this.checkEdit2);
+			this.layoutControlItem12 = this.layoutControlGroup1.AddItem("", this.checkEdit3);
+			this.layoutControlItem13 = this.layoutControlGroup1.AddItem("", this.checkEdit4);
+			this.barButtonItem1.Caption = "OK";
+			this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOKButtonClick);
+			this.barButtonItem2.Caption = "Cancel";
+			this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.GetDefaultColorTable_Click);
+			this.ClientSize = new System.Drawing.Size(420, 460);
+			this.Controls.Add(this.layoutControl1);
+			this.Name = "frmNewCableType";
+			this.Text = "New Cable Type";
+			this.Load += new System.EventHandler(this.OnLoad);
+			this.ResumeLayout(false);
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{

@@ -105,7 +105,7 @@ namespace AldaVio
                 return;
             frm = new frmNewManufacturer(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
             // Passes the shared manufacturer list to the new form.
-            frm.JENDFCMKLFFCKABFMFGCNBJAJMKDPGALFDDO = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.Manufacturers;
+            frm.Manufacturers = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalManufacturersCollection;
             frm.ShowDialog();
         }
 

@@ -20,63 +20,62 @@ namespace AldaVio
         {
             InitializeComponent();
 
-            CHDOLIHKFGBNLINEELPGMPKFOAGIBEOCKJLA = new EquipmentCollection();
-            HKODOPLDOGOCGJFGIFKHKIHOEPBPADIIGFPO = new KitsRelationsCollection();
-            IPCDDPBJMDHDAOJPHGPJECLGGFMEKOJCKJLP = new KitsCollection();
-            NGCKDMEFPIIOMPPJBCEHKKGBDPAKCLLMCEDN = new Dictionary<string, Equipment>();
-            BBBFMCJLPNIGBPAFCFILKLBFHGANGJKEKNCP = new KitsCollection();
-            NNAFHGFLBGDANDLANCDCGIFIMIAPNMCCDEBL();
+            equipmentCollection = new EquipmentCollection();
+            kitsRelations = new KitsRelationsCollection();
+            kitCollection = new KitsCollection();
+            kitTempEquipments = new Dictionary<string, Equipment>();
+            addedKitsCollection = new KitsCollection();
 
             workspace = ws;
-            this.Icon = ws.ApplicationIcon;
+            this.Icon = ws.ProgramIcon;
             this.Text = AldaVio.Translation.xlate.TR("New BOM User");
             AldaVio.Translation.xlate.xLateForm(this); // Note OK
         }
         
         void frmNewKit_OnLoad(object sender, EventArgs e)
         {
-            this.BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.SelectedPageChanging += new WizardPageChangingEventHandler(wizardControl1_SelectedPageChanging);
-            this.BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.FinishClick += new CancelEventHandler(wizardControl1_FinishClick);
-            this.BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.CancelClick += new CancelEventHandler(wizardControl1_CancelClick);
+            this.WizardControl.SelectedPageChanging += new WizardPageChangingEventHandler(wizardControl1_SelectedPageChanging);
+            this.WizardControl.FinishClick += new CancelEventHandler(wizardControl1_FinishClick);
+            this.WizardControl.CancelClick += new CancelEventHandler(wizardControl1_CancelClick);
             // Connection names must be set before the AddNew, LoadAll and queries below use these
             // collections.
-            CHDOLIHKFGBNLINEELPGMPKFOAGIBEOCKJLA.es.Connection.Name = workspace.GlobalEquipmentConnection;
-            HKODOPLDOGOCGJFGIFKHKIHOEPBPADIIGFPO.es.Connection.Name = workspace.GlobalKitsConnection;
-            IPCDDPBJMDHDAOJPHGPJECLGGFMEKOJCKJLP.es.Connection.Name = workspace.GlobalKitsConnection;
+            equipmentCollection.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
+            kitsRelations.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
+            kitCollection.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
             // This one new kit row is what the bound editor edits and what Finish saves.
-            AJAFBHBPICBJDCDMGAAPLGEPCEHFFPBBFNKI = IPCDDPBJMDHDAOJPHGPJECLGGFMEKOJCKJLP.AddNew();
-            workspace.GlobalManufacturersCollection.QueryReset();
-            workspace.GlobalManufacturersCollection.LoadAll();
+            kits = kitCollection.AddNew();
+            workspace.DataAccess.GlobalManufacturersCollection.QueryReset();
+            workspace.DataAccess.GlobalManufacturersCollection.LoadAll();
             // The manufacturers are reloaded from scratch each time the form loads, so the list
             // reflects the current data.
-            this.DPAHFLKCGGFAPJKCKEGLGMCKPNKKJBCKCLMG.DataSource = workspace.GlobalManufacturersCollection;
-            OFBPAHOIGKHPDHLBOJOBNMJGFBIFILKFNMAG.DataSource = AJAFBHBPICBJDCDMGAAPLGEPCEHFFPBBFNKI;
-            BBBFMCJLPNIGBPAFCFILKLBFHGANGJKEKNCP.es.Connection.Name = workspace.GlobalKitsConnection;
+            this.manufacturersBindingSource.DataSource = workspace.DataAccess.GlobalManufacturersCollection;
+            kitBindingSource.DataSource = kits;
+            addedKitsCollection.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
         }
 
         void wizardControl1_FinishClick(object sender, CancelEventArgs e)
         {
             // The manufacturer key is set inside a begin/end edit pair so the bound row takes the
             // change as one edit.
-            AJAFBHBPICBJDCDMGAAPLGEPCEHFFPBBFNKI.TransactionBeginEditing();
+            kits.BeginEdit();
             // The cast needs a manufacturer to be chosen. checkOK requires that field before the
             // wizard moves forward from the first page.
-            AJAFBHBPICBJDCDMGAAPLGEPCEHFFPBBFNKI.FKManuID = (Guid)EGMGFCPGKGGOCEBCKCBOPKBIFIPIDHFFJNMP.EditValue;
-            AJAFBHBPICBJDCDMGAAPLGEPCEHFFPBBFNKI.EndEdit();
+            kits.FKManuID = (Guid)cmbEquipmentType.EditValue;
+            kits.EndEdit();
             int i = 0;
-            while (i <= this.DDBPCOKDCDABOIEAODABLNLEANBMMCECMEII.Items.Count - 1)
+            while (i <= this.kitEquipmentListBox.Items.Count - 1)
             {
                 // Each list entry is matched back to its dictionary entry by the text before the
                 // first translated "of". If no key matches, the dictionary indexer throws
                 // KeyNotFoundException and the save below is never reached.
-                String strEq = this.DDBPCOKDCDABOIEAODABLNLEANBMMCECMEII.Items[i].ToString().Substring(0, this.DDBPCOKDCDABOIEAODABLNLEANBMMCECMEII.Items[i].ToString().IndexOf(xlate.TR("of")));
-                NGCKDMEFPIIOMPPJBCEHKKGBDPAKCLLMCEDN[strEq].TransactionBeginEditing();
-                AJAFBHBPICBJDCDMGAAPLGEPCEHFFPBBFNKI.AssociateEquipmentCollection(NGCKDMEFPIIOMPPJBCEHKKGBDPAKCLLMCEDN[strEq]);
+                String strEq = this.kitEquipmentListBox.Items[i].ToString().Substring(0, this.kitEquipmentListBox.Items[i].ToString().IndexOf(xlate.TR("of")));
+                kitTempEquipments[strEq].BeginEdit();
+                kits.AssociateEquipmentCollection(kitTempEquipments[strEq]);
                 i += 1;
             }
             // Only the kits collection is saved; the equipment links travel with the kit through
             // AssociateEquipmentCollection.
-            IPCDDPBJMDHDAOJPHGPJECLGGFMEKOJCKJLP.Save();
+            kitCollection.Save();
             this.Close();
         }
 
@@ -91,7 +90,7 @@ namespace AldaVio
             // Validation runs only when moving forward from this page, so going back is never
             // blocked.
             if (
-                ((e.Page == this.JCDKFPDHAIEMNBJGPHIMMOOMACFIHKNEJKKA)
+                ((e.Page == this.wizardPage1)
                 && (e.Direction == DevExpress.XtraWizard.Direction.Forward)))
             {
                 if (!checkOK())
@@ -105,31 +104,31 @@ namespace AldaVio
         {
             // Checks run in order and stop at the first failure, so only one field's error is
             // flagged per attempt.
-            if (!DHDJCENIIKNPHILMOGCLINDOHPKPJNLFIEHD(this.HDKPKNPBPHPODKKDDPBLMJAHMBFJIMABOKEE, 50))
+            if (!ValidateStringLength(this.txtKitName, 50))
             {
                 return false;
             }
-            if (!GCOOPMFAHJFEEGGBEJICBLAAOODGFBDMKOMO(this.LIEDBICCEDEJMMLKICKADIOBGNINLPFLAAIF, 50))
+            if (!ValidateMaxLength(this.txtKitDescription, 50))
             {
                 return false;
             }
-            if (!GCOOPMFAHJFEEGGBEJICBLAAOODGFBDMKOMO(this.OFINBIJPFBJPNBPPJLKJMKGOHLILDGBLEJEO, 50))
+            if (!ValidateMaxLength(this.txtKitNotes, 50))
             {
                 return false;
             }
             // The manufacturer field is checked last and only for being non-empty.
-            return ValidateRequiredControl(this.EGMGFCPGKGGOCEBCKCBOPKBIFIPIDHFFJNMP);
+            return ValidateRequiredControl(this.cmbEquipmentType);
         }
 
         void buttonAdd_Click(object sender, EventArgs e)
         {
-            FOGDNAIDFJGMMEOGMLLOBDAMELOKMIEGBPFM.EndEdit();
+            projectEquipmentBindingSource.EndEdit();
             // EditValue must hold a Guid here; an empty selection makes the cast throw before the
             // null check below runs.
-            Equipment eq = CHDOLIHKFGBNLINEELPGMPKFOAGIBEOCKJLA.FindByPrimaryKey((Guid)KJNBPGPFJNIKOJMIMOGEIJJJGECAFGBMMOJK.EditValue);
+            Equipment eq = equipmentCollection.FindByPrimaryKey((Guid)cmbKitEquipment.EditValue);
             // Convert.ToInt32 turns a null EditValue into 0, so an empty quantity is listed as 0
             // units.
-            Int32 qty = Convert.ToInt32(PPGIJFHHDDKEGPHHJJDADEAPIKBIADMGDJEO.EditValue);
+            Int32 qty = Convert.ToInt32(speKitQty.EditValue);
             if (eq == null)
             {
                 return;
@@ -139,34 +138,34 @@ namespace AldaVio
                 // Equipment names are the dictionary keys, so adding the same name twice throws
                 // ArgumentException. The message is shown and the method returns before the list
                 // row is added, so the list never gets an entry without a key.
-                NGCKDMEFPIIOMPPJBCEHKKGBDPAKCLLMCEDN.Add(eq.EquipmentName, eq);
+                kitTempEquipments.Add(eq.EquipmentName, eq);
             }
             catch (ArgumentException ex)
             {
                 XtraMessageBox.Show(this, ex.Message);
                 return;
             }
-            DDBPCOKDCDABOIEAODABLNLEANBMMCECMEII.Items.Add(eq.EquipmentName + String.Format(AldaVio.Translation.xlate.TR("{0} units of "), qty.ToString()));
+            kitEquipmentListBox.Items.Add(eq.EquipmentName + String.Format(AldaVio.Translation.xlate.TR("{0} units of "), qty.ToString()));
         }
 
         void buttonRemove_Click(object sender, EventArgs e)
         {
             String eqName;
-            if (this.DDBPCOKDCDABOIEAODABLNLEANBMMCECMEII.SelectedIndex < 0)
+            if (this.kitEquipmentListBox.SelectedIndex < 0)
             {
                 return;
             }
             // Removal finds its key the same way, using the text before the translated "of". The
             // dictionary entry and the list row are removed together so the two stay aligned.
-            eqName = this.DDBPCOKDCDABOIEAODABLNLEANBMMCECMEII.SelectedItem.ToString().Substring(0, this.DDBPCOKDCDABOIEAODABLNLEANBMMCECMEII.Text.IndexOf(xlate.TR("of")));
-            NGCKDMEFPIIOMPPJBCEHKKGBDPAKCLLMCEDN.Remove(eqName);
-            this.DDBPCOKDCDABOIEAODABLNLEANBMMCECMEII.Items.RemoveAt(this.DDBPCOKDCDABOIEAODABLNLEANBMMCECMEII.SelectedIndex);
+            eqName = this.kitEquipmentListBox.SelectedItem.ToString().Substring(0, this.kitEquipmentListBox.Text.IndexOf(xlate.TR("of")));
+            kitTempEquipments.Remove(eqName);
+            this.kitEquipmentListBox.Items.RemoveAt(this.kitEquipmentListBox.SelectedIndex);
         }
 
         void buttonClear_Click(object sender, EventArgs e)
         {
-            NGCKDMEFPIIOMPPJBCEHKKGBDPAKCLLMCEDN.Clear();
-            this.DDBPCOKDCDABOIEAODABLNLEANBMMCECMEII.Items.Clear();
+            kitTempEquipments.Clear();
+            this.kitEquipmentListBox.Items.Clear();
         }
 
         void okBt_Click(object sender, EventArgs e)
@@ -181,13 +180,13 @@ namespace AldaVio
         {
             // The query is reset so each manufacturer change starts a fresh filter instead of
             // adding another Where clause.
-            CHDOLIHKFGBNLINEELPGMPKFOAGIBEOCKJLA.QueryReset();
-            CHDOLIHKFGBNLINEELPGMPKFOAGIBEOCKJLA.Query.Where(CHDOLIHKFGBNLINEELPGMPKFOAGIBEOCKJLA.Query.FKManufacturer == EGMGFCPGKGGOCEBCKCBOPKBIFIPIDHFFJNMP.EditValue);
-            CHDOLIHKFGBNLINEELPGMPKFOAGIBEOCKJLA.Query.Load();
+            equipmentCollection.QueryReset();
+            equipmentCollection.Query.Where(equipmentCollection.Query.FKManufacturer == cmbEquipmentType.EditValue);
+            equipmentCollection.Query.Load();
             // Clearing DataSource first forces the grid to rebind, because the same collection
             // instance is assigned again.
-            this.FOGDNAIDFJGMMEOGMLLOBDAMELOKMIEGBPFM.DataSource = null;
-            this.FOGDNAIDFJGMMEOGMLLOBDAMELOKMIEGBPFM.DataSource = CHDOLIHKFGBNLINEELPGMPKFOAGIBEOCKJLA;
+            this.projectEquipmentBindingSource.DataSource = null;
+            this.projectEquipmentBindingSource.DataSource = equipmentCollection;
         }
 
         bool ValidateRequiredControl(DevExpress.XtraEditors.BaseEdit control)
@@ -195,18 +194,18 @@ namespace AldaVio
             // A null Text and a whitespace-only Text are both treated as missing.
             if ((((Control)control).Text == null))
             {
-                this.ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(((Control)control), AldaVio.Translation.xlate.TR("This field is required."), ErrorType.Critical);
+                this.dxErrorProvider1.SetError(((Control)control), AldaVio.Translation.xlate.TR("This field is required."), ErrorType.Critical);
                 return false;
             }
             else if (((((Control)control).Text).Trim().Length == 0))
             {
-                this.ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(((Control)control), AldaVio.Translation.xlate.TR("This field is required."), ErrorType.Critical);
+                this.dxErrorProvider1.SetError(((Control)control), AldaVio.Translation.xlate.TR("This field is required."), ErrorType.Critical);
                 return false;
             }
             else
             {
                 // An empty message clears any earlier error on this control.
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(control, "");
+                dxErrorProvider1.SetError(control, "");
             }
             return true;
         }

@@ -43,7 +43,7 @@ namespace AldaVio
                 dxErrorProvider1.SetError(b, xlate.TR(strings.characterlimit) + maxlength.ToString(), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                 return false;
             }
-            else if (this.lookUpEdit_MufacturerName.EditValue == null)
+            else if (this.cmbEquipmentType.EditValue == null)
             {
                 dxErrorProvider1.SetError(b, xlate.TR("Please select a manufacturer."), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                 return false;
@@ -53,7 +53,7 @@ namespace AldaVio
                 // The name is matched after trimming, so " Kit" and "Kit" count as the same name
                 // for one manufacturer. Load() returning true means at least one row matched, so
                 // the name is already used.
-                if (((EntitySpaces.Interfaces.esDynamicQuery)(this.m_globalkitsCollection.Query)).Where((object)(this.m_globalkitsCollection.Query.Name == ((DevExpress.XtraEditors.TextEdit)b).Text.Trim()), (object)(this.m_globalkitsCollection.Query.FKManuID == (System.Guid)(this.lookUpEdit_MufacturerName.EditValue))).Load() == true)
+                if (((EntitySpaces.Interfaces.esDynamicQuery)(this.addedKitsCollection.Query)).Where((object)(this.addedKitsCollection.Query.KitName == ((DevExpress.XtraEditors.TextEdit)b).Text.Trim()), (object)(this.addedKitsCollection.Query.FKManuID == (System.Guid)(this.cmbEquipmentType.EditValue))).Load() == true)
                 {
                     dxErrorProvider1.SetError(b, xlate.TR(strings.NewkitNameExistsAForThisManufacturer), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                     return false;
@@ -61,7 +61,7 @@ namespace AldaVio
                 dxErrorProvider1.SetError(b, "");
                 // The query is reset only on the success path, so the Where clause is not carried
                 // into the next Load of this collection.
-                this.m_globalkitsCollection.QueryReset();
+                this.addedKitsCollection.QueryReset();
             }
             return true;
         }
@@ -98,12 +98,12 @@ namespace AldaVio
             // Button 0 keeps its default behaviour; any other button opens the wizard.
             if (e.Button.Index != 0)
             {//add equipment button clicked
-                frmNewEquipmentWizard newEgMakerDlg = new frmNewEquipmentWizard(this.m_Workspace, (System.Guid)this.lookUpEdit_MufacturerName.EditValue);
+                frmNewEquipmentWizard newEgMakerDlg = new frmNewEquipmentWizard(this.workspace, (System.Guid)this.cmbEquipmentType.EditValue);
                 if (newEgMakerDlg.ShowDialog() == DialogResult.Cancel) return;
 
                 // The list is refilled only when the wizard is not cancelled, so new equipment
                 // shows up.
-                this.FillMaker(null, null);
+                this.editType_EditValueChanged(null, null);
             }
         }
     }

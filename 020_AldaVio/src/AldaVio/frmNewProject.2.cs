@@ -22,29 +22,29 @@ namespace AldaVio
 		private void TitleBottomText(object sender, DevExpress.XtraWizard.WizardPageChangingEventArgs e)
 		{
 			//VALIDATE NAME AND DIRECTORY WHEN LEAVING THE NAME PAGE
-			if (e.PrevPage == this.JEEEOOKKJPCFGCKMPCLAJCJMDJFHKIMLBDJK && e.Direction == DevExpress.XtraWizard.Direction.Forward)
+			if (e.PrevPage == this.projectInfoPage && e.Direction == DevExpress.XtraWizard.Direction.Forward)
 			{
 				// Validate is called per control and short-circuits, so only the first failing
 				// field shows its error on this pass.
-				if (!this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.Validate(this.BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD)
-					|| !this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.Validate(this.CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP)
-					|| !this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.Validate(this.MEFDOIIEOHLCGFNHCGJKGCLLCLMJMHCOBGPA))
+				if (!this.dxValidationProvider1.Validate(this.txtProjectFolder)
+					|| !this.dxValidationProvider1.Validate(this.txtProjectName)
+					|| !this.dxValidationProvider1.Validate(this.txtDescription))
 				{
-					e.Page = this.JEEEOOKKJPCFGCKMPCLAJCJMDJFHKIMLBDJK;
+					e.Page = this.projectInfoPage;
 					return;
 				}
 
 				// A folder that does not exist yet skips the file check and the wizard moves on.
-				if (Directory.Exists(this.LPPJJKNKOKOAJPCEAEHPMINKLLBFJOGNOPDK.Text))
+				if (Directory.Exists(this.txtFullProjectPath.Text))
 				{
-					LoadExistingFileList(this.LPPJJKNKOKOAJPCEAEHPMINKLLBFJOGNOPDK.Text, false);
+					LoadExistingFileList(this.txtFullProjectPath.Text, false);
 					// Within an existing folder, a non-empty list asks the user whether to
 					// continue, while an empty list always sends the user back to the name page.
-					if (IMDKAJDCNFCGPLLLGNNKOIJNLOPCEHOCFCPI.Count > 0)
+					if (existingNames.Count > 0)
 					{
 						StringBuilder sbFiles = new StringBuilder(xlate.TR("frmNewProject.ExistingFilesHeader"));
 
-						foreach (string existingFile in IMDKAJDCNFCGPLLLGNNKOIJNLOPCEHOCFCPI)
+						foreach (string existingFile in existingNames)
 						{
 							sbFiles.AppendLine(existingFile);
 						}
@@ -55,18 +55,18 @@ namespace AldaVio
 							// On refusal two text fields are cleared and the wizard stays on the
 							// name page, so the same folder is not accepted silently on the next
 							// try.
-							this.BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text = "";
-							this.ONBHENNOGCFCLOOLNCNPFELAPKIIDLNJBJEJ.Text = "";
-							e.Page = this.JEEEOOKKJPCFGCKMPCLAJCJMDJFHKIMLBDJK;
+							this.txtProjectFolder.Text = "";
+							this.txtProDocLoc.Text = "";
+							e.Page = this.projectInfoPage;
 							return;
 						}
 					}
 					else
 					{
 						XtraMessageBox.Show(this, xlate.TR("frmNewProject.NoFilesFound"), this.Text, MessageBoxButtons.OK);
-						this.BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text = "";
-						this.ONBHENNOGCFCLOOLNCNPFELAPKIIDLNJBJEJ.Text = "";
-						e.Page = this.JEEEOOKKJPCFGCKMPCLAJCJMDJFHKIMLBDJK;
+						this.txtProjectFolder.Text = "";
+						this.txtProDocLoc.Text = "";
+						e.Page = this.projectInfoPage;
 						return;
 					}
 				}
@@ -75,83 +75,83 @@ namespace AldaVio
 			// TryParse writes false into its out argument when parsing fails, so an unreadable
 			// stored value acts as false, not as the true default.
 			bool showWelcomeSetting = true;
-			bool.TryParse(SettingsManager.GetSetting(SettingsPaths.Application, "NewProjectWizard.Setting1", true.ToString()), out showWelcomeSetting);
+			bool.TryParse(SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProjectWizard.Setting1", true.ToString()), out showWelcomeSetting);
 
 			// When the welcome setting is off, moving forward from this page lands on the name
 			// page, and moving back from the name page returns here.
-			if (e.PrevPage == this.GKNMGKLBLKDELMOGOLNAKOMLBNKHNGAABJBI && e.Direction == DevExpress.XtraWizard.Direction.Forward && !showWelcomeSetting)
+			if (e.PrevPage == this.welcomeWizardPage1 && e.Direction == DevExpress.XtraWizard.Direction.Forward && !showWelcomeSetting)
 			{
-				e.Page = this.JEEEOOKKJPCFGCKMPCLAJCJMDJFHKIMLBDJK;
+				e.Page = this.projectInfoPage;
 			}
 
-			if (e.PrevPage == this.JEEEOOKKJPCFGCKMPCLAJCJMDJFHKIMLBDJK && !showWelcomeSetting && e.Direction == DevExpress.XtraWizard.Direction.Backward)
+			if (e.PrevPage == this.projectInfoPage && !showWelcomeSetting && e.Direction == DevExpress.XtraWizard.Direction.Backward)
 			{
-				e.Page = this.GKNMGKLBLKDELMOGOLNAKOMLBNKHNGAABJBI;
+				e.Page = this.welcomeWizardPage1;
 			}
 
-			if (e.PrevPage == this.JEEEOOKKJPCFGCKMPCLAJCJMDJFHKIMLBDJK)
+			if (e.PrevPage == this.projectInfoPage)
 			{
 				bool showOptionsSetting = true;
-				bool.TryParse(SettingsManager.GetSetting(SettingsPaths.Application, "NewProjectWizard.Setting2", true.ToString()), out showOptionsSetting);
+				bool.TryParse(SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProjectWizard.Setting2", true.ToString()), out showOptionsSetting);
 
 				// The checkbox or a false options setting jumps forward straight to the design
 				// page, skipping the pages in between.
-				if (e.Direction == DevExpress.XtraWizard.Direction.Forward && (this.NKMGJEKFADEPDENLMDCKCCKGFFMKCNNNHIEE.Checked || !showOptionsSetting))
+				if (e.Direction == DevExpress.XtraWizard.Direction.Forward && (this.chkIsDemo.Checked || !showOptionsSetting))
 				{
-					e.Page = this.BGLBDIJCDDLKDPMGKFLNIMLBHMFPJGFODMGD;
+					e.Page = this.projectLocationPage;
 				}
 			}
 
-			if (e.PrevPage == this.NPIHGMKGJNJJKKJHNDHGBCFFJKPDFEKCGBLN && e.Page == this.BGLBDIJCDDLKDPMGKFLNIMLBHMFPJGFODMGD && e.Direction == DevExpress.XtraWizard.Direction.Forward)
+			if (e.PrevPage == this.wizardPage1 && e.Page == this.projectLocationPage && e.Direction == DevExpress.XtraWizard.Direction.Forward)
 			{
-				string prefixText = this.JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.Text;
+				string prefixText = this.txtPrefix.Text;
 				// A prefix beginning with a digit cancels the page change and keeps the user on
 				// the prefix page.
 				if (!string.IsNullOrEmpty(prefixText) && char.IsDigit(prefixText.Substring(0, 1), 0))
 				{
 					e.Cancel = true;
-					this.JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.ErrorText = "frmNewProject.PrefixStartsWithDigit";
+					this.txtPrefix.ErrorText = "frmNewProject.PrefixStartsWithDigit";
 					return;
 				}
 
-				this.JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.ErrorText = null;
+				this.txtPrefix.ErrorText = null;
 				PrepareDesignPage();
 			}
-			else if (e.Page == this.BGLBDIJCDDLKDPMGKFLNIMLBHMFPJGFODMGD)
+			else if (e.Page == this.projectLocationPage)
 			{
 				PrepareDesignPage();
 			}
 
 			// The return here skips the remaining backward and option checks for forward moves off
 			// the design page.
-			if (e.PrevPage == this.BGLBDIJCDDLKDPMGKFLNIMLBHMFPJGFODMGD && e.Direction == DevExpress.XtraWizard.Direction.Forward)
+			if (e.PrevPage == this.projectLocationPage && e.Direction == DevExpress.XtraWizard.Direction.Forward)
 			{
-				this.JBMCEGKKCLKJEJPCJNNMJBLBFBCJJJFEPIDN.Enabled = true;
+				this.simpleButton1.Enabled = true;
 				return;
 			}
 
 			bool skipOptionsSetting = false;
-			bool.TryParse(SettingsManager.GetSetting(SettingsPaths.Application, "NewProjectWizard.Setting3", false.ToString()), out skipOptionsSetting);
+			bool.TryParse(SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProjectWizard.Setting3", false.ToString()), out skipOptionsSetting);
 
 			// Going back from the design page mirrors the forward skip, landing on the name page
 			// when the checkbox or the skip setting is set.
-			if (e.PrevPage == this.BGLBDIJCDDLKDPMGKFLNIMLBHMFPJGFODMGD && e.Direction == DevExpress.XtraWizard.Direction.Backward
-				&& (this.NKMGJEKFADEPDENLMDCKCCKGFFMKCNNNHIEE.Checked || skipOptionsSetting))
+			if (e.PrevPage == this.projectLocationPage && e.Direction == DevExpress.XtraWizard.Direction.Backward
+				&& (this.chkIsDemo.Checked || skipOptionsSetting))
 			{
-				e.Page = this.JEEEOOKKJPCFGCKMPCLAJCJMDJFHKIMLBDJK;
+				e.Page = this.projectInfoPage;
 			}
 
-			if (e.Page == this.KGFLJPMMILOKHMHCKGHPGFFIMIIODBKBFIHN && e.Direction == DevExpress.XtraWizard.Direction.Forward)
+			if (e.Page == this.completionWizardPage1 && e.Direction == DevExpress.XtraWizard.Direction.Forward)
 			{
 				// Hides the form, but does not close it, when moving forward onto this page.
 				base.Hide();
 			}
 
-			if (e.Page == this.APBMKPFFDBMKEPGAPKPABGLNNNLKFFMDEGKJ)
+			if (e.Page == this.logPage)
 			{
 				bool optionChecked = false;
-				bool.TryParse(SettingsManager.GetSetting(SettingsPaths.Application, "NewProjectWizard.Setting4", false.ToString()), out optionChecked);
-				this.LKIIGJGDPPPDBDHOHNHNOEJHNNLLCMPAGEAG.Checked = optionChecked;
+				bool.TryParse(SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProjectWizard.Setting4", false.ToString()), out optionChecked);
+				this.chkCustomProDocLoc.Checked = optionChecked;
 			}
 		}
 		#region INITIALIZE DXVALIDATION RULES
@@ -174,11 +174,11 @@ namespace AldaVio
 			NotEmptyNoIllegalPathCharsMustExist pathRule = new NotEmptyNoIllegalPathCharsMustExist();
 			pathRule.ErrorText = xlate.TR("frmNewProject.RulePath.ErrorText");
 
-			this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.SetValidationRule(this.MEFDOIIEOHLCGFNHCGJKGCLLCLMJMHCOBGPA, conditionValidateEmptyTextBox);
-			this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.SetValidationRule(this.IDHGLOILNCJDOFKBCIFAIMGGAAOMEKLEADCP, conditionValidateEmptyTextBox);
-			this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.SetValidationRule(this.JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI, conditionValidateEmptyTextBox);
-			this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.SetValidationRule(this.CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP, nameRule);
-			this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.SetValidationRule(this.BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD, pathRule);
+			this.dxValidationProvider1.SetValidationRule(this.txtDescription, conditionValidateEmptyTextBox);
+			this.dxValidationProvider1.SetValidationRule(this.txtDBDataSource, conditionValidateEmptyTextBox);
+			this.dxValidationProvider1.SetValidationRule(this.txtPrefix, conditionValidateEmptyTextBox);
+			this.dxValidationProvider1.SetValidationRule(this.txtProjectName, nameRule);
+			this.dxValidationProvider1.SetValidationRule(this.txtProjectFolder, pathRule);
 		}
 
 		/// <summary>
@@ -188,22 +188,22 @@ namespace AldaVio
 		/// </summary>
 		private void txtProjectName_TextChanged(object sender, EventArgs e)
 		{
-			this.JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM.Enabled = !this.NDGPGHEHPCJNKNFAIEBLBBGPLKEFBDNNHBBN.Checked;
-			this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Enabled = this.JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM.Enabled;
+			this.txtDBUser.Enabled = !this.cbUseWindowsAuthentication.Checked;
+			this.txtDBPass.Enabled = this.txtDBUser.Enabled;
 
 			ConditionValidationRule notEmptyValidationRule = new ConditionValidationRule();
 			notEmptyValidationRule.ConditionOperator = ConditionOperator.IsNotBlank;
 			notEmptyValidationRule.ErrorText = xlate.TR("frmNewProject.RuleBlank.ErrorText");
 
-			if (this.NDGPGHEHPCJNKNFAIEBLBBGPLKEFBDNNHBBN.Checked)
+			if (this.cbUseWindowsAuthentication.Checked)
 			{
-				this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.SetValidationRule(this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK, null);
-				this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.SetValidationRule(this.JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM, null);
+				this.dxValidationProvider1.SetValidationRule(this.txtDBPass, null);
+				this.dxValidationProvider1.SetValidationRule(this.txtDBUser, null);
 			}
 			else
 			{
-				this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.SetValidationRule(this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK, notEmptyValidationRule);
-				this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.SetValidationRule(this.JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM, notEmptyValidationRule);
+				this.dxValidationProvider1.SetValidationRule(this.txtDBPass, notEmptyValidationRule);
+				this.dxValidationProvider1.SetValidationRule(this.txtDBUser, notEmptyValidationRule);
 			}
 		}
 		#endregion

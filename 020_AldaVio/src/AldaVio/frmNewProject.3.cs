@@ -12,26 +12,26 @@ namespace AldaVio
         {
             // An unsaved location reads back as an empty string, which the check below treats like
             // a cleared one.
-            BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProject_Location", "");
-            if (string.IsNullOrEmpty(BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text))
+            txtProjectFolder.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProject_Location", "");
+            if (string.IsNullOrEmpty(txtProjectFolder.Text))
             {
                 // Empty location falls back to the user's documents folder, so the field is never
                 // blank after load.
-                BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                txtProjectFolder.Text = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             }
 
             // With no saved server, the default is this machine's name.
-            IDHGLOILNCJDOFKBCIFAIMGGAAOMEKLEADCP.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProject_WindowsAuthServerName",
+            txtDBDataSource.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProject_WindowsAuthServerName",
                 System.Environment.MachineName);
-            ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProject_WindowsAuthUser", "");
-            JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProject_SQLAuthPassword", "");
+            txtDBPass.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProject_WindowsAuthUser", "");
+            txtDBUser.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProject_SQLAuthPassword", "");
 
             // Windows authentication defaults to checked when never saved; a saved value that does
             // not parse as a bool leaves it unchecked, because TryParse sets false on failure.
             string szValue = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "NewProject_WindowsAuth", bool.TrueString);
             bool bShouldSave = false;
             bool.TryParse(szValue, out bShouldSave);
-            NDGPGHEHPCJNKNFAIEBLBBGPLKEFBDNNHBBN.Checked = bShouldSave;
+            cbUseWindowsAuthentication.Checked = bShouldSave;
 
             // The password-policy choice defaults to unchecked, and an unparsable value also gives
             // unchecked.
@@ -39,7 +39,7 @@ namespace AldaVio
                     false.ToString());
             bool bOKPasswordPolicy = false;
             bool.TryParse(szOKPasswordPolicy, out bOKPasswordPolicy);
-            LKIIGJGDPPPDBDHOHNHNOEJHNNLLCMPAGEAG.Checked = bOKPasswordPolicy;
+            chkCustomProDocLoc.Checked = bOKPasswordPolicy;
         }
 
         // build the summary of the new project parameters
@@ -52,36 +52,36 @@ namespace AldaVio
             szSummary.AppendLine();
             // Append, not AppendLine, so the description follows on the same line as the project
             // name.
-            szSummary.Append(xlate.TR("Project name") + ": " + CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text);
-            szSummary.AppendLine(xlate.TR("Description") + ": " + MEFDOIIEOHLCGFNHCGJKGCLLCLMJMHCOBGPA.Text);
-            szSummary.AppendLine(xlate.TR("Location") + ": " + BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text);
+            szSummary.Append(xlate.TR("Project name") + ": " + txtProjectName.Text);
+            szSummary.AppendLine(xlate.TR("Description") + ": " + txtDescription.Text);
+            szSummary.AppendLine(xlate.TR("Location") + ": " + txtProjectFolder.Text);
 
-            if (NKMGJEKFADEPDENLMDCKCCKGFFMKCNNNHIEE.Checked)
+            if (chkIsDemo.Checked)
             {
                 szSummary.AppendLine(xlate.TR("Project data will be stored in a local database file."));
             }
             else
             {
-                szSummary.AppendLine(xlate.TR("Server") + ": " + IDHGLOILNCJDOFKBCIFAIMGGAAOMEKLEADCP.Text);
+                szSummary.AppendLine(xlate.TR("Server") + ": " + txtDBDataSource.Text);
                 // No line break follows, so the authentication text continues on this line.
-                szSummary.Append(xlate.TR("Import project") + ": " + JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.Text);
+                szSummary.Append(xlate.TR("Import project") + ": " + txtPrefix.Text);
 
-                if (NDGPGHEHPCJNKNFAIEBLBBGPLKEFBDNNHBBN.Checked)
+                if (cbUseWindowsAuthentication.Checked)
                 {
                     szSummary.Append(xlate.TR("With Windows authentication account"));
                 }
                 else
                 {
                     szSummary.Append(xlate.TR("With SQL Server authentication"));
-                    szSummary.AppendLine(xlate.TR("With username") + ": " + CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text);
-                    szSummary.Append(xlate.TR("and password") + ": " + JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM.Text);
+                    szSummary.AppendLine(xlate.TR("With username") + ": " + txtProjectName.Text);
+                    szSummary.Append(xlate.TR("and password") + ": " + txtDBUser.Text);
                 }
             }
 
             // Ends the last parameter line before the closing instruction.
             szSummary.AppendLine();
             szSummary.Append(xlate.TR("Press OK to create the project."));
-            HMHNCPGAFPNJHLFGIINJEBMBDPGHGOHHIJFJ.Text = szSummary.ToString();
+            txtSummary.Text = szSummary.ToString();
         }
     }
 }

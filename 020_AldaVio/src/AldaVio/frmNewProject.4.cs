@@ -27,7 +27,7 @@ namespace AldaVio
         #region Private Methods (3) 
 
         /// <summary>
-        /// Runs the whole creation synchronously on the UI thread and logs each step to txtOutput.
+        /// Runs the whole creation synchronously on the UI thread and logs each step to memoLog.
         /// Any exception stops the remaining steps and is reported, not rethrown, so folders, the
         /// project file or the database made before the failure stay on disk.
         /// </summary>
@@ -36,7 +36,7 @@ namespace AldaVio
             // Disables the wizard's third child control while creation runs. The finally block
             // always re-enables it, on success, early return or exception.
             wizardControl1.Controls[2].Enabled = false;
-            txtOutput.Clear();
+            memoLog.Clear();
 
             using (HourGlass hg = new HourGlass())
             {
@@ -45,7 +45,7 @@ namespace AldaVio
                     setOutputLine(xlate.TR("Starting Project Creation. Please be patient."));
 
                     //1.-Creating project folder
-                    string folderName = txtProjectPath.Text + Path.DirectorySeparatorChar + txtName.Text;
+                    string folderName = txtProjectFolder.Text + Path.DirectorySeparatorChar + txtProjectName.Text;
                     setOutputLine(xlate.TR("Creating project folder: ") + folderName);
                     Directory.CreateDirectory(folderName);
 
@@ -60,35 +60,35 @@ namespace AldaVio
 
                     //2.-Creating the project file
                     setOutputLine(xlate.TR("Creating project file."));
-                    _projectlocatorfile = new ProjectLocatorFile();
-                    _projectlocatorfile.DatabaseName = txtDBName.Text;
-                    _projectlocatorfile.Plant = txtPlant.Text;
-                    _projectlocatorfile.DataSource = txtDBDataSource.Text;
-                    _projectlocatorfile.DatabasePassword = txtDBPass.Text;
-                    _projectlocatorfile.DatabasePath = folderNameFinal;
-                    _projectlocatorfile.DatabaseUser = txtDBUser.Text;
-                    _projectlocatorfile.FileName = txtName.Text + ".wcp";
-                    _projectlocatorfile.ProjectGuid = Guid.NewGuid();
-                    _projectlocatorfile.ProjectPath = folderName;
-                    _projectlocatorfile.ProjectName = txtName.Text;
-                    _projectlocatorfile.DatabaseFileName = txtName.Text + ".vdb3";
-                    _projectlocatorfile.UseLocalDatabase = cbUseWindowsAuthentication.Checked;
-                    _projectlocatorfile.UseWindowsSecurity = cbDBInfo.Checked;
-                    _projectlocatorfile.Save(_projectlocatorfile);
-                    setOutputLine(xlate.TR("Project file created: ") + _projectlocatorfile.FileName);
+                    projectLocator = new ProjectLocatorFile();
+                    projectLocator.DatabaseName = txtDBName.Text;
+                    projectLocator.Plant = txtPlant.Text;
+                    projectLocator.DataSource = txtDBDataSource.Text;
+                    projectLocator.DatabasePassword = txtDBPass.Text;
+                    projectLocator.DatabasePath = folderNameFinal;
+                    projectLocator.DatabaseUser = txtDBUser.Text;
+                    projectLocator.FileName = txtProjectName.Text + ".wcp";
+                    projectLocator.ProjectGuid = Guid.NewGuid();
+                    projectLocator.ProjectPath = folderName;
+                    projectLocator.ProjectName = txtProjectName.Text;
+                    projectLocator.DatabaseFileName = txtProjectName.Text + ".vdb3";
+                    projectLocator.UseLocalDatabase = cbUseWindowsAuthentication.Checked;
+                    projectLocator.UseWindowsSecurity = cbUseWindowsAuthentication.Checked;
+                    projectLocator.Save(projectLocator);
+                    setOutputLine(xlate.TR("Project file created: ") + projectLocator.FileName);
 
                     //3.-Creating the project database
                     if (cbUseWindowsAuthentication.Checked)
                     {
                         setOutputLine(xlate.TR("Creating local Project Database. Please, wait..."));
-                        _projectlocatorfile.ProviderMetaDataKey = "esVistaDB";
+                        projectLocator.ProviderMetaDataKey = "esVistaDB";
                         CreateLocalDatabase(folderNameFinal);
                     }
                     else
                     {
                         setOutputLine(xlate.TR("Creating Project Database. Please, wait..."));
-                        _projectlocatorfile.ProviderMetaDataKey = "esSqlServer";
-                        if (!CreateDatabase(_projectlocatorfile))
+                        projectLocator.ProviderMetaDataKey = "esSqlServer";
+                        if (!CreateDatabase(projectLocator))
                         {
                             setOutputLine(xlate.TR("The Project Database could not be created. Please check the database server, user name and password and try again."));
                             setOutputLine(xlate.TR("Project Creation has been aborted."));
@@ -98,46 +98,46 @@ namespace AldaVio
                         }
                         // The last data source setting is stored only when a server database was
                         // created successfully.
-                        SettingsManager.SetValue(SettingsPaths.Application, "LastDataSource", txtDBName.Text);
+                        SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "LastDataSource", txtDBName.Text);
                     }
 
                     setOutputLine(xlate.TR("Opening project."));
                     // The project must be opened first, because the collections filled below are
-                    // reached through _workspace.DataAccess.
-                    Commands.OpenProject(_workspace, _projectlocatorfile);
+                    // reached through workspace.DataAccess.
+                    Commands.OpenProject(workspace, projectLocator);
 
                     #region Fill in DataBase
 
                     setOutputLine(xlate.TR("Filling in Project Database."));
-                    _workspace.DataAccess.ProjectInfoCollection.LoadAll();
+                    workspace.DataAccess.ProjectInfoCollection.LoadAll();
                     // Index 0 is the added row only if LoadAll returned no rows, which holds for a
                     // newly created database.
-                    _workspace.DataAccess.ProjectInfoCollection.AddNew();
+                    workspace.DataAccess.ProjectInfoCollection.AddNew();
 
-                    _workspace.DataAccess.ProjectInfoCollection[0].DateCreated = DateTime.Now.Date;
-                    _workspace.DataAccess.ProjectInfoCollection[0].DateModified = DateTime.Now.Date;
-                    _workspace.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID = _projectlocatorfile.ProjectGuid;
-                    _workspace.DataAccess.ProjectInfoCollection[0].ProjectName = txtName.Text;
-                    _workspace.DataAccess.ProjectInfoCollection[0].ProjectLeadPerson = txtProjectLeadPerson.Text;
+                    workspace.DataAccess.ProjectInfoCollection[0].DateCreated = DateTime.Now.Date;
+                    workspace.DataAccess.ProjectInfoCollection[0].DateModified = DateTime.Now.Date;
+                    workspace.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID = projectLocator.ProjectGuid;
+                    workspace.DataAccess.ProjectInfoCollection[0].ProjectName = txtProjectName.Text;
+                    workspace.DataAccess.ProjectInfoCollection[0].ProjectLeadPerson = txtProjectLeadPerson.Text;
 
-                    _workspace.DataAccess.ProjectInfoCollection.Save();
+                    workspace.DataAccess.ProjectInfoCollection.Save();
                     // Reloads after Save so that index 0 reflects the stored row before its GUID
                     // is copied into the account and revision records.
-                    _workspace.DataAccess.ProjectInfoCollection.LoadAll();
+                    workspace.DataAccess.ProjectInfoCollection.LoadAll();
 
                     setOutputLine(xlate.TR("Creating account information."));
-                    _workspace.DataAccess.AccountInfoCollection.AddNew();
-                    _workspace.DataAccess.AccountInfoCollection[0].ProjectID = _workspace.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
-                    _workspace.DataAccess.AccountInfoCollection.Save();
+                    workspace.DataAccess.AccountInfoCollection.AddNew();
+                    workspace.DataAccess.AccountInfoCollection[0].ProjectID = workspace.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
+                    workspace.DataAccess.AccountInfoCollection.Save();
 
                     // The first revision is linked to the project by the same GUID as the account
                     // record.
-                    _workspace.DataAccess.ProjectRevisionsCollections.AddNew();
-                    _workspace.DataAccess.ProjectRevisionsCollections[0].ProjectID = _workspace.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
-                    _workspace.DataAccess.ProjectRevisionsCollections[0].RevisionName = "REV. 0";
-                    _workspace.DataAccess.ProjectRevisionsCollections[0].RevisionDescription = "Updated First Rev.";
-                    _workspace.DataAccess.ProjectRevisionsCollections[0].RevisionDate = DateTime.Now.Date;
-                    _workspace.DataAccess.ProjectRevisionsCollections.Save();
+                    workspace.DataAccess.ProjectRevisionsCollections.AddNew();
+                    workspace.DataAccess.ProjectRevisionsCollections[0].ProjectID = workspace.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
+                    workspace.DataAccess.ProjectRevisionsCollections[0].RevisionName = "REV. 0";
+                    workspace.DataAccess.ProjectRevisionsCollections[0].RevisionDescription = "Updated First Rev.";
+                    workspace.DataAccess.ProjectRevisionsCollections[0].RevisionDate = DateTime.Now.Date;
+                    workspace.DataAccess.ProjectRevisionsCollections.Save();
 
                     setOutputLine(xlate.TR("Project Database has been filled in."));
 
@@ -147,8 +147,8 @@ namespace AldaVio
 
                     setOutputLine(xlate.TR("Creating default SysName file."));
 
-                    SysNameHelper sysnamefile = new SysNameHelper(_workspace);
-                    sysnamefile.UseSystemNameData(_workspace);
+                    SysNameHelper sysnamefile = new SysNameHelper(workspace);
+                    sysnamefile.UseSystemNameData(workspace);
 
                     #endregion
 
@@ -156,15 +156,15 @@ namespace AldaVio
 
                     setOutputLine(xlate.TR("Creating default Cable Numbers file."));
 
-                    CableNumberHelper cablenumberfile = new CableNumberHelper(_workspace);
-                    cablenumberfile.UseCableNumberData(_workspace);
+                    CableNumberHelper cablenumberfile = new CableNumberHelper(workspace);
+                    cablenumberfile.UseCableNumberData(workspace);
 
                     #endregion
 
                     setOutputLine(xlate.TR("Finished Project Creation."));
                     // Raised last, so listeners see a project whose database, SysName and cable
                     // number data are already in place.
-                    _workspace.OnCurrentProjectChanged(new WCCurrentProjectChangedEventArgs(_workspace.CurrentProjectLocatorFile));
+                    workspace.OnCurrentProjectChanged(new WCCurrentProjectChangedEventArgs(workspace.CurrentProjectLocatorFile));
                 }
                 catch (Exception ex)
                 {
@@ -187,8 +187,8 @@ namespace AldaVio
         /// </summary>
         private void setOutputLine(string outputTextLine)
         {
-            txtOutput.AppendText(outputTextLine + "\r\n");
-            txtOutput.ScrollToCaret();
+            memoLog.AppendText(outputTextLine + "\r\n");
+            memoLog.ScrollToCaret();
             Application.DoEvents();
         }
 
@@ -260,7 +260,7 @@ namespace AldaVio
         private void txtDBName_DoubleClick(object sender, EventArgs e)
         {
             // Double-clicking the database name field moves focus to the project name field.
-            txtName.Focus();
+            txtProjectName.Focus();
         }
 
         private void cbUseWindowsAuthentication_CheckedChanged(object sender, EventArgs e)

@@ -29,10 +29,10 @@ namespace AldaVio
             con.Open();
             // The command is kept in a field, so each call replaces the one from the previous
             // call.
-            DJNFAOMGAACPKAJJIBAMJCJONGOLCJGFFCDI = new SqlCommand(query, con);
+            command = new SqlCommand(query, con);
             try
             {
-                DJNFAOMGAACPKAJJIBAMJCJONGOLCJGFFCDI.ExecuteNonQuery();
+                command.ExecuteNonQuery();
             }
             catch (SqlException ex)
             {
@@ -51,7 +51,7 @@ namespace AldaVio
             // The destination is the project path and name joined with no separator, so
             // ProjectPath must already end in one. An existing file is overwritten. The path
             // parameter is not read.
-            System.IO.File.Copy(source, KFJGLDCLKODGGIDFOEGLNJJGIEBFCHDEOAPM.ProjectPath + KFJGLDCLKODGGIDFOEGLNJJGIEBFCHDEOAPM.ProjectName, true);
+            System.IO.File.Copy(source, projectLocator.ProjectPath + projectLocator.ProjectName, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -77,13 +77,13 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string strMYData()
         {
-            string myData = string.Format("Project Id:{0}", IDHGLOILNCJDOFKBCIFAIMGGAAOMEKLEADCP.Text);
+            string myData = string.Format("Project Id:{0}", txtDBDataSource.Text);
 
             // A checked box writes ReadOnly "No", an unchecked one writes "Yes".
-            myData += string.Format(NDGPGHEHPCJNKNFAIEBLBBGPLKEFBDNNHBBN.Checked
+            myData += string.Format(cbUseWindowsAuthentication.Checked
                 ? "\r\nProject ReadOnly:No\r\nProject Username:{0}\r\nProject Password:{1}"
                 : "\r\nProject ReadOnly:Yes\r\nProject Username:{0}\r\nProject Password:{1}",
-                ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text, JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM.Text);
+                txtDBPass.Text, txtDBUser.Text);
 
             return myData;
         }
@@ -91,19 +91,19 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CheckName_TextChanged(object sender, CancelEventArgs e)
         {
-            if (LKIIGJGDPPPDBDHOHNHNOEJHNNLLCMPAGEAG.Checked)
+            if (chkCustomProDocLoc.Checked)
             {
-                BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text = CleanFileName(BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text);
+                txtProjectFolder.Text = CleanFileName(txtProjectFolder.Text);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CheckPath_TextChanged(object sender, EventArgs e)
         {
-            if (LKIIGJGDPPPDBDHOHNHNOEJHNNLLCMPAGEAG.Checked)
+            if (chkCustomProDocLoc.Checked)
             {
                 // The return value of this call is discarded.
-                Pathing.GetUNCPath(BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text);
+                Pathing.GetUNCPath(txtProjectFolder.Text);
                 string path = OEODKOCMODGINNMNCFGCPMJJLNKHPGBCIDAD();
                 if (path != null)
                 {
@@ -112,8 +112,8 @@ namespace AldaVio
             }
 
             // Example: folder "C:\Work" and name "Job1" give "C:\Work\Job1" on Windows.
-            LPPJJKNKOKOAJPCEAEHPMINKLLBFJOGNOPDK.Text = BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text + Path.DirectorySeparatorChar + CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text;
-            ONBHENNOGCFCLOOLNCNPFELAPKIIDLNJBJEJ.Text = LPPJJKNKOKOAJPCEAEHPMINKLLBFJOGNOPDK.Text + Path.DirectorySeparatorChar + xlate.TR("Variable");
+            txtFullProjectPath.Text = txtProjectFolder.Text + Path.DirectorySeparatorChar + txtProjectName.Text;
+            txtProDocLoc.Text = txtFullProjectPath.Text + Path.DirectorySeparatorChar + xlate.TR("Variable");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -124,9 +124,9 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void rdStandAlone_CheckedChanged(object sender, EventArgs e)
         {
-            EDBKNLIIEEJGHCBKEJJDNELNGGFHMELNPLJL.Visible = NKMGJEKFADEPDENLMDCKCCKGFFMKCNNNHIEE.Checked;
-            HOKMAGMJGKALIIGKELICDFBLBNEIAPJIIJAL.Visible = LKIIGJGDPPPDBDHOHNHNOEJHNNLLCMPAGEAG.Checked;
-            ONBHENNOGCFCLOOLNCNPFELAPKIIDLNJBJEJ.Visible = LKIIGJGDPPPDBDHOHNHNOEJHNNLLCMPAGEAG.Checked;
+            lblDemo.Visible = chkIsDemo.Checked;
+            lblProDocLoc.Visible = chkCustomProDocLoc.Checked;
+            txtProDocLoc.Visible = chkCustomProDocLoc.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -134,13 +134,13 @@ namespace AldaVio
         {
             // Runs the path update only when a folder is already filled in, so the derived fields
             // are set before the user makes any edit.
-            if (!string.IsNullOrEmpty(BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text))
+            if (!string.IsNullOrEmpty(txtProjectFolder.Text))
             {
                 CheckPath_TextChanged(null, null);
             }
-            JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.Text = CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text;
-            JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.Text = JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.Text.Replace("Variable", "Variable");
-            JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.Text = JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.Text.Replace("Variable", "Variable");
+            txtPrefix.Text = txtProjectName.Text;
+            txtPrefix.Text = txtPrefix.Text.Replace("Variable", "Variable");
+            txtPrefix.Text = txtPrefix.Text.Replace("Variable", "Variable");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -149,7 +149,7 @@ namespace AldaVio
             // The top-level call clears the list. Recursive calls pass true so they add to it.
             if (!append)
             {
-                IMDKAJDCNFCGPLLLGNNKOIJNLOPCEHOCFCPI.Clear();
+                existingNames.Clear();
             }
             DirectoryInfo di1 = new DirectoryInfo(path);
             DirectoryInfo[] directories = null;
@@ -177,7 +177,7 @@ namespace AldaVio
             {
                 // Only the bare file name is stored, so the same name found in two folders appears
                 // twice.
-                IMDKAJDCNFCGPLLLGNNKOIJNLOPCEHOCFCPI.Add(fi1.Name.ToString());
+                existingNames.Add(fi1.Name.ToString());
             }
         }
 
@@ -185,29 +185,29 @@ namespace AldaVio
         private void tmrStart_Tick(object sender, EventArgs e)
         {
             // Stops the timer first so the start-up routine runs only once.
-            JBMCEGKKCLKJEJPCJNNMJBLBFBCJJJFEPIDN.Enabled = false;
+            simpleButton1.Enabled = false;
             OKBFEJADLBFBGLBELEKLLLEPECHPDOBBAIOP();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void txtProjectName_Validating(object sender, CancelEventArgs e)
         {
-            if (!AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.Text, 0, 1))
+            if (!AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(txtPrefix.Text, 0, 1))
             {
-                JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.ErrorText = null;
+                txtPrefix.ErrorText = null;
                 return;
             }
             // Blocks focus from leaving the box until the name passes the check.
             e.Cancel = true;
-            JAHAOJFFCNLGABJIENLGLCEPNECMCABODNGI.ErrorText = "Variable";
+            txtPrefix.ErrorText = "Variable";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            if (disposing && OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null)
+            if (disposing && components != null)
             {
-                OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

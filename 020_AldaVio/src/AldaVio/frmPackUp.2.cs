@@ -13,17 +13,17 @@ namespace AldaVio
         public frmPackUp(Workspace ws)
         {
             InitializeComponent();
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK = ws;
+            workspace = ws;
             this.Text = xlate.TR("Pack Up Wizard");
-            BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text = ws.ProjectLocator.ProjectPath ;
+            txtFolder.Text = ws.ProjectLocator.ProjectPath ;
         }
         
         private void frmPackUp_Load(object sender, EventArgs e)
         {
             // The page-changing handler is attached here rather than in the designer, so
             // validation only runs once the form has loaded.
-            BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.SelectedPageChanging += new DevExpress.XtraWizard.WizardPageChangingEventHandler(wizardControl_SelectedPageChanging);
-            BHCCHICHECGPBALGMLNBAIEOFIJECIJKJMEI.Text = xlate.TR("The next step will close any open project, the package may take several minutes to complete!");
+            wizardControl.SelectedPageChanging += new DevExpress.XtraWizard.WizardPageChangingEventHandler(wizardControl_SelectedPageChanging);
+            lblWelcome.Text = xlate.TR("The next step will close any open project, the package may take several minutes to complete!");
         }
 
         private void wizardControl_SelectedPageChanging(object sender, DevExpress.XtraWizard.WizardPageChangingEventArgs e)
@@ -33,58 +33,58 @@ namespace AldaVio
             switch (e.Direction)
             {
                 case DevExpress.XtraWizard.Direction.Forward:
-                    if (e.Page == LJDAIFHCNCBOPFDEAEGIOPJGJBHBHFDGDMJF)
+                    if (e.Page == optionsPage)
                     {
                         // The location is validated only while its checkbox is ticked; an unticked
                         // box leaves the text empty on purpose.
-                        if (GLOCNPFOBFICEOCMLLAKDBNOLJBHIAGAINIK.Checked)
-                            if (String.IsNullOrEmpty(BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text))
+                        if (chkEnableFolder.Checked)
+                            if (String.IsNullOrEmpty(txtFolder.Text))
                             {
                                 e.Cancel = true;
-                                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD, xlate.TR("Package location may not be empty!"));
+                                errorProvider.SetError(txtFolder, xlate.TR("Package location may not be empty!"));
                                 // Breaking out of the switch skips the date check, so at most one
                                 // error marker is set per attempt.
                                 break;
                             }
-                            else if (File.Exists(BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text))
+                            else if (File.Exists(txtFolder.Text))
                             {
                                 if (DialogResult.No == XtraMessageBox.Show(xlate.TR("The specified path does not exist! Would you like to create it?"), xlate.TR("Create Directory"), MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                                 {
                                     e.Cancel = true;
-                                    ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD, xlate.TR("The specified path does not exist!  Press \"Browse\" to set the proper path."));
+                                    errorProvider.SetError(txtFolder, xlate.TR("The specified path does not exist!  Press \"Browse\" to set the proper path."));
                                     break;
                                 }
                             }
                             else
-                                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.ClearErrors();
+                                errorProvider.ClearErrors();
 
                         // The date is validated only when the custom date option is on; otherwise
                         // all error markers are cleared.
-                        if (OGOPHJOPONCJPPBOCPNIGPCIMOIFFILHDOHN.Checked)
+                        if (chkEnableDate.Checked)
                         {
-                            if (String.IsNullOrEmpty(GMKHIGIIODPMFOOJNIMFFGMLJLFBPGKEMHLH.Text))
+                            if (String.IsNullOrEmpty(dateEdit.Text))
                             {
-                                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(GMKHIGIIODPMFOOJNIMFFGMLJLFBPGKEMHLH, xlate.TR("Date may not be empty!"));
+                                errorProvider.SetError(dateEdit, xlate.TR("Date may not be empty!"));
                                 e.Cancel = true;
                                 break;
                             }
                             // The cast assumes a non-empty editor holds a DateTime; any other
                             // value throws here.
-                            DateTime date = (DateTime)GMKHIGIIODPMFOOJNIMFFGMLJLFBPGKEMHLH.EditValue;
+                            DateTime date = (DateTime)dateEdit.EditValue;
                             // Only the date parts are compared, so today is accepted at any time
                             // of day, e.g. an entry of today 00:00 at 14:00 passes.
                             if (date.Date < DateTime.Now.Date)
                             {
-                                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(GMKHIGIIODPMFOOJNIMFFGMLJLFBPGKEMHLH, xlate.TR("Date is out of range!"));
+                                errorProvider.SetError(dateEdit, xlate.TR("Date is out of range!"));
                                 e.Cancel = true;
                             }
                             else
                             {                  
-                                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.ClearErrors();
+                                errorProvider.ClearErrors();
                             }
                         }
                         else
-                            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.ClearErrors();
+                            errorProvider.ClearErrors();
                     }
                     break;
             }
@@ -111,12 +111,12 @@ namespace AldaVio
                         ofd.RestoreDirectory = true;
                         // The dialog opens at the project path so the archive defaults to sitting
                         // beside the project.
-                        ofd.FileName = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.ProjectLocator.ProjectPath;
+                        ofd.FileName = workspace.ProjectLocator.ProjectPath;
                         ofd.DefaultExt = "Zip Archives (*.zip) |*.zip";
                         ofd.Filter = "Zip Archives (*.zip) |*.zip";
                         // Cancelling the dialog keeps the current location text.
                         if (ofd.ShowDialog() == DialogResult.Cancel) return;
-                            BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text = ofd.FileName;
+                            txtFolder.Text = ofd.FileName;
                         break;
                     }
             }
@@ -124,37 +124,37 @@ namespace AldaVio
 
         private void useLocation_CheckedChanged(object sender, EventArgs e)
         {
-            BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Enabled = GLOCNPFOBFICEOCMLLAKDBNOLJBHIAGAINIK.Checked;
-            FMLEJLMJIPLGFAEBDBOOICNHAGGAFGJGNFJI.Enabled = GLOCNPFOBFICEOCMLLAKDBNOLJBHIAGAINIK.Checked;
-            if (GLOCNPFOBFICEOCMLLAKDBNOLJBHIAGAINIK.Checked)
+            txtFolder.Enabled = chkEnableFolder.Checked;
+            chkOption.Enabled = chkEnableFolder.Checked;
+            if (chkEnableFolder.Checked)
             {
-                String path = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.ProjectLocator.ProjectPath;
+                String path = workspace.ProjectLocator.ProjectPath;
                 // The default name is built from the project, e.g. path C:\Proj and name Demo give
                 // C:\Proj\Demo_Update.zip.
-                BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text = path + @"\" + LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.ProjectLocator.ProjectName + "_Update.zip";
+                txtFolder.Text = path + @"\" + workspace.ProjectLocator.ProjectName + "_Update.zip";
             }
             else
-                BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text = null;
+                txtFolder.Text = null;
         }
 
         private void customDateRadio_CheckedChanged(object sender, EventArgs e)
         {
             // The date editor is usable only while the custom date option is selected.
-            GMKHIGIIODPMFOOJNIMFFGMLJLFBPGKEMHLH.Enabled = OGOPHJOPONCJPPBOCPNIGPCIMOIFFILHDOHN.Checked;
+            dateEdit.Enabled = chkEnableDate.Checked;
         }
 
         private void wizardControl_FinishClick(object sender, CancelEventArgs e)
         {
-            if (GAPFGJAPCLCOJALPCBLOHMDEFBFPDCMIKNHB)
+            if (packageComplete)
                 this.Close();
 
-            LJDAIFHCNCBOPFDEAEGIOPJGJBHBHFDGDMJF.Text = xlate.TR("Creating Package...");
+            optionsPage.Text = xlate.TR("Creating Package...");
             // Controls[2] depends on the wizard's child order; it stays disabled while
             // CreatePackage runs on the UI thread.
-            BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.Controls[2].Enabled = false;
+            wizardControl.Controls[2].Enabled = false;
             CreatePackage();
-            BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.Controls[2].Enabled = true;
-            LJDAIFHCNCBOPFDEAEGIOPJGJBHBHFDGDMJF.Text = xlate.TR("Package Complete...");
+            wizardControl.Controls[2].Enabled = true;
+            optionsPage.Text = xlate.TR("Package Complete...");
         }
 
     }

@@ -33,21 +33,21 @@ namespace AldaVio
     {
         private void SetUp()
         {
-            PHHMAMBAPNGBHCMPKPBLOKNKDAEEMMDNIEMG.Items.Clear();
-            PHHMAMBAPNGBHCMPKPBLOKNKDAEEMMDNIEMG.Refresh();
+            lstLog.Items.Clear();
+            lstLog.Refresh();
             AddToProgressBars("Preparing the project for packing...");
             AddToProgressBars("Looking for the reserved file names...");
 
             string reservedFile = null;
-            if (File.Exists(Path.Combine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation, "vecReservedFileNames.xml")))
+            if (File.Exists(Path.Combine(workspace.CurrentProjectLocation, "vecReservedFileNames.xml")))
             {
-                reservedFile = Path.Combine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation, "vecReservedFileNames.xml");
+                reservedFile = Path.Combine(workspace.CurrentProjectLocation, "vecReservedFileNames.xml");
             }
             else
             {
-                string sourceFile = Path.Combine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GetApplicationDataDirectory(), "vecReservedFileNames.xml");
+                string sourceFile = Path.Combine(workspace.GetApplicationDataDirectory(), "vecReservedFileNames.xml");
 
-                if (!File.Exists(Path.Combine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GetApplicationDataDirectory(), "vecReservedFileNames.xml")))
+                if (!File.Exists(Path.Combine(workspace.GetApplicationDataDirectory(), "vecReservedFileNames.xml")))
                 {
                     AddToProgressBars("Reserved file names were not found.");
                     AddToProgressBars("Packing aborted.");
@@ -57,7 +57,7 @@ namespace AldaVio
 
                 try
                 {
-                    reservedFile = Path.Combine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation, "vecReservedFileNames.xml");
+                    reservedFile = Path.Combine(workspace.CurrentProjectLocation, "vecReservedFileNames.xml");
                     File.Copy(sourceFile, reservedFile);
                     AddToProgressBars("Reserved file names copied to the project.");
                 }
@@ -78,25 +78,25 @@ namespace AldaVio
             SaveImagesToProjectFolder();
             CreateFolders();
 
-            if (GLOCNPFOBFICEOCMLLAKDBNOLJBHIAGAINIK.Checked)
+            if (chkEnableFolder.Checked)
             {
                 AddToProgressBars("Please wait while zipping the project.");
                 FolderZipper.ZipUtilities.ZipProgressGross += new ProgressHandler(syncProgressBar);
-                FolderZipper.ZipUtilities.CreateZip(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.ToString(),
-                    BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text, null, FMLEJLMJIPLGFAEBDBOOICNHAGGAFGJGNFJI.Checked);
+                FolderZipper.ZipUtilities.CreateZip(workspace.CurrentProjectLocation.ToString(),
+                    txtFolder.Text, null, chkOption.Checked);
                 AddToProgressBars("Compress successful!");
-                HiClient.DeleteRootFiles(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation);
+                HiClient.DeleteRootFiles(workspace.CurrentProjectLocation);
             }
 
-            if (OGOPHJOPONCJPPBOCPNIGPCIMOIFFILHDOHN.Checked)
+            if (chkEnableDate.Checked)
             {
                 // when it checked out also change lock status in DB
-                LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.ProjectInfoCollection[0].CheckedOut = true;
-                LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.ProjectInfoCollection[0].Lock = "Locked by " + Environment.MachineName + Environment.UserName;
+                workspace.DataAccess.ProjectInfoCollection[0].CheckedOut = true;
+                workspace.DataAccess.ProjectInfoCollection[0].Lock = "Locked by " + Environment.MachineName + Environment.UserName;
 
-                LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.ProjectInfoCollection[0].ExpectedReturnDate = Convert.ToDateTime(GMKHIGIIODPMFOOJNIMFFGMLJLFBPGKEMHLH.DateTime);
+                workspace.DataAccess.ProjectInfoCollection[0].ExpectedReturnDate = Convert.ToDateTime(dateEdit.DateTime);
 
-                LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.ProjectInfoCollection.Save();
+                workspace.DataAccess.ProjectInfoCollection.Save();
                 AddToProgressBars("Extraction Completed! Check out successful!");
             }
 
@@ -104,19 +104,19 @@ namespace AldaVio
                 (xlate.TR("Would you like to open the project folder?"),
                  "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk))
             {
-                System.Diagnostics.Process.Start(Path.GetDirectoryName(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.ToString()));
+                System.Diagnostics.Process.Start(Path.GetDirectoryName(workspace.CurrentProjectLocation.ToString()));
             }
 
-            GAPFGJAPCLCOJALPCBLOHMDEFBFPDCMIKNHB = true;
+            packageComplete = true;
         }
 
         #region AddToProgressBars(String sMessage)
         private void AddToProgressBars(String sMessage)
         {
-            PHHMAMBAPNGBHCMPKPBLOKNKDAEEMMDNIEMG.Items.Add(sMessage);
-            PHHMAMBAPNGBHCMPKPBLOKNKDAEEMMDNIEMG.Refresh();
-            PHHMAMBAPNGBHCMPKPBLOKNKDAEEMMDNIEMG.Update();
-            PHHMAMBAPNGBHCMPKPBLOKNKDAEEMMDNIEMG.TopIndex = PHHMAMBAPNGBHCMPKPBLOKNKDAEEMMDNIEMG.Items.Count - 1;
+            lstLog.Items.Add(sMessage);
+            lstLog.Refresh();
+            lstLog.Update();
+            lstLog.TopIndex = lstLog.Items.Count - 1;
         }
         #endregion
 
@@ -125,9 +125,9 @@ namespace AldaVio
         {
             if (e.val <= e.max)
             {
-                CPIAEEHPEFBPOLIDHDDIBDBEBDALKGHFGCPL.Properties.Maximum = e.max;
-                CPIAEEHPEFBPOLIDHDDIBDBEBDALKGHFGCPL.EditValue = e.val;
-                CPIAEEHPEFBPOLIDHDDIBDBEBDALKGHFGCPL.Refresh();
+                prgTotal.Properties.Maximum = e.max;
+                prgTotal.EditValue = e.val;
+                prgTotal.Refresh();
                 Application.DoEvents();
             }
         }
@@ -138,9 +138,9 @@ namespace AldaVio
         {
             if (e.val <= e.max)
             {
-                BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.Properties.Maximum = e.max;
-                BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.EditValue = e.val;
-                BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.Refresh();
+                prgFile.Properties.Maximum = e.max;
+                prgFile.EditValue = e.val;
+                prgFile.Refresh();
 
                 AddToProgressBars(e.message);
                 Application.DoEvents();
@@ -153,9 +153,9 @@ namespace AldaVio
         {
             if (e.val <= e.max)
             {
-                BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.Properties.Maximum = e.max;
-                BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.EditValue = e.val;
-                BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.Refresh();
+                prgFile.Properties.Maximum = e.max;
+                prgFile.EditValue = e.val;
+                prgFile.Refresh();
                 AddToProgressBars(e.message);
                 Application.DoEvents();
             }
@@ -168,7 +168,7 @@ namespace AldaVio
             DrawingsCollection dwgCollExport = new DrawingsCollection();
 
             #region Change connection string with new ProjectName
-            dwgCollExport.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.ProjectName;
+            dwgCollExport.es.Connection.Name = workspace.ProjectName;
             #endregion
 
             if (dwgCollExport.LoadAll())

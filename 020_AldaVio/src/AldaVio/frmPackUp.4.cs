@@ -47,7 +47,7 @@ namespace AldaVio
             // Any other value selects the non-local one.
             bool useLocal = setting.Trim().Equals("");
 
-            synchronizer.SynchronizeAll(((DataAccess)LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.GlobalData).GetGlobalConnection(useLocal), remoteConn, null, null, direction, AldaVio.GlobalDataAccess.ConflictDirective.Fail);
+            synchronizer.SynchronizeAll(((DataAccess)workspace.GlobalData).GetGlobalConnection(useLocal), remoteConn, null, null, direction, AldaVio.GlobalDataAccess.ConflictDirective.Fail);
 
             esConfigSettings.ConnectionInfo.Connections.Remove(remoteConn);
         }
@@ -59,15 +59,15 @@ namespace AldaVio
         /// </summary>
         private void CreateLocalProjectDatabase()
         {
-            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.IsLocal)
+            if (workspace.CurrentProjectLocation.IsLocal)
                 return;
 
             string templatePath = Path.Combine(Paths.GetSupportPath(""), "");
             // The overwrite flag replaces any file already at the destination, so the sync always
             // starts from a fresh template.
-            File.Copy(templatePath, Path.Combine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.DatabasePath, LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.DatabaseName), true);
+            File.Copy(templatePath, Path.Combine(workspace.CurrentProjectLocation.DatabasePath, workspace.CurrentProjectLocation.DatabaseName), true);
 
-            string localConnStr = string.Concat("", Path.Combine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.DatabasePath, LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.DatabaseName));
+            string localConnStr = string.Concat("", Path.Combine(workspace.CurrentProjectLocation.DatabasePath, workspace.CurrentProjectLocation.DatabaseName));
 
             esConnectionElement localConn = new esConnectionElement();
             localConn.Name = "";
@@ -83,7 +83,7 @@ namespace AldaVio
             synchronizer.SyncProgressGross += new AldaVio.ProjectFile.DAL.DALSyncProgressHandler(OnOverallSyncProgress);
             synchronizer.SyncProgressFine += new AldaVio.ProjectFile.DAL.DALSyncProgressHandler(OnTableSyncProgress);
 
-            synchronizer.SynchronizeAll(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectConnection, localConn, null, null, direction, AldaVio.ProjectFile.DAL.ConflictDirective.Fail);
+            synchronizer.SynchronizeAll(workspace.CurrentProjectConnection, localConn, null, null, direction, AldaVio.ProjectFile.DAL.ConflictDirective.Fail);
 
             synchronizer = null;
             esConfigSettings.ConnectionInfo.Connections.Remove(localConn);
@@ -92,7 +92,7 @@ namespace AldaVio
             // The locator is cloned before it is changed, so the current location object stays as
             // it was until the saved file is read again. It is saved only after the sync returns,
             // so a failed copy leaves the project still marked non-local.
-            AldaVio.ProjectFileFunctions.ProjectLocatorFile locator = (AldaVio.ProjectFileFunctions.ProjectLocatorFile)LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.Clone();
+            AldaVio.ProjectFileFunctions.ProjectLocatorFile locator = (AldaVio.ProjectFileFunctions.ProjectLocatorFile)workspace.CurrentProjectLocation.Clone();
             locator.IsLocal = true;
             locator.ProviderMetaDataKey = "";
             locator.Save();
@@ -105,10 +105,10 @@ namespace AldaVio
             if (e.val > e.max)
                 return;
 
-            BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.Properties.Maximum = e.max;
-            BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.EditValue = e.val;
-            BHHMDMMFBNKKHALPOOGBAGNFOGKKBJAMBFCD.Refresh();
-            FMPEIGCDBHFJJJJNICCAENCJCBIOAFGCJLCC(e.message);
+            prgFile.Properties.Maximum = e.max;
+            prgFile.EditValue = e.val;
+            prgFile.Refresh();
+            AddToProgressBars(e.message);
             // DoEvents lets the form repaint while the sync runs on the UI thread. It also lets
             // other UI events run in the middle of the sync.
             Application.DoEvents();
@@ -119,9 +119,9 @@ namespace AldaVio
             if (e.val > e.max)
                 return;
 
-            CPIAEEHPEFBPOLIDHDDIBDBEBDALKGHFGCPL.Properties.Maximum = e.max;
-            CPIAEEHPEFBPOLIDHDDIBDBEBDALKGHFGCPL.EditValue = e.val;
-            CPIAEEHPEFBPOLIDHDDIBDBEBDALKGHFGCPL.Refresh();
+            prgTotal.Properties.Maximum = e.max;
+            prgTotal.EditValue = e.val;
+            prgTotal.Refresh();
             Application.DoEvents();
         }
     }

@@ -23,15 +23,6 @@ namespace AldaVio
 
     public partial class frmPackUp : DevExpress.XtraEditors.XtraForm
     {
-        private void frmPackUp_Load(object sender, EventArgs e)
-        {
-            xlate.xLateForm(this);
-
-            this.Icon = this.workspace.ProgramIcon;
-
-            this.wizardControl1.SelectedPageChanging += new DevExpress.XtraWizard.WizardPageChangingEventHandler(this.frmPackUp_SelectedPageChanging);
-        }
-
         /// <summary>
         /// Forward moves are checked against page names that differ by mode; the project-file path
         /// and the locator-file path each map their own pages to validators, and moving Back is

@@ -2,6 +2,40 @@ namespace AldaVio
 {
 	public partial class frmPackUp : DevExpress.XtraEditors.XtraForm
 	{
+
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraWizard.WizardControl wizardControl;
+        private DevExpress.XtraWizard.WelcomeWizardPage welcomePage;
+        private DevExpress.XtraEditors.LabelControl lblWelcome;
+        private DevExpress.XtraWizard.WizardPage optionsPage;
+        private DevExpress.XtraLayout.LayoutControl optionsLayout;
+        private DevExpress.XtraEditors.CheckEdit chkOption;
+        private DevExpress.XtraEditors.ButtonEdit txtFolder;
+        private DevExpress.XtraEditors.DateEdit dateEdit;
+        private DevExpress.XtraEditors.CheckEdit chkEnableFolder;
+        private DevExpress.XtraEditors.CheckEdit chkEnableDate;
+        private DevExpress.XtraLayout.LayoutControlGroup optionsRoot;
+        private DevExpress.XtraLayout.LayoutControlGroup dateGroup;
+        private DevExpress.XtraLayout.LayoutControlItem dateItem;
+        private DevExpress.XtraLayout.LayoutControlItem chkEnableDateItem;
+        private DevExpress.XtraLayout.LayoutControlGroup folderGroup;
+        private DevExpress.XtraLayout.LayoutControlItem folderItem;
+        private DevExpress.XtraLayout.LayoutControlItem chkEnableFolderItem;
+        private DevExpress.XtraLayout.LayoutControlItem chkOptionItem;
+        private DevExpress.XtraWizard.CompletionWizardPage completionPage;
+        private DevExpress.XtraLayout.LayoutControl progressLayout;
+        private DevExpress.XtraEditors.ListBoxControl lstLog;
+        private DevExpress.XtraEditors.ProgressBarControl prgTotal;
+        private DevExpress.XtraEditors.ProgressBarControl prgFile;
+        private DevExpress.XtraLayout.LayoutControlGroup progressRoot;
+        private DevExpress.XtraLayout.LayoutControlItem prgFileItem;
+        private DevExpress.XtraLayout.LayoutControlItem prgTotalItem;
+        private DevExpress.XtraLayout.LayoutControlItem lstLogItem;
+        private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider errorProvider;
+
+        private Workspace workspace;
+        private bool packageComplete;
+
 		/// <summary>
 		/// Builds the three wizard pages; date, folder and option controls start disabled until
 		/// their checkboxes enable them.
@@ -152,7 +186,7 @@ namespace AldaVio
 			this.txtFolder.Size = new System.Drawing.Size(354, 20);
 			this.txtFolder.StyleController = this.optionsLayout;
 			this.txtFolder.TabIndex = 8;
-			this.txtFolder.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtFolder_ButtonClick);
+			this.txtFolder.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.packageLocationBtn_Click);
 			// 
 			// dateEdit
 			// 
@@ -176,7 +210,7 @@ namespace AldaVio
 			this.chkEnableFolder.Size = new System.Drawing.Size(232, 18);
 			this.chkEnableFolder.StyleController = this.optionsLayout;
 			this.chkEnableFolder.TabIndex = 5;
-			this.chkEnableFolder.CheckedChanged += new System.EventHandler(this.chkEnableFolder_CheckedChanged);
+			this.chkEnableFolder.CheckedChanged += new System.EventHandler(this.useLocation_CheckedChanged);
 			// 
 			// chkEnableDate
 			// 
@@ -186,7 +220,7 @@ namespace AldaVio
 			this.chkEnableDate.Size = new System.Drawing.Size(469, 18);
 			this.chkEnableDate.StyleController = this.optionsLayout;
 			this.chkEnableDate.TabIndex = 4;
-			this.chkEnableDate.CheckedChanged += new System.EventHandler(this.chkEnableDate_CheckedChanged);
+			this.chkEnableDate.CheckedChanged += new System.EventHandler(this.customDateRadio_CheckedChanged);
 			// 
 			// optionsRoot
 			// 

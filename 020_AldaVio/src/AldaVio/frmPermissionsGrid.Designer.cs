@@ -22,6 +22,10 @@ namespace AldaVio
 			Text = "MITADOR ADMINISTRATION: User Permissions";
 		}
 
+		public frmPermissionsGrid(Workspace ws) : this() {
+			workspace = ws;
+		}
+
         private Workspace workspace;
 
         private System.ComponentModel.IContainer components;

@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using EntitySpaces.Core;
 using AldaVio.Common;
+using AldaVio.Translation;
 
 namespace AldaVio
 {
@@ -27,7 +28,7 @@ namespace AldaVio
             SystemsCollection systems;
             // If the connection name matches the open project, the form works on that project's
             // own collection. Any other name is loaded separately and opened read-only.
-            if (LGLAGAGLMCIBDIDNNBOOOMMCIJHFHLCMEJJL == workspace.Connection.Name)
+            if (LGLAGAGLMCIBDIDNNBOOOMMCIJHFHLCMEJJL == workspace.CurrentProjectConnection.Name)
             {
                 systems = workspace.DataAccess.SystemsCollection;
                 // The collection is shared with the open project, so earlier query criteria are
@@ -55,7 +56,7 @@ namespace AldaVio
                 Collection = systems;
 
                 ReadOnly = true;
-                this.Text = xlate("Systems for project: ") + Path.GetFileNameWithoutExtension(LGLAGAGLMCIBDIDNNBOOOMMCIJHFHLCMEJJL);
+                this.Text = xlate.TR("Systems for project: ") + Path.GetFileNameWithoutExtension(LGLAGAGLMCIBDIDNNBOOOMMCIJHFHLCMEJJL);
                 ShowChangesList = false;
             }
 
@@ -64,79 +65,79 @@ namespace AldaVio
             // and the next member access throw.
             BindGrid();
 
-            this.gvwMain.Columns[(string)systems.Query.SysNameGUID].Visible = false;
-            this.gvwMain.Columns[(string)systems.Query.ProjectID].Visible = false;
-            this.gvwMain.Columns[(string)systems.Query.User5].Visible = false;
-            this.gvwMain.Columns["Column1"].Visible = false;
-            this.gvwMain.Columns["Column2"].Visible = false;
-            this.gvwMain.Columns["Column3"].Visible = false;
-            this.gvwMain.Columns["Column4"].Visible = false;
-            this.gvwMain.Columns["Column5"].Visible = false;
-            this.gvwMain.Columns["Column6"].Visible = false;
-            this.gvwMain.Columns[(string)systems.Query.User6].Visible = false;
-            this.gvwMain.Columns[(string)systems.Query.User7].Visible = false;
-            this.gvwMain.Columns[(string)systems.Query.SysNameMask].Visible = false;
-            this.gvwMain.Columns[(string)systems.Query.User8].Visible = false;
-            this.gvwMain.Columns[(string)systems.Query.User2].Visible = false;
-            this.gvwMain.Columns[(string)systems.Query.User3].Visible = false;
-            this.gvwMain.Columns[(string)systems.Query.User9].Visible = false;
-            this.gvwMain.Columns[(string)systems.Query.DateAdded].Visible = false;
-            this.gvwMain.Columns[(string)systems.Query.DateModified].Visible = false;
+            this.gridView1.Columns[(string)systems.Query.SysNameGUID].Visible = false;
+            this.gridView1.Columns[(string)systems.Query.ProjectID].Visible = false;
+            this.gridView1.Columns[(string)systems.Query.User5].Visible = false;
+            this.gridView1.Columns["Column1"].Visible = false;
+            this.gridView1.Columns["Column2"].Visible = false;
+            this.gridView1.Columns["Column3"].Visible = false;
+            this.gridView1.Columns["Column4"].Visible = false;
+            this.gridView1.Columns["Column5"].Visible = false;
+            this.gridView1.Columns["Column6"].Visible = false;
+            this.gridView1.Columns[(string)systems.Query.User6].Visible = false;
+            this.gridView1.Columns[(string)systems.Query.User7].Visible = false;
+            this.gridView1.Columns[(string)systems.Query.SysNameMask].Visible = false;
+            this.gridView1.Columns[(string)systems.Query.User8].Visible = false;
+            this.gridView1.Columns[(string)systems.Query.User2].Visible = false;
+            this.gridView1.Columns[(string)systems.Query.User3].Visible = false;
+            this.gridView1.Columns[(string)systems.Query.User9].Visible = false;
+            this.gridView1.Columns[(string)systems.Query.DateAdded].Visible = false;
+            this.gridView1.Columns[(string)systems.Query.DateModified].Visible = false;
 
             ShowChangesList = true;
 
-            this.gvwMain.Columns[(string)systems.Query.Flags].ColumnEdit = MHCBPKNFIBOBOOIGCEOBGEJPOHIBEOBOJNLJ;
-            this.gvwMain.Columns[(string)systems.Query.Manufacturer].ColumnEdit = MKEHFNONNFEMFHDALPFMLKJJLBOBEEMEDHAD;
-            this.gvwMain.Columns[(string)systems.Query.Conflict].ColumnEdit = CPJDOBMIMEGLLNICBJBHLNDDLPLPODCDFCJI;
-            this.gvwMain.Columns[(string)systems.Query.Standard].ColumnEdit = ONGDKCBADFJOHBBFHJHKEALFLKEOCFHEIMLL;
-            this.gvwMain.Columns[(string)systems.Query.Group].OptionsColumn.AllowEdit = false;
+            this.gridView1.Columns[(string)systems.Query.Flags].ColumnEdit = repositoryItemComboBox1;
+            this.gridView1.Columns[(string)systems.Query.Manufacturer].ColumnEdit = repositoryItemLookUpEdit1;
+            this.gridView1.Columns[(string)systems.Query.Conflict].ColumnEdit = repositoryItemComboBox2;
+            this.gridView1.Columns[(string)systems.Query.Standard].ColumnEdit = repositoryItemLookUpEdit2;
+            this.gridView1.Columns[(string)systems.Query.Group].OptionsColumn.AllowEdit = false;
 
-            this.gvwMain.Columns[(string)systems.Query.Sysname].AppearanceCell.Options.UseForeColor = true;
-            this.gvwMain.Columns[(string)systems.Query.Sysname].AppearanceCell.ForeColor = Color.Blue;
+            this.gridView1.Columns[(string)systems.Query.Sysname].AppearanceCell.Options.UseForeColor = true;
+            this.gridView1.Columns[(string)systems.Query.Sysname].AppearanceCell.ForeColor = Color.Blue;
 
-            this.gvwMain.Columns[workspace.DataAccess.SystemsCollection.Query.User1.ToString()].Caption = "Caption1";
-            this.gvwMain.Columns[workspace.DataAccess.SystemsCollection.Query.User2.ToString()].Caption = "Caption2";
-            this.gvwMain.Columns[workspace.DataAccess.SystemsCollection.Query.User3.ToString()].Caption = "Caption3";
-            this.gvwMain.Columns[workspace.DataAccess.SystemsCollection.Query.User4.ToString()].Caption = "Caption4";
+            this.gridView1.Columns[workspace.DataAccess.SystemsCollection.Query.User1.ToString()].Caption = "Caption1";
+            this.gridView1.Columns[workspace.DataAccess.SystemsCollection.Query.User2.ToString()].Caption = "Caption2";
+            this.gridView1.Columns[workspace.DataAccess.SystemsCollection.Query.User3.ToString()].Caption = "Caption3";
+            this.gridView1.Columns[workspace.DataAccess.SystemsCollection.Query.User4.ToString()].Caption = "Caption4";
 
             AldaVio.Translation.xlate.xLateForm(this);
 
             this.barButtonItemCableOptimization.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 
-            systemsGrid.ContextMenuStrip = KGBCNLOONBIEAAAACICEPIJAAHNENCNNMEKJ;
+            gridControl1.ContextMenuStrip = contextMenuStrip1;
 
             // The handler is attached after the repository editor has been assigned to the
             // Manufacturer column.
-            MKEHFNONNFEMFHDALPFMLKJJLBOBEEMEDHAD.EditValueChanged += new EventHandler(repositoryManufacturer_EditValueChanged);
+            repositoryItemLookUpEdit1.EditValueChanged += new EventHandler(repositoryManufacturer_EditValueChanged);
 
             // BeginSort and EndSort batch the sort changes into one re-sort. The finally block
             // makes sure EndSort always runs, so the view is not left with sorting suspended if a
             // lookup throws.
-            gvwMain.BeginSort();
+            gridView1.BeginSort();
 
             try
             {
                 // Group summary sort settings are cleared so that the ascending order on the Group
                 // column decides the row order.
-                gvwMain.GroupSummarySortInfo.Clear();
-                this.gvwMain.Columns[systems.Query.Group.ToString()].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+                gridView1.GroupSummarySortInfo.Clear();
+                this.gridView1.Columns[systems.Query.Group.ToString()].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
             }
             finally
             {
-                gvwMain.EndSort();
+                gridView1.EndSort();
             }
 
-            this.Text = xlate("&Systems");
+            this.Text = xlate.TR("&Systems");
             OPOLLHHDKDHNMCAFHBNIPDKKFMCIKNJOPCBM = this.Text;
 
             base.Refreshed += new WCGenericEventHandler(frmProjectSystemsGrid_Refreshed);
-            this.gvwMain.DoubleClick += new EventHandler(gvwMain_DoubleClick);
-            this.gvwMain.MasterRowGetRelationName += new MasterRowGetRelationNameEventHandler(gvwMain_MasterRowGetRelationName);
+            this.gridView1.DoubleClick += new EventHandler(gvwMain_DoubleClick);
+            this.gridView1.MasterRowGetRelationName += new MasterRowGetRelationNameEventHandler(gridView1_MasterRowGetRelationName);
 
             // The whole view is made non-editable here, after the per-column editors have been
             // set, and it allows selection of individual cells.
-            this.gvwMain.OptionsBehavior.Editable = false;
-            this.gvwMain.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
+            this.gridView1.OptionsBehavior.Editable = false;
+            this.gridView1.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
 
             ApplyGridSettings();
 

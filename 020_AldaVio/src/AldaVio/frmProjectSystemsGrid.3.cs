@@ -56,13 +56,13 @@ namespace AldaVio
             formatRule.Appearance.ForeColor = System.Drawing.Color.Black;
             this.gridView1.FormatConditions.Add(formatRule);
 
-            this.LIPHABBPOGHNKINBINOLLHJJEIBFGGEHKFFM.Buttons[0].Kind = DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph;
-            this.LIPHABBPOGHNKINBINOLLHJJEIBFGGEHKFFM.Buttons[0].Visible = true;
-            this.LIPHABBPOGHNKINBINOLLHJJEIBFGGEHKFFM.Buttons[0].ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-            this.LIPHABBPOGHNKINBINOLLHJJEIBFGGEHKFFM.Buttons[0].Image = AldaVio.Properties.Resources.magnifier_medium_left;
-            this.LIPHABBPOGHNKINBINOLLHJJEIBFGGEHKFFM.Buttons[0].ToolTip = AldaVio.Translation.xlate.TR("Look up");
+            this.repositoryItemButtonEdit1.Buttons[0].Kind = DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph;
+            this.repositoryItemButtonEdit1.Buttons[0].Visible = true;
+            this.repositoryItemButtonEdit1.Buttons[0].ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.repositoryItemButtonEdit1.Buttons[0].Image = AldaVio.Properties.Resources.magnifier_medium_left;
+            this.repositoryItemButtonEdit1.Buttons[0].ToolTip = AldaVio.Translation.xlate.TR("Look up");
 
-            LIPHABBPOGHNKINBINOLLHJJEIBFGGEHKFFM.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(repositoryItemButtonEdit1_ButtonClick);
+            repositoryItemButtonEdit1.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(repositoryItemButtonEdit1_ButtonClick);
 
             // Each view is added to the level tree under strings[i], so both arrays must keep the
             // same length and order.
@@ -95,7 +95,7 @@ namespace AldaVio
                     views[i].Columns["ManufacturerItemName"].Caption = "Manufacturer Item Name";
                     var buttonColumn = (DevExpress.XtraGrid.Columns.GridColumn)views[i].Columns["Description"];
                     buttonColumn.Caption = "Description";
-                    buttonColumn.ColumnEdit = LIPHABBPOGHNKINBINOLLHJJEIBFGGEHKFFM;
+                    buttonColumn.ColumnEdit = repositoryItemButtonEdit1;
 
                     views[i].ViewCaption = "Manufacturer Items";
                 }
@@ -111,7 +111,7 @@ namespace AldaVio
                     views[i].Columns["ManufacturerItemName"].Caption = "Manufacturer Item Name";
                     var detailColumn = views[i].Columns["Description"];
                     detailColumn.Caption = "Description";
-                    detailColumn.ColumnEdit = LIPHABBPOGHNKINBINOLLHJJEIBFGGEHKFFM;
+                    detailColumn.ColumnEdit = repositoryItemButtonEdit1;
 
                     views[i].ViewCaption = "Manufacturer Item Details";
                 }
@@ -182,7 +182,7 @@ namespace AldaVio
         private void LookupListBuilder()
         {
             // The external repository is assigned before the lookup item lists are filled.
-            gridControl1.ExternalRepository = HIJKALNGAMPAHHKOBJIINNNODEIJNJIINILM;
+            gridControl1.ExternalRepository = persistentRepository1;
 
             // Names are added in enum declaration order, and that order is the order shown in the
             // dropdown.
@@ -190,14 +190,14 @@ namespace AldaVio
 
             for (int i = 0; i < typeNames.Length; i++)
             {
-                CPJDOBMIMEGLLNICBJBHLNDDLPLPODCDFCJI.Items.Add(typeNames[i]);
+                repositoryItemComboBox2.Items.Add(typeNames[i]);
             }
 
             var statusNames = Enum.GetNames(typeof(MIStatus));
 
             for (int i = 0; i < statusNames.Length; i++)
             {
-                MHCBPKNFIBOBOOIGCEOBGEJPOHIBEOBOJNLJ.Items.Add(statusNames[i]);
+                repositoryItemComboBox1.Items.Add(statusNames[i]);
             }
 
             // Pending edits are discarded before reloading, so LoadAll starts from stored data and
@@ -207,15 +207,15 @@ namespace AldaVio
             // Sort is set after LoadAll so the freshly loaded rows are ordered by name.
             workspace.DataAccess.GlobalManufacturersCollection.Sort = "ManufacturerName";
 
-            DAJCBFJFFEJMCOMGEEGKEGPEMHOKBILBJFOJ.DataSource = workspace.DataAccess.GlobalManufacturersCollection;
+            bindingSource2.DataSource = workspace.DataAccess.GlobalManufacturersCollection;
             // This is bound to the binding source, not to the collection directly, so both
             // controls share one current position.
-            MKEHFNONNFEMFHDALPFMLKJJLBOBEEMEDHAD.DataSource = DAJCBFJFFEJMCOMGEEGKEGPEMHOKBILBJFOJ;
+            repositoryItemLookUpEdit1.DataSource = bindingSource2;
 
-            workspace.DataAccess.GlobalManufacturerItemsCollection.RejectChanges();
-            workspace.DataAccess.GlobalManufacturerItemsCollection.LoadAll();
+            workspace.DataAccess.GlobalManufacturersCollection.RejectChanges();
+            workspace.DataAccess.GlobalManufacturersCollection.LoadAll();
 
-            MODFPEJIDIIKLAINKOAILNOHLLCHFCCCCDIL.DataSource = workspace.DataAccess.GlobalManufacturerItemsCollection;
+            bindingSource3.DataSource = workspace.DataAccess.GlobalManufacturersCollection;
         }
         #endregion
     }

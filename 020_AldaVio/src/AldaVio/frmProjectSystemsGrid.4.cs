@@ -6,7 +6,7 @@ namespace AldaVio
 		#region Event Handlers
 
         void RenameSystem(object sender, System.EventArgs args) {
-            AldaVio.ProjectFile.DAL.Systems e = (AldaVio.ProjectFile.DAL.Systems)HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.Current;
+            AldaVio.ProjectFile.DAL.Systems e = (AldaVio.ProjectFile.DAL.Systems)bindingSource1.Current;
             if (e == null)
                 return;
             InputBoxes.InputBoxes input = new InputBoxes.InputBoxes();
@@ -31,10 +31,10 @@ namespace AldaVio
             // The drawings are updated while the entity still holds its old name; the new name
             // goes in only as an argument. Sysname is assigned and saved only after both updates
             // have run.
-            p.Append(IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.UpdateSystemInAllDrawings(e, true, m));
+            p.Append(utilities.UpdateSystemInAllDrawings(e, true, m));
             // The per-entity pass runs first, then the pass over a one-item collection holding the
             // same entity. Both append their report text to the same builder.
-            p.Append(IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.UpdateSystemInAllDrawings(s, m));
+            p.Append(utilities.UpdateSystemInAllDrawings(s, m));
             // The report dialog appears only when one of the passes returned text. A quiet run
             // shows nothing.
             if (string.IsNullOrEmpty(p.ToString()) == false)
@@ -46,11 +46,11 @@ namespace AldaVio
             e.Sysname = m;
             e.Save();
             // The binding is refreshed so the grid shows the saved name.
-            HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.CurrencyManager.Refresh();
+            bindingSource1.CurrencyManager.Refresh();
         }
 
         void UpdateCurrentSystemInDrawings(object sender, System.EventArgs args) {
-            AldaVio.ProjectFile.DAL.Systems e = (AldaVio.ProjectFile.DAL.Systems)HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.Current;
+            AldaVio.ProjectFile.DAL.Systems e = (AldaVio.ProjectFile.DAL.Systems)bindingSource1.Current;
             if (e == null)
                 return;
             System.Text.StringBuilder p = new System.Text.StringBuilder();
@@ -58,8 +58,8 @@ namespace AldaVio
             m.AttachEntity(e);
             // A null new name pushes the system's current data into the drawings without renaming
             // it.
-            p.Append(IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.UpdateSystemInAllDrawings(e, true, null));
-            p.Append(IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.UpdateSystemInAllDrawings(m, null));
+            p.Append(utilities.UpdateSystemInAllDrawings(e, true, null));
+            p.Append(utilities.UpdateSystemInAllDrawings(m, null));
             if (string.IsNullOrEmpty(p.ToString()) == false)
             {
                 frmStatusReport o = new frmStatusReport(workspace);
@@ -76,7 +76,7 @@ namespace AldaVio
         }
 
         void OpenDrawing(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs args) {
-            DevExpress.XtraGrid.Views.Grid.GridView view = MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
+            DevExpress.XtraGrid.Views.Grid.GridView view = gridControl1.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
             if (view == null)
                 return;
             object o = view.GetFocusedRowCellValue(StringProtection.StringTable.Get(242614));
@@ -109,7 +109,7 @@ namespace AldaVio
             // If no drawing carries this Guid, nothing opens. Otherwise the first match is used.
             if (!m.Query.Load())
                 return;
-            IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.OpenDrawing(name, m[0]);
+            utilities.OpenDrawing(name, m[0]);
         }
 
 		public override void Save()
@@ -117,8 +117,8 @@ namespace AldaVio
             this.Collection.Save();
             // The two controls stay enabled only while the collection still has unsaved changes
             // after the save.
-            LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM.Enabled = this.Collection.IsDirty;
-            MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Enabled = this.Collection.IsDirty;
+            bbiSave.Enabled = this.Collection.IsDirty;
+            bbiCancel.Enabled = this.Collection.IsDirty;
             // Pending drawing updates apply only to a systems collection. Any other collection
             // just drops the queued rows.
             if (!(this.Collection is AldaVio.ProjectFile.DAL.SystemsCollection))
@@ -154,8 +154,8 @@ namespace AldaVio
             Utilities m = new Utilities(workspace);
             // The status and progress handlers are attached only for this batch and detached after
             // the report.
-            m.SBMessage += new AldaVio.Delegates.WCGenericEventHandler(DNOMNCMLGHKIEFEAKCIBHIDCLPHNIFGHMCMF);
-            m.Progress += new ProgressHandler(GOOOJLBAKGDJJPBNMPNKMOHIOHCJBEKHKLNJ);
+            m.SBMessage += new AldaVio.Delegates.WCGenericEventHandler(myCommands_CmdLine);
+            m.Progress += new ProgressHandler(myCommands_ProgressEvent);
             AldaVio.ProjectFile.DAL.SystemsCollection o = new AldaVio.ProjectFile.DAL.SystemsCollection();
             System.Text.StringBuilder p = new System.Text.StringBuilder();
             AldaVio.ProjectFile.DAL.Systems x;
@@ -176,8 +176,8 @@ namespace AldaVio
                 y.StatusMessage = p.ToString();
                 y.ShowDialog();
             }
-            m.SBMessage -= new AldaVio.Delegates.WCGenericEventHandler(DNOMNCMLGHKIEFEAKCIBHIDCLPHNIFGHMCMF);
-            m.Progress -= new ProgressHandler(GOOOJLBAKGDJJPBNMPNKMOHIOHCJBEKHKLNJ);
+            m.SBMessage -= new AldaVio.Delegates.WCGenericEventHandler(myCommands_CmdLine);
+            m.Progress -= new ProgressHandler(myCommands_ProgressEvent);
             // The queue is emptied once the batch completes.
             lbChanges.Items.Clear();
         }
@@ -187,12 +187,12 @@ namespace AldaVio
             // Pending edits are saved first so the drawings receive the stored values, not unsaved
             // grid edits.
             this.Collection.Save();
-            LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM.Enabled = this.Collection.IsDirty;
-            MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Enabled = this.Collection.IsDirty;
-            int[] rows = JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetSelectedRows();
+            bbiSave.Enabled = this.Collection.IsDirty;
+            bbiCancel.Enabled = this.Collection.IsDirty;
+            int[] rows = gridView1.GetSelectedRows();
             for (int i = 0; i < rows.Length; i++)
             {
-                AldaVio.ProjectFile.DAL.Systems f = JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRow(rows[i]) as AldaVio.ProjectFile.DAL.Systems;
+                AldaVio.ProjectFile.DAL.Systems f = gridView1.GetRow(rows[i]) as AldaVio.ProjectFile.DAL.Systems;
                 // Contains prevents the same system from being queued twice when several selected
                 // rows resolve to one entity.
                 if (f != null && !lbChanges.Items.Contains(f))
@@ -222,8 +222,8 @@ namespace AldaVio
             }
 
             Utilities x = new Utilities(workspace);
-            x.SBMessage += new AldaVio.Delegates.WCGenericEventHandler(DNOMNCMLGHKIEFEAKCIBHIDCLPHNIFGHMCMF);
-            x.Progress += new ProgressHandler(GOOOJLBAKGDJJPBNMPNKMOHIOHCJBEKHKLNJ);
+            x.SBMessage += new AldaVio.Delegates.WCGenericEventHandler(myCommands_CmdLine);
+            x.Progress += new ProgressHandler(myCommands_ProgressEvent);
             AldaVio.ProjectFile.DAL.SystemsCollection y = new AldaVio.ProjectFile.DAL.SystemsCollection();
             System.Text.StringBuilder s = new System.Text.StringBuilder();
             AldaVio.ProjectFile.DAL.Systems e;
@@ -242,8 +242,8 @@ namespace AldaVio
                 o.StatusMessage = s.ToString();
                 o.ShowDialog();
             }
-            x.SBMessage -= new AldaVio.Delegates.WCGenericEventHandler(DNOMNCMLGHKIEFEAKCIBHIDCLPHNIFGHMCMF);
-            x.Progress -= new ProgressHandler(GOOOJLBAKGDJJPBNMPNKMOHIOHCJBEKHKLNJ);
+            x.SBMessage -= new AldaVio.Delegates.WCGenericEventHandler(myCommands_CmdLine);
+            x.Progress -= new ProgressHandler(myCommands_ProgressEvent);
             lbChanges.Items.Clear();
         }
 
@@ -260,8 +260,8 @@ namespace AldaVio
 			{
                 // The field may never have been created, so it is checked for null before
                 // disposal.
-                if (this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null)
-                    this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+                if (this.components != null)
+                    this.components.Dispose();
 			}
             base.Dispose(disposing);
 		}

@@ -19,28 +19,28 @@ namespace AldaVio
     {
         private void LoadGridView()
         {
-            int nodeCount = gridControl.LevelTree.Nodes.Count;
+            int nodeCount = gridControl1.LevelTree.Nodes.Count;
             Console.WriteLine(nodeCount.ToString());
 
             // Key presses on the main view go to this handler.
-            gridControl.MainView.KeyDown += new KeyEventHandler(btnDeleteRow_Click);
+            gridControl1.MainView.KeyDown += new KeyEventHandler(btnDeleteRow_Click);
 
             GridView[] gridViews = new GridView[2];
-            gridViews[0] = (GridView)gridView;
+            gridViews[0] = (GridView)gridView1;
             string[] children = new string[2];
             children[0] = "SysNameFormatMaster";
             children[1] = "Systems";
 
             for (int i = 0; i < 1; i++)
             {
-                gridViews[i] = new GridView(gridControl);
+                gridViews[i] = new GridView(gridControl1);
                 gridViews[i].OptionsDetail.ShowDetailTabs = true;
                 gridViews[i].OptionsDetail.SmartDetailExpand = true;
                 gridViews[i].PopulateColumns();
 
                 // Registers this view as the detail level for the relation named by children[i],
                 // so the name must match a relation in the bound data or the level never appears.
-                gridControl.LevelTree.Nodes.Add(children[i], gridViews[i]);
+                gridControl1.LevelTree.Nodes.Add(children[i], gridViews[i]);
                 // VisibleIndex 0, 1 and 2 fix the left-to-right order of these three fields.
                 gridViews[i].Columns.AddField("Revision").VisibleIndex = 0;
                 gridViews[i].Columns.AddField("RevisionNotes").VisibleIndex = 1;
@@ -55,7 +55,7 @@ namespace AldaVio
                 // This column has the same dependency on PopulateColumns.
                 GridColumn column = gridViews[i].Columns["SourceSelectedFormat"];
                 column.Caption = "Source Format";
-                column.ColumnEdit = LIPHABBPOGHNKINBINOLLHJJEIBFGGEHKFFM;
+                column.ColumnEdit = repositoryItemButtonEdit1;
                 gridViews[i].ViewCaption = "Revision Details";
                 // Editor buttons, such as the one on Source Format, are drawn in every row, not
                 // only in the focused cell.

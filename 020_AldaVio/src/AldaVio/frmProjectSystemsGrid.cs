@@ -33,12 +33,9 @@ public partial class frmProjectSystemsGrid : AldaVio.GridFormBase.GridFormBase, 
     private Utilities utilities;
     private SystemsCollection systemsCollection;
     private string sortString;
-    private System.ComponentModel.IContainer components;
     private DevExpress.XtraBars.PopupMenu popupMenu1;
-    private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
     private System.Windows.Forms.BindingSource bindingSource1;
     private System.Windows.Forms.BindingSource bindingSource2;
     private System.Windows.Forms.BindingSource bindingSource3;
@@ -48,9 +45,7 @@ public partial class frmProjectSystemsGrid : AldaVio.GridFormBase.GridFormBase, 
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
-    internal DevExpress.XtraEditors.Repository.PersistentRepository persistentRepository1;
     internal DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemLookUpEdit1;
-    internal DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox1;
     internal DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox2;
     internal DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit1;
     internal DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonEdit1;
@@ -60,6 +55,16 @@ public partial class frmProjectSystemsGrid : AldaVio.GridFormBase.GridFormBase, 
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
 
     public bool IsReadOnly { get; set; }
+
+    private string LGLAGAGLMCIBDIDNNBOOOMMCIJHFHLCMEJJL;
+    private string OPOLLHHDKDHNMCAFHBNIPDKKFMCIKNJOPCBM;
+
+    public frmProjectSystemsGrid(Workspace ws, string connectionName)
+    {
+        InitializeComponent();
+        workspace = ws;
+        LGLAGAGLMCIBDIDNNBOOOMMCIJHFHLCMEJJL = connectionName;
+    }
 
    #region Member Methods
    override public void DoSearch(string p)
@@ -208,7 +213,7 @@ public partial class frmProjectSystemsGrid : AldaVio.GridFormBase.GridFormBase, 
 
        // GetRow returns null when no data row has focus, for example on an empty grid, so the
        // generic labels stay.
-       Systems c = (Systems)GridView.GetRow(e.FocusedRowHandle);
+       Systems c = (Systems)gridView1.GetRow(e.FocusedRowHandle);
        if (c == null)
            return;
 

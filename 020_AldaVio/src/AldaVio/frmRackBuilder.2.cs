@@ -59,7 +59,7 @@ namespace AldaVio
 			{
 				point = (gPoint) this.EOPLNMCLAMJOIDBBMFDEJADMLANKHDLPIAMO.EditValue;
 			}
-			vdDocument document = (vdDocument) this.workspace.ActiveDocument;
+			vdDocument document = (vdDocument) this.workspace.ActiveDrawing;
 			// Opening an undo group before the build and closing it after lets every drawing
 			// change made by the build be undone as one step.
 			document.UndoHistory.StoreUndoGroup(true, Translation.xlate.TR(StringProtection.StringTable.Get(470074)));

@@ -84,7 +84,7 @@ namespace AldaVio
 					// The copy gets a new GUID so it is not taken for the project it came from.
 					// The same GUID is written into ProjectInfo, Account and Revision records
 					// below.
-					locator.ProjectGuid = System.Guid.NewGuid();
+					locator.GUID = System.Guid.NewGuid();
 
 					// The database folder name is translated, so it must resolve the same way the
 					// copied folder was named. Otherwise DatabasePath points at a folder that does
@@ -117,7 +117,7 @@ namespace AldaVio
 						}
 						else
 						{
-							locator.ServerName = currentLocator.ServerName;
+							locator.DatabaseHost = currentLocator.DatabaseHost;
 							if( !CreateSqlServerDatabase( locator ) )
 							{
 								WriteStatus( "Failed to create the SQL Server database." );
@@ -129,7 +129,7 @@ namespace AldaVio
 							// synchronizer can reach the new server database. It is removed once
 							// the sync finishes.
 							esConnectionElement conn = new esConnectionElement();
-							string connectionString = string.Format( "Server={0};Database={1}", locator.ServerName, locator.DatabaseName );
+							string connectionString = string.Format( "Server={0};Database={1}", locator.DatabaseHost, locator.DatabaseName );
 							connectionString = connectionString + string.Format( locator.UseWindowsSecurity
 								? ";trusted_connection=true" : ";User ID ={0}; password={1}", locator.DatabaseUser, locator.DatabasePassword );
 
@@ -266,7 +266,7 @@ namespace AldaVio
 					dataAccess.ProjectInfoCollection[0].DateCreated = DateTime.Now.Date;
 					dataAccess.ProjectInfoCollection[0].DateModified = DateTime.Now.Date;
 
-					dataAccess.ProjectInfoCollection[0].ProejctInfoGUID = locator.ProjectGuid;
+					dataAccess.ProjectInfoCollection[0].ProejctInfoGUID = locator.GUID;
 					dataAccess.ProjectInfoCollection[0].Name = CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text;
 
 					dataAccess.ProjectInfoCollection.Save();

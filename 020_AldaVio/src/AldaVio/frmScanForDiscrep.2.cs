@@ -53,7 +53,7 @@ namespace AldaVio
 			this.layoutItemProgress1 = new LayoutControlItem();
 			this.layoutItemProgress2 = new LayoutControlItem();
 			this.emptySpaceItem1 = new EmptySpaceItem();
-			this.simpleLabelItem1 = new SimpleLabelItem();
+			this.lblStatus = new SimpleLabelItem();
 			this.emptySpaceItem2 = new EmptySpaceItem();
 			this.emptySpaceItem3 = new EmptySpaceItem();
 			this.layoutItemCheck4 = new LayoutControlItem();
@@ -62,9 +62,9 @@ namespace AldaVio
 			this.layoutItemButton3 = new LayoutControlItem();
 			this.emptySpaceItem4 = new EmptySpaceItem();
 			this.layoutControl1 = new LayoutControl();
-			this.checkEdit5 = new DevExpress.XtraEditors.CheckEdit();
-			this.checkEdit3 = new DevExpress.XtraEditors.CheckEdit();
-			this.checkEdit2 = new DevExpress.XtraEditors.CheckEdit();
+			this.chkCablePorts = new DevExpress.XtraEditors.CheckEdit();
+			this.chkDuplicatePorts = new DevExpress.XtraEditors.CheckEdit();
+			this.chkDuplicateTags = new DevExpress.XtraEditors.CheckEdit();
 			this.radioOption2 = new DevExpress.XtraEditors.CheckEdit();
 			this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
 			this.bar1 = new Bar();
@@ -73,12 +73,12 @@ namespace AldaVio
 			this.barDockControlBottom = new BarDockControl();
 			this.barDockControlLeft = new BarDockControl();
 			this.barDockControlRight = new BarDockControl();
-			this.progressBarControl1 = new DevExpress.XtraEditors.ProgressBarControl();
-			this.progressBarControl2 = new DevExpress.XtraEditors.ProgressBarControl();
-			this.checkEdit1 = new DevExpress.XtraEditors.CheckEdit();
-			this.simpleButton2 = new DevExpress.XtraEditors.SimpleButton();
-			this.radioOption1 = new DevExpress.XtraEditors.CheckEdit();
-			this.checkEdit4 = new DevExpress.XtraEditors.CheckEdit();
+			this.progressSteps = new DevExpress.XtraEditors.ProgressBarControl();
+			this.progressItems = new DevExpress.XtraEditors.ProgressBarControl();
+			this.chkUnconnectedPorts = new DevExpress.XtraEditors.CheckEdit();
+			this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
+			this.chkClearExisting = new DevExpress.XtraEditors.CheckEdit();
+			this.chkDrawingSystems = new DevExpress.XtraEditors.CheckEdit();
 			this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
 			this.simpleButton3 = new DevExpress.XtraEditors.SimpleButton();
  			((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).BeginInit();
@@ -91,7 +91,7 @@ namespace AldaVio
 			((System.ComponentModel.ISupportInitialize)(this.layoutItemProgress1)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutItemProgress2)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem1)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.simpleLabelItem1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.lblStatus)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem2)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem3)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutItemCheck4)).BeginInit();
@@ -101,16 +101,16 @@ namespace AldaVio
 			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem4)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).BeginInit();
 			this.layoutControl1.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.checkEdit5.Properties)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.checkEdit3.Properties)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.checkEdit2.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.chkCablePorts.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.chkDuplicatePorts.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.chkDuplicateTags.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.radioOption2.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.progressBarControl1.Properties)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.progressBarControl2.Properties)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.checkEdit1.Properties)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.radioOption1.Properties)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.checkEdit4.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.progressSteps.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.progressItems.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.chkUnconnectedPorts.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.chkClearExisting.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.chkDrawingSystems.Properties)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// layoutControlGroup1
@@ -128,7 +128,7 @@ namespace AldaVio
             this.layoutItemProgress1,
             this.layoutItemProgress2,
             this.emptySpaceItem1,
-            this.simpleLabelItem1,
+            this.lblStatus,
             this.emptySpaceItem2,
             this.emptySpaceItem3,
             this.layoutItemCheck4,
@@ -145,7 +145,7 @@ namespace AldaVio
 			// 
 			// layoutItemCheck1
 			// 
-			this.layoutItemCheck1.Control = this.checkEdit1;
+			this.layoutItemCheck1.Control = this.chkUnconnectedPorts;
 			this.layoutItemCheck1.CustomizationFormText = StringProtection.StringTable.Get(714876);
 			this.layoutItemCheck1.Location = new System.Drawing.Point(0, 53);
 			this.layoutItemCheck1.Name = StringProtection.StringTable.Get(714916);
@@ -157,7 +157,7 @@ namespace AldaVio
 			// 
 			// layoutItemCheck2
 			// 
-			this.layoutItemCheck2.Control = this.checkEdit2;
+			this.layoutItemCheck2.Control = this.chkDuplicateTags;
 			this.layoutItemCheck2.CustomizationFormText = StringProtection.StringTable.Get(714996);
 			this.layoutItemCheck2.Location = new System.Drawing.Point(0, 76);
 			this.layoutItemCheck2.Name = StringProtection.StringTable.Get(715036);
@@ -169,7 +169,7 @@ namespace AldaVio
 			// 
 			// layoutItemCheck3
 			// 
-			this.layoutItemCheck3.Control = this.checkEdit3;
+			this.layoutItemCheck3.Control = this.chkDuplicatePorts;
 			this.layoutItemCheck3.CustomizationFormText = StringProtection.StringTable.Get(715116);
 			this.layoutItemCheck3.Location = new System.Drawing.Point(0, 99);
 			this.layoutItemCheck3.Name = StringProtection.StringTable.Get(715156);
@@ -181,7 +181,7 @@ namespace AldaVio
 			// 
 			// layoutItemCheck5
 			// 
-			this.layoutItemCheck5.Control = this.checkEdit5;
+			this.layoutItemCheck5.Control = this.chkCablePorts;
 			this.layoutItemCheck5.CustomizationFormText = StringProtection.StringTable.Get(715236);
 			this.layoutItemCheck5.Location = new System.Drawing.Point(0, 145);
 			this.layoutItemCheck5.Name = StringProtection.StringTable.Get(715276);
@@ -205,7 +205,7 @@ namespace AldaVio
 			// 
 			// layoutItemButton2
 			// 
-			this.layoutItemButton2.Control = this.simpleButton2;
+			this.layoutItemButton2.Control = this.btnCancel;
 			this.layoutItemButton2.CustomizationFormText = StringProtection.StringTable.Get(715476);
 			this.layoutItemButton2.Location = new System.Drawing.Point(344, 247);
 			this.layoutItemButton2.Name = StringProtection.StringTable.Get(715516);
@@ -217,7 +217,7 @@ namespace AldaVio
 			// 
 			// layoutItemProgress1
 			// 
-			this.layoutItemProgress1.Control = this.progressBarControl1;
+			this.layoutItemProgress1.Control = this.progressSteps;
 			this.layoutItemProgress1.CustomizationFormText = StringProtection.StringTable.Get(715596);
 			this.layoutItemProgress1.Location = new System.Drawing.Point(0, 205);
 			this.layoutItemProgress1.Name = StringProtection.StringTable.Get(715636);
@@ -229,7 +229,7 @@ namespace AldaVio
 			// 
 			// layoutItemProgress2
 			// 
-			this.layoutItemProgress2.Control = this.progressBarControl2;
+			this.layoutItemProgress2.Control = this.progressItems;
 			this.layoutItemProgress2.CustomizationFormText = StringProtection.StringTable.Get(715716);
 			this.layoutItemProgress2.Location = new System.Drawing.Point(0, 221);
 			this.layoutItemProgress2.Name = StringProtection.StringTable.Get(715756);
@@ -248,16 +248,16 @@ namespace AldaVio
 			this.emptySpaceItem1.Text = StringProtection.StringTable.Get(715904);
 			this.emptySpaceItem1.TextSize = new System.Drawing.Size(0, 0);
 			// 
-			// simpleLabelItem1
+			// lblStatus
 			// 
-			this.simpleLabelItem1.AppearanceItemCaption.Font = new System.Drawing.Font(StringProtection.StringTable.Get(715938), 10F, System.Drawing.FontStyle.Bold);
-			this.simpleLabelItem1.AppearanceItemCaption.Options.UseFont = true;
-			this.simpleLabelItem1.CustomizationFormText = StringProtection.StringTable.Get(715954);
-			this.simpleLabelItem1.Location = new System.Drawing.Point(0, 0);
-			this.simpleLabelItem1.Name = StringProtection.StringTable.Get(716018);
-			this.simpleLabelItem1.Size = new System.Drawing.Size(432, 20);
-			this.simpleLabelItem1.Text = StringProtection.StringTable.Get(716054);
-			this.simpleLabelItem1.TextSize = new System.Drawing.Size(197, 16);
+			this.lblStatus.AppearanceItemCaption.Font = new System.Drawing.Font(StringProtection.StringTable.Get(715938), 10F, System.Drawing.FontStyle.Bold);
+			this.lblStatus.AppearanceItemCaption.Options.UseFont = true;
+			this.lblStatus.CustomizationFormText = StringProtection.StringTable.Get(715954);
+			this.lblStatus.Location = new System.Drawing.Point(0, 0);
+			this.lblStatus.Name = StringProtection.StringTable.Get(716018);
+			this.lblStatus.Size = new System.Drawing.Size(432, 20);
+			this.lblStatus.Text = StringProtection.StringTable.Get(716054);
+			this.lblStatus.TextSize = new System.Drawing.Size(197, 16);
 			// 
 			// emptySpaceItem2
 			// 
@@ -279,7 +279,7 @@ namespace AldaVio
 			// 
 			// layoutItemCheck4
 			// 
-			this.layoutItemCheck4.Control = this.checkEdit4;
+			this.layoutItemCheck4.Control = this.chkDrawingSystems;
 			this.layoutItemCheck4.CustomizationFormText = StringProtection.StringTable.Get(716322);
 			this.layoutItemCheck4.Location = new System.Drawing.Point(0, 122);
 			this.layoutItemCheck4.Name = StringProtection.StringTable.Get(716362);
@@ -291,7 +291,7 @@ namespace AldaVio
 			// 
 			// layoutItemRadio1
 			// 
-			this.layoutItemRadio1.Control = this.radioOption1;
+			this.layoutItemRadio1.Control = this.chkClearExisting;
 			this.layoutItemRadio1.CustomizationFormText = StringProtection.StringTable.Get(716544);
 			this.layoutItemRadio1.Location = new System.Drawing.Point(0, 20);
 			this.layoutItemRadio1.Name = StringProtection.StringTable.Get(716586);
@@ -338,15 +338,15 @@ namespace AldaVio
 			// 
 			this.layoutControl1.Controls.Add(this.simpleButton3);
 			this.layoutControl1.Controls.Add(this.radioOption2);
-			this.layoutControl1.Controls.Add(this.radioOption1);
-			this.layoutControl1.Controls.Add(this.checkEdit4);
-			this.layoutControl1.Controls.Add(this.progressBarControl2);
-			this.layoutControl1.Controls.Add(this.progressBarControl1);
-			this.layoutControl1.Controls.Add(this.simpleButton2);
-			this.layoutControl1.Controls.Add(this.checkEdit5);
-			this.layoutControl1.Controls.Add(this.checkEdit3);
-			this.layoutControl1.Controls.Add(this.checkEdit2);
-			this.layoutControl1.Controls.Add(this.checkEdit1);
+			this.layoutControl1.Controls.Add(this.chkClearExisting);
+			this.layoutControl1.Controls.Add(this.chkDrawingSystems);
+			this.layoutControl1.Controls.Add(this.progressItems);
+			this.layoutControl1.Controls.Add(this.progressSteps);
+			this.layoutControl1.Controls.Add(this.btnCancel);
+			this.layoutControl1.Controls.Add(this.chkCablePorts);
+			this.layoutControl1.Controls.Add(this.chkDuplicatePorts);
+			this.layoutControl1.Controls.Add(this.chkDuplicateTags);
+			this.layoutControl1.Controls.Add(this.chkUnconnectedPorts);
 			this.layoutControl1.Controls.Add(this.simpleButton1);
 			this.layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.layoutControl1.Location = new System.Drawing.Point(0, 0);
@@ -356,14 +356,14 @@ namespace AldaVio
 			this.layoutControl1.TabIndex = 0;
 			this.layoutControl1.Text = StringProtection.StringTable.Get(711682);
 			// 
-			// checkEdit5
+			// chkCablePorts
 			// 
-			this.checkEdit5.EditValue = true;
-			this.checkEdit5.Location = new System.Drawing.Point(12, 157);
-			this.checkEdit5.Name = StringProtection.StringTable.Get(712610);
-			this.checkEdit5.Properties.Caption = StringProtection.StringTable.Get(712652);
-			this.checkEdit5.Size = new System.Drawing.Size(428, 19);
-			this.checkEdit5.StyleController = this.layoutControl1;
+			this.chkCablePorts.EditValue = true;
+			this.chkCablePorts.Location = new System.Drawing.Point(12, 157);
+			this.chkCablePorts.Name = StringProtection.StringTable.Get(712610);
+			this.chkCablePorts.Properties.Caption = StringProtection.StringTable.Get(712652);
+			this.chkCablePorts.Size = new System.Drawing.Size(428, 19);
+			this.chkCablePorts.StyleController = this.layoutControl1;
 			toolTipTitleItem3.Text = StringProtection.StringTable.Get(712780);
 			toolTipItem2.LeftIndent = 6;
 			toolTipItem2.Text = StringProtection.StringTable.Get(712820);
@@ -373,17 +373,17 @@ namespace AldaVio
 			superToolTip2.Items.Add(toolTipItem2);
 			superToolTip2.Items.Add(toolTipSeparatorItem2);
 			superToolTip2.Items.Add(toolTipTitleItem4);
-			this.checkEdit5.SuperTip = superToolTip2;
-			this.checkEdit5.TabIndex = 8;
+			this.chkCablePorts.SuperTip = superToolTip2;
+			this.chkCablePorts.TabIndex = 8;
 			// 
-			// checkEdit3
+			// chkDuplicatePorts
 			// 
-			this.checkEdit3.EditValue = true;
-			this.checkEdit3.Location = new System.Drawing.Point(12, 111);
-			this.checkEdit3.Name = StringProtection.StringTable.Get(713308);
-			this.checkEdit3.Properties.Caption = StringProtection.StringTable.Get(713356);
-			this.checkEdit3.Size = new System.Drawing.Size(428, 19);
-			this.checkEdit3.StyleController = this.layoutControl1;
+			this.chkDuplicatePorts.EditValue = true;
+			this.chkDuplicatePorts.Location = new System.Drawing.Point(12, 111);
+			this.chkDuplicatePorts.Name = StringProtection.StringTable.Get(713308);
+			this.chkDuplicatePorts.Properties.Caption = StringProtection.StringTable.Get(713356);
+			this.chkDuplicatePorts.Size = new System.Drawing.Size(428, 19);
+			this.chkDuplicatePorts.StyleController = this.layoutControl1;
 			toolTipTitleItem5.Text = StringProtection.StringTable.Get(713430);
 			toolTipItem3.LeftIndent = 6;
 			toolTipItem3.Text = StringProtection.StringTable.Get(713480);
@@ -393,17 +393,17 @@ namespace AldaVio
 			superToolTip3.Items.Add(toolTipItem3);
 			superToolTip3.Items.Add(toolTipSeparatorItem3);
 			superToolTip3.Items.Add(toolTipTitleItem6);
-			this.checkEdit3.SuperTip = superToolTip3;
-			this.checkEdit3.TabIndex = 7;
+			this.chkDuplicatePorts.SuperTip = superToolTip3;
+			this.chkDuplicatePorts.TabIndex = 7;
 			// 
-			// checkEdit2
+			// chkDuplicateTags
 			// 
-			this.checkEdit2.EditValue = true;
-			this.checkEdit2.Location = new System.Drawing.Point(12, 88);
-			this.checkEdit2.Name = StringProtection.StringTable.Get(713772);
-			this.checkEdit2.Properties.Caption = StringProtection.StringTable.Get(713808);
-			this.checkEdit2.Size = new System.Drawing.Size(428, 19);
-			this.checkEdit2.StyleController = this.layoutControl1;
+			this.chkDuplicateTags.EditValue = true;
+			this.chkDuplicateTags.Location = new System.Drawing.Point(12, 88);
+			this.chkDuplicateTags.Name = StringProtection.StringTable.Get(713772);
+			this.chkDuplicateTags.Properties.Caption = StringProtection.StringTable.Get(713808);
+			this.chkDuplicateTags.Size = new System.Drawing.Size(428, 19);
+			this.chkDuplicateTags.StyleController = this.layoutControl1;
 			toolTipTitleItem7.Text = StringProtection.StringTable.Get(713866);
 			toolTipItem4.LeftIndent = 6;
 			toolTipItem4.Text = StringProtection.StringTable.Get(713900);
@@ -413,8 +413,8 @@ namespace AldaVio
 			superToolTip4.Items.Add(toolTipItem4);
 			superToolTip4.Items.Add(toolTipSeparatorItem4);
 			superToolTip4.Items.Add(toolTipTitleItem8);
-			this.checkEdit2.SuperTip = superToolTip4;
-			this.checkEdit2.TabIndex = 6;
+			this.chkDuplicateTags.SuperTip = superToolTip4;
+			this.chkDuplicateTags.TabIndex = 6;
 			// 
 			// radioOption2
 			// 
@@ -464,30 +464,30 @@ namespace AldaVio
 			this.barStaticItem1.Name = StringProtection.StringTable.Get(711930);
 			this.barStaticItem1.TextAlignment = System.Drawing.StringAlignment.Near;
 			// 
-			// progressBarControl1
+			// progressSteps
 			// 
-			this.progressBarControl1.Location = new System.Drawing.Point(12, 217);
-			this.progressBarControl1.Name = StringProtection.StringTable.Get(712530);
-			this.progressBarControl1.Size = new System.Drawing.Size(428, 12);
-			this.progressBarControl1.StyleController = this.layoutControl1;
-			this.progressBarControl1.TabIndex = 10;
+			this.progressSteps.Location = new System.Drawing.Point(12, 217);
+			this.progressSteps.Name = StringProtection.StringTable.Get(712530);
+			this.progressSteps.Size = new System.Drawing.Size(428, 12);
+			this.progressSteps.StyleController = this.layoutControl1;
+			this.progressSteps.TabIndex = 10;
 			// 
-			// progressBarControl2
+			// progressItems
 			// 
-			this.progressBarControl2.Location = new System.Drawing.Point(12, 233);
-			this.progressBarControl2.Name = StringProtection.StringTable.Get(712488);
-			this.progressBarControl2.Size = new System.Drawing.Size(428, 12);
-			this.progressBarControl2.StyleController = this.layoutControl1;
-			this.progressBarControl2.TabIndex = 11;
+			this.progressItems.Location = new System.Drawing.Point(12, 233);
+			this.progressItems.Name = StringProtection.StringTable.Get(712488);
+			this.progressItems.Size = new System.Drawing.Size(428, 12);
+			this.progressItems.StyleController = this.layoutControl1;
+			this.progressItems.TabIndex = 11;
 			// 
-			// checkEdit1
+			// chkUnconnectedPorts
 			// 
-			this.checkEdit1.EditValue = true;
-			this.checkEdit1.Location = new System.Drawing.Point(12, 65);
-			this.checkEdit1.Name = StringProtection.StringTable.Get(714262);
-			this.checkEdit1.Properties.Caption = StringProtection.StringTable.Get(714302);
-			this.checkEdit1.Size = new System.Drawing.Size(428, 19);
-			this.checkEdit1.StyleController = this.layoutControl1;
+			this.chkUnconnectedPorts.EditValue = true;
+			this.chkUnconnectedPorts.Location = new System.Drawing.Point(12, 65);
+			this.chkUnconnectedPorts.Name = StringProtection.StringTable.Get(714262);
+			this.chkUnconnectedPorts.Properties.Caption = StringProtection.StringTable.Get(714302);
+			this.chkUnconnectedPorts.Size = new System.Drawing.Size(428, 19);
+			this.chkUnconnectedPorts.StyleController = this.layoutControl1;
 			toolTipTitleItem9.Text = StringProtection.StringTable.Get(714354);
 			toolTipItem5.LeftIndent = 6;
 			toolTipItem5.Text = StringProtection.StringTable.Get(714392);
@@ -497,40 +497,40 @@ namespace AldaVio
 			superToolTip5.Items.Add(toolTipItem5);
 			superToolTip5.Items.Add(toolTipSeparatorItem5);
 			superToolTip5.Items.Add(toolTipTitleItem10);
-			this.checkEdit1.SuperTip = superToolTip5;
-			this.checkEdit1.TabIndex = 5;
+			this.chkUnconnectedPorts.SuperTip = superToolTip5;
+			this.chkUnconnectedPorts.TabIndex = 5;
 			// 
-			// simpleButton2
+			// btnCancel
 			// 
-			this.simpleButton2.Location = new System.Drawing.Point(356, 259);
-			this.simpleButton2.Name = StringProtection.StringTable.Get(712572);
-			this.simpleButton2.Size = new System.Drawing.Size(84, 22);
-			this.simpleButton2.StyleController = this.layoutControl1;
-			this.simpleButton2.TabIndex = 9;
-			this.simpleButton2.Text = StringProtection.StringTable.Get(712594);
-			this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
+			this.btnCancel.Location = new System.Drawing.Point(356, 259);
+			this.btnCancel.Name = StringProtection.StringTable.Get(712572);
+			this.btnCancel.Size = new System.Drawing.Size(84, 22);
+			this.btnCancel.StyleController = this.layoutControl1;
+			this.btnCancel.TabIndex = 9;
+			this.btnCancel.Text = StringProtection.StringTable.Get(712594);
+			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
 			// 
-			// radioOption1
+			// chkClearExisting
 			// 
-			this.radioOption1.Location = new System.Drawing.Point(12, 32);
-			this.radioOption1.MenuManager = this.barManager1;
-			this.radioOption1.Name = StringProtection.StringTable.Get(711940);
-			this.radioOption1.Properties.Caption = StringProtection.StringTable.Get(711958);
-			this.radioOption1.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
-			this.radioOption1.Properties.RadioGroupIndex = 1;
-			this.radioOption1.Size = new System.Drawing.Size(212, 19);
-			this.radioOption1.StyleController = this.layoutControl1;
-			this.radioOption1.TabIndex = 13;
-			this.radioOption1.TabStop = false;
+			this.chkClearExisting.Location = new System.Drawing.Point(12, 32);
+			this.chkClearExisting.MenuManager = this.barManager1;
+			this.chkClearExisting.Name = StringProtection.StringTable.Get(711940);
+			this.chkClearExisting.Properties.Caption = StringProtection.StringTable.Get(711958);
+			this.chkClearExisting.Properties.CheckStyle = DevExpress.XtraEditors.Controls.CheckStyles.Radio;
+			this.chkClearExisting.Properties.RadioGroupIndex = 1;
+			this.chkClearExisting.Size = new System.Drawing.Size(212, 19);
+			this.chkClearExisting.StyleController = this.layoutControl1;
+			this.chkClearExisting.TabIndex = 13;
+			this.chkClearExisting.TabStop = false;
 			// 
-			// checkEdit4
+			// chkDrawingSystems
 			// 
-			this.checkEdit4.EditValue = true;
-			this.checkEdit4.Location = new System.Drawing.Point(12, 134);
-			this.checkEdit4.Name = StringProtection.StringTable.Get(711990);
-			this.checkEdit4.Properties.Caption = StringProtection.StringTable.Get(712032);
-			this.checkEdit4.Size = new System.Drawing.Size(428, 19);
-			this.checkEdit4.StyleController = this.layoutControl1;
+			this.chkDrawingSystems.EditValue = true;
+			this.chkDrawingSystems.Location = new System.Drawing.Point(12, 134);
+			this.chkDrawingSystems.Name = StringProtection.StringTable.Get(711990);
+			this.chkDrawingSystems.Properties.Caption = StringProtection.StringTable.Get(712032);
+			this.chkDrawingSystems.Size = new System.Drawing.Size(428, 19);
+			this.chkDrawingSystems.StyleController = this.layoutControl1;
 			toolTipTitleItem1.Text = StringProtection.StringTable.Get(712096);
 			toolTipItem1.LeftIndent = 6;
 			toolTipItem1.Text = StringProtection.StringTable.Get(712136);
@@ -540,8 +540,8 @@ namespace AldaVio
 			superToolTip1.Items.Add(toolTipItem1);
 			superToolTip1.Items.Add(toolTipSeparatorItem1);
 			superToolTip1.Items.Add(toolTipTitleItem2);
-			this.checkEdit4.SuperTip = superToolTip1;
-			this.checkEdit4.TabIndex = 12;
+			this.chkDrawingSystems.SuperTip = superToolTip1;
+			this.chkDrawingSystems.TabIndex = 12;
 			// 
 			// simpleButton1
 			// 
@@ -561,7 +561,7 @@ namespace AldaVio
 			this.simpleButton3.StyleController = this.layoutControl1;
 			this.simpleButton3.TabIndex = 15;
 			this.simpleButton3.Text = StringProtection.StringTable.Get(711734);
-			this.simpleButton3.Click += new System.EventHandler(this.simpleButton3_Click);
+			this.simpleButton3.Click += new System.EventHandler(this.btnOk_Click);
 			// 
 			// frmScanForDiscrep
 			// 
@@ -588,7 +588,7 @@ namespace AldaVio
 			((System.ComponentModel.ISupportInitialize)(this.layoutItemProgress1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutItemProgress2)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem1)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.simpleLabelItem1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.lblStatus)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem2)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem3)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutItemCheck4)).EndInit();
@@ -598,16 +598,16 @@ namespace AldaVio
 			((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem4)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).EndInit();
 			this.layoutControl1.ResumeLayout(false);
- 			((System.ComponentModel.ISupportInitialize)(this.checkEdit5.Properties)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.checkEdit3.Properties)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.checkEdit2.Properties)).EndInit();
+ 			((System.ComponentModel.ISupportInitialize)(this.chkCablePorts.Properties)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.chkDuplicatePorts.Properties)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.chkDuplicateTags.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.radioOption2.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.progressBarControl1.Properties)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.progressBarControl2.Properties)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.checkEdit1.Properties)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.radioOption1.Properties)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.checkEdit4.Properties)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.progressSteps.Properties)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.progressItems.Properties)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.chkUnconnectedPorts.Properties)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.chkClearExisting.Properties)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.chkDrawingSystems.Properties)).EndInit();
 			this.ResumeLayout(false);
 
 		}

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using AldaVio.Delegates;
 using DevExpress.XtraEditors;
 using AldaVio.ProjectFile.DAL;
-using Utilities = AldaVio.ProjectFile.DAL.Utilities;
 
 namespace AldaVio
 {
@@ -15,9 +14,9 @@ namespace AldaVio
         /// </summary>
         public frmScanForDiscrep(Workspace ws)
         {
-            JMKGPPNLOMFBLAHJEBLLABMDJKPLBJNMDKFP = new DiscrepancyReportCollection();
+            _discrepancies = new DiscrepancyReportCollection();
 
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK = ws;
+            _workspace = ws;
 
             InitializeComponent();
 
@@ -28,14 +27,14 @@ namespace AldaVio
         {
             // Built on Load rather than in the constructor, so the handlers subscribed here can
             // reach the controls created by InitializeComponent.
-            IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO = new Utilities(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+            _utilities = new Utilities(_workspace);
             
-            IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SBMessage += new WCGenericEventHandler(utilities_SBMessage);
-            IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.Progress += new ProgressHandler(utilities_Progress);       
+            _utilities.SBMessage += new WCGenericEventHandler(utilities_SBMessage);
+            _utilities.Progress += new ProgressHandler(utilities_Progress);       
 
             // Points the report collection at the open project's connection, so the reports go to
             // that project's database.
-            JMKGPPNLOMFBLAHJEBLLABMDJKPLBJNMDKFP.es.Connection.Name = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectConnection.Name;
+            _discrepancies.es.Connection.Name = _workspace.CurrentProjectConnection.Name;
 
             this.Refresh();
         }
@@ -43,27 +42,27 @@ namespace AldaVio
         private void utilities_Progress(object sender, ProgressEventArgs e)
         {
             // Out-of-range values are ignored, so the bar's maximum and value are left unchanged.
-            if(e.val > e.maxValue)
+            if(e.val > e.max)
             {
                 return;
             }
 
-            CLFEPDJNBECEONKCOMAMFOPONJNCOEFFJLIJ.Properties.Maximum = e.maxValue;
-            this.CLFEPDJNBECEONKCOMAMFOPONJNCOEFFJLIJ.EditValue = e.val;
-            GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.EditValue = e.msg;
+            progressItems.Properties.Maximum = e.max;
+            this.progressItems.EditValue = e.val;
+            lblStatus.Text = e.message;
         }
 
         private void utilities_SBMessage(object sender, WCGenericEventArgs e)
         {
-            string msg = (string)e;
+            string msg = e.Value;
 
             SetStatusMessage(msg);
         }
 
         private void SetStatusMessage(string msg)
         {
-            GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.EditValue = msg;
-            GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Refresh();
+            lblStatus.Text = msg;
+            lblStatus.Refresh();
             // DoEvents lets the status text paint while the scan is still running on the UI
             // thread.
             System.Windows.Forms.Application.DoEvents();

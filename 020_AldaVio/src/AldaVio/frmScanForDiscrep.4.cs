@@ -32,7 +32,7 @@ namespace AldaVio
                 if (result == DialogResult.Cancel)
                     return;
                 if (result == DialogResult.Yes)
-                    discrepancies.MarkAllAsDeleted();
+                    _discrepancies.MarkAllAsDeleted();
             }
 
             WriteOutput(xlate.TR("Checking for unconnected ports..."));
@@ -42,14 +42,14 @@ namespace AldaVio
                 // Systems and cables come from the current project connection, but equipment comes
                 // from the global equipment connection. That is why the two sets are matched only
                 // by the equipment name held on each system.
-                coll.es.Connection.Name = ProjectContext.CurrentProjectConnection.Name;
+                coll.es.Connection.Name = _workspace.CurrentProjectConnection.Name;
                 coll.LoadAll();
 
                 EquipmentCollection equipColl = new EquipmentCollection();
-                equipColl.es.Connection.Name = ProjectContext.GlobalEquipmentConnection.Name;
+                equipColl.es.Connection.Name = _workspace.GlobalEquipmentConnection.Name;
 
                 CablesCollection cables = new CablesCollection();
-                cables.es.Connection.Name = ProjectContext.CurrentProjectConnection.Name;
+                cables.es.Connection.Name = _workspace.CurrentProjectConnection.Name;
                 cables.LoadAll();
                 // Both collections are loaded once here, so the per-port checks below filter them
                 // in memory instead of querying once for every port.
@@ -65,7 +65,7 @@ namespace AldaVio
 
                     if (string.IsNullOrEmpty(system.EquipmentName))
                     {
-                        DiscrepancyReport discReport = discrepancies.AddNew();
+                        DiscrepancyReport discReport = _discrepancies.AddNew();
                         discReport.Description = xlate.TR("System has no equipment assigned");
                         discReport.SysName = system.Sysname;
                         discReport.Category = xlate.TR("Dangling System");
@@ -78,7 +78,7 @@ namespace AldaVio
                         Equipment equip = (Equipment)equipColl.FindByPrimaryKey(system.EquipmentName);
                         if (equip == null)
                         {
-                            DiscrepancyReport tmp = discrepancies.AddNew();
+                            DiscrepancyReport tmp = _discrepancies.AddNew();
                             tmp.Description = xlate.TR("Equipment not found");
                             tmp.SysName = system.Sysname;
                             tmp.Category = xlate.TR("<No Tag>");
@@ -111,7 +111,7 @@ namespace AldaVio
                                     continue;
                                 }
 
-                                DiscrepancyReport discRep = discrepancies.AddNew();
+                                DiscrepancyReport discRep = _discrepancies.AddNew();
                                 discRep.Description = xlate.TR("Unconnected input");
                                 discRep.PortType = input.Type;
                                 discRep.Port = input.Name;
@@ -142,7 +142,7 @@ namespace AldaVio
                                 progressItems.Update();
                                 Application.DoEvents();
 
-                                DiscrepancyReport outRep = discrepancies.AddNew();
+                                DiscrepancyReport outRep = _discrepancies.AddNew();
                                 outRep.Description = xlate.TR("Unconnected output");
                                 outRep.PortType = output.Type;
                                 outRep.Port = output.Name;
@@ -164,7 +164,7 @@ namespace AldaVio
             if (chkCablePorts.Checked)
             {
                 CablesCollection cables = new CablesCollection();
-                cables.es.Connection.Name = ProjectContext.CurrentProjectConnection.Name;
+                cables.es.Connection.Name = _workspace.CurrentProjectConnection.Name;
                 // Rows are added only when the load reports success. An empty or failed load adds
                 // nothing and leaves the step silent.
                 if (cables.LoadInvalidCablePorts())
@@ -177,7 +177,7 @@ namespace AldaVio
                         progressItems.EditValue = i++;
                         progressItems.Update();
 
-                        DiscrepancyReport discReport = discrepancies.AddNew();
+                        DiscrepancyReport discReport = _discrepancies.AddNew();
                         discReport.CableNo = cable.CableNo;
                         discReport.Description = xlate.TR("Cable port not found on equipment");
                         discReport.PortType = cable.SignalType;
@@ -195,7 +195,7 @@ namespace AldaVio
             if (chkDuplicateTags.Checked)
             {
                 SystemsCollection sysColl = new SystemsCollection();
-                sysColl.es.Connection.Name = ProjectContext.CurrentProjectConnection.Name;
+                sysColl.es.Connection.Name = _workspace.CurrentProjectConnection.Name;
                 if (sysColl.LoadDuplicateSysNames())
                 {
                     progressItems.Properties.Maximum = sysColl.Count - 1;
@@ -204,7 +204,7 @@ namespace AldaVio
                         progressItems.EditValue = i++;
                         progressItems.Update();
 
-                        DiscrepancyReport tmp2 = discrepancies.AddNew();
+                        DiscrepancyReport tmp2 = _discrepancies.AddNew();
                         tmp2.Description = "Multiple tags with the same name. Check connector numbers.";
                         tmp2.SysName = errSys.Sysname;
                         tmp2.Category = xlate.TR("Duplicate Tag");
@@ -222,7 +222,7 @@ namespace AldaVio
             {
                 WriteOutput(xlate.TR("Checking for duplicate cable ports..."));
                 CablesCollection dupCables = new CablesCollection();
-                dupCables.es.Connection.Name = ProjectContext.CurrentProjectConnection.Name;
+                dupCables.es.Connection.Name = _workspace.CurrentProjectConnection.Name;
                 // The same collection is reloaded for destination ports below. The second load
                 // replaces these rows rather than adding to them.
                 if (dupCables.LoadDuplicateSrcPorts())
@@ -233,7 +233,7 @@ namespace AldaVio
                         progressItems.EditValue = i++;
                         progressItems.Update();
 
-                        DiscrepancyReport srcReport = discrepancies.AddNew();
+                        DiscrepancyReport srcReport = _discrepancies.AddNew();
                         srcReport.CableNo = cable.CableNo;
                         srcReport.Description = "Duplicate source port";
                         srcReport.PortType = cable.SignalType;
@@ -253,7 +253,7 @@ namespace AldaVio
                         progressItems.EditValue = i++;
                         progressItems.Update();
 
-                        DiscrepancyReport destReport = discrepancies.AddNew();
+                        DiscrepancyReport destReport = _discrepancies.AddNew();
                         destReport.CableNo = cable.CableNo;
                         destReport.Description = "Duplicate destination port";
                         destReport.PortType = cable.SignalType;
@@ -274,7 +274,7 @@ namespace AldaVio
             {
                 WriteOutput(xlate.TR("Checking drawings for systems..."));
                 SystemsCollection drawingSystems = DrawingUtils.GetSystemsFromAllDrawings(DrawingUtils.GetOpenDrawingsList());
-                SystemsCollection projectSystems = ProjectContext.CurrentProject.Systems;
+                SystemsCollection projectSystems = _workspace.CurrentProject.Systems;
                 // The project's shared Systems collection is cleared and reloaded first. This
                 // drops any "DWG" markers left from an earlier run, which would otherwise hide
                 // systems from this check.
@@ -308,7 +308,7 @@ namespace AldaVio
                     if (prjSystem.EquipmentName == "DWG")
                         continue;
 
-                    DiscrepancyReport dwgReport = discrepancies.AddNew();
+                    DiscrepancyReport dwgReport = _discrepancies.AddNew();
                     dwgReport.Description = "System not found in any open drawing";
                     dwgReport.SysName = prjSystem.Sysname;
                     dwgReport.Category = xlate.TR("Not in Drawing");
@@ -318,16 +318,16 @@ namespace AldaVio
             WriteOutput(xlate.TR("Saving discrepancy reports..."));
             // All checks share one Save call, so either every row added in this run is saved or,
             // after a cancel, none is.
-            discrepancies.Save();
+            _discrepancies.Save();
             progressSteps.EditValue = 6;
             progressSteps.Update();
             // The project's own report collection is reloaded from storage so that other views
             // pick up the rows just saved.
-            ProjectContext.CurrentProject.DiscrepancyReports.Clear();
-            ProjectContext.CurrentProject.DiscrepancyReports.LoadAll();
+            _workspace.DataAccess.DiscrepancyReportCollection.Clear();
+            _workspace.DataAccess.DiscrepancyReportCollection.LoadAll();
             // The count is taken from the working collection after saving, not from the reloaded
             // project collection.
-            MessageBox.Show(xlate.TR("Discrepancies found: ") + discrepancies.Count.ToString());
+            MessageBox.Show(xlate.TR("Discrepancies found: ") + _discrepancies.Count.ToString());
 
             WriteOutput(xlate.TR("Done."));
             progressSteps.EditValue = 0;

@@ -28,13 +28,6 @@ namespace AldaVio
 		/// Runs when the form loads, so the dialog never stays open: it requests cancellation, sets
 		/// the done flag and closes in the same handler.
 		/// </summary>
-		private void frmScanForDiscrep_Load(object sender, System.EventArgs e)
-		{
-			IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.bCancelCurrentOperation = true;
-			APAFEEGFEOHIOOELMFIMBFIEEJNLBFJGFFDP = true;
-			Close();
-		}
-		
 		private void btnStart_Click(object sender, System.EventArgs e)
 		{
 			DialogResult res;
@@ -47,7 +40,7 @@ namespace AldaVio
 			{
 				case DialogResult.Yes:
 					// The returned row count is kept in a local and not used afterwards.
-					int purgedRows = JMKGPPNLOMFBLAHJEBLLABMDJKPLBJNMDKFP.Purge();
+					int purgedRows = _discrepancies.Purge();
 					break;
 			}
 		}

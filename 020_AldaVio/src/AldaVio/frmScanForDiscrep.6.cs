@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraLayout;
@@ -79,7 +80,7 @@ namespace AldaVio
             cs = new CablesCollection();
             // All existing discrepancy report rows are deleted and saved before the scan, so each
             // run starts from an empty report.
-            ProjectFile.DAL.esDiscrepancyReportCollection esDRC = new AldaVio.ProjectFile.DAL.esDiscrepancyReportCollection();
+            ProjectFile.DAL.DiscrepancyReportCollection esDRC = new AldaVio.ProjectFile.DAL.DiscrepancyReportCollection();
             esDRC.LoadAll();
             esDRC.MarkAllAsDeleted();
             esDRC.Save();
@@ -90,27 +91,28 @@ namespace AldaVio
             }
             else
             {
-                if (cs.RowCount == 0)
+                if (cs.Count == 0)
                     AppendString("\r\nNo Duplicate SRC Source Ports Found!");
 
                 // Each row names a cable whose source port is shared. x, y and no are copied from
                 // it before the next load replaces the collection's rows.
-                for (int i = 0; i <= cs.RowCount - 1; i++)
+                for (int i = 0; i <= cs.Count - 1; i++)
                 {
-                    cs.AbsoluteRow = i;
-                    x = cs.SRCPin.ToString();
-                    y = cs.SRCSys.ToString();
-                    no = cs.CableNo.ToString();
+                    x = cs[i].SRCPin.ToString();
+                    y = cs[i].SRCSys.ToString();
+                    no = cs[i].CableNo.ToString();
 
                     // The loaded wires on the same system and pin are read into cs, so from here
                     // on cs holds those rows.
-                    if (!cs.LoadDuplicateLoadedSrcPorts(y, x))
+                    cs.QueryReset();
+                    cs.Query.Where(cs.Query.SRCSys == y, cs.Query.SRCPin == x);
+                    if (!cs.Query.Load())
                     {
 						AppendString("Failed finding duplicating loaded ports!");
                     }
                     else
                     {
-                        if (cs.RowCount == 0)
+                        if (cs.Count == 0)
 					        AppendString("\r\nNo Duplicate SRC Loaded Source Wires Found in Cable: " + no + " In System: " + y);
 
                         dupVLE = false;
@@ -119,16 +121,14 @@ namespace AldaVio
                         // Row 0 is the wire itself, so any row past it means a duplicate load.
                         // With 3 rows, dupVLE is set and rows 1 and 2 are compared with the
                         // original pin.
-                        for (int j = 0; j <= cs.RowCount - 1; j++)
+                        for (int j = 0; j <= cs.Count - 1; j++)
                         {
                             if (j > 0)
                             {
                                 dupVLE = true;
-                                cs.AbsoluteRow = j;
-
                                 // x still holds the pin captured from the outer row before the
                                 // reload, not the current row's value.
-                                if (x == cs.SRCPin.ToString())
+                                if (x == cs[j].SRCPin.ToString())
                                     dupPt = true;
                             }
                         }
@@ -150,39 +150,38 @@ namespace AldaVio
             }
             else
             {
-                if (cs.RowCount == 0)
+                if (cs.Count == 0)
 					AppendString("\r\nNo Duplicate DEST Destination Ports Found!");
 
                 // Same pass as the source ports, keyed on destination system and pin.
-                for (int i = 0; i <= cs.RowCount - 1; i++)
+                for (int i = 0; i <= cs.Count - 1; i++)
                 {
-                    cs.AbsoluteRow = i;
-                    x = cs.DestPin.ToString();
-                    y = cs.DestSys.ToString();
-                    no = cs.CableNo.ToString();
+                    x = cs[i].DestPin.ToString();
+                    y = cs[i].DestSys.ToString();
+                    no = cs[i].CableNo.ToString();
 
-                    if (!cs.LoadDuplicateLoadedDestPorts(y, x))
+                    cs.QueryReset();
+                    cs.Query.Where(cs.Query.DestSys == y, cs.Query.DestPin == x);
+                    if (!cs.Query.Load())
                     {
 						AppendString("Failed finding duplicating destination ports!");
                     }
                     else
                     {
-                        if (cs.RowCount == 0)
+                        if (cs.Count == 0)
 							AppendString("\r\nNo Duplicate DEST Loaded Destination Wires Found in Cable: " + no + " In System: " + y);
 
                         dupVLE = false;
                         dupPt = false;
 
-                        for (int j = 0; j <= cs.RowCount - 1; j++)
+                        for (int j = 0; j <= cs.Count - 1; j++)
                         {
                             if (j > 0)
                             {
                                 dupVLE = true;
-                                cs.AbsoluteRow = j;
-
                                 // DestPin is compared without ToString here, unlike SRCPin in the
                                 // source pass.
-                                if (x == cs.DestPin)
+                                if (x == cs[j].DestPin)
                                     dupPt = true;
                             }
                         }
@@ -204,89 +203,71 @@ namespace AldaVio
             systems.Query.es.Distinct = true;
             systems.LoadAll();
 
-            // A placeholder entity with this AppID is attached and an AppID filter is added. The
-            // loop below drops that filter once it reaches a row carrying the placeholder value.
+            // A placeholder entity with this AppID is attached. The loop below stops once it
+            // reaches the row carrying the placeholder value.
             Systems sys2 = systems.AddNew();
             sys2.AppID = "%%U";
-            systems.AttachEntity(sys2);
-            systems.EntityCombiner = esEntityCombiner.Or;
-            systems.AddFilter("AppID");
-            systems.AddFilter("AppID", EqualityOperator.Equal);
 
-            for (int i = 0; i < systems.RowCount; i++)
+            for (int i = 0; i < systems.Count; i++)
             {
-                systems.AbsoluteRow = i;
-                if (systems.AppID == "%%U")
-                {
-                    systems.DeleteFilter("AppID");
+                if (systems[i].AppID == "%%U")
                     break;
-                }
             }
             // Grouping by AppID, SheetNo and SheetNoRev gives one row per system sheet revision,
             // and each row is checked against the BOM below.
-            systems.EntityCombiner = esEntityCombiner.Or;
-            systems.AddGroupBy(Systems.ColumnNames.AppID);
-            systems.AddGroupBy(Systems.ColumnNames.SheetNo);
-            systems.AddGroupBy(Systems.ColumnNames.SheetNoRev);
-
-            systems.AddFilter("SheetNo");
-            systems.AddFilter("SheetNo", EqualityOperator.Equal);
-            systems.AddFilter("SheetNoRev");
-            systems.AddFilter("SheetNoRev", EqualityOperator.Equal);
+            List<Systems> sheets = new List<Systems>();
+            List<string> sheetKeys = new List<string>();
+            foreach (Systems s in systems)
+            {
+                string key = s.AppID + "|" + s.GetColumn("SheetNo") + "|" + s.GetColumn("SheetNoRev");
+                if (sheetKeys.Contains(key))
+                    continue;
+                sheetKeys.Add(key);
+                sheets.Add(s);
+            }
 
             BOMDetailCollection bomDetail = workspace.DataAccess.BomDetailCollection;
 
-            for (int i = 0; i < systems.RowCount; i++)
+            foreach (Systems sheet in sheets)
             {
-                systems.AbsoluteRow = i;
                 // The BOM collection is reset and reloaded for every system row, so filters left
                 // over from the previous row do not carry over.
                 bomDetail.QueryReset();
                 bomDetail.Query.es.Distinct = true;
                 bomDetail.LoadAll();
-                bomDetail.EntityCombiner = esEntityCombiner.Or;
-
-                bomDetail.AddFilter("SheetNo");
-                bomDetail.AddFilter("SheetNo", EqualityOperator.Equal);
-
-                bomDetail.AddFilter("SheetNoRev");
-                bomDetail.AddFilter("SheetNoRev", EqualityOperator.Equal);
                 // cn, x and y identify the current system sheet and revision, and they are used as
                 // filter values below.
-                cn = systems.AppID.ToString();
-                x = systems.SheetNo.ToString();
-                y = systems.SheetNoRev.ToString();
+                cn = Convert.ToString(sheet.AppID);
+                x = Convert.ToString(sheet.GetColumn("SheetNo"));
+                y = Convert.ToString(sheet.GetColumn("SheetNoRev"));
 
-                for (int j = 0; j < bomDetail.RowCount; j++)
+                foreach (BOMDetail bom in bomDetail)
                 {
-                    bomDetail.AbsoluteRow = j;
-                    nCn = bomDetail.AppID.ToString();
+                    nCn = Convert.ToString(bom.GetColumn("AppID"));
                     // The message is built before the filters change, so it describes the BOM row
                     // being visited.
                     z = "Dest Not Loaded  for System ID: " + cn + " At Sheet: " + x + " Rev: " + y
-                            + " To System ID: " + bomDetail.AppID.ToString() + " At Sheet: " + bomDetail.SheetNo.ToString()
-                            + " Rev: " + bomDetail.SheetNoRev.ToString();
+                            + " To System ID: " + nCn + " At Sheet: " + Convert.ToString(bom.GetColumn("SheetNo"))
+                            + " Rev: " + Convert.ToString(bom.GetColumn("SheetNoRev"));
 
                     // Reaching a BOM row with the same AppID ends the check for this system.
                     if (cn == nCn)
                         break;
 
-                    bomDetail.DeleteFilter("SheetNo");
-                    bomDetail.DeleteFilter("SheetNoRev");
-                    bomDetail.AddFilter("AppID");
-                    // The filters narrow the BOM to this system's AppID, sheet and revision. No
-                    // remaining row means the destination is reported as not loaded.
-                    bomDetail.Filter["SheetNo"] = x;
-                    bomDetail.Filter["SheetNoRev"] = y;
-                    bomDetail.Filter["AppID"] = cn;
+                    // The BOM rows of this system's AppID, sheet and revision are counted. No
+                    // such row means the destination is reported as not loaded.
+                    int loaded = 0;
+                    foreach (BOMDetail b in bomDetail)
+                        if (Convert.ToString(b.GetColumn("SheetNo")) == x && Convert.ToString(b.GetColumn("SheetNoRev")) == y
+                            && Convert.ToString(b.GetColumn("AppID")) == cn)
+                            loaded++;
 
-                    if (bomDetail.RowCount == 0)
+                    if (loaded == 0)
 						AppendString("\r\n" + z);
                 }
             }
 
             esDRC.Save();
-            cs.Dispose();
             // finish is set only by the Cancel confirmation, so a false result means the user
             // stopped the scan.
             return (!finish);

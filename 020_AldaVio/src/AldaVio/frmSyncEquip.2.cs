@@ -22,8 +22,8 @@ namespace AldaVio
         {
             InitializeComponent();
 
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD = ws;
-            this.Icon = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ApplicationIcon;
+            workspace = ws;
+            this.Icon = workspace.ProgramIcon;
             this.Text = xlate.TR("Sincronizar equipamiento");
 
             xlate.xLateForm(this);
@@ -35,22 +35,22 @@ namespace AldaVio
         /// </summary>
         private void chkSyncGlobalDB_CheckedChanged(object sender, EventArgs e)
         {
-            OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Enabled = OBCMAMJNJKGCGMAIKHOJLHKLCNFFHIICMENE.Checked;
-            NKKEJJLOBNBFDBFCILMMMLOFOPFCNCJKFJNE.Enabled = OBCMAMJNJKGCGMAIKHOJLHKLCNFFHIICMENE.Checked;
-            LKKMCHBELEBHKJEOKHFEBJJDDFDCHJOOAMOF.Enabled = OBCMAMJNJKGCGMAIKHOJLHKLCNFFHIICMENE.Checked;
-            FHKAEJODIBPOMNMCEIINNJHJPIHIEBDBKLKJ.Properties.Buttons[0].Visible = !OBCMAMJNJKGCGMAIKHOJLHKLCNFFHIICMENE.Checked;
+            txtCompareType.Enabled = chkSyncGlobalDB.Checked;
+            lblCompareType.Enabled = chkSyncGlobalDB.Checked;
+            grpEmail.Enabled = chkSyncGlobalDB.Checked;
+            btnSyncDB.Properties.Buttons[0].Visible = !chkSyncGlobalDB.Checked;
 
-            if (OBCMAMJNJKGCGMAIKHOJLHKLCNFFHIICMENE.Checked)
+            if (chkSyncGlobalDB.Checked)
             {
-                EMJDOHGGDBIIOIAFMMAEEMGAHHAEIBHBDBNK.Text = xlate.TR("Ruta de la base de datos global:");
-                FHKAEJODIBPOMNMCEIINNJHJPIHIEBDBKLKJ.Text = xlate.TR("Cadena de conexión");
+                lblSyncDB.Text = xlate.TR("Ruta de la base de datos global:");
+                btnSyncDB.Text = xlate.TR("Cadena de conexión");
             }
             else
             {
-                EMJDOHGGDBIIOIAFMMAEEMGAHHAEIBHBDBNK.Text = xlate.TR("Ruta de la base de datos global remota:");
+                lblSyncDB.Text = xlate.TR("Ruta de la base de datos global remota:");
                 // Leaving server mode clears the field so a connection string is not taken as a
                 // file path.
-                FHKAEJODIBPOMNMCEIINNJHJPIHIEBDBKLKJ.Text = null;
+                btnSyncDB.Text = null;
             }
         }
 
@@ -58,14 +58,14 @@ namespace AldaVio
         {
             // In server mode the field holds a connection string, so the file picker is not
             // offered.
-            if (OBCMAMJNJKGCGMAIKHOJLHKLCNFFHIICMENE.Checked) return;
+            if (chkSyncGlobalDB.Checked) return;
 
-            KDEEJGFDGIOBLPLGOGJNFADLBDEGEKJJDMDF.Filter = "Local Database File (*.wcg)|*.wcg";
-            KDEEJGFDGIOBLPLGOGJNFADLBDEGEKJJDMDF.FilterIndex = 0;
-            KDEEJGFDGIOBLPLGOGJNFADLBDEGEKJJDMDF.InitialDirectory = Application.StartupPath;
-            KDEEJGFDGIOBLPLGOGJNFADLBDEGEKJJDMDF.Multiselect = false;
-            if (KDEEJGFDGIOBLPLGOGJNFADLBDEGEKJJDMDF.ShowDialog(this) == DialogResult.Cancel) return;
-            FHKAEJODIBPOMNMCEIINNJHJPIHIEBDBKLKJ.Text = KDEEJGFDGIOBLPLGOGJNFADLBDEGEKJJDMDF.FileName;
+            openFileDialog1.Filter = "Local Database File (*.wcg)|*.wcg";
+            openFileDialog1.FilterIndex = 0;
+            openFileDialog1.InitialDirectory = Application.StartupPath;
+            openFileDialog1.Multiselect = false;
+            if (openFileDialog1.ShowDialog(this) == DialogResult.Cancel) return;
+            btnSyncDB.Text = openFileDialog1.FileName;
         }
 
         /// <summary>
@@ -73,9 +73,9 @@ namespace AldaVio
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.Validate(FHKAEJODIBPOMNMCEIINNJHJPIHIEBDBKLKJ))
+            if (dxValidationProvider1.Validate(btnSyncDB))
             {
-                DoSync(OBCMAMJNJKGCGMAIKHOJLHKLCNFFHIICMENE.Checked, JKNMNHCCGKPELAHLCFHIOJGEPAIEJLNPJOBD(), true);
+                DoSync(chkSyncGlobalDB.Checked, GetRemoteConnectionString(), true);
             }
         }
 
@@ -120,7 +120,7 @@ namespace AldaVio
 
             // Index 0 pulls from the remote copy, 1 pushes to it, 2 does both; any other index
             // leaves the direction at its default value.
-            switch (PLNECAAFCEPJCKDFOOIKCPDPFJLNGKHOJMEK.SelectedIndex)
+            switch (rgSyncDirection.SelectedIndex)
             {
                 case 0:
                     direction = SyncDirection.Import;
@@ -136,8 +136,8 @@ namespace AldaVio
             }
 
             synchronizer = new wcSynchronizer();
-            synchronizer.OnLocalDBProgress += new DALSyncProgressHandler(btnSync_OnLocalDBProgress);
-            synchronizer.OnRemoteDBProgress += new DALSyncProgressHandler(btnSync_OnRemoteDBProgress);
+            synchronizer.SyncProgressGross += new DALSyncProgressHandler(btnSync_OnLocalDBProgress);
+            synchronizer.SyncProgressFine += new DALSyncProgressHandler(btnSync_OnRemoteDBProgress);
 
             string selVal = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "wcServerConfig", "InflictPriority");
             
@@ -146,7 +146,7 @@ namespace AldaVio
             bool isRemoteConfig = (selVal.Trim() != "Server") ? true : false;
 
             syncStats = synchronizer.SynchronizeAll(
-                this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GetGlobalConnection(isRemoteConfig), 
+                this.workspace.DataAccess.GetGlobalConnection(isRemoteConfig), 
                 remoteConn, 
                 null,
                 null,
@@ -166,7 +166,7 @@ namespace AldaVio
             {
                 b.Append(s.ToString());
             }
-            frmStatusReport frm = new frmStatusReport(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            frmStatusReport frm = new frmStatusReport(this.workspace);
             frm.Status = b.ToString();
             frm.Owner = this;
 
@@ -190,9 +190,9 @@ namespace AldaVio
         {
             if (e.val <= e.max)
             {
-                DOIDNAJEIKBAAGBJKCKGNKNGICBEHCLIJCMJ.Properties.Maximum = e.max;
-                DOIDNAJEIKBAAGBJKCKGNKNGICBEHCLIJCMJ.EditValue = e.val;
-                DOIDNAJEIKBAAGBJKCKGNKNGICBEHCLIJCMJ.Refresh();
+                pbLocal.Properties.Maximum = e.max;
+                pbLocal.EditValue = e.val;
+                pbLocal.Refresh();
                 applicationStatus(e.message);
                 // DoEvents keeps the form repainting while the sync runs on the UI thread; it also
                 // lets the user click controls mid-sync.
@@ -207,16 +207,16 @@ namespace AldaVio
         {
             if (e.val <= e.max)
             {
-                HEEOPMMHFMKIGJBBCGHHCKBFPBPEJANIMBJM.Properties.Maximum = e.max;
-                HEEOPMMHFMKIGJBBCGHHCKBFPBPEJANIMBJM.EditValue = e.val;
-                HEEOPMMHFMKIGJBBCGHHCKBFPBPEJANIMBJM.Refresh();
+                pbRemote.Properties.Maximum = e.max;
+                pbRemote.EditValue = e.val;
+                pbRemote.Refresh();
                 Application.DoEvents();
             }
         }
 
         private void applicationStatus(string message)
         {
-            GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Caption = message;
+            bsiStatus.Caption = message;
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace AldaVio
             bool synchronized = false;
 
             conn = new System.Data.SqlClient.SqlConnection();
-            conn.ConnectionString = JKNMNHCCGKPELAHLCFHIOJGEPAIEJLNPJOBD();
+            conn.ConnectionString = GetRemoteConnectionString();
 
             try
             {

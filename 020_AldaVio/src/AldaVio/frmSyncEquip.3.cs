@@ -29,27 +29,27 @@ namespace AldaVio
 		/// </returns>
 		private string GetCommandLineOptions()
 		{
-			if (this.OBCMAMJNJKGCGMAIKHOJLHKLCNFFHIICMENE.Checked)
+			if (this.chkSyncGlobalDB.Checked)
 			{
 				// The email part is appended even when notifications are off, so the server and
 				// sender fields always travel with the command.
 				return string.Concat(
 					string.Format(
 						"&cmd=autoSave&compareType={0}&resultPath={1}",
-						this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text,
-						this.FHKAEJODIBPOMNMCEIINNJHJPIHIEBDBKLKJ.Text),
+						this.txtCompareType.Text,
+						this.btnSyncDB.Text),
 					string.Format(
-						this.MEMCAOKDPKEMCBPCHDLBGIDIKFOEBGECFPLL.Checked
+						this.chkSendEmail.Checked
 							? "&sendEmailNotifications=true&emailServerName={0}&emailFrom={1}"
 							: "&sendEmailNotifications=false&emailServerName={0}&emailFrom={1}",
-						this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text,
-						this.JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM.Text));
+						this.txtEmailServer.Text,
+						this.txtEmailFrom.Text));
 			}
 			else
 			{
 				// Without the auto-save option only the compare type is passed, and it is taken
 				// from the same field that the auto-save branch sends as resultPath.
-				return string.Format("&cmd=AutoClose&compareType={0}", this.FHKAEJODIBPOMNMCEIINNJHJPIHIEBDBKLKJ.Text);
+				return string.Format("&cmd=AutoClose&compareType={0}", this.btnSyncDB.Text);
 			}
 		}
 
@@ -58,10 +58,10 @@ namespace AldaVio
 		/// </summary>
 		private void SupplyValidationProviders()
 		{
-			this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.ValidationMode = ValidationMode.Auto;
+			this.dxValidationProvider1.ValidationMode = ValidationMode.Auto;
 			// Hidden controls are not validated, so the path field is checked only while it is
 			// visible.
-			this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.ValidateHiddenControls = false;
+			this.dxValidationProvider1.ValidateHiddenControls = false;
 
 			// The path field must be non-empty and free of illegal path characters; otherwise the
 			// resource message is shown.
@@ -69,8 +69,8 @@ namespace AldaVio
 			                                                            {
 				                                                            ErrorText = ResourceAldaVio.MacroPath_Empty
 			                                                            };
-			this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.SetValidationRule(
-				this.FHKAEJODIBPOMNMCEIINNJHJPIHIEBDBKLKJ,
+			this.dxValidationProvider1.SetValidationRule(
+				this.btnSyncDB,
 				notEmptyNoIllegalPathCharsRule);
 		}
 
@@ -84,15 +84,15 @@ namespace AldaVio
 			// Seven fields joined by '|', in the order ReadParametersFromXml reads them back, e.g.
 			// "True|Full|C:\out|False|||0". Changing the order or count here must be matched
 			// there.
-			projectSetting.Append(this.OBCMAMJNJKGCGMAIKHOJLHKLCNFFHIICMENE.Checked.ToString() + "|");
-			projectSetting.Append(this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text + "|");
-			projectSetting.Append(this.FHKAEJODIBPOMNMCEIINNJHJPIHIEBDBKLKJ.Text + "|");
-			projectSetting.Append(this.MEMCAOKDPKEMCBPCHDLBGIDIKFOEBGECFPLL.Checked.ToString() + "|");
-			projectSetting.Append(string.IsNullOrEmpty(this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text) ? string.Empty : this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text);
+			projectSetting.Append(this.chkSyncGlobalDB.Checked.ToString() + "|");
+			projectSetting.Append(this.txtCompareType.Text + "|");
+			projectSetting.Append(this.btnSyncDB.Text + "|");
+			projectSetting.Append(this.chkSendEmail.Checked.ToString() + "|");
+			projectSetting.Append(string.IsNullOrEmpty(this.txtEmailServer.Text) ? string.Empty : this.txtEmailServer.Text);
 			projectSetting.Append("|");
-			projectSetting.Append(string.IsNullOrEmpty(this.JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM.Text) ? string.Empty : this.JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM.Text);
+			projectSetting.Append(string.IsNullOrEmpty(this.txtEmailFrom.Text) ? string.Empty : this.txtEmailFrom.Text);
 			projectSetting.Append("|");
-			projectSetting.Append(this.PLNECAAFCEPJCKDFOOIKCPDPFJLNGKHOJMEK.SelectedIndex.ToString());
+			projectSetting.Append(this.rgSyncDirection.SelectedIndex.ToString());
 
 			SettingsUtilities.SetProjectSetting(SettingsPaths.User, "SyncEquipSettings", projectSetting.ToString());
 		}
@@ -116,13 +116,13 @@ namespace AldaVio
 				{
 					// Convert.ToBoolean and Convert.ToInt32 throw on text they cannot parse, so a
 					// damaged stored value stops the load at that field.
-					this.OBCMAMJNJKGCGMAIKHOJLHKLCNFFHIICMENE.Checked = Convert.ToBoolean(projectSettingArray[0]);
-					this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text = projectSettingArray[1];
-					this.FHKAEJODIBPOMNMCEIINNJHJPIHIEBDBKLKJ.Text = projectSettingArray[2];
-					this.MEMCAOKDPKEMCBPCHDLBGIDIKFOEBGECFPLL.Checked = Convert.ToBoolean(projectSettingArray[3]);
-					this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text = projectSettingArray[4];
-					this.JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM.Text = projectSettingArray[5];
-					this.PLNECAAFCEPJCKDFOOIKCPDPFJLNGKHOJMEK.SelectedIndex = Convert.ToInt32(projectSettingArray[6]);
+					this.chkSyncGlobalDB.Checked = Convert.ToBoolean(projectSettingArray[0]);
+					this.txtCompareType.Text = projectSettingArray[1];
+					this.btnSyncDB.Text = projectSettingArray[2];
+					this.chkSendEmail.Checked = Convert.ToBoolean(projectSettingArray[3]);
+					this.txtEmailServer.Text = projectSettingArray[4];
+					this.txtEmailFrom.Text = projectSettingArray[5];
+					this.rgSyncDirection.SelectedIndex = Convert.ToInt32(projectSettingArray[6]);
 				}
 			}
 		}
@@ -157,7 +157,7 @@ namespace AldaVio
 		/// </param>
 		private void frmSyncEquip_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			if (this.OBOAMNMKNLEPKBBDCBBPENMAGHOBGEKJCJLJ.Checked)
+			if (this.chkSaveSettings.Checked)
 			{
 				this.WriteParametersToXml();
 			}

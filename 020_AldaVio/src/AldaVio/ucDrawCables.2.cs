@@ -26,12 +26,12 @@ namespace AldaVio
         /// </summary>
         public void InitControl(Workspace ws)
         {
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD = ws;
+            this.workspace = ws;
             this.KANPPHBAPLNDIMNBEHJAECJOAHIIEBGOAMHN.Visible = false;
 
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnectionChanged += new AldaVio.Delegates.WCCurrentProjectChangedDelegate(ws_CurrentProjectConnectionChanged);
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ProjectChanging += new WCProjectChangingDelegate(ws_ProjectChanging);
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ProjectChanged += new WCProjectChangingDelegate(ws_ProjectChanged);
+            this.workspace.CurrentProjectConnectionChanged += new AldaVio.Delegates.WCCurrentProjectChangedDelegate(ws_CurrentProjectConnectionChanged);
+            this.workspace.ProjectChanging += new WCProjectChangingDelegate(ws_ProjectChanging);
+            this.workspace.ProjectChanged += new WCProjectChangingDelegate(ws_ProjectChanged);
 
             // Both quantity inputs accept whole numbers from 2 to 65000.
             PFFKJIIDFAJFJIHFJOLAKMFDBBDLHMJNGFIL.Properties.IsFloatValue = false;
@@ -44,27 +44,27 @@ namespace AldaVio
 
             // The settings object starts as a default here; ws_ProjectChanged replaces it with the
             // saved per-project settings once a project is loaded.
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH = new DrawCableInfo();
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(FCNCDFMMEHALKNMFNBBMCAGAKJLONLKFJNAJ);
+            cableInfo = new DrawCableInfo();
+            cableInfo.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(FCNCDFMMEHALKNMFNBBMCAGAKJLONLKFJNAJ);
 
             HJJOKIBDKFGEKKJLFNIGLLHLANCAANINLDPP();
             IEPFHOEAKFPGNCJLAMJINOMNHAGFMFMLKKKL = false;
 
             // Each drawing surface needs a document before its ActiveDocument can be used on the
             // following lines.
-            this.JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.EnsureDocument();
-            this.ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.EnsureDocument();
-            this.AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.EnsureDocument();
+            this.vectorDrawBaseControl1.EnsureDocument();
+            this.vectorDrawBaseControl2.EnsureDocument();
+            this.vectorDrawBaseControl3.EnsureDocument();
 
-            this.JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.DefaultDir = AldaVio.CommonPaths.Paths.GetAppDataDir();
-            this.ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.DefaultDir = AldaVio.CommonPaths.Paths.GetAppDataDir();
-            this.AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.DefaultDir = AldaVio.CommonPaths.Paths.GetAppDataDir();
+            this.vectorDrawBaseControl1.ActiveDocument.DefaultDir = AldaVio.CommonPaths.Paths.GetAppDataDir();
+            this.vectorDrawBaseControl2.ActiveDocument.DefaultDir = AldaVio.CommonPaths.Paths.GetAppDataDir();
+            this.vectorDrawBaseControl3.ActiveDocument.DefaultDir = AldaVio.CommonPaths.Paths.GetAppDataDir();
 
             JELIFPHMDKKEGECMGACGEDIOMNLEIEFLFPBK();
 
             // A nonzero result from dwu for this workspace ends setup here, so the toolbar items
             // and the check box below keep their designer state; only a zero result disables them.
-            if ((int)dwu(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD) != 0)
+            if ((int)dwu(workspace) != 0)
             {
                 return;
             }
@@ -86,46 +86,46 @@ namespace AldaVio
 
             // The handler is detached before saving, so nothing written into the settings object
             // from here on reaches the change handler during the switch.
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(FCNCDFMMEHALKNMFNBBMCAGAKJLONLKFJNAJ);
+            cableInfo.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(FCNCDFMMEHALKNMFNBBMCAGAKJLONLKFJNAJ);
 
             // Settings are written under the name of the project being left, so this must run in
             // ProjectChanging while the old locator is still available; a null old locator means
             // no project was open and nothing is saved.
             string sSettingsFile = string.Format(StringProtection.StringTable.Get(161192), e.OldProjectLocatorFile.Database);
-            dtw(sSettingsFile, EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH);
+            dtw(sSettingsFile, cableInfo);
         }
 
         void ws_ProjectChanged(object sender, AldaVio.Delegates.WCProjectChangingEventArgs e)
         {
             // With no project loaded there is no database name to build the settings path from, so
             // the current settings object and its subscription are left as they are.
-            if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Project == null)
+            if (workspace.Project == null)
             {
                 return;
             }
 
-            string str1 = string.Format(StringProtection.StringTable.Get(161132), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Project.Database);
+            string str1 = string.Format(StringProtection.StringTable.Get(161132), workspace.Project.Database);
 
             // The handler is detached from the old settings object before it is replaced, so a
             // discarded object cannot keep raising change events into this control.
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(FCNCDFMMEHALKNMFNBBMCAGAKJLONLKFJNAJ);
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH = null;
+            cableInfo.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(FCNCDFMMEHALKNMFNBBMCAGAKJLONLKFJNAJ);
+            cableInfo = null;
 
             // A missing file leaves the settings null, and a failed or empty read from dwy is also
             // treated as null; both cases fall through to a fresh default object below.
             if (System.IO.File.Exists(str1))
             {
-                EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH = (DrawCableInfo)dwy(str1);
+                cableInfo = (DrawCableInfo)dwy(str1);
             }
 
-            if (EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH == null)
+            if (cableInfo == null)
             {
-                EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH = new DrawCableInfo();
+                cableInfo = new DrawCableInfo();
             }
 
             // Whichever object survives, loaded or new, gets exactly one subscription, matching
             // the single removal done in ProjectChanging.
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(FCNCDFMMEHALKNMFNBBMCAGAKJLONLKFJNAJ);
+            cableInfo.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(FCNCDFMMEHALKNMFNBBMCAGAKJLONLKFJNAJ);
 
             // Refreshes the controls from the newly loaded settings, the same step InitControl
             // runs for the initial default settings.
@@ -227,27 +227,27 @@ namespace AldaVio
             // responds; an item name that matches none of these leaves the relationship unchanged.
             if (sItemName == StringProtection.StringTable.Get(161350))
             {
-                EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.OneToOne;
+                cableInfo.CableRelationShips = DrawCableInfo.CableRelationships.OneToOne;
             }
             else if (sItemName == StringProtection.StringTable.Get(161376))
             {
-                EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.ManyToOne;
+                cableInfo.CableRelationShips = DrawCableInfo.CableRelationships.ManyToOne;
             }
             else if (sItemName == StringProtection.StringTable.Get(161404))
             {
-                EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.OneToMany;
+                cableInfo.CableRelationShips = DrawCableInfo.CableRelationships.OneToMany;
             }
             else if (sItemName == StringProtection.StringTable.Get(161432))
             {
-                EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.TerminalToOne;
+                cableInfo.CableRelationShips = DrawCableInfo.CableRelationships.TerminalToOne;
             }
             else if (sItemName == StringProtection.StringTable.Get(161464))
             {
-                EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.OneToTerminal;
+                cableInfo.CableRelationShips = DrawCableInfo.CableRelationships.OneToTerminal;
             }
             else if (sItemName == StringProtection.StringTable.Get(161498))
             {
-                EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationShips = DrawCableInfo.CableRelationships.ManyToMany;
+                cableInfo.CableRelationShips = DrawCableInfo.CableRelationships.ManyToMany;
             }
         }
         #endregion

@@ -63,19 +63,19 @@ namespace AldaVio
             GNCBCIOKDPILEJEEIKFDNGHGPLJEKGNBEGEP();
             GAIFENDFACJACELGAEIOJOMHJLAAFJCCNPOJ(null, null);
 
-            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.Refresh();
-            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.Refresh();
-            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.Refresh();
+            vectorDrawBaseControl1.Refresh();
+            vectorDrawBaseControl2.Refresh();
+            vectorDrawBaseControl3.Refresh();
 
             // Cursor and UCS axis are turned off after the refresh, leaving the views without
             // these markers once the reset is done.
-            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.GlobalRenderProperties.ShowCursor = false;
-            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.GlobalRenderProperties.ShowCursor = false;
-            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.GlobalRenderProperties.ShowCursor = false;
+            vectorDrawBaseControl1.ActiveDocument.GlobalRenderProperties.ShowCursor = false;
+            vectorDrawBaseControl2.ActiveDocument.GlobalRenderProperties.ShowCursor = false;
+            vectorDrawBaseControl3.ActiveDocument.GlobalRenderProperties.ShowCursor = false;
 
-            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.ShowUCSAxis = false;
-            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.ShowUCSAxis = false;
-            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.ShowUCSAxis = false;
+            vectorDrawBaseControl1.ActiveDocument.ShowUCSAxis = false;
+            vectorDrawBaseControl2.ActiveDocument.ShowUCSAxis = false;
+            vectorDrawBaseControl3.ActiveDocument.ShowUCSAxis = false;
         }
 
         private void InsertDrawing()
@@ -95,45 +95,45 @@ namespace AldaVio
 
             // The same display settings go to each of the three views so they look and pick alike:
             // no auto grips, axis and pick size 10.
-            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.EnableAutoGripOn = false;
-            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.GlobalRenderProperties.AxisSize = 10;
-            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.GlobalRenderProperties.PickSize = 10;
-            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.EnableAutoGripOn = false;
-            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.GlobalRenderProperties.AxisSize = 10;
-            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.GlobalRenderProperties.PickSize = 10;
-            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.EnableAutoGripOn = false;
-            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.GlobalRenderProperties.AxisSize = 10;
-            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.GlobalRenderProperties.PickSize = 10;
+            vectorDrawBaseControl1.ActiveDocument.EnableAutoGripOn = false;
+            vectorDrawBaseControl1.ActiveDocument.GlobalRenderProperties.AxisSize = 10;
+            vectorDrawBaseControl1.ActiveDocument.GlobalRenderProperties.PickSize = 10;
+            vectorDrawBaseControl2.ActiveDocument.EnableAutoGripOn = false;
+            vectorDrawBaseControl2.ActiveDocument.GlobalRenderProperties.AxisSize = 10;
+            vectorDrawBaseControl2.ActiveDocument.GlobalRenderProperties.PickSize = 10;
+            vectorDrawBaseControl3.ActiveDocument.EnableAutoGripOn = false;
+            vectorDrawBaseControl3.ActiveDocument.GlobalRenderProperties.AxisSize = 10;
+            vectorDrawBaseControl3.ActiveDocument.GlobalRenderProperties.PickSize = 10;
 
             // All three views take the same background colour, so the drawings blend with the
             // panel behind them.
-            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.Palette.Background = MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.BackColor;
-            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.Palette.Background = MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.BackColor;
-            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.Palette.Background = MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.BackColor;
+            vectorDrawBaseControl1.ActiveDocument.Palette.Background = MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.BackColor;
+            vectorDrawBaseControl2.ActiveDocument.Palette.Background = MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.BackColor;
+            vectorDrawBaseControl3.ActiveDocument.Palette.Background = MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.BackColor;
 
             // Existing entities are removed first so repeated calls replace the sample cable
             // instead of stacking copies.
-            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.ActiveLayOut.Entities.RemoveAll();
-            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.Redraw(true);
-            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.ActiveLayOut.Entities.RemoveAll();
-            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.Redraw(true);
-            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.ActiveLayOut.Entities.RemoveAll();
-            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.Redraw(true);
+            vectorDrawBaseControl1.ActiveDocument.ActiveLayOut.Entities.RemoveAll();
+            vectorDrawBaseControl1.ActiveDocument.Redraw(true);
+            vectorDrawBaseControl2.ActiveDocument.ActiveLayOut.Entities.RemoveAll();
+            vectorDrawBaseControl2.ActiveDocument.Redraw(true);
+            vectorDrawBaseControl3.ActiveDocument.ActiveLayOut.Entities.RemoveAll();
+            vectorDrawBaseControl3.ActiveDocument.Redraw(true);
 
-            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.ShowUCSAxis = false;
-            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.ShowUCSAxis = false;
-            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.ShowUCSAxis = false;
+            vectorDrawBaseControl1.ActiveDocument.ShowUCSAxis = false;
+            vectorDrawBaseControl2.ActiveDocument.ShowUCSAxis = false;
+            vectorDrawBaseControl3.ActiveDocument.ShowUCSAxis = false;
 
-            dcf = new DrawCableFunctions(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            dcf = new DrawCableFunctions(workspace);
 
             // All three cables share these endpoints, a span of 20 along X and 10 along Y from the
             // origin.
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.StartPoint = new gPoint(0, 0);
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.EndPoint = new gPoint(20, 10);
+            cableInfo.StartPoint = new gPoint(0, 0);
+            cableInfo.EndPoint = new gPoint(20, 10);
 
             // A null result stops the whole drawing before any view gets a cable, and the flag is
             // reset here so a later call can run again.
-            map_cable = (vdPolyline)dcf.CreateMapCable(StringProtection.StringTable.Get(161528), EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH, null, null, JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument);
+            map_cable = (vdPolyline)dcf.CreateMapCable(StringProtection.StringTable.Get(161528), cableInfo, null, null, vectorDrawBaseControl1.ActiveDocument);
             if (map_cable == null)
             {
                 IEPFHOEAKFPGNCJLAMJINOMNHAGFMFMLKKKL = false;
@@ -141,26 +141,26 @@ namespace AldaVio
             }
             // The entity is bound to the target document before setDocumentDefaults, so the
             // defaults come from the view it is added to.
-            map_cable.SetUnRegisterDocument(JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument);
+            map_cable.SetUnRegisterDocument(vectorDrawBaseControl1.ActiveDocument);
             map_cable.setDocumentDefaults();
-            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.ActiveLayOut.Entities.AddItem(map_cable);
+            vectorDrawBaseControl1.ActiveDocument.ActiveLayOut.Entities.AddItem(map_cable);
 
             // This view is the only one that gets the 3D form. The other two get the map form.
-            cable3d = (vdPolyline)dcf.CreateCable3D(StringProtection.StringTable.Get(161544), EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH, null, null, ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument);
-            cable3d.SetUnRegisterDocument(ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument);
+            cable3d = (vdPolyline)dcf.CreateCable3D(StringProtection.StringTable.Get(161544), cableInfo, null, null, vectorDrawBaseControl2.ActiveDocument);
+            cable3d.SetUnRegisterDocument(vectorDrawBaseControl2.ActiveDocument);
             cable3d.setDocumentDefaults();
-            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.ActiveLayOut.Entities.AddItem(cable3d);
+            vectorDrawBaseControl2.ActiveDocument.ActiveLayOut.Entities.AddItem(cable3d);
 
-            map_cable2 = (vdPolyline)dcf.CreateMapCable(StringProtection.StringTable.Get(161560), EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH, null, null, AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument);
-            map_cable2.SetUnRegisterDocument(AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument);
+            map_cable2 = (vdPolyline)dcf.CreateMapCable(StringProtection.StringTable.Get(161560), cableInfo, null, null, vectorDrawBaseControl3.ActiveDocument);
+            map_cable2.SetUnRegisterDocument(vectorDrawBaseControl3.ActiveDocument);
             map_cable2.setDocumentDefaults();
-            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.ActiveLayOut.Entities.AddItem(map_cable2);
+            vectorDrawBaseControl3.ActiveDocument.ActiveLayOut.Entities.AddItem(map_cable2);
 
             // Zooming runs only after every cable is added, so each view fits content that is
             // already there.
-            JMLKKADHPOCENMLNALNOOODAPFIOKNGLJNFC.ActiveDocument.CommandAction.Zoom(StringProtection.StringTable.Get(161576), null, null);
-            ACHLIBIBCMGEFHLNCAGAOACOAJLOHDKLMOAH.ActiveDocument.CommandAction.Zoom(StringProtection.StringTable.Get(161582), null, null);
-            AEGAPJOEHEDINLPHPIAMCBDEEIPICHEOFJJO.ActiveDocument.CommandAction.Zoom(StringProtection.StringTable.Get(161588), null, null);
+            vectorDrawBaseControl1.ActiveDocument.CommandAction.Zoom(StringProtection.StringTable.Get(161576), null, null);
+            vectorDrawBaseControl2.ActiveDocument.CommandAction.Zoom(StringProtection.StringTable.Get(161582), null, null);
+            vectorDrawBaseControl3.ActiveDocument.CommandAction.Zoom(StringProtection.StringTable.Get(161588), null, null);
 
             IEPFHOEAKFPGNCJLAMJINOMNHAGFMFMLKKKL = false;
         }

@@ -140,7 +140,7 @@ namespace AldaVio
             ELDNCJIGPIIGKGHJIANOCKPBEMKEPAGNBKON.Cursor = Cursors.No;
 
             // auto connect terminal
-            frm.dynamicDrawHelper.TypeDraw = DynamicDrawHelper.DrawType.wcAutoPlaceDestSys;
+            frm.dynamicDrawHelper.Mode = DynamicDrawHelper.DrawType.wcAutoPlaceDestSys;
             frm.dynamicDrawHelper.AutoPlaceSrcSysBlockName = DraggingItem.Name;
             // set dynamic prompt
             frm.dynamicDrawHelper.AutoPlaceDestDist = (double)MLNNKNJOHFHBJFHBFNPFEDJDNBCDPNIHPAHN.Value;
@@ -168,23 +168,23 @@ namespace AldaVio
             // with length 20 gives an end of (30, 5).
             gPoint point = new gPoint(startPoint.x + (double)MLNNKNJOHFHBJFHBFNPFEDJDNBCDPNIHPAHN.Value, startPoint.y);
 
-            DrawCableFunctions dcf = new DrawCableFunctions(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            DrawCableFunctions dcf = new DrawCableFunctions(workspace);
             // Events are frozen so the four property changes below do not each raise a change
             // notification; they are released once all are set.
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.FreezePropertyChangedEvent(true);
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationship = DrawCableInfo.CableRelationships.OneToOne;
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.EndPoint = point;
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.StartPoint = startPoint;
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableBubbleDrawMode = DrawCableInfo.CableBubbleDrawModes.Normal;
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.FreezePropertyChangedEvent(false);
+            cableInfo.FreezePropertyChangedEvent(true);
+            cableInfo.CableRelationship = DrawCableInfo.CableRelationships.OneToOne;
+            cableInfo.EndPoint = point;
+            cableInfo.StartPoint = startPoint;
+            cableInfo.CableBubbleDrawMode = DrawCableInfo.CableBubbleDrawModes.Normal;
+            cableInfo.FreezePropertyChangedEvent(false);
 
-            vdPolyline polyline1 = (vdPolyline)dcf.DrawCable(xlate.TR("Cable"), EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH, null, null, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ActiveDrawing);
+            vdPolyline polyline1 = (vdPolyline)dcf.DrawCable(xlate.TR("Cable"), cableInfo, null, null, workspace.ActiveDrawing);
 
             // The polyline gets a document before setDocumentDefaults, which needs a document to
             // take its defaults from, and before it is added to the layout.
-            polyline1.SetUnRegisterDocument(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ActiveDocument);
+            polyline1.SetUnRegisterDocument(workspace.ActiveDrawing);
             polyline1.setDocumentDefaults();
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ActiveDrawing.ActiveLayOut.Entities.AddItem(polyline1);
+            workspace.ActiveDrawing.ActiveLayOut.Entities.AddItem(polyline1);
             polyline1.Invalidate();
 
             // insert the dragged block at the end of the cable
@@ -200,7 +200,7 @@ namespace AldaVio
             }
 
             frm.vdScrollableControl1.BaseControl.ActiveDocument.UndoHistory.StoreUndoGroup(false, "InsertCables");
-            frm.dynamicDrawHelper.TypeDraw = DynamicDrawHelper.DrawType.wcDrawNone;
+            frm.dynamicDrawHelper.Mode = DynamicDrawHelper.DrawType.wcDrawNone;
         }
 
         void listView1_AfterLabelEdit(object sender, LabelEditEventArgs e)

@@ -58,21 +58,21 @@ namespace AldaVio
             // spinner. For example, a pick at (100, 50) with a value of 20 gives (80, 50). The
             // symbol is inserted at this start point and the cable ends at the pick.
             Ipt = new gPoint(RefPt.x - (double)MNOHKKPFIBCOBPOOBEBAJDHGGHOGDLGPFHOF.Value, RefPt.y);
-            dc = new DrawCableFunctions(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            dc = new DrawCableFunctions(workspace);
 
             // IsUpdating stays true while the cable settings are assigned one by one and is set
             // back to false after the last one.
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.IsUpdating = true;
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableRelationship = DrawCableInfo.CableRelationships.OneToOne;
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.EndPoint = RefPt;
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.StartPoint = Ipt;
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.CableBubbleDrawMode = DrawCableInfo.CableBubbleDrawModes.Normal;
-            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.IsUpdating = false;
+            cableInfo.IsUpdating = true;
+            cableInfo.CableRelationship = DrawCableInfo.CableRelationships.OneToOne;
+            cableInfo.EndPoint = RefPt;
+            cableInfo.StartPoint = Ipt;
+            cableInfo.CableBubbleDrawMode = DrawCableInfo.CableBubbleDrawModes.Normal;
+            cableInfo.IsUpdating = false;
 
-            pl = dc.DrawCableEx(AldaVio.Translation.xlate.TR("Start Next Cable continue select Insert Row last"), EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH, null, null, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ActiveDrawing);
-            pl.SetUnRegisterDocument(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ActiveDrawing);
+            pl = dc.DrawCableEx(AldaVio.Translation.xlate.TR("Start Next Cable continue select Insert Row last"), cableInfo, null, null, workspace.ActiveDrawing);
+            pl.SetUnRegisterDocument(workspace.ActiveDrawing);
             pl.SetDocumentDefaults();
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ActiveDrawing.ActiveLayOut.Entities.AddItem(pl);
+            workspace.ActiveDrawing.ActiveLayOut.Entities.AddItem(pl);
             pl.Invalidate();
 
             // Tag holds a file name or path, and the block is looked up by that name without its
@@ -150,7 +150,7 @@ namespace AldaVio
         {
             if (StringProtection.StringTable.IsIntact(916))
                 return;
-            if (EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH == null)
+            if (cableInfo == null)
                 return;
             // Stays true while the settings below change and is reset to false before the grid
             // refresh.
@@ -170,21 +170,21 @@ namespace AldaVio
                         // Raises YDelta to the stored value when the stored value is at least as
                         // large, so YDelta never drops below it. For example, a stored 5 with a
                         // YDelta of 3 gives 5.
-                        if (JODNDGOABEBCJGDJMGOPFMDFHFODGEPLDIEC >= EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.YDelta)
+                        if (JODNDGOABEBCJGDJMGOPFMDFHFODGEPLDIEC >= cableInfo.YDelta)
                         {
-                            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.YDelta = JODNDGOABEBCJGDJMGOPFMDFHFODGEPLDIEC;
+                            cableInfo.YDelta = JODNDGOABEBCJGDJMGOPFMDFHFODGEPLDIEC;
                         }
                         // Same rule for EndOffset: it is raised to the stored value, never
                         // lowered.
-                        if (NEOEDFGGINNKNJNNJOICMFIEMEFNLLOFFCIA >= EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.EndOffset)
+                        if (NEOEDFGGINNKNJNNJOICMFIEMEFNLLOFFCIA >= cableInfo.EndOffset)
                         {
-                            EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.EndOffset = NEOEDFGGINNKNJNNJOICMFIEMEFNLLOFFCIA;
+                            cableInfo.EndOffset = NEOEDFGGINNKNJNNJOICMFIEMEFNLLOFFCIA;
                         }
                         GKPOIPAHCJEHKBAJPENOMBANBKNNPAGIMEBA.Enabled = true;
                         PMHAKDOPLDPFBPGDHIELIIFIIMNJJJBGJFMJ.Enabled = true;
                         GENIHKDKOMOPLAJHDPCJHDPKJCLDEDOPIBKD.Enabled = true;
-                        EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.ShowBussFlag = false;
-                        EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.YPointPosition = DrawCableInfo.YpointPositions.Middle;
+                        cableInfo.ShowBussFlag = false;
+                        cableInfo.YPointPosition = DrawCableInfo.YpointPositions.Middle;
                         break;
                     }
                 case 1:
@@ -192,8 +192,8 @@ namespace AldaVio
                         GENIHKDKOMOPLAJHDPCJHDPKJCLDEDOPIBKD.Enabled = true;
                         PIDKBGNCGIDNFMNHNGPOEHMBLHHBIDCIEKPA.Enabled = true;
                         EADIOKEOOMMMFABMAPMBGIGKMJHBKJOIJCJN.Enabled = true;
-                        EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.ShowBussFlag = true;
-                        EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.YPointPosition = DrawCableInfo.YpointPositions.Top;
+                        cableInfo.ShowBussFlag = true;
+                        cableInfo.YPointPosition = DrawCableInfo.YpointPositions.Top;
                         break;
                     }
                 case 2:
@@ -201,8 +201,8 @@ namespace AldaVio
                         GENIHKDKOMOPLAJHDPCJHDPKJCLDEDOPIBKD.Enabled = true;
                         PIDKBGNCGIDNFMNHNGPOEHMBLHHBIDCIEKPA.Enabled = true;
                         EADIOKEOOMMMFABMAPMBGIGKMJHBKJOIJCJN.Enabled = true;
-                        EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.ShowBussFlag = true;
-                        EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.YPointPosition = DrawCableInfo.YpointPositions.Bottom;
+                        cableInfo.ShowBussFlag = true;
+                        cableInfo.YPointPosition = DrawCableInfo.YpointPositions.Bottom;
                         break;
                     }
                 case 3:
@@ -210,8 +210,8 @@ namespace AldaVio
                         GENIHKDKOMOPLAJHDPCJHDPKJCLDEDOPIBKD.Enabled = true;
                         PIDKBGNCGIDNFMNHNGPOEHMBLHHBIDCIEKPA.Enabled = true;
                         EADIOKEOOMMMFABMAPMBGIGKMJHBKJOIJCJN.Enabled = true;
-                        EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.ShowBussFlag = true;
-                        EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH.YPointPosition = DrawCableInfo.YpointPositions.Auto;
+                        cableInfo.ShowBussFlag = true;
+                        cableInfo.YPointPosition = DrawCableInfo.YpointPositions.Auto;
                         break;
                     }
             }
@@ -227,12 +227,12 @@ namespace AldaVio
 
         private void InitializeBindings()
         {
-            this.HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.DataSource = this.EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH;
+            this.HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.DataSource = this.cableInfo;
             // Existing bindings are cleared before the default update mode is set, so edits are
             // written back on each property change.
             base.DataBindings.Clear();
             this.DataBindings.DefaultDataSourceUpdateMode = System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged;
-            this.KANPPHBAPLNDIMNBEHJAECJOAHIIEBGOAMHN.SelectedObject = this.EEKFNFFHAGEMOMNGPKOOLEHBLHLIPEKDLKLH;
+            this.KANPPHBAPLNDIMNBEHJAECJOAHIIEBGOAMHN.SelectedObject = this.cableInfo;
             this.DJIJHLBGHDLLHGCNOMGPLFENMFFHOLJGOKCP.Properties.Items.AddEnum(typeof(DrawCableInfo.YpointPositions));
             this.KFFJHMBLEIBMMLBIHKNKOIBGHINJGBEKKMEI.Properties.Items.AddEnum(typeof(DrawCableInfo.CableBubbleDrawModes));
         }

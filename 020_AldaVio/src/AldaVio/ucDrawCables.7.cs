@@ -23,8 +23,8 @@ public partial class ucDrawCables :
         {
             str = oldProjectPath + "Cables.wcp";
             // With no settings loaded yet, nothing is written for the old project.
-            if (_cableInfo != null)
-                DrawCableInfo.Write(str, _cableInfo);
+            if (this.cableInfo != null)
+                DrawCableInfo.Write(str, this.cableInfo);
         }
 
         if (AldaVio.Workspace.Current.CurrentProjectLocation == null)
@@ -37,18 +37,18 @@ public partial class ucDrawCables :
             return;
         // Detach from the old settings object before swapping so its property changes no longer
         // reach this panel.
-        if (_cableInfo != null)
-            _cableInfo.PropertyChanged -= CableInfo_PropertyChanged;
-        _cableInfo = null;
-        _cableInfo = cableInfo;
-        _cableInfo.PropertyChanged += CableInfo_PropertyChanged;
-        gridControlCables.DataSource = _cableInfo;
+        if (this.cableInfo != null)
+            this.cableInfo.PropertyChanged -= CableInfo_PropertyChanged;
+        this.cableInfo = null;
+        this.cableInfo = cableInfo;
+        this.cableInfo.PropertyChanged += CableInfo_PropertyChanged;
+        gridControlCables.DataSource = this.cableInfo;
         // Both grids share one data source, so edits in either show the same settings object.
         vGridControlCableDetails.DataSource = gridControlCables.DataSource;
         gridControlCables.Enabled = true;
         UpdateCableSummary();
         // A relationship value outside these six cases leaves the relationship buttons unchanged.
-        switch (_cableInfo.CableRelationship)
+        switch (this.cableInfo.CableRelationship)
         {
             case DrawCableInfo.CableRelationships.OneToMany:
                 barCheckItemOneToMany.Down = true;
@@ -82,7 +82,7 @@ public partial class ucDrawCables :
     /// Throws if no project settings have been loaded yet, since the settings field is still null.
     /// </summary>
     private void barCheckItemShowCableLines_ItemClick(object sender, ItemClickEventArgs e) =>
-        _cableInfo.ShowCableLines = barCheckItemShowCableLines.Down;
+        this.cableInfo.ShowCableLines = barCheckItemShowCableLines.Down;
 
     private void barButtonItemOptionPage_ItemClick(
         object sender,
@@ -115,9 +115,9 @@ public partial class ucDrawCables :
         // Index 0 means single entry; every other index means multi entry, and the index also
         // picks the matching tab page.
         if (radioGroup.SelectedIndex != 0)
-            _cableInfo.EntryDatabaseSelection = DrawCableInfo.DatabaseEntryModes.MultiEntry;
+            this.cableInfo.EntryDatabaseSelection = DrawCableInfo.DatabaseEntryModes.MultiEntry;
         else
-            _cableInfo.EntryDatabaseSelection = DrawCableInfo.DatabaseEntryModes.SingleEntry;
+            this.cableInfo.EntryDatabaseSelection = DrawCableInfo.DatabaseEntryModes.SingleEntry;
         entryModeTabControl.SelectedTabPageIndex = radioGroup.SelectedIndex;
     }
 
@@ -189,7 +189,7 @@ public partial class ucDrawCables :
         object sender,
         ItemClickEventArgs e)
     {
-        _cableInfo.CableDrawSetting = cableDrawSettingControl.CableDrawSetting;
+        this.cableInfo.CableDrawSetting = cableDrawSettingControl.CableDrawSetting;
     }
 
     public void SettingsChanged()
@@ -228,6 +228,6 @@ public partial class ucDrawCables :
     private void barButtonItemWriteCablesLinesDrawing_ItemClick(
         object sender,
         ItemClickEventArgs e) =>
-        SettingsUtilities.WriteSetting(SettingsPaths.User, "Cables-WriteDrawing",
+        SettingsUtilities.SetProjectSetting(SettingsPaths.User, "Cables-WriteDrawing",
             barButtonItemWriteCablesLinesDrawing.Checked.ToString());
 }

@@ -872,7 +872,7 @@ namespace AldaVio
         {
             // The result is returned untyped. Callers must cast it to whatever type this frmMain
             // member actually returns.
-            return ((frmMain)mainForm).OMMNEBHIODBMAMPGNGMADBHKAENFPHBNLOCK();
+            return ((frmMain)mainForm).GetMRUItems();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -19,11 +19,11 @@ namespace AldaVio
         {
             add
             {
-                AAJBJNLCKKGFLANPEKICDPBHCAAEIFDHHCLA = (QueryProjectExplorerNodesDelegate)Delegate.Combine(AAJBJNLCKKGFLANPEKICDPBHCAAEIFDHHCLA, value);
+                queryProjectExplorerNodes = (QueryProjectExplorerNodesDelegate)Delegate.Combine(queryProjectExplorerNodes, value);
             }
             remove
             {
-                AAJBJNLCKKGFLANPEKICDPBHCAAEIFDHHCLA = (QueryProjectExplorerNodesDelegate)Delegate.Remove(AAJBJNLCKKGFLANPEKICDPBHCAAEIFDHHCLA, value);
+                queryProjectExplorerNodes = (QueryProjectExplorerNodesDelegate)Delegate.Remove(queryProjectExplorerNodes, value);
             }
         }
 
@@ -31,11 +31,11 @@ namespace AldaVio
         {
             add
             {
-                OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG += value;
+                projectNodesCleared += value;
             }
             remove
             {
-                OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG = (QueryProjectExplorerNodesDelegate)Delegate.Remove(OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG, value);
+                projectNodesCleared = (QueryProjectExplorerNodesDelegate)Delegate.Remove(projectNodesCleared, value);
             }
         }
 
@@ -43,11 +43,11 @@ namespace AldaVio
         {
             add
             {
-                HPLMCEGFBFJOMLAAICIEGNEFMHODAPCNFBON = (WCProjectExplorerNodeClickDelegate)Delegate.Combine(HPLMCEGFBFJOMLAAICIEGNEFMHODAPCNFBON, value);
+                projectExplorerNodeDoubleClick = (WCProjectExplorerNodeClickDelegate)Delegate.Combine(projectExplorerNodeDoubleClick, value);
             }
             remove
             {
-                HPLMCEGFBFJOMLAAICIEGNEFMHODAPCNFBON = (WCProjectExplorerNodeClickDelegate)Delegate.Remove(HPLMCEGFBFJOMLAAICIEGNEFMHODAPCNFBON, value);
+                projectExplorerNodeDoubleClick = (WCProjectExplorerNodeClickDelegate)Delegate.Remove(projectExplorerNodeDoubleClick, value);
             }
         }
 
@@ -57,16 +57,16 @@ namespace AldaVio
 
         public ucProjectExplorer()
         {
-            KKPIOIMMAJECILLCLNEMJBHDCBJIJOGBHOAK = new ProjectExplorerBOs();
+            projectExplorerBOs = new ProjectExplorer.ProjectExplorerBOs();
             InitializeComponent();
-            NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.MouseDoubleClick += (sender, e) =>
+            tlProjectExplorer.MouseDoubleClick += (sender, e) =>
                                                                       {
                                                                           // Only a click count of exactly two is acted on;
                                                                           // other counts reaching this handler are ignored.
                                                                           if (e.Clicks != 2)
                                                                               return;
 
-                                                                          TreeListHitInfo hitInfo = NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.CalcHitInfo(new System.Drawing.Point(e.X, e.Y));
+                                                                          TreeListHitInfo hitInfo = tlProjectExplorer.CalcHitInfo(new System.Drawing.Point(e.X, e.Y));
                                                                           TreeListNode t = hitInfo.Node;
                                                                           if (t == null)
                                                                               return;
@@ -83,16 +83,16 @@ namespace AldaVio
                                                                           // CommandInfo stays unset, so listeners must check
                                                                           // it before use.
                                                                           if (t.Tag is CommandInfo) eventArgs.CommandInfo = (CommandInfo)t.Tag;
-                                                                          eventArgs.WorkSpace = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK;
+                                                                          eventArgs.WorkSpace = wsp;
                                                                           // Listeners run before any default action; a
                                                                           // listener that sets Consumed to true stops the
                                                                           // drawing or command routing below for this
                                                                           // double-click.
-                                                                          if (HPLMCEGFBFJOMLAAICIEGNEFMHODAPCNFBON != null)
+                                                                          if (projectExplorerNodeDoubleClick != null)
                                                                           {
                                                                               eventArgs.Consumed = false;
 
-                                                                              HPLMCEGFBFJOMLAAICIEGNEFMHODAPCNFBON(this, eventArgs);
+                                                                              projectExplorerNodeDoubleClick(this, eventArgs);
 
                                                                               // With several listeners attached, all of them run
                                                                               // and only the Consumed value left by the last one
@@ -111,7 +111,7 @@ namespace AldaVio
                                                                               // CheckedOut is read through Value, so a drawing
                                                                               // whose CheckedOut has no value throws here instead
                                                                               // of being routed.
-                                                                              this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandRouter(StringProtection.StringTable.Get(804970), LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, dr.ToString(), dr.CheckedOut.Value);
+                                                                              this.wsp.Commands.CommandRouter(StringProtection.StringTable.Get(804970), wsp, dr.ToString(), dr.CheckedOut.Value);
                                                                               return;
                                                                           }
 
@@ -122,7 +122,7 @@ namespace AldaVio
                                                                           if (t.Tag.ToString().Contains(StringProtection.StringTable.Get(804996)))
                                                                           {
                                                                               string[] parts = t.Tag.ToString().Split('|');
-                                                                              this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandRouter(parts[0].ToString(), LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, parts[1]);
+                                                                              this.wsp.Commands.CommandRouter(parts[0].ToString(), wsp, parts[1]);
                                                                               return;
                                                                           }
                                                                           else if (t.Tag is CommandInfo)
@@ -130,12 +130,12 @@ namespace AldaVio
                                                                               CommandInfo x = (CommandInfo)t.Tag;
                                                                               if (x.Args == null)
                                                                               {
-                                                                                  this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandRouter(x);
+                                                                                  this.wsp.Commands.CommandRouter(x);
                                                                                   
                                                                               }
                                                                               else
                                                                               {
-                                                                                  LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandRouter(x, x.Args);
+                                                                                  wsp.Commands.CommandRouter(x, x.Args);
                                                                               }
 
                                                                               return;
@@ -147,12 +147,12 @@ namespace AldaVio
                                                                               // command with an extra true flag.
                                                                               if (t.Tag.ToString().StartsWith(StringProtection.StringTable.Get(805002)))
                                                                               {
-                                                                                  this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandRouter(t.Tag.ToString().Substring(2), LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, true);
+                                                                                  this.wsp.Commands.CommandRouter(t.Tag.ToString().Substring(2), wsp, true);
                                                                                   return;
                                                                               }
                                                                               // Any other tag is routed by its plain text as the
                                                                               // command.
-                                                                              this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandRouter(t.Tag.ToString());
+                                                                              this.wsp.Commands.CommandRouter(t.Tag.ToString());
                                                                           }
                                                                       };
 
@@ -162,18 +162,18 @@ namespace AldaVio
 
         public void InitControl(Workspace ws)
         {
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK = ws;
+            wsp = ws;
             // InitControl must run before any double-click or reload, because the handlers use the
             // workspace stored here.
-            LGMAFEBGBLOGDNOJOJONPKJDFMPNBFODJHEO(StringProtection.StringTable.Get(804924));
-            ((TreeListColumn)(NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.Columns[1])).Visible = false;
-            ((TreeListColumn)(NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.Columns[2])).Visible = false;
+            Initialize(StringProtection.StringTable.Get(804924));
+            ((TreeListColumn)(tlProjectExplorer.Columns[1])).Visible = false;
+            ((TreeListColumn)(tlProjectExplorer.Columns[2])).Visible = false;
             // Only the first column stays visible, and it is kept at least 300 pixels wide so
             // entry names stay readable.
-            NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.Columns[3].Visible=false;
-            NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.Columns[4].Visible = false;
-            ((TreeListColumn)(NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.Columns[0])).MinWidth = 300;
-            ((TreeListColumn)(NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.Columns[5])).Visible = false;
+            tlProjectExplorer.Columns[3].Visible=false;
+            tlProjectExplorer.Columns[4].Visible = false;
+            ((TreeListColumn)(tlProjectExplorer.Columns[0])).MinWidth = 300;
+            ((TreeListColumn)(tlProjectExplorer.Columns[5])).Visible = false;
         }
         #endregion
 
@@ -184,15 +184,15 @@ namespace AldaVio
             // called from worker threads; the caller waits until the rebuild finishes.
             this.Invoke((MethodInvoker)delegate
             {
-                this.NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.ClearNodes();
+                this.tlProjectExplorer.ClearNodes();
                 // ProjectNodesCleared fires after the tree is emptied and before nodes are added
                 // back, letting subscribers add their own entries with a null parent.
-                if (OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG != null)
-                    OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG(this, new QueryProjectExplorerNodes(null, LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK));
-                LGMAFEBGBLOGDNOJOJONPKJDFMPNBFODJHEO(StringProtection.StringTable.Get(805010));
+                if (projectNodesCleared != null)
+                    projectNodesCleared(this, new QueryProjectExplorerNodes(null, wsp));
+                Initialize(StringProtection.StringTable.Get(805010));
                 this.RefreshNodes();
                 // Every node is expanded after the rebuild, so earlier collapse state is not kept.
-                NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.ExpandAll();
+                tlProjectExplorer.ExpandAll();
             });
         }
         #endregion

@@ -23,36 +23,36 @@ namespace AldaVio
 
             // The root node has no cell values; every section node below hangs off it, so it must
             // be created before them.
-            LGAPOLCFKDNHGKJHDHFNOBFMINLEEMCJNJKJ = (DevExpress.XtraTreeList.Nodes.TreeListNode)NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(null, null);
-            MAEIMIBBBGGPIMCKKJCKOFHBIHKOGCIABHLG = (DevExpress.XtraTreeList.Nodes.TreeListNode)NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] {xlate.TR("Trash")}, LGAPOLCFKDNHGKJHDHFNOBFMINLEEMCJNJKJ, 0, 1, -1);
+            rootNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)tlProjectExplorer.AppendNode(null, null);
+            trashNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)tlProjectExplorer.AppendNode(new object[] {xlate.TR("Trash")}, rootNode, 0, 1, -1);
 
             // This node holds a command name string, not a CommandInfo, unlike the nodes made by
             // RegisterChildNode.
-            MAEIMIBBBGGPIMCKKJCKOFHBIHKOGCIABHLG.Tag = "CommCommand_ShowTrash";
+            trashNode.Tag = "CommCommand_ShowTrash";
 
             // "Activate the project", "Open Project" and "Project Settings" all resolve to the
             // same broker command, so they run the same action.
-            RegisterChildNode(xlate.TR("Activate the project"), "CommCommand_OpenProject", MAEIMIBBBGGPIMCKKJCKOFHBIHKOGCIABHLG, 39, 39);
-            RegisterChildNode(xlate.TR("New Project"), "CommCommand_NewProject", MAEIMIBBBGGPIMCKKJCKOFHBIHKOGCIABHLG, 26, 26);
-            RegisterChildNode(xlate.TR("Open Project"), "CommCommand_OpenProject", MAEIMIBBBGGPIMCKKJCKOFHBIHKOGCIABHLG, 26, 26);
-            RegisterChildNode(xlate.TR("Close Project"), "CommCommand_CloseProject", MAEIMIBBBGGPIMCKKJCKOFHBIHKOGCIABHLG, 26, 26);
-            RegisterChildNode(xlate.TR("Project Settings"), "CommCommand_OpenProject", MAEIMIBBBGGPIMCKKJCKOFHBIHKOGCIABHLG, 26, 26);
-            RegisterChildNode(xlate.TR("New Folder"), "CommCommand_LibraryNewLibraryFolder", MAEIMIBBBGGPIMCKKJCKOFHBIHKOGCIABHLG, 26, 26);
-            RegisterChildNode(xlate.TR("Import Project"), "CommCommand_ImportProjectFromFile", MAEIMIBBBGGPIMCKKJCKOFHBIHKOGCIABHLG, 26, 26);
-            RegisterChildNode(xlate.TR("Empty Trash"), "CommCommand_EmptyTrash", MAEIMIBBBGGPIMCKKJCKOFHBIHKOGCIABHLG, 26, 26);
+            RegisterChildNode(xlate.TR("Activate the project"), "CommCommand_OpenProject", trashNode, 39, 39);
+            RegisterChildNode(xlate.TR("New Project"), "CommCommand_NewProject", trashNode, 26, 26);
+            RegisterChildNode(xlate.TR("Open Project"), "CommCommand_OpenProject", trashNode, 26, 26);
+            RegisterChildNode(xlate.TR("Close Project"), "CommCommand_CloseProject", trashNode, 26, 26);
+            RegisterChildNode(xlate.TR("Project Settings"), "CommCommand_OpenProject", trashNode, 26, 26);
+            RegisterChildNode(xlate.TR("New Folder"), "CommCommand_LibraryNewLibraryFolder", trashNode, 26, 26);
+            RegisterChildNode(xlate.TR("Import Project"), "CommCommand_ImportProjectFromFile", trashNode, 26, 26);
+            RegisterChildNode(xlate.TR("Empty Trash"), "CommCommand_EmptyTrash", trashNode, 26, 26);
 
             // "Libraries" is not passed through xlate.TR, so it shows untranslated in every
             // language.
-            KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC = (DevExpress.XtraTreeList.Nodes.TreeListNode)NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] {"Libraries"}, LGAPOLCFKDNHGKJHDHFNOBFMINLEEMCJNJKJ, 0, 1, -1);
-            JHKHNBMHEADONNJFNDJFMGBOAFGJMLKEFKEO = (DevExpress.XtraTreeList.Nodes.TreeListNode)NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { xlate.TR("No active Project") }, LGAPOLCFKDNHGKJHDHFNOBFMINLEEMCJNJKJ, 0, 1, -1);
+            librariesNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)tlProjectExplorer.AppendNode(new object[] {"Libraries"}, rootNode, 0, 1, -1);
+            noProjectNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)tlProjectExplorer.AppendNode(new object[] { xlate.TR("No active Project") }, rootNode, 0, 1, -1);
 
-            RegisterChildNode(xlate.TR("Network Settings"), "CommCommand_ShowConnect", JHKHNBMHEADONNJFNDJFMGBOAFGJMLKEFKEO, 33, 33);
-            RegisterChildNode(xlate.TR("Trash"), "CommCommand_ShowTrash", JHKHNBMHEADONNJFNDJFMGBOAFGJMLKEFKEO, 33, 33);
+            RegisterChildNode(xlate.TR("Network Settings"), "CommCommand_ShowConnect", noProjectNode, 33, 33);
+            RegisterChildNode(xlate.TR("Trash"), "CommCommand_ShowTrash", noProjectNode, 33, 33);
 
             // Drawings are scanned from the folder containing MSProjectPath, not from the path
             // argument, which this method never reads.
             projectFilePath = System.IO.Path.GetDirectoryName(MSProjectPath);
-            ScanProjectFolder(projectFilePath, JHKHNBMHEADONNJFNDJFMGBOAFGJMLKEFKEO);
+            ScanProjectFolder(projectFilePath, noProjectNode);
 
             #endregion
 
@@ -68,10 +68,10 @@ namespace AldaVio
 
             // The trailing -1 is passed as the parent image index; each caller supplies its own
             // normal and selected image indexes.
-            TreeListNode cNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { NodeDisplayText},ParentNode,ImagelistIndex,SelectedImageIndex,-1);
+            TreeListNode cNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)tlProjectExplorer.AppendNode(new object[] { NodeDisplayText},ParentNode,ImagelistIndex,SelectedImageIndex,-1);
 
             //Get the command from the command broker.
-            CommandInfo ci = (CommandInfo)LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CommandBroker[CommandName];
+            CommandInfo ci = (CommandInfo)wsp.CommandBroker[CommandName];
             //assign the command to the node.
             cNode.Tag = ci;
 
@@ -86,7 +86,7 @@ namespace AldaVio
         /// <param name="ci">Command assigned to the node</param>
         public TreeListNode RegisterChildNode(string NodeDisplayText, DevExpress.XtraTreeList.Nodes.TreeListNode ParentNode, int ImagelistIndex, int SelectedImageIndex,CommandInfo ci)
         {
-            TreeListNode cNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { NodeDisplayText},ParentNode,ImagelistIndex,SelectedImageIndex,-1);
+            TreeListNode cNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)tlProjectExplorer.AppendNode(new object[] { NodeDisplayText},ParentNode,ImagelistIndex,SelectedImageIndex,-1);
             cNode.Tag = ci;
 
             return cNode;
@@ -103,9 +103,9 @@ namespace AldaVio
             {
                 // Nodes.IndexOf only searches the top-level collection, so a nested child is never
                 // found here and stays in the tree.
-                p = (NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.Nodes.IndexOf(node));
+                p = (tlProjectExplorer.Nodes.IndexOf(node));
                 if(p >= 0)
-                    NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.Nodes.Remove(node);   
+                    tlProjectExplorer.Nodes.Remove(node);   
             }
         }
 
@@ -128,7 +128,7 @@ namespace AldaVio
                 {
                     // Folders are appended before files, so under each parent the subfolders are
                     // listed first.
-                    TreeListNode dirNode = (TreeListNode)NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { sd.ToString() }, ParentNode.Id, 0, 1, -1);
+                    TreeListNode dirNode = (TreeListNode)tlProjectExplorer.AppendNode(new object[] { sd.ToString() }, ParentNode.Id, 0, 1, -1);
                     dirNode.Tag = new DrawingFolderInfo(sd.ToString());
                     ScanDrawings(sd.FullName, dirNode);
                 }
@@ -145,7 +145,7 @@ namespace AldaVio
 				}
 				fullPath = f.FullName;
 				//Check for drawing entry.
-				drCollection = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection;
+				drCollection = wsp.DataAccess.DrawingsCollection;
 				drCollection.QueryReset();
 				drCollection.Query.Where(drCollection.Query.DrawingPath == fullPath);
 				
@@ -160,17 +160,17 @@ namespace AldaVio
                 // Image 35 marks a checked-out drawing and 34 one that is not checked out.
                 if (dr.CheckedOut == true)
                 {
-                    lNode = (TreeListNode)NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { dr.DrawingName, dr.DrawingPath, dr.CheckedOut, dr.DrawingShort, dr.CurrentRevision, dr.DrawingGUID }, ParentNode.Id, 35, 35, -1);
+                    lNode = (TreeListNode)tlProjectExplorer.AppendNode(new object[] { dr.DrawingName, dr.DrawingPath, dr.CheckedOut, dr.DrawingShort, dr.CurrentRevision, dr.DrawingGUID }, ParentNode.Id, 35, 35, -1);
                 }
                 else
                 {
-                    lNode = (TreeListNode)NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { dr.DrawingName, dr.DrawingPath, dr.CheckedOut, dr.DrawingShort, dr.CurrentRevision, dr.DrawingGUID }, ParentNode.Id, 34, 34, -1);
+                    lNode = (TreeListNode)tlProjectExplorer.AppendNode(new object[] { dr.DrawingName, dr.DrawingPath, dr.CheckedOut, dr.DrawingShort, dr.CurrentRevision, dr.DrawingGUID }, ParentNode.Id, 34, 34, -1);
                 }
                 cInfo = new CommandInfo();
                 cInfo.CommandLongName = xlate.TR("Open Project Drawing");
                 // The open command receives the owning object, the drawing GUID and the check-out
                 // state as read during this scan.
-                cInfo.Args = new object[] { LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, dr.DrawingGUID, dr.CheckedOut};
+                cInfo.Args = new object[] { wsp, dr.DrawingGUID, dr.CheckedOut};
                 lNode.Tag = cInfo;
 
 			}

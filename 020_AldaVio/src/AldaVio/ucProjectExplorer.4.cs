@@ -47,7 +47,7 @@ namespace AldaVio
                 {
                     // Folder nodes use image 0 and select image 1. Their Tag holds a
                     // DrawingFolderInfo rather than a command.
-                    folderNode = NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { subFolder.ToString() }, parentNode.Id, 0, 1, -1);
+                    folderNode = tlProjectExplorer.AppendNode(new object[] { subFolder.ToString() }, parentNode.Id, 0, 1, -1);
                     folderNode.Tag = new DrawingFolderInfo(subFolder.FullName);
                     AddDrawingNodes(subFolder.FullName, folderNode, connection);
                 }
@@ -69,12 +69,12 @@ namespace AldaVio
                 {
                     // Only the first match is used if several records share the same full path.
                     drawing = (Drawings)drawings[0];
-                    drawingNode = NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { drawing.DrawingName, "OpenedByOtherSwitch", string.Empty, drawing.DrawingShort, drawing.DrawingLong, drawing.DrawingPath }, parentNode.Id, 35, 35, -1);
+                    drawingNode = tlProjectExplorer.AppendNode(new object[] { drawing.DrawingName, "OpenedByOtherSwitch", string.Empty, drawing.DrawingShort, drawing.DrawingLong, drawing.DrawingPath }, parentNode.Id, 35, 35, -1);
                     command = new CommandInfo();
                     command.Caption = "Opendrawingintab";
                     // The node's command carries the path and true; the double-click or command
                     // handler reads these parameters in this order.
-                    command.Parameters = new object[] { LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, drawing.DrawingPath, true };
+                    command.Parameters = new object[] { wsp, drawing.DrawingPath, true };
                     command.Tag = drawing;
                     drawingNode.Tag = command;
                 }
@@ -97,7 +97,7 @@ namespace AldaVio
             for (folderIndex = 0; folderIndex < subFolders.Length; folderIndex++)
             {
                 subFolder = subFolders[folderIndex];
-                folderNode = NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { subFolder.ToString() }, Convert.ToInt32(parentNode.Id), 0, 1, -1);
+                folderNode = tlProjectExplorer.AppendNode(new object[] { subFolder.ToString() }, Convert.ToInt32(parentNode.Id), 0, 1, -1);
                 AddBackupFileNodes(subFolder.FullName, folderNode);
             }
             System.IO.FileInfo[] files = folder.GetFiles("*.drw");
@@ -105,8 +105,8 @@ namespace AldaVio
             for (int fileIndex = 0; fileIndex < files.Length; fileIndex++)
             {
                 System.IO.FileInfo file = files[fileIndex];
-                fileNode = NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { file.Name }, parentNode.Id, 28, 28, -1);
-                command = new CommandInfo("CommandCaption_RestoreBackupFile", string.Empty, new object[] { LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, file.FullName });
+                fileNode = tlProjectExplorer.AppendNode(new object[] { file.Name }, parentNode.Id, 28, 28, -1);
+                command = new CommandInfo("CommandCaption_RestoreBackupFile", string.Empty, new object[] { wsp, file.FullName });
                 fileNode.Tag = command;
             }
         }
@@ -116,28 +116,28 @@ namespace AldaVio
         /// <summary>
         /// Opens the tree list's column customization window.
         /// </summary>
-        private void CustomizeColumnsClick(object sender, EventArgs e) => NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.ColumnsCustomization();
+        private void CustomizeColumnsClick(object sender, EventArgs e) => tlProjectExplorer.ColumnsCustomization();
 
         private void OpenProjectFolderClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Without a current project there is no folder to open.
-            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation == null)
+            if (wsp.CurrentProjectLocation == null)
             {
                 return;
             }
             // Process.Start on a directory path opens it in the shell's file browser.
-            System.Diagnostics.Process.Start(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.ProjectPath);
+            System.Diagnostics.Process.Start(wsp.CurrentProjectLocation.ProjectPath);
         }
 
         private void ProjectInfoClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             frmProjectInfoGrid projectInfo;
-            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation == null)
+            if (wsp.CurrentProjectLocation == null)
             {
                 return;
             }
-            projectInfo = new frmProjectInfoGrid(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
-            projectInfo.MdiParent = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.ParentContainer;
+            projectInfo = new frmProjectInfoGrid(wsp);
+            projectInfo.MdiParent = wsp.ParentContainer;
             projectInfo.Show();
         }
 
@@ -171,76 +171,76 @@ namespace AldaVio
 
             // With no project open, the main tree is cleared and both event handlers still run, so
             // subscribers can add their own nodes to an empty explorer.
-            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation == null)
+            if (wsp.CurrentProjectLocation == null)
             {
-                KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC.Nodes.Clear();
-                if (OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG != null)
+                librariesNode.Nodes.Clear();
+                if (projectNodesCleared != null)
                 {
-                    OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG(this, new QueryProjectExplorerNodes(KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC, LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK));
+                    projectNodesCleared(this, new QueryProjectExplorerNodes(librariesNode, wsp));
                 }
-                if (AAJBJNLCKKGFLANPEKICDPBHCAAEIFDHHCLA != null)
+                if (queryProjectExplorerNodes != null)
                 {
-                    AAJBJNLCKKGFLANPEKICDPBHCAAEIFDHHCLA(this, new QueryProjectExplorerNodes(LGAPOLCFKDNHGKJHDHFNOBFMINLEEMCJNJKJ, LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK));
+                    queryProjectExplorerNodes(this, new QueryProjectExplorerNodes(rootNode, wsp));
                 }
                 return;
             }
 
             // Settings and project state are loaded before the trees are cleared and rebuilt, so
             // the nodes built below reflect the current state.
-            ProjectExplorerSettings.Load(System.IO.Path.Combine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.ProjectPath, "ProjectExplorer"), LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.RefreshProjectState();
-            KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC.Nodes.Clear();
-            JHKHNBMHEADONNJFNDJFMGBOAFGJMLKEFKEO.Nodes.Clear();
-            if (OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG != null)
+            ProjectExplorerSettings.Load(System.IO.Path.Combine(wsp.CurrentProjectLocation.ProjectPath, "ProjectExplorer"), wsp);
+            wsp.RefreshProjectState();
+            librariesNode.Nodes.Clear();
+            noProjectNode.Nodes.Clear();
+            if (projectNodesCleared != null)
             {
-                OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG(this, new QueryProjectExplorerNodes(KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC, LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK));
+                projectNodesCleared(this, new QueryProjectExplorerNodes(librariesNode, wsp));
             }
             // These two category nodes are registered before the backup files are appended under
             // the same parent.
-            RegisterChildNode(Application.GetResource("Pendingtransferdrawings"), "TransferDrawingProjectExplorerPending", JHKHNBMHEADONNJFNDJFMGBOAFGJMLKEFKEO, 33, 33);
-            RegisterChildNode(Application.GetResource("Backupfiles"), "RestoreBackupProjectExplorerBackup", JHKHNBMHEADONNJFNDJFMGBOAFGJMLKEFKEO, 33, 33);
+            RegisterChildNode(Application.GetResource("Pendingtransferdrawings"), "TransferDrawingProjectExplorerPending", noProjectNode, 33, 33);
+            RegisterChildNode(Application.GetResource("Backupfiles"), "RestoreBackupProjectExplorerBackup", noProjectNode, 33, 33);
 
             backupPath = (string)AldaVio.CommonPaths.Paths.GetSupportPath("Backup");
-            AddBackupFileNodes(backupPath, JHKHNBMHEADONNJFNDJFMGBOAFGJMLKEFKEO);
+            AddBackupFileNodes(backupPath, noProjectNode);
 
             // The node returned here becomes the parent for the project folder nodes. The same
             // field is later reused for each related project node.
-            KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN = RefreshOldTreeNode((AldaVio.ProjectFileFunctions.ProjectLocatorFile)LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation, KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC);
-            AddProjectFolderNodes((string)LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.ProjectPath, KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN);
+            currentProjectNode = RefreshOldTreeNode((AldaVio.ProjectFileFunctions.ProjectLocatorFile)wsp.CurrentProjectLocation, librariesNode);
+            AddProjectFolderNodes((string)wsp.CurrentProjectLocation.ProjectPath, currentProjectNode);
             // The shared drawings collection is detached before reloading, so LoadAll starts from
             // fresh data rather than merging into earlier entities.
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.DetachEntityCollection();
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.LoadAll();
+            wsp.DataAccess.DrawingsCollection.DetachEntityCollection();
+            wsp.DataAccess.DrawingsCollection.LoadAll();
 
-            openDrawingNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { Application.GetResource("Selectdrawingtoopen") }, KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC);
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.RelatedProjectsCollection.LoadAll();
+            openDrawingNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)tlProjectExplorer.AppendNode(new object[] { Application.GetResource("Selectdrawingtoopen") }, librariesNode);
+            wsp.DataAccess.RelatedProjectsCollection.LoadAll();
             // Related project nodes are built only when the database lists related projects. Each
             // is filled through its own connection.
-            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.RelatedProjectsCollection.Count > 0)
+            if (wsp.DataAccess.RelatedProjectsCollection.Count > 0)
             {
-                foreach (ProjectLocatorConnectionElement connection in LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.RelatedProjectsConnections)
+                foreach (ProjectLocatorConnectionElement connection in wsp.RelatedProjectsConnections)
                 {
-                    KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN = AddRelatedProjectNode(connection, openDrawingNode);
-                    AddDrawingNodes((string)connection.Plf.ProjectPath, KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN, connection);
+                    currentProjectNode = AddRelatedProjectNode(connection, openDrawingNode);
+                    AddDrawingNodes((string)connection.Plf.ProjectPath, currentProjectNode, connection);
                 }
             }
 
-            if (AAJBJNLCKKGFLANPEKICDPBHCAAEIFDHHCLA != null)
+            if (queryProjectExplorerNodes != null)
             {
-                AAJBJNLCKKGFLANPEKICDPBHCAAEIFDHHCLA(this, new QueryProjectExplorerNodes(LGAPOLCFKDNHGKJHDHFNOBFMINLEEMCJNJKJ, LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK));
+                queryProjectExplorerNodes(this, new QueryProjectExplorerNodes(rootNode, wsp));
             }
 
             // Connections are detached only after every drawing query above has run.
-            KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC.ExpandAll();
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DetackAllConnections();
+            librariesNode.ExpandAll();
+            wsp.DataAccess.DetackAllConnections();
         }
 
         private void ProjectExplorerLoad(object sender, EventArgs e)
         {
             // The return value is discarded here.
             AldaVio.CommonPaths.Paths.GetSupportPath("demo.aspx");
-            NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.ExpandAll();
-            NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.OptionsBehavior.Editable = true;
+            tlProjectExplorer.ExpandAll();
+            tlProjectExplorer.OptionsBehavior.Editable = true;
         }
         #endregion
     }

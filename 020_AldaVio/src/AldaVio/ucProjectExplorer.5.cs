@@ -24,64 +24,64 @@ namespace AldaVio
         {
             // The tree is emptied before the null check, so a null path still leaves an empty
             // explorer; nothing else in this method runs on null.
-            this.KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC.Nodes.Clear();
+            this.librariesNode.Nodes.Clear();
             if (Path == null)
             {
                 XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(806576)));
                 return;
             }
 
-            Console.WriteLine(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.ProjectPath + StringProtection.StringTable.Get(806654), LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.LoadRelatedProjectsConnections();
+            Console.WriteLine(wsp.CurrentProjectLocation.ProjectPath + StringProtection.StringTable.Get(806654), wsp);
+            wsp.LoadRelatedProjectsConnections();
 
             //append the current project nodes
-            this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN = CreateProjectNodes(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.TheProjectFile, this.KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC);
+            this.currentProjectNode = CreateProjectNodes(wsp.TheProjectFile, this.librariesNode);
             // The node returned by CreateProjectNodes is the relations folder, not the project
             // node itself, so project files are appended under that folder.
-            AppendProjectFiles(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.TheProjectFile.ProjectPath, this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN);
-            if (this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN != null)
-                this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN.Expanded = true;
-            this.KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC.ExpandAll();
+            AppendProjectFiles(wsp.TheProjectFile.ProjectPath, this.currentProjectNode);
+            if (this.currentProjectNode != null)
+                this.currentProjectNode.Expanded = true;
+            this.librariesNode.ExpandAll();
 
-            TreeListNode root = this.NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(806674)) }, this.KOPLOAGPNMFPLLECEHIFBABHAKGCCFFDPLAC);
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.RelatedProjectsCollection.LoadAll();
+            TreeListNode root = this.tlProjectExplorer.AppendNode(new object[] { AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(806674)) }, this.librariesNode);
+            wsp.DataAccess.RelatedProjectsCollection.LoadAll();
 
             // The collection is loaded and counted here, but the loop walks
             // RelatedProjectsConnections, loaded earlier by LoadRelatedProjectsConnections; the
             // count only gates whether the loop runs.
-            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.RelatedProjectsCollection.Count > 0)
+            if (wsp.DataAccess.RelatedProjectsCollection.Count > 0)
             {
-                foreach (ProjectLocatorConnectionElement rlf in LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.RelatedProjectsConnections)
+                foreach (ProjectLocatorConnectionElement rlf in wsp.RelatedProjectsConnections)
                 {
                     // The field is overwritten by each related project node, so after the loop it
                     // holds the last related project's node, or the current project's node if none
                     // were added.
-                    this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN = AppendRelatedProjectNode(rlf, root);
+                    this.currentProjectNode = AppendRelatedProjectNode(rlf, root);
                     AppendRelatedProjectFiles(
                        rlf.Plf.ProjectPath,
-                       this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN,
+                       this.currentProjectNode,
                        rlf);
                 }
             }
 
-            if (AAJBJNLCKKGFLANPEKICDPBHCAAEIFDHHCLA != null)
-                AAJBJNLCKKGFLANPEKICDPBHCAAEIFDHHCLA(this, new QueryProjectExplorerNodes(this.LGAPOLCFKDNHGKJHDHFNOBFMINLEEMCJNJKJ, LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK));
+            if (queryProjectExplorerNodes != null)
+                queryProjectExplorerNodes(this, new QueryProjectExplorerNodes(this.rootNode, wsp));
 
             // The recent entry is the project path joined directly with the file name, so the path
             // is expected to end with a separator.
-            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.TheProjectFile != null)
-                LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.AddRecentProject(
-                    LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.TheProjectFile.ProjectName,
-                    LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.TheProjectFile.ProjectPath + LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.FileName);
+            if (wsp.TheProjectFile != null)
+                wsp.MainForm.AddRecentProject(
+                    wsp.TheProjectFile.ProjectName,
+                    wsp.TheProjectFile.ProjectPath + wsp.CurrentProjectLocation.FileName);
 
-            FillRecentProjects(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.RecentProjects);
+            FillRecentProjects(wsp.MainForm.RecentProjects);
 
-            this.imcboCurrProj.EditValue = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.ProjectName;
+            this.imcboCurrProj.EditValue = wsp.CurrentProjectLocation.ProjectName;
 
             // This reads TheProjectFile.ProjectName without the null check used above, so a null
             // project file throws here.
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.ProjectStatusItem.Caption =
-                AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(806734)) + LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.TheProjectFile.ProjectName;
+            wsp.MainForm.ProjectStatusItem.Caption =
+                AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(806734)) + wsp.TheProjectFile.ProjectName;
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace AldaVio
             // The start-up window alone does not count as an open document, so closing with only
             // it open shows no warning.
             bool startUpOpen = false;
-            foreach (Form f in LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.MdiChildren)
+            foreach (Form f in wsp.MainForm.MdiChildren)
             {
                 if (f is frmStartUp)
                     startUpOpen = true;
@@ -102,14 +102,14 @@ namespace AldaVio
 
             if (showWarnings)
             {
-                bool onlyStartUp = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.MdiChildren.Length == 1 && startUpOpen;
-                if (!onlyStartUp && LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.MdiChildren.Length > 0)
+                bool onlyStartUp = wsp.MainForm.MdiChildren.Length == 1 && startUpOpen;
+                if (!onlyStartUp && wsp.MainForm.MdiChildren.Length > 0)
                 {
                     XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(806776)));
 
                     // The child array is taken before closing, and each Close removes a form from
                     // MdiChildren, so the loop never walks a list that changes under it.
-                    Form[] forms = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.MdiChildren;
+                    Form[] forms = wsp.MainForm.MdiChildren;
                     foreach (Form form in forms)
                         form.Close();
                 }
@@ -117,24 +117,24 @@ namespace AldaVio
 
             // Listeners are told of the change before the project file is set to null, so they
             // still see the outgoing project.
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.OnProjectChanging(new WCProjectChangingEventArgs(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.TheProjectFile, null));
+            wsp.OnProjectChanging(new WCProjectChangingEventArgs(wsp.TheProjectFile, null));
             // This assigns the member of this control, not the one on the object used above.
             TheProjectFile = null;
 
             //clear the project explorer nodes...
-            this.NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.Nodes.Clear();
+            this.tlProjectExplorer.Nodes.Clear();
 
             // A null node set tells subscribers there is no project to add nodes for.
-            if (OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG != null)
-                OFGOPBDAHLOOOMBNFIHGKOLNJNAPLFPCJFHG(this, new QueryProjectExplorerNodes(null, LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK));
+            if (projectNodesCleared != null)
+                projectNodesCleared(this, new QueryProjectExplorerNodes(null, wsp));
 
             ShowNodeProperties(null);
-            this.NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.Refresh();
+            this.tlProjectExplorer.Refresh();
 
             // The stored node is hidden rather than removed; after Clear it is no longer in the
             // tree.
-            if (this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN != null)
-                this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN.Visible = false;
+            if (this.currentProjectNode != null)
+                this.currentProjectNode.Visible = false;
 
             // The method never returns false; callers cannot use the result to detect a failed
             // close.
@@ -149,8 +149,8 @@ namespace AldaVio
         private TreeListNode CreateProjectNodes(ProjectLocatorFile loc, TreeListNode parent)
         {
             bool isCheckedOut = false;
-            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.ProjectInfoCollection.Count > 0)
-                isCheckedOut = ((esProjectInfo)((esProjectInfoCollection)LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.ProjectInfoCollection)[0]).CheckedOut.Value;
+            if (wsp.DataAccess.ProjectInfoCollection.Count > 0)
+                isCheckedOut = ((esProjectInfo)((esProjectInfoCollection)wsp.DataAccess.ProjectInfoCollection)[0]).CheckedOut.Value;
 
             TreeListNode projectNode;
             TreeListNode result;
@@ -159,7 +159,7 @@ namespace AldaVio
             // A checked-out project gets a prefixed caption and a reduced set of element nodes.
             if (isCheckedOut)
             {
-                projectNode = this.NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(
+                projectNode = this.tlProjectExplorer.AppendNode(
                     new object[] { StringProtection.StringTable.Get(806846) + loc.ProjectName, null, null, null, null, loc.ProjectPath },
                     parent);
 
@@ -173,7 +173,7 @@ namespace AldaVio
             }
             else
             {
-                projectNode = this.NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(
+                projectNode = this.tlProjectExplorer.AppendNode(
                     new object[] { loc.ProjectName, null, null, null, null, loc.ProjectPath },
                     parent);
 

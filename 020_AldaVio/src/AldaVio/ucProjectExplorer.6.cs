@@ -35,20 +35,20 @@ namespace AldaVio
 
             // The last column value is the project path; the middle columns are left empty for the
             // project node.
-            projectNode = this.NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.AppendNode(new object[] { project.Plf.ProjectName, null, null, null, null, project.Plf.ProjectPath }, topNode);
+            projectNode = this.tlProjectExplorer.AppendNode(new object[] { project.Plf.ProjectName, null, null, null, null, project.Plf.ProjectPath }, topNode);
 
             drawingsFolderNode = RegisterChildNode(AldaVio.Translation.xlate.TR("Drawings"), "RegisterDrawingsFolder", projectNode, 0, 0);
 
             childNode = RegisterChildNode(AldaVio.Translation.xlate.TR("BOM's"), "RegisterBOMsFolder", drawingsFolderNode, 38, 38);
             cmdInfo = new CommandInfo();
             cmdInfo.MethodName = "RegisterBOMsFolder";
-            cmdInfo.Args = new object[] { this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, project };
+            cmdInfo.Args = new object[] { this.wsp, project };
             childNode.Tag = cmdInfo;
 
             childNode = RegisterChildNode(AldaVio.Translation.xlate.TR("Physical Connectivity"), "RegisterPhysicalConnectivityFolder", drawingsFolderNode, 38, 38);
             cmdInfo = new CommandInfo();
             cmdInfo.MethodName = "RegisterPhysicalConnectivityFolder";
-            cmdInfo.Args = new object[] { this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, project };
+            cmdInfo.Args = new object[] { this.wsp, project };
             childNode.Tag = cmdInfo;
 
             return projectNode;
@@ -56,7 +56,7 @@ namespace AldaVio
 
         void DataAccessObject_ErrorMessage(object sender, AldaVio.Delegates.WCGenericEventArgs e)
         {
-            this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Output.Text = e.AdditionalInformation;
+            this.wsp.Output.Text = e.AdditionalInformation;
         }
 
         #endregion
@@ -85,9 +85,9 @@ namespace AldaVio
                 dl = (AldaVio.ProjectFile.DAL.Drawings)cmd.CallingObject;
                 // The collection is reloaded so the lookup below sees the current database state
                 // rather than a stale cache.
-                this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.LoadAll();
-                this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.RequeryIfDatabaseChanges();
-                renamed = (AldaVio.ProjectFile.DAL.Drawings)this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.FindByPrimaryKey(cmd.Args[1].ToString());
+                this.wsp.DataAccess.DrawingsCollection.LoadAll();
+                this.wsp.DataAccess.DrawingsCollection.RequeryIfDatabaseChanges();
+                renamed = (AldaVio.ProjectFile.DAL.Drawings)this.wsp.DataAccess.DrawingsCollection.FindByPrimaryKey(cmd.Args[1].ToString());
 
                 if (renamed == null)
                 {
@@ -132,7 +132,7 @@ namespace AldaVio
                 caption = AldaVio.Translation.xlate.TR("Please Confirm");
                 if (DialogResult.Yes == MessageBox.Show(this, message, caption, MessageBoxButtons.YesNo))
                 {
-                    util = new Utilities(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+                    util = new Utilities(this.wsp);
                     util.SBMessage += new AldaVio.Delegates.WCGenericEventHandler(DataAccessObject_ErrorMessage);
                     // Reference rewriting and the cable sheet update below both match on file
                     // names only, so oldName is reduced from a full path here and stays that way
@@ -147,18 +147,18 @@ namespace AldaVio
                         for (int n = 0; n < all.Length; n++)
                         {
                             if (!string.IsNullOrEmpty(all[n]))
-                                this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Output.AppendLine(all[n]);
+                                this.wsp.Output.AppendLine(all[n]);
                         }
                     }
                 }
                 // Clears the output text that was just filled with failure lines and status
                 // messages.
-                this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Output.Text = null;
+                this.wsp.Output.Text = null;
 
                 cablesCollection = new AldaVio.ProjectFile.DAL.CablesCollection();
                 // The cables query must run against the same connection as the open project
                 // database, not the default connection.
-                cablesCollection.es.Connection.Name = this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Connection.Name;
+                cablesCollection.es.Connection.Name = this.wsp.Connection.Name;
 
                 cablesCollection.Query.Where(cablesCollection.Query.Sheet == oldName);
                 // Load returns false when no cable references the old sheet name, in which case
@@ -189,8 +189,8 @@ namespace AldaVio
                     oldf.MoveTo(newFolderPath);
                     di.Path = newFolderPath;
                     e.Node.Tag = di;
-                    DrawingFolderFunctions.UpdateFolderDrawings(di.Path, this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
-                    this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.RefreshDrawings();
+                    DrawingFolderFunctions.UpdateFolderDrawings(di.Path, this.wsp);
+                    this.wsp.RefreshDrawings();
                 }
                 catch (Exception ex)
                 {
@@ -199,7 +199,7 @@ namespace AldaVio
                 }
                 // Runs on both success and failure so any path changes made by
                 // UpdateFolderDrawings are persisted.
-                this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.Save();
+                this.wsp.DataAccess.DrawingsCollection.Save();
             }
         }
 

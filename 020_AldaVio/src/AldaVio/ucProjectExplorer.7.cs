@@ -103,7 +103,7 @@ namespace AldaVio
 
 
             // Target of Drop Operation
-            myDropToNode = trlFiles.CalcHitInfo(trlFiles.PointToClient(new Point(e.X, e.Y))).Node;
+            myDropToNode = tlProjectExplorer.CalcHitInfo(tlProjectExplorer.PointToClient(new Point(e.X, e.Y))).Node;
 
             //If the new destination is not a Folder, 
             // the file cannot be dropped and the operation will be cancelled
@@ -160,7 +160,7 @@ namespace AldaVio
                 tmpCommand.ExtraInfo = myDrawingNewFolder;
 
                 //Reload Treelist
-                trlFiles.Refresh();
+                tlProjectExplorer.Refresh();
             }
 
 
@@ -181,7 +181,7 @@ namespace AldaVio
 
         private void DeleteItemMenuEvent(object sender, System.EventArgs e)
         {
-            TreeListNode mySelectedNode = trlFiles.FocusedNode;;
+            TreeListNode mySelectedNode = tlProjectExplorer.FocusedNode;;
 
             if (mySelectedNode == null)
             {
@@ -264,7 +264,7 @@ namespace AldaVio
         private void RefreshTreelist_Click(object b, EventArgs c)
         {
             // Refreshing here only expands every node. It does not reload folders from disk.
-            trlFiles.ExpandAll();
+            tlProjectExplorer.ExpandAll();
         }
 
 
@@ -276,10 +276,10 @@ namespace AldaVio
             String sNewPath;
 
             //Check that we are in a correct node
-            if (trlFiles.FocusedNode.Tag is DrawingFolderInfo)
+            if (tlProjectExplorer.FocusedNode.Tag is DrawingFolderInfo)
             {
                 //Retrieve a valid Folder Info Object to extract the Path
-                info = trlFiles.FocusedNode.Tag as DrawingFolderInfo;
+                info = tlProjectExplorer.FocusedNode.Tag as DrawingFolderInfo;
                 if (info == null)
                 {
                     return;
@@ -306,7 +306,7 @@ namespace AldaVio
 
                     // The new node is added as a child of the focused folder node, labelled with
                     // the unique name.
-                    node = trlFiles.AppendNode(new object[] { sNewPath }, trlFiles.FocusedNode.Id, 0, 1, -1);
+                    node = tlProjectExplorer.AppendNode(new object[] { sNewPath }, tlProjectExplorer.FocusedNode.Id, 0, 1, -1);
                     // The new node is tagged as a folder so that drawings can be dropped onto it.
                     node.Tag = new DrawingFolderInfo(directoryInfo.Name.ToString());
 
@@ -314,7 +314,7 @@ namespace AldaVio
 
                     // Focus is moved to the new node before the rename call, so the new folder is
                     // the one focused.
-                    trlFiles.FocusedNode = node;
+                    tlProjectExplorer.FocusedNode = node;
 
                     //call Rename
                     RenameFolderMenuEvent(null, null);

@@ -21,16 +21,16 @@ namespace AldaVio
         /// </summary>
         private void cmsExplorer_Opening(object sender, CancelEventArgs e)
         {
-            MGIAAJFLOILAJLELNJAPHCLMGHNNACNCIAOE.Enabled = false;
-            PEACLNGGJDPGFDKCPIJBHGPGKCLEOJIFCOIP.Enabled = false;
-            OOANDJKPIHOCIBBPCPHOJHACKHADNPECCPGM.Enabled = false;
-            DGGBHNIMFPIBMPIIFJCICPKHANCLOKMIOOAB.Enabled = false;
-            JCOECHKOCIPMBCKAMDIMLNOIGHNJEMIKBKJN.Enabled = false;
-            JIEEBDCCKNCAJOIKLPDCJMNHBDKEOHDDFCEB.Enabled = false;
-            AGINIDBMILHIDFICMBPPHHNMBAFHJOPPJLAH.Enabled = false;
-            IEEBLBNENOHDPJDHDNNNLODHEHABBNPLMOKD.Enabled = false;
+            toolStripMenuItem1.Enabled = false;
+            toolStripMenuItem5.Enabled = false;
+            toolStripMenuItem6.Enabled = false;
+            toolStripMenuItem8.Enabled = false;
+            toolStripMenuItem9.Enabled = false;
+            toolStripMenuItem12.Enabled = false;
+            toolStripMenuItem13.Enabled = false;
+            toolStripMenuItem14.Enabled = false;
 
-            TreeListNode treeListNode = NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.FocusedNode;
+            TreeListNode treeListNode = tlProjectExplorer.FocusedNode;
             // With no focused node the menu is cancelled rather than shown with every item
             // disabled.
             if (treeListNode == null)
@@ -47,27 +47,27 @@ namespace AldaVio
                 if (!(commandInfo.ExtraInfo is Drawings))
                     return;
 
-                MGIAAJFLOILAJLELNJAPHCLMGHNNACNCIAOE.Enabled = true;
-                PEACLNGGJDPGFDKCPIJBHGPGKCLEOJIFCOIP.Enabled = true;
-                OOANDJKPIHOCIBBPCPHOJHACKHADNPECCPGM.Enabled = true;
-                DGGBHNIMFPIBMPIIFJCICPKHANCLOKMIOOAB.Enabled = true;
-                JCOECHKOCIPMBCKAMDIMLNOIGHNJEMIKBKJN.Enabled = true;
-                JIEEBDCCKNCAJOIKLPDCJMNHBDKEOHDDFCEB.Enabled = true;
-                AGINIDBMILHIDFICMBPPHHNMBAFHJOPPJLAH.Enabled = true;
-                IEEBLBNENOHDPJDHDNNNLODHEHABBNPLMOKD.Enabled = true;
+                toolStripMenuItem1.Enabled = true;
+                toolStripMenuItem5.Enabled = true;
+                toolStripMenuItem6.Enabled = true;
+                toolStripMenuItem8.Enabled = true;
+                toolStripMenuItem9.Enabled = true;
+                toolStripMenuItem12.Enabled = true;
+                toolStripMenuItem13.Enabled = true;
+                toolStripMenuItem14.Enabled = true;
             }
             else if (treeListNode.Tag is DrawingFolderInfo)
             {
-                MGIAAJFLOILAJLELNJAPHCLMGHNNACNCIAOE.Enabled = true;
-                PEACLNGGJDPGFDKCPIJBHGPGKCLEOJIFCOIP.Enabled = true;
-                OOANDJKPIHOCIBBPCPHOJHACKHADNPECCPGM.Enabled = true;
-                JCOECHKOCIPMBCKAMDIMLNOIGHNJEMIKBKJN.Enabled = true;
+                toolStripMenuItem1.Enabled = true;
+                toolStripMenuItem5.Enabled = true;
+                toolStripMenuItem6.Enabled = true;
+                toolStripMenuItem9.Enabled = true;
             }
         }
 
         private void treeProject_DoubleClick(object sender, EventArgs e)
         {
-            TreeListNode focusedNode = NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.FocusedNode;
+            TreeListNode focusedNode = tlProjectExplorer.FocusedNode;
             if (focusedNode == null)
                 return;
 
@@ -78,13 +78,13 @@ namespace AldaVio
                 // nodes ignore a double-click.
                 if (commandInfo.CommandName != StringProtection.StringTable.Get(809104))
                     return;
-                NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.OptionsBehavior.Editable = true;
-                NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.ShowEditor();
+                tlProjectExplorer.OptionsBehavior.Editable = true;
+                tlProjectExplorer.ShowEditor();
             }
             else if (focusedNode.Tag is DrawingFolderInfo)
             {
-                NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.OptionsBehavior.Editable = true;
-                NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.ShowEditor();
+                tlProjectExplorer.OptionsBehavior.Editable = true;
+                tlProjectExplorer.ShowEditor();
             }
         }
 
@@ -94,7 +94,7 @@ namespace AldaVio
         /// </summary>
         private void treeProject_AfterFocusNode(object sender, DevExpress.XtraTreeList.NodeEventArgs e)
         {
-            NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.OptionsBehavior.Editable = false;
+            tlProjectExplorer.OptionsBehavior.Editable = false;
         }
 
         internal void FillRecentProjects(MRUItem[] items)
@@ -129,7 +129,7 @@ namespace AldaVio
             HourGlass hourGlass = null;
             // Changes made while this flag is false, such as the reset to null below, are ignored
             // and never open a project.
-            if (!OOMEDHMHAPNGPGLDNPGCEHLEGOIBPIPPLNDI.EEABJEMGCEKHIOBADMGCDOEDNBNJEAPGMDEA)
+            if (!wsp.MainForm.EEABJEMGCEKHIOBADMGCDOEDNBNJEAPGMDEA)
                 return;
             if (imcboCurrProj.SelectedItem == null)
                 return;
@@ -137,7 +137,7 @@ namespace AldaVio
                 return;
             // Picking the project that is already open does nothing, so it is not closed and
             // reopened.
-            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProject != null && imcboCurrProj.SelectedItem.ToString() == LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation.FullName)
+            if (wsp.CurrentProject != null && imcboCurrProj.SelectedItem.ToString() == wsp.CurrentProjectLocation.FullName)
                 return;
             // If closing is refused, the selection is cleared so the combo does not show a project
             // that was not opened.
@@ -151,7 +151,7 @@ namespace AldaVio
             hourGlass = new HourGlass();
             try
             {
-                Commands.OpenProject(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK, imcboCurrProj.EditValue.ToString());
+                Commands.OpenProject(wsp, imcboCurrProj.EditValue.ToString());
             }
             finally
             {
@@ -164,7 +164,7 @@ namespace AldaVio
         {
         }
 
-        private void PBDGOKLGKJIGAHDFAFNAMPILMEAEDPFOPFON(object b, EventArgs e)
+        private void ReloadAllNodes_Click(object b, EventArgs e)
         {
             ReloadAllNodes();
         }
@@ -175,12 +175,12 @@ namespace AldaVio
 
         private void btnOpenProject_Click(object sender, EventArgs e)
         {
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandExecute(StringProtection.StringTable.Get(809130));
+            wsp.Commands.CommandExecute(StringProtection.StringTable.Get(809130));
         }
 
         private void btnProjectCommand_Click(object sender, EventArgs e)
         {
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.Commands.CommandExecute( StringProtection.StringTable.Get(809154) );
+            wsp.Commands.CommandExecute( StringProtection.StringTable.Get(809154) );
         }
 
         private void imcboCurrProj_Properties_ButtonPressed(object sender, ButtonPressedEventArgs e)
@@ -191,26 +191,26 @@ namespace AldaVio
             if (DialogResult.Yes != XtraMessageBox.Show(this, xlate.TR(StringProtection.StringTable.Get(809172)), xlate.TR(StringProtection.StringTable.Get(809228)), MessageBoxButtons.YesNo))
                 return;
 
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.DKDOHMOJJCMNICDFPLAJAMMPIFKMOLLOCCEF();
+            wsp.MainForm.ClearMRUItems();
             // The list is read again after clearing so that this combo and every open start-up
             // form show the same emptied entries.
-            this.FillRecentProjects(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.OMMNEBHIODBMAMPGNGMADBHKAENFPHBNLOCK());
+            this.FillRecentProjects(wsp.MainForm.GetMRUItems());
 
-            Form[] forms = LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.MdiChildren;
+            Form[] forms = wsp.MainForm.MdiChildren;
             for (int num = 0; num < forms.Length; num++)
             {
                 Form form = forms[num];
                 if (form is frmStartUp)
                 {
                     frmStartUp startUp = (frmStartUp)form;
-                    startUp.LoadRecentProjects(LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.MainForm.OMMNEBHIODBMAMPGNGMADBHKAENFPHBNLOCK());
+                    startUp.LoadRecentProjects(wsp.MainForm.GetMRUItems());
                 }
             }
         }
 
         private void ReleaseCheckOut_Click(object sender, EventArgs e)
         {
-            TreeListNode focusedNode = NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.FocusedNode;
+            TreeListNode focusedNode = tlProjectExplorer.FocusedNode;
             if (focusedNode == null)
                 return;
             if (!(focusedNode.Tag is CommandInfo))
@@ -238,13 +238,13 @@ namespace AldaVio
 
             // The filter is cleared and the whole collection reloaded so that the row is read
             // fresh from the store instead of from the copy held in the tree node.
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.ClearFilter();
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.LoadAll();
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.Filter = string.Concat(StringProtection.StringTable.Get(809504), drawing.DrawingGUID, StringProtection.StringTable.Get(809538));
+            wsp.DataAccess.DrawingsCollection.ClearFilter();
+            wsp.DataAccess.DrawingsCollection.LoadAll();
+            wsp.DataAccess.DrawingsCollection.Filter = string.Concat(StringProtection.StringTable.Get(809504), drawing.DrawingGUID, StringProtection.StringTable.Get(809538));
 
             // Only exactly one row matching the GUID is updated; zero rows or duplicates show a
             // message and leave the check-out untouched.
-            if (LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.Count != 1)
+            if (wsp.DataAccess.DrawingsCollection.Count != 1)
             {
                 XtraMessageBox.Show(StringProtection.StringTable.Get(809544));
                 return;
@@ -252,11 +252,11 @@ namespace AldaVio
 
             // The change is made on the freshly loaded row, not on the node's drawing, so the
             // node's own object keeps its old values until RefreshNodes rebuilds the tree.
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection[0].CheckedOut = false;
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection[0].CheckedOutBy = string.Empty;
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.DrawingsCollection.Save();
+            wsp.DataAccess.DrawingsCollection[0].CheckedOut = false;
+            wsp.DataAccess.DrawingsCollection[0].CheckedOutBy = string.Empty;
+            wsp.DataAccess.DrawingsCollection.Save();
             // Runs only after Save returns; if Save throws, this line and the refresh are skipped.
-            LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.DataAccess.unlockForUpdate();
+            wsp.DataAccess.unlockForUpdate();
             RefreshNodes();
         }
     }

@@ -55,7 +55,7 @@ namespace AldaVio
             // The collection's connection is set from the control's current project before sgs
             // runs on the collection. Keep this step first, so that the following steps use the
             // project's connection.
-            slx((object)((IEntityCollection)sgi((object)drawingsCollection)).Connection, sim(shp((object)this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK)));
+            slx((object)((IEntityCollection)sgi((object)drawingsCollection)).Connection, sim(shp((object)this.wsp)));
             // This runs after the connection is set and before the loop, so the loop walks
             // whatever entities this step leaves in the collection. If none are there, the loop
             // does nothing and the save and refresh still run.
@@ -81,7 +81,7 @@ namespace AldaVio
             shn((object)drawingsCollection);
             // This runs on the project object only after the collection step, so it acts on the
             // state that already includes the check-ins.
-            sgu(sgb((object)this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK));
+            sgu(sgb((object)this.wsp));
             // The tree is rebuilt last, so the nodes show the state after both steps above.
             this.RefreshNodes();
         }
@@ -95,7 +95,7 @@ namespace AldaVio
         private void mniDrawingPath_Click(object sender, EventArgs e)
         {
             // With no focused node, the handler stops at the next check and nothing is passed on.
-            TreeListNode focusedNode = this.NOMIKEKDNEGEGGIIKCNIPFNBJMPKEOGNJABJ.FocusedNode;
+            TreeListNode focusedNode = this.tlProjectExplorer.FocusedNode;
             // Only nodes whose tag object is a CommandInfo carry a drawing. Nodes of any other
             // kind are ignored silently.
             if (focusedNode == null || !(sfl((object)focusedNode) is CommandInfo))
@@ -126,7 +126,7 @@ namespace AldaVio
         {
             // Without a value from sgl on the project there is nothing to match, so the current
             // selection in the combo box is left as it is.
-            if (sgl((object)this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK) == null)
+            if (sgl((object)this.wsp) == null)
                 return;
 
             // The upper bound is count minus one, so an empty item list runs no iterations and
@@ -136,7 +136,7 @@ namespace AldaVio
                 // Each item's value is compared as text with the project location, as returned by
                 // sha. The first match wins, so later items with the same value are never
                 // selected.
-                if (smp((object)sio((object)((ImageComboBoxItemCollection)sif((object)this.imcboCurrProj.Properties))[index]).ToString(), sha((object)this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK.CurrentProjectLocation)))
+                if (smp((object)sio((object)((ImageComboBoxItemCollection)sif((object)this.imcboCurrProj.Properties))[index]).ToString(), sha((object)this.wsp.CurrentProjectLocation)))
                 {
                     // The matching index is applied to the combo box, and the method returns at
                     // once. Setting the index can raise the combo box's own change events.
@@ -150,7 +150,7 @@ namespace AldaVio
         /// This passes false to sjk with the field named here. The menu item does nothing else.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void mniCurrentNode_Click(object sender, EventArgs e) => sjk((object)this.KDFNJOGMMBDFFFAPBMIBGBLGBNDBJGCNDKHN, false);
+        private void mniCurrentNode_Click(object sender, EventArgs e) => sjk((object)this.currentProjectNode, false);
 
         /// <summary>
         /// Marks the spin as handled.
@@ -184,7 +184,7 @@ namespace AldaVio
         /// <param name="sender">The sender object</param>
         /// <param name="e">The args</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ShowEquipmentLibrary_ItemClick(object sender, ItemClickEventArgs e) => Commands.ShowEquipmentLibrary(this.LADBDIMEKGMEPJHEBNDHKCNIMKKJJJJHFDBK);
+        private void ShowEquipmentLibrary_ItemClick(object sender, ItemClickEventArgs e) => Commands.ShowEquipmentLibrary(this.wsp);
         #endregion
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace AldaVio
         /// must be an XtraUserControl.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DisposeControl(object target, bool disposing) => ((XtraUserControl)target).Dispose(disposing);
+        internal static void DisposeControl(object target, bool disposing) => ((ucProjectExplorer)target).Dispose(disposing);
 
         /// <summary>
         /// Returns a constant, so any branch tested on it always takes the true side.
@@ -245,8 +245,6 @@ namespace AldaVio
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlLocation(object target, Point value) => ((Control)target).Location = value;
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetControlText(object target, object value) => ((Control)target).Text = (string)value;

@@ -18,6 +18,42 @@ namespace AldaVio
 {
     public partial class ucProjectExplorer : DevExpress.XtraEditors.XtraUserControl
     {
+
+        private System.ComponentModel.IContainer components;
+        private LayoutControl layoutControl1;
+        private ImageComboBoxEdit imcboCurrProj;
+        private ImageList ilCurrProj, ilProjectExplorer;
+        private TreeList tlProjectExplorer;
+        private TreeListColumn treeListColumn1, treeListColumn2, treeListColumn3, treeListColumn4, treeListColumn5, treeListColumn6;
+        private RepositoryItemCheckEdit repositoryItemCheckEdit1;
+        private RepositoryItemLookUpEdit repositoryItemLookUpEdit1;
+        private RepositoryItemButtonEdit repositoryItemButtonEdit1;
+        private RepositoryItemComboBox repositoryItemComboBox1;
+        private ContextMenuStrip cmsProjectExplorer;
+        private ToolStripMenuItem toolStripMenuItem1, toolStripMenuItem2, toolStripMenuItem3, toolStripMenuItem4, toolStripMenuItem5, toolStripMenuItem6, toolStripMenuItem7, toolStripMenuItem8, toolStripMenuItem9, toolStripMenuItem10, toolStripMenuItem11, toolStripMenuItem12, toolStripMenuItem13, toolStripMenuItem14, toolStripMenuItem15, toolStripMenuItem16, toolStripMenuItem17, toolStripMenuItem18, toolStripMenuItem19, toolStripMenuItem20;
+        private ToolStripSeparator toolStripSeparator1, toolStripSeparator2, toolStripSeparator3, toolStripSeparator4, toolStripSeparator5, toolStripSeparator6, toolStripSeparator7, toolStripSeparator8;
+        private LayoutControlGroup layoutControlGroup1;
+        private LayoutControlItem layoutControlItem1, layoutControlItem2;
+        private BarManager barManager1;
+        private Bar bar1;
+        private BarCheckItem barCheckItem1;
+        private BarButtonItem barButtonItem1, barButtonItem2, barButtonItem3, barButtonItem4, barButtonItem5;
+        private BarDockControl barDockControlTop, barDockControlBottom, barDockControlLeft, barDockControlRight;
+        private OpenFileDialog openFileDialog1;
+
+        private Workspace wsp;
+        private DevExpress.XtraTreeList.Nodes.TreeListNode rootNode, trashNode, librariesNode, noProjectNode, currentProjectNode;
+        private ProjectExplorer.ProjectExplorerBOs projectExplorerBOs;
+        private AldaVio.Delegates.QueryProjectExplorerNodesDelegate queryProjectExplorerNodes, projectNodesCleared;
+        private AldaVio.Delegates.WCProjectExplorerNodeClickDelegate projectExplorerNodeDoubleClick;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// Each BeginInit or SuspendLayout must pair with its EndInit or ResumeLayout; the
         /// Fill-docked layout is added first so it takes the space left by the toolbar.
@@ -136,8 +172,8 @@ namespace AldaVio
             this.imcboCurrProj.Properties.CycleOnDblClick = false;
             this.imcboCurrProj.Properties.ShowPopupShadow = false;
             this.imcboCurrProj.Properties.SmallImages = this.ilCurrProj;
-            this.imcboCurrProj.Properties.ButtonClick += new ButtonPressedEventHandler(this.imcboCurrProj_Properties_ButtonClick);
-            this.imcboCurrProj.Properties.Spin += new SpinEventHandler(this.imcboCurrProj_Properties_Spin);
+            this.imcboCurrProj.Properties.ButtonClick += new ButtonPressedEventHandler(this.imcboCurrProj_Properties_ButtonPressed);
+            this.imcboCurrProj.Properties.Spin += new SpinEventHandler(this.repositoryItemTextEdit_Spin);
             this.imcboCurrProj.Properties.MouseDown += new MouseEventHandler(this.imcboCurrProj_Properties_MouseDown);
             this.imcboCurrProj.Size = new Size(404, 20);
             this.imcboCurrProj.StyleController = this.layoutControl1;
@@ -145,7 +181,7 @@ namespace AldaVio
             this.imcboCurrProj.Validating += new CancelEventHandler(this.imcboCurrProj_Validating);
             this.imcboCurrProj.SelectedIndexChanged += new System.EventHandler(this.imcboCurrProj_SelectedIndexChanged);
             this.imcboCurrProj.EditValueChanged += new System.EventHandler(this.imcboCurrProj_EditValueChanged);
-            this.imcboCurrProj.Spin += new SpinEventHandler(this.imcboCurrProj_Spin);
+            this.imcboCurrProj.Spin += new SpinEventHandler(this.repositoryItemTextEdit_Spin);
             // 
             // ilCurrProj
             // 
@@ -183,14 +219,14 @@ namespace AldaVio
             this.tlProjectExplorer.SelectImageList = this.ilProjectExplorer;
             this.tlProjectExplorer.Size = new Size(486, 268);
             this.tlProjectExplorer.TabIndex = 5;
-            this.tlProjectExplorer.AfterFocusNode += new NodeEventHandler(this.tlProjectExplorer_AfterFocusNode);
+            this.tlProjectExplorer.AfterFocusNode += new NodeEventHandler(this.treeProject_AfterFocusNode);
             this.tlProjectExplorer.CustomNodeCellEdit += new GetCustomNodeCellEditEventHandler(this.tlProjectExplorer_CustomNodeCellEdit);
             this.tlProjectExplorer.CellValueChanged += new CellValueChangedEventHandler(this.tlProjectExplorer_CellValueChanged);
             this.tlProjectExplorer.CellValueChanging += new CellValueChangedEventHandler(this.tlProjectExplorer_CellValueChanging);
-            this.tlProjectExplorer.ShowTreeListMenu += new TreeListMenuEventHandler(this.tlProjectExplorer_ShowTreeListMenu);
-            this.tlProjectExplorer.DragDrop += new DragEventHandler(this.tlProjectExplorer_DragDrop);
+            this.tlProjectExplorer.ShowTreeListMenu += new TreeListMenuEventHandler(this.SetContextMenu);
+            this.tlProjectExplorer.DragDrop += new DragEventHandler(this.trlFiles_DragDrop);
             this.tlProjectExplorer.DragOver += new DragEventHandler(this.tlProjectExplorer_DragOver);
-            this.tlProjectExplorer.FilterNode += new FilterNodeEventHandler(this.tlProjectExplorer_FilterNode);
+            this.tlProjectExplorer.FilterNode += new FilterNodeEventHandler(this.TrlFiles_FilterNode);
             // 
             // treeListColumn1
             // 
@@ -293,14 +329,14 @@ namespace AldaVio
             this.toolStripMenuItem20});
             this.cmsProjectExplorer.Name = StringProtection.StringTable.Get(800098);
             this.cmsProjectExplorer.Size = new Size(248, 404);
-            this.cmsProjectExplorer.Opening += new CancelEventHandler(this.cmsProjectExplorer_Opening);
+            this.cmsProjectExplorer.Opening += new CancelEventHandler(this.cmsExplorer_Opening);
             // 
             // toolStripMenuItem1
             // 
             this.toolStripMenuItem1.Name = StringProtection.StringTable.Get(800136);
             this.toolStripMenuItem1.Size = new Size(247, 22);
             this.toolStripMenuItem1.Text = StringProtection.StringTable.Get(800188);
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.toolStripMenuItem1.Click += new System.EventHandler(this.mniCurrentNode_Click);
             // 
             // toolStripSeparator1
             // 
@@ -340,14 +376,14 @@ namespace AldaVio
             this.toolStripMenuItem5.Name = StringProtection.StringTable.Get(800552);
             this.toolStripMenuItem5.Size = new Size(247, 22);
             this.toolStripMenuItem5.Text = StringProtection.StringTable.Get(800636);
-            this.toolStripMenuItem5.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+            this.toolStripMenuItem5.Click += new System.EventHandler(this.NewFolderCreateMenuEvent);
             // 
             // toolStripMenuItem6
             // 
             this.toolStripMenuItem6.Name = StringProtection.StringTable.Get(800692);
             this.toolStripMenuItem6.Size = new Size(247, 22);
             this.toolStripMenuItem6.Text = StringProtection.StringTable.Get(800758);
-            this.toolStripMenuItem6.Click += new System.EventHandler(this.toolStripMenuItem6_Click);
+            this.toolStripMenuItem6.Click += new System.EventHandler(this.DeleteItemMenuEvent);
             // 
             // toolStripSeparator3
             // 
@@ -366,14 +402,14 @@ namespace AldaVio
             this.toolStripMenuItem8.Name = StringProtection.StringTable.Get(800942);
             this.toolStripMenuItem8.Size = new Size(247, 22);
             this.toolStripMenuItem8.Text = StringProtection.StringTable.Get(801006);
-            this.toolStripMenuItem8.Click += new System.EventHandler(this.toolStripMenuItem8_Click);
+            this.toolStripMenuItem8.Click += new System.EventHandler(this.mniCheckInAllDrawings_Click);
             // 
             // toolStripMenuItem9
             // 
             this.toolStripMenuItem9.Name = StringProtection.StringTable.Get(801042);
             this.toolStripMenuItem9.Size = new Size(247, 22);
             this.toolStripMenuItem9.Text = StringProtection.StringTable.Get(801114);
-            this.toolStripMenuItem9.Click += new System.EventHandler(this.toolStripMenuItem9_Click);
+            this.toolStripMenuItem9.Click += new System.EventHandler(this.ReleaseCheckOut_Click);
             // 
             // toolStripSeparator4
             // 
@@ -405,7 +441,7 @@ namespace AldaVio
             this.toolStripMenuItem12.Name = StringProtection.StringTable.Get(801452);
             this.toolStripMenuItem12.Size = new Size(247, 22);
             this.toolStripMenuItem12.Text = StringProtection.StringTable.Get(801506);
-            this.toolStripMenuItem12.Click += new System.EventHandler(this.toolStripMenuItem12_Click);
+            this.toolStripMenuItem12.Click += new System.EventHandler(this.mniDrawingPath_Click);
             // 
             // toolStripSeparator6
             // 
@@ -417,7 +453,7 @@ namespace AldaVio
             this.toolStripMenuItem13.Name = StringProtection.StringTable.Get(801570);
             this.toolStripMenuItem13.Size = new Size(247, 22);
             this.toolStripMenuItem13.Text = StringProtection.StringTable.Get(801644);
-            this.toolStripMenuItem13.Click += new System.EventHandler(this.toolStripMenuItem13_Click);
+            this.toolStripMenuItem13.Click += new System.EventHandler(this.RefreshTreelist_Click);
             // 
             // toolStripSeparator7
             // 
@@ -429,7 +465,7 @@ namespace AldaVio
             this.toolStripMenuItem14.Name = StringProtection.StringTable.Get(801728);
             this.toolStripMenuItem14.Size = new Size(247, 22);
             this.toolStripMenuItem14.Text = StringProtection.StringTable.Get(801814);
-            this.toolStripMenuItem14.Click += new System.EventHandler(this.toolStripMenuItem14_Click);
+            this.toolStripMenuItem14.Click += new System.EventHandler(this.CustomizeColumnsClick);
             // 
             // toolStripSeparator8
             // 
@@ -451,35 +487,35 @@ namespace AldaVio
             this.toolStripMenuItem16.Name = StringProtection.StringTable.Get(801980);
             this.toolStripMenuItem16.Size = new Size(160, 22);
             this.toolStripMenuItem16.Text = StringProtection.StringTable.Get(802036);
-            this.toolStripMenuItem16.Click += new System.EventHandler(this.toolStripMenuItem16_Click);
+            this.toolStripMenuItem16.Click += new System.EventHandler(this.btnOpenProject_Click);
             // 
             // toolStripMenuItem17
             // 
             this.toolStripMenuItem17.Name = StringProtection.StringTable.Get(802060);
             this.toolStripMenuItem17.Size = new Size(160, 22);
             this.toolStripMenuItem17.Text = StringProtection.StringTable.Get(802118);
-            this.toolStripMenuItem17.Click += new System.EventHandler(this.toolStripMenuItem17_Click);
+            this.toolStripMenuItem17.Click += new System.EventHandler(this.btnProjectCommand_Click);
             // 
             // toolStripMenuItem18
             // 
             this.toolStripMenuItem18.Name = StringProtection.StringTable.Get(802154);
             this.toolStripMenuItem18.Size = new Size(160, 22);
             this.toolStripMenuItem18.Text = StringProtection.StringTable.Get(802210);
-            this.toolStripMenuItem18.Click += new System.EventHandler(this.toolStripMenuItem18_Click);
+            this.toolStripMenuItem18.Click += new System.EventHandler(this.ReloadAllNodes_Click);
             // 
             // toolStripMenuItem19
             // 
             this.toolStripMenuItem19.Name = StringProtection.StringTable.Get(802234);
             this.toolStripMenuItem19.Size = new Size(247, 22);
             this.toolStripMenuItem19.Text = StringProtection.StringTable.Get(802284);
-            this.toolStripMenuItem19.Click += new System.EventHandler(this.toolStripMenuItem19_Click);
+            this.toolStripMenuItem19.Click += new System.EventHandler(this.AddContextMenu_Click);
             // 
             // toolStripMenuItem20
             // 
             this.toolStripMenuItem20.Name = StringProtection.StringTable.Get(802300);
             this.toolStripMenuItem20.Size = new Size(247, 22);
             this.toolStripMenuItem20.Text = StringProtection.StringTable.Get(802350);
-            this.toolStripMenuItem20.Click += new System.EventHandler(this.toolStripMenuItem20_Click);
+            this.toolStripMenuItem20.Click += new System.EventHandler(this.treeProject_DoubleClick);
             // 
             // repositoryItemButtonEdit1
             // 
@@ -634,7 +670,7 @@ namespace AldaVio
             superToolTip1.Items.Add(toolTipTitleItem1);
             superToolTip1.Items.Add(toolTipItem1);
             this.barButtonItem1.SuperTip = superToolTip1;
-            this.barButtonItem1.ItemClick += new ItemClickEventHandler(this.barButtonItem1_ItemClick);
+            this.barButtonItem1.ItemClick += new ItemClickEventHandler(this.OpenProjectFolderClick);
             // 
             // barButtonItem2
             // 
@@ -648,7 +684,7 @@ namespace AldaVio
             superToolTip2.Items.Add(toolTipTitleItem2);
             superToolTip2.Items.Add(toolTipItem2);
             this.barButtonItem2.SuperTip = superToolTip2;
-            this.barButtonItem2.ItemClick += new ItemClickEventHandler(this.barButtonItem2_ItemClick);
+            this.barButtonItem2.ItemClick += new ItemClickEventHandler(this.ProjectInfoClick);
             // 
             // barButtonItem3
             // 
@@ -662,7 +698,7 @@ namespace AldaVio
             superToolTip3.Items.Add(toolTipTitleItem3);
             superToolTip3.Items.Add(toolTipItem3);
             this.barButtonItem3.SuperTip = superToolTip3;
-            this.barButtonItem3.ItemClick += new ItemClickEventHandler(this.barButtonItem3_ItemClick);
+            this.barButtonItem3.ItemClick += new ItemClickEventHandler(this.RefreshClick);
             // 
             // barButtonItem4
             // 
@@ -676,14 +712,14 @@ namespace AldaVio
             superToolTip4.Items.Add(toolTipTitleItem4);
             superToolTip4.Items.Add(toolTipItem4);
             this.barButtonItem4.SuperTip = superToolTip4;
-            this.barButtonItem4.ItemClick += new ItemClickEventHandler(this.barButtonItem4_ItemClick);
+            this.barButtonItem4.ItemClick += new ItemClickEventHandler(this.ShowEquipmentLibrary_ItemClick);
             // 
             // barButtonItem5
             // 
             this.barButtonItem5.Caption = StringProtection.StringTable.Get(804808);
             this.barButtonItem5.Id = 5;
             this.barButtonItem5.Name = StringProtection.StringTable.Get(804820);
-            this.barButtonItem5.ItemClick += new ItemClickEventHandler(this.barButtonItem5_ItemClick);
+            this.barButtonItem5.ItemClick += new ItemClickEventHandler(this.barItem_ItemClick);
             // 
             // openFileDialog1
             // 
@@ -700,7 +736,7 @@ namespace AldaVio
             this.Controls.Add(this.barDockControlTop);
             this.Name = StringProtection.StringTable.Get(804886);
             this.Size = new Size(502, 334);
-            this.Load += new System.EventHandler(this.ucProjectExplorer_Load);
+            this.Load += new System.EventHandler(this.ProjectExplorerLoad);
             ((ISupportInitialize)(this.layoutControl1)).EndInit();
             this.layoutControl1.ResumeLayout(false);
             ((ISupportInitialize)(this.imcboCurrProj.Properties)).EndInit();

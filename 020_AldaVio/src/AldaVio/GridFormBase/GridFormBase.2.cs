@@ -28,11 +28,11 @@ namespace AldaVio.GridFormBase
             // The dirty check here dereferences the collection field before the null test on the
             // next line, so when the parent MDI form closes with unsaved edits this form skips the
             // save prompt and the layout save entirely.
-            if (e.CloseReason == CloseReason.MdiFormClosing && IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN.IsDirty)
+            if (e.CloseReason == CloseReason.MdiFormClosing && collection.IsDirty)
                 return;
-            if (IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN == null)
+            if (collection == null)
                 return;
-            if (!IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN.HasData)
+            if (!collection.HasData)
                 return;
 
             if (SilentSave)
@@ -53,41 +53,41 @@ namespace AldaVio.GridFormBase
                     Save();
             }
 
-            if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD == null)
+            if (application == null)
                 return;
             // Layout is neither saved nor restored for this special value, keeping this in step
             // with LoadFormLayout.
-            if (Equals(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, "<key>"))
+            if (Equals(application, "<key>"))
                 return;
 
             // These flags must be set before SaveLayoutToXml so that column options, appearance
             // and data settings such as filters and sorting are written to the file, not just
             // column positions.
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.OptionsLayout.Columns.StoreAllOptions = true;
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.OptionsLayout.StoreAppearance = true;
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.OptionsLayout.StoreDataSettings = true;
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.OptionsLayout.StoreVisualOptions = true;
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.OptionsLayout.Columns.StoreAppearance = true;
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.OptionsLayout.Columns.StoreLayout = true;
+            gridView1.OptionsLayout.Columns.StoreAllOptions = true;
+            gridView1.OptionsLayout.StoreAppearance = true;
+            gridView1.OptionsLayout.StoreDataSettings = true;
+            gridView1.OptionsLayout.StoreVisualOptions = true;
+            gridView1.OptionsLayout.Columns.StoreAppearance = true;
+            gridView1.OptionsLayout.Columns.StoreLayout = true;
 
             // The layout path is only set by LoadFormLayout; if that never ran or threw early,
             // there is nowhere to save and the layout is dropped.
-            if (string.IsNullOrEmpty(OIGLHMKBBJHFMGHKIGFAOEAHNMLNNFFMIGAO))
+            if (string.IsNullOrEmpty(layoutFileName))
                 return;
-            MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.MainView.SaveLayoutToXml(OIGLHMKBBJHFMGHKIGFAOEAHNMLNNFFMIGAO);
+            gridControl1.MainView.SaveLayoutToXml(layoutFileName);
         }
 
         void LoadCollection()
         {
-            IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN.LoadAll();
+            collection.LoadAll();
             // Both data sources are cleared before being reassigned so the grid and binding source
             // drop their old bindings and rebind to the freshly loaded collection.
-            MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = null;
-            HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.DataSource = null;
-            HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.DataSource = IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN;
-            MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC;
+            gridControl1.DataSource = null;
+            bindingSource1.DataSource = null;
+            bindingSource1.DataSource = collection;
+            gridControl1.DataSource = bindingSource1;
             // Raised after rebinding so handlers see the grid already showing the new data.
-            FBPALHJHFLKEJFPHJOECBAEPDCGDLPGODCOA?.Invoke(this, new WCGenericEventArgs());
+            refreshed?.Invoke(this, new WCGenericEventArgs());
         }
 
         public virtual void Save()
@@ -95,8 +95,8 @@ namespace AldaVio.GridFormBase
             Collection.Save();
             // After a successful save the collection is normally clean, so both buttons end up
             // disabled; if anything stays dirty they stay enabled.
-            LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM.Enabled = Collection.IsDirty;
-            MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Enabled = Collection.IsDirty;
+            bbiSave.Enabled = Collection.IsDirty;
+            bbiCancel.Enabled = Collection.IsDirty;
             lbChanges.Items.Clear();
         }
 
@@ -124,10 +124,10 @@ namespace AldaVio.GridFormBase
         {
             // The pending grid edit is cancelled first so an uncommitted cell value is not pushed
             // back into the collection after RejectChanges.
-            HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.CancelEdit();
-            IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN.RejectChanges();
-            LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM.Enabled = false;
-            MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Enabled = false;
+            bindingSource1.CancelEdit();
+            collection.RejectChanges();
+            bbiSave.Enabled = false;
+            bbiCancel.Enabled = false;
             lbChanges.Items.Clear();
         }
 
@@ -137,28 +137,28 @@ namespace AldaVio.GridFormBase
         /// </summary>
         internal void SetPropIsDirty()
         {
-            LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM.Enabled = true;
-            MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Enabled = true;
+            bbiSave.Enabled = true;
+            bbiCancel.Enabled = true;
         }
 
         private void Workspace_Progress(object sender, ProgressEventArgs e)
         {
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Commands.SetProgress(e.Percent, e.Message);
+            application.Commands.SetProgress(e.max, e.val);
         }
 
         private void OnCommandHistory(object sender, WCGenericEventArgs e)
         {
-            ((frmMain)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ParentForm).CommandLine.AppendHistory(e.Value);
+            application.MainForm.CommandLine.AppendHistory(e.Value);
         }
 
         private void GridControl_ViewRegistered(object sender, EventArgs e)
         {
-            MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.ExternalRepository = IFLHMIBNAPAKLCHEJEPOFBFICNFKCMHMILOJ;
+            gridControl1.ExternalRepository = persistentRepository1;
         }
 
         internal void LoadFormLayout()
         {
-            if (Equals(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, "<key>"))
+            if (Equals(application, "<key>"))
                 return;
             // Any failure reading or restoring a layout is ignored so a corrupt file leaves the
             // default layout rather than blocking the form.
@@ -171,10 +171,10 @@ namespace AldaVio.GridFormBase
                     layoutName = layoutName.Substring(3);
                 // One layout file per form type in the user data directory, for example a type
                 // named with the prefix followed by Parts maps to Parts.xml.
-                OIGLHMKBBJHFMGHKIGFAOEAHNMLNNFFMIGAO = Path.Combine(AldaVio.CommonPaths.Paths.GetUserDataDir(), layoutName + ".xml");
-                if (File.Exists(OIGLHMKBBJHFMGHKIGFAOEAHNMLNNFFMIGAO))
+                layoutFileName = Path.Combine(AldaVio.CommonPaths.Paths.GetUserDataDir(), layoutName + ".xml");
+                if (File.Exists(layoutFileName))
                 {
-                    MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.MainView.RestoreLayoutFromXml(OIGLHMKBBJHFMGHKIGFAOEAHNMLNNFFMIGAO);
+                    gridControl1.MainView.RestoreLayoutFromXml(layoutFileName);
                 }
             }
             catch
@@ -199,7 +199,7 @@ namespace AldaVio.GridFormBase
 
         private void GridView_KeyUp(object sender, EventArgs e)
         {
-            FillDownSelectedCells(JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC);
+            FillDownSelectedCells(gridView1);
         }
 
         /// <summary>
@@ -232,7 +232,7 @@ namespace AldaVio.GridFormBase
             Cursor currentCursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
             if (DevExpress.XtraPrinting.PrintHelper.IsPrintingAvailable)
-                MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.ShowPrintPreview();
+                gridControl1.ShowPrintPreview();
             else
                 XtraMessageBox.Show("<message>", "<caption>", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             Cursor.Current = currentCursor;
@@ -256,7 +256,7 @@ namespace AldaVio.GridFormBase
                 }
             }
             // Resets the export choice so picking the same entry again raises a change.
-            DOIDNAJEIKBAAGBJKCKGNKNGICBEHCLIJCMJ.EditValue = 0;
+            beiProgress.EditValue = 0;
         }
 
         void ExportTo(IExportProvider provider)
@@ -264,14 +264,14 @@ namespace AldaVio.GridFormBase
             Cursor currentCursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
             FindForm().Refresh();
-            DevExpress.XtraGrid.Export.BaseExportLink link = JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.CreateExportLink(provider);
+            DevExpress.XtraGrid.Export.BaseExportLink link = gridView1.CreateExportLink(provider);
             (link as DevExpress.XtraGrid.Export.GridViewExportLink).ExpandAll = false;
-            link.Progress += new DevExpress.XtraGrid.Export.ProgressEventHandler(ONCFKHHPIFNHMEHLPBCGONPPBNJJFFOEEALN);
+            link.Progress += new DevExpress.XtraGrid.Export.ProgressEventHandler(Export_Progress);
             // The provider is disposed only after the export finishes, and the progress handler is
             // detached so repeated exports do not stack handlers on a link.
             link.ExportTo(true);
             provider.Dispose();
-            link.Progress -= new DevExpress.XtraGrid.Export.ProgressEventHandler(ONCFKHHPIFNHMEHLPBCGONPPBNJJFFOEEALN);
+            link.Progress -= new DevExpress.XtraGrid.Export.ProgressEventHandler(Export_Progress);
             Cursor.Current = currentCursor;
         }
     }

@@ -43,7 +43,7 @@ namespace AldaVio.GridFormBase
 			// synchronous export.
 			if (e.Phase != DevExpress.XtraGrid.Export.ExportPhase.Link)
 				return;
-			DOIDNAJEIKBAAGBJKCKGNKNGICBEHCLIJCMJ.EditValue = e.Position;
+			beiProgress.EditValue = e.Position;
 			this.Refresh();
 		}
 
@@ -52,8 +52,8 @@ namespace AldaVio.GridFormBase
 			string fileName = ShowSaveFileDialog(StringProtection.StringTable.Get(57314), StringProtection.StringTable.Get(57344));
 			if (fileName != "")
 			{
-				EJNJGJNNGFJLAEELGMPJLKICCJMODBKDGHBE(new DevExpress.XtraExport.ExportHtmlProvider(fileName));
-				FBKPKGPPHIEHCBPAMLGCDKGKBILFEHFJMDKD(fileName);
+				ExportTo(new DevExpress.XtraExport.ExportHtmlProvider(fileName));
+				OpenFile(fileName);
 			}
 		}
 
@@ -78,8 +78,8 @@ namespace AldaVio.GridFormBase
 			provider.Separator = separator;
 			// Column widths are not padded, so fields carry only the separator between them.
 			provider.AlignColumnWidth = false;
-			EJNJGJNNGFJLAEELGMPJLKICCJMODBKDGHBE(provider);
-			FBKPKGPPHIEHCBPAMLGCDKGKBILFEHFJMDKD(fileName);
+			ExportTo(provider);
+			OpenFile(fileName);
 		}
 
 		private void ExportXls_ItemClick(object sender, ItemClickEventArgs e)
@@ -87,8 +87,8 @@ namespace AldaVio.GridFormBase
 			string fileName = ShowSaveFileDialog(StringProtection.StringTable.Get(57472), StringProtection.StringTable.Get(57524));
 			if (fileName == "")
 				return;
-			EJNJGJNNGFJLAEELGMPJLKICCJMODBKDGHBE(new DevExpress.XtraExport.ExportXlsProvider(fileName));
-			FBKPKGPPHIEHCBPAMLGCDKGKBILFEHFJMDKD(fileName);
+			ExportTo(new DevExpress.XtraExport.ExportXlsProvider(fileName));
+			OpenFile(fileName);
 		}
 
 		private void ExportXml_ItemClick(object sender, ItemClickEventArgs e)
@@ -96,8 +96,8 @@ namespace AldaVio.GridFormBase
 			string fileName = ShowSaveFileDialog(StringProtection.StringTable.Get(57570), StringProtection.StringTable.Get(57598));
 			if (fileName == "")
 				return;
-			EJNJGJNNGFJLAEELGMPJLKICCJMODBKDGHBE(new DevExpress.XtraExport.ExportXmlProvider(fileName));
-			FBKPKGPPHIEHCBPAMLGCDKGKBILFEHFJMDKD(fileName);
+			ExportTo(new DevExpress.XtraExport.ExportXmlProvider(fileName));
+			OpenFile(fileName);
 		}
 
 		private void ClearSelectedCells(GridView view)
@@ -131,7 +131,7 @@ namespace AldaVio.GridFormBase
 
 		void IncrementSelectedCells_Click(object sender, EventArgs e)
 		{
-			IncrementSelectedCells(JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC);
+			IncrementSelectedCells(gridView1);
 		}
 
 		private void IncrementSelectedCells(GridView view)
@@ -224,17 +224,17 @@ namespace AldaVio.GridFormBase
 
 		private void ClearCells_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			ClearSelectedCells((GridView)MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.FocusedView);
+			ClearSelectedCells((GridView)gridControl1.FocusedView);
 		}
 
 		private void DeleteRows_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			DeleteSelectedRows((GridView)MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.FocusedView);
+			DeleteSelectedRows((GridView)gridControl1.FocusedView);
 		}
 
 		private void IncrementCells_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			IncrementSelectedCells((GridView)MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.FocusedView);
+			IncrementSelectedCells((GridView)gridControl1.FocusedView);
 		}
 
 
@@ -250,7 +250,7 @@ namespace AldaVio.GridFormBase
 
 		private void ProcessFocusedView_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			CACHEEBKPKGIOJKNCIALELPDBKBMMOJANMCA((GridView)MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.FocusedView);
+			FillDownSelectedCells((GridView)gridControl1.FocusedView);
 		}
 		#endregion
 
@@ -263,7 +263,7 @@ namespace AldaVio.GridFormBase
 
 		public bool IsDirty
 		{
-			get { return IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN.IsDirty; }
+			get { return collection.IsDirty; }
 		}
 		#endregion
 

@@ -25,12 +25,12 @@ namespace AldaVio.GridFormBase
 			[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
 			add
 			{
-				FBPALHJHFLKEJFPHJOECBAEPDCGDLPGODCOA = (WCGenericEventHandler)Delegate.Combine((Delegate)FBPALHJHFLKEJFPHJOECBAEPDCGDLPGODCOA, (Delegate)value);
+				refreshed = (WCGenericEventHandler)Delegate.Combine((Delegate)refreshed, (Delegate)value);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
 			remove
 			{
-				FBPALHJHFLKEJFPHJOECBAEPDCGDLPGODCOA = (WCGenericEventHandler)Delegate.Remove((Delegate)FBPALHJHFLKEJFPHJOECBAEPDCGDLPGODCOA, (Delegate)value);
+				refreshed = (WCGenericEventHandler)Delegate.Remove((Delegate)refreshed, (Delegate)value);
 			}
 		}
 
@@ -39,12 +39,12 @@ namespace AldaVio.GridFormBase
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return HBFNKIANBPMEOINHHLEGGOBCOFFACCOBGMJF;
+				return silentSave;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				HBFNKIANBPMEOINHHLEGGOBCOFFACCOBGMJF = value;
+				silentSave = value;
 			}
 		}
 
@@ -55,12 +55,12 @@ namespace AldaVio.GridFormBase
 			{
 				if (value)
 				{
-					GGMGPDELLDDAOAPNEDGGCHOHPECJLMNCDDNB.Visibility = LayoutVisibility.Always;
-					LLDCJCONEEKJDDDBFLJCJENHEKGBDJPFKJPB.Visibility = LayoutVisibility.Always;
+					layoutControlItemChanges.Visibility = LayoutVisibility.Always;
+					layoutControlItemClearChanges.Visibility = LayoutVisibility.Always;
 					return;
 				}
-				GGMGPDELLDDAOAPNEDGGCHOHPECJLMNCDDNB.Visibility = LayoutVisibility.Never;
-				LLDCJCONEEKJDDDBFLJCJENHEKGBDJPFKJPB.Visibility = LayoutVisibility.Never;
+				layoutControlItemChanges.Visibility = LayoutVisibility.Never;
+				layoutControlItemClearChanges.Visibility = LayoutVisibility.Never;
 			}
 		}
 
@@ -69,21 +69,21 @@ namespace AldaVio.GridFormBase
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return IIHENJMHKOKCCEJCLCFFFOAKEBMLKFMBBNKF.ContentVisible;
+				return layoutControlItemSearch.ContentVisible;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				// ContentVisible and Visibility are set together so the search box and its layout
 				// space appear or disappear as one.
-				IIHENJMHKOKCCEJCLCFFFOAKEBMLKFMBBNKF.ContentVisible = value;
+				layoutControlItemSearch.ContentVisible = value;
 				if (value)
 				{
-					IIHENJMHKOKCCEJCLCFFFOAKEBMLKFMBBNKF.Visibility = LayoutVisibility.Always;
+					layoutControlItemSearch.Visibility = LayoutVisibility.Always;
 				}
 				else
 				{
-					IIHENJMHKOKCCEJCLCFFFOAKEBMLKFMBBNKF.Visibility = LayoutVisibility.Never;
+					layoutControlItemSearch.Visibility = LayoutVisibility.Never;
 				}
 			}
 		}
@@ -93,18 +93,18 @@ namespace AldaVio.GridFormBase
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return BHCCHICHECGPBALGMLNBAIEOFIJECIJKJMEI.Visible;
+				return layoutControlItemExplanation.Visible;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				if (value)
 				{
-					BHCCHICHECGPBALGMLNBAIEOFIJECIJKJMEI.Visibility = LayoutVisibility.Always;
+					layoutControlItemExplanation.Visibility = LayoutVisibility.Always;
 				}
 				else
 				{
-					BHCCHICHECGPBALGMLNBAIEOFIJECIJKJMEI.Visibility = LayoutVisibility.Never;
+					layoutControlItemExplanation.Visibility = LayoutVisibility.Never;
 				}
 			}
 		}
@@ -114,12 +114,12 @@ namespace AldaVio.GridFormBase
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return BHCCHICHECGPBALGMLNBAIEOFIJECIJKJMEI.Text;
+				return layoutControlItemExplanation.Text;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				BHCCHICHECGPBALGMLNBAIEOFIJECIJKJMEI.Text = value;
+				layoutControlItemExplanation.Text = value;
 			}
 		}
 
@@ -128,14 +128,14 @@ namespace AldaVio.GridFormBase
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN;
+				return collection;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				// The field is stored before the Application check, so a missing Application
 				// throws with the new collection already kept but not yet bound to the grid.
-				IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN = value;
+				collection = value;
 				if (Application == null)
 				{
 					throw new NullReferenceException(StringProtection.StringTable.Get(56514));
@@ -143,26 +143,26 @@ namespace AldaVio.GridFormBase
 				// The grid binds through the binding source, so the source must point at the
 				// collection before it is handed to the grid. A null collection still clears both
 				// bindings before the early return.
-				HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.DataSource = IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN;
-				MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC;
-				if (IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN == null)
+				bindingSource1.DataSource = collection;
+				gridControl1.DataSource = bindingSource1;
+				if (collection == null)
 				{
 					return;
 				}
 				// Each assignment adds another handler and none is removed, so setting the same
 				// collection twice runs Collection_ListChanged twice for each change.
-				IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN.ListChanged += Collection_ListChanged;
+				collection.ListChanged += Collection_ListChanged;
 				// Permissions are applied after binding and can clear AllowEdit or AllowNew. The
 				// checks below then hide the editing controls to match the user's group.
-				Application.DataAccess.Permissions.ApplyPermissions(((Identity)Application.CurrentUser).MyGroup, IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN);
-				if (!IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN.AllowEdit)
+				Application.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(Application.Identity.MyGroup, collection);
+				if (!collection.AllowEdit)
 				{
-					LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM.Visibility = BarItemVisibility.Never;
-					MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.Tag = null;
+					bbiSave.Visibility = BarItemVisibility.Never;
+					gridControl1.Tag = null;
 				}
-				if (!IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN.AllowNew)
+				if (!collection.AllowNew)
 				{
-					JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.OptionsView.NewItemRowPosition = NewItemRowPosition.None;
+					gridView1.OptionsView.NewItemRowPosition = NewItemRowPosition.None;
 				}
 			}
 		}
@@ -172,44 +172,44 @@ namespace AldaVio.GridFormBase
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return GELKIIEJLBEMDFKJLKABAPFJMIGCJNKANOPB;
+				return readOnly;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				// Must be set after Collection, because the flags are written straight onto the
 				// collection.
-				if (IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN == null)
+				if (collection == null)
 				{
 					throw new NullReferenceException(StringProtection.StringTable.Get(56644));
 				}
-				GELKIIEJLBEMDFKJLKABAPFJMIGCJNKANOPB = value;
+				readOnly = value;
 				// Read-only turns off edit, delete and new together. Setting false enables all
 				// three again, even ones the group permissions had turned off.
-				IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN.AllowEdit = !GELKIIEJLBEMDFKJLKABAPFJMIGCJNKANOPB;
-				IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN.AllowDelete = !GELKIIEJLBEMDFKJLKABAPFJMIGCJNKANOPB;
-				IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN.AllowNew = !GELKIIEJLBEMDFKJLKABAPFJMIGCJNKANOPB;
-				if (GELKIIEJLBEMDFKJLKABAPFJMIGCJNKANOPB)
+				collection.AllowEdit = !readOnly;
+				collection.AllowDelete = !readOnly;
+				collection.AllowNew = !readOnly;
+				if (readOnly)
 				{
-					OCGOMIGBGDKLKBIPKEAOFALKMLJEMEADFAOI.Visibility = BarItemVisibility.Never;
-					LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM.Visibility = BarItemVisibility.Never;
-					MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Visibility = BarItemVisibility.Never;
-					LKNMIGOBEJDKFDDIGBDGKMGCDILOLAAFFDAF.Visibility = BarItemVisibility.Never;
-					MLOEELBMPNIIDHJFLDFMCILCGEEBIFFLEMFO.Visibility = BarItemVisibility.Never;
-					PAOMEFOEMPFLPFIBPKGCEGNCKDPCAFLANMJL.Visibility = BarItemVisibility.Never;
-					EKCMFBCPFFCJKKIPADPONKOBCBMBCOKFBFPM.Visibility = BarItemVisibility.Never;
-					MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Visibility = BarItemVisibility.Never;
+					bbiAdd.Visibility = BarItemVisibility.Never;
+					bbiSave.Visibility = BarItemVisibility.Never;
+					bbiCancel.Visibility = BarItemVisibility.Never;
+					bbiDeleteRows.Visibility = BarItemVisibility.Never;
+					bbiClearCells.Visibility = BarItemVisibility.Never;
+					bbiIncrementCells.Visibility = BarItemVisibility.Never;
+					bbiFillDown.Visibility = BarItemVisibility.Never;
+					bbiCancel.Visibility = BarItemVisibility.Never;
 				}
 				else
 				{
-					OCGOMIGBGDKLKBIPKEAOFALKMLJEMEADFAOI.Visibility = BarItemVisibility.Always;
-					LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM.Visibility = BarItemVisibility.Always;
-					MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Visibility = BarItemVisibility.Always;
-					LKNMIGOBEJDKFDDIGBDGKMGCDILOLAAFFDAF.Visibility = BarItemVisibility.Always;
-					MLOEELBMPNIIDHJFLDFMCILCGEEBIFFLEMFO.Visibility = BarItemVisibility.Always;
-					PAOMEFOEMPFLPFIBPKGCEGNCKDPCAFLANMJL.Visibility = BarItemVisibility.Always;
-					EKCMFBCPFFCJKKIPADPONKOBCBMBCOKFBFPM.Visibility = BarItemVisibility.Always;
-					MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Visibility = BarItemVisibility.Always;
+					bbiAdd.Visibility = BarItemVisibility.Always;
+					bbiSave.Visibility = BarItemVisibility.Always;
+					bbiCancel.Visibility = BarItemVisibility.Always;
+					bbiDeleteRows.Visibility = BarItemVisibility.Always;
+					bbiClearCells.Visibility = BarItemVisibility.Always;
+					bbiIncrementCells.Visibility = BarItemVisibility.Always;
+					bbiFillDown.Visibility = BarItemVisibility.Always;
+					bbiCancel.Visibility = BarItemVisibility.Always;
 				}
 			}
 		}
@@ -219,33 +219,33 @@ namespace AldaVio.GridFormBase
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD;
+				return application;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD = value;
+				application = value;
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public GridFormBase()
 		{
-			OIGLHMKBBJHFMGHKIGFAOEAHNMLNNFFMIGAO = string.Empty;
+			layoutFileName = string.Empty;
 			// The layout items and grid view used below are created here, so this call must stay
 			// first.
-			NNAFHGFLBGDANDLANCDCGIFIMIAPNMCCDEBL();
-			JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.KeyUp += new System.Windows.Forms.KeyEventHandler(GridView_KeyUp);
+			InitializeComponent();
+			gridView1.KeyUp += new System.Windows.Forms.KeyEventHandler(GridView_KeyUp);
 			// The changes list starts hidden; a subclass sets ShowChangesList to true to show it.
 			ShowChangesList = false;
-			MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.EmbeddedNavigator.Buttons.Append.Visible = false;
-			JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.OptionsDetail.SmartDetailExpandButtonMode = DetailExpandButtonMode.CheckDefaultDetail;
+			gridControl1.EmbeddedNavigator.Buttons.Append.Visible = false;
+			gridView1.OptionsDetail.SmartDetailExpandButtonMode = DetailExpandButtonMode.CheckDefaultDetail;
 			// Alpha 60 of 255 gives a light translucent blue tint over the default row background.
-			JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Appearance.Row.BackColor = Color.FromArgb(60, 0, 0, 240);
-			JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Appearance.GroupRow.BackColor = Color.FromArgb(60, 0, 0, 240);
-			JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.OptionsSelection.MultiSelect = true;
+			gridView1.Appearance.Row.BackColor = Color.FromArgb(60, 0, 0, 240);
+			gridView1.Appearance.GroupRow.BackColor = Color.FromArgb(60, 0, 0, 240);
+			gridView1.OptionsSelection.MultiSelect = true;
 			bbiSaveAs.Visibility = BarItemVisibility.Never;
-			JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
+			gridView1.OptionsSelection.MultiSelectMode = GridMultiSelectMode.CellSelect;
 			ShowExplanationText = false;
 			ShowSearchBox = false;
 			SilentSave = false;
@@ -257,16 +257,16 @@ namespace AldaVio.GridFormBase
 			// Escape reloads the grid view from its data source.
 			if (e.KeyCode == Keys.Escape)
 			{
-				JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.RefreshData();
+				gridView1.RefreshData();
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Collection_ListChanged(object sender, ListChangedEventArgs e)
 		{
-			MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Enabled = IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN.IsDirty;
-			LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM.Enabled = IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN.IsDirty;
-			if (!IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN.IsDirty)
+			bbiCancel.Enabled = collection.IsDirty;
+			bbiSave.Enabled = collection.IsDirty;
+			if (!collection.IsDirty)
 			{
 				return;
 			}
@@ -276,13 +276,13 @@ namespace AldaVio.GridFormBase
 			}
 			// Only a SystemsCollection feeds the changes list; with any other collection only the
 			// enabled state above is updated.
-			if (!(IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN is SystemsCollection))
+			if (!(collection is SystemsCollection))
 			{
 				return;
 			}
 			// NewIndex is the position of the edited row in the collection, so the indexer returns
 			// the record that changed.
-			Systems systems = (Systems)IODIHDBNGLDEPEIELCEHMCKDLMMFDBOFJCHN[e.NewIndex];
+			Systems systems = (Systems)collection[e.NewIndex];
 			if (systems == null)
 			{
 				return;

@@ -37,24 +37,24 @@ namespace AldaVio.ImportTools
             // If no import mode is checked, rItemcb stays null and the Contains call below throws
             // on the first row.
             rItemcb = null;
-            if (HBKKGCKHICHDGILKFPKKECDAAJHGNDCGDKGK.Checked)
+            if (checkEdit2.Checked)
             {
-                rItemcb = NDKDLLCMFIEALBKDOLOBFFGPIJFAINNCPMDE.Items;
+                rItemcb = repositoryItemComboBox1.Items;
             }
-            else if (GHHDENIMGFLLEABHFANFCCBCJIFHHPOLCBOF.Checked)
+            else if (checkEdit3.Checked)
             {
-                rItemcb = HCGCLONNCCABGFGPDGOJBKGKCIALLNMJFAAI.Items;
+                rItemcb = repositoryItemComboBox2.Items;
             }
-            else if (COFMMBFHCEKKJLCJBBMJDFDIJCPMOFBNPOMD.Checked)
+            else if (checkEdit1.Checked)
             {
-                rItemcb = PFHMIBOEFOJDKEOIGGHCICBIBDLNGLGLMIIA.Items;
+                rItemcb = repositoryItemComboBox3.Items;
             }
 
             // The grid is unbound while rows are rewritten, so it does not redraw for each cell
             // change, and then it is bound again.
-            CHCHDKKJIPMGHFODAPDLDFFCLKOAIKKGMEHL.DataSource = null;
+            gridMapping.DataSource = null;
 
-            foreach (DataRow dr in GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG.Rows)
+            foreach (DataRow dr in mappingTable.Rows)
             {
                 // Each imported value in column 0 maps to itself only when the list for the chosen
                 // mode holds exactly that text. Otherwise it gets the default string.
@@ -68,7 +68,7 @@ namespace AldaVio.ImportTools
                 }
             }
 
-            CHCHDKKJIPMGHFODAPDLDFFCLKOAIKKGMEHL.DataSource = GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG;
+            gridMapping.DataSource = mappingTable;
         }
 
         private void cbEquipPath_SelectedIndexChanged(object sender, EventArgs e)
@@ -87,12 +87,12 @@ namespace AldaVio.ImportTools
 
         private void btnClearMappings_Click(object sender, EventArgs e)
         {
-            CHCHDKKJIPMGHFODAPDLDFFCLKOAIKKGMEHL.DataSource = null;
-            foreach (DataRow dr in GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG.Rows)
+            gridMapping.DataSource = null;
+            foreach (DataRow dr in mappingTable.Rows)
             {
                 dr[1] = string.Empty;
             }
-            CHCHDKKJIPMGHFODAPDLDFFCLKOAIKKGMEHL.DataSource = GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG;
+            gridMapping.DataSource = mappingTable;
         }
 
         private void tsbSettings_Click(object sender, EventArgs e)
@@ -103,7 +103,7 @@ namespace AldaVio.ImportTools
 
         private void tmrStartup_Tick(object sender, EventArgs e)
         {
-            JFEAFIBPKPOPKEGOJONDLIFINIOOFICJJPHL.Enabled = false;
+            timer1.Enabled = false;
             BeginImport();
         }
 
@@ -121,7 +121,7 @@ namespace AldaVio.ImportTools
 
         private void btnFillDown_Click(object sender, EventArgs e)
         {
-            CopyFirstSelectedRowToSelectedCells(FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE);
+            CopyFirstSelectedRowToSelectedCells(gridView3);
         }
 
         /// <summary>
@@ -157,26 +157,26 @@ namespace AldaVio.ImportTools
         /// </summary>
         private void chkImportType_CheckedChanged(object sender, EventArgs e)
         {
-            if (COFMMBFHCEKKJLCJBBMJDFDIJCPMOFBNPOMD.Checked)
+            if (checkEdit1.Checked)
             {
-                ILFLOJEGJLGBPNJMGADKLOGGHAFJPHDOBDPG.Image = Resources.import3;
+                pictureBox1.Image = Resources.import3;
             }
-            else if (HBKKGCKHICHDGILKFPKKECDAAJHGNDCGDKGK.Checked)
+            else if (checkEdit2.Checked)
             {
-                ILFLOJEGJLGBPNJMGADKLOGGHAFJPHDOBDPG.Image = Resources.import4;
+                pictureBox1.Image = Resources.import4;
             }
-            else if (GHHDENIMGFLLEABHFANFCCBCJIFHHPOLCBOF.Checked)
+            else if (checkEdit3.Checked)
             {
-                ILFLOJEGJLGBPNJMGADKLOGGHAFJPHDOBDPG.Image = Resources.import1;
+                pictureBox1.Image = Resources.import1;
                 MessageBox.Show(StringProtection.StringTable.Get(414684));
             }
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null)
+            if (disposing && components != null)
             {
-                OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

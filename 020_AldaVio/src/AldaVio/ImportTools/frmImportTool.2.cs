@@ -17,7 +17,7 @@ namespace AldaVio.ImportTools
 
 		private bool Processes()
 		{
-			string Extension = Path.GetExtension(BAADLHJIAKONMKCANMHNOLJHMICDNPOMCHBI.Text);
+			string Extension = Path.GetExtension(txtFileName.Text);
 
 			// GetExtension returns null only for a null path; a name with no extension gives an
 			// empty string and reaches the default case.
@@ -48,15 +48,15 @@ namespace AldaVio.ImportTools
 
 		private bool AccessToShowProjectItem()
 		{
-			GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG = new DataTable();
-			GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG.Columns.Add(@"Kaynak Alan");
-			GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG.Columns.Add(@"Hedef Alan");
+			mappingTable = new DataTable();
+			mappingTable.Columns.Add(@"Kaynak Alan");
+			mappingTable.Columns.Add(@"Hedef Alan");
 
-			OOABNKLLHCFKPLKHDFILBIBPOPJHJKDKLFEI = MDBSettingsBridge.Processes.ProcessDBHandler(BAADLHJIAKONMKCANMHNOLJHMICDNPOMCHBI.Text);
+			dtImport = MDBSettingsBridge.Processes.ProcessDBHandler(txtFileName.Text);
 
-			if (OOABNKLLHCFKPLKHDFILBIBPOPJHJKDKLFEI != null)
+			if (dtImport != null)
 			{
-				FBOADIEDAEGICGHMMOJMHACEFBFPEODAHFKK.DataSource = OOABNKLLHCFKPLKHDFILBIBPOPJHJKDKLFEI;
+				gridPreview.DataSource = dtImport;
 				return true;
 			}
 
@@ -76,9 +76,9 @@ namespace AldaVio.ImportTools
 			char[] DelimiterChars;
 			int Index;
 
-			GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG = new DataTable();
-			GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG.Columns.Add(@"Kaynak Alan");
-			GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG.Columns.Add(@"Hedef Alan");
+			mappingTable = new DataTable();
+			mappingTable.Columns.Add(@"Kaynak Alan");
+			mappingTable.Columns.Add(@"Hedef Alan");
 
 			Delimiter = LCDGFPOENEFDOIPFMMELNGEJGOKJNMNKMLDB.Text;
 
@@ -92,7 +92,7 @@ namespace AldaVio.ImportTools
 
 			// Only the first line is read, to list the source field names; data rows are left for
 			// ChangeProjectTableFormat.
-			using (StreamReader SReader = new StreamReader(BAADLHJIAKONMKCANMHNOLJHMICDNPOMCHBI.Text))
+			using (StreamReader SReader = new StreamReader(txtFileName.Text))
 			{
 				//the first line holds the field names
 				if (SReader.Peek() >= 0)
@@ -108,43 +108,43 @@ namespace AldaVio.ImportTools
 			{
 				// Each source field starts with an empty target, which the user fills in through
 				// the column editor chosen below.
-				GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG.Rows.Add(SData[Index], string.Empty);
+				mappingTable.Rows.Add(SData[Index], string.Empty);
 			}
 
 			// The source is set to null first so the grid drops the columns of the earlier table
 			// before it binds the new one.
-			CHCHDKKJIPMGHFODAPDLDFFCLKOAIKKGMEHL.DataSource = null;
-			CHCHDKKJIPMGHFODAPDLDFFCLKOAIKKGMEHL.DataSource = GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG;
+			gridMapping.DataSource = null;
+			gridMapping.DataSource = mappingTable;
 			// Columns[0] and Columns[1] exist only after the new table is bound, so these settings
 			// must follow the binding.
-			JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[0].OptionsColumn.AllowEdit = false;
-			JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[0].OptionsColumn.AllowSort = DefaultBoolean.False;
-			JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[1].OptionsColumn.AllowSort = DefaultBoolean.False;
+			gridView1.Columns[0].OptionsColumn.AllowEdit = false;
+			gridView1.Columns[0].OptionsColumn.AllowSort = DefaultBoolean.False;
+			gridView1.Columns[1].OptionsColumn.AllowSort = DefaultBoolean.False;
 
 			//target field editor follows the selected import type
-			if (HBKKGCKHICHDGILKFPKKECDAAJHGNDCGDKGK.Checked)
-				JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[1].ColumnEdit = NDKDLLCMFIEALBKDOLOBFFGPIJFAINNCPMDE;
-			else if (COFMMBFHCEKKJLCJBBMJDFDIJCPMOFBNPOMD.Checked)
-				JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[1].ColumnEdit = PFHMIBOEFOJDKEOIGGHCICBIBDLNGLGLMIIA;
-			else if (GHHDENIMGFLLEABHFANFCCBCJIFHHPOLCBOF.Checked)
-				JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[1].ColumnEdit = HCGCLONNCCABGFGPDGOJBKGKCIALLNMJFAAI;
+			if (checkEdit2.Checked)
+				gridView1.Columns[1].ColumnEdit = repositoryItemComboBox1;
+			else if (checkEdit1.Checked)
+				gridView1.Columns[1].ColumnEdit = repositoryItemComboBox3;
+			else if (checkEdit3.Checked)
+				gridView1.Columns[1].ColumnEdit = repositoryItemComboBox2;
 
 			// The old preview is cleared before the new conversion, so a failed read leaves an
 			// empty preview.
-			FBOADIEDAEGICGHMMOJMHACEFBFPEODAHFKK.DataSource = null;
-			FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.Columns.Clear();
+			gridPreview.DataSource = null;
+			gridView3.Columns.Clear();
 			// The same delimiter used for the header goes to the conversion, so the preview and
 			// the field list split alike.
-			OOABNKLLHCFKPLKHDFILBIBPOPJHJKDKLFEI = MDBSettingsBridge.SCSOperationDB.ChangeProjectTableFormat(BAADLHJIAKONMKCANMHNOLJHMICDNPOMCHBI.Text, KBGPLGPBGHIJHNNIAACGCKEDLEFJOCGBKEBA.Checked, Delimiter);
+			dtImport = MDBSettingsBridge.SCSOperationDB.ChangeProjectTableFormat(txtFileName.Text, checkEdit4.Checked, Delimiter);
 
-			if (OOABNKLLHCFKPLKHDFILBIBPOPJHJKDKLFEI == null)
+			if (dtImport == null)
 			{
 				XtraMessageBox.Show(@"Veri Okunamadı!");
 				return false;
 			}
 
-			FBOADIEDAEGICGHMMOJMHACEFBFPEODAHFKK.DataSource = OOABNKLLHCFKPLKHDFILBIBPOPJHJKDKLFEI;
-			FBOADIEDAEGICGHMMOJMHACEFBFPEODAHFKK.RefreshDataSource();
+			gridPreview.DataSource = dtImport;
+			gridPreview.RefreshDataSource();
 			return true;
 		}
 
@@ -158,11 +158,11 @@ namespace AldaVio.ImportTools
 			string Data;
 			int Index;
 
-			GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG = new DataTable();
-			GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG.Columns.Add(@"Kaynak Alan");
-			GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG.Columns.Add(@"Hedef Alan");
+			mappingTable = new DataTable();
+			mappingTable.Columns.Add(@"Kaynak Alan");
+			mappingTable.Columns.Add(@"Hedef Alan");
 
-			using (StreamReader SReader = new StreamReader(BAADLHJIAKONMKCANMHNOLJHMICDNPOMCHBI.Text))
+			using (StreamReader SReader = new StreamReader(txtFileName.Text))
 			{
 				//the first line holds the field names
 				if (SReader.Peek() >= 0)
@@ -175,26 +175,26 @@ namespace AldaVio.ImportTools
 
 			for (Index = 0; Index <= SData.Length - 1; Index++)
 			{
-				GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG.Rows.Add(SData[Index], string.Empty);
+				mappingTable.Rows.Add(SData[Index], string.Empty);
 			}
 
-			CHCHDKKJIPMGHFODAPDLDFFCLKOAIKKGMEHL.DataSource = GDKDMDMPJPCDIOKANEIMLHOBOCAMNHKCPJEG;
-			JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[0].OptionsColumn.AllowEdit = false;
-			JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[0].OptionsColumn.AllowSort = DefaultBoolean.False;
-			JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[1].OptionsColumn.AllowSort = DefaultBoolean.False;
+			gridMapping.DataSource = mappingTable;
+			gridView1.Columns[0].OptionsColumn.AllowEdit = false;
+			gridView1.Columns[0].OptionsColumn.AllowSort = DefaultBoolean.False;
+			gridView1.Columns[1].OptionsColumn.AllowSort = DefaultBoolean.False;
 
-			if (HBKKGCKHICHDGILKFPKKECDAAJHGNDCGDKGK.Checked)
-				JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[1].ColumnEdit = NDKDLLCMFIEALBKDOLOBFFGPIJFAINNCPMDE;
-			else if (COFMMBFHCEKKJLCJBBMJDFDIJCPMOFBNPOMD.Checked)
-				JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[1].ColumnEdit = PFHMIBOEFOJDKEOIGGHCICBIBDLNGLGLMIIA;
-			else if (GHHDENIMGFLLEABHFANFCCBCJIFHHPOLCBOF.Checked)
-				JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[1].ColumnEdit = HCGCLONNCCABGFGPDGOJBKGKCIALLNMJFAAI;
+			if (checkEdit2.Checked)
+				gridView1.Columns[1].ColumnEdit = repositoryItemComboBox1;
+			else if (checkEdit1.Checked)
+				gridView1.Columns[1].ColumnEdit = repositoryItemComboBox3;
+			else if (checkEdit3.Checked)
+				gridView1.Columns[1].ColumnEdit = repositoryItemComboBox2;
 
-			OOABNKLLHCFKPLKHDFILBIBPOPJHJKDKLFEI = MDBSettingsBridge.SCSOperationDB.ChangeProjectTableFormat(BAADLHJIAKONMKCANMHNOLJHMICDNPOMCHBI.Text, KBGPLGPBGHIJHNNIAACGCKEDLEFJOCGBKEBA.Checked);
+			dtImport = MDBSettingsBridge.SCSOperationDB.ChangeProjectTableFormat(txtFileName.Text, checkEdit4.Checked);
 
-			if (OOABNKLLHCFKPLKHDFILBIBPOPJHJKDKLFEI != null)
+			if (dtImport != null)
 			{
-				FBOADIEDAEGICGHMMOJMHACEFBFPEODAHFKK.DataSource = OOABNKLLHCFKPLKHDFILBIBPOPJHJKDKLFEI;
+				gridPreview.DataSource = dtImport;
 				return true;
 			}
 
@@ -221,11 +221,11 @@ namespace AldaVio.ImportTools
 			// no import type is checked.
 			BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.Controls[2].Visible = false;
 
-			if (HBKKGCKHICHDGILKFPKKECDAAJHGNDCGDKGK.Checked)
+			if (checkEdit2.Checked)
 				HEPNDHMKAKHAACILHBIHIFMOJMEOAPJAPKHD();
-			else if (COFMMBFHCEKKJLCJBBMJDFDIJCPMOFBNPOMD.Checked)
+			else if (checkEdit1.Checked)
 				APFLCFPLHHHNBDBNGFDGFHNNNMNDEINLNJAN();
-			else if (GHHDENIMGFLLEABHFANFCCBCJIFHHPOLCBOF.Checked)
+			else if (checkEdit3.Checked)
 				AEDCHDLPBDDDCHAMHBKKDOPCOBNNEKIDOBPM();
 
 			BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.Controls[2].Visible = true;

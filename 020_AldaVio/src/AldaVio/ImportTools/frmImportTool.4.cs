@@ -30,8 +30,8 @@ namespace AldaVio.ImportTools
             ProjectFile.DAL.Systems system = null;
             int importedCount = 0;
 
-            lstLog.Items.Clear();
-            lstLog.Refresh();
+            listBoxControl2.Items.Clear();
+            listBoxControl2.Refresh();
             cableColl.es.Connection.Name = ProjectFile.DataAccess.CurrentProjectConnection.Name;
             sysNameFormat.es.Connection.Name = ProjectFile.DataAccess.CurrentProjectConnection.Name;
 
@@ -89,17 +89,17 @@ namespace AldaVio.ImportTools
             // Separator between location and sub location
             string separator = ReadSetting(SettingsPaths.Project, StringProtection.StringTable.Get(396274), StringProtection.StringTable.Get(396312), ProjectFile.DataAccess.CurrentProjectConnection);
 
-            lstLog.Items.Clear();
+            listBoxControl2.Items.Clear();
             // Position is set to the zero-based row index, so the maximum is Count - 1 and the bar
             // reaches its end on the last row.
-            pgbProgress.Properties.Maximum = _dataTable.Rows.Count - 1;
+            progressBarControl1.Properties.Maximum = dtImport.Rows.Count - 1;
 
             bool isMarked = false;
-            for (int i = 0; i <= _dataTable.Rows.Count - 1; i++)
+            for (int i = 0; i <= dtImport.Rows.Count - 1; i++)
             {
-                DataRow _dataRow = _dataTable.Rows[i];
-                this.pgbProgress.Position = i;
-                this.pgbProgress.Refresh();
+                DataRow _dataRow = dtImport.Rows[i];
+                this.progressBarControl1.Position = i;
+                this.progressBarControl1.Refresh();
 
                 // Rows marked to be skipped
                 int markIdx = GetColumnIndex(StringProtection.StringTable.Get(396318));
@@ -122,7 +122,7 @@ namespace AldaVio.ImportTools
                     }
                     // Marked rows are skipped only when the user asks for it; without a mark
                     // column every row is imported.
-                    if (chkSkipMarked.Checked && isMarked) continue;
+                    if (checkEdit5.Checked && isMarked) continue;
                 }
 
                 // Cable number
@@ -240,7 +240,7 @@ namespace AldaVio.ImportTools
                     // Row col of the mapping table describes data column col, with the target
                     // property name in its second column, so both tables must list the columns in
                     // the same order.
-                    string propertyName = _mappingTable.Rows[col][1].ToString();
+                    string propertyName = mappingTable.Rows[col][1].ToString();
                     // These two property names are not written onto the cable.
                     if (propertyName.ToLower() == StringProtection.StringTable.Get(397564) ||
                         propertyName.ToLower() == StringProtection.StringTable.Get(397584))
@@ -289,8 +289,8 @@ namespace AldaVio.ImportTools
             }
 
             AddLogMessage(String.Format(StringProtection.StringTable.Get(397872), importedCount.ToString()));
-            pgbTotalProgress.Position = 0;
-            pgbTotalProgress.Refresh();
+            progressBarControl2.Position = 0;
+            progressBarControl2.Refresh();
             // Other views are told to reload once, after all rows are done.
             ProjectFile.DataAccess.EmitNeedsRefresh();
         }

@@ -20,15 +20,15 @@ namespace AldaVio.ImportTools
         {
             // Test order sets precedence; reordering these branches changes which import runs when
             // several options are checked.
-            if (HBKKGCKHICHDGILKFPKKECDAAJHGNDCGDKGK.Checked)
+            if (checkEdit2.Checked)
             {
                 ICCMMKLMFGJLLJCAALAOJFDLGAMEHPPOIENI();
             }
-            else if (COFMMBFHCEKKJLCJBBMJDFDIJCPMOFBNPOMD.Checked)
+            else if (checkEdit1.Checked)
             {
                 ECBEFFJPCBPJLPHMLBFIKNJFPNGPEMIDLJDK();
             }
-            else if (GHHDENIMGFLLEABHFANFCCBCJIFHHPOLCBOF.Checked)
+            else if (checkEdit3.Checked)
             {
                 LIDILKIONOGLCHLMCCBDFCLDIHKAKFHAJPFH();
             }

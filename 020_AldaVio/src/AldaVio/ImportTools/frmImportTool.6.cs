@@ -46,16 +46,16 @@ namespace AldaVio.ImportTools
             equipColl = new EquipmentCollection();
             manufColl = new ManufacturersCollection();
             sysColl = new SystemsCollection();
-            sysHelper = new SysNameHelper(project);
-            cableNumberHelper = new CableNumberHelper(project);
+            sysHelper = new SysNameHelper(workspace);
+            cableNumberHelper = new CableNumberHelper(workspace);
             sysNumberFormatColl = new SysNameFormatMasterCollection();
             cableNumberFormatMasterColl = new CableNoFormatMasterCollection();
             cablesColl = new CablesCollection();
 
             // Cables, formats and systems are read from the project database. Equipment and
             // manufacturers are read from the shared catalogue connection.
-            cablesColl.es.Connection.Name = project.CurrentProjectConnection.Name;
-            sysNumberFormatColl.es.Connection.Name = project.CurrentProjectConnection.Name;
+            cablesColl.es.Connection.Name = workspace.CurrentProjectConnection.Name;
+            sysNumberFormatColl.es.Connection.Name = workspace.CurrentProjectConnection.Name;
 
             // Load the default system name format.
             sysNumberFormatColl.QueryReset();
@@ -83,7 +83,7 @@ namespace AldaVio.ImportTools
             }
 
             // Load the default cable number format.
-            cableNumberFormatMasterColl.es.Connection.Name = project.CurrentProjectConnection.Name;
+            cableNumberFormatMasterColl.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             cableNumberFormatMasterColl.QueryReset();
             cableNumberFormatMasterColl.Query.Where(sysNumberFormatColl.Query.SelectedFormat == true);
             if (!cableNumberFormatMasterColl.Query.Load())
@@ -100,16 +100,16 @@ namespace AldaVio.ImportTools
                 return;
             }
 
-            equipColl.es.Connection.Name = project.GlobalConnection.Name;
-            manufColl.es.Connection.Name = project.GlobalConnection.Name;
-            sysColl.es.Connection.Name = project.CurrentProjectConnection.Name;
+            equipColl.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
+            manufColl.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
+            sysColl.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             // The separator comes from the project settings and defaults to ".".
-            terminalSeparator = (string)SettingsPaths.Project.GetValue("TerminalSeparator", ".", project);
+            terminalSeparator = (string)SettingsPaths.Project.GetValue("TerminalSeparator", ".", workspace);
 
-            lstMessages.Items.Clear();
+            listBoxControl1.Items.Clear();
             // Position is set from the zero-based row index, so the last row reaches Maximum
             // exactly.
-            progressBar.Properties.Maximum = dtImport.Rows.Count - 1;
+            progressBarControl1.Properties.Maximum = dtImport.Rows.Count - 1;
 
             #region Collect system names
             tempSysNames = new Dictionary<string, SysNameInfo>();
@@ -252,8 +252,8 @@ namespace AldaVio.ImportTools
             for (int iCount = 0; iCount < dtImport.Rows.Count; iCount++)
             {
                 DataRow dr = dtImport.Rows[iCount];
-                progressBar.Position = iCount;
-                progressBar.Refresh();
+                progressBarControl1.Position = iCount;
+                progressBarControl1.Refresh();
 
                 #region CABLE NUMBER
                 // The column index is looked up again for each row, so an unmapped column reports
@@ -308,7 +308,7 @@ namespace AldaVio.ImportTools
                     // Skipping happens only after the cable number checks. Existing rows can still
                     // report cable problems, but their system, connector and terminal checks are
                     // skipped. Text that is neither a boolean nor yes/no does not cause a skip.
-                    if (chkSkipExisting.Checked && existing)
+                    if (checkEdit5.Checked && existing)
                     {
                         continue;
                     }
@@ -429,7 +429,7 @@ namespace AldaVio.ImportTools
 
             // The list was cleared before the row checks began, so any entry here is a validation
             // message from this run. The closing summary line is added after this count is taken.
-            if (lstMessages.Items.Count != 0)
+            if (listBoxControl1.Items.Count != 0)
             {
                 AddMessage("Validation completed with errors.");
             }
@@ -438,8 +438,8 @@ namespace AldaVio.ImportTools
                 AddMessage("Validation completed without errors.");
             }
             // The bar is reset so the next run starts from zero.
-            progressBar.Position = 0;
-            progressBar.Refresh();
+            progressBarControl1.Position = 0;
+            progressBarControl1.Refresh();
         }
     }
 }

@@ -17,7 +17,7 @@ namespace AldaVio.ImportTools
         /// </summary>
         void doit()
         {
-            GAGPOPPNFANCGINBLCHNFEAGAGJFHLDHIMNA.Visible = true;
+            progressBarControl1.Visible = true;
 
             DataRow row;
             int j = -1;
@@ -50,10 +50,10 @@ namespace AldaVio.ImportTools
 
             #endregion
             
-            for (int i = 0; i < OOABNKLLHCFKPLKHDFILBIBPOPJHJKDKLFEI.Rows.Count; i++)
+            for (int i = 0; i < dtImport.Rows.Count; i++)
             {
-                row = OOABNKLLHCFKPLKHDFILBIBPOPJHJKDKLFEI.Rows[i];
-                GAGPOPPNFANCGINBLCHNFEAGAGJFHLDHIMNA.EditValue = i;
+                row = dtImport.Rows[i];
+                progressBarControl1.EditValue = i;
 
                 #region <Check for null or empty rows>
 
@@ -61,7 +61,7 @@ namespace AldaVio.ImportTools
                 // system is created, even the last row is skipped when empty.
                 if (j > -1)
                 {
-                    if (!row[j].ToString().IsNotNullOrEmpty() && i != (OOABNKLLHCFKPLKHDFILBIBPOPJHJKDKLFEI.Rows.Count - 1))
+                    if (!row[j].ToString().IsNotNullOrEmpty() && i != (dtImport.Rows.Count - 1))
                         continue;
                     if (rowCount == 0 && !row[j].ToString().IsNotNullOrEmpty())
                         continue;
@@ -114,7 +114,7 @@ namespace AldaVio.ImportTools
 
                 for (int k = 0; k <= row.ItemArray.Length - 1; k++)
                 {
-                    colName = (OOABNKLLHCFKPLKHDFILBIBPOPJHJKDKLFEI.Columns[k].ColumnName).ToLower();
+                    colName = (dtImport.Columns[k].ColumnName).ToLower();
 
                     #region <Equipment>
                     if (k == cmbEquipmentName.SelectedIndex && isEqDrLinked)
@@ -195,7 +195,7 @@ namespace AldaVio.ImportTools
                             manufacturer.DisplayInEquipment = true;
                             manufacturer.Save();
                             AddMessage(string.Format("Manufacturer '{0}' was added to Manufacturers table in GlobalEquipment.vistadb4", manufacturer.ManufacturerName));
-                            GAGPOPPNFANCGINBLCHNFEAGAGJFHLDHIMNA.EditValue = k;
+                            progressBarControl1.EditValue = k;
                         }
                         else
                             system.FKManufacturer = manufacturers[0].ManuGUID;
@@ -217,7 +217,7 @@ namespace AldaVio.ImportTools
                     // from the SysName block above.
                     if (colName == "elevation" || colName == "leveleleleation" || colName == "location")
                     {
-                        GAGPOPPNFANCGINBLCHNFEAGAGJFHLDHIMNA.EditValue = k;
+                        progressBarControl1.EditValue = k;
                         continue;
                     }
 
@@ -251,7 +251,7 @@ namespace AldaVio.ImportTools
             // by this method.
             systems.Save();
 
-            GAGPOPPNFANCGINBLCHNFEAGAGJFHLDHIMNA.Visible = false;
+            progressBarControl1.Visible = false;
         }
     }
 }

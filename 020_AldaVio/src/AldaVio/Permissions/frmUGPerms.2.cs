@@ -21,7 +21,7 @@ namespace AldaVio.Permissions
     public partial class frmUGPerms : DevExpress.XtraEditors.XtraForm
     {
 
-        public frmUGPerms(KERNEL.Workspace ws)
+        public frmUGPerms(Workspace ws)
         {
             EntitySpaces.Interfaces.esConnection cn;
 
@@ -248,7 +248,7 @@ namespace AldaVio.Permissions
             // Rows are always ordered by permission name.
             AllowedPermissions.QueryReset();
             AllowedPermissions.Query.SelectAll();
-            AllowedPermissions.Query.OrderBy(AllowedPermissions.Query.PermissionName, esOrderByDirection.Ascending);
+            AllowedPermissions.Query.OrderBy(AllowedPermissions.Query.Name, esOrderByDirection.Ascending);
             AllowedPermissions.Query.Load();
         }
 

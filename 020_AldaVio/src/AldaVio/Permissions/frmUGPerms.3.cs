@@ -26,7 +26,7 @@ namespace AldaVio.Permissions {
             if (((DevExpress.XtraEditors.NavigatorButtonBase)(c.Button)).ButtonType == DevExpress.XtraEditors.NavigatorButtonType.Remove) {
                 // Compared in lower case, so the match ignores case. A null cell value throws
                 // here.
-                if (this.FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.GetFocusedRowCellValue(StringProtection.StringTable.Get(786688)).ToString().ToLower()
+                if (this.gridViewGroups.GetFocusedRowCellValue(StringProtection.StringTable.Get(786688)).ToString().ToLower()
                             == StringProtection.StringTable.Get(786710)) {
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, StringProtection.StringTable.Get(786724));
                     c.Handled = true;
@@ -34,7 +34,7 @@ namespace AldaVio.Permissions {
                 }
             }
             
-            if (!this.FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.GetFocusedRowCellValue(StringProtection.StringTable.Get(786796)).ToString().ToLower().StartsWith(StringProtection.StringTable.Get(786818))) {
+            if (!this.gridViewGroups.GetFocusedRowCellValue(StringProtection.StringTable.Get(786796)).ToString().ToLower().StartsWith(StringProtection.StringTable.Get(786818))) {
                 // Rows without the reserved prefix fall through, so the grid runs the action as
                 // usual.
                 return;

@@ -23,39 +23,105 @@ namespace AldaVio.Permissions
 
     public partial class frmUGPerms : DevExpress.XtraEditors.XtraForm
     {
+
+        private System.ComponentModel.Container components;
+        private Workspace workspace;
+        private AldaVio.Permissions.DAL.PermissionsCollection AllowedPermissions;
+        private AldaVio.Permissions.DAL.GroupsCollection GroupsCollection;
+        private AldaVio.Permissions.DAL.UsersCollection UsersCollection;
+        private AldaVio.Permissions.DAL.PermissionsFunctions PermsFunctions;
+        private LayoutControl FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP;
+        private DevExpress.XtraEditors.SimpleButton NLGNCNMDCAPMAOCGEJPOIOHCLJNHFICGEGCC;
+        private DevExpress.XtraEditors.SimpleButton btnOK;
+        private DevExpress.XtraEditors.SimpleButton btnBrowseUsers;
+        private DevExpress.XtraEditors.TextEdit txtGroupDescription;
+        private DevExpress.XtraEditors.ButtonEdit txtGroupName;
+        private DevExpress.XtraEditors.ComboBoxEdit cboGroup;
+        private DevExpress.XtraEditors.ButtonEdit txtUserName;
+        private DevExpress.XtraGrid.GridControl JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE;
+        private BindingSource groupsBindingSource;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewGroups;
+        private GridColumn JIEIOKNNNBPLDMPIBLDMBBLOCONOIIFANCLC;
+        private GridColumn OKEPOAOLINDAJFKDKNLLDGNFEMHPEHCNONOL;
+        private GridColumn IJILCJKIGGFHAJEEIJPEJFMMLCMPEHACIMJM;
+        private DevExpress.XtraGrid.GridControl HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH;
+        private BindingSource usersBindingSource;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewUsers;
+        private GridColumn OGHKJDHMGCMGLBHNOCGIBHAPCELFLHIBILLJ;
+        private GridColumn GPOEIEBPKCLKJPIPJMFDLMGJAOGLHDDIIAOH;
+        private GridColumn LDAJMDEDLCIAMLBABHKKDLJGLEGFHJPOMCPN;
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repositoryItemGroupLookUp;
+        private DevExpress.XtraGrid.GridControl MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC;
+        private BindingSource permissionsBindingSource;
+        private DevExpress.XtraGrid.Views.Grid.GridView JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC;
+        private GridColumn LFENCNMOAFJMDEPFKELDADEMLGIDJLBLCBHI;
+        private GridColumn DLIKPJFNHAAIDLNOEDGGAJMHJJDKFMKOGLMN;
+        private GridColumn CDMJABOFHLNOADKPEBHNNLJFDMOCFFDPEJOG;
+        private GridColumn JNBMJCFLAPPLLAMKAOKBOJLOEEHJJNFMNPGH;
+        private GridColumn ACFAKLPCIKEBPJHGKJGMNOLPDGPFCCDNGPNG;
+        private GridColumn KKMKHOPOCGDHACAKHABJMDGMOLGBNBIKJGEH;
+        private GridColumn NCOGHJKGKEPCOBELBBLGGFLDFFBAHMJGLEFP;
+        private LayoutControlGroup MMJBBAMLBHBINIOELDHJNBIOFGNMNNGOGAIE;
+        private TabbedControlGroup GEFDOJBHAPJCOMJFKCOBKGPGCHLEIMONEFAA;
+        private LayoutControlGroup OEHKIJLKGMKDFEOCNNNPJALFIBHEPPDLACOC;
+        private LayoutControlItem IIPPFMODGPANDBEJGBJLODEDMFHPLLBGAAHL;
+        private LayoutControlItem KDNINAOKNKABDDBPDNHGLAMAGFFECCIJDBEI;
+        private LayoutControlGroup LMGJFFHHIHFKINANBHKCIAHBECJFMBODJFHL;
+        private LayoutControlItem GJMPHBHKEPKMIFCNKMDNDJENLCONHMBKJHOC;
+        private LayoutControlItem JELAOGHDAKCNCDGPIDPLEAEOMGHABAJLKGNB;
+        private LayoutControlGroup MADPEOHBDFDPLHEAMJOEFBDFIOIHNDDCKEEI;
+        private LayoutControlItem KCMFNAGPNGIKOBAKKFGDLFELJJFDLDEBPFIE;
+        private LayoutControlItem GKNLJKGDHCLCHGKMIFAFMKKBGOFEEGMNMELH;
+        private LayoutControlItem INDMLAODDLACENCNMIGGBIPNNOKOPHINMLJE;
+        private EmptySpaceItem JIODPHMONHGMDFKNGJCFACCAMCMJHEGFNEPL;
+        private LayoutControlGroup GGMGPDELLDDAOAPNEDGGCHOHPECJLMNCDDNB;
+        private LayoutControlItem PIFPHGHJMEOOIADKIPFKNAGLOBHMAFAPFDCO;
+        private LayoutControlItem EOKMJGJAJODJGLDEMPJGFHCMDGFFMAFIPKKH;
+        private LayoutControlItem MOEOFJKMCDDEGHJIBPBJAOAOAKNFFFDDOKEK;
+        private EmptySpaceItem MGELBJHOBAPGPJIPJOGMKJPGAKGKBAOHOFMI;
+        private BarManager BLNEJLFNOCFCJLJFLGHMNPNDPLGAAJNFBJJJ;
+        private Bar HKMHFGDDMCHDJHGPAGJKBGBFJCNDEIANHCOF;
+        private BarSubItem PEPGMEBKOHJNBPOCHCPNANPCKLNMPPOHDAIF;
+        private BarButtonItem NBPNEIKEOMOPLLLIDFOAOJJACFNGGCLIFBLK;
+        private BarButtonItem OLFHEPNAAEIBNENMLFNBLEPGKBCMKDBJEDKK;
+        private BarDockControl KEAPKEENBGONOJMHFJOIJINLEDIBAHPHKNHI;
+        private BarDockControl CDOFBACEPKDACPMDCJEABDHJONFDIBDBLEMD;
+        private BarDockControl FCFDPIJOBLDEMBHLEBPKDPOGNDOCKDGIHILI;
+        private BarDockControl JCNFJAIJHCOENKPCFPPLBCBDHKCPFIEGEGAB;
+
 		/// <summary>
 		/// Builds the dialog inside BeginInit/SuspendLayout so DevExpress controls apply their
 		/// settings once at EndInit; the lookup column and member grid share one BindingSource.
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC = new System.ComponentModel.Container();
+			this.components = new System.ComponentModel.Container();
 			SuperToolTip superToolTip = new SuperToolTip();
 			ToolTipTitleItem toolTipTitleItem = new ToolTipTitleItem();
 			ToolTipItem toolTipItem = new ToolTipItem();
 			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP = new LayoutControl();
 			this.NLGNCNMDCAPMAOCGEJPOIOHCLJNHFICGEGCC = new DevExpress.XtraEditors.SimpleButton();
-			this.LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE = new DevExpress.XtraEditors.SimpleButton();
-			this.JOBGAONJMLABJNFPIDBPOJGNANONNBKCPOBM = new DevExpress.XtraEditors.SimpleButton();
-			this.MEFDOIIEOHLCGFNHCGJKGCLLCLMJMHCOBGPA = new DevExpress.XtraEditors.TextEdit();
-			this.ACMBOKCEABLKKMJCOCEDPEAGIMJFKJLHKCCE = new DevExpress.XtraEditors.ButtonEdit();
-			this.IHGNLALONOCAEODCLDMIIGBNPJHCPLHFEJHF = new DevExpress.XtraEditors.ComboBoxEdit();
-			this.ENPEEFDFIKJDDKFEAIGAGPDNPEAADEHAOBGP = new DevExpress.XtraEditors.ButtonEdit();
+			this.btnOK = new DevExpress.XtraEditors.SimpleButton();
+			this.btnBrowseUsers = new DevExpress.XtraEditors.SimpleButton();
+			this.txtGroupDescription = new DevExpress.XtraEditors.TextEdit();
+			this.txtGroupName = new DevExpress.XtraEditors.ButtonEdit();
+			this.cboGroup = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.txtUserName = new DevExpress.XtraEditors.ButtonEdit();
 			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE = new DevExpress.XtraGrid.GridControl();
-			this.NGGKEGCJIGBPDENHMECOOHIOMOJEHFAPHKLN = new BindingSource(this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC);
-			this.FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE = new DevExpress.XtraGrid.Views.Grid.GridView();
+			this.groupsBindingSource = new BindingSource(this.components);
+			this.gridViewGroups = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.JIEIOKNNNBPLDMPIBLDMBBLOCONOIIFANCLC = new GridColumn();
 			this.OKEPOAOLINDAJFKDKNLLDGNFEMHPEHCNONOL = new GridColumn();
 			this.IJILCJKIGGFHAJEEIJPEJFMMLCMPEHACIMJM = new GridColumn();
 			this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH = new DevExpress.XtraGrid.GridControl();
-			this.BJACFNOBMIEIMOGHGACAKFJEBEGKCPDONCPP = new BindingSource(this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC);
-			this.PIIFDKPGJGLJPDMGFHNAAOKDHBJKOKLEBLKH = new DevExpress.XtraGrid.Views.Grid.GridView();
+			this.usersBindingSource = new BindingSource(this.components);
+			this.gridViewUsers = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.OGHKJDHMGCMGLBHNOCGIBHAPCELFLHIBILLJ = new GridColumn();
 			this.GPOEIEBPKCLKJPIPJMFDLMGJAOGLHDDIIAOH = new GridColumn();
 			this.LDAJMDEDLCIAMLBABHKKDLJGLEGFHJPOMCPN = new GridColumn();
-			this.AGEABPACDBIPMHDPAEIBHHKDCCGFKPGMIGEC = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+			this.repositoryItemGroupLookUp = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
 			this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC = new DevExpress.XtraGrid.GridControl();
-			this.MMMNKLBBLAFJJFIEJCOFNJOGKCCJLKCKFEKJ = new BindingSource(this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC);
+			this.permissionsBindingSource = new BindingSource(this.components);
 			this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.LFENCNMOAFJMDEPFKELDADEMLGIDJLBLCBHI = new GridColumn();
 			this.DLIKPJFNHAAIDLNOEDGGAJMHJJDKFMKOGLMN = new GridColumn();
@@ -82,7 +148,7 @@ namespace AldaVio.Permissions
 			this.EOKMJGJAJODJGLDEMPJGFHCMDGFFMAFIPKKH = new LayoutControlItem();
 			this.MOEOFJKMCDDEGHJIBPBJAOAOAKNFFFDDOKEK = new LayoutControlItem();
 			this.MGELBJHOBAPGPJIPJOGMKJPGAKGKBAOHOFMI = new EmptySpaceItem();
-			this.BLNEJLFNOCFCJLJFLGHMNPNDPLGAAJNFBJJJ = new BarManager(this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC);
+			this.BLNEJLFNOCFCJLJFLGHMNPNDPLGAAJNFBJJJ = new BarManager(this.components);
 			this.HKMHFGDDMCHDJHGPAGJKBGBFJCNDEIANHCOF = new Bar();
 			this.PEPGMEBKOHJNBPOCHCPNANPCKLNMPPOHDAIF = new BarSubItem();
 			this.NBPNEIKEOMOPLLLIDFOAOJJACFNGGCLIFBLK = new BarButtonItem();
@@ -93,19 +159,19 @@ namespace AldaVio.Permissions
 			this.JCNFJAIJHCOENKPCFPPLBCBDHKCPFIEGEGAB = new BarDockControl();
 			((ISupportInitialize)this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP).BeginInit();
 			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.SuspendLayout();
-			((ISupportInitialize)this.MEFDOIIEOHLCGFNHCGJKGCLLCLMJMHCOBGPA.Properties).BeginInit();
-			((ISupportInitialize)this.ACMBOKCEABLKKMJCOCEDPEAGIMJFKJLHKCCE.Properties).BeginInit();
-			((ISupportInitialize)this.IHGNLALONOCAEODCLDMIIGBNPJHCPLHFEJHF.Properties).BeginInit();
-			((ISupportInitialize)this.ENPEEFDFIKJDDKFEAIGAGPDNPEAADEHAOBGP.Properties).BeginInit();
+			((ISupportInitialize)this.txtGroupDescription.Properties).BeginInit();
+			((ISupportInitialize)this.txtGroupName.Properties).BeginInit();
+			((ISupportInitialize)this.cboGroup.Properties).BeginInit();
+			((ISupportInitialize)this.txtUserName.Properties).BeginInit();
 			((ISupportInitialize)this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE).BeginInit();
-			((ISupportInitialize)this.NGGKEGCJIGBPDENHMECOOHIOMOJEHFAPHKLN).BeginInit();
-			((ISupportInitialize)this.FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE).BeginInit();
+			((ISupportInitialize)this.groupsBindingSource).BeginInit();
+			((ISupportInitialize)this.gridViewGroups).BeginInit();
 			((ISupportInitialize)this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH).BeginInit();
-			((ISupportInitialize)this.BJACFNOBMIEIMOGHGACAKFJEBEGKCPDONCPP).BeginInit();
-			((ISupportInitialize)this.PIIFDKPGJGLJPDMGFHNAAOKDHBJKOKLEBLKH).BeginInit();
-			((ISupportInitialize)this.AGEABPACDBIPMHDPAEIBHHKDCCGFKPGMIGEC).BeginInit();
+			((ISupportInitialize)this.usersBindingSource).BeginInit();
+			((ISupportInitialize)this.gridViewUsers).BeginInit();
+			((ISupportInitialize)this.repositoryItemGroupLookUp).BeginInit();
 			((ISupportInitialize)this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC).BeginInit();
-			((ISupportInitialize)this.MMMNKLBBLAFJJFIEJCOFNJOGKCCJLKCKFEKJ).BeginInit();
+			((ISupportInitialize)this.permissionsBindingSource).BeginInit();
 			((ISupportInitialize)this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC).BeginInit();
 			((ISupportInitialize)this.MMJBBAMLBHBINIOELDHJNBIOFGNMNNGOGAIE).BeginInit();
 			((ISupportInitialize)this.GEFDOJBHAPJCOMJFKCOBKGPGCHLEIMONEFAA).BeginInit();
@@ -128,12 +194,12 @@ namespace AldaVio.Permissions
 			((ISupportInitialize)this.BLNEJLFNOCFCJLJFLGHMNPNDPLGAAJNFBJJJ).BeginInit();
 			base.SuspendLayout();
 			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.Controls.Add(this.NLGNCNMDCAPMAOCGEJPOIOHCLJNHFICGEGCC);
-			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.Controls.Add(this.LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE);
-			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.Controls.Add(this.JOBGAONJMLABJNFPIDBPOJGNANONNBKCPOBM);
-			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.Controls.Add(this.MEFDOIIEOHLCGFNHCGJKGCLLCLMJMHCOBGPA);
-			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.Controls.Add(this.ACMBOKCEABLKKMJCOCEDPEAGIMJFKJLHKCCE);
-			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.Controls.Add(this.IHGNLALONOCAEODCLDMIIGBNPJHCPLHFEJHF);
-			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.Controls.Add(this.ENPEEFDFIKJDDKFEAIGAGPDNPEAADEHAOBGP);
+			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.Controls.Add(this.btnOK);
+			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.Controls.Add(this.btnBrowseUsers);
+			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.Controls.Add(this.txtGroupDescription);
+			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.Controls.Add(this.txtGroupName);
+			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.Controls.Add(this.cboGroup);
+			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.Controls.Add(this.txtUserName);
 			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.Controls.Add(this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE);
 			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.Controls.Add(this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH);
 			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.Controls.Add(this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC);
@@ -151,71 +217,71 @@ namespace AldaVio.Permissions
 			this.NLGNCNMDCAPMAOCGEJPOIOHCLJNHFICGEGCC.StyleController = this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP;
 			this.NLGNCNMDCAPMAOCGEJPOIOHCLJNHFICGEGCC.TabIndex = 13;
 			this.NLGNCNMDCAPMAOCGEJPOIOHCLJNHFICGEGCC.Text = StringProtection.StringTable.Get(782690);
-			this.LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Location = new Point(608, 378);
-			this.LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Name = StringProtection.StringTable.Get(782706);
-			this.LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Size = new Size(78, 22);
-			this.LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.StyleController = this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP;
-			this.LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.TabIndex = 12;
-			this.LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Text = StringProtection.StringTable.Get(782720);
-			this.LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Click += new EventHandler(this.GHKGAOJJPPNMDPGGDFPDEJFJPFJOHKKJEEAI);
-			this.JOBGAONJMLABJNFPIDBPOJGNANONNBKCPOBM.Location = new Point(343, 45);
-			this.JOBGAONJMLABJNFPIDBPOJGNANONNBKCPOBM.Name = StringProtection.StringTable.Get(782728);
-			this.JOBGAONJMLABJNFPIDBPOJGNANONNBKCPOBM.Size = new Size(98, 22);
-			this.JOBGAONJMLABJNFPIDBPOJGNANONNBKCPOBM.StyleController = this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP;
+			this.btnOK.Location = new Point(608, 378);
+			this.btnOK.Name = StringProtection.StringTable.Get(782706);
+			this.btnOK.Size = new Size(78, 22);
+			this.btnOK.StyleController = this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP;
+			this.btnOK.TabIndex = 12;
+			this.btnOK.Text = StringProtection.StringTable.Get(782720);
+			this.btnOK.Click += new EventHandler(this.btnOK_Click);
+			this.btnBrowseUsers.Location = new Point(343, 45);
+			this.btnBrowseUsers.Name = StringProtection.StringTable.Get(782728);
+			this.btnBrowseUsers.Size = new Size(98, 22);
+			this.btnBrowseUsers.StyleController = this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP;
 			toolTipTitleItem.Text = StringProtection.StringTable.Get(782754);
 			toolTipItem.LeftIndent = 6;
 			toolTipItem.Text = StringProtection.StringTable.Get(782804);
 			superToolTip.Items.Add(toolTipTitleItem);
 			superToolTip.Items.Add(toolTipItem);
-			this.JOBGAONJMLABJNFPIDBPOJGNANONNBKCPOBM.SuperTip = superToolTip;
-			this.JOBGAONJMLABJNFPIDBPOJGNANONNBKCPOBM.TabIndex = 11;
-			this.JOBGAONJMLABJNFPIDBPOJGNANONNBKCPOBM.Text = StringProtection.StringTable.Get(782874);
-			this.JOBGAONJMLABJNFPIDBPOJGNANONNBKCPOBM.Click += new EventHandler(this.CNCPDOALMAEHICENGKOOLBEGBGNIGICBGDOE);
-			this.MEFDOIIEOHLCGFNHCGJKGCLLCLMJMHCOBGPA.Location = new Point(520, 101);
-			this.MEFDOIIEOHLCGFNHCGJKGCLLCLMJMHCOBGPA.Name = StringProtection.StringTable.Get(782900);
-			this.MEFDOIIEOHLCGFNHCGJKGCLLCLMJMHCOBGPA.Size = new Size(224, 20);
-			this.MEFDOIIEOHLCGFNHCGJKGCLLCLMJMHCOBGPA.StyleController = this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP;
-			this.MEFDOIIEOHLCGFNHCGJKGCLLCLMJMHCOBGPA.TabIndex = 10;
-			this.ACMBOKCEABLKKMJCOCEDPEAGIMJFKJLHKCCE.Location = new Point(520, 77);
-			this.ACMBOKCEABLKKMJCOCEDPEAGIMJFKJLHKCCE.Name = StringProtection.StringTable.Get(782932);
-			this.ACMBOKCEABLKKMJCOCEDPEAGIMJFKJLHKCCE.Properties.Buttons.AddRange(new EditorButton[]
+			this.btnBrowseUsers.SuperTip = superToolTip;
+			this.btnBrowseUsers.TabIndex = 11;
+			this.btnBrowseUsers.Text = StringProtection.StringTable.Get(782874);
+			this.btnBrowseUsers.Click += new EventHandler(this.btnBrowseUsers_Click);
+			this.txtGroupDescription.Location = new Point(520, 101);
+			this.txtGroupDescription.Name = StringProtection.StringTable.Get(782900);
+			this.txtGroupDescription.Size = new Size(224, 20);
+			this.txtGroupDescription.StyleController = this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP;
+			this.txtGroupDescription.TabIndex = 10;
+			this.txtGroupName.Location = new Point(520, 77);
+			this.txtGroupName.Name = StringProtection.StringTable.Get(782932);
+			this.txtGroupName.Properties.Buttons.AddRange(new EditorButton[]
 			{
 				new EditorButton(ButtonPredefines.Ellipsis)
 			});
-			this.ACMBOKCEABLKKMJCOCEDPEAGIMJFKJLHKCCE.Size = new Size(224, 20);
-			this.ACMBOKCEABLKKMJCOCEDPEAGIMJFKJLHKCCE.StyleController = this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP;
-			this.ACMBOKCEABLKKMJCOCEDPEAGIMJFKJLHKCCE.TabIndex = 9;
-			this.ACMBOKCEABLKKMJCOCEDPEAGIMJFKJLHKCCE.ButtonClick += new ButtonPressedEventHandler(this.LGJGIDOAHJBJAPHIBOGFHPLFMKOIBOMBKLEC);
-			this.IHGNLALONOCAEODCLDMIIGBNPJHCPLHFEJHF.Location = new Point(99, 101);
-			this.IHGNLALONOCAEODCLDMIIGBNPJHCPLHFEJHF.Name = StringProtection.StringTable.Get(782956);
-			this.IHGNLALONOCAEODCLDMIIGBNPJHCPLHFEJHF.Properties.Buttons.AddRange(new EditorButton[]
+			this.txtGroupName.Size = new Size(224, 20);
+			this.txtGroupName.StyleController = this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP;
+			this.txtGroupName.TabIndex = 9;
+			this.txtGroupName.ButtonClick += new ButtonPressedEventHandler(this.txtGroupName_ButtonClick);
+			this.cboGroup.Location = new Point(99, 101);
+			this.cboGroup.Name = StringProtection.StringTable.Get(782956);
+			this.cboGroup.Properties.Buttons.AddRange(new EditorButton[]
 			{
 				new EditorButton(ButtonPredefines.Combo)
 			});
-			this.IHGNLALONOCAEODCLDMIIGBNPJHCPLHFEJHF.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
-			this.IHGNLALONOCAEODCLDMIIGBNPJHCPLHFEJHF.Size = new Size(228, 20);
-			this.IHGNLALONOCAEODCLDMIIGBNPJHCPLHFEJHF.StyleController = this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP;
-			this.IHGNLALONOCAEODCLDMIIGBNPJHCPLHFEJHF.TabIndex = 8;
-			this.ENPEEFDFIKJDDKFEAIGAGPDNPEAADEHAOBGP.Location = new Point(99, 77);
-			this.ENPEEFDFIKJDDKFEAIGAGPDNPEAADEHAOBGP.Name = StringProtection.StringTable.Get(782978);
-			this.ENPEEFDFIKJDDKFEAIGAGPDNPEAADEHAOBGP.Properties.Buttons.AddRange(new EditorButton[]
+			this.cboGroup.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+			this.cboGroup.Size = new Size(228, 20);
+			this.cboGroup.StyleController = this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP;
+			this.cboGroup.TabIndex = 8;
+			this.txtUserName.Location = new Point(99, 77);
+			this.txtUserName.Name = StringProtection.StringTable.Get(782978);
+			this.txtUserName.Properties.Buttons.AddRange(new EditorButton[]
 			{
 				new EditorButton(ButtonPredefines.Ellipsis)
 			});
-			this.ENPEEFDFIKJDDKFEAIGAGPDNPEAADEHAOBGP.Size = new Size(228, 20);
-			this.ENPEEFDFIKJDDKFEAIGAGPDNPEAADEHAOBGP.StyleController = this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP;
-			this.ENPEEFDFIKJDDKFEAIGAGPDNPEAADEHAOBGP.TabIndex = 7;
-			this.ENPEEFDFIKJDDKFEAIGAGPDNPEAADEHAOBGP.ButtonClick += new ButtonPressedEventHandler(this.IKENPJMKINACLGDHDGFPAFGBBPLMAODNDPMM);
-			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.DataSource = this.NGGKEGCJIGBPDENHMECOOHIOMOJEHFAPHKLN;
+			this.txtUserName.Size = new Size(228, 20);
+			this.txtUserName.StyleController = this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP;
+			this.txtUserName.TabIndex = 7;
+			this.txtUserName.ButtonClick += new ButtonPressedEventHandler(this.txtUserName_ButtonClick);
+			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.DataSource = this.groupsBindingSource;
 			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.EmbeddedNavigator.Buttons.Append.Visible = false;
 			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.EmbeddedNavigator.Buttons.CancelEdit.Visible = false;
 			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.EmbeddedNavigator.Buttons.Edit.Visible = false;
 			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.EmbeddedNavigator.Buttons.EndEdit.Visible = false;
 			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.EmbeddedNavigator.Buttons.NextPage.Visible = false;
 			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.EmbeddedNavigator.Buttons.PrevPage.Visible = false;
-			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.EmbeddedNavigator.ButtonClick += new NavigatorButtonClickEventHandler(this.HBPJONLEEJPLOOMGHEPBHHCHCOPCFCAIHLNE);
+			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.EmbeddedNavigator.ButtonClick += new NavigatorButtonClickEventHandler(this.gridNavigator_ButtonClick);
 			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.Location = new Point(445, 137);
-			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.MainView = this.FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE;
+			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.MainView = this.gridViewGroups;
 			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.Name = StringProtection.StringTable.Get(783000);
 			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.ShowOnlyPredefinedDetails = true;
 			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.Size = new Size(311, 225);
@@ -223,19 +289,19 @@ namespace AldaVio.Permissions
 			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.UseEmbeddedNavigator = true;
 			this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE.ViewCollection.AddRange(new BaseView[]
 			{
-				this.FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE
+				this.gridViewGroups
 			});
-			this.FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.Columns.AddRange(new GridColumn[]
+			this.gridViewGroups.Columns.AddRange(new GridColumn[]
 			{
 				this.JIEIOKNNNBPLDMPIBLDMBBLOCONOIIFANCLC,
 				this.OKEPOAOLINDAJFKDKNLLDGNFEMHPEHCNONOL,
 				this.IJILCJKIGGFHAJEEIJPEJFMMLCMPEHACIMJM
 			});
-			this.FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.GridControl = this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE;
-			this.FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.Name = StringProtection.StringTable.Get(783028);
-			this.FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.OptionsCustomization.AllowGroup = false;
-			this.FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.OptionsView.ShowAutoFilterRow = true;
-			this.FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.OptionsView.ShowGroupPanel = false;
+			this.gridViewGroups.GridControl = this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE;
+			this.gridViewGroups.Name = StringProtection.StringTable.Get(783028);
+			this.gridViewGroups.OptionsCustomization.AllowGroup = false;
+			this.gridViewGroups.OptionsView.ShowAutoFilterRow = true;
+			this.gridViewGroups.OptionsView.ShowGroupPanel = false;
 			this.JIEIOKNNNBPLDMPIBLDMBBLOCONOIIFANCLC.FieldName = StringProtection.StringTable.Get(783050);
 			this.JIEIOKNNNBPLDMPIBLDMBBLOCONOIIFANCLC.Name = StringProtection.StringTable.Get(783058);
 			this.OKEPOAOLINDAJFKDKNLLDGNFEMHPEHCNONOL.FieldName = StringProtection.StringTable.Get(783074);
@@ -248,64 +314,64 @@ namespace AldaVio.Permissions
 			this.IJILCJKIGGFHAJEEIJPEJFMMLCMPEHACIMJM.Name = StringProtection.StringTable.Get(783150);
 			this.IJILCJKIGGFHAJEEIJPEJFMMLCMPEHACIMJM.Visible = true;
 			this.IJILCJKIGGFHAJEEIJPEJFMMLCMPEHACIMJM.VisibleIndex = 1;
-			this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH.DataSource = this.BJACFNOBMIEIMOGHGACAKFJEBEGKCPDONCPP;
+			this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH.DataSource = this.usersBindingSource;
 			this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH.EmbeddedNavigator.Buttons.Append.Visible = false;
 			this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH.EmbeddedNavigator.Buttons.NextPage.Visible = false;
 			this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH.EmbeddedNavigator.Buttons.PrevPage.Visible = false;
 			this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH.Location = new Point(24, 137);
-			this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH.MainView = this.PIIFDKPGJGLJPDMGFHNAAOKDHBJKOKLEBLKH;
+			this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH.MainView = this.gridViewUsers;
 			this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH.Name = StringProtection.StringTable.Get(783182);
 			this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH.RepositoryItems.AddRange(new RepositoryItem[]
 			{
-				this.AGEABPACDBIPMHDPAEIBHHKDCCGFKPGMIGEC
+				this.repositoryItemGroupLookUp
 			});
 			this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH.Size = new Size(315, 225);
 			this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH.TabIndex = 5;
 			this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH.UseEmbeddedNavigator = true;
 			this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH.ViewCollection.AddRange(new BaseView[]
 			{
-				this.PIIFDKPGJGLJPDMGFHNAAOKDHBJKOKLEBLKH
+				this.gridViewUsers
 			});
-			this.PIIFDKPGJGLJPDMGFHNAAOKDHBJKOKLEBLKH.Columns.AddRange(new GridColumn[]
+			this.gridViewUsers.Columns.AddRange(new GridColumn[]
 			{
 				this.OGHKJDHMGCMGLBHNOCGIBHAPCELFLHIBILLJ,
 				this.GPOEIEBPKCLKJPIPJMFDLMGJAOGLHDDIIAOH,
 				this.LDAJMDEDLCIAMLBABHKKDLJGLEGFHJPOMCPN
 			});
-			this.PIIFDKPGJGLJPDMGFHNAAOKDHBJKOKLEBLKH.GridControl = this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH;
-			this.PIIFDKPGJGLJPDMGFHNAAOKDHBJKOKLEBLKH.Name = StringProtection.StringTable.Get(783210);
-			this.PIIFDKPGJGLJPDMGFHNAAOKDHBJKOKLEBLKH.OptionsCustomization.AllowGroup = false;
-			this.PIIFDKPGJGLJPDMGFHNAAOKDHBJKOKLEBLKH.OptionsView.ShowAutoFilterRow = true;
-			this.PIIFDKPGJGLJPDMGFHNAAOKDHBJKOKLEBLKH.OptionsView.ShowGroupPanel = false;
-			this.PIIFDKPGJGLJPDMGFHNAAOKDHBJKOKLEBLKH.ViewCaption = StringProtection.StringTable.Get(783232);
-			this.PIIFDKPGJGLJPDMGFHNAAOKDHBJKOKLEBLKH.ViewCaptionHeight = 20;
+			this.gridViewUsers.GridControl = this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH;
+			this.gridViewUsers.Name = StringProtection.StringTable.Get(783210);
+			this.gridViewUsers.OptionsCustomization.AllowGroup = false;
+			this.gridViewUsers.OptionsView.ShowAutoFilterRow = true;
+			this.gridViewUsers.OptionsView.ShowGroupPanel = false;
+			this.gridViewUsers.ViewCaption = StringProtection.StringTable.Get(783232);
+			this.gridViewUsers.ViewCaptionHeight = 20;
 			this.OGHKJDHMGCMGLBHNOCGIBHAPCELFLHIBILLJ.FieldName = StringProtection.StringTable.Get(783246);
 			this.OGHKJDHMGCMGLBHNOCGIBHAPCELFLHIBILLJ.Name = StringProtection.StringTable.Get(783254);
 			this.GPOEIEBPKCLKJPIPJMFDLMGJAOGLHDDIIAOH.FieldName = StringProtection.StringTable.Get(783268);
 			this.GPOEIEBPKCLKJPIPJMFDLMGJAOGLHDDIIAOH.Name = StringProtection.StringTable.Get(783288);
 			this.GPOEIEBPKCLKJPIPJMFDLMGJAOGLHDDIIAOH.Visible = true;
 			this.GPOEIEBPKCLKJPIPJMFDLMGJAOGLHDDIIAOH.VisibleIndex = 0;
-			this.LDAJMDEDLCIAMLBABHKKDLJGLEGFHJPOMCPN.ColumnEdit = this.AGEABPACDBIPMHDPAEIBHHKDCCGFKPGMIGEC;
+			this.LDAJMDEDLCIAMLBABHKKDLJGLEGFHJPOMCPN.ColumnEdit = this.repositoryItemGroupLookUp;
 			this.LDAJMDEDLCIAMLBABHKKDLJGLEGFHJPOMCPN.FieldName = StringProtection.StringTable.Get(783314);
 			this.LDAJMDEDLCIAMLBABHKKDLJGLEGFHJPOMCPN.Name = StringProtection.StringTable.Get(783328);
 			this.LDAJMDEDLCIAMLBABHKKDLJGLEGFHJPOMCPN.Visible = true;
 			this.LDAJMDEDLCIAMLBABHKKDLJGLEGFHJPOMCPN.VisibleIndex = 1;
-			this.AGEABPACDBIPMHDPAEIBHHKDCCGFKPGMIGEC.AutoHeight = false;
-			this.AGEABPACDBIPMHDPAEIBHHKDCCGFKPGMIGEC.Buttons.AddRange(new EditorButton[]
+			this.repositoryItemGroupLookUp.AutoHeight = false;
+			this.repositoryItemGroupLookUp.Buttons.AddRange(new EditorButton[]
 			{
 				new EditorButton(ButtonPredefines.Combo)
 			});
-			this.AGEABPACDBIPMHDPAEIBHHKDCCGFKPGMIGEC.Columns.AddRange(new LookUpColumnInfo[]
+			this.repositoryItemGroupLookUp.Columns.AddRange(new LookUpColumnInfo[]
 			{
 				new LookUpColumnInfo(StringProtection.StringTable.Get(783348), StringProtection.StringTable.Get(783370), 69, FormatType.None, null, true, HorzAlignment.Near),
 				new LookUpColumnInfo(StringProtection.StringTable.Get(783394), StringProtection.StringTable.Get(783420), 63, FormatType.None, null, true, HorzAlignment.Near)
 			});
-			this.AGEABPACDBIPMHDPAEIBHHKDCCGFKPGMIGEC.DataSource = this.NGGKEGCJIGBPDENHMECOOHIOMOJEHFAPHKLN;
-			this.AGEABPACDBIPMHDPAEIBHHKDCCGFKPGMIGEC.DisplayMember = StringProtection.StringTable.Get(783446);
-			this.AGEABPACDBIPMHDPAEIBHHKDCCGFKPGMIGEC.ImmediatePopup = true;
-			this.AGEABPACDBIPMHDPAEIBHHKDCCGFKPGMIGEC.Name = StringProtection.StringTable.Get(783468);
-			this.AGEABPACDBIPMHDPAEIBHHKDCCGFKPGMIGEC.ValueMember = StringProtection.StringTable.Get(783496);
-			this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = this.MMMNKLBBLAFJJFIEJCOFNJOGKCCJLKCKFEKJ;
+			this.repositoryItemGroupLookUp.DataSource = this.groupsBindingSource;
+			this.repositoryItemGroupLookUp.DisplayMember = StringProtection.StringTable.Get(783446);
+			this.repositoryItemGroupLookUp.ImmediatePopup = true;
+			this.repositoryItemGroupLookUp.Name = StringProtection.StringTable.Get(783468);
+			this.repositoryItemGroupLookUp.ValueMember = StringProtection.StringTable.Get(783496);
+			this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = this.permissionsBindingSource;
 			this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.Location = new Point(24, 45);
 			this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.MainView = this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC;
 			this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.Name = StringProtection.StringTable.Get(783518);
@@ -432,14 +498,14 @@ namespace AldaVio.Permissions
 			this.LMGJFFHHIHFKINANBHKCIAHBECJFMBODJFHL.Name = StringProtection.StringTable.Get(784444);
 			this.LMGJFFHHIHFKINANBHKCIAHBECJFMBODJFHL.Size = new Size(319, 92);
 			this.LMGJFFHHIHFKINANBHKCIAHBECJFMBODJFHL.Text = StringProtection.StringTable.Get(784486);
-			this.GJMPHBHKEPKMIFCNKMDNDJENLCONHMBKJHOC.Control = this.IHGNLALONOCAEODCLDMIIGBNPJHCPLHFEJHF;
+			this.GJMPHBHKEPKMIFCNKMDNDJENLCONHMBKJHOC.Control = this.cboGroup;
 			this.GJMPHBHKEPKMIFCNKMDNDJENLCONHMBKJHOC.CustomizationFormText = StringProtection.StringTable.Get(784506);
 			this.GJMPHBHKEPKMIFCNKMDNDJENLCONHMBKJHOC.Location = new Point(0, 24);
 			this.GJMPHBHKEPKMIFCNKMDNDJENLCONHMBKJHOC.Name = StringProtection.StringTable.Get(784520);
 			this.GJMPHBHKEPKMIFCNKMDNDJENLCONHMBKJHOC.Size = new Size(295, 24);
 			this.GJMPHBHKEPKMIFCNKMDNDJENLCONHMBKJHOC.Text = StringProtection.StringTable.Get(784560);
 			this.GJMPHBHKEPKMIFCNKMDNDJENLCONHMBKJHOC.TextSize = new Size(59, 13);
-			this.JELAOGHDAKCNCDGPIDPLEAEOMGHABAJLKGNB.Control = this.ENPEEFDFIKJDDKFEAIGAGPDNPEAADEHAOBGP;
+			this.JELAOGHDAKCNCDGPIDPLEAEOMGHABAJLKGNB.Control = this.txtUserName;
 			this.JELAOGHDAKCNCDGPIDPLEAEOMGHABAJLKGNB.CustomizationFormText = StringProtection.StringTable.Get(784574);
 			this.JELAOGHDAKCNCDGPIDPLEAEOMGHABAJLKGNB.Location = new Point(0, 0);
 			this.JELAOGHDAKCNCDGPIDPLEAEOMGHABAJLKGNB.Name = StringProtection.StringTable.Get(784596);
@@ -456,21 +522,21 @@ namespace AldaVio.Permissions
 			this.MADPEOHBDFDPLHEAMJOEFBDFIOIHNDDCKEEI.Name = StringProtection.StringTable.Get(784680);
 			this.MADPEOHBDFDPLHEAMJOEFBDFIOIHNDDCKEEI.Size = new Size(315, 92);
 			this.MADPEOHBDFDPLHEAMJOEFBDFIOIHNDDCKEEI.Text = StringProtection.StringTable.Get(784722);
-			this.KCMFNAGPNGIKOBAKKFGDLFELJJFDLDEBPFIE.Control = this.MEFDOIIEOHLCGFNHCGJKGCLLCLMJMHCOBGPA;
+			this.KCMFNAGPNGIKOBAKKFGDLFELJJFDLDEBPFIE.Control = this.txtGroupDescription;
 			this.KCMFNAGPNGIKOBAKKFGDLFELJJFDLDEBPFIE.CustomizationFormText = StringProtection.StringTable.Get(784744);
 			this.KCMFNAGPNGIKOBAKKFGDLFELJJFDLDEBPFIE.Location = new Point(0, 24);
 			this.KCMFNAGPNGIKOBAKKFGDLFELJJFDLDEBPFIE.Name = StringProtection.StringTable.Get(784770);
 			this.KCMFNAGPNGIKOBAKKFGDLFELJJFDLDEBPFIE.Size = new Size(291, 24);
 			this.KCMFNAGPNGIKOBAKKFGDLFELJJFDLDEBPFIE.Text = StringProtection.StringTable.Get(784810);
 			this.KCMFNAGPNGIKOBAKKFGDLFELJJFDLDEBPFIE.TextSize = new Size(59, 13);
-			this.GKNLJKGDHCLCHGKMIFAFMKKBGOFEEGMNMELH.Control = this.ACMBOKCEABLKKMJCOCEDPEAGIMJFKJLHKCCE;
+			this.GKNLJKGDHCLCHGKMIFAFMKKBGOFEEGMNMELH.Control = this.txtGroupName;
 			this.GKNLJKGDHCLCHGKMIFAFMKKBGOFEEGMNMELH.CustomizationFormText = StringProtection.StringTable.Get(784836);
 			this.GKNLJKGDHCLCHGKMIFAFMKKBGOFEEGMNMELH.Location = new Point(0, 0);
 			this.GKNLJKGDHCLCHGKMIFAFMKKBGOFEEGMNMELH.Name = StringProtection.StringTable.Get(784860);
 			this.GKNLJKGDHCLCHGKMIFAFMKKBGOFEEGMNMELH.Size = new Size(291, 24);
 			this.GKNLJKGDHCLCHGKMIFAFMKKBGOFEEGMNMELH.Text = StringProtection.StringTable.Get(784900);
 			this.GKNLJKGDHCLCHGKMIFAFMKKBGOFEEGMNMELH.TextSize = new Size(59, 13);
-			this.INDMLAODDLACENCNMIGGBIPNNOKOPHINMLJE.Control = this.JOBGAONJMLABJNFPIDBPOJGNANONNBKCPOBM;
+			this.INDMLAODDLACENCNMIGGBIPNNOKOPHINMLJE.Control = this.btnBrowseUsers;
 			this.INDMLAODDLACENCNMIGGBIPNNOKOPHINMLJE.CustomizationFormText = StringProtection.StringTable.Get(784924);
 			this.INDMLAODDLACENCNMIGGBIPNNOKOPHINMLJE.Location = new Point(319, 0);
 			this.INDMLAODDLACENCNMIGGBIPNNOKOPHINMLJE.Name = StringProtection.StringTable.Get(784964);
@@ -503,7 +569,7 @@ namespace AldaVio.Permissions
 			this.PIFPHGHJMEOOIADKIPFKNAGLOBHMAFAPFDCO.TextSize = new Size(0, 0);
 			this.PIFPHGHJMEOOIADKIPFKNAGLOBHMAFAPFDCO.TextToControlDistance = 0;
 			this.PIFPHGHJMEOOIADKIPFKNAGLOBHMAFAPFDCO.TextVisible = false;
-			this.EOKMJGJAJODJGLDEMPJGFHCMDGFFMAFIPKKH.Control = this.LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE;
+			this.EOKMJGJAJODJGLDEMPJGFHCMDGFFMAFIPKKH.Control = this.btnOK;
 			this.EOKMJGJAJODJGLDEMPJGFHCMDGFFMAFIPKKH.CustomizationFormText = StringProtection.StringTable.Get(785360);
 			this.EOKMJGJAJODJGLDEMPJGFHCMDGFFMAFIPKKH.Location = new Point(596, 366);
 			this.EOKMJGJAJODJGLDEMPJGFHCMDGFFMAFIPKKH.Name = StringProtection.StringTable.Get(785400);
@@ -566,11 +632,11 @@ namespace AldaVio.Permissions
 			this.NBPNEIKEOMOPLLLIDFOAOJJACFNGGCLIFBLK.Caption = StringProtection.StringTable.Get(785784);
 			this.NBPNEIKEOMOPLLLIDFOAOJJACFNGGCLIFBLK.Id = 7;
 			this.NBPNEIKEOMOPLLLIDFOAOJJACFNGGCLIFBLK.Name = StringProtection.StringTable.Get(785798);
-			this.NBPNEIKEOMOPLLLIDFOAOJJACFNGGCLIFBLK.ItemClick += new ItemClickEventHandler(this.NPFCOPDJPDFDBNFCBMGDFJEGDPNENPKDPPJF);
+			this.NBPNEIKEOMOPLLLIDFOAOJJACFNGGCLIFBLK.ItemClick += new ItemClickEventHandler(this.barSave_ItemClick);
 			this.OLFHEPNAAEIBNENMLFNBLEPGKBCMKDBJEDKK.Caption = StringProtection.StringTable.Get(785816);
 			this.OLFHEPNAAEIBNENMLFNBLEPGKBCMKDBJEDKK.Id = 8;
 			this.OLFHEPNAAEIBNENMLFNBLEPGKBCMKDBJEDKK.Name = StringProtection.StringTable.Get(785830);
-			this.OLFHEPNAAEIBNENMLFNBLEPGKBCMKDBJEDKK.ItemClick += new ItemClickEventHandler(this.FKPFHNGAPGHJKKOFPGBNEDDHACDGKKIDOOGC);
+			this.OLFHEPNAAEIBNENMLFNBLEPGKBCMKDBJEDKK.ItemClick += new ItemClickEventHandler(this.barBtnClose_ItemClick);
 			this.AutoScaleDimensions = new SizeF(6F, 13F);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.ClientSize = new Size(780, 436);
@@ -581,22 +647,22 @@ namespace AldaVio.Permissions
 			this.Controls.Add(this.KEAPKEENBGONOJMHFJOIJINLEDIBAHPHKNHI);
 			this.Name = StringProtection.StringTable.Get(785848);
 			this.Text = StringProtection.StringTable.Get(785872);
-			this.Load += new EventHandler(this.HHKAGPJOFALJDNNBEHBHCDMNJIFGEIIABEJP);
+			this.Load += new EventHandler(this.frmUGPerms_Load);
 			((ISupportInitialize)this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP).EndInit();
 			this.FMKBLFNLICIACNDFJEMKNGCPMOPMHHHEJAMP.ResumeLayout(false);
-			((ISupportInitialize)this.MEFDOIIEOHLCGFNHCGJKGCLLCLMJMHCOBGPA.Properties).EndInit();
-			((ISupportInitialize)this.ACMBOKCEABLKKMJCOCEDPEAGIMJFKJLHKCCE.Properties).EndInit();
-			((ISupportInitialize)this.IHGNLALONOCAEODCLDMIIGBNPJHCPLHFEJHF.Properties).EndInit();
-			((ISupportInitialize)this.ENPEEFDFIKJDDKFEAIGAGPDNPEAADEHAOBGP.Properties).EndInit();
+			((ISupportInitialize)this.txtGroupDescription.Properties).EndInit();
+			((ISupportInitialize)this.txtGroupName.Properties).EndInit();
+			((ISupportInitialize)this.cboGroup.Properties).EndInit();
+			((ISupportInitialize)this.txtUserName.Properties).EndInit();
 			((ISupportInitialize)this.JGLABGDIIPDNIJCLMCLGHDMJCPMCPALIECEE).EndInit();
-			((ISupportInitialize)this.NGGKEGCJIGBPDENHMECOOHIOMOJEHFAPHKLN).EndInit();
-			((ISupportInitialize)this.FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE).EndInit();
+			((ISupportInitialize)this.groupsBindingSource).EndInit();
+			((ISupportInitialize)this.gridViewGroups).EndInit();
 			((ISupportInitialize)this.HGNEBONGDLPDDPGFEFPBPIPBMFDLPKIKHDHH).EndInit();
-			((ISupportInitialize)this.BJACFNOBMIEIMOGHGACAKFJEBEGKCPDONCPP).EndInit();
-			((ISupportInitialize)this.PIIFDKPGJGLJPDMGFHNAAOKDHBJKOKLEBLKH).EndInit();
-			((ISupportInitialize)this.AGEABPACDBIPMHDPAEIBHHKDCCGFKPGMIGEC).EndInit();
+			((ISupportInitialize)this.usersBindingSource).EndInit();
+			((ISupportInitialize)this.gridViewUsers).EndInit();
+			((ISupportInitialize)this.repositoryItemGroupLookUp).EndInit();
 			((ISupportInitialize)this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC).EndInit();
-			((ISupportInitialize)this.MMMNKLBBLAFJJFIEJCOFNJOGKCCJLKCKFEKJ).EndInit();
+			((ISupportInitialize)this.permissionsBindingSource).EndInit();
 			((ISupportInitialize)this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC).EndInit();
 			((ISupportInitialize)this.MMJBBAMLBHBINIOELDHJNBIOFGNMNNGOGAIE).EndInit();
 			((ISupportInitialize)this.GEFDOJBHAPJCOMJFKCOBKGPGCHLEIMONEFAA).EndInit();

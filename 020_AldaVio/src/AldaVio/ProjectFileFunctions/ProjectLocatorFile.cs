@@ -315,6 +315,65 @@ namespace AldaVio.ProjectFileFunctions
         }
 
 
+        public ProjectLocatorFile()
+        {
+        }
+
+        /// <summary>
+        /// Reads the locator file at path (see ProjectFileOperations.LoadFromFile) into this instance.
+        /// </summary>
+        public ProjectLocatorFile(string path)
+        {
+            ProjectLocatorFile loaded = ProjectFileOperations.LoadFromFile(path);
+            foreach (System.Reflection.FieldInfo field in typeof(ProjectLocatorFile).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public))
+                field.SetValue(this, field.GetValue(loaded));
+        }
+
+        public static ProjectLocatorFile Load(string path)
+        {
+            return ProjectFileOperations.LoadFromFile(path);
+        }
+
+        /// <summary>
+        /// Writes this locator to FullName.
+        /// </summary>
+        public void Save()
+        {
+            Save(this);
+        }
+
+        private bool mIsLocal = false;
+        /// <summary>
+        /// Gets or Sets whether the project is a packed-up local copy.
+        /// </summary>
+        [Category("Database"), Localizable(true), Description("Local copy")]
+        public bool IsLocal
+        {
+            get { return mIsLocal; }
+            set { mIsLocal = value; }
+        }
+
+        /// <summary>
+        /// The server part of a SQL Server connection string, e.g. "Data Source=HOST;".
+        /// </summary>
+        [XmlIgnore, Browsable(false)]
+        public string ConnectionString
+        {
+            get { return string.Format("Data Source={0};", DatabaseHost); }
+        }
+
+        /// <summary>
+        /// The whole SQL Server connection string of the project database.
+        /// </summary>
+        [XmlIgnore, Browsable(false)]
+        public string OldConnectionString
+        {
+            get
+            {
+                return ConnectionString + string.Format("database={0}", DatabaseName) + string.Format(UseWindowsSecurity ? ";Trusted_Connection=Yes" : ";Trusted_Connection=NO;User ID={0};Password={1}", DatabaseUser, DatabasePassword);
+            }
+        }
+
         /// <summary>
         /// Shallow copy: strings are immutable, so the copy can change its own fields without
         /// touching the original.

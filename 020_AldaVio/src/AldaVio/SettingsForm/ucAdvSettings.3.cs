@@ -56,64 +56,6 @@ namespace AldaVio.SettingsForm {
             stringBuilder.Append("Palette");
             return stringBuilder;
         }
-        private void ucAdvSettings_Load(object sender, EventArgs e) {
-            foreach (SkinContainer skin in SkinManager.Default.Skins) {
-                this.repositoryItemComboBoxSkins.Items.Add((object)skin.SkinName);
-            }
-            // Hiding the text editor limits the skin field to picking from the list instead of
-            // typing a name.
-            this.repositoryItemComboBoxSkins.TextEditStyle = TextEditStyles.HideTextEditor;
-            this.LoadGeneralSettings();
-            this.LoadPathSettings();
-            this.LoadDrawingSettings();
-            this.LoadProjectSettings();
-            // Without an open project only layoutControlItem1 is shown and no project or equipment
-            // data is queried, so cableTypesCollection stays null.
-            if (this.session.CurrentProject == null) {
-                this.layoutControlItem1.Visibility = LayoutVisibility.Always;
-            } else {
-                this.versionPropertiesDataSet = (DataSet)GenericSPs.QueryMDB(SettingsPaths.Project, "select * from Version", this.session);
-                this.repositoryItemLookUpEdit1.DataSource = this.versionPropertiesDataSet.Tables[0];
-                this.layoutControlItem1.Visibility = LayoutVisibility.Never;
-                this.gridView2.Columns["Id"].OptionsColumn.AllowEdit = false;
-                ManufacturersCollection mManufacturerCollection = new ManufacturersCollection();
-                // Manufacturers come from the global connection while cable types come from the
-                // global equipment connection.
-                mManufacturerCollection.es.Connection.Name = this.session.GlobalConnection.Name;
-                mManufacturerCollection.Query.Where(mManufacturerCollection.Query.Active.Equal(true));
-                // Load returns false when no active manufacturer exists, leaving the manufacturer
-                // list empty.
-                if (mManufacturerCollection.Query.Load()) {
-                    mManufacturerCollection.Sort = "Manufacturer";
-                    foreach (Manufacturers current2 in mManufacturerCollection) {
-                        this.repositoryItemManufacturer.Items.Add((object)((object)current2).ToString());
-                    }
-                }
-                this.cableTypesCollection = new CableTypesCollection();
-                this.cableTypesCollection.es.Connection.Name = this.session.GlobalEquipmentConnection.Name;
-                this.cableTypesCollection.LoadAll();
-                // Newest cable types are listed first until a manufacturer is chosen.
-                this.cableTypesCollection.Sort = "LastModified DESC";
-                foreach (CableTypes current in this.cableTypesCollection) {
-                    this.repositoryItemCableType.Items.Add(current);
-                }
-            }
-            // Handlers are attached after the data loads, so filling the lists does not trigger
-            // them.
-            this.gridView1.ValidateRow += new ValidateRowEventHandler(this.gridView1_ValidateRow);
-            this.gridView4.ValidateRow += new ValidateRowEventHandler(this.gridView4_ValidateRow);
-            this.gridView3.CustomRowCellEdit += new CustomRowCellEditEventHandler(this.gridView3_CustomRowCellEdit);
-            this.propertyGridControl1.SelectedObject = this.session;
-            this.repositoryItemManufacturer.EditValueChanged += new EventHandler(this.repositoryItemManufacturer_EditValueChanged);
-            this.repositoryItemManufacturer.EditValueChanging += new ChangingEventHandler(this.repositoryItemManufacturer_EditValueChanging);
-            this.repositoryItemComboBox1.Items.Add((object)"Yes");
-            this.repositoryItemComboBox1.Items.Add((object)"No");
-            this.lookUpEdit1.Enabled = this.session.IsLoggedIn;
-            this.xtraTabPage1.PageEnabled = this.session.IsLoggedIn;
-            // The cable properties page depends on the current user's permissions, so it assumes
-            // CurrentUser is set when the control loads.
-            this.xtraTabPage4.Enabled = PermissionChecker.Default.HasPermission(((DataAccess)this.session.CurrentUser).PermsCollection, this.session, Resources.RuleCableProperties);
-        }
         private void gridView3_CustomRowCellEdit(object sender,
             CustomRowCellEditEventArgs e) {
             if (e.Column.FieldName != "Value") {

@@ -139,7 +139,7 @@ namespace AldaVio.SettingsForm
         /// </summary>
         public void SaveSettings(Workspace ws)
         {
-            GHKGAOJJPPNMDPGGDFPDEJFJPFJOHKKJEEAI(null, null);
+            saveSettings_Click(null, null);
         }
 
         /// <summary>

@@ -18,6 +18,66 @@ namespace AldaVio.SettingsForm
 {
     public partial class ucAdvSettings : XtraUserControl, ISettingsControlPanel
     {
+
+        private LayoutControl layoutControl1;
+        private XtraTabControl xtraTabControl1;
+        private XtraTabPage xtraTabPage3;
+        private LayoutControl layoutControl4;
+        private GridControl gridControl3;
+        private GridView gridView3;
+        private RepositoryItemComboBox repositoryItemComboBox2;
+        private RepositoryItemComboBox repositoryItemComboBox3;
+        private RepositoryItemComboBox repositoryItemComboBox4;
+        private RepositoryItemComboBox repositoryItemComboBox5;
+        private PanelControl panelControl1;
+        private LabelControl labelControl1;
+        private LabelControl labelControl2;
+        private LayoutControlGroup layoutControlGroup4;
+        private LayoutControlItem layoutControlItem6;
+        private LayoutControlItem layoutControlItem5;
+        private XtraTabPage xtraTabPage1;
+        private LayoutControl layoutControl2;
+        private GridControl gridControl1;
+        private GridView gridView1;
+        private RepositoryItemComboBox repositoryItemComboBox1;
+        private LayoutControlGroup layoutControlGroup2;
+        private LayoutControlItem layoutControlItem2;
+        private XtraTabPage xtraTabPage2;
+        private LayoutControl layoutControl3;
+        private PanelControl panelControl2;
+        private LabelControl labelControl3;
+        private LabelControl labelControl4;
+        private GridControl gridControl2;
+        private GridView gridView2;
+        private RepositoryItemButtonEdit repositoryItemButtonEdit1;
+        private LayoutControlGroup layoutControlGroup3;
+        private LayoutControlItem layoutControlItem3;
+        private LayoutControlItem layoutControlItem4;
+        private XtraTabPage xtraTabPage4;
+        private LayoutControl layoutControl5;
+        private GridControl gridControl4;
+        private GridView gridView4;
+        private RepositoryItemCheckEdit repositoryItemCheckEdit1;
+        private RepositoryItemComboBox repositoryItemComboBox6;
+        private RepositoryItemComboBox repositoryItemComboBox7;
+        private LayoutControlGroup layoutControlGroup5;
+        private LayoutControlItem layoutControlItem7;
+        private XtraTabPage xtraTabPage5;
+        private LayoutControl layoutControl6;
+        private GridControl gridControl5;
+        private GridView gridView5;
+        private LayoutControlGroup layoutControlGroup6;
+        private LayoutControlItem layoutControlItem8;
+        private SimpleLabelItem simpleLabelItem1;
+        private XtraTabPage xtraTabPage6;
+        private LayoutControl layoutControl7;
+        private ucKBShortCuts ucKBShortCuts1;
+        private LayoutControlGroup layoutControlGroup7;
+        private LayoutControlItem layoutControlItem9;
+        private LayoutControlGroup layoutControlGroup1;
+        private LayoutControlItem layoutControlItem1;
+        private FolderBrowserDialog folderBrowserDialog1;
+
         /// <summary>
         /// Builds the six tabbed pages; every control is wrapped in BeginInit/SuspendLayout first
         /// and EndInit/ResumeLayout last, so properties apply without intermediate layout passes.

@@ -67,8 +67,8 @@ namespace AldaVio.SettingsForm
 		protected override void Dispose(bool disposing)
 		{
 			if( disposing ) {
-				if (OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null)
-					OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+				if (components != null)
+					components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -25,11 +25,6 @@ namespace AldaVio.SettingsForm
     public partial class ucDrawingsSettings : DevExpress.XtraEditors.XtraUserControl,
                                        ISettingsControlPanel
     {
-        public ucDrawingsSettings()
-        {
-            this.InitializeComponent();
-        }
-
         #region ISettingsControlPanel Members
 
         /// <summary>
@@ -117,18 +112,6 @@ namespace AldaVio.SettingsForm
         }
 
         #endregion
-
-        /// <summary>
-        /// Releases the designer container that owns the error provider and tooltip controller.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         #region Component Designer generated code
         /// <summary> 
@@ -471,7 +454,6 @@ namespace AldaVio.SettingsForm
 
         #region Fields
 
-        private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.LabelControl labelControl3;
         private DevExpress.XtraEditors.LabelControl labelControl2;
         private DevExpress.XtraEditors.ColorEdit cePickBoxColor;
@@ -479,8 +461,6 @@ namespace AldaVio.SettingsForm
         private DevExpress.XtraEditors.ImageComboBoxEdit cmb_DNRotation;
         private System.Windows.Forms.ErrorProvider owner;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.PictureBox pictureBox2;
         private DevExpress.XtraLayout.LayoutControl LayoutControl1;
         private DevExpress.XtraLayout.LayoutControlGroup Root;
         private DevExpress.XtraLayout.LayoutControlItem lciChkTransparent;
@@ -490,7 +470,6 @@ namespace AldaVio.SettingsForm
         private DevExpress.XtraEditors.CheckEdit chk_DNjbx;
         private DevExpress.XtraEditors.SpinEdit teMaxDesignNodeCount;
         private DevExpress.XtraEditors.LabelControl labelControl7;
-        private System.Windows.Forms.PictureBox pictureBox3;
         private DevExpress.XtraEditors.ComboBoxEdit cbMWZoomScaleFactor;
         private DevExpress.XtraEditors.LabelControl labelControl8;
         private DevExpress.XtraEditors.ButtonEdit cbDesignNode;
