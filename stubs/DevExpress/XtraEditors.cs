@@ -341,6 +341,7 @@ namespace DevExpress.XtraEditors
         }
         public virtual void SelectAll() { }
         public void Reset() { EditValue = null; IsModified = false; }
+        public void ForceInitialize() { OnPropertiesChanged(); }
         public void ShowPopup() { }
         public void ClosePopup() { }
         public void SendKey(object msg, KeyEventArgs e) { }
@@ -804,6 +805,7 @@ namespace DevExpress.XtraEditors
         public void SetSelected(int index, bool value) { list.SetSelected(index, value); }
         public bool GetSelected(int index) { return list.GetSelected(index); }
         public void ClearSelected() { list.ClearSelected(); }
+        public void MakeItemVisible(int index) { if (list.Items.Count > 0) list.TopIndex = Math.Max(0, Math.Min(index, list.Items.Count - 1)); }
         public void BeginUpdate() { list.BeginUpdate(); }
         public void EndUpdate() { list.EndUpdate(); }
     }

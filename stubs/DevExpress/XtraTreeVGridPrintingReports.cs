@@ -616,30 +616,34 @@ namespace DevExpress.XtraReports.UserDesigner
     public class XRDesignPanel : Panel
     {
         readonly List<ICommandHandler> handlers = new List<ICommandHandler>();
-        readonly Dictionary<ReportCommand, CommandVisibility> visibility = new Dictionary<ReportCommand, CommandVisibility>();
+        readonly Dictionary<UserDesigner.ReportCommand, CommandVisibility> visibility = new Dictionary<UserDesigner.ReportCommand, CommandVisibility>();
         ReportState state;
         public XRDesignPanel() { BackColor = SystemColors.AppWorkspace; }
         public XtraReport Report { get; private set; }
-        public string FileName { get; set; } = "";
+        public string ReportFileName { get; set; } = "";
+        public string FileName { get { return ReportFileName; } set { ReportFileName = value; } }
+        public bool ShowComponentTray { get; set; } = true;
         public ReportState ReportState { get { return state; } set { state = value; ReportStateChanged?.Invoke(this, new ReportStateEventArgs(value)); } }
         public event ReportStateEventHandler ReportStateChanged;
         public event DesignerLoadedEventHandler DesignerHostLoaded;
         public event EventHandler SelectionChanged;
         public void AddCommandHandler(ICommandHandler handler) { handlers.Add(handler); }
         public void RemoveCommandHandler(ICommandHandler handler) { handlers.Remove(handler); }
-        public void SetCommandVisibility(ReportCommand command, CommandVisibility v) { visibility[command] = v; }
-        public void SetCommandVisibility(ReportCommand[] commands, CommandVisibility v) { foreach (ReportCommand c in commands) visibility[c] = v; }
-        public CommandVisibility GetCommandVisibility(ReportCommand command) { CommandVisibility v; return visibility.TryGetValue(command, out v) ? v : CommandVisibility.All; }
-        public void ExecCommand(ReportCommand command) { ExecCommand(command, new object[0]); }
-        public void ExecCommand(ReportCommand command, object[] args)
+        public void SetCommandVisibility(UserDesigner.ReportCommand command, CommandVisibility v) { visibility[command] = v; }
+        public void SetCommandVisibility(UserDesigner.ReportCommand[] commands, CommandVisibility v) { foreach (UserDesigner.ReportCommand c in commands) visibility[c] = v; }
+        public CommandVisibility GetCommandVisibility(UserDesigner.ReportCommand command) { CommandVisibility v; return visibility.TryGetValue(command, out v) ? v : CommandVisibility.All; }
+        public void ExecCommand(UserDesigner.ReportCommand command) { ExecCommand(command, new object[0]); }
+        public void ReportCommand(UserDesigner.ReportCommand command) { ExecCommand(command, new object[0]); }
+        public bool CommandAvailable(UserDesigner.ReportCommand command) { return GetCommandVisibility(command) != CommandVisibility.None; }
+        public void ExecCommand(UserDesigner.ReportCommand command, object[] args)
         {
             bool handled = false;
             foreach (ICommandHandler h in handlers.ToList()) if (h.CanHandleCommand(command)) { h.HandleCommand(command, args, ref handled); if (handled) return; }
         }
         public void OpenReport(XtraReport report) { ReportState = ReportState.Opening; Report = report; ReportState = ReportState.Opened; DesignerHostLoaded?.Invoke(this, new DesignerLoadedEventArgs(null)); }
-        public void OpenReport(string fileName) { FileName = fileName; OpenReport(XtraReport.FromFile(fileName, true)); }
-        public void SaveReport(string fileName) { ReportState = ReportState.Saving; FileName = fileName; Report?.SaveLayout(fileName); ReportState = ReportState.Saved; }
-        public void SaveReport() { if (!string.IsNullOrEmpty(FileName)) SaveReport(FileName); }
+        public void OpenReport(string fileName) { ReportFileName = fileName; OpenReport(XtraReport.FromFile(fileName, true)); }
+        public void SaveReport(string fileName) { ReportState = ReportState.Saving; ReportFileName = fileName; Report?.SaveLayout(fileName); ReportState = ReportState.Saved; }
+        public void SaveReport() { if (!string.IsNullOrEmpty(ReportFileName)) SaveReport(ReportFileName); }
         // Offers to save a changed report: Yes saves it, Cancel keeps it open.
         public DialogResult SaveChangedReport() { if (ReportState != ReportState.Changed) return DialogResult.No; DialogResult r = DevExpress.XtraEditors.XtraMessageBox.Show("Save changes?", "", MessageBoxButtons.YesNoCancel); if (r == DialogResult.Yes) SaveReport(); return r; }
         public void CloseReport() { Report = null; ReportState = ReportState.None; }

@@ -31,13 +31,15 @@ namespace VectorDraw.Actions
         public gPoint MouseLocation { get; set; } = new gPoint();
         public gPoint OsnapOrthoMouseLocation => MouseLocation;
         public gPoint OrthoPoint => MouseLocation;
-        public gPoint WaitingPoint => MouseLocation;
+        public bool WaitingPoint => ValueTypeProp == valueType.POINT;
         public object Value { get; set; }
         public bool IsCanceled { get; set; }
         public bool SendKeyEvents { get; set; }
         public vdRender Render { get; set; }
         public string DescribeAction() => Name;
+        public object DescribeAction(object document, object layout) => Name;
         public void FinishAction() { }
+        public void FinishAction(object action) { }
     }
 }
 
@@ -227,6 +229,21 @@ namespace VectorDraw.Professional.ActionUtility
             return new Box(a, b);
         }
         public Box getUserRectViewCS() => getUserRect();
+        /// <summary>The other corner from the first one given (or asked when null): the diagonal vector, null on cancel.</summary>
+        public object getUserRect(gPoint first)
+        {
+            gPoint a = first;
+            if (a == (gPoint)null && getUserPoint(out a) != StatusCode.Normal) return null;
+            if (getUserRefPoint(a, out gPoint b) != StatusCode.Normal) return null;
+            return new Vector(b.x - a.x, b.y - a.y, b.z - a.z);
+        }
+        public StatusCode getUserRectViewCS(gPoint first, out object rect)
+        {
+            rect = getUserRect(first);
+            return rect == null ? StatusCode.Cancel : StatusCode.Normal;
+        }
+        /// <summary>A point with a rubber line from the reference point; null on cancel.</summary>
+        public object getUserRefPointLine(gPoint reference) => getUserRefPoint(reference, out gPoint p) == StatusCode.Normal ? p : null;
         /// <summary>No magnifier window in the stand-in: the view zooms by the factor around a given point.</summary>
         public void StartUserMagnifier(vdDocument document, int factor, int size, int unused) => ActionMagnifierImpl.Zoom(document, factor);
     }
@@ -261,7 +278,8 @@ namespace VectorDraw.Professional.ActionUtilities
         private readonly vdDocument doc;
         public vdCommandAction(vdDocument doc) { this.doc = doc; }
         public vdSelection PreviousSelection { get; private set; } = new vdSelection("prev");
-        public bool OpenLoops => doc.ActionUtility.IsWaiting;
+        /// <summary>Number of user-input loops open (0 or 1: the stand-in waits for one input at a time).</summary>
+        public int OpenLoops => doc.ActionUtility.IsWaiting ? 1 : 0;
         private VectorDraw.Professional.ActionUtility.Utility U => doc.ActionUtility;
 
         private static string PromptOf(object arg, string fallback) => arg is string s && s.Length > 0 && s != "user" && s != "prev" ? s : fallback;
@@ -541,6 +559,7 @@ namespace VectorDraw.Professional.ActionUtilities
             return nb;
         }
         /// <summary>Zoom "E" extents, "S" by a factor, "W" to a window, "A" to the limits.</summary>
+        public bool Zoom(object mode, object a, object b) => Zoom(mode as string, a, b);
         public bool Zoom(string mode, object a, object b)
         {
             vdLayout lay = doc.ActiveLayOut;
@@ -564,6 +583,8 @@ namespace VectorDraw.Professional.ActionUtilities
             return true;
         }
         public bool ZoomWindow(object a, object b) => Zoom("W", a, b);
+        public bool ZoomWindow() => Zoom("W", null, null);
+        public bool ZoomWindow(double left, double bottom, double right, double top) => Zoom("W", new gPoint(left, bottom), new gPoint(right, top));
         public bool Pan()
         {
             gPoint a = PointArg(null, "Base point:", null);
@@ -662,6 +683,8 @@ namespace VectorDraw.Professional.ActionUtilities
         /// <summary>No 3D camera in the stand-in: it says so.</summary>
         public bool LookAt(object a, object b) { doc.Prompt("\r\n3D views are not available in the VectorDraw stand-in."); doc.Prompt(null); return false; }
         public void CmdPrintDialog() => doc.ActiveLayOut.Printer.PrintOut();
+        /// <summary>The stand-in has no print dialog of its own: the two names (command, dialog caption) are shown on the command line, then the layout prints.</summary>
+        public void CmdPrintDialog(string commandName, string caption) { doc.Prompt("\r\n" + (caption ?? commandName)); doc.Prompt(null); CmdPrintDialog(); }
     }
 }
 

@@ -75,7 +75,7 @@ namespace VectorDraw.Professional.vdCollections
             return true;
         }
         public void RemoveItem(T item) => Remove(item);
-        public int Entries => Count;
+        public IEnumerable<T> Entries => this;
     }
 
     public class vdLayers : vdNamedTable<vdLayer> { }
@@ -113,6 +113,8 @@ namespace VectorDraw.Professional.vdCollections
             return blk;
         }
         public vdBlock AddFromFile(string fileName) => AddFromFile(fileName, false);
+        /// <summary>Adds an empty block of that name (or gives the one there).</summary>
+        public vdBlock AddItem(string name) => Add(name);
     }
 
     /// <summary>A named set of figures; Select fills it from the active layout by mode.</summary>
@@ -134,19 +136,19 @@ namespace VectorDraw.Professional.vdCollections
         }
         public bool AddItem(vdFigure fig) => AddItem(fig, true, AddItemCheck.Standard);
         public bool AddItem(vdFigure fig, bool checkExists) => AddItem(fig, checkExists, AddItemCheck.Standard);
-        public void RemoveItem(vdFigure fig) => Remove(fig);
+        public bool RemoveItem(vdFigure fig) => Remove(fig);
         public void RemoveAll() => Clear();
         public Box GetBoundingBox() { var b = new Box(); foreach (vdFigure f in this) if (!f.Deleted) b.AddBox(f.BoundingBox); return b; }
         /// <summary>Adds the active layout's figures the mode picks: all, the last, inside or crossing a window or polygon, or crossing a fence.</summary>
-        public void Select(RenderSelect.SelectingMode mode, gPoints points)
+        public bool Select(RenderSelect.SelectingMode mode, gPoints points)
         {
             vdDocument doc = Document;
-            if (doc == null) return;
+            if (doc == null) return false;
             vdEntities ents = doc.ActiveLayOut.Entities;
             if (mode == RenderSelect.SelectingMode.LastEntity || mode == RenderSelect.SelectingMode.Last)
             {
                 for (int i = ents.Count - 1; i >= 0; i--) if (!ents[i].Deleted) { AddItem(ents[i], true, AddItemCheck.Standard); break; }
-                return;
+                return true;
             }
             Box win = points != null && points.Count >= 2 ? points.GetBox() : null;
             foreach (vdFigure f in ents)
@@ -155,6 +157,7 @@ namespace VectorDraw.Professional.vdCollections
                 if (f.Layer != null && (f.Layer.Frozen || !f.Layer.Visible)) continue;
                 if (Picks(f, mode, points, win)) AddItem(f, true, AddItemCheck.Standard);
             }
+            return true;
         }
         private static bool Picks(vdFigure f, RenderSelect.SelectingMode mode, gPoints pts, Box win)
         {
@@ -195,12 +198,13 @@ namespace VectorDraw.Professional.vdCollections
             return inside;
         }
         /// <summary>Keeps only the figures the filter accepts.</summary>
-        public void ApplyFilter(vdFilterObject filter)
+        public bool ApplyFilter(vdFilterObject filter)
         {
-            if (filter == null) return;
+            if (filter == null) return false;
             RemoveAll(f => !filter.Accepts(f));
+            return true;
         }
-        public void ApplyFilter(vdFilterObject filter, bool unused) => ApplyFilter(filter);
+        public bool ApplyFilter(vdFilterObject filter, bool unused) => ApplyFilter(filter);
     }
 
     public class vdSelections : List<vdSelection>

@@ -35,7 +35,7 @@ namespace VectorDraw.Professional.vdPrimaries
         public gPoint ViewCenter { get => Render.ViewCenter; set { Render.ViewCenter = value; Document?.RaiseAfterModifyObject(this, "ViewCenter"); } }
         public double ViewSize { get => Render.ViewSize; set { Render.ViewSize = value; Document?.RaiseAfterModifyObject(this, "ViewSize"); } }
         public vdActionUtility ActionUtility => Document?.ActionUtility;
-        public override void SetUnRegisterDocument(vdDocument doc) { base.SetUnRegisterDocument(doc); Entities.Document = doc; }
+        public override bool SetUnRegisterDocument(vdDocument doc) { base.SetUnRegisterDocument(doc); Entities.Document = doc; return true; }
         /// <summary>Fits the view to the entities (or the limits of an empty layout).</summary>
         public void ZoomExtents()
         {
@@ -77,14 +77,22 @@ namespace VectorDraw.Professional.vdObjects
     {
         public double Numerator { get; set; } = 1;
         public double Denumerator { get; set; } = 1;
+        public double Scale => Numerator / Denumerator;
     }
 
     /// <summary>Plain printing: the layout's print window drawn on the pages of a PrintDocument.</summary>
     public partial class vdPrint
     {
-        private readonly vdLayout layout;
+        private vdLayout layout;
         public vdPrint(vdLayout layout) { this.layout = layout; }
-        public vdLayout LayoutToPrint => layout;
+        /// <summary>A copy of another print's settings, for the same layout.</summary>
+        public vdPrint(vdPrint other) : this(other.layout)
+        {
+            PrinterName = other.PrinterName; paperSize = other.paperSize; margins = other.margins; LandScape = other.LandScape; Copies = other.Copies;
+            OutInBlackWhite = other.OutInBlackWhite; CenterDrawing = other.CenterDrawing; PrintWindow = other.PrintWindow;
+            PrintScale.Numerator = other.PrintScale.Numerator; PrintScale.Denumerator = other.PrintScale.Denumerator;
+        }
+        public vdLayout LayoutToPrint { get => layout; set => layout = value; }
         public vdDocument Document => layout.Document;
         public string PrinterName { get; set; } = new PrinterSettings().PrinterName;
         public PaperSize paperSize { get; set; } = new PaperSize("A4", 827, 1169);

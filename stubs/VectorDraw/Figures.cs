@@ -398,12 +398,12 @@ namespace VectorDraw.Professional.vdFigures
         public VdConstVerJust VerJustify { get; set; }
         [XmlIgnore] public vdTextstyle Style { get; set; }
         [XmlIgnore] public vdTextstyle TextStyle { get => Style; set => Style = value; }
-        public override void setDocumentDefaults()
+        public override bool setDocumentDefaults()
         {
-            base.setDocumentDefaults();
-            if (Document == null) return;
+            if (!base.setDocumentDefaults()) return false;
             Style = Document.ActiveTextStyle;
             if (Style != null && Style.Height > 0) Height = Style.Height;
+            return true;
         }
         public void setDocumentUpdate() => Update();
         protected grTextStyle GrStyle => Style?.GrStyle ?? new grTextStyle();
@@ -562,16 +562,6 @@ namespace VectorDraw.Professional.vdFigures
         public vdAttrib FindTagName(string tag) => Find(a => string.Equals(a.TagString, tag, StringComparison.OrdinalIgnoreCase));
         public void AddItem(vdAttrib a) => Add(a);
         public void RemoveAll() => Clear();
-    }
-
-    public class vdImageDef : vdTableObject
-    {
-        public string FileName { get; set; }
-        [XmlIgnore] public ImageBind Image { get; set; } = new ImageBind();
-        public void InternalSetBytes(ByteArray bytes)
-        {
-            using (var ms = new System.IO.MemoryStream(bytes.ToArray())) Image.Image = new Bitmap(System.Drawing.Image.FromStream(ms));
-        }
     }
 
     public class vdImage : vdFigure

@@ -40,7 +40,7 @@ namespace VectorDraw.Professional.vdObjects
         public void CopyFrom(vdColor c) { if (c == null) return; ColorFlag = c.ColorFlag; index = c.index; color = c.color; }
         public bool ByLayer { get => ColorFlag == ColorType.ByLayer; set { if (value) ColorFlag = ColorType.ByLayer; } }
         public bool ByBlock { get => ColorFlag == ColorType.ByBlock; set { if (value) ColorFlag = ColorType.ByBlock; } }
-        public bool IsByLayer => ByLayer;
+        public bool IsByLayer { get => ByLayer; set => ByLayer = value; }
         public bool IsForGround => ColorFlag == ColorType.Index && index == 7;
         public short ColorIndex
         {
@@ -48,9 +48,9 @@ namespace VectorDraw.Professional.vdObjects
             set { index = value; ColorFlag = ColorType.Index; color = value >= 0 && value < aci.Length ? aci[value] : Color.Gray; }
         }
         public Color SystemColor { get => color; set { color = value; ColorFlag = ColorType.Color; index = -1; } }
-        public int Red => color.R;
-        public int Green => color.G;
-        public int Blue => color.B;
+        public byte Red { get => color.R; set => SystemColor = Color.FromArgb(color.A, value, color.G, color.B); }
+        public byte Green { get => color.G; set => SystemColor = Color.FromArgb(color.A, color.R, value, color.B); }
+        public byte Blue { get => color.B; set => SystemColor = Color.FromArgb(color.A, color.R, color.G, value); }
         /// <summary>Sets the colour from text: "ByLayer", "ByBlock", an index, "#AARRGGBB" or a colour name.</summary>
         public void FromString(string s)
         {
@@ -153,7 +153,7 @@ namespace VectorDraw.Professional.vdPrimaries
         }
         public vdAttribDefs GetAttributes() => AttribDefs;
         public Box BoundingBox() => Entities.GetBoundingBox(true, false);
-        public override void SetUnRegisterDocument(vdDocument doc) { base.SetUnRegisterDocument(doc); Entities.Document = doc; Entities.Owner = this; }
+        public override bool SetUnRegisterDocument(vdDocument doc) { base.SetUnRegisterDocument(doc); Entities.Document = doc; Entities.Owner = this; return true; }
         public override void Update() { foreach (vdFigure f in Entities) f.Update(); }
     }
 
@@ -174,13 +174,14 @@ namespace VectorDraw.Professional.vdPrimaries
         public Vector ExtrusionVector { get; set; } = new Vector();
         public vdHatchProperties HatchProperties { get; set; }
 
-        public override void setDocumentDefaults()
+        public override bool setDocumentDefaults()
         {
-            if (Document == null) return;
+            if (Document == null) return false;
             Layer = Document.ActiveLayer;
             PenColor = new vdColor(Document.ActivePenColor);
             LineType = Document.ActiveLineType;
             PenWidth = Document.ActivePenWidth;
+            return true;
         }
         /// <summary>The polygon (world coordinates) the figure draws; the base of boxes, picks and selections.</summary>
         public virtual gPoints GetSamplePoints() => new gPoints();
@@ -306,8 +307,8 @@ namespace VectorDraw.Professional.vdObjects
             get => deleted;
             set { if (deleted != value && document != null) document.UndoHistory.StoreProperty(this, "Deleted", deleted); deleted = value; }
         }
-        public virtual void SetUnRegisterDocument(vdDocument doc) { document = doc; }
-        public virtual void setDocumentDefaults() { }
+        public virtual bool SetUnRegisterDocument(vdDocument doc) { document = doc; return true; }
+        public virtual bool setDocumentDefaults() => document != null;
         public void SetDocumentDefaults() => setDocumentDefaults();
         public virtual void Update() { }
         public object GetXProperty(string name) => XProperties.FindName(name)?.PropValue;

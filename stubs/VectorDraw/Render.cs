@@ -167,6 +167,7 @@ namespace VectorDraw.Render
         public virtual void Destroy(bool disposeGraphics) { if (disposeGraphics) graphics?.Dispose(); graphics = null; }
         public virtual void Clear(Color c) { BkColor = c; graphics?.Clear(c); }
         public void PushMatrix(Matrix m) => matrices.Push(m * CurrentMatrix);
+        public void PushMatrix() => matrices.Push(CurrentMatrix);
         public void PopMatrix() { if (matrices.Count > 1) matrices.Pop(); }
         public void PushToViewCS() => matrices.Push(new Matrix());
         /// <summary>Pen of colour c, width in drawing units (0 = one pixel), optional dash pattern.</summary>
@@ -176,6 +177,7 @@ namespace VectorDraw.Render
             if (dash != null) p.DashPattern = dash;
             pens.Push(p);
         }
+        public void PushPenstyle(vdGdiPenStyle style) => PushPenstyle(Color.FromArgb(style.Alpha, style.Color), 0);
         public void PopPenstyle() { if (pens.Count > 0) pens.Pop().Dispose(); }
 
         public virtual void DrawLine(object sender, gPoint sp, gPoint ep) => graphics?.DrawLine(CurrentPen, Px(sp), Px(ep));

@@ -146,7 +146,7 @@ namespace VectorDraw.Professional.vdObjects
         /// <summary>Printable paper size in hundredths of an inch, margins taken off.</summary>
         public Size PrintableArea => new Size(paperSize.Width - margins.Left - margins.Width, paperSize.Height - margins.Top - margins.Height);
         public SizeF PrintableAreaMM => new SizeF(PrintableArea.Width * 0.254f, PrintableArea.Height * 0.254f);
-        public string[] PaperNames { get { var r = new List<string>(); foreach (PaperSize p in new PrinterSettings { PrinterName = PrinterName }.PaperSizes) r.Add(p.PaperName); return r.ToArray(); } }
+        public StringArray PaperNames { get { var r = new StringArray(); foreach (PaperSize p in new PrinterSettings { PrinterName = PrinterName }.PaperSizes) r.Add(p.PaperName); return r; } }
         public PaperSize[] GetPapers() { var r = new List<PaperSize>(); foreach (PaperSize p in new PrinterSettings { PrinterName = PrinterName }.PaperSizes) r.Add(p); return r.ToArray(); }
         public PaperSize GetPaper(string name) => Array.Find(GetPapers(), p => string.Equals(p.PaperName, name, StringComparison.OrdinalIgnoreCase));
         public bool SelectPaper(string name) { PaperSize p = GetPaper(name); if (p == null) return false; paperSize = p; return true; }
@@ -187,6 +187,7 @@ namespace VectorDraw.Professional.vdPrimaries
         public float FontSize { get; set; } = 12;
         public void Add(string text, int flags, double angle, double size) => Add(text);
         public void Free() => Clear();
+        public void Remove(int index) { if (index >= 0 && index < Count) RemoveAt(index); }
     }
 
     public partial class vdLayout
@@ -232,7 +233,9 @@ namespace VectorDraw.Professional.Control
     public delegate void GripSelectionModifiedEventHandler(object sender, vdLayout layout, vdSelection gripSelection);
     public delegate void MouseMoveAfterEventHandler(MouseEventArgs e);
     public delegate void KeyDownEventHandler(KeyEventArgs e, ref bool cancel);
-    public delegate void vdDragEventHandler(DragEventArgs e, ref bool cancel);
+    public delegate void DragEnterEventHandler(DragEventArgs e, ref bool cancel);
+    public delegate void DragOverEventHandler(DragEventArgs e, ref bool cancel);
+    public delegate void DragDropEventHandler(DragEventArgs e, ref bool cancel);
 
     public partial class VectorDrawBaseControl
     {
@@ -242,8 +245,9 @@ namespace VectorDraw.Professional.Control
         public event GripSelectionModifiedEventHandler GripSelectionModified;
         public event MouseMoveAfterEventHandler MouseMoveAfter;
         public event KeyDownEventHandler vdKeyDown;
-        public event vdDragEventHandler vdDragEnter;
-        public event vdDragEventHandler vdDragOver;
+        public event DragEnterEventHandler vdDragEnter;
+        public event DragOverEventHandler vdDragOver;
+        public event DragDropEventHandler vdDragDrop;
         internal void RaiseGripSelectionModified() => GripSelectionModified?.Invoke(this, ActiveDocument.ActiveLayOut, ActiveDocument.GetGripSelection());
         internal void RaiseActionEnd(string name) => ActionEnd?.Invoke(this, name);
         internal bool RaiseEraseObject(object fig) { bool cancel = false; EraseObject?.Invoke(fig, ref cancel); return cancel; }
@@ -252,10 +256,12 @@ namespace VectorDraw.Professional.Control
         {
             base.OnMouseMove(e);
             VectorDraw.Actions.BaseAction action = ActiveDocument.ActiveLayOut.OverAllActiveAction;
+            ActiveDocument.CursorPos = ActiveDocument.ActiveLayOut.Render.Pixel2View(e.Location);
             if (action != null) { action.MouseLocation = ActiveDocument.ActiveLayOut.Render.Pixel2View(e.Location); if (action.ReferencePoint != null) Invalidate(); }
             MouseMoveAfter?.Invoke(e);
         }
         protected override void OnDragEnter(DragEventArgs e) { bool cancel = false; vdDragEnter?.Invoke(e, ref cancel); if (!cancel) base.OnDragEnter(e); }
         protected override void OnDragOver(DragEventArgs e) { bool cancel = false; vdDragOver?.Invoke(e, ref cancel); if (!cancel) base.OnDragOver(e); }
+        protected override void OnDragDrop(DragEventArgs e) { bool cancel = false; vdDragDrop?.Invoke(e, ref cancel); if (!cancel) base.OnDragDrop(e); }
     }
 }

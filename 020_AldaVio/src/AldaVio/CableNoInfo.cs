@@ -42,6 +42,16 @@ namespace AldaVio
             _Status = status;
         }
 
+        public CableNoInfo(string cableNo, string srcSys, string dstSys, string srcPort, string dstPort, CableErrors errorStatus)
+        {
+            _CableNo = cableNo;
+            _SrcSys = srcSys;
+            _DstSys = dstSys;
+            _SrcPort = srcPort;
+            _DstPort = dstPort;
+            _CableErrorStatus = errorStatus;
+        }
+
         public string CableNo
         {
             // NoInlining keeps each accessor as its own call rather than letting the JIT fold it

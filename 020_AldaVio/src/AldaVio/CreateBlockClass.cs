@@ -23,14 +23,5 @@ namespace AldaVio
             EMPTY_BLOCKREF_STRING,
             ERR_UNSPECIFIED
         }
-
-        /// <summary>
-        /// Ways a shape image is scaled into a symbol; shapeFit is the default value.
-        /// </summary>
-        public enum ShapeScaleModes
-        {
-            shapeFit,
-            shapeSCenter
-        }
     }
 }

@@ -107,7 +107,7 @@ namespace AldaVio
             Vertexes vertices;
             vertices = polyline.VertexList;
 
-            if (info.ShowBussFlag && info.YPoint_Position != DrawCableInfo.YpointPositions.Middle)
+            if (info.ShowBussFlag && info.YPointPosition != DrawCableInfo.YpointPositions.Middle)
             {
                 // The new vertex is computed from the original vertex at index before it shifts;
                 // it ends up at index + 10. The offset keeps the flag back from the original point

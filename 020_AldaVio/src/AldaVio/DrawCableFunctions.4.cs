@@ -227,9 +227,9 @@ namespace AldaVio
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal vdText CreateAuxText(vdDocument document, DrawCableInfo drawCableInfo, string text, gPoint point, VdConstHorJust horJustify, bool rightSide)
         {
-            // Auxiliary text is skipped entirely unless UseAuxText is set. This is checked before
+            // Auxiliary text is skipped entirely unless DisplayAuxText is set. This is checked before
             // the Rubberband test.
-            if (!drawCableInfo.UseAuxText)
+            if (!drawCableInfo.DisplayAuxText)
                 return null;
 
             if (drawCableInfo.CableBubbleDrawMode == DrawCableInfo.CableBubbleDrawModes.Rubberband)

@@ -193,11 +193,11 @@ namespace AldaVio
                             if (strtVertex != null)
                             {
                                 // The bubble search box is 1.0 wide and 0.4 tall. Its centre is
-                                // moved toward the cable interior by Scale * (Hoffset + Height/2):
-                                // for example Scale 1, Hoffset 2 and Height 1 put it 2.5 to the
+                                // moved toward the cable interior by Multiplier * (Hoffset + Height/2):
+                                // for example Multiplier 1, Hoffset 2 and Height 1 put it 2.5 to the
                                 // right of the start vertex.
-                                textInsPts.Add(strtVertex.x + (cbi.Scale * (cbi.Hoffset + (cbi.Height / 2.0))) - 0.5, strtVertex.y - 0.2, 0.0);
-                                textInsPts.Add(strtVertex.x + (cbi.Scale * (cbi.Hoffset + (cbi.Height / 2.0))) + 0.5, strtVertex.y + 0.2, 0.0);
+                                textInsPts.Add(strtVertex.x + (cbi.Multiplier * (cbi.Hoffset + (cbi.Height / 2.0))) - 0.5, strtVertex.y - 0.2, 0.0);
+                                textInsPts.Add(strtVertex.x + (cbi.Multiplier * (cbi.Hoffset + (cbi.Height / 2.0))) + 0.5, strtVertex.y + 0.2, 0.0);
                                 auxSelection.RemoveAll();
                                 auxSelection.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, textInsPts);
                                 auxSelection.ApplyFilter(filterObject);
@@ -220,8 +220,8 @@ namespace AldaVio
                             {
                                 // At the end vertex the offset is subtracted, moving the box back
                                 // toward the cable interior to mirror the start side.
-                                textInsPts.Add(endVertex.x - (cbi.Scale * (cbi.Hoffset + (cbi.Height / 2.0))) - 0.5, endVertex.y - 0.2, 0.0);
-                                textInsPts.Add(endVertex.x - (cbi.Scale * (cbi.Hoffset + (cbi.Height / 2.0))) + 0.5, endVertex.y + 0.2, 0.0);
+                                textInsPts.Add(endVertex.x - (cbi.Multiplier * (cbi.Hoffset + (cbi.Height / 2.0))) - 0.5, endVertex.y - 0.2, 0.0);
+                                textInsPts.Add(endVertex.x - (cbi.Multiplier * (cbi.Hoffset + (cbi.Height / 2.0))) + 0.5, endVertex.y + 0.2, 0.0);
                                 auxSelection.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, textInsPts);
                                 HighlightSearchArea(textInsPts, VD);
                                 auxSelection.ApplyFilter(filterObject);

@@ -82,7 +82,7 @@ namespace AldaVio
             // Each search is a crossing window of two corner points around an end point. Only the
             // first TEXT entity left after filtering gets the number.
             selectedPoints = new gPoints();
-            switch (cbi.TextPosition)
+            switch (cbi.CableTextLocation)
             {
                 case DrawCableInfo.CableTextLocations.Over:
                     if (m_destPoint != null)
@@ -172,7 +172,7 @@ namespace AldaVio
                     return;
                 case DrawCableInfo.CableTextLocations.Bubble:
                     //build the points to select the bubble text at the source
-                    selectedPoints.Add(m_destPoint.x + cbi.Multiplier * (cbi.Loffset + cbi.Length / 2) - .5, m_destPoint.y - .2, 0);
+                    selectedPoints.Add(m_destPoint.x + cbi.Multiplier * (cbi.Hoffset + cbi.Width / 2) - .5, m_destPoint.y - .2, 0);
                     selectedPoints.Add(m_destPoint.x + cbi.Multiplier * (cbi.Hoffset + cbi.Width / 2) + .5, m_destPoint.y + .2, 0);
                     solids.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, selectedPoints);
                     // In this branch the filter is applied before ProcessSelectionPoints, which is
@@ -193,8 +193,8 @@ namespace AldaVio
                         return;
 
                     //build the points to select the bubble text at the destination
-                    selectedPoints.Add(EndPoint.x - cbi.Multiplier * (cbi.Loffset + cbi.Length / 2) - .5, EndPoint.y - .2, 0);
-                    selectedPoints.Add(EndPoint.x - cbi.Multiplier * (cbi.Hoffset + cbi.Length / 2) + .5, EndPoint.y + .2, 0);
+                    selectedPoints.Add(EndPoint.x - cbi.Multiplier * (cbi.Hoffset + cbi.Width / 2) - .5, EndPoint.y - .2, 0);
+                    selectedPoints.Add(EndPoint.x - cbi.Multiplier * (cbi.Hoffset + cbi.Width / 2) + .5, EndPoint.y + .2, 0);
                     solids.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, selectedPoints);
                     ProcessSelectionPoints(selectedPoints, VD);
                     solids.ApplyFilter(filter);

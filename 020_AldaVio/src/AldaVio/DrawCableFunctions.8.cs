@@ -54,17 +54,17 @@ namespace AldaVio
             // the ends chosen above, but only on the "many" side of the relationship.
             if (cbi.DatabaseEntryMode == DrawCableInfo.DatabaseEntryModes.Normal)
             {
-                switch (cbi.CableRelation)
+                switch (cbi.CableRelationship)
                 {
                     case DrawCableInfo.CableRelationships.ManyToOne:
-                        dest = pline.VertexList[cbi.DestinationPointIndex];
+                        dest = pline.VertexList[cbi.DestYPointIndex];
                         break;
                     case DrawCableInfo.CableRelationships.OneToMany:
-                        src = pline.VertexList[cbi.SourcePointIndex];
+                        src = pline.VertexList[cbi.SrcYPointIndex];
                         break;
                     case DrawCableInfo.CableRelationships.ManyToMany:
-                        src = pline.VertexList[cbi.SourcePointIndex];
-                        dest = pline.VertexList[cbi.DestinationPointIndex];
+                        src = pline.VertexList[cbi.SrcYPointIndex];
+                        dest = pline.VertexList[cbi.DestYPointIndex];
                         break;
                 }
             }
@@ -197,12 +197,12 @@ namespace AldaVio
                     break;
 
                 case DrawCableInfo.CableTextLocations.Bubble:
-                    // The bubble centre sits Multiplier × (Hoffset + BubbleWidth/2) from the
+                    // The bubble centre sits Multiplier × (Hoffset + Width/2) from the
                     // source along x, and the fence is a 1 × 0.4 box around it. For example,
-                    // Multiplier 1, Hoffset 2 and BubbleWidth 3 give a centre 3.5 units to the
+                    // Multiplier 1, Hoffset 2 and Width 3 give a centre 3.5 units to the
                     // right.
-                    boundaryPoly.Add(src.x + cbi.Multiplier * (cbi.Hoffset + cbi.BubbleWidth / 2d) - 0.5, src.y - 0.2, 0);
-                    boundaryPoly.Add(src.x + cbi.Multiplier * (cbi.Hoffset + cbi.BubbleWidth / 2d) + 0.5, src.y + 0.2, 0);
+                    boundaryPoly.Add(src.x + cbi.Multiplier * (cbi.Hoffset + cbi.Width / 2d) - 0.5, src.y - 0.2, 0);
+                    boundaryPoly.Add(src.x + cbi.Multiplier * (cbi.Hoffset + cbi.Width / 2d) + 0.5, src.y + 0.2, 0);
                     sel.Select(RenderSelect.SelectingMode.Fence, boundaryPoly);
                     sel.ApplyFilter(filter);
                     DrawBoundary(boundaryPoly, VD);
@@ -225,8 +225,8 @@ namespace AldaVio
 
                     // At the destination end the offset is subtracted, so the bubble is searched
                     // on the side facing back along the cable.
-                    boundaryPoly.Add(dest.x - cbi.Multiplier * (cbi.Hoffset + cbi.BubbleWidth / 2d) - 0.5, dest.y - 0.2, 0);
-                    boundaryPoly.Add(dest.x - cbi.Multiplier * (cbi.Hoffset + cbi.BubbleWidth / 2d) + 0.5, dest.y + 0.2, 0);
+                    boundaryPoly.Add(dest.x - cbi.Multiplier * (cbi.Hoffset + cbi.Width / 2d) - 0.5, dest.y - 0.2, 0);
+                    boundaryPoly.Add(dest.x - cbi.Multiplier * (cbi.Hoffset + cbi.Width / 2d) + 0.5, dest.y + 0.2, 0);
                     sel.Select(RenderSelect.SelectingMode.Fence, boundaryPoly);
                     DrawBoundary(boundaryPoly, VD);
                     sel.ApplyFilter(filter);

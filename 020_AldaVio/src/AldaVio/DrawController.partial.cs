@@ -7,6 +7,19 @@ namespace AldaVio
 {
     public partial class frmDraw
     {
+        // Set by Utilities while it builds into this drawing.
+        public bool IsBusy;
+
+        public vdDocument GetDocument()
+        {
+            return vdScrollableControl1.BaseControl.ActiveDocument;
+        }
+
+        public void RefreshDrawing()
+        {
+            vdScrollableControl1.BaseControl.ActiveDocument.Redraw(true);
+        }
+
         internal string GetDefaultName()
         {
             // No upper bound; the loop stops at the first numbered name that no open MDI child

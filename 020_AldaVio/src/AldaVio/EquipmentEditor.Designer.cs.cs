@@ -141,7 +141,7 @@ namespace AldaVio
                 {
                     case CreationModes.FunctionalBlock:
                         {
-                            if (_Workspace.AppMode == AppModes.Schematics)
+                            if (_application.AppMode == AppModes.Schematics)
                             {
                                 tabPanel1.SelectedTabPage = tabDrawing;
                                 tabDrawing.PageEnabled = true;
@@ -161,7 +161,7 @@ namespace AldaVio
                         }
                     case CreationModes.ConceptHighDetail:
                         {
-                            if (_Workspace.AppMode == AppModes.Schematics)
+                            if (_application.AppMode == AppModes.Schematics)
                             {
                                 tabPanel1.SelectedTabPage = tabDrawing;
                                 tabDrawing.PageEnabled = true;
@@ -181,7 +181,7 @@ namespace AldaVio
                         }
                     case CreationModes.ConceptLowDetail:
                         {
-                            if (_Workspace.AppMode == AppModes.Schematics)
+                            if (_application.AppMode == AppModes.Schematics)
                             {
                                 tabPanel1.SelectedTabPage = tabDrawing;
                                 tabDrawing.PageEnabled = true;
@@ -201,7 +201,7 @@ namespace AldaVio
                         }
                     case CreationModes.MechanicalFrontElevation:
                         {
-                            if (_Workspace.AppMode == AppModes.Schematics)
+                            if (_application.AppMode == AppModes.Schematics)
                             {
                                 tabPanel1.SelectedTabPage = tabProperties;
                                 tabDrawing.PageEnabled = false;
@@ -224,7 +224,7 @@ namespace AldaVio
                         break;
                     case CreationModes.MechanicalPlanView:
                         {
-                            if (_Workspace.AppMode == AppModes.Schematics)
+                            if (_application.AppMode == AppModes.Schematics)
                             {
                                 // The drawing tab is selected here even though it is disabled in
                                 // this branch.

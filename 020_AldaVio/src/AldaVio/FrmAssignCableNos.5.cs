@@ -56,24 +56,24 @@ namespace AldaVio
                     }
 
                     // Only the first match is used, even if several cables share this number.
-                    CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK = (Cables)o_cables[0];
-                    ENMAMOEBMMEHCBOCAPPCGGALJBGNKOOBAHDE.DataSource = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK;
+                    cable = (Cables)o_cables[0];
+                    CableNoBindingSource.DataSource = cable;
                     LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Text = "-- NO DATA --";
                     PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = true;
-                    OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.Text = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.TrayName;
+                    cboCableNo.Text = cable.TrayName;
 
                     // false means only the values are refreshed; the bound schema is not re-read.
                     // This is needed because the DataSource object was just replaced.
-                    ENMAMOEBMMEHCBOCAPPCGGALJBGNKOOBAHDE.ResetBindings(false);
-                    OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.BackColor = Color.LightGray;
-                    OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.Properties.Buttons[1].Enabled = true;
-                    OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+                    CableNoBindingSource.ResetBindings(false);
+                    cboCableNo.BackColor = Color.LightGray;
+                    cboCableNo.Properties.Buttons[1].Enabled = true;
+                    cboCableNo.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
 
                     // Only the first format entry is read. A format field that names a tag, alias,
                     // panel, panel alias or connector means that value is derived from the number,
                     // so its editor is locked. Fields not listed in the switch leave their editors
                     // enabled.
-                    foreach (CableNoFormatDetail v_detail in IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0])
+                    foreach (CableNoFormatDetail v_detail in IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0].CableNoFormatDetailCollectionByFKCableFormatMaster)
                     {
                         // The match ignores case because the field name is upper-cased before
                         // comparison.
@@ -115,29 +115,29 @@ namespace AldaVio
 
             if (GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA == AvailableStatus.GapInSequence)
             {
-                OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.Properties.Buttons[1].Enabled = true;
+                cboCableNo.Properties.Buttons[1].Enabled = true;
                 PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = false;
-                OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.BackColor = Color.White;
-                OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.Properties.TextEditStyle = TextEditStyles.Standard;
+                cboCableNo.BackColor = Color.White;
+                cboCableNo.Properties.TextEditStyle = TextEditStyles.Standard;
             }
 
             if (GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA == AvailableStatus.New)
             {
-                OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.Properties.Buttons[1].Enabled = false;
+                cboCableNo.Properties.Buttons[1].Enabled = false;
                 LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Text = xlate.TR("-- NO DATA --");
                 PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = false;
-                OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.BackColor = LFGHGMDNOJPBFIOFDOGCHFFADPJGCMOIDNJJ;
-                OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.Properties.TextEditStyle = TextEditStyles.Standard;
+                cboCableNo.BackColor = LFGHGMDNOJPBFIOFDOGCHFFADPJGCMOIDNJJ;
+                cboCableNo.Properties.TextEditStyle = TextEditStyles.Standard;
             }
 
             if (GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA == AvailableStatus.UserAdded)
             {
-                OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.Properties.Buttons[1].Enabled = true;
+                cboCableNo.Properties.Buttons[1].Enabled = true;
                 LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Text = xlate.TR("-- NO DATA --");
                 PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = false;
-                OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.BackColor = LFGHGMDNOJPBFIOFDOGCHFFADPJGCMOIDNJJ;
-                OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.Text = cableno;
-                OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.Properties.TextEditStyle = TextEditStyles.Standard;
+                cboCableNo.BackColor = LFGHGMDNOJPBFIOFDOGCHFFADPJGCMOIDNJJ;
+                cboCableNo.Text = cableno;
+                cboCableNo.Properties.TextEditStyle = TextEditStyles.Standard;
             }
 
             // Moves the current cable's data onto the free number's row and saves that row. The
@@ -157,30 +157,30 @@ namespace AldaVio
                 o_cable = (Cables)o_cables[0];
                 // Only the listed fields are copied. Tray, source location, source system and the
                 // other fields of the target row keep their stored values.
-                o_cable.CableType = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableType;
-                o_cable.CableTypeManu = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableTypeManu;
-                o_cable.DestLoc = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestLoc;
-                o_cable.DestSys = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestSys;
-                o_cable.DSTAlias = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DSTAlias;
-                o_cable.Integrator = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.Integrator;
-                o_cable.Length = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.Length;
-                o_cable.Sheet = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.Sheet;
-                o_cable.SignalType = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SignalType;
-                o_cable.SRCAlias = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SRCAlias;
-                o_cable.SRCConn = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SRCConn;
-                o_cable.User1 = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.User1;
-                o_cable.User2 = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.User2;
+                o_cable.CableType = cable.CableType;
+                o_cable.CableTypeManu = cable.CableTypeManu;
+                o_cable.DestLoc = cable.DestLoc;
+                o_cable.DestSys = cable.DestSys;
+                o_cable.DSTAlias = cable.DSTAlias;
+                o_cable.Integrator = cable.Integrator;
+                o_cable.Length = cable.Length;
+                o_cable.Sheet = cable.Sheet;
+                o_cable.SignalType = cable.SignalType;
+                o_cable.SRCAlias = cable.SRCAlias;
+                o_cable.SRCConn = cable.SRCConn;
+                o_cable.User1 = cable.User1;
+                o_cable.User2 = cable.User2;
                 // The save happens before the current cable is swapped. If Save throws, the dialog
                 // still points at the old cable.
                 o_cable.Save();
 
                 // From here on, the saved row is the cable the dialog edits and binds to.
-                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK = o_cable;
-                OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.BackColor = Color.White;
-                OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
+                cable = o_cable;
+                cboCableNo.BackColor = Color.White;
+                cboCableNo.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
                 PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = true;
-                OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.Properties.Buttons[1].Enabled = true;
-                ENMAMOEBMMEHCBOCAPPCGGALJBGNKOOBAHDE.DataSource = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK;
+                cboCableNo.Properties.Buttons[1].Enabled = true;
+                CableNoBindingSource.DataSource = cable;
             }
         }
 
@@ -207,8 +207,8 @@ namespace AldaVio
                     found = true;
             }
 
-            AILMNHKKEFPDDBHPPPJKJAPAJLKEPDPBNGPF.Enabled = !found;
-            PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Enabled = !found;
+            chkMultiCore.Enabled = !found;
+            cboCablePairs.Enabled = !found;
         }
 
         #endregion

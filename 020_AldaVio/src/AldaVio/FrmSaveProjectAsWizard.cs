@@ -16,12 +16,12 @@ namespace AldaVio
             this.InitializeComponent();
             // The handlers are attached after InitializeComponent because the controls they use
             // only exist once it has run.
-            this.BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.SelectedPageChanging += new WizardPageChangingEventHandler(this.OnWizardSelectedPageChanging);
-            this.BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.CancelClick += new System.ComponentModel.CancelEventHandler(this.OnWizardCancelClick);
-            this.BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.FinishClick += new System.ComponentModel.CancelEventHandler(this.OnWizardFinishClick);
+            this.wizardControl1.SelectedPageChanging += new WizardPageChangingEventHandler(this.OnWizardSelectedPageChanging);
+            this.wizardControl1.CancelClick += new System.ComponentModel.CancelEventHandler(this.OnWizardCancelClick);
+            this.wizardControl1.FinishClick += new System.ComponentModel.CancelEventHandler(this.OnWizardFinishClick);
             this.workspace = ws;
             this.SetupValidation();
-            this.BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.ButtonClick += new ButtonPressedEventHandler(this.OnFolderButtonClick);
+            this.btnEditPath.ButtonClick += new ButtonPressedEventHandler(this.OnFolderButtonClick);
             this.Icon = Resources.newicon;
         }
 
@@ -37,9 +37,9 @@ namespace AldaVio
         {
             // Only a forward move away from this page enables the control. Going back, or leaving
             // any other page, leaves its state unchanged.
-            if (e.PrevPage != this.JCDKFPDHAIEMNBJGPHIMMOOMACFIHKNEJKKA || e.Direction != Direction.Forward)
+            if (e.PrevPage != this.wizardPage1 || e.Direction != Direction.Forward)
                 return;
-            this.JBMCEGKKCLKJEJPCJNNMJBLBFBCJJJFEPIDN.Enabled = true;
+            this.timer1.Enabled = true;
         }
 
         private void SetupValidation()
@@ -50,8 +50,8 @@ namespace AldaVio
             noIllegalPathAndFileChars.ErrorText = StringProtection.StringTable.Get(82246);
             NotEmptyNoIllegalPathCharsMustExist pathCharsMustExist = new NotEmptyNoIllegalPathCharsMustExist();
             pathCharsMustExist.ErrorText = StringProtection.StringTable.Get(82390);
-            this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.SetValidationRule(this.CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP, noIllegalPathAndFileChars);
-            this.BGCKFBKPPMOGPCNHJMAKKMLOGBDNLLAHFEPB.SetValidationRule(this.BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD, pathCharsMustExist);
+            this.dxValidationProvider1.SetValidationRule(this.txtProjectName, noIllegalPathAndFileChars);
+            this.dxValidationProvider1.SetValidationRule(this.btnEditPath, pathCharsMustExist);
         }
 
         private void OnFolderButtonClick(object sender, ButtonPressedEventArgs e)
@@ -60,7 +60,7 @@ namespace AldaVio
             FolderBrowserDialog browserDialog = new FolderBrowserDialog();
             if (browserDialog.ShowDialog() != DialogResult.OK)
                 return;
-            this.BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text = browserDialog.SelectedPath;
+            this.btnEditPath.Text = browserDialog.SelectedPath;
         }
 
         private void ShowStatus(string message)
@@ -68,22 +68,22 @@ namespace AldaVio
             // The message may use {0} for the localized text; any index above {0} throws
             // FormatException. Refresh repaints at once, so the text shows even while the UI
             // thread stays busy.
-            this.KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Text = string.Format(message, (object) StringProtection.StringTable.Get(82462));
-            this.KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Refresh();
+            this.textBox1.Text = string.Format(message, (object) StringProtection.StringTable.Get(82462));
+            this.textBox1.Refresh();
         }
 
         private void ShowStatus(string message, bool append)
         {
-            this.KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Text = string.Format(message, (object) StringProtection.StringTable.Get(82468));
-            this.KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Refresh();
+            this.textBox1.Text = string.Format(message, (object) StringProtection.StringTable.Get(82468));
+            this.textBox1.Refresh();
         }
 
         private void OnTimerTick(object sender, EventArgs e)
         {
             // This is disabled before the call, so one enable gives one run. Only a forward page
             // change enables it again.
-            this.JBMCEGKKCLKJEJPCJNNMJBLBFBCJJJFEPIDN.Enabled = false;
-            this.OEDECBMPEDLKHIBAGKNOFIHPJHFINCGGKADM();
+            this.timer1.Enabled = false;
+            this.OnSave();
         }
     }
 }

@@ -14,10 +14,10 @@ namespace AldaVio
             // empty string once the input passes.
             if (b.EditValue == null || b.Text.Length == 0)
             {
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, xlate.TR(StringProtection.StringTable.Get(298640)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+                dxErrorProvider1.SetError(b, xlate.TR(StringProtection.StringTable.Get(298640)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                 return false;
             }
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, "");
+            dxErrorProvider1.SetError(b, "");
             return true;
         }
 
@@ -28,10 +28,10 @@ namespace AldaVio
             // format is judged by its raw value.
             if (b.EditValue == null || b.EditValue.ToString().Length == 0)
             {
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, xlate.TR(s), t);
+                dxErrorProvider1.SetError(b, xlate.TR(s), t);
                 return false;
             }
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, "");
+            dxErrorProvider1.SetError(b, "");
             return true;
         }
 
@@ -42,10 +42,10 @@ namespace AldaVio
             // passes.
             if (b.EditValue != null)
             {
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, "");
+                dxErrorProvider1.SetError(b, "");
                 return true;
             }
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, xlate.TR(StringProtection.StringTable.Get(298694)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+            dxErrorProvider1.SetError(b, xlate.TR(StringProtection.StringTable.Get(298694)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
             return false;
         }
 
@@ -55,22 +55,22 @@ namespace AldaVio
             // When numbering is off, -1 is passed so that MakeName leaves the number out. When it
             // is on, Convert.ToInt32 throws if EditValue holds text that is not a number; a null
             // EditValue gives 0.
-            int? number = ACIBFCCBAAJEGDBGLEMMFGHLIACBHEADLFMP.Checked ? Convert.ToInt32(DGGJJKAMIIAFCHPPONCINDMMCPBAMCMKCIEH.EditValue) : -1;
+            int? number = chkAddType.Checked ? Convert.ToInt32(spinEdit1.EditValue) : -1;
             string s = MakeName(number);
             // An empty generated name is only a Warning, while a name over the limit is Critical.
             if (s == null || s.Length == 0)
             {
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, xlate.TR(StringProtection.StringTable.Get(298746)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Warning);
+                dxErrorProvider1.SetError(b, xlate.TR(StringProtection.StringTable.Get(298746)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Warning);
                 return false;
             }
             // The limit applies to the full generated name, not to the edit that gets the error
             // icon.
             if (s.Length <= max)
             {
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, "");
+                dxErrorProvider1.SetError(b, "");
                 return true;
             }
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, string.Format(xlate.TR(StringProtection.StringTable.Get(298880)), max.ToString()), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+            dxErrorProvider1.SetError(b, string.Format(xlate.TR(StringProtection.StringTable.Get(298880)), max.ToString()), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
             return false;
         }
 
@@ -79,10 +79,10 @@ namespace AldaVio
         {
             if (b.Text.Length <= max)
             {
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, "");
+                dxErrorProvider1.SetError(b, "");
                 return true;
             }
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(b, string.Format(xlate.TR(StringProtection.StringTable.Get(298976)), max.ToString()), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+            dxErrorProvider1.SetError(b, string.Format(xlate.TR(StringProtection.StringTable.Get(298976)), max.ToString()), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
             return false;
         }
 
@@ -90,7 +90,7 @@ namespace AldaVio
         private bool VerifyFinishNum()
         {
             // This check always passes and only clears any error left on the edit.
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(DGGJJKAMIIAFCHPPONCINDMMCPBAMCMKCIEH, "");
+            dxErrorProvider1.SetError(spinEdit1, "");
             return true;
         }
 
@@ -107,17 +107,17 @@ namespace AldaVio
             // Every character except the last must equal one fixed character from the string
             // table; the last character is never checked. An empty or one-character value skips
             // the loop and passes. EditValue must be non-null, or ToString throws.
-            for (int i = 0; i < BDDHFFMJGHCJHODKEOJIIBAJFBBDNEBAAHMC.EditValue.ToString().Length - 1; i++)
+            for (int i = 0; i < txtFilter.EditValue.ToString().Length - 1; i++)
             {
-                if (BDDHFFMJGHCJHODKEOJIIBAJFBBDNEBAAHMC.EditValue.ToString().Substring(i, 1) != StringProtection.StringTable.Get(299072))
+                if (txtFilter.EditValue.ToString().Substring(i, 1) != StringProtection.StringTable.Get(299072))
                     invalid = true;
             }
             if (invalid)
             {
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(BDDHFFMJGHCJHODKEOJIIBAJFBBDNEBAAHMC, xlate.TR(StringProtection.StringTable.Get(299078)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+                dxErrorProvider1.SetError(txtFilter, xlate.TR(StringProtection.StringTable.Get(299078)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                 return false;
             }
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(BDDHFFMJGHCJHODKEOJIIBAJFBBDNEBAAHMC, "");
+            dxErrorProvider1.SetError(txtFilter, "");
             return true;
         }
 
@@ -127,11 +127,11 @@ namespace AldaVio
             // At least one of the three boxes must be ticked. When none are, all three get the
             // same Critical error so it shows on each. Errors are not cleared here when the check
             // passes.
-            if (LFJCMKIJFDEKGCACJGODHBNPHGGDFHBOKOKM.Checked || MMDMBEBGAAKHLBBEPFCMLMKBPBLEINPIICMI.Checked || EAPFDMKOFKAGJLBKKCPPPDMFEKFGHOKEILFC.Checked)
+            if (checkEdit2.Checked || checkEdit3.Checked || checkEdit4.Checked)
                 return true;
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(LFJCMKIJFDEKGCACJGODHBNPHGGDFHBOKOKM, xlate.TR(StringProtection.StringTable.Get(299136)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(MMDMBEBGAAKHLBBEPFCMLMKBPBLEINPIICMI, xlate.TR(StringProtection.StringTable.Get(299186)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(EAPFDMKOFKAGJLBKKCPPPDMFEKFGHOKEILFC, xlate.TR(StringProtection.StringTable.Get(299236)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+            dxErrorProvider1.SetError(checkEdit2, xlate.TR(StringProtection.StringTable.Get(299136)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+            dxErrorProvider1.SetError(checkEdit3, xlate.TR(StringProtection.StringTable.Get(299186)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+            dxErrorProvider1.SetError(checkEdit4, xlate.TR(StringProtection.StringTable.Get(299236)), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
             return false;
         }
 
@@ -145,26 +145,26 @@ namespace AldaVio
                 // The number is left-padded with zeros to the length of the start-number template
                 // text. With a three-character template, 7 becomes "007". A longer number is not
                 // cut, so 1234 stays "1234".
-                string number = Convert.ToString(no.Value).PadLeft(BDDHFFMJGHCJHODKEOJIIBAJFBBDNEBAAHMC.Text.Length, '0');
-                if (string.IsNullOrEmpty(OPDOFEOEEBMNOAPJNBJIDMPHCHNFLMPHOFKN.Text))
-                    return INNPOMEOKCHONEIMBJLNODLDHOMDLJGBGGFO.Text + number;
-                return INNPOMEOKCHONEIMBJLNODLDHOMDLJGBGGFO.Text + number + OPDOFEOEEBMNOAPJNBJIDMPHCHNFLMPHOFKN.Text;
+                string number = Convert.ToString(no.Value).PadLeft(txtFilter.Text.Length, '0');
+                if (string.IsNullOrEmpty(textEdit1.Text))
+                    return btnEditName.Text + number;
+                return btnEditName.Text + number + textEdit1.Text;
             }
             // The trim only runs when the suffix Text is null. When it is not null, the prefix is
             // joined as it stands, spaces included.
-            if (OPDOFEOEEBMNOAPJNBJIDMPHCHNFLMPHOFKN.Text == null)
-                return INNPOMEOKCHONEIMBJLNODLDHOMDLJGBGGFO.Text.Trim();
-            return INNPOMEOKCHONEIMBJLNODLDHOMDLJGBGGFO.Text + OPDOFEOEEBMNOAPJNBJIDMPHCHNFLMPHOFKN.Text;
+            if (textEdit1.Text == null)
+                return btnEditName.Text.Trim();
+            return btnEditName.Text + textEdit1.Text;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void txtPrefix_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
             // The preview uses 1 as a sample number when numbering is on, and null when it is off.
-            if (ACIBFCCBAAJEGDBGLEMMFGHLIACBHEADLFMP.Checked)
-                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299286)), MakeName(1));
+            if (chkAddType.Checked)
+                lblPreview.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299286)), MakeName(1));
             else
-                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299314)), MakeName(null));
+                lblPreview.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299314)), MakeName(null));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -176,19 +176,19 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void txtPrefix_Validating(object sender, CancelEventArgs e)
         {
-            if (ACIBFCCBAAJEGDBGLEMMFGHLIACBHEADLFMP.Checked)
-                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299342)), MakeName(1));
+            if (chkAddType.Checked)
+                lblPreview.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299342)), MakeName(1));
             else
-                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299370)), MakeName(null));
+                lblPreview.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299370)), MakeName(null));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void txtSuffix_Validating(object sender, CancelEventArgs e)
         {
-            if (ACIBFCCBAAJEGDBGLEMMFGHLIACBHEADLFMP.Checked)
-                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299398)), MakeName(1));
+            if (chkAddType.Checked)
+                lblPreview.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299398)), MakeName(1));
             else
-                COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299426)), MakeName(null));
+                lblPreview.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(299426)), MakeName(null));
         }
 
         /// <summary>
@@ -199,9 +199,9 @@ namespace AldaVio
         protected override void Dispose(bool disposing)
         {
             // Only managed resources are released, and only when disposing is true.
-            if (disposing && (OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null))
+            if (disposing && (components != null))
             {
-                OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

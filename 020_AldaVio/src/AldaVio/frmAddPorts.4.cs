@@ -76,7 +76,7 @@ namespace AldaVio
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetPermissionsFunctions(object b)
         {
-            return ((AldaVio.ProjectDataAccess.DataAccess)b).PermissionsFunctions;
+            return ((AldaVio.DataAccess)b).PermissionsFunctions;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -118,7 +118,7 @@ namespace AldaVio
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetGlobalConnectorsCollection(object b)
         {
-            return ((AldaVio.ProjectDataAccess.DataAccess)b).GlobalConnectorsCollection;
+            return ((AldaVio.DataAccess)b).GlobalConnectorsCollection;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -130,7 +130,7 @@ namespace AldaVio
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetGlobalSignalTypesCollection(object b)
         {
-            return ((AldaVio.ProjectDataAccess.DataAccess)b).GlobalSignalTypesCollection;
+            return ((AldaVio.DataAccess)b).GlobalSignalTypesCollection;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -364,7 +364,7 @@ namespace AldaVio
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetPermsCollection(object b)
         {
-            return ((AldaVio.ProjectDataAccess.DataAccess)b).PermsCollection;
+            return ((AldaVio.DataAccess)b).PermsCollection;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -184,14 +184,14 @@ namespace AldaVio
         {
             if (chkAddType.Checked)
             {
-                // With Add Type checked the preview passes 1 to GetPreviewText; otherwise it
+                // With Add Type checked the preview passes 1 to MakeName; otherwise it
                 // passes null. That is the only difference between the two branches apart from the
                 // label prefix.
-                lblPreview.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(297744)) + GetPreviewText(1);
+                lblPreview.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(297744)) + MakeName(1);
             }
             else
             {
-                lblPreview.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(297772)) + GetPreviewText(null);
+                lblPreview.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(297772)) + MakeName(null);
             }
         }
 
@@ -224,22 +224,68 @@ namespace AldaVio
             // an error mark.
             bool ds = false;
             // The name is limited to 32 characters.
-            if (!ValidateTextLength(btnEditName, 32))
+            if (!TestResultLength(btnEditName, 32))
                 return false;
             // Connector and signal type are both required. The || short-circuits, so the signal
             // type is not checked while the connector is empty.
-            if (!ValidateRequired(lookUpConnector, DevExpress.XtraEditors.DXErrorProvider.ErrorType.Warning, StringProtection.StringTable.Get(297800)) || !ValidateRequired(lookUpSignalType, DevExpress.XtraEditors.DXErrorProvider.ErrorType.Warning, StringProtection.StringTable.Get(297874)))
+            if (!TestString(lookUpConnector, DevExpress.XtraEditors.DXErrorProvider.ErrorType.Warning, StringProtection.StringTable.Get(297800)) || !TestString(lookUpSignalType, DevExpress.XtraEditors.DXErrorProvider.ErrorType.Warning, StringProtection.StringTable.Get(297874)))
                 return false;
             // Both lookups get the same limit of 10.
-            if (!ValidateLookUp(lookUpConnector, 10))
+            if (!TestStringLength(lookUpConnector, 10))
                 return false;
-            if (!ValidateLookUp(lookUpSignalType, 10))
+            if (!TestStringLength(lookUpSignalType, 10))
                 return false;
-            if (!ValidateFields())
+            if (!CheckSelection())
                 return false;
-            // Port validation runs last, only after every field check has passed.
-            ds = ValidatePorts();
+            // The numbering template check runs last, only after every field check has passed.
+            ds = CheckStartNumber();
             return ds;
+        }
+
+        /// <summary>
+        /// Adds the named port, or with Add Type checked the numbered series starting at spinEdit1
+        /// (spinEdit2 ports), to the equipment as inputs (checkEdit2), outputs (checkEdit3) or both
+        /// (checkEdit4), and saves them. simpleButton3 closes the form after adding.
+        /// </summary>
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            if (!CanAdd())
+                return;
+            System.Collections.Generic.List<int?> numbers = new System.Collections.Generic.List<int?>();
+            if (chkAddType.Checked)
+            {
+                for (int i = 0; i < Convert.ToInt32(spinEdit2.EditValue); i++)
+                    numbers.Add(Convert.ToInt32(spinEdit1.EditValue) + i);
+            }
+            else
+            {
+                numbers.Add(null);
+            }
+            foreach (int? no in numbers)
+            {
+                if (checkEdit2.Checked || checkEdit4.Checked)
+                {
+                    GlobalInput = GlobalInputs.AddNew();
+                    GlobalInput.FKEquip = EquipmentFK;
+                    GlobalInput.Name = MakeName(no);
+                    GlobalInput.Conn = lookUpConnector.EditValue.ToString();
+                    GlobalInput.Type = lookUpSignalType.EditValue.ToString();
+                    GlobalInput.PinType = cboDataType.Text;
+                }
+                if (checkEdit3.Checked || checkEdit4.Checked)
+                {
+                    GlobalOuput = GlobalOutputs.AddNew();
+                    GlobalOuput.FkEquipment = EquipmentFK;
+                    GlobalOuput.Name = MakeName(no);
+                    GlobalOuput.Conn = lookUpConnector.EditValue.ToString();
+                    GlobalOuput.Type = lookUpSignalType.EditValue.ToString();
+                    GlobalOuput.PinType = cboDataType.Text;
+                }
+            }
+            GlobalInputs.Save();
+            GlobalOutputs.Save();
+            if (sender == simpleButton3)
+                Close();
         }
 
     }

@@ -8,9 +8,9 @@ namespace AldaVio
         {
             // Managed components are released only on an explicit dispose, never when called from
             // the finalizer.
-            if (disposing && this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null)
+            if (disposing && this.components != null)
             {
-                this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+                this.components.Dispose();
             }
             // Always runs so the base form frees its own handles, even when the field is null.
             base.Dispose(disposing);

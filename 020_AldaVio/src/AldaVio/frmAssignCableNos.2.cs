@@ -29,7 +29,7 @@ namespace AldaVio
             // The setting is read as a string with "False" as its default, so a missing setting
             // means the list stays off.
             if (!Equals(App.Settings.GetSetting(SettingsPaths.ShowAllPinOutCfgsInfo, "ShowAllPinOutCfgs",
-                false.ToString(), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD), true.ToString()))
+                false.ToString(), _app), true.ToString()))
             {
                 AEDIAJOGENEINAGBKGFNMDHMKMKAOPHLMHNL.Enabled = false;
                 return;
@@ -37,7 +37,7 @@ namespace AldaVio
             AEDIAJOGENEINAGBKGFNMDHMKMKAOPHLMHNL.Enabled = true;
 
             PinOutProfilesCollection lCol = new PinOutProfilesCollection();
-            lCol.es.Connection.ConnectionString = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalConnection.ConnectionString;
+            lCol.es.Connection.ConnectionString = _app.GlobalEquipmentConnection.ConnectionString;
 
             lCol.Query.Select(lCol.Query.SRCPinsCfg);
             // Distinct stops one configuration name from showing twice when several profiles share
@@ -46,8 +46,8 @@ namespace AldaVio
             // A profile matches only when both its source and destination connectors equal the
             // selected cable's. The Where needs a selected cable here, because it is not
             // null-checked before this point.
-            lCol.Query.Where(lCol.Query.Conn1 == CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SRCConn,
-                lCol.Query.Conn2 == CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestConn);
+            lCol.Query.Where(lCol.Query.Conn1 == cable.SRCConn,
+                lCol.Query.Conn2 == cable.DestConn);
 
             // "<None>" is always the first entry, even when no profiles match.
             AEDIAJOGENEINAGBKGFNMDHMKMKAOPHLMHNL.Properties.Items.Add("<None>");
@@ -98,30 +98,30 @@ namespace AldaVio
             lPinFmt.LineAlignment = StringAlignment.Center;
             lPinFmt.Alignment = StringAlignment.Far;
 
-            if (CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK == null)
+            if (cable == null)
             {
                 // The centre x is 279, which places this text midway between the two boxes.
                 _with1.DrawString("No Selected Register", new Font("Arial", 16), Brushes.Blue, lX + lW + 129, lY + lH / 2, lSrcTermFmt);
                 return;
             }
 
-            _with1.DrawString(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SRCSys, lLbl, Brushes.Blue, lX + lW / 2, lY - 15, lSrcTermFmt);
-            _with1.DrawString(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SRCPin, lLbl, Brushes.Blue, lX + lW, lY + lH / 2, lPinFmt);
-            _with1.DrawString(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SRCAlias, lLbl, Brushes.Blue, lX + lW / 2, lY + lH - 15, lSrcTermFmt);
-            _with1.DrawString(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SRCConn, lLbl, Brushes.Blue, lX + lW + 5, lY + lH / 2 - 15, lDestTermFmt);
-            _with1.DrawString(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SRCDescription, lLbl, Brushes.Blue, lX + lW / 2, lY + lH, lSrcTermFmt);
+            _with1.DrawString(cable.SRCSys, lLbl, Brushes.Blue, lX + lW / 2, lY - 15, lSrcTermFmt);
+            _with1.DrawString(cable.SRCPin, lLbl, Brushes.Blue, lX + lW, lY + lH / 2, lPinFmt);
+            _with1.DrawString(cable.SRCAlias, lLbl, Brushes.Blue, lX + lW / 2, lY + lH - 15, lSrcTermFmt);
+            _with1.DrawString(cable.SRCConn, lLbl, Brushes.Blue, lX + lW + 5, lY + lH / 2 - 15, lDestTermFmt);
+            _with1.DrawString(cable.SRCDescription, lLbl, Brushes.Blue, lX + lW / 2, lY + lH, lSrcTermFmt);
 
             // The cable number is centred on the joining line at x = 279, which is (150 + 369) / 2
             // rounded down.
-            _with1.DrawString(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo, lLbl, Brushes.Blue, lX + lW + 129, lY + lH / 2, lSrcTermFmt);
+            _with1.DrawString(cable.CableNo, lLbl, Brushes.Blue, lX + lW + 129, lY + lH / 2, lSrcTermFmt);
 
-            _with1.DrawString(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestSys, lLbl, Brushes.Blue, lDestX + lW / 2, lY - 15, lSrcTermFmt);
+            _with1.DrawString(cable.DestSys, lLbl, Brushes.Blue, lDestX + lW / 2, lY - 15, lSrcTermFmt);
             // The destination pin is near-aligned just inside its box, mirroring the source pin,
             // which is far-aligned to the source box's right edge.
-            _with1.DrawString(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestPin, lLbl, Brushes.Blue, lDestX, lY + lH / 2, lDestTermFmt);
-            _with1.DrawString(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestAlias, lLbl, Brushes.Blue, lDestX + lW / 2, lY + lH - 15, lSrcTermFmt);
-            _with1.DrawString(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestConn, lLbl, Brushes.Blue, lDestX - 5, lY + lH / 2 - 15, lPinFmt);
-            _with1.DrawString(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestDescription, lLbl, Brushes.Blue, lDestX + lW / 2, lY + lH, lSrcTermFmt);
+            _with1.DrawString(cable.DestPin, lLbl, Brushes.Blue, lDestX, lY + lH / 2, lDestTermFmt);
+            _with1.DrawString(cable.DestAlias, lLbl, Brushes.Blue, lDestX + lW / 2, lY + lH - 15, lSrcTermFmt);
+            _with1.DrawString(cable.DestConn, lLbl, Brushes.Blue, lDestX - 5, lY + lH / 2 - 15, lPinFmt);
+            _with1.DrawString(cable.DestDescription, lLbl, Brushes.Blue, lDestX + lW / 2, lY + lH, lSrcTermFmt);
         }
     }
 

@@ -22,30 +22,30 @@ namespace AldaVio
 			FillLookups();
 			sw.Start();
 
-			if (EHFJMIBDHOOEIDFBGPNFPOAPPAOADMMLLFFB == FormModes.New)
+			if (FormMode == FormModes.New)
 			{
 				// A number is generated when that flag is false or when the cable has no number
 				// yet, so an existing number survives only if the flag is set.
-				if (!JJPGGKHIFJLEOFEOLAJHLDANBHOMKOKMDLLN || string.IsNullOrEmpty(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo))
+				if (!JJPGGKHIFJLEOFEOLAJHLDANBHOMKOKMDLLN || string.IsNullOrEmpty(cable.CableNo))
 				{
-					CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo = helper.AssignNewCableNo(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
+					cable.CableNo = helper.BuildCableNoString(cable, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
 				}
 				sw.Stop();
 				COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = xlate.TR(StringProtection.StringTable.Get(452344)) + sw.Elapsed.ToString();
 
 				// A copy of the number is kept, so later edits to the cable's number do not change
 				// this stored value.
-				BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string)CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo.Clone();
+				BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string)cable.CableNo.Clone();
 				GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA = AvailableStatus.New;
-				MLNHOMKILDGMBPINEAGFGBJDGLPMMOFPHJOC();
-				ENMAMOEBMMEHCBOCAPPCGGALJBGNKOOBAHDE.ResetBindings(false);
+				DetectAssignments();
+				CableNoBindingSource.ResetBindings(false);
 				PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = false;
 				IIMHPPKNLOPIKKJLLKCFPGHEAFBOBCMGOMAB.Enabled = false;
 				LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = false;
 			}
-			else if (EHFJMIBDHOOEIDFBGPNFPOAPPAOADMMLLFFB == FormModes.Edit)
+			else if (FormMode == FormModes.Edit)
 			{
-				BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = helper.AssignNewCableNo(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
+				BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = helper.BuildCableNoString(cable, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
 				// The proposed number is listed first as New; the current number is added after it
 				// as ExistingInUse, and only when it is not empty.
 				FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, null, null, null, null, AvailableStatus.New));
@@ -55,26 +55,26 @@ namespace AldaVio
 				PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = true;
 				IIMHPPKNLOPIKKJLLKCFPGHEAFBOBCMGOMAB.Enabled = false;
 				LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = false;
-				MLNHOMKILDGMBPINEAGFGBJDGLPMMOFPHJOC();
+				DetectAssignments();
 
-				if (!string.IsNullOrEmpty(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo))
+				if (!string.IsNullOrEmpty(cable.CableNo))
 				{
-					FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo, null, null, null, null, AvailableStatus.ExistingInUse));
+					FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(cable.CableNo, null, null, null, null, AvailableStatus.ExistingInUse));
 				}
-				OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.Text = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo;
-				ENMAMOEBMMEHCBOCAPPCGGALJBGNKOOBAHDE.ResetBindings(false);
+				cboCableNo.Text = cable.CableNo;
+				CableNoBindingSource.ResetBindings(false);
 				GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA = AvailableStatus.ExistingInUse;
 				// FillLookups runs a second time in Edit mode, after the bindings are reset, so
 				// the lookups are rebuilt against the bound cable.
 				FillLookups();
-				BDABCCDILCCEAOFOLIILGJAMJHJGOOOPABLN(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo);
+				AssignCableNeighbourValues(cable.CableNo);
 			}
-			else if (EHFJMIBDHOOEIDFBGPNFPOAPPAOADMMLLFFB == FormModes.Duplicate)
+			else if (FormMode == FormModes.Duplicate)
 			{
 				// The indexed entry supplies the starting number; every supplied entry is then
 				// marked ExistingInUse and listed.
 				BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = EDBACOBINHKHIDDCOCIBCAAPMLEOFKDAMGFO[JBNBJNHOEBHGMCOEEDADILMNPBBGKCIPPDBG].CableNo;
-				CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
+				cable.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
 				foreach (CableNoInfo info in EDBACOBINHKHIDDCOCIBCAAPMLEOFKDAMGFO)
 				{
 					info.Status = AvailableStatus.ExistingInUse;
@@ -86,46 +86,46 @@ namespace AldaVio
 				PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = true;
 				IIMHPPKNLOPIKKJLLKCFPGHEAFBOBCMGOMAB.Enabled = false;
 				LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = false;
-				MLNHOMKILDGMBPINEAGFGBJDGLPMMOFPHJOC();
-				ENMAMOEBMMEHCBOCAPPCGGALJBGNKOOBAHDE.DataSource = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK;
+				DetectAssignments();
+				CableNoBindingSource.DataSource = cable;
 				GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA = AvailableStatus.New;
 			}
 
 			// Project defaults are applied only for New and Duplicate, so an edited cable keeps
 			// its stored signal and cable type.
-			if (EHFJMIBDHOOEIDFBGPNFPOAPPAOADMMLLFFB != FormModes.Edit)
+			if (FormMode != FormModes.Edit)
 			{
-				ONLHKDNOELJLOIAPICPPCMIAKABAEODNACPM = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(452440), StringProtection.StringTable.Get(452496), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
-				EKNEGNOGHFEPEACPOOCEIFJMHEFMOMEFPHDF = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(452512), StringProtection.StringTable.Get(452552), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+				ONLHKDNOELJLOIAPICPPCMIAKABAEODNACPM = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(452440), StringProtection.StringTable.Get(452496), _app);
+				EKNEGNOGHFEPEACPOOCEIFJMHEFMOMEFPHDF = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(452512), StringProtection.StringTable.Get(452552), _app);
 
 				SignalTypesCollection signalTypes = new SignalTypesCollection();
-				signalTypes.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalEquipmentConnection.Name;
-				signalTypes.Query.Where(signalTypes.Query.Type == CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SignalType);
+				signalTypes.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
+				signalTypes.Query.Where(signalTypes.Query.Type == cable.SignalType);
 				if (signalTypes.Query.Load())
 				{
 					// When the signal type is found, an empty Type or CableType on it falls back
 					// to the project default. If nothing matches, the cable's values stay
 					// unchanged.
-					CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SignalType = string.IsNullOrEmpty(signalTypes[0].Type) ? ONLHKDNOELJLOIAPICPPCMIAKABAEODNACPM : signalTypes[0].Type;
-					CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableType = string.IsNullOrEmpty(signalTypes[0].CableType) ? EKNEGNOGHFEPEACPOOCEIFJMHEFMOMEFPHDF : signalTypes[0].CableType;
+					cable.SignalType = string.IsNullOrEmpty(signalTypes[0].Type) ? ONLHKDNOELJLOIAPICPPCMIAKABAEODNACPM : signalTypes[0].Type;
+					cable.CableType = string.IsNullOrEmpty(signalTypes[0].CableType) ? EKNEGNOGHFEPEACPOOCEIFJMHEFMOMEFPHDF : signalTypes[0].CableType;
 				}
 			}
 
 			CircuitsCollection circuit = new CircuitsCollection();
-			circuit.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ProjectConnection.Name;
+			circuit.es.Connection.Name = _app.CurrentProjectConnection.Name;
 			circuit.LoadAll();
 			// Clearing DataSource first forces the grid to rebind even if the same collection
 			// object is assigned again.
 			INFHIJJLHDGIHMGCCNCJAFEHOGMOHNFHKKOJ.DataSource = null;
 			INFHIJJLHDGIHMGCCNCJAFEHOGMOHNFHKKOJ.DataSource = circuit;
-			HEGFKIINBMJHCOKDGADAAKCGCLMJPOFNDKOJ();
+			LoadDestPinsCboItems();
 			HHGCBAPJGBEKOPKPMAPDBALIFLJIJOFLIIMP = true;
 		}
 
 		private void FillLookups()
 		{
 			ManufacturersCollection CollManufacturers = new ManufacturersCollection();
-			CollManufacturers.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalEquipmentConnection.Name;
+			CollManufacturers.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
 			CollManufacturers.Query.Where(CollManufacturers.Query.DisplayInCableTypes == true);
 			CollManufacturers.Query.Load();
 			NPEPLFHDKNCFOMKDLDBANOPOOHPBAEENADKJ.DataSource = null;
@@ -135,13 +135,13 @@ namespace AldaVio
 			CollManufacturers.Sort = StringProtection.StringTable.Get(452566);
 
 			SignalTypesCollection collSignal = new SignalTypesCollection();
-			collSignal.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalEquipmentConnection.Name;
+			collSignal.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
 			collSignal.LoadAll();
 			collSignal.Sort = StringProtection.StringTable.Get(452610);
 			LEEGBOEKJDONENEIHEFNIDMGEPFIMBKNNBCP.DataSource = null;
 			LEEGBOEKJDONENEIHEFNIDMGEPFIMBKNNBCP.DataSource = collSignal;
 
-			MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalEquipmentConnection.Name;
+			MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
 			MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD.LoadAll();
 			EMDOBDJIEGHGJPOLELDDIGEEJELPJKJINNMN.DataSource = null;
 			EMDOBDJIEGHGJPOLELDDIGEEJELPJKJINNMN.DataSource = MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD;
@@ -165,7 +165,7 @@ namespace AldaVio
 			else
 			{
 				ManufacturersCollection CollManufacturers = new ManufacturersCollection();
-				CollManufacturers.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalEquipmentConnection.Name;
+				CollManufacturers.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
 				// The lookup uses the editor's Text, the display name, rather than EditValue, so
 				// it depends on the name being unique.
 				CollManufacturers.Query.Where(CollManufacturers.Query.ManufacturerName == MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.Text);

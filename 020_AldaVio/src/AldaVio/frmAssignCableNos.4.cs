@@ -27,14 +27,14 @@ namespace AldaVio
             if (this.IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB.Count == 0)
                 return;
 
-            string GD = (string)helper.GetCableNoDefFormat(this.CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK, this.IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0]);
+            string GD = (string)helper.GetLikeString(this.cable, this.IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0]);
             // The checkbox switches between listing every cable and only those matching the first
             // item's format mask.
-            AvailableShowModes showMode = this.CDHPFLMOGIHIKLLEDFLIBFAKABMAFPMBIOOI.Checked ? AvailableShowModes.All : AvailableShowModes.Filtered;
+            AvailableShowModes showMode = this.CDHPFLMOGIHIKLLEDFLIBFAKABMAFPMBIOOI.Checked ? AvailableShowModes.ShowAll : AvailableShowModes.ExistingAvailAble;
             CablesCollection coll = new CablesCollection();
-            coll.es.Connection = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection;
+            coll.es.Connection.Name = _app.CurrentProjectConnection.Name;
 
-            if (showMode == AvailableShowModes.All)
+            if (showMode == AvailableShowModes.ShowAll)
             {
                 coll.Query.OrderBy(coll.Query.CableNo.Ascending);
             }
@@ -90,7 +90,7 @@ namespace AldaVio
                 }
             }
             new_val = e.Value.ToString();
-            BDABCCDILCCEAOFOLIILGJAMJHJGOOOPABLN(new_val);
+            AssignCableNeighbourValues(new_val);
         }
     }
 

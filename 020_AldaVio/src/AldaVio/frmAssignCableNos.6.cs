@@ -23,13 +23,13 @@ namespace AldaVio
 
             // A new args object is built on every click, so no IsValid result carries over from an
             // earlier attempt.
-            FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND = new Delegates.QueryNextNumberEventArgs(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK);
+            FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND = new Delegates.QueryNextNumberEventArgs(cable);
             // These settings are fixed here before the call; the workspace reports its verdict
             // back through IsValid on this same object.
             FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND.Action = Delegates.QueryNextNumberEventArgs.NextNumberAction.Ignore;
             FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND.CancelUpdate = true;
 
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.OnValidateCableNumber(FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND);
+            _app.OnValidateCableNumber(FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND);
             // The dialog stays open so the user can change the number and try again.
             if (!FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND.IsValid)
             {
@@ -54,62 +54,62 @@ namespace AldaVio
         {
             // Every field is limited to 50 characters, and the first field that fails ends the
             // check, so later fields are not examined.
-            if (!IsLengthValid(OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF, 50))
+            if (!ValidateCableNoLength(OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF, 50))
             {
                 return false;
             }
-            if (!IsLengthValid(MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP, 50) || !IsLengthValid(EGENJEJADEPFOMNHNNFNNBNAKKLGCIBBBHAE, 50) || !IsLengthValid(OAKPEJAAGCOEHPDBDKBLOJKAKAHBIKPOLMCH, 50))
+            if (!ValidateCableNoLength(MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP, 50) || !ValidateCableNoLength(EGENJEJADEPFOMNHNNFNNBNAKKLGCIBBBHAE, 50) || !ValidateCableNoLength(OAKPEJAAGCOEHPDBDKBLOJKAKAHBIKPOLMCH, 50))
             {
                 return false;
             }
-            if (!IsLengthValid(HNCIBAFNIDDABGINGIPKPDGOMBPGNHNPIBPJ, 50))
+            if (!ValidateCableNoLength(HNCIBAFNIDDABGINGIPKPDGOMBPGNHNPIBPJ, 50))
             {
                 return false;
             }
-            if (!IsLengthValid(POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB, 50))
+            if (!ValidateCableNoLength(POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB, 50))
             {
                 return false;
             }
-            if (!IsLengthValid(CEEJLJJDFEKJOJNMIPJHOMGIIAJOFCJCNPGN, 50))
+            if (!ValidateCableNoLength(CEEJLJJDFEKJOJNMIPJHOMGIIAJOFCJCNPGN, 50))
             {
                 return false;
             }
-            if (!IsLengthValid(BHCGMINOKEGAOMOENNIHDIJKGGOABMADAFFB, 50) || !IsLengthValid(HIPDEGNJKPDMEDMPKNGOMJBGOGIBCACMMCJE, 50))
+            if (!ValidateCableNoLength(BHCGMINOKEGAOMOENNIHDIJKGGOABMADAFFB, 50) || !ValidateCableNoLength(HIPDEGNJKPDMEDMPKNGOMJBGOGIBCACMMCJE, 50))
             {
                 return false;
             }
-            if (!IsLengthValid(AELPNPGCDJLPFFPDLMBADFFBNHDEFFHAMPKF, 50))
+            if (!ValidateCableNoLength(AELPNPGCDJLPFFPDLMBADFFBNHDEFFHAMPKF, 50))
             {
                 return false;
             }
-            if (!IsLengthValid(FJHOICDAECLDBMAGFJMODDNBPAMBLJDLNBFO, 50) || !IsLengthValid(LAFBFCKDOIBDIIMAOPBECDMHGNFEGCNDPCHL, 50))
+            if (!ValidateCableNoLength(FJHOICDAECLDBMAGFJMODDNBPAMBLJDLNBFO, 50) || !ValidateCableNoLength(LAFBFCKDOIBDIIMAOPBECDMHGNFEGCNDPCHL, 50))
             {
                 return false;
             }
-            if (!IsLengthValid(JPPGAJMBKANHCBBGFMCPFJGLBPLBOLIKAFHD, 50))
+            if (!ValidateCableNoLength(JPPGAJMBKANHCBBGFMCPFJGLBPLBOLIKAFHD, 50))
             {
                 return false;
             }
 
             // Value checks run only after every length check has passed, and only on these five
             // fields.
-            if (!IsValidEntry(OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI))
+            if (!ValidateCableNo(cboCableNo))
             {
                 return false;
             }
-            if (!IsValidEntry(OAKPEJAAGCOEHPDBDKBLOJKAKAHBIKPOLMCH))
+            if (!ValidateCableNo(OAKPEJAAGCOEHPDBDKBLOJKAKAHBIKPOLMCH))
             {
                 return false;
             }
-            if (!IsValidEntry(HNCIBAFNIDDABGINGIPKPDGOMBPGNHNPIBPJ))
+            if (!ValidateCableNo(HNCIBAFNIDDABGINGIPKPDGOMBPGNHNPIBPJ))
             {
                 return false;
             }
-            if (!IsValidEntry(AELPNPGCDJLPFFPDLMBADFFBNHDEFFHAMPKF))
+            if (!ValidateCableNo(AELPNPGCDJLPFFPDLMBADFFBNHDEFFHAMPKF))
             {
                 return false;
             }
-            return IsValidEntry(LAFBFCKDOIBDIIMAOPBECDMHGNFEGCNDPCHL);
+            return ValidateCableNo(LAFBFCKDOIBDIIMAOPBECDMHGNFEGCNDPCHL);
         }
 
         #endregion

@@ -257,7 +257,7 @@ namespace AldaVio
                 //Save Cable Conductors
                 _app.Commands.AppendHistory(string.Format(xlate.TR("Applying pinout '{0}'"), this.PinoutName));
                 AldaVio.GlobalDataAccess.PinOutProfilesCollection pinOutProfilesCollection = new AldaVio.GlobalDataAccess.PinOutProfilesCollection();
-                pinOutProfilesCollection.es.Connection.Name = _app.CurrentGlobalConnection.Name;
+                pinOutProfilesCollection.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
                 pinOutProfilesCollection.Query.Where(pinOutProfilesCollection.Query.CablePN == this.PinoutName);
 
                 CableConductorsCollection cableConductorsCollection = new CableConductorsCollection();

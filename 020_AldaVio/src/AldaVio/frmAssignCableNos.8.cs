@@ -71,32 +71,32 @@ namespace AldaVio
             }
 
             FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND = 
-                new AldaVio.Delegates.QueryNextNumberEventArgs(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK);
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.OnQueryNextCableNumber(FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND);
+                new AldaVio.Delegates.QueryNextNumberEventArgs(cable);
+            _app.OnQueryNextCableNumber(FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND);
             // Only a handled request supplies a new number and mask. Otherwise the editor is put
             // back to the last stored number.
             if (FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND.Handled)
             {
-                if (string.IsNullOrEmpty(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo) || string.IsNullOrEmpty(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableMask))
+                if (string.IsNullOrEmpty(cable.CableNo) || string.IsNullOrEmpty(cable.CableMask))
                 {
                     // A handled request must provide both the number and its mask, because the
                     // mask becomes the editor's pattern for later checks.
                     throw new NullReferenceException("The next cable number or the cable mask is empty.");
                 }
-                OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.Properties.Mask.EditMask = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableMask;
+                cboCableNo.Properties.Mask.EditMask = cable.CableMask;
                 // The stored number is what the editor falls back to on a later unhandled request.
-                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo;
+                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = cable.CableNo;
             }
             else
             {
-                ((DevExpress.XtraEditors.BaseEdit)OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI).EditValue = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
+                ((DevExpress.XtraEditors.BaseEdit)cboCableNo).EditValue = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
             }
-            OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI.BackColor = LFGHGMDNOJPBFIOFDOGCHFFADPJGCMOIDNJJ;
+            cboCableNo.BackColor = LFGHGMDNOJPBFIOFDOGCHFFADPJGCMOIDNJJ;
             // A number from the next-number request, or the restored one, is always marked New,
             // whatever status it had in the list.
             GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA = AldaVio.Enums.AvailableStatus.New;
             AssignEditedCableNoToDataSet(
-                ((object)((DevExpress.XtraEditors.BaseEdit)OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI).EditValue).ToString());
+                ((object)((DevExpress.XtraEditors.BaseEdit)cboCableNo).EditValue).ToString());
         }
 
         private bool ValidateCableNo(DevExpress.XtraEditors.BaseEdit ctrl)
@@ -115,7 +115,7 @@ namespace AldaVio
         {
             CablesCollection c = 
                 new CablesCollection();
-            c.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection.Name;
+            c.es.Connection.Name = _app.CurrentProjectConnection.Name;
             // Earlier query conditions are reset so that only the cable number filter applies.
             c.QueryReset();
             c.Query.Where(c.Query.CableNo == ctrl.Text);
@@ -170,7 +170,7 @@ namespace AldaVio
         {
             // With no related projects there is nothing to compare against, so the number is
             // accepted and any earlier error is cleared.
-            if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.RelatedProjectsConnections.Count == 0)
+            if (_app.RelatedProjectsConnections.Count == 0)
             {
                 ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(ctrl, "");
                 return true;
@@ -179,7 +179,7 @@ namespace AldaVio
             // The list of projects holding the number is cleared first, so hits from an earlier
             // check are not reported again.
             KKBDFPGJPAHCBFHJKNBEIEICPGILNFAKJEMM.Clear();
-            foreach (ProjectLocatorConnectionElement pce in JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.RelatedProjectsConnections)
+            foreach (ProjectLocatorConnectionElement pce in _app.RelatedProjectsConnections)
             {
                 CablesCollection c = 
                     new CablesCollection();

@@ -20,7 +20,7 @@ namespace AldaVio
             {
                 return;
             }
-            if (EHFJMIBDHOOEIDFBGPNFPOAPPAOADMMLLFFB == FormModes.Duplicate || EHFJMIBDHOOEIDFBGPNFPOAPPAOADMMLLFFB == FormModes.Edit)
+            if (FormMode == FormModes.Duplicate || FormMode == FormModes.Edit)
             {
                 return;
             }
@@ -35,26 +35,26 @@ namespace AldaVio
                 {
                     continue;
                 }
-                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SignalType = EGENJEJADEPFOMNHNNFNNBNAKKLGCIBBBHAE.EditValue.ToString();
+                cable.SignalType = EGENJEJADEPFOMNHNNFNNBNAKKLGCIBBBHAE.EditValue.ToString();
                 // The query is reset before Where is added, so that conditions from an earlier
                 // load do not stack on this one.
                 OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.QueryReset();
-                OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Query.Where(OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Query.SignalType == CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SignalType);
+                OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Query.Where(OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Query.SignalType == cable.SignalType);
                 if (OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Query.Load())
                 {
                     // When the loaded row leaves the manufacturer or cable type empty, the value
                     // already held by the form is kept.
-                    CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.Manufacturer = (string.IsNullOrEmpty(OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableManu) ? ONLHKDNOELJLOIAPICPPCMIAKABAEODNACPM : OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableManu);
-                    CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableType = (string.IsNullOrEmpty(OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableType) ? EKNEGNOGHFEPEACPOOCEIFJMHEFMOMEFPHDF : OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableType);
+                    cable.Manufacturer = (string.IsNullOrEmpty(OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableManu) ? ONLHKDNOELJLOIAPICPPCMIAKABAEODNACPM : OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableManu);
+                    cable.CableType = (string.IsNullOrEmpty(OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableType) ? EKNEGNOGHFEPEACPOOCEIFJMHEFMOMEFPHDF : OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableType);
                 }
                 // If Load returned false, index 0 of the collection is still read here, so an
                 // empty result reaches this line unchecked.
-                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
+                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(cable, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
                 // The new number is recorded together with the cable's previous CableNo. CableNo
                 // is overwritten only after this Add, so the record holds the old number next to
                 // the new one.
-                FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestSys, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SRCPin, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestPin, AvailableStatus.UserAdded));
-                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
+                FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, cable.CableNo, cable.DestSys, cable.SRCPin, cable.DestPin, AvailableStatus.UserAdded));
+                cable.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
                 break;
             }
         }
@@ -87,25 +87,25 @@ namespace AldaVio
                 {
                     continue;
                 }
-                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.Manufacturer = MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString();
-                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableType = OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue.ToString();
-                CablePairs cablePair = (CablePairs) PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.SelectedItem;
+                cable.Manufacturer = MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString();
+                cable.CableType = OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue.ToString();
+                CablePairs cablePair = (CablePairs) cboCablePairs.SelectedItem;
                 // When no pair is selected, CablePair becomes null and no text is used.
-                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CablePair = cablePair == null ? null : cablePair.PairName;
-                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
-                FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestSys, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SRCPin, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestPin, AvailableStatus.UserAdded));
-                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
-                PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Enabled = true;
+                cable.CablePair = cablePair == null ? null : cablePair.PairName;
+                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(cable, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
+                FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, cable.CableNo, cable.DestSys, cable.SRCPin, cable.DestPin, AvailableStatus.UserAdded));
+                cable.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
+                cboCablePairs.Enabled = true;
                 // ResetBindings(false) refreshes the bound values only, not the metadata, so the
                 // controls show the new number.
-                ENMAMOEBMMEHCBOCAPPCGGALJBGNKOOBAHDE.ResetBindings(false);
+                CableNoBindingSource.ResetBindings(false);
                 return;
             }
         }
 
         private void chkMultiCore_CheckedChanged(object sender, EventArgs e)
         {
-            DDNKGGKKONNGGBGMJKBPNECKCBBDOFIPOEJO = AILMNHKKEFPDDBHPPPJKJAPAJLKEPDPBNGPF.Checked;
+            IsMultiCore = chkMultiCore.Checked;
         }
 
         /// <summary>
@@ -118,29 +118,29 @@ namespace AldaVio
             {
                 return;
             }
-            if (EHFJMIBDHOOEIDFBGPNFPOAPPAOADMMLLFFB == FormModes.Duplicate || EHFJMIBDHOOEIDFBGPNFPOAPPAOADMMLLFFB == FormModes.Edit)
+            if (FormMode == FormModes.Duplicate || FormMode == FormModes.Edit)
             {
                 return;
             }
             // The pair editor stays disabled on every early return below. It is enabled again only
             // after a number has been built.
-            PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Enabled = false;
+            cboCablePairs.Enabled = false;
             if (OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue == null)
             {
                 return;
             }
-            PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Properties.Items.Clear();
+            cboCablePairs.Properties.Items.Clear();
             CableTypes _lookUpEntity = new CableTypes();
-            _lookUpEntity.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalData.ConnectionName;
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.Manufacturers.QueryReset();
+            _lookUpEntity.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
+            _app.DataAccess.GlobalManufacturersCollection.QueryReset();
             // All manufacturers are loaded before FindByManufacturerName searches them by the
             // selected name. If no manufacturer matches, the method stops without building a
             // number.
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.Manufacturers.LoadAll();
-            Manufacturers _manufacturer = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.Manufacturers.FindByManufacturerName(MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString());
+            _app.DataAccess.GlobalManufacturersCollection.LoadAll();
+            Manufacturers _manufacturer = _app.DataAccess.GlobalManufacturersCollection.FindByManufacturerName(MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString());
             if (_manufacturer == null)
             {
-                PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Enabled = false;
+                cboCablePairs.Enabled = false;
                 return;
             }
             // Both conditions must hold, so the load returns only the chosen type from that
@@ -148,7 +148,7 @@ namespace AldaVio
             _lookUpEntity.Query.Where(_lookUpEntity.Query.ManufacturerID == _manufacturer.ManufacturerID, _lookUpEntity.Query.CableType == OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue.ToString());
             if (!_lookUpEntity.Query.Load())
             {
-                PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Enabled = false;
+                cboCablePairs.Enabled = false;
                 return;
             }
             // A null CableMultiCore counts as not multi-core.
@@ -158,16 +158,16 @@ namespace AldaVio
                 _lookUpEntity.CablePairsCollectionByFKCableType.Sort = "";
                 foreach (CablePairs _CablePair in _lookUpEntity.CablePairsCollectionByFKCableType)
                 {
-                    PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Properties.Items.Add(_CablePair);
+                    cboCablePairs.Properties.Items.Add(_CablePair);
                 }
                 // The first pair is selected by default. A multi-core type with no pairs would
                 // make Items[0] throw.
-                PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.EditValue = PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Properties.Items[0];
+                cboCablePairs.EditValue = cboCablePairs.Properties.Items[0];
             }
             else
             {
                 IsMultiCore = false;
-                PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Enabled = false;
+                cboCablePairs.Enabled = false;
             }
             foreach (CableNoFormatDetail detail in IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0].CableNoFormatDetailCollectionByFKCableFormatMaster)
             {
@@ -175,20 +175,20 @@ namespace AldaVio
                 {
                     continue;
                 }
-                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.Manufacturer = MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString();
-                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableType = OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue.ToString();
-                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
-                FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestSys, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.SRCPin, CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.DestPin, AvailableStatus.UserAdded));
-                CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
-                PGNELNHPNPBPDHFKDPENJAJGICADMLMDKDII.Enabled = true;
-                ENMAMOEBMMEHCBOCAPPCGGALJBGNKOOBAHDE.ResetBindings(false);
+                cable.Manufacturer = MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString();
+                cable.CableType = OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue.ToString();
+                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(cable, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
+                FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, cable.CableNo, cable.DestSys, cable.SRCPin, cable.DestPin, AvailableStatus.UserAdded));
+                cable.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
+                cboCablePairs.Enabled = true;
+                CableNoBindingSource.ResetBindings(false);
                 break;
             }
         }
 
         private void OnLookUpValidating(object sender, CancelEventArgs e)
         {
-            ValidateLookUpEdit(OABKGDJILGFKBIFOLJFHGBGHNAILBAIGPCKI);
+            ValidateCableNoMask(cboCableNo);
         }
 
         private void OnEditorEnter(object sender, EventArgs e)

@@ -29,5 +29,10 @@ namespace AldaVio
 			// field is still null and this line throws.
 			wclocaleEdit1.SetDefaultLocalization();
 		}
+
+		public frmAssignTerminal(Workspace ws) : this()
+		{
+			workspace = ws;
+		}
 	}
 }

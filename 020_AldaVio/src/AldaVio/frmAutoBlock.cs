@@ -29,49 +29,28 @@ namespace AldaVio
         private LayoutControlGroup layoutControlGroup1;
         private ListBoxControl lstSelectedSystems;
         private ListBoxControl lstAvailableSystems;
-        private SimpleButton simpleButton1;
         private SimpleButton simpleButton2;
         private SimpleButton simpleButton3;
         private TabbedControlGroup tabbedControlGroup1;
         private LayoutControlGroup layoutControlGroup2;
-        private LayoutControlItem layoutControlItem1;
-        private LayoutControlItem layoutControlItem2;
-        private LayoutControlItem layoutControlItem3;
-        private EmptySpaceItem emptySpaceItem1;
-        private EmptySpaceItem emptySpaceItem2;
-        private LayoutControlItem layoutControlItem4;
-        private LayoutControlItem layoutControlItem5;
         private LayoutControlGroup layoutControlGroup3;
         private SimpleButton simpleButton4;
         private SimpleButton simpleButton5;
         private ComboBoxEdit cboLocation;
-        private LayoutControlItem layoutControlItem6;
         private LayoutControlItem layoutControlItem7;
-        private LayoutControlItem layoutControlItem8;
-        private EmptySpaceItem emptySpaceItem3;
         private CheckedListBoxControl chkSignalTypes;
         private LayoutControlItem layoutControlItem9;
         private SimpleButton simpleButton6;
         private SimpleButton simpleButton7;
         private CheckEdit chkAllSignalTypes;
-        private SpinEdit spinEdit1;
         private LayoutControlItem layoutControlItem10;
-        private LayoutControlItem layoutControlItem11;
-        private EmptySpaceItem emptySpaceItem4;
         private LayoutControlGroup layoutControlGroup4;
-        private LayoutControlItem layoutControlItem12;
-        private LayoutControlItem layoutControlItem13;
         private CheckEdit checkEdit2;
         private LayoutControlItem layoutControlItem14;
         private RadioGroup rgNamingMode;
-        private LayoutControlItem layoutControlItem15;
-        private SpinEdit spinEdit2;
         private LayoutControlItem layoutControlItem16;
-        private SpinEdit spinEdit3;
-        private SpinEdit spinEdit4;
         private LayoutControlGroup layoutControlGroup5;
         private LayoutControlItem layoutControlItem17;
-        private LayoutControlItem layoutControlItem18;
         private EmptySpaceItem emptySpaceItem5;
         private SpinEdit spinEdit5;
         private LayoutControlItem layoutControlItem19;
@@ -79,9 +58,14 @@ namespace AldaVio
         private LayoutControlItem layoutControlItem20;
         private EmptySpaceItem emptySpaceItem6;
         private ProgressBarControl progressBarControl1;
-        private LayoutControlItem layoutControlItem21;
         private CheckEdit checkEdit3;
-        private LayoutControlItem layoutControlItem22;
+
+        public frmAutoBlock(Workspace ws)
+        {
+            InitializeComponent();
+            workspace = ws;
+            signalTypes = new AldaVio.GlobalDataAccess.SignalTypesCollection();
+        }
 
         #region Events
         /// <summary>

@@ -11,147 +11,147 @@ namespace AldaVio
 			{
 				#region COMMENTS
 				case "Comments":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).Comments;
+					return ((esSystemsQuery)this.SystemsCollection.Query).Comments;
 				#endregion
 
 				#region CREATEDBY
 				case "CreatedBy":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).CreatedBy;
+					return ((esSystemsQuery)this.SystemsCollection.Query).CreatedBy;
 				#endregion
 
 				#region CREATEDON
 				case "CreatedOn":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).CreatedOn;
+					return ((esSystemsQuery)this.SystemsCollection.Query).CreatedOn;
 				#endregion
 
 				#region CREATEDPWD
 				case "CreatedPWD":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).CreatedPWD;
+					return ((esSystemsQuery)this.SystemsCollection.Query).CreatedPWD;
 				#endregion
 
 				#region CURRENTPROJECTREVISION
 				case "CurrentProjectRevision":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).CurrentProjectRevision;
+					return ((esSystemsQuery)this.SystemsCollection.Query).CurrentProjectRevision;
 				#endregion
 
 				#region DATEADDED
 				case "DateAdded":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).DateAdded;
+					return ((esSystemsQuery)this.SystemsCollection.Query).DateAdded;
 				#endregion
 
 				#region DATEMODIFIED
 				case "DateModified":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).DateModified;
+					return ((esSystemsQuery)this.SystemsCollection.Query).DateModified;
 				#endregion
 
 				#region DXFFILENAME
 				case "DXFFilename":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).DXFFilename;
+					return ((esSystemsQuery)this.SystemsCollection.Query).DXFFilename;
 				#endregion
 
 				#region DXFSTREAM
 				case "DXFStream":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).DXFStream;
+					return ((esSystemsQuery)this.SystemsCollection.Query).DXFStream;
 				#endregion
 
 				#region EQUIPMENTNAME
 				case "EquipmentName":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).EquipmentName;
+					return ((esSystemsQuery)this.SystemsCollection.Query).EquipmentName;
 				#endregion
 
 				#region EQUIPMENTREF
 				case "EquipmentRef":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).EquipmentRef;
+					return ((esSystemsQuery)this.SystemsCollection.Query).EquipmentRef;
 				#endregion
 
 				#region IPADDRESS
 				case "IPAddress":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).IPAddress;
+					return ((esSystemsQuery)this.SystemsCollection.Query).IPAddress;
 				#endregion
 
 				#region ISSEQUENCIAL
 				case "IsSequencial":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).IsSequencial;
+					return ((esSystemsQuery)this.SystemsCollection.Query).IsSequencial;
 				#endregion
 
 				#region LOCATION
 				case "Location":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).Location;
+					return ((esSystemsQuery)this.SystemsCollection.Query).Location;
 				#endregion
 
 				#region LOGICALSHEETSREF
 				case "LogicalSheetsRef":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).LogicalSheetsRef;
+					return ((esSystemsQuery)this.SystemsCollection.Query).LogicalSheetsRef;
 				#endregion
 
 				#region MODIFIEDON
 				case "ModifiedOn":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).ModifiedOn;
+					return ((esSystemsQuery)this.SystemsCollection.Query).ModifiedOn;
 				#endregion
 
 				#region POWERCONSUMPTION
 				case "PowerConsumption":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).PowerConsumption;
+					return ((esSystemsQuery)this.SystemsCollection.Query).PowerConsumption;
 				#endregion
 
 				#region POWERCONSUMPTIONUNIT
 				case "PowerConsumptionUnit":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).PowerConsumptionUnit;
+					return ((esSystemsQuery)this.SystemsCollection.Query).PowerConsumptionUnit;
 				#endregion
 
 				#region PRODUCTBG
 				case "ProductBG":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).ProductBG;
+					return ((esSystemsQuery)this.SystemsCollection.Query).ProductBG;
 				#endregion
 
 				#region SUBNETMASK
 				case "SubnetMask":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).SubnetMask;
+					return ((esSystemsQuery)this.SystemsCollection.Query).SubnetMask;
 				#endregion
 
 				#region SUITABLEFOR
 				case "SuitableFor":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).SuitableFor;
+					return ((esSystemsQuery)this.SystemsCollection.Query).SuitableFor;
 				#endregion
 
 				#region SYSNAMEGUID
 				case "SysNameGUID":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).SysNameGUID;
+					return ((esSystemsQuery)this.SystemsCollection.Query).SysNameGUID;
 				#endregion
 
 				#region SYSNAMEMASK
 				case "SysNameMask":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).SysNameMask;
+					return ((esSystemsQuery)this.SystemsCollection.Query).SysNameMask;
 				#endregion
 
 				#region SYSTEMIMAGE
 				case "SystemImage":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).SystemImage;
+					return ((esSystemsQuery)this.SystemsCollection.Query).SystemImage;
 				#endregion
 
 				#region SYSTEMREF
 				case "SystemRef":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).SystemRef;
+					return ((esSystemsQuery)this.SystemsCollection.Query).SystemRef;
 				#endregion
 
 				#region SYSTEMREFGUID
 				case "SystemRefGUID":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).SystemRefGUID;
+					return ((esSystemsQuery)this.SystemsCollection.Query).SystemRefGUID;
 				#endregion
 
 				#region SYSTEMREFREV
 				case "SystemRefRev":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).SystemRefRev;
+					return ((esSystemsQuery)this.SystemsCollection.Query).SystemRefRev;
 				#endregion
 
 				#region SYSTEMSREF
 				case "SystemsRef":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).SystemsRef;
+					return ((esSystemsQuery)this.SystemsCollection.Query).SystemsRef;
 				#endregion
 
 				#region USERREF
 				case "UserRef":
-					return ((esSystemsQuery)this.FPHOLLENHBKDCIDGIGEBKCCLEBNFAKGMKLOA.Query).UserRef;
+					return ((esSystemsQuery)this.SystemsCollection.Query).UserRef;
 				#endregion
 
 				default:

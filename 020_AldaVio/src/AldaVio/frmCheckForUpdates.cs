@@ -106,6 +106,30 @@ namespace AldaVio
 
         #endregion
 
+        public frmCheckForUpdates(Workspace ws)
+        {
+            InitializeComponent();
+            MyWorkspace = ws;
+            bWaitForThreadEvt = new System.Threading.ManualResetEvent(false);
+            bWaitForThreadFinishEvt = new System.Threading.ManualResetEvent(false);
+        }
+
+        /// <summary>
+        /// Reads the update list without offering a download; true when it names a newer version.
+        /// </summary>
+        public bool hasinternet(bool TryDownloadUpdate)
+        {
+            return RunSilentModeUsingOptions(TryDownloadUpdate);
+        }
+
+        /// <summary>
+        /// Reads the update list again and shows the version it names.
+        /// </summary>
+        public void RefreshVersion()
+        {
+            runSilentMode();
+        }
+
         #region Overrided functions
         protected override void Dispose(bool disposing)
         {
@@ -444,7 +468,7 @@ namespace AldaVio
 
             try
             {
-                string XmlFileLocation = @"http://updates.example/UpdateDb/Update.xml";
+                string XmlFileLocation = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "UpdateXmlLocation", Path.Combine(Application.StartupPath, "Update.xml"));
                 XmlTextReader rssReader = new XmlTextReader(XmlFileLocation);
                 rssReader.ProhibitDtd = true;
                 try

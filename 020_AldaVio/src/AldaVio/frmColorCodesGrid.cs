@@ -34,6 +34,13 @@ namespace AldaVio
             InitializeComponent();
         }
 
+        public frmColorCodesGrid(Workspace ws) : this()
+        {
+            WorkSpace = ws;
+            Application = ws;
+            bbiAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnMenuAddNew_ItemClick);
+        }
+
         private void InitializeComponent()
         {
             this.SuspendLayout();
@@ -54,15 +61,15 @@ namespace AldaVio
         #region Event handlers
         private void frmColorCodesGrid_Load(object sender, EventArgs e)
         {
-            GridView.OptionsView.ShowGroupPanel = false;
+            gridView1.OptionsView.ShowGroupPanel = false;
             // The query is reset before LoadAll so conditions left on the shared collection by
             // other code do not filter this grid.
             WorkSpace.DataAccess.GlobalColorCodesCollection.QueryReset();
             WorkSpace.DataAccess.GlobalColorCodesCollection.LoadAll();
             Collection = WorkSpace.DataAccess.GlobalColorCodesCollection;
             setCollView();
-            GridView.OptionsView.ColumnAutoWidth = false;
-            GridView.OptionsDetail.SmartDetailExpandButtonMode = DetailExpandButtonMode.CheckAllDetails;
+            gridView1.OptionsView.ColumnAutoWidth = false;
+            gridView1.OptionsDetail.SmartDetailExpandButtonMode = DetailExpandButtonMode.CheckAllDetails;
             xlate.xLateForm(this);
         }
 
@@ -75,23 +82,23 @@ namespace AldaVio
 
         private void setCollView()
         {
-            GridView.Columns[(string)WorkSpace.DataAccess.GlobalColorCodesCollection.Query.ColorCodeGUID].Visible = false;
-            GridView.Columns["ConductorNumber"].Visible = false;
+            gridView1.Columns[(string)WorkSpace.DataAccess.GlobalColorCodesCollection.Query.ColorCodeGUID].Visible = false;
+            gridView1.Columns["ConductorNumber"].Visible = false;
             // BeginSort batches the grouping and sort changes into one regrouping; the finally
             // makes sure EndSort runs even if a column lookup throws, so the view is not left
             // suspended.
             try
             {
-                GridView.BeginSort();
-                GridView.Columns[(string)WorkSpace.DataAccess.GlobalColorCodesCollection.Query.CCName].GroupIndex = 1;
-                GridView.Columns[(string)WorkSpace.DataAccess.GlobalColorCodesCollection.Query.CCDescription].GroupIndex = 2;
-                GridView.Columns[(string)WorkSpace.DataAccess.GlobalColorCodesCollection.Query.ConductorNumber].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+                gridView1.BeginSort();
+                gridView1.Columns[(string)WorkSpace.DataAccess.GlobalColorCodesCollection.Query.CCName].GroupIndex = 1;
+                gridView1.Columns[(string)WorkSpace.DataAccess.GlobalColorCodesCollection.Query.CCDescription].GroupIndex = 2;
+                gridView1.Columns[(string)WorkSpace.DataAccess.GlobalColorCodesCollection.Query.ConductorNumber].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
             }
             finally
             {
-                GridView.EndSort();
+                gridView1.EndSort();
             }
-            GridView.ExpandAllGroups();
+            gridView1.ExpandAllGroups();
         }
         #region Interface members
         void INeedsRefresh.NeedsRefresh()

@@ -57,20 +57,20 @@ namespace AldaVio
 
             #endregion
 
-            this.dgvMain.Columns[ConnectorColumns.FN.Conn].Visible = false;
-            this.dgvMain.Columns[ConnectorColumns.FN.OnlyPins].Visible = false;
+            this.gridView1.Columns[ConnectorColumns.FN.Conn].Visible = false;
+            this.gridView1.Columns[ConnectorColumns.FN.OnlyPins].Visible = false;
 
-            this.dgvMain.CellValueChanged += dgvMain_CellValueChanged;
+            this.gridView1.CellValueChanged += dgvMain_CellValueChanged;
 
             #region " Pins Repository "
 
-            this.repositoryItemCollection1.Items.Add( _pinsEdit );
+            this.persistentRepository1.Items.Add( _pinsEdit );
 
             #endregion
 
             #region " Bind DGR & PINS "
 
-            this.dgvMain.Columns[ConnectorColumns.FN.PinConfig].ColumnEdit = _pinsEdit;
+            this.gridView1.Columns[ConnectorColumns.FN.PinConfig].ColumnEdit = _pinsEdit;
 
             #endregion
 
@@ -78,16 +78,16 @@ namespace AldaVio
 
             // Sort changes are wrapped in BeginSort and EndSort so the grid re-sorts only once;
             // the finally block ends the sort even if setting a column throws.
-            dgvMain.BeginSort();
+            gridView1.BeginSort();
             try
             {
-                dgvMain.GroupSummarySortInfo.Clear();
-                dgvMain.Columns[ _ws.DataAccess.GlobalConnectorsCollection.Query.Connector.ToString() ].SortOrder =
+                gridView1.GroupSummarySortInfo.Clear();
+                gridView1.Columns[ _ws.DataAccess.GlobalConnectorsCollection.Query.Connector.ToString() ].SortOrder =
                     DevExpress.Data.ColumnSortOrder.Ascending;
             }
             finally
             {
-                dgvMain.EndSort();
+                gridView1.EndSort();
             }
 
             #endregion
@@ -114,7 +114,7 @@ namespace AldaVio
             mnAddConnector.AddItem( mnClearComboBox );
             mnClearComboBox.ItemClick += mnClearComboBox_Click;
             // New rows are entered at the top of the grid.
-            dgvMain.OptionsView.NewItemRowPosition = NewItemRowPosition.Top;
+            gridView1.OptionsView.NewItemRowPosition = NewItemRowPosition.Top;
 
             #endregion
         }
@@ -126,7 +126,7 @@ namespace AldaVio
             // Only a change to the pin configuration column reloads the pin choices; edits to
             // other columns leave them as they are.
             if (e.Column.Name == ConnectorColumns.FN.PinConfig)
-            UpdatePinConfigToPins((string)dgvMain.GetRowCellDisplayText(e.RowHandle, ConnectorColumns.FN.PinConfig) );
+            UpdatePinConfigToPins((string)gridView1.GetRowCellDisplayText(e.RowHandle, ConnectorColumns.FN.PinConfig) );
         }
 
         /// <summary>
@@ -225,11 +225,11 @@ namespace AldaVio
                 // Each stored input connector name is looked up as a row name in the dialog's
                 // grid; rows that are absent or left without a value keep their current name, so
                 // only entries the user filled in are renamed.
-                if (frm.ConnectorsVGRD.Rows[item.Conn] == null) continue;
-                if (frm.ConnectorsVGRD.Rows[item.Conn].Properties.Value == null) continue;
+                if (frm.dictionaryView.Rows[item.Conn] == null) continue;
+                if (frm.dictionaryView.Rows[item.Conn].Properties.Value == null) continue;
 
                 item.Conn =
-                    frm.ConnectorsVGRD.Rows[item.Conn].Properties.Value.
+                    frm.dictionaryView.Rows[item.Conn].Properties.Value.
                         ToString();
             }
             ins.Save();
@@ -240,10 +240,10 @@ namespace AldaVio
             out_.LoadAll();
             foreach (var item in out_)
             {
-                if (((frm.ConnectorsVGRD.Rows[item.Conn])) == null) continue;
-                if (frm.ConnectorsVGRD.Rows[item.Conn].Properties.Value == null) continue;
+                if (((frm.dictionaryView.Rows[item.Conn])) == null) continue;
+                if (frm.dictionaryView.Rows[item.Conn].Properties.Value == null) continue;
 
-                item.Conn = (frm.ConnectorsVGRD.Rows[item.Conn].Properties.Value).ToString();
+                item.Conn = (frm.dictionaryView.Rows[item.Conn].Properties.Value).ToString();
             }
             out_.Save();
 

@@ -180,61 +180,61 @@ namespace AldaVio
 
                     // The data access now points at the new project and starts clean, so the saves
                     // that follow go to the new database.
-                    this.WCProjectDataAccess.IsDirty = false;
-                    this.WCProjectDataAccess.ProjectLocationInfo = projectLocFile;
+                    this.hostWs.IsDirty = false;
+                    this.hostWs.CurrentProjectLocation = projectLocFile;
 
                     // Fill ProjectInfo
-                    this.WCProjectDataAccess.DataAccess.ProjectInfoCollection.Fill();
+                    this.hostWs.DataAccess.ProjectInfoCollection.Fill();
                     // When creating a new project, a row is appended. Index 0 is that new row only
                     // if Fill loaded nothing; otherwise it is the first existing row.
                     if (CreateNewbtn.Checked)
-                        this.WCProjectDataAccess.DataAccess.ProjectInfoCollection.AddNew();
-                    this.WCProjectDataAccess.DataAccess.ProjectInfoCollection[0].DateCreated = System.DateTime.Now.Date;
-                    this.WCProjectDataAccess.DataAccess.ProjectInfoCollection[0].DateModified = System.DateTime.Now.Date;
-                    this.WCProjectDataAccess.DataAccess.ProjectInfoCollection[0].Description = projectLocFile.Description;
-                    this.WCProjectDataAccess.DataAccess.ProjectInfoCollection[0].Name = projectNameTxt.Text;
-                    this.WCProjectDataAccess.DataAccess.ProjectInfoCollection.Save();
+                        this.hostWs.DataAccess.ProjectInfoCollection.AddNew();
+                    this.hostWs.DataAccess.ProjectInfoCollection[0].DateCreated = System.DateTime.Now.Date;
+                    this.hostWs.DataAccess.ProjectInfoCollection[0].DateModified = System.DateTime.Now.Date;
+                    this.hostWs.DataAccess.ProjectInfoCollection[0].Description = projectLocFile.Description;
+                    this.hostWs.DataAccess.ProjectInfoCollection[0].Name = projectNameTxt.Text;
+                    this.hostWs.DataAccess.ProjectInfoCollection.Save();
                     // Reloading picks up the stored ProejctInfoGUID, which is then used as
                     // ProjectID for the account and revision rows.
-                    this.WCProjectDataAccess.DataAccess.ProjectInfoCollection.Fill();
+                    this.hostWs.DataAccess.ProjectInfoCollection.Fill();
                     // Index 0 refers to the added row only when the collection held no rows
                     // beforehand.
-                    this.WCProjectDataAccess.DataAccess.AccountInfoCollection.AddNew();
-                    this.WCProjectDataAccess.DataAccess.AccountInfoCollection[0].ProjectID =
-                        this.WCProjectDataAccess.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
+                    this.hostWs.DataAccess.AccountInfoCollection.AddNew();
+                    this.hostWs.DataAccess.AccountInfoCollection[0].ProjectID =
+                        this.hostWs.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
 
-                    this.WCProjectDataAccess.DataAccess.AccountInfoCollection.Save();
+                    this.hostWs.DataAccess.AccountInfoCollection.Save();
                     // Every converted project starts with a single revision named "Initial", dated
                     // today.
-                    this.WCProjectDataAccess.DataAccess.ProjectRevisionsCollections.AddNew();
-                    this.WCProjectDataAccess.DataAccess.ProjectRevisionsCollections[0].ProjectID =
-                        this.WCProjectDataAccess.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
-                    this.WCProjectDataAccess.DataAccess.ProjectRevisionsCollections[0].RevisionName = "Initial";
-                    this.WCProjectDataAccess.DataAccess.ProjectRevisionsCollections[0].Description =
+                    this.hostWs.DataAccess.ProjectRevisionsCollections.AddNew();
+                    this.hostWs.DataAccess.ProjectRevisionsCollections[0].ProjectID =
+                        this.hostWs.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
+                    this.hostWs.DataAccess.ProjectRevisionsCollections[0].RevisionName = "Initial";
+                    this.hostWs.DataAccess.ProjectRevisionsCollections[0].Description =
                         "The initial project revision";
-                    this.WCProjectDataAccess.DataAccess.ProjectRevisionsCollections[0].RevisionDate = System.DateTime.Now.Date;
-                    this.WCProjectDataAccess.DataAccess.ProjectRevisionsCollections.Save();
+                    this.hostWs.DataAccess.ProjectRevisionsCollections[0].RevisionDate = System.DateTime.Now.Date;
+                    this.hostWs.DataAccess.ProjectRevisionsCollections.Save();
                     // System names are rebuilt before cable numbers.
-                    SysNameHelper sysNameHelper = new SysNameHelper(this.WCProjectDataAccess);
-                    sysNameHelper.RecomputeAllSysNames(WCProjectDataAccess);
+                    SysNameHelper sysNameHelper = new SysNameHelper(this.hostWs);
+                    sysNameHelper.RecomputeAllSysNames(hostWs);
                     LogMessage(Translation.xlate.TR("Starting Cable No rebuild."));
-                    CableNumberHelper pCableNoHelper = new CableNumberHelper(this.WCProjectDataAccess);
-                    WCProjectDataAccess.DataAccess.CableNoFormatMasterCollection.QueryReset();
+                    CableNumberHelper pCableNoHelper = new CableNumberHelper(this.hostWs);
+                    hostWs.DataAccess.CableNoFormatMasterCollection.QueryReset();
                     // Only formats marked UseInName are loaded, and the first one drives
                     // numbering. If none match, cable numbers are left as imported, but cables are
                     // still saved.
-                    WCProjectDataAccess.DataAccess.CableNoFormatMasterCollection.Query.Where(WCProjectDataAccess.DataAccess.CableNoFormatMasterCollection.Query.UseInName == true);
-                    if (this.WCProjectDataAccess.DataAccess.CableNoFormatMasterCollection.Query.Load())
+                    hostWs.DataAccess.CableNoFormatMasterCollection.Query.Where(hostWs.DataAccess.CableNoFormatMasterCollection.Query.UseInName == true);
+                    if (this.hostWs.DataAccess.CableNoFormatMasterCollection.Query.Load())
                     {
                         // Detail rows are sorted by SortOrder so the parts of a number are applied
                         // in their defined order.
-                        this.WCProjectDataAccess.DataAccess.CableNoFormatMasterCollection[0].CableNoFormatDetailCollection.Sort = "SortOrder ASC";
-                        pCableNoHelper.RecomputeAllCableNo(this.WCProjectDataAccess, this.WCProjectDataAccess.DataAccess.CableNoFormatMasterCollection[0]);
+                        this.hostWs.DataAccess.CableNoFormatMasterCollection[0].CableNoFormatDetailCollection.Sort = "SortOrder ASC";
+                        pCableNoHelper.RecomputeAllCableNo(this.hostWs, this.hostWs.DataAccess.CableNoFormatMasterCollection[0]);
                     }
 
-                    this.WCProjectDataAccess.DataAccess.CablesCollection.Save();
+                    this.hostWs.DataAccess.CablesCollection.Save();
 
-                    Utilities util = new Utilities(this.WCProjectDataAccess);
+                    Utilities util = new Utilities(this.hostWs);
                     util.Progress = new ProgressHandler(PopupProgressHandler);
 
                     LogMessage("Completed Cable No rebuild.");

@@ -22,19 +22,6 @@ namespace AldaVio {
 				DevExpress.XtraEditors.XtraMessageBox.Show ( "Project name already exists. Please enter a different project name." );
 			}
 		}
-
-		/// <summary>
-		/// Clean up any resources being used.
-		/// </summary>
-		protected override void Dispose ( bool disposing )
-		{
-			// Components are released only on an explicit Dispose, not during finalization;
-			// base.Dispose runs either way.
-			if ( disposing && this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null ) {
-				this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose ();
-			}
-			base.Dispose ( disposing );
-		}
 	}
 
 }

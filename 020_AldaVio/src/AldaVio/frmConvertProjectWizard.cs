@@ -17,7 +17,6 @@ namespace AldaVio {
         private string PathToOldProjectFile;
         private esConnectionElement NewConnEntry;
 
-        private System.ComponentModel.IContainer components;
         private WizardControl wcWizardControl;
         private WelcomeWizardPage wcWelcomePage;
         private CompletionWizardPage wcConversionSummary;
@@ -38,7 +37,6 @@ namespace AldaVio {
         private LayoutControlItem layoutControlItem2;
         private EmptySpaceItem emptySpaceItem1;
         private LayoutControlItem layoutControlItem3;
-        private LayoutControlItem layoutControlItem4;
         private LayoutControlItem layoutControlItem5;
         private LabelControl lblDatabase;
         private CheckEdit chkDefaultConnection;
@@ -64,7 +62,6 @@ namespace AldaVio {
         private LayoutControlGroup layoutGroupServer;
         private LayoutControlItem layoutControlItem14;
         private LayoutControlItem layoutControlItem15;
-        private SimpleButton btnTestConnection;
         private LayoutControlItem layoutControlItem16;
 
 		public frmConvertProjectWizard(Workspace ws, string PathToOldProjectFolder) {

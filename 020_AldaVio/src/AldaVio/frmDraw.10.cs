@@ -19,6 +19,21 @@ namespace AldaVio
     public partial class frmDraw : Form, IGlobalDrawingSettingsChanged, IOpenDocument, IIsDirtySaveAndClose
     {
         /// <summary>
+        /// File dialog filter of drawings; SaveAs maps the entries in this order (drawing and
+        /// archive of three versions, then other formats).
+        /// </summary>
+        private string GetDrawingFilter()
+        {
+            return "Drawing E4668 (*.vdw)|*.vdw|Archive E4668 (*.vdz)|*.vdz|Drawing E3707 (*.vdw)|*.vdw|Archive E3707 (*.vdz)|*.vdz|"
+                + "Drawing E3821 (*.vdw)|*.vdw|Archive E3821 (*.vdz)|*.vdz|Other (*.dwg;*.dxf)|*.dwg;*.dxf";
+        }
+
+        private void OnGetFileFilterFormat(ref string filter)
+        {
+            filter = GetDrawingFilter();
+        }
+
+        /// <summary>
         /// The dialog for named saving
         /// </summary>
         /// <param name="type">The type of file chosen</param>

@@ -28,7 +28,7 @@ namespace AldaVio
 {
 	public partial class frmDraw
 	{
-      void ChangeCablePointersDisplay(vdSelection selectedItems, gPoint pickPoint)
+      void RunAssignCableNumber(vdSelection selectedItems, gPoint pickPoint)
       {
          // Limited editions may only hold a fixed number of cables.
          if (application.LicenseMode == LicenseModes.Demo)

@@ -235,7 +235,7 @@ namespace AldaVio
             // This translated all-F GUID text is written into the name, alias and description
             // fields of each unregistered system.
             string strTR = xlate.TR("FFFFFFFF-FFFF-FFFF-FFFF-FFFFFFFFFFFF");
-            if (DialogResult.No == this.ShowMessage(xlate.TR("Do you want to delete SysName info"),
+            if (DialogResult.No == ShowMessage(xlate.TR("Do you want to delete SysName info"),
                     xlate.TR("AldaVio Question"), MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 return false;
             string str = "";

@@ -72,12 +72,12 @@ namespace AldaVio
             // document while the form is in use.
             this.vdScrollableControl1.BaseControl.ActiveDocument.FreezeEntityDrawEvents.Push(false);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnUndoStoreValue += new VectorDraw.Professional.vdObjects.vdDocument.UndoStoreValueEventHandler(JPFJLMONEGODKAJLLBKABPBEANONPINNECJG);
-            this.vdScrollableControl1.BaseControl.ActiveDocument.OnProgress += new VectorDraw.Professional.Utilities.ProgressEventHandler(LJKKJGONOABLIGECPPPEEKMJCBJAJJCJPAFC);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnProgress += new VectorDraw.Professional.Utilities.ProgressEventHandler(OnProgressUpdate);
             vdScrollableControl1.BaseControl.MouseMoveAfter += new MouseMoveAfterEventHandler(UpdateCoordinatesDisplay);
             dynamicDrawHelper.VD = vdScrollableControl1.BaseControl.ActiveDocument;
             this.vdScrollableControl1.BaseControl.ActiveDocument.EnableAutoGripOn = true;
-            this.vdScrollableControl1.BaseControl.ActiveDocument.OnGetOpenFileFilterFormat += new VectorDraw.Professional.vdObjects.vdDocument.GetOpenFileFilterFormatEventHandler(MBGLKGCEIKLKFCBKAAEBEBKHGGLGMLNKNEMM);
-            this.vdScrollableControl1.BaseControl.ActiveDocument.OnGetSaveFileFilterFormat += new VectorDraw.Professional.vdObjects.vdDocument.GetSaveFileFilterFormatEventHandler(GBHCPFPNBLMMJIJPHAGJKPEGIGMHHEPOPINO);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnGetOpenFileFilterFormat += new VectorDraw.Professional.vdObjects.vdDocument.GetOpenFileFilterFormatEventHandler(OnGetFileFilterFormat);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnGetSaveFileFilterFormat += new VectorDraw.Professional.vdObjects.vdDocument.GetSaveFileFilterFormatEventHandler(OnGetFileFilterFormat);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnActionDraw += new VectorDraw.Professional.vdObjects.vdDocument.ActionDrawEventHandler(OnActionEvent);
             this.vdScrollableControl1.BaseControl.MouseWheel += new MouseEventHandler(LHABKLCJPJAAOIECHGKJGGFIIPMIAFBCCHMN);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnFigureDrawGrips += new VectorDraw.Professional.vdObjects.vdDocument.FigureDrawGripsEventHandler(OnDrawFigure);

@@ -170,7 +170,7 @@ namespace AldaVio
 				// Auto-grip is switched on by default and turned off only when the helper accepts
 				// the clicked point.
 				vdScrollableControl1.BaseControl.EnableAutoGripOn = true;
-				if (iag(dynamicDrawHelper, point))
+				if (dynamicDrawHelper.ProcessGripsEx(point))
 				{
 					vdScrollableControl1.BaseControl.EnableAutoGripOn = false;
 					hoy(GetGripSelection(true));
@@ -215,7 +215,7 @@ namespace AldaVio
 			{
 				return;
 			}
-			if (!ify(dynamicDrawHelper, sender, baseAction))
+			if (!dynamicDrawHelper.Draw(sender, baseAction))
 			{
 				return;
 			}
@@ -248,7 +248,7 @@ namespace AldaVio
 				return;
 			}
 			vdDocument document = vdScrollableControl1.BaseControl.ActiveDocument;
-			iah(application.MainForm.CommandLine, document);
+			application.MainForm.CommandLine.SelectDocument(document);
 			hyg(hlo(application), document);
 			FillBlockList();
 			// Object snap for the document is set to endpoints and midpoints.
@@ -256,7 +256,7 @@ namespace AldaVio
 			_MainForm = MdiParent as frmMain;
 			PBDDKBOPFOICHCEFPBENCAOIGDLLCJHHIDFL();
 			INJKHPGDBGFCKJFCAPPEMKOLEBCICCHCIPBM();
-			hvp(DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO, true);
+			RedrawDocument(DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO, true);
 			this.ResumeLayout();
 			AGMIIJMHGHAKHOMDBNHIKENNCFEDPPGJADFJ.Enabled = true;
 			hpy(vdScrollableControl1);

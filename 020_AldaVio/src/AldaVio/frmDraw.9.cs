@@ -26,7 +26,7 @@ namespace AldaVio
             {
                 this.CheckinDrawing();
                 string fileName = vdScrollableControl1.BaseControl.ActiveDocument.FileName;
-                if (!string.IsNullOrEmpty(fileName)) return;
+                if (string.IsNullOrEmpty(fileName)) return;
                 DrawingFile.Save(application, vdScrollableControl1.BaseControl.ActiveDocument, fileName);
             }
             if (e.CloseReason == CloseReason.MdiFormClosing)
@@ -73,7 +73,7 @@ namespace AldaVio
                 {
                     // The filter is passed by ref and may come back changed, so the format the
                     // user picked is handed on to the save.
-                    string newFileName = GetSaveFileName(ref fileFilter);
+                    string newFileName = SaveAs(ref fileFilter);
                     // An empty name means the dialog was dismissed; nothing is saved, nothing is
                     // checked in, and the close still goes ahead.
                     if (!string.IsNullOrEmpty(newFileName))
@@ -123,7 +123,7 @@ namespace AldaVio
                     }
                     if (saveAs)
                     {
-                        string newFileName = GetSaveFileName(ref fileFilter);
+                        string newFileName = SaveAs(ref fileFilter);
                         if (!string.IsNullOrEmpty(newFileName))
                         {
                             string error = DrawingFile.Save(application, vdScrollableControl1.BaseControl.ActiveDocument, newFileName, fileFilter);

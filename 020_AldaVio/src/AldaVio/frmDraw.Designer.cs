@@ -86,6 +86,9 @@ namespace AldaVio
         private bool ALLGDLOBMECALFHGFEBKKPBECFNLEFILIBFD;
         private bool PPDBHBPEMOLKEHLOBBLGBNBDPIBHHGLHGHCP;
         private bool JBJMODIALNMNFNNIOCPBAMBEJFEEADDPLFEE;
+        private bool KAEJDKGKOOKHLMJGKANKNHLHAACOBKDPOIJJ;
+        // Set by Commands.CloseAllDrawings while the main form is torn down.
+        public bool QuickQuit;
         private bool _applyDeletionAnswerToAll;
         private DialogResult _deletionAnswer;
 

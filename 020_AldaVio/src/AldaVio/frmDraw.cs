@@ -83,7 +83,7 @@ namespace AldaVio
 
             vdScrollableControl1.BaseControl.GripSelectionModified += new GripSelectionModifiedEventHandler(ActionLayoutActivated);
             vdScrollableControl1.BaseControl.vdKeyDown += new KeyDownEventHandler(HandleCommandLineKeyDown);
-            vdScrollableControl1.BaseControl.AfterOpenDocument += new AfterOpenDocumentEventHandler(ACLKHFHPOGAEEIHJPBEEFCFDNPGENNAJOAMC);
+            vdScrollableControl1.BaseControl.AfterOpenDocument += new AfterOpenDocumentEventHandler(OnOpenDrawing);
             vdScrollableControl1.BaseControl.AfterNewDocument += new AfterNewDocumentEventHandler(OnAfterNewDocument);
             vdScrollableControl1.BaseControl.vdMouseUp += new MouseUpEventHandler(OnVdMouseUp);
             vdScrollableControl1.BaseControl.ActionEnd += new ActionEndEventHandler(OnActionEnd);
@@ -98,7 +98,7 @@ namespace AldaVio
             ODCDPNHDIMDHFOOFICPKOJDPCGIHBJEIFJOO = (string)Translate("");
             BKAOBKAFDOGADNOKMGCEKMOIMPOMHOHCFMEA = (string)Translate("");
 
-            String xx = AldaVioVersionNumber.NorviLix;
+            String xx = (string)GetUserAppSettingsFolderPath(AldaVioVersionNumber.NorviLix);
             string layoutFile = xx + @"\user\default.xml";
             // A missing layout file is not an error; the toolbars then keep their designer layout.
             if (File.Exists(layoutFile))
@@ -178,15 +178,15 @@ namespace AldaVio
                         try
                         {
                             DrawCableInfo dci = new DrawCableInfo(prop.PropValue.ToString());
-                            // One cable whose relationship is not EachEnd is enough to hide the
+                            // One cable whose relationship is not OneToOne is enough to hide the
                             // item.
-                            if (dci.CableRelationship != WCCableRelationship.EachEnd)
+                            if (dci.CableRelationship != DrawCableInfo.CableRelationships.OneToOne)
                                 connectClose = true;
                         }
                         catch
                         {
                             // CableInfo text that fails to parse is ignored, so it counts as
-                            // EachEnd.
+                            // OneToOne.
                             continue;
                         }
                     }
@@ -194,8 +194,8 @@ namespace AldaVio
                     if (!isCable)
                         return;
 
-                    // The item is hidden when any cable is not EachEnd, and shown only when every
-                    // parsed cable is EachEnd.
+                    // The item is hidden when any cable is not OneToOne, and shown only when every
+                    // parsed cable is OneToOne.
                     if (connectClose)
                         this.CIEAKPMHHPCILDEAFPJHGDBMFDNFBFEHNCFH.Visibility = BarItemVisibility.Never;
                     else
@@ -254,7 +254,7 @@ namespace AldaVio
         {
             // Progress values from the utilities are passed to the command line unchanged, as a
             // maximum and a current value.
-            this.application.frmMain.CommandLine.UpdateProgress(e.max, e.val);
+            this.application.MainForm.CommandLine.UpdateProgress(e.max, e.val);
         }
 
         private void OnUtilitiesStatusMessage(object sender, WCGenericEventArgs e)
@@ -273,7 +273,7 @@ namespace AldaVio
             // The cached document is replaced on every new document, so it always points at the
             // drawing that was just created.
             this.DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO = this.vdScrollableControl1.BaseControl.ActiveDocument;
-            ((AldaVio.frmMain)this.application.frmMain).CommandLine.UpdatePictureBox(true);
+            ((AldaVio.frmMain)this.application.MainForm).CommandLine.UpdatePictureBox(true);
             vdScrollableControl1.BaseControl.vdFramedText = true;
             // Framed text is turned on both for the control and for this document.
             vdScrollableControl1.BaseControl.ActiveDocument.vdFramedTextAlways = true;

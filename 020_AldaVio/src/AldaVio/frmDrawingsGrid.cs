@@ -33,6 +33,16 @@ namespace AldaVio
             InitializeComponent();
         }
 
+        public frmDrawingsGrid(Workspace ws) : this()
+        {
+            _Workspace = ws;
+            _OriginalText = Text;
+        }
+
+        private RepositoryItemButtonEdit repositoryItemButtonEdit1 = new RepositoryItemButtonEdit();
+        private DevExpress.XtraBars.BarButtonItem barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
+        private DevExpress.XtraBars.BarButtonItem barDeleteFromProject = new DevExpress.XtraBars.BarButtonItem();
+
 
         void frmDrawingsGrid_Load(object sender, EventArgs e)
         {
@@ -55,7 +65,7 @@ namespace AldaVio
             Collection = _Workspace.DataAccess.DrawingsCollection;
 
             LoadRepository();
-            LoadGridLayout();
+            LoadFormLayout();
 
             gridView1.OptionsView.ColumnAutoWidth = false;
 

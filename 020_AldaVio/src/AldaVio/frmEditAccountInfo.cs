@@ -10,6 +10,12 @@ namespace AldaVio
 {
     public partial class frmEditAccountInfo : FormEditBase
     {
+        public frmEditAccountInfo(Workspace ws)
+        {
+            InitializeComponent();
+            workspace1 = ws;
+        }
+
         private void btnPrint_ItemClick(object sender, ItemClickEventArgs e)
         {
             Cursor currentCursor = Cursor.Current;

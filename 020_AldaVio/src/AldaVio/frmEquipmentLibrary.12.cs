@@ -138,12 +138,12 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 		{
 			// The preview only refreshes when this check passes; otherwise a message is shown and
 			// nothing is drawn.
-			if (!nud(nex(ncu(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD)), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, StringProtection.StringTable.Get(580114)))
+			if (!nud(nex(ncu(_application)), _application, StringProtection.StringTable.Get(580114)))
             {
                 XtraMessageBox.Show(StringProtection.StringTable.Get(580134));
                 return;
             }
-			if ( !Commands.IsActiveDrawing(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, true))
+			if ( !Commands.IsActiveDrawing(_application, true))
             {
                 return;
             }
@@ -161,10 +161,10 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 			if ( EditMode != EquipmentLibraryEditModes.None)
             {
 			    FinishedEditedInsert = UpdatePreview(
-			        JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ActiveDrawing, SysInfoToEdit);
+			        _application.ActiveDrawing, SysInfoToEdit);
                 return;
 			}
-            UpdatePreview((VectorDraw.Professional.vdObjects.vdDocument)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.ActiveDrawing);
+            UpdatePreview((VectorDraw.Professional.vdObjects.vdDocument)_application.ActiveDrawing);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -22,7 +22,7 @@ namespace  AldaVio
             equip= (GlobalDataAccess.Equipment)m_bindingSource.Current;
             if (equip!=null)
             {
-                frmSaveEquipmentAs frm = new frmSaveEquipmentAs(m_parentWorkSpace, equip);
+                frmSaveEquipmentAs frm = new frmSaveEquipmentAs(_application, equip);
                 frm.ShowDialog();
             }
         }
@@ -44,7 +44,7 @@ namespace  AldaVio
                     XtraMessageBox.Show("You are not authorized to perform this operation."); return;
                 }
             }
-            frm = new frmAssignSysNames(m_parentWorkSpace);
+            frm = new frmAssignSysNames(_application);
             if (frm !=null) frm.FormMode = frmAssignSysNames.FormModes.New;
             // The dialog is built before the current row is read, so with no current row the
             // handler returns without showing it.

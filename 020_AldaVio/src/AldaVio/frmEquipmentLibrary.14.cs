@@ -265,9 +265,9 @@ namespace AldaVio
 
             // With a project open, its saved border-text variables are the base. Without one, the
             // preset default values are used.
-            if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectLocation != null)
+            if (_application.CurrentProjectLocation != null)
             {
-                string savedDisplays = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "DefaultBorderTextVariables", string.Empty, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                string savedDisplays = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "DefaultBorderTextVariables", string.Empty, _application);
                 dic = new DisplayPropertyInfo(savedDisplays);
             }
             else

@@ -45,9 +45,9 @@ namespace AldaVio
                 loDisplayInfo = new DisplayPropertyInfo(loEquipment.DisplayParams);
 
             // Without project settings the display panel falls back to the preset default values.
-            if (CurrentProject.ProjectSettings != null)
+            if (_application.ProjectSettings != null)
             {
-                string lsSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "", string.Empty, CurrentProject);
+                string lsSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "", string.Empty, _application);
                 loSelectedInfo = new DisplayPropertyInfo(lsSetting);
             }
             else
@@ -69,8 +69,8 @@ namespace AldaVio
             // works on the rows already in each collection.
             loEquipment.OutputsCollectionByFkEquipment.LoadAll();
             loEquipment.InputsCollectionByFKEquip.LoadAll();
-            CurrentProject.Identity.Permissions.SetPermissionsOnCollection(CurrentProject.Identity.MyGroup, loEquipment.OutputsCollectionByFkEquipment);
-            CurrentProject.Identity.Permissions.SetPermissionsOnCollection(CurrentProject.Identity.MyGroup, loEquipment.InputsCollectionByFKEquip);
+            _application.Identity.Permissions.SetPermissionsOnCollection(_application.Identity.MyGroup, loEquipment.OutputsCollectionByFkEquipment);
+            _application.Identity.Permissions.SetPermissionsOnCollection(_application.Identity.MyGroup, loEquipment.InputsCollectionByFKEquip);
 
             // Setting the binding source to null first makes it rebind even when the same
             // collection object is assigned again.

@@ -46,8 +46,8 @@ namespace AldaVio
             DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO.QueryReset();
             ManufacturersQuery manuQuery = new ManufacturersQuery("m");
             EquipmentQuery mycoll = new EquipmentQuery("e");
-            manuQuery.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalEquipmentConnection.Name;
-            mycoll.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalEquipmentConnection.Name;
+            manuQuery.es.Connection.Name = _application.GlobalEquipmentConnection.Name;
+            mycoll.es.Connection.Name = _application.GlobalEquipmentConnection.Name;
             manuQuery.es.DefaultConjunction = esConjunction.Or;
             mycoll.es.DefaultConjunction = esConjunction.Or;
             mycoll.Select(manuQuery.ManufacturerName, mycoll);
@@ -59,7 +59,7 @@ namespace AldaVio
             setFormPermissions();
             // Permissions are applied after the load, so they act on the rows just fetched rather
             // than on the previous result.
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Identity.MyGroup, DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO);
+            _application.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(_application.Identity.MyGroup, DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO);
             UpdatePreview(IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument);
         }
 

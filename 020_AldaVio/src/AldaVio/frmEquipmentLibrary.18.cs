@@ -68,8 +68,8 @@ namespace AldaVio
                 counter++;
             }
 
-            CreateBlock cb = new CreateBlock(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
-            cb.Document = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Document;
+            CreateBlock cb = new CreateBlock(this._application);
+            cb.Document = this._application.Document;
             cb.IsRackBuilder = true;
 
             // Values of 1 or more are treated as percentages and scaled to fractions; a value of
@@ -147,7 +147,7 @@ namespace AldaVio
                         dpi.PinWidth + dpi.LeftPinLeaderLength + dpi.RightPinLeaderLength), ycoord), "",
                         false, dpi, sys, equ, selectedInputs, selectedOutputs);
 
-                    ((vdDocument)(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Document)).ZoomExtents();
+                    ((vdDocument)(this._application.Document)).ZoomExtents();
                 }
                 sys.Alias = dpi.PinSpacing.ToString();
                 sys.Location = dpi.BodyHeight.ToString();

@@ -122,10 +122,10 @@ namespace AldaVio
 
             // Without an open project there is nowhere to store a default, so the choice stays on
             // this item only.
-            if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectLocation == null)
+            if (_application.CurrentProjectLocation == null)
                 return;
 
-            string modeAsString = ((string)SettingsPaths.Project.Get(StringProtection.StringTable.Get(573020), bool.TrueString, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD));
+            string modeAsString = ((string)SettingsPaths.Project.Get(StringProtection.StringTable.Get(573020), bool.TrueString, _application));
             bool showDialog = true;
             // If the stored value is missing or not "True"/"False", TryParse fails and sets
             // showDialog to false (the default for bool), so the prompt is skipped rather than
@@ -142,19 +142,19 @@ namespace AldaVio
 
             //set the setting
             SettingsPaths.Project.Set(StringProtection.StringTable.Get(573282),
-                info.ToString(), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                info.ToString(), _application);
         }
 
         private void ButtonGrid_Locations_Click(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             ucDescriptorLocations dialog = new ucDescriptorLocations();
-            // The current delimiter is read from a child row of the property grid and handed to
-            // the dialog as its starting value.
+            // The current locations string is read from a child row of the property grid and handed
+            // to the dialog as its starting value.
             string s = DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.Rows[StringProtection.StringTable.Get(573330)]
                 .ChildRows[StringProtection.StringTable.Get(573360)]
                 .Grid.EditingValue.ToString();
 
-            dialog.LocationDelimiter = s;
+            dialog.InitDescriptorPositions(s);
             if (dialog.ShowDialog() == DialogResult.Cancel)
                 return;
 
@@ -162,12 +162,12 @@ namespace AldaVio
             // new value as though it were typed.
             DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.Rows[StringProtection.StringTable.Get(573408)]
                 .ChildRows[StringProtection.StringTable.Get(573438)]
-                .Grid.EditingValue = dialog.LKCOBPLJJDEPFHKGOFKOICAMMGMNPGNEHKCM;
+                .Grid.EditingValue = dialog.selectedLocation;
 
-            if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectLocation == null)
+            if (_application.CurrentProjectLocation == null)
                 return;
 
-            string modeAsString = ((string)SettingsPaths.Project.Get(StringProtection.StringTable.Get(573486), bool.TrueString, JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD));
+            string modeAsString = ((string)SettingsPaths.Project.Get(StringProtection.StringTable.Get(573486), bool.TrueString, _application));
             bool showDialog = true;
             // TryParse overwrites showDialog; an unparsable stored value yields false, which skips
             // the prompt, so only a parsable "True" (including the bool.TrueString default) keeps
@@ -188,7 +188,7 @@ namespace AldaVio
 
             //set the setting
             SettingsPaths.Project.Set(StringProtection.StringTable.Get(573748),
-                info.ToString(), JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                info.ToString(), _application);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace AldaVio
         {
             // The permission is checked before any dialog opens; without it the user only gets the
             // message and nothing is created.
-            if (!PimsPermissions.HasPermission(this.ProjectManager.DataAccess.PermsCollection, this.ProjectManager, PermissionAccessType.AddEquipment))
+            if (!PimsPermissions.HasPermission(this._application.DataAccess.PermsCollection, this._application, PermissionAccessType.AddEquipment))
             {
                 XtraMessageBox.Show("You do not have the required permission.");
                 return;
@@ -24,7 +24,7 @@ namespace AldaVio
 
             frmNewEquipmentWizard frm;
             // The wizard receives this form as well as the project manager.
-            frm = new frmNewEquipmentWizard(ProjectManager, this);
+            frm = new frmNewEquipmentWizard(_application, this);
             frm.StartPosition = FormStartPosition.CenterParent;
             // Passing this as owner makes the wizard modal to the library form and centres it over
             // it.
@@ -35,16 +35,16 @@ namespace AldaVio
         {
             // This handler checks the same AddEquipment permission as the new-equipment button,
             // and in spite of its name it opens the new-manufacturer dialog.
-            if (!PimsPermissions.HasPermission(this.ProjectManager.DataAccess.PermsCollection, this.ProjectManager, PermissionAccessType.AddEquipment))
+            if (!PimsPermissions.HasPermission(this._application.DataAccess.PermsCollection, this._application, PermissionAccessType.AddEquipment))
             {
                 XtraMessageBox.Show("You do not have the required permission.");
                 return;
             }
 
-            frmNewManufacturer frm = new frmNewManufacturer(this.ProjectManager);
+            frmNewManufacturer frm = new frmNewManufacturer(this._application);
             // AddNew attaches the new row to the shared manufacturers collection before the dialog
             // shows, so the row is in the collection whether or not the dialog saves it.
-            frm.Manufacturer = (Manufacturers)this.ProjectManager.DataAccess.GlobalManufacturersCollection.AddNew();
+            frm.Manufacturer = (Manufacturers)this._application.DataAccess.GlobalManufacturersCollection.AddNew();
             frm.StartPosition = FormStartPosition.CenterParent;
             frm.ShowDialog();
         }

@@ -120,8 +120,8 @@ namespace AldaVio
         {
             // Both permissions are required; holding only one of them still gives the denial
             // message.
-            Boolean canEditLibrary = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermsCollection.HasPermission(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, "EquipmentLibrary_Edit");
-            Boolean canEditPorts = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermsCollection.HasPermission(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, "EquipmentLibrary_EditPorts");
+            Boolean canEditLibrary = _application.DataAccess.PermsCollection.HasPermission(_application, "EquipmentLibrary_Edit");
+            Boolean canEditPorts = _application.DataAccess.PermsCollection.HasPermission(_application, "EquipmentLibrary_EditPorts");
 
             if (canEditLibrary && canEditPorts)
             {
@@ -131,7 +131,7 @@ namespace AldaVio
                 if (selEquipment == null)
                     return;
 
-                frmAddPorts portInput = new frmAddPorts(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, selEquipment.EquipmentGUID.Value, this);
+                frmAddPorts portInput = new frmAddPorts(_application, selEquipment.EquipmentGUID.Value, this);
                 portInput.ShowDialog(this);
                 // The port dialog is modal, so the buttons and ports refresh only after it closes
                 // and any edits are in place.
@@ -209,7 +209,7 @@ namespace AldaVio
 
             // Permissions are reapplied after each filter change, because a reload can replace the
             // entities they were set on.
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Identity.MyGroup, DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO);
+            _application.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(_application.Identity.MyGroup, DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO);
             UpdatePreview(IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument);
         }
         #endregion

@@ -24,13 +24,13 @@ namespace AldaVio
             {
                 // Both queries must use the same connection, because the join runs as one
                 // statement against one database.
-                eqMan.es.Connection.Name = m_VdDoc.LocalEquipmentConnection.Name;
-                eq.es.Connection.Name = m_VdDoc.LocalEquipmentConnection.Name;
+                eqMan.es.Connection.Name = _application.LocalEquipmentConnection.Name;
+                eq.es.Connection.Name = _application.LocalEquipmentConnection.Name;
             }
             else
             {
-                eqMan.es.Connection.Name = m_VdDoc.GlobalEquipmentConnection.Name;
-                eq.es.Connection.Name = m_VdDoc.GlobalEquipmentConnection.Name;
+                eqMan.es.Connection.Name = _application.GlobalEquipmentConnection.Name;
+                eq.es.Connection.Name = _application.GlobalEquipmentConnection.Name;
             }
 
             // The Or conjunction makes the Where below match a row when any one search column
@@ -111,14 +111,14 @@ namespace AldaVio
 
             // Localisation runs after every branch, including when neither checkbox is set and
             // nothing was reloaded.
-            m_VdDoc.DataAccess.Localizer.Localize(m_VdDoc.Settings.Culture, equipmentCollection);
+            _application.DataAccess.Localizer.Localize(_application.Settings.Culture, equipmentCollection);
             UpdateButtonStates();
-            UpdatePreview(_Application.ActiveDocument);
+            UpdatePreview(_application.ActiveDrawing);
         }
 
         private void DeleteClick(object sender, EventArgs e)
         {
-            if(!m_VdDoc.DataAccess.PermsCollection.VerifyPermission(m_VdDoc, "Equipment Library"))
+            if(!_application.DataAccess.PermsCollection.VerifyPermission(_application, "Equipment Library"))
             {
                 XtraMessageBox.Show("<unreadable>");
                 return;
@@ -149,7 +149,7 @@ namespace AldaVio
                 gridControl1.RefreshDataSource();
                 UpdateButtonStates();
                 if(chkShowPreview.Checked)
-                    UpdatePreview(_Application.ActiveDocument);
+                    UpdatePreview(_application.ActiveDrawing);
             }
         }
 
@@ -185,13 +185,13 @@ namespace AldaVio
         {
             // Both permission checks must pass before anything is deleted; the first failure shows
             // a message and stops.
-            if(!m_VdDoc.DataAccess.PermsCollection.VerifyPermission(m_VdDoc, "<unreadable>"))
+            if(!_application.DataAccess.PermsCollection.VerifyPermission(_application, "<unreadable>"))
             {
                 XtraMessageBox.Show("<unreadable>");
                 return;
             }
 
-            if(!m_VdDoc.DataAccess.PermsCollection.VerifyPermission(m_VdDoc, "<unreadable>"))
+            if(!_application.DataAccess.PermsCollection.VerifyPermission(_application, "<unreadable>"))
             {
                 XtraMessageBox.Show("<unreadable>");
                 return;

@@ -59,7 +59,7 @@ namespace AldaVio
 		private void OnAddSelectedEquipment(object sender, EventArgs e)
 		{
 			// A user level of zero cannot add to the shared library and only gets a message.
-			if (0 != (int)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.UserLevel)
+			if (0 != (int)_application.UserLevel)
 			{
 				Equipment _Row = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.Current as Equipment;
 				AddToGlobalLibrary(_Row, false);
@@ -86,7 +86,7 @@ namespace AldaVio
 				return 0;
 			}
 			ManufacturersCollection _Manufacturers = new ManufacturersCollection();
-			_Manufacturers.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalCommunityConnection.Name;
+			_Manufacturers.es.Connection.Name = _application.GlobalCommunityConnection.Name;
 			_Manufacturers.Query.Where(_Manufacturers.Query.ManufacturerName == _Manufacturer.ManufacturerName);
 			// The manufacturer is saved to the shared database only when no row there has the same
 			// name, so names act as the uniqueness key.
@@ -97,7 +97,7 @@ namespace AldaVio
 				_Manufacturers.Save();
 			}
 			EquipmentCollection _eV = new EquipmentCollection();
-			_eV.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.GlobalCommunityConnection.Name;
+			_eV.es.Connection.Name = _application.GlobalCommunityConnection.Name;
 			_eV.QueryReset();
 			// An item counts as a duplicate when name and manufacturer match, and separately when
 			// the GUID matches; either stops the copy.

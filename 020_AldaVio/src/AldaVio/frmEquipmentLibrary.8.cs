@@ -35,14 +35,14 @@ namespace AldaVio
 
             // In global mode the active database is the library itself, so there is no project to
             // copy into.
-            if ((int)_workspace.AppMode == (int)WorkspaceMode.Global)
+            if ((int)_application.AppMode == (int)WorkspaceMode.Global)
             {
                 message = xlate.TR(strings.CantDeleteEquipmentFromLibraryTableUseEquipmentImporter);
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, message, xlate.TR("שגיאה"));
                 return;
             }
 
-            if (!GlobalOperations.Authorization.AthorizeCollection(_workspace.DataAccess, _workspace, "EquipmentMangment"))
+            if (!GlobalOperations.Authorization.AthorizeCollection(_application.DataAccess, _application, "EquipmentMangment"))
             {
                 MessageBox.Show(strings.YouDontHaveAuthorization);
                 return;
@@ -59,7 +59,7 @@ namespace AldaVio
             // manufacturer rows.
             Manufacturers manu = equip.UpToManufacturersByFKManufacturer;
             ManufacturersCollection manrow = new ManufacturersCollection();
-            manrow.es.Connection.Name = _workspace.ActiveProject.ConnectionName;
+            manrow.es.Connection.Name = _application.ActiveProject.ConnectionName;
             manrow.Query.Where(manrow.Query.ManufacturerName == manu.ManufacturerName);
             // If no row loads, the library manufacturer entity is attached and marked Added so
             // Save inserts it into the project connection. Either way manrow[0] is the project
@@ -82,7 +82,7 @@ namespace AldaVio
                 return;
             }
 
-            frmIncomingSignalTypes f = new frmIncomingSignalTypes(_workspace);
+            frmIncomingSignalTypes f = new frmIncomingSignalTypes(_application);
 
             // Builds a distinct list of signal types from inputs and then outputs, in first-seen
             // order. Each type appears once in the mapping dialog even when many ports share it.
@@ -131,11 +131,11 @@ namespace AldaVio
             // library ports' types, and equip.Save() writes them back to the library.
             foreach (Inputs item in equip.InputsCollectionByFKEquip)
             {
-                item.Type = f.VGridControls.Rows[item.Type].Properties.Value.ToString();
+                item.Type = f.dictionaryView.Rows[item.Type].Properties.Value.ToString();
             }
             foreach (Outputs item in equip.OutputsCollectionByFkEquipment)
             {
-                item.Type = f.VGridControls.Rows[item.Type].Properties.Value.ToString();
+                item.Type = f.dictionaryView.Rows[item.Type].Properties.Value.ToString();
             }
             equip.Save();
 

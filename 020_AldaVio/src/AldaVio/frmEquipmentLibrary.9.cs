@@ -83,7 +83,7 @@ namespace AldaVio
 			}
 
 			//Create the preview block by calling the CreateBlock libraries prepared for this
-			CreateBlock blockGenerator = new CreateBlock(SettingsWorkspace);
+			CreateBlock blockGenerator = new CreateBlock(_application);
 			blockGenerator.ActiveDocument = doc;
 
 			//Get display properties
@@ -119,7 +119,7 @@ namespace AldaVio
 
 			// Settings are saved with the equipment record only when a project is open and the
 			// mapped-block tab is not shown.
-			if (grpControlLook.SelectedTabPage.Name != xtraTabPage_MappedBlock.Name && SettingsWorkspace.CurrentProjectLocation != null)
+			if (grpControlLook.SelectedTabPage.Name != xtraTabPage_MappedBlock.Name && _application.CurrentProjectLocation != null)
 			{
 				//Store the display properties with the equipment record
 				tempEquipmentRecord.DisplayParams = pInfo.ToString();
@@ -130,12 +130,12 @@ namespace AldaVio
 				// whatever was read.
 				if (string.IsNullOrEmpty(LastUserSelectedShapeMode))
 				{
-					LastUserSelectedShapeMode = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "EquipmentLibraryDefaultDisplayParams", string.Empty, SettingsWorkspace);
+					LastUserSelectedShapeMode = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "EquipmentLibraryDefaultDisplayParams", string.Empty, _application);
 					if (string.IsNullOrEmpty(LastUserSelectedShapeMode)) LastUserSelectedShapeMode = pInfo.ToString();
-					SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "EquipmentLibraryDefaultDisplayParams", pInfo.ToString(), SettingsWorkspace);
+					SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "EquipmentLibraryDefaultDisplayParams", pInfo.ToString(), _application);
 				}
 
-				string promptSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "EquipmentLibraryPromptForDefaultDisplayParams", bool.TrueString, SettingsWorkspace);
+				string promptSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "EquipmentLibraryPromptForDefaultDisplayParams", bool.TrueString, _application);
 				bool promptForDefaults = true;
 				// If the setting is missing, the default is the string "True". If the stored text
 				// cannot be parsed, TryParse sets promptForDefaults to false, so the prompt is
@@ -154,7 +154,7 @@ namespace AldaVio
 							System.Windows.Forms.MessageBoxButtons.YesNo,
 							System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
 					{
-						SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "EquipmentLibraryDefaultDisplayParams", pInfo.ToString(), SettingsWorkspace);
+						SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "EquipmentLibraryDefaultDisplayParams", pInfo.ToString(), _application);
 					}
 				}
 			}
@@ -202,7 +202,7 @@ namespace AldaVio
 			if (pInfo.BodyPenWidth >= 1d) pInfo.BodyPenWidth = pInfo.BodyPenWidth / 100d;
 
 			//Create the preview block by calling the CreateBlock libraries prepared for this
-			CreateBlock blockGenerator = new CreateBlock(SettingsWorkspace);
+			CreateBlock blockGenerator = new CreateBlock(_application);
 			blockGenerator.ActiveDocument = doc;
 
 			//in line block editing support added

@@ -67,17 +67,17 @@ namespace AldaVio
 
             this._application = application;
             this.Icon = application.Icon;
-            this._manufacturers = application.Catalog.Manufacturers;
+            this._manufacturers = application.DataAccess.GlobalManufacturersCollection;
 
             this._equipment = new AldaVio.GlobalDataAccess.EquipmentCollection();
-            ((esEntityCollection)this._equipment).es.Connection.Name = application.connection.Name;
+            ((esEntityCollection)this._equipment).es.Connection.Name = application.GlobalEquipmentConnection.Name;
             this._equipment.ListChanged += new ListChangedEventHandler(equipment_ListChanged);
 
             this._selectedEquipment = new AldaVio.GlobalDataAccess.EquipmentCollection();
-            ((esEntityCollection)this._selectedEquipment).es.Connection.Name = application.connection.Name;
+            ((esEntityCollection)this._selectedEquipment).es.Connection.Name = application.GlobalEquipmentConnection.Name;
 
             this._catalogEquipment = new AldaVio.GlobalDataAccess.EquipmentCollection();
-            ((esEntityCollection)this._catalogEquipment).es.Connection.Name = _application.GlobalConnection.Name;
+            ((esEntityCollection)this._catalogEquipment).es.Connection.Name = _application.GlobalCommunityConnection.Name;
 
             // The initial load runs before the grid columns and handlers below are set up, so the
             // first fill happens without them.
@@ -130,8 +130,8 @@ namespace AldaVio
             this.Load += new EventHandler(frmEquipmentLibrary_Load);
 
             //check permissions
-            application.Catalog.Permissions.SetPermissionsOnCollection(application.Identity.MyGroup, _manufacturers);
-            application.Catalog.Permissions.SetPermissionsOnCollection(application.Identity.MyGroup, _equipment);
+            application.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(application.Identity.MyGroup, _manufacturers);
+            application.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(application.Identity.MyGroup, _equipment);
         }
 
         
@@ -141,7 +141,7 @@ namespace AldaVio
             // permission-filtered list bound to the grid, so stencils are built even for rows the
             // user cannot see.
             EquipmentCollection allEquipment = new EquipmentCollection();
-            ((esEntityCollection)allEquipment).es.Connection.Name = _application.connection.Name;
+            ((esEntityCollection)allEquipment).es.Connection.Name = _application.GlobalEquipmentConnection.Name;
             ((esEntityCollection)allEquipment).LoadAll();
 
             int numEquipmentWithError = 0;

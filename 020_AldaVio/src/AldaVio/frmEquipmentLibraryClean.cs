@@ -24,7 +24,7 @@ namespace AldaVio
     {
         internal void UpdateLibraryButtons()
         {
-            if (hostApp.ActiveDrawing != null)
+            if (_application.ActiveDrawing != null)
             {
                 btnDrawingLibrary.Enabled = true;
             }
@@ -33,7 +33,7 @@ namespace AldaVio
                 btnDrawingLibrary.Enabled = false;
             }
 
-            if (GetCurrentProject(hostApp) != null)
+            if (GetCurrentProject(_application) != null)
             {
                 btnProjectLibrary.Enabled = true;
             }
@@ -56,7 +56,7 @@ namespace AldaVio
         {
         }
 
-        private void contextMenuLibrary_Opening(object sender, CancelEventArgs e) => PreparePopupMenu(popupMenuLibrary, this, hostApp);
+        private void contextMenuLibrary_Opening(object sender, CancelEventArgs e) => PreparePopupMenu(popupMenuLibrary, this, _application);
 
         private void OnLibraryItemActivated(object sender, EventArgs e)
         {
@@ -206,7 +206,7 @@ namespace AldaVio
                 // and a value that is not "True" or "False" makes bool.Parse throw.
                 if (bool.Parse(SettingsUtilities.GetProjectSetting(SettingsPaths.User, StringProtection.StringTable.Get(572716), true.ToString())))
                 {
-                    frmLibConcept concept = new frmLibConcept(hostApp);
+                    frmLibConcept concept = new frmLibConcept(_application);
                     ShowOwnedForm(concept, this);
                 }
                 UpdateEquipmentView(null, null);
@@ -232,7 +232,7 @@ namespace AldaVio
                 backgroundWorkerLoad.RunWorkerAsync();
             }
 
-            NotifyHost(hostApp);
+            NotifyHost(_application);
             ProcessPendingEvents();
             ApplyPermissions();
             // Grid focus and selection handlers are attached late so the loading steps above do
@@ -252,7 +252,7 @@ namespace AldaVio
         private void LoadSignalTypesAndConnectors()
         {
             SignalTypesCollection signalTypes = new SignalTypesCollection();
-            signalTypes.es.Connection.Name = (string)GetConnectionName(hostApp.GlobalEquipmentConnection);
+            signalTypes.es.Connection.Name = (string)GetConnectionName(_application.GlobalEquipmentConnection);
             signalTypes.QueryReset();
             signalTypes.LoadAll();
             signalTypes.Sort = StringProtection.StringTable.Get(572942);
@@ -260,16 +260,16 @@ namespace AldaVio
             // a collection.
             repositoryItemLookUpSignalTypes.DataSource = null;
             repositoryItemLookUpSignalTypes.DataSource = signalTypes;
-            ((PermissionsFunctions)GetPermissionsFunctions(hostApp.DataAccess)).SetPermissionsOnCollection((string)GetUserName(GetCurrentUser(hostApp)), signalTypes);
+            ((PermissionsFunctions)GetPermissionsFunctions(_application.DataAccess)).SetPermissionsOnCollection((string)GetUserName(GetCurrentUser(_application)), signalTypes);
 
             ConnectorsCollection connectors = new ConnectorsCollection();
-            connectors.es.Connection.Name = (string)GetConnectionName(hostApp.GlobalEquipmentConnection);
+            connectors.es.Connection.Name = (string)GetConnectionName(_application.GlobalEquipmentConnection);
             connectors.QueryReset();
             connectors.LoadAll();
             connectors.Sort = StringProtection.StringTable.Get(572962);
             repositoryItemLookUpConnectors.DataSource = null;
             repositoryItemLookUpConnectors.DataSource = connectors;
-            ((PermissionsFunctions)GetPermissionsFunctions(GetDataAccess(hostApp))).SetPermissionsOnCollection((string)GetUserName(GetCurrentUser(hostApp)), connectors);
+            ((PermissionsFunctions)GetPermissionsFunctions(GetDataAccess(_application))).SetPermissionsOnCollection((string)GetUserName(GetCurrentUser(_application)), connectors);
         }
     }
 }

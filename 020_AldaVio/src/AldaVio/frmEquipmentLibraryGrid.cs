@@ -23,6 +23,14 @@ namespace AldaVio
             InitializeComponent();
         }
 
+        public frmEquipmentLibraryGrid(Workspace ws) : this()
+        {
+            this.workspace = ws;
+            this.bbiAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.NEW);
+            this.bbiSaveAs.Visibility = BarItemVisibility.Always;
+            this.bbiSaveAs.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SaveEquipmentAs);
+        }
+
         #endregion
 
         #region overrides
@@ -127,7 +135,7 @@ namespace AldaVio
 
         private void NEW(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            frmNewEquipmentWizard dialog = new frmNewEquipmentWizard(this.workspace);
+            frmNewEquipmentWizard dialog = new frmNewEquipmentWizard(this.workspace, Guid.Empty);
             dialog.ShowDialog();
         }
 
@@ -238,8 +246,8 @@ namespace AldaVio
                 foreach (Equipment equip in ec)
                 {
                     count++;
-                    this.xtraScrollableControl1Card.EditValue = count;
-                    this.xtraScrollableControl1Card.Refresh();
+                    this.beiProgress.EditValue = count;
+                    this.beiProgress.Refresh();
                     System.Windows.Forms.Application.DoEvents();
 
                     // Clears the previous type's Where clauses; without it the conditions would
@@ -285,8 +293,8 @@ namespace AldaVio
                 }
             }
             // Clears the progress display once the run has finished.
-            this.xtraScrollableControl1Card.EditValue = 0;
-            this.xtraScrollableControl1Card.Refresh();
+            this.beiProgress.EditValue = 0;
+            this.beiProgress.Refresh();
             // Stays silent when nothing was removed.
             if (removedCount == 0)
             {

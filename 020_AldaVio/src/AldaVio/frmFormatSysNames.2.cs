@@ -19,12 +19,12 @@ namespace AldaVio
 
 		private void  moveEntryUpClick(object b, EventArgs c)
 		{
-			MoveItems(JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC, true);
+			MoveItems(gridView1, true);
 		}
 
 		private void  moveEntryDownClick(object b, EventArgs c)
 		{
-			MoveItems(JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC, false);
+			MoveItems(gridView1, false);
 		}
 		
 		// Collect the selected rows, swap their order value with the
@@ -124,7 +124,7 @@ namespace AldaVio
 		{
 			System.Text.StringBuilder strMask = new System.Text.StringBuilder();
 			System.Text.StringBuilder strFormat = new System.Text.StringBuilder();
-			AldaVio.ProjectFile.DAL.SysNameFormatMaster mast = (AldaVio.ProjectFile.DAL.SysNameFormatMaster) _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((System.Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+			AldaVio.ProjectFile.DAL.SysNameFormatMaster mast = (AldaVio.ProjectFile.DAL.SysNameFormatMaster) _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((System.Guid)lookUpEditFormat.EditValue);
 			
 			if (mast == null)
 				throw new ArgumentException(
@@ -158,7 +158,7 @@ namespace AldaVio
 		
 		private void ok_Click(object b, EventArgs c)
 		{
-			AldaVio.ProjectFile.DAL.SysNameFormatMaster mast = (AldaVio.ProjectFile.DAL.SysNameFormatMaster) _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((System.Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+			AldaVio.ProjectFile.DAL.SysNameFormatMaster mast = (AldaVio.ProjectFile.DAL.SysNameFormatMaster) _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((System.Guid)lookUpEditFormat.EditValue);
 			if (mast == null) 
 				throw new ArgumentException(
 					"frmFormatSysNames.cmbFormat_EditValueChanged: cmbFormat.EditValue cannot be null.");

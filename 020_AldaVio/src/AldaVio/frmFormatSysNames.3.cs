@@ -15,18 +15,18 @@ namespace AldaVio
         private void frmFormatSysNames_Load(object sender, EventArgs e)
         {
             // EditValue must hold a Guid; the cast throws if it is null or another type.
-            SysNameFormatMaster formatMaster = _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            SysNameFormatMaster formatMaster = _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)lookUpEditFormat.EditValue);
             if (formatMaster == null)
                 throw new ArgumentNullException(Strings.SysNameFormatNotSelected);
 
             // Columns are cleared so the grid builds them from the new data source, and
             // ChildViewLoad can then find them by field name.
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns.Clear();
+            gridView1.Columns.Clear();
 
             // Clearing the data source first makes the grid rebind even when the same collection
             // is assigned again.
-            this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = null;
-            this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = formatMaster.SysNameFormatDetailCollectionByFKSysNameFormatDetail;
+            this.gridControl1.DataSource = null;
+            this.gridControl1.DataSource = formatMaster.SysNameFormatDetailCollectionByFKSysNameFormatDetail;
 
             ChildViewLoad();
 
@@ -50,29 +50,29 @@ namespace AldaVio
             switch (Common.AccessFilter)
             {
                 case 3:
-                    DisableColumns(JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["SelectionOrder"]);
-                    DisableColumns(JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["HexPrefixFormatID"]);
-                    JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["HexPrefixFormatID"].Visible = false;
-                    JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["SelectionOrder"].Visible = false;
-                    NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Enabled = true;
+                    DisableColumns(gridView1.Columns["SelectionOrder"]);
+                    DisableColumns(gridView1.Columns["HexPrefixFormatID"]);
+                    gridView1.Columns["HexPrefixFormatID"].Visible = false;
+                    gridView1.Columns["SelectionOrder"].Visible = false;
+                    lookUpEditFormat.Enabled = true;
                     break;
                 default:
-                    DisableColumns(JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["RetainOnProject"]);
-                    JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["RetainOnProject"].Visible = false;
-                    NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Enabled = false;
+                    DisableColumns(gridView1.Columns["RetainOnProject"]);
+                    gridView1.Columns["RetainOnProject"].Visible = false;
+                    lookUpEditFormat.Enabled = false;
                     if (Common.AccessFilter == 9)
                     {
-                        NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Enabled = true;
+                        lookUpEditFormat.Enabled = true;
 
-                        DisableColumns(JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["SelectionOrder"]);
-                        JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["SelectionOrder"].ColumnEdit = JNIHCAAAKNIONIGOFLEHOAEHKEPKLKCLCKGP;
-                        JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["HexPrefixFormatID"].ColumnEdit = NCCIJEKCOFIDAJOMDPGFFPCLOELLBGMGFEGL;
+                        DisableColumns(gridView1.Columns["SelectionOrder"]);
+                        gridView1.Columns["SelectionOrder"].ColumnEdit = JNIHCAAAKNIONIGOFLEHOAEHKEPKLKCLCKGP;
+                        gridView1.Columns["HexPrefixFormatID"].ColumnEdit = repositoryItemComboBox1;
                     }
                     break;
 
             }
             
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["FormatName"].ColumnEdit = HLKPINDBMCMJLLMBHDJCMELCMJLCKGKOEIBM;
+            gridView1.Columns["FormatName"].ColumnEdit = HLKPINDBMCMJLLMBHDJCMELCMJLCKGKOEIBM;
             
         }
 
@@ -83,9 +83,9 @@ namespace AldaVio
         
         private void tsbSave_Click(object b, EventArgs c)
         {
-            // Looks up the format chosen in NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF again at save
+            // Looks up the format chosen in lookUpEditFormat again at save
             // time, so a change of selection after load saves the newly chosen format's parts.
-            SysNameFormatMaster formatMaster = _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            SysNameFormatMaster formatMaster = _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)lookUpEditFormat.EditValue);
             if (formatMaster == null)
                 throw new System.ArgumentException(Strings.SysNameFormatNotSelected);
 
@@ -98,7 +98,7 @@ namespace AldaVio
 
         private void tsbNew_Click(object sender, EventArgs e)
         {
-            SysNameFormatMaster formatMaster = _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            SysNameFormatMaster formatMaster = _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)lookUpEditFormat.EditValue);
             if (formatMaster == null)
                 throw new System.ArgumentException(Strings.SysNameFormatNotSelected);
 
@@ -108,7 +108,7 @@ namespace AldaVio
             _ws.DataAccess.ProjectSysNameFormatMasterCollection.AddNew();
             
             // Need to refresh child view in order to populate newly added rows
-            MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.RefreshDataSource();
+            gridControl1.RefreshDataSource();
         }
     }
 }

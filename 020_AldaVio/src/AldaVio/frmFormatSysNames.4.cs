@@ -15,10 +15,10 @@ namespace AldaVio
     {
         private void LoadFieldItems()
         {
-            this.NCCIJEKCOFIDAJOMDPGFFPCLOELLBGMGFEGL.Items.Clear();
+            this.repositoryItemComboBox1.Items.Clear();
             // The cast to Guid throws unless the lookup editor's EditValue holds a Guid, so a
             // format master must be selected before this runs.
-            SysNameFormatMaster byPkSysNameFormatMaster = this._ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid) this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            SysNameFormatMaster byPkSysNameFormatMaster = this._ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid) this.lookUpEditFormat.EditValue);
             if (byPkSysNameFormatMaster == null)
             {
                 throw new ArgumentNullException("SysNameFormatMaster cannot be null");
@@ -31,7 +31,7 @@ namespace AldaVio
                 {
                     continue;
                 }
-                this.NCCIJEKCOFIDAJOMDPGFFPCLOELLBGMGFEGL.Items.Add(detail.Field);
+                this.repositoryItemComboBox1.Items.Add(detail.Field);
             }
         }
 
@@ -62,7 +62,7 @@ namespace AldaVio
             {
                 return;
             }
-            string str = this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRowCellValue(e.RowHandle, "Field").ToString();
+            string str = this.gridView1.GetRowCellValue(e.RowHandle, "Field").ToString();
             // Rows for these parts get no editor, so their Format cell cannot be picked from the
             // list.
             if ((str == DataAccess.csNodeName) || (str == "System Number") || (str == "Field 3") || (str == "Field 4"))
@@ -70,7 +70,7 @@ namespace AldaVio
                 e.RepositoryItem = null;
                 return;
             }
-            e.RepositoryItem = this.NCCIJEKCOFIDAJOMDPGFFPCLOELLBGMGFEGL;
+            e.RepositoryItem = this.repositoryItemComboBox1;
         }
 
         private void CheckFormat_Click(object sender, EventArgs e)
@@ -99,7 +99,7 @@ namespace AldaVio
         {
             StringBuilder builder = new StringBuilder();
             StringBuilder builder2 = new StringBuilder();
-            SysNameFormatMaster byPkSysNameFormatMaster = this._ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid) this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            SysNameFormatMaster byPkSysNameFormatMaster = this._ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid) this.lookUpEditFormat.EditValue);
             if (byPkSysNameFormatMaster == null)
             {
                 throw new ArgumentNullException("SysNameFormatMaster cannot be null");
@@ -107,9 +107,9 @@ namespace AldaVio
             // The detail order follows the direction of the grid's first sort column, or ascending
             // when the grid is unsorted, so the example parts come out in the order shown in the
             // grid.
-            if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SortInfo.Count > 0)
+            if (this.gridView1.SortInfo.Count > 0)
             {
-                if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SortInfo[0].SortOrder == ColumnSortOrder.Ascending)
+                if (this.gridView1.SortInfo[0].SortOrder == ColumnSortOrder.Ascending)
                 {
                     ((esEntityCollection) byPkSysNameFormatMaster.SysNameFormatDetailCollectionByFKSysNameFormatDetail).Sort = "[Field] ASC";
                 }
@@ -165,9 +165,9 @@ namespace AldaVio
         protected override void Dispose(bool disposing)
         {
             // Only managed disposal releases this field, and only when it was created.
-            if (disposing && (this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null))
+            if (disposing && (this.components != null))
             {
-                this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

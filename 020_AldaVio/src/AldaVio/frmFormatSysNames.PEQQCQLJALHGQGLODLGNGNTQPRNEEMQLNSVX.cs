@@ -42,7 +42,7 @@ namespace AldaVio
             }
             // Importing a project into itself is refused, since a sync from a database to itself
             // has nothing to add.
-            if (projectFile.FullName == _ws.ProjectLocatorFile.FullName)
+            if (projectFile.FullName == _ws.CurrentProjectLocation.FullName)
             {
                 XtraMessageBox.Show(this, xlate.TR(StringProtection.StringTable.Get(227630)));
                 return;
@@ -87,7 +87,7 @@ namespace AldaVio
             masterCollection.LoadAll();
 
             SysNameFormatMasterCollection oldMastercollection = new SysNameFormatMasterCollection();
-            oldMastercollection.es.Connection.Name = _ws.Connection.Name;
+            oldMastercollection.es.Connection.Name = _ws.CurrentProjectConnection.Name;
             oldMastercollection.LoadAll();
 
             SysNameFormatDetailCollection detailCollection = new SysNameFormatDetailCollection();
@@ -95,7 +95,7 @@ namespace AldaVio
             detailCollection.LoadAll();
 
             SysNameFormatDetailCollection oldDetailcollection = new SysNameFormatDetailCollection();
-            oldDetailcollection.es.Connection.Name = _ws.Connection.Name;
+            oldDetailcollection.es.Connection.Name = _ws.CurrentProjectConnection.Name;
             oldDetailcollection.LoadAll();
 
             // One-way sync from the imported project's records into this project's collection;
@@ -114,7 +114,7 @@ namespace AldaVio
             cabledetailCollection.LoadAll();
 
             CableNoFormatDetailCollection cableOlddetailCollection = new CableNoFormatDetailCollection();
-            cableOlddetailCollection.es.Connection.Name = _ws.Connection.Name;
+            cableOlddetailCollection.es.Connection.Name = _ws.CurrentProjectConnection.Name;
             cableOlddetailCollection.LoadAll();
 
             // The cable master target is the shared DataAccess collection, not a freshly loaded
@@ -163,7 +163,7 @@ namespace AldaVio
                     return;
 
                 SysNameFormatMasterCollection collection = new SysNameFormatMasterCollection();
-                collection.es.Connection.Name = _ws.Connection.Name;
+                collection.es.Connection.Name = _ws.CurrentProjectConnection.Name;
                 // Format names are checked against the current project before the second prompt,
                 // so a duplicate name is rejected without asking for the format text.
                 collection.Query.Where(collection.Query.FormatName.Equal(newFormulaName));
@@ -189,10 +189,10 @@ namespace AldaVio
             if (e.Button.Kind != ButtonPredefines.Down)
                 return;
 
-            if (XtraMessageBox.Show(this, String.Format(xlate.TR(StringProtection.StringTable.Get(228652)), this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.Text), xlate.TR(StringProtection.StringTable.Get(228750)), MessageBoxButtons.YesNo) == DialogResult.No) return;
+            if (XtraMessageBox.Show(this, String.Format(xlate.TR(StringProtection.StringTable.Get(228652)), this.lookUpEditFormat.Text), xlate.TR(StringProtection.StringTable.Get(228750)), MessageBoxButtons.YesNo) == DialogResult.No) return;
             // The cast requires the editor's EditValue to hold a Guid. If the key is not found,
             // newMaster is null and the next line throws.
-            SysNameFormatMaster newMaster = _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)this.NCEMBCDELGNMEFHKOBEIMCFCNFPPJFDIIFLF.EditValue);
+            SysNameFormatMaster newMaster = _ws.DataAccess.ProjectSysNameFormatMasterCollection.FindByPrimaryKey((Guid)this.lookUpEditFormat.EditValue);
             // The record is only marked as deleted here; nothing in this method saves it.
             newMaster.MarkAsDeleted();
         }
@@ -205,7 +205,7 @@ namespace AldaVio
             // being null throws before that.
             if (e.Column.Name == StringProtection.StringTable.Get(228780))
             {
-                this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(228800), this.IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO[e.Value.ToString()]);
+                this.gridView1.SetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(228800), this.IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO[e.Value.ToString()]);
                 return;
             }
 
@@ -219,17 +219,17 @@ namespace AldaVio
         {
             // Convert.ToString turns a null or DBNull cell into an empty string, so empty cells
             // end here instead of failing the lookup below.
-            if (string.IsNullOrEmpty(Convert.ToString(this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetFocusedRowCellValue(StringProtection.StringTable.Get(228816)))))
+            if (string.IsNullOrEmpty(Convert.ToString(this.gridView1.GetFocusedRowCellValue(StringProtection.StringTable.Get(228816)))))
                 return;
 
             // Checking ContainsKey first keeps the indexer below from throwing for a value with no
             // entry.
-            if (!this.IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO.ContainsKey(Convert.ToString(this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetFocusedRowCellValue(StringProtection.StringTable.Get(228830)))))
+            if (!this.IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO.ContainsKey(Convert.ToString(this.gridView1.GetFocusedRowCellValue(StringProtection.StringTable.Get(228830)))))
                 return;
 
             // The key here comes from the display text, while the checks above used the raw cell
             // value; the two must agree for the lookup to succeed.
-            this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SetRowCellValue(this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.FocusedRowHandle, StringProtection.StringTable.Get(228844), this.IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO[this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetFocusedRowCellDisplayText(StringProtection.StringTable.Get(228860)).ToString()]);
+            this.gridView1.SetRowCellValue(this.gridView1.FocusedRowHandle, StringProtection.StringTable.Get(228844), this.IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO[this.gridView1.GetFocusedRowCellDisplayText(StringProtection.StringTable.Get(228860)).ToString()]);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

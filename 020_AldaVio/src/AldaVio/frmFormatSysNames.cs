@@ -152,7 +152,7 @@ namespace AldaVio
                     lookUpEditFormat.Text = format.FormatName;
                     // FormatDescription receives the format name here, not its description.
                     FormatDescription = format.FormatName;
-                    FormatGUID = (string)format.FormatGUID;
+                    FormatGUID = Convert.ToString(format.FormatGUID);
                 }
             }
 
@@ -181,12 +181,12 @@ namespace AldaVio
                 foreach (SysNameFormatMaster format in _ws.DataAccess.ProjectSysNameFormatMasterCollection)
                 {
                     //Fill Dictionary to Map GUID
-                    dictFormatGUIDs[format.FormatName] = (String)format.FormatGUID;
+                    dictFormatGUIDs[format.FormatName] = Convert.ToString(format.FormatGUID);
 
                     //Toggle format selection
                     if ((bool)format.SelectedFormat == true)
                     {
-                        FormatGUID = (String)format.FormatGUID;
+                        FormatGUID = Convert.ToString(format.FormatGUID);
                         lookUpEditFormat.Text = format.FormatName;
                     }
                 }
@@ -252,8 +252,8 @@ namespace AldaVio
             }
 
             // Captions
-            FormatGUID = (string)
-                _ws.DataAccess.ProjectSysNameFormatMasterCollection[index].FormatGUID;
+            FormatGUID = Convert.ToString(
+                _ws.DataAccess.ProjectSysNameFormatMasterCollection[index].FormatGUID);
 
             memoEdit1.Text = (string)
                 _ws.DataAccess.ProjectSysNameFormatMasterCollection[index].FormatDescription;                                  

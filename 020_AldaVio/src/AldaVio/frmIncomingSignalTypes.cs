@@ -36,6 +36,12 @@ namespace AldaVio
         private RepositoryItemComboBox riCmbSingaltypes;
         private Workspace workspace;
 
+        public frmIncomingSignalTypes(Workspace ws)
+        {
+            InitializeComponent();
+            this.workspace = ws;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {

@@ -28,6 +28,19 @@ namespace AldaVio
 
     private IContainer components;
 
+    /// <summary>
+    /// caption is the window title, whatToEnter the prompt above the editor, value the number
+    /// shown first.
+    /// </summary>
+    public frmInputNumber(string caption, string whatToEnter, int value)
+    {
+      this.InitializeComponent();
+      this.Text = caption;
+      this.lblPrompt.Text = whatToEnter;
+      this.spinValue.EditValue = value;
+      this.selectedValue = value;
+    }
+
     protected override void Dispose(bool disposing)
     {
       // The designer container is created lazily, so it may still be null.

@@ -5,5 +5,10 @@ namespace AldaVio
 
     public partial class frmLibConcept : DevExpress.XtraEditors.XtraForm
     {
+        public frmLibConcept(Workspace ws)
+        {
+            InitializeComponent();
+            workspace = ws;
+        }
     }
 }

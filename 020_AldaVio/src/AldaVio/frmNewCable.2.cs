@@ -205,8 +205,8 @@ namespace AldaVio
 
         public ProjectFile.DAL.Cables CableToWorkWith
         {
-            get { return CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK; }
-            set { CCHBJOPHEKKOIOKCDPGINBPCCECBIGNLPAHK = value; }
+            get { return _editCable; }
+            set { _editCable = value; }
         }
 
         #endregion

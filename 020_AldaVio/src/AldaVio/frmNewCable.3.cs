@@ -25,10 +25,10 @@ namespace AldaVio
             cboOutputs.Properties.Items.Clear();
 
             GlobalDataAccess.EquipmentCollection equipment = new GlobalDataAccess.EquipmentCollection();
-            equipment.es.Connection.Name = _workspace.GlobalEquipmentConnection.Name;
+            equipment.es.Connection.Name = _Workspace.GlobalEquipmentConnection.Name;
 
             SystemsCollection systems = new SystemsCollection();
-            systems.es.Connection.Name = _workspace.ProjectConnection.Name;
+            systems.es.Connection.Name = _Workspace.CurrentProjectConnection.Name;
 
             string equipmentTag = cboEquip.Text;
             if (string.IsNullOrEmpty(equipmentTag))
@@ -41,7 +41,7 @@ namespace AldaVio
                 return;
 
             GlobalDataAccess.ManufacturersCollection manufacturers = new GlobalDataAccess.ManufacturersCollection();
-            manufacturers.es.Connection.Name = _workspace.GlobalEquipmentConnection.Name;
+            manufacturers.es.Connection.Name = _Workspace.GlobalEquipmentConnection.Name;
             // Manufacturers are matched by name, not by ID, so a renamed manufacturer in either
             // database leaves the output list empty.
             manufacturers.Query.Where(manufacturers.Query.ManufacturerName == systems[0].Manufacturer);
@@ -72,10 +72,10 @@ namespace AldaVio
             cboInputs.Properties.Items.Clear();
 
             GlobalDataAccess.EquipmentCollection equipment = new GlobalDataAccess.EquipmentCollection();
-            equipment.es.Connection.Name = _workspace.GlobalEquipmentConnection.Name;
+            equipment.es.Connection.Name = _Workspace.GlobalEquipmentConnection.Name;
 
             SystemsCollection systems = new SystemsCollection();
-            systems.es.Connection.Name = _workspace.ProjectConnection.Name;
+            systems.es.Connection.Name = _Workspace.CurrentProjectConnection.Name;
 
             string equipmentTag = cboInputEquipment.Text;
             if (string.IsNullOrEmpty(equipmentTag))
@@ -86,7 +86,7 @@ namespace AldaVio
                 return;
 
             GlobalDataAccess.ManufacturersCollection manufacturers = new GlobalDataAccess.ManufacturersCollection();
-            manufacturers.es.Connection.Name = _workspace.GlobalEquipmentConnection.Name;
+            manufacturers.es.Connection.Name = _Workspace.GlobalEquipmentConnection.Name;
             manufacturers.Query.Where(manufacturers.Query.ManufacturerName == systems[0].Manufacturer);
             if (!manufacturers.Query.Load())
                 return;
@@ -111,60 +111,60 @@ namespace AldaVio
                 || string.IsNullOrEmpty(cboInputEquipment.Text)
                 || string.IsNullOrEmpty(cboInputs.Text))
             {
-                MessageDialog.Show(xlate.TR("Please provide a Cable Number..."));
+                DevExpress.XtraEditors.XtraMessageBox.Show(xlate.TR("Please provide a Cable Number..."));
                 return;
             }
 
-            CableNumberHelper cableNumber = new CableNumberHelper(_workspace);
+            CableNumberHelper cableNumber = new CableNumberHelper(_Workspace);
             // A non-empty suggestion is treated as a message to show, and it stops the flow before
             // any cable is built.
-            string suggestedCableNo = cableNumber.GetCableNoSuggestion(_workspace.DataAccess.CableNoFormatMasterCollection);
+            string suggestedCableNo = cableNumber.PreFlightMessage(_Workspace.DataAccess.CableNoFormatMasterCollection);
 
             if (!string.IsNullOrEmpty(suggestedCableNo))
             {
-                MessageDialog.Show(this, suggestedCableNo);
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, suggestedCableNo);
                 return;
             }
 
             GlobalDataAccess.SignalTypesCollection signalTypes = new GlobalDataAccess.SignalTypesCollection();
-            signalTypes.es.Connection.Name = _workspace.GlobalEquipmentConnection.Name;
+            signalTypes.es.Connection.Name = _Workspace.GlobalEquipmentConnection.Name;
             // The signal type comes from the selected output's Type, so the check fails until an
             // output has been picked in cboOutputs.
             signalTypes.Query.Where(signalTypes.Query.SignalType == textOutputType.Text);
             if (!signalTypes.Query.Load())
             {
-                MessageDialog.Show(this, xlate.TR("The selected cable type could not be found..."));
+                DevExpress.XtraEditors.XtraMessageBox.Show(this, xlate.TR("The selected cable type could not be found..."));
                 return;
             }
 
             // AddCableInfo runs before GetCableErrors, which takes _editCable by ref and reads the
             // cable being checked.
             CableToWorkWith = new Cables();
-            AddCableInfo();
+            StoreCableProperties();
 
-            CableNoFormatMasterCollection formats = _workspace.DataAccess.CableNoFormatMasterCollection;
+            CableNoFormatMasterCollection formats = _Workspace.DataAccess.CableNoFormatMasterCollection;
 
             string process = SettingsUtilities.GetProjectSetting(SettingsPaths.Project,
-                SettingsPaths.ProjectCableProcessItem, SettingsPaths.ProjectCableProcess, _workspace);
+                SettingsPaths.ProjectCableProcessItem, SettingsPaths.ProjectCableProcess, _Workspace);
             string tagPisition = SettingsUtilities.GetProjectSetting(SettingsPaths.Project,
-                SettingsPaths.ProjectTagPositionItem, SettingsPaths.ProjectTagPosition, _workspace);
+                SettingsPaths.ProjectTagPositionItem, SettingsPaths.ProjectTagPosition, _Workspace);
 
-            frmOptionCableAssignment frm = new frmOptionCableAssignment(_workspace);
+            frmOptionCableAssignment frm = new frmOptionCableAssignment(_Workspace);
 
-            _workspace.MainForm.SetStatusText(xlate.TR("Checking cable number..."));
+            _Workspace.MainForm.SetStatusText(xlate.TR("Checking cable number..."));
             // Besides classifying duplicates, this fills _sugestedNoList, which the duplicate
             // branches below read.
             CableErrors errors = cableNumber.GetCableErrors(
                 ref _editCable,
                 out _sugestedNoList,
-                _workspace.ProjectConnection.Name);
+                _Workspace.CurrentProjectConnection.Name);
 
             switch (errors)
             {
                 case CableErrors.None:
                     // formats[0] and signalTypes[0] assume at least one number format exists; the
                     // signal type list is known to be non-empty from the Load check above.
-                    _editCable.CableNo = cableNumber.GetNewCableNo(_editCable, formats[0], null, process, tagPisition, signalTypes[0]);
+                    _editCable.CableNo = cableNumber.BuildCableNoString(_editCable, formats[0], null, process, tagPisition, signalTypes[0]);
                     txtNumber.Text = CableToWorkWith.CableNo;
                     break;
                 case CableErrors.SourceExists:
@@ -180,7 +180,7 @@ namespace AldaVio
                     switch (frm.ReturnValue)
                     {
                         case frmOptionCableAssignment.CableOptions.NewNumber:
-                            _editCable.CableNo = cableNumber.GetNewCableNo(_editCable, formats[0], null, process, tagPisition, signalTypes[0]);
+                            _editCable.CableNo = cableNumber.BuildCableNoString(_editCable, formats[0], null, process, tagPisition, signalTypes[0]);
                             txtNumber.Text = CableToWorkWith.CableNo;
                             break;
                         case frmOptionCableAssignment.CableOptions.AllowDuplicates:
@@ -191,7 +191,7 @@ namespace AldaVio
                             break;
                         case frmOptionCableAssignment.CableOptions.ShowInDatabase:
                             // Opens the project cables grid and assigns no number to this cable.
-                            Commands.ShowProjectCablesGrid(_workspace);
+                            Commands.ShowProjectCablesGrid(_Workspace);
                             break;
                         case frmOptionCableAssignment.CableOptions.Cancel:
                             break;
@@ -201,7 +201,7 @@ namespace AldaVio
                     // When both ends clash, no new number is produced; txtNumber only shows what
                     // the cable already holds.
                     txtNumber.Text = CableToWorkWith.CableNo;
-                    MessageDialog.Show(xlate.TR("Sorry, I don´t know wich of them should be rejected..."));
+                    DevExpress.XtraEditors.XtraMessageBox.Show(xlate.TR("Sorry, I don´t know wich of them should be rejected..."));
                     break;
             }
         }

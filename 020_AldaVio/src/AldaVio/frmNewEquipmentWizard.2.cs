@@ -11,7 +11,7 @@ namespace AldaVio
         {
             // Clears any earlier error first, so a field that was too long and is now fixed loses
             // its mark.
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(c, "");
+            dxErrorProvider1.SetError(c, "");
 
             // Only length is checked. An empty field passes, and text of exactly MaxLength
             // characters is accepted.
@@ -19,7 +19,7 @@ namespace AldaVio
             {
                 // Flags the field as critical but does not set e.Cancel, so focus can still leave
                 // the field with the error showing.
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(c, string.Format((string)xlate.TR("Το κείμενο είναι πολύ μεγάλο. Το Όρισμα Native + 1 {0}"), MaxLength.ToString()), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+                dxErrorProvider1.SetError(c, string.Format((string)xlate.TR("Το κείμενο είναι πολύ μεγάλο. Το Όρισμα Native + 1 {0}"), MaxLength.ToString()), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                 return false;
             }
 
@@ -28,24 +28,24 @@ namespace AldaVio
 
         private void BC_Validating(object sender, CancelEventArgs e)
         {
-            CIDPOJPFINLBGCMHJNDNFLGEAHBCJMHCFJDK(CJFJNHMIGJPEOEBDMKNIHNCCNBOGOENJLEMA, 50);
+            valName(ctrlTextName, 50);
         }
 
         private void BE_Validating(object sender, CancelEventArgs e)
         {
-            if (!ValidateTextBase(PGGNNHDPJGHCIPEJAMGMHHBICFGIEOACFEKB, 50))
+            if (!ValidateTextBase(ctrlTextDescription, 50))
                 return;
         }
 
         private void BF_Validating(object sender, CancelEventArgs e)
         {
-            if (!ValidateTextBase(FEENMFLFFOOIPCBCEBCLDILMMOINEODLALJA, 50))
+            if (!ValidateTextBase(ctrlTextModel, 50))
                 return;
         }
 
         private void BJ_Validating(object sender, CancelEventArgs e)
         {
-            if (!ValidateTextBase(GLIAMFEFHAOENJDFCMPOEHDIDCMIIOPPAGBI, 255))
+            if (!ValidateTextBase(ctrlButtonImagePath, 255))
                 return;
         }
 
@@ -57,7 +57,7 @@ namespace AldaVio
 
         private void BI_Validating(object sender, CancelEventArgs e)
         {
-            if (!ValidateTextBase(NKHDBBJBHFNINBOJCLNPGJLAKDNPJJNBKIJA, 50))
+            if (!ValidateTextBase(ctrlTextAbbreviation, 50))
                 return;
         }
 
@@ -94,7 +94,7 @@ namespace AldaVio
             // path is stored unchanged.
             SelectedFile = SelectedFile.Replace(path, "Το αρχείο;");
 
-            GLIAMFEFHAOENJDFCMPOEHDIDCMIIOPPAGBI.Text = SelectedFile;
+            ctrlButtonImagePath.Text = SelectedFile;
         }
 
         private void Manufacturer_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
@@ -103,9 +103,9 @@ namespace AldaVio
             // Button 0 is skipped, and any other button opens the new-manufacturer form.
             if (e.Button.Index == 0)
                 return;
-            frm = new frmNewManufacturer(JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            frm = new frmNewManufacturer(m_app);
             // Passes the shared manufacturer list to the new form.
-            frm.Manufacturers = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GlobalManufacturersCollection;
+            frm.Manufacturers = m_app.DataAccess.GlobalManufacturersCollection;
             frm.ShowDialog();
         }
 
@@ -116,8 +116,8 @@ namespace AldaVio
         protected override void Dispose(bool disposing)
         {
             // Disposes this component only when called from Dispose(), not from the finalizer.
-            if (disposing && (OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null))
-                OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+            if (disposing && (components != null))
+                components.Dispose();
             base.Dispose(disposing);
         }
     }

@@ -29,6 +29,9 @@ namespace AldaVio
         private AldaVio.GlobalDataAccess.EquipmentCollection m_equipmentCollection = new AldaVio.GlobalDataAccess.EquipmentCollection();
         private AldaVio.GlobalDataAccess.EquipmentCollection m_equipmentNameCheck = new AldaVio.GlobalDataAccess.EquipmentCollection();
         private Guid m_PKManufacturer = Guid.Empty;
+        public frmNewEquipmentWizard(Workspace ws) : this(ws, Guid.Empty)
+        {
+        }
         public frmNewEquipmentWizard(Workspace ws, Guid pkManufacturer)
         {
             InitializeComponent();
@@ -52,15 +55,15 @@ namespace AldaVio
             m_equipmentCollection.es.Connection.Name = m_app.GlobalEquipmentConnection.Name;
             // The duplicate check and the manufacturer lookup at Finish read through ConnectionE,
             // while new equipment is saved through the global equipment connection.
-            m_equipmentNameCheck.es.Connection.Name = m_app.ConnectionE.Name;
+            m_equipmentNameCheck.es.Connection.Name = m_app.GlobalEquipmentConnection.Name;
             bsEquipment.DataSource = m_thisEquipmentRecord;
-            m_app.m_GlobalDataAccess.GlobalManufacturersCollection.QueryReset();
-            m_app.m_GlobalDataAccess.GlobalManufacturersCollection.LoadAll();
-            m_app.m_GlobalDataAccess.GlobalManufacturersCollection.Sort = "ManufacturerID ASC";
+            m_app.DataAccess.GlobalManufacturersCollection.QueryReset();
+            m_app.DataAccess.GlobalManufacturersCollection.LoadAll();
+            m_app.DataAccess.GlobalManufacturersCollection.Sort = "ManufacturerID ASC";
             // DataSource is set to null first so the binding refreshes against the reloaded
             // collection.
             bsManufacturers.DataSource = null;
-            bsManufacturers.DataSource = m_app.m_GlobalDataAccess.GlobalManufacturersCollection;
+            bsManufacturers.DataSource = m_app.DataAccess.GlobalManufacturersCollection;
             ctrlLookManufacturer.Properties.DataSource = null;
             ctrlLookManufacturer.Properties.DataSource = bsManufacturers;
             ctrlLookManufacturer.ForceInitialize();
@@ -100,10 +103,10 @@ namespace AldaVio
             if (!valName(ctrlTextName, 50))
                 return false;
 
-            if (!valLength(ctrlTextDescription, 50))
+            if (!ValidateTextBase(ctrlTextDescription, 50))
                 return false;
 
-            if (!valLength(ctrlTextModel, 50))
+            if (!ValidateTextBase(ctrlTextModel, 50))
                 return false;
 
             if (!valNotBlank(ctrlLookManufacturer))
@@ -175,7 +178,7 @@ namespace AldaVio
             // removed after selection is reported instead of saved against.
             Guid pkManufacturer = (Guid)ctrlLookManufacturer.EditValue;
             GlobalDataAccess.ManufacturersCollection q = new GlobalDataAccess.ManufacturersCollection();
-            q.es.Connection.Name = m_app.ConnectionE.Name;
+            q.es.Connection.Name = m_app.GlobalEquipmentConnection.Name;
             q.Query.Where(q.Query.ManuGUID == pkManufacturer);
 
             if (!q.Query.Load())

@@ -37,7 +37,7 @@ namespace AldaVio
 				// A folder that does not exist yet skips the file check and the wizard moves on.
 				if (Directory.Exists(this.txtFullProjectPath.Text))
 				{
-					LoadExistingFileList(this.txtFullProjectPath.Text, false);
+					SearchFolder(this.txtFullProjectPath.Text, false);
 					// Within an existing folder, a non-empty list asks the user whether to
 					// continue, while an empty list always sends the user back to the name page.
 					if (existingNames.Count > 0)
@@ -115,18 +115,18 @@ namespace AldaVio
 				}
 
 				this.txtPrefix.ErrorText = null;
-				PrepareDesignPage();
+				UpdateSummary();
 			}
 			else if (e.Page == this.projectLocationPage)
 			{
-				PrepareDesignPage();
+				UpdateSummary();
 			}
 
 			// The return here skips the remaining backward and option checks for forward moves off
 			// the design page.
 			if (e.PrevPage == this.projectLocationPage && e.Direction == DevExpress.XtraWizard.Direction.Forward)
 			{
-				this.simpleButton1.Enabled = true;
+				this.timer1.Enabled = true;
 				return;
 			}
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using AldaVio.ProjectFileFunctions;
@@ -27,7 +28,7 @@ namespace AldaVio
         #region Private Methods (3) 
 
         /// <summary>
-        /// Runs the whole creation synchronously on the UI thread and logs each step to memoLog.
+        /// Runs the whole creation synchronously on the UI thread and logs each step to textBox1.
         /// Any exception stops the remaining steps and is reported, not rethrown, so folders, the
         /// project file or the database made before the failure stay on disk.
         /// </summary>
@@ -36,7 +37,7 @@ namespace AldaVio
             // Disables the wizard's third child control while creation runs. The finally block
             // always re-enables it, on success, early return or exception.
             wizardControl1.Controls[2].Enabled = false;
-            memoLog.Clear();
+            textBox1.Clear();
 
             using (HourGlass hg = new HourGlass())
             {
@@ -63,17 +64,17 @@ namespace AldaVio
                     projectLocator = new ProjectLocatorFile();
                     projectLocator.DatabaseName = txtDBName.Text;
                     projectLocator.Plant = txtPlant.Text;
-                    projectLocator.DataSource = txtDBDataSource.Text;
+                    projectLocator.DatabaseHost = txtDBDataSource.Text;
                     projectLocator.DatabasePassword = txtDBPass.Text;
                     projectLocator.DatabasePath = folderNameFinal;
                     projectLocator.DatabaseUser = txtDBUser.Text;
                     projectLocator.FileName = txtProjectName.Text + ".wcp";
-                    projectLocator.ProjectGuid = Guid.NewGuid();
+                    projectLocator.GUID = Guid.NewGuid();
                     projectLocator.ProjectPath = folderName;
                     projectLocator.ProjectName = txtProjectName.Text;
                     projectLocator.DatabaseFileName = txtProjectName.Text + ".vdb3";
-                    projectLocator.UseLocalDatabase = cbUseWindowsAuthentication.Checked;
-                    projectLocator.UseWindowsSecurity = cbUseWindowsAuthentication.Checked;
+                    projectLocator.UseFileBasedDatabase = cbUseWindowsAuthentication.Checked;
+                    projectLocator.UseWindowsSecurity = cbDBInfo.Checked;
                     projectLocator.Save(projectLocator);
                     setOutputLine(xlate.TR("Project file created: ") + projectLocator.FileName);
 
@@ -116,8 +117,8 @@ namespace AldaVio
 
                     workspace.DataAccess.ProjectInfoCollection[0].DateCreated = DateTime.Now.Date;
                     workspace.DataAccess.ProjectInfoCollection[0].DateModified = DateTime.Now.Date;
-                    workspace.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID = projectLocator.ProjectGuid;
-                    workspace.DataAccess.ProjectInfoCollection[0].ProjectName = txtProjectName.Text;
+                    workspace.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID = projectLocator.GUID;
+                    workspace.DataAccess.ProjectInfoCollection[0].Name = txtProjectName.Text;
                     workspace.DataAccess.ProjectInfoCollection[0].ProjectLeadPerson = txtProjectLeadPerson.Text;
 
                     workspace.DataAccess.ProjectInfoCollection.Save();
@@ -164,7 +165,7 @@ namespace AldaVio
                     setOutputLine(xlate.TR("Finished Project Creation."));
                     // Raised last, so listeners see a project whose database, SysName and cable
                     // number data are already in place.
-                    workspace.OnCurrentProjectChanged(new WCCurrentProjectChangedEventArgs(workspace.CurrentProjectLocatorFile));
+                    workspace.OnCurrentProjectChanged(new WCCurrentProjectChangedEventArgs(workspace.CurrentProjectLocation));
                 }
                 catch (Exception ex)
                 {
@@ -187,8 +188,8 @@ namespace AldaVio
         /// </summary>
         private void setOutputLine(string outputTextLine)
         {
-            memoLog.AppendText(outputTextLine + "\r\n");
-            memoLog.ScrollToCaret();
+            textBox1.AppendText(outputTextLine + "\r\n");
+            textBox1.ScrollToCaret();
             Application.DoEvents();
         }
 
@@ -251,6 +252,78 @@ namespace AldaVio
             AllText = AllText.Replace("\r\nGO", "");
 
             return ExecuteSqlScript(AllText, projectLocatorFile, conn);
+        }
+
+        /// <summary>
+        /// Makes the local (VistaDB) project database file in the project's Database folder from
+        /// the project schema script that ships in the Database support folder.
+        /// </summary>
+        private void CreateLocalDatabase(string databaseFolder)
+        {
+            string databaseFile = Path.Combine(databaseFolder, projectLocator.DatabaseName);
+            string script = File.ReadAllText(Path.Combine(AldaVio.CommonPaths.Paths.GetSupportPath("Database"), "CreateProjectDatabase.sql"));
+            using (VistaDB.Provider.VistaDBConnection conn = new VistaDB.Provider.VistaDBConnection(VistaDB.DDA.VistaDBEngine.Connections.OpenDDA().CreateDatabase(databaseFile, false, null, 0, 0, false)))
+            using (VistaDB.Provider.VistaDBCommand cmd = new VistaDB.Provider.VistaDBCommand(script, conn))
+            {
+                cmd.ExecuteNonQuery();
+            }
+            setOutputLine(xlate.TR("Created local Project Database: ") + databaseFile);
+        }
+
+        /// <summary>
+        /// Connection to the server's master database with the wizard's server, user and password.
+        /// </summary>
+        private string BuildConnectionString()
+        {
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
+            builder.DataSource = txtDBDataSource.Text;
+            builder.InitialCatalog = "master";
+            builder.IntegratedSecurity = cbDBInfo.Checked;
+            if (!cbDBInfo.Checked)
+            {
+                builder.UserID = txtDBUser.Text;
+                builder.Password = txtDBPass.Text;
+            }
+            return builder.ConnectionString;
+        }
+
+        /// <summary>
+        /// Runs one batch on the connection; a SQL error is shown and gives false.
+        /// </summary>
+        private bool ExecuteSqlScript(string sql, ProjectLocatorFile projectLocatorFile, SqlConnection conn)
+        {
+            if (conn.State != ConnectionState.Open)
+            {
+                conn.Open();
+            }
+            command = new SqlCommand(sql, conn);
+            try
+            {
+                command.ExecuteNonQuery();
+            }
+            catch (SqlException ex)
+            {
+                setOutputLine(ex.Message);
+                return false;
+            }
+            return true;
+        }
+
+        private void InitializeConstants()
+        {
+            if (existingNames == null)
+            {
+                existingNames = new List<string>();
+            }
+        }
+
+        private static string CleanFileName(string fileName)
+        {
+            foreach (char c in Path.GetInvalidPathChars())
+            {
+                fileName = fileName.Replace(c.ToString(), "");
+            }
+            return fileName;
         }
 
         #endregion Private Methods 

@@ -104,10 +104,10 @@ namespace AldaVio
             {
                 // The return value of this call is discarded.
                 Pathing.GetUNCPath(txtProjectFolder.Text);
-                string path = OEODKOCMODGINNMNCFGCPMJJLNKHPGBCIDAD();
+                string path = GetNetworkPathWarning();
                 if (path != null)
                 {
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this, path, Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    XtraMessageBox.Show(this, path, Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
 
@@ -185,8 +185,8 @@ namespace AldaVio
         private void tmrStart_Tick(object sender, EventArgs e)
         {
             // Stops the timer first so the start-up routine runs only once.
-            simpleButton1.Enabled = false;
-            OKBFEJADLBFBGLBELEKLLLEPECHPDOBBAIOP();
+            timer1.Enabled = false;
+            CreateProject();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

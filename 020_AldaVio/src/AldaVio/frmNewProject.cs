@@ -80,6 +80,164 @@ namespace AldaVio
         private Timer timer1;
         private TextBox textBox1;
         private LayoutControlItem layoutControlItem13;
+        private TextEdit txtDescription;
+        private TextEdit txtProjectLeadPerson;
+        private TextEdit txtPlant;
+        private TextEdit txtPrefix;
+        private TextEdit txtFullProjectPath;
+        private TextEdit txtDBName;
+        private TextEdit txtDBDataSource;
+        private TextEdit txtDBUser;
+        private TextEdit txtDBPass;
+        private CheckEdit cbUseWindowsAuthentication;
+        private CheckEdit cbDBInfo;
+        private MemoEdit txtSummary;
+
+        /// <summary>
+        /// Six pages: welcome, project information, options (prefix), location and database,
+        /// summary and log, completion. Each page holds one layout with its editors one under
+        /// another.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.wizardControl1 = new WizardControl();
+            this.welcomeWizardPage1 = new WelcomeWizardPage();
+            this.projectInfoPage = new WizardPage();
+            this.wizardPage1 = new WizardPage();
+            this.projectLocationPage = new WizardPage();
+            this.logPage = new WizardPage();
+            this.completionWizardPage1 = new CompletionWizardPage();
+            this.dxValidationProvider1 = new DXValidationProvider(this.components);
+            this.bindingSource1 = new BindingSource(this.components);
+            this.timer1 = new Timer(this.components);
+            this.lblCaption = new LabelControl();
+            this.lblVersion = new LabelControl();
+            this.lblCopyRight = new LabelControl();
+            this.pictureBox2 = new PictureBox();
+            this.txtWelcome = new TextEdit();
+            this.layoutControl1 = new LayoutControl();
+            this.layoutControlGroup1 = new LayoutControlGroup();
+            this.layoutControl2 = new LayoutControl();
+            this.layoutControlGroup2 = new LayoutControlGroup();
+            this.layoutControl3 = new LayoutControl();
+            this.layoutControlGroup3 = new LayoutControlGroup();
+            this.txtProjectName = new TextEdit();
+            this.txtDescription = new TextEdit();
+            this.txtProjectLeadPerson = new TextEdit();
+            this.txtPlant = new TextEdit();
+            this.chkIsDemo = new CheckEdit();
+            this.lblDemo = new LabelControl();
+            this.chkCreateFolder = new CheckEdit();
+            this.txtPrefix = new TextEdit();
+            this.txtProjectFolder = new ButtonEdit();
+            this.txtFullProjectPath = new TextEdit();
+            this.chkCustomProDocLoc = new CheckEdit();
+            this.lblProDocLoc = new LabelControl();
+            this.txtProDocLoc = new ButtonEdit();
+            this.txtDBName = new TextEdit();
+            this.cbUseWindowsAuthentication = new CheckEdit();
+            this.cbDBInfo = new CheckEdit();
+            this.txtDBDataSource = new TextEdit();
+            this.txtDBUser = new TextEdit();
+            this.txtDBPass = new TextEdit();
+            this.txtSummary = new MemoEdit();
+            this.memoLog = new MemoEdit();
+            this.textBox1 = new TextBox();
+            this.simpleButton1 = new SimpleButton();
+            this.SuspendLayout();
+            // welcome page
+            this.lblCaption.Dock = DockStyle.Top;
+            this.lblCaption.Text = xlate.TR("New Project Wizard");
+            this.lblVersion.Dock = DockStyle.Top;
+            this.lblCopyRight.Dock = DockStyle.Bottom;
+            this.pictureBox2.Dock = DockStyle.Left;
+            this.pictureBox2.Width = 120;
+            this.txtWelcome.Dock = DockStyle.Top;
+            this.txtWelcome.Properties.ReadOnly = true;
+            this.welcomeWizardPage1.Text = xlate.TR("Welcome");
+            this.welcomeWizardPage1.Controls.AddRange(new Control[] { this.txtWelcome, this.lblVersion, this.lblCaption, this.lblCopyRight, this.pictureBox2 });
+            // project information page
+            this.layoutControl1.Dock = DockStyle.Fill;
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            this.layoutControlItem1 = this.layoutControlGroup1.AddItem(xlate.TR("Project name"), this.txtProjectName);
+            this.layoutControlItem2 = this.layoutControlGroup1.AddItem(xlate.TR("Description"), this.txtDescription);
+            this.layoutControlItem3 = this.layoutControlGroup1.AddItem(xlate.TR("Project lead"), this.txtProjectLeadPerson);
+            this.layoutControlItem4 = this.layoutControlGroup1.AddItem(xlate.TR("Plant"), this.txtPlant);
+            this.chkCreateFolder.Text = xlate.TR("Create project folder");
+            this.chkCreateFolder.Checked = true;
+            this.layoutControlItem5 = this.layoutControlGroup1.AddItem(string.Empty, this.chkCreateFolder);
+            this.chkIsDemo.Text = xlate.TR("Demo project");
+            this.layoutControlGroup1.AddItem(string.Empty, this.chkIsDemo);
+            this.lblDemo.Text = xlate.TR("Demo project");
+            this.layoutControlGroup1.AddItem(string.Empty, this.lblDemo);
+            this.emptySpaceItem1 = new EmptySpaceItem(this.layoutControlGroup1);
+            this.projectInfoPage.Text = xlate.TR("Project Information");
+            this.projectInfoPage.Controls.Add(this.layoutControl1);
+            // options page
+            this.layoutControl2.Dock = DockStyle.Fill;
+            this.layoutControl2.Root = this.layoutControlGroup2;
+            this.layoutControlItem6 = this.layoutControlGroup2.AddItem(xlate.TR("Prefix"), this.txtPrefix);
+            this.emptySpaceItem2 = new EmptySpaceItem(this.layoutControlGroup2);
+            this.wizardPage1.Text = xlate.TR("Options");
+            this.wizardPage1.Controls.Add(this.layoutControl2);
+            // location and database page
+            this.layoutControl3.Dock = DockStyle.Fill;
+            this.layoutControl3.Root = this.layoutControlGroup3;
+            this.layoutControlItem7 = this.layoutControlGroup3.AddItem(xlate.TR("Project folder"), this.txtProjectFolder);
+            this.txtFullProjectPath.Properties.ReadOnly = true;
+            this.layoutControlItem8 = this.layoutControlGroup3.AddItem(xlate.TR("Project path"), this.txtFullProjectPath);
+            this.chkCustomProDocLoc.Text = xlate.TR("Custom documents folder");
+            this.layoutControlItem9 = this.layoutControlGroup3.AddItem(string.Empty, this.chkCustomProDocLoc);
+            this.lblProDocLoc.Text = xlate.TR("Documents folder");
+            this.layoutControlGroup3.AddItem(string.Empty, this.lblProDocLoc);
+            this.layoutControlItem10 = this.layoutControlGroup3.AddItem(string.Empty, this.txtProDocLoc);
+            this.layoutControlItem11 = this.layoutControlGroup3.AddItem(xlate.TR("Database name"), this.txtDBName);
+            this.cbUseWindowsAuthentication.Text = xlate.TR("Local database");
+            this.cbUseWindowsAuthentication.Checked = true;
+            this.cbUseWindowsAuthentication.CheckedChanged += new EventHandler(this.cbUseWindowsAuthentication_CheckedChanged);
+            this.cbUseWindowsAuthentication.CheckedChanged += new EventHandler(this.txtProjectName_TextChanged);
+            this.layoutControlItem12 = this.layoutControlGroup3.AddItem(string.Empty, this.cbUseWindowsAuthentication);
+            this.layoutControlGroup3.AddItem(xlate.TR("Server"), this.txtDBDataSource);
+            this.cbDBInfo.Text = xlate.TR("Windows authentication");
+            this.layoutControlGroup3.AddItem(string.Empty, this.cbDBInfo);
+            this.layoutControlGroup3.AddItem(xlate.TR("User"), this.txtDBUser);
+            this.txtDBPass.Properties.PasswordChar = '*';
+            this.layoutControlGroup3.AddItem(xlate.TR("Password"), this.txtDBPass);
+            this.projectLocationPage.Text = xlate.TR("Location");
+            this.projectLocationPage.Controls.Add(this.layoutControl3);
+            // summary and log page
+            this.txtSummary.Dock = DockStyle.Top;
+            this.txtSummary.Height = 120;
+            this.txtSummary.Properties.ReadOnly = true;
+            this.memoLog.Dock = DockStyle.Top;
+            this.textBox1.Dock = DockStyle.Fill;
+            this.textBox1.Multiline = true;
+            this.textBox1.ReadOnly = true;
+            this.textBox1.ScrollBars = ScrollBars.Vertical;
+            this.simpleButton1.Dock = DockStyle.Bottom;
+            this.simpleButton1.Text = xlate.TR("Create");
+            this.simpleButton1.Visible = false;
+            this.logPage.Text = xlate.TR("Summary");
+            this.logPage.Controls.AddRange(new Control[] { this.textBox1, this.memoLog, this.txtSummary, this.simpleButton1 });
+            this.completionWizardPage1.Text = xlate.TR("Completed");
+            // wizard
+            this.wizardControl1.Dock = DockStyle.Fill;
+            this.wizardControl1.Pages.AddRange(new BaseWizardPage[] { this.welcomeWizardPage1, this.projectInfoPage, this.wizardPage1, this.projectLocationPage, this.logPage, this.completionWizardPage1 });
+            this.txtProjectName.TextChanged += new EventHandler(this.txtProjectName_TextChanged);
+            this.txtProjectName.Validating += new CancelEventHandler(this.txtProjectName_Validating);
+            this.txtDBName.DoubleClick += new EventHandler(this.txtDBName_DoubleClick);
+            this.timer1.Interval = 100;
+            this.timer1.Tick += new EventHandler(this.tmrStart_Tick);
+            // form
+            this.ClientSize = new System.Drawing.Size(640, 480);
+            this.Controls.Add(this.wizardControl1);
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = xlate.TR("New Project");
+            this.Load += new EventHandler(this.frmNewProject_Load);
+            this.Shown += new EventHandler(this.ThisForm_Shown);
+            this.ResumeLayout(false);
+        }
 
         public frmNewProject(Workspace ws)
         {
@@ -89,12 +247,12 @@ namespace AldaVio
             this.Icon = workspace.ProgramIcon;
             // Handlers are wired after InitializeComponent so the controls exist; wiring them
             // again elsewhere would make each event fire twice.
-            wizardControl1.SelectedPageChanging += wizardControl1_SelectedPageChanging;
+            wizardControl1.SelectedPageChanging += TitleBottomText;
             wizardControl1.SelectedPageChanged += wizardControl1_SelectedPageChanged;
             wizardControl1.CancelClick += wizardControl1_CancelClick;
             txtProjectFolder.ButtonPressed += txtProjectFolder_ButtonPressed;
-            txtProjectFolder.Validating += txtProjectFolder_Validating;
-            txtProjectFolder.EditValueChanged += txtProjectFolder_EditValueChanged;
+            txtProjectFolder.Validating += CheckName_TextChanged;
+            txtProjectFolder.EditValueChanged += CheckPath_TextChanged;
             txtProDocLoc.ButtonPressed += txtProDocLoc_ButtonPressed;
 
             chkCreateFolder.Enabled = true;

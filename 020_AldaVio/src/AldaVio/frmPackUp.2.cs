@@ -15,7 +15,7 @@ namespace AldaVio
             InitializeComponent();
             workspace = ws;
             this.Text = xlate.TR("Pack Up Wizard");
-            txtFolder.Text = ws.ProjectLocator.ProjectPath ;
+            txtFolder.Text = ws.CurrentProjectLocation.ProjectPath ;
         }
         
         private void frmPackUp_Load(object sender, EventArgs e)
@@ -111,7 +111,7 @@ namespace AldaVio
                         ofd.RestoreDirectory = true;
                         // The dialog opens at the project path so the archive defaults to sitting
                         // beside the project.
-                        ofd.FileName = workspace.ProjectLocator.ProjectPath;
+                        ofd.FileName = workspace.CurrentProjectLocation.ProjectPath;
                         ofd.DefaultExt = "Zip Archives (*.zip) |*.zip";
                         ofd.Filter = "Zip Archives (*.zip) |*.zip";
                         // Cancelling the dialog keeps the current location text.
@@ -128,10 +128,10 @@ namespace AldaVio
             chkOption.Enabled = chkEnableFolder.Checked;
             if (chkEnableFolder.Checked)
             {
-                String path = workspace.ProjectLocator.ProjectPath;
+                String path = workspace.CurrentProjectLocation.ProjectPath;
                 // The default name is built from the project, e.g. path C:\Proj and name Demo give
                 // C:\Proj\Demo_Update.zip.
-                txtFolder.Text = path + @"\" + workspace.ProjectLocator.ProjectName + "_Update.zip";
+                txtFolder.Text = path + @"\" + workspace.CurrentProjectLocation.ProjectName + "_Update.zip";
             }
             else
                 txtFolder.Text = null;
@@ -152,7 +152,7 @@ namespace AldaVio
             // Controls[2] depends on the wizard's child order; it stays disabled while
             // CreatePackage runs on the UI thread.
             wizardControl.Controls[2].Enabled = false;
-            CreatePackage();
+            SetUp();
             wizardControl.Controls[2].Enabled = true;
             optionsPage.Text = xlate.TR("Package Complete...");
         }

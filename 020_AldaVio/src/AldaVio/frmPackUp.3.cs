@@ -39,9 +39,9 @@ namespace AldaVio
             AddToProgressBars("Looking for the reserved file names...");
 
             string reservedFile = null;
-            if (File.Exists(Path.Combine(workspace.CurrentProjectLocation, "vecReservedFileNames.xml")))
+            if (File.Exists(Path.Combine(workspace.CurrentProjectLocation.ProjectPath, "vecReservedFileNames.xml")))
             {
-                reservedFile = Path.Combine(workspace.CurrentProjectLocation, "vecReservedFileNames.xml");
+                reservedFile = Path.Combine(workspace.CurrentProjectLocation.ProjectPath, "vecReservedFileNames.xml");
             }
             else
             {
@@ -57,7 +57,7 @@ namespace AldaVio
 
                 try
                 {
-                    reservedFile = Path.Combine(workspace.CurrentProjectLocation, "vecReservedFileNames.xml");
+                    reservedFile = Path.Combine(workspace.CurrentProjectLocation.ProjectPath, "vecReservedFileNames.xml");
                     File.Copy(sourceFile, reservedFile);
                     AddToProgressBars("Reserved file names copied to the project.");
                 }
@@ -82,7 +82,7 @@ namespace AldaVio
             {
                 AddToProgressBars("Please wait while zipping the project.");
                 FolderZipper.ZipUtilities.ZipProgressGross += new ProgressHandler(syncProgressBar);
-                FolderZipper.ZipUtilities.CreateZip(workspace.CurrentProjectLocation.ToString(),
+                FolderZipper.ZipUtilities.ZipProjectFolder(workspace.CurrentProjectLocation.ProjectPath,
                     txtFolder.Text, null, chkOption.Checked);
                 AddToProgressBars("Compress successful!");
                 HiClient.DeleteRootFiles(workspace.CurrentProjectLocation);
@@ -92,7 +92,7 @@ namespace AldaVio
             {
                 // when it checked out also change lock status in DB
                 workspace.DataAccess.ProjectInfoCollection[0].CheckedOut = true;
-                workspace.DataAccess.ProjectInfoCollection[0].Lock = "Locked by " + Environment.MachineName + Environment.UserName;
+                workspace.DataAccess.ProjectInfoCollection[0].CheckedOutBy = "Locked by " + Environment.MachineName + Environment.UserName;
 
                 workspace.DataAccess.ProjectInfoCollection[0].ExpectedReturnDate = Convert.ToDateTime(dateEdit.DateTime);
 
@@ -104,7 +104,7 @@ namespace AldaVio
                 (xlate.TR("Would you like to open the project folder?"),
                  "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk))
             {
-                System.Diagnostics.Process.Start(Path.GetDirectoryName(workspace.CurrentProjectLocation.ToString()));
+                System.Diagnostics.Process.Start(Path.GetDirectoryName(workspace.CurrentProjectLocation.FullName));
             }
 
             packageComplete = true;
@@ -121,7 +121,7 @@ namespace AldaVio
         #endregion
 
         #region mainProgressBar(object sender, DALProgressEventArgs e)
-        private void mainProgressBar(object sender, DALProgressEventArgs e)
+        private void mainProgressBar(object sender, AldaVio.GlobalDataAccess.DALProgressEventArgs e)
         {
             if (e.val <= e.max)
             {
@@ -134,7 +134,7 @@ namespace AldaVio
         #endregion
 
         #region messageProgressBar(object sender, DALProgressEventArgs e)
-        private void messageProgressBar(object sender, DALProgressEventArgs e)
+        private void messageProgressBar(object sender, AldaVio.GlobalDataAccess.DALProgressEventArgs e)
         {
             if (e.val <= e.max)
             {
@@ -168,7 +168,7 @@ namespace AldaVio
             DrawingsCollection dwgCollExport = new DrawingsCollection();
 
             #region Change connection string with new ProjectName
-            dwgCollExport.es.Connection.Name = workspace.ProjectName;
+            dwgCollExport.es.Connection.Name = workspace.CurrentProjectLocation.ProjectName;
             #endregion
 
             if (dwgCollExport.LoadAll())

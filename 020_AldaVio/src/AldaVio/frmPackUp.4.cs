@@ -39,15 +39,15 @@ namespace AldaVio
 
             AldaVio.GlobalDataAccess.SyncDirection direction = AldaVio.GlobalDataAccess.SyncDirection.Export;
             AldaVio.GlobalDataAccess.wcSynchronizer synchronizer = new AldaVio.GlobalDataAccess.wcSynchronizer();
-            synchronizer.SyncProgressGross += new AldaVio.GlobalDataAccess.DALSyncProgressHandler(OnOverallSyncProgress);
-            synchronizer.SyncProgressFine += new AldaVio.GlobalDataAccess.DALSyncProgressHandler(OnTableSyncProgress);
+            synchronizer.SyncProgressGross += new AldaVio.GlobalDataAccess.DALSyncProgressHandler(mainProgressBar);
+            synchronizer.SyncProgressFine += new AldaVio.GlobalDataAccess.DALSyncProgressHandler(messageProgressBar);
 
-            string setting = Paths.GetSetting(SettingsPaths.Application, "", "");
+            string setting = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "", "");
             // An empty or whitespace-only application setting selects the local global connection.
             // Any other value selects the non-local one.
             bool useLocal = setting.Trim().Equals("");
 
-            synchronizer.SynchronizeAll(((DataAccess)workspace.GlobalData).GetGlobalConnection(useLocal), remoteConn, null, null, direction, AldaVio.GlobalDataAccess.ConflictDirective.Fail);
+            synchronizer.SynchronizeAll(((DataAccess)workspace.DataAccess).GetGlobalConnection(useLocal), remoteConn, null, null, direction, AldaVio.GlobalDataAccess.ConflictDirective.Fail);
 
             esConfigSettings.ConnectionInfo.Connections.Remove(remoteConn);
         }

@@ -13,24 +13,6 @@ namespace AldaVio
 {
     public partial class frmPrintManager2 : DevExpress.XtraEditors.XtraForm
     {
-        #region Enums
-        public enum PrintArea
-        {
-            WIREFRAME,
-            CUSTOM
-        };
-        public enum Orientation 
-        { 
-            Landscape, 
-            Portrait 
-        }
-        public enum Plot
-        {
-            ALL,
-            SELECTION,
-            CURRENT
-        }
-        #endregion
 
         #region Private Methods
 

@@ -50,6 +50,17 @@ namespace AldaVio
 
         #endregion PROPERTIES
 
+        public frmProjectCablesGrid(Workspace app)
+        {
+            InitializeComponent();
+            mApp = app;
+        }
+
+        public frmProjectCablesGrid(Workspace app, AldaVio.ProjectFileFunctions.ProjectLocatorConnectionElement conn) : this(app)
+        {
+            mSelectedConnection = conn.ConnectionElement;
+        }
+
         #region METHODS
 
         /// <summary>
@@ -175,29 +186,29 @@ namespace AldaVio
 
                     this.Collection = mApp.DataAccess.CablesCollection;
                     // New cables can only be added from the project view.
-                    bbiNew.ItemClick += new ItemClickEventHandler(OnProjectCablesToolBarNewClick);
+                    bbiAdd.ItemClick += new ItemClickEventHandler(OnProjectCablesToolBarNewClick);
                     // To allow the user to do dynamic searching on the grid
-                    gridView.OptionsView.ShowAutoFilterRow = true;
+                    gridView1.OptionsView.ShowAutoFilterRow = true;
 
                     LoadNamedPaths();
 
-                    gridView.Columns[mApp.DataAccess.CablesCollection.Query.CableTypeManu.ToString()].ColumnEdit = riCableTypeManufacturerLookUp;
-                    gridView.Columns[mApp.DataAccess.CablesCollection.Query.CableType.ToString()].ColumnEdit = riCableTypes;
-                    gridView.Columns[mApp.DataAccess.CablesCollection.Query.SRCSys.ToString()].ColumnEdit = riSources;
+                    gridView1.Columns[mApp.DataAccess.CablesCollection.Query.CableTypeManu.ToString()].ColumnEdit = riCableTypeManufacturerLookUp;
+                    gridView1.Columns[mApp.DataAccess.CablesCollection.Query.CableType.ToString()].ColumnEdit = riCableTypes;
+                    gridView1.Columns[mApp.DataAccess.CablesCollection.Query.SRCSys.ToString()].ColumnEdit = riSources;
                     // Source and destination system columns share one editor, because both pick
                     // from the same project systems list.
-                    gridView.Columns[mApp.DataAccess.CablesCollection.Query.DestSys.ToString()].ColumnEdit = riSources;
-                    gridView.Columns[mApp.DataAccess.CablesCollection.Query.SRCPin.ToString()].ColumnEdit = riCableFromSystems;
-                    gridView.Columns[mApp.DataAccess.CablesCollection.Query.DestPin.ToString()].ColumnEdit = riDestinations;
-                    gridView.Columns[mApp.DataAccess.CablesCollection.Query.NamedPath.ToString()].ColumnEdit = riEquipmentNameLookUp;
+                    gridView1.Columns[mApp.DataAccess.CablesCollection.Query.DestSys.ToString()].ColumnEdit = riSources;
+                    gridView1.Columns[mApp.DataAccess.CablesCollection.Query.SRCPin.ToString()].ColumnEdit = riCableFromSystems;
+                    gridView1.Columns[mApp.DataAccess.CablesCollection.Query.DestPin.ToString()].ColumnEdit = riDestinations;
+                    gridView1.Columns[mApp.DataAccess.CablesCollection.Query.NamedPath.ToString()].ColumnEdit = riEquipmentNameLookUp;
 
-                    gridView.Columns[mApp.DataAccess.CablesCollection.Query.User1.ToString()].Caption = "User 1";
-                    gridView.Columns[mApp.DataAccess.CablesCollection.Query.User2.ToString()].Caption = "User 2";
-                    gridView.Columns[mApp.DataAccess.CablesCollection.Query.User3.ToString()].Caption = "User 3";
-                    gridView.Columns[mApp.DataAccess.CablesCollection.Query.User4.ToString()].Caption = "User 4";
+                    gridView1.Columns[mApp.DataAccess.CablesCollection.Query.User1.ToString()].Caption = "User 1";
+                    gridView1.Columns[mApp.DataAccess.CablesCollection.Query.User2.ToString()].Caption = "User 2";
+                    gridView1.Columns[mApp.DataAccess.CablesCollection.Query.User3.ToString()].Caption = "User 3";
+                    gridView1.Columns[mApp.DataAccess.CablesCollection.Query.User4.ToString()].Caption = "User 4";
 
                     // to catch when the Cell changes so the cable length can be calculated
-                    gridView.CellValueChanged +=new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(gridView_CellValueChanged);
+                    gridView1.CellValueChanged +=new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(gridView_CellValueChanged);
 
                     // A checked-out project opens read-only.
                     if (mApp.DataAccess.ProjectInfoCollection[0].CheckedOut.Value) this.ReadOnly = true;
@@ -209,46 +220,46 @@ namespace AldaVio
             CablesCollection cables = new CablesCollection();
 
             // Identifier and cable-number prefix and suffix columns are kept off screen.
-            gridView.Columns[mApp.DataAccess.CablesCollection.Query.RepGUID.ToString()].Visible = false;
-            gridView.Columns[mApp.DataAccess.CablesCollection.Query.CableGUID.ToString()].Visible = false;
-            gridView.Columns[mApp.DataAccess.CablesCollection.Query.CableID.ToString()].Visible = false;
-            gridView.Columns[mApp.DataAccess.CablesCollection.Query.CableNoPrefix.ToString()].Visible = false;
-            gridView.Columns[mApp.DataAccess.CablesCollection.Query.CableNoSuffix.ToString()].Visible = false;
+            gridView1.Columns[mApp.DataAccess.CablesCollection.Query.RepGUID.ToString()].Visible = false;
+            gridView1.Columns[mApp.DataAccess.CablesCollection.Query.CableGUID.ToString()].Visible = false;
+            gridView1.Columns[mApp.DataAccess.CablesCollection.Query.CableID.ToString()].Visible = false;
+            gridView1.Columns[mApp.DataAccess.CablesCollection.Query.CableNoPrefix.ToString()].Visible = false;
+            gridView1.Columns[mApp.DataAccess.CablesCollection.Query.CableNoSuffix.ToString()].Visible = false;
 
             // The identity and endpoint columns share one background and text colour.
-            gridView.Columns[cables.Query.CableNo.ToString()].AppearanceCell.BackColor = Color.Linen;
-            gridView.Columns[cables.Query.SRCSys.ToString()].AppearanceCell.BackColor = Color.Linen;
-            gridView.Columns[cables.Query.SRCPin.ToString()].AppearanceCell.BackColor = Color.Linen;
-            gridView.Columns[cables.Query.SRCLoc.ToString()].AppearanceCell.BackColor = Color.Linen;
-            gridView.Columns[cables.Query.SRCConn.ToString()].AppearanceCell.BackColor = Color.Linen;
-            gridView.Columns[cables.Query.SRCAlias.ToString()].AppearanceCell.BackColor = Color.Linen;
-            gridView.Columns[cables.Query.DSTAlias.ToString()].AppearanceCell.BackColor = Color.Linen;
-            gridView.Columns[cables.Query.DestSys.ToString()].AppearanceCell.BackColor = Color.Linen;
-            gridView.Columns[cables.Query.DestPin.ToString()].AppearanceCell.BackColor = Color.Linen;
-            gridView.Columns[cables.Query.DestLoc.ToString()].AppearanceCell.BackColor = Color.Linen;
-            gridView.Columns[(string)cables.Query.DestConn].AppearanceCell.BackColor = Color.Linen;
+            gridView1.Columns[cables.Query.CableNo.ToString()].AppearanceCell.BackColor = Color.Linen;
+            gridView1.Columns[cables.Query.SRCSys.ToString()].AppearanceCell.BackColor = Color.Linen;
+            gridView1.Columns[cables.Query.SRCPin.ToString()].AppearanceCell.BackColor = Color.Linen;
+            gridView1.Columns[cables.Query.SRCLoc.ToString()].AppearanceCell.BackColor = Color.Linen;
+            gridView1.Columns[cables.Query.SRCConn.ToString()].AppearanceCell.BackColor = Color.Linen;
+            gridView1.Columns[cables.Query.SRCAlias.ToString()].AppearanceCell.BackColor = Color.Linen;
+            gridView1.Columns[cables.Query.DSTAlias.ToString()].AppearanceCell.BackColor = Color.Linen;
+            gridView1.Columns[cables.Query.DestSys.ToString()].AppearanceCell.BackColor = Color.Linen;
+            gridView1.Columns[cables.Query.DestPin.ToString()].AppearanceCell.BackColor = Color.Linen;
+            gridView1.Columns[cables.Query.DestLoc.ToString()].AppearanceCell.BackColor = Color.Linen;
+            gridView1.Columns[(string)cables.Query.DestConn].AppearanceCell.BackColor = Color.Linen;
 
-            gridView.Columns[cables.Query.CableNo.ToString()].AppearanceCell.ForeColor = Color.Black;
-            gridView.Columns[cables.Query.SRCSys.ToString()].AppearanceCell.ForeColor = Color.Black;
-            gridView.Columns[cables.Query.SRCPin.ToString()].AppearanceCell.ForeColor = Color.Black;
-            gridView.Columns[cables.Query.SRCLoc.ToString()].AppearanceCell.ForeColor = Color.Black;
-            gridView.Columns[cables.Query.SRCConn.ToString()].AppearanceCell.ForeColor = Color.Black;
-            gridView.Columns[cables.Query.SRCAlias.ToString()].AppearanceCell.ForeColor = Color.Black;
-            gridView.Columns[cables.Query.DSTAlias.ToString()].AppearanceCell.ForeColor = Color.Black;
-            gridView.Columns[cables.Query.DestSys.ToString()].AppearanceCell.ForeColor = Color.Black;
-            gridView.Columns[cables.Query.DestPin.ToString()].AppearanceCell.ForeColor = Color.Black;
-            gridView.Columns[cables.Query.DestLoc.ToString()].AppearanceCell.ForeColor = Color.Black;
-            gridView.Columns[(string)cables.Query.DestConn].AppearanceCell.ForeColor = Color.Black;
+            gridView1.Columns[cables.Query.CableNo.ToString()].AppearanceCell.ForeColor = Color.Black;
+            gridView1.Columns[cables.Query.SRCSys.ToString()].AppearanceCell.ForeColor = Color.Black;
+            gridView1.Columns[cables.Query.SRCPin.ToString()].AppearanceCell.ForeColor = Color.Black;
+            gridView1.Columns[cables.Query.SRCLoc.ToString()].AppearanceCell.ForeColor = Color.Black;
+            gridView1.Columns[cables.Query.SRCConn.ToString()].AppearanceCell.ForeColor = Color.Black;
+            gridView1.Columns[cables.Query.SRCAlias.ToString()].AppearanceCell.ForeColor = Color.Black;
+            gridView1.Columns[cables.Query.DSTAlias.ToString()].AppearanceCell.ForeColor = Color.Black;
+            gridView1.Columns[cables.Query.DestSys.ToString()].AppearanceCell.ForeColor = Color.Black;
+            gridView1.Columns[cables.Query.DestPin.ToString()].AppearanceCell.ForeColor = Color.Black;
+            gridView1.Columns[cables.Query.DestLoc.ToString()].AppearanceCell.ForeColor = Color.Black;
+            gridView1.Columns[(string)cables.Query.DestConn].AppearanceCell.ForeColor = Color.Black;
 
-            gridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(gridView_CellValueChanged);
+            gridView1.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(gridView_CellValueChanged);
 
             ConfigureGrid();
             // Assigned after ConfigureGrid, so this editor is the one left on the named path
             // column, replacing the one set earlier in this method.
-            gridView.Columns[mApp.DataAccess.CablesCollection.Query.NamedPath.ToString()].ColumnEdit = riNamedPaths;
+            gridView1.Columns[mApp.DataAccess.CablesCollection.Query.NamedPath.ToString()].ColumnEdit = riNamedPaths;
             xlate.xLateForm(this);
 
-            gridView.OptionsView.ColumnAutoWidth = false;
+            gridView1.OptionsView.ColumnAutoWidth = false;
         }
 
 
@@ -266,7 +277,7 @@ namespace AldaVio
             // the length calculation without any error.
             if (e.Column.Name.ToLower() != "colnamedpath") return;
 
-            object val = gridView.GetRowCellValue(e.RowHandle, e.Column); // find out what the cell was just changed to
+            object val = gridView1.GetRowCellValue(e.RowHandle, e.Column); // find out what the cell was just changed to
 
             if (val == null) return;
             if (string.IsNullOrEmpty(val.ToString())) return;
@@ -302,7 +313,7 @@ namespace AldaVio
                 // 132.5 becomes 132 and 133.5 becomes 134.
                 int length = Convert.ToInt32(bLength);
 
-                gridView.SetRowCellValue(e.RowHandle, gridView.Columns[mApp.DataAccess.CablesCollection.Query.User1.ToString()], length);
+                gridView1.SetRowCellValue(e.RowHandle, gridView1.Columns[mApp.DataAccess.CablesCollection.Query.User1.ToString()], length);
             }
             catch
             {
@@ -563,7 +574,7 @@ namespace AldaVio
 
             // Works from the source system shown in the focused row. With no system picked there
             // is nothing to offer.
-            string sysName = gridView.GetFocusedRowCellDisplayText(CablesMetadata.ColumnNames.SRCSys);
+            string sysName = gridView1.GetFocusedRowCellDisplayText(CablesMetadata.ColumnNames.SRCSys);
             if (string.IsNullOrEmpty(sysName)) return;
 
             systems.Query.Where(systems.Query.Sysname == sysName);
@@ -602,7 +613,7 @@ namespace AldaVio
 
             // Uses the destination system of the focused row, and lists inputs rather than
             // outputs.
-            string sysName = gridView.GetFocusedRowCellDisplayText(CablesMetadata.ColumnNames.DestSys);
+            string sysName = gridView1.GetFocusedRowCellDisplayText(CablesMetadata.ColumnNames.DestSys);
             if (string.IsNullOrEmpty(sysName)) return;
 
             systems.Query.Where(systems.Query.Sysname == sysName);
@@ -646,7 +657,7 @@ namespace AldaVio
         private void riCableTypes_QueryPopUp(object sender, CancelEventArgs e)
         {
             // The cable types offered depend on the manufacturer already chosen in the same row.
-            LoadCableTypes(gridView.GetFocusedRowCellDisplayText(CablesMetadata.ColumnNames.CableTypeManu));
+            LoadCableTypes(gridView1.GetFocusedRowCellDisplayText(CablesMetadata.ColumnNames.CableTypeManu));
         }
 
         // fill the cable type dropdown with the cable types of the given manufacturer

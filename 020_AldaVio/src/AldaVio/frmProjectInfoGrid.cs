@@ -10,6 +10,13 @@ namespace AldaVio
 {
     public partial class frmProjectInfoGrid : FormEditBase
     {
+        private Workspace workspace;
+
+        public frmProjectInfoGrid(Workspace ws)
+        {
+            workspace = ws;
+            this.Shown += new EventHandler(frmProjectInfoGrid_Shown);
+        }
 
         #region Button click Events
 
@@ -31,17 +38,17 @@ namespace AldaVio
         void frmProjectInfoGrid_Shown(object sender, EventArgs e)
         {
             // Without a locator file the form binds nothing and never calls DoUpdates.
-            if (JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.LocatorFile == null) return;
+            if (workspace.LocatorFile == null) return;
 
-            ((EntitySpaces.Core.esEntityCollection)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectInfoCollection).LoadAll();
-            Collection = (esEntityCollection)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectInfoCollection;
+            ((EntitySpaces.Core.esEntityCollection)workspace.DataAccess.ProjectInfoCollection).LoadAll();
+            Collection = (esEntityCollection)workspace.DataAccess.ProjectInfoCollection;
 
-            OLBBKJGLCBJODMFFOJHKACADMIDHCKBLEBFG.DataSource = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectInfoCollection;
+            OLBBKJGLCBJODMFFOJHKACADMIDHCKBLEBFG.DataSource = workspace.DataAccess.ProjectInfoCollection;
             OLBBKJGLCBJODMFFOJHKACADMIDHCKBLEBFG.MoveFirst();
-            IEMEDECJJLDJLFJNIPACNCBGLAACPEPFCOMF.DataSource = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectInfoCollection;
-            JFHMLLCPIIJJALKMAOEOMEHLPJEEOLIOFNPF.DataSource = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectRevisionsCollections;
-            LNMBGHFLMLDPHOPBPEBABDDGMNLOLILCENPK.Workspace = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD;
-            EOJOOBOGOAIPGJGJLNKGENKJPCHJFJFIOBIK.DataSource = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.LocatorFile;
+            IEMEDECJJLDJLFJNIPACNCBGLAACPEPFCOMF.DataSource = workspace.DataAccess.ProjectInfoCollection;
+            JFHMLLCPIIJJALKMAOEOMEHLPJEEOLIOFNPF.DataSource = workspace.DataAccess.ProjectRevisionsCollections;
+            LNMBGHFLMLDPHOPBPEBABDDGMNLOLILCENPK.Workspace = workspace;
+            EOJOOBOGOAIPGJGJLNKGENKJPCHJFJFIOBIK.DataSource = workspace.LocatorFile;
 
             // Keeps the CheckIn/CheckOut caption in step whenever rows in the collection change.
             Collection.ListChanged += new ListChangedEventHandler(Collection_ListChanged);
@@ -60,7 +67,7 @@ namespace AldaVio
             AldaVio.ProjectFile.DAL.LockCablesCollection locks = new LockCablesCollection();
             // Points the collection at the open project's connection, so the lock rows read and
             // written here belong to that project database.
-            locks.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection.Name;
+            locks.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             locks.QueryReset();
 
             if (!locks.LoadAll())
@@ -80,7 +87,7 @@ namespace AldaVio
             HODGHIHCGJBEMDHLEECKDOPBELKMHFPDOPFJ.Checked = locks[0].LockCables.Value;
 
             AldaVio.ProjectFile.DAL.LockSysCollection sysLocks = new LockSysCollection();
-            sysLocks.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection.Name;
+            sysLocks.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             sysLocks.QueryReset();
 
             if (!sysLocks.LoadAll())
@@ -105,7 +112,7 @@ namespace AldaVio
         {
             // Check-in state is read from the first ProjectInfo row only. An empty collection
             // throws here, and so does a null CheckedOut on the Value read below.
-            bool? checkedOut = ((AldaVio.ProjectFile.DAL.esProjectInfo)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectInfoCollection[0]).CheckedOut;
+            bool? checkedOut = ((AldaVio.ProjectFile.DAL.esProjectInfo)workspace.DataAccess.ProjectInfoCollection[0]).CheckedOut;
 
             if (checkedOut.Value)
                 HELBNIFKEANGIPEOOFMIJFNDFJKNCBFJPIJD.Text = Strings.aldaVio_CheckIn;
@@ -123,14 +130,14 @@ namespace AldaVio
                 return;
             }
 
-            AldaVio.ProjectFile.DAL.esProjectInfo info = (AldaVio.ProjectFile.DAL.esProjectInfo)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectInfoCollection[0];
+            AldaVio.ProjectFile.DAL.esProjectInfo info = (AldaVio.ProjectFile.DAL.esProjectInfo)workspace.DataAccess.ProjectInfoCollection[0];
             // Clears every check-out field together, so the project no longer shows an owner or a
             // return date.
             info.CheckedOut = false;
             info.CheckedOutBy = string.Empty;
             info.ExpectedReturnDate = null;
 
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ProjectInfoCollection.Save();
+            workspace.DataAccess.ProjectInfoCollection.Save();
             SetToolbarState();
         }
 
@@ -160,7 +167,7 @@ namespace AldaVio
         void bnUserLockRelease_Click(object sender, EventArgs e)
         {
             AldaVio.ProjectFile.DAL.LockCablesCollection coll = new AldaVio.ProjectFile.DAL.LockCablesCollection();
-            coll.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection.Name;
+            coll.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             coll.QueryReset();
 
             // When no lock row exists, a fresh unlocked row is written with no prompt, because
@@ -197,7 +204,7 @@ namespace AldaVio
         void bnLockRelease_Click(object sender, EventArgs e)
         {
             AldaVio.ProjectFile.DAL.LockSysCollection coll = new AldaVio.ProjectFile.DAL.LockSysCollection();
-            coll.es.Connection.Name = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.CurrentProjectConnection.Name;
+            coll.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             coll.QueryReset();
 
             // Same flow as the cable lock, applied to the system lock table.

@@ -20,5 +20,10 @@ namespace AldaVio
             // Must run first; every designer control and event subscription is created here.
             InitializeComponent();
         }
+
+        public frmRackBuilder(Workspace ws) : this()
+        {
+            workspace = ws;
+        }
     }
 }

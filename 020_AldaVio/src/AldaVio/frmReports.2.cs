@@ -22,11 +22,11 @@ namespace AldaVio
             // GetReport() without a null check, even on the error path.
             this.SetReport(new BlankReport());
             this.BindReportToForm(this.GetReport(), this);
-            if (string.IsNullOrEmpty(this.OHJLPJFOIDEKBKMLBMOOHJPLMLDDOBFDPDGB))
+            if (string.IsNullOrEmpty(this.reportToLoad))
             {
                 this.CreateReport();
             }
-            else if (System.IO.File.Exists(this.OHJLPJFOIDEKBKMLBMOOHJPLMLDDOBFDPDGB))
+            else if (System.IO.File.Exists(this.reportToLoad))
             {
                 // The app context must be on the report before CreateDocument runs, because the
                 // layout is loaded into this same report instance afterwards.
@@ -34,9 +34,9 @@ namespace AldaVio
                 this.GetReport().CreateDocument();
                 // The layout is loaded before the designer opens the report, so the designer shows
                 // the file's content rather than the blank report.
-                this.LoadReportLayout(this.GetReport(), this.OHJLPJFOIDEKBKMLBMOOHJPLMLDDOBFDPDGB);
-                this.SetPanelFileName(this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH, this.OHJLPJFOIDEKBKMLBMOOHJPLMLDDOBFDPDGB);
-                this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.OpenReport(this.GetReport());
+                this.LoadReportLayout(this.GetReport(), this.reportToLoad);
+                this.SetPanelFileName(this.xrDesignPanel1, this.reportToLoad);
+                this.xrDesignPanel1.OpenReport(this.GetReport());
                 this.SetText(this.GetTitleControl(this.GetReport()), this.Translate("Wire and Terminal report"));
                 // Any title or name stored in the loaded layout is overwritten with fixed values.
                 this.GetReport().Name = xlate.TR(StringProtection.StringTable.Get(288584));
@@ -52,42 +52,42 @@ namespace AldaVio
             // These command visibility settings run after the report is opened or created.
             // CreateReport resets the panel, so settings made earlier would not be the ones in
             // effect.
-            this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)101, CommandVisibility.None);
-            this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.AddCommandHandler(new WizardCommandHandler(this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH, this.workspace, this));
-            this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.ReportStateChanged += new ReportStateEventHandler(this.XRReportDesigner_1_ReportStateChanged);
+            this.xrDesignPanel1.SetCommandVisibility((ReportCommand)101, CommandVisibility.None);
+            this.xrDesignPanel1.AddCommandHandler(new WizardCommandHandler(this.xrDesignPanel1, this.workspace, this));
+            this.xrDesignPanel1.ReportStateChanged += new ReportStateEventHandler(this.XRReportDesigner_1_ReportStateChanged);
             // Command 2 is set to visibility 1 for every mode. The restricted branches below then
             // override it to None.
-            this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)2, (CommandVisibility)1);
-            FieldListDockPanel fieldListPanel = (FieldListDockPanel)this.JEEOHGKAPOIEIFAICNCPJEGMLICFBNHMICBG[DesignDockPanelType.FieldList];
+            this.xrDesignPanel1.SetCommandVisibility((ReportCommand)2, (CommandVisibility)1);
+            FieldListDockPanel fieldListPanel = (FieldListDockPanel)this.xrDesignDockManager1[DesignDockPanelType.FieldList];
             fieldListPanel.ShowNodeToolTips = false;
-            ToolBoxDockPanel toolBoxPanel = (ToolBoxDockPanel)this.JEEOHGKAPOIEIFAICNCPJEGMLICFBNHMICBG[DesignDockPanelType.ToolBox];
+            ToolBoxDockPanel toolBoxPanel = (ToolBoxDockPanel)this.xrDesignDockManager1[DesignDockPanelType.ToolBox];
             toolBoxPanel.Visibility = DockVisibility.Hidden;
-            this.SetPanelOption(this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH, false);
+            this.SetPanelOption(this.xrDesignPanel1, false);
             // Command 12 is hidden for every mode, so hiding it again in the mode branches changes
             // nothing.
-            this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)12, CommandVisibility.None);
-            this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)10, CommandVisibility.None);
+            this.xrDesignPanel1.SetCommandVisibility((ReportCommand)12, CommandVisibility.None);
+            this.xrDesignPanel1.SetCommandVisibility((ReportCommand)10, CommandVisibility.None);
 
             // The default AppModes value gets the most restricted setup. Commands and panels are
             // hidden, and a watermark is applied on top of the common setup above.
             if (this.workspace.AppMode == default(AppModes))
             {
                 XtraMessageBox.Show(this, this.Translate(StringProtection.StringTable.Get(288682)));
-                this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)9, CommandVisibility.None);
-                this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)12, CommandVisibility.None);
-                this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)4, CommandVisibility.None);
-                this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)5, CommandVisibility.None);
-                this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)80, CommandVisibility.None);
-                this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)106, CommandVisibility.None);
-                this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)1, CommandVisibility.None);
-                this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)2, CommandVisibility.None);
-                this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.ShowComponentTray = false;
+                this.xrDesignPanel1.SetCommandVisibility((ReportCommand)9, CommandVisibility.None);
+                this.xrDesignPanel1.SetCommandVisibility((ReportCommand)12, CommandVisibility.None);
+                this.xrDesignPanel1.SetCommandVisibility((ReportCommand)4, CommandVisibility.None);
+                this.xrDesignPanel1.SetCommandVisibility((ReportCommand)5, CommandVisibility.None);
+                this.xrDesignPanel1.SetCommandVisibility((ReportCommand)80, CommandVisibility.None);
+                this.xrDesignPanel1.SetCommandVisibility((ReportCommand)106, CommandVisibility.None);
+                this.xrDesignPanel1.SetCommandVisibility((ReportCommand)1, CommandVisibility.None);
+                this.xrDesignPanel1.SetCommandVisibility((ReportCommand)2, CommandVisibility.None);
+                this.xrDesignPanel1.ShowComponentTray = false;
                 fieldListPanel.Visibility = DockVisibility.Hidden;
-                PropertyGridDockPanel propertyGridPanel = (PropertyGridDockPanel)this.JEEOHGKAPOIEIFAICNCPJEGMLICFBNHMICBG[DesignDockPanelType.PropertyGrid];
+                PropertyGridDockPanel propertyGridPanel = (PropertyGridDockPanel)this.xrDesignDockManager1[DesignDockPanelType.PropertyGrid];
                 propertyGridPanel.Visibility = DockVisibility.Hidden;
-                ReportExplorerDockPanel reportExplorerPanel = (ReportExplorerDockPanel)this.JEEOHGKAPOIEIFAICNCPJEGMLICFBNHMICBG[DesignDockPanelType.ReportExplorer];
+                ReportExplorerDockPanel reportExplorerPanel = (ReportExplorerDockPanel)this.xrDesignDockManager1[DesignDockPanelType.ReportExplorer];
                 reportExplorerPanel.Visibility = DockVisibility.Hidden;
-                ToolBoxDockPanel hiddenToolBoxPanel = (ToolBoxDockPanel)this.JEEOHGKAPOIEIFAICNCPJEGMLICFBNHMICBG[DesignDockPanelType.ToolBox];
+                ToolBoxDockPanel hiddenToolBoxPanel = (ToolBoxDockPanel)this.xrDesignDockManager1[DesignDockPanelType.ToolBox];
                 hiddenToolBoxPanel.Visibility = DockVisibility.Hidden;
                 this.GetReport().Watermark.Text = "Not Available in Editor";
                 this.GetReport().Watermark.ImageTransparency = 90;
@@ -95,7 +95,7 @@ namespace AldaVio
                 this.GetReport().Watermark.ShowBehind = false;
                 // Command 11 is executed here and again at the end of the method, so this mode
                 // runs it twice.
-                this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.ExecCommand((ReportCommand)11);
+                this.xrDesignPanel1.ExecCommand((ReportCommand)11);
             }
             else if (this.workspace.AppMode != AppModes.XLT)
             {
@@ -109,21 +109,21 @@ namespace AldaVio
                 }
                 else if (this.workspace.AppMode == AppModes.PRO && !this.LoadProjectData(this.GetProjectData(this.workspace.DataAccess), this.workspace, StringProtection.StringTable.Get(288916)))
                 {
-                    this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)9, CommandVisibility.None);
-                    this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)12, CommandVisibility.None);
-                    this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)4, CommandVisibility.None);
-                    this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)5, CommandVisibility.None);
-                    this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)80, CommandVisibility.None);
-                    this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)106, CommandVisibility.None);
-                    this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)1, CommandVisibility.None);
-                    this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.SetCommandVisibility((ReportCommand)2, CommandVisibility.None);
+                    this.xrDesignPanel1.SetCommandVisibility((ReportCommand)9, CommandVisibility.None);
+                    this.xrDesignPanel1.SetCommandVisibility((ReportCommand)12, CommandVisibility.None);
+                    this.xrDesignPanel1.SetCommandVisibility((ReportCommand)4, CommandVisibility.None);
+                    this.xrDesignPanel1.SetCommandVisibility((ReportCommand)5, CommandVisibility.None);
+                    this.xrDesignPanel1.SetCommandVisibility((ReportCommand)80, CommandVisibility.None);
+                    this.xrDesignPanel1.SetCommandVisibility((ReportCommand)106, CommandVisibility.None);
+                    this.xrDesignPanel1.SetCommandVisibility((ReportCommand)1, CommandVisibility.None);
+                    this.xrDesignPanel1.SetCommandVisibility((ReportCommand)2, CommandVisibility.None);
                 }
             }
 
             // The data is refreshed after the mode setup, so the watermark and the hidden commands
             // are already in place when data binds.
             this.RefreshReportFromDS();
-            this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.ExecCommand((ReportCommand)11);
+            this.xrDesignPanel1.ExecCommand((ReportCommand)11);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -190,10 +190,10 @@ namespace AldaVio
         {
             // The panel is reset before the new report replaces the old one, so the designer no
             // longer refers to the discarded report.
-            this.ResetPanel(this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH);
+            this.ResetPanel(this.xrDesignPanel1);
             this.SetReport(new BlankReport());
             // A null file name marks the report as unsaved.
-            this.SetPanelFileName(this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH, null);
+            this.SetPanelFileName(this.xrDesignPanel1, null);
             this.GetReport().SetOwnerForm(this);
             this.GetReport().workspace = this.workspace;
             this.GetReport().CreateDocument();
@@ -205,7 +205,7 @@ namespace AldaVio
             this.GetReport().DataSource = this.GetReport().bindingSource1;
             // The report is opened in the panel only after its data source is set, so the designer
             // sees the bound fields.
-            this.OpenPanelReport(this.DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH, this.GetReport());
+            this.OpenPanelReport(this.xrDesignPanel1, this.GetReport());
             return this.GetReport();
         }
     }

@@ -53,19 +53,19 @@ namespace AldaVio
 				case DevExpress.XtraReports.UserDesigner.ReportState.Changed:
 					// Any name other than exactly "" gets its file name part as the title; a null
 					// name is not matched here and goes to GetFileName.
-					if (DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.ReportFileName == "") this.Text = AldaVio.Translation.xlate.TR("Untitled.repx");
-					else this.Text = System.IO.Path.GetFileName(DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.ReportFileName );
+					if (xrDesignPanel1.ReportFileName == "") this.Text = AldaVio.Translation.xlate.TR("Untitled.repx");
+					else this.Text = System.IO.Path.GetFileName(xrDesignPanel1.ReportFileName );
 					break;
 				case DevExpress.XtraReports.UserDesigner.ReportState.Opened:
-					if (DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.ReportFileName == "") this.Text = AldaVio.Translation.xlate.TR("Untitled.repx");
-					else this.Text = System.IO.Path.GetFileName(DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.ReportFileName.ToString());
+					if (xrDesignPanel1.ReportFileName == "") this.Text = AldaVio.Translation.xlate.TR("Untitled.repx");
+					else this.Text = System.IO.Path.GetFileName(xrDesignPanel1.ReportFileName.ToString());
 					break;
 				case DevExpress.XtraReports.UserDesigner.ReportState.Opening:
 					Console.WriteLine("Opening the report...");
 					break;
 				case DevExpress.XtraReports.UserDesigner.ReportState.Saved:
-					if (DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.ReportFileName == "") this.Text = AldaVio.Translation.xlate.TR("Untitled.repx");
-					else this.Text = System.IO.Path.GetFileName(DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.ReportFileName);
+					if (xrDesignPanel1.ReportFileName == "") this.Text = AldaVio.Translation.xlate.TR("Untitled.repx");
+					else this.Text = System.IO.Path.GetFileName(xrDesignPanel1.ReportFileName);
 					break;
 				case DevExpress.XtraReports.UserDesigner.ReportState.Saving:
 					break;
@@ -92,7 +92,7 @@ namespace AldaVio
 				IDesignerHost host = (IDesignerHost)(newreport.Site.GetService(typeof(IDesignerHost)));
 				// The wizard changed the report outside the designer, so the design surface is
 				// refreshed to show its result.
-				DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.ReportCommand(DevExpress.XtraReports.UserDesigner.ReportCommand.RefreshDesignMode);
+				xrDesignPanel1.ReportCommand(DevExpress.XtraReports.UserDesigner.ReportCommand.RefreshDesignMode);
 			}
 		}
 
@@ -100,10 +100,10 @@ namespace AldaVio
 			XtraReport newreport;
 			// When the designer offers the ReportOptions command, that command runs and the wizard
 			// does not start.
-			bool bShowOptions=DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.CommandAvailable (ReportCommand.ReportOptions);
+			bool bShowOptions=xrDesignPanel1.CommandAvailable (ReportCommand.ReportOptions);
 			wcXtraReportWizardRunner runner;
 			if (bShowOptions)
-				DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.ReportCommand(DevExpress.XtraReports.UserDesigner.ReportCommand.ReportOptions);
+				xrDesignPanel1.ReportCommand(DevExpress.XtraReports.UserDesigner.ReportCommand.ReportOptions);
 			else {
 				newreport = CreateReport();
 
@@ -112,7 +112,7 @@ namespace AldaVio
 				runner.Run();
 				// Unlike NewWithWizard, the refresh runs whatever the wizard returns, cancel
 				// included.
-				DOEMGIGMMINNJFHGHIGCGMDHGOLKCFKBEAAH.ReportCommand(DevExpress.XtraReports.UserDesigner.ReportCommand.RefreshDesignMode);
+				xrDesignPanel1.ReportCommand(DevExpress.XtraReports.UserDesigner.ReportCommand.RefreshDesignMode);
 			}
 		}
 
@@ -127,7 +127,7 @@ namespace AldaVio
 			string sFormName;
             BarStates bs;
 			// sFormName is built but not used below.
-			sFormName = AldaVioVersionNumber.NorviLix;
+			sFormName = AldaVioVersionNumber.NorviLix.ToString();
 			sFormName = sFormName + " Edit Reports";
 			// The toolbar belongs to the MDI parent, so nothing is saved outside MDI mode; the
 			// parent must be a frmMain or the cast throws.
@@ -155,8 +155,8 @@ namespace AldaVio
 			// Disposing is true only for an explicit Dispose call, so managed members are released
 			// just then; base.Dispose must still run in both cases.
 			if(disposing)
-				if (OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null)
-					OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+				if (components != null)
+					components.Dispose();
 
 			base.Dispose(disposing);
 		}

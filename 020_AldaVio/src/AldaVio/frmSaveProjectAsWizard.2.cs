@@ -35,14 +35,14 @@ namespace AldaVio
 				{
 					// Moves focus to that control before anything is read, so the text boxes used
 					// below hold their current values.
-					KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Focus();
+					textBox1.Focus();
 
-					WriteStatus("Saving Project as... Starting...");
+					ShowStatus("Saving Project as... Starting...");
 
 					//Make sure something is entered for the Location...
 					if( workspace.CurrentProjectLocation == null )
 					{
-						WriteStatus("Project Location Was null. Returning.");
+						ShowStatus("Project Location Was null. Returning.");
 						return;
 					}
 
@@ -51,35 +51,35 @@ namespace AldaVio
 					ProjectLocatorFile currentLocator = (ProjectLocatorFile)workspace.CurrentProjectLocation;
 
 					//Given the new Project Name, create a project locater...
-					WriteStatus("Determining new project locator file name... ");
+					ShowStatus("Determining new project locator file name... ");
 					// A failed copy is only reported and execution carries on. The File.Move below
 					// then fails if the target folder holds no locator file.
 					try
 					{
-						CopyDirectory( currentLocator.ProjectPath, Path.Combine( BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text, CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text ) );
+						CopyDirectory( currentLocator.ProjectPath, Path.Combine( btnEditPath.Text, txtProjectName.Text ) );
 					}
 					catch ( System.Exception ex )
 					{
-						WriteStatus( ex.Message );
-						WriteStatus("An error occurred determining the new file name. It may already be in use. Perhaps try another name.");
+						ShowStatus( ex.Message );
+						ShowStatus("An error occurred determining the new file name. It may already be in use. Perhaps try another name.");
 					}
 
-					WriteStatus("Creating new Project Locator...");
-					WriteStatus("Renaming project locator file...");
-					string projectPath = Path.Combine( BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text, CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text );
+					ShowStatus("Creating new Project Locator...");
+					ShowStatus("Renaming project locator file...");
+					string projectPath = Path.Combine( btnEditPath.Text, txtProjectName.Text );
 					// The locator file keeps its old name after the copy. The new project must be
 					// renamed to "<new name>.wcLocater" before it can be loaded from that path.
-					File.Move( Path.Combine( projectPath, currentLocator.FileName ), Path.Combine( projectPath, CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text + ".wcLocater" ) );
+					File.Move( Path.Combine( projectPath, currentLocator.FileName ), Path.Combine( projectPath, txtProjectName.Text + ".wcLocater" ) );
 
-					WriteStatus("Loading new Project Locator...");
-					ProjectLocatorFile locator = ProjectLocatorFile.Load( Path.Combine( projectPath, CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text + ".wcLocater" ) );
+					ShowStatus("Loading new Project Locator...");
+					ProjectLocatorFile locator = ProjectLocatorFile.Load( Path.Combine( projectPath, txtProjectName.Text + ".wcLocater" ) );
 
 					if( locator == null )
 					{
-						WriteStatus("Failed to create project locator file.");
+						ShowStatus("Failed to create project locator file.");
 						return;
 					}
-					WriteStatus("Project Locator created.");
+					ShowStatus("Project Locator created.");
 
 					// The copy gets a new GUID so it is not taken for the project it came from.
 					// The same GUID is written into ProjectInfo, Account and Revision records
@@ -91,25 +91,25 @@ namespace AldaVio
 					// not exist.
 					string pathToDatabase = Path.Combine( projectPath, AldaVio.Translation.xlate.TR("DATABASE") );
 
-					locator.ProjectName		= CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text;
-					locator.FileName		= CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text + ".wcLocater";
+					locator.ProjectName		= txtProjectName.Text;
+					locator.FileName		= txtProjectName.Text + ".wcLocater";
 					locator.ProjectPath		= projectPath;
 					locator.DatabasePath	= pathToDatabase;
-					locator.DatabaseName	= CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text;
+					locator.DatabaseName	= txtProjectName.Text;
 					// Saved now so the renamed locator is on disk even if the database steps fail
 					// and return early.
 					locator.Save( locator );
 
 					//Create Database
-					if( DBABDEIFNPFJPEFPGPIONKFHKHNELONJOLOP.Checked && !CACOKBJACCOKFNMOCPJEAGJBLNEHBGCMDPDI.Checked )
+					if( checkEdit1.Checked && !checkEdit2.Checked )
 					{
-						WriteStatus( "Creating database from template file..." );
+						ShowStatus( "Creating database from template file..." );
 						// The kind of database follows the old project. For a file-based one, only
 						// the copied .vdb file is renamed, e.g. "Old.vdb" becomes "<new
 						// name>.vdb".
 						if( currentLocator.UseFileBasedDatabase )
 						{
-							locator.DatabaseFileName = CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text + ".vdb";
+							locator.DatabaseFileName = txtProjectName.Text + ".vdb";
 							File.Move(
 								Path.Combine( locator.DatabasePath, currentLocator.DatabaseFileName ),
 								Path.Combine( locator.DatabasePath, locator.DatabaseFileName ) );
@@ -120,8 +120,8 @@ namespace AldaVio
 							locator.DatabaseHost = currentLocator.DatabaseHost;
 							if( !CreateSqlServerDatabase( locator ) )
 							{
-								WriteStatus( "Failed to create the SQL Server database." );
-								WriteStatus( "Save As was cancelled." );
+								ShowStatus( "Failed to create the SQL Server database." );
+								ShowStatus( "Save As was cancelled." );
 								return;
 							}
 
@@ -161,18 +161,18 @@ namespace AldaVio
 
 							if (statsList == null)
 							{
-								WriteStatus("Get details about the sync where done here.");
+								ShowStatus("Get details about the sync where done here.");
 								return;
 							}
 
-							WriteStatus("Getting sync details...");
+							ShowStatus("Getting sync details...");
 							foreach (AldaVio.ProjectFile.DAL.SyncStats s in statsList)
 							{
-								WriteStatus(String.Format("Copied {0} {1} records.", s.CollectionName, s.FinalRecordCount.ToString()));
+								ShowStatus(String.Format("Copied {0} {1} records.", s.CollectionName, s.FinalRecordCount.ToString()));
 							}
 						}
 					}
-					else if( DBABDEIFNPFJPEFPGPIONKFHKHNELONJOLOP.Checked && CACOKBJACCOKFNMOCPJEAGJBLNEHBGCMDPDI.Checked )
+					else if( checkEdit1.Checked && checkEdit2.Checked )
 					{
 						// Converts to a file-based database: a new database is created, then the
 						// data is synced into it under the temporary "DalSyncSlave" connection.
@@ -210,20 +210,20 @@ namespace AldaVio
 
 						if (statsList == null)
 						{
-							WriteStatus("Get details about the sync where done here.");
+							ShowStatus("Get details about the sync where done here.");
 							return;
 						}
 
-						WriteStatus("Getting sync details...");
+						ShowStatus("Getting sync details...");
 						foreach (AldaVio.ProjectFile.DAL.SyncStats s in statsList)
 						{
-							WriteStatus( String.Format("Copied {0} {1} records.", s.CollectionName, s.FinalRecordCount.ToString()) );
+							ShowStatus( String.Format("Copied {0} {1} records.", s.CollectionName, s.FinalRecordCount.ToString()) );
 						}
 					}
 					//All we want to do is Save As...
 					else
 					{
-						if( CACOKBJACCOKFNMOCPJEAGJBLNEHBGCMDPDI.Checked )
+						if( checkEdit2.Checked )
 						{
 							locator.UseFileBasedDatabase = true;
 							locator.Save( locator );
@@ -231,27 +231,27 @@ namespace AldaVio
 
 						if( locator.UseFileBasedDatabase )
 						{
-							WriteStatus("Saving file-based database...");
+							ShowStatus("Saving file-based database...");
 							CreateFileBasedDatabase( locator.DatabasePath, locator );
 						}
 						else
 						{
-							WriteStatus("Saving SQL Server database...");
+							ShowStatus("Saving SQL Server database...");
 							// The return value is ignored here, unlike the branch above, so a
 							// failure still leads to the record updates.
 							CreateSqlServerDatabase( locator );
 						}
 					}
 
-					WriteStatus("Setting IsNew*Project to false...");
+					ShowStatus("Setting IsNew*Project to false...");
 					workspace.IsNewProject = false;
 
-					WriteStatus("Setting CurrentProjectLocation to New .wcLocater File... ");
+					ShowStatus("Setting CurrentProjectLocation to New .wcLocater File... ");
 					// From here on, DataAccess is expected to work against the new locator's
 					// database.
 					workspace.CurrentProjectLocation = locator;
 
-					WriteStatus("Saving data to new database...");
+					ShowStatus("Saving data to new database...");
 
 					DataAccess dataAccess = (DataAccess)workspace.DataAccess;
 
@@ -259,7 +259,7 @@ namespace AldaVio
 					// [0] throws and the outer catch reports the failure.
 					dataAccess.ProjectInfoCollection.LoadAll();
 
-					if( JDPHKFLCLIPJKJNCBFHBHJJGJCHADNANANEA.Checked )
+					if( checkEdit3.Checked )
 						dataAccess.ProjectInfoCollection.AddNew();
 
 					// Only the date part is stored, so the time of day is dropped.
@@ -267,20 +267,20 @@ namespace AldaVio
 					dataAccess.ProjectInfoCollection[0].DateModified = DateTime.Now.Date;
 
 					dataAccess.ProjectInfoCollection[0].ProejctInfoGUID = locator.GUID;
-					dataAccess.ProjectInfoCollection[0].Name = CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text;
+					dataAccess.ProjectInfoCollection[0].Name = txtProjectName.Text;
 
 					dataAccess.ProjectInfoCollection.Save();
 					// Reloaded so that the GUID read at index 0 below comes from what was saved.
 					dataAccess.ProjectInfoCollection.LoadAll();
 
-					WriteStatus("Saving account information...");
+					ShowStatus("Saving account information...");
 
-					if (JDPHKFLCLIPJKJNCBFHBHJJGJCHADNANANEA.Checked)
+					if (checkEdit3.Checked)
 						dataAccess.AccountInfoCollection.AddNew();
 					dataAccess.AccountInfoCollection[0].ProjectID = dataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
 					dataAccess.AccountInfoCollection.Save();
 
-					if( JDPHKFLCLIPJKJNCBFHBHJJGJCHADNANANEA.Checked )
+					if( checkEdit3.Checked )
 						dataAccess.ProjectRevisionsCollections.AddNew();
 					dataAccess.ProjectRevisionsCollections[0].ProjectID = dataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
 					dataAccess.ProjectRevisionsCollections[0].Notes = "created data file...";
@@ -289,18 +289,96 @@ namespace AldaVio
 					dataAccess.ProjectRevisionsCollections[0].RevisionDate = System.DateTime.Now.Date;
 					dataAccess.ProjectRevisionsCollections.Save();
 
-					WriteStatus("Save As complete.");
+					ShowStatus("Save As complete.");
 				}
 				catch(System.Exception ex)
 				{
-					WriteStatus( ex.Message );
-					WriteStatus("Failed to save. Check Exceptions.");
+					ShowStatus( ex.Message );
+					ShowStatus("Failed to save. Check Exceptions.");
 				}
 			}
 			finally
 			{
 				if( _waitCursor != null ) _waitCursor.Dispose();
 			}
+		}
+			/// <summary>
+		/// Copies a folder with all its files and subfolders; existing files are overwritten.
+		/// </summary>
+		private static void CopyDirectory( string sourcePath, string targetPath )
+		{
+			Directory.CreateDirectory( targetPath );
+			foreach ( string file in Directory.GetFiles( sourcePath ) )
+				File.Copy( file, Path.Combine( targetPath, Path.GetFileName( file ) ), true );
+			foreach ( string folder in Directory.GetDirectories( sourcePath ) )
+				CopyDirectory( folder, Path.Combine( targetPath, Path.GetFileName( folder ) ) );
+		}
+
+		/// <summary>
+		/// Makes an empty project database file (locator.DatabaseFileName in databasePath) from
+		/// the project schema script in the Database support folder.
+		/// </summary>
+		private void CreateFileBasedDatabase( string databasePath, ProjectLocatorFile locator )
+		{
+			string databaseFile = Path.Combine( databasePath, locator.DatabaseFileName );
+			string script = File.ReadAllText( Path.Combine( AldaVio.CommonPaths.Paths.GetSupportPath( "Database" ), "CreateProjectDatabase.sql" ) );
+			using ( VistaDB.Provider.VistaDBConnection conn = new VistaDB.Provider.VistaDBConnection( VistaDB.DDA.VistaDBEngine.Connections.OpenDDA().CreateDatabase( databaseFile, false, null, 0, 0, false ) ) )
+			using ( VistaDB.Provider.VistaDBCommand cmd = new VistaDB.Provider.VistaDBCommand( script, conn ) )
+				cmd.ExecuteNonQuery();
+			ShowStatus( "Created database " + databaseFile );
+		}
+
+		/// <summary>
+		/// Creates the database locator.DatabaseName on the locator's server and its tables from
+		/// the project schema script; false (with the reason shown) when that fails.
+		/// </summary>
+		private bool CreateSqlServerDatabase( ProjectLocatorFile locator )
+		{
+			System.Data.SqlClient.SqlConnectionStringBuilder builder = new System.Data.SqlClient.SqlConnectionStringBuilder();
+			builder.DataSource = locator.DatabaseHost;
+			builder.InitialCatalog = "master";
+			builder.IntegratedSecurity = locator.UseWindowsSecurity;
+			if ( !locator.UseWindowsSecurity )
+			{
+				builder.UserID = locator.DatabaseUser;
+				builder.Password = locator.DatabasePassword;
+			}
+			try
+			{
+				using ( System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection( builder.ConnectionString ) )
+				{
+					conn.Open();
+					using ( System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand( "CREATE DATABASE [" + ( locator.DatabaseName ?? "" ).Replace( "]", "]]" ) + "]", conn ) )
+						cmd.ExecuteNonQuery();
+					conn.ChangeDatabase( locator.DatabaseName );
+					using ( System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand( File.ReadAllText( Path.Combine( AldaVio.CommonPaths.Paths.GetSupportPath( "Database" ), "CreateProjectDatabase.sql" ) ), conn ) )
+						cmd.ExecuteNonQuery();
+				}
+				return true;
+			}
+			catch ( Exception ex )
+			{
+				ShowStatus( ex.Message );
+				return false;
+			}
+		}
+
+		private void OnDataSyncProgress( object sender, AldaVio.ProjectFile.DAL.DALProgressEventArgs e )
+		{
+			if ( e.val > e.max ) return;
+			progressBarControl1.Properties.Maximum = e.max;
+			progressBarControl1.EditValue = e.val;
+			progressBarControl1.Refresh();
+			Application.DoEvents();
+		}
+
+		private void sync_SyncProgressFine( object sender, AldaVio.ProjectFile.DAL.DALProgressEventArgs e )
+		{
+			if ( e.val > e.max ) return;
+			progressBarControl2.Properties.Maximum = e.max;
+			progressBarControl2.EditValue = e.val;
+			progressBarControl2.Refresh();
+			Application.DoEvents();
 		}
 	}
 }

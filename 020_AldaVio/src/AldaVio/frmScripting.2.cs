@@ -20,29 +20,29 @@ namespace AldaVio
         {
             InitializeComponent();
 
-            wspace = ws;
+            workspace = ws;
             this.Text = smForm.smCS_EditorTitle;
             // Docks the editor inside the workspace's main window as an MDI child, so ws.MainForm
             // must already be an MDI container.
             this.MdiParent = ws.MainForm;
 
             InitOpen();
-			memRTF.SelectionChanged += new EventHandler(memRTF_SelectionChanged);
+			syntaxEdit.SelectionChanged += new EventHandler(memRTF_SelectionChanged);
             rtPadClear();
-            savetbButton.Enabled = false;
+            barBtnSaveFile.Enabled = false;
 
 			Modified = false;
 
-            smSS = new SyntaxSettings();
-			smSS.LoadFromEdit(memRTF);
-            dlgSS = new DlgSyntaxSettings();
+            syntaxSettings = new SyntaxSettings();
+			syntaxSettings.LoadFromEdit(syntaxEdit);
+            dlgSyntaxSettings = new DlgSyntaxSettings();
 
             // Goes through the same path as the New command, which sets Open, the document name
             // and the starter text before the configured script text replaces it below.
-            clearRtfButton_Click(clearRtfButton, null);
+            clearRtfButton_Click(barBtnNewDocument, null);
 
             netSyntaxParser1.RegisterAllAssemblies();
-            memRTF.Text = smForm.smCS_ScriptText;
+            syntaxEdit.Text = DefaultScriptCode;
         }
 
         private FontStyle GetFontStyle()
@@ -80,12 +80,12 @@ namespace AldaVio
         {
             get
             {
-            	return mDocuName;
+            	return fileName;
             }
             set
             {
-                if (value == mDocuName) return;
-                mDocuName = value;
+                if (value == fileName) return;
+                fileName = value;
                 // While no document is open the status bar shows nothing, although the name is
                 // still stored.
                 if (!Open)
@@ -93,7 +93,7 @@ namespace AldaVio
                     bsiDocName.Caption = "";
                     return;
                 }
-                bsiDocName.Caption = mDocuName;
+                bsiDocName.Caption = fileName;
             }
         }
         protected bool Open
@@ -117,17 +117,17 @@ namespace AldaVio
         {
             get
             {
-                return memRTF.Modified;
+                return syntaxEdit.Modified;
             }
             set
             {
                 // Returning on an unchanged value keeps the status captions and the upload button
                 // as they are when the flag is set again to the same state.
-                if (value == memRTF.Modified)
+                if (value == syntaxEdit.Modified)
                     return;
-				memRTF.Modified = value;
-                savetbButton.Enabled = memRTF.Modified;
-                if (memRTF.Modified)
+				syntaxEdit.Modified = value;
+                barBtnSaveFile.Enabled = syntaxEdit.Modified;
+                if (syntaxEdit.Modified)
                 {
                     bsiModified.Caption = smForm.smCS_Modified;
                     return;
@@ -167,22 +167,22 @@ namespace AldaVio
             }
             
 
-            BarSubItem bsutobb = opennovb;
+            BarSubItem bsutobb = barBtnOpenFile;
             BarSubItem bsrecentbb = recentnovb;
-            BarButtonItem savebb=savenovb;
-            BarButtonItem saveasbb=saveasnovb;
+            BarButtonItem savebb=barBtnSaveFile;
+            BarButtonItem saveasbb=barBtnSaveAs;
             
             bsutobb.Enabled=
             bsrecentbb.Enabled=
             savebb.Enabled=
             saveasbb.Enabled=
-            rununovb.Enabled=
+            barCmdCompile.Enabled=
             Open;
 
-            // Disabling the editor also turns off Find, because InitEdit copies memRTF.Enabled
+            // Disabling the editor also turns off Find, because InitEdit copies syntaxEdit.Enabled
             // into it.
-            bbPaste.Enabled=
-            memRTF.Enabled = Open;
+            barBtnPaste.Enabled=
+            syntaxEdit.Enabled = Open;
         }
 
         protected void InitFormat()
@@ -191,17 +191,17 @@ namespace AldaVio
 
         protected void InitEdit(bool flg)
         {
-            bbCopy.Enabled = flg;
-            bbCut.Enabled = flg;
+            barBtnCopy.Enabled = flg;
+            barBtnCut.Enabled = flg;
             bbDelete.Enabled = flg;
-            bbFind.Enabled = memRTF.Enabled;
+            barBtnFind.Enabled = syntaxEdit.Enabled;
         }
 
         void memRTF_SelectionChanged(object sender, EventArgs e)
         {
             InitFormat();
             // Copy, Cut and Delete are enabled only while a non-empty selection exists.
-            InitEdit(memRTF.Selection.Length > 0);
+            InitEdit(syntaxEdit.Selection.Length > 0);
         }
         #endregion
 
@@ -227,9 +227,9 @@ namespace AldaVio
 	        if (!SaveQuestion())
                 return;
 	        Open = true;
-	        DocName = smNewFileName;
+	        DocName = DefaultScriptFileName;
 	        rtPadClear();
-            memRTF.Text = smForm.smCS_NewScriptText;
+            syntaxEdit.Text = DefaultScriptCode;
         }
 
         private void exitButton_Click(object sender, ItemClickEventArgs e)
@@ -248,7 +248,7 @@ namespace AldaVio
         {
             RefreshForm(true);
             tbbUpList.Enabled = false;
-            memRTF.Clear();
+            syntaxEdit.Clear();
 	        // Called directly because clearing the text may not raise SelectionChanged, and the
 	        // edit buttons must drop back to disabled.
 	        memRTF_SelectionChanged(null, null);
@@ -261,12 +261,12 @@ namespace AldaVio
         {
             if (!all)
             {
-                Cursor.Current = mOldCursor;
+                Cursor.Current = oldCursor;
                 return;
             }
             // The previous cursor is saved before the wait cursor replaces it; a second true call
             // without a false in between would overwrite it with the wait cursor.
-            mOldCursor = Cursor.Current;
+            oldCursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
             this.Refresh();
         }

@@ -99,7 +99,7 @@ namespace AldaVio
 			UpdatePasteButton();
         }
 
-		private void UpdatePasteButton() => pasteBarButtonItem.Enabled = syntaxEdit.Selection.CanPaste();
+		private void UpdatePasteButton() => barBtnPaste.Enabled = syntaxEdit.Selection.CanPaste();
 
 		private void barCopy_ItemClick(object sender, ItemClickEventArgs e)
 		{
@@ -197,9 +197,9 @@ namespace AldaVio
                 lstDiagnostics.Refresh();
                 lstDiagnostics.Items.Add("============");
                 // Compiles the editor text and binds the static method named Run whose parameter
-                // list matches the runtime type of WorkSpace; a compile failure throws
+                // list matches the runtime type of workspace; a compile failure throws
                 // CompilerException before anything is written below.
-                MethodDelegate smth = CSScript.LoadCode(syntaxEdit.Text, new string[0]).GetStaticMethod("Run", WorkSpace);
+                MethodDelegate smth = CSScript.LoadCode(syntaxEdit.Text, new string[0]).GetStaticMethod("Run", workspace);
 
 
                 lstDiagnostics.Items.Add("CSScript Compile Success");
@@ -209,7 +209,7 @@ namespace AldaVio
 
                 // Runs only after a successful compile; an exception thrown inside the script is
                 // caught below and reported as a single error line.
-                smth(WorkSpace);
+                smth(workspace);
                 lstDiagnostics.Items.Add("CSScript Execute Success");
             }
             catch (csscript.CompilerException ex)
@@ -253,7 +253,7 @@ namespace AldaVio
         {
             // Undo state is not updated while the editor is read-only.
             if (syntaxEdit.ReadOnly) return;
-            barUndo.Enabled = syntaxEdit.Modified;
+            barBtnUndo.Enabled = syntaxEdit.Modified;
         }
 
         private void syntaxEdit_RedoModified(object sender, EventArgs e)

@@ -13,28 +13,28 @@ namespace AldaVio
             /// Runs on each notification it is wired to and recomputes every button state from the
             /// current selection, so it keeps no state of its own between calls.
             /// </summary>
-            private void FDPAHKMNHBHBIIKDEAPPPKIJAJFIHJDAHKEJ(object b, EventArgs c)
+            private void CodeField_SelectionChanged(object b, EventArgs c)
             {
                 // Comment and uncomment stay enabled whenever the editor has any selection options
                 // set, even with no text selected, because this tests Options rather than
                 // SelectionLength.
-                this.FMBICLIMNBIIPHBKDLNBDOAHFCJKBGOGNGLI.Enabled = (((ISelection)this.LJOOCKAHKNIMNCKNNFHNILEBKCBOJAJLEPMH.Selection).Options != SelectionOptions.None);
+                this.barBtnComment.Enabled = (((ISelection)this.syntaxEdit.Selection).Options != SelectionOptions.None);
                 // Enabled only for a non-empty selection. A zero-length selection, where only the
                 // caret is placed, leaves this button disabled.
-                this.BGFOLFJFCDJBJMNNEPBJJMPMIHFBHKOLEPDD.Enabled = (this.LJOOCKAHKNIMNCKNNFHNILEBKCBOJAJLEPMH.Selection.SelectionLength > 0);
+                this.barBtnCut.Enabled = (this.syntaxEdit.Selection.SelectionLength > 0);
                 // The toggle button is pressed exactly while text is selected, so its Down state
                 // follows the same test as the button enabled above.
-                this.LNKANCGAHMOGOHACDIGACCOCGGEGLGPCCAAB.Down = (((ISelection)this.LJOOCKAHKNIMNCKNNFHNILEBKCBOJAJLEPMH.Selection).SelectionLength > 0);
-                this.LJMBBECCAOCFLEMMBCLOMEBIJAPIKIGEGIEG.Enabled = (((ISelection)this.LJOOCKAHKNIMNCKNNFHNILEBKCBOJAJLEPMH.Selection).Options != SelectionOptions.None);
+                this.LNKANCGAHMOGOHACDIGACCOCGGEGLGPCCAAB.Down = (((ISelection)this.syntaxEdit.Selection).SelectionLength > 0);
+                this.LJMBBECCAOCFLEMMBCLOMEBIJAPIKIGEGIEG.Enabled = (((ISelection)this.syntaxEdit.Selection).Options != SelectionOptions.None);
             }
             private void OAMEMFJJFKICLPPKDHIALMMEOCPPKHOKMBPB(object b, ItemClickEventArgs c)
             {
                 // dn is applied to the editor first, and its result is passed to dp.
-                dp(dn(this.LJOOCKAHKNIMNCKNNFHNILEBKCBOJAJLEPMH));
+                dp(dn(this.syntaxEdit));
             }
             private void BOMEKEABPJJPKMBMKEABJJFAOLPMCLFFECAI(object b, ItemClickEventArgs c)
             {
-                ((ICollapsable)dn(this.LJOOCKAHKNIMNCKNNFHNILEBKCBOJAJLEPMH)).FullExpand();
+                ((ICollapsable)dn(this.syntaxEdit)).FullExpand();
             }
             private void BCJFNGPABCDJEOFIOEHGEGKEOHJKHMCLONBD(object b, EventArgs c)
             {
@@ -43,22 +43,22 @@ namespace AldaVio
             /// Each mouse event in the editor rebuilds the status text, so the shown position
             /// follows the pointer, not a stored caret position.
             /// </summary>
-            private void NAEKOJBCKIOCOPCOMPPDCLBEEOCIIOPCJDDL(object b, MouseEventArgs c)
+            private void CodeField_MouseMove(object b, MouseEventArgs c)
             {
                 HitTestInfo hitInfo = new HitTestInfo();
                 // The out parameter replaces the instance created above, so the later reads see
                 // only what HitTest reports for the given point.
-                this.LJOOCKAHKNIMNCKNNFHNILEBKCBOJAJLEPMH.HitTest(Cursor.Position, out hitInfo);
+                this.syntaxEdit.HitTest(Cursor.Position, out hitInfo);
                 // Gives a caption such as "Line:3, Col: 7" for line 3, column 7. There is a space
                 // after the comma but none after "Line:", and the numbers are shown exactly as
                 // HitTest returns them.
-                this.GJGHJINANCHGPJPGPEFHJJONOFOICEHIONNJ.Caption = ("Line:" + hitInfo.Line + ", Col: " + hitInfo.Column);
-                ds(this.GJGHJINANCHGPJPGPEFHJJONOFOICEHIONNJ);
+                this.barStCaretPosition.Caption = ("Line:" + hitInfo.Line + ", Col: " + hitInfo.Column);
+                ds(this.barStCaretPosition);
             }
             private void NCLMLMOHHJKONDFKICMHEONABJBDIHCOJEEP(object b, ItemClickEventArgs c)
             {
                 // Hands the editor itself to du, not the object that dn returns.
-                du(this.LJOOCKAHKNIMNCKNNFHNILEBKCBOJAJLEPMH);
+                du(this.syntaxEdit);
             }
             private void HPGCMOBHKAHEDOCNIPEBIKGKIPKDHOGFDDOF(object b, ItemClickEventArgs c)
             {

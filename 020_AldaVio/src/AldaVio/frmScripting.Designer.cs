@@ -15,11 +15,11 @@ namespace AldaVio
     public partial class frmScripting : DevExpress.XtraEditors.XtraForm
     {
         #region Private Members
-        private SyntaxEdit CodeField;
+        private SyntaxEdit syntaxEdit;
         CsParser csParser;
         private Timer tmMouseMove;
         ImageList ilDocuments;
-        DevExpress.XtraEditors.ListBoxControl lbDirective;
+        DevExpress.XtraEditors.ListBoxControl lstDiagnostics;
         DevExpress.XtraLayout.LayoutControl LCMain;
         DevExpress.XtraLayout.LayoutControlGroup LCMainRoot;
         DevExpress.XtraLayout.LayoutControlItem lciCodeField;
@@ -196,10 +196,10 @@ namespace AldaVio
             this.barButtonItem69 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem93 = new DevExpress.XtraBars.BarButtonItem();
             this.ilDocuments = new System.Windows.Forms.ImageList(this.components);
-            this.CodeField = new QWhale.Editor.SyntaxEdit(this.components);
+            this.syntaxEdit = new QWhale.Editor.SyntaxEdit(this.components);
             this.csParser = new QWhale.Syntax.Parsers.CsParser();
             this.LCMain = new DevExpress.XtraLayout.LayoutControl();
-            this.lbDirective = new DevExpress.XtraEditors.ListBoxControl();
+            this.lstDiagnostics = new DevExpress.XtraEditors.ListBoxControl();
             this.LCMainRoot = new DevExpress.XtraLayout.LayoutControlGroup();
             this.lciCodeField = new DevExpress.XtraLayout.LayoutControlItem();
             this.lciDirective = new DevExpress.XtraLayout.LayoutControlItem();
@@ -210,7 +210,7 @@ namespace AldaVio
             ((System.ComponentModel.ISupportInitialize)(this.barAndDockingController1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.LCMain)).BeginInit();
             this.LCMain.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.lbDirective)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lstDiagnostics)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.LCMainRoot)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciCodeField)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciDirective)).BeginInit();
@@ -287,7 +287,7 @@ namespace AldaVio
             this.barBtnSelectAll.Id = 13;
             this.barBtnSelectAll.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.A | System.Windows.Forms.Keys.Control);
             this.barBtnSelectAll.Name = "barBtnSelectAll";
-            this.barBtnSelectAll.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnSelectAll_ItemClick);
+            this.barBtnSelectAll.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barSelectAll_ItemClick);
             // 
             // barBtnCopy
             // 
@@ -299,7 +299,7 @@ namespace AldaVio
             toolTipTitleItem1.Text = "#QMESSAGE 777";
             superToolTip1.Items.Add(toolTipTitleItem1);
             this.barBtnCopy.SuperTip = superToolTip1;
-            this.barBtnCopy.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnCopy_ItemClick);
+            this.barBtnCopy.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barCopy_ItemClick);
             // 
             // barButtonItem31
             // 
@@ -318,7 +318,7 @@ namespace AldaVio
             toolTipTitleItem2.Text = "#QMESSAGE 778";
             superToolTip2.Items.Add(toolTipTitleItem2);
             this.barBtnCut.SuperTip = superToolTip2;
-            this.barBtnCut.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnCut_ItemClick);
+            this.barBtnCut.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barCut_ItemClick);
             // 
             // barBtnPaste
             // 
@@ -330,7 +330,7 @@ namespace AldaVio
             toolTipTitleItem3.Text = "#QMESSAGE 779";
             superToolTip3.Items.Add(toolTipTitleItem3);
             this.barBtnPaste.SuperTip = superToolTip3;
-            this.barBtnPaste.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnPaste_ItemClick);
+            this.barBtnPaste.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barPaste_ItemClick);
             // 
             // barButtonItem12
             // 
@@ -468,7 +468,7 @@ namespace AldaVio
             toolTipTitleItem4.Text = "#QMESSAGE 780";
             superToolTip4.Items.Add(toolTipTitleItem4);
             this.barBtnNewDocument.SuperTip = superToolTip4;
-            this.barBtnNewDocument.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnNewDocument_ItemClick);
+            this.barBtnNewDocument.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.clearRtfButton_Click);
             // 
             // barBtnOpenFile
             // 
@@ -482,7 +482,7 @@ namespace AldaVio
             toolTipTitleItem5.Text = "#QMESSAGE 781";
             superToolTip5.Items.Add(toolTipTitleItem5);
             this.barBtnOpenFile.SuperTip = superToolTip5;
-            this.barBtnOpenFile.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnOpenFile_ItemClick);
+            this.barBtnOpenFile.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barOpen_ItemClick);
             // 
             // barBtnSaveFile
             // 
@@ -494,7 +494,7 @@ namespace AldaVio
             toolTipTitleItem6.Text = "#QMESSAGE 782";
             superToolTip6.Items.Add(toolTipTitleItem6);
             this.barBtnSaveFile.SuperTip = superToolTip6;
-            this.barBtnSaveFile.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnSaveFile_ItemClick);
+            this.barBtnSaveFile.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barSave_ItemClick);
             // 
             // barBtnSaveAs
             // 
@@ -502,7 +502,7 @@ namespace AldaVio
             this.barBtnSaveAs.Description = "Saves the script currently residing in the editor to a new file name.";
             this.barBtnSaveAs.Id = 4;
             this.barBtnSaveAs.Name = "barBtnSaveAs";
-            this.barBtnSaveAs.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnSaveAs_ItemClick);
+            this.barBtnSaveAs.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barSaveAs_ItemClick);
             // 
             // barBtnPrint
             // 
@@ -510,7 +510,7 @@ namespace AldaVio
             this.barBtnPrint.Description = "Prints the script currently residing in the editor.";
             this.barBtnPrint.Id = 6;
             this.barBtnPrint.Name = "barBtnPrint";
-            this.barBtnPrint.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnPrint_ItemClick);
+            this.barBtnPrint.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barPrint_ItemClick);
             // 
             // barSubItem1
             // 
@@ -536,7 +536,7 @@ namespace AldaVio
             toolTipTitleItem7.Text = "#QMESSAGE 655";
             superToolTip7.Items.Add(toolTipTitleItem7);
             this.barBtnUndo.SuperTip = superToolTip7;
-            this.barBtnUndo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnUndo_ItemClick);
+            this.barBtnUndo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barUndo_ItemClick);
             // 
             // barBtnFind
             // 
@@ -545,7 +545,7 @@ namespace AldaVio
             this.barBtnFind.ImageIndex = 3;
             this.barBtnFind.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.F | System.Windows.Forms.Keys.Control);
             this.barBtnFind.Name = "barBtnFind";
-            this.barBtnFind.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnFind_ItemClick);
+            this.barBtnFind.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barFind_ItemClick);
             // 
             // barBtnReplace
             // 
@@ -554,14 +554,14 @@ namespace AldaVio
             this.barBtnReplace.ImageIndex = 14;
             this.barBtnReplace.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.H | System.Windows.Forms.Keys.Control);
             this.barBtnReplace.Name = "barBtnReplace";
-            this.barBtnReplace.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnReplace_ItemClick);
+            this.barBtnReplace.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barReplace_ItemClick);
             // 
             // barBtnComment
             // 
             this.barBtnComment.Caption = "&Comment";
             this.barBtnComment.Id = 109;
             this.barBtnComment.Name = "barBtnComment";
-            this.barBtnComment.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnComment_ItemClick);
+            this.barBtnComment.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barToggleBookmark_ItemClick);
             // 
             // barSubItem3
             // 
@@ -687,7 +687,7 @@ namespace AldaVio
             toolTipTitleItem9.Text = "#QMESSAGE 657";
             superToolTip9.Items.Add(toolTipTitleItem9);
             this.barCmdCompile.SuperTip = superToolTip9;
-            this.barCmdCompile.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barCmdCompile_ItemClick);
+            this.barCmdCompile.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnRun_ItemClick);
             // 
             // barCmdCodeWizard
             // 
@@ -707,7 +707,7 @@ namespace AldaVio
             toolTipTitleItem11.Text = "#QMESSAGE 783";
             superToolTip11.Items.Add(toolTipTitleItem11);
             this.barBtnThemeEditor.SuperTip = superToolTip11;
-            this.barBtnThemeEditor.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnThemeEditor_ItemClick);
+            this.barBtnThemeEditor.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barSetting_ItemClick);
             // 
             // barButtonItemCommandToScript
             // 
@@ -900,27 +900,27 @@ namespace AldaVio
             this.ilDocuments.Images.SetKeyName(25, "");
             this.ilDocuments.Images.SetKeyName(26, "");
             // 
-            // CodeField
+            // syntaxEdit
             // 
-            this.CodeField.BackColor = System.Drawing.SystemColors.Window;
-            this.CodeField.BorderStyle = QWhale.Common.EditBorderStyle.Flat;
-            this.CodeField.Font = new System.Drawing.Font("Verdana", 10F);
-            this.CodeField.Gutter.DrawLineBookmarks = true;
-            this.CodeField.Gutter.Options = ((QWhale.Editor.GutterOptions)((((QWhale.Editor.GutterOptions.DrawPlainLineIds | QWhale.Editor.GutterOptions.HighlightCurrentLine) 
+            this.syntaxEdit.BackColor = System.Drawing.SystemColors.Window;
+            this.syntaxEdit.BorderStyle = QWhale.Common.EditBorderStyle.Flat;
+            this.syntaxEdit.Font = new System.Drawing.Font("Verdana", 10F);
+            this.syntaxEdit.Gutter.DrawLineBookmarks = true;
+            this.syntaxEdit.Gutter.Options = ((QWhale.Editor.GutterOptions)((((QWhale.Editor.GutterOptions.DrawPlainLineIds | QWhale.Editor.GutterOptions.HighlightCurrentLine) 
             | QWhale.Editor.GutterOptions.DrawBreakpoints) 
             | QWhale.Editor.GutterOptions.DrawBookmarks)));
-            this.CodeField.HyperText.ShowHints = false;
-            this.CodeField.Lexer = this.csParser;
-            this.CodeField.Location = new System.Drawing.Point(12, 12);
-            this.CodeField.Name = "CodeField";
-            this.CodeField.Outlining.AllowOutlining = true;
-            this.CodeField.Size = new System.Drawing.Size(861, 293);
-            this.CodeField.SyntaxPaint.Enabled = true;
-            this.CodeField.TabIndex = 7;
-            this.CodeField.ContextMenuRequested += new System.EventHandler(this.CodeField_ContextMenuRequested);
-            this.CodeField.SelectionChanged += new System.EventHandler(this.CodeField_SelectionChanged);
-            this.CodeField.MouseMove += new System.Windows.Forms.MouseEventHandler(this.CodeField_MouseMove);
-            this.CodeField.TextChanged += new System.EventHandler(this.CodeField_TextChanged);
+            this.syntaxEdit.HyperText.ShowHints = false;
+            this.syntaxEdit.Lexer = this.csParser;
+            this.syntaxEdit.Location = new System.Drawing.Point(12, 12);
+            this.syntaxEdit.Name = "syntaxEdit";
+            this.syntaxEdit.Outlining.AllowOutlining = true;
+            this.syntaxEdit.Size = new System.Drawing.Size(861, 293);
+            this.syntaxEdit.SyntaxPaint.Enabled = true;
+            this.syntaxEdit.TabIndex = 7;
+            this.syntaxEdit.ContextMenuRequested += new System.EventHandler(this.CodeField_ContextMenuRequested);
+            this.syntaxEdit.SelectionChanged += new System.EventHandler(this.CodeField_SelectionChanged);
+            this.syntaxEdit.MouseMove += new System.Windows.Forms.MouseEventHandler(this.CodeField_MouseMove);
+            this.syntaxEdit.TextChanged += new System.EventHandler(this.syntaxEdit_TextChanged);
             // 
             // csParser
             // 
@@ -932,8 +932,8 @@ namespace AldaVio
             // 
             // LCMain
             // 
-            this.LCMain.Controls.Add(this.lbDirective);
-            this.LCMain.Controls.Add(this.CodeField);
+            this.LCMain.Controls.Add(this.lstDiagnostics);
+            this.LCMain.Controls.Add(this.syntaxEdit);
             this.LCMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.LCMain.Location = new System.Drawing.Point(0, 51);
             this.LCMain.Name = "LCMain";
@@ -941,14 +941,14 @@ namespace AldaVio
             this.LCMain.Size = new System.Drawing.Size(885, 398);
             this.LCMain.TabIndex = 8;
             // 
-            // lbDirective
+            // lstDiagnostics
             // 
-            this.lbDirective.Location = new System.Drawing.Point(12, 331);
-            this.lbDirective.Name = "lbDirective";
-            this.lbDirective.Size = new System.Drawing.Size(861, 55);
-            this.lbDirective.StyleController = this.LCMain;
-            this.lbDirective.TabIndex = 8;
-            this.lbDirective.DoubleClick += new System.EventHandler(this.lbDirective_DoubleClick);
+            this.lstDiagnostics.Location = new System.Drawing.Point(12, 331);
+            this.lstDiagnostics.Name = "lstDiagnostics";
+            this.lstDiagnostics.Size = new System.Drawing.Size(861, 55);
+            this.lstDiagnostics.StyleController = this.LCMain;
+            this.lstDiagnostics.TabIndex = 8;
+            this.lstDiagnostics.DoubleClick += new System.EventHandler(this.lbDirective_DoubleClick);
             // 
             // LCMainRoot
             // 
@@ -967,7 +967,7 @@ namespace AldaVio
             // 
             // lciCodeField
             // 
-            this.lciCodeField.Control = this.CodeField;
+            this.lciCodeField.Control = this.syntaxEdit;
             this.lciCodeField.CustomizationFormText = "lciCodeField";
             this.lciCodeField.Location = new System.Drawing.Point(0, 0);
             this.lciCodeField.Name = "lciCodeField";
@@ -979,7 +979,7 @@ namespace AldaVio
             // 
             // lciDirective
             // 
-            this.lciDirective.Control = this.lbDirective;
+            this.lciDirective.Control = this.lstDiagnostics;
             this.lciDirective.Location = new System.Drawing.Point(0, 303);
             this.lciDirective.Name = "lciDirective";
             this.lciDirective.ShowInCustomizationForm = false;
@@ -1022,12 +1022,12 @@ namespace AldaVio
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Scripting Editor";
             this.Load += new System.EventHandler(this.frmScripting_Load);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.frmScripting_Closing);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.frmScription_Closing);
             ((System.ComponentModel.ISupportInitialize)(this.BarManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barAndDockingController1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.LCMain)).EndInit();
             this.LCMain.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.lbDirective)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lstDiagnostics)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.LCMainRoot)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciCodeField)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciDirective)).EndInit();

@@ -44,11 +44,7 @@ public class Script
 		#endregion
 
 		#region Fields
-		private DevExpress.XtraBars.BarDockControl barDockControlTop;
 		private DevExpress.XtraBars.BarManager barManager1;
-		private DevExpress.XtraBars.BarDockControl barDockControlBottom;
-		private DevExpress.XtraBars.BarDockControl barDockControlLeft;
-		private DevExpress.XtraBars.BarDockControl barDockControlRight;
 		private System.Windows.Forms.ImageList imageList1;
 		private DevExpress.XtraBars.BarSubItem subFile;
 		private DevExpress.XtraBars.BarSubItem subEdit;
@@ -85,10 +81,6 @@ public class Script
 		private DevExpress.XtraBars.BarStaticItem siModified;
 		private DevExpress.XtraBars.BarStaticItem siStatus;
 		
-		/// <summary>
-		/// Designer container; components added to it are disposed together with the form.
-		/// </summary>
-		private System.ComponentModel.IContainer components = null;
 		private DevExpress.XtraBars.BarToolbarsListItem barToolbarsList;
 		private DevExpress.XtraBars.Bar barMainMenu;
 		private DevExpress.XtraBars.Bar barStandard;
@@ -100,10 +92,7 @@ public class Script
 		private DevExpress.XtraBars.BarButtonItem btnReferences;
 		private DevExpress.XtraBars.BarButtonItem btnAddScript;
 		private System.Windows.Forms.ImageList imageList2;
-		private DevExpress.XtraBars.BarAndDockingController barAndDockingController1;
 		private DevExpress.XtraBars.BarButtonItem btnIndent;
-		private QWhale.Editor.SyntaxEdit syntaxEdit1;
-		private QWhale.Syntax.Parsers.CsParser csParser1;
 		private DevExpress.XtraBars.BarSubItem subTools;
 		private DevExpress.XtraBars.BarButtonItem btnComment;
 		private DevExpress.XtraBars.BarButtonItem btnUncomment;

@@ -47,6 +47,21 @@ namespace AldaVio
         private RepositoryItemTextEdit riLineEditorA;
         private Workspace workspace;
 
+        public frmSignalTypes(Workspace ws)
+        {
+            InitializeComponent();
+            workspace = ws;
+            riCableType = new RepositoryItemComboBox();
+            riCableManufacturers = new RepositoryItemComboBox();
+            riColor = new RepositoryItemButtonEdit();
+            riComboBox1 = new RepositoryItemComboBox();
+            riLineEditorA = new RepositoryItemTextEdit();
+            manufacturers = new ManufacturersCollection();
+            manufacturers.es.Connection.Name = ws.GlobalEquipmentConnection.Name;
+            cableTypes = new CableTypesCollection();
+            cableTypes.es.Connection.Name = ws.GlobalEquipmentConnection.Name;
+        }
+
         private GridControl MainGridControl
         {
             get { return gridControl1; }
@@ -352,8 +367,8 @@ namespace AldaVio
             // are renamed; a name with no row, or a row left empty, keeps its current type.
             foreach (Inputs Input in InputsCollection)
             {
-                if (frm.vGridControl1.Rows[Input.Type] != null && frm.vGridControl1.Rows[Input.Type].Properties.Value != null)
-                    Input.Type = frm.vGridControl1.Rows[Input.Type].Properties.Value.ToString();
+                if (frm.dictionaryView.Rows[Input.Type] != null && frm.dictionaryView.Rows[Input.Type].Properties.Value != null)
+                    Input.Type = frm.dictionaryView.Rows[Input.Type].Properties.Value.ToString();
             }
 
             InputsCollection.Save();
@@ -365,8 +380,8 @@ namespace AldaVio
 
             foreach (Outputs Output in OutputsCollection)
             {
-                if (frm.vGridControl1.Rows[Output.Type] != null && frm.vGridControl1.Rows[Output.Type].Properties.Value != null)
-                    Output.Type = frm.vGridControl1.Rows[Output.Type].Properties.Value.ToString();
+                if (frm.dictionaryView.Rows[Output.Type] != null && frm.dictionaryView.Rows[Output.Type].Properties.Value != null)
+                    Output.Type = frm.dictionaryView.Rows[Output.Type].Properties.Value.ToString();
             }
 
             OutputsCollection.Save();

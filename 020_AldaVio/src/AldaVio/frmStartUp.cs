@@ -22,9 +22,9 @@ namespace AldaVio
 		private void StartGlobePageLd(object sender, EventArgs e)
 		{
 			string infoDir = Path.Combine(CommonPaths.Paths.GetAppDataDir(), "StartPage");
-			WCstartUpBrowser.Navigate("http://www.startpage.example/default.htm");
+			WCstartUpBrowser.Navigate(SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "StartPageLocation", Path.Combine(infoDir, "default.htm")));
 			// Needs workspcTmp to be set before the form loads.
-			DynamicRecentFiles(workspcTmp.MainForm.GetRecentFiles());
+			DynamicRecentFiles(workspcTmp.MainForm.GetMRUItems());
 			SetInfoLinks(infoDir);
 		}
 
@@ -96,18 +96,18 @@ namespace AldaVio
 			// and the current-project box are left unchanged.
 			if( workspcTmp.CurrentProjectLocation != null )
 				workspcTmp.MainForm.OpenProject( workspcTmp.CurrentProjectLocation.ProjectName, Path.Combine(workspcTmp.CurrentProjectLocation.ProjectPath,workspcTmp.CurrentProjectLocation.FileName) );
-			workspcTmp.MainForm.ProjectMgrWin.FillRecentFiles(workspcTmp.MainForm.GetRecentFiles());
+			workspcTmp.MainForm.TheProjectExplorer.FillRecentProjects(workspcTmp.MainForm.GetMRUItems());
 			if( workspcTmp.CurrentProjectLocation != null )
-				workspcTmp.MainForm.ProjectMgrWin.imcboCurrProj.EditValue = workspcTmp.CurrentProjectLocation.FullName;
+				workspcTmp.MainForm.TheProjectExplorer.imcboCurrProj.EditValue = workspcTmp.CurrentProjectLocation.FullName;
 			// Refills the slots so the new project and any missing-file marks show at once.
-			DynamicRecentFiles(workspcTmp.MainForm.GetRecentFiles());
+			DynamicRecentFiles(workspcTmp.MainForm.GetMRUItems());
 		}
 
 		void NewProjectHandler(object sender, NavBarLinkEventArgs e)
 		{
 			Commands.NewProjectWizard(workspcTmp);
 			// The wizard may add a recent project, so the slots are rebuilt afterwards.
-			DynamicRecentFiles(workspcTmp.MainForm.GetRecentFiles());
+			DynamicRecentFiles(workspcTmp.MainForm.GetMRUItems());
 		}
 
 		private void RoutePageToWebBrowser(object sender, NavBarLinkEventArgs e)

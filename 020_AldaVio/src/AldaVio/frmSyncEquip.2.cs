@@ -167,7 +167,7 @@ namespace AldaVio
                 b.Append(s.ToString());
             }
             frmStatusReport frm = new frmStatusReport(this.workspace);
-            frm.Status = b.ToString();
+            frm.StatusText = b.ToString();
             frm.Owner = this;
 
             if (verbose)

@@ -59,11 +59,11 @@ namespace AldaVio
 
             // The type attribute decides the first branch. When it is empty, the id attribute is
             // checked instead.
-            string figureType = IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SafeGetAttributeValueFromTagString(insEnt, "");
+            string figureType = utilities.SafeGetAttributeValueFromTagString(insEnt, "");
 
             if (figureType == "")
             {
-                string figureId = IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SafeGetAttributeValueFromTagString(insEnt, "");
+                string figureId = utilities.SafeGetAttributeValueFromTagString(insEnt, "");
                 int number;
                 // A numeric id and a Guid id get the same tagging. An id that is neither leaves
                 // the symbol untagged by this pass.
@@ -156,25 +156,25 @@ namespace AldaVio
                 color.LoadDrawingPalette = new vdPalette();
 
                 color.StandardColor = SettingsUtilities.DrawingSettings.GetUserDrawingSetting("CrosshairColor");
-                IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.CrosshairColor = color.SystemColor;
+                previewControl.ActiveDocument.CrosshairColor = color.SystemColor;
                 // Convert.ToInt32 throws on a non-numeric setting. That throw ends the whole
                 // method through the catch below.
-                IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.GlobalRenderProperties.PickSize = Convert.ToInt32(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("AperturePickSize"));
+                previewControl.ActiveDocument.GlobalRenderProperties.PickSize = Convert.ToInt32(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("AperturePickSize"));
 
-                IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.GlobalRenderProperties.AxisSize = Convert.ToInt32(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("AxisSize"));
-                IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.GlobalRenderProperties.GripSize = Convert.ToInt32(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("GripSize"));
+                previewControl.ActiveDocument.GlobalRenderProperties.AxisSize = Convert.ToInt32(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("AxisSize"));
+                previewControl.ActiveDocument.GlobalRenderProperties.GripSize = Convert.ToInt32(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("GripSize"));
 
                 color.StandardColor = SettingsUtilities.DrawingSettings.GetUserDrawingSetting("EditorBackground");
-                IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.GlobalRenderProperties.BackGroundColor = color.SystemColor;
+                previewControl.ActiveDocument.GlobalRenderProperties.BackGroundColor = color.SystemColor;
 
                 color.StandardColor = SettingsUtilities.DrawingSettings.GetUserDrawingSetting("MDIBackground");
                 // MDIBackground takes StandardColor, not SystemColor as the other colours do.
-                IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.GlobalRenderProperties.MDIBackground = color.StandardColor;
+                previewControl.ActiveDocument.GlobalRenderProperties.MDIBackground = color.StandardColor;
 
                 // SettingsPaths.User["MWZoomScale"] is dereferenced with ToString. A missing entry
                 // that returns null throws here, so the redraw below does not run.
-                IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.ZoomWindowScale = AldaVio.Enums.EnumHelpers.GetMWZoomScaleFromString(SettingsPaths.User["MWZoomScale"].ToString());
-                IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.CommandAction.Redraw();
+                previewControl.ActiveDocument.ZoomWindowScale = AldaVio.Enums.EnumHelpers.GetMWZoomScaleFromString(SettingsPaths.User["MWZoomScale"].ToString());
+                previewControl.ActiveDocument.CommandAction.Redraw();
             }
             catch (Exception) { }
         }

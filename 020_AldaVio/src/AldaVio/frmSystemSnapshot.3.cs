@@ -27,25 +27,25 @@ namespace AldaVio
             Utilities.SnapshotRecursionModes modes;
             string message;
             AldaVio.ProjectFile.DAL.Systems project;
-            this.KGEFMLKBIEOIALHLPIGJAFEIDHENDAOKJIFE.Stopped = false;
+            this.marqueeProgressBar.Stopped = false;
             // Clear what the last snapshot drew and purge what is left, so a second run starts
             // from an empty drawing instead of stacking blocks on the old ones.
-            this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.ActiveLayOut.Entities.RemoveAll();
-            this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.Purge();
+            this.previewControl.ActiveDocument.ActiveLayOut.Entities.RemoveAll();
+            this.previewControl.ActiveDocument.Purge();
             // Let queued window messages run so the cleared drawing shows before the long build
             // starts with redraw turned off.
             System.Windows.Forms.Application.DoEvents();
-            this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.Redraw();
+            this.previewControl.Redraw();
             // Redraw stays off while the blocks are built and is turned back on only at the end.
             // An early return after this point leaves it off.
-            this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.DisableRedraw = true;
+            this.previewControl.ActiveDocument.DisableRedraw = true;
             selection = new vdSelection();
             // Reuse the named selection when the document already holds one, so repeated runs
             // never add a second set with the same name.
-            selection = (vdSelection) this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.Selections.FindName("vd_System_Select");
+            selection = (vdSelection) this.previewControl.ActiveDocument.Selections.FindName("vd_System_Select");
             if (selection == null)
             {
-                selection = (vdSelection) this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.Selections.Add("vd_System_Select");
+                selection = (vdSelection) this.previewControl.ActiveDocument.Selections.Add("vd_System_Select");
             }
             // Map the recursion choice to a mode: 0 gives None, 1 Circuits, 2 Guess. Any other
             // value also falls back to None.
@@ -102,22 +102,22 @@ namespace AldaVio
             fileName = fileInfo.ToString();
             if (System.Windows.Forms.Form.ActiveForm != null)
             {
-                this.IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SystemSnapShot(project, this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument, true, null, this.MFPDCOANLFPPFMBKKAKLMEBLDODNAHOEEIPJ.Checked, modes, fileName, displayInfo);
+                this.utilities.SystemSnapShot(project, this.previewControl.ActiveDocument, true, null, this.checkEdit.Checked, modes, fileName, displayInfo);
             }
             else
             {
-                this.IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SystemSnapShot(project, this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument, true, null, this.MFPDCOANLFPPFMBKKAKLMEBLDODNAHOEEIPJ.Checked, modes, fileName, displayInfo);
+                this.utilities.SystemSnapShot(project, this.previewControl.ActiveDocument, true, null, this.checkEdit.Checked, modes, fileName, displayInfo);
             }
             // Zoom to the drawing's extents so the whole snapshot fits in the view.
-            this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.CommandAction.Zoom("E", null, null);
+            this.previewControl.ActiveDocument.CommandAction.Zoom("E", null, null);
             if (!message.Equals(""))
             {
                 XtraMessageBox.Show(this, message);
             }
-            this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.DisableRedraw = false;
-            this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.Redraw();
+            this.previewControl.ActiveDocument.DisableRedraw = false;
+            this.previewControl.Redraw();
             // Set only once the snapshot is drawn; the start of this handler cleared it.
-            this.KGEFMLKBIEOIALHLPIGJAFEIDHENDAOKJIFE.Stopped = true;
+            this.marqueeProgressBar.Stopped = true;
             this.Focus();
         }
 
@@ -126,7 +126,7 @@ namespace AldaVio
             // Clear the clipboard first so a failed copy never leaves an older snapshot there.
             Clipboard.Clear();
             this.workspace.ClosePipeDocument();
-            if (this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.CommandAction.CmdClipCopy("WCAD_SSNAP_COPY"))
+            if (this.previewControl.ActiveDocument.CommandAction.CmdClipCopy("WCAD_SSNAP_COPY"))
             {
                 XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR("Snapshot Copied To Clipboard."));
                 this.Close();
@@ -143,7 +143,7 @@ namespace AldaVio
 
         private void PrintSnapshot_Click(object sender, EventArgs e)
         {
-            this.IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument.CommandAction.CmdPrintDialog("WCAD_AP_PRNT", "WCAD_AP_PRNT");
+            this.previewControl.ActiveDocument.CommandAction.CmdPrintDialog("WCAD_AP_PRNT", "WCAD_AP_PRNT");
         }
 
         public void FollowCables(PortDescriptionInfo pdiStart)
@@ -175,9 +175,9 @@ namespace AldaVio
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null))
+            if (disposing && (this.components != null))
             {
-                this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -27,6 +27,11 @@ namespace AldaVio
 			InitializeComponent();	
 		}
 
+		public frmTodoGrid(Workspace ws) : this()
+		{
+			workspace = ws;
+		}
+
 		/// <summary>
 		/// Wired to Load in the designer under the name frmTodoList.
 		/// </summary>

@@ -159,6 +159,7 @@ namespace AldaVio
             this.spinEditPosY.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.spinEditPosY.Properties.Mask.MaskType = MaskType.None;
+            this.spinEditPosY.Validating += new System.ComponentModel.CancelEventHandler(this.spinEdit2_Validating);
             this.spinEditPosY.Properties.MaxValue = new decimal(new int[] {
             255,
             0,
@@ -187,7 +188,7 @@ namespace AldaVio
             0});
             this.GpdtxtPosX.Size = new System.Drawing.Size(63, 20);
             this.GpdtxtPosX.TabIndex = 42;
-            this.GpdtxtPosX.EditValueChanging += new System.ComponentModel.CancelEventHandler(this.GpdtxtPosX_EditValueChanging);
+            this.GpdtxtPosX.EditValueChanging += new ChangingEventHandler(this.GpdtxtPosX_EditValueChanging);
             // 
             // label50
             // 
@@ -619,8 +620,8 @@ namespace AldaVio
             this.panelPreview.Name = "panelPreview";
             this.panelPreview.Size = new System.Drawing.Size(92, 113);
             this.panelPreview.TabIndex = 82;
-            this.panelPreview.DragDrop += new System.Windows.Forms.DragEventHandler(this.panelPreview_DragDrop);
-            this.panelPreview.DragEnter += new System.Windows.Forms.DragEventHandler(this.panelPreview_DragEnter);
+            this.panelPreview.DragDrop += new System.Windows.Forms.DragEventHandler(this.panelControl1_DragDrop);
+            this.panelPreview.DragEnter += new System.Windows.Forms.DragEventHandler(this.label2_DragEnter);
             // 
             // groupControlPreview
             // 
@@ -689,8 +690,8 @@ namespace AldaVio
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Load += new System.EventHandler(this.ucDescriptorLocations_Load);
-            this.DragEnter += new System.Windows.Forms.DragEventHandler(this.ucDescriptorLocations_DragEnter);
-            this.DragOver += new System.Windows.Forms.DragEventHandler(this.ucDescriptorLocations_DragOver);
+            this.DragEnter += new System.Windows.Forms.DragEventHandler(this.label2_DragEnter);
+            this.DragOver += new System.Windows.Forms.DragEventHandler(this.label2_DragOver);
             ((System.ComponentModel.ISupportInitialize)(this.spinEditPosY.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.GpdtxtPosX.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelUpperR1C1)).EndInit();

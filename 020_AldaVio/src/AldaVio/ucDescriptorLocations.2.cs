@@ -7,6 +7,7 @@ namespace AldaVio
   using System.Windows.Forms;
 
   using DevExpress.XtraEditors;
+  using DevExpress.XtraEditors.Controls;
 
   public partial class ucDescriptorLocations : Form
   {
@@ -21,18 +22,18 @@ namespace AldaVio
       // throws.
       for (int index = 0; index <= 11; index++)
       {
-        builder.Append(this.HKCPHOKKOKMFDGKPCMIAKEDOBILDLEBEHDPP[index].Text);
+        builder.Append(this.descriptorLabels[index].Text);
         builder.Append("-");
         // A slot whose Tag is null takes the fallback string instead of throwing on ToString.
-        builder.Append((this.HKCPHOKKOKMFDGKPCMIAKEDOBILDLEBEHDPP[index].Tag == null) ? StringProtection.StringTable.Get(13838) : this.HKCPHOKKOKMFDGKPCMIAKEDOBILDLEBEHDPP[index].Tag.ToString());
+        builder.Append((this.descriptorLabels[index].Tag == null) ? StringProtection.StringTable.Get(13838) : this.descriptorLabels[index].Tag.ToString());
         builder.Append(StringProtection.StringTable.Get(13846));
       }
       builder.Append(StringProtection.StringTable.Get(13852));
       // EditValue is dereferenced directly, so a null value in either editor throws here.
-      builder.Append(this.HHLNBKJPMEKDBIEFKLGMDGFOHOKJEALLDDKO.EditValue.ToString());
+      builder.Append(this.GpdtxtPosX.EditValue.ToString());
       builder.Append("-");
-      builder.Append(this.LIDNPFMGOEPFODJAPBIFNHDAOBPCBCBODOON.EditValue.ToString());
-      this.LKCOBPLJJDEPFHKGOFKOICAMMGMNPGNEHKCM = builder.ToString();
+      builder.Append(this.spinEditPosY.EditValue.ToString());
+      this.selectedLocation = builder.ToString();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -50,7 +51,7 @@ namespace AldaVio
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void panelControl1_DragDrop(object b, DragEventArgs c)
     {
-      if (this.OOJFNJPBBFKPIOOAIAPHKLGLFLKEDFFAEOCM == null)
+      if (this.draggedLabel == null)
       {
         return;
       }
@@ -63,27 +64,32 @@ namespace AldaVio
       {
         // Converts drop coordinates relative to the form's position; the 4 and 30 are fixed
         // offsets subtracted on top of Left and Top.
-        this.OOJFNJPBBFKPIOOAIAPHKLGLFLKEDFFAEOCM.Location = new Point(c.X - base.Left - 4, c.Y - base.Top - 30);
+        this.draggedLabel.Location = new Point(c.X - base.Left - 4, c.Y - base.Top - 30);
         // A Tag of -1 replaces any earlier value, so the next record build writes -1 for this
         // label.
-        this.OOJFNJPBBFKPIOOAIAPHKLGLFLKEDFFAEOCM.Tag = -1;
+        this.draggedLabel.Tag = -1;
       }
       // Runs even when the effect is not Move, so the label is raised without being repositioned.
-      this.OOJFNJPBBFKPIOOAIAPHKLGLFLKEDFFAEOCM.BringToFront();
+      this.draggedLabel.BringToFront();
+    }
+
+    private void GpdtxtPosX_EditValueChanging(object b, ChangingEventArgs c)
+    {
+      ValidatePositiveValue(this.GpdtxtPosX);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void spinEdit2_Validating(object b, CancelEventArgs c)
     {
-      OOIGOAFBIDENJMNGFIHLNOLEODLLLBNKBEHO(this.LIDNPFMGOEPFODJAPBIFNHDAOBPCBCBODOON);
+      ValidatePositiveValue(this.spinEditPosY);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     protected override void Dispose(bool disposing)
     {
-      if (disposing && this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null)
+      if (disposing && this.components != null)
       {
-        this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+        this.components.Dispose();
       }
       base.Dispose(disposing);
     }

@@ -18,36 +18,36 @@ namespace AldaVio
 			//
 			// Position panels
 			//
-			PositionPanels[0] = pnlPosition0;
-			PositionPanels[1] = pnlPosition1;
-			PositionPanels[2] = pnlPosition2;
-			PositionPanels[3] = pnlPosition3;
-			PositionPanels[4] = pnlPosition4;
-			PositionPanels[5] = pnlPosition5;
-			PositionPanels[6] = pnlPosition6;
-			PositionPanels[7] = pnlPosition7;
-			PositionPanels[8] = pnlPosition8;
-			PositionPanels[9] = pnlPosition9;
-			PositionPanels[10] = pnlPosition10;
-			PositionPanels[11] = pnlPosition11;
-			PositionPanels[12] = pnlPosition12;
-			PositionPanels[13] = pnlPosition13;
-			PositionPanels[14] = pnlPosition14;
-			PositionPanels[15] = pnlPosition15;
-			PositionPanels[16] = pnlPosition16;
-			PositionPanels[17] = pnlPosition17;
-			PositionPanels[18] = pnlPosition18;
-			PositionPanels[19] = pnlPosition19;
-			PositionPanels[20] = pnlPosition20;
-			PositionPanels[21] = pnlPosition21;
-			PositionPanels[22] = pnlPosition22;
-			PositionPanels[23] = pnlPosition23;
-			PositionPanels[24] = pnlPosition24;
-			PositionPanels[25] = pnlPosition25;
-			PositionPanels[26] = pnlPosition26;
-			PositionPanels[27] = pnlPosition27;
-			PositionPanels[28] = pnlPosition28;
-			PositionPanels[29] = pnlPosition29;
+			PositionPanels[0] = panelUpperR1C1;
+			PositionPanels[1] = panelUpperR2C1;
+			PositionPanels[2] = panelUpperR3C1;
+			PositionPanels[3] = panelUpperR4C1;
+			PositionPanels[4] = panelUpperR5C1;
+			PositionPanels[5] = panelLowerR1C1;
+			PositionPanels[6] = panelLowerR2C1;
+			PositionPanels[7] = panelLowerR3C1;
+			PositionPanels[8] = panelLowerR4C1;
+			PositionPanels[9] = panelLowerR5C1;
+			PositionPanels[10] = panelUpperR1C2;
+			PositionPanels[11] = panelUpperR2C2;
+			PositionPanels[12] = panelUpperR3C2;
+			PositionPanels[13] = panelUpperR4C2;
+			PositionPanels[14] = panelUpperR5C2;
+			PositionPanels[15] = panelLowerR1C2;
+			PositionPanels[16] = panelLowerR2C2;
+			PositionPanels[17] = panelLowerR3C2;
+			PositionPanels[18] = panelLowerR4C2;
+			PositionPanels[19] = panelLowerR5C2;
+			PositionPanels[20] = panelUpperR1C3;
+			PositionPanels[21] = panelUpperR2C3;
+			PositionPanels[22] = panelUpperR3C3;
+			PositionPanels[23] = panelUpperR4C3;
+			PositionPanels[24] = panelUpperR5C3;
+			PositionPanels[25] = panelLowerR1C3;
+			PositionPanels[26] = panelLowerR2C3;
+			PositionPanels[27] = panelLowerR3C3;
+			PositionPanels[28] = panelLowerR4C3;
+			PositionPanels[29] = panelLowerR5C3;
 			
 			int i = default;
 			for (i = 0; i <= 29; i++) {
@@ -145,27 +145,27 @@ namespace AldaVio
 				hold = int.Parse(dParts[i].Substring(dParts[i].LastIndexOf(':') + 1), NumberStyles.Any, NumberFormatInfo.CurrentInfo);
 				
 				if (hold >= 0) {
-					PlaceDescriptorLabel(PositionPanels[hold], hold, DescriptorLabels[i]);
+					PlaceDescriptorLabel(PositionPanels[hold], hold, descriptorLabels[i]);
 				} else {
-					DescriptorLabels[i].Top = pnlUnplacedDescriptors.Top + newPos;
-					DescriptorLabels[i].Left = 15;
+					descriptorLabels[i].Top = panelPreview.Top + newPos;
+					descriptorLabels[i].Left = 15;
 					newPos += 14;
 				}
-				DescriptorLabels[i].Tag = hold;
+				descriptorLabels[i].Tag = hold;
 			}
 			
 			if (lastLabel == 9) {
-				DescriptorLabels[10].Top = pnlUnplacedDescriptors.Top + newPos;
-				DescriptorLabels[10].Left = 15;
+				descriptorLabels[10].Top = panelPreview.Top + newPos;
+				descriptorLabels[10].Left = 15;
 				newPos += 14;
-				DescriptorLabels[11].Top = pnlUnplacedDescriptors.Top + newPos;
-				DescriptorLabels[11].Left = 15;
+				descriptorLabels[11].Top = panelPreview.Top + newPos;
+				descriptorLabels[11].Left = 15;
 				newPos += 14;
-				numUpDownLeftPlacement.EditValue = double.Parse(dParts[10].Substring(dParts[10].LastIndexOf(':') + 1), NumberStyles.Any, NumberFormatInfo.CurrentInfo);
-				numUpDownTopPlacement.EditValue = double.Parse(dParts[11].Substring(dParts[11].LastIndexOf(':') + 1), NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+				GpdtxtPosX.EditValue = double.Parse(dParts[10].Substring(dParts[10].LastIndexOf(':') + 1), NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+				spinEditPosY.EditValue = double.Parse(dParts[11].Substring(dParts[11].LastIndexOf(':') + 1), NumberStyles.Any, NumberFormatInfo.CurrentInfo);
 			} else {
-				numUpDownLeftPlacement.EditValue = double.Parse(dParts[12].Substring(dParts[12].LastIndexOf(':') + 1), NumberStyles.Any, NumberFormatInfo.CurrentInfo);
-				numUpDownTopPlacement.EditValue = double.Parse(dParts[13].Substring(dParts[13].LastIndexOf(':') + 1), NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+				GpdtxtPosX.EditValue = double.Parse(dParts[12].Substring(dParts[12].LastIndexOf(':') + 1), NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+				spinEditPosY.EditValue = double.Parse(dParts[13].Substring(dParts[13].LastIndexOf(':') + 1), NumberStyles.Any, NumberFormatInfo.CurrentInfo);
 			}
 			
 		}
@@ -211,9 +211,9 @@ namespace AldaVio
 		
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			if (!ValidatePositiveValue(numUpDownTopPlacement))
+			if (!ValidatePositiveValue(spinEditPosY))
 				return;
-			SaveDescriptorPositions();
+			UpdateLocationText();
 			DialogResult = DialogResult.OK;
 		}
 		

@@ -8,12 +8,13 @@ namespace AldaVio
 {
     public partial class ucDescriptorLocations : Form
     {
-        private PanelControl[] descriptorPanels;
+        private PanelControl[] PositionPanels;
+        private Label draggedLabel;
+        private bool isDraggingLabel;
         private Label[] descriptorLabels;
         private Label descriptorLbl;
         internal string selectedLocation;
         private bool locationChanged;
-        private System.ComponentModel.IContainer components;
         private SpinEdit spinEditCenterlineBackOfTank;
         private SpinEdit spinEditRCCentimeters;
         private Label rcCentimetersLbl;
@@ -59,9 +60,8 @@ namespace AldaVio
         /// </summary>
         public ucDescriptorLocations()
         {
-            // Sized for thirty panels while thirty-one panelLocation fields exist; nothing here
-            // fills this array.
-            this.descriptorPanels = new PanelControl[30];
+            // One entry per designed position panel; InitPositionPanels fills it.
+            this.PositionPanels = new PanelControl[30];
             this.descriptorLabels = new Label[12];
 
             //** CLEAR AND INITIALZIE **// 
@@ -69,6 +69,7 @@ namespace AldaVio
 
             //** CALL DESIGNER FIRST AND THEN INITIALIZE **//
             InitializeComponent();
+            InitPositionPanels();
             // Must follow InitializeComponent so the labels are added after the designed controls
             // and BringToFront puts them above that layout.
             CreateDescriptorLabels();
@@ -85,10 +86,8 @@ namespace AldaVio
                 descriptorLabels[i].Location = new Point(194, 150 + i * 20);
                 descriptorLabels[i].BringToFront();
                 descriptorLabels[i].AutoSize = true;
-                // Both handlers hang on MouseDown, so one press runs lblDesc_MouseDown and then
-                // lblDesc_Click in that order; the Click event itself is not used.
-                descriptorLabels[i].MouseDown += new MouseEventHandler(lblDesc_MouseDown);
-                descriptorLabels[i].MouseDown += new MouseEventHandler(lblDesc_Click);
+                descriptorLabels[i].MouseDown += new MouseEventHandler(DescriptorLabel_MouseDown);
+                descriptorLabels[i].MouseUp += new MouseEventHandler(DescriptorLabel_MouseUp);
                 // Anchoring only to Bottom keeps each label at its distance from the bottom edge
                 // when the form is resized, while its horizontal position is centred
                 // proportionally.
@@ -121,6 +120,21 @@ namespace AldaVio
             descriptorLabels[10].Name = "";
             descriptorLabels[11].Text = xlate.TR("");
             descriptorLabels[11].Name = "";
+        }
+
+        private static Color PrimaryDescriptorColor()
+        {
+            return Color.White;
+        }
+
+        private static Color SecondaryDescriptorColor()
+        {
+            return Color.Black;
+        }
+
+        private static void ApplyDescriptorColor(Label label, Color color)
+        {
+            label.ForeColor = color;
         }
 
         /// <summary>

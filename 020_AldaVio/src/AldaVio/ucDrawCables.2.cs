@@ -27,28 +27,28 @@ namespace AldaVio
         public void InitControl(Workspace ws)
         {
             this.workspace = ws;
-            this.KANPPHBAPLNDIMNBEHJAECJOAHIIEBGOAMHN.Visible = false;
+            this.propWindow.Visible = false;
 
             this.workspace.CurrentProjectConnectionChanged += new AldaVio.Delegates.WCCurrentProjectChangedDelegate(ws_CurrentProjectConnectionChanged);
             this.workspace.ProjectChanging += new WCProjectChangingDelegate(ws_ProjectChanging);
             this.workspace.ProjectChanged += new WCProjectChangingDelegate(ws_ProjectChanged);
 
             // Both quantity inputs accept whole numbers from 2 to 65000.
-            PFFKJIIDFAJFJIHFJOLAKMFDBBDLHMJNGFIL.Properties.IsFloatValue = false;
-            PFFKJIIDFAJFJIHFJOLAKMFDBBDLHMJNGFIL.Properties.MinValue = 2;
-            PFFKJIIDFAJFJIHFJOLAKMFDBBDLHMJNGFIL.Properties.MaxValue = 65000;
+            spinEdit3.Properties.IsFloatValue = false;
+            spinEdit3.Properties.MinValue = 2;
+            spinEdit3.Properties.MaxValue = 65000;
 
-            IGOFPANBPIICPLIJCKLFEOHOMHHDMIGICIOB.Properties.IsFloatValue = false;
-            IGOFPANBPIICPLIJCKLFEOHOMHHDMIGICIOB.Properties.MinValue = 2;
-            IGOFPANBPIICPLIJCKLFEOHOMHHDMIGICIOB.Properties.MaxValue = 65000;
+            spinEdit4.Properties.IsFloatValue = false;
+            spinEdit4.Properties.MinValue = 2;
+            spinEdit4.Properties.MaxValue = 65000;
 
             // The settings object starts as a default here; ws_ProjectChanged replaces it with the
             // saved per-project settings once a project is loaded.
             cableInfo = new DrawCableInfo();
-            cableInfo.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(FCNCDFMMEHALKNMFNBBMCAGAKJLONLKFJNAJ);
+            cableInfo.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(cableInfo_PropertyChanged);
 
-            HJJOKIBDKFGEKKJLFNIGLLHLANCAANINLDPP();
-            IEPFHOEAKFPGNCJLAMJINOMNHAGFMFMLKKKL = false;
+            InitializeBindings();
+            isLoading = false;
 
             // Each drawing surface needs a document before its ActiveDocument can be used on the
             // following lines.
@@ -60,20 +60,20 @@ namespace AldaVio
             this.vectorDrawBaseControl2.ActiveDocument.DefaultDir = AldaVio.CommonPaths.Paths.GetAppDataDir();
             this.vectorDrawBaseControl3.ActiveDocument.DefaultDir = AldaVio.CommonPaths.Paths.GetAppDataDir();
 
-            JELIFPHMDKKEGECMGACGEDIOMNLEIEFLFPBK();
+            InsertDrawing();
 
-            // A nonzero result from dwu for this workspace ends setup here, so the toolbar items
+            // A nonzero licence mode of this workspace ends setup here, so the toolbar items
             // and the check box below keep their designer state; only a zero result disables them.
-            if ((int)dwu(workspace) != 0)
+            if ((int)workspace.LicenseMode != 0)
             {
                 return;
             }
 
-            DAALKHJEDAJIPICMBKHAKNFFOAMMKMOBBDEE.Enabled = false;
-            BFBOJKGGFNGHLMDGLHHILBGGOALHHJMCIHMD.Enabled = false;
-            EBNPHNNEMGIEKCEIJJNPAFEEIMHJBMDDNLAG.Enabled = false;
-            ICBGODJJLDNMPOKBBAEFEBFILCFHGLNOALCH.Checked = false;
-            ICBGODJJLDNMPOKBBAEFEBFILCFHGLNOALCH.Enabled = false;
+            btnManyToMany.Enabled = false;
+            btnOneToMany.Enabled = false;
+            btnManyToOne.Enabled = false;
+            barCheckItem1.Checked = false;
+            barCheckItem1.Enabled = false;
         }
 
         
@@ -86,13 +86,13 @@ namespace AldaVio
 
             // The handler is detached before saving, so nothing written into the settings object
             // from here on reaches the change handler during the switch.
-            cableInfo.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(FCNCDFMMEHALKNMFNBBMCAGAKJLONLKFJNAJ);
+            cableInfo.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(cableInfo_PropertyChanged);
 
             // Settings are written under the name of the project being left, so this must run in
             // ProjectChanging while the old locator is still available; a null old locator means
             // no project was open and nothing is saved.
             string sSettingsFile = string.Format(StringProtection.StringTable.Get(161192), e.OldProjectLocatorFile.Database);
-            dtw(sSettingsFile, cableInfo);
+            CableDrawingInfoFileOperations.SaveAs(sSettingsFile, cableInfo);
         }
 
         void ws_ProjectChanged(object sender, AldaVio.Delegates.WCProjectChangingEventArgs e)
@@ -108,14 +108,14 @@ namespace AldaVio
 
             // The handler is detached from the old settings object before it is replaced, so a
             // discarded object cannot keep raising change events into this control.
-            cableInfo.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(FCNCDFMMEHALKNMFNBBMCAGAKJLONLKFJNAJ);
+            cableInfo.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(cableInfo_PropertyChanged);
             cableInfo = null;
 
             // A missing file leaves the settings null, and a failed or empty read from dwy is also
             // treated as null; both cases fall through to a fresh default object below.
             if (System.IO.File.Exists(str1))
             {
-                cableInfo = (DrawCableInfo)dwy(str1);
+                cableInfo = CableDrawingInfoFileOperations.LoadFromFile(str1);
             }
 
             if (cableInfo == null)
@@ -125,11 +125,11 @@ namespace AldaVio
 
             // Whichever object survives, loaded or new, gets exactly one subscription, matching
             // the single removal done in ProjectChanging.
-            cableInfo.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(FCNCDFMMEHALKNMFNBBMCAGAKJLONLKFJNAJ);
+            cableInfo.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(cableInfo_PropertyChanged);
 
             // Refreshes the controls from the newly loaded settings, the same step InitControl
             // runs for the initial default settings.
-            HJJOKIBDKFGEKKJLFNIGLLHLANCAANINLDPP();
+            InitializeBindings();
         }
 
         void ws_CurrentProjectConnectionChanged(object sender, AldaVio.Delegates.WCCurrentProjectChangedEventArgs e)
@@ -145,73 +145,73 @@ namespace AldaVio
         /// </summary>
         private void barManager_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            IBODDKIKMIFHEHNONLFJDKMKHCHOMOBBEPAE.Visible = false;
-            NAHJPBKILEDBPDCMPDCFDLMOBAEKOJHDIOPP.Visible = false;
-            JLCFKAJLFCOLILGJGOKIJGDLCIMNMIHKHDDC.Visible = false;
-            MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.Visible = false;
-            IPCAKNMPMFJCPKMMJFJGPFFJJJLLOLJPKJEP.Visible = false;
-            KDKNECMDAGLALHGDOHPDFKAHGHIOGIKPCGMG.Visible = false;
+            layoutControl7.Visible = false;
+            layoutControl2.Visible = false;
+            layoutControl3.Visible = false;
+            layoutControl5.Visible = false;
+            layoutControl9.Visible = false;
+            layoutControl1.Visible = false;
 
-            MOPPPKFHFOHKJMADJOMAHLDEPIKNOPMPAJLM.Enabled = true;
-            LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = true;
-            PFFKJIIDFAJFJIHFJOLAKMFDBBDLHMJNGFIL.Enabled = true;
-            IGOFPANBPIICPLIJCKLFEOHOMHHDMIGICIOB.Enabled = true;
+            layoutControlGroup6.Enabled = true;
+            layoutControlGroup5.Enabled = true;
+            spinEdit3.Enabled = true;
+            spinEdit4.Enabled = true;
 
-            if (e.Item.Equals(CNFMECPMHFECDKFDGDNNAHGIBMBDOKBJOEHD))
+            if (e.Item.Equals(btnOneToOne))
             {
-                IIPAMBKCBLOPMDEMPEFCBPMKHBFJLEDILIBB.SelectedIndex = 0;
-                IBODDKIKMIFHEHNONLFJDKMKHCHOMOBBEPAE.Visible = true;
+                radioGroup1.SelectedIndex = 0;
+                layoutControl7.Visible = true;
             }
 
-            if (e.Item.Equals(BFBOJKGGFNGHLMDGLHHILBGGOALHHJMCIHMD))
+            if (e.Item.Equals(btnOneToMany))
             {
-                KDJADAEODFEGJPHNOJFNMNCOBALAJEPDKFBN.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(161252));
-                MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.Visible = true;
+                groupControl3.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(161252));
+                layoutControl5.Visible = true;
                 // Here the second quantity is preset and its group stays enabled, while the first
                 // group is disabled.
-                LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = false;
-                MOPPPKFHFOHKJMADJOMAHLDEPIKNOPMPAJLM.Enabled = true;
-                IGOFPANBPIICPLIJCKLFEOHOMHHDMIGICIOB.Text = StringProtection.StringTable.Get(161278);
+                layoutControlGroup5.Enabled = false;
+                layoutControlGroup6.Enabled = true;
+                spinEdit4.Text = StringProtection.StringTable.Get(161278);
             }
 
-            if (e.Item.Equals(EBNPHNNEMGIEKCEIJJNPAFEEIMHJBMDDNLAG))
+            if (e.Item.Equals(btnManyToOne))
             {
-                KDJADAEODFEGJPHNOJFNMNCOBALAJEPDKFBN.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(161284));
-                MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.Visible = true;
+                groupControl3.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(161284));
+                layoutControl5.Visible = true;
                 // The mirror case of the branch above: the first quantity is preset and the second
                 // group is disabled.
-                LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = true;
-                MOPPPKFHFOHKJMADJOMAHLDEPIKNOPMPAJLM.Enabled = false;
-                PFFKJIIDFAJFJIHFJOLAKMFDBBDLHMJNGFIL.Text = StringProtection.StringTable.Get(161310);
+                layoutControlGroup5.Enabled = true;
+                layoutControlGroup6.Enabled = false;
+                spinEdit3.Text = StringProtection.StringTable.Get(161310);
             }
 
-            if (e.Item.Equals(FAMECPPOEDIALFIDMCDHGHGOAMAMIPNLDLIO))
+            if (e.Item.Equals(btnTerminalToOne))
             {
-                IIPAMBKCBLOPMDEMPEFCBPMKHBFJLEDILIBB.SelectedIndex = 0;
-                NAHJPBKILEDBPDCMPDCFDLMOBAEKOJHDIOPP.Visible = true;
+                radioGroup1.SelectedIndex = 0;
+                layoutControl2.Visible = true;
             }
 
-            if (e.Item.Equals(GNFHADCNGAMHIJGOAJGMPPDGAFEAAPFDFHDK))
+            if (e.Item.Equals(btnOneToTerminal))
             {
-                IIPAMBKCBLOPMDEMPEFCBPMKHBFJLEDILIBB.SelectedIndex = 0;
-                JLCFKAJLFCOLILGJGOKIJGDLCIMNMIHKHDDC.Visible = true;
+                radioGroup1.SelectedIndex = 0;
+                layoutControl3.Visible = true;
             }
 
-            if (e.Item.Equals(DAALKHJEDAJIPICMBKHAKNFFOAMMKMOBBDEE))
+            if (e.Item.Equals(btnManyToMany))
             {
-                KDJADAEODFEGJPHNOJFNMNCOBALAJEPDKFBN.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(161316));
-                MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.Visible = true;
-                LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = true;
-                MOPPPKFHFOHKJMADJOMAHLDEPIKNOPMPAJLM.Enabled = true;
+                groupControl3.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(161316));
+                layoutControl5.Visible = true;
+                layoutControlGroup5.Enabled = true;
+                layoutControlGroup6.Enabled = true;
                 // Both groups stay enabled, but the first quantity input is switched off and only
                 // the second is preset.
-                PFFKJIIDFAJFJIHFJOLAKMFDBBDLHMJNGFIL.Enabled = false;
-                IGOFPANBPIICPLIJCKLFEOHOMHHDMIGICIOB.Text = StringProtection.StringTable.Get(161344);
+                spinEdit3.Enabled = false;
+                spinEdit4.Text = StringProtection.StringTable.Get(161344);
             }
 
-            if (e.Item.Equals(MIKKJODGEPPJHLNGNNPMAMNFOKIMJMMFNHEP))
+            if (e.Item.Equals(barButtonItem1))
             {
-                KDKNECMDAGLALHGDOHPDFKAHGHIOGIKPCGMG.Visible = true;
+                layoutControl1.Visible = true;
             }
 
             // The relationship is chosen by item name, independently of the panel branches above,
@@ -227,27 +227,27 @@ namespace AldaVio
             // responds; an item name that matches none of these leaves the relationship unchanged.
             if (sItemName == StringProtection.StringTable.Get(161350))
             {
-                cableInfo.CableRelationShips = DrawCableInfo.CableRelationships.OneToOne;
+                cableInfo.CableRelationship = DrawCableInfo.CableRelationships.OneToOne;
             }
             else if (sItemName == StringProtection.StringTable.Get(161376))
             {
-                cableInfo.CableRelationShips = DrawCableInfo.CableRelationships.ManyToOne;
+                cableInfo.CableRelationship = DrawCableInfo.CableRelationships.ManyToOne;
             }
             else if (sItemName == StringProtection.StringTable.Get(161404))
             {
-                cableInfo.CableRelationShips = DrawCableInfo.CableRelationships.OneToMany;
+                cableInfo.CableRelationship = DrawCableInfo.CableRelationships.OneToMany;
             }
             else if (sItemName == StringProtection.StringTable.Get(161432))
             {
-                cableInfo.CableRelationShips = DrawCableInfo.CableRelationships.TerminalToOne;
+                cableInfo.CableRelationship = DrawCableInfo.CableRelationships.TerminalToOne;
             }
             else if (sItemName == StringProtection.StringTable.Get(161464))
             {
-                cableInfo.CableRelationShips = DrawCableInfo.CableRelationships.OneToTerminal;
+                cableInfo.CableRelationship = DrawCableInfo.CableRelationships.OneToTerminal;
             }
             else if (sItemName == StringProtection.StringTable.Get(161498))
             {
-                cableInfo.CableRelationShips = DrawCableInfo.CableRelationships.ManyToMany;
+                cableInfo.CableRelationship = DrawCableInfo.CableRelationships.ManyToMany;
             }
         }
         #endregion

@@ -30,38 +30,38 @@ namespace AldaVio
 
             // Positions are reset before docking so each panel starts from the origin when Fill is
             // applied.
-            IBODDKIKMIFHEHNONLFJDKMKHCHOMOBBEPAE.Location = new Point(0, 0);
-            NAHJPBKILEDBPDCMPDCFDLMOBAEKOJHDIOPP.Location = new Point(0, 0);
-            JLCFKAJLFCOLILGJGOKIJGDLCIMNMIHKHDDC.Location = new Point(0, 0);
-            MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.Location = new Point(0, 0);
-            IPCAKNMPMFJCPKMMJFJGPFFJJJLLOLJPKJEP.Location = new Point(0, 0);
-            KDKNECMDAGLALHGDOHPDFKAHGHIOGIKPCGMG.Location = new Point(0, 0);
+            layoutControl7.Location = new Point(0, 0);
+            layoutControl2.Location = new Point(0, 0);
+            layoutControl3.Location = new Point(0, 0);
+            layoutControl5.Location = new Point(0, 0);
+            layoutControl9.Location = new Point(0, 0);
+            layoutControl1.Location = new Point(0, 0);
 
-            IBODDKIKMIFHEHNONLFJDKMKHCHOMOBBEPAE.Dock = DockStyle.Fill;
-            NAHJPBKILEDBPDCMPDCFDLMOBAEKOJHDIOPP.Dock = DockStyle.Fill;
-            JLCFKAJLFCOLILGJGOKIJGDLCIMNMIHKHDDC.Dock = DockStyle.Fill;
-            MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.Dock = DockStyle.Fill;
-            IPCAKNMPMFJCPKMMJFJGPFFJJJLLOLJPKJEP.Dock = DockStyle.Fill;
-            KDKNECMDAGLALHGDOHPDFKAHGHIOGIKPCGMG.Dock = DockStyle.Fill;
+            layoutControl7.Dock = DockStyle.Fill;
+            layoutControl2.Dock = DockStyle.Fill;
+            layoutControl3.Dock = DockStyle.Fill;
+            layoutControl5.Dock = DockStyle.Fill;
+            layoutControl9.Dock = DockStyle.Fill;
+            layoutControl1.Dock = DockStyle.Fill;
 
             // Every panel is hidden first so that exactly one, the first, ends up visible.
-            IBODDKIKMIFHEHNONLFJDKMKHCHOMOBBEPAE.Visible = false;
-            NAHJPBKILEDBPDCMPDCFDLMOBAEKOJHDIOPP.Visible = false;
-            JLCFKAJLFCOLILGJGOKIJGDLCIMNMIHKHDDC.Visible = false;
-            MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.Visible = false;
-            IPCAKNMPMFJCPKMMJFJGPFFJJJLLOLJPKJEP.Visible = false;
-            KDKNECMDAGLALHGDOHPDFKAHGHIOGIKPCGMG.Visible = false;
+            layoutControl7.Visible = false;
+            layoutControl2.Visible = false;
+            layoutControl3.Visible = false;
+            layoutControl5.Visible = false;
+            layoutControl9.Visible = false;
+            layoutControl1.Visible = false;
 
-            CNFMECPMHFECDKFDGDNNAHGIBMBDOKBJOEHD.Enabled = true;
-            IBODDKIKMIFHEHNONLFJDKMKHCHOMOBBEPAE.Visible = true;
+            btnOneToOne.Enabled = true;
+            layoutControl7.Visible = true;
 
             // Clearing the groups empties both lists before the views are refreshed.
-            PLLANDNPAIFPPPHGNDAGGACCBMBPPOHBOHCA.Groups.Clear();
-            ELDNCJIGPIIGKGHJIANOCKPBEMKEPAGNBKON.Groups.Clear();
+            listView1.Groups.Clear();
+            listView2.Groups.Clear();
 
-            EEKAGDKIBFOPELFMGNKIDMFBHOKIOJLDIJOF(null);
-            GNCBCIOKDPILEJEEIKFDNGHGPLJEKGNBEGEP();
-            GAIFENDFACJACELGAEIOJOMHJLAAFJCCNPOJ(null, null);
+            SearchSymbols(null);
+            UpdateDisplay();
+            rdoWireTypes_SelectedIndexChanged(null, null);
 
             vectorDrawBaseControl1.Refresh();
             vectorDrawBaseControl2.Refresh();
@@ -86,9 +86,9 @@ namespace AldaVio
             }
             // Guard against re-entry while a drawing is in progress. The flag must be cleared on
             // every exit after this point, as at the null return and at the end.
-            if (IEPFHOEAKFPGNCJLAMJINOMNHAGFMFMLKKKL)
+            if (isLoading)
                 return;
-            IEPFHOEAKFPGNCJLAMJINOMNHAGFMFMLKKKL = true;
+            isLoading = true;
 
             DrawCableFunctions dcf;
             vdPolyline map_cable, cable3d, map_cable2;
@@ -107,9 +107,9 @@ namespace AldaVio
 
             // All three views take the same background colour, so the drawings blend with the
             // panel behind them.
-            vectorDrawBaseControl1.ActiveDocument.Palette.Background = MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.BackColor;
-            vectorDrawBaseControl2.ActiveDocument.Palette.Background = MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.BackColor;
-            vectorDrawBaseControl3.ActiveDocument.Palette.Background = MLKEHODJLBICMBNBIIHDDOMCPKDCGPPHHLBF.BackColor;
+            vectorDrawBaseControl1.ActiveDocument.Palette.Background = layoutControl5.BackColor;
+            vectorDrawBaseControl2.ActiveDocument.Palette.Background = layoutControl5.BackColor;
+            vectorDrawBaseControl3.ActiveDocument.Palette.Background = layoutControl5.BackColor;
 
             // Existing entities are removed first so repeated calls replace the sample cable
             // instead of stacking copies.
@@ -136,7 +136,7 @@ namespace AldaVio
             map_cable = (vdPolyline)dcf.CreateMapCable(StringProtection.StringTable.Get(161528), cableInfo, null, null, vectorDrawBaseControl1.ActiveDocument);
             if (map_cable == null)
             {
-                IEPFHOEAKFPGNCJLAMJINOMNHAGFMFMLKKKL = false;
+                isLoading = false;
                 return;
             }
             // The entity is bound to the target document before setDocumentDefaults, so the
@@ -162,7 +162,7 @@ namespace AldaVio
             vectorDrawBaseControl2.ActiveDocument.CommandAction.Zoom(StringProtection.StringTable.Get(161582), null, null);
             vectorDrawBaseControl3.ActiveDocument.CommandAction.Zoom(StringProtection.StringTable.Get(161588), null, null);
 
-            IEPFHOEAKFPGNCJLAMJINOMNHAGFMFMLKKKL = false;
+            isLoading = false;
         }
         private void ConditionChangeEvent_ConditionChanged(object sender, string colName, ref bool value)
         {

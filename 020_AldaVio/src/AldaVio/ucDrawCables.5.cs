@@ -53,11 +53,11 @@ namespace AldaVio
             }
 
             // fill the listviews with groups
-            ELDNCJIGPIIGKGHJIANOCKPBEMKEPAGNBKON.Groups.Add(rootPath.Name, xlate.TR(rootPath.Name));
+            listView2.Groups.Add(rootPath.Name, xlate.TR(rootPath.Name));
             // Groups are added only after the recursion returns, so subfolder groups are created
             // before their parent's. Groups are keyed by the folder name alone, so two folders
             // with the same name share one key, and Groups[name] returns the first of them.
-            PLLANDNPAIFPPPHGNDAGGACCBMBPPOHBOHCA.Groups.Add(rootPath.Name, xlate.TR(rootPath.Name));
+            listView1.Groups.Add(rootPath.Name, xlate.TR(rootPath.Name));
 
             // only add to the prompt for the prompt folder
             bool PromptMode = false;
@@ -77,10 +77,10 @@ namespace AldaVio
                 if (previewImage == null)
                     continue;
                 // add the preview image to the imagelist
-                CMPHGCHGBFAGMPKMHLMCCONKJBMALHHCAINK.Images.Add(fileInfo.FullName, previewImage);
+                imageList2.Images.Add(fileInfo.FullName, previewImage);
                 // add the item with the specified group.
-                ListViewItem lvi = PLLANDNPAIFPPPHGNDAGGACCBMBPPOHBOHCA.Items.Add(fileInfo.FullName, fileInfo.Name, fileInfo.FullName);
-                lvi.Group = PLLANDNPAIFPPPHGNDAGGACCBMBPPOHBOHCA.Groups[rootPath.Name];
+                ListViewItem lvi = listView1.Items.Add(fileInfo.FullName, fileInfo.Name, fileInfo.FullName);
+                lvi.Group = listView1.Groups[rootPath.Name];
             }
 
             // these files are added to both views
@@ -97,14 +97,14 @@ namespace AldaVio
                 // finds its preview under the same key it was added with.
                 var key = fileInfo.FullName;
                 // add the preview image to the imagelist
-                CMPHGCHGBFAGMPKMHLMCCONKJBMALHHCAINK.Images.Add(key, previewImage);
+                imageList2.Images.Add(key, previewImage);
                 // add the item to the listview
-                ListViewItem lvi = PLLANDNPAIFPPPHGNDAGGACCBMBPPOHBOHCA.Items.Add(key, fileInfo.Name, key);
-                lvi.Group = PLLANDNPAIFPPPHGNDAGGACCBMBPPOHBOHCA.Groups[rootPath.Name];
+                ListViewItem lvi = listView1.Items.Add(key, fileInfo.Name, key);
+                lvi.Group = listView1.Groups[rootPath.Name];
 
-                LGIADHLPFPKIKKEEADLIGBKDALIGLOOMFHGO.Images.Add(key, previewImage);
-                ListViewItem WTRlvi = ELDNCJIGPIIGKGHJIANOCKPBEMKEPAGNBKON.Items.Add(key, fileInfo.Name, key);
-                WTRlvi.Group = ELDNCJIGPIIGKGHJIANOCKPBEMKEPAGNBKON.Groups[rootPath.Name];
+                imageList1.Images.Add(key, previewImage);
+                ListViewItem WTRlvi = listView2.Items.Add(key, fileInfo.Name, key);
+                WTRlvi.Group = listView2.Groups[rootPath.Name];
             }
 
             FileInfo[] symbolfiles = rootPath.GetFiles("*.wtr");
@@ -113,14 +113,14 @@ namespace AldaVio
                 FileInfo fileInfo = symbolfiles[i];
 
                 // only add to the prompt when the folder is the prompt folder (specified by the PromptMode variable)
-                if (PromptMode) LOOJLLAKMCHLPHCMHAMEPPIOCHPLNAFDFLBJ.Properties.Items.Add(fileInfo);
+                if (PromptMode) comboBoxEdit1.Properties.Items.Add(fileInfo);
 
                 Image previewImage = OpenVDF.ConversionUtilities.OpenVdf_FilePreview(fileInfo.FullName);
                 if (previewImage == null)
                     continue;
-                LGIADHLPFPKIKKEEADLIGBKDALIGLOOMFHGO.Images.Add(fileInfo.FullName, previewImage);
-                ListViewItem WTRlvi = ELDNCJIGPIIGKGHJIANOCKPBEMKEPAGNBKON.Items.Add(fileInfo.FullName, fileInfo.Name, fileInfo.FullName);
-                WTRlvi.Group = ELDNCJIGPIIGKGHJIANOCKPBEMKEPAGNBKON.Groups[rootPath.Name];
+                imageList1.Images.Add(fileInfo.FullName, previewImage);
+                ListViewItem WTRlvi = listView2.Items.Add(fileInfo.FullName, fileInfo.Name, fileInfo.FullName);
+                WTRlvi.Group = listView2.Groups[rootPath.Name];
             }
         }
 
@@ -137,13 +137,13 @@ namespace AldaVio
             if (frm == null) return;
 
             DraggingItem = (ListViewItem)e.Item;
-            ELDNCJIGPIIGKGHJIANOCKPBEMKEPAGNBKON.Cursor = Cursors.No;
+            listView2.Cursor = Cursors.No;
 
             // auto connect terminal
             frm.dynamicDrawHelper.Mode = DynamicDrawHelper.DrawType.wcAutoPlaceDestSys;
             frm.dynamicDrawHelper.AutoPlaceSrcSysBlockName = DraggingItem.Name;
             // set dynamic prompt
-            frm.dynamicDrawHelper.AutoPlaceDestDist = (double)MLNNKNJOHFHBJFHBFNPFEDJDNBCDPNIHPAHN.Value;
+            frm.dynamicDrawHelper.AutoPlaceDestDist = (double)spinEdit11.Value;
 
             gPoint startPoint = null;
             // Ortho mode is turned off so the picked start point is not snapped to an axis.
@@ -166,7 +166,7 @@ namespace AldaVio
 
             // The cable runs horizontally to the right by the default length, e.g. start (10, 5)
             // with length 20 gives an end of (30, 5).
-            gPoint point = new gPoint(startPoint.x + (double)MLNNKNJOHFHBJFHBFNPFEDJDNBCDPNIHPAHN.Value, startPoint.y);
+            gPoint point = new gPoint(startPoint.x + (double)spinEdit11.Value, startPoint.y);
 
             DrawCableFunctions dcf = new DrawCableFunctions(workspace);
             // Events are frozen so the four property changes below do not each raise a change

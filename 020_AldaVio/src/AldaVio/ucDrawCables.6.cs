@@ -33,11 +33,11 @@ namespace AldaVio
             }
             if (activeform == null) return;
             DraggingItem=(ListViewItem)e.Item;
-            ELDNCJIGPIIGKGHJIANOCKPBEMKEPAGNBKON.Cursor = Cursors.Cross;
+            listView2.Cursor = Cursors.Cross;
             activeform.dynamicDrawHelper.Mode = DynamicDrawHelper.DrawType.wcAutoPlaceSrcSys;
 
             activeform.dynamicDrawHelper.AutoPlaceSrcSysBlockName = DraggingItem.Name;
-            activeform.dynamicDrawHelper.AutoPlaceDestDist = (double)MNOHKKPFIBCOBPOOBEBAJDHGGHOGDLGPFHOF.Value;
+            activeform.dynamicDrawHelper.AutoPlaceDestDist = (double)spinEdit10.Value;
             RefPt = null;
             activeform.vdScrollableControl1.BaseControl.ActiveDocument.Redraw(false);
 
@@ -57,7 +57,7 @@ namespace AldaVio
             // The cable start is the picked point moved left along X by the distance in the
             // spinner. For example, a pick at (100, 50) with a value of 20 gives (80, 50). The
             // symbol is inserted at this start point and the cable ends at the pick.
-            Ipt = new gPoint(RefPt.x - (double)MNOHKKPFIBCOBPOOBEBAJDHGGHOGDLGPFHOF.Value, RefPt.y);
+            Ipt = new gPoint(RefPt.x - (double)spinEdit10.Value, RefPt.y);
             dc = new DrawCableFunctions(workspace);
 
             // IsUpdating stays true while the cable settings are assigned one by one and is set
@@ -132,8 +132,8 @@ namespace AldaVio
         private void lstInserts_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // Restores both cursors that the drag set to a cross.
-            ELDNCJIGPIIGKGHJIANOCKPBEMKEPAGNBKON.Cursor = Cursors.Default;
-            PLLANDNPAIFPPPHGNDAGGACCBMBPPOHBOHCA.Cursor = Cursors.Default;
+            listView2.Cursor = Cursors.Default;
+            listView1.Cursor = Cursors.Default;
         }
         #endregion
 
@@ -154,15 +154,15 @@ namespace AldaVio
                 return;
             // Stays true while the settings below change and is reset to false before the grid
             // refresh.
-            IEPFHOEAKFPGNCJLAMJINOMNHAGFMFMLKKKL = true;
+            isLoading = true;
             // All five controls are disabled first, and each mode enables only its own. A selected
             // index outside 0 to 3 leaves all of them disabled.
-            GENIHKDKOMOPLAJHDPCJHDPKJCLDEDOPIBKD.Enabled = false;
-            GKPOIPAHCJEHKBAJPENOMBANBKNNPAGIMEBA.Enabled = false;
-            PMHAKDOPLDPFBPGDHIELIIFIIMNJJJBGJFMJ.Enabled = false;
-            PIDKBGNCGIDNFMNHNGPOEHMBLHHBIDCIEKPA.Enabled = false;
-            EADIOKEOOMMMFABMAPMBGIGKMJHBKJOIJCJN.Enabled = false;
-            int mode = IIPAMBKCBLOPMDEMPEFCBPMKHBFJLEDILIBB.SelectedIndex;
+            spinEdit5.Enabled = false;
+            spinEdit6.Enabled = false;
+            spinEdit7.Enabled = false;
+            spinEdit8.Enabled = false;
+            spinEdit9.Enabled = false;
+            int mode = radioGroup1.SelectedIndex;
             switch (mode)
             {
                 case 0:
@@ -170,54 +170,54 @@ namespace AldaVio
                         // Raises YDelta to the stored value when the stored value is at least as
                         // large, so YDelta never drops below it. For example, a stored 5 with a
                         // YDelta of 3 gives 5.
-                        if (JODNDGOABEBCJGDJMGOPFMDFHFODGEPLDIEC >= cableInfo.YDelta)
+                        if (storedY >= cableInfo.YDelta)
                         {
-                            cableInfo.YDelta = JODNDGOABEBCJGDJMGOPFMDFHFODGEPLDIEC;
+                            cableInfo.YDelta = storedY;
                         }
                         // Same rule for EndOffset: it is raised to the stored value, never
                         // lowered.
-                        if (NEOEDFGGINNKNJNNJOICMFIEMEFNLLOFFCIA >= cableInfo.EndOffset)
+                        if (storedX >= cableInfo.EndOffset)
                         {
-                            cableInfo.EndOffset = NEOEDFGGINNKNJNNJOICMFIEMEFNLLOFFCIA;
+                            cableInfo.EndOffset = storedX;
                         }
-                        GKPOIPAHCJEHKBAJPENOMBANBKNNPAGIMEBA.Enabled = true;
-                        PMHAKDOPLDPFBPGDHIELIIFIIMNJJJBGJFMJ.Enabled = true;
-                        GENIHKDKOMOPLAJHDPCJHDPKJCLDEDOPIBKD.Enabled = true;
+                        spinEdit6.Enabled = true;
+                        spinEdit7.Enabled = true;
+                        spinEdit5.Enabled = true;
                         cableInfo.ShowBussFlag = false;
                         cableInfo.YPointPosition = DrawCableInfo.YpointPositions.Middle;
                         break;
                     }
                 case 1:
                     {
-                        GENIHKDKOMOPLAJHDPCJHDPKJCLDEDOPIBKD.Enabled = true;
-                        PIDKBGNCGIDNFMNHNGPOEHMBLHHBIDCIEKPA.Enabled = true;
-                        EADIOKEOOMMMFABMAPMBGIGKMJHBKJOIJCJN.Enabled = true;
+                        spinEdit5.Enabled = true;
+                        spinEdit8.Enabled = true;
+                        spinEdit9.Enabled = true;
                         cableInfo.ShowBussFlag = true;
                         cableInfo.YPointPosition = DrawCableInfo.YpointPositions.Top;
                         break;
                     }
                 case 2:
                     {
-                        GENIHKDKOMOPLAJHDPCJHDPKJCLDEDOPIBKD.Enabled = true;
-                        PIDKBGNCGIDNFMNHNGPOEHMBLHHBIDCIEKPA.Enabled = true;
-                        EADIOKEOOMMMFABMAPMBGIGKMJHBKJOIJCJN.Enabled = true;
+                        spinEdit5.Enabled = true;
+                        spinEdit8.Enabled = true;
+                        spinEdit9.Enabled = true;
                         cableInfo.ShowBussFlag = true;
                         cableInfo.YPointPosition = DrawCableInfo.YpointPositions.Bottom;
                         break;
                     }
                 case 3:
                     {
-                        GENIHKDKOMOPLAJHDPCJHDPKJCLDEDOPIBKD.Enabled = true;
-                        PIDKBGNCGIDNFMNHNGPOEHMBLHHBIDCIEKPA.Enabled = true;
-                        EADIOKEOOMMMFABMAPMBGIGKMJHBKJOIJCJN.Enabled = true;
+                        spinEdit5.Enabled = true;
+                        spinEdit8.Enabled = true;
+                        spinEdit9.Enabled = true;
                         cableInfo.ShowBussFlag = true;
                         cableInfo.YPointPosition = DrawCableInfo.YpointPositions.Auto;
                         break;
                     }
             }
-            IEPFHOEAKFPGNCJLAMJINOMNHAGFMFMLKKKL = false;
-            KANPPHBAPLNDIMNBEHJAECJOAHIIEBGOAMHN.Refresh();
-            JELIFPHMDKKEGECMGACGEDIOMNLEIEFLFPBK();
+            isLoading = false;
+            propWindow.Refresh();
+            InsertDrawing();
         }
         #endregion
 
@@ -227,14 +227,14 @@ namespace AldaVio
 
         private void InitializeBindings()
         {
-            this.HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.DataSource = this.cableInfo;
+            this.bindingSource1.DataSource = this.cableInfo;
             // Existing bindings are cleared before the default update mode is set, so edits are
             // written back on each property change.
             base.DataBindings.Clear();
             this.DataBindings.DefaultDataSourceUpdateMode = System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged;
-            this.KANPPHBAPLNDIMNBEHJAECJOAHIIEBGOAMHN.SelectedObject = this.cableInfo;
-            this.DJIJHLBGHDLLHGCNOMGPLFENMFFHOLJGOKCP.Properties.Items.AddEnum(typeof(DrawCableInfo.YpointPositions));
-            this.KFFJHMBLEIBMMLBIHKNKOIBGHINJGBEKKMEI.Properties.Items.AddEnum(typeof(DrawCableInfo.CableBubbleDrawModes));
+            this.propWindow.SelectedObject = this.cableInfo;
+            this.imageComboBoxEdit2.Properties.Items.AddEnum(typeof(DrawCableInfo.YpointPositions));
+            this.imageComboBoxEdit1.Properties.Items.AddEnum(typeof(DrawCableInfo.CableBubbleDrawModes));
         }
     }
 }

@@ -24,13 +24,13 @@ public partial class ucDrawCables :
             str = oldProjectPath + "Cables.wcp";
             // With no settings loaded yet, nothing is written for the old project.
             if (this.cableInfo != null)
-                DrawCableInfo.Write(str, this.cableInfo);
+                CableDrawingInfoFileOperations.SaveAs(str, this.cableInfo);
         }
 
         if (AldaVio.Workspace.Current.CurrentProjectLocation == null)
             return;
         str = AldaVio.Workspace.Current.CurrentProjectLocation.ToString() + "Cables.wcp";
-        var cableInfo = DrawCableInfo.Read(str);
+        var cableInfo = CableDrawingInfoFileOperations.LoadFromFile(str);
         // When the new project has no readable settings file, the previous settings object stays
         // bound to the grids and its handler stays attached.
         if (cableInfo == null)
@@ -38,10 +38,10 @@ public partial class ucDrawCables :
         // Detach from the old settings object before swapping so its property changes no longer
         // reach this panel.
         if (this.cableInfo != null)
-            this.cableInfo.PropertyChanged -= CableInfo_PropertyChanged;
+            this.cableInfo.PropertyChanged -= cableInfo_PropertyChanged;
         this.cableInfo = null;
         this.cableInfo = cableInfo;
-        this.cableInfo.PropertyChanged += CableInfo_PropertyChanged;
+        this.cableInfo.PropertyChanged += cableInfo_PropertyChanged;
         gridControlCables.DataSource = this.cableInfo;
         // Both grids share one data source, so edits in either show the same settings object.
         vGridControlCableDetails.DataSource = gridControlCables.DataSource;
@@ -51,22 +51,22 @@ public partial class ucDrawCables :
         switch (this.cableInfo.CableRelationship)
         {
             case DrawCableInfo.CableRelationships.OneToMany:
-                barCheckItemOneToMany.Down = true;
+                btnOneToMany.Down = true;
                 break;
             case DrawCableInfo.CableRelationships.ManyToOne:
-                barCheckItemManyToOne.Down = true;
+                btnManyToOne.Down = true;
                 break;
             case DrawCableInfo.CableRelationships.ManyToMany:
-                barCheckItemManyToMany.Down = true;
+                btnManyToMany.Down = true;
                 break;
             case DrawCableInfo.CableRelationships.OneToTerminal:
-                barCheckItemOneToTerminal.Down = true;
+                btnOneToTerminal.Down = true;
                 break;
             case DrawCableInfo.CableRelationships.TerminalToOne:
-                barCheckItemTerminalToOne.Down = true;
+                btnTerminalToOne.Down = true;
                 break;
             case DrawCableInfo.CableRelationships.OneToOne:
-                barCheckItemOneToOne.Down = true;
+                btnOneToOne.Down = true;
                 break;
         }
         UpdateRelationshipButtons();
@@ -115,9 +115,9 @@ public partial class ucDrawCables :
         // Index 0 means single entry; every other index means multi entry, and the index also
         // picks the matching tab page.
         if (radioGroup.SelectedIndex != 0)
-            this.cableInfo.EntryDatabaseSelection = DrawCableInfo.DatabaseEntryModes.MultiEntry;
+            this.cableInfo.DatabaseEntryMode = DrawCableInfo.DatabaseEntryModes.MultiEntry;
         else
-            this.cableInfo.EntryDatabaseSelection = DrawCableInfo.DatabaseEntryModes.SingleEntry;
+            this.cableInfo.DatabaseEntryMode = DrawCableInfo.DatabaseEntryModes.SingleEntry;
         entryModeTabControl.SelectedTabPageIndex = radioGroup.SelectedIndex;
     }
 
@@ -141,15 +141,15 @@ public partial class ucDrawCables :
         // says.
         if (AldaVio.Workspace.Current.AppMode == AppModes.Viewer)
         {
-            barCheckItemManyToMany.Enabled = false;
-            barCheckItemManyToOne.Enabled = false;
-            barCheckItemOneToMany.Enabled = false;
+            btnManyToMany.Enabled = false;
+            btnManyToOne.Enabled = false;
+            btnOneToMany.Enabled = false;
         }
         else
         {
-            barCheckItemManyToMany.Enabled = !checkEditSingleConnections.Checked;
-            barCheckItemManyToOne.Enabled = !checkEditSingleConnections.Checked;
-            barCheckItemOneToMany.Enabled = !checkEditSingleConnections.Checked;
+            btnManyToMany.Enabled = !checkEditSingleConnections.Checked;
+            btnManyToOne.Enabled = !checkEditSingleConnections.Checked;
+            btnOneToMany.Enabled = !checkEditSingleConnections.Checked;
         }
 
         // These controls follow the check box in every mode, including viewer mode.
@@ -176,11 +176,11 @@ public partial class ucDrawCables :
         }
 
         // Unlike the single-connections handler, this enables the buttons even in viewer mode.
-        barCheckItemManyToMany.Enabled = !checkEditOneToOneOnly.Checked;
-        barCheckItemManyToOne.Enabled = !checkEditOneToOneOnly.Checked;
-        barCheckItemOneToMany.Enabled = !checkEditOneToOneOnly.Checked;
-        barCheckItemOneToTerminal.Enabled = !checkEditOneToOneOnly.Checked;
-        barCheckItemTerminalToOne.Enabled = !checkEditOneToOneOnly.Checked;
+        btnManyToMany.Enabled = !checkEditOneToOneOnly.Checked;
+        btnManyToOne.Enabled = !checkEditOneToOneOnly.Checked;
+        btnOneToMany.Enabled = !checkEditOneToOneOnly.Checked;
+        btnOneToTerminal.Enabled = !checkEditOneToOneOnly.Checked;
+        btnTerminalToOne.Enabled = !checkEditOneToOneOnly.Checked;
         barButtonItemGrouping.Enabled = !checkEditOneToOneOnly.Checked;
         barButtonItemAdvanced.Enabled = !checkEditOneToOneOnly.Checked;
     }
@@ -198,18 +198,18 @@ public partial class ucDrawCables :
         // before returning.
         if (AldaVio.Workspace.Current.AppMode == AppModes.Viewer)
         {
-            barCheckItemManyToMany.Enabled = false;
-            barCheckItemManyToOne.Enabled = false;
-            barCheckItemOneToMany.Enabled = false;
-            barButtonItemWriteCablesLinesDrawing.Checked = false;
-            barButtonItemWriteCablesLinesDrawing.Enabled = false;
+            btnManyToMany.Enabled = false;
+            btnManyToOne.Enabled = false;
+            btnOneToMany.Enabled = false;
+            barCheckItem1.Checked = false;
+            barCheckItem1.Enabled = false;
             return;
         }
 
-        barCheckItemManyToMany.Enabled = true;
-        barCheckItemManyToOne.Enabled = true;
-        barCheckItemOneToMany.Enabled = true;
-        barButtonItemWriteCablesLinesDrawing.Enabled = true;
+        btnManyToMany.Enabled = true;
+        btnManyToOne.Enabled = true;
+        btnOneToMany.Enabled = true;
+        barCheckItem1.Enabled = true;
 
         // The setting defaults to true when absent; a stored value that is not a valid boolean
         // leaves the check state as it was.
@@ -218,7 +218,7 @@ public partial class ucDrawCables :
                 SettingsUtilities.GetProjectSetting(SettingsPaths.User,
                     "Cables-WriteDrawing",
                     true.ToString()), out var result)) return;
-        barButtonItemWriteCablesLinesDrawing.Checked = result;
+        barCheckItem1.Checked = result;
     }
 
     /// <summary>
@@ -229,5 +229,5 @@ public partial class ucDrawCables :
         object sender,
         ItemClickEventArgs e) =>
         SettingsUtilities.SetProjectSetting(SettingsPaths.User, "Cables-WriteDrawing",
-            barButtonItemWriteCablesLinesDrawing.Checked.ToString());
+            barCheckItem1.Checked.ToString());
 }

@@ -17,19 +17,19 @@ namespace AldaVio
         /// </summary>
         void chkEditUsePrefix_CheckedChanged(object sender, EventArgs e)
         {
-            this.ENDBGMBFEJDMFIDPBJJCKGDFCBOMMLGHDCLG.Enabled = this.FDBDDACEFLMGCCOGOGNHICLMFHBCHBMMGNDN.Checked;
-            this.BHDALDMLKCKKOEIAPDAMMOPHPOHODHCCKPDL.Enabled = this.FDBDDACEFLMGCCOGOGNHICLMFHBCHBMMGNDN.Checked;
-            this.KFFJHMBLEIBMMLBIHKNKOIBGHINJGBEKKMEI.Enabled = this.FDBDDACEFLMGCCOGOGNHICLMFHBCHBMMGNDN.Checked;
-            this.DJIJHLBGHDLLHGCNOMGPLFENMFFHOLJGOKCP.Enabled = this.FDBDDACEFLMGCCOGOGNHICLMFHBCHBMMGNDN.Checked;
+            this.textEdit1.Enabled = this.checkEdit3.Checked;
+            this.spinEdit16.Enabled = this.checkEdit3.Checked;
+            this.imageComboBoxEdit1.Enabled = this.checkEdit3.Checked;
+            this.imageComboBoxEdit2.Enabled = this.checkEdit3.Checked;
         }
 
         void comboBoxEditDefaultCableType_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Selecting index 2 shows a message and resets the choice to index 0, so the combo
             // never stays on index 2.
-            if (KFFJHMBLEIBMMLBIHKNKOIBGHINJGBEKKMEI.SelectedIndex == 2) {
+            if (imageComboBoxEdit1.SelectedIndex == 2) {
                 XtraMessageBox.Show("No cable type available.\nPlease insert a new cable type and try this again");
-                KFFJHMBLEIBMMLBIHKNKOIBGHINJGBEKKMEI.SelectedIndex = 0;
+                imageComboBoxEdit1.SelectedIndex = 0;
             }
         }
 
@@ -39,8 +39,8 @@ namespace AldaVio
         /// </summary>
         void txtEditPrefix_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (string.IsNullOrEmpty(ENDBGMBFEJDMFIDPBJJCKGDFCBOMMLGHDCLG.Text)) {
-                ENDBGMBFEJDMFIDPBJJCKGDFCBOMMLGHDCLG.ErrorText = "Cable Prefix must have a value";
+            if (string.IsNullOrEmpty(textEdit1.Text)) {
+                textEdit1.ErrorText = "Cable Prefix must have a value";
             }
         }
 
@@ -50,13 +50,23 @@ namespace AldaVio
         /// </summary>
         void btnApply_Click(object sender, EventArgs e)
         {
-            this.LOOJLLAKMCHLPHCMHAMEPPIOCHPLNAFDFLBJ.Properties.Items.Clear();
-            this.PLLANDNPAIFPPPHGNDAGGACCBMBPPOHBOHCA.Groups.Clear();
-            this.ELDNCJIGPIIGKGHJIANOCKPBEMKEPAGNBKON.Groups.Clear();
-            this.CMPHGCHGBFAGMPKMHLMCCONKJBMALHHCAINK.Images.Clear();
-            this.LGIADHLPFPKIKKEEADLIGBKDALIGLOOMFHGO.Images.Clear();
+            this.comboBoxEdit1.Properties.Items.Clear();
+            this.listView1.Groups.Clear();
+            this.listView2.Groups.Clear();
+            this.imageList2.Images.Clear();
+            this.imageList1.Images.Clear();
             // Null is passed as the argument, so the reload must cope without one.
             this.LoadSettings(null);
+        }
+
+        /// <summary>
+        /// Refills the symbol lists from startPath (null: the cable support folder) and rebinds the
+        /// settings. Written from its caller btnApply_Click; the original body is missing.
+        /// </summary>
+        private void LoadSettings(string startPath)
+        {
+            this.SearchSymbols(startPath);
+            this.InitializeBindings();
         }
 
         void btnPrintCtrl_Click(object sender, EventArgs e)
@@ -71,8 +81,8 @@ namespace AldaVio
         {
             // The field is disposed only on the managed path (disposing true) and only when it is
             // non-null.
-            if (disposing && (OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null)) {
-                OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+            if (disposing && (components != null)) {
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -139,7 +139,7 @@ namespace AldaVio
             // property grid uses the enabled flag.
             btnCancel.Enabled =
                 btnSave.Enabled = (_cableDrawingInfo.DatabaseEntryMode == DrawCableInfo.DatabaseEntryModes.RegisteredToDatabase || _cableDrawingInfo.DatabaseEntryMode == DrawCableInfo.DatabaseEntryModes.RegisteredToDBWithUIHook);
-            propertyGrid.Enabled = enabled;
+            propWindow.Enabled = enabled;
         }
 
 

@@ -140,7 +140,7 @@ namespace AldaVio
         internal static object GetEditValue(object b) => ((BaseEdit)b).EditValue;
         internal static void ExecuteCommand(object b, object c) => ((AldaVio.Commands)b).CommandExecute((string)c);
         internal static object GetPressedButton(object b) => ((DevExpress.XtraEditors.Controls.ButtonPressedEventArgs)b).Button;
-        internal static void SetStartUpMruItems(object b, object c) => ((AldaVio.frmStartUp)b).SetMruItems((AldaVio.MRUItem[])c);
+        internal static void SetStartUpMruItems(object b, object c) => ((AldaVio.frmStartUp)b).DynamicRecentFiles((AldaVio.MRUItem[])c);
         /// <summary>
         /// Unlike ConcatStrings, this takes any objects and turns null into empty text rather than
         /// throwing.

@@ -203,7 +203,7 @@ namespace AldaVio
                 if (form is frmStartUp)
                 {
                     frmStartUp startUp = (frmStartUp)form;
-                    startUp.LoadRecentProjects(wsp.MainForm.GetMRUItems());
+                    startUp.DynamicRecentFiles(wsp.MainForm.GetMRUItems());
                 }
             }
         }

@@ -42,8 +42,8 @@ namespace AldaVio
 
             // The prompt text and caption are both fetched and passed through sft before use. The
             // dialog shows whatever strings come back.
-            string message = (string)sft((object)StringProtection.StringTable.Get(809598));
-            string caption = (string)sft((object)StringProtection.StringTable.Get(809788));
+            string message = (string)Translate((object)StringProtection.StringTable.Get(809598));
+            string caption = (string)Translate((object)StringProtection.StringTable.Get(809788));
             // Only an explicit No cancels. A YesNo box offers no other way to close, so every
             // other path continues with the check-in of all drawings.
             if (XtraMessageBox.Show((IWin32Window)this, message, caption, MessageBoxButtons.YesNo) == DialogResult.No)
@@ -55,11 +55,11 @@ namespace AldaVio
             // The collection's connection is set from the control's current project before sgs
             // runs on the collection. Keep this step first, so that the following steps use the
             // project's connection.
-            slx((object)((IEntityCollection)sgi((object)drawingsCollection)).Connection, sim(shp((object)this.wsp)));
+            SetConnectionName((object)((IEntityCollection)GetEntityCollectionEs((object)drawingsCollection)).Connection, GetConnectionName(GetCurrentProjectConnection((object)this.wsp)));
             // This runs after the connection is set and before the loop, so the loop walks
             // whatever entities this step leaves in the collection. If none are there, the loop
             // does nothing and the save and refresh still run.
-            sgs((object)drawingsCollection);
+            LoadAllEntities((object)drawingsCollection);
 
             // Every entity in the collection is changed. No drawing is skipped based on its
             // current state, so drawings already checked in are written again.
@@ -70,7 +70,7 @@ namespace AldaVio
                 drawing.CheckedOut = new bool?(false);
                 // Each drawing gets an empty string through smt, in the same pass as the flag, so
                 // both values change together per drawing.
-                smt((object)drawing, (object)string.Empty);
+                SetCheckedOutBy((object)drawing, (object)string.Empty);
                 // EndEdit commits the pending changes on each entity inside the loop. The
                 // collection-wide step that follows then sees all of them.
                 drawing.EndEdit();
@@ -78,10 +78,10 @@ namespace AldaVio
 
             // This runs once, after every drawing is edited, so the collection is handed on as a
             // whole rather than entity by entity.
-            shn((object)drawingsCollection);
+            SaveCollection((object)drawingsCollection);
             // This runs on the project object only after the collection step, so it acts on the
             // state that already includes the check-ins.
-            sgu(sgb((object)this.wsp));
+            EmitNeedsRefresh(GetDataAccess((object)this.wsp));
             // The tree is rebuilt last, so the nodes show the state after both steps above.
             this.RefreshNodes();
         }
@@ -98,15 +98,15 @@ namespace AldaVio
             TreeListNode focusedNode = this.tlProjectExplorer.FocusedNode;
             // Only nodes whose tag object is a CommandInfo carry a drawing. Nodes of any other
             // kind are ignored silently.
-            if (focusedNode == null || !(sfl((object)focusedNode) is CommandInfo))
+            if (focusedNode == null || !(GetNodeTag((object)focusedNode) is CommandInfo))
                 return;
 
             // sfl is called again here rather than reusing the earlier result. The type test above
             // guarantees the cast succeeds.
-            CommandInfo commandInfo = (CommandInfo)sfl((object)focusedNode);
+            CommandInfo commandInfo = (CommandInfo)GetNodeTag((object)focusedNode);
             // The direct cast means a non-null value that is not a Drawings throws here. A null
             // value reaches the check below.
-            Drawings drawing = (Drawings)shh((object)commandInfo);
+            Drawings drawing = (Drawings)GetExtraInfo((object)commandInfo);
             // CommandInfo nodes without a drawing, such as folder-like entries, end here without
             // passing anything on.
             if (drawing == null)
@@ -114,7 +114,7 @@ namespace AldaVio
 
             // The translated text and the drawing's path are combined by smd and handed on through
             // sin. The path is used as stored, with no check that it exists.
-            sin(smd((object)xlate.TR(StringProtection.StringTable.Get(809834)), (object)drawing.DrawingPath));
+            ShowXtraMessageText(string.Concat((object)xlate.TR(StringProtection.StringTable.Get(809834)), (object)drawing.DrawingPath));
         }
 
         /// <summary>
@@ -126,21 +126,21 @@ namespace AldaVio
         {
             // Without a value from sgl on the project there is nothing to match, so the current
             // selection in the combo box is left as it is.
-            if (sgl((object)this.wsp) == null)
+            if (GetCurrentProjectLocation((object)this.wsp) == null)
                 return;
 
             // The upper bound is count minus one, so an empty item list runs no iterations and
             // selects nothing.
-            for (int index = 0; index <= sip((object)this.imcboCurrProj.Properties.Items) - 1; index++)
+            for (int index = 0; index <= GetCollectionCount((object)this.imcboCurrProj.Properties.Items) - 1; index++)
             {
                 // Each item's value is compared as text with the project location, as returned by
                 // sha. The first match wins, so later items with the same value are never
                 // selected.
-                if (smp((object)sio((object)((ImageComboBoxItemCollection)sif((object)this.imcboCurrProj.Properties))[index]).ToString(), sha((object)this.wsp.CurrentProjectLocation)))
+                if (StringsEqual((object)GetComboItemValue((object)((ImageComboBoxItemCollection)GetComboItems((object)this.imcboCurrProj.Properties))[index]).ToString(), GetProjectFullName((object)this.wsp.CurrentProjectLocation)))
                 {
                     // The matching index is applied to the combo box, and the method returns at
                     // once. Setting the index can raise the combo box's own change events.
-                    snn((object)this.imcboCurrProj, index);
+                    SetSelectedIndex((object)this.imcboCurrProj, index);
                     return;
                 }
             }
@@ -150,7 +150,7 @@ namespace AldaVio
         /// This passes false to sjk with the field named here. The menu item does nothing else.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void mniCurrentNode_Click(object sender, EventArgs e) => sjk((object)this.currentProjectNode, false);
+        private void mniCurrentNode_Click(object sender, EventArgs e) => SetNodeExpanded((object)this.currentProjectNode, false);
 
         /// <summary>
         /// Marks the spin as handled.
@@ -158,7 +158,7 @@ namespace AldaVio
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="DevExpress.XtraEditors.Controls.SpinEventArgs"/> instance containing the event data.</param>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void repositoryItemTextEdit_Spin(object sender, SpinEventArgs e) => sjl((object)e, true);
+        private void repositoryItemTextEdit_Spin(object sender, SpinEventArgs e) => SetSpinHandled((object)e, true);
 
         /// <summary>
         /// Lets the spin pass unchanged.

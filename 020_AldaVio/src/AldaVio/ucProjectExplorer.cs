@@ -21,7 +21,7 @@ namespace AldaVio
 
         private System.ComponentModel.IContainer components;
         private LayoutControl layoutControl1;
-        private ImageComboBoxEdit imcboCurrProj;
+        internal ImageComboBoxEdit imcboCurrProj;
         private ImageList ilCurrProj, ilProjectExplorer;
         private TreeList tlProjectExplorer;
         private TreeListColumn treeListColumn1, treeListColumn2, treeListColumn3, treeListColumn4, treeListColumn5, treeListColumn6;

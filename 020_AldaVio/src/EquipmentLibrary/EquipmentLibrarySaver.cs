@@ -108,7 +108,7 @@ namespace EquipmentLibrary
 
                         // The link column is copied from the original first and then overwritten,
                         // so the copied input points to the new equipment and not the source.
-                        if (s.Name == ConstantsGDB.Columns.EquipmentGUID)
+                        if (s.Name == InputsMetadata.ColumnNames.FKEquip)
                             inputToSave.SetColumn(s.PropertyName, equipmentToSave.EquipmentGUID);
                     }
                 }
@@ -124,7 +124,7 @@ namespace EquipmentLibrary
 
                         // This is the same relinking as for inputs, applied through the outputs'
                         // foreign key column.
-                        if (s.Name == ConstantsGDB.Columns.FKEquipment)
+                        if (s.Name == OutputsMetadata.ColumnNames.FkEquipment)
                             outputToSave.SetColumn(s.PropertyName, equipmentToSave.EquipmentGUID);
                     }
                 }

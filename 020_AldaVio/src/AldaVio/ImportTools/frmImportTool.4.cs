@@ -21,8 +21,8 @@ namespace AldaVio.ImportTools
             GlobalDataAccess.EquipmentCollection eqColl = new AldaVio.GlobalDataAccess.EquipmentCollection();
             GlobalDataAccess.ManufacturersCollection mCol = new GlobalDataAccess.ManufacturersCollection();
             ProjectFile.DAL.SystemsCollection sysColl = new AldaVio.ProjectFile.DAL.SystemsCollection();
-            SysNameHelper sh = new SysNameHelper(ProjectFile.DataAccess.CurrentProjectConnection);
-            CableNumberHelper cnh = new CableNumberHelper(ProjectFile.DataAccess.CurrentProjectConnection);
+            SysNameHelper sh = new SysNameHelper(workspace);
+            CableNumberHelper cnh = new CableNumberHelper(workspace);
             ProjectFile.DAL.SysNameFormatMasterCollection sysNameFormat = new AldaVio.ProjectFile.DAL.SysNameFormatMasterCollection();
             ProjectFile.DAL.CableNoFormatMasterCollection cableFormat = new AldaVio.ProjectFile.DAL.CableNoFormatMasterCollection();
             ProjectFile.DAL.CablesCollection cableColl = new AldaVio.ProjectFile.DAL.CablesCollection();
@@ -32,8 +32,8 @@ namespace AldaVio.ImportTools
 
             listBoxControl2.Items.Clear();
             listBoxControl2.Refresh();
-            cableColl.es.Connection.Name = ProjectFile.DataAccess.CurrentProjectConnection.Name;
-            sysNameFormat.es.Connection.Name = ProjectFile.DataAccess.CurrentProjectConnection.Name;
+            cableColl.es.Connection.Name = workspace.CurrentProjectConnection.Name;
+            sysNameFormat.es.Connection.Name = workspace.CurrentProjectConnection.Name;
 
             // Query for masks
             sysNameFormat.QueryReset();
@@ -51,7 +51,7 @@ namespace AldaVio.ImportTools
             }
             // The format details are sorted before the master is synchronized with them.
             sysNameFormat[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = StringProtection.StringTable.Get(395558);
-            sh.SynchronizeSysNameFormatMaster(sysNameFormat[0], sysNameFormat[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail);
+            sh.EnsureRegex(sysNameFormat[0], sysNameFormat[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail);
 
             SysMask = sysNameFormat[0].FormatMaskSimple;
             if (string.IsNullOrEmpty(SysMask))
@@ -60,7 +60,7 @@ namespace AldaVio.ImportTools
                 return;
             }
 
-            cableFormat.es.Connection.Name = ProjectFile.DataAccess.CurrentProjectConnection.Name;
+            cableFormat.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             cableFormat.QueryReset();
             cableFormat.Query.Where(cableFormat.Query.SelectedFormat == true);
             // Without a default cable number format, or with an empty mask, nothing is imported;
@@ -71,7 +71,7 @@ namespace AldaVio.ImportTools
                 return;
             }
             cableFormat[0].CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = StringProtection.StringTable.Get(395896);
-            cnh.SynchronizeCableFormatMaster(cableFormat[0], cableFormat[0].CableNoFormatDetailCollectionByFKCableFormatMaster);
+            cnh.EnsureRegex(cableFormat[0], cableFormat[0].CableNoFormatDetailCollectionByFKCableFormatMaster);
 
             CableMask = cableFormat[0].FormatMaskSimple;
             if (string.IsNullOrEmpty(CableMask))
@@ -82,12 +82,12 @@ namespace AldaVio.ImportTools
 
             // Equipment and manufacturers come from the global database, the systems from the
             // current project.
-            eqColl.es.Connection.Name = ProjectFile.DataAccess.GlobalConnection.Name;
-            mCol.es.Connection.Name = ProjectFile.DataAccess.GlobalConnection.Name;
-            sysColl.es.Connection.Name = ProjectFile.DataAccess.CurrentProjectConnection.Name;
+            eqColl.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
+            mCol.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
+            sysColl.es.Connection.Name = workspace.CurrentProjectConnection.Name;
 
             // Separator between location and sub location
-            string separator = ReadSetting(SettingsPaths.Project, StringProtection.StringTable.Get(396274), StringProtection.StringTable.Get(396312), ProjectFile.DataAccess.CurrentProjectConnection);
+            string separator = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(396274), StringProtection.StringTable.Get(396312), workspace);
 
             listBoxControl2.Items.Clear();
             // Position is set to the zero-based row index, so the maximum is Count - 1 and the bar
@@ -292,7 +292,7 @@ namespace AldaVio.ImportTools
             progressBarControl2.Position = 0;
             progressBarControl2.Refresh();
             // Other views are told to reload once, after all rows are done.
-            ProjectFile.DataAccess.EmitNeedsRefresh();
+            workspace.DataAccess.EmitNeedsRefresh();
         }
     }
 }

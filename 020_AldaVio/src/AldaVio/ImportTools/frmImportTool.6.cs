@@ -72,7 +72,7 @@ namespace AldaVio.ImportTools
             // The format details are sorted before SetFormat so the helper receives them in their
             // defined order.
             sysNumberFormatColl[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "SortOrder ASC";
-            sysHelper.SetFormat(sysNumberFormatColl[0], sysNumberFormatColl[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail);
+            sysHelper.EnsureRegex(sysNumberFormatColl[0], sysNumberFormatColl[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail);
             systemFormat = sysNumberFormatColl[0].FormatMaskSimple;
             // An empty mask stops validation, because an empty mask would be used as the pattern
             // for every system name check.
@@ -92,7 +92,7 @@ namespace AldaVio.ImportTools
                 return;
             }
             cableNumberFormatMasterColl[0].CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "SortOrder ASC";
-            cableNumberHelper.SetFormat(cableNumberFormatMasterColl[0], cableNumberFormatMasterColl[0].CableNoFormatDetailCollectionByFKCableFormatMaster);
+            cableNumberHelper.EnsureRegex(cableNumberFormatMasterColl[0], cableNumberFormatMasterColl[0].CableNoFormatDetailCollectionByFKCableFormatMaster);
             cableFormat = cableNumberFormatMasterColl[0].FormatMaskSimple;
             if (string.IsNullOrEmpty(cableFormat))
             {
@@ -104,7 +104,7 @@ namespace AldaVio.ImportTools
             manufColl.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
             sysColl.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             // The separator comes from the project settings and defaults to ".".
-            terminalSeparator = (string)SettingsPaths.Project.GetValue("TerminalSeparator", ".", workspace);
+            terminalSeparator = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "TerminalSeparator", ".", workspace);
 
             listBoxControl1.Items.Clear();
             // Position is set from the zero-based row index, so the last row reaches Maximum

@@ -47,10 +47,6 @@ namespace AldaVio.ImportTools
             this.txtFileName.Dock = DockStyle.Top;
             this.txtFileName.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtFileName_ButtonClick);
             this.txtFileName.Validating += new System.ComponentModel.CancelEventHandler(this.txtFileName_Validating);
-            this.checkEdit1.Text = "Text file";
-            this.checkEdit2.Text = "CSV file";
-            this.checkEdit3.Text = "Access database";
-            this.checkEdit4.Text = "Change table format";
             this.checkEdit5.Text = "Skip";
             this.LCDGFPOENEFDOIPFMMELNGEJGOKJNMNKMLDB.Text = ",";
             this.MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD.Text = "Settings";

@@ -102,7 +102,7 @@ namespace AldaVio.ImportTools
             workspace = ws;
             // The dialog takes its icon from the workspace.
             this.Icon = ws.Icon;
-            this.Text = Translator.Translate(StringProtection.StringTable.Get(388806));
+            this.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(388806));
         }
 
         private void txtFileName_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -139,7 +139,7 @@ namespace AldaVio.ImportTools
                 if (e.Direction != DevExpress.XtraWizard.Direction.Forward) return;
                 // Cancelling the page change keeps the user on the file page when the mapping
                 // cannot be built.
-                e.Cancel = !PrepareMapping();
+                e.Cancel = !Processes();
             }
             else if (pageName == StringProtection.StringTable.Get(388956))
             {

@@ -342,6 +342,17 @@ namespace AldaVio.ProjectFileFunctions
             Save(this);
         }
 
+        private string mPlant = string.Empty;
+        /// <summary>
+        /// Gets or Sets the plant the project belongs to.
+        /// </summary>
+        [Category("Project"), Localizable(true), Description("Plant")]
+        public string Plant
+        {
+            get { return mPlant; }
+            set { mPlant = value; }
+        }
+
         private bool mIsLocal = false;
         /// <summary>
         /// Gets or Sets whether the project is a packed-up local copy.

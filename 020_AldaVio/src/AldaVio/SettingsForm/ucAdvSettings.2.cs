@@ -106,11 +106,11 @@ namespace AldaVio.SettingsForm {
             // The description text comes from the translated "PropsPath" format with "CAD" filled
             // into its first placeholder.
             pth = string.Format(xlate.TR("PropsPath"),"CAD");
-            FOJEEBNJKPPJLCPJFNJPKPEHBJDPDFMDAJML.Description = pth;
+            folderBrowserDialog1.Description = pth;
             // The focused cell changes only when the dialog returns OK; a cancel leaves the
             // existing path in place.
-            if (FOJEEBNJKPPJLCPJFNJPKPEHBJDPDFMDAJML.ShowDialog(this) == DialogResult.OK) {
-                CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.SetFocusedValue(FOJEEBNJKPPJLCPJFNJPKPEHBJDPDFMDAJML.SelectedPath.ToString());
+            if (folderBrowserDialog1.ShowDialog(this) == DialogResult.OK) {
+                CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.SetFocusedValue(folderBrowserDialog1.SelectedPath.ToString());
             }
         }
 
