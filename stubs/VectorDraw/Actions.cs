@@ -237,10 +237,15 @@ namespace VectorDraw.Professional.ActionUtility
             if (getUserRefPoint(a, out gPoint b) != StatusCode.Normal) return null;
             return new Vector(b.x - a.x, b.y - a.y, b.z - a.z);
         }
-        public StatusCode getUserRectViewCS(gPoint first, out object rect)
+        /// <summary>The rectangle from the first corner given (or asked when null) to the other one.</summary>
+        public StatusCode getUserRectViewCS(gPoint first, out Box rect)
         {
-            rect = getUserRect(first);
-            return rect == null ? StatusCode.Cancel : StatusCode.Normal;
+            rect = null;
+            gPoint a = first;
+            if (a == (gPoint)null && getUserPoint(out a) != StatusCode.Normal) return StatusCode.Cancel;
+            if (getUserRefPoint(a, out gPoint b) != StatusCode.Normal) return StatusCode.Cancel;
+            rect = new Box(a, b);
+            return StatusCode.Normal;
         }
         /// <summary>A point with a rubber line from the reference point; null on cancel.</summary>
         public object getUserRefPointLine(gPoint reference) => getUserRefPoint(reference, out gPoint p) == StatusCode.Normal ? p : null;

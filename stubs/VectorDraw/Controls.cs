@@ -157,12 +157,14 @@ namespace VectorDraw.Professional.Control
             bool cancel = false;
             vdMouseUp?.Invoke(e, ref cancel);
         }
+        /// <summary>Zoom factor of one mouse-wheel step.</summary>
+        public const double WheelZoomFactor = 1.2;
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
             vdLayout lay = ActiveDocument.ActiveLayOut;
             gPoint at = ToWorld(e.Location);
-            double f = e.Delta > 0 ? 1 / 1.2 : 1.2;
+            double f = e.Delta > 0 ? 1 / WheelZoomFactor : WheelZoomFactor;
             lay.ViewCenter = at + (lay.ViewCenter - at) * f;
             lay.ViewSize = lay.ViewSize * f;
             Invalidate();

@@ -557,12 +557,6 @@ namespace VectorDraw.Professional.vdFigures
         }
     }
 
-    public partial class vdAttribs : List<vdAttrib>
-    {
-        public vdAttrib FindTagName(string tag) => Find(a => string.Equals(a.TagString, tag, StringComparison.OrdinalIgnoreCase));
-        public void AddItem(vdAttrib a) => Add(a);
-        public void RemoveAll() => Clear();
-    }
 
     public class vdImage : vdFigure
     {
@@ -635,5 +629,17 @@ namespace VectorDraw.Professional.vdFigures
                 InsertionPoint = gPoint.MidPoint(DefPoint1, DefPoint2), Rotation = Globals.GetAngle(DefPoint1, DefPoint2), HorJustify = VdConstHorJust.VdTextHorCenter };
             t.Draw(render);
         }
+    }
+}
+
+namespace VectorDraw.Professional.vdCollections
+{
+    using VectorDraw.Professional.vdFigures;
+
+    public partial class vdAttribs : List<vdAttrib>
+    {
+        public vdAttrib FindTagName(string tag) => Find(a => string.Equals(a.TagString, tag, StringComparison.OrdinalIgnoreCase));
+        public void AddItem(vdAttrib a) => Add(a);
+        public void RemoveAll() => Clear();
     }
 }

@@ -84,18 +84,6 @@ namespace VectorDraw.Professional.vdObjects
         public void SetUnRegisterDocument(vdDocument doc) { }
     }
 
-    /// <summary>Extended properties of an object: an ordered name/value list (names case-insensitive).</summary>
-    public class vdXProperties : List<vdXProperty>
-    {
-        public vdXProperty FindName(string name) => Find(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase));
-        public vdXProperty Add(string name) { var p = FindName(name) ?? new vdXProperty(name); if (!Contains(p)) base.Add(p); return p; }
-        public new void Add(vdXProperty p) { var old = FindName(p.Name); if (old != null) Remove(old); base.Add(p); }
-        public void AddItem(vdXProperty p) => Add(p);
-        public void RemoveItem(vdXProperty p) => Remove(p);
-        public void RemoveAll() => Clear();
-        public vdXProperty this[string name] => FindName(name);
-        public vdXProperties CloneList() { var r = new vdXProperties(); foreach (var p in this) r.Add(new vdXProperty(p.Name, p.PropValue)); return r; }
-    }
 }
 
 namespace VectorDraw.Professional.vdPrimaries
@@ -345,4 +333,20 @@ namespace VectorDraw.Professional.vdObjects
         public void SetUnRegisterDocument(vdDocument doc) { }
     }
 
+}
+
+namespace VectorDraw.Professional.vdCollections
+{
+    /// <summary>Extended properties of an object: an ordered name/value list (names case-insensitive).</summary>
+    public class vdXProperties : List<vdXProperty>
+    {
+        public vdXProperty FindName(string name) => Find(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase));
+        public vdXProperty Add(string name) { var p = FindName(name) ?? new vdXProperty(name); if (!Contains(p)) base.Add(p); return p; }
+        public new void Add(vdXProperty p) { var old = FindName(p.Name); if (old != null) Remove(old); base.Add(p); }
+        public void AddItem(vdXProperty p) => Add(p);
+        public void RemoveItem(vdXProperty p) => Remove(p);
+        public void RemoveAll() => Clear();
+        public vdXProperty this[string name] => FindName(name);
+        public vdXProperties CloneList() { var r = new vdXProperties(); foreach (var p in this) r.Add(new vdXProperty(p.Name, p.PropValue)); return r; }
+    }
 }

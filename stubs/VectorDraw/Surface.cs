@@ -75,7 +75,7 @@ namespace VectorDraw.Professional.vdObjects
     {
         public enum LockLayerMethodEnum { Default, DisableAll, EnableAll }
         public delegate void ActionDrawEventHandler(object sender, object action, bool isHideMode, ref bool cancel);
-        public delegate void ActionDrawOsnapEventHandler(object sender, object action, ref bool cancel);
+        public delegate void ActionDrawOsnapEventHandler(object sender, OsnapMode mode, vdRender render, ref bool cancel);
         public delegate void ActionErrorEventHandler(object sender, string actionName, string message);
         public delegate void ActionJobLoopEventHandler(object sender, ref bool cancel);
         public delegate void DrawAfterEventHandler(object sender, vdRender render);

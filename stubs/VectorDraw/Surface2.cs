@@ -200,11 +200,6 @@ namespace VectorDraw.Professional.vdFigures
         public Box GetBoundingBox() => BoundingBox;
     }
 
-    public partial class vdAttribs
-    {
-        public vdAttrib FindName(string tag) => FindTagName(tag);
-        public string GetAt(string tag) => FindTagName(tag)?.ValueString;
-    }
 
     public partial class vdText
     {
@@ -236,4 +231,15 @@ namespace VectorDraw.Professional.vdObjects
         public int Visibility { get; set; }
     }
 
+}
+
+namespace VectorDraw.Professional.vdCollections
+{
+    using VectorDraw.Professional.vdFigures;
+
+    public partial class vdAttribs
+    {
+        public vdAttrib FindName(string tag) => FindTagName(tag);
+        public string GetAt(string tag) => FindTagName(tag)?.ValueString;
+    }
 }

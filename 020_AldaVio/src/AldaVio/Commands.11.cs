@@ -24,6 +24,12 @@
     {
         public partial class Commands
         {
+            // Keeps the error the drawing reports while it opens, for the message shown on failure.
+            private static void vdDocument_OnGenericError(object sender, string Membername, string errormessage)
+            {
+                lastErrorMessage = errormessage;
+            }
+
             public static bool OpenDrawing(Workspace ws, string fname, bool isReadOnly)
             {
                 esProjectInfo project = (esProjectInfo)ws.DataAccess.ProjectInfoCollection[0];
@@ -74,7 +80,7 @@
 
                 if (!ok)
                 {
-                    MessageBox.Show(Commands.NOEJIPEALJGKDGJFDJEGNBPHNNGPALNJLNLL, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(Commands.lastErrorMessage, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     dwgForm.Close();
                     return false;
                 }

@@ -34,7 +34,7 @@ namespace AldaVio
             if (!IsActiveDrawing(ws, true)) return;
             // Viewports are picked only from a paper layout; the layout name is compared in lower
             // case against a stored name.
-            if (ws.ActiveDrawing.ActiveLayOut.ToLower() == StringProtection.StringTable.Get(139120))
+            if (ws.ActiveDrawing.ActiveLayOut.Name.ToLower() == StringProtection.StringTable.Get(139120))
             {
                 System.Windows.Forms.MessageBox.Show(StringProtection.StringTable.Get(139134));
                 return;
@@ -238,6 +238,27 @@ namespace AldaVio
             }
         }
 
+        /// <summary>
+        /// Writes the command list back to the file ParseCommandFile reads, in the same six fields.
+        /// </summary>
+        public bool SaveCommandInfos()
+        {
+            string commandsFile = String.Format(StringProtection.StringTable.Get(139380), ApplicationPaths.GetUserAppSettingsFolderPath(AldaVioVersionNumber.NorviLix));
+            try
+            {
+                using (StreamWriter sw = new StreamWriter(commandsFile))
+                {
+                    foreach (CommandInfo ci in commandInfos)
+                        sw.WriteLine(String.Join(",", new string[] { ci.CommandLongName, ci.CommandAlt, ci.ShortCut, ci.Assembly, ci.NameSpaceAndClass, ci.MethodName }));
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         public List<CommandInfo> CommandInfos
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -251,7 +272,7 @@ namespace AldaVio
 
             ci = new CommandInfo();
             ci.NameSpaceAndClass = pi.Type;
-            ci.StaticMethodName = pi.StaticMethodName;
+            ci.MethodName = pi.StaticMethodName;
             ci.CommandLongName = pi.CommandLineLongName;
             ci.ShortCut = pi.CommandLineShortName;
             ci.CommandAlt = pi.CommandLineAlt;
@@ -281,7 +302,7 @@ namespace AldaVio
 
             // Contains found a match, so Find by ID is expected to return it; if equality and ID
             // disagree, commandInfo could be null and the Args assignment would throw.
-            commandInfo = activeWorkspace.Commands.CommandInfos.Find(delegate(CommandInfo ci1) { return (ci.ID == ci1.ID); });
+            commandInfo = activeWorkspace.Commands.CommandInfos.Find(delegate(CommandInfo ci1) { return ci.Equals(ci1); });
             // Only non-null Args overwrite the stored entry, so registering again without Args
             // keeps the earlier ones.
             if (ci.Args != null)

@@ -26,7 +26,7 @@ namespace AldaVio
             // StreamWriter overwrites any existing list. If the file cannot be opened, the
             // exception is thrown here, outside the try, so false is returned only when a write
             // fails.
-            string Path = string.Format(@"{0}\CommandList.txt", Paths.AppDir(AldaVioVersionNumber.NorviLix));
+            string Path = string.Format(@"{0}\CommandList.txt", Paths.AppDir());
             using (StreamWriter file = new StreamWriter(Path))
             {
                 try
@@ -47,7 +47,7 @@ namespace AldaVio
                     // alternative name and Namespace.Class.Method.
                     foreach (var item in CommandInfos)
                     {
-                        file.WriteLine(@"{0},{1},{2},{3},{4}.{5}", item.ShortCut, item.CommandName, item.CommandLongName, item.CommandAlt, item.NameSpaceAndClass, item.MethodName);
+                        file.WriteLine(@"{0},{1},{2},{3},{4}.{5}", item.ShortCut, item.CommandLongName, item.CommandLongName, item.CommandAlt, item.NameSpaceAndClass, item.MethodName);
                     }
                     // Close here is followed by the using disposal, and a second dispose of a
                     // StreamWriter does nothing.
@@ -73,7 +73,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal bool Help()
         {
-            string Path = string.Format(@"{0}\CommandHelp.txt", Paths.AppDir(AldaVioVersionNumber.NorviLix));
+            string Path = string.Format(@"{0}\CommandHelp.txt", Paths.AppDir());
             using (StreamWriter file = new StreamWriter(Path))
             {
                 try

@@ -171,6 +171,13 @@ namespace AldaVio
 			FormActivator( f );
 		}
 										
+		// Shows the form modeless and brings it to the front.
+		private static void FormActivator( Form f )
+		{
+			f.Show();
+			f.Activate();
+		}
+
 		public static void ProjectInfoGrid( Workspace ws )
 		{
 			if ( IsActiveProject( ws, true ) == false ) 
@@ -254,7 +261,7 @@ namespace AldaVio
 
         public void util_SBMessage(object sender, AldaVio.Delegates.WCGenericEventArgs e)
         {
-            this.SetStatusBarText( e.msg );
+            this.SetStatusBarText( e.Value );
         }        
 	}
 }

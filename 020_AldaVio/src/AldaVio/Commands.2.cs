@@ -25,7 +25,7 @@ namespace AldaVio
             frmDraw drw = (frmDraw)((Control)doc.ActionControl).FindForm();
             // The current pick set wins; the user is asked to select only when nothing is picked
             // yet.
-            vdSelection selection = GetSelection(true, doc);
+            vdSelection selection = doc.GetSelection(true);
             if (selection.Count <= 0)
             {
                 doc.Prompt($"{AldaVio.Translation.xlate.TR("Select a cable")}: ");
@@ -70,11 +70,11 @@ namespace AldaVio
                 return;
             }
 
-            // The group is opened before AddJumps so every edit it makes undoes as one step named
+            // The group is opened before CreateJumps so every edit it makes undoes as one step named
             // "Add Cable Jump".
             doc.UndoHistory.GroupOpen(true, AldaVio.Translation.xlate.TR("Add Cable Jump"));
 
-            drw.AddJumps(entPl);
+            drw.CreateJumps(entPl);
             // Save(false) closes the undo group opened above.
             doc.UndoHistory.Save(false);
             doc.Prompt(null);
@@ -91,7 +91,7 @@ namespace AldaVio
                 return;
             vdDocument doc = ws.ActiveDrawing;
             frmDraw drw = (frmDraw)((Control)doc.ActionControl).FindForm();
-            vdSelection selection = GetSelection(true, doc);
+            vdSelection selection = doc.GetSelection(true);
 
             if (selection.Count <= 0)
             {
@@ -127,9 +127,9 @@ namespace AldaVio
                 return;
             }
 
-            // Edits from rmJumps are recorded under the "Remove Cable Jump" undo group.
+            // Edits from RemoveJumps are recorded under the "Remove Cable Jump" undo group.
             doc.UndoHistory.GroupOpen(true, AldaVio.Translation.xlate.TR("Remove Cable Jump"));
-            drw.rmJumps(entPl);
+            drw.RemoveJumps(entPl);
             // The group is closed with GroupOpen(false, ...), not with Save(false) as in
             // AddCableJumps.
             doc.UndoHistory.GroupOpen(false, AldaVio.Translation.xlate.TR("rmJump"));
@@ -149,7 +149,7 @@ namespace AldaVio
             vdDocument doc = ws.ActiveDrawing;
             frmDraw drw = (frmDraw)((Control)doc.ActionControl).FindForm();
 
-            vdSelection selection = GetSelection(true, doc);
+            vdSelection selection = doc.GetSelection(true);
 
             if (selection.Count <= 0)
             {
@@ -202,7 +202,7 @@ namespace AldaVio
             vdDocument doc = ws.ActiveDrawing;
             frmDraw drw = (frmDraw)((Control)doc.ActionControl).FindForm();
 
-            vdSelection selection = GetSelection(true, doc);
+            vdSelection selection = doc.GetSelection(true);
             if (selection.Count <= 0)
             {
                 doc.Prompt($"{AldaVio.Translation.xlate.TR("Select a cable")}: ");

@@ -43,7 +43,7 @@ namespace AldaVio
 
             // Objects already selected before the command was started are used as is. The user is
             // asked to pick only when nothing was preselected.
-            sel = GetPreSelection(true, doc);
+            sel = doc.GetSelectionSet(true);
             if (sel.Count > 0)
             {
                 draw.DeAssignSystemName(sel);
@@ -80,7 +80,7 @@ namespace AldaVio
 
                 doc = ws.ActiveDrawing;
                 draw = (doc.ActionControl.FindForm() as frmDraw);
-                sel = GetPreSelection(true, doc);
+                sel = doc.GetSelectionSet(true);
                 if (sel.Count > 0)
                 {
                     draw.DeAssignCable(sel);
@@ -116,7 +116,7 @@ namespace AldaVio
             draw = (doc.ActionControl.FindForm() as frmDraw);
             // Only inserts are kept from the preselection. If any remain, the whole filtered
             // selection is numbered at once, not just the first item.
-            sel = GetPreSelection(true, doc);
+            sel = doc.GetSelectionSet(true);
             filter = new vdFilterObject();
             filter.Types.AddItem("VdInsert");
             sel.Filter(filter);
@@ -170,7 +170,7 @@ namespace AldaVio
 
                 doc = ws.ActiveDrawing;
                 draw = (doc.ActionControl.FindForm() as frmDraw);
-                sel = GetPreSelection(true, doc);
+                sel = doc.GetSelectionSet(true);
 
                 filter = new vdFilterObject();
                 filter.Types.AddItem("VdInsert");

@@ -47,7 +47,7 @@ namespace AldaVio
 
 				// Both form flags are reset on either path so that later selection changes reach
 				// the form again.
-				frm.IgnoreSelectionModified = false;
+				frm.IgnoreGripSelModified = false;
 				frm.FreezePropertyGridUpdate = false;
 			}
 		}
@@ -64,7 +64,7 @@ namespace AldaVio
 				sel.Clear();
 				doc.Redraw(true);
 
-				frm.IgnoreSelectionModified = false; 
+				frm.IgnoreGripSelModified = false; 
 			}
 		}
 
@@ -109,7 +109,7 @@ namespace AldaVio
 
 			doc.Redraw(true);
 
-			frm.IgnoreSelectionModified = false;
+			frm.IgnoreGripSelModified = false;
 		}
 
 		public static void Move(Workspace ws)

@@ -18,7 +18,7 @@ namespace AldaVio
         {
             if (!IsActiveDrawing(ws, true)) return;
             var d = ws.ActiveDrawing;
-            VectorDraw.Professional.vdCollections.vdSelection sel = GetSelection(true, d);
+            VectorDraw.Professional.vdCollections.vdSelection sel = d.GetSelection(true);
             // With nothing selected, the polar array runs interactively with the same options and
             // no selection, and returns without the redraw done below.
             if (sel.Count <= 0)

@@ -76,7 +76,7 @@ namespace AldaVio
         /// <param name="errMsg">Message of The Error</param>
         /// <param name="description">Description of Error  Source Method/Chain</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void TryCatchError(object module, string errMsg, string description) => NOEJIPEALJGKDGJFDJEGNBPHNNGPALNJLNLL = String.Format(xlate.TR("TryCatchError::{0} in {1}."), errMsg, description);
+        private static void TryCatchError(object module, string errMsg, string description) => lastErrorMessage = String.Format(xlate.TR("TryCatchError::{0} in {1}."), errMsg, description);
         #endregion
 
         #region SaveAll
@@ -102,7 +102,7 @@ namespace AldaVio
                 if (draw.IsReadOnly)
                     continue;
 
-                draw.Save();
+                draw.AutoSaveThis();
             }
         }
         #endregion
@@ -118,7 +118,7 @@ namespace AldaVio
             // one line of the command line.
             foreach (var cmdInfo in ws.Commands.CommandInfos)
             {
-                ((frmMain)ws.MainForm).CommandLine.AppendHistory(cmdInfo.Name + " " + cmdInfo.Category + " " + cmdInfo.Help);
+                ((frmMain)ws.MainForm).CommandLine.AppendHistory(cmdInfo.CommandLongName + " " + cmdInfo.Category + " " + cmdInfo.Help);
             }
         }
         #endregion

@@ -25,15 +25,24 @@ namespace AldaVio
     public partial class Commands
     {
         #region Type1
+        private WCGenericEventHandler commandRouterError;
+        private WCGenericEventHandler message;
+        private WCGenericEventHandler beforeCommandExecute;
+        private WCGenericEventHandler afterCommandExecute;
+        // The command list as first read, kept for restoring the defaults.
+        private List<CommandInfo> defaultCommandInfos;
+        // Every name a command answers to (long name, alternative, shortcut, method) -> command.
+        private Dictionary<string, CommandInfo> commandMap;
+
         public event WCGenericEventHandler CommandRouterError
         {
-            add { lock (this) DKPGMIOAPLCOLHCFNAOAANKDGONHCDOCACDG += value; }
-            remove { lock (this) DKPGMIOAPLCOLHCFNAOAANKDGONHCDOCACDG -= value; }
+            add { lock (this) commandRouterError += value; }
+            remove { lock (this) commandRouterError -= value; }
         }
         public event WCGenericEventHandler Message
         {
-            add { lock (this) ILPCNFHBAFDDIADLGCACOBADOHDDPHOCJEKC += value; }
-            remove { lock (this) ILPCNFHBAFDDIADLGCACOBADOHDDPHOCJEKC -= value; }
+            add { lock (this) message += value; }
+            remove { lock (this) message -= value; }
         }
         /// <summary>
         /// Handler add and remove lock on this instance, as every event in this region does, so
@@ -41,8 +50,8 @@ namespace AldaVio
         /// </summary>
         public event WCGenericEventHandler BeforeCommandExecute
         {
-            add { lock (this) JMONLEEPGHLEMAKONAGMMIAHCOKAJDGJCHNO += value; }
-            remove { lock (this) JMONLEEPGHLEMAKONAGMMIAHCOKAJDGJCHNO -= value; }
+            add { lock (this) beforeCommandExecute += value; }
+            remove { lock (this) beforeCommandExecute -= value; }
         }
         /// <summary>
         /// Raising does nothing when no handler is attached, so calling this with no listeners is
@@ -50,16 +59,16 @@ namespace AldaVio
         /// </summary>
         public virtual void OnBeforeCommandExecute(WCGenericEventArgs ea)
         {
-            if (this.JMONLEEPGHLEMAKONAGMMIAHCOKAJDGJCHNO != null) this.JMONLEEPGHLEMAKONAGMMIAHCOKAJDGJCHNO(this, ea);
+            if (this.beforeCommandExecute != null) this.beforeCommandExecute(this, ea);
         }
         public event WCGenericEventHandler AfterCommandExecute
         {
-            add { lock (this) NLOHMPGNDLEKBOOMMCNLKCCJBMJGMHICCCKG += value; }
-            remove { lock (this) NLOHMPGNDLEKBOOMMCNLKCCJBMJGMHICCCKG -= value; }
+            add { lock (this) afterCommandExecute += value; }
+            remove { lock (this) afterCommandExecute -= value; }
         }
         public virtual void OnAfterCommandExecute(WCGenericEventArgs ea)
         {
-            if (this.NLOHMPGNDLEKBOOMMCNLKCCJBMJGMHICCCKG != null) this.NLOHMPGNDLEKBOOMMCNLKCCJBMJGMHICCCKG(this, ea);
+            if (this.afterCommandExecute != null) this.afterCommandExecute(this, ea);
         }
         #endregion
         public Commands(Workspace ws)
@@ -69,9 +78,69 @@ namespace AldaVio
             // CommandInfos must be filled before it is copied on the next line, and the copy
             // exists before the command map is built.
             InitialCommands();
-            DIGBANNEEPLPABCJCKCIPGFDKEOGFBDHKPNB = CopyCommandInfos(this.CommandInfos);
+            defaultCommandInfos = CopyCommandInfos(this.CommandInfos);
             InitialCommandMap();
             #endregion
+        }
+
+        /// <summary>
+        /// Fills the command list from the command file, then adds every public static method of
+        /// this class that the file does not name.
+        /// </summary>
+        private void InitialCommands()
+        {
+            ParseCommandFile();
+            commandInfos = MergeCommands(commandInfos);
+        }
+
+        private static List<CommandInfo> CopyCommandInfos(List<CommandInfo> source)
+        {
+            List<CommandInfo> copy = new List<CommandInfo>(source.Count);
+            foreach (CommandInfo ci in source)
+            {
+                CommandInfo c = new CommandInfo(ci.MethodName, ci.CommandLongName, ci.Args);
+                c.CommandAlt = ci.CommandAlt;
+                c.ShortCut = ci.ShortCut;
+                c.Assembly = ci.Assembly;
+                c.NameSpaceAndClass = ci.NameSpaceAndClass;
+                copy.Add(c);
+            }
+            return copy;
+        }
+
+        /// <summary>
+        /// Maps each name of each command to it; where two commands share a name, the first in the
+        /// list keeps it.
+        /// </summary>
+        private void InitialCommandMap()
+        {
+            commandMap = new Dictionary<string, CommandInfo>();
+            foreach (CommandInfo ci in CommandInfos)
+            {
+                foreach (string name in new string[] { ci.CommandLongName, ci.CommandAlt, ci.ShortCut, ci.MethodName })
+                {
+                    if (!string.IsNullOrEmpty(name) && !commandMap.ContainsKey(name))
+                        commandMap.Add(name, ci);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The command that answers to this exact name, or null.
+        /// </summary>
+        public CommandInfo this[string name]
+        {
+            get
+            {
+                CommandInfo ci;
+                if (name != null && commandMap.TryGetValue(name, out ci)) return ci;
+                return null;
+            }
+        }
+
+        public void OnCommandInfosChanged()
+        {
+            InitialCommandMap();
         }       
         public void ShowLibrary()
         {

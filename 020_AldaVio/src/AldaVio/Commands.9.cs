@@ -17,6 +17,8 @@ using QWhale.Syntax;
 using QWhale.Common;
 
 using AldaVio.Delegates;
+using OfflineInstaller;
+using static KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.FLPPAAHEGEBLPHOOADLODEFJONIJGEIGCLGM;
 
 namespace AldaVio
 {
@@ -39,19 +41,19 @@ namespace AldaVio
             if (permValue == PermissionsValues.AllowNone)
                 return false;
 
-            // Handled starts true and the command text goes in Data; a handler that sets Cancel
-            // stops execution, yet the router still returns true, so callers see a cancelled
-            // command as handled.
+            // The event can be cancelled and the command text goes in Value; a handler that sets
+            // Cancel stops execution, yet the router still returns true, so callers see a
+            // cancelled command as handled.
             WCGenericEventArgs eaBefore = new WCGenericEventArgs();
-            eaBefore.Handled = true;
+            eaBefore.Cancelable = true;
             eaBefore.Tag = ci;
-            eaBefore.Data = ci.ToString();
+            eaBefore.Value = ci.ToString();
             OnBeforeCommandExecute(eaBefore);
             if (eaBefore.Cancel) return true;
 
             // Built-in names are compared lower-cased, so the resource strings they are matched
             // against must be lower case to ever match.
-            cmdName = ci.Name.ToLower();
+            cmdName = ci.CommandLongName.ToLower();
             if (cmdName == StringProtection.StringTable.Get(137100))
             {
                 this.activeWorkspace.OpenProject();
@@ -67,28 +69,26 @@ namespace AldaVio
                 return true;
             }
 
-            if (this.ILPCNFHBAFDDIADLGCACOBADOHDDPHOCJEKC != null)
+            if (this.message != null)
             {
-                // The guard tests Params for null but reads the length of Args, while the
-                // formatted branch reads Params[1]; Params therefore needs at least two entries
-                // whenever Args has two or more.
-                if (ci.Params == null || ci.Args.Length < 2)
+                // With two or more arguments the second one is named in the route text.
+                if (ci.Args == null || ci.Args.Length < 2)
                 {
-                    routeText = ci.CommandText;
+                    routeText = ci.CommandLongName;
                 }
                 else
                 {
-                    routeText = string.Format(StringProtection.StringTable.Get(137156), ci.CommandText, ci.Params[1].ToString());
+                    routeText = string.Format(StringProtection.StringTable.Get(137156), ci.CommandLongName, ci.Args[1].ToString());
                 }
-                this.ILPCNFHBAFDDIADLGCACOBADOHDDPHOCJEKC.Invoke(this,
+                this.message.Invoke(this,
                     new WCGenericEventArgs("Route", routeText));
             }
 
             // LastCommand is recorded before invocation, so it is set even when the invoked method
             // fails.
             this.activeWorkspace.LastCommand = ci;
-            return CommandInvoker.Invoke(
-                ci.Assembly, ci.TypeName, ci.MethodName,
+            return CommandInvoker.InvokeCommand(
+                ci.Assembly, ci.NameSpaceAndClass, ci.MethodName,
                 InvokeMode.Static,
                 xtraParams);
         }
@@ -101,9 +101,9 @@ namespace AldaVio
         {
             CommandInfo ci = this.activeWorkspace.Commands[CommandName];
             if (ci != null) return CommandRouter(ci);
-            if (this.DKPGMIOAPLCOLHCFNAOAANKDGONHCDOCACDG != null)
+            if (this.commandRouterError != null)
             {
-                DKPGMIOAPLCOLHCFNAOAANKDGONHCDOCACDG.Invoke(this, new WCGenericEventArgs("ActionName", CommandName));
+                commandRouterError.Invoke(this, new WCGenericEventArgs("ActionName", CommandName));
             }
             return false;
         }
@@ -116,9 +116,9 @@ namespace AldaVio
         {
             CommandInfo ci = this.activeWorkspace.Commands.GetCommandInfoByNameOrShortCut(CommandName);
             if (ci != null) return CommandRouter(ci, xtraParams);
-            if (DKPGMIOAPLCOLHCFNAOAANKDGONHCDOCACDG != null)
+            if (commandRouterError != null)
             {
-                DKPGMIOAPLCOLHCFNAOAANKDGONHCDOCACDG(this, new WCGenericEventArgs("ActionName", CommandName));
+                commandRouterError(this, new WCGenericEventArgs("ActionName", CommandName));
             }
             return false;
         }
@@ -127,7 +127,7 @@ namespace AldaVio
         /// Entry point for a bare CommandInfo. A null command returns false. Commands whose
         /// assembly name contains the resource substring get the active drawing as their only
         /// argument; all others go through the main router with either the workspace or the
-        /// command's own Params.
+        /// command's own Args.
         /// </summary>
         public bool CommandRouter(CommandInfo ci)
         {
@@ -145,30 +145,30 @@ namespace AldaVio
                 if (permValue == PermissionsValues.AllowNone)
                     return false;
 
-                if (ILPCNFHBAFDDIADLGCACOBADOHDDPHOCJEKC != null)
+                if (message != null)
                 {
-                    ILPCNFHBAFDDIADLGCACOBADOHDDPHOCJEKC.Invoke(this,
-                        new WCGenericEventArgs("Route", ci.CommandText));
+                    message.Invoke(this,
+                        new WCGenericEventArgs("Route", ci.CommandLongName));
                 }
 
                 this.activeWorkspace.LastCommand = ci;
                 // Checked after LastCommand is set, so a command rejected for lack of a drawing
                 // still becomes LastCommand.
                 if (!IsActiveDrawing(this.activeWorkspace, true)) return false;
-                return CommandInvoker.Invoke(
-                    ci.Assembly, ci.TypeName, ci.MethodName,
+                return CommandInvoker.InvokeCommand(
+                    ci.Assembly, ci.NameSpaceAndClass, ci.MethodName,
                     InvokeMode.Static,
                     new object[] { this.activeWorkspace.ActiveDrawing });
             }
 
-            // With no Params the workspace becomes the sole argument of the invoked method.
-            if (ci.Params == null)
+            // With no Args the workspace becomes the sole argument of the invoked method.
+            if (ci.Args == null)
             {
                 return CommandRouter(ci, new object[] { this.activeWorkspace });
             }
             else
             {
-                return CommandRouter(ci, ci.Params);
+                return CommandRouter(ci, ci.Args);
             }
         }
 
@@ -297,7 +297,7 @@ namespace AldaVio
         {
             // Grid windows open as modeless MDI children without needing an active drawing;
             // MainForm must be a Form for the cast.
-            AldaVio.Forms.frmManuGrid frmGrid = new AldaVio.Forms.frmManuGrid(workSpace);
+            AldaVio.frmManuGrid frmGrid = new AldaVio.frmManuGrid(workSpace);
             frmGrid.MdiParent = (Form)workSpace.MainForm;
             frmGrid.Show();
         }

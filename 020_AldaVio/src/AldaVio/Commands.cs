@@ -24,6 +24,8 @@ namespace AldaVio
 
         #region Declarations
         private static string lastCommandName;
+        // The last error reported by a drawing or a command, shown when the operation fails.
+        private static string lastErrorMessage;
         private Workspace activeWorkspace;
         private WCGenericEventHandler workspaceCreated;
         private WCGenericEventHandler workspaceOpened;

@@ -303,15 +303,16 @@ namespace AldaVio
         }
 
         /// <summary>
-        /// Registers a fixed SQL Server connection named "SQLExternal" with the community database
-        /// version on every call.
+        /// Registers a SQL Server connection named "SQLExternal" with the community database
+        /// version on every call; the server comes from the CommunityDatabaseServer application setting.
         /// </summary>
         public esConnectionElement GetCommunityConnection()
         {
             esConnectionElement conn = null;
             conn = new esConnectionElement();
             conn.Name = "SQLExternal";
-            conn.ConnectionString = "Data Source=community.example; Initial Catalog=Community; User ID=USER_PLACEHOLDER; Password=PASSWORD_PLACEHOLDER;";
+            string server = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "CommunityDatabaseServer", "localhost");
+            conn.ConnectionString = "Data Source=" + server + "; Initial Catalog=Community; User ID=USER_PLACEHOLDER; Password=PASSWORD_PLACEHOLDER;";
             conn.Provider = DAO.Providers.ProviderNames.COMMUNITY_SQL_PROVIDER_EXTERNAL;
             conn.ProviderClass = "DataProvider";
             conn.SqlAccessType = esSqlAccessType.DynamicSQL;
@@ -854,6 +855,45 @@ namespace AldaVio
             foreach (Form ch in _parentWorkspace.MainForm.MdiChildren)
 			   if (ch is INeedsRefresh)
 					((INeedsRefresh)ch).NeedsRefresh();
+        }
+
+        /// <summary>
+        /// Name written with the user name into a drawing's CheckedOutBy ("AldaVio@user").
+        /// </summary>
+        public const string APPNAME = "AldaVio";
+
+        /// <summary>
+        /// The system name part that holds the node name; it is not offered as a pattern part.
+        /// </summary>
+        public const string csNodeName = "Node Name";
+
+        /// <summary>
+        /// Reloads the drawings collection from the project database (QueryReset drops any filter).
+        /// </summary>
+        public void FillDrawingsCollection()
+        {
+            DrawingsCollection.QueryReset();
+            DrawingsCollection.LoadAll();
+        }
+
+        /// <summary>
+        /// Reloads the project collections, so records saved through other collections show here,
+        /// then tells the windows to refresh.
+        /// </summary>
+        public void Refresh()
+        {
+            ProjectDataLoadAll();
+            EmitNeedsRefresh();
+        }
+
+        /// <summary>
+        /// Like Refresh, but first replaces the project collections with new ones on the current
+        /// project connection, dropping unsaved edits.
+        /// </summary>
+        public void ForceRefresh()
+        {
+            SetProjectCollectionsConnections(_parentWorkspace.CurrentProjectConnection);
+            Refresh();
         }
     }
 }

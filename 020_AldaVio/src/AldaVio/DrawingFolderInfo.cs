@@ -11,5 +11,10 @@ namespace AldaVio
         /// Full location of the drawing folder; there is no check that it exists.
         /// </summary>
         public string Path;
+
+        public DrawingFolderInfo(string path)
+        {
+            Path = path;
+        }
     }
 }

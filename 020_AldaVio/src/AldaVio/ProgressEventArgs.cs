@@ -14,6 +14,13 @@ namespace AldaVio
         {
         }
 
+        public ProgressEventArgs(int max, int val, string message)
+        {
+            mMax = max;
+            mVal = val;
+            mMessage = message;
+        }
+
         /// <summary>
         /// Nothing here checks ranges: max may be zero or negative, so a caller turning val and max
         /// into a percentage must guard the division.

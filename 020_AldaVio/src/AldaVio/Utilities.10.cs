@@ -85,9 +85,9 @@ public partial class Utilities : IUtilities
                 break;
             }
 
-            if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
+            if (Progress != null)
             {
-                PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(cableList.Count - 1, ii, null));
+                Progress(this, new ProgressEventArgs(cableList.Count - 1, ii, null));
             }
 
             //Skip non-cables - wierdness with VD
@@ -126,9 +126,9 @@ public partial class Utilities : IUtilities
             WCGenericEvent(this, new WCGenericEventArgs(StringProtection.StringTable.Get(43664), System.String.Empty));
         }
         // Progress is reported as total 100 at step 0 when the work is done.
-        if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
+        if (Progress != null)
         {
-            PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
+            Progress(this, new ProgressEventArgs(100, 0, null));
         }
 
     }
@@ -174,9 +174,9 @@ public partial class Utilities : IUtilities
 
         for (int ii = 0; ii <= cableList.Count - 1; ii++)
         {
-            if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
+            if (Progress != null)
             {
-                PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(cableList.Count - 1, ii, null));
+                Progress(this, new ProgressEventArgs(cableList.Count - 1, ii, null));
             }
 
             // The entity's ToString value, upper-cased, is compared against two fixed strings;
@@ -195,9 +195,9 @@ public partial class Utilities : IUtilities
 
         VD.CommandAction.Undo(StringProtection.StringTable.Get(43898));
 
-        if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
+        if (Progress != null)
         {
-            PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
+            Progress(this, new ProgressEventArgs(100, 0, null));
         }
 
         if (WCGenericEvent != null)
@@ -243,9 +243,9 @@ public partial class Utilities : IUtilities
 
         for (int i = 0; i <= cableList.Count - 1; i++)
         {
-            if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
+            if (Progress != null)
             {
-                PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(cableList.Count - 1, i, null));
+                Progress(this, new ProgressEventArgs(cableList.Count - 1, i, null));
             }
 
             // The selection may hold entities other than polylines; those are skipped rather than
@@ -260,9 +260,9 @@ public partial class Utilities : IUtilities
             
         VD.CommandAction.Undo(StringProtection.StringTable.Get(44042));
 
-        if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
+        if (Progress != null)
         {
-            PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
+            Progress(this, new ProgressEventArgs(100, 0, null));
         }
 
         if (WCGenericEvent != null)

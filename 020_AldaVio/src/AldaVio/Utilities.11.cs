@@ -34,7 +34,7 @@ namespace AldaVio
             string ansError = string.Empty;
             try
             {
-                JHDGGPBNIJAOEFAAKDJKOGLICFNFHCFCEHAM.Clear();
+                RackLocations.Clear();
                 double x = 0;
                 double y = 0;
                 //Query the distinct locations
@@ -58,23 +58,23 @@ namespace AldaVio
                     if (oSystemInsertionPoint == null)
                     {
                         RackLocationInfo objRackLocationInfo = new RackLocationInfo();
-                        objRackLocationInfo.sLocation = oSystems.Location;
-                        objRackLocationInfo.gppInsertionPoint = new gPoint();
+                        objRackLocationInfo.Location = oSystems.Location;
+                        objRackLocationInfo.MarkerPoint = new gPoint();
                         // A rack that has no base point in the drawing is placed to the right of
                         // the racks already listed. For example, with InsertionPoint.x = 0,
                         // RackSpacing = 30 and two racks listed, the new rack goes at x = 60.
-                        objRackLocationInfo.gppInsertionPoint.x = (InsertionPoint.x + JHDGGPBNIJAOEFAAKDJKOGLICFNFHCFCEHAM.Count * RackSpacing);
-                        objRackLocationInfo.gppInsertionPoint.y = InsertionPoint.y;
-                        JHDGGPBNIJAOEFAAKDJKOGLICFNFHCFCEHAM.Add(objRackLocationInfo);
+                        objRackLocationInfo.MarkerPoint.x = (InsertionPoint.x + RackLocations.Count * RackSpacing);
+                        objRackLocationInfo.MarkerPoint.y = InsertionPoint.y;
+                        RackLocations.Add(objRackLocationInfo);
                         if (IncludeRackHashes == true)
-                            RackHashes(VD, objRackLocationInfo.gppInsertionPoint, HeightInRackUnits * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON, oSystems.Location, TopDown);
+                            RackHashes(VD, objRackLocationInfo.MarkerPoint, HeightInRackUnits * DefaultTextScale, oSystems.Location, TopDown);
                     }
                     else
                     {
                         RackLocationInfo objRackLocationInfo = new RackLocationInfo();
-                        objRackLocationInfo.sLocation = oSystems.Location;
-                        objRackLocationInfo.gppInsertionPoint = oSystemInsertionPoint;
-                        JHDGGPBNIJAOEFAAKDJKOGLICFNFHCFCEHAM.Add(objRackLocationInfo);
+                        objRackLocationInfo.Location = oSystems.Location;
+                        objRackLocationInfo.MarkerPoint = oSystemInsertionPoint;
+                        RackLocations.Add(objRackLocationInfo);
                     }
                 }
 
@@ -108,20 +108,20 @@ namespace AldaVio
                             if (oSystemInsertionPoint == null)
                             {
                                 RackLocationInfo objRackLocationInfo = new RackLocationInfo();
-                                objRackLocationInfo.sLocation = oSystems.Location;
-                                objRackLocationInfo.gppInsertionPoint = new gPoint();
-                                objRackLocationInfo.gppInsertionPoint.x = (InsertionPoint.x + JHDGGPBNIJAOEFAAKDJKOGLICFNFHCFCEHAM.Count * RackSpacing);
-                                objRackLocationInfo.gppInsertionPoint.y = InsertionPoint.y;
-                                JHDGGPBNIJAOEFAAKDJKOGLICFNFHCFCEHAM.Add(objRackLocationInfo);
+                                objRackLocationInfo.Location = oSystems.Location;
+                                objRackLocationInfo.MarkerPoint = new gPoint();
+                                objRackLocationInfo.MarkerPoint.x = (InsertionPoint.x + RackLocations.Count * RackSpacing);
+                                objRackLocationInfo.MarkerPoint.y = InsertionPoint.y;
+                                RackLocations.Add(objRackLocationInfo);
                                 if (IncludeRackHashes == true)
-                                    RackHashes(VD, objRackLocationInfo.gppInsertionPoint, HeightInRackUnits * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON, oSystems.Location, TopDown);
+                                    RackHashes(VD, objRackLocationInfo.MarkerPoint, HeightInRackUnits * DefaultTextScale, oSystems.Location, TopDown);
                             }
                             else
                             {
                                 RackLocationInfo objRackLocationInfo = new RackLocationInfo();
-                                objRackLocationInfo.sLocation = oSystems.Location;
-                                objRackLocationInfo.gppInsertionPoint = oSystemInsertionPoint;
-                                JHDGGPBNIJAOEFAAKDJKOGLICFNFHCFCEHAM.Add(objRackLocationInfo);
+                                objRackLocationInfo.Location = oSystems.Location;
+                                objRackLocationInfo.MarkerPoint = oSystemInsertionPoint;
+                                RackLocations.Add(objRackLocationInfo);
                             }
                             bCreateNewRack = false;
                         }
@@ -132,7 +132,7 @@ namespace AldaVio
                     WCGenericEvent(this, new WCGenericEventArgs("Building Rack System...", xlate.TR("Building Rack System Locations...")));
                 }
 
-                foreach (RackLocationInfo oRackLoc in JHDGGPBNIJAOEFAAKDJKOGLICFNFHCFCEHAM)
+                foreach (RackLocationInfo oRackLoc in RackLocations)
                 {
                     if (bCancelCurrentOperation)
                         return ansError;
@@ -141,14 +141,14 @@ namespace AldaVio
                     // part of the drawing only when it is added to the active layout's entities.
                     TxT.SetUnRegisterDocument(VD);
                     TxT.setDocumentDefaults();
-                    TxT.TextString = oRackLoc.sLocation;
+                    TxT.TextString = oRackLoc.Location;
                     TxT.PenColor.ColorIndex = 0;
                     TxT.Height = 1.0;
                     VD.ActiveLayOut.Entities.AddItem(TxT);
                     TxT.Invalidate();
-                    TxT.InsertionPoint.x = oRackLoc.gppInsertionPoint.x;
+                    TxT.InsertionPoint.x = oRackLoc.MarkerPoint.x;
                     // The location label is placed 8 drawing units below the rack base point.
-                    TxT.InsertionPoint.y = oRackLoc.gppInsertionPoint.y - 8;
+                    TxT.InsertionPoint.y = oRackLoc.MarkerPoint.y - 8;
                     TxT.Update();
                 }
                 #region Create the rack
@@ -175,17 +175,17 @@ namespace AldaVio
                             ansError += string.Format(xlate.TR("No equipment found for system: {0} "), oSystems.Sysname);
                             continue;
                         }
-                        foreach (RackLocationInfo oRackLoc in JHDGGPBNIJAOEFAAKDJKOGLICFNFHCFCEHAM)
+                        foreach (RackLocationInfo oRackLoc in RackLocations)
                         {
                             if (bCancelCurrentOperation)
                                 return ansError;
                             // The location match ignores case. If no rack matches, x and y keep
                             // their previous values: x is 0 after the first system, and y is the
                             // last matched rack's y.
-                            if (oSystems.Location.ToUpper() == oRackLoc.sLocation.ToUpper())
+                            if (oSystems.Location.ToUpper() == oRackLoc.Location.ToUpper())
                             {
-                                y = oRackLoc.gppInsertionPoint.y;
-                                x = oRackLoc.gppInsertionPoint.x;
+                                y = oRackLoc.MarkerPoint.y;
+                                x = oRackLoc.MarkerPoint.x;
                                 break;
                             }
                         }
@@ -193,8 +193,8 @@ namespace AldaVio
                         // entities land on that layer.
                         VD.ActiveLayer = VD.Layers.FindName(Rack.CANVAS_LAYER);
 
-                        if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                            PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(sysCol.Count - 1, iPrg++, null));
+                        if (Progress != null)
+                            Progress(this, new ProgressEventArgs(sysCol.Count - 1, iPrg++, null));
 
                         oblk.VD = VD;
                         oblk.BuildInDrawingMode = true;
@@ -242,9 +242,9 @@ namespace AldaVio
                                 // 42 and dy = 10 the offset is 32 units, while bottom-up it is 9,
                                 // because unit 1 sits at the base.
                                 if (TopDown)
-                                    finalyValue = InsertionPoint.y + (HeightInRackUnits - dy) * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON;
+                                    finalyValue = InsertionPoint.y + (HeightInRackUnits - dy) * DefaultTextScale;
                                 else
-                                    finalyValue = InsertionPoint.y + (dy - 1) * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON;
+                                    finalyValue = InsertionPoint.y + (dy - 1) * DefaultTextScale;
                                 oblk.CreateBlockInDrawing(true, new gPoint(x, finalyValue), null, true, info, oSystems, col);
                                 VD.Redraw(true);
                                 Application.DoEvents();
@@ -271,9 +271,9 @@ namespace AldaVio
                                     if (dy == 0)
                                         dy = y;
                                     if (TopDown)
-                                        finalyValue = InsertionPoint.y + (HeightInRackUnits - dy) * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON;
+                                        finalyValue = InsertionPoint.y + (HeightInRackUnits - dy) * DefaultTextScale;
                                     else
-                                        finalyValue = InsertionPoint.y + (dy - 1) * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON;
+                                        finalyValue = InsertionPoint.y + (dy - 1) * DefaultTextScale;
                                     // The slot index is converted with Convert.ToInt32, so it must
                                     // be an integer even though IsNumeric accepted it.
                                     oblk.CreateBlockInDrawing(true, new gPoint(x + Convert.ToInt32(dailyCosts[1]) * step, finalyValue), null, true, info, oSystems, col);
@@ -296,7 +296,7 @@ namespace AldaVio
                             // For the placeholder, the numeric height is parsed with the current
                             // culture.
                             if (Utility.IsNumeric(oSystems.User1))
-                                txtPt = new gPoint(x, (y + double.Parse(oSystems.User1, NumberStyles.Any, NumberFormatInfo.CurrentInfo) - 1) * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON);
+                                txtPt = new gPoint(x, (y + double.Parse(oSystems.User1, NumberStyles.Any, NumberFormatInfo.CurrentInfo) - 1) * DefaultTextScale);
                             else
                                 txtPt = new gPoint(x, y);
 
@@ -339,9 +339,9 @@ namespace AldaVio
                 // The cancel flag is reset here so that a cancel request ends only this run and
                 // does not stop the next build.
                 bCancelCurrentOperation = false;
-                if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
+                if (Progress != null)
                 {
-                    PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
+                    Progress(this, new ProgressEventArgs(100, 0, null));
                 }
                 if (WCGenericEvent != null)
                 {

@@ -40,8 +40,8 @@ namespace AldaVio
             {
                 if (bCancelCurrentOperation) break;
 
-                if (this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                    PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(sysCol.Count - 1, counter++, null));
+                if (this.Progress != null)
+                    Progress(this, new ProgressEventArgs(sysCol.Count - 1, counter++, null));
 
                 AldaVio.GlobalDataAccess.Equipment objEquipment = this.GetEquipmentFromSystem(curSys);
                 if (objEquipment == null)
@@ -59,8 +59,8 @@ namespace AldaVio
 
             // Sends the progress bar to a fixed 100 of 0 once the loop ends, including after a
             // cancel.
-            if (this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
+            if (this.Progress != null)
+                Progress(this, new ProgressEventArgs(100, 0, null));
 
             if (WCGenericEvent != null)
                 WCGenericEvent(this, new AldaVio.Delegates.WCGenericEventArgs(WCGenericEventArgs.DELEGATEGENERICMID, xlate.TR("System validation complete.")));
@@ -89,7 +89,7 @@ namespace AldaVio
             int counter = 0;
             VectorDraw.Professional.vdCollections.vdSelection sel;
             VectorDraw.Geometry.gPoints pts;
-            Utilities.RackInfo rackInfo;
+            Utilities.RackLocationInfo rackInfo;
 
             string txtCopy = "";
 
@@ -120,20 +120,20 @@ namespace AldaVio
             blockIns = (VectorDraw.Professional.vdFigures.vdInsert)BlockDef;
             systXY = blockIns.Origin;
 
-            rackInfo = this.GetRackInfo(systXY, VD, blockIns);
+            rackInfo = this.GetInsertLocationPropertiesFromDWG(systXY, VD, blockIns);
             // Without a rack origin there is nothing to measure the slot offset from.
-            if (rackInfo.RackOrigin == null)
+            if (rackInfo.MarkerPoint == null)
                 return null;
 
-            SlotCount = rackInfo.RackSlots;
+            SlotCount = rackInfo.SlotCount;
 
             // The slot comes from the vertical distance to the rack origin divided by the slot
             // height. For a rack counted down from a TopSlot of 42, an offset of three slots gives
             // 39; counted up, the same offset gives 4.
-            if (rackInfo.bCountDown)
-                curset = rackInfo.TopSlot - System.Math.Round(System.Math.Abs((systXY.y - rackInfo.RackOrigin.y) / OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON), 0);
+            if (rackInfo.Use3DInfo)
+                curset = rackInfo.RackUnits - System.Math.Round(System.Math.Abs((systXY.y - rackInfo.MarkerPoint.y) / DefaultTextScale), 0);
             else
-                curset = System.Math.Round(System.Math.Abs((systXY.y - rackInfo.RackOrigin.y) / OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON) + 1, 0);
+                curset = System.Math.Round(System.Math.Abs((systXY.y - rackInfo.MarkerPoint.y) / DefaultTextScale) + 1, 0);
 
             filterObj = new VectorDraw.Professional.vdObjects.vdFilterObject();
 
@@ -151,8 +151,8 @@ namespace AldaVio
 
             // The window spans just past the insert on the right, out to the left, and 0.1 above
             // and below the rack origin's height.
-            pts.Add(new VectorDraw.Geometry.gPoint(systXY.x + 0.4, rackInfo.RackOrigin.y - 0.1));
-            pts.Add(new VectorDraw.Geometry.gPoint(systXY.x - (counter * convH + 0.8), rackInfo.RackOrigin.y + 0.1));
+            pts.Add(new VectorDraw.Geometry.gPoint(systXY.x + 0.4, rackInfo.MarkerPoint.y - 0.1));
+            pts.Add(new VectorDraw.Geometry.gPoint(systXY.x - (counter * convH + 0.8), rackInfo.MarkerPoint.y + 0.1));
 
             sel.Select(VectorDraw.Render.RenderSelect.SelectingMode.Window, pts);
             sel.ApplyFilter(filterObj);
@@ -184,8 +184,8 @@ namespace AldaVio
                     sel.RemoveAll();
 
                     // The points are appended to those already in pts, never replaced.
-                    pts.Add(new VectorDraw.Geometry.gPoint(systXY.x + 0.4, rackInfo.RackOrigin.y - 0.1));
-                    pts.Add(new VectorDraw.Geometry.gPoint(systXY.x - (counter * convH + 0.8), rackInfo.RackOrigin.y + 0.1));
+                    pts.Add(new VectorDraw.Geometry.gPoint(systXY.x + 0.4, rackInfo.MarkerPoint.y - 0.1));
+                    pts.Add(new VectorDraw.Geometry.gPoint(systXY.x - (counter * convH + 0.8), rackInfo.MarkerPoint.y + 0.1));
 
                     sel.Select(VectorDraw.Render.RenderSelect.SelectingMode.Window, pts);
 

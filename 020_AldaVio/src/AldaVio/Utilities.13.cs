@@ -28,13 +28,13 @@ namespace AldaVio
                 return null;
 
             if (this.PanelWidth == 0.0)
-                NADKDJFKEAFBAPMGPHNKHFKEOENAKHLMACPL = 19.0;
+                PanelWidth = 19.0;
 
             if (this.ChassisWidth == 0.0)
                 this.ChassisWidth = 19.0;
 
-            if (HOCOHPHOLFGAFBDPNFCPJKCMKKNOGOKAFDOI == 0)
-                HOCOHPHOLFGAFBDPNFCPJKCMKKNOGOKAFDOI = 11;
+            if (SlotCount == 0)
+                SlotCount = 11;
 
             int slot = 0;
             // The returned info is a struct; when no rack marker encloses the insertion point
@@ -53,7 +53,7 @@ namespace AldaVio
                 if (rackInfo.MarkerPoint == null)
                     elevation = 0.0;
                 else
-                    elevation = rackInfo.RackUnits - Math.Round(Math.Floor((insertPoint.y - rackInfo.MarkerPoint.y) / OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON), 0);
+                    elevation = rackInfo.RackUnits - Math.Round(Math.Floor((insertPoint.y - rackInfo.MarkerPoint.y) / DefaultTextScale), 0);
             }
             else if (rackInfo.MarkerPoint == null)
             {
@@ -62,7 +62,7 @@ namespace AldaVio
             else
             {
                 // Example: a point 3.4 units above the marker gives floor(3.4) + 1 = 4.
-                elevation = Math.Round(Math.Floor((insertPoint.y - rackInfo.MarkerPoint.y) / OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON) + 1.0, 0);
+                elevation = Math.Round(Math.Floor((insertPoint.y - rackInfo.MarkerPoint.y) / DefaultTextScale) + 1.0, 0);
             }
             this.SlotCount = rackInfo.SlotCount;
 
@@ -131,7 +131,7 @@ namespace AldaVio
 
             // Reset on every call, so the containment test below always uses 19.0 as the rack
             // width.
-            NADKDJFKEAFBAPMGPHNKHFKEOENAKHLMACPL = 19.0;
+            PanelWidth = 19.0;
             if (selSet == null)
                 return returnClass;
 
@@ -170,7 +170,7 @@ namespace AldaVio
                 // The rack box runs from the marker point right by the panel width and up by units
                 // times unit height; edges count as inside and the first enclosing marker wins.
                 if ((insertPoint.x >= textPoint.x) && (insertPoint.x <= textPoint.x + this.PanelWidth)
-                    && (insertPoint.y >= textPoint.y) && (insertPoint.y <= textPoint.y + rackUnits * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON))
+                    && (insertPoint.y >= textPoint.y) && (insertPoint.y <= textPoint.y + rackUnits * DefaultTextScale))
                 {
                     returnClass = GetRackInfoFromText(text);
                     break;

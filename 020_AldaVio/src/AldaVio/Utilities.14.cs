@@ -35,7 +35,7 @@ namespace AldaVio
 
 			// Number of unit rows, rounded to the nearest whole unit. The loops run from 0 to
 			// iUnits inclusive, so iUnits + 1 hash lines are drawn, one per unit boundary.
-			iUnits = Convert.ToInt32(Height / OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON);
+			iUnits = Convert.ToInt32(Height / DefaultTextScale);
 			objLine = new vdLine();
 			ObjText = new vdText();
 			objSlot = new vdPoint();
@@ -56,7 +56,7 @@ namespace AldaVio
 				// 42 units, i = 42 gives "00" and i = 1 gives "41".
 				for (i = iUnits; i >= 0; i--)
 				{
-					objLine = new vdLine(new gPoint(InsertionPt.x - 0.5, InsertionPt.y + i * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON), new gPoint(InsertionPt.x, InsertionPt.y + i * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON));
+					objLine = new vdLine(new gPoint(InsertionPt.x - 0.5, InsertionPt.y + i * DefaultTextScale), new gPoint(InsertionPt.x, InsertionPt.y + i * DefaultTextScale));
 					objLine.SetUnRegisterDocument(VD);
 					objLine.setDocumentDefaults();
 					objLine.PenColor.ColorIndex = 0;
@@ -76,7 +76,7 @@ namespace AldaVio
 						ObjText.InsertionPoint = new gPoint((objLine.StartPoint.x) - 0.1, (objLine.StartPoint.y));
 						// This uses the unrounded ratio, so a height that is not a whole multiple
 						// of the unit gives fractional labels.
-						iHt = Height / OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON - i;
+						iHt = Height / DefaultTextScale - i;
 						// PadLeft only pads single-character values, so 5 becomes "05" while 12
 						// stays "12".
 						ObjText.TextString = iHt.ToString().PadLeft(2, '0');
@@ -103,7 +103,7 @@ namespace AldaVio
 						VD.ActiveLayOut.Entities.AddItem(ObjText);
 						// Only the location label carries the rack data (unit count, direction and
 						// version) as extended data, so it acts as the rack's base marker.
-						XDataFunctions.SetWCXD(ObjText, VDFigureHelper.WC_OBJECT_NAMES.WCBASE, iUnits.ToString(), HOCOHPHOLFGAFBDPNFCPJKCMKKNOGOKAFDOI.ToString(), TopDown.ToString(), string.Empty, string.Empty, string.Empty, string.Empty, vdBranch.AppVersion);
+						XDataFunctions.SetWCXD(ObjText, VDFigureHelper.WC_OBJECT_NAMES.WCBASE, iUnits.ToString(), SlotCount.ToString(), TopDown.ToString(), string.Empty, string.Empty, string.Empty, string.Empty, vdBranch.AppVersion);
 						ObjText.Invalidate();
 					}
 					ObjText = null;
@@ -118,7 +118,7 @@ namespace AldaVio
 
 						// Slots start one slot width right of the insertion point, so the last
 						// slot falls at InsertionPt.x + ChassisWidth.
-						objSlot.InsertionPoint = new gPoint(InsertionPt.x + j * (ChassisWidth / SlotCount), InsertionPt.y + i * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON);
+						objSlot.InsertionPoint = new gPoint(InsertionPt.x + j * (ChassisWidth / SlotCount), InsertionPt.y + i * DefaultTextScale);
 
 						// Slots go on their own layer, which this method never creates, unlike the
 						// chassis layer above.
@@ -134,9 +134,9 @@ namespace AldaVio
 			{
 				// Bottom-up counts from the base upward. The bound is recomputed on every pass but
 				// always equals iUnits.
-				for (i = 0; i <= Convert.ToInt32(Height / OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON); i++)
+				for (i = 0; i <= Convert.ToInt32(Height / DefaultTextScale); i++)
 				{
-					objLine = new vdLine(new gPoint(InsertionPt.x - 0.5, InsertionPt.y + i * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON), new gPoint(InsertionPt.x, InsertionPt.y + i * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON));
+					objLine = new vdLine(new gPoint(InsertionPt.x - 0.5, InsertionPt.y + i * DefaultTextScale), new gPoint(InsertionPt.x, InsertionPt.y + i * DefaultTextScale));
 					objLine.SetUnRegisterDocument(VD);
 					objLine.setDocumentDefaults();
 					objLine.PenColor.ColorIndex = 0;
@@ -158,7 +158,7 @@ namespace AldaVio
 						ObjText.Layer = VD.Layers.FindName(WCLayers.ChassisLayer);
 
 						VD.ActiveLayOut.Entities.AddItem(ObjText);
-						XDataFunctions.SetWCXD(ObjText, VDFigureHelper.WC_OBJECT_NAMES.WCBASE, iUnits.ToString(), HOCOHPHOLFGAFBDPNFCPJKCMKKNOGOKAFDOI.ToString(), TopDown.ToString(), string.Empty, string.Empty, string.Empty, string.Empty, vdBranch.AppVersion);
+						XDataFunctions.SetWCXD(ObjText, VDFigureHelper.WC_OBJECT_NAMES.WCBASE, iUnits.ToString(), SlotCount.ToString(), TopDown.ToString(), string.Empty, string.Empty, string.Empty, string.Empty, vdBranch.AppVersion);
 						ObjText.Update();
 					}
 					else
@@ -193,7 +193,7 @@ namespace AldaVio
 						objSlot.SetUnRegisterDocument(VD);
 						objSlot.setDocumentDefaults();
 
-						objSlot.InsertionPoint = new gPoint(InsertionPt.x + j * (ChassisWidth / SlotCount), InsertionPt.y + i * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON);
+						objSlot.InsertionPoint = new gPoint(InsertionPt.x + j * (ChassisWidth / SlotCount), InsertionPt.y + i * DefaultTextScale);
 
 						objSlot.Layer = VD.Layers.FindName(WCLayers.SlotsLayer);
 						objSlot.PenColor.ColorIndex = 0;

@@ -141,7 +141,7 @@ namespace AldaVio
             // becomes the active layout.
             vdlayout = VD.Layouts.FindName(Locale.Properties.Resources.EDITOR);
 
-            GPBMFHBGEGMIEEOJKONOLFCMMKJNANFBCFDM.Clear();
+            Ptslookup.Clear();
 
             // The editor layout is made active before the select-all so the selection runs over
             // that layout.
@@ -167,8 +167,8 @@ namespace AldaVio
             // the total.
             for (int i = 0; i <= sel.Count - 1; i++)
             {
-                if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                    PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(sel.Count - 1, i, null));
+                if (Progress != null)
+                    Progress(this, new ProgressEventArgs(sel.Count - 1, i, null));
 
                 // Deleted items stay in the selection and are skipped rather than removed, keeping
                 // the indexes stable.
@@ -215,8 +215,8 @@ namespace AldaVio
 
             // A final progress of 100 with a current value of 0 is sent before the completion
             // event.
-            if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
+            if (Progress != null)
+                Progress(this, new ProgressEventArgs(100, 0, null));
 
             if (WCGenericEvent != null)
                 WCGenericEvent(this, new WCGenericEventArgs(Locale.Properties.Resources.DRAWING_CABLES_RESET, Translator.Translate(Locale.Properties.Resources.DRAWING_CABLES_RESET_MESSAGE)));

@@ -53,8 +53,8 @@ namespace AldaVio
                 if (bCancelCurrentOperation)
                     return false;
 
-                if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                    PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(cables.Count - 1, numTexts++, null));
+                if (Progress != null)
+                    Progress(this, new ProgressEventArgs(cables.Count - 1, numTexts++, null));
 
                 // The shared collection is reset on every pass so that where-clauses from the
                 // previous cable do not pile up.
@@ -145,7 +145,7 @@ namespace AldaVio
             VD.RegenMode=false;
 
             // A final report is sent even though the loop's own maximum was Count - 1.
-            if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null) PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
+            if (Progress != null) Progress(this, new ProgressEventArgs(100, 0, null));
 
             if (WCGenericEvent != null)
                 WCGenericEvent(this, new WCGenericEventArgs("Done", String.Empty));

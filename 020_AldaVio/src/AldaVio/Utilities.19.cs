@@ -101,9 +101,9 @@ namespace AldaVio
             // Structure changes raised while drawing cables are passed on through
             // eh_StructureChange to this class's own listeners.
             connectivity.StructureChanged += new AldaVio.Delegates.WCGenericEventHandler(eh_StructureChange);
-            if (recursionMode != Utilities.SnapshotRecursionModes.NonRecursive)
+            if (recursionMode != Utilities.SnapshotRecursionModes.None)
             {
-                // In any mode other than NonRecursive the pin spacing comes from the cable count,
+                // In any mode other than None the pin spacing comes from the cable count,
                 // so the caller's PinSpacing value is overwritten.
                 pi.PinSpacing = connectivity.CountCables(DestinationCables, cables);
             }

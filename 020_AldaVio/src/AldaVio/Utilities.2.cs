@@ -36,8 +36,8 @@ namespace AldaVio
                 // Cancelling returns null and leaves bCancelCurrentOperation set; only a run that
                 // reaches the end clears it.
                 if (bCancelCurrentOperation) return null;
-                if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                    PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(select.Count - 1, Ctr, null));
+                if (Progress != null)
+                    Progress(this, new ProgressEventArgs(select.Count - 1, Ctr, null));
 
                 if (((vdPrimary)select[Ctr]).Deleted) continue;
                 if (!(select[Ctr] is vdInsert)) continue;
@@ -103,8 +103,8 @@ namespace AldaVio
             bCancelCurrentOperation = false;
 
             // A final progress report of 100 with position 0 marks the end of the pass.
-            if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
+            if (Progress != null)
+                Progress(this, new ProgressEventArgs(100, 0, null));
 
             // An empty result is returned as null, so callers must treat null as "no blocks
             // checked" as well as "cancelled".

@@ -123,13 +123,13 @@ namespace AldaVio
                                     // Horizontal systems count slots down from Scount and vertical
                                     // ones count up from slot 1. With Scount 45 and elevation 3, a
                                     // horizontal block lands at label y + 42 *
-                                    // OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON, and a vertical one at
-                                    // label y + 2 * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON.
-                                    HorizontalSeperation = Local.SInsertionPoint.y + (Local.Scount - aYvalSlot) * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON;
+                                    // DefaultTextScale, and a vertical one at
+                                    // label y + 2 * DefaultTextScale.
+                                    HorizontalSeperation = Local.SInsertionPoint.y + (Local.Scount - aYvalSlot) * DefaultTextScale;
                                 }
                                 else
                                 {
-                                    HorizontalSeperation = Local.SInsertionPoint.y + (aYvalSlot - 1) * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON;
+                                    HorizontalSeperation = Local.SInsertionPoint.y + (aYvalSlot - 1) * DefaultTextScale;
                                 }
 
                                 Ins.InsertionPoint = new gPoint(Local.SInsertionPoint.x + 0.6, HorizontalSeperation);
@@ -169,11 +169,11 @@ namespace AldaVio
 
                             if (Local.isHorizontalSystem == true)
                             {
-                                HorizontalSeperation = Local.SInsertionPoint.y + (Local.Scount - aYvalue) * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON;
+                                HorizontalSeperation = Local.SInsertionPoint.y + (Local.Scount - aYvalue) * DefaultTextScale;
                             }
                             else
                             {
-                                HorizontalSeperation = Local.SInsertionPoint.y + (aYvalue - 1) * OJKOPDHLGPNBDKBBAJLEJAPKFAANMNKANJON;
+                                HorizontalSeperation = Local.SInsertionPoint.y + (aYvalue - 1) * DefaultTextScale;
                             }
 
                             // The column offsets X by whole slot widths from the label. Column 2

@@ -104,8 +104,8 @@ namespace AldaVio
                             foreach (Systems s in sCol)
                             {
                                 // fire the event, to get progress on the sysname import
-                                if (this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                                    this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(sCol.Count, counter++, null));
+                                if (this.Progress != null)
+                                    this.Progress(this, new ProgressEventArgs(sCol.Count, counter++, null));
 
                                 // Pumps the Windows message loop so progress and status handlers
                                 // can repaint during a long scan. Any UI event can run here in the
@@ -136,8 +136,8 @@ namespace AldaVio
                             foreach (Systems s in sysCol)
                             {
                                 // fire the event, to get progress on the sysname import
-                                if (this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                                    this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(sCol.Count, counter++, null));
+                                if (this.Progress != null)
+                                    this.Progress(this, new ProgressEventArgs(sCol.Count, counter++, null));
 
                                 Application.DoEvents();
 
@@ -181,8 +181,8 @@ namespace AldaVio
             this.vdBranch.DataAccess.DrawingsCollection.Save();
 
             // A final progress event with total 100 and position 0 carries the "clean up" text.
-            if (this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, xlate.TR("clean up")));
+            if (this.Progress != null)
+                this.Progress(this, new ProgressEventArgs(100, 0, xlate.TR("clean up")));
 
             // The collected matches are written only to debug output.
             Debug.WriteLine(sb.ToString());
@@ -237,8 +237,8 @@ namespace AldaVio
                             foreach (Systems s in sCol)
                             {
                                 // fire the event, to get progress on the sysname import
-                                if (this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                                    this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(sCol.Count, counter++, null));
+                                if (this.Progress != null)
+                                    this.Progress(this, new ProgressEventArgs(sCol.Count, counter++, null));
 
                                 Application.DoEvents();
 
@@ -262,8 +262,8 @@ namespace AldaVio
                             foreach (Systems s in sysCol)
                             {
                                 // fire the event, to get progress on the sysname import
-                                if (this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                                    this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(sCol.Count, counter++, null));
+                                if (this.Progress != null)
+                                    this.Progress(this, new ProgressEventArgs(sCol.Count, counter++, null));
 
                                 Application.DoEvents();
 
@@ -303,8 +303,8 @@ namespace AldaVio
                 }
             }
 
-            if (this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, xlate.TR("clean up")));
+            if (this.Progress != null)
+                this.Progress(this, new ProgressEventArgs(100, 0, xlate.TR("clean up")));
 
             // The collected matches are written to console output, not debug output.
             Console.WriteLine(sb.ToString());

@@ -29,8 +29,8 @@ namespace AldaVio {
             for (int currDrawingNo = 0; currDrawingNo < drawings.Count; currDrawingNo++) {
                 Drawings currDrawing = drawings[currDrawingNo];
 
-                if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                    PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(drawings.Count - 1, currDrawingNo, null));
+                if (Progress != null)
+                    Progress(this, new ProgressEventArgs(drawings.Count - 1, currDrawingNo, null));
 
                 if (WCGenericEvent != null)
                     WCGenericEvent(this, new WCGenericEventArgs(StringProtection.StringTable.Get(52040),StringProtection.StringTable.Get(52052) + currDrawing.DrawingName)); 
@@ -179,7 +179,7 @@ namespace AldaVio {
 
             // Final saves write whatever the per-cable saves above did not, including the
             // drawing-level collections.
-            vdBranch.DataAccess.Save();
+            vdBranch.DataAccess.SaveProjectDataIfChanged();
             drawings.Save();
         }
     }

@@ -36,7 +36,7 @@ namespace AldaVio
         {
             string formatMaskSimple = "";
 
-            SysNameFormatMasterCollection fmats = vdBranch.DataAccess.SysNameFormatMasterCollection;
+            SysNameFormatMasterCollection fmats = vdBranch.DataAccess.ProjectSysNameFormatMasterCollection;
             fmats.QueryReset();
             // Only the format flagged as selected is used. If no row matches, the import stops
             // with a message.
@@ -101,8 +101,8 @@ namespace AldaVio
                     {
                         // Progress is reported as (last index, current index). With 5 systems the
                         // steps run from 0 to 4 of 4.
-                        if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                            PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD.Invoke(this,
+                        if (Progress != null)
+                            Progress.Invoke(this,
                                                                         new ProgressEventArgs(systems.Count - 1, i++, null));
                         // Sysnames equal to the translated placeholder prefix, compared
                         // case-insensitively, are not real systems. They go into the unassigned
@@ -238,8 +238,8 @@ namespace AldaVio
 
                 // The final progress and empty status events tell the UI that the import is
                 // finished.
-                if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                    PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD.Invoke(this, new ProgressEventArgs(100, 0, null));
+                if (Progress != null)
+                    Progress.Invoke(this, new ProgressEventArgs(100, 0, null));
                 if (WCGenericEvent != null)
                     WCGenericEvent.Invoke(this, new WCGenericEventArgs(null, null));
             }

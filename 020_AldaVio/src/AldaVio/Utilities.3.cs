@@ -262,8 +262,8 @@ namespace AldaVio
             // returned.
             if (vdSel.Count == 0)
             {
-                if (IEHPJNMODEHINLGPAFLMFLODJIFCLDHFCCED != null)
-                    IEHPJNMODEHINLGPAFLMFLODJIFCLDHFCCED(this, new AldaVio.Delegates.WCGenericEventArgs("Build", "Rack not found"));
+                if (Error != null)
+                    Error(this, new AldaVio.Delegates.WCGenericEventArgs("Build", "Rack not found"));
                 return false;
             }
 

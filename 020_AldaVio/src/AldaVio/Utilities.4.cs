@@ -78,8 +78,8 @@ namespace AldaVio
                 lstOutputs.Clear();
 
                 // Progress Delegate
-                if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                    PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(systemsCol.Count - 1, i, null));
+                if (Progress != null)
+                    Progress(this, new ProgressEventArgs(systemsCol.Count - 1, i, null));
 
                 // In cable mode the block lists come only from cable records, even when equipment
                 // exists, and ThisEquipment may be null here.
@@ -183,9 +183,9 @@ namespace AldaVio
                 else if (ThisEquipment == null)
                 {
                     bRet = false;
-                    if (IEHPJNMODEHINLGPAFLMFLODJIFCLDHFCCED != null)
+                    if (Error != null)
                     {
-                        IEHPJNMODEHINLGPAFLMFLODJIFCLDHFCCED(this, new AldaVio.Delegates.WCGenericEventArgs("LOADCONNECTORS",
+                        Error(this, new AldaVio.Delegates.WCGenericEventArgs("LOADCONNECTORS",
                             string.Format("Loading I/Os into {0} with SystemType {1}", systemsCol[i].SysNameGUID, systemsCol[i].EquipmentName)));
                     }
 
@@ -290,8 +290,8 @@ namespace AldaVio
 
             // A final progress event of 100 marks the end, whether the run completed or was
             // cancelled.
-            if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
+            if (Progress != null)
+                Progress(this, new ProgressEventArgs(100, 0, null));
 
             return bRet;
         }

@@ -55,7 +55,7 @@ namespace AldaVio
                     AldaVio.ProjectFile.DAL.DiscrepancyReport DiscReport = null;
                     // Progress reports the zero-based index against Count - 1 as the maximum, so
                     // the last drawing reaches the maximum exactly.
-                    if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null) PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(drawingsCol.Count - 1, drawingCounter, null));
+                    if (Progress != null) Progress(this, new ProgressEventArgs(drawingsCol.Count - 1, drawingCounter, null));
 
                     // Counts system matches in the current drawing, not drawings. It is reset for
                     // each drawing and decides below whether that drawing is saved.
@@ -232,7 +232,7 @@ namespace AldaVio
             bCancelCurrentOperation = false;
             if (WCGenericEvent != null) WCGenericEvent(this, new WCGenericEventArgs(StringProtection.StringTable.Get(41046), ""));
             // Final progress call to signal completion to listeners.
-            if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null) PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
+            if (Progress != null) Progress(this, new ProgressEventArgs(100, 0, null));
 
             return Status.ToString();
         }

@@ -145,11 +145,11 @@ namespace AldaVio
             {
                 foreach (Cables cables in dataAccess.CablesCollection)
                 {
-                    if (this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
+                    if (this.Progress != null)
                     {
                         // Progress runs from 0 to Count - 1; for example, 5 cables report
                         // positions 0 through 4 against a maximum of 4.
-                        this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(dataAccess.CablesCollection.Count - 1, plus++, null));
+                        this.Progress(this, new ProgressEventArgs(dataAccess.CablesCollection.Count - 1, plus++, null));
                     }
 
                     if (string.IsNullOrEmpty(sys.Elevation))
@@ -198,9 +198,9 @@ namespace AldaVio
             {
                 foreach (Cables cables in dataAccess.CablesCollection)
                 {
-                    if (this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
+                    if (this.Progress != null)
                     {
-                        this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(dataAccess.CablesCollection.Count - 1, plus++, null));
+                        this.Progress(this, new ProgressEventArgs(dataAccess.CablesCollection.Count - 1, plus++, null));
                     }
 
                     if (!string.IsNullOrEmpty(sys.Elevation))

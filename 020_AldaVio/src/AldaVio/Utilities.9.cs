@@ -51,8 +51,8 @@ namespace AldaVio
             foreach (Cables crItem in cablesCol)
             {
                 if (bCancelCurrentOperation) break;
-                if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                    PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(cablesCol.Count - 1, progress++, "Draw Rats Nest For Cable No " + crItem.CableNo));
+                if (Progress != null)
+                    Progress(this, new ProgressEventArgs(cablesCol.Count - 1, progress++, "Draw Rats Nest For Cable No " + crItem.CableNo));
 
                 if (String.IsNullOrEmpty(crItem.SRCPin) || String.IsNullOrEmpty(crItem.SRCSys))
                 {
@@ -193,8 +193,8 @@ namespace AldaVio
             // The cancel flag is cleared here, so a cancel request only stops the current run and
             // not the next one.
             bCancelCurrentOperation = false;
-            if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null)
-                PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
+            if (Progress != null)
+                Progress(this, new ProgressEventArgs(100, 0, null));
 
             if (WCGenericEvent != null)
                 WCGenericEvent(this, new AldaVio.Delegates.WCGenericEventArgs(LanguageStrRepo.Strings.Info, ""));
@@ -236,11 +236,11 @@ namespace AldaVio
             // + "SYS1" + "A2" gives "TrueSYS1A2"; it must match the key format FillPtsLookUp
             // stores.
             var strSearchKey = IsInput + SysName + IOName;
-            var bTempCT = GPBMFHBGEGMIEEOJKONOLFCMMKJNANFBCFDM.ContainsKey(strSearchKey);
+            var bTempCT = Ptslookup.ContainsKey(strSearchKey);
 
             // Returns null for an unknown key instead of throwing, and callers treat null as
             // "connection point not found".
-            return bTempCT ? GPBMFHBGEGMIEEOJKONOLFCMMKJNANFBCFDM[strSearchKey].pt : null;
+            return bTempCT ? Ptslookup[strSearchKey].pt : null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -40,6 +40,7 @@ public partial class Utilities : IUtilities
     private Workspace vdBranch;
     private System.Collections.Generic.Dictionary<string, IOPt> Ptslookup;
     private List<XInformation> XOnChassisItems;
+    private List<RackLocationInfo> RackLocations = new List<RackLocationInfo>();
     public bool bCancelCurrentOperation;
     private int _lastIndex;
     private string _lastName;

@@ -37,7 +37,7 @@ namespace AldaVio
             Systems sys;
             GlobalDataAccess.Manufacturers manu;
             GlobalDataAccess.Equipment equip;
-            InputBoxes.InputBoxes inputBox = new InputBoxes.InputBoxes();
+            global::InputBoxes.InputBoxes inputBox = new global::InputBoxes.InputBoxes();
 
             if (ins == null) return false;
 
@@ -285,7 +285,7 @@ namespace AldaVio
                 // The first call passes -1 as the position and each call advances it, so with 5
                 // drawings the positions go -1,0,1,2,3 against a maximum of 4; a skipped or
                 // unloadable drawing still counts.
-                if (PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null) this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(vdBranch.DataAccess.DrawingsCollection.Count - 1, iProgress++, null));
+                if (Progress != null) this.Progress(this, new ProgressEventArgs(vdBranch.DataAccess.DrawingsCollection.Count - 1, iProgress++, null));
 
                 // A cancel returns null rather than the systems collected so far.
                 if (this.bCancelCurrentOperation)
@@ -329,7 +329,7 @@ namespace AldaVio
             }
 
             // make sure the progress bar ends
-            if (this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD != null) this.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD(this, new ProgressEventArgs(100, 0, null));
+            if (this.Progress != null) this.Progress(this, new ProgressEventArgs(100, 0, null));
 
             // update the message
             if (this.WCGenericEvent != null) this.WCGenericEvent(this, new AldaVio.Delegates.WCGenericEventArgs(EXT.EXT0000997, string.Empty));

@@ -27,9 +27,9 @@ namespace AldaVio
 			availableCables.es.Connection.Name = workspace.CurrentProjectConnection.Name;
 			// With no system name neither grid is filled, and nothing below runs. The check comes
 			// after the collection is built, so that object is simply discarded.
-			if (string.IsNullOrEmpty(HFMDLGBKFDBMDBCJEINIEMNBHIALMEMFNAKA.Sysname))
+			if (string.IsNullOrEmpty(systemToWorkWith.Sysname))
 				return;
-			availableCables.Query.Where(availableCables.Query.SRCSys == HFMDLGBKFDBMDBCJEINIEMNBHIALMEMFNAKA.Sysname);
+			availableCables.Query.Where(availableCables.Query.SRCSys == systemToWorkWith.Sysname);
 
 			if (availableCables.Query.Load())
 			{
@@ -37,12 +37,12 @@ namespace AldaVio
 				{
 					// Only the first row whose Connector matches is updated; the break leaves any
 					// later duplicate connector rows untouched.
-					for (int i = 0; i <= JFJHGEDEMJEEEHKDENFMJCPNELJKLPBGGNGP.RowCount - 1; i++)
+					for (int i = 0; i <= gridView2.RowCount - 1; i++)
 					{
-						var d = (string) JFJHGEDEMJEEEHKDENFMJCPNELJKLPBGGNGP.GetRowCellValue(i, "Connector");
+						var d = (string) gridView2.GetRowCellValue(i, "Connector");
 						if (d != available.SRCConn) continue;
-						JFJHGEDEMJEEEHKDENFMJCPNELJKLPBGGNGP.SetRowCellValue(i, "Connection", String.Format("{0} - {1}.{2}", "Unassigned", available.DestSys, available.DestConn));
-						JFJHGEDEMJEEEHKDENFMJCPNELJKLPBGGNGP.SetRowCellValue(i, "Status", 1);
+						gridView2.SetRowCellValue(i, "Connection", String.Format("{0} - {1}.{2}", "Unassigned", available.DestSys, available.DestConn));
+						gridView2.SetRowCellValue(i, "Status", 1);
 						break;
 					}
 				}
@@ -53,18 +53,18 @@ namespace AldaVio
 			// 1.
 			CablesCollection cables = new CablesCollection();
 			cables.es.Connection.Name = workspace.CurrentProjectConnection.Name;
-			cables.Query.Where(cables.Query.SRCSys == HFMDLGBKFDBMDBCJEINIEMNBHIALMEMFNAKA.Sysname);
+			cables.Query.Where(cables.Query.SRCSys == systemToWorkWith.Sysname);
 
 			if (cables.Query.Load())
 			{
 				foreach (Cables c in cables)
 				{
-					for (int i = 0; i <= JFJHGEDEMJEEEHKDENFMJCPNELJKLPBGGNGP.RowCount - 1; i++)
+					for (int i = 0; i <= gridView2.RowCount - 1; i++)
 					{
-						var d = (string) JFJHGEDEMJEEEHKDENFMJCPNELJKLPBGGNGP.GetRowCellValue(i, "Connector");
+						var d = (string) gridView2.GetRowCellValue(i, "Connector");
 						if (d != c.SRCConn) continue;
-						JFJHGEDEMJEEEHKDENFMJCPNELJKLPBGGNGP.SetRowCellValue(i, "Connection", String.Format("{0} - {1}.{2}", c.CableNo, c.DestSys, c.DestConn));
-						JFJHGEDEMJEEEHKDENFMJCPNELJKLPBGGNGP.SetRowCellValue(i, "Status", 2);
+						gridView2.SetRowCellValue(i, "Connection", String.Format("{0} - {1}.{2}", c.CableNo, c.DestSys, c.DestConn));
+						gridView2.SetRowCellValue(i, "Status", 2);
 						break;
 					}
 				}
@@ -76,18 +76,18 @@ namespace AldaVio
 
 			availableCables = new UnassignedCablesCollection();
 			availableCables.es.Connection.Name = workspace.CurrentProjectConnection.Name;
-			availableCables.Query.Where(availableCables.Query.DestSys == HFMDLGBKFDBMDBCJEINIEMNBHIALMEMFNAKA.Sysname);
+			availableCables.Query.Where(availableCables.Query.DestSys == systemToWorkWith.Sysname);
 
 			if (availableCables.Query.Load())
 			{
 				foreach (UnassignedCables available in availableCables)
 				{
-					for (int i = 0; i <= OHEPIEBIDLBCNELNGPPFFEOCAHMJPCEKGDAC.RowCount - 1; i++)
+					for (int i = 0; i <= gridView1.RowCount - 1; i++)
 					{
-						var d = (string) OHEPIEBIDLBCNELNGPPFFEOCAHMJPCEKGDAC.GetRowCellValue(i, "Connector");
+						var d = (string) gridView1.GetRowCellValue(i, "Connector");
 						if (d != available.DestConn) continue;
-						OHEPIEBIDLBCNELNGPPFFEOCAHMJPCEKGDAC.SetRowCellValue(i, "Connection", String.Format("{0} - {1}.{2}", "Unassigned", available.SRCSys, available.SRCConn));
-						OHEPIEBIDLBCNELNGPPFFEOCAHMJPCEKGDAC.SetRowCellValue(i, "Status", 1);
+						gridView1.SetRowCellValue(i, "Connection", String.Format("{0} - {1}.{2}", "Unassigned", available.SRCSys, available.SRCConn));
+						gridView1.SetRowCellValue(i, "Status", 1);
 						break;
 					}
 				}
@@ -98,7 +98,7 @@ namespace AldaVio
 			// The incoming lookup below matches on the cell's display text, while the other three
 			// passes cast the cell value to string; a display format on the Connector column would
 			// affect only this pass.
-			cables.Query.Where(cables.Query.DestSys == HFMDLGBKFDBMDBCJEINIEMNBHIALMEMFNAKA.Sysname);
+			cables.Query.Where(cables.Query.DestSys == systemToWorkWith.Sysname);
 
 			// A failed load here ends the method, which is harmless only because this is the last
 			// pass.
@@ -107,12 +107,12 @@ namespace AldaVio
 
 			foreach (Cables c in cables)
 			{
-				for (int i = 0; i <= OHEPIEBIDLBCNELNGPPFFEOCAHMJPCEKGDAC.RowCount - 1; i++)
+				for (int i = 0; i <= gridView1.RowCount - 1; i++)
 				{
-					var d = OHEPIEBIDLBCNELNGPPFFEOCAHMJPCEKGDAC.GetRowCellDisplayText(i, "Connector");
+					var d = gridView1.GetRowCellDisplayText(i, "Connector");
 					if (d != c.DestConn) continue;
-					OHEPIEBIDLBCNELNGPPFFEOCAHMJPCEKGDAC.SetRowCellValue(i, "Connection", String.Format("{0} - {1}.{2}", c.CableNo, c.SRCSys, c.SRCConn));
-					OHEPIEBIDLBCNELNGPPFFEOCAHMJPCEKGDAC.SetRowCellValue(i, "Status", 2);
+					gridView1.SetRowCellValue(i, "Connection", String.Format("{0} - {1}.{2}", c.CableNo, c.SRCSys, c.SRCConn));
+					gridView1.SetRowCellValue(i, "Status", 2);
 					break;
 				}
 			}
@@ -126,28 +126,28 @@ namespace AldaVio
 		/// </summary>
 		private void UpdateGridColors()
 		{
-			if ((object)JNBNOFBBOCDFBEIBENKOKHJHPMNFKPLNIDPD == null)
-				OHEPIEBIDLBCNELNGPPFFEOCAHMJPCEKGDAC.PaintAppearance.Empty.BackColor = Color.White;
-			else if (ACBANPANNHLJNKIFMNFDNHBNNPNOGHNPOADL.InputsCollectionByFKEquip.Count > 0)
-				OHEPIEBIDLBCNELNGPPFFEOCAHMJPCEKGDAC.PaintAppearance.Empty.BackColor = Color.White;
+			if ((object)destinationAttrib == null)
+				gridView1.PaintAppearance.Empty.BackColor = Color.White;
+			else if (equipment.InputsCollectionByFKEquip.Count > 0)
+				gridView1.PaintAppearance.Empty.BackColor = Color.White;
 			else
-				OHEPIEBIDLBCNELNGPPFFEOCAHMJPCEKGDAC.PaintAppearance.Empty.BackColor = Color.Tomato;
+				gridView1.PaintAppearance.Empty.BackColor = Color.Tomato;
 
-			if ((object)PAGEDIMFJJKALDONFALKHNCJGBEKGHACFLKN == null)
-				JFJHGEDEMJEEEHKDENFMJCPNELJKLPBGGNGP.PaintAppearance.Empty.BackColor = Color.White;
-			else if (ACBANPANNHLJNKIFMNFDNHBNNPNOGHNPOADL.OutputsCollectionByFKEquip.Count > 0)
-				JFJHGEDEMJEEEHKDENFMJCPNELJKLPBGGNGP.PaintAppearance.Empty.BackColor = Color.White;
+			if ((object)sourceAttrib == null)
+				gridView2.PaintAppearance.Empty.BackColor = Color.White;
+			else if (equipment.OutputsCollectionByFkEquipment.Count > 0)
+				gridView2.PaintAppearance.Empty.BackColor = Color.White;
 			else
-				JFJHGEDEMJEEEHKDENFMJCPNELJKLPBGGNGP.PaintAppearance.Empty.BackColor = Color.Tomato;
+				gridView2.PaintAppearance.Empty.BackColor = Color.Tomato;
 		}
 
 		private void frmAssignTerminal_Load(object sender, EventArgs e)
 		{
-			OHEPIEBIDLBCNELNGPPFFEOCAHMJPCEKGDAC.OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
-			OHEPIEBIDLBCNELNGPPFFEOCAHMJPCEKGDAC.OptionsSelection.MultiSelect = true;
-			JFJHGEDEMJEEEHKDENFMJCPNELJKLPBGGNGP.OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
-			JFJHGEDEMJEEEHKDENFMJCPNELJKLPBGGNGP.OptionsSelection.MultiSelect = true;
-			JBMCEGKKCLKJEJPCJNNMJBLBFBCJJJFEPIDN.Enabled = true;
+			gridView1.OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
+			gridView1.OptionsSelection.MultiSelect = true;
+			gridView2.OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
+			gridView2.OptionsSelection.MultiSelect = true;
+			layoutControlGroup1.Enabled = true;
 		}
 
 		public void InitForm(vdSelection sel, vdDocument doc)
@@ -157,9 +157,9 @@ namespace AldaVio
 			if (!(sel[0] is vdInsert))
 				throw new ArgumentException("Wrong Selection!");
 
-			KKPICKBEHGDJGLOCPMBDPBFGBKEMPCHKOELB = doc;
+			document = doc;
 			KDGJFMEEOIEIEFHJJJPENHPMPLOJMHDFHDNK = KDNELOLCLOMPGJFEDAMCMDANFJNLELJFBIGA(sel);
-			MJPAOCJFMEOILMGDMOONIIEHCMPIHDDDHMGK = sel;
+			selection = sel;
 			InitForm(sel[0] as vdInsert, doc);
 		}
 	}

@@ -61,19 +61,19 @@ namespace AldaVio
             string strSettings;
             Guid systemGuid;
 
-            this.KKPICKBEHGDJGLOCPMBDPBFGBKEMPCHKOELB = doc;
-            this.JMBFDJLHIFBIHFCBDKPHPFONCKHKGCIIBKBC = Insert;
-            this.JNBNOFBBOCDFBEIBENKOKHJHPMNFKPLNIDPD = (vdAttrib)Insert.Attributes.FindName(StringProtection.StringTable.Get(561308));
-            this.PAGEDIMFJJKALDONFALKHNCJGBEKGHACFLKN = (vdAttrib)Insert.Attributes.FindName(StringProtection.StringTable.Get(561322));
+            this.document = doc;
+            this.blockInsert = Insert;
+            this.destinationAttrib = (vdAttrib)Insert.Attributes.FindName(StringProtection.StringTable.Get(561308));
+            this.sourceAttrib = (vdAttrib)Insert.Attributes.FindName(StringProtection.StringTable.Get(561322));
             // An insert without the first attribute cannot take an input row, so its control is
             // disabled here and btnInsert_Click then skips input rows.
-            if (JNBNOFBBOCDFBEIBENKOKHJHPMNFKPLNIDPD == null)
+            if (destinationAttrib == null)
             {
-                this.BJNAJCPKBFPPAINGANHFCKGKDEDHLNEPPKIF.Enabled = false;
+                this.layoutControlGroup2.Enabled = false;
             }
-            if (PAGEDIMFJJKALDONFALKHNCJGBEKGHACFLKN == null)
+            if (sourceAttrib == null)
             {
-                this.LJEOOMACHHKHIKNIHBLOFGLCDKELJBDCPCPP.Enabled = false;
+                this.layoutControlGroup3.Enabled = false;
             }
 
             // Two separately loaded collections: this one is only filtered to test the saved GUID,
@@ -87,8 +87,8 @@ namespace AldaVio
             SysColl.es.Connection.Name = this.workspace.CurrentProjectConnection.Name;
             SysColl.LoadAll();
             SysColl.Sort = StringProtection.StringTable.Get(561382);
-            this.EHMGNBPCLALPOMKLPNCLIOFJFJABLAMHIAFN.DataSource = null;
-            this.EHMGNBPCLALPOMKLPNCLIOFJFJABLAMHIAFN.DataSource = SysColl;
+            this.systemsBindingSource.DataSource = null;
+            this.systemsBindingSource.DataSource = SysColl;
 
             strSettings = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(561408), null, this.workspace);
             systemGuid = Guid.Empty;
@@ -105,8 +105,8 @@ namespace AldaVio
                     // The filter is cleared in both branches so all is left unfiltered after the
                     // check.
                     all.Filter = null;
-                    this.HBLBJCEHNCBFFHNLNMDDAGNMKEKOCLHDNPJM.EditValue = systemGuid;
-                    this.LIEFEBOIPBEIFHDPKNPDDOHCGBDMLIPHOGIK.Checked = true;
+                    this.lookUpEdit1.EditValue = systemGuid;
+                    this.checkEdit1.Checked = true;
                 }
                 else
                 {
@@ -115,27 +115,27 @@ namespace AldaVio
             }
             else
             {
-                this.HFMDLGBKFDBMDBCJEINIEMNBHIALMEMFNAKA = (Systems)this.AGBJMFJEDKMMGOADCOBLAHFDOGLKAMHFGNLO.CheckSystem(Insert, this.KKPICKBEHGDJGLOCPMBDPBFGBKEMPCHKOELB);
-                if (this.HFMDLGBKFDBMDBCJEINIEMNBHIALMEMFNAKA == null)
+                this.systemToWorkWith = (Systems)this.utilities.CheckSystem(Insert, this.document);
+                if (this.systemToWorkWith == null)
                 {
                     // With no saved system and none found for the insert, the editor falls back to
                     // the bound list's current row.
-                    this.HBLBJCEHNCBFFHNLNMDDAGNMKEKOCLHDNPJM.EditValue = this.EHMGNBPCLALPOMKLPNCLIOFJFJABLAMHIAFN.Current;
+                    this.lookUpEdit1.EditValue = this.systemsBindingSource.Current;
                 }
                 else
                 {
-                    matchingSystems = (SystemsCollection)all.FindBySysNameGUID(this.HFMDLGBKFDBMDBCJEINIEMNBHIALMEMFNAKA.SysNameGUID);
+                    matchingSystems = (SystemsCollection)all.FindBySysNameGUID(this.systemToWorkWith.SysNameGUID);
                     if (matchingSystems != null && matchingSystems.Count > 0)
                     {
-                        this.HBLBJCEHNCBFFHNLNMDDAGNMKEKOCLHDNPJM.EditValue = ((esSystems)matchingSystems[0]).SysNameGUID;
-                        this.HBLBJCEHNCBFFHNLNMDDAGNMKEKOCLHDNPJM.Text = ((esSystems)matchingSystems[0]).Sysname;
+                        this.lookUpEdit1.EditValue = ((esSystems)matchingSystems[0]).SysNameGUID;
+                        this.lookUpEdit1.Text = ((esSystems)matchingSystems[0]).Sysname;
                     }
                 }
             }
             // A missing user setting defaults to "True"; bool.Parse throws on any stored value
             // other than true or false.
-            this.OFDOGMBDNOJIKMKHOAELABBMCONIHPJKINFE.Checked = bool.Parse(SettingsUtilities.GetProjectSetting(SettingsPaths.User, StringProtection.StringTable.Get(561490), true.ToString()));
-            MLAKHGONLDKKLFCEJIOENKHIHCADDGNGOPKE();
+            this.checkEdit3.Checked = bool.Parse(SettingsUtilities.GetProjectSetting(SettingsPaths.User, StringProtection.StringTable.Get(561490), true.ToString()));
+            LoadEquipment();
         }
         #endregion
 
@@ -146,72 +146,72 @@ namespace AldaVio
             int RowsSelected;
             int Counter;
 
-            NLGNCNMDCAPMAOCGEJPOIOHCLJNHFICGEGCC.Enabled = false;
-            LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Enabled = false;
+            simpleButton1.Enabled = false;
+            simpleButton2.Enabled = false;
 
-            if (MJPAOCJFMEOILMGDMOONIIEHCMPIHDDDHMGK != null)
+            if (selection != null)
             {
-                AttrPage = JNBNOFBBOCDFBEIBENKOKHJHPMNFKPLNIDPD != null;
-                AttrRemark = PAGEDIMFJJKALDONFALKHNCJGBEKGHACFLKN != null;
+                AttrPage = destinationAttrib != null;
+                AttrRemark = sourceAttrib != null;
 
                 // Only the first selected row is used as the starting index; GetSelectedRows()[0]
                 // throws if no row is selected while the attribute exists.
                 if (AttrPage)
-                    RowsSelected = OHEPIEBIDLBCNELNGPPFFEOCAHMJPCEKGDAC.GetSelectedRows()[0];
+                    RowsSelected = gridView1.GetSelectedRows()[0];
                 else
                     RowsSelected = 0;
 
                 if (AttrRemark)
-                    Counter = JFJHGEDEMJEEEHKDENFMJCPNELJKLPBGGNGP.GetSelectedRows()[0];
+                    Counter = gridView2.GetSelectedRows()[0];
                 else
                     Counter = 0;
 
                 // Selected figures are paired with consecutive rows from the starting index, e.g.
                 // start row 4 gives rows 4, 5, 6 for figures 0, 1, 2. The index i counts
                 // non-insert figures too, so they still consume a row offset.
-                for (int i = 0; i <= MJPAOCJFMEOILMGDMOONIIEHCMPIHDDDHMGK.Count - 1; i++)
+                for (int i = 0; i <= selection.Count - 1; i++)
                 {
                     Inputs CurrentInput = null;
                     Outputs CurrentOutput = null;
-                    if (!(MJPAOCJFMEOILMGDMOONIIEHCMPIHDDDHMGK[i] is vdInsert))
+                    if (!(selection[i] is vdInsert))
                         continue;
 
-                    vdInsert myTerminalInsert = (vdInsert)MJPAOCJFMEOILMGDMOONIIEHCMPIHDDDHMGK[i];
+                    vdInsert myTerminalInsert = (vdInsert)selection[i];
                     // The attribute fields are reassigned per insert, so after the loop they refer
                     // to the last insert processed, not the one passed to InitForm.
-                    JNBNOFBBOCDFBEIBENKOKHJHPMNFKPLNIDPD = (vdAttrib)myTerminalInsert.Attributes.FindName(StringProtection.StringTable.Get(561544));
-                    PAGEDIMFJJKALDONFALKHNCJGBEKGHACFLKN = (vdAttrib)myTerminalInsert.Attributes.FindName(StringProtection.StringTable.Get(561558));
+                    destinationAttrib = (vdAttrib)myTerminalInsert.Attributes.FindName(StringProtection.StringTable.Get(561544));
+                    sourceAttrib = (vdAttrib)myTerminalInsert.Attributes.FindName(StringProtection.StringTable.Get(561558));
                     // When this box is checked each insert is handled with null input and output,
                     // so no rows are read.
-                    if (OCOAEMIAKBNGOJECAOHBOGHHFFGPCIMKJOPD.Checked)
+                    if (checkEdit2.Checked)
                     {
-                        DCJBBIOHONDBLKNGFEJIECIGGEPIGBBIOLJE(myTerminalInsert, CurrentInput, CurrentOutput);
+                        AssignTerminalToInsert(myTerminalInsert, CurrentInput, CurrentOutput);
                         continue;
                     }
 
                     if (AttrPage)
-                        CurrentInput = (Inputs)OHEPIEBIDLBCNELNGPPFFEOCAHMJPCEKGDAC.GetRow(RowsSelected + i);
+                        CurrentInput = (Inputs)gridView1.GetRow(RowsSelected + i);
                     if (AttrRemark)
-                        CurrentOutput = (Outputs)JFJHGEDEMJEEEHKDENFMJCPNELJKLPBGGNGP.GetRow(Counter + i);
-                    DCJBBIOHONDBLKNGFEJIECIGGEPIGBBIOLJE(myTerminalInsert, CurrentInput, CurrentOutput);
+                        CurrentOutput = (Outputs)gridView2.GetRow(Counter + i);
+                    AssignTerminalToInsert(myTerminalInsert, CurrentInput, CurrentOutput);
                 }
             }
             else
             {
                 // With no multi-selection only the single insert from InitForm is linked, using
                 // the current rows of the two bound lists.
-                DCJBBIOHONDBLKNGFEJIECIGGEPIGBBIOLJE(JMBFDJLHIFBIHFCBDKPHPFONCKHKGCIIBKBC,
-                                                     (Inputs)HOEJEKKEPLDIFMEALCEHBPMPKGIPAPAIBOHC.Current,
-                                                     (Outputs)KKOECGDNFDLGCCLFDLIPDKLLOKJLGOHINIBK.Current);
+                AssignTerminalToInsert(blockInsert,
+                                                     (Inputs)inputsBindingSource.Current,
+                                                     (Outputs)outputsBindingSource.Current);
             }
 
             // When the box is checked the editor's display text is stored, while InitForm parses
             // the stored value as a GUID; when unchecked the setting is cleared with null.
-            if (LIEFEBOIPBEIFHDPKNPDDOHCGBDMLIPHOGIK.Checked)
+            if (checkEdit1.Checked)
             {
                 SettingsUtilities.SetProjectSetting(SettingsPaths.Project,
                                                     StringProtection.StringTable.Get(561574),
-                                                    HBLBJCEHNCBFFHNLNMDDAGNMKEKOCLHDNPJM.Text.ToString(), workspace);
+                                                    lookUpEdit1.Text.ToString(), workspace);
             }
             else
             {
@@ -222,7 +222,7 @@ namespace AldaVio
 
             SettingsUtilities.SetProjectSetting(SettingsPaths.User,
                                                 StringProtection.StringTable.Get(561658),
-                                                OFDOGMBDNOJIKMKHOAELABBMCONIHPJKINFE.Checked.ToString());
+                                                checkEdit3.Checked.ToString());
 
             // Settings are written before closing, so the next InitForm reads the choices made
             // here.

@@ -37,15 +37,15 @@ namespace AldaVio
 
             // Port selection is required only when new ports are being written; with existing
             // ports the symbol's own attribute values are reused.
-            if (!chkUseExistingPorts.Checked)
+            if (!checkEdit2.Checked)
             {
-                if (inputAttribute != null && gridViewInputs.SelectedRowsCount < 1)
+                if (destinationAttrib != null && gridView1.SelectedRowsCount < 1)
                 {
                     XtraMessageBox.Show(this, xlate.TR(""));
                     return;
                 }
 
-                if (outputAttribute != null && gridViewOutputs.SelectedRowsCount < 1)
+                if (sourceAttrib != null && gridView2.SelectedRowsCount < 1)
                 {
                     XtraMessageBox.Show(this, xlate.TR(""));
                     return;
@@ -53,29 +53,29 @@ namespace AldaVio
             }
 
             utilities.SafeSetAttributeValue(insert, "EQUIPMENT_NAME", SystemToWorkWith.Sysname);
-            utilities.SafeSetAttributeValue(insert, "EQUIPMENT_MANUFACTURER", CurrentEquipment.UpToManufacturers.ManufacturerName);
-            utilities.SafeSetAttributeValue(insert, "ACTUAL_LOC", CurrentEquipment.EquipmentName);
+            utilities.SafeSetAttributeValue(insert, "EQUIPMENT_MANUFACTURER", equipment.UpToManufacturersByFKManufacturer.ManufacturerName);
+            utilities.SafeSetAttributeValue(insert, "ACTUAL_LOC", equipment.EquipmentName);
             utilities.SafeSetAttributeValue(insert, "EQUIPMENT_TAG_NAME", SystemToWorkWith.Alias);
             utilities.SafeSetAttributeValue(insert, "QUALIFIED_LOCATION", SystemToWorkWith.QualifiedLocation);
-            utilities.SafeSetAttributeValue(insert, "EQUIPMENT_ID", CurrentEquipment.EquipmentGUID.ToString());
-            utilities.SafeSetAttributeValue(insert, "EQUIPMENT_DESC", CurrentEquipment.EquipmentDescription);
+            utilities.SafeSetAttributeValue(insert, "EQUIPMENT_ID", equipment.EquipmentGUID.ToString());
+            utilities.SafeSetAttributeValue(insert, "EQUIPMENT_DESC", equipment.EquipmentDescription);
             utilities.SafeSetAttributeValue(insert, "EQUIPMENT_MODEL", "RACK MENU ITEM");
 
-            if (chkUseExistingPorts.Checked)
+            if (checkEdit2.Checked)
             {
-                MyMessageBox(string.Format(xlate.TR("Unable to assign terminal. The '{0}' attribute does not exist for the selected rack menu location symbol. Contact Tandem Support to create this attribute in the '{1}' block definition."), tagName, SelectedSystem.SysName));
+                ShowMessage(this, string.Format(xlate.TR("Unable to assign terminal. The '{0}' attribute does not exist for the selected rack menu location symbol. Contact Tandem Support to create this attribute in the '{1}' block definition."), tagName, systemToWorkWith.Sysname));
             }
 
             portDescription = string.Empty;
 
-            if (inputAttribute != null)
+            if (destinationAttrib != null)
             {
                 // Cloned so the port name is read from a copy of the source attribute rather than
                 // from the one on the dialog.
-                inputAttrib = (vdAttrib)inputAttribute.Clone(document);
+                inputAttrib = (vdAttrib)destinationAttrib.Clone(document);
                 inputPort = new PortDescriptionInfo(inputAttrib, null);
 
-                if (chkUseExistingPorts.Checked)
+                if (checkEdit2.Checked)
                 {
                     inputName = inputPort.Name;
                 }
@@ -92,12 +92,12 @@ namespace AldaVio
                 }
             }
 
-            if (outputAttribute != null)
+            if (sourceAttrib != null)
             {
-                outputAttrib = (vdAttrib)outputAttribute.Clone(document);
+                outputAttrib = (vdAttrib)sourceAttrib.Clone(document);
                 outputPort = new PortDescriptionInfo(outputAttrib, null);
 
-                if (chkUseExistingPorts.Checked)
+                if (checkEdit2.Checked)
                 {
                     outputName = outputPort.Name;
                 }
@@ -117,21 +117,21 @@ namespace AldaVio
             insert.Update();
             insert.Invalidate();
 
-            if (!chkUseExistingPorts.Checked)
+            if (!checkEdit2.Checked)
             {
-                MyMessageBox(string.Format(xlate.TR("The following {0}cables exist in the Source System: \r\n{2}\r\nLoc: {3} Handle: {0}"), SelectedSystem.SysName, inputName, outputName, insert.Handle.ToStringValue()));
+                ShowMessage(this, string.Format(xlate.TR("The following {0}cables exist in the Source System: \r\n{2}\r\nLoc: {3} Handle: {0}"), systemToWorkWith.Sysname, inputName, outputName, insert.Handle.ToStringValue()));
             }
 
             frmDraw drawForm = (frmDraw)document.ActionControl.FindForm();
 
-            CablesCollection insertCables = utilities.GetCablesForInsert(insert, CurrentProject.ActiveDrawing);
+            CablesCollection insertCables = utilities.GetCablesForInsert(insert, workspace.ActiveDrawing);
             // With no cables on this symbol nothing below runs, so no placement record is written
             // and the system stays in the unplaced list.
             if (insertCables.Count == 0)
                 return;
 
             UnassignedCablesCollection unassignedCables = new UnassignedCablesCollection();
-            unassignedCables.es.Connection.Name = CurrentProject.CurrentProjectConnection.Name;
+            unassignedCables.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             unassignedCables.QueryReset();
             // Loaded once for this drawing only; each iteration narrows it in memory with Filter
             // instead of querying again.
@@ -139,7 +139,7 @@ namespace AldaVio
             unassignedCables.Query.Load();
 
             CablesCollection cables = new CablesCollection();
-            cables.es.Connection.Name = CurrentProject.CurrentProjectConnection.Name;
+            cables.es.Connection.Name = workspace.CurrentProjectConnection.Name;
 
             bool assigned = false;
             foreach (Cables cable in insertCables)
@@ -157,13 +157,13 @@ namespace AldaVio
                     {
                         // The destination end takes the new system name, location and alias, with
                         // the pin renamed to the chosen or existing input name.
-                        cables[0].DestSys = SelectedSystem.SysName;
+                        cables[0].DestSys = systemToWorkWith.Sysname;
                         cables[0].DestPin = inputName;
-                        cables[0].DestLoc = SelectedSystem.QualifiedLocation;
-                        cables[0].DSTAlias = SelectedSystem.Alias;
+                        cables[0].DestLoc = systemToWorkWith.QualifiedLocation;
+                        cables[0].DSTAlias = systemToWorkWith.Alias;
                         cables.Save();
                         assigned = true;
-                        MyMessageBox(string.Format(xlate.TR(""), cables[0].CableNo));
+                        ShowMessage(this, string.Format(xlate.TR(""), cables[0].CableNo));
                     }
                 }
 
@@ -175,13 +175,13 @@ namespace AldaVio
                     cables.Query.Where(cables.Query.SRCAlias == tagName, cables.Query.SRCPin == outputPort.Name);
                     if (cables.Query.Load())
                     {
-                        cables[0].SRCSys = SelectedSystem.SysName;
+                        cables[0].SRCSys = systemToWorkWith.Sysname;
                         cables[0].SRCPin = outputName;
-                        cables[0].SRCAlias = SelectedSystem.Alias;
-                        cables[0].SRCLoc = SelectedSystem.QualifiedLocation;
+                        cables[0].SRCAlias = systemToWorkWith.Alias;
+                        cables[0].SRCLoc = systemToWorkWith.QualifiedLocation;
                         cables.Save();
                         assigned = true;
-                        MyMessageBox(string.Format(xlate.TR(""), cables[0].CableNo));
+                        ShowMessage(this, string.Format(xlate.TR(""), cables[0].CableNo));
                     }
                 }
 
@@ -205,13 +205,13 @@ namespace AldaVio
                     unassignedCables.Save();
                     unassignedCables.Filter = null;
                     drawForm.AddUnassignedCable(cable);
-                    MyMessageBox(xlate.TR("Failed Connection.\r\nDestination system name must match that of the originating source connection."));
+                    ShowMessage(this, xlate.TR("Failed Connection.\r\nDestination system name must match that of the originating source connection."));
                 }
 
                 // Runs once per cable, so a symbol with several cables gets one placement row for
                 // each of them.
                 SysnamesDrawingsSysnamesCollection sysnameDrawings = new SysnamesDrawingsSysnamesCollection();
-                sysnameDrawings.es.Connection.Name = CurrentProject.CurrentProjectConnection.Name;
+                sysnameDrawings.es.Connection.Name = workspace.CurrentProjectConnection.Name;
                 SysnamesDrawingsSysnames sysnameDrawing = sysnameDrawings.AddNew();
                 sysnameDrawing.DrawingID = drawForm.DrawingsItem.DrawingGUID;
                 sysnameDrawing.DrawingName = drawForm.DrawingsItem.DrawingName;
@@ -222,7 +222,7 @@ namespace AldaVio
                 sysnameDrawings.Save();
 
                 UnassignedSystemsCollection unassignedSystems = new UnassignedSystemsCollection();
-                unassignedSystems.es.Connection.Name = CurrentProject.CurrentProjectConnection.Name;
+                unassignedSystems.es.Connection.Name = workspace.CurrentProjectConnection.Name;
                 // Removes this system from the drawing's unplaced list; only rows for this drawing
                 // and system name are deleted.
                 unassignedSystems.Query.Where(unassignedSystems.Query.FKDrawing == drawForm.DrawingsItem.DrawingGUID, unassignedSystems.Query.SysName == sysnameDrawing.SysName);
@@ -232,7 +232,7 @@ namespace AldaVio
                     unassignedSystems.Save();
                 }
 
-                MyMessageBox(xlate.TR(""));
+                ShowMessage(this, xlate.TR(""));
             }
         }
     }

@@ -133,7 +133,7 @@ namespace AldaVio
 			// that case a message is shown and the previous equipment and grids stay as they were.
 			if (systemToWorkWith == null)
 			{
-				CELHHGJKOJFNPCGDAAKOJNNJBACCLKJFHIIC(StringProtection.StringTable.Get(560746));
+				ShowMessage(this, StringProtection.StringTable.Get(560746));
 				return;
 			}
 			// The equipment is kept in a field, and its two child collections feed the input and
@@ -144,7 +144,7 @@ namespace AldaVio
 			// from a system picked earlier.
 			if (equipment == null)
 			{
-				CELHHGJKOJFNPCGDAAKOJNNJBACCLKJFHIIC(StringProtection.StringTable.Get(560774));
+				ShowMessage(this, StringProtection.StringTable.Get(560774));
 				inputsBindingSource.DataSource = null;
 				outputsBindingSource.DataSource = null;
 				return;
@@ -163,9 +163,9 @@ namespace AldaVio
 			inputsBindingSource.DataSource = equipment.InputsCollectionByFKEquip;
 			outputsBindingSource.DataSource = equipment.OutputsCollectionByFkEquipment;
 
-			ILPJPDPMIICFFDNLGGAOJLANCGDPCECMGLBN();
+			FillConnections();
 			mph();
-			FIJLPFGGBIHMIOENDKBFLKOCONDIJECGHFPE();
+			UpdateGridColors();
 
 			// Repaints the rows so that highlighting which depends on the new data shows at once,
 			// without waiting for the next scroll or focus change.

@@ -21,26 +21,26 @@ namespace AldaVio
         /// </summary>
         private void frmAutoBlock_Activated(object sender, System.EventArgs e)
         {
-            if (string.IsNullOrEmpty(this.cbLocations.Text))
+            if (string.IsNullOrEmpty(this.cboLocation.Text))
             {
-                m_oSystems.QueryReset();
-                m_oSystems.LoadAll();
+                allSystems.QueryReset();
+                allSystems.LoadAll();
                 // Clearing DataSource first makes the list rebind even though the same collection
                 // instance is assigned again.
-                this.lstProjects.DataSource = null;
-                this.lstProjects.DataSource = m_oSystems;
+                this.lstAvailableSystems.DataSource = null;
+                this.lstAvailableSystems.DataSource = allSystems;
             }
             else
             {
-                m_oSystems.QueryReset();
-                m_oSystems.Query.Where(m_oSystems.Query.Location == this.cbLocations.Text);
-                m_oSystems.Query.Load();
-                this.lstProjects.DataSource = null;
-                this.lstProjects.DataSource = m_oSystems;
+                allSystems.QueryReset();
+                allSystems.Query.Where(allSystems.Query.Location == this.cboLocation.Text);
+                allSystems.Query.Load();
+                this.lstAvailableSystems.DataSource = null;
+                this.lstAvailableSystems.DataSource = allSystems;
             }
         }
 
-        private void frmAutoBlock_Load(object sender, System.EventArgs e)
+        private void btnCreate_Click(object sender, System.EventArgs e)
         {
             string[] sInsertionPoint;
             gPoint pInsertionPoint;
@@ -49,7 +49,7 @@ namespace AldaVio
             int i;
             SystemsCollection oSystemsToUpdate;
 
-            this.progBar.EditValue = 0;
+            this.progressBarControl1.EditValue = 0;
 
             // The build needs at least one system in the selected list; with none it stops before
             // any Utilities object is created.
@@ -61,12 +61,12 @@ namespace AldaVio
 
             // A new Utilities is created on each run and stored in the field, so FormClosing can
             // cancel the most recent build through it.
-            m_oUtilities = new Utilities(m_oWorkspace);
-            m_oUtilities.ProgressChanged += m_oUtilities_OnProgressChanged;
+            Settings = new Utilities(workspace);
+            Settings.ProgressChanged += m_oUtilities_OnProgressChanged;
 
             // The insertion point is entered as "x,y". Any text after the second comma is ignored,
             // so "10,20,5" gives (10, 20).
-            sInsertionPoint = this.saofeInsertionPoint.Text.Split(',');
+            sInsertionPoint = this.buttonEdit1.Text.Split(',');
 
             if (sInsertionPoint.Length < 2)
             {
@@ -92,7 +92,7 @@ namespace AldaVio
             pInsertionPoint = new gPoint(dX, dY);
 
             // get default distplay proeprties from project
-            string sDefaultProperties = (string)ConfigFileManager.GetSetting(SettingsPaths.Project, "DisplayProperties", string.Empty, m_oWorkspace);
+            string sDefaultProperties = (string)ConfigFileManager.GetSetting(SettingsPaths.Project, "DisplayProperties", string.Empty, workspace);
             
             // Project display settings take precedence; the preset defaults are used only when no
             // setting is stored.
@@ -107,7 +107,7 @@ namespace AldaVio
 
             // Radio indexes 0 to 4 map to the creation modes in order. Any other index leaves the
             // mode from the project settings or defaults unchanged.
-            switch (this.rbgCreationModes.SelectedIndex.ToString())
+            switch (this.rgNamingMode.SelectedIndex.ToString())
             {
                 case "0":
                     oDisplayProperty.CreationMode = CreationModes.FunctionalBlock;
@@ -134,12 +134,12 @@ namespace AldaVio
 
             oSignalTypes = new SignalTypesCollection();
 
-            for (i = 0; i <= this.chklstSignalTypes.ItemCount - 1; i++)
+            for (i = 0; i <= this.chkSignalTypes.ItemCount - 1; i++)
             {
-                if (this.chklstSignalTypes.Items[i].CheckState == System.Windows.Forms.CheckState.Checked)
+                if (this.chkSignalTypes.Items[i].CheckState == System.Windows.Forms.CheckState.Checked)
                 {
                     // Only fully Checked items are added; Indeterminate items count as unchecked.
-                    oSignalTypes.AddList((SignalTypes)chklstSignalTypes.Items[i].Value);
+                    oSignalTypes.AddList((SignalTypes)chkSignalTypes.Items[i].Value);
                 }
             }
 
@@ -150,7 +150,7 @@ namespace AldaVio
                 oSystemsToUpdate.AttachEntity(oTmpSystem);
             }
 
-            m_oUtilities.BuildProjectSystemsInDrawing(oSystemsToUpdate, m_oWorkspace.ActiveDrawing, Convert.ToInt32(this.spinGridSpacing.Value), Convert.ToDouble(this.TextSize.EditValue), this.chkFlowArrows.Checked, pInsertionPoint, oDisplayProperty, oSignalTypes, this.chkClearActiveDrawing.Checked);
+            Settings.BuildProjectSystemsInDrawing(oSystemsToUpdate, workspace.ActiveDrawing, Convert.ToInt32(this.spinEdit5.Value), Convert.ToDouble(this.TextSize.EditValue), this.checkEdit2.Checked, pInsertionPoint, oDisplayProperty, oSignalTypes, this.checkEdit3.Checked);
         }
 
         private void m_oUtilities_OnProgressChanged(object sender, ProgressEventArgs e)
@@ -159,36 +159,36 @@ namespace AldaVio
             // never receives a value past its Maximum.
             if ((int)e.currentPos <= e.max)
             {
-                ((RepositoryItemProgressBar)this.progBar.Properties).Maximum = e.max;
-                this.progBar.EditValue = (int)e.currentPos;
+                ((RepositoryItemProgressBar)this.progressBarControl1.Properties).Maximum = e.max;
+                this.progressBarControl1.EditValue = (int)e.currentPos;
                 // Update forces the bar to repaint while the build runs inside this handler.
-                this.progBar.Update();
+                this.progressBarControl1.Update();
             }
         }
 
         private void btnSelectAll_Click(object sender, System.EventArgs e)
         {
-            for (int i = 0; i <= this.chklstSignalTypes.ItemCount - 1; i++)
+            for (int i = 0; i <= this.chkSignalTypes.ItemCount - 1; i++)
             {
-                this.chklstSignalTypes.Items[i].CheckState = System.Windows.Forms.CheckState.Checked;
+                this.chkSignalTypes.Items[i].CheckState = System.Windows.Forms.CheckState.Checked;
             }
         }
 
         private void btnDeselectAll_Click(object sender, System.EventArgs e)
         {
-            for (int i = 0; i <= this.chklstSignalTypes.ItemCount - 1; i++)
+            for (int i = 0; i <= this.chkSignalTypes.ItemCount - 1; i++)
             {
-                this.chklstSignalTypes.Items[i].CheckState = System.Windows.Forms.CheckState.Unchecked;
+                this.chkSignalTypes.Items[i].CheckState = System.Windows.Forms.CheckState.Unchecked;
             }
         }
 
         private void frmAutoBlock_FormClosing(object sender, System.EventArgs e)
         {
-            if (m_oUtilities != null)
+            if (Settings != null)
             {
                 // This only sets a flag. The build is expected to check it and stop; nothing here
                 // waits for it to finish.
-                m_oUtilities.bCancelCurrentOperation = true;
+                Settings.bCancelCurrentOperation = true;
             }
 
             this.DialogResult = System.Windows.Forms.DialogResult.Cancel;

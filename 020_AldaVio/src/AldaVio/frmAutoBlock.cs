@@ -202,7 +202,7 @@ namespace AldaVio
             {
                 chkSignalTypes.Items.Add(signal);
             }
-            OPDOBOCMPNKNPKNKKACJGJNNNCBCKODPAHBD(null, null);
+            rgNamingMode_SelectedIndexChanged(null, null);
         }
 #endregion
     }

@@ -34,84 +34,84 @@ namespace AldaVio
             StockShapesInfo si;
 
             si = new StockShapesInfo();
-            nok(si, nbz());
-            nol(si, StringProtection.StringTable.Get(578394));
-            AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
+            SetShapeImage(si, GetStockShapeImage0());
+            SetShapeDescription(si, StringProtection.StringTable.Get(578394));
+            _stockShapesInfos.Add(si);
 
             si = new StockShapesInfo();
             si.ShapeImage = Resources.frmLib_3_il128x1281;
             si.ShapeNumber = 1;
-            nus(si, true);
-            nut(si, true);
-            nol(si, StringProtection.StringTable.Get(578474));
-            AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
+            SetTextOutside(si, true);
+            SetForceCenter(si, true);
+            SetShapeDescription(si, StringProtection.StringTable.Get(578474));
+            _stockShapesInfos.Add(si);
 
             si = new StockShapesInfo();
-            nok(si, nca());
-            nta(si, 0);
-            nuu(si, true);
+            SetShapeImage(si, GetStockShapeImage2());
+            SetShapeNumber(si, 0);
+            SetTearBottom(si, true);
             si.Description = StringProtection.StringTable.Get(578526);
-            AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
+            _stockShapesInfos.Add(si);
 
             si = new StockShapesInfo();
-            nok(si, ncb());
-            nta(si, 0);
+            SetShapeImage(si, GetStockShapeImage3());
+            SetShapeNumber(si, 0);
             si.TearLeft = true;
             si.Description = StringProtection.StringTable.Get(578610);
-            AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
+            _stockShapesInfos.Add(si);
 
             si = new StockShapesInfo();
-            nok(si, ncc());
-            nta(si, 0);
+            SetShapeImage(si, GetStockShapeImage4());
+            SetShapeNumber(si, 0);
             si.TearRight = true;
-            nol(si, StringProtection.StringTable.Get(578690));
-            AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
+            SetShapeDescription(si, StringProtection.StringTable.Get(578690));
+            _stockShapesInfos.Add(si);
 
             si = new StockShapesInfo();
-            nok(si, ncd());
+            SetShapeImage(si, GetStockShapeImage5());
             si.ShapeNumber = 0;
-            nuv(si, true);
-            nol(si, StringProtection.StringTable.Get(578772));
-            AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
+            SetTearTop(si, true);
+            SetShapeDescription(si, StringProtection.StringTable.Get(578772));
+            _stockShapesInfos.Add(si);
 
             si = new StockShapesInfo();
             si.ShapeImage = Resources.frmLib_3_il128x1286;
-            nta(si, 2);
-            nuw(si, true);
-            nux(si, true);
+            SetShapeNumber(si, 2);
+            SetTearLeft(si, true);
+            SetTearRight(si, true);
             // The two bulge values here have opposite signs, 0.3 and -0.3, so one side bows out
             // while the other bows in.
             si.BulgeRight = 0.3;
-            nxd(si, -0.3);
+            SetBulgeLeft(si, -0.3);
             si.Description = StringProtection.StringTable.Get(578850);
-            AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
+            _stockShapesInfos.Add(si);
 
             si = new StockShapesInfo();
-            si.ShapeImage = (System.Drawing.Image)nce();
-            nta(si, 2);
-            nuw(si, true);
+            si.ShapeImage = (System.Drawing.Image)GetStockShapeImage7();
+            SetShapeNumber(si, 2);
+            SetTearLeft(si, true);
             si.BulgeLeft = 0.3;
-            nol(si, StringProtection.StringTable.Get(578890));
-            AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
+            SetShapeDescription(si, StringProtection.StringTable.Get(578890));
+            _stockShapesInfos.Add(si);
 
             si = new StockShapesInfo();
-            nok(si, ncf());
-            nta(si, 2);
-            nuw(si, true);
-            nux(si, true);
-            nxe(si, 0.3);
+            SetShapeImage(si, GetStockShapeImage8());
+            SetShapeNumber(si, 2);
+            SetTearLeft(si, true);
+            SetTearRight(si, true);
+            SetBulgeRight(si, 0.3);
             si.BulgeLeft = 0.3;
-            nol(si, StringProtection.StringTable.Get(578934));
-            AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
+            SetShapeDescription(si, StringProtection.StringTable.Get(578934));
+            _stockShapesInfos.Add(si);
 
             si = new StockShapesInfo();
-            si.ShapeImage = (System.Drawing.Image)ncg();
-            nta(si, 2);
+            si.ShapeImage = (System.Drawing.Image)GetLibImage9();
+            SetShapeNumber(si, 2);
             si.TearRight = true;
-            nxd(si, 0.0);
-            nxe(si, 0.3);
+            SetBulgeLeft(si, 0.0);
+            SetBulgeRight(si, 0.3);
             si.Description = StringProtection.StringTable.Get(578964);
-            AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
+            _stockShapesInfos.Add(si);
 
             si = new StockShapesInfo();
             si.ShapeImage = Resources.frmLib_3_il128x12810;
@@ -119,62 +119,62 @@ namespace AldaVio
             si.TearLeft = true;
             si.TearRight = true;
             // Both sides get the same bulge of -0.15 here, giving a symmetric shape.
-            nxe(si, -0.15);
-            nxd(si, -0.15);
+            SetBulgeRight(si, -0.15);
+            SetBulgeLeft(si, -0.15);
             si.Description = StringProtection.StringTable.Get(579006);
-            AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
+            _stockShapesInfos.Add(si);
 
             si = new StockShapesInfo();
-            si.ShapeImage = (System.Drawing.Image)nch();
+            si.ShapeImage = (System.Drawing.Image)GetLibImage11();
             si.ShapeNumber = 3;
             // Values set to false or 0.0 on a fresh object are restated here so the entry lists
             // its full setup in one place.
             si.TearLeft = false;
-            nux(si, false);
+            SetTearRight(si, false);
             si.BulgeRight = 0.0;
-            nxd(si, 0.15);
-            nol(si, StringProtection.StringTable.Get(579050));
-            AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
+            SetBulgeLeft(si, 0.15);
+            SetShapeDescription(si, StringProtection.StringTable.Get(579050));
+            _stockShapesInfos.Add(si);
 
             si = new StockShapesInfo();
-            nok(si, nci());
-            nta(si, 3);
-            nuw(si, false);
-            nux(si, false);
-            nxe(si, 0.0);
-            nxd(si, 0.0);
-            nol(si, StringProtection.StringTable.Get(579072));
-            AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
+            SetShapeImage(si, GetLibImage12());
+            SetShapeNumber(si, 3);
+            SetTearLeft(si, false);
+            SetTearRight(si, false);
+            SetBulgeRight(si, 0.0);
+            SetBulgeLeft(si, 0.0);
+            SetShapeDescription(si, StringProtection.StringTable.Get(579072));
+            _stockShapesInfos.Add(si);
 
             si = new StockShapesInfo();
-            nok(si, ncj());
-            nta(si, 3);
-            nuw(si, false);
+            SetShapeImage(si, GetLibImage13());
+            SetShapeNumber(si, 3);
+            SetTearLeft(si, false);
             si.TearRight = false;
-            nxe(si, 0.0);
-            nxd(si, -0.15);
-            nol(si, StringProtection.StringTable.Get(579094));
-            AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
+            SetBulgeRight(si, 0.0);
+            SetBulgeLeft(si, -0.15);
+            SetShapeDescription(si, StringProtection.StringTable.Get(579094));
+            _stockShapesInfos.Add(si);
 
             si = new StockShapesInfo();
-            nok(si, nck());
-            nta(si, 3);
-            nuw(si, false);
-            nux(si, false);
+            SetShapeImage(si, GetLibImage14());
+            SetShapeNumber(si, 3);
+            SetTearLeft(si, false);
+            SetTearRight(si, false);
             si.BulgeRight = -0.15;
             si.BulgeLeft = 0.0;
-            nol(si, StringProtection.StringTable.Get(579116));
-            AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
+            SetShapeDescription(si, StringProtection.StringTable.Get(579116));
+            _stockShapesInfos.Add(si);
 
             si = new StockShapesInfo();
-            nok(si, ncl());
-            nta(si, 3);
+            SetShapeImage(si, GetLibImage15());
+            SetShapeNumber(si, 3);
             si.TearLeft = true;
             si.TearRight = true;
-            nxe(si, 0.15);
-            nxd(si, 0.15);
+            SetBulgeRight(si, 0.15);
+            SetBulgeLeft(si, 0.15);
             si.Description = StringProtection.StringTable.Get(579138);
-            AIJKKFFKBDJGIEDCALJINIKFPOBKJDHNNBCL.Add(si);
+            _stockShapesInfos.Add(si);
         }
 
         /// <summary>
@@ -188,45 +188,42 @@ namespace AldaVio
 
             // One template object is built per block and appended, so list order matches the order
             // of the blocks.
-            KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF ps;
+            MechStencilInfo ps;
 
-            ps = new KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF();
-            nom(ps, StringProtection.StringTable.Get(579160));
-            non(ps, StringProtection.StringTable.Get(579192));
-            noo(ps, ncm());
-            nop(ps, StringProtection.StringTable.Get(579234));
-            OGHABCKEPMCKGKPDFBNHOIHGPBNLOBFKKKME.Add(ps);
+            ps = new MechStencilInfo();
+            ps.Name = StringProtection.StringTable.Get(579160);
+            ps.Description = StringProtection.StringTable.Get(579192);
+            ps.Image = (Image)GetRackEnclosureImage();
+            ps.BlockName = StringProtection.StringTable.Get(579234);
+            _mechStencilInfos.Add(ps);
 
-            ps = new KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF();
-            nom(ps, StringProtection.StringTable.Get(579278));
-            non(ps, StringProtection.StringTable.Get(579300));
-            ps.EJOAIHICAFLKDDDLPJEABFNGEJHFGJPHCNEF((Bitmap)ncn());
-            nop(ps, StringProtection.StringTable.Get(579332));
-            OGHABCKEPMCKGKPDFBNHOIHGPBNLOBFKKKME.Add(ps);
+            ps = new MechStencilInfo();
+            ps.Name = StringProtection.StringTable.Get(579278);
+            ps.Description = StringProtection.StringTable.Get(579300);
+            ps.Image = (Bitmap)GetRackTrayImage();
+            ps.BlockName = StringProtection.StringTable.Get(579332);
+            _mechStencilInfos.Add(ps);
 
-            ps = new KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF();
-            nom(ps, StringProtection.StringTable.Get(579366));
-            non(ps, StringProtection.StringTable.Get(579378));
-            ps.EJOAIHICAFLKDDDLPJEABFNGEJHFGJPHCNEF((Bitmap)nco());
-            nop(ps, StringProtection.StringTable.Get(579460));
-            OGHABCKEPMCKGKPDFBNHOIHGPBNLOBFKKKME.Add(ps);
+            ps = new MechStencilInfo();
+            ps.Name = StringProtection.StringTable.Get(579366);
+            ps.Description = StringProtection.StringTable.Get(579378);
+            ps.Image = (Bitmap)GetCubeImage();
+            ps.BlockName = StringProtection.StringTable.Get(579460);
+            _mechStencilInfos.Add(ps);
 
-            ps = new KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF();
-            nom(ps, StringProtection.StringTable.Get(579486));
-            // This entry sets its second text through a different member than the other blocks
-            // use.
-            ps.PMMCOHCGLHGGKPBGAEGDLMHPEOBPDPLHDJDG(StringProtection.StringTable.Get(579518));
-            noo(ps, Resources._35_half_left128);
-            nop(ps, StringProtection.StringTable.Get(579560));
-            OGHABCKEPMCKGKPDFBNHOIHGPBNLOBFKKKME.Add(ps);
+            ps = new MechStencilInfo();
+            ps.Name = StringProtection.StringTable.Get(579486);
+            ps.Description = (StringProtection.StringTable.Get(579518));
+            ps.Image = (Image)Resources._35_half_left128;
+            ps.BlockName = StringProtection.StringTable.Get(579560);
+            _mechStencilInfos.Add(ps);
 
-            ps = new KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF();
-            nom(ps, StringProtection.StringTable.Get(579620));
-            non(ps, StringProtection.StringTable.Get(579654));
-            noo(ps, Resources._3d_half_right128);
-            // This entry sets its last text through a different member than the other blocks use.
-            ps.BJPHEPHDLKBCFMKAGGOPNEPHMBHOCHMFAFOD(StringProtection.StringTable.Get(579696));
-            OGHABCKEPMCKGKPDFBNHOIHGPBNLOBFKKKME.Add(ps);
+            ps = new MechStencilInfo();
+            ps.Name = StringProtection.StringTable.Get(579620);
+            ps.Description = StringProtection.StringTable.Get(579654);
+            ps.Image = (Image)Resources._3d_half_right128;
+            ps.BlockName = (StringProtection.StringTable.Get(579696));
+            _mechStencilInfos.Add(ps);
         }
 
         /// <summary>
@@ -245,34 +242,34 @@ namespace AldaVio
             // Both casts throw if the grid's object or the selected lookup row is of another type,
             // and the second dereference throws when no stock shape is selected; the handler has
             // no guard for either case.
-            DisplayPropertyInfo p = (DisplayPropertyInfo)nec(DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH);
-            StockShapesInfo _currentStockSelected = (StockShapesInfo)ndk(PGOJNPEANMJGMGILCPJJKCBDNLDOJPJNLDNO);
+            DisplayPropertyInfo p = (DisplayPropertyInfo)GetPropertyGridSelectedObject(displayPropertyGrid);
+            StockShapesInfo _currentStockSelected = (StockShapesInfo)iStockShapesLookUpEdit.GetSelectedDataRow();
 
             // Every field of the chosen stock shape is copied onto the display object before the
             // grid is refreshed, so the grid never shows a mix of old and new shape values.
-            ntb(p, _currentStockSelected.ShapeNumber);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(p, nhp(_currentStockSelected));
-            nxa(p, nhq(_currentStockSelected));
-            nwz(p, nhr(_currentStockSelected));
-            p.RightBulgeFactor = nhs(_currentStockSelected);
-            nuy(p, _currentStockSelected.TearBottom);
-            nuz(p, nht(_currentStockSelected));
-            nva(p, nhu(_currentStockSelected));
-            nvb(p, nhv(_currentStockSelected));
-            p.VerticallyCenterPins = nhw(_currentStockSelected);
-            nvc(p, nhx(_currentStockSelected));
+            SetStockShapeNumber(p, _currentStockSelected.ShapeNumber);
+            SetBottomBulgeFactor(p, GetBulgeBottom(_currentStockSelected));
+            SetLeftBulgeFactor(p, GetBulgeLeft(_currentStockSelected));
+            SetTopBulgeFactor(p, GetBulgeTop(_currentStockSelected));
+            p.RightBulgeFactor = GetBulgeRight(_currentStockSelected);
+            p.TearBottom = _currentStockSelected.TearBottom;
+            SetTearLeftSide(p, GetTearLeft(_currentStockSelected));
+            SetTearRightSide(p, GetTearRight(_currentStockSelected));
+            p.TearTop = GetTearTop(_currentStockSelected);
+            p.VerticallyCenterPins = GetForceCenter(_currentStockSelected);
+            SetTextOutSide(p, GetTextOutside(_currentStockSelected));
 
             // Refresh only after all assignments above, so the grid reads the completed set of
             // values in one pass.
-            nho(DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH);
+            RefreshControl(displayPropertyGrid);
 
             // When the flag is set the grid is updated but the preview redraw is skipped, so the
             // selection change only copies values.
-            if (ILGCAFLGCKFIDPCJHNOPOGMGPGOJEOCBPFOH) return;
+            if (_suppressPreview) return;
 
             // The preview is redrawn from the document held by the drawing control, after the grid
             // already shows the new values.
-            UpdatePreview((vdDocument)ndv(IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP));
+            UpdatePreview((vdDocument)GetActiveDocument(previewVdControl));
         }
 
         /// <summary>
@@ -282,14 +279,14 @@ namespace AldaVio
         {
             int _index;
 
-            _index = ((EditorButton)nhy(e)).Index;
+            _index = ((EditorButton)GetPressedButton(e)).Index;
 
             switch (_index)
             {
                 case 1:
                     // Redraws from the drawing control's active document, so the preview shows
                     // whatever document is active right now.
-                    UpdatePreview(IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument);
+                    UpdatePreview(previewVdControl.ActiveDocument);
                     break;
                 default:
                     break;

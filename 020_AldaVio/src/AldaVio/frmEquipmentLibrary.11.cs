@@ -79,7 +79,7 @@ namespace AldaVio
                     }
                     shapeInfo.Path = fileInfo.FullName;
                     shapeInfo.Folder = fileInfo.Directory.Name;
-                    EEMBFIJIKEDCDGBCJPJGILAOFFDBMPGJMLOL.Add(shapeInfo);
+                    _stockShapes.Add(shapeInfo);
                 }
             }
 
@@ -93,8 +93,8 @@ namespace AldaVio
         {
             // Data sources are rebound on every recursive call; only the last assignment matters,
             // and it sees the list after all earlier folders have been added.
-            EKGHFILGGJLLGOENFAAJLKJBGCIPMOOPLAPN.DataSource = EEMBFIJIKEDCDGBCJPJGILAOFFDBMPGJMLOL;
-            CLEOPFKMHPLGMDGNLIALKLLMGDMGDNEIDLHL.DataSource = EKGHFILGGJLLGOENFAAJLKJBGCIPMOOPLAPN;
+            stockShapeFilesBindingSource.DataSource = _stockShapes;
+            stockShapeFilesGridControl.DataSource = stockShapeFilesBindingSource;
 
             // Only the top-level call, made with null, roots the walk at the Presets.30 folder and
             // creates the root tree node. Recursive calls reuse that node, so calling this first
@@ -141,11 +141,11 @@ namespace AldaVio
                 }
                 shapeInfo.Path = fileInfo.FullName;
                 shapeInfo.Folder = fileInfo.Directory.Name;
-                PCOPOKNIOKCLDLOHLPEIDCJBGKOIPEGBFIJJ.Add(shapeInfo);
+                _legacyShapes.Add(shapeInfo);
             }
 
-            IGHHCEBJNPHNKBCAHAEHBDFFONGEKLGHOCPE.DataSource = PCOPOKNIOKCLDLOHLPEIDCJBGKOIPEGBFIJJ;
-            HHMINIDKCLDINHCEGEBACBOPLJFOGJAANIPK.DataSource = IGHHCEBJNPHNKBCAHAEHBDFFONGEKLGHOCPE;
+            legacyShapesBindingSource.DataSource = _legacyShapes;
+            legacyShapesGridControl.DataSource = legacyShapesBindingSource;
         }
 
         #region Events
@@ -156,21 +156,21 @@ namespace AldaVio
 
         private void gridView2_FocusedRowChanged(object sender, EventArgs e)
         {
-            DisplayPropertyInfo display = (DisplayPropertyInfo)DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.SelectedObject;
-            ShapeFileInfo info = (ShapeFileInfo)IGHHCEBJNPHNKBCAHAEHBDFFONGEKLGHOCPE.Current;
+            DisplayPropertyInfo display = (DisplayPropertyInfo)displayPropertyGrid.SelectedObject;
+            ShapeFileInfo info = (ShapeFileInfo)legacyShapesBindingSource.Current;
             display.Value = info.Path;
-            DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.Refresh();
+            displayPropertyGrid.Refresh();
             // The property value follows the focused row in all cases; the preview redraw is
             // skipped while the flag is set or the preview check box is cleared.
-            if (ILGCAFLGCKFIDPCJHNOPOGMGPGOJEOCBPFOH == true)
+            if (_suppressPreview == true)
             {
                 return;
             }
-            if (LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked == false)
+            if (chkShowPreview.Checked == false)
             {
                 return;
             }
-            UpdatePreview(IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument);
+            UpdatePreview(previewVdControl.ActiveDocument);
         }
 
         private void buttonEdit1_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -183,12 +183,12 @@ namespace AldaVio
 
         private void spinEdit1_Spin(object sender, SpinEventArgs e)
         {
-            SpinGridRow(HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN, e);
+            SpinGridRow(gridViewInputs, e);
         }
 
         private void spinEdit2_Spin(object sender, SpinEventArgs e)
         {
-            SpinGridRow(FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE, e);
+            SpinGridRow(gridViewOutputs, e);
         }
 
         #endregion
@@ -197,7 +197,7 @@ namespace AldaVio
         {
             // The preview check box is cleared first, so focus changes caused by the grid refresh
             // do not redraw the preview.
-            LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked = false;
+            chkShowPreview.Checked = false;
             List<int> indices = new List<int>();
             // Only selected rows are copied. With no selection, nothing is added, but the pin
             // grids are still refreshed.
@@ -221,7 +221,7 @@ namespace AldaVio
         }
         private void CopyData(GridView grid, InputsCollection input)
         {
-            LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked = false;
+            chkShowPreview.Checked = false;
             List<int> indices = new List<int>();
             for (int i = 0; i <= grid.RowCount - 1; i++)
             {

@@ -30,8 +30,8 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void MFDMODCBMEGCNPKPIEFCPIKMMIBPIAGBCLAB(GridView view, SpinEventArgs e) {
-            bool wasChecked = LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked;
-            LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked = false;
+            bool wasChecked = chkShowPreview.Checked;
+            chkShowPreview.Checked = false;
             if (e.IsSpinUp)
             {
                 for (int row = 0; row <= view.RowCount - 1; row++)
@@ -42,7 +42,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
                         // changed and the checkbox is restored before returning.
                         if (row == 0)
                         {
-                            LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked = wasChecked;
+                            chkShowPreview.Checked = wasChecked;
                             return;
                         }
                         // Row 2 takes index 1 and row 1 takes index 2; the ascending re-sort then
@@ -82,7 +82,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
                     // is abandoned.
                     if (row == view.RowCount - 1)
                     {
-                        LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked = wasChecked;
+                        chkShowPreview.Checked = wasChecked;
                         return;
                     }
                     view.SetRowCellValue(row + 1, StringProtection.StringTable.Get(580044), row);
@@ -99,7 +99,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
                     }
                 }
             }
-            LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked = wasChecked;
+            chkShowPreview.Checked = wasChecked;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -113,9 +113,9 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 
 			// Rewrites the order index of every row to its current row position, so after a grid
 			// change the indexes run 0, 1, 2 with no gaps or duplicates.
-			for (int row = 0; row <= FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.RowCount - 1; row++)
+			for (int row = 0; row <= gridViewOutputs.RowCount - 1; row++)
 			{
-                FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.SetRowCellValue(row, StringProtection.StringTable.Get(580086), row);
+                gridViewOutputs.SetRowCellValue(row, StringProtection.StringTable.Get(580086), row);
 			}
 		}
 		
@@ -127,9 +127,9 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
                 return;
             }
 
-			for (int row = 0; row <= HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.RowCount - 1; row++)
+			for (int row = 0; row <= gridViewInputs.RowCount - 1; row++)
 			{
-                HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.SetRowCellValue(row, StringProtection.StringTable.Get(580100), row);
+                gridViewInputs.SetRowCellValue(row, StringProtection.StringTable.Get(580100), row);
 			}
 		}
 		
@@ -158,7 +158,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
             }
 			// In an edit mode the preview result is kept in FinishedEditedInsert; otherwise the
 			// preview is only redrawn.
-			if ( EditMode != EquipmentLibraryEditModes.None)
+			if ( EditMode != EquipmentLibraryEditModes.Standard)
             {
 			    FinishedEditedInsert = UpdatePreview(
 			        _application.ActiveDrawing, SysInfoToEdit);
@@ -171,7 +171,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 		private void AGBHKIMOJLJFNMCIFDMHHBAIJOPLBAGJEJLK(object sender, FormClosingEventArgs e) {
 			// In both branches the same handler runs on closing; only in this case is the flag
 			// also reset, so it does not carry over to the next close.
-			if ( AMPOHEHEOIOJEAILOCLBFPDJGENEOPHEDIPB && HJMKFEKFOGLEGMELAFPALMPIGHIEDJHLMPEH == EquipmentLibraryEditModes.None)
+			if ( AMPOHEHEOIOJEAILOCLBFPDJGENEOPHEDIPB && EditMode == EquipmentLibraryEditModes.Standard)
             {
                 NPFCOPDJPDFDBNFCBMGDFJEGDPNENPKDPPJF(null, null);
                 AMPOHEHEOIOJEAILOCLBFPDJGENEOPHEDIPB = false;

@@ -70,21 +70,21 @@ namespace AldaVio
 
             // Clear earlier query conditions so this load filters only on the block's
             // EquipmentGUID.
-            DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO.QueryReset();
-            DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO.Query.Where(DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO.Query.EquipmentGUID == MJLPBCENJIONDBNBOKBPIIDOCFHAADHNOILD.EquipmentGUID);
+            _selectedEquipment.QueryReset();
+            _selectedEquipment.Query.Where(_selectedEquipment.Query.EquipmentGUID == EquipmentToEdit.EquipmentGUID);
             // No matching library record means there is nothing to edit, so the caller gets false.
-            if (!DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO.Query.Load())
+            if (!_selectedEquipment.Query.Load())
             {
                 return false;
             }
 
             // Refresh the binding source after the load, and move to the first row so that Current
             // is the loaded equipment.
-            HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.ResetBindings(false);
-            HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.MoveFirst();
-            DCNJDFGJBOCFNLFFHLOFMNHAGDLHKOFNMAIA.DataSource = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC;
+            equipmentBindingSource.ResetBindings(false);
+            equipmentBindingSource.MoveFirst();
+            equipmentCardsGridControl.DataSource = equipmentBindingSource;
 
-            Equipment equipment = (Equipment)HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.Current;
+            Equipment equipment = (Equipment)equipmentBindingSource.Current;
 
             if (equipment == null)
             {
@@ -104,10 +104,10 @@ namespace AldaVio
                 inputy.AcceptChanges();
             }
 
-            if (DEGGPIEPIFKEICIAJKOAGDJCCNAAGGBBCCGH != null)
+            if (InputsToEdit != null)
             {
-                int inputsCountDisplay = DEGGPIEPIFKEICIAJKOAGDJCCNAAGGBBCCGH.Count;
-                for (int i = 0; i <= DEGGPIEPIFKEICIAJKOAGDJCCNAAGGBBCCGH.Count - 1; i++)
+                int inputsCountDisplay = InputsToEdit.Count;
+                for (int i = 0; i <= InputsToEdit.Count - 1; i++)
                 {
                     Boolean isFound = false;
                     // When no input with this name exists, the edited one is attached and the
@@ -118,7 +118,7 @@ namespace AldaVio
                         {
                             // Inputs are matched by Name alone, so the first one with the same
                             // name wins.
-                            if (equipment.InputsCollectionByFKEquip[j].Name == DEGGPIEPIFKEICIAJKOAGDJCCNAAGGBBCCGH[i].Name)
+                            if (equipment.InputsCollectionByFKEquip[j].Name == InputsToEdit[i].Name)
                             {
                                 // DisplayOrder is a short, so a position above 32767 makes the
                                 // parse throw. For example, an edited list A, B against block
@@ -130,7 +130,7 @@ namespace AldaVio
                         }
                         if (!isFound)
                         {
-                            equipment.InputsCollectionByFKEquip.AttachEntity(DEGGPIEPIFKEICIAJKOAGDJCCNAAGGBBCCGH[i]);
+                            equipment.InputsCollectionByFKEquip.AttachEntity(InputsToEdit[i]);
                             UpdateEquipment(equipment);
                         }
                     }
@@ -153,10 +153,10 @@ namespace AldaVio
 
             // The grid and the binding source are cleared before being bound again, so the grid
             // rebuilds from the reordered collection instead of keeping its old rows.
-            BJNAJCPKBFPPAINGANHFCKGKDEDHLNEPPKIF.DataSource = null;
-            HOEJEKKEPLDIFMEALCEHBPMPKGIPAPAIBOHC.DataSource = null;
-            HOEJEKKEPLDIFMEALCEHBPMPKGIPAPAIBOHC.DataSource = equipment.InputsCollectionByFKEquip;
-            BJNAJCPKBFPPAINGANHFCKGKDEDHLNEPPKIF.DataSource = HOEJEKKEPLDIFMEALCEHBPMPKGIPAPAIBOHC;
+            gridControlInputs.DataSource = null;
+            inputsBindingSource.DataSource = null;
+            inputsBindingSource.DataSource = equipment.InputsCollectionByFKEquip;
+            gridControlInputs.DataSource = inputsBindingSource;
 
             #endregion
 
@@ -213,10 +213,10 @@ namespace AldaVio
             }
 
             // Unbind first so the grid picks up the new order of the outputs.
-            LJEOOMACHHKHIKNIHBLOFGLCDKELJBDCPCPP.DataSource = null;
-            KKOECGDNFDLGCCLFDLIPDKLLOKJLGOHINIBK.DataSource = null;
-            KKOECGDNFDLGCCLFDLIPDKLLOKJLGOHINIBK.DataSource = equipment.OutputsCollectionByFkEquipment;
-            LJEOOMACHHKHIKNIHBLOFGLCDKELJBDCPCPP.DataSource = KKOECGDNFDLGCCLFDLIPDKLLOKJLGOHINIBK;
+            gridControlOutputs.DataSource = null;
+            outputsBindingSource.DataSource = null;
+            outputsBindingSource.DataSource = equipment.OutputsCollectionByFkEquipment;
+            gridControlOutputs.DataSource = outputsBindingSource;
 
             #endregion
 
@@ -234,19 +234,19 @@ namespace AldaVio
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(MFADIMNFDPMFAAGCKOGKOKPLJFHPCNGDJFGH, false);
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(FCBHCAHFNPPGDEFNJIFFJHDMCPCCDCHIPKEM, false);
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(CHFOBGMLPIGHJMILAJPLBCAOLGBOKLMIPHDP, false);
-            FKIHFFJFAOCBECLKEHLAFHNPAIGDNGJKJHHI.Visible = false;
-            LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked = false;
+            lblStatus.Visible = false;
+            chkShowPreview.Checked = false;
 
-            if (DEGGPIEPIFKEICIAJKOAGDJCCNAAGGBBCCGH != null)
+            if (InputsToEdit != null)
             {
                 // Selects the first N grid rows, where N is the number of edited inputs.
-                for (int r = 0; r <= DEGGPIEPIFKEICIAJKOAGDJCCNAAGGBBCCGH.Count - 1; r++) HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.SelectRow(r);
+                for (int r = 0; r <= InputsToEdit.Count - 1; r++) gridViewInputs.SelectRow(r);
             }
 
             if (JKKIIIGBBMEAOGEDKAAKJCIALGHPHMBJMBLB != null)
             {
                 // Selects the first N output rows in the same way.
-                for (int r = 0; r <= OutputsToEdit.Count - 1; r++) FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.SelectRow(r);
+                for (int r = 0; r <= OutputsToEdit.Count - 1; r++) gridViewOutputs.SelectRow(r);
             }
 
             #endregion
@@ -284,13 +284,13 @@ namespace AldaVio
                 dic.StockShapeNumber = tmpDic.StockShapeNumber;
             }
 
-            DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.SelectedObject = dic;
+            displayPropertyGrid.SelectedObject = dic;
 
             // The handler is attached after the grid gets the object, so the setup above does not
             // raise change events.
             dic.PropertyChanged += this.propsGrid_PropertyChanged;
 
-            DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.Rows[""].ChildRows[""].Properties.RowEdit = FECPPOGKFLCEFFPFDJNBCPBKBIKEPJGDNGMG;
+            displayPropertyGrid.Rows[""].ChildRows[""].Properties.RowEdit = FECPPOGKFLCEFFPFDJNBCPBKBIKEPJGDNGMG;
 
             #endregion
 

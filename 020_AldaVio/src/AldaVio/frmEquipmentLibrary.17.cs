@@ -43,7 +43,7 @@ namespace AldaVio
 
             // The query keeps only the row whose EquipmentGUID matches, joined to its manufacturer
             // name. A left join keeps items that have no manufacturer.
-            DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO.QueryReset();
+            _selectedEquipment.QueryReset();
             ManufacturersQuery manuQuery = new ManufacturersQuery("m");
             EquipmentQuery mycoll = new EquipmentQuery("e");
             manuQuery.es.Connection.Name = _application.GlobalEquipmentConnection.Name;
@@ -54,13 +54,13 @@ namespace AldaVio
             mycoll.LeftJoin(manuQuery).On(manuQuery.ManuGUID == mycoll.FKManufacturer);
             mycoll.OrderBy(manuQuery.ManufacturerName.Ascending, mycoll.EquipmentName.Ascending);
             mycoll.Where(mycoll.EquipmentGUID == itemGuid);
-            DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO.Load(mycoll);
-            HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.ResetBindings(false);
+            _selectedEquipment.Load(mycoll);
+            equipmentBindingSource.ResetBindings(false);
             setFormPermissions();
             // Permissions are applied after the load, so they act on the rows just fetched rather
             // than on the previous result.
-            _application.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(_application.Identity.MyGroup, DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO);
-            UpdatePreview(IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument);
+            _application.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(_application.Identity.MyGroup, _selectedEquipment);
+            UpdatePreview(previewVdControl.ActiveDocument);
         }
 
         /// <summary>
@@ -75,21 +75,21 @@ namespace AldaVio
                 // Rows get their grid position as SortOrder, so three rows become 0, 1 and 2. The
                 // value is cast to short, so a list longer than 32767 rows would wrap to negative
                 // numbers.
-                for (int t = 0; t <= HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.RowCount - 1; t++)
-                    HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.SetRowCellValue(t, "SortOrder", (short)t);
+                for (int t = 0; t <= gridViewInputs.RowCount - 1; t++)
+                    gridViewInputs.SetRowCellValue(t, "SortOrder", (short)t);
                 renumbered = true;
             }
             if (XtraMessageBox.Show(this, xlate.TR("Renumber the rows of the second list?"), xlate.TR("Renumber rows"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                for (int t = 0; t <= FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.RowCount - 1; t++)
-                    FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.SetRowCellValue(t, "SortOrder", (short)t);
+                for (int t = 0; t <= gridViewOutputs.RowCount - 1; t++)
+                    gridViewOutputs.SetRowCellValue(t, "SortOrder", (short)t);
                 renumbered = true;
             }
             if (!renumbered)
                 return;
             // Nothing is saved when no equipment item is current or its name is null, even though
             // the grid cells may already hold the new numbers.
-            Equipment executingObj = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.Current as Equipment;
+            Equipment executingObj = equipmentBindingSource.Current as Equipment;
             if (executingObj == null || executingObj.EquipmentName == null)
                 return;
             if (executingObj.Collection != null)
@@ -109,9 +109,9 @@ namespace AldaVio
         private void xtraTabControl1_SelectedPageChanging(object sender, TabPageChangingEventArgs e)
         {
             // In block-in-place edit mode, tab changes are never blocked.
-            if (HJMKFEKFOGLEGMELAFPALMPIGHIEDJHLMPEH == EquipmentLibraryEditModes.EditBlockInPlace)
+            if (EditMode == EquipmentLibraryEditModes.EditBlockInPlace)
                 return;
-            Equipment executingObj = (Equipment)HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.Current;
+            Equipment executingObj = (Equipment)equipmentBindingSource.Current;
             // The tab change is cancelled when no item is current or the current item has no
             // collection.
             if (executingObj == null || executingObj.Collection == null)
@@ -128,7 +128,7 @@ namespace AldaVio
             BCGMCKFOKOENIADIDIMJCJDJBJJGFCGJDMNA = true;
             reloadData(null, null);
             BCGMCKFOKOENIADIDIMJCJDJBJJGFCGJDMNA = false;
-            UpdatePreview(IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument);
+            UpdatePreview(previewVdControl.ActiveDocument);
         }
 
         #endregion
@@ -137,10 +137,10 @@ namespace AldaVio
         {
             // Only the list that has focus loses a row. The second list is tested first, and when
             // neither list has focus nothing is deleted.
-            if (FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.IsFocusedView)
-                DeleteARow(FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE);
-            else if (HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.IsFocusedView)
-                DeleteARow(HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN);
+            if (gridViewOutputs.IsFocusedView)
+                DeleteARow(gridViewOutputs);
+            else if (gridViewInputs.IsFocusedView)
+                DeleteARow(gridViewInputs);
         }
 
 
@@ -150,10 +150,10 @@ namespace AldaVio
             // changes do not overwrite the item's settings.
             if (!Visible)
                 return;
-            DisplayPropertyInfo source = (DisplayPropertyInfo)DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.SelectedObject;
-            ShapeFileInfo shapeFileInfo = (ShapeFileInfo)EKGHFILGGJLLGOENFAAJLKJBGCIPMOOPLAPN.Current;
-            source.ShapePath = shapeFileInfo.ShapePath;
-            DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.Refresh();
+            DisplayPropertyInfo source = (DisplayPropertyInfo)displayPropertyGrid.SelectedObject;
+            ShapeFileInfo shapeFileInfo = (ShapeFileInfo)stockShapeFilesBindingSource.Current;
+            source.Path = shapeFileInfo.ShapePath;
+            displayPropertyGrid.Refresh();
             // The tag of the chosen shape tab sets the ShapeMode. A tag outside these three cases
             // leaves the mode unchanged, but the shape is still redrawn.
             switch ((string)FDKHIJBDEHPGBEJAKPIHPFBEKNGHCCHIKALC.SelectedTabPage.Tag)
@@ -178,7 +178,7 @@ namespace AldaVio
         {
             if (!Visible)
                 return;
-            DisplayPropertyInfo source = (DisplayPropertyInfo)DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.SelectedObject;
+            DisplayPropertyInfo source = (DisplayPropertyInfo)displayPropertyGrid.SelectedObject;
             switch ((string)FDKHIJBDEHPGBEJAKPIHPFBEKNGHCCHIKALC.SelectedTabPage.Tag)
             {
                 case "Stock":

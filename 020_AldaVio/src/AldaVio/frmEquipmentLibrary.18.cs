@@ -43,25 +43,25 @@ namespace AldaVio
             DisplayPropertyInfo dpi = new DisplayPropertyInfo(PresetModes.DefaultValues);
             List<GlobalDataAccess.Inputs> selectedInputs = new List<GlobalDataAccess.Inputs>();
             List<GlobalDataAccess.Outputs> selectedOutputs = new List<GlobalDataAccess.Outputs>();
-            GlobalDataAccess.Equipment equ = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.Current as GlobalDataAccess.Equipment;
+            GlobalDataAccess.Equipment equ = equipmentBindingSource.Current as GlobalDataAccess.Equipment;
             int ycoord = 0;
 
             int counter = 0;
             // Rows that return null from GetRow are skipped; an empty grid gives an empty list.
-            while (counter <= HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.RowCount - 1)
+            while (counter <= gridViewInputs.RowCount - 1)
             {
                 GlobalDataAccess.Inputs i =
-                    (GlobalDataAccess.Inputs)(HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.GetRow(counter));
+                    (GlobalDataAccess.Inputs)(gridViewInputs.GetRow(counter));
                 if (i != null)
                     selectedInputs.Add(i);
                 counter++;
             }
 
             counter = 0;
-            while (counter <= FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.RowCount - 1)
+            while (counter <= gridViewOutputs.RowCount - 1)
             {
                 GlobalDataAccess.Outputs o =
-                    (GlobalDataAccess.Outputs)(FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.GetRow(counter));
+                    (GlobalDataAccess.Outputs)(gridViewOutputs.GetRow(counter));
 
                 if (o != null)
                     selectedOutputs.Add(o);
@@ -167,7 +167,7 @@ namespace AldaVio
             if (!this.Visible)
                 return;
 
-            DisplayPropertyInfo dpi = (DisplayPropertyInfo)DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.SelectedObject;
+            DisplayPropertyInfo dpi = (DisplayPropertyInfo)displayPropertyGrid.SelectedObject;
 
             // Tab captions not listed here leave ShapeMode unchanged.
             switch (FDKHIJBDEHPGBEJAKPIHPFBEKNGHCCHIKALC.SelectedTabPage.Text)
@@ -186,8 +186,8 @@ namespace AldaVio
             // If the focused handle has no ShapeFileInfo row, the previous shape file is kept.
             ShapeFileInfo shapeFile = DDDKIOCIJOFFHELELMELJMFEDJGLDGJCJICA.GetRow(e.FocusedRowHandle) as ShapeFileInfo;
             if (shapeFile != null)
-                dpi.ShapeFile = shapeFile.FullPathFileName;
-            DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.Refresh();
+                dpi.ShapeFile = shapeFile.Path;
+            displayPropertyGrid.Refresh();
 
             // This sets the mode again after the grid refresh and also forces FunctionalBlock
             // creation for every known tab.

@@ -25,12 +25,12 @@ namespace AldaVio
             // Clearing both data sources first forces the grids to drop their old bindings, so
             // reassigning the same object on the next lines still makes them rebind and re-read
             // it.
-            this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = null;
-            this.DCNJDFGJBOCFNLFFHLOFMNHAGDLHKOFNMAIA.DataSource = null;
+            this.equipmentGridControl.DataSource = null;
+            this.equipmentCardsGridControl.DataSource = null;
 
             // Both grids share one data source, so they always show the same items after a reset.
-            this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC;
-            this.DCNJDFGJBOCFNLFFHLOFMNHAGDLHKOFNMAIA.DataSource = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC;
+            this.equipmentGridControl.DataSource = equipmentBindingSource;
+            this.equipmentCardsGridControl.DataSource = equipmentBindingSource;
 
             IMLEDPJMJPJKKBDEGMOGIMPKLMIBFNDIFBED();
         }
@@ -42,7 +42,7 @@ namespace AldaVio
             if (!this.DMLFAGEEAMHPMFAJGCADNLIHKCKEFEMHCCMA)
                 return;
 
-            DisplayPropertyInfo info = (DisplayPropertyInfo)this.DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.SelectedObject;
+            DisplayPropertyInfo info = (DisplayPropertyInfo)this.displayPropertyGrid.SelectedObject;
 
             KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF display =
                 FJANHHLBGEEGDLFJNOJKDKGOBDGDHKJEGGLJ.Current as KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF;
@@ -57,16 +57,16 @@ namespace AldaVio
 
             // With this flag set the property grid is still updated but the drawing preview is
             // left as it is.
-            if (this.ILGCAFLGCKFIDPCJHNOPOGMGPGOJEOCBPFOH)
+            if (this._suppressPreview)
                 return;
 
             //set the drawing preview
-            UpdatePreview(IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument);
+            UpdatePreview(previewVdControl.ActiveDocument);
         }
 
         private void displayPropertyInfo_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            DisplayPropertyInfo info = (DisplayPropertyInfo)this.DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.SelectedObject;
+            DisplayPropertyInfo info = (DisplayPropertyInfo)this.displayPropertyGrid.SelectedObject;
             if (info == null)
                 return;
 
@@ -105,7 +105,7 @@ namespace AldaVio
         private void ButtonGrid_PropertyGrid_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             //color selection button
-            DisplayPropertyInfo info = (DisplayPropertyInfo)DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.SelectedObject;
+            DisplayPropertyInfo info = (DisplayPropertyInfo)displayPropertyGrid.SelectedObject;
 
             //give the color a default palette if it has none
             if (info.BodyColor.Palette == null)
@@ -118,7 +118,7 @@ namespace AldaVio
                 return;
 
             // Refresh repaints the property grid so the colour chosen in the dialog shows.
-            DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.Refresh();
+            displayPropertyGrid.Refresh();
 
             // Without an open project there is nowhere to store a default, so the choice stays on
             // this item only.
@@ -150,7 +150,7 @@ namespace AldaVio
             ucDescriptorLocations dialog = new ucDescriptorLocations();
             // The current locations string is read from a child row of the property grid and handed
             // to the dialog as its starting value.
-            string s = DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.Rows[StringProtection.StringTable.Get(573330)]
+            string s = displayPropertyGrid.Rows[StringProtection.StringTable.Get(573330)]
                 .ChildRows[StringProtection.StringTable.Get(573360)]
                 .Grid.EditingValue.ToString();
 
@@ -160,7 +160,7 @@ namespace AldaVio
 
             // Writing to the row's editing value, not the object, lets the property grid apply the
             // new value as though it were typed.
-            DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.Rows[StringProtection.StringTable.Get(573408)]
+            displayPropertyGrid.Rows[StringProtection.StringTable.Get(573408)]
                 .ChildRows[StringProtection.StringTable.Get(573438)]
                 .Grid.EditingValue = dialog.selectedLocation;
 
@@ -184,7 +184,7 @@ namespace AldaVio
 
             // The whole display info is saved as its string form, so the stored default carries
             // every property, not just the locations.
-            DisplayPropertyInfo info = (DisplayPropertyInfo)DNHEMIPMBEJNEOHOECBADFHPGAEDJOCKPMNH.SelectedObject;
+            DisplayPropertyInfo info = (DisplayPropertyInfo)displayPropertyGrid.SelectedObject;
 
             //set the setting
             SettingsPaths.Project.Set(StringProtection.StringTable.Get(573748),

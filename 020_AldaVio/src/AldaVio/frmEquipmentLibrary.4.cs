@@ -42,24 +42,24 @@ namespace AldaVio
             // Rows are matched by comparing the "Equipment_Type" cell text to the button caption,
             // so every row of that type is added to the selection. A null cell would throw on
             // ToString().
-            for (int i = 0; i <= HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.RowCount - 1; i++)
+            for (int i = 0; i <= gridViewInputs.RowCount - 1; i++)
             {
-                if (HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.GetRowCellValue(i, "Equipment_Type").ToString() == button.Text)
-                    HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.SelectRow(i);
+                if (gridViewInputs.GetRowCellValue(i, "Equipment_Type").ToString() == button.Text)
+                    gridViewInputs.SelectRow(i);
             }
 
-            for (int i = 0; i <= FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.RowCount - 1; i++)
+            for (int i = 0; i <= gridViewOutputs.RowCount - 1; i++)
             {
-                if (FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.GetRowCellValue(i, "Equipment_Type").ToString() == button.Text)
-                    FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.SelectRow(i);
+                if (gridViewOutputs.GetRowCellValue(i, "Equipment_Type").ToString() == button.Text)
+                    gridViewOutputs.SelectRow(i);
             }
 
             // Reset before the final refresh, otherwise later user selections would never update
             // the preview.
             PCMMGOPFNJBONENKAHADBKELHCBLKPGPLOAM = false;
 
-            if (LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked)
-                UpdatePreview(IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument);
+            if (chkShowPreview.Checked)
+                UpdatePreview(previewVdControl.ActiveDocument);
         }
 
         //grvLibraryEquipments_SelectionChanged
@@ -71,9 +71,9 @@ namespace AldaVio
 
             // Mirrors the grid's selection state into the bound "SelRow" column for every row, so
             // the flag always matches what the user sees as selected.
-            for (int i = 0; i <= HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.RowCount - 1; i++)
+            for (int i = 0; i <= gridViewInputs.RowCount - 1; i++)
             {
-                HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.SetRowCellValue(i, HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.Columns["SelRow"], HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.IsRowSelected(i));
+                gridViewInputs.SetRowCellValue(i, gridViewInputs.Columns["SelRow"], gridViewInputs.IsRowSelected(i));
             }
 
             // The SelRow sync still runs during a button-driven bulk selection; only the preview
@@ -81,8 +81,8 @@ namespace AldaVio
             if (PCMMGOPFNJBONENKAHADBKELHCBLKPGPLOAM)
                 return;
 
-            if (LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked)
-                UpdatePreview(IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument);
+            if (chkShowPreview.Checked)
+                UpdatePreview(previewVdControl.ActiveDocument);
         }
 
         //grvEquipments_SelectionChanged
@@ -92,22 +92,22 @@ namespace AldaVio
                 return;
 
             // Same SelRow sync as the library grid, applied to this grid's own rows.
-            for (int i = 0; i <= FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.RowCount - 1; i++)
+            for (int i = 0; i <= gridViewOutputs.RowCount - 1; i++)
             {
-                FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.SetRowCellValue(i, FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.Columns["SelRow"], FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.IsRowSelected(i));
+                gridViewOutputs.SetRowCellValue(i, gridViewOutputs.Columns["SelRow"], gridViewOutputs.IsRowSelected(i));
             }
 
             if (PCMMGOPFNJBONENKAHADBKELHCBLKPGPLOAM)
                 return;
 
-            if (LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked)
-                UpdatePreview((vdDocument)IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument);
+            if (chkShowPreview.Checked)
+                UpdatePreview((vdDocument)previewVdControl.ActiveDocument);
         }
 
         //BtnSave_ItemClick
         private void btnSave_ItemClick(object sender, ItemClickEventArgs e)
         {
-            DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO.Save();
+            _selectedEquipment.Save();
             NENFIMOGACGEBEDGEGPFHBKJGANIMGGOLLNK.Save();
             // After both saves succeed, the pending-changes flag is cleared and the control bound
             // to it is disabled.
@@ -125,7 +125,7 @@ namespace AldaVio
 
             if (canEditLibrary && canEditPorts)
             {
-                Equipment selEquipment = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.Current as Equipment;
+                Equipment selEquipment = equipmentBindingSource.Current as Equipment;
 
                 // Nothing is current, for example on an empty list, so no dialog is opened.
                 if (selEquipment == null)
@@ -150,8 +150,8 @@ namespace AldaVio
             // Reverts both collections first, then the current equipment's input and output child
             // collections. These child edits are not covered by the top-level reject.
             NENFIMOGACGEBEDGEGPFHBKJGANIMGGOLLNK.RejectChanges();
-            DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO.RejectChanges();
-            Equipment selEquipment = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.Current as Equipment;
+            _selectedEquipment.RejectChanges();
+            Equipment selEquipment = equipmentBindingSource.Current as Equipment;
 
             if (selEquipment == null)
                 return;
@@ -182,35 +182,35 @@ namespace AldaVio
             // which matches everything.
             if (LPCPJPKONMPFNDDHEHBOKBPECNCFAFMBEMJJ.Checked)
             {
-                FilterEquipments(KDJLOJGNHKGNHADFKJBHENOKMGHNCAFHGDJE.Text + "%");
+                FilterEquipments(txtSearch.Text + "%");
             }
             else
             {
-                OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.Clear();
+                _equipment.Clear();
 
-                if (!String.IsNullOrEmpty(KDJLOJGNHKGNHADFKJBHENOKMGHNCAFHGDJE.Text))
+                if (!String.IsNullOrEmpty(txtSearch.Text))
                 {
                     // Prefix pattern: "AB" becomes "AB%". With empty text Str stays null when
                     // passed on.
-                    Str = KDJLOJGNHKGNHADFKJBHENOKMGHNCAFHGDJE.Text + '%';
+                    Str = txtSearch.Text + '%';
                 }
                 qry = EquipmentFromBarcode(Str);
 
-                OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.Clear();
-                OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.Load(qry);
+                _equipment.Clear();
+                _equipment.Load(qry);
                 // Setting DataSource to null first forces the binding and grid to rebind even
                 // though the same object is reassigned.
-                HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.DataSource = null;
-                HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.DataSource = OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL;
-                MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = null;
-                MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC;
+                equipmentBindingSource.DataSource = null;
+                equipmentBindingSource.DataSource = _equipment;
+                equipmentGridControl.DataSource = null;
+                equipmentGridControl.DataSource = equipmentBindingSource;
                 RestoreGridState();
             }
 
             // Permissions are reapplied after each filter change, because a reload can replace the
             // entities they were set on.
-            _application.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(_application.Identity.MyGroup, DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO);
-            UpdatePreview(IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument);
+            _application.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(_application.Identity.MyGroup, _selectedEquipment);
+            UpdatePreview(previewVdControl.ActiveDocument);
         }
         #endregion
 	}

@@ -17,8 +17,8 @@ namespace AldaVio
 
         private void btnBestFit_Click(object sender, EventArgs e)
         {
-            HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.BestFitColumns();
-            FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.BestFitColumns();
+            gridViewInputs.BestFitColumns();
+            gridViewOutputs.BestFitColumns();
         }
         #endregion Grid Events
 
@@ -146,7 +146,7 @@ namespace AldaVio
             // This control stays disabled here and is not re-enabled by the load routine shown in
             // this file.
             this.OMGMFDLCCOHOKGGIBOOJACIFJOGNHOLFCJMF.Enabled = false;
-            this.ELBBMCJGNHHPGBEILGOLJGNNKPPJHCCDLNFF.RunWorkerAsync();
+            this._bgWorker.RunWorkerAsync();
         }
 
 		#endregion Click Events
@@ -155,14 +155,14 @@ namespace AldaVio
 
         private void DisplayMessage(string message)
         {
-            FKIHFFJFAOCBECLKEHLAFHNPAIGDNGJKJHHI.Text = message;
+            lblStatus.Text = message;
             // Refresh repaints the label right away so the message shows while work continues.
-            this.FKIHFFJFAOCBECLKEHLAFHNPAIGDNGJKJHHI.Refresh();
+            this.lblStatus.Refresh();
         }
 
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
 		{
-            OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.QueryReset();
+            _equipment.QueryReset();
 
             string message = xlate.TR("Resource(s)");
             // DoWork runs on a worker thread, so label updates are marshalled to the UI thread.
@@ -171,8 +171,8 @@ namespace AldaVio
             try
             {
                 // Count all Equipments
-                OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.Query.es.CountAll = true;
-                object count = OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.Query.ExecuteScalar();
+                _equipment.Query.es.CountAll = true;
+                object count = _equipment.Query.ExecuteScalar();
                 int rowCount = 0;
                 // The count becomes rowCount only if it parses as an int. Otherwise rowCount stays
                 // 0 and the library is treated as empty.
@@ -183,8 +183,8 @@ namespace AldaVio
 
                 // After the count, the query is reset and filtered to EquipmentGUID == 0, so later
                 // use of this query starts from that filter and not from the count.
-                OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.QueryReset();
-                OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.Query.Where(OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.Query.EquipmentGUID == 0);
+                _equipment.QueryReset();
+                _equipment.Query.Where(_equipment.Query.EquipmentGUID == 0);
 
                 if (rowCount > 0)
                 {
@@ -257,11 +257,11 @@ namespace AldaVio
 		{
             // Selection in both grids is cleared whenever the preview option changes, whether it
             // was turned on or off.
-            HHHJHOPHCNPOFCNDEEPKLJFIDEPCNLNALNAN.ClearSelection();
-            FGPBKJDAFMHKCILNIHNEJFFGEOMAEAEACKJE.ClearSelection();
-            if (LDIJPDOMAJMKIGEOHGLAMHFMFMCDNEOHLPLM.Checked)
+            gridViewInputs.ClearSelection();
+            gridViewOutputs.ClearSelection();
+            if (chkShowPreview.Checked)
             {
-                UpdatePreview(IGNLLNBMPPLGKCJEAAHADBNHCAFMHDNJIFKP.ActiveDocument);
+                UpdatePreview(previewVdControl.ActiveDocument);
             }
         }
 

@@ -16,18 +16,18 @@ namespace AldaVio
 			// switch buttons are disabled.
 			if (MHGDCECJHECGINIBAIPHGMKMIKFBGGOCCHPD.Checked && EDHNJDMEDIMEBLBJHPGEMHJIOKMLOMMHOKFJ)
 			{
-				OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.Load(IKIKFIOBEGFDKOJGKIFECBPGODNLBEHLLJAL(null));
-				HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.DataSource = null;
-				HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.DataSource = OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL;
-				HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.ResetBindings(true);
+				_equipment.Load(IKIKFIOBEGFDKOJGKIFECBPGODNLBEHLLJAL(null));
+				equipmentBindingSource.DataSource = null;
+				equipmentBindingSource.DataSource = _equipment;
+				equipmentBindingSource.ResetBindings(true);
 				OMDOFGHALCGGOJADKMFDNJOIPDHMANIDGPPO.Enabled = false;
 				MFADIMNFDPMFAAGCKOGKOKPLJFHPCNGDJFGH.Enabled = true;
 			}
 			else if (LPCPJPKONMPFNDDHEHBOKBPECNCFAFMBEMJJ.Checked && EDHNJDMEDIMEBLBJHPGEMHJIOKMLOMMHOKFJ)
 			{
-				DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO.Load(IKIKFIOBEGFDKOJGKIFECBPGODNLBEHLLJAL(null));
-				HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.DataSource = null;
-				HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.DataSource = DFCMLJBLKPGJFAMAGEJBINJPGJGECHPGEJBO;
+				_selectedEquipment.Load(IKIKFIOBEGFDKOJGKIFECBPGODNLBEHLLJAL(null));
+				equipmentBindingSource.DataSource = null;
+				equipmentBindingSource.DataSource = _selectedEquipment;
 				OMDOFGHALCGGOJADKMFDNJOIPDHMANIDGPPO.Enabled = true;
 				MFADIMNFDPMFAAGCKOGKOKPLJFHPCNGDJFGH.Enabled = false;
 			}
@@ -53,15 +53,15 @@ namespace AldaVio
 		private void RunBackgroundWorker_Handler(object sender, EventArgs e)
 		{
 			// Skips the start while the worker is running, since RunWorkerAsync throws when busy.
-			if (false == ELBBMCJGNHHPGBEILGOLJGNNKPPJHCCDLNFF.IsBusy)
-				ELBBMCJGNHHPGBEILGOLJGNNKPPJHCCDLNFF.RunWorkerAsync();
+			if (false == _bgWorker.IsBusy)
+				_bgWorker.RunWorkerAsync();
 		}
 		private void OnAddSelectedEquipment(object sender, EventArgs e)
 		{
 			// A user level of zero cannot add to the shared library and only gets a message.
 			if (0 != (int)_application.UserLevel)
 			{
-				Equipment _Row = HDGDFGNGENEOMKKGKHOKHDBCDDDKCKGLDENC.Current as Equipment;
+				Equipment _Row = equipmentBindingSource.Current as Equipment;
 				AddToGlobalLibrary(_Row, false);
 				return;
 			}
@@ -174,21 +174,21 @@ namespace AldaVio
 			object _88;
 			int _qF = 0;
 			bool _dK = false;
-			OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.QueryReset();
+			_equipment.QueryReset();
 			try
 			{
-				OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.Query.es.CountAll = true;
-				_88 = OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.Query.ExecuteScalar();
+				_equipment.Query.es.CountAll = true;
+				_88 = _equipment.Query.ExecuteScalar();
 				// The parse result is only a guard; a non-numeric scalar leaves the count at zero,
 				// which marks the library unavailable.
 				if (int.TryParse(_88.ToString(), out _qF))
 				{
 					_qF = Convert.ToInt32(_88.ToString());
 				}
-				OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.QueryReset();
+				_equipment.QueryReset();
 				// Leaves the query filtered on a GUID of zero, so a later load through this
 				// collection without a reset of its own is filtered this way.
-				OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.Query.Where(OLNHGDIBLLFPDLGHBMFLFINHBGKEENNFEILL.Query.EquipmentGUID == 0);
+				_equipment.Query.Where(_equipment.Query.EquipmentGUID == 0);
 				if (_qF > 0)
 				{
 					EDHNJDMEDIMEBLBJHPGEMHJIOKMLOMMHOKFJ = true;

@@ -176,7 +176,7 @@ namespace AldaVio
         {
             // The project default is read only when a project is open; otherwise _projectDefault
             // keeps its prior value.
-            if (_application.CurrentProject != null)
+            if (_application.CurrentProjectLocation != null)
                 _projectDefault = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "EquipmentLibraryDefault", string.Empty, _application);
         }
 
@@ -195,7 +195,7 @@ namespace AldaVio
             // single null element.
             this.Invoke(new RefreshDelegate(RefreshManufacturers), new object[1]);
             this.Invoke(new RefreshDelegate(RefreshEquipment), new object[1]);
-            this.Invoke(new MethodInvoker(PopulateShapeGallery));
+            this.Invoke(new MethodInvoker(PopulateStockShapesCollection));
             this.Invoke(new MethodInvoker(TranslateCaptions));
 
             _isLoading = false;

@@ -11,16 +11,16 @@ namespace AldaVio
         /// </summary>
         public frmMain()
         {
-            CDKBPNNOGDFEBNPPGHMOJLEMENDHOKJJDGLE = PJJBGMNIEPONPELBEFNDJHBALLFJJCIFCKNK.Base64Decode("prKqtLSkoqI=");
-            CNEANHHOJOIPNGOIGHNGPAMGPGPPLNBCPMPA = PJJBGMNIEPONPELBEFNDJHBALLFJJCIFCKNK.Base64Decode("pKK0tLSkoqI=");
-            LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO = new Dictionary<DevExpress.XtraBars.Bar, Boolean>();
-            JKNPAILBOFFEPJCNJOFGDNNMEDFNDNLCAIIO = new List<DevExpress.XtraBars.BarCheckItem>();
-            PDNNJPKDNJOMJAEGFJJAIHAHIIMNLECLHCHJ = new List<DevExpress.XtraBars.Bar>();
-            FHJCAKLBOOPKKAHDMKHPPNCJBBOCNAGIGCDF = new List<DevExpress.XtraBars.Bar>();
-            GIIEOBPFDGPBPEDDEPABOHMLHPABAIPEIFLM = new List<DevExpress.XtraBars.Bar>();
-            JAFEMJKKOHNOEFJNBLAENFHAKMDIOIGJACMO = new List<DevExpress.XtraBars.Bar>();
-            DNHGJIINNPIEJHJPPGBGDBDPDIMADAAMBIMJ = new List<DevExpress.XtraBars.Bar>();
-            APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD = "";
+            _autoSaveCaption = PJJBGMNIEPONPELBEFNDJHBALLFJJCIFCKNK.Base64Decode("prKqtLSkoqI=");
+            _autoSaveOffCaption = PJJBGMNIEPONPELBEFNDJHBALLFJJCIFCKNK.Base64Decode("pKK0tLSkoqI=");
+            visibleBars = new Dictionary<DevExpress.XtraBars.Bar, Boolean>();
+            _menuDockPanelCheckItems = new List<DevExpress.XtraBars.BarCheckItem>();
+            _drawBars = new List<DevExpress.XtraBars.Bar>();
+            _modifyBars = new List<DevExpress.XtraBars.Bar>();
+            _viewBars = new List<DevExpress.XtraBars.Bar>();
+            _projectBars = new List<DevExpress.XtraBars.Bar>();
+            _customBars = new List<DevExpress.XtraBars.Bar>();
+            _autoSaveTime = "";
 
             InitializeComponent();
         }
@@ -36,25 +36,25 @@ namespace AldaVio
         /// </summary>
         public frmMain(Workspace application)
         {
-            CDKBPNNOGDFEBNPPGHMOJLEMENDHOKJJDGLE = PJJBGMNIEPONPELBEFNDJHBALLFJJCIFCKNK.Base64Decode("prKqtLSkoqI=");
-            CNEANHHOJOIPNGOIGHNGPAMGPGPPLNBCPMPA = PJJBGMNIEPONPELBEFNDJHBALLFJJCIFCKNK.Base64Decode("pKK0tLSkoqI=");
-            LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO = new Dictionary<DevExpress.XtraBars.Bar, Boolean>();
-            JKNPAILBOFFEPJCNJOFGDNNMEDFNDNLCAIIO = new List<DevExpress.XtraBars.BarCheckItem>();
-            PDNNJPKDNJOMJAEGFJJAIHAHIIMNLECLHCHJ = new List<DevExpress.XtraBars.Bar>();
-            FHJCAKLBOOPKKAHDMKHPPNCJBBOCNAGIGCDF = new List<DevExpress.XtraBars.Bar>();
-            GIIEOBPFDGPBPEDDEPABOHMLHPABAIPEIFLM = new List<DevExpress.XtraBars.Bar>();
-            JAFEMJKKOHNOEFJNBLAENFHAKMDIOIGJACMO = new List<DevExpress.XtraBars.Bar>();
-            DNHGJIINNPIEJHJPPGBGDBDPDIMADAAMBIMJ = new List<DevExpress.XtraBars.Bar>();
-            APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD = "";
+            _autoSaveCaption = PJJBGMNIEPONPELBEFNDJHBALLFJJCIFCKNK.Base64Decode("prKqtLSkoqI=");
+            _autoSaveOffCaption = PJJBGMNIEPONPELBEFNDJHBALLFJJCIFCKNK.Base64Decode("pKK0tLSkoqI=");
+            visibleBars = new Dictionary<DevExpress.XtraBars.Bar, Boolean>();
+            _menuDockPanelCheckItems = new List<DevExpress.XtraBars.BarCheckItem>();
+            _drawBars = new List<DevExpress.XtraBars.Bar>();
+            _modifyBars = new List<DevExpress.XtraBars.Bar>();
+            _viewBars = new List<DevExpress.XtraBars.Bar>();
+            _projectBars = new List<DevExpress.XtraBars.Bar>();
+            _customBars = new List<DevExpress.XtraBars.Bar>();
+            _autoSaveTime = "";
 
             InitializeComponent();
             _workspace = application;
 
             SuspendLayout();
 
-            GLDNDLJOPBCDEODFMMOKALLNBIMIGMOJLCGL.parentform = this;
+            ucDrawCables1.parentform = this;
 
-            AHNAJGNGKHIIEKLMOCKNPGAHEGGFELILICIA.parentWin = this;
+            ucProjectExplorer1.parentWin = this;
 
             // Subscribed once per construction. Creating this form again with the same command
             // line would add a second handler.
@@ -75,9 +75,9 @@ namespace AldaVio
         /// </summary>
         void CommandLine_onSelect(object sender, EventArgs e)
         {
-            COLGBBMOJBJIMAMHDIMOEJHENNGNMOHLICIM.Visible = false;
+            dockPanel3.Visible = false;
             CommandLine.Visible = false;
-            DPMGHOKKDBNJFJEEGLKEHDIGDKJIDGKJKMFM.Checked = false;
+            _menuSelectableCColumnsCheckItem.Checked = false;
         }
 
         void dockManager1_DockPanelEvent(object sender, DevExpress.XtraBars.Docking.DockPanelEventArgs e)

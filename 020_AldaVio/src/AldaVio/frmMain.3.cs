@@ -23,34 +23,34 @@ namespace AldaVio
     {
       #region Look and feel
 
-      string skinName = (string)ApplicationSettings.ReadSetting(SettingsPaths.User, "Appearance", "Skin");
-      this.MCAKHCFKBGFACEPOOBHMHEGFNHFJPOCKAJNF.LookAndFeel.SetSkinStyle(skinName);
-      this.FillSkinList(this.GIPELCPKNKOPHENFKBAMHIKIHEMAKGDLCHBP, this.MCAKHCFKBGFACEPOOBHMHEGFNHFJPOCKAJNF.LookAndFeel);
+      string skinName = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "skin", "");
+      this.defaultLookAndFeel1.LookAndFeel.SetSkinStyle(skinName);
+      this.UpdateSkins(this.repositoryItemComboBox1, this.defaultLookAndFeel1.LookAndFeel);
 
       this.Icon = this._workspace.ProgramIcon;
-      this.HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Stop();
+      this.timer2.Stop();
 
       #endregion
 
-      this.IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO = new Utilities(this._workspace);
-      this.TheDockManager.ActiveChildChanged += new DockPanelEventHandler(this.TheDockManager_ActiveChildChanged);
+      this.ob = new Utilities(this._workspace);
+      this.TheDockManager.ActiveChildChanged += new DockPanelEventHandler(this.dockManager1_DockPanelEvent);
 
       this.TheBarManager.AllowCustomization = false;
-      this.BNEMBGEAOHGONHONDDJHFLAEKIHPKHAABGAJ.Visibility = BarItemVisibility.Never;
-      this.TheBarManager.ShortcutItemClick += new ShortcutItemClickEventHandler(this.TheBarManager_ShortcutItemClick);
-      this.OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI = new frmCheckForUpdates(this._workspace);
+      this.barLinkContainerItem2.Visibility = BarItemVisibility.Never;
+      this.TheBarManager.ShortcutItemClick += new ShortcutItemClickEventHandler(this.m_mActions_DynamicActionEvents);
+      this._frmCheckForUpdates = new frmCheckForUpdates(this._workspace);
 
       this._workspace.DrawingManager.Clear();
       this.TheTabManager.ClosePageButtonShowMode = ClosePageButtonShowMode.InActiveTabPageHeader;
       this._workspace.DrawingManager.Refresh();
 
-      this.InitializeLayout();
+      this.InitializePanelDocking();
       // Layout stays suspended until ResumeLayout below, so the controls initialised in between do
       // not relayout one by one.
       this.SuspendLayout();
 
       this.TheProjectExplorer.InitControl(this._workspace);
-      this.GLDNDLJOPBCDEODFMMOKALLNBIMIGMOJLCGL.InitControl(this._workspace);
+      this.ucDrawCables1.InitControl(this._workspace);
 
       #region Plugins
 
@@ -74,44 +74,44 @@ namespace AldaVio
       // Each toolbar's current visibility is recorded before it is hidden. A bar already in the
       // dictionary has its entry overwritten rather than added again, since Add would throw on a
       // duplicate key.
-      foreach (Bar bar in this.GIIEOBPFDGPBPEDDEPABOHMLHPABAIPEIFLM)
+      foreach (Bar bar in this._viewBars)
       {
-        if (this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO.ContainsKey(bar))
+        if (this.visibleBars.ContainsKey(bar))
         {
-          this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO[bar] = bar.Visible;
+          this.visibleBars[bar] = bar.Visible;
         }
         else
         {
-          this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO.Add(bar, bar.Visible);
+          this.visibleBars.Add(bar, bar.Visible);
         }
         bar.Visible = false;
       }
 
       // Same record-then-hide step for the second group of bars, sharing one dictionary with the
       // first.
-      foreach (Bar bar in this.FHJCAKLBOOPKKAHDMKHPPNCJBBOCNAGIGCDF)
+      foreach (Bar bar in this._modifyBars)
       {
-        if (this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO.ContainsKey(bar))
+        if (this.visibleBars.ContainsKey(bar))
         {
-          this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO[bar] = bar.Visible;
+          this.visibleBars[bar] = bar.Visible;
         }
         else
         {
-          this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO.Add(bar, bar.Visible);
+          this.visibleBars.Add(bar, bar.Visible);
         }
         bar.Visible = false;
       }
 
       // Same record-then-hide step for the third group of bars.
-      foreach (Bar bar in this.PDNNJPKDNJOMJAEGFJJAIHAHIIMNLECLHCHJ)
+      foreach (Bar bar in this._drawBars)
       {
-        if (this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO.ContainsKey(bar))
+        if (this.visibleBars.ContainsKey(bar))
         {
-          this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO[bar] = bar.Visible;
+          this.visibleBars[bar] = bar.Visible;
         }
         else
         {
-          this.LCDAOJFBLGHGEJPDBDLPPHPPKLNLBINPDPJO.Add(bar, bar.Visible);
+          this.visibleBars.Add(bar, bar.Visible);
         }
         bar.Visible = false;
       }
@@ -125,7 +125,7 @@ namespace AldaVio
       #region Open the file passed on the command line
 
       // Set to true only when the command-line file matched one of the handled extensions.
-      this.ILBGBBFAEIGDMPHNIBKPOELBDHFJNEIIOJLO = false;
+      this._openedFromCommandLine = false;
       if (this._workspace.CommandLineArgs.Length > 0)
       {
         // The extension test runs on a lower-cased copy so ".WPP" and ".wpp" match alike, but the
@@ -141,17 +141,17 @@ namespace AldaVio
             fileName.EndsWith(".xl"))
         {
           Commands.OpenFile(this._workspace, this._workspace.CommandLineArgs[0], false);
-          this.ILBGBBFAEIGDMPHNIBKPOELBDHFJNEIIOJLO = true;
+          this._openedFromCommandLine = true;
         }
         else if (fileName.EndsWith(".wcp"))
         {
           Commands.OpenProject(this._workspace, this._workspace.CommandLineArgs[0]);
-          this.ILBGBBFAEIGDMPHNIBKPOELBDHFJNEIIOJLO = true;
+          this._openedFromCommandLine = true;
         }
         else if (fileName.EndsWith(".xls"))
         {
           Commands.ImportSpreadsheet(this._workspace, this._workspace.CommandLineArgs[0]);
-          this.ILBGBBFAEIGDMPHNIBKPOELBDHFJNEIIOJLO = true;
+          this._openedFromCommandLine = true;
         }
       }
 
@@ -159,43 +159,43 @@ namespace AldaVio
 
       #region Trial timer
 
-      this.APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD = (string)ApplicationSettings.ReadSetting(SettingsPaths.Application, "General", "StartTime");
+      this._autoSaveTime = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "StartTime", "");
       // A StartTime setting of exactly "Yes" (case-sensitive) stops the trial timer and shows the
       // fixed caption instead of starting a countdown.
-      if (this.APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD == "Yes")
+      if (this._autoSaveTime == "Yes")
       {
-        this.HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Stop();
-        this.HGHDJNAEIMDIJOMKFPIFECGCPAKCOELOJDBI.Caption = this.CNEANHHOJOIPNGOIGHNGPAMGPGPPLNBCPMPA;
+        this.timer2.Stop();
+        this.barStaticItem2.Caption = this._autoSaveOffCaption;
       }
       else
       {
         // The stored value is passed to ConvertSetTime with a leading "0" added, so a stored "12"
         // is converted as "012"; the trial timer is started only on this path.
-        this.APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD = string.Concat("0", this.APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD);
-        this.StartTime = this.ConvertSetTime(this.APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD);
-        this.HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Start();
+        this._autoSaveTime = string.Concat("0", this._autoSaveTime);
+        this.StartTime = this.ConvertSetTime(this._autoSaveTime);
+        this.timer2.Start();
       }
 
       #endregion
 
       this.RegisterStockCommandInfosWithMenuItems();
 
-      this.AHNAJGNGKHIIEKLMOCKNPGAHEGGFELILICIA.LoadLayout(this.GetProjectExplorerLayout());
+      this.ucProjectExplorer1.LoadLayout(this.GetProjectExplorerLayout());
       this.CommandLine.InitCommandLine();
 
       this.WindowState = FormWindowState.Maximized;
       this.CommandLine.Visible = true;
-      this.COLGBBMOJBJIMAMHDIMOEJHENNGNMOHLICIM.Visible = true;
+      this.dockPanel3.Visible = true;
       // The layout is resumed without an immediate pass; PerformLayout runs after the bar layout
       // is restored.
       this.ResumeLayout(false);
 
       // These calls, then RestoreBarLayout, then EndInit, run in this order after layout resumes.
-      this.FKJECFAMMCLOGLMNFIMCFGDNJOPAACHNCPGP.ForceInitialize();
-      this.FKJECFAMMCLOGLMNFIMCFGDNJOPAACHNCPGP.ForceLinkCreate();
-      this.RestoreBarLayout();
+      this.barManager1.ForceInitialize();
+      this.barManager1.ForceLinkCreate();
+      this.CreateToolbars();
       this.PerformLayout();
-      this.FKJECFAMMCLOGLMNFIMCFGDNJOPAACHNCPGP.EndInit();
+      this.barManager1.EndInit();
       this._workspace.DrawingManager.Initialize();
 
       // The dialog appears only when no project is open after the command-line handling above.
@@ -205,8 +205,8 @@ namespace AldaVio
         form.ShowDialog();
       }
 
-      this.AKKDJCNJMBKKLHGDBCHPKIFMHFBCPFGJGNPE.RunWorkerAsync();
-      this.NKBHKBPPOICMAOEJBNOHAHEELFPHFKFEFBPM.ActivePanel = this.NKBHKBPPOICMAOEJBNOHAHEELFPHFKFEFBPM.Panels["dpProjectExplorer"];
+      this.backgroundWorker1.RunWorkerAsync();
+      this.dockManager1.ActivePanel = this.dockManager1.Panels["dpProjectExplorer"];
 
       #region Help
 
@@ -215,7 +215,7 @@ namespace AldaVio
       string helpFile = Path.Combine(this._workspace.GetApplicationPath(), "documentation");
       if (File.Exists(helpFile))
       {
-        this.INJIODDFJEENJHJMNJGDACGBHLKDFFJNJHBH.HelpNamespace = helpFile;
+        this.helpProvider1.HelpNamespace = helpFile;
       }
 
       #endregion
@@ -225,26 +225,26 @@ namespace AldaVio
       // Both simulation buttons are created on the bar manager and wired to their handlers here.
       BarButtonItem showSimulationItem = new BarButtonItem(this.TheBarManager, AldaVio.Translation.xlate.TR("Show drawing simulation..."));
       showSimulationItem.Name = "ACTION_ShowSimulation";
-      showSimulationItem.ItemClick += new ItemClickEventHandler(this.ShowSimulation_ItemClick);
+      showSimulationItem.ItemClick += new ItemClickEventHandler(this.barItemClickHandler);
 
       BarButtonItem demoSimulationItem = new BarButtonItem(this.TheBarManager, AldaVio.Translation.xlate.TR("Demonstration Drawing"));
       demoSimulationItem.Name = "ACTION_DemoSimulation";
-      demoSimulationItem.ItemClick += new ItemClickEventHandler(this.DemoSimulation_ItemClick);
+      demoSimulationItem.ItemClick += new ItemClickEventHandler(this.barItemClickHandler);
 
       #endregion
 
-      this.TheBarManager.ShowToolbarsContextMenu += new ShowToolbarsContextMenuEventHandler(this.TheBarManager_ShowToolbarsContextMenu);
-      this.GLDNDLJOPBCDEODFMMOKALLNBIMIGMOJLCGL.SettingsChanged();
-      this.DHMHDFAGFIPMMCONOBFKDOOHDPCMJMPKIAAH.Caption = "&About";
-      this.HBJKEDLIJNHEODLDKGHPCMDIECLEOLCODGCL.Visibility = BarItemVisibility.Never;
+      this.TheBarManager.ShowToolbarsContextMenu += new ShowToolbarsContextMenuEventHandler(this.barManager1_ShowToolbarsContextMenu);
+      this.ucDrawCables1.SettingsChanged();
+      this.barButtonItem27.Caption = "&About";
+      this.barLinkContainerItem1.Visibility = BarItemVisibility.Never;
 
       // Runs after the form is fully set up, so listeners see the finished main window.
       this._workspace.OnMainFormLoaded(null);
       this.CommandLine.Focus();
 
       // Set at the very end of loading, after every earlier step has completed.
-      this.EEABJEMGCEKHIOBADMGCDOEDNBNJEAPGMDEA = true;
-      this.FOEDNFCMEPBNKHOMCLFMPKDLCOAKPLNIDFLL.Enabled = true;
+      this._initialized = true;
+      this.timer4.Enabled = true;
     }
   }
 }

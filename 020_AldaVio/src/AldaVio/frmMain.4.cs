@@ -28,7 +28,7 @@ namespace AldaVio
         {
             // Re-entry guard: when the form is already opening, start-up must not run a second
             // time.
-            if (m_bOpening)
+            if (isBusy)
             {
                 return;
             }
@@ -38,7 +38,7 @@ namespace AldaVio
             string showLastOpenedProject = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "ShowLastOpenedProject", false.ToString());
             if (bool.TryParse(showLastOpenedProject, out bSettingValue) && bSettingValue)
             {
-                m_Workspace.SetVectorDrawUI(true);
+                _workspace.SetVectorDrawUI(true);
             }
             Application.DoEvents();
 
@@ -48,7 +48,7 @@ namespace AldaVio
                 string lastOpenedProject = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "LastOpenedProject", string.Empty);
                 if (!string.IsNullOrEmpty(lastOpenedProject) && File.Exists(lastOpenedProject))
                 {
-                    m_Workspace.LoadAldaVioProject(lastOpenedProject);
+                    _workspace.LoadAldaVioProject(lastOpenedProject);
                 }
                 InitializeProjectUI();
 
@@ -59,7 +59,7 @@ namespace AldaVio
                 // and painting.
                 timer1.Interval = 5000;
                 timer1.Enabled = true;
-                m_Workspace.MainControl.Refresh();
+                _workspace.MainControl.Refresh();
             }
 
             // run the setup wizard until it has been completed once
@@ -69,7 +69,7 @@ namespace AldaVio
             // setting parses as true.
             if (bool.TryParse(setupCompleted, out bSetupCompleted) == false || bSetupCompleted == false)
             {
-                frmAppSetupWiz setupWizard = new frmAppSetupWiz(m_Workspace);
+                frmAppSetupWiz setupWizard = new frmAppSetupWiz(_workspace);
                 setupWizard.ShowDialog();
             }
 
@@ -86,46 +86,46 @@ namespace AldaVio
             {
                 return;
             }
-            frmStartUp1 = new frmStartUp(m_Workspace);
+            frmStartUp1 = new frmStartUp(_workspace);
             frmStartUp1.MdiParent = this;
             frmStartUp1.Show();
             // The toolbar list item stays disabled whenever start-up returns early, before the
             // start page is shown.
-            m_BarCheckItemToolbarList.Enabled = true;
+            barToolbarsListItem1.Enabled = true;
         }
 
         private void frmMain_KeyDown(object sender, KeyEventArgs e)
         {
             // Hotkeys act only on an active drawing; without one every key is ignored.
-            if (Commands.IsActiveDrawing(m_Workspace, false) == false)
+            if (Commands.IsActiveDrawing(_workspace, false) == false)
             {
                 return;
             }
             switch(e.KeyCode)
             {
                 case Keys.F8:
-                    m_Workspace.DocActiveDrawing.OrthoMode = ! m_Workspace.DocActiveDrawing.OrthoMode;
+                    _workspace.DocActiveDrawing.OrthoMode = ! _workspace.DocActiveDrawing.OrthoMode;
                     e.Handled = true;
                     break;
                 // osnap
                 case Keys.F7:
-                    m_Workspace.DocActiveDrawing.OsnapModeStatus = !m_Workspace.DocActiveDrawing.OsnapModeStatus;
+                    _workspace.DocActiveDrawing.OsnapModeStatus = !_workspace.DocActiveDrawing.OsnapModeStatus;
                     e.Handled = true;
                     break;
                 // toggle paper and model area lock
                 case Keys.F3:
                     // Assumes the viewer of the active drawing is a frmDraw; any other viewer type
                     // makes this cast throw.
-                    frmDraw FormDraw = (frmDraw)m_Workspace.DocActiveDrawing.getViewer();
+                    frmDraw FormDraw = (frmDraw)_workspace.DocActiveDrawing.getViewer();
                     FormDraw.ToggleModelPaperLock();
                     // F3 leaves e.Handled unset, unlike the other hotkeys.
                     break;
                 case Keys.F9: // snap mode or snap to angle
-                    m_Workspace.DocActiveDrawing.SnapMode.SnapMode = !m_Workspace.DocActiveDrawing.SnapMode.SnapMode;
+                    _workspace.DocActiveDrawing.SnapMode.SnapMode = !_workspace.DocActiveDrawing.SnapMode.SnapMode;
                     e.Handled = true;
                     break;
                 case Keys.F10: // grid mode
-                     m_Workspace.DocActiveDrawing.GridMode = !m_Workspace.DocActiveDrawing.GridMode;
+                     _workspace.DocActiveDrawing.GridMode = !_workspace.DocActiveDrawing.GridMode;
                     e.Handled = true;
                     break;
             } // switch
@@ -187,8 +187,8 @@ namespace AldaVio
             {
                 dockManager1.RestoreLayoutFromXml(layoutFilename);
             }
-            m_ToolbarTopLevelItemList.Clear();
-            m_dictBarVisibility.Clear();
+            _toolbarBars.Clear();
+            visibleBars.Clear();
 
             // BeginUpdate must pair with the EndUpdate at the end; an exception in between leaves
             // the manager in update mode.
@@ -206,19 +206,19 @@ namespace AldaVio
                 }
                 else
                 {
-                    m_ToolbarTopLevelItemList.Add(bar);
+                    _toolbarBars.Add(bar);
                     bar.ItemLinks.Clear();
                 }
             }
-            m_Workspace.MainControl.Refresh();
+            _workspace.MainControl.Refresh();
             Application.DoEvents();
 
             // remember visibility and hide the other top level bars
-            foreach (Bar bar in m_ToolbarTopLevelItemList)
+            foreach (Bar bar in _toolbarBars)
             {
                 // Add throws on a duplicate key, which is why the dictionary is cleared before
                 // each rebuild.
-                m_dictBarVisibility.Add(bar, bar.Visible);
+                visibleBars.Add(bar, bar.Visible);
                 bar.Visible = false;
                 // Hidden is cleared so the bar can still be offered in the toolbar list while it
                 // is invisible.

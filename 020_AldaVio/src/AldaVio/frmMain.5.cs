@@ -28,8 +28,8 @@ namespace AldaVio
             
             
             //start by going through the first set of docking panels
-            BarSubItem viewSub = (BarSubItem)this.FKJECFAMMCLOGLMNFIMCFGDNJOPAACHNCPGP.Items["barSubItemView"];
-            foreach (DockPanel panel in NKBHKBPPOICMAOEJBNOHAHEELFPHFKFEFBPM.RootPanels)
+            BarSubItem viewSub = (BarSubItem)this.barManager1.Items["barSubItemView"];
+            foreach (DockPanel panel in dockManager1.RootPanels)
             {
                 // The comparison is case-insensitive, so "documents" or "DOCUMENTS" is skipped as
                 // well.
@@ -51,7 +51,7 @@ namespace AldaVio
                             {
                                 hasPanelMenuItem = true;
                                 //store a reference to the check item
-                                JKNPAILBOFFEPJCNJOFGDNNMEDFNDNLCAIIO.Add(link as BarCheckItem);
+                                _menuDockPanelCheckItems.Add(link as BarCheckItem);
                                 // If this method runs more than once, the handler is attached
                                 // again each time and runs once per attachment on every click.
                                 link.ItemClick += new ItemClickEventHandler(menuClickHandler);
@@ -62,23 +62,23 @@ namespace AldaVio
                     if (!hasPanelMenuItem)
                     {
                         //item is not in the view menu already so add it
-                        BarCheckItem checkItem = new BarCheckItem(this.FKJECFAMMCLOGLMNFIMCFGDNJOPAACHNCPGP, panel.Visibility == DockVisibility.Visible);
+                        BarCheckItem checkItem = new BarCheckItem(this.barManager1, panel.Visibility == DockVisibility.Visible);
                         checkItem.Tag = panel;
                         checkItem.Caption = panel.Text;
-                        JKNPAILBOFFEPJCNJOFGDNNMEDFNDNLCAIIO.Add(checkItem);
+                        _menuDockPanelCheckItems.Add(checkItem);
                         viewSub.ItemLinks.Add(checkItem);
                         checkItem.ItemClick += new ItemClickEventHandler(menuClickHandler);
                     }
                 }
             }
             //add new menu item to "view" menu to show/hide command line
-            DPMGHOKKDBNJFJEEGLKEHDIGDKJIDGKJKMFM = new BarCheckItem(this.FKJECFAMMCLOGLMNFIMCFGDNJOPAACHNCPGP, this.CommandLine.Visible);
-            DPMGHOKKDBNJFJEEGLKEHDIGDKJIDGKJKMFM.Tag = this.CommandLine;
-            DPMGHOKKDBNJFJEEGLKEHDIGDKJIDGKJKMFM.Caption = xlate.TR("Command Line");
-            JKNPAILBOFFEPJCNJOFGDNNMEDFNDNLCAIIO.Add(DPMGHOKKDBNJFJEEGLKEHDIGDKJIDGKJKMFM);
-            viewSub.ItemLinks.Add(DPMGHOKKDBNJFJEEGLKEHDIGDKJIDGKJKMFM);
+            _menuSelectableCColumnsCheckItem = new BarCheckItem(this.barManager1, this.CommandLine.Visible);
+            _menuSelectableCColumnsCheckItem.Tag = this.CommandLine;
+            _menuSelectableCColumnsCheckItem.Caption = xlate.TR("Command Line");
+            _menuDockPanelCheckItems.Add(_menuSelectableCColumnsCheckItem);
+            viewSub.ItemLinks.Add(_menuSelectableCColumnsCheckItem);
             //add click handler for commandLine menu
-            DPMGHOKKDBNJFJEEGLKEHDIGDKJIDGKJKMFM.ItemClick += new ItemClickEventHandler(menuClickHandler);
+            _menuSelectableCColumnsCheckItem.ItemClick += new ItemClickEventHandler(menuClickHandler);
         }
 
         #region About Item
@@ -111,12 +111,12 @@ namespace AldaVio
                 ucCommandLine panel = (ucCommandLine)item.Tag;
                 if (((BarCheckItem)item).Checked)
                 {
-                    this.COLGBBMOJBJIMAMHDIMOEJHENNGNMOHLICIM.Visible = true;
+                    this.dockPanel3.Visible = true;
                     panel.Visible = true;
                 }
                 else
                 {
-                    this.COLGBBMOJBJIMAMHDIMOEJHENNGNMOHLICIM.Visible = false;
+                    this.dockPanel3.Visible = false;
                     panel.Visible = false;
                 }
             }
@@ -168,11 +168,11 @@ namespace AldaVio
             // "Ready" set on closing.
             if(!string.IsNullOrEmpty(msg))
             {
-                this.GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Caption = msg;
+                this.barStaticItem1.Caption = msg;
             }
             else
             {
-                this.GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Caption = "Ready";                
+                this.barStaticItem1.Caption = "Ready";                
             }            
         }
 
@@ -216,24 +216,24 @@ namespace AldaVio
                     if (item.CheckState == CheckState.Checked && item.Value is IIsDirtySaveAndClose)
                     {
                         IIsDirtySaveAndClose document = (IIsDirtySaveAndClose)item.Value;
-                        this.GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Caption = xlate.TR("Saving ") + document.Title;
+                        this.barStaticItem1.Caption = xlate.TR("Saving ") + document.Title;
                         // Refresh repaints the caption now, because Save runs on the UI thread and
                         // the status bar would otherwise not update until it returns.
-                        this.GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Refresh();
+                        this.barStaticItem1.Refresh();
                         document.Save();
                     }
                 }
             }
 
-            this.HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Stop();
-            this.GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Caption = AldaVio.Translation.xlate.TR("Ready");
-            this.GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Refresh();
+            this.timer2.Stop();
+            this.barStaticItem1.Caption = AldaVio.Translation.xlate.TR("Ready");
+            this.barStaticItem1.Refresh();
 
-            // Without a loaded project the previous LastLoadedProject value is kept as it was.
+            // Without a loaded project the previous LastOpenedProject value is kept as it was.
             if (this._workspace.CurrentProjectLocation != null)
             {
                 string currentProject = System.Convert.ToString(this._workspace.CurrentProjectLocation);
-                SettingsUtilities.SetProjectSetting(SettingsPaths.User, "LastLoadedProject", currentProject);
+                SettingsUtilities.SetProjectSetting(SettingsPaths.User, "LastOpenedProject", currentProject);
             }
 
 
@@ -242,8 +242,8 @@ namespace AldaVio
                 string temp = productName + " - ";
                 // The layout is written to a file named from the product name followed by " - ",
                 // so anything that loads the layout must build the same name.
-                this.NKBHKBPPOICMAOEJBNOHAHEELFPHFKFEFBPM.SaveLayoutToXml(temp);
-                SettingsUtilities.SetProjectSetting(SettingsPaths.User, "skin", this.MCAKHCFKBGFACEPOOBHMHEGFNHFJPOCKAJNF.LookAndFeel.SkinName);
+                this.dockManager1.SaveLayoutToXml(temp);
+                SettingsUtilities.SetProjectSetting(SettingsPaths.User, "skin", this.defaultLookAndFeel1.LookAndFeel.SkinName);
             }
 
             string settingSaveExitBeforeLoseChanges = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "SaveExitBeforeLoseChanges", true.ToString());
@@ -254,8 +254,8 @@ namespace AldaVio
             {
                 if (saveExitBeforeLoseChanges)
                 {
-                    this.GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Caption = xlate.TR(@"Verifying Document(s) are saved");
-                    this.GFOOEIIIGPJLGCEFCAFHKIIKLEMGGDIBHCAH.Refresh();
+                    this.barStaticItem1.Caption = xlate.TR(@"Verifying Document(s) are saved");
+                    this.barStaticItem1.Refresh();
                 }
             }
         }
@@ -266,15 +266,15 @@ namespace AldaVio
             // neither frmDraw nor frmReports.
             if (e.ParentManager.Form is frmDraw)
             {
-                MergeBarMenus(e.ParentManager, PDNNJPKDNJOMJAEGFJJAIHAHIIMNLECLHCHJ);//Main Menus
+                MergeSubMenu(e.ParentManager, _drawBars);//Main Menus
             }
             else if (e.ParentManager.Form is frmReports)
             {
-                MergeBarMenus(e.ParentManager, GIIEOBPFDGPBPEDDEPABOHMLHPABAIPEIFLM);//Main Status Bars
+                MergeSubMenu(e.ParentManager, _viewBars);//Main Status Bars
             }
             else if (e.ChildManager.Form is AldaVio.GridFormBase.GridFormBase)
             {
-                MergeBarMenus(e.ParentManager, FHJCAKLBOOPKKAHDMKHPPNCJBBOCNAGIGCDF);//Main Toolbars
+                MergeSubMenu(e.ParentManager, _modifyBars);//Main Toolbars
             }
         }
 

@@ -27,9 +27,9 @@ namespace AldaVio
         {
             // The proxy manager's bars and links must exist before lookups and Merge calls below,
             // and BeginUpdate defers relayout until EndUpdate at the end.
-            ProxyBarManager.ForceInitialize();
-            ProxyBarManager.ForceLinkCreate();
-            ProxyBarManager.BeginUpdate();
+            barManager1.ForceInitialize();
+            barManager1.ForceLinkCreate();
+            barManager1.BeginUpdate();
 
             DevExpress.XtraBars.Bar destBar;
             foreach (DevExpress.XtraBars.Bar sourceBar in b.Bars)
@@ -46,7 +46,7 @@ namespace AldaVio
                 destBar = null;
 
                 // Match is case-insensitive, so a child bar "Edit" merges into a proxy bar "EDIT".
-                foreach (DevExpress.XtraBars.Bar b1 in ProxyBarManager.Bars)
+                foreach (DevExpress.XtraBars.Bar b1 in barManager1.Bars)
                 {
                     if (b1.BarName.ToLower() == sourceBar.BarName.ToLower())
                     {
@@ -60,7 +60,7 @@ namespace AldaVio
                     // A new proxy bar copies the child bar's docking layout so it first appears
                     // where the child placed it. ApplyDockRowCol must follow DockRow and DockCol
                     // to take effect.
-                    destBar = new DevExpress.XtraBars.Bar(ProxyBarManager, sourceBar.BarName);
+                    destBar = new DevExpress.XtraBars.Bar(barManager1, sourceBar.BarName);
 
                     destBar.Text = sourceBar.Text;
                     destBar.Offset = sourceBar.Offset;
@@ -83,19 +83,19 @@ namespace AldaVio
                 {
                     // A bar that was set aside as unmerged is taken back into the working list
                     // exactly once and dropped from the unmerged set.
-                    if (UnmergedProxyBars.Contains(destBar))
+                    if (_projectBars.Contains(destBar))
                     {
                         if (!proxyBarsToWorkWith.Contains(destBar))
                             proxyBarsToWorkWith.Add(destBar);
-                        UnmergedProxyBars.Remove(destBar);
+                        _projectBars.Remove(destBar);
                     }
 
                 }
 
                 // The first visibility seen for a proxy bar is remembered. Merging can change
                 // Visible, so the saved value is restored below.
-                if (!BarVisible.ContainsKey(destBar))
-                    BarVisible.Add(destBar, destBar.Visible);
+                if (!visibleBars.ContainsKey(destBar))
+                    visibleBars.Add(destBar, destBar.Visible);
 
                 destBar.Merge(sourceBar);
 
@@ -106,16 +106,16 @@ namespace AldaVio
                 // also registers a bar that was found but not yet tracked.
                 if (proxyBarsToWorkWith.Contains(destBar))
                 {
-                    if (BarVisible.ContainsKey(destBar))
-                        destBar.Visible = BarVisible[destBar];
+                    if (visibleBars.ContainsKey(destBar))
+                        destBar.Visible = visibleBars[destBar];
                     destBar.OptionsBar.Hidden = false;
                 }
                 else
                 {
                     proxyBarsToWorkWith.Add(destBar);
 
-                    if (BarVisible.ContainsKey(destBar))
-                        destBar.Visible = BarVisible[destBar];
+                    if (visibleBars.ContainsKey(destBar))
+                        destBar.Visible = visibleBars[destBar];
                     destBar.OptionsBar.Hidden = false;
                 }
 
@@ -125,11 +125,11 @@ namespace AldaVio
             // an earlier one.
             foreach (var bar in proxyBarsToWorkWith)
             {
-                if (BarVisible.ContainsKey(bar))
-                    bar.Visible = BarVisible[bar];
+                if (visibleBars.ContainsKey(bar))
+                    bar.Visible = visibleBars[bar];
             }
 
-            ProxyBarManager.EndUpdate();
+            barManager1.EndUpdate();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -146,21 +146,21 @@ namespace AldaVio
             {
                 // The indexer lookup can return null when the child has a bar with no proxy
                 // counterpart, such as MENU or STANDARD that were never merged.
-                destBar = ProxyBarManager.Bars[sourceBar.BarName];
+                destBar = barManager1.Bars[sourceBar.BarName];
                 if (destBar != null)
                     destBar.UnMerge();
                 sourceBar.Visible = true;
             }
 
-            if (ProxyBarsToWorkWith != null)
+            if (_customBars != null)
             {
-                foreach (DevExpress.XtraBars.Bar bar in ProxyBarsToWorkWith)
+                foreach (DevExpress.XtraBars.Bar bar in _customBars)
                 {
                     bar.UnMerge();
-                    if (!BarVisible.ContainsKey(bar))
-                        BarVisible.Add(bar, bar.Visible);
+                    if (!visibleBars.ContainsKey(bar))
+                        visibleBars.Add(bar, bar.Visible);
                     else
-                        BarVisible[bar] = bar.Visible;
+                        visibleBars[bar] = bar.Visible;
                     bar.Visible = false;
                 }
             }
@@ -186,24 +186,24 @@ namespace AldaVio
                 if (CI == null)
                     return;
 
-                // A command with no data is queued on DrawingData.Commands. A command with data
-                // goes through CommandRouter, and its Data must be an object[] or the cast throws.
-                if (CI.Data == null)
+                // A command with no arguments goes through the bare CommandInfo router. A command
+                // with arguments goes through CommandRouter with them, and its Args must be an object[].
+                if (CI.Args == null)
                 {
-                    DrawingData.Commands.Add(e.Item.Tag as CommandInfo);
+                    _workspace.Commands.CommandRouter(e.Item.Tag as CommandInfo);
                     return;
                 }
 
-                object[] data = (object[])CI.Data;
+                object[] data = (object[])CI.Args;
 
-                ((Commands)DrawingData.Commands).CommandRouter(CI, data);
+                ((Commands)_workspace.Commands).CommandRouter(CI, data);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void repositoryItemComboBoxSkins_Modified(object sender, System.EventArgs e)
         {
-            defaultLookAndFeel1.LookAndFeel.SetSkinStyle((string)SkinPicker.EditValue);
+            defaultLookAndFeel1.LookAndFeel.SetSkinStyle((string)barEditItem1.EditValue);
         }
 
 
@@ -213,7 +213,7 @@ namespace AldaVio
             foreach (SkinContainer skin in SkinManager.Default.Skins)
                 repoSkinCombo.Items.Add(skin.SkinName);
 
-            SkinPicker.EditValue = lf.SkinName;
+            barEditItem1.EditValue = lf.SkinName;
         }
 
 
@@ -225,7 +225,7 @@ namespace AldaVio
 
             if (mngr.SelectedPage == null)
             {
-                DrawingData.ActiveDrawing = null;
+                _workspace.ActiveDrawing = null;
                 CommandLine.ResetInput(true);
                 return;
             }
@@ -236,26 +236,26 @@ namespace AldaVio
             {
                 frmDraw frm = (frmDraw)mngr.SelectedPage.MdiChild;
 
-                DrawingData.ActiveDrawing = (vdDocument)frm.vdScrollableControl1.BaseControl.ActiveDocument;
-                DrawingData.ActiveFileName = Path.GetFileName(frm.vdScrollableControl1.BaseControl.ActiveDocument.FileName);
+                _workspace.ActiveDrawing = (vdDocument)frm.vdScrollableControl1.BaseControl.ActiveDocument;
+                _workspace.ActiveFileName = Path.GetFileName(frm.vdScrollableControl1.BaseControl.ActiveDocument.FileName);
 
                 SetDrawingToolsState(DrawingToolsState.Enabled);
 
                 // The load timer starts only on the first drawing ever activated, not on later tab
                 // switches.
-                if (!FirstDrawingActivated)
+                if (!_firstDrawingActivated)
                 {
-                    FirstDrawingActivated = true;
-                    StartTime = this.ConvertSetTime(TimesetFromClickToView);
-                    drawingLoadTimer.Start();
+                    _firstDrawingActivated = true;
+                    StartTime = this.ConvertSetTime(_autoSaveTime);
+                    timer2.Start();
                 }
 
-                ProxyBarsToWorkWith = DrawingProxyBars;
+                _customBars = _drawBars;
                 return;
             }
 
-            DrawingData.ActiveDrawing = null;
-            DrawingData.ActiveFileName = null;
+            _workspace.ActiveDrawing = null;
+            _workspace.ActiveFileName = null;
             CommandLine.UpdatePictureBox(true);
 
             // The lowered name is compared to SpecialFormName, so this matches only if
@@ -263,20 +263,20 @@ namespace AldaVio
             if (mngr.SelectedPage.MdiChild.Name.ToLower() == SpecialFormName)
             {
                 CommandLine.ResetInput(true);
-                ProxyBarsToWorkWith = SpecialFormProxyBars;
+                _customBars = _viewBars;
                 return;
             }
 
             if (mngr.SelectedPage.MdiChild is AldaVio.GridFormBase.GridFormBase)
             {
-                ProxyBarsToWorkWith = GridProxyBars;
+                _customBars = _modifyBars;
                 return;
             }
 
             // Any other child disables the drawing tools and clears the working set, so the next
             // unmerge hides no proxy bars.
             SetDrawingToolsState(DrawingToolsState.Disabled);
-            ProxyBarsToWorkWith = null;
+            _customBars = null;
 
         }
 
@@ -307,7 +307,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void barMenuButtonItem8_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            frmRatsNest frm = new frmRatsNest(DrawingData);
+            frmRatsNest frm = new frmRatsNest(_workspace);
             frm.ShowDialog();
         }
 
@@ -315,7 +315,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dockPanelTest_VisibilityChanged(object sender, DevExpress.XtraBars.Docking.VisibilityChangedEventArgs e)
         {
-            this.setDockPanelVisibility();
+            this.UpdatePanelButtons();
         }
 
 
@@ -328,7 +328,7 @@ namespace AldaVio
                 return;
 
             // A string tag marks a menu entry with no panel. A checked item shows its panel; an
-            // unchecked one calls SetPanelVisibility with Visible.
+            // unchecked one sets its visibility to Visible.
             if (!(mnu.Tag is string))
             {
                 DockPanel dp = (DockPanel)mnu.Tag;
@@ -337,7 +337,7 @@ namespace AldaVio
                 else if (mnu.Checked)
                     dp.Show();
                 else
-                    SetPanelVisibility(dp, DevExpress.XtraBars.Docking.DockVisibility.Visible);
+                    dp.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Visible;
             }
 
         }
@@ -360,18 +360,18 @@ namespace AldaVio
             if (fb.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
                 return;
 
-            DrawingData.OpenProjectLocator(fb.FileName);
+            _workspace.OpenProjectLocator(fb.FileName);
 
             // A project opens only when the locator loaded one.
-            if (DrawingData.CurrProject != null)
+            if (_workspace.CurrProject != null)
             {
-                InitializeProject(((AldaVio.ProjectFileFunctions.ProjectLocatorFile)DrawingData.CurrProject).ProjectName, Path.Combine(((AldaVio.ProjectFileFunctions.ProjectLocatorFile)DrawingData.CurrProject).ProjectPath, ((AldaVio.ProjectFileFunctions.ProjectLocatorFile)DrawingData.CurrProject).RootFileName));
+                InitializeProject(((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrProject).ProjectName, Path.Combine(((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrProject).ProjectPath, ((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrProject).RootFileName));
             }
 
-            ProjectManagerPanel.LoadProjectList(GetProjectList());
+            ucProjectExplorer1.LoadProjectList(GetProjectList());
 
             // CurrProject is read here even when it is null, so a failed open throws at this line.
-            ProjectManagerPanel.imcboCurrProj.EditValue = ((AldaVio.ProjectFileFunctions.ProjectLocatorFile)DrawingData.CurrProject).FullName;
+            ucProjectExplorer1.imcboCurrProj.EditValue = ((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrProject).FullName;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -379,8 +379,8 @@ namespace AldaVio
         {
             // The combo selection is cleared before the panel closes the project, so the combo no
             // longer names the closing project.
-            ProjectManagerPanel.imcboCurrProj.EditValue = null;
-            ProjectManagerPanel.CloseCurrentProject(showWarnings);
+            ucProjectExplorer1.imcboCurrProj.EditValue = null;
+            ucProjectExplorer1.CloseCurrentProject(showWarnings);
 
 
         }

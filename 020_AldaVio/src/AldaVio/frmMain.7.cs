@@ -25,7 +25,7 @@ namespace AldaVio
             for (int i = 0; i <= 5; i++)
             {
                 fileNames[i] = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "MRU" + i.ToString(), "");
-                items[i] = new MRUItem(fileNames[i]);
+                items[i] = new MRUItem(fileNames[i], null);
             }
 
             return items;
@@ -54,7 +54,7 @@ namespace AldaVio
                 if (string.IsNullOrEmpty(fileNames[i]))
                     continue;
 
-                items.Enqueue(new MRUItem(fileNames[i]));
+                items.Enqueue(new MRUItem(fileNames[i], null));
             }
 
             MRUItem newItem = new MRUItem(fileName, caption);
@@ -112,7 +112,7 @@ namespace AldaVio
             // configured interval.
             StartTime -= 1;
 
-            HGHDJNAEIMDIJOMKFPIFECGCPAKCOELOJDBI.Caption = CDKBPNNOGDFEBNPPGHMOJLEMENDHOKJJDGLE + ConvertToTime(StartTime);
+            barStaticItem2.Caption = _autoSaveCaption + ConvertToTime(StartTime);
 
             // The check is for exact equality, so the count must start above zero. A start of zero
             // or less would count down without ever triggering a save.
@@ -121,33 +121,33 @@ namespace AldaVio
 
             // The timer is stopped during the save so that no tick can run in the middle of
             // AutoSaveAll.
-            HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Stop();
+            timer2.Stop();
             Commands.AutoSaveAll(_workspace);
-            StartTime = ConvertSetTime(APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD);
-            HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Start();
+            StartTime = ConvertSetTime(_autoSaveTime);
+            timer2.Start();
         }
 
         public void SettingsChanged()
         {
-            APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "", "");
+            _autoSaveTime = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "StartTime", "");
 
             // An empty setting switches autosave off. The timer stops and the caption is replaced.
-            if (APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD == "")
+            if (_autoSaveTime == "")
             {
-                HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Stop();
-                HGHDJNAEIMDIJOMKFPIFECGCPAKCOELOJDBI.Caption = CNEANHHOJOIPNGOIGHNGPAMGPGPPLNBCPMPA;
-                HGHDJNAEIMDIJOMKFPIFECGCPAKCOELOJDBI.Refresh();
+                timer2.Stop();
+                barStaticItem2.Caption = _autoSaveOffCaption;
+                barStaticItem2.Refresh();
             }
             else
             {
-                APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD = string.Format("", APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD);
-                StartTime = ConvertSetTime(APKOGGOBKDLIPGOBOLHGFFAENAJLJJKAAFMD);
-                HIPEMBCMNOFJIPJFIDLCFJLILNBFPMDNEMOK.Start();
+                _autoSaveTime = string.Concat("0", _autoSaveTime);
+                StartTime = ConvertSetTime(_autoSaveTime);
+                timer2.Start();
             }
 
             // Falls back to "VS2003" when no layout style has been stored.
-            string layoutStyle = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "UI\\Layout\\LayoutStyle", "VS2003");
-            MCAKHCFKBGFACEPOOBHMHEGFNHFJPOCKAJNF.LookAndFeel.SetSkinStyle(layoutStyle);
+            string layoutStyle = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "skin", "VS2003");
+            defaultLookAndFeel1.LookAndFeel.SetSkinStyle(layoutStyle);
         }
         #endregion
 
@@ -190,24 +190,24 @@ namespace AldaVio
         {
             // Runs on a background worker thread. The result is stored first, and the timer is
             // then enabled through Invoke so that this happens on the UI thread.
-            LOEALJKIGHKABEBLDFPAMMMAJGAJJMIOLEMN = OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI.hasinternet(false);
+            _updateAvailable = _frmCheckForUpdates.hasinternet(false);
             this.Invoke(new MethodInvoker(EnableUpdateAlertTimer));
         }
 
         private void alertControl_AlertClick(object sender, AlertClickEventArgs e)
         {
-            OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI.Show();
+            _frmCheckForUpdates.Show();
         }
 
         private void EnableUpdateAlertTimer()
         {
-            ELOBEPJOCFCGPOGLPAOILKJEAJGNIPKJJFJN.Enabled = true;
+            timer5.Enabled = true;
         }
 
         private void updateAlertTimer_Tick(object sender, EventArgs e)
         {
             // Turned off straight away, so the alert appears only once for each check.
-            ELOBEPJOCFCGPOGLPAOILKJEAJGNIPKJJFJN.Enabled = false;
+            timer5.Enabled = false;
 
             if (this.InvokeRequired)
             {
@@ -220,29 +220,29 @@ namespace AldaVio
 
         private void ShowUpdateAlert()
         {
-            if (!LOEALJKIGHKABEBLDFPAMMMAJGAJJMIOLEMN)
+            if (!_updateAvailable)
                 return;
 
             AlertInfo info = new AlertInfo(xlate.TR(""), xlate.TR(""), Properties.Resources.Update);
 
-            BHCOLCDMCLMFOPAAHLEMAMAIAKOJGLFEOLDF.ShowPinButton = false;
-            BHCOLCDMCLMFOPAAHLEMAMAIAKOJGLFEOLDF.FormLocation = AlertFormLocation.BottomRight;
+            alertControl1.ShowPinButton = false;
+            alertControl1.FormLocation = AlertFormLocation.BottomRight;
             // A handler is attached every time the alert is shown, so repeated calls add repeated
             // handlers.
-            BHCOLCDMCLMFOPAAHLEMAMAIAKOJGLFEOLDF.AlertClick += new AlertClickEventHandler(alertControl_AlertClick);
-            BHCOLCDMCLMFOPAAHLEMAMAIAKOJGLFEOLDF.Show(this, info);
+            alertControl1.AlertClick += new AlertClickEventHandler(alertControl_AlertClick);
+            alertControl1.Show(this, info);
 
             // The version display is refreshed only when that window is already open.
-            if (!OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI.Visible)
+            if (!_frmCheckForUpdates.Visible)
                 return;
 
-            if (OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI.InvokeRequired)
+            if (_frmCheckForUpdates.InvokeRequired)
             {
-                OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI.Invoke(new MethodInvoker(OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI.RefreshVersion));
+                _frmCheckForUpdates.Invoke(new MethodInvoker(_frmCheckForUpdates.RefreshVersion));
                 return;
             }
 
-            OGAFKKOAAMDPKPHHENNBCJCAIHJONIKMJEEI.RefreshVersion();
+            _frmCheckForUpdates.RefreshVersion();
         }
     }
 }

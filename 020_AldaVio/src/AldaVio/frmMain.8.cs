@@ -14,8 +14,8 @@ namespace AldaVio
         {
             // The command line and its container both follow the same toggle, so they never
             // disagree.
-            this.COLGBBMOJBJIMAMHDIMOEJHENNGNMOHLICIM.Visible = this.GGFADNDCCBPCLDCECDIHEHANGAKMOLJKDEGM.Checked;
-            this.CommandLine.Visible = this.GGFADNDCCBPCLDCECDIHEHANGAKMOLJKDEGM.Checked;
+            this.dockPanel3.Visible = this.barCheckItem2.Checked;
+            this.CommandLine.Visible = this.barCheckItem2.Checked;
         }
 
         private void formatCmdLine_ItemClick(object sender, ItemClickEventArgs e)
@@ -34,14 +34,14 @@ namespace AldaVio
                 if (frm is frmStartUp)
                     continue;
 
-                frm.Visible = this.CDBGIPAIDOJHKJNDOKFNGIBBFDBHMOHOOMIK.Checked;
+                frm.Visible = this.barCheckItem1.Checked;
             }
 
-            if (this.CDBGIPAIDOJHKJNDOKFNGIBBFDBHMOHOOMIK.Checked)
+            if (this.barCheckItem1.Checked)
             {
                 // Cascading runs only when showing, so that re-shown documents are laid out again;
                 // hiding leaves the layout untouched.
-                this._workspace.LayoutMdi(MdiLayout.Cascade);
+                this.LayoutMdi(MdiLayout.Cascade);
             }
         }
 
@@ -57,7 +57,7 @@ namespace AldaVio
 
         private void DockPanel_VisibilityChanged(object sender, VisibilityChangedEventArgs e)
         {
-            foreach (var item in this.JKNPAILBOFFEPJCNJOFGDNNMEDFNDNLCAIIO)
+            foreach (var item in this._menuDockPanelCheckItems)
             {
                 // Reference comparison: a button belongs to the panel stored in its Tag, so only
                 // that button follows this panel's visibility.
@@ -75,7 +75,7 @@ namespace AldaVio
         private void tmrMessage_Tick(object sender, EventArgs e)
         {
             // Disabling first makes the timer fire once per message.
-            FOEDNFCMEPBNKHOMCLFMPKDLCOAKPLNIDFLL.Enabled = false;
+            timer4.Enabled = false;
             InvokeShowMessage1();
         }
 
@@ -91,27 +91,27 @@ namespace AldaVio
         {
             // Disabling first makes the timer one-shot, so the caption is reset once per
             // SetPortInfoText call.
-            JIHAAAILOPKHJFMMNNHEDHCMJBACHBPMLIGO.Enabled = false;
-            IFOGNFHFPEMGDCMMGCAGKICLBMFAKMNFGILB.Caption = WinMsg.OBJECTNAME + ObjectTypeString.CommandWindow;
+            timer3.Enabled = false;
+            barStaticItem3.Caption = WinMsg.OBJECTNAME + ObjectTypeString.CommandWindow;
         }
 
         public void SetPortInfoText(string cap, int milliseconds)
         {
-            IFOGNFHFPEMGDCMMGCAGKICLBMFAKMNFGILB.Caption = cap;
-            IFOGNFHFPEMGDCMMGCAGKICLBMFAKMNFGILB.Refresh();
+            barStaticItem3.Caption = cap;
+            barStaticItem3.Refresh();
             // Stopping before resetting the interval restarts the countdown, so each new message
             // gets its full delay rather than the time left over from the previous one.
-            if (JIHAAAILOPKHJFMMNNHEDHCMJBACHBPMLIGO.Enabled)
-                JIHAAAILOPKHJFMMNNHEDHCMJBACHBPMLIGO.Stop();
-            JIHAAAILOPKHJFMMNNHEDHCMJBACHBPMLIGO.Interval = milliseconds;
+            if (timer3.Enabled)
+                timer3.Stop();
+            timer3.Interval = milliseconds;
             // Re-enabling starts a fresh countdown of the given milliseconds; tmrPortInfo_Tick
             // then restores the default caption once.
-            JIHAAAILOPKHJFMMNNHEDHCMJBACHBPMLIGO.Enabled = true;
+            timer3.Enabled = true;
         }
 
         private void mnuIntersection_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ((Commands)this._workspace.CurDrawing).CommandRouter(Resources.cmdIntersectionCommand);
+            this._workspace.Commands.CommandRouter(Resources.cmdIntersectionCommand);
         }
 
         private void mnuStart_ItemClick(object sender, ItemClickEventArgs e)
@@ -121,24 +121,24 @@ namespace AldaVio
 
         private void mnuExit_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ((Commands)this._workspace.CurDrawing).CommandRouter(WinMsg.APP_Exit_NAME );
+            this._workspace.Commands.CommandRouter(WinMsg.APP_Exit_NAME );
         }
 
         private void UpdatePanelButtons()
         {
-            for (int i = 0; i < this.NKBHKBPPOICMAOEJBNOHAHEELFPHFKFEFBPM.Count; i++)
+            for (int i = 0; i < this.dockManager1.Count; i++)
             {
                 // Panels tagged with a string have no toggle button and are skipped, because the
                 // cast below would throw for a string Tag.
-                if (this.NKBHKBPPOICMAOEJBNOHAHEELFPHFKFEFBPM[i].Tag is string)
+                if (this.dockManager1[i].Tag is string)
                     continue;
               
-                var item = (BarCheckItem) this.NKBHKBPPOICMAOEJBNOHAHEELFPHFKFEFBPM[i].Tag;
+                var item = (BarCheckItem) this.dockManager1[i].Tag;
                 // A panel without a Tag has no button to sync.
                 if (item == null)
                     continue;
 
-                item.Checked = (this.NKBHKBPPOICMAOEJBNOHAHEELFPHFKFEFBPM[i].Visibility == DockVisibility.Visible) ? true : false;
+                item.Checked = (this.dockManager1[i].Visibility == DockVisibility.Visible) ? true : false;
             }
         }
 
@@ -151,16 +151,16 @@ namespace AldaVio
             switch (mode)
             {
                 case PanelMode.ShowPanels:
-                    FLKEJNCMILBCFOHIAEJNJCBHCDDFEGNMJJIJ.Visibility = DockVisibility.Visible;
-                    BFMONFCHGBPBPJKNACIIDCFDGJDCAOMHIJOB.Visibility = DockVisibility.Visible;
+                    dockPanel1.Visibility = DockVisibility.Visible;
+                    dockPanel2.Visibility = DockVisibility.Visible;
                     break;
                 case PanelMode.HidePanels:
-                    BFMONFCHGBPBPJKNACIIDCFDGJDCAOMHIJOB.Visibility = DockVisibility.Hidden;
-                    FLKEJNCMILBCFOHIAEJNJCBHCDDFEGNMJJIJ.Visibility = DockVisibility.Hidden;
+                    dockPanel2.Visibility = DockVisibility.Hidden;
+                    dockPanel1.Visibility = DockVisibility.Hidden;
                     break;
                 case PanelMode.HideAll:
-                    BFMONFCHGBPBPJKNACIIDCFDGJDCAOMHIJOB.Visibility = DockVisibility.Hidden;
-                    FLKEJNCMILBCFOHIAEJNJCBHCDDFEGNMJJIJ.Visibility = DockVisibility.Hidden;
+                    dockPanel2.Visibility = DockVisibility.Hidden;
+                    dockPanel1.Visibility = DockVisibility.Hidden;
                     CommandLine.Visible = false;
                     break;
             }
@@ -168,12 +168,12 @@ namespace AldaVio
 
         public void SetMenuState(MenuStates State)
         {
-            for (int i = this.NKBHKBPPOICMAOEJBNOHAHEELFPHFKFEFBPM.Count - 1; i >= 0; i--)
+            for (int i = this.dockManager1.Count - 1; i >= 0; i--)
             {
-                if (this.NKBHKBPPOICMAOEJBNOHAHEELFPHFKFEFBPM[i].Tag is string)
+                if (this.dockManager1[i].Tag is string)
                     continue;
 
-                BarCheckItem item = this.NKBHKBPPOICMAOEJBNOHAHEELFPHFKFEFBPM[i].Tag as BarCheckItem;
+                BarCheckItem item = this.dockManager1[i].Tag as BarCheckItem;
             }
         }
     }

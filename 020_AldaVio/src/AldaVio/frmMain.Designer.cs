@@ -15,70 +15,70 @@ namespace AldaVio
 		{
 			Commands commands = this._workspace.Commands;
 			CommandInfo commandInfo;
-			this.BMPDAMJIIANJNLAMGIJPPFHFBMEONMAIKJMG.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_Back");
-			this.AHEFCAKIPIDEOCLNLBGJJAEDNDLNHAAFCFOD.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_Grab");
-			this.FPAPKKHGMMHKLKGGNODFPJHEJHIEPNBGKECD.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_Pan");
-			this.ECGNHAGCLONJFMDNJMNHLGKHNLEGBEFGGBHI.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_Rotate");
-			this.GEPLMLEOFJGAGJKJAJMJCBPNHIANOFCHOJNE.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Draw_Line2");
-			this.MDHOJPPAJCJHKABEPHHJKMFPIPJBMMCNPPHG.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_3dFromTop");
-			this.IKNBBIDOCDKJAOGBEHDDFJKGJMAACNELLNPC.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_3dFromBottom");
-			this.DHMHDFAGFIPMMCONOBFKDOOHDPCMJMPKIAAH.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_2dLeft");
-			this.FFAHGMFABGEJAOPJJAFHCFJFBHIIEFMDGPLC.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_2dRight");
-			this.OAOKNALGIHFBAKADMALIIDEJPMEIENOLMEEO.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ZoomIn");
-			this.OLEFDPHNHPPNEJHCAKOKHKLOPKMFIPMLIHIC.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ZoomOut");
-			this.IHMNAPPJBAEJEGMBLFNDPOEEJFGHOCFFMOCB.Tag = commands.GetCommandInfoByNameOrShortCut("<unreadable>");
-			this.BIMIMKMDFEEAEJKEGMFPMGJJKFMAENMGMLLG.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_Left");
-			this.GFCMBKCOJGADFJFBONHLIIOFFBGFEGBEFBLM.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_Right");
-			this.JBAHNHOBDJFKONPBMOKBAGNDOOCKCMDAMBGL.Tag = commands.GetCommandInfoByNameOrShortCut("");
-			this.PMJEGJDNCNFLFPIPPCOHBNNGMPELDIIHOCNK.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Projecting_Projection");
-			this.ENBLJCIAMCECAHBAECIBFKPGDELIIMKODMKN.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Projecting_Unprojection");
-			this.MBGOFJJCBFNGGPEDJJDKFNBEMOOMDDNNAAON.Tag = commands.GetCommandInfoByNameOrShortCut("<unreadable>");
-			this.KLOAAMJANAIPLLCKIJJKMELKMFMHEMLPJLII.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_Dim");
-			this.DMLNCIGMAEHBMOPBKCHOAPBONNBDBEHHPFME.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ViewLast");
-			this.POMFKPPJIAPDIOCFJFMMHCLIBEEABFPKPKCO.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Projecting_Projection");
-			this.EEBDFEJONJNKCNODCJJGKIKBHJOKJFMFKFPE.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Projecting_Unprojection");
-			this.ICHAOJAHHDNMCAAIMGMCHJPMAFGJBCENAOAP.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ViewAll_3D");
-			this.OKJOBEFPGKGACMILGLCHKBJCNPNBHMJOENAI.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ViewLast");
-			this.BBBLIBDPLOPOJDHPAFDJKFJBLEPPHJBMIJMJ.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Projecting_Projection");
-			this.NPGLAHEBBLMFPMDAJFDCONADLDMJFBIKNEKB.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Projecting_Unprojection");
-			this.DGGMBBBEHAPKAIDHLDLOOIGPPEIOGEFIHIEC.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Save_InDevice");
-			this.HKPFDJAKIHNPHMOLHAEIHEKKJEOPGKFGPEBE.Tag = commands.GetCommandInfoByNameOrShortCut("");
-			this.OOBKHFJHJPCHPPPJADNINEIECDNPECIALLLK.Tag = commands.GetCommandInfoByNameOrShortCut("");
-			this.BNGHCHOHNLJBECKGKNGKHHHKBCMEPPGJENMG.Tag = commands.GetCommandInfoByNameOrShortCut("");
-			this.KKHONBHLFIEBIAECLODDLIBPNGAFEIJHGCDF.Tag = commands.GetCommandInfoByNameOrShortCut("Workspace_SettingsCenter");
-			this.PLMPFCDGOAGEBGGMLANKIGEJCPNEIECELKKD.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ViewAll_Drawing");
-			this.MHGKDGJPNLOGNGDNPEKCNLPDBCDBGHGLGNGN.Tag = commands.GetCommandInfoByNameOrShortCut("<unreadable>");
-			this.KFNAIHCBAFPMEAEAIBGFJHPHNOCCGEIJHPBC.Tag = commands.GetCommandInfoByNameOrShortCut("<unreadable>");
-			this.MJMGIKKFJMGJDJBKHOBDIFIDINLMHEHMFFNK.Tag = commands.GetCommandInfoByNameOrShortCut("<unreadable>");
-			this.KLKKGGPACMEBEHCAKMNPNNGPAMCCNBEKMALP.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ViewAll_SelectedShape");
-			this.JICIDNPPIILLGIBGDMAEKLCGLNIMOFIMIIBO.Tag = commands.GetCommandInfoByNameOrShortCut("<unreadable>");
-			this.CNJJDPMMCELOPIKALFJFNHCMMBGHGMHAMAEE.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ViewAll_3D");
-			this.PPBPMPMMCJIKPCDPMEKIEAKGKDKMKFPFPAAP.Tag = commands.GetCommandInfoByNameOrShortCut("Workspace_ChangeColorScheme");
-			this.JAAJODIAGOCADAFOBBGOACGGKNKJJMNGDMPP.Tag = commands.GetCommandInfoByNameOrShortCut("<unreadable>");
-			this.AAEJILOIOCJAECPEGCFCDFNDIHBJDNFMGPHN.Tag = commands.GetCommandInfoByNameOrShortCut("<unreadable>");
-			this.JKANDOFIOIJNHMDBDENEMIDHMAOFJPDDMIDP.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_Bottom");
-			this.HGOPMGBCCNDOHEPPCHGIGNNKBKPLOHCFHLHC.Tag = commands.GetCommandInfoByNameOrShortCut("Setting_BasicCenter_File_ExportFileToolBarInfo");
-			this.FFEFHPKFLAPEKPKHOEKPKJDANDKGBAABOGDM.Tag = commands.GetCommandInfoByNameOrShortCut("Setting_File_SendFileToolbar");
-			this.HIDKMIGGNCEPJKLGMDFANDEILJDLCKDBPEOE.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ViewAll");
-			this.CLDBOIHDPHMBJPEAPGKBPJOMDAOOLEEEAIFG.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_Top");
-			this.NLGDMJFIJHLKHHKFDMGDNNFEONKDDGMNDAEA.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_Bottom");
+			this.barButtonItem20.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_Back");
+			this.barButtonItem21.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_Grab");
+			this.barButtonItem22.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_Pan");
+			this.barButtonItem23.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_Rotate");
+			this.barButtonItem24.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Draw_Line2");
+			this.barButtonItem25.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_3dFromTop");
+			this.barButtonItem26.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_3dFromBottom");
+			this.barButtonItem27.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_2dLeft");
+			this.barButtonItem28.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_2dRight");
+			this.barButtonItem29.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ZoomIn");
+			this.barButtonItem30.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ZoomOut");
+			this.barButtonItem31.Tag = commands.GetCommandInfoByNameOrShortCut("<unreadable>");
+			this.barButtonItem32.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_Left");
+			this.barButtonItem33.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_Right");
+			this.barButtonItem34.Tag = commands.GetCommandInfoByNameOrShortCut("");
+			this.barButtonItem35.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Projecting_Projection");
+			this.barButtonItem36.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Projecting_Unprojection");
+			this.barButtonItem37.Tag = commands.GetCommandInfoByNameOrShortCut("<unreadable>");
+			this.barButtonItem38.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_Dim");
+			this.barButtonItem39.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ViewLast");
+			this.barButtonItem40.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Projecting_Projection");
+			this.barButtonItem41.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Projecting_Unprojection");
+			this.barButtonItem42.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ViewAll_3D");
+			this.barButtonItem43.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ViewLast");
+			this.barButtonItem44.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Projecting_Projection");
+			this.barButtonItem45.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Projecting_Unprojection");
+			this.barButtonItem46.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Save_InDevice");
+			this.barButtonItem47.Tag = commands.GetCommandInfoByNameOrShortCut("");
+			this.barButtonItem48.Tag = commands.GetCommandInfoByNameOrShortCut("");
+			this.barButtonItem49.Tag = commands.GetCommandInfoByNameOrShortCut("");
+			this.barButtonItem50.Tag = commands.GetCommandInfoByNameOrShortCut("Workspace_SettingsCenter");
+			this.barButtonItem51.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ViewAll_Drawing");
+			this.barButtonItem52.Tag = commands.GetCommandInfoByNameOrShortCut("<unreadable>");
+			this.barButtonItem53.Tag = commands.GetCommandInfoByNameOrShortCut("<unreadable>");
+			this.barButtonItem54.Tag = commands.GetCommandInfoByNameOrShortCut("<unreadable>");
+			this.barButtonItem55.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ViewAll_SelectedShape");
+			this.barButtonItem56.Tag = commands.GetCommandInfoByNameOrShortCut("<unreadable>");
+			this.barButtonItem57.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ViewAll_3D");
+			this.barButtonItem58.Tag = commands.GetCommandInfoByNameOrShortCut("Workspace_ChangeColorScheme");
+			this.barButtonItem59.Tag = commands.GetCommandInfoByNameOrShortCut("<unreadable>");
+			this.barButtonItem60.Tag = commands.GetCommandInfoByNameOrShortCut("<unreadable>");
+			this.barButtonItem61.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_Bottom");
+			this.barButtonItem62.Tag = commands.GetCommandInfoByNameOrShortCut("Setting_BasicCenter_File_ExportFileToolBarInfo");
+			this.barButtonItem63.Tag = commands.GetCommandInfoByNameOrShortCut("Setting_File_SendFileToolbar");
+			this.barButtonItem64.Tag = commands.GetCommandInfoByNameOrShortCut("Application_Camera_ViewAll");
+			this.barButtonItem65.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_Top");
+			this.barButtonItem66.Tag = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_Bottom");
 			commandInfo = commands.GetCommandInfoByNameOrShortCut("Application_CameraView_Right");
 			commandInfo.Args = new object[]
 			{
 				this._workspace,
 				""
 			};
-			this.GBINFOCGIBIDCHOMBMBHJKKPEJODBFNFALDH.Tag = commandInfo;
+			this.barButtonItem67.Tag = commandInfo;
 			commandInfo = commands.GetCommandInfoByNameOrShortCut("Application_Projecting_Unprojection");
-			this.HKNLBOOPHKBELGBDHILOADGFDJDDNHCBMIDC.Tag = commandInfo;
+			this.barButtonItem68.Tag = commandInfo;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null)
+			if (disposing && this.components != null)
 			{
-				this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -42,7 +42,20 @@ namespace AldaVio
         /// This starts as false, the default for bool, and stays false until something sets it.
         /// Code that must run only once after startup can test it.
         /// </summary>
-        private bool _initialized;
+        internal bool _initialized;
+        private bool _openedFromCommandLine;
+        private bool _updateAvailable;
+        private bool _firstDrawingActivated;
+        private string _autoSaveTime;
+        private string _autoSaveCaption;
+        private string _autoSaveOffCaption;
+        private const string DrawingFormName = "frmDraw";
+        private const string SpecialFormName = "frmreports";
+        private string SetupMenuText = string.Empty;
+        /// <summary>
+        /// Set by the new-project wizard while it may close the main window.
+        /// </summary>
+        internal static bool AllowFormClose;
         private System.Windows.Forms.Timer timer1;
         private string _msiGuid;
         private string _msiPath;
@@ -51,9 +64,9 @@ namespace AldaVio
         private Workspace _workspace;
         private bool _CBCheckFlag;
         /// <summary>
-        /// This instance is created along with the form, so it is never null while the form exists.
+        /// Created in frmMain_Load with the workspace; null before the form loads.
         /// </summary>
-        private Utilities ob = new Utilities();
+        private Utilities ob;
         /// <summary>
         /// Keyed by Bar, so each toolbar can have only one entry. Adding a bar that is already
         /// present with Add throws; the indexer replaces the stored value instead.
@@ -348,6 +361,45 @@ namespace AldaVio
         public DevExpress.XtraTabbedMdi.XtraTabbedMdiManager TheTabManager
         {
             get { return this.TabManager; }
+        }
+
+        public DevExpress.XtraBars.BarStaticItem BarStatus { get { return this.barStaticItem1; } }
+        public DevExpress.XtraBars.BarEditItem BarProgress { get { return this.barEditItem2; } }
+        public DevExpress.XtraBars.BarStaticItem ProjectStatusItem { get { return this.barStaticItem4; } }
+        public DevExpress.XtraBars.BarStaticItem CoordinateStatus { get { return this.lblCoord; } }
+        public DevExpress.XtraBars.BarStaticItem PixelCoordinateItem { get { return this.barStaticItem5; } }
+        public vdPropertyGrid.vdPropertyGrid MainPropGrid { get { return this.vdPropertyGrid1; } }
+
+        /// <summary>
+        /// Turns a stored time into seconds for the countdown: "mm:ss", or whole minutes ("010" is
+        /// ten minutes).
+        /// </summary>
+        internal long ConvertSetTime(string time)
+        {
+            string[] parts = time.Split(':');
+            long seconds = long.Parse(parts[0]) * 60;
+            if (parts.Length > 1) seconds += long.Parse(parts[1]);
+            return seconds;
+        }
+
+        /// <summary>
+        /// The project explorer's layout file, beside the toolbar and docking layouts.
+        /// </summary>
+        private string GetProjectExplorerLayout()
+        {
+            return System.IO.Path.Combine(ApplicationPaths.GetUserAppSettingsFolderPath(AldaVioVersionNumber.NorviLix), "ProjectExplorer.xml");
+        }
+
+        private enum DrawingToolsState { Enabled, Disabled }
+
+        /// <summary>
+        /// Enables or disables the items of the drawing toolbars.
+        /// </summary>
+        private void SetDrawingToolsState(DrawingToolsState state)
+        {
+            foreach (Bar bar in _drawBars)
+                foreach (BarItemLink link in bar.ItemLinks)
+                    link.Item.Enabled = state == DrawingToolsState.Enabled;
         }
 
         #endregion 4. Definitions

@@ -165,7 +165,7 @@ namespace AldaVio
                     setOutputLine(xlate.TR("Finished Project Creation."));
                     // Raised last, so listeners see a project whose database, SysName and cable
                     // number data are already in place.
-                    workspace.OnCurrentProjectChanged(new WCCurrentProjectChangedEventArgs(workspace.CurrentProjectLocation));
+                    workspace.OnCurrentProjectChanged(new WCCurrentProjectChangedEventArgs(workspace.CurrentProjectConnection));
                 }
                 catch (Exception ex)
                 {

@@ -36,13 +36,13 @@ namespace AldaVio
             // An empty paper list leaves the combo contents as they were.
             if (tomr.Count>0)
             {
-                this.JAALFOGPPCDCDMJDBPGAJELHFMCJIMMIBNEK.Properties.Items.Clear();
+                this.cbPaper.Properties.Items.Clear();
                 string sPaper = mprinter.GetPaper();
                 int i = 0;
                 int iSel = 0;
                 foreach (string l in tomr)
                 {
-                    this.JAALFOGPPCDCDMJDBPGAJELHFMCJIMMIBNEK.Properties.Items.Add(l);
+                    this.cbPaper.Properties.Items.Add(l);
                     if (sPaper == l) 
                     {
                         // If a name occurs more than once, the last match wins. If nothing
@@ -54,15 +54,15 @@ namespace AldaVio
                 // With "(A4)" current, the A4 checkbox is ticked and the combo keeps no selection.
                 if (sPaper == "(A4)")
                 {
-                    this.IOJLNCGKOBMLNJMJNAEDCHDNMNNIDHLICHGI.Checked = true;
+                    this.chkA4.Checked = true;
                 }
                 else
                 {
                     // This check lets iSel equal the item count, so it does not catch an index one
                     // past the end. Since iSel only takes loop positions, it stays in range
                     // anyway.
-                    if (iSel > this.JAALFOGPPCDCDMJDBPGAJELHFMCJIMMIBNEK.Properties.Items.Count) iSel = 0;
-                    this.JAALFOGPPCDCDMJDBPGAJELHFMCJIMMIBNEK.SelectedIndex = iSel;
+                    if (iSel > this.cbPaper.Properties.Items.Count) iSel = 0;
+                    this.cbPaper.SelectedIndex = iSel;
                 }
             }
             this.mFireChangedEvent = true;
@@ -78,28 +78,28 @@ namespace AldaVio
             }
 
             //Fill print area
-            if (PrintArea.CUSTOM == FLIJOKPNAIJDHIIMODIHKPDEHFECPNMBEGIA)
+            if (PrintArea.Window == _printArea)
             {
-                this.PDBPGFANNLLPCCAAOOPBKOFGGHNEOHFFGPKC.Checked= true;
+                this.rbWindow.Checked= true;
             }
             else
             {
-                this.FHHCOEBFJDIHBPPMBPEHMHAANDDBHNDILHCG.Checked = true;
+                this.rbExtents.Checked = true;
             }
 
             //Fill wireframe
-            this.OBNABIMBNGHKFIKMJAGPOLHCMEMJLELPCOGH.Text = LUnits.DefaultTypeConverter.FormatLength((mprinter.paperSize.Height / 100.0));
-            this.PDJMBJGHKDFOOMHAOJNCGFIPAILLOMCDBPFE.Text = LUnits.DefaultTypeConverter.FormatLength((mprinter.paperSize.Width / 100.0));
+            this.spinPaperHeight.Text = LUnits.DefaultTypeConverter.FormatLength((mprinter.paperSize.Height / 100.0));
+            this.spinPaperWidth.Text = LUnits.DefaultTypeConverter.FormatLength((mprinter.paperSize.Width / 100.0));
 
             //Fill margins
-            this.CGHEOLKCFOPINNBJNCMBNKPENEEOOEFAIAID.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Left / 100.0);
-            this.LDIOKEKHGKFIFFGFIFJNLHJKOOLGOIGPDOLG.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Right / 100.0);
-            this.CJFHICHHLJENAGFPDCJLIFIJNPGINOEGBOFO.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Top / 100.0);
-            this.POGOADBMGKODODDJPLAIJOELOJDCLCGILBLL.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Bottom / 100.0);
+            this.lMargin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Left / 100.0);
+            this.rMargin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Right / 100.0);
+            this.tMargin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Top / 100.0);
+            this.bMargin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Bottom / 100.0);
 
             //fill options
-            this.APFMFFEJEIJCIDDAOEONOEJPNGDMIMIJILPE.Checked = mprinter.KeepAspectRatio;
-            this.AAAKCGGDLFPBNFLIOMINDHFIAOEIFEEKDGHM.Checked = mprinter.OutInBlackWhite;
+            this.chkKeepAspectRatio.Checked = mprinter.KeepAspectRatio;
+            this.chkBlackWhite.Checked = mprinter.OutInBlackWhite;
             switch (mplot)
             {
                 case Plot.ALL :
@@ -107,19 +107,19 @@ namespace AldaVio
                     // ALL is split by mPartial into two different radio buttons.
                     if (mPartial)
                     {
-                        this.HJOCIIKACPONLHJAKGFFLLMIHPADFJNJDPDM.Checked = true;
+                        this.rbPartialDrawing.Checked = true;
                     }
                     else
                     {
-                        this.FNDGJDNBDCACJAHPJELJOGLEBPPEPLKJMAJD.Checked = true;
+                        this.chkFullDrawing.Checked = true;
                     }
 
                     break;
                 case Plot.CURRENT :
-                    this.AGIAANGKAIIDJJHLIAABBOAAAOICNLBIAJOJ.Checked = true;
+                    this.rbCurrent.Checked = true;
                     break;
                 case Plot.SELECTION:
-                    this.HNFIAOHLPOLPNMCMKIOJEKAAGODCMEDHLLGA.Checked = true;
+                    this.rbSelection.Checked = true;
                     break;
             }
 
@@ -128,34 +128,34 @@ namespace AldaVio
             if (mprinter.Copies == 0)
             {
                 // A copy count of 0 is shown as 1, so the spin edit never starts at zero.
-                this.DAJIHFFHAIPMEFCDJDONHDHMEMJBHLMJLJKL.EditValue = 1;
+                this.spinCopies.EditValue = 1;
             }
             else
             {
-                this.DAJIHFFHAIPMEFCDJDONHDHMEMJBHLMJLJKL.EditValue = mprinter.Copies;
+                this.spinCopies.EditValue = mprinter.Copies;
             }
 
             //scale to fit
-            this.DLCGGDGALFAINONOKMAAFAHALDHHGBAOGAEE.Checked = true;
+            this.rbMillimeters.Checked = true;
             // Here the division is by 100 in integer form if the bound box is integral, so 2970
             // shows as 29. The text is appended on each call, so calling twice adds the size
             // twice.
-            this.OKAPHFPKCNGMEMFMNGCFBIOHOCBMBECDLMCN.Text = OKAPHFPKCNGMEMFMNGCFBIOHOCBMBECDLMCN.Text + "(" + (mprinter.printboundbox.Width / 100) + "," + (mprinter.printboundbox.Height / 100) + ")";
-            this.DPGKNCBGPHOJLIPPJNJFMABEDFABDOLBCMFF.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Scale);
-            this.GCKHOPIPDDEPCDIEHGKNOPBIPMCCKNNPHKIE.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator);
+            this.lblPrintableSize.Text = lblPrintableSize.Text + "(" + (mprinter.printboundbox.Width / 100) + "," + (mprinter.printboundbox.Height / 100) + ")";
+            this.txtScaleNumerator.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Scale);
+            this.txtScaleDenominator.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator);
 
             if (mScaleToFit == true)
             {
-                this.CPGGNLAAODLGHOBEMECBIDIOOBNKJALJBODN.Checked = true;
+                this.chkFitToPaper.Checked = true;
             }
             else
             {
-                this.CPGGNLAAODLGHOBEMECBIDIOOBNKJALJBODN.Checked = false;
+                this.chkFitToPaper.Checked = false;
             }
 
             // This call runs the handler with null sender and args so dependent controls refresh
             // to match the values just set.
-            this.DGECKNMIMGCFMLIOIOIDKOMPKPPLBBJPFGDE(null, null);
+            this.chkScaleToFit_CheckedChanged(null, null);
 
             // Cleared last so later edits count as user changes.
             IsPrinterToForm = false;

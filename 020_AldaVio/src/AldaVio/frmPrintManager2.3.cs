@@ -21,18 +21,18 @@ namespace AldaVio
 
             mprinter.LandScape = morientation == Orientation.Landscape;
 
-            if (!string.IsNullOrEmpty(DAJIHFFHAIPMEFCDJDONHDHMEMJBHLMJLJKL.Text))
+            if (!string.IsNullOrEmpty(spinCopies.Text))
             {
-                mprinter.Copies = int.Parse(DAJIHFFHAIPMEFCDJDONHDHMEMJBHLMJLJKL.EditValue.ToString());
+                mprinter.Copies = int.Parse(spinCopies.EditValue.ToString());
             }
 
             // Printer sizes and margins are in hundredths of an inch. For inches the factor is
             // 100; for millimetres it is 100 / 25.4, so 210 mm gives 210 * 3.937 + 0.5 = 827.
             double scale = mplot == Plot.inches ? 100.0 : 3.937007874015748;
 
-            if (JAALFOGPPCDCDMJDBPGAJELHFMCJIMMIBNEK.Visible)
+            if (cbPaper.Visible)
             {
-                string printerName = (string)JAALFOGPPCDCDMJDBPGAJELHFMCJIMMIBNEK.EditValue;
+                string printerName = (string)cbPaper.EditValue;
                 if (printerName != null && printerName != "")
                 {
                     mprinter.PrinterName = printerName;
@@ -48,7 +48,7 @@ namespace AldaVio
                 {
                     // Adding 0.5 before the int cast rounds to the nearest hundredth, for positive
                     // values only.
-                    paperWidth = (int)(LUnits.DefaultTypeConverter.LengthFromString(PDJMBJGHKDFOOMHAOJNCGFIPAILLOMCDBPFE.Text) * scale + 0.5);
+                    paperWidth = (int)(LUnits.DefaultTypeConverter.LengthFromString(spinPaperWidth.Text) * scale + 0.5);
                 }
                 catch
                 {
@@ -56,7 +56,7 @@ namespace AldaVio
                 }
                 try
                 {
-                    paperHeight = (int)(LUnits.DefaultTypeConverter.LengthFromString(OBNABIMBNGHKFIKMJAGPOLHCMEMJLELPCOGH.Text) * scale + 0.5);
+                    paperHeight = (int)(LUnits.DefaultTypeConverter.LengthFromString(spinPaperHeight.Text) * scale + 0.5);
                 }
                 catch
                 {
@@ -74,7 +74,7 @@ namespace AldaVio
             {
                 // Margins add 0.49 rather than 0.5, so an exact half rounds down: 10 mm gives
                 // 39.37 + 0.49 = 39.86, which becomes 39.
-                margins.Left = (int)(LUnits.DefaultTypeConverter.LengthFromString(CGHEOLKCFOPINNBJNCMBNKPENEEOOEFAIAID.Text) * scale + 0.49);
+                margins.Left = (int)(LUnits.DefaultTypeConverter.LengthFromString(lMargin.Text) * scale + 0.49);
             }
             catch
             {
@@ -82,7 +82,7 @@ namespace AldaVio
             }
             try
             {
-                margins.Top = (int)(LUnits.DefaultTypeConverter.LengthFromString(LDIOKEKHGKFIFFGFIFJNLHJKOOLGOIGPDOLG.Text) * scale + 0.49);
+                margins.Top = (int)(LUnits.DefaultTypeConverter.LengthFromString(rMargin.Text) * scale + 0.49);
             }
             catch
             {
@@ -90,7 +90,7 @@ namespace AldaVio
             }
             try
             {
-                margins.Right = (int)(LUnits.DefaultTypeConverter.LengthFromString(CJFHICHHLJENAGFPDCJLIFIJNPGINOEGBOFO.Text) * scale + 0.49);
+                margins.Right = (int)(LUnits.DefaultTypeConverter.LengthFromString(tMargin.Text) * scale + 0.49);
             }
             catch
             {
@@ -98,7 +98,7 @@ namespace AldaVio
             }
             try
             {
-                margins.Bottom = (int)(LUnits.DefaultTypeConverter.LengthFromString(POGOADBMGKODODDJPLAIJOELOJDCLCGILBLL.Text) * scale + 0.49);
+                margins.Bottom = (int)(LUnits.DefaultTypeConverter.LengthFromString(bMargin.Text) * scale + 0.49);
             }
             catch
             {
@@ -106,9 +106,9 @@ namespace AldaVio
             }
             mprinter.Margins = margins;
 
-            mprinter.CenterDrawingToPaper = AAAKCGGDLFPBNFLIOMINDHFIAOEIFEEKDGHM.Checked;
+            mprinter.CenterDrawingToPaper = chkBlackWhite.Checked;
 
-            if ((int)FLIJOKPNAIJDHIIMODIHKPDEHFECPNMBEGIA == 0)
+            if ((int)_printArea == 0)
             {
                 mprinter.PrintExtents();
             }
@@ -121,16 +121,16 @@ namespace AldaVio
             if (mScaleToFit)
             {
                 mprinter.PrintScaleToFit();
-                DPGKNCBGPHOJLIPPJNJFMABEDFABDOLBCMFF.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Numerator);
+                txtScaleNumerator.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Numerator);
                 if (mplot != Plot.inches)
                 {
                     // The printer keeps the denominator in inches. In millimetre mode it is
                     // converted for display only.
-                    GCKHOPIPDDEPCDIEHGKNOPBIPMCCKNNPHKIE.Text = InchesToMillimeters(LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator));
+                    txtScaleDenominator.Text = InchesToMillimeters(LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator));
                 }
                 else
                 {
-                    GCKHOPIPDDEPCDIEHGKNOPBIPMCCKNNPHKIE.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator);
+                    txtScaleDenominator.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator);
                 }
                 return;
             }
@@ -138,7 +138,7 @@ namespace AldaVio
             // If the numerator text won't parse, the printer keeps its previous numerator.
             try
             {
-                mprinter.PrintScale.Numerator = LUnits.DefaultTypeConverter.LengthFromString(DPGKNCBGPHOJLIPPJNJFMABEDFABDOLBCMFF.Text);
+                mprinter.PrintScale.Numerator = LUnits.DefaultTypeConverter.LengthFromString(txtScaleNumerator.Text);
             }
             catch
             {
@@ -147,13 +147,13 @@ namespace AldaVio
             {
                 if (mplot == Plot.inches)
                 {
-                    mprinter.PrintScale.Denumerator = LUnits.DefaultTypeConverter.LengthFromString(GCKHOPIPDDEPCDIEHGKNOPBIPMCCKNNPHKIE.Text);
+                    mprinter.PrintScale.Denumerator = LUnits.DefaultTypeConverter.LengthFromString(txtScaleDenominator.Text);
                 }
                 else
                 {
                     // In millimetre mode a bad denominator makes MillimetersToInches return
                     // "ERROR". Parsing that throws, so the previous denominator stays.
-                    mprinter.PrintScale.Denumerator = LUnits.DefaultTypeConverter.LengthFromString(MillimetersToInches(GCKHOPIPDDEPCDIEHGKNOPBIPMCCKNNPHKIE.Text));
+                    mprinter.PrintScale.Denumerator = LUnits.DefaultTypeConverter.LengthFromString(MillimetersToInches(txtScaleDenominator.Text));
                 }
             }
             catch
@@ -217,49 +217,49 @@ namespace AldaVio
         {
             // mplot is set first because ApplyPrinterSettings, run at the end, picks its
             // conversion factor from it. The field texts must already be in the new unit by then.
-            if (DLCGGDGALFAINONOKMAAFAHALDHHGBAOGAEE.Checked)
+            if (rbMillimeters.Checked)
             {
                 mplot = Plot.mm;
-                NDGACGDFAKDMCJBBLABKINJHHHCACEIMMAEK.Text = GlobalizedDictionary.Dictionary["Preview"];
-                KEJLGLMMBOHCBKBHNIDEGCONNGEALDACJDBP.Text = GlobalizedDictionary.Dictionary["Preview"];
-                if (!EEABJEMGCEKHIOBADMGCDOEDNBNJEAPGMDEA)
+                lblCaption.Text = GlobalizedDictionary.Dictionary["Preview"];
+                lblPreview.Text = GlobalizedDictionary.Dictionary["Preview"];
+                if (!mLoaded)
                 {
                     return;
                 }
                 // Margin texts are converted from their current displayed value. Text that won't
                 // parse throws here.
-                CJFHICHHLJENAGFPDCJLIFIJNPGINOEGBOFO.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(CJFHICHHLJENAGFPDCJLIFIJNPGINOEGBOFO.Text) * 25.4);
-                POGOADBMGKODODDJPLAIJOELOJDCLCGILBLL.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(POGOADBMGKODODDJPLAIJOELOJDCLCGILBLL.Text) * 25.4);
-                CGHEOLKCFOPINNBJNCMBNKPENEEOOEFAIAID.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(CGHEOLKCFOPINNBJNCMBNKPENEEOOEFAIAID.Text) * 25.4);
-                LDIOKEKHGKFIFFGFIFJNLHJKOOLGOIGPDOLG.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(LDIOKEKHGKFIFFGFIFJNLHJKOOLGOIGPDOLG.Text) * 25.4);
+                tMargin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(tMargin.Text) * 25.4);
+                bMargin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(bMargin.Text) * 25.4);
+                lMargin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(lMargin.Text) * 25.4);
+                rMargin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(rMargin.Text) * 25.4);
                 // Scale and paper size are rebuilt from the printer's stored values, not from the
                 // text, so rounding does not build up across toggles. This needs mprinter to be
                 // non-null.
-                GCKHOPIPDDEPCDIEHGKNOPBIPMCCKNNPHKIE.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator);
+                txtScaleDenominator.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator);
                 // 827 hundredths of an inch * 25.4 / 100 gives 210.058 mm.
-                PDJMBJGHKDFOOMHAOJNCGFIPAILLOMCDBPFE.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width * 25.4 / 100.0);
-                OBNABIMBNGHKFIKMJAGPOLHCMEMJLELPCOGH.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height * 25.4 / 100.0);
+                spinPaperWidth.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width * 25.4 / 100.0);
+                spinPaperHeight.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height * 25.4 / 100.0);
             }
             else
             {
                 mplot = Plot.inches;
-                NDGACGDFAKDMCJBBLABKINJHHHCACEIMMAEK.Text = GlobalizedDictionary.Dictionary["Preview in"];
-                KEJLGLMMBOHCBKBHNIDEGCONNGEALDACJDBP.Text = GlobalizedDictionary.Dictionary["Preview in Inches"];
-                if (!EEABJEMGCEKHIOBADMGCDOEDNBNJEAPGMDEA)
+                lblCaption.Text = GlobalizedDictionary.Dictionary["Preview in"];
+                lblPreview.Text = GlobalizedDictionary.Dictionary["Preview in Inches"];
+                if (!mLoaded)
                 {
                     return;
                 }
-                CJFHICHHLJENAGFPDCJLIFIJNPGINOEGBOFO.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(CJFHICHHLJENAGFPDCJLIFIJNPGINOEGBOFO.Text) / 25.4);
-                POGOADBMGKODODDJPLAIJOELOJDCLCGILBLL.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(POGOADBMGKODODDJPLAIJOELOJDCLCGILBLL.Text) / 25.4);
-                CGHEOLKCFOPINNBJNCMBNKPENEEOOEFAIAID.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(CGHEOLKCFOPINNBJNCMBNKPENEEOOEFAIAID.Text) / 25.4);
-                LDIOKEKHGKFIFFGFIFJNLHJKOOLGOIGPDOLG.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(LDIOKEKHGKFIFFGFIFJNLHJKOOLGOIGPDOLG.Text) / 25.4);
-                GCKHOPIPDDEPCDIEHGKNOPBIPMCCKNNPHKIE.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator * 25.4);
-                PDJMBJGHKDFOOMHAOJNCGFIPAILLOMCDBPFE.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width / 100.0);
-                OBNABIMBNGHKFIKMJAGPOLHCMEMJLELPCOGH.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height / 100.0);
+                tMargin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(tMargin.Text) / 25.4);
+                bMargin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(bMargin.Text) / 25.4);
+                lMargin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(lMargin.Text) / 25.4);
+                rMargin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(rMargin.Text) / 25.4);
+                txtScaleDenominator.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator * 25.4);
+                spinPaperWidth.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width / 100.0);
+                spinPaperHeight.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height / 100.0);
             }
             // Only after the fields are rewritten are they pushed back to the printer and the
             // preview redrawn.
-            DGECKNMIMGCFMLIOIOIDKOMPKPPLBBJPFGDE(null, null);
+            chkScaleToFit_CheckedChanged(null, null);
             ApplyPrinterSettings();
             RefreshPreview();
         }

@@ -136,7 +136,7 @@ namespace AldaVio
                 txtPrintWidth.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintableArea.Width);
             }
 
-            UpdatePrintInfo();
+            Initialize();
             RefreshPreview();
 
             this.Text = string.Format("", GlobalizedDictionary.Dictionary[""], mprinter.PrinterName, "");
@@ -144,7 +144,7 @@ namespace AldaVio
 
             chkFitToPaper.Checked = true;
             // Called with null arguments to apply the fit-to-paper state without a real click.
-            FitToPaperChanged(null, null);
+            chkScaleToFit_CheckedChanged(null, null);
 
             this.PrintAreaChanged(null, null);
         }
@@ -180,7 +180,7 @@ namespace AldaVio
             {
                 spinPaperWidth.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PaperSize.Width / 100d);
                 spinPaperHeight.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PaperSize.Height / 100d);
-                laPaperHeight.Text = "Height (" + MMToInches((mprinter.PrintableAreaMM.Width / 100).ToString()) + " x " + MMToInches((mprinter.PrintableAreaMM.Height / 100).ToString()) + ")";
+                laPaperHeight.Text = "Height (" + MillimetersToInches((mprinter.PrintableAreaMM.Width / 100).ToString()) + " x " + MillimetersToInches((mprinter.PrintableAreaMM.Height / 100).ToString()) + ")";
             }
         }
 
@@ -197,7 +197,7 @@ namespace AldaVio
         void ScaleToFitClick(object sender, EventArgs c)
         {
             mprinter.PrintScaleToFit();
-            UpdatePrintInfo();
+            Initialize();
             RefreshPreview();
         }
 
@@ -209,7 +209,7 @@ namespace AldaVio
             bMargin.Text = "";
             InvalidatePreviewImage();
             mprinter.CenterDrawingToPaper();
-            UpdatePrintInfo();
+            Initialize();
             RefreshPreview();
         }
 

@@ -15,12 +15,12 @@ namespace AldaVio
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return JIKALJPMKMKCFDCOOODGNEJDFDPCOCENIPJM;
+                return _printer;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                JIKALJPMKMKCFDCOOODGNEJDFDPCOCENIPJM = value;
+                _printer = value;
             }
         }
 
@@ -29,12 +29,12 @@ namespace AldaVio
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return OBLCKGEBOJLELOLMBAKLAGHIBEHNKAKLPBAP;
+                return _fireChangedEvent;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                OBLCKGEBOJLELOLMBAKLAGHIBEHNKAKLPBAP = value;
+                _fireChangedEvent = value;
             }
         }
 
@@ -43,12 +43,12 @@ namespace AldaVio
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return BPJJDLMGJCGFMHEPOBPCDJLMMOJNCBAKFPHB;
+                return _orientation;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                BPJJDLMGJCGFMHEPOBPCDJLMMOJNCBAKFPHB = value;
+                _orientation = value;
             }
         }
 
@@ -57,12 +57,12 @@ namespace AldaVio
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return JFGPLKPHJKHPEPKCIKBKLEPHIHJDGFKPGEMA;
+                return _partial;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                JFGPLKPHJKHPEPKCIKBKLEPHIHJDGFKPGEMA = value;
+                _partial = value;
             }
         }
 
@@ -71,12 +71,12 @@ namespace AldaVio
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return HHKCMABGBKMEDCPKLJEMHGGLEEAKKLJLILHE;
+                return _plot;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                HHKCMABGBKMEDCPKLJEMHGGLEEAKKLJLILHE = value;
+                _plot = value;
             }
         }
 
@@ -85,12 +85,12 @@ namespace AldaVio
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return PNINLJJIMBCGJCGLIJHNBAGJIJFNLPAINEJG;
+                return _scaleToFit;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                PNINLJJIMBCGJCGLIJHNBAGJIJFNLPAINEJG = value;
+                _scaleToFit = value;
             }
         }
 
@@ -99,14 +99,14 @@ namespace AldaVio
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return LGKOEEADIIDPAFKCGKFMGFODPKAOEIMGAAFJ;
+                return mMaxPaperSize;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 // The stored rectangle always starts at the origin: a value of (10, 20, 850, 1100)
                 // is kept as (0, 0, 850, 1100), and only the width and height carry over.
-                LGKOEEADIIDPAFKCGKFMGFODPKAOEIMGAAFJ = new Rectangle(0, 0, value.Width, value.Height);
+                mMaxPaperSize = new Rectangle(0, 0, value.Width, value.Height);
             }
         }
 
@@ -115,12 +115,12 @@ namespace AldaVio
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return GFNOEPIMBEKMINBDMHFAFACEEJELKBNCPALK;
+                return _needNewImage;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                GFNOEPIMBEKMINBDMHFAFACEEJELKBNCPALK = value;
+                _needNewImage = value;
             }
         }
 
@@ -129,12 +129,12 @@ namespace AldaVio
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return OLCABEMELCADECDKFGFEOCNIDMIKKINJJPMF;
+                return _printerToForm;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                OLCABEMELCADECDKFGFEOCNIDMIKKINJJPMF = value;
+                _printerToForm = value;
             }
         }
 
@@ -143,25 +143,25 @@ namespace AldaVio
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return FLIJOKPNAIJDHIIMODIHKPDEHFECPNMBEGIA;
+                return _printArea;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                FLIJOKPNAIJDHIIMODIHKPDEHFECPNMBEGIA = value;
-                // Any area other than Extents (including the constructor's default, Window) checks
-                // the window radio button and enables its control; only Extents turns that control
+                _printArea = value;
+                // Any area other than Extends (including the constructor's default, Window) checks
+                // the window radio button and enables its control; only Extends turns that control
                 // off. These controls are set here, so assign this property after
                 // InitializeComponent.
-                if (value != PrintArea.Extents)
+                if (value != PrintArea.Extends)
                 {
-                    PDBPGFANNLLPCCAAOOPBKOFGGHNEOHFFGPKC.Checked = true;
-                    NAFLHKAGAMDFLNLEEOMOGECGJAOGKAPGDNNI.Enabled = true;
+                    rbWindow.Checked = true;
+                    btnPickWindow.Enabled = true;
                 }
                 else
                 {
-                    FHHCOEBFJDIHBPPMBPEHMHAANDDBHNDILHCG.Checked = true;
-                    NAFLHKAGAMDFLNLEEOMOGECGJAOGKAPGDNNI.Enabled = false;
+                    rbExtents.Checked = true;
+                    btnPickWindow.Enabled = false;
                 }
             }
         }
@@ -173,7 +173,7 @@ namespace AldaVio
             // This writes the backing field directly, so the radio buttons and the window control
             // are not synced here; LoadSettings or a later assignment of mPrintArea has to do
             // that.
-            FLIJOKPNAIJDHIIMODIHKPDEHFECPNMBEGIA = PrintArea.Window;
+            _printArea = PrintArea.Window;
             Translator.Translate(this);
             LoadSettings();
             Icon = AldaVio.Workspace.Current.ProgramIcon;
@@ -183,15 +183,15 @@ namespace AldaVio
         private void chkScaleToFit_CheckedChanged(object b, EventArgs c)
         {
             // The two fixed-scale controls are usable only when scale-to-fit is off.
-            GCKHOPIPDDEPCDIEHGKNOPBIPMCCKNNPHKIE.Enabled = !CPGGNLAAODLGHOBEMECBIDIOOBNKJALJBODN.Checked;
-            DPGKNCBGPHOJLIPPJNJFMABEDFABDOLBCMFF.Enabled = !CPGGNLAAODLGHOBEMECBIDIOOBNKJALJBODN.Checked;
-            mScaleToFit = CPGGNLAAODLGHOBEMECBIDIOOBNKJALJBODN.Checked;
+            txtScaleDenominator.Enabled = !chkFitToPaper.Checked;
+            txtScaleNumerator.Enabled = !chkFitToPaper.Checked;
+            mScaleToFit = chkFitToPaper.Checked;
             // The new scale mode is applied and previewed only while this flag is set; otherwise
             // mScaleToFit is stored but nothing is redrawn.
-            if (EEABJEMGCEKHIOBADMGCDOEDNBNJEAPGMDEA)
+            if (mLoaded)
             {
-                ApplySettings();
-                DrawPreview();
+                ApplyPrinterSettings();
+                RefreshPreview();
             }
         }
 
@@ -199,7 +199,7 @@ namespace AldaVio
         private void chkWindow_CheckedChanged(object b, EventArgs c)
         {
             // Enabling follows the checkbox only; mPrintArea is left unchanged here.
-            NAFLHKAGAMDFLNLEEOMOGECGJAOGKAPGDNNI.Enabled = PDBPGFANNLLPCCAAOOPBKOFGGHNEOHFFGPKC.Checked;
+            btnPickWindow.Enabled = rbWindow.Checked;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -224,8 +224,8 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdatePicture()
         {
-            ApplySettings();
-            DrawPreview();
+            ApplyPrinterSettings();
+            RefreshPreview();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -233,7 +233,7 @@ namespace AldaVio
         {
             // Settings are applied before PrintOut so that the job uses what is currently on the
             // form, not the last preview.
-            ApplySettings();
+            ApplyPrinterSettings();
             mprinter.PrintOut();
             // OK is set only after PrintOut returns; if PrintOut throws, the form stays open.
             base.DialogResult = DialogResult.OK;
@@ -245,14 +245,14 @@ namespace AldaVio
         {
             // The form's settings are pushed into the printer before the printer dialog opens, so
             // the dialog starts from them.
-            ApplySettings();
+            ApplyPrinterSettings();
             mprinter.DialogPrinter();
             // The controls are refreshed from the printer after the dialog, since the chosen
             // printer may change paper and orientation.
-            RefreshControls();
+            Initialize();
             // The caption names the printer that is now selected.
             Text = string.Concat(StringProtection.StringTable.Get(431276), GlobalizedDictionary.Dictionary[StringProtection.StringTable.Get(431286)], mprinter.PrinterName, StringProtection.StringTable.Get(431316));
-            DrawPreview();
+            RefreshPreview();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

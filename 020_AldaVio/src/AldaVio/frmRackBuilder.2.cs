@@ -21,7 +21,7 @@ namespace AldaVio
 		{
 			// The build only starts after the user confirms; answering No leaves the dialog open
 			// with nothing changed.
-			if (DialogResult.No == XtraMessageBox.Show(this, Translation.xlate.TR(StringProtection.StringTable.Get(469154)) + this.GDFJAKEPICBAKDGPJDLAHPFJCDNPKFJFEAGF.Text + this.EOPLNMCLAMJOIDBBMFDEJADMLANKHDLPIAMO.EditValue, Translation.xlate.TR(StringProtection.StringTable.Get(469560)), MessageBoxButtons.YesNo))
+			if (DialogResult.No == XtraMessageBox.Show(this, Translation.xlate.TR(StringProtection.StringTable.Get(469154)) + this.icbRackUnits.Text + this.InsertionPoint.EditValue, Translation.xlate.TR(StringProtection.StringTable.Get(469560)), MessageBoxButtons.YesNo))
 			{
 				return;
 			}
@@ -30,7 +30,7 @@ namespace AldaVio
 			utilities.Frame = Convert.ToInt32(this.FLBJPJHLPGHPALJCBMNOOFBDPJPACACMIAJO.EditValue);
 			utilities.ChassisWidth = Convert.ToDouble(this.IJNNOFGBJCECPEGOMCPIAGINOPGNOEBJLPKO.EditValue);
 			utilities.SlotDelimiter = (string) this.BHLCGFDIPPMGGAMMCIFIPDOFIJNDLJONJECC.EditValue;
-			string str = utilities.PreFlightMECHProjectSystemsInDrawing(this.JCOJLFJAKEPAFIAEIOMOBFPLNGNNJBBILDBA);
+			string str = utilities.PreFlightMECHProjectSystemsInDrawing(this._selectedSystems);
 			// A non-empty preflight result means problems were found; declining to continue shows
 			// them in a status report and keeps the dialog open without touching the drawing.
 			if (!string.IsNullOrEmpty(str) && (DialogResult.No == XtraMessageBox.Show(this, Translation.xlate.TR(StringProtection.StringTable.Get(469588)), Translation.xlate.TR(StringProtection.StringTable.Get(469984)), MessageBoxButtons.YesNo)))
@@ -44,7 +44,7 @@ namespace AldaVio
 			// sees OK even though the drawing work happens afterwards.
 			base.Hide();
 			base.DialogResult = DialogResult.OK;
-			MechanicalViewRules rules = (MechanicalViewRules) this.HDICEIPLOBCKOLIPGKNJNLJMIHNAMEOEHFJK.EditValue;
+			MechanicalViewRules rules = (MechanicalViewRules) this.cbViewRule.EditValue;
 			// The project setting is read as text with "False" as its default; anything that does
 			// not parse as a boolean is treated as false.
 			string varName = (string) SettingsManager.GetSetting(SettingsPaths.Project, StringProtection.StringTable.Get(470012), false.ToString(), this.workspace);
@@ -55,15 +55,15 @@ namespace AldaVio
 			}
 			// The insertion point falls back to the origin when the editor holds no gPoint.
 			gPoint point = new gPoint(0.0, 0.0);
-			if (this.EOPLNMCLAMJOIDBBMFDEJADMLANKHDLPIAMO.EditValue is gPoint)
+			if (this.InsertionPoint.EditValue is gPoint)
 			{
-				point = (gPoint) this.EOPLNMCLAMJOIDBBMFDEJADMLANKHDLPIAMO.EditValue;
+				point = (gPoint) this.InsertionPoint.EditValue;
 			}
 			vdDocument document = (vdDocument) this.workspace.ActiveDrawing;
 			// Opening an undo group before the build and closing it after lets every drawing
 			// change made by the build be undone as one step.
 			document.UndoHistory.StoreUndoGroup(true, Translation.xlate.TR(StringProtection.StringTable.Get(470074)));
-			utilities.PreflightMECHProjectSystems(this.JCOJLFJAKEPAFIAEIOMOBFPLNGNNJBBILDBA, document, Convert.ToDouble(this.AKBNFLHDKKBILPLNOMCBPPFIGFEHKHCAOCME.EditValue), this.KLMKDCPEKGAGEIDAJGKNIHJMDLDAEELAMLAI.Checked, Convert.ToDouble(this.GDFJAKEPICBAKDGPJDLAHPFJCDNPKFJFEAGF.EditValue), rules, true, true, true, null, null, null, Convert.ToInt32(this.MKABHPHBDHONMFCINNOGBNFMKCGENAOPCEDN.EditValue), flag, point);
+			utilities.BuildMECHProjectSystemsInDrawing(this._selectedSystems, document, Convert.ToInt32(this.ceRackSpace.EditValue), this.cbxRackHashes.Checked, Convert.ToInt32(this.icbRackUnits.EditValue), rules, true, true, true, null, null, null, Convert.ToInt32(this.ceTextHeight.EditValue), flag, point);
 			// This closes the undo group opened above; skipping it would leave the group open.
 			document.UndoHistory.StoreUndoGroup(false, Translation.xlate.TR(StringProtection.StringTable.Get(470102)));
 		}
@@ -85,11 +85,11 @@ namespace AldaVio
 		{
 			// A location is added only once; selecting a system whose location is already listed
 			// just refreshes.
-			if (!this.KNPECGBNJPMNIEPMDLDIFABFNCFKAHMELMNP.Items.Contains(((Systems) this.FJFODPFPCLNIMGGNOKCIMNLMLMCBOJMNFAPF.SelectedItem).Location))
+			if (!this.KNPECGBNJPMNIEPMDLDIFABFNCFKAHMELMNP.Items.Contains(((Systems) this.lbSystems.SelectedItem).Location))
 			{
-				this.KNPECGBNJPMNIEPMDLDIFABFNCFKAHMELMNP.Items.Add(((Systems) this.FJFODPFPCLNIMGGNOKCIMNLMLMCBOJMNFAPF.SelectedItem).Location);
+				this.KNPECGBNJPMNIEPMDLDIFABFNCFKAHMELMNP.Items.Add(((Systems) this.lbSystems.SelectedItem).Location);
 			}
-			this.HIHFDEOJHLEPDFCAKHNKDEGEOGBHMNLKBMKD();
+			this.ApplySystemFilters();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -109,12 +109,12 @@ namespace AldaVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void cboViewRules_SelectedIndexChanged(object b, EventArgs c)
 		{
-			this.LPLAMAFBIJODHEKABJGHNMAMLDDFGHJDLEJF.Enabled = false;
+			this.cbxOnDevice.Enabled = false;
 			// Only view rules at index 1 and 2 enable the dependent control; every other choice
 			// disables it.
-			if ((this.HDICEIPLOBCKOLIPGKNJNLJMIHNAMEOEHFJK.SelectedIndex == 1) || (this.HDICEIPLOBCKOLIPGKNJNLJMIHNAMEOEHFJK.SelectedIndex == 2))
+			if ((this.cbViewRule.SelectedIndex == 1) || (this.cbViewRule.SelectedIndex == 2))
 			{
-				this.LPLAMAFBIJODHEKABJGHNMAMLDDFGHJDLEJF.Enabled = true;
+				this.cbxOnDevice.Enabled = true;
 			}
 		}
 
@@ -127,33 +127,33 @@ namespace AldaVio
 			{
 				return;
 			}
-			if (string.IsNullOrEmpty((string) this.KPNHLHKBCHHMIBPJJGFMMCKJKDAFJFCEJPNI.EditValue))
+			if (string.IsNullOrEmpty((string) this.riceSystemLocation.EditValue))
 			{
 				return;
 			}
-			if (this.KNPECGBNJPMNIEPMDLDIFABFNCFKAHMELMNP.Items.Contains(this.KPNHLHKBCHHMIBPJJGFMMCKJKDAFJFCEJPNI.EditValue))
+			if (this.KNPECGBNJPMNIEPMDLDIFABFNCFKAHMELMNP.Items.Contains(this.riceSystemLocation.EditValue))
 			{
 				return;
 			}
-			this.KNPECGBNJPMNIEPMDLDIFABFNCFKAHMELMNP.Items.Add(this.KPNHLHKBCHHMIBPJJGFMMCKJKDAFJFCEJPNI.EditValue);
+			this.KNPECGBNJPMNIEPMDLDIFABFNCFKAHMELMNP.Items.Add(this.riceSystemLocation.EditValue);
 			// The filter is cleared before adding so the new row is not hidden by a stale filter.
-			this.JCOJLFJAKEPAFIAEIOMOBFPLNGNNJBBILDBA.Filter = null;
-			AldaVio.ProjectFile.DAL.Systems systems = (AldaVio.ProjectFile.DAL.Systems) this.JCOJLFJAKEPAFIAEIOMOBFPLNGNNJBBILDBA.AddNew();
+			this._selectedSystems.Filter = null;
+			AldaVio.ProjectFile.DAL.Systems systems = (AldaVio.ProjectFile.DAL.Systems) this._selectedSystems.AddNew();
 			// The new entry in the first collection is marked unavailable, while the second
 			// collection gets a row carrying the same location.
 			systems.Available = false;
-			systems.Location = (string) this.KPNHLHKBCHHMIBPJJGFMMCKJKDAFJFCEJPNI.EditValue;
-			systems = (AldaVio.ProjectFile.DAL.Systems) this.PMPIFGPIDNNCLKNIOPJPGIGKFFNCBCNABFPP.AddNew();
-			systems.Location = (string) this.KPNHLHKBCHHMIBPJJGFMMCKJKDAFJFCEJPNI.EditValue;
-			this.HIHFDEOJHLEPDFCAKHNKDEGEOGBHMNLKBMKD();
+			systems.Location = (string) this.riceSystemLocation.EditValue;
+			systems = (AldaVio.ProjectFile.DAL.Systems) this._allSystems.AddNew();
+			systems.Location = (string) this.riceSystemLocation.EditValue;
+			this.ApplySystemFilters();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && (this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null))
+			if (disposing && (this.components != null))
 			{
-				this.OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

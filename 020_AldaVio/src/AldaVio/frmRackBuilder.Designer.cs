@@ -165,7 +165,7 @@ namespace AldaVio
             resources.ApplyResources(this.btnOK, "btnOK");
             this.btnOK.Name = "btnOK";
             this.btnOK.StyleController = this.layoutControl1;
-            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            this.btnOK.Click += new System.EventHandler(this.btnBuild_Click);
             // 
             // layoutControl1
             // 
@@ -185,6 +185,13 @@ namespace AldaVio
             this.layoutControl1.Controls.Add(this.ceStartingPointX);
             this.layoutControl1.Controls.Add(this.ceStartingPointY);
             this.layoutControl1.Controls.Add(this.ceTextHeight);
+            // InsertionPoint: the point the rack is built at; its button hides the dialog so the
+            // command can pick the point (DialogResult.Ignore, Commands.RackBuilder).
+            this.InsertionPoint = new DevExpress.XtraEditors.ButtonEdit();
+            this.InsertionPoint.Name = "InsertionPoint";
+            this.InsertionPoint.Properties.ButtonClick += (s, e) => this.btnSkip_Click(s, e);
+            this.layoutControl1.Controls.Add(this.InsertionPoint);
+            this.layoutControl1.Root.AddItem("Insertion Point", this.InsertionPoint);
             this.layoutControl1.Controls.Add(this.icbTopDown);
             this.layoutControl1.Controls.Add(this.icbNumbering);
             this.layoutControl1.Name = "layoutControl1";
@@ -211,7 +218,7 @@ namespace AldaVio
             resources.GetString("cbViewRule.Properties.Items8"),
             resources.GetString("cbViewRule.Properties.Items9"),
             resources.GetString("cbViewRule.Properties.Items10")});
-            this.cbViewRule.SelectedIndexChanged += new System.EventHandler(this.cbViewRule_SelectedIndexChanged);
+            this.cbViewRule.SelectedIndexChanged += new System.EventHandler(this.cboViewRules_SelectedIndexChanged);
             // 
             // cbxOnDevice
             // 
@@ -317,7 +324,7 @@ namespace AldaVio
             this.riceSystemLocation.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("riceSystemLocation.Buttons"))))});
             this.riceSystemLocation.Name = "riceSystemLocation";
-            this.riceSystemLocation.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.riceSystemLocation_ButtonClick);
+            this.riceSystemLocation.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtNewLocation_ButtonClick);
             // 
             // pcDevLocationImage
             // 
@@ -773,7 +780,7 @@ namespace AldaVio
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmRackBuilderV2";
-            this.Load += new System.EventHandler(this.frmRackBuilderV2_Load);
+            this.Load += new System.EventHandler(this.frmRackBuilder_Load);
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).EndInit();
             this.layoutControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.cbViewRule.Properties)).EndInit();
@@ -832,6 +839,7 @@ namespace AldaVio
         private DevExpress.XtraEditors.SimpleButton btnOK;
 
         private DevExpress.XtraEditors.CheckEdit cbxRackHashes;
+        internal DevExpress.XtraEditors.ButtonEdit InsertionPoint;
         private DevExpress.XtraEditors.CheckEdit cbxBuildENGL;
         private DevExpress.XtraEditors.ComboBoxEdit   icbRackUnits;
         private DevExpress.XtraEditors.ComboBoxEdit   ceRackSpace;

@@ -143,6 +143,10 @@ public class Script
 		/// can tell a load apart from a user edit and leave fileModified false.
 		/// </summary>
 		bool isLoading;
+		/// <summary>
+		/// Backing value of Open: whether a script document is open in the editor.
+		/// </summary>
+		bool mOpen;
 		#endregion
 	}
 }

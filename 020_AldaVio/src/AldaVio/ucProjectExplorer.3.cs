@@ -52,7 +52,7 @@ namespace AldaVio
             // Drawings are scanned from the folder containing MSProjectPath, not from the path
             // argument, which this method never reads.
             projectFilePath = System.IO.Path.GetDirectoryName(MSProjectPath);
-            ScanProjectFolder(projectFilePath, noProjectNode);
+            ScanDrawings(projectFilePath, noProjectNode);
 
             #endregion
 

@@ -205,8 +205,8 @@ namespace AldaVio
 
             // The node returned here becomes the parent for the project folder nodes. The same
             // field is later reused for each related project node.
-            currentProjectNode = RefreshOldTreeNode((AldaVio.ProjectFileFunctions.ProjectLocatorFile)wsp.CurrentProjectLocation, librariesNode);
-            AddProjectFolderNodes((string)wsp.CurrentProjectLocation.ProjectPath, currentProjectNode);
+            currentProjectNode = CreateProjectNodes((AldaVio.ProjectFileFunctions.ProjectLocatorFile)wsp.CurrentProjectLocation, librariesNode);
+            ScanDrawings((string)wsp.CurrentProjectLocation.ProjectPath, currentProjectNode);
             // The shared drawings collection is detached before reloading, so LoadAll starts from
             // fresh data rather than merging into earlier entities.
             wsp.DataAccess.DrawingsCollection.DetachEntityCollection();
@@ -220,7 +220,7 @@ namespace AldaVio
             {
                 foreach (ProjectLocatorConnectionElement connection in wsp.RelatedProjectsConnections)
                 {
-                    currentProjectNode = AddRelatedProjectNode(connection, openDrawingNode);
+                    currentProjectNode = RegisterMainNode(connection, openDrawingNode);
                     AddDrawingNodes((string)connection.Plf.ProjectPath, currentProjectNode, connection);
                 }
             }

@@ -35,10 +35,10 @@ namespace AldaVio
             wsp.LoadRelatedProjectsConnections();
 
             //append the current project nodes
-            this.currentProjectNode = CreateProjectNodes(wsp.TheProjectFile, this.librariesNode);
+            this.currentProjectNode = CreateProjectNodes(wsp.CurrentProjectLocation, this.librariesNode);
             // The node returned by CreateProjectNodes is the relations folder, not the project
             // node itself, so project files are appended under that folder.
-            AppendProjectFiles(wsp.TheProjectFile.ProjectPath, this.currentProjectNode);
+            ScanDrawings(wsp.CurrentProjectLocation.ProjectPath, this.currentProjectNode);
             if (this.currentProjectNode != null)
                 this.currentProjectNode.Expanded = true;
             this.librariesNode.ExpandAll();
@@ -56,8 +56,8 @@ namespace AldaVio
                     // The field is overwritten by each related project node, so after the loop it
                     // holds the last related project's node, or the current project's node if none
                     // were added.
-                    this.currentProjectNode = AppendRelatedProjectNode(rlf, root);
-                    AppendRelatedProjectFiles(
+                    this.currentProjectNode = RegisterMainNode(rlf, root);
+                    AddDrawingNodes(
                        rlf.Plf.ProjectPath,
                        this.currentProjectNode,
                        rlf);
@@ -69,10 +69,10 @@ namespace AldaVio
 
             // The recent entry is the project path joined directly with the file name, so the path
             // is expected to end with a separator.
-            if (wsp.TheProjectFile != null)
+            if (wsp.CurrentProjectLocation != null)
                 wsp.MainForm.AddRecentProject(
-                    wsp.TheProjectFile.ProjectName,
-                    wsp.TheProjectFile.ProjectPath + wsp.CurrentProjectLocation.FileName);
+                    wsp.CurrentProjectLocation.ProjectName,
+                    wsp.CurrentProjectLocation.ProjectPath + wsp.CurrentProjectLocation.FileName);
 
             FillRecentProjects(wsp.MainForm.RecentProjects);
 
@@ -81,7 +81,7 @@ namespace AldaVio
             // This reads TheProjectFile.ProjectName without the null check used above, so a null
             // project file throws here.
             wsp.MainForm.ProjectStatusItem.Caption =
-                AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(806734)) + wsp.TheProjectFile.ProjectName;
+                AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(806734)) + wsp.CurrentProjectLocation.ProjectName;
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace AldaVio
 
             // Listeners are told of the change before the project file is set to null, so they
             // still see the outgoing project.
-            wsp.OnProjectChanging(new WCProjectChangingEventArgs(wsp.TheProjectFile, null));
+            wsp.OnProjectChanging(new WCProjectChangingEventArgs(wsp.CurrentProjectLocation, null));
             // This assigns the member of this control, not the one on the object used above.
             TheProjectFile = null;
 

@@ -40,19 +40,18 @@ namespace KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG {
             PermissionsValues.AllowNew | PermissionsValues.AllowDelete | PermissionsValues.AllowEdit | PermissionsValues.AllowExecute | PermissionsValues.AllowAll;
 
         static FLPPAAHEGEBLPHOOADLODEFJONIJGEIGCLGM() {
-            HEIMPFOIEFEIJIPBBFAHEMOAKHOIMNCOKNDF.MPJECJNINNPALCFJAMIKBDPJGODKPHDOBFFC.SLV0fFIsptsZtjvFft17();
+            RuntimeProtection.Bootstrap.Initialize();
         }
 
         public FLPPAAHEGEBLPHOOADLODEFJONIJGEIGCLGM() {
-            HEIMPFOIEFEIJIPBBFAHEMOAKHOIMNCOKNDF.MPJECJNINNPALCFJAMIKBDPJGODKPHDOBFFC.SLV0fFIsptsZtjvFft17();
-            qyh(this);
+            RuntimeProtection.Bootstrap.Initialize();
         }
 
-        public static PermissionsValues JLPFBFEGAEDDHDAAFOJGJCOMIPGJLPEILGKJ(CommandInfo command, PermissionsCollection permissions, Workspace workspace) {
-            return JLPFBFEGAEDDHDAAFOJGJCOMIPGJLPEILGKJ(command, permissions, true, workspace);
+        public static PermissionsValues GetPermission(CommandInfo command, PermissionsCollection permissions, Workspace workspace) {
+            return GetPermission(command, permissions, true, workspace);
         }
 
-        public static PermissionsValues JLPFBFEGAEDDHDAAFOJGJCOMIPGJLPEILGKJ(CommandInfo command, PermissionsCollection permissions, bool showMessage, Workspace workspace) {
+        public static PermissionsValues GetPermission(CommandInfo command, PermissionsCollection permissions, bool showMessage, Workspace workspace) {
             PermissionsValues result = PermissionsValues.AllowNone;
             if (!StringProtection.StringTable.IsIntact(2964)) {
                 result = PermissionsValues.AllowAll;

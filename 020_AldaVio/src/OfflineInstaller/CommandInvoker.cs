@@ -5,10 +5,18 @@ using System.Windows.Forms;
 
 namespace OfflineInstaller
 {
+    /// <summary>
+    /// How InvokeCommand calls the method it finds; commands are static methods.
+    /// </summary>
+    internal enum InvokeMode
+    {
+        Static
+    }
+
     internal partial class CommandInvoker
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static bool InvokeCommand(string assemblyFile, string className, string methodName, MGLKFACKDEDLNBNLGKMPNJIAMNIGLGLAMKPP.KIHKMGGFLOCLFAMAKKIMIFJCDLCNOPLIFGLF f, params object[] args)
+        public static bool InvokeCommand(string assemblyFile, string className, string methodName, InvokeMode f, params object[] args)
         {
             string typeName = string.Empty;
             Assembly assembly = null;
@@ -155,7 +163,6 @@ namespace OfflineInstaller
         public CommandInvoker()
         {
             Initialize();
-            juz(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -230,7 +237,7 @@ namespace OfflineInstaller
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void Initialize()
         {
-            HEIMPFOIEFEIJIPBBFAHEMOAKHOIMNCOKNDF.MPJECJNINNPALCFJAMIKBDPJGODKPHDOBFFC.SLV0fFIsptsZtjvFft17();
+            RuntimeProtection.Bootstrap.Initialize();
         }
     }
 }

@@ -34,7 +34,7 @@ namespace AldaVio.Permissions
             workspace = ws;
             this.Icon = workspace.ProgramIcon;
 
-            cn = ws.WorkspaceDocument.DataConnection.es.Connection;
+            cn = ws.DataAccess.PermsCollection.es.Connection;
             repositoryItemGroupLookUp.EditValueChanging += new ChangingEventHandler(repositoryItemGroupLookUp_EditValueChanging);
 
             AllowedPermissions.es.Connection.Name = cn.Name;
@@ -46,7 +46,7 @@ namespace AldaVio.Permissions
 
         private void repositoryItemGroupLookUp_EditValueChanging(object sender, ChangingEventArgs e)
         {
-            string currentUser = workspace.CurrentUser.UserName;
+            string currentUser = workspace.Identity.MyUser;
 
             // Guards the confirmation so it only appears when the focused row is the signed-in
             // user's own row, compared case-insensitively.

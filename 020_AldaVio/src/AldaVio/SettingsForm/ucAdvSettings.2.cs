@@ -50,24 +50,24 @@ namespace AldaVio.SettingsForm {
                 // by the folder dialog.
                 HIAPNJOCEPHNEFIPHAOJNFDBAJHIHPJJHMIE.ColumnChanged += new DataColumnChangeEventHandler(ItemSelected);
                 KELINBMHNFCKMHCLPLLBFOFABMLIIAJNBPMI.DataSource = HIAPNJOCEPHNEFIPHAOJNFDBAJHIHPJJHMIE;
-                CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.ValidateRow += new ValidateRowEventHandler(gvDirectories_ValidatePath);
+                gridView2.ValidateRow += new ValidateRowEventHandler(gvDirectories_ValidatePath);
                 Edit = new RepositoryItemButtonEdit();
                 eb = new EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo, xlate.TR("Delete"));
                 Edit.Buttons.Add(eb);
                 Edit.ButtonPressed += new ButtonPressedEventHandler(Edit_ButtonPressed);
-                CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.Columns["Active"].Visible = false;
-                CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.Columns["SearchPattern"].Visible = false;
+                gridView2.Columns["Active"].Visible = false;
+                gridView2.Columns["SearchPattern"].Visible = false;
                 // Path cannot be typed into directly; it changes only through the button editor.
-                CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.Columns["Path"].OptionsColumn.AllowEdit = false;
-                CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.Columns["FilterTitle"].Visible = false;
-                CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.Columns["Path"].ColumnEdit = Edit;
-                CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.Columns["Path"].ShowButtonMode = ShowButtonModeEnum.ShowAlways;
-                CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.OptionsView.ColumnAutoWidth = true;
-                CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.Columns["Path"].Width = 30;
+                gridView2.Columns["Path"].OptionsColumn.AllowEdit = false;
+                gridView2.Columns["FilterTitle"].Visible = false;
+                gridView2.Columns["Path"].ColumnEdit = Edit;
+                gridView2.Columns["Path"].ShowButtonMode = ShowButtonModeEnum.ShowAlways;
+                gridView2.OptionsView.ColumnAutoWidth = true;
+                gridView2.Columns["Path"].Width = 30;
                 // This runs before the ascending sort is applied, so the text shows whichever row
                 // is focused in load order.
-                AFHCKBMFMKBGAOPHPHNPAOGLMHHOIPEDMLPM.Text = (string)CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.GetFocusedRowCellValue("Path");
-                CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.Columns["Path"].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+                labelControl3.Text = (string)gridView2.GetFocusedRowCellValue("Path");
+                gridView2.Columns["Path"].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
             }
         }
 
@@ -76,7 +76,7 @@ namespace AldaVio.SettingsForm {
                 // The row is accepted only if the directory exists when the row is validated. A
                 // malformed path makes DirectoryInfo throw ArgumentException, and its message is
                 // shown as the row error. A null Path is not caught here.
-                DirectoryInfo path2 = new DirectoryInfo((string)CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.GetRowCellValue(e.RowHandle, "Path"));
+                DirectoryInfo path2 = new DirectoryInfo((string)gridView2.GetRowCellValue(e.RowHandle, "Path"));
                 if (path2.Exists) {
                     e.Valid = true;
                 }
@@ -100,7 +100,7 @@ namespace AldaVio.SettingsForm {
             // Path back into the focused cell unchanged, so pressing it leaves the value as it
             // was.
             if (e.Button.Index != 0) {
-                CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.SetFocusedValue(CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.GetFocusedRowCellValue("Path").ToString());
+                gridView2.SetFocusedValue(gridView2.GetFocusedRowCellValue("Path").ToString());
                 return;
             }
             // The description text comes from the translated "PropsPath" format with "CAD" filled
@@ -110,7 +110,7 @@ namespace AldaVio.SettingsForm {
             // The focused cell changes only when the dialog returns OK; a cancel leaves the
             // existing path in place.
             if (folderBrowserDialog1.ShowDialog(this) == DialogResult.OK) {
-                CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.SetFocusedValue(folderBrowserDialog1.SelectedPath.ToString());
+                gridView2.SetFocusedValue(folderBrowserDialog1.SelectedPath.ToString());
             }
         }
 
@@ -119,23 +119,23 @@ namespace AldaVio.SettingsForm {
             if (!WCApplication.IsRestrictedMode) {
                 DGLHDGDIPHFKIPJGJAOJKOJIBMHPPEGLOIGK = Settings.Instance.GetTemlatePaths();
                 OHGHOOAADEAIPDIPOLIMHJOJNIOCEDJJBLMA.DataSource = DGLHDGDIPHFKIPJGJAOJKOJIBMHPPEGLOIGK;
-                IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB = new RepositoryItemButtonEdit();
+                repositoryItemComboBox3 = new RepositoryItemButtonEdit();
                 button = new EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo, xlate.TR("Delete"));
-                IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB.Buttons.Add(button);
-                IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB.ButtonPressed += new ButtonPressedEventHandler(BIOKJHFPLBBOBGLDPFGIHAAFCENDEGJKNMBO);
-                OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.Columns["Active"].Visible = false;
-                OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.Columns["SearchPattern"].Visible = false;
-                OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.Columns["Path"].OptionsColumn.AllowEdit = false;
-                OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.Columns["FilterTitle"].Visible = false;
-                OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.Columns["Path"].ShowButtonMode = ShowButtonModeEnum.ShowAlways;
-                OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.OptionsView.ColumnAutoWidth = true;
-                OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.Columns["Path"].Width = 300;
-                JGLLAGAFPELPLPJLGPPKIHOFPGFKDIBGOHMI.Text = (string)OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetFocusedRowCellValue("Path");
-                OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.Columns["Path"].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+                repositoryItemComboBox3.Buttons.Add(button);
+                repositoryItemComboBox3.ButtonPressed += new ButtonPressedEventHandler(BIOKJHFPLBBOBGLDPFGIHAAFCENDEGJKNMBO);
+                gridView3.Columns["Active"].Visible = false;
+                gridView3.Columns["SearchPattern"].Visible = false;
+                gridView3.Columns["Path"].OptionsColumn.AllowEdit = false;
+                gridView3.Columns["FilterTitle"].Visible = false;
+                gridView3.Columns["Path"].ShowButtonMode = ShowButtonModeEnum.ShowAlways;
+                gridView3.OptionsView.ColumnAutoWidth = true;
+                gridView3.Columns["Path"].Width = 300;
+                labelControl1.Text = (string)gridView3.GetFocusedRowCellValue("Path");
+                gridView3.Columns["Path"].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
                 // The items are the framework strings for true and false ("True" and "False"), not
                 // translated text.
-                JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB.Items.Add(true.ToString());
-                JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB.Items.Add(false.ToString());
+                repositoryItemComboBox2.Items.Add(true.ToString());
+                repositoryItemComboBox2.Items.Add(false.ToString());
                 OOFOKHKNNEMOIBLNPPGPPLANLBKDDAFABFAM.Items.Add(xlate.TR("New Template"));
                 OOFOKHKNNEMOIBLNPPGPPLANLBKDDAFABFAM.Items.Add(xlate.TR("Template"));
             }

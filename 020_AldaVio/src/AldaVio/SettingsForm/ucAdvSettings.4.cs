@@ -101,15 +101,15 @@ namespace AldaVio.SettingsForm
     /// </summary>
     private void OnAdditionalSettingsRowValidate(object sender, ValidateRowEventArgs e)
     {
-      string text = OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(74772)).ToString();
+      string text = gridView3.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(74772)).ToString();
       if (AdditionalSettingsRowExemptNames.Contains(text))
         return;
-      if (OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(75024)) == null)
+      if (gridView3.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(75024)) == null)
       {
         e.ErrorText = xlate.TR(StringProtection.StringTable.Get(75038));
         e.Valid = false;
       }
-      if (SettingsValueCheck.IsAccepted(OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(75092)).ToString()))
+      if (SettingsValueCheck.IsAccepted(gridView3.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(75092)).ToString()))
         return;
       e.ErrorText = xlate.TR(StringProtection.StringTable.Get(75106));
       e.Valid = false;
@@ -152,11 +152,11 @@ namespace AldaVio.SettingsForm
     {
       try
       {
-        this.AFHCKBMFMKBGAOPHPHNPAOGLMHHOIPEDMLPM.Text = this.CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.GetFocusedRowCellDisplayText(StringProtection.StringTable.Get(75204));
+        this.labelControl3.Text = this.gridView2.GetFocusedRowCellDisplayText(StringProtection.StringTable.Get(75204));
       }
       catch (ArgumentNullException)
       {
-        this.AFHCKBMFMKBGAOPHPHNPAOGLMHHOIPEDMLPM.Text = string.Empty;
+        this.labelControl3.Text = string.Empty;
       }
     }
   }

@@ -49,13 +49,13 @@ namespace AldaVio.SettingsForm
             // open this step is skipped.
             if (MNGKCFACDJACLEIGBOMJGAHJMCIHPKCEIDOL != null)
             {
-                SettingsUtilities.setProjectSettings(SettingsPaths.Project, MNGKCFACDJACLEIGBOMJGAHJMCIHPKCEIDOL.Tables[0], JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+                SettingsUtilities.setProjectSettings(SettingsPaths.Project, MNGKCFACDJACLEIGBOMJGAHJMCIHPKCEIDOL.Tables[0], workspace);
             }
 
             SettingsUtilities.setSettings(SettingsPaths.Application, GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM.Tables[0]);
             // The main window and every open form implementing IGlobalDrawingSettingsChanged are
             // refreshed only after all stores are written, so they redraw with the new values.
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.AldaVioMain.Refresh();
+            workspace.AldaVioMain.Refresh();
 
             foreach (Form frm in Application.OpenForms)
             {
@@ -65,14 +65,14 @@ namespace AldaVio.SettingsForm
                 }
             }
 
-            ((frmMain)JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.AldaVioMain).Grid1.SettingsChanged();
+            ((frmMain)workspace.AldaVioMain).Grid1.SettingsChanged();
 
             // Shortcuts are reset and reloaded only when they were edited, which avoids an
             // unneeded reload.
             if (BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.hasChanged)
             {
                 BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.Reset();
-                JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.KeyboardShortcuts.Reload();
+                workspace.KeyboardShortcuts.Reload();
             }
 
             Dispose();
@@ -87,13 +87,13 @@ namespace AldaVio.SettingsForm
             DirectoryInfo directory;
 
             // The last row is skipped because of the RowCount - 1 bound.
-            for (int i = 0; i < CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.RowCount - 1; ++i)
+            for (int i = 0; i < gridView2.RowCount - 1; ++i)
             {
-                directory = new DirectoryInfo((string)CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.GetRowCellValue(i, "Path"));
+                directory = new DirectoryInfo((string)gridView2.GetRowCellValue(i, "Path"));
 
                 if (!directory.Exists)
                 {
-                    toReturn += CMGGOONAJMKCOMNKKBPHBEEEKHFBLAIKCOKG.GetRowCellDisplayText(i, "Path") + Environment.NewLine;
+                    toReturn += gridView2.GetRowCellDisplayText(i, "Path") + Environment.NewLine;
                 }
             }
             return toReturn;

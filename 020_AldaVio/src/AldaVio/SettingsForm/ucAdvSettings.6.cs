@@ -90,9 +90,9 @@ namespace AldaVio.SettingsForm
 
             // In the focused view, the other cells of the focused row keep the grid's default
             // painting.
-            if (c.RowHandle == OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.FocusedRowHandle &&
-                c.Column != OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.FocusedColumn &&
-                OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK == OHGHOOAADEAIPDIPOLIMHJOJNIOCEDJJBLMA.FocusedView)
+            if (c.RowHandle == gridView3.FocusedRowHandle &&
+                c.Column != gridView3.FocusedColumn &&
+                gridView3 == OHGHOOAADEAIPDIPOLIMHJOJNIOCEDJJBLMA.FocusedView)
                 return;
 
             if (c.Column.FieldName != StringProtection.StringTable.Get(77750))
@@ -107,7 +107,7 @@ namespace AldaVio.SettingsForm
             // A fresh palette is attached so that ColorIndex resolves against it.
             color.Palette = new vdPalette();
 
-            if (OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(c.RowHandle, StringProtection.StringTable.Get(77764)).ToString().ToUpper() == StringProtection.StringTable.Get(77776))
+            if (gridView3.GetRowCellValue(c.RowHandle, StringProtection.StringTable.Get(77764)).ToString().ToUpper() == StringProtection.StringTable.Get(77776))
             {
                 if (helpers.is_numeric(c.CellValue.ToString()))
                 {
@@ -138,9 +138,9 @@ namespace AldaVio.SettingsForm
 
             // This block can also run when the first one did. It then repaints the swatch with the
             // colour from the raw cell value.
-            if (OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(c.RowHandle, StringProtection.StringTable.Get(77812)).ToString().ToUpper() == StringProtection.StringTable.Get(77824) ||
-                OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(c.RowHandle, StringProtection.StringTable.Get(77848)).ToString().ToUpper() == StringProtection.StringTable.Get(77860) ||
-                OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(c.RowHandle, StringProtection.StringTable.Get(77886)).ToString().ToUpper() == StringProtection.StringTable.Get(77898))
+            if (gridView3.GetRowCellValue(c.RowHandle, StringProtection.StringTable.Get(77812)).ToString().ToUpper() == StringProtection.StringTable.Get(77824) ||
+                gridView3.GetRowCellValue(c.RowHandle, StringProtection.StringTable.Get(77848)).ToString().ToUpper() == StringProtection.StringTable.Get(77860) ||
+                gridView3.GetRowCellValue(c.RowHandle, StringProtection.StringTable.Get(77886)).ToString().ToUpper() == StringProtection.StringTable.Get(77898))
             {
                 if (helpers.is_numeric(c.CellValue.ToString()))
                 {

@@ -18,18 +18,18 @@ namespace AldaVio.SettingsForm
             {
                 // ToString() on the cell value throws NullReferenceException when that cell is
                 // null, since nothing here checks for null first.
-                string value = OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(77948)).ToString();
+                string value = gridView3.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(77948)).ToString();
 
                 if (value == StringProtection.StringTable.Get(77960)
                     || value == StringProtection.StringTable.Get(77994))
                 {
-                    e.RepositoryItem = JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB;
+                    e.RepositoryItem = repositoryItemComboBox2;
                 }
                 else if (value == StringProtection.StringTable.Get(78026)
                     || value == StringProtection.StringTable.Get(78050)
                     || value == StringProtection.StringTable.Get(78072))
                 {
-                    e.RepositoryItem = IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB;
+                    e.RepositoryItem = repositoryItemComboBox3;
                 }
             }
         }
@@ -44,11 +44,11 @@ namespace AldaVio.SettingsForm
             {
                 // The cast also accepts null, giving an empty label; a non-string value throws
                 // InvalidCastException, which is not caught.
-                JGLLAGAFPELPLPJLGPPKIHOFPGFKDIBGOHMI.Text = (string)OKJECCKHMDEOCMNBMGDDKBFPECMKGPMEHKHK.GetFocusedRowCellValue(StringProtection.StringTable.Get(78096));
+                labelControl1.Text = (string)gridView3.GetFocusedRowCellValue(StringProtection.StringTable.Get(78096));
             }
             catch (ArgumentNullException)
             {
-                JGLLAGAFPELPLPJLGPPKIHOFPGFKDIBGOHMI.Text = string.Empty;
+                labelControl1.Text = string.Empty;
             }
         }
 
@@ -74,7 +74,7 @@ namespace AldaVio.SettingsForm
 
             if (value == StringProtection.StringTable.Get(78154))
             {
-                e.RepositoryItem = JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB;
+                e.RepositoryItem = repositoryItemComboBox2;
             }
             else if (value == StringProtection.StringTable.Get(78218))
             {
@@ -87,7 +87,7 @@ namespace AldaVio.SettingsForm
             else if (value == StringProtection.StringTable.Get(78314)
                 || value == StringProtection.StringTable.Get(78400))
             {
-                e.RepositoryItem = JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB;
+                e.RepositoryItem = repositoryItemComboBox2;
             }
         }
 
@@ -135,7 +135,7 @@ namespace AldaVio.SettingsForm
 
         /// <summary>
         /// Saving runs the handler with null sender and args, so that handler must not use either;
-        /// the workspace argument is not passed on.
+        /// it works on the workspace kept by GetSettings.
         /// </summary>
         public void SaveSettings(Workspace ws)
         {
@@ -143,10 +143,12 @@ namespace AldaVio.SettingsForm
         }
 
         /// <summary>
-        /// Both members are empty; loading and resetting settings do nothing in this panel.
+        /// Keeps the workspace the save handler works on; loading and resetting settings do
+        /// nothing else in this panel.
         /// </summary>
         public void GetSettings(Workspace ws)
         {
+            workspace = ws;
         }
 
         public void RestoreDefaults(Workspace ws)

@@ -19,6 +19,13 @@ namespace AldaVio.SettingsForm
     public partial class ucAdvSettings : XtraUserControl, ISettingsControlPanel
     {
 
+        private Workspace workspace;
+
+        public ucAdvSettings()
+        {
+            InitializeComponent();
+        }
+
         private LayoutControl layoutControl1;
         private XtraTabControl xtraTabControl1;
         private XtraTabPage xtraTabPage3;
@@ -263,10 +270,10 @@ namespace AldaVio.SettingsForm
             gridView3.GridControl = gridControl3;
             gridView3.Name = StringProtection.StringTable.Get(68368);
             gridView3.OptionsView.ShowGroupPanel = false;
-            gridView3.FocusedRowChanged += new FocusedRowChangedEventHandler(gridView3_FocusedRowChanged);
+            gridView3.FocusedRowChanged += new FocusedRowChangedEventHandler(gridView1_FocusedRowChanged);
             gridView3.CustomRowFilter += new RowFilterEventHandler(gridView3_CustomRowFilter);
             gridView3.CustomRowCellEdit += new CustomRowCellEditEventHandler(gridView3_CustomRowCellEdit);
-            gridView3.CustomDrawCell += new RowCellCustomDrawEventHandler(gridView3_CustomDrawCell);
+            gridView3.CustomDrawCell += new RowCellCustomDrawEventHandler(OnCustomDrawCell);
             // 
             // repositoryItemComboBox2
             // 
@@ -481,8 +488,8 @@ namespace AldaVio.SettingsForm
             gridView2.GridControl = gridControl2;
             gridView2.Name = StringProtection.StringTable.Get(69842);
             gridView2.OptionsView.ShowGroupPanel = false;
-            gridView2.FocusedRowChanged += new FocusedRowChangedEventHandler(gridView2_FocusedRowChanged);
-            gridView2.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(gridView2_SelectionChanged);
+            gridView2.FocusedRowChanged += new FocusedRowChangedEventHandler(OnFocusedRowChanged);
+            gridView2.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(OnSelectionChanged);
             // 
             // repositoryItemButtonEdit1
             // 
