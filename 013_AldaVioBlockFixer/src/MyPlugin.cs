@@ -300,7 +300,7 @@ namespace AldaVio.BlockFixer
             VdConstHorJust horJust = VdConstHorJust.VdTextHorClient;
             VdConstVerJust vertJust = VdConstVerJust.VdTextvClient;
 
-            vertJust = VdConstVerJust.VdTextvBottom;
+            vertJust = VdConstVerJust.VdTextVerBottom;
             bool firstAtt = true;
             gPoint Ip;
 
@@ -383,7 +383,7 @@ namespace AldaVio.BlockFixer
             // This justification applies to every attribute created below. It overrides the values
             // set at the start of the method.
             horJust = VdConstHorJust.VdTextHorLeft;
-            vertJust = VdConstVerJust.VdTextvBottom;
+            vertJust = VdConstVerJust.VdTextVerBottom;
    
             if (fnd_sysname == false)
             {
@@ -409,7 +409,7 @@ namespace AldaVio.BlockFixer
                     tb = CreateAttrib(firstAtt , "Location", "Location", Ip, textHeight, "Location", doc);
 
                 tb.HorJustify = horJust;
-                tb.VerJustify = VdConstVerJust.VdTextvBottom;
+                tb.VerJustify = VdConstVerJust.VdTextVerBottom;
                 tb.Layer = doc.Layers.FindName("Location");
                 tb.Style = doc.TextStyles.FindName("WC_LOCATION");
 
@@ -423,7 +423,7 @@ namespace AldaVio.BlockFixer
                     tc = CreateAttrib(firstAtt, "ManufacturerName", "Manufacturer", Ip, textHeight, "Manufacturer", doc);
 
                 tc.HorJustify = horJust;
-                tc.VerJustify = VdConstVerJust.VdTextvBottom;
+                tc.VerJustify = VdConstVerJust.VdTextVerBottom;
                 tc.Layer = doc.Layers.FindName("Manufacturer");
                 tc.Style = doc.TextStyles.FindName("WC_MANUFACTURER");
 
@@ -437,7 +437,7 @@ namespace AldaVio.BlockFixer
                     td = CreateAttrib(firstAtt, "EquipmentName", "EquipmentName", Ip, textHeight, "Equipment", doc);
 
                 td.HorJustify = horJust;
-                td.VerJustify = VdConstVerJust.VdTextvBottom;
+                td.VerJustify = VdConstVerJust.VdTextVerBottom;
                 td.Layer = doc.Layers.FindName("Equipment");
                 td.Style = doc.TextStyles.FindName("WC_EQUIPMENT");
 
@@ -452,7 +452,7 @@ namespace AldaVio.BlockFixer
                     tf = CreateAttrib(firstAtt, "Alias", "Alias", Ip, textHeight, "Alias", doc);
 
                 tf.HorJustify = horJust;
-                tf.VerJustify = VdConstVerJust.VdTextvBottom;
+                tf.VerJustify = VdConstVerJust.VdTextVerBottom;
                 tf.Layer = doc.Layers.FindName("Alias");
                 tf.Style = doc.TextStyles.FindName("WC_ALIAS");
 
@@ -534,7 +534,7 @@ namespace AldaVio.BlockFixer
                    tf = CreateAttrib(firstAtt, "EquipmentDescription", "Description", Ip, textHeight, "WC_DESCRIPTION", doc);
 
                 tf.HorJustify = horJust;
-                tf.VerJustify = VdConstVerJust.VdTextvBottom;
+                tf.VerJustify = VdConstVerJust.VdTextVerBottom;
                 tf.Layer = doc.Layers.FindName("WC_DESCRIPTION");
                 tf.Style = doc.TextStyles.FindName("WC_DESCRIPTION");
 
@@ -551,7 +551,7 @@ namespace AldaVio.BlockFixer
                     tf = CreateAttrib(firstAtt,"USER1", "USER1", Ip, textHeight, "WC_USER1", doc);
 
                 tf.HorJustify = horJust;
-                tf.VerJustify = VdConstVerJust.VdTextvBottom;
+                tf.VerJustify = VdConstVerJust.VdTextVerBottom;
                 tf.Layer = doc.Layers.FindName("WC_USER1");
                 tf.Style = doc.TextStyles.FindName("WC_USER1");
 
@@ -566,7 +566,7 @@ namespace AldaVio.BlockFixer
                     tf = CreateAttrib(firstAtt,"USER2", "USER2", Ip, textHeight, "WC_USER2", doc);
 
                 tf.HorJustify = horJust;
-                tf.VerJustify = VdConstVerJust.VdTextvBottom;
+                tf.VerJustify = VdConstVerJust.VdTextVerBottom;
                 tf.Layer = doc.Layers.FindName("WC_USER2");
                 tf.Style = doc.TextStyles.FindName("WC_USER2");
                 tf.Invalidate();
@@ -581,7 +581,7 @@ namespace AldaVio.BlockFixer
                     tf = CreateAttrib(firstAtt, "USER3", "USER3", Ip, textHeight, "WC_USER3", doc);
 
                 tf.HorJustify = horJust;
-                tf.VerJustify = VdConstVerJust.VdTextvBottom;
+                tf.VerJustify = VdConstVerJust.VdTextVerBottom;
                 tf.Layer = doc.Layers.FindName("WC_USER3");
                 tf.Style = doc.TextStyles.FindName("WC_USER3");
 
@@ -597,7 +597,7 @@ namespace AldaVio.BlockFixer
                     tf = CreateAttrib(firstAtt, "USER4", "USER4", Ip, textHeight, "WC_USER4", doc);
 
                 tf.HorJustify = horJust;
-                tf.VerJustify = VdConstVerJust.VdTextvBottom;
+                tf.VerJustify = VdConstVerJust.VdTextVerBottom;
                 tf.Layer = doc.Layers.FindName("WC_USER4");
                 tf.Style = doc.TextStyles.FindName("WC_USER4");
 
@@ -616,7 +616,7 @@ namespace AldaVio.BlockFixer
             tf = CreateAttrib(true, "CreatedWith", AldaVioVersionNumber.NorviLix.ToString(),Ip, textHeight, "0", doc);              
 
                 tf.HorJustify = horJust;
-                tf.VerJustify = VdConstVerJust.VdTextvBottom;
+                tf.VerJustify = VdConstVerJust.VdTextVerBottom;
 
                 tf.Invalidate();
                 doc.ActiveLayOut.Entities.AddItem(tf);
@@ -627,12 +627,12 @@ namespace AldaVio.BlockFixer
             tf = CreateAttrib(true, "Read Only EquipID", string.Empty, Ip, textHeight, "0", doc);
                 
                 tf.HorJustify = horJust;
-                tf.VerJustify = VdConstVerJust.VdTextvBottom;
+                tf.VerJustify = VdConstVerJust.VdTextVerBottom;
 
                 tf = CreateAttrib(true, "WC_TYPE", "WC_EQUIPMENT", Ip, textHeight, "0", doc);
 
                 tf.HorJustify = horJust;
-                tf.VerJustify = VdConstVerJust.VdTextvBottom;
+                tf.VerJustify = VdConstVerJust.VdTextVerBottom;
 
                 tf.Invalidate();
                 doc.ActiveLayOut.Entities.AddItem(tf);

@@ -545,10 +545,24 @@ namespace DevExpress.XtraReports.UI
         internal static void RaiseFilter(object sender, DevExpress.XtraReports.UserDesigner.FilterControlPropertiesEventArgs e) { FilterControlProperties?.Invoke(sender, e); }
         public void BeginInit() { }
         public void EndInit() { }
-        public void CreateDocument() { }
-        public void ShowPreview() { PrintingSystem.ShowPreview(); }
-        public void ShowPreviewDialog() { PrintingSystem.ShowPreview(); }
-        public void Print() { PrintingSystem.Print(); }
+        public bool ShowDesignerHints { get; set; } = true;
+        public bool ShowExportWarnings { get; set; } = true;
+        public event System.Drawing.Printing.PrintEventHandler BeforePrint;
+        public event EventHandler AfterPrint;
+        public event EventHandler<DevExpress.XtraReports.Parameters.ParametersRequestEventArgs> ParametersRequestBeforeShow;
+        // Building the document: the visible parameters are offered first, then BeforePrint (which
+        // may cancel) and AfterPrint once the rows are laid out.
+        public void CreateDocument()
+        {
+            DevExpress.XtraReports.Parameters.Parameter[] visible = Parameters.Where(p => p.Visible).ToArray();
+            if (visible.Length > 0) ParametersRequestBeforeShow?.Invoke(this, new DevExpress.XtraReports.Parameters.ParametersRequestEventArgs { ParametersInformation = visible });
+            System.Drawing.Printing.PrintEventArgs e = new System.Drawing.Printing.PrintEventArgs();
+            BeforePrint?.Invoke(this, e);
+            if (!e.Cancel) AfterPrint?.Invoke(this, EventArgs.Empty);
+        }
+        public void ShowPreview() { CreateDocument(); PrintingSystem.ShowPreview(); }
+        public void ShowPreviewDialog() { CreateDocument(); PrintingSystem.ShowPreview(); }
+        public void Print() { CreateDocument(); PrintingSystem.Print(); }
         public void ShowDesigner() { }
         public void ShowDesignerDialog() { }
         public void SaveLayout(string fileName) { System.IO.File.WriteAllText(fileName, new System.Xml.Linq.XElement("XtraReport", new System.Xml.Linq.XAttribute("Name", Name ?? ""), new System.Xml.Linq.XAttribute("DataMember", DataMember ?? "")).ToString()); }
@@ -606,9 +620,15 @@ namespace DevExpress.XtraReports.UserDesigner
     public delegate void DesignerLoadedEventHandler(object sender, DesignerLoadedEventArgs e);
     public class FilterControlPropertiesEventArgs : EventArgs
     {
-        public FilterControlPropertiesEventArgs(XRControl control, PropertyDescriptorCollection properties) { Control = control; Properties = properties; }
+        public FilterControlPropertiesEventArgs(XRControl control, PropertyDescriptorCollection properties) { Control = control; Properties = new FilterPropertyCollection(properties); }
         public XRControl Control { get; }
-        public PropertyDescriptorCollection Properties { get; }
+        public FilterPropertyCollection Properties { get; }
+    }
+    // The properties the designer will show; a handler removes the ones to hide by name.
+    public class FilterPropertyCollection : PropertyDescriptorCollection
+    {
+        public FilterPropertyCollection(PropertyDescriptorCollection properties) : base(properties.Cast<PropertyDescriptor>().ToArray()) { }
+        public void Remove(string name) { PropertyDescriptor p = Find(name, false); if (p != null) Remove(p); }
     }
     public delegate void FilterControlPropertiesEventHandler(object sender, FilterControlPropertiesEventArgs e);
 

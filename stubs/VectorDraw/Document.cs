@@ -73,7 +73,12 @@ namespace VectorDraw.Professional.vdPrimaries
 
 namespace VectorDraw.Professional.vdObjects
 {
-    public class PrintScaleValue
+    /// <summary>Print margins in hundredths of an inch.</summary>
+    public class MARGINS { public int Left, Top, Right, Bottom; }
+    /// <summary>A size in whole units (hundredths of a millimetre where the printer gives one).</summary>
+    public class SIZE { public int Width, Height; public SIZE(int width, int height) { Width = width; Height = height; } }
+
+    public class PrinterScale
     {
         public double Numerator { get; set; } = 1;
         public double Denumerator { get; set; } = 1;
@@ -88,22 +93,24 @@ namespace VectorDraw.Professional.vdObjects
         /// <summary>A copy of another print's settings, for the same layout.</summary>
         public vdPrint(vdPrint other) : this(other.layout)
         {
-            PrinterName = other.PrinterName; paperSize = other.paperSize; margins = other.margins; LandScape = other.LandScape; Copies = other.Copies;
+            PrinterName = other.PrinterName; paper = other.paper; margins = new MARGINS { Left = other.margins.Left, Top = other.margins.Top, Right = other.margins.Right, Bottom = other.margins.Bottom }; LandScape = other.LandScape; Copies = other.Copies;
             OutInBlackWhite = other.OutInBlackWhite; CenterDrawing = other.CenterDrawing; PrintWindow = other.PrintWindow;
             PrintScale.Numerator = other.PrintScale.Numerator; PrintScale.Denumerator = other.PrintScale.Denumerator;
         }
         public vdLayout LayoutToPrint { get => layout; set => layout = value; }
         public vdDocument Document => layout.Document;
         public string PrinterName { get; set; } = new PrinterSettings().PrinterName;
-        public PaperSize paperSize { get; set; } = new PaperSize("A4", 827, 1169);
-        public PaperSize PaperSize { get => paperSize; set => paperSize = value; }
-        public Rectangle margins { get; set; } = new Rectangle(25, 25, 25, 25);
-        public Rectangle Margins { get => margins; set => margins = value; }
+        private PaperSize paper = new PaperSize("A4", 827, 1169);
+        /// <summary>The paper in hundredths of an inch; a size set this way is a custom paper.</summary>
+        public Rectangle paperSize { get => new Rectangle(0, 0, paper.Width, paper.Height); set => paper = new PaperSize("Custom", value.Width, value.Height); }
+        public PaperSize PaperSize { get => paper; set => paper = value; }
+        public MARGINS margins { get; set; } = new MARGINS { Left = 25, Top = 25, Right = 25, Bottom = 25 };
+        public MARGINS Margins { get => margins; set => margins = value; }
         public bool LandScape { get; set; }
         public int Copies { get; set; } = 1;
         public bool OutInBlackWhite { get; set; }
         public bool CenterDrawing { get; set; }
-        public PrintScaleValue PrintScale { get; } = new PrintScaleValue();
+        public PrinterScale PrintScale { get; } = new PrinterScale();
         public Box PrintWindow { get; set; }
         public Box printboundbox => PrintWindow;
         /// <summary>Paper size in hundredths of an inch, landscape turned.</summary>
@@ -119,7 +126,7 @@ namespace VectorDraw.Professional.vdObjects
         public void PrintScaleToFit()
         {
             if (PrintWindow == null || PrintWindow.IsEmpty) PrintExtents();
-            double pw = (Paper.Width - margins.Left - margins.Width) * 0.254, ph = (Paper.Height - margins.Top - margins.Height) * 0.254;
+            double pw = (Paper.Width - margins.Left - margins.Right) * 0.254, ph = (Paper.Height - margins.Top - margins.Bottom) * 0.254;
             double s = Math.Min(pw / Math.Max(PrintWindow.Width, 1e-9), ph / Math.Max(PrintWindow.Height, 1e-9));
             PrintScale.Numerator = s; PrintScale.Denumerator = 1;
         }
@@ -132,7 +139,7 @@ namespace VectorDraw.Professional.vdObjects
             pd.PrinterSettings.PrinterName = PrinterName;
             pd.PrinterSettings.Copies = (short)Copies;
             pd.DefaultPageSettings.Landscape = LandScape;
-            pd.DefaultPageSettings.PaperSize = paperSize;
+            pd.DefaultPageSettings.PaperSize = paper;
             pd.PrintPage += (s, e) =>
             {
                 Rectangle m = e.MarginBounds;

@@ -19,7 +19,8 @@ namespace VectorDraw.Geometry
 {
     /// <summary>Object snap modes (flags); the stand-in keeps them, it does not snap.</summary>
     [Flags]
-    public enum OsnapMode { NONE = 0, END = 1, MID = 2, CEN = 4, NODE = 8, QUA = 16, INTERS = 32, INS = 64, PER = 128, TANG = 256, NEA = 512, APPARENTINT = 1024, DISABLE = 0x8000 }
+    /// <summary>Object snap modes, one bit each (the bit layout the main program's frmDraw relies on).</summary>
+    public enum OsnapMode { NONE = 0, END = 1, MID = 2, CEN = 4, INS = 8, PER = 16, TANG = 32, NEA = 64, NODE = 128, QUA = 256, INTERS = 512, EXT = 1024, DISABLE = 0x8000 }
 }
 
 namespace VectorDraw.Professional.Utilities
@@ -98,6 +99,8 @@ namespace VectorDraw.Professional.vdObjects
         internal string SaveFileFilter(string filter) { OnGetSaveFileFilterFormat?.Invoke(ref filter); return filter; }
 
         public OsnapMode osnapMode { get; set; }
+        /// <summary>Object snap on or off; off sets the DISABLE bit and keeps the chosen modes.</summary>
+        public bool OsnapModeStatus { get => (osnapMode & OsnapMode.DISABLE) == 0; set => osnapMode = value ? osnapMode & ~OsnapMode.DISABLE : osnapMode | OsnapMode.DISABLE; }
         public int PointStyleMode { get; set; }
         public double PointStyleSize { get; set; }
         public bool EnableAutoFocus { get; set; }
@@ -144,12 +147,13 @@ namespace VectorDraw.Professional.vdObjects
         public bool PrintAsAPIWhenPossible { get; set; }
         public double Penwidth { get; set; }
         /// <summary>Printable paper size in hundredths of an inch, margins taken off.</summary>
-        public Size PrintableArea => new Size(paperSize.Width - margins.Left - margins.Width, paperSize.Height - margins.Top - margins.Height);
-        public SizeF PrintableAreaMM => new SizeF(PrintableArea.Width * 0.254f, PrintableArea.Height * 0.254f);
+        public Size PrintableArea => new Size(paperSize.Width - margins.Left - margins.Right, paperSize.Height - margins.Top - margins.Bottom);
+        /// <summary>Printable area in hundredths of a millimetre.</summary>
+        public SIZE PrintableAreaMM => new SIZE((int)Math.Round(PrintableArea.Width * 25.4), (int)Math.Round(PrintableArea.Height * 25.4));
         public StringArray PaperNames { get { var r = new StringArray(); foreach (PaperSize p in new PrinterSettings { PrinterName = PrinterName }.PaperSizes) r.Add(p.PaperName); return r; } }
         public PaperSize[] GetPapers() { var r = new List<PaperSize>(); foreach (PaperSize p in new PrinterSettings { PrinterName = PrinterName }.PaperSizes) r.Add(p); return r.ToArray(); }
         public PaperSize GetPaper(string name) => Array.Find(GetPapers(), p => string.Equals(p.PaperName, name, StringComparison.OrdinalIgnoreCase));
-        public bool SelectPaper(string name) { PaperSize p = GetPaper(name); if (p == null) return false; paperSize = p; return true; }
+        public bool SelectPaper(string name) { PaperSize p = GetPaper(name); if (p == null) return false; PaperSize = p; return true; }
         public string[] DialogPrinters() { var r = new List<string>(); foreach (string s in PrinterSettings.InstalledPrinters) r.Add(s); return r.ToArray(); }
         public bool DialogPrinter() => PrinterSetup();
         public bool PrinterSetup()

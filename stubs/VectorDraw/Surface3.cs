@@ -45,7 +45,7 @@ namespace VectorDraw.Professional.vdObjects
             catch (Exception ex) { Document?.Prompt("\r\nPreview failed: " + ex.Message); Document?.Prompt(null); return false; }
         }
         /// <summary>Name of the paper in use.</summary>
-        public string GetPaper() => paperSize?.PaperName;
+        public string GetPaper() => paper?.PaperName;
         /// <summary>The printer dialog over the given window; true when a printer was chosen.</summary>
         public bool DialogPrinters(IWin32Window owner)
         {
@@ -175,6 +175,37 @@ namespace VectorDraw.Professional.Dialogs
         {
             if (DialogResult == DialogResult.OK) target.CopyFrom(chosen);
             base.OnFormClosed(e);
+        }
+    }
+}
+
+namespace VectorDraw.Professional.Dialogs
+{
+    /// <summary>The document's text styles: pick one to edit its properties; OK makes it the current style.</summary>
+    public class frmTextStyle : Form
+    {
+        private readonly ListBox list = new ListBox { Dock = DockStyle.Left, Width = 140 };
+        private readonly PropertyGrid grid = new PropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false };
+        private frmTextStyle(vdDocument doc)
+        {
+            Text = "Text Styles"; StartPosition = FormStartPosition.CenterParent; ClientSize = new Size(420, 300);
+            foreach (vdTextstyle t in doc.TextStyles) if (!t.Deleted) list.Items.Add(t);
+            list.DisplayMember = "Name";
+            list.SelectedIndexChanged += (s, e) => grid.SelectedObject = list.SelectedItem;
+            list.SelectedItem = doc.ActiveTextStyle;
+            var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+            AcceptButton = ok;
+            Controls.Add(grid); Controls.Add(list); Controls.Add(ok);
+        }
+        public static bool Show(vdDocument doc)
+        {
+            using (var f = new frmTextStyle(doc))
+            {
+                if (f.ShowDialog(doc.ActionControl) != DialogResult.OK || !(f.list.SelectedItem is vdTextstyle t)) return false;
+                doc.ActiveTextStyle = t;
+                doc.Invalidate();
+                return true;
+            }
         }
     }
 }

@@ -930,7 +930,7 @@ namespace testBench
             VectorDraw.Professional.vdFigures.vdCircle oCircle = new VectorDraw.Professional.vdFigures.vdCircle();
             oCircle.SetUnRegisterDocument(vdprev.ActiveDocument);
             oCircle.setDocumentDefaults();
-            oCircle.HatchProperties = new VectorDraw.Professional.vdObjects.vdHatchProperties(VectorDraw.Professional.Constants.VdConstFill.VdSolid);
+            oCircle.HatchProperties = new VectorDraw.Professional.vdObjects.vdHatchProperties(VectorDraw.Professional.Constants.VdConstFill.VdFillModeSolid);
             oCircle.HatchProperties.FillColor.ColorIndex = 0;
             oCircle.Center = p1;
             oCircle.Radius = 0.062;

@@ -174,6 +174,10 @@ namespace AldaVio
 		public string MethodName { get; set; }
 
 		public object ExtraInfo { get; set; }
+
+		public string Category { get; set; }
+
+		public string Help { get; set; }
 		#endregion
 	}
 }

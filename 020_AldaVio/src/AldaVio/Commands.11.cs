@@ -198,7 +198,7 @@
             {
                 // FIRSTTIME defaults to true, so the wizard appears until the setting says
                 // otherwise; a value Convert.ToBoolean cannot parse throws.
-                string basedrawing = SettingsPaths.GetSetting(SettingsPaths.Paths.Application, "FIRSTTIME", true.ToString());
+                string basedrawing = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "FIRSTTIME", true.ToString());
 
                 if (noWiz == false && Convert.ToBoolean(basedrawing))
                 {
@@ -234,7 +234,7 @@
 
             public void ShowAbout()
             {
-                AboutBox about = new AboutBox(this.activeWorkspace);
+                frmAbout about = new frmAbout(this.activeWorkspace);
                 about.ShowDialog();
             }
 

@@ -156,7 +156,7 @@ namespace AldaVio
             // The workspace is disposed before the application exits so its resources are released
             // first.
             ws.Dispose();
-            Workspace.Exit();
+            Application.Exit();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

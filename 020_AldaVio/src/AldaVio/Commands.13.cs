@@ -223,7 +223,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ToggleCommandLine(Workspace ws)
         {
-            ((frmMain)ws.MainForm).panelBottom.Visible = !((frmMain)ws.MainForm).panelBottom.Visible;
+            ((frmMain)ws.MainForm).dockPanel3.Visible = !((frmMain)ws.MainForm).dockPanel3.Visible;
         }
 
         /// <summary>

@@ -91,7 +91,7 @@ namespace AldaVio
                     try {
                         // A bad locator is reported and skipped; the remaining related projects
                         // are still processed.
-                        projectLocator = (AldaVio.ProjectFileFunctions.ProjectLocatorFile)relatedProject.Path;
+                        projectLocator = AldaVio.ProjectFileFunctions.ProjectLocatorFile.Load(relatedProject.Path);
                     } catch (System.Exception ex) {
                         xlate.Error(activeWorkspace.MainForm, string.Format(AldaVio.Translation.xlate.TR("Error loading related project: {0}"), ex.Message));
                         continue;
@@ -103,7 +103,7 @@ namespace AldaVio
                         // With a custom path the data source is built from folder and file name,
                         // e.g. "C:\Data" and "proj.vdb" give "Data Source=C:\Data\proj.vdb". The
                         // connection is named after the project.
-                        if (projectLocator.HasCustomDatabasePath) {
+                        if (projectLocator.UseFileBasedDatabase) {
                             connectionString = string.Format("Data Source={0}", Path.Combine(projectLocator.DatabasePath, projectLocator.DatabaseName));
                             connectionElement.Name = projectLocator.ProjectName;
                             connectionElement.ConnectionString = connectionString;
@@ -116,7 +116,7 @@ namespace AldaVio
                             esConfigSettings.ConnectionInfo.Connections.Add(connectionElement); 
                         } else {
                             connectionString = (string)projectLocator.OldConnectionString;
-                            connectionElement.Name = (string)projectLocator.Name;
+                            connectionElement.Name = (string)projectLocator.ProjectName;
                             connectionElement.ConnectionString = connectionString;
                             connectionElement.Provider = "EntitySpaces.VistaDBProvider";
                             connectionElement.ProviderClass = "VdbMetaDataOldFormat.chml";
@@ -165,7 +165,7 @@ namespace AldaVio
             // A missing locator is rejected before any workspace state changes.
             if (plf == null) throw new System.NullReferenceException("No project file is provided to be opened.");
             if (ws.CurrentProjectLocation != null) {
-                string previousDataPath = ws.CurrentProjectLocation.ProjectDataPath;
+                string previousDataPath = ws.CurrentProjectLocation.ProjectPath;
             }
             // The location is set before the database is checked, so it stays set even when
             // opening fails below.
@@ -176,7 +176,7 @@ namespace AldaVio
             // Both branches register the connection under the fixed name "ProjectConnection" and
             // make it the default, so collections created without an explicit connection name use
             // this project.
-            if (plf.HasCustomDatabasePath) {
+            if (plf.UseFileBasedDatabase) {
                 connectionString = string.Format("Data Source={0}", Path.Combine(plf.DatabasePath, plf.DatabaseName));
                 connectionElement.Name = "ProjectConnection";
                 connectionElement.ConnectionString = connectionString;
@@ -242,11 +242,11 @@ namespace AldaVio
             }
 
             // Plugins load only after the project data and first records exist.
-            ws.LoadPlugins();
-            ((frmMain)ws.MainForm).RootTocGroup.Text = Path.Combine(plf.ProjectDataPath, AldaVio.Translation.xlate.TR("Undefined"));
+            new AldaVio.PluginIntegration.PluginIntegration(ws).LoadPlugins(ws.GetApplicationPath(), ws);
+            ((frmMain)ws.MainForm).RootTocGroup.Text = Path.Combine(plf.ProjectPath, AldaVio.Translation.xlate.TR("Undefined"));
             // A freshly opened project starts clean and marked open.
-            SettingsManager.SetSetting(SettingsPaths.Project, "IsDirty", false.ToString(), ws);
-            SettingsManager.SetSetting(SettingsPaths.Project, "ProjectStatus", "Open", ws);
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "IsDirty", false.ToString(), ws);
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "ProjectStatus", "Open", ws);
 
             // The first project row holds the check-out state.
             checkedOut = ws.DataAccess.ProjectInfoCollection[0].CheckedOut;

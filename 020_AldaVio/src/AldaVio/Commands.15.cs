@@ -46,7 +46,7 @@ namespace AldaVio
 			// The database name and either integrated security or a user and password are appended
 			// to the locator's base string, so that base must end ready for another key. Example:
 			// "server=S;" + "database=P" + ";Trusted_Connection=Yes".
-			return plf.ConnectionString + String.Format( "database={0}", plf.DatabaseName ) + String.Format( ( plf.UseWindowsSecurity == true ) ? ";Trusted_Connection=Yes" : ";Trusted_Connection=NO;User ID={0};Password={1}", plf.DatabaseUserName, plf.DatabasePassword );
+			return plf.ConnectionString + String.Format( "database={0}", plf.DatabaseName ) + String.Format( ( plf.UseWindowsSecurity == true ) ? ";Trusted_Connection=Yes" : ";Trusted_Connection=NO;User ID={0};Password={1}", plf.DatabaseUser, plf.DatabasePassword );
 		}
 
 		static void WaitForm_Load( object sender, EventArgs e )

@@ -249,7 +249,7 @@ namespace AldaVio
         #region Set Up
         #region Snap Issues
         #region Reference Point Toggling
-        internal static void InvokeReferencePointToggle(object b, object c, object e) { MFENBFGNNAOAKKPCFPPLHECICOFGCMMDNGEC((Workspace)b, (string)c, (string)e); }
+        internal static void InvokeReferencePointToggle(object b, object c, object e) { SetUserString((Workspace)b, (string)c, (string)e); }
         #endregion
         #endregion
         #endregion

@@ -38,7 +38,7 @@ namespace AldaVio
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         internal static void NewDrawing(object workspace, bool noWiz)
         {
-            ((Workspace)workspace).NewDrawingWithWiz(noWiz);
+            NewDrawingWithWiz((Workspace)workspace, noWiz);
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace AldaVio
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         internal static bool ReadSettings(object commands)
         {
-            return ((Commands)commands).ReadCommandSettings();
+            return ((Commands)commands).ParseCommandFile();
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
@@ -706,7 +706,7 @@ namespace AldaVio
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         internal static void OpenProjectLocation(object workspace, object locator)
         {
-            ((Workspace)workspace).OpenProject((ProjectLocatorFile)locator);
+            OpenProject((Workspace)workspace, (ProjectLocatorFile)locator);
         }
 
         /// <summary>
@@ -715,7 +715,7 @@ namespace AldaVio
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         internal static void CloseActiveProject(object workspace, bool showWarnings)
         {
-            ((Workspace)workspace).CloseActiveProjectEx(showWarnings);
+            CloseActiveProjectEx((Workspace)workspace, showWarnings);
         }
 
         [MethodImplAttribute(MethodImplOptions.NoInlining)]

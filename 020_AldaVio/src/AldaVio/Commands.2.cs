@@ -75,8 +75,8 @@ namespace AldaVio
             doc.UndoHistory.GroupOpen(true, AldaVio.Translation.xlate.TR("Add Cable Jump"));
 
             drw.CreateJumps(entPl);
-            // Save(false) closes the undo group opened above.
-            doc.UndoHistory.Save(false);
+            // StoreUndoGroup(false) closes the undo group opened above.
+            doc.UndoHistory.StoreUndoGroup(false);
             doc.Prompt(null);
         }
 

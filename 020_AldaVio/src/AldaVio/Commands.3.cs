@@ -131,7 +131,7 @@ namespace AldaVio
                 // The type filter keeps only "VdInsert" items, so sel[0] should always be a
                 // vdInsert at this point. This message and the clearing below only run if that
                 // does not hold, and the command then falls through to an interactive pick.
-                DevExpress.XtraEditors.XtraMessageBox.Show(ws, AldaVio.Translation.xlate.TR("None of the selected objects are terminals!"));
+                DevExpress.XtraEditors.XtraMessageBox.Show(ws.MainForm, AldaVio.Translation.xlate.TR("None of the selected objects are terminals!"));
                 sel.RemoveAll();
             }
             if (sel.Count <= 0)
@@ -187,7 +187,7 @@ namespace AldaVio
                         doc.Prompt(null);
                         return;
                     }
-                    DevExpress.XtraEditors.XtraMessageBox.Show(ws, AldaVio.Translation.xlate.TR("Selected terminal is not a valid ! Please select another"));
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ws.MainForm, AldaVio.Translation.xlate.TR("Selected terminal is not a valid ! Please select another"));
                     sel.RemoveAll();
                 }
 
@@ -224,7 +224,7 @@ namespace AldaVio
             // The reset covers all sheets of the project, so it asks for confirmation first. Only
             // an explicit No cancels. This box uses the WinForms MessageBox, while the pin reset
             // uses XtraMessageBox.
-            if (MessageBox.Show(ws, AldaVio.Translation.xlate.TR("This operation will take place in all the sheets of this project, are you sure you want to continue?"), AldaVio.Translation.xlate.TR("Assign Cable Numbers"), System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No) return;
+            if (MessageBox.Show(ws.MainForm, AldaVio.Translation.xlate.TR("This operation will take place in all the sheets of this project, are you sure you want to continue?"), AldaVio.Translation.xlate.TR("Assign Cable Numbers"), System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No) return;
                     draw.Numbering.ResetCableNumbers(doc);
         }
         
@@ -237,7 +237,7 @@ namespace AldaVio
             doc = ws.ActiveDrawing;
                     draw = (doc.ActionControl.FindForm() as frmDraw);
             // Same all-sheet confirmation as the cable reset. Only an explicit No stops the reset.
-            if (DevExpress.XtraEditors.XtraMessageBox.Show(ws, AldaVio.Translation.xlate.TR("This operation will take place in all the sheets of this project, are you sure you want to continue?"), AldaVio.Translation.xlate.TR("Assign Pin Numbers"), System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No) return;
+            if (DevExpress.XtraEditors.XtraMessageBox.Show(ws.MainForm, AldaVio.Translation.xlate.TR("This operation will take place in all the sheets of this project, are you sure you want to continue?"), AldaVio.Translation.xlate.TR("Assign Pin Numbers"), System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No) return;
                     draw.Numbering.ResetSysNames(doc);
 
         }
@@ -260,7 +260,7 @@ namespace AldaVio
                 // entered values are kept.
                 while (true)
                 {
-                    dlg.ShowDialog(ws);
+                    dlg.ShowDialog(ws.MainForm);
                     res = dlg.DialogResult;
 
                     if (res == System.Windows.Forms.DialogResult.Ignore)
@@ -294,6 +294,6 @@ namespace AldaVio
 
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void AppendHistory(string History) => ((frmMain)this.activeWorkspace).CommandLine.AppendHistory(History);
+        public void AppendHistory(string History) => this.activeWorkspace.MainForm.CommandLine.AppendHistory(History);
     }
 }

@@ -96,7 +96,7 @@ namespace AldaVio
 				while (enumFigures.MoveNext())
 				{
 					vdFigure fig = (vdFigure)enumFigures.Current;
-					fig.Selected = true;
+					fig.ShowGrips = true;
 				}
 			}
 			finally
@@ -252,13 +252,13 @@ namespace AldaVio
 			if (!doc.CommandAction.CmdClipPaste(null))
 			{
 				frmMain FrmMain = (frmMain) ws.MainForm;
-				TextBoxLog txt = FrmMain.CommandLine;
+				ucCommandLine txt = FrmMain.CommandLine;
 				txt.WriteLine(AldaVio.Translation.xlate.TR(ConstantParameters.CMD_CLIPOARD));
 			}
 			else
 			{
 				frmMain FrmMain = (frmMain) ws.MainForm;
-				TextBoxLog txt = FrmMain.CommandLine;
+				ucCommandLine txt = FrmMain.CommandLine;
 				txt.WriteLine(AldaVio.Translation.xlate.TR(""));
 			}
 

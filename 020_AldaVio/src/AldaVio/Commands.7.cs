@@ -365,7 +365,7 @@ namespace AldaVio
 
                 if (drawing.CommandAction.CmdSelect(ProjectConstants.CommandNames.Select))
                 {
-                    sel = (vdSelection)drawing.Selection;
+                    sel = (vdSelection)drawing.CommandAction.PreviousSelection;
                 }
                 else
                 {

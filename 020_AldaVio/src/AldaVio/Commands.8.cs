@@ -229,9 +229,9 @@ namespace AldaVio
             vdSelection sel = null;
             // The selection name joins the active layout handle and the active viewport handle;
             // with no viewport the second part is empty.
-            var name = "slt{0}_{1}".FormatString(doc.ActiveLayOut.Handle.ToString(), doc.ActiveLayOut.ActiveViewPort == null ?
+            var name = string.Format("slt{0}_{1}", doc.ActiveLayOut.Handle.ToString(), doc.ActiveLayOut.ActiveViewPort == null ?
                  "" : doc.ActiveLayOut.ActiveViewPort.Handle.ToString());
-            frmDraw frmDraw = (frmDraw)doc.VdFrmDraw();
+            frmDraw frmDraw = (frmDraw)doc.ActionControl.FindForm();
             sel = doc.ActiveLayOut.Document.Selections.FindName(name);
             // A missing selection is created only when checkProcess is true.
             if (checkProcess)
@@ -257,7 +257,7 @@ namespace AldaVio
             // The prompt is shown, the text is preset and the user string is read, in that order;
             // the prompt is then cleared with null.
             doc.Prompt(name);
-            doc.SetUserStringText(doc.VdFrmDraw(), userString);
+            doc.SetUserStringText((frmDraw)doc.ActionControl.FindForm(), userString);
             doc.ActionUtility.getUserString();
             doc.Prompt(null);
         }

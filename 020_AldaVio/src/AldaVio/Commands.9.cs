@@ -61,7 +61,7 @@ namespace AldaVio
             }
             else if (cmdName == StringProtection.StringTable.Get(137118))
             {
-                ((frmMain)this.activeWorkspace.MainForm).ProjectManager.CloseProject(true);
+                ((frmMain)this.activeWorkspace.MainForm).TheProjectExplorer.CloseProject(true);
                 return true;
             }
             else if (cmdName == StringProtection.StringTable.Get(137146))
@@ -182,7 +182,7 @@ namespace AldaVio
             {
                 if (showWarning)
                 {
-                    ws.MainForm.ShowAlert(TranslationEngine.Translate("No Active Drawing!"));
+                    ws.MainForm.Alert(AldaVio.Translation.xlate.TR("No Active Drawing!"));
                 }
                 return false;
             }
@@ -190,7 +190,7 @@ namespace AldaVio
             frmDraw frm = (frmDraw)ws.ActiveDrawing.ActionControl.FindForm();
             if (frm.IsDisposed)
             {
-                ws.MainForm.ShowAlert(TranslationEngine.Translate("No Active Drawing!"));
+                ws.MainForm.Alert(AldaVio.Translation.xlate.TR("No Active Drawing!"));
                 return false;
             }
             return true;
@@ -198,11 +198,11 @@ namespace AldaVio
 
         public static bool IsActiveProject(Workspace ws, bool showWarning)
         {
-            if (ws.Project != null)
+            if (ws.CurrentProjectLocation != null)
                 return true;
             if (showWarning)
             {
-                ws.MainForm.ShowAlert(TranslationEngine.Translate("No Project loaded!"));
+                ws.MainForm.Alert(AldaVio.Translation.xlate.TR("No Project loaded!"));
             }
             return false;
         }

@@ -68,7 +68,7 @@ namespace AldaVio
             {
                 helpFile = ws.GetApplicationDataDirectory() + @"Help\NorviLixHelp.chm";
             }
-            Help.ShowHelp(ws.MainForm, helpFile);
+            System.Windows.Forms.Help.ShowHelp(ws.MainForm, helpFile);
         }
         #endregion
         
@@ -307,7 +307,7 @@ namespace AldaVio
                 // the set are ignored.
                 if (!(vselection[0] is vdPolyline))
                 {
-                    ws.MainForm.ShowError("Select only one cable to access the properties");
+                    ws.ShowErrorMessage("Select only one cable to access the properties");
                     return;
                 }
                 //get the current vdpolyline
@@ -316,7 +316,7 @@ namespace AldaVio
                 vpoly1 = (vdPolyline)vselection[0];
                 if (vpoly1 == null)
                 {
-                    ws.MainForm.ShowError("No cable selected");
+                    ws.ShowErrorMessage("No cable selected");
                     return;
                 }
                 curdraw.EditCableProperties(vpoly1);
@@ -343,14 +343,14 @@ namespace AldaVio
                         vpoly1 = (vdPolyline)vselection[0];
                         if (vpoly1 == null)
                         {
-                            ws.MainForm.ShowError("No cable selected");
+                            ws.ShowErrorMessage("No cable selected");
                             return;
                         }
                         curdraw.EditCableProperties(vpoly1);
                     }
                     else
                     {
-                        ws.MainForm.ShowError("Select only a cable to access the properties");
+                        ws.ShowErrorMessage("Select only a cable to access the properties");
                     }
                 }
             }

@@ -17,7 +17,7 @@ namespace AldaVio
         /// Maps a preset slot to a label anchor point and horizontal alignment. Slots 0-9 are
         /// left-aligned at DescriptorHOffset, 10-19 are centred at half the width, and 20-29 are
         /// right-aligned at width minus DescriptorHOffset. Within each group of ten, the first five
-        /// sit above and below CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO and the last five sit above and
+        /// sit above and below bodyHeight and the last five sit above and
         /// below zero. Any index outside -1..29 returns null with left alignment and isUndefined
         /// false, so callers must check for null.
         /// </summary>
@@ -25,15 +25,15 @@ namespace AldaVio
         {
             horizontalJustification = VdConstHorJust.vdTextHorAlignmentLeft;
             isUndefined = false;
-            // The width comes from emv(displayProperty), not from box.Width. For example, a width
+            // The width comes from displayProperty.BodyWidth, not from box.Width. For example, a width
             // of 40 with DescriptorHOffset 2 puts left slots at x = 2, centre slots at x = 20 and
             // right slots at x = 38.
-            double width = emv(displayProperty);
+            double width = displayProperty.BodyWidth;
             gPoint point = null;
             // boxWidth is read here but does not feed any of the points below.
             double boxWidth = box.Width;
             // enk(box) runs before the switch, so any member it sets is already in place when the
-            // cases read CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO or DescriptorVSpacing.
+            // cases read bodyHeight or DescriptorVSpacing.
             enk(box);
 
             // Every slot is a whole multiple of DescriptorVSpacing away from its base line. No
@@ -41,26 +41,26 @@ namespace AldaVio
             switch (index)
             {
                 // The upper group steps +3, +2, +1, -1, -2 spacings from
-                // CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO. For example, with a spacing of 5 and a
+                // bodyHeight. For example, with a spacing of 5 and a
                 // base of 30, slots 0 to 4 get y = 45, 40, 35, 25, 20.
                 case 0:
-                    point = new gPoint(0 + this.DescriptorHOffset, 3 * DescriptorVSpacing + CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO);
+                    point = new gPoint(0 + this.DescriptorHOffset, 3 * DescriptorVSpacing + bodyHeight);
                     horizontalJustification = VdConstHorJust.vdTextHorAlignmentLeft;
                     break;
                 case 1:
-                    point = new gPoint(0 + this.DescriptorHOffset, 2 * DescriptorVSpacing + CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO);
+                    point = new gPoint(0 + this.DescriptorHOffset, 2 * DescriptorVSpacing + bodyHeight);
                     horizontalJustification = VdConstHorJust.vdTextHorAlignmentLeft;
                     break;
                 case 2:
-                    point = new gPoint(0 + this.DescriptorHOffset, 1 * DescriptorVSpacing + CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO);
+                    point = new gPoint(0 + this.DescriptorHOffset, 1 * DescriptorVSpacing + bodyHeight);
                     horizontalJustification = VdConstHorJust.vdTextHorAlignmentLeft;
                     break;
                 case 3:
-                    point = new gPoint(0 + this.DescriptorHOffset, CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO - 1 * DescriptorVSpacing);
+                    point = new gPoint(0 + this.DescriptorHOffset, bodyHeight - 1 * DescriptorVSpacing);
                     horizontalJustification = VdConstHorJust.vdTextHorAlignmentLeft;
                     break;
                 case 4:
-                    point = new gPoint(0 + this.DescriptorHOffset, CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO - 2 * DescriptorVSpacing);
+                    point = new gPoint(0 + this.DescriptorHOffset, bodyHeight - 2 * DescriptorVSpacing);
                     horizontalJustification = VdConstHorJust.vdTextHorAlignmentLeft;
                     break;
                 // The lower group steps +2, +1, -1, -2, -3 spacings from zero, so it reaches one
@@ -89,23 +89,23 @@ namespace AldaVio
                 // Centre slots use no horizontal offset. The x value is half the width, and the
                 // text is centred on that point.
                 case 10:
-                    point = new gPoint(width / 2, CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO + 3 * DescriptorVSpacing);
+                    point = new gPoint(width / 2, bodyHeight + 3 * DescriptorVSpacing);
                     horizontalJustification = VdConstHorJust.vdTextHorAlignmentCenter;
                     break;
                 case 11:
-                    point = new gPoint(width / 2, CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO + 2 * DescriptorVSpacing);
+                    point = new gPoint(width / 2, bodyHeight + 2 * DescriptorVSpacing);
                     horizontalJustification = VdConstHorJust.vdTextHorAlignmentCenter;
                     break;
                 case 12:
-                    point = new gPoint(width / 2, CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO + 1 * DescriptorVSpacing);
+                    point = new gPoint(width / 2, bodyHeight + 1 * DescriptorVSpacing);
                     horizontalJustification = VdConstHorJust.vdTextHorAlignmentCenter;
                     break;
                 case 13:
-                    point = new gPoint(width / 2, CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO - 1 * DescriptorVSpacing);
+                    point = new gPoint(width / 2, bodyHeight - 1 * DescriptorVSpacing);
                     horizontalJustification = VdConstHorJust.vdTextHorAlignmentCenter;
                     break;
                 case 14:
-                    point = new gPoint(width / 2, CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO - 2 * DescriptorVSpacing);
+                    point = new gPoint(width / 2, bodyHeight - 2 * DescriptorVSpacing);
                     horizontalJustification = VdConstHorJust.vdTextHorAlignmentCenter;
                     break;
                 case 15:
@@ -121,10 +121,8 @@ namespace AldaVio
                     horizontalJustification = VdConstHorJust.vdTextHorAlignmentCenter;
                     break;
                 case 18:
-                    // This case calls emv again instead of using the width read above, so it gives
-                    // the same result as the other centre slots only if emv returns the same value
-                    // on both calls.
-                    point = new gPoint(emv(displayProperty) / 2, -2 * DescriptorVSpacing);
+                    // This case reads BodyWidth again instead of using the width read above.
+                    point = new gPoint(displayProperty.BodyWidth / 2, -2 * DescriptorVSpacing);
                     horizontalJustification = VdConstHorJust.vdTextHorAlignmentCenter;
                     break;
                 case 19:
@@ -134,23 +132,23 @@ namespace AldaVio
                 // Right slots anchor at the inner edge, and the text extends leftwards from that
                 // point.
                 case 20:
-                    point = new gPoint(width - DescriptorHOffset, CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO + 3 * DescriptorVSpacing);
+                    point = new gPoint(width - DescriptorHOffset, bodyHeight + 3 * DescriptorVSpacing);
                     horizontalJustification = VdConstHorJust.vdTextHorAlignmentRight;
                     break;
                 case 21:
-                    point = new gPoint(width - DescriptorHOffset, CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO + 2 * DescriptorVSpacing);
+                    point = new gPoint(width - DescriptorHOffset, bodyHeight + 2 * DescriptorVSpacing);
                     horizontalJustification = VdConstHorJust.vdTextHorAlignmentRight;
                     break;
                 case 22:
-                    point = new gPoint(width - DescriptorHOffset, CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO + 1 * DescriptorVSpacing);
+                    point = new gPoint(width - DescriptorHOffset, bodyHeight + 1 * DescriptorVSpacing);
                     horizontalJustification = VdConstHorJust.vdTextHorAlignmentRight;
                     break;
                 case 23:
-                    point = new gPoint(width - DescriptorHOffset, CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO - 1 * DescriptorVSpacing);
+                    point = new gPoint(width - DescriptorHOffset, bodyHeight - 1 * DescriptorVSpacing);
                     horizontalJustification = VdConstHorJust.vdTextHorAlignmentRight;
                     break;
                 case 24:
-                    point = new gPoint(width - DescriptorHOffset, CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO - 2 * DescriptorVSpacing);
+                    point = new gPoint(width - DescriptorHOffset, bodyHeight - 2 * DescriptorVSpacing);
                     horizontalJustification = VdConstHorJust.vdTextHorAlignmentRight;
                     break;
                 case 25:

@@ -66,19 +66,19 @@ namespace AldaVio
             // and 5 it is 5*2 + 0.5*2 = 11.
             if (nInPins > nOutPins)
             {
-                CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO = (float)(nInPins * curdpi.PinSpacing + curdpi.VerticalPadding * 2);
+                bodyHeight = (float)(nInPins * curdpi.PinSpacing + curdpi.VerticalPadding * 2);
             }
             else if (nInPins == nOutPins)
             {
-                CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO = (float)(nOutPins * curdpi.PinSpacing + curdpi.VerticalPadding * 2);
+                bodyHeight = (float)(nOutPins * curdpi.PinSpacing + curdpi.VerticalPadding * 2);
             }
             else
             {
-                CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO = (float)(nOutPins * curdpi.PinSpacing + curdpi.VerticalPadding * 2);
+                bodyHeight = (float)(nOutPins * curdpi.PinSpacing + curdpi.VerticalPadding * 2);
             }
 
             // Rounded to an int, so fractional spacing or padding is lost here.
-            return Convert.ToInt32(CBOODNIJGOFIAKMHLBNCIBBILFDDPODNBIDO);
+            return Convert.ToInt32(bodyHeight);
         }
 
         /// <summary>

@@ -33,7 +33,7 @@ namespace AldaVio
             if (pi == null) throw new NullReferenceException("Property bag (Display) for the CreateBlock causes NullReferenceException. Check whether PI object for the Display property was not set correctly in parent function.");
             if (SysInfo == null) throw new NullReferenceException("Property bag (Systems) for the CreateBlock causes NullReferenceException. Check whether SysInfo object for the Systems property was not set correctly in parent function.");
 
-            DisplayPropertyInfo_PrepareForWork(pi);
+            CleanupDescriptorLoc(pi);
 
             string value = "";
             int i;
@@ -46,8 +46,8 @@ namespace AldaVio
             // counts and body heights below work on the refined lists.
             if (pi.CreationMode == CreationModes.ConceptLowDetail)
             {
-                InputsCol = RefineInputList(InputsCol);
-                OutputsCol = RefineOutputList(OutputsCol);
+                InputsCol = KontrolleriYap(InputsCol);
+                OutputsCol = KontrolleriYap(OutputsCol);
             }
 
             // Opens an undo group; every path through the method, including the early gotos, must
@@ -126,7 +126,7 @@ namespace AldaVio
                 {
                     case MechanicalViewRules.CreateFromDimensions:
                         {
-                            pBlock = CreateMechBlockFromDimensions(pi, equip, Lscale, pVdDoc, pBlock, Name);
+                            pBlock = CreateEquipmentBlock(pi, equip, Lscale, pVdDoc, pBlock, Name);
                             // A null block from the dimension builder jumps to AssignData so the
                             // current selection is still tagged and the undo group is closed.
                             if (pBlock == null) goto AssignData;
@@ -144,7 +144,7 @@ namespace AldaVio
                                     break;
                                 }
                             }
-                            else pBlock = CreateMechBlockFromDimensions(pi, equip, Lscale, pVdDoc, pBlock, Name);
+                            else pBlock = CreateEquipmentBlock(pi, equip, Lscale, pVdDoc, pBlock, Name);
                             break;
                         }
                     case MechanicalViewRules.ShowDwginPath:
@@ -156,7 +156,7 @@ namespace AldaVio
                                 {
                                     CreateMechBlockInDWG(pi.BlockReferecePath, AtPt, true, pi, SysInfo, equip);
                                 }
-                                else StatusMessage = AldaVio.Translation.xlate.TR("No block reference found. Please select another mechanical view  rule.");
+                                else PreviewMessage = AldaVio.Translation.xlate.TR("No block reference found. Please select another mechanical view  rule.");
                             }
                             break;
                         }
@@ -319,7 +319,7 @@ namespace AldaVio
                         if (o.IsSelected)
                         {
                             ind++;
-                            AddOutputPin(ref startX, startY, bodyHeight, o, pBlock, Add_addInputIndex, ind, pline, pi, outputPins);
+                            BuildTerminal(ref startX, startY, bodyHeight, o, pBlock, Add_addInputIndex, ind, pline, pi, outputPins);
                             Add_addInputIndex++;
                         }
 
@@ -377,7 +377,7 @@ namespace AldaVio
                         if (o.IsSelected)
                         {
                             ind++;
-                            AddOutputPin(ref startX, startY, bodyHeight, o, pBlock, addOutputIndex, ind, lineLeft, pi, outputPins);
+                            BuildTerminal(ref startX, startY, bodyHeight, o, pBlock, addOutputIndex, ind, lineLeft, pi, outputPins);
                             addOutputIndex++;
                         }
                     }
@@ -466,7 +466,7 @@ namespace AldaVio
                         if (o.IsSelected)
                         {
                             ind4++;
-                            AddOutputPin(ref startX, startY, bodyHeight, o, pBlock, addOutputIndex, ind4, pline3, pi, outputPins);
+                            BuildTerminal(ref startX, startY, bodyHeight, o, pBlock, addOutputIndex, ind4, pline3, pi, outputPins);
                             addOutputIndex++;
                         }
                     }
@@ -548,7 +548,7 @@ namespace AldaVio
                         if (o.IsSelected)
                         {
                             ind6++;
-                            AddOutputPin(ref startX, startY, bodyHeight, o, pBlock, addOutputIndex, ind6, pline4, pi, OutputsCol.Count);
+                            BuildTerminal(ref startX, startY, bodyHeight, o, pBlock, addOutputIndex, ind6, pline4, pi, OutputsCol.Count);
                             addOutputIndex++;
                         }
                     }
@@ -565,7 +565,7 @@ namespace AldaVio
                     // cancelled dialog keeps the original system info.
                     if (!string.Equals(VD.ActionControl.Name, "vdpropertyeditor", StringComparison.CurrentCultureIgnoreCase))
                     {
-                        frmAssignSysNames frm = new frmAssignSysNames(AppData);
+                        frmAssignSysNames frm = new frmAssignSysNames(Workspace1);
                         SysInfo.Manufacturer = equip.UpToManufacturersByFKManufacturer.ManufacturerName;
                         SysInfo.EquipmentName = equip.EquipmentName;
                         frm.InitNew(equip, SysInfo);
@@ -574,7 +574,7 @@ namespace AldaVio
                         if (frm.ShowDialog() == DialogResult.OK)
                             SysInfo = frm.SystemToWorkWith;
                     }
-                    CreateTerminalBlockForMapping(pVsel2, equip, InputsCol, OutputsCol, pi, SysInfo);
+                    CreateBlockShape(pVsel2, equip, InputsCol, OutputsCol, pi, SysInfo);
                     VD.SnapMode = true;
                     if (string.Equals(VD.ActionControl.Name, "vdpropertyeditor", StringComparison.CurrentCultureIgnoreCase))
                     {
@@ -705,9 +705,9 @@ namespace AldaVio
                 // Each label's position is chosen relative to the block's current bounding box,
                 // which grows as labels are added; label order therefore affects where later
                 // labels land.
-                OptGpt = GetLabelPosition(liSysname, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
+                OptGpt = GetDescriptorPoint(liSysname, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
                 startX = 0;
-                mVUsrLbl = CreateLabelAttribute(selFound, "EQUIPMENT AND SYSTEM NAME", SysInfo.Sysname, OptGpt, pi.TextHeight, "LABEL_SYSNAME");
+                mVUsrLbl = CreateVdAttribDef(selFound, "EQUIPMENT AND SYSTEM NAME", SysInfo.Sysname, OptGpt, pi.TextHeight, "LABEL_SYSNAME");
                 mVUsrLbl.HorJustify = LtHPUsed;
                 mVUsrLbl.VerJustify = VJUsed;
                 mVUsrLbl.Layer = VD.Layers.FindName("WCLABEL");
@@ -719,9 +719,9 @@ namespace AldaVio
             selFound = false;
             if (locFound == false)
             {
-                OptGpt = GetLabelPosition(liLocation, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
-                if (UseQualifiedLocation) mVTag = CreateLabelAttribute(selFound, "LOCATION", SysInfo.QualifiedLocation, OptGpt, pi.TextHeight, "LABEL_LOCATION");
-                else mVTag = CreateLabelAttribute(selFound, "LOCATION", SysInfo.Location, OptGpt, pi.TextHeight, "LABEL_LOCATION");
+                OptGpt = GetDescriptorPoint(liLocation, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
+                if (UseQualifiedLocation) mVTag = CreateVdAttribDef(selFound, "LOCATION", SysInfo.QualifiedLocation, OptGpt, pi.TextHeight, "LABEL_LOCATION");
+                else mVTag = CreateVdAttribDef(selFound, "LOCATION", SysInfo.Location, OptGpt, pi.TextHeight, "LABEL_LOCATION");
                 mVTag.HorJustify = LtHPUsed;
                 mVTag.VerJustify = VJUsed;
                 mVTag.Layer = VD.Layers.FindName("WCLABEL");
@@ -733,8 +733,8 @@ namespace AldaVio
             selFound = false;
             if (manFound == false)
             {
-                OptGpt = GetLabelPosition(liManufacturer, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
-                mVusernLbl = CreateLabelAttribute(selFound, "MANUFACTURER", man.ManufacturerName, OptGpt, pi.TextHeight, "LABEL_MANUFACTURER");
+                OptGpt = GetDescriptorPoint(liManufacturer, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
+                mVusernLbl = CreateVdAttribDef(selFound, "MANUFACTURER", man.ManufacturerName, OptGpt, pi.TextHeight, "LABEL_MANUFACTURER");
                 mVusernLbl.HorJustify = LtHPUsed;
                 mVusernLbl.VerJustify = VJUsed;
                 mVusernLbl.Layer = VD.Layers.FindName("WCLABEL");
@@ -746,8 +746,8 @@ namespace AldaVio
             selFound = false;
             if (eqFound == false)
             {
-                OptGpt = GetLabelPosition(liEquipmentName, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
-                pVTagName = CreateLabelAttribute(selFound, "EQUIPMENT NAME", equip.EquipmentName, OptGpt, pi.TextHeight, "LABEL_EQUIPMENT");
+                OptGpt = GetDescriptorPoint(liEquipmentName, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
+                pVTagName = CreateVdAttribDef(selFound, "EQUIPMENT NAME", equip.EquipmentName, OptGpt, pi.TextHeight, "LABEL_EQUIPMENT");
                 pVTagName.HorJustify = LtHPUsed;
                 pVTagName.VerJustify = VJUsed;
                 pVTagName.Layer = VD.Layers.FindName("WCLABEL");
@@ -758,8 +758,8 @@ namespace AldaVio
             selFound = false;
             if (aliFound == false)
             {
-                OptGpt = GetLabelPosition(liAlias, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
-                mVUsrLbl = CreateLabelAttribute(selFound, "ALIAS", SysInfo.Alias, OptGpt, Lscale, "LABEL_ALIAS");
+                OptGpt = GetDescriptorPoint(liAlias, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
+                mVUsrLbl = CreateVdAttribDef(selFound, "ALIAS", SysInfo.Alias, OptGpt, Lscale, "LABEL_ALIAS");
                 mVUsrLbl.HorJustify = LtHPUsed;
                 mVUsrLbl.VerJustify = VJUsed;
                 mVUsrLbl.Layer = VD.Layers.FindName("WCLABEL");
@@ -804,14 +804,14 @@ namespace AldaVio
             if (La == null) VD.Layers.Add("DEFAULT");
 
             selFound = false;
-            OptGpt = GetLabelPosition(liDescription, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
+            OptGpt = GetDescriptorPoint(liDescription, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
             // Empty description and user fields are stored back on the equipment as "None", so
             // this call changes the passed object even when the label already exists.
             if (String.IsNullOrEmpty(equip.EquipmentDescription)) equip.EquipmentDescription = "None";
             if (!desFound)
             {
                 mVusernLbl = null;
-                mVusernLbl = CreateLabelAttribute(selFound, "EQUIPMENT DESCRIPTION SYSTEM VIEW", equip.EquipmentDescription, OptGpt, pi.TextHeight, "LABEL_DESC_SYSVIEW");
+                mVusernLbl = CreateVdAttribDef(selFound, "EQUIPMENT DESCRIPTION SYSTEM VIEW", equip.EquipmentDescription, OptGpt, pi.TextHeight, "LABEL_DESC_SYSVIEW");
                 mVusernLbl.HorJustify = LtHPUsed;
                 mVusernLbl.VerJustify = VJUsed;
                 mVusernLbl.Layer = VD.Layers.FindName("WCLABEL");
@@ -821,12 +821,12 @@ namespace AldaVio
             }
 
             selFound = false;
-            OptGpt = GetLabelPosition(liUser1, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
+            OptGpt = GetDescriptorPoint(liUser1, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
             if (String.IsNullOrEmpty(equip.User1)) equip.User1 = "None";
             if (!us1Found)
             {
                 mVusernLbl = null;
-                mVusernLbl = CreateLabelAttribute(selFound, "USER1", equip.User1, OptGpt, pi.TextHeight, "LABEL_USER1");
+                mVusernLbl = CreateVdAttribDef(selFound, "USER1", equip.User1, OptGpt, pi.TextHeight, "LABEL_USER1");
                 mVusernLbl.HorJustify = LtHPUsed;
                 mVusernLbl.VerJustify = VJUsed;
                 mVusernLbl.Layer = VD.Layers.FindName("WCLABEL");
@@ -835,12 +835,12 @@ namespace AldaVio
                 pBlock.Entities.AddItem(mVusernLbl);
             }
             selFound = false;
-            OptGpt = GetLabelPosition(liUser2, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
+            OptGpt = GetDescriptorPoint(liUser2, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
             if (String.IsNullOrEmpty(equip.User2)) equip.User2 = "None";
             if (!us2Found)
             {
                 mVusernLbl = null;
-                mVusernLbl = CreateLabelAttribute(selFound, "USER2", equip.User2, OptGpt, pi.TextHeight, "LABEL_USER2");
+                mVusernLbl = CreateVdAttribDef(selFound, "USER2", equip.User2, OptGpt, pi.TextHeight, "LABEL_USER2");
                 mVusernLbl.HorJustify = LtHPUsed;
                 mVusernLbl.VerJustify = VJUsed;
                 mVusernLbl.Layer = VD.Layers.FindName("WCLABEL");
@@ -849,12 +849,12 @@ namespace AldaVio
                 pBlock.Entities.AddItem(mVusernLbl);
             }
             selFound = false;
-            OptGpt = GetLabelPosition(liUser3, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
+            OptGpt = GetDescriptorPoint(liUser3, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
             if (String.IsNullOrEmpty(equip.User3)) equip.User3 = "None";
             if (!us3Found)
             {
                 mVusernLbl = null;
-                mVusernLbl = CreateLabelAttribute(selFound, "USER3", equip.User3, OptGpt, pi.TextHeight, "LABEL_USER3");
+                mVusernLbl = CreateVdAttribDef(selFound, "USER3", equip.User3, OptGpt, pi.TextHeight, "LABEL_USER3");
                 mVusernLbl.HorJustify = LtHPUsed;
                 mVusernLbl.VerJustify = VJUsed;
                 mVusernLbl.Layer = VD.Layers.FindName("WCLABEL");
@@ -863,12 +863,12 @@ namespace AldaVio
                 pBlock.Entities.AddItem(mVusernLbl);
             }
             selFound = false;
-            OptGpt = GetLabelPosition(liUser4, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
+            OptGpt = GetDescriptorPoint(liUser4, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
             if (String.IsNullOrEmpty(equip.User4)) equip.User4 = "None";
             if (!us4Found)
             {
                 mVusernLbl = null;
-                mVusernLbl = CreateLabelAttribute(selFound, "USER4", equip.User4, OptGpt, pi.TextHeight, "LABEL_USER4");
+                mVusernLbl = CreateVdAttribDef(selFound, "USER4", equip.User4, OptGpt, pi.TextHeight, "LABEL_USER4");
                 mVusernLbl.HorJustify = LtHPUsed;
                 mVusernLbl.VerJustify = VJUsed;
                 mVusernLbl.Layer = VD.Layers.FindName("WCLABEL");
@@ -879,11 +879,11 @@ namespace AldaVio
                 selFound = false;
             }
             selFound = false;
-            OptGpt = GetLabelPosition(liIP, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
+            OptGpt = GetDescriptorPoint(liIP, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
             if (!ipFound)
             {
                 mVusernLbl = null;
-                mVusernLbl = CreateLabelAttribute(selFound, "IP ADDRESS", "None", OptGpt, pi.TextHeight, "LABEL_IP");
+                mVusernLbl = CreateVdAttribDef(selFound, "IP ADDRESS", "None", OptGpt, pi.TextHeight, "LABEL_IP");
                 mVusernLbl.HorJustify = LtHPUsed;
                 mVusernLbl.VerJustify = VJUsed;
                 mVusernLbl.Layer = VD.Layers.FindName("WCLABEL");
@@ -894,11 +894,11 @@ namespace AldaVio
                 selFound = false;
             }
             selFound = false;
-            OptGpt = GetLabelPosition(liSubnet, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
+            OptGpt = GetDescriptorPoint(liSubnet, pBlock.BoundingBox(), out LtHPUsed, out selFound, pi);
             if (!subFound)
             {
                 mVusernLbl = null;
-                mVusernLbl = CreateLabelAttribute(selFound, "SUBNET MASK", "None", OptGpt, pi.TextHeight, "LABEL_SUBN");
+                mVusernLbl = CreateVdAttribDef(selFound, "SUBNET MASK", "None", OptGpt, pi.TextHeight, "LABEL_SUBN");
                 mVusernLbl.HorJustify = LtHPUsed;
                 mVusernLbl.VerJustify = VJUsed;
                 mVusernLbl.Layer = VD.Layers.FindName("WCLABEL");
@@ -911,14 +911,14 @@ namespace AldaVio
 
             // The version and equipment GUID labels are always added, even when such tags exist,
             // and reuse the last computed subnet label position.
-            mVUsrLbl = CreateLabelAttribute(true, "WCLABEL_AV", AldaVioVersionNumber.NorviLix.ToString(), OptGpt, pi.TextHeight, "LABEL_VERSION");
+            mVUsrLbl = CreateVdAttribDef(true, "WCLABEL_AV", AldaVioVersionNumber.NorviLix.ToString(), OptGpt, pi.TextHeight, "LABEL_VERSION");
             mVUsrLbl.HorJustify = LtHPUsed;
             mVUsrLbl.VerJustify = VJUsed;
             mVUsrLbl.Invalidate();
             pBlock.Entities.AddItem(mVUsrLbl);
             mVUsrLbl = null;
             selFound = false;
-            mVUsrLbl = CreateLabelAttribute(true, "WCLABEL_EGUID", equip.EquipmentGUID.ToString(), OptGpt, pi.TextHeight, "LABEL_EGUID");
+            mVUsrLbl = CreateVdAttribDef(true, "WCLABEL_EGUID", equip.EquipmentGUID.ToString(), OptGpt, pi.TextHeight, "LABEL_EGUID");
             mVUsrLbl.HorJustify = LtHPUsed;
             mVUsrLbl.VerJustify = VJUsed;
             mVUsrLbl.Invalidate();
@@ -968,11 +968,11 @@ namespace AldaVio
                     {
                         if ((pi.CreationMode == CreationModes.ConceptLowDetail) || (pi.CreationMode == CreationModes.MechanicalFrontElevation) || (pi.CreationMode == CreationModes.MechanicalPlanView) || (pi.CreationMode == CreationModes.MechanicalSideElevation))
                         {
-                            XDataFunctions.SetWCXD(pVsel2[i], "EQUIPMENT MULTIPURPOSE IDENTIFICATION NUMBER", equip.EquipmentGUID.ToString(), "", "", "", "", "", "", AppData.AppVersion);
+                            XDataFunctions.SetWCXD(pVsel2[i], "EQUIPMENT MULTIPURPOSE IDENTIFICATION NUMBER", equip.EquipmentGUID.ToString(), "", "", "", "", "", "", Workspace1.AppVersion);
                         }
                         else
                         {
-                            XDataFunctions.SetWCXD(pVsel2[i], "EQUIPMENT AND SYSTEM MULTIPURPOSE IDENTIFICATION NUMBER", equip.EquipmentGUID.ToString(), "", "", "", "", "", "", AppData.AppVersion);
+                            XDataFunctions.SetWCXD(pVsel2[i], "EQUIPMENT AND SYSTEM MULTIPURPOSE IDENTIFICATION NUMBER", equip.EquipmentGUID.ToString(), "", "", "", "", "", "", Workspace1.AppVersion);
                         }
                         // An unassigned system shows a translated tooltip instead of the name
                         // pair.
@@ -995,10 +995,10 @@ namespace AldaVio
                 VD.CommandAction.RegenAll();
                 VD.CommandAction.Zoom("E", null, null);
             }
-            else if (AppData.ActiveDrawing != null)
+            else if (Workspace1.ActiveDrawing != null)
             {
                 VD.CommandAction.RegenAll();
-                frmDraw draw = (frmDraw)AppData.MainForm.ActiveMdiChild;
+                frmDraw draw = (frmDraw)Workspace1.MainForm.ActiveMdiChild;
                 if (draw != null) draw.RefreshDrawing();
             }
 

@@ -47,7 +47,7 @@ namespace AldaVio
                 throw new NullReferenceException("The drawing document is not available.");
             }
 
-            VDUtility = new Utilities(ws);
+            VDUtility = new Utilities(Workspace1);
             BlockInsertSelection = VD.Selections.FindName("BlockInsertSet");
 
             if (BlockInsertSelection == null)
@@ -74,7 +74,7 @@ namespace AldaVio
             {
                 if (!File.Exists(BlockPath))
                 {
-                    XtraMessageBox.Show(ws.MainForm, "The block file could not be found.");
+                    XtraMessageBox.Show(Workspace1.MainForm, "The block file could not be found.");
                     return false;
                 }
 
@@ -86,7 +86,7 @@ namespace AldaVio
                 // reloaded from disk below.
                 if (!File.Exists(BlockPath))
                 {
-                    XtraMessageBox.Show(ws.MainForm, "The block file for the existing block could not be found.");
+                    XtraMessageBox.Show(Workspace1.MainForm, "The block file for the existing block could not be found.");
                     return false;
                 }
 
@@ -137,7 +137,7 @@ namespace AldaVio
                 VDUtility.SafeSetAttributeValue(BlockInsert, "Manufacturer", equip.UpToManufacturersByFKManufacturer.ManufacturerName);
                 VDUtility.SafeSetAttributeValue(BlockInsert, "SystemDescription", sysInfo.Description);
                 VDUtility.SafeSetAttributeValue(BlockInsert, "AttributeType", equip.EquipmentGUID.ToString());
-                XData mechSysID = XDataFunctions.SetWCXD(BlockInsert, "WCXD_CONTROLSYSTEM", sysInfo.EquipID.ToString(), "", "", "", "", "", "", ws.AppVersion);
+                XData mechSysID = XDataFunctions.SetWCXD(BlockInsert, "WCXD_CONTROLSYSTEM", sysInfo.EquipID.ToString(), "", "", "", "", "", "", Workspace1.AppVersion);
 
                 retVal = true;
                 return retVal;
@@ -202,7 +202,7 @@ namespace AldaVio
             VDUtility.SafeSetAttributeValue(BlockInsert, "Manufacturer", equip.UpToManufacturersByFKManufacturer.ManufacturerName);
             VDUtility.SafeSetAttributeValue(BlockInsert, "SystemDescription", sysInfo.Description);
             VDUtility.SafeSetAttributeValue(BlockInsert, "AttributeType", equip.EquipmentGUID.ToString());
-            XData ctrlSysID = XDataFunctions.SetWCXD(BlockInsert, "WCXD_CONTROLSYSTEM", sysInfo.EquipID.ToString(), "", "", "", "", "", "", ws.AppVersion);
+            XData ctrlSysID = XDataFunctions.SetWCXD(BlockInsert, "WCXD_CONTROLSYSTEM", sysInfo.EquipID.ToString(), "", "", "", "", "", "", Workspace1.AppVersion);
 
             // RegenAll redraws the drawing so the new tag values are shown. The mechanical branch
             // returns before this and gets no tooltip or regen.

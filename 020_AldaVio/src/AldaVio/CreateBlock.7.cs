@@ -85,7 +85,7 @@ namespace AldaVio
                 // The term attribute packs tag, part number and type into one value, separated by
                 // "&#".
                 attribValue = matchingOutput.TagString + "&#" + matchingOutput.PartNumber + "&#" + matchingOutput.Type;
-                textAttrib = CreateBlockText(true, "Term" + numberTerminals.ToString(), attribValue, terminalPinLine.EndPoint, displayInfo.TextHeight, "16");
+                textAttrib = CreateVdAttribDef(true, "Term" + numberTerminals.ToString(), attribValue, terminalPinLine.EndPoint, displayInfo.TextHeight, "16");
                 SetJustification(textAttrib, VdConstHorJust.VdTextHorRight);
                 Block.Entities.AddItem(textAttrib);
             }
@@ -99,7 +99,7 @@ namespace AldaVio
                 inputParams[4] = matchingOutput.Type;
                 attribValue = string.Concat(inputParams);
                 // This attribute is built but not added to the block in this branch.
-                textAttrib = CreateBlockText(true, "Term" + numberTerminals.ToString(), attribValue, nearestPoint, displayInfo.TextHeight, "16");
+                textAttrib = CreateVdAttribDef(true, "Term" + numberTerminals.ToString(), attribValue, nearestPoint, displayInfo.TextHeight, "16");
                 SetJustification(textAttrib, VdConstHorJust.VdTextHorRight);
             }
 
@@ -108,7 +108,7 @@ namespace AldaVio
             {
                 // The name label sits just above and right of the pin start, plus the configurable
                 // offsets.
-                nameAttrib = CreateBlockText(false, "Name" + numberTerminals.ToString(), tagText, new gPoint(posX + 0.1 + displayInfo.HorizOffset, posY + 0.1 + displayInfo.vertOffset), displayInfo.TextHeight, "16");
+                nameAttrib = CreateVdAttribDef(false, "Name" + numberTerminals.ToString(), tagText, new gPoint(posX + 0.1 + displayInfo.HorizOffset, posY + 0.1 + displayInfo.vertOffset), displayInfo.TextHeight, "16");
                 nameAttrib.Style = VD.TextStyles.FindName("MonoTxt");
                 SetJustification(nameAttrib, VdConstVerJust.VdTextVerBottom);
                 nameAttrib.Update();
@@ -118,7 +118,7 @@ namespace AldaVio
                 {
                     // The part number is placed just below the pin line so it does not overlap the
                     // name above.
-                    partNumberText = CreateBlockText(matchingOutput.PartNumber, new gPoint(posX + 0.1 + displayInfo.TerminalLabelBodySpacingOffset, posY - 0.25 + displayInfo.NudgeVerticalConnectorTextPosition), displayInfo.TextHeight, "16");
+                    partNumberText = CreateVdText(matchingOutput.PartNumber, new gPoint(posX + 0.1 + displayInfo.TerminalLabelBodySpacingOffset, posY - 0.25 + displayInfo.NudgeVerticalConnectorTextPosition), displayInfo.TextHeight, "16");
                     SetJustification(partNumberText, VdConstHorJust.VdTextHorLeft);
                     SetJustification(partNumberText, VdConstVerJust.VdTextVerTop);
                     // The justification change is invalidated before the style is set, so Update
@@ -133,7 +133,7 @@ namespace AldaVio
             {
                 // Without toggle text, the name is right-justified and ends at the pin start,
                 // outside the outline.
-                nameAttrib = CreateBlockText(false, "Name" + numberTerminals.ToString(), tagText, new gPoint(posX - displayInfo.HorizOffset, posY + displayInfo.vertOffset), displayInfo.TextHeight, "16");
+                nameAttrib = CreateVdAttribDef(false, "Name" + numberTerminals.ToString(), tagText, new gPoint(posX - displayInfo.HorizOffset, posY + displayInfo.vertOffset), displayInfo.TextHeight, "16");
                 nameAttrib.HorJustify = VdConstHorJust.VdTextHorRight;
                 nameAttrib.VerJustify = VdConstVerJust.VdTextVerBottom;
                 nameAttrib.Style = VD.TextStyles.FindName("MonoTxt");
@@ -142,7 +142,7 @@ namespace AldaVio
 
                 if (displayInfo.CreationMode == CreationModes.Full)
                 {
-                    partNumberText = CreateBlockText(matchingOutput.PartNumber, new gPoint(posX + displayInfo.TerminalLabelBodySpacingOffset, posY + displayInfo.NudgeVerticalConnectorTextPosition), displayInfo.TextHeight, "16");
+                    partNumberText = CreateVdText(matchingOutput.PartNumber, new gPoint(posX + displayInfo.TerminalLabelBodySpacingOffset, posY + displayInfo.NudgeVerticalConnectorTextPosition), displayInfo.TextHeight, "16");
                     SetJustification(partNumberText, VdConstHorJust.VdTextHorLeft);
                     SetJustification(partNumberText, VdConstVerJust.VdTextVerBottom);
                     partNumberText.Style = VD.TextStyles.FindName("MonoTxt");
@@ -237,7 +237,7 @@ namespace AldaVio
                     longInput[3] = "&#";
                     longInput[4] = matchingOutput.Type;
                     attribValue = string.Concat(longInput);
-                    textAttrib = CreateBlockText(true, "Term" + numberTerminals.ToString(), attribValue, new gPoint(posX + displayInfo.PinWidth, posY - halfHeight), displayInfo.TextHeight, "16");
+                    textAttrib = CreateVdAttribDef(true, "Term" + numberTerminals.ToString(), attribValue, new gPoint(posX + displayInfo.PinWidth, posY - halfHeight), displayInfo.TextHeight, "16");
                     Block.Entities.AddItem(textAttrib);
                     textAttrib.HorJustify = VdConstHorJust.VdTextHorRight;
                     pinPolyline.Update();
@@ -247,6 +247,16 @@ namespace AldaVio
             // The active layer is reset to "0", because adding layers can leave a different one
             // active for later drawing.
             VD.ActiveLayer = VD.Layers.FindName("0");
+        }
+
+        void SetJustification(vdText text, VdConstHorJust justify)
+        {
+            text.HorJustify = justify;
+        }
+
+        void SetJustification(vdText text, VdConstVerJust justify)
+        {
+            text.VerJustify = justify;
         }
     }
 }

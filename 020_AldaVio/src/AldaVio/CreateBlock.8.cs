@@ -31,7 +31,7 @@ namespace AldaVio
                                         List<Outputs> OPs, DisplayPropertyInfo pvInfo, Systems pvSystem)
         {
             if (this.VD == null) throw new NullReferenceException(GetLocalResourceObject(Convert.ToString(-36157775953654857l<<HandlingUtilities.dsitwe)));
-            AldaVio.ProjectImporter.Utilities utilities = new AldaVio.ProjectImporter.Utilities(Workspace1);
+            Utilities utilities = new Utilities(Workspace1);
             bool aFlag = false;
             foreach (Outputs output in OPs)
                 output.TagString = null;
@@ -64,7 +64,7 @@ namespace AldaVio
             // is inserted.
             if (string.IsNullOrEmpty(fileNameWithoutExtension))
             {
-                this.LEAONICOFHAOIJKCLFPLFBOPHJDGICJGDAKM = xlate.TR(Convert.ToString(-36157775953654803l<<HandlingUtilities.dsitwe));
+                this.PreviewMessage = xlate.TR(Convert.ToString(-36157775953654803l<<HandlingUtilities.dsitwe));
             }
             else
             {
@@ -160,7 +160,7 @@ namespace AldaVio
                                     // Output fields are merged into an input's symbol only when
                                     // outputs exist, the symbol carries the output attribute, and
                                     // the merge mode allows connections.
-                                    if (OPs.Count != 0 && attribByName != null && pvInfo.TerminalMergeMode != TerminalMergeModes.NoConnections)
+                                    if (OPs.Count != 0 && attribByName != null && pvInfo.TerminalMergeMode != TerminalMergeModes.None)
                                     {
                                         if (pvInfo.TerminalMergeMode == TerminalMergeModes.ByRow)
                                         {

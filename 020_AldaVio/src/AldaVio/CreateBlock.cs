@@ -50,6 +50,9 @@ namespace AldaVio
         
         public vdDocument VD { get; set; }
 
+        private float bodyHeight;
+        private int InputCount;
+        private int OutputCount;
         private int itemCount;
         private int itemIndex;
 

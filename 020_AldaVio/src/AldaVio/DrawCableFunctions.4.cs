@@ -208,7 +208,7 @@ namespace AldaVio
             cableText.Style = document.TextStyles.FindName("Standard");
             SignalizeItem(cableText, drawCableInfo, document, SignalLayers.CableNO);
             // The tag is written with an empty first value and the NorviLix version string.
-            AddTextTag(cableText, "", null, null, null, null, null, null, null, AldaVioVersionNumber.NorviLix.ToString());
+            XDataFunctions.SetWCXD(cableText, "", null, null, null, null, null, null, null, AldaVioVersionNumber.NorviLix.ToString());
             cableText.Update();
 
             return cableText;
@@ -338,7 +338,7 @@ namespace AldaVio
             // Unlike the main cable text, the auxiliary text is added to the layout only after its
             // style and signal layer are set.
             document.ActiveLayOut.Entities.AddItem(auxText);
-            AddTextTag(auxText, "", null, null, null, null, null, null, null, AldaVioVersionNumber.NorviLix.ToString());
+            XDataFunctions.SetWCXD(auxText, "", null, null, null, null, null, null, null, AldaVioVersionNumber.NorviLix.ToString());
             auxText.Update();
 
             return auxText;

@@ -94,7 +94,7 @@ namespace AldaVio
                     // PropValue is either "start" or "start|end", both vertex indices. For example
                     // "0|5" anchors labels at vertex 0 and vertex 5.
                     textData = (((object)xprop.PropValue)).ToString().Split('|');
-                    if (gripsToInclude == GripsToInclude.StartPoint || gripsToInclude == GripsToInclude.Both)
+                    if (gripsToInclude == GripsToInclude.StartGrip || gripsToInclude == GripsToInclude.Both)
                     {
                         // For one-to-many, many-to-one and many-to-many cables, the start vertex
                         // is used even if an earlier entry already used it, so branches that share
@@ -203,7 +203,7 @@ namespace AldaVio
                                 auxSelection.ApplyFilter(filterObject);
                                 // The search area is highlighted for each search, whether or not a
                                 // label is found in it.
-                                HighlightSearchArea(textInsPts, VD);
+                                DrawBoundary(textInsPts, VD);
                                 // Only the first filtered hit is taken, so when several labels
                                 // overlap the box the rest are left out.
                                 if (auxSelection.Count > 0 && auxSelection[0] is vdText)
@@ -223,7 +223,7 @@ namespace AldaVio
                                 textInsPts.Add(endVertex.x - (cbi.Multiplier * (cbi.Hoffset + (cbi.Height / 2.0))) - 0.5, endVertex.y - 0.2, 0.0);
                                 textInsPts.Add(endVertex.x - (cbi.Multiplier * (cbi.Hoffset + (cbi.Height / 2.0))) + 0.5, endVertex.y + 0.2, 0.0);
                                 auxSelection.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, textInsPts);
-                                HighlightSearchArea(textInsPts, VD);
+                                DrawBoundary(textInsPts, VD);
                                 auxSelection.ApplyFilter(filterObject);
                                 if (auxSelection.Count > 0 && auxSelection[0] is vdText)
                                 {
@@ -242,7 +242,7 @@ namespace AldaVio
                                 textInsPts.Add(strtVertex.x - 0.5, strtVertex.y, 0.0);
                                 textInsPts.Add(strtVertex.x + 0.5, strtVertex.y + 0.5, 0.0);
                                 auxSelection.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, textInsPts);
-                                HighlightSearchArea(textInsPts, VD);
+                                DrawBoundary(textInsPts, VD);
                                 auxSelection.ApplyFilter(filterObject);
                                 if (auxSelection.Count > 0 && auxSelection[0] is vdText)
                                 {
@@ -260,7 +260,7 @@ namespace AldaVio
                                 textInsPts.Add(endVertex.x - 0.5, endVertex.y, 0.0);
                                 textInsPts.Add(endVertex.x + 0.5, endVertex.y + 0.5, 0.0);
                                 auxSelection.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, textInsPts);
-                                HighlightSearchArea(textInsPts, VD);
+                                DrawBoundary(textInsPts, VD);
                                 auxSelection.ApplyFilter(filterObject);
                                 if (auxSelection.Count > 0 && auxSelection[0] is vdText)
                                 {
@@ -279,7 +279,7 @@ namespace AldaVio
                                 textInsPts.Add(strtVertex.x - 0.5, strtVertex.y - 0.5, 0.0);
                                 textInsPts.Add(strtVertex.x + 0.5, strtVertex.y, 0.0);
                                 auxSelection.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, textInsPts);
-                                HighlightSearchArea(textInsPts, VD);
+                                DrawBoundary(textInsPts, VD);
                                 auxSelection.ApplyFilter(filterObject);
                                 if (auxSelection.Count > 0 && auxSelection[0] is vdText)
                                 {
@@ -295,7 +295,7 @@ namespace AldaVio
                                 textInsPts.Add(endVertex.x - 0.5, endVertex.y - 0.5, 0.0);
                                 textInsPts.Add(endVertex.x + 0.5, endVertex.y, 0.0);
                                 auxSelection.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, textInsPts);
-                                HighlightSearchArea(textInsPts, VD);
+                                DrawBoundary(textInsPts, VD);
                                 auxSelection.ApplyFilter(filterObject);
                                 if (auxSelection.Count > 0 && auxSelection[0] is vdText)
                                 {

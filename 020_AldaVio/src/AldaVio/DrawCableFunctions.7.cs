@@ -93,7 +93,7 @@ namespace AldaVio
                         // (9.5,4) to (10.5,4.5). For Under it spans (9.5,3.5) to (10.5,4).
                         selectedPoints.Add(m_destPoint.x + 0.5, m_destPoint.y + 0.5, 0);
                         solids.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, selectedPoints);
-                        ProcessSelectionPoints(selectedPoints, VD);
+                        DrawBoundary(selectedPoints, VD);
                         solids.ApplyFilter(filter);
                         if (solids.Count > 0 && solids[0] is vdText)
                         {
@@ -120,7 +120,7 @@ namespace AldaVio
                     selectedPoints.Add(EndPoint.x - 0.5, EndPoint.y, 0);
                     selectedPoints.Add(EndPoint.x + 0.5, EndPoint.y + 0.5, 0);
                     solids.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, selectedPoints);
-                    ProcessSelectionPoints(selectedPoints, VD);
+                    DrawBoundary(selectedPoints, VD);
                     solids.ApplyFilter(filter);
                     if (solids.Count > 0 && solids[0] is vdText)
                     {
@@ -138,7 +138,7 @@ namespace AldaVio
                         selectedPoints.Add(m_destPoint.x - .5, m_destPoint.y - .5, 0);
                         selectedPoints.Add(m_destPoint.x + 0.5, m_destPoint.y, 0);
                         solids.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, selectedPoints);
-                        ProcessSelectionPoints(selectedPoints, VD);
+                        DrawBoundary(selectedPoints, VD);
                         solids.ApplyFilter(filter);
                         if (solids.Count > 0 && solids[0] is vdText)
                         {
@@ -159,7 +159,7 @@ namespace AldaVio
                     selectedPoints.Add(EndPoint.x - .5, EndPoint.y - .5, 0);
                     selectedPoints.Add(EndPoint.x + 0.5, EndPoint.y, 0);
                     solids.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, selectedPoints);
-                    ProcessSelectionPoints(selectedPoints, VD);
+                    DrawBoundary(selectedPoints, VD);
                     solids.ApplyFilter(filter);
                     if (solids.Count > 0 && solids[0] is vdText)
                     {
@@ -178,7 +178,7 @@ namespace AldaVio
                     // In this branch the filter is applied before ProcessSelectionPoints, which is
                     // the reverse of the other searches.
                     solids.ApplyFilter(filter);
-                    ProcessSelectionPoints(selectedPoints, VD);
+                    DrawBoundary(selectedPoints, VD);
                     if (solids.Count > 0 && solids[0] is vdText)
                     {
                         text = (vdText)solids[0];
@@ -196,7 +196,7 @@ namespace AldaVio
                     selectedPoints.Add(EndPoint.x - cbi.Multiplier * (cbi.Hoffset + cbi.Width / 2) - .5, EndPoint.y - .2, 0);
                     selectedPoints.Add(EndPoint.x - cbi.Multiplier * (cbi.Hoffset + cbi.Width / 2) + .5, EndPoint.y + .2, 0);
                     solids.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, selectedPoints);
-                    ProcessSelectionPoints(selectedPoints, VD);
+                    DrawBoundary(selectedPoints, VD);
                     solids.ApplyFilter(filter);
                     if (solids.Count > 0 && solids[0] is vdText)
                     {

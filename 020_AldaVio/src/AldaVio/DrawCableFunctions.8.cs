@@ -324,7 +324,7 @@ namespace AldaVio
                 penClr = st.OnLayer;
             }
 
-            dwgClr = ColorFactory.CreateColor(penClr);
+            dwgClr = ColorConvert.FromDisplayText(penClr);
 
             isbylayercolor = false;
 

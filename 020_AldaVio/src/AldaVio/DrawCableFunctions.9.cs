@@ -8,7 +8,6 @@ using VectorDraw.Render;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Geometry;
 using VectorDraw.Generics;
-using PointOnSide = GlobalDAL.Utilities.GeometryFunctions.PointOnSide;
 using System.Windows.Forms;
 
 namespace AldaVio

@@ -56,12 +56,10 @@ namespace AldaVio
             // right-justified.
             VdConstHorJust just = VdConstHorJust.vdTextHorRight;
 
-            if (AldaVio.Workspace.TheWorkspace.ActiveDrawing == null)
+            if (AldaVio.Workspace.Current.ActiveDrawing == null)
                 return just;
 
-            // The insert is found by node name here, while the start point looks it up by
-            // position.
-            VectorDraw.Professional.vdFigures.vdInsert insObj = (vdInsert)GetSrcDest.GetInsertByNodeName(pt, AldaVio.Workspace.TheWorkspace.ActiveDrawing);
+            VectorDraw.Professional.vdFigures.vdInsert insObj = (vdInsert)GetSrcDest.GetInsertFromPt(pt, AldaVio.Workspace.Current.ActiveDrawing);
             if (insObj != null)
             {
                 PointOnSide leftOrRightPointSide;
@@ -84,10 +82,10 @@ namespace AldaVio
             // left-justified.
             VdConstHorJust just = VdConstHorJust.vdTextHorLeft;
 
-            if (AldaVio.Workspace.TheWorkspace.ActiveDrawing == null)
+            if (AldaVio.Workspace.Current.ActiveDrawing == null)
                 return just;
 
-            VectorDraw.Professional.vdFigures.vdInsert ins = GetSrcDest.GetInsertFromPt(pt, (vdDocument)AldaVio.Workspace.TheWorkspace.ActiveDrawing);
+            VectorDraw.Professional.vdFigures.vdInsert ins = GetSrcDest.GetInsertFromPt(pt, (vdDocument)AldaVio.Workspace.Current.ActiveDrawing);
             if (ins != null)
             {
                 PointOnSide leftOrRightPointSide;

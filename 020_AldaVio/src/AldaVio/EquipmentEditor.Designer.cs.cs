@@ -40,25 +40,25 @@ namespace AldaVio
             // Layout stays suspended while the preview document is rebuilt and is resumed only
             // after the redraw.
             popupContainerControl1.SuspendLayout();
-            vectorDrawBaseControlPreView.EnsureDocument();
+            equipmentLibraryPreviewScrollableControl.EnsureDocument();
             // Cloning against the preview document ties the copy to that document rather than to
             // the source one. Assigning the source object directly would leave both controls
             // sharing one layout.
-            vectorDrawBaseControlPreView.ActiveDocument.MainLayOut = (vdLayout)vectorDrawBaseControl1.ActiveDocument.MainLayOut.Clone(vectorDrawBaseControlPreView.ActiveDocument);
+            equipmentLibraryPreviewScrollableControl.ActiveDocument.MainLayOut = (vdLayout)vectorDrawBaseControl1.ActiveDocument.MainLayOut.Clone(equipmentLibraryPreviewScrollableControl.ActiveDocument);
 
             // The preview is cleared before copying, so closing the form more than once never
             // leaves duplicate entities behind.
-            vectorDrawBaseControlPreView.ActiveDocument.ActiveLayOut.Entities.RemoveAll();
+            equipmentLibraryPreviewScrollableControl.ActiveDocument.ActiveLayOut.Entities.RemoveAll();
             foreach (vdFigure ent in vectorDrawBaseControl1.ActiveDocument.ActiveLayOut.Entities)
             {
                 // Each entity is cloned into the preview document, which leaves the source drawing
                 // untouched.
-                vectorDrawBaseControlPreView.ActiveDocument.ActiveLayOut.Entities.AddItem((vdFigure)ent.Clone(vectorDrawBaseControlPreView.ActiveDocument));
+                equipmentLibraryPreviewScrollableControl.ActiveDocument.ActiveLayOut.Entities.AddItem((vdFigure)ent.Clone(equipmentLibraryPreviewScrollableControl.ActiveDocument));
             }
-            vectorDrawBaseControlPreView.ActiveDocument.ShowUCSAxis = false;
-            vectorDrawBaseControlPreView.ActiveDocument.EnableToolTips = false;
-            vectorDrawBaseControlPreView.ActiveDocument.CommandAction.Zoom(StringProtection.StringTable.Get(579758), null, null);
-            vectorDrawBaseControlPreView.ActiveDocument.Redraw(true);
+            equipmentLibraryPreviewScrollableControl.ActiveDocument.ShowUCSAxis = false;
+            equipmentLibraryPreviewScrollableControl.ActiveDocument.EnableToolTips = false;
+            equipmentLibraryPreviewScrollableControl.ActiveDocument.CommandAction.Zoom(StringProtection.StringTable.Get(579758), null, null);
+            equipmentLibraryPreviewScrollableControl.ActiveDocument.Redraw(true);
             popupContainerControl1.ResumeLayout();
         }
 
@@ -74,7 +74,7 @@ namespace AldaVio
 
             // The cast throws if the grid holds an object of another type. Only a null selection
             // leaves early.
-            DisplayPropertyInfo dp = (DisplayPropertyInfo)propertyGrid1.SelectedObject;
+            DisplayPropertyInfo dp = (DisplayPropertyInfo)equipmentLibraryLookPropertyGrid.SelectedObject;
             if (dp == null)
                 return;
 
@@ -120,7 +120,7 @@ namespace AldaVio
             dp.FreezePropertyChangedEvent(true);
             FeedEquipmentSettings(dp.CreationMode);
             dp.FreezePropertyChangedEvent(false);
-            propertyGrid1.Refresh();
+            equipmentLibraryLookPropertyGrid.Refresh();
             // The grid still refreshes while changes are frozen, but the preview rebuild is
             // skipped.
             if (_FreezePropertyChange) return;
@@ -288,14 +288,14 @@ namespace AldaVio
             TreeListHitInfo info = tlEquipment.CalcHitInfo(new Point(e.X, e.Y));
             TreeListNode node = info.Node;
             if (node == null)
-                lvEquipment.ActiveFilterString = "";
+                gridView1.ActiveFilterString = "";
             else
             {
                 // Nodes without a Tag, such as the root node, leave the current filter in place.
                 if (node.Tag == null) return;
 
                 String selectedEquipmentType = node.Tag.ToString();
-                lvEquipment.ActiveFilterString = StringProtection.StringTable.Get(579836) + selectedEquipmentType + StringProtection.StringTable.Get(579864);
+                gridView1.ActiveFilterString = StringProtection.StringTable.Get(579836) + selectedEquipmentType + StringProtection.StringTable.Get(579864);
             }
         }
 

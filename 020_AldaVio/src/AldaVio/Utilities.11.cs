@@ -39,7 +39,7 @@ namespace AldaVio
                 double y = 0;
                 //Query the distinct locations
                 SystemsCollection oSystemsCol = new SystemsCollection();
-                oSystemsCol.es.Connection.Name = vdBranch.CurrentProjectConnection;
+                oSystemsCol.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
                 oSystemsCol.Query.es.Distinct = true;
                 oSystemsCol.Query.Select(oSystemsCol.Query.Location);
                 oSystemsCol.Query.Load();
@@ -228,7 +228,7 @@ namespace AldaVio
 
                         if (bPlaceBlock)
                         {
-                            if (Utility.IsNumeric(oSystems.User1))
+                            if (StringChecker.IsNumeric(oSystems.User1))
                             {
                                 double dy;
                                 if (!double.TryParse(oSystems.User1, out dy))
@@ -256,12 +256,12 @@ namespace AldaVio
                                 // The first part is the rack-unit height and the second is the
                                 // slot index. If either part is not numeric, the block goes at the
                                 // rack base point.
-                                if (!Utility.IsNumeric(dailyCosts[0]))
+                                if (!StringChecker.IsNumeric(dailyCosts[0]))
                                 {
                                     VD.ActiveTextStyle.Height = AttribHeight;
                                     oblk.CreateBlockInDrawing(true, new gPoint(x, y), null, true, info, oSystems, col);
                                 }
-                                else if (Utility.IsNumeric(dailyCosts[1]))
+                                else if (StringChecker.IsNumeric(dailyCosts[1]))
                                 {
                                     double dy;
                                     if (!double.TryParse(dailyCosts[0], out dy))
@@ -295,7 +295,7 @@ namespace AldaVio
                             gPoint txtPt;
                             // For the placeholder, the numeric height is parsed with the current
                             // culture.
-                            if (Utility.IsNumeric(oSystems.User1))
+                            if (StringChecker.IsNumeric(oSystems.User1))
                                 txtPt = new gPoint(x, (y + double.Parse(oSystems.User1, NumberStyles.Any, NumberFormatInfo.CurrentInfo) - 1) * DefaultTextScale);
                             else
                                 txtPt = new gPoint(x, y);

@@ -53,7 +53,7 @@ namespace AldaVio
                 }
 
                 if (objEquipment.TagName.Trim() == "")
-                    tempStr += string.Format(xlate.TR("Tag {0} for manufacturer {1} lacks a tag name.\n"), objEquipment.es.ContainerName, objEquipment.ManufacturerName);
+                    tempStr += string.Format(xlate.TR("Tag {0} for manufacturer {1} lacks a tag name.\n"), objEquipment.es.ContainerName, objEquipment.UpToManufacturersByFKManufacturer.ManufacturerName);
 
             }
 
@@ -118,7 +118,7 @@ namespace AldaVio
                 return null;
 
             blockIns = (VectorDraw.Professional.vdFigures.vdInsert)BlockDef;
-            systXY = blockIns.Origin;
+            systXY = blockIns.InsertionPoint;
 
             rackInfo = this.GetInsertLocationPropertiesFromDWG(systXY, VD, blockIns);
             // Without a rack origin there is nothing to measure the slot offset from.

@@ -139,7 +139,7 @@ namespace AldaVio
             vdLayout vdlayout = new vdLayout();
             // FindName may return null; the layout created above is then discarded and null
             // becomes the active layout.
-            vdlayout = VD.Layouts.FindName(Locale.Properties.Resources.EDITOR);
+            vdlayout = VD.LayOuts.FindName(Locale.Properties.Resources.EDITOR);
 
             Ptslookup.Clear();
 
@@ -202,7 +202,7 @@ namespace AldaVio
                     txt.Invalidate();
                 }
 
-                sel[i].ToolTip = Translator.Translate(Locale.Properties.Resources.ASSOCIATED_DEVICE_ON_CABLE);
+                sel[i].ToolTip = xlate.TR(Locale.Properties.Resources.ASSOCIATED_DEVICE_ON_CABLE);
 
                 #endregion
             }
@@ -219,7 +219,7 @@ namespace AldaVio
                 Progress(this, new ProgressEventArgs(100, 0, null));
 
             if (WCGenericEvent != null)
-                WCGenericEvent(this, new WCGenericEventArgs(Locale.Properties.Resources.DRAWING_CABLES_RESET, Translator.Translate(Locale.Properties.Resources.DRAWING_CABLES_RESET_MESSAGE)));
+                WCGenericEvent(this, new WCGenericEventArgs(Locale.Properties.Resources.DRAWING_CABLES_RESET, xlate.TR(Locale.Properties.Resources.DRAWING_CABLES_RESET_MESSAGE)));
 
             return true;
         }

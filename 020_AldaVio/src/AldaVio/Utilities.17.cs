@@ -158,7 +158,7 @@ namespace AldaVio
         {
             //Seleciona o componente a ser alterado
             vdPolyline pline;
-            vdFigure tFigure = VD.FindFromHandle(new vdHandle(cable.Handle), typeof(vdPolyline));
+            vdFigure tFigure = (vdFigure)VD.FindFromHandle(new vdHandle(cable.Handle), typeof(vdPolyline));
 
 
             if (tFigure == null) return false;

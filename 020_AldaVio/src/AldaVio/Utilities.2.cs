@@ -28,7 +28,7 @@ namespace AldaVio
             bool? available = default(bool?);
             int Ctr = default(int);
 
-            existingSystems.es.Connection.Name = ((esConnectionElement)vdBranch.ProjectConnection).Name;
+            existingSystems.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
             select = RetreiveFilteredSelectSetFromAllLayers(new string[] { "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(37828)" }, VD, false, false, null);
 
             for (Ctr = 0; Ctr <= select.Count - 1; Ctr++)
@@ -126,7 +126,7 @@ namespace AldaVio
             bool result = false;
             Guid? sysGuid=default(Guid? );
 
-            dbrefInfo = (string)Settings.GetSetting(SettingsPaths.Project, "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38274)", "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38312)", vdBranch);
+            dbrefInfo = (string)SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38274)", "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38312)", vdBranch);
 
             handle = new vdHandle(SystemToUpdate.Handle);
             if (handle != null)

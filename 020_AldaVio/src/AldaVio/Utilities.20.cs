@@ -28,7 +28,7 @@ namespace AldaVio
             string RetResult = string.Empty;
             vdSelection FilterSelection = null;
             vdText Tggg = null;
-            localObjects Local = new localObjects();
+            RackLocationInfo Local = new RackLocationInfo();
             bool Moved = false;
 
             if (!String.IsNullOrEmpty(sys.Elevation))
@@ -51,11 +51,11 @@ namespace AldaVio
                     }
                     else
                     {
-                        Local.SInsertionPoint = null;
+                        Local.MarkerPoint = null;
                         Local.SlotCount = 11;
-                        Local.SystemLabel = string.Empty;
-                        Local.isHorizontalSystem = false;
-                        Local.Scount = 45;
+                        Local.Location = string.Empty;
+                        Local.Use3DInfo = false;
+                        Local.RackUnits = 45;
 
                         string EntityType;
                         //Find the system label text in the drawing
@@ -77,13 +77,13 @@ namespace AldaVio
                             if ((EntityType.ToUpper() != ConstantData.BlockDrawing))
                                 continue;
 
-                            Local = GetSystemLocalObjects(Tggg);
+                            Local = GetRackInfoFromText(Tggg);
                             break;
                         }
 
                         // Without a label there is no origin to place the equipment against, so
                         // the method returns here and skips the regen at the end.
-                        if (Local.SInsertionPoint == null)
+                        if (Local.MarkerPoint == null)
                             return ConstantData.SystemLabelNotFound + sys.Sysname;
 
                         vdInsert Ins;
@@ -108,7 +108,7 @@ namespace AldaVio
                             double HorizontalSeperation;
                             // A purely numeric elevation is a single rack position. Only
                             // non-numeric values reach the "row<delimiter>column" parsing below.
-                            if (GlobalMethods.IsNumeric(sys.Elevation))
+                            if (StringChecker.IsNumeric(sys.Elevation))
                             {
                                 double aYvalSlot;
                                 if (!Double.TryParse(sys.Elevation, out aYvalSlot))
@@ -116,23 +116,23 @@ namespace AldaVio
 
                                 // An elevation of 0, or one that fails to parse, is replaced by
                                 // the label's Y coordinate before the slot formula is applied.
-                                if (aYvalSlot == 0) aYvalSlot = Local.SInsertionPoint.y;
+                                if (aYvalSlot == 0) aYvalSlot = Local.MarkerPoint.y;
 
-                                if (Local.isHorizontalSystem == true)
+                                if (Local.Use3DInfo == true)
                                 {
                                     // Horizontal systems count slots down from Scount and vertical
                                     // ones count up from slot 1. With Scount 45 and elevation 3, a
                                     // horizontal block lands at label y + 42 *
                                     // DefaultTextScale, and a vertical one at
                                     // label y + 2 * DefaultTextScale.
-                                    HorizontalSeperation = Local.SInsertionPoint.y + (Local.Scount - aYvalSlot) * DefaultTextScale;
+                                    HorizontalSeperation = Local.MarkerPoint.y + (Local.RackUnits - aYvalSlot) * DefaultTextScale;
                                 }
                                 else
                                 {
-                                    HorizontalSeperation = Local.SInsertionPoint.y + (aYvalSlot - 1) * DefaultTextScale;
+                                    HorizontalSeperation = Local.MarkerPoint.y + (aYvalSlot - 1) * DefaultTextScale;
                                 }
 
-                                Ins.InsertionPoint = new gPoint(Local.SInsertionPoint.x + 0.6, HorizontalSeperation);
+                                Ins.InsertionPoint = new gPoint(Local.MarkerPoint.x + 0.6, HorizontalSeperation);
                                 Ins.Update();
                                 Moved = true;
                                 break;
@@ -140,7 +140,7 @@ namespace AldaVio
 
                             // The delimiter is read from the project settings on each slot-based
                             // move, so a project can set its own separator.
-                            SlotDelimiter = SettingsManager.GetSetting(SettingsPaths.Project, ConstantData.SlotDelimiterSetting, ConstantData.SlotDelimiter, vdBranch);
+                            SlotDelimiter = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, ConstantData.SlotDelimiterSetting, ConstantData.SlotDelimiter, vdBranch);
                             // An index of 0 or -1 rejects values that have no delimiter or start
                             // with it, so both the row and the column part must be present.
                             if (sys.Elevation.IndexOf(SlotDelimiter) <= 0)
@@ -150,12 +150,12 @@ namespace AldaVio
                             }
 
                             string[] SlotValues = sys.Elevation.Split(SlotDelimiter.ToCharArray());
-                            if (!GlobalMethods.IsNumeric(SlotValues[0]))
+                            if (!StringChecker.IsNumeric(SlotValues[0]))
                             {
                                 RetResult = ConstantData.SlotRowNotNumeric + SlotValues[0];
                                 break;
                             }
-                            if (!GlobalMethods.IsNumeric(SlotValues[1]))
+                            if (!StringChecker.IsNumeric(SlotValues[1]))
                             {
                                 RetResult = ConstantData.SlotColumnNotNumeric + SlotValues[1];
                                 break;
@@ -165,20 +165,20 @@ namespace AldaVio
                             if (!Double.TryParse(SlotValues[0], out aYvalue))
                                 aYvalue = 0;
 
-                            if (aYvalue == 0) aYvalue = Local.SInsertionPoint.y;
+                            if (aYvalue == 0) aYvalue = Local.MarkerPoint.y;
 
-                            if (Local.isHorizontalSystem == true)
+                            if (Local.Use3DInfo == true)
                             {
-                                HorizontalSeperation = Local.SInsertionPoint.y + (Local.Scount - aYvalue) * DefaultTextScale;
+                                HorizontalSeperation = Local.MarkerPoint.y + (Local.RackUnits - aYvalue) * DefaultTextScale;
                             }
                             else
                             {
-                                HorizontalSeperation = Local.SInsertionPoint.y + (aYvalue - 1) * DefaultTextScale;
+                                HorizontalSeperation = Local.MarkerPoint.y + (aYvalue - 1) * DefaultTextScale;
                             }
 
                             // The column offsets X by whole slot widths from the label. Column 2
                             // at a width of 19/11 adds about 3.45 to label x + 0.6.
-                            Ins.InsertionPoint = new gPoint(Local.SInsertionPoint.x + 0.6 + (Double.Parse(SlotValues[1], NumberStyles.Any, NumberFormatInfo.CurrentInfo) * SlotWidth), HorizontalSeperation);
+                            Ins.InsertionPoint = new gPoint(Local.MarkerPoint.x + 0.6 + (Double.Parse(SlotValues[1], NumberStyles.Any, NumberFormatInfo.CurrentInfo) * SlotWidth), HorizontalSeperation);
                             Ins.Update();
                             Moved = true;
                             break;
@@ -220,7 +220,7 @@ namespace AldaVio
             }
             filter = new vdFilterObject();
 
-            vdLayout1 = VD.Layouts.FindName(ConstantData.LayoutModelTab);
+            vdLayout1 = VD.LayOuts.FindName(ConstantData.LayoutModelTab);
             // Switching the active layout to the model tab affects the caller's document, not just
             // this search.
             VD.ActiveLayOut = vdLayout1;

@@ -36,12 +36,12 @@ namespace AldaVio
 
             //to store all loaded drawings in memory
             DrawingsCollection DrawingsInDB = new DrawingsCollection();
-            DrawingsInDB.es.Connection.Name = m_Wspace.ProjectConnection.Name;
+            DrawingsInDB.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
             DrawingsInDB.LoadAll();
 
             vdDocumentComponent vdDOCComp = new vdDocumentComponent();
             frmDraw CurrentFrm = null;
-            List<Drawings> dwgList = GetOpenDrawingsList(m_Wspace);
+            List<Drawings> dwgList = GetOpenDrawingsList();
 
             // With no drawings in the project, the report is an empty string.
             if (DrawingsInDB.Count <= 0)
@@ -66,7 +66,7 @@ namespace AldaVio
                 if (dwgList.Contains(CurrentDWG))
                 {
                     //walk inside all open form to see who has this drawing opened
-                    foreach (System.Windows.Forms.Form CurrentForm in m_Wspace.MdiChildren)
+                    foreach (System.Windows.Forms.Form CurrentForm in vdBranch.MainForm.MdiChildren)
                     {
                         if (CurrentForm is frmDraw)
                         {
@@ -81,9 +81,9 @@ namespace AldaVio
 
                 if (CurrentFrm != null)
                 {
-                    if (WarningHappened != null)
+                    if (SBMessage != null)
                     {
-                        WarningHappened(this, new WCGenericEventArgs(StringProtection.StringTable.Get(50494), string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(50506)), CurrentDWG.DrawingName)));
+                        SBMessage(this, new WCGenericEventArgs(StringProtection.StringTable.Get(50494), string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(50506)), CurrentDWG.DrawingName)));
                     }
                     // Edit the copy already open in the form, not the file on disk, so the user's
                     // unsaved work is kept and the change shows at once.
@@ -115,9 +115,9 @@ namespace AldaVio
                     continue;
                 }
 
-                if (WarningHappened != null)
+                if (SBMessage != null)
                 {
-                    WarningHappened(this, new WCGenericEventArgs(StringProtection.StringTable.Get(50712), string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(50724)), CurrentDWG.DrawingName)));
+                    SBMessage(this, new WCGenericEventArgs(StringProtection.StringTable.Get(50712), string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(50724)), CurrentDWG.DrawingName)));
                 }
                 // Changes made here stay in the loaded component. The report below is built from
                 // that component for the drawing's path.
@@ -125,7 +125,7 @@ namespace AldaVio
                 if (reReferencedItems > 0)
                 {
                     strOutputResult.AppendLine(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(50786)), reReferencedItems.ToString(), CurrentDWG.DrawingName));
-                    strReport = WCUtilitiesBLL.GetRereferencedReportString(m_Wspace, vdDOCComp, CurrentDWG.DrawingPath);
+                    strReport = WCUtilitiesBLL.GetRereferencedReportString(vdBranch, vdDOCComp, CurrentDWG.DrawingPath);
                     if (!string.IsNullOrEmpty(strReport))
                         strOutputResult.AppendLine(strReport);
                 }

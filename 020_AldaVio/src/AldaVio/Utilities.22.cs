@@ -173,7 +173,7 @@ namespace AldaVio
                 cables = new Cables();
 
             stColl = new AldaVio.GlobalDataAccess.SignalTypesCollection();
-            stColl.es.Connection.Name = vdBranch.GlobalEquipmentConnection.Value;
+            stColl.es.Connection.Name = vdBranch.GlobalEquipmentConnection.Name;
             stColl.QueryReset();
             if (UseSourceSig)
             {

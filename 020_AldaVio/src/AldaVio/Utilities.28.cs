@@ -97,11 +97,11 @@ namespace AldaVio
         internal static void SetManufacturerId(object b, object c) => ((global::AldaVio.GlobalDataAccess.esManufacturers)b).ManufacturerID = (string)c;
         internal static void SetEquipmentManufacturerId(object b, object c) => ((global::AldaVio.GlobalDataAccess.esEquipment)b).ManufacturerID = (string)c;
         internal static object GetSystemDescription(object b) => ((global::AldaVio.ProjectFile.DAL.Systems)b).Description;
-        internal static object GetGlobalEquipmentCollection(object b) => ((global::DataAccess)b).GlobalEquipmentCollection;
+        internal static object GetGlobalEquipmentCollection(object b) => ((global::AldaVio.DataAccess)b).GlobalEquipmentCollection;
         internal static object AttachInputEntity(object b, object c) => ((global::AldaVio.GlobalDataAccess.esInputsCollection)b).AttachEntity((global::AldaVio.GlobalDataAccess.Inputs)c);
         internal static object AttachOutputEntity(object b, object c) => ((global::AldaVio.GlobalDataAccess.esOutputsCollection)b).AttachEntity((global::AldaVio.GlobalDataAccess.Outputs)c);
         internal static object GetSysNameGuidQueryItem(object b) => ((global::AldaVio.ProjectFile.DAL.esSystemsQuery)b).SysNameGUID;
-        internal static object GetWorkspaceMainForm(object b) => ((global::Workspace)b).MainForm;
+        internal static object GetWorkspaceMainForm(object b) => ((global::AldaVio.Workspace)b).MainForm;
         internal static object GetDrawingName(object b) => ((global::AldaVio.ProjectFile.DAL.esDrawings)b).DrawingName;
         /// <summary>
         /// Returns the library's success flag instead of throwing, so a false result is the only
@@ -113,7 +113,7 @@ namespace AldaVio
         /// Looks up the close set through XDataFunctions on a vdFigure; b must be a vdFigure or
         /// null.
         /// </summary>
-        internal static object GetFigureCloseSet(object b) => global::XDataFunctions.GetWCCloseSet((global::VectorDraw.Professional.vdPrimaries.vdFigure)b);
+        internal static object GetFigureCloseSet(object b) => global::AldaVio.XDataFunctions.GetWCCloseSet((global::VectorDraw.Professional.vdPrimaries.vdFigure)b);
         internal static int StringLength(object b) => ((string)b).Length;
         /// <summary>
         /// Substring from c to the end; c equal to the length gives an empty string, and a negative
@@ -144,13 +144,13 @@ namespace AldaVio
         internal static object GetSignalTypeCableManufacturer(object b) => ((global::AldaVio.GlobalDataAccess.esSignalTypes)b).CableManu;
         internal static object GetSignalTypeCableType(object b) => ((global::AldaVio.GlobalDataAccess.esSignalTypes)b).CableType;
         internal static void SetCableType(object b, object c) => ((global::AldaVio.ProjectFile.DAL.esCables)b).CableType = (string)c;
-        internal static object GetPortConnector(object b) => ((global::PortDescriptionInfo)b).Conn;
+        internal static object GetPortConnector(object b) => ((global::AldaVio.PortDescriptionInfo)b).Conn;
         internal static void SetCableDestConn(object b, object c) => ((global::AldaVio.ProjectFile.DAL.esCables)b).DestConn = (string)c;
         internal static void SetCableDestPin(object b, object c) => ((global::AldaVio.ProjectFile.DAL.esCables)b).DestPin = (string)c;
         internal static void SetCableSignalType(object b, object c) => ((global::AldaVio.ProjectFile.DAL.esCables)b).SignalType = (string)c;
-        internal static object GetPortName(object b) => ((global::PortDescriptionInfo)b).Name;
+        internal static object GetPortName(object b) => ((global::AldaVio.PortDescriptionInfo)b).Name;
         internal static void SetCableSheet(object b, object c) => ((global::AldaVio.ProjectFile.DAL.esCables)b).Sheet = (string)c;
-        internal static object GetDrawingsCollection(object b) => ((global::DataAccess)b).DrawingsCollection;
+        internal static object GetDrawingsCollection(object b) => ((global::AldaVio.DataAccess)b).DrawingsCollection;
         internal static object GetSystemDrawingSysnames(object b) => ((global::AldaVio.ProjectFile.DAL.Systems)b).SysnamesDrawingsSysnamesCollectionBySysNameID;
         /// <summary>
         /// Only marks every entity for deletion; rows leave the store when the collection is later
@@ -175,7 +175,7 @@ namespace AldaVio
         /// Tells listeners on DataAccess that shown data is stale; call it after changes are made
         /// so listeners reload the new state.
         /// </summary>
-        internal static void EmitDataNeedsRefresh(object b) => ((global::DataAccess)b).EmitNeedsRefresh();
+        internal static void EmitDataNeedsRefresh(object b) => ((global::AldaVio.DataAccess)b).EmitNeedsRefresh();
         /// <summary>
         /// Clears any earlier query conditions so the next Query built on this collection starts
         /// empty rather than adding to the last filter.
@@ -209,7 +209,7 @@ namespace AldaVio
         internal static void SetUnassignedCableSrcSys(object b, object c) => ((global::AldaVio.ProjectFile.DAL.esUnassignedCables)b).SRCSys = (string)c;
         internal static void SetUnassignedCableSrcConn(object b, object c) => ((global::AldaVio.ProjectFile.DAL.esUnassignedCables)b).SRCConn = (string)c;
         internal static void SetUnassignedCableSignalType(object b, object c) => ((global::AldaVio.ProjectFile.DAL.esUnassignedCables)b).SignalType = (string)c;
-        internal static object GetProjectInfoCollection(object b) => ((global::DataAccess)b).ProjectInfoCollection;
+        internal static object GetProjectInfoCollection(object b) => ((global::AldaVio.DataAccess)b).ProjectInfoCollection;
         /// <summary>
         /// Indexer into the project-info collection; index 0 on an empty collection throws, so the
         /// info row must be loaded first.
@@ -220,7 +220,7 @@ namespace AldaVio
         internal static void SetUnassignedCableHandle(object b, object c) => ((global::AldaVio.ProjectFile.DAL.esUnassignedCables)b).Handle = (string)c;
         internal static void SetUnassignedCableDestConn(object b, object c) => ((global::AldaVio.ProjectFile.DAL.esUnassignedCables)b).DestConn = (string)c;
         internal static void SetUnassignedCableCreatedBy(object b, object c) => ((global::AldaVio.ProjectFile.DAL.esUnassignedCables)b).CreatedBy = (string)c;
-        internal static object GetSysNameFormatMasterCollection(object b) => ((global::DataAccess)b).ProjectSysNameFormatMasterCollection;
+        internal static object GetSysNameFormatMasterCollection(object b) => ((global::AldaVio.DataAccess)b).ProjectSysNameFormatMasterCollection;
         /// <summary>
         /// Same reset-before-query rule as the drawings collection: without it the previous
         /// conditions carry into the next load.

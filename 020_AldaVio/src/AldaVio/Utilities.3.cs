@@ -37,7 +37,7 @@ namespace AldaVio
             string strSeparator = null;
             bool bUpdated;
 
-            strSeparator = GetSetting(SettingsPaths.Project, "RackElevationSeparator", "-",
+            strSeparator = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "RackElevationSeparator", "-",
                 vdBranch);
             bUpdated = false;
 

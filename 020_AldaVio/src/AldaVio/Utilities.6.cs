@@ -128,7 +128,7 @@ namespace AldaVio
             StringBuilder builder2 = new StringBuilder();
             // The separator joins location and elevation on destination ends only; source ends
             // take sys.LocationWithElevation instead.
-            string separator = (string)Settings.GetSetting(SettingsPaths.Project,
+            string separator = (string)SettingsUtilities.GetProjectSetting(SettingsPaths.Project,
                 StringProtection.StringTable.Get(41442),
                 StringProtection.StringTable.Get(41480),
                 this.vdBranch);

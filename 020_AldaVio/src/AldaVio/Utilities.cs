@@ -343,5 +343,166 @@ public partial class Utilities : IUtilities
 		else
 			return cc;
 	}
+
+    #region Members the interface and the callers use
+
+    /// <summary>
+    /// Rack frame size chosen in the rack builder.
+    /// </summary>
+    public int Frame { get; set; }
+
+    /// <summary>
+    /// Reads the rack layout values from the user settings; the defaults are the ones the rack
+    /// code falls back to (11 slots, 19 wide, "-" between elevation and slot).
+    /// </summary>
+    private void LoadUserSettings()
+    {
+        int slots;
+        double width;
+        SlotCount = int.TryParse(SettingsUtilities.GetProjectSetting(SettingsPaths.User, "SlotCount", "11"), out slots) ? slots : 11;
+        SlotDelimiter = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "SlotDelimiter", "-");
+        PanelWidth = double.TryParse(SettingsUtilities.GetProjectSetting(SettingsPaths.User, "PanelWidth", "19"), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out width) ? width : 19.0;
+        ChassisWidth = double.TryParse(SettingsUtilities.GetProjectSetting(SettingsPaths.User, "ChassisWidth", "19"), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out width) ? width : 19.0;
+    }
+
+    /// <summary>
+    /// Opens a drawing file into the given document the way GetSystemsFromAllDrawings does; false when it cannot be read.
+    /// </summary>
+    private bool LoadWCFile(vdDocument VD, string fileName)
+    {
+        return vdxFcnv.ConversionUtilities.OpenDwg(VD, fileName);
+    }
+
+    /// <summary>
+    /// Passes a drawing document's load/save progress on through Progress (percent of 100).
+    /// </summary>
+    private void Document_OnProgress(object sender, long percent, string jobDescription)
+    {
+        if (Progress != null)
+            Progress(this, new ProgressEventArgs(100, (int)percent, jobDescription));
+    }
+
+    /// <summary>
+    /// Registers the SQL Server global database connection and points the global collections at it.
+    /// </summary>
+    public void ConnectToSQLServer()
+    {
+        EntitySpaces.Interfaces.esConnectionElement conn = vdBranch.DataAccess.GetGlobalConnection(true);
+        vdBranch.GlobalEquipmentConnection = conn;
+        vdBranch.DataAccess.SetGlobalCollectionConnections(conn);
+        vdBranch.DataAccess.GlobalDataLoadAll();
+    }
+
+    /// <summary>
+    /// The rack system whose rack marker encloses the insert (the marker text is the rack's
+    /// system name); null when the insert sits in no rack or the project has no such system.
+    /// </summary>
+    public Systems GetRackSystem(vdInsert ins, vdDocument VD)
+    {
+        RackLocationInfo rack = GetInsertLocationPropertiesFromDWG(ins.InsertionPoint, VD, ins);
+        if (string.IsNullOrEmpty(rack.Location))
+            return null;
+        SystemsCollection racks = new SystemsCollection();
+        racks.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
+        racks.Query.Where(racks.Query.Sysname == rack.Location);
+        if (!racks.Query.Load())
+            return null;
+        return racks[0];
+    }
+
+    /// <summary>
+    /// The counterpart of ResetDrawingCables for systems: every system insert in the drawing
+    /// loses its system name (SYSNAME attribute, as GetSrcDest reads it), so none stays linked to a project system.
+    /// </summary>
+    public bool ResetDrawingSystems(vdDocument VD)
+    {
+        vdFilterObject filter = new vdFilterObject();
+        filter.Types.AddItem("VdInsert");
+        vdSelection sel = VD.Selections.FindName("RESETSYSTEMS");
+        if (sel == null)
+            sel = VD.Selections.Add("RESETSYSTEMS");
+        sel.RemoveAll();
+        sel.FilterSelect(filter);
+
+        Ptslookup.Clear();
+        for (int i = 0; i <= sel.Count - 1; i++)
+        {
+            if (Progress != null)
+                Progress(this, new ProgressEventArgs(sel.Count - 1, i, null));
+            vdInsert ins = sel[i] as vdInsert;
+            if (ins == null || ins.Deleted || string.IsNullOrEmpty(XDataFunctions.GetWCEntity_Type(ins)))
+                continue;
+            SafeSetAttributeValue(ins, "SYSNAME", string.Empty);
+            ins.Update();
+            ins.Invalidate();
+        }
+        VD.Redraw(false);
+        if (Progress != null)
+            Progress(this, new ProgressEventArgs(100, 0, null));
+        return true;
+    }
+
+    /// <summary>
+    /// Deletes from the project netlist the cables no project drawing holds any more (matched
+    /// on source system/pin and destination system/pin, as CablesInDBNotInDwg does). Nothing is
+    /// deleted and false is returned when a drawing cannot be read.
+    /// </summary>
+    public bool PurgeNetlist()
+    {
+        DrawingsCollection drawings = new DrawingsCollection();
+        drawings.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
+        drawings.LoadAll();
+        List<string> drawn = new List<string>();
+        foreach (Drawings dwg in drawings)
+        {
+            if (dwg.ExcludeFromProject == true)
+                continue;
+            VectorDraw.Professional.Components.vdDocumentComponent doc = new VectorDraw.Professional.Components.vdDocumentComponent();
+            if (!LoadWCFile(doc.Document, dwg.DrawingPath))
+                return false;
+            CablesCollection found = GetCablesFromDrawing(doc.Document);
+            if (found == null)
+                continue;
+            foreach (Cables c in found)
+                drawn.Add(c.SRCSys + c.SRCPin + c.DestSys + c.DestPin);
+        }
+
+        CablesCollection netlist = new CablesCollection();
+        netlist.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
+        netlist.LoadAll();
+        List<Cables> purge = new List<Cables>();
+        foreach (Cables c in netlist)
+            if (!drawn.Contains(c.SRCSys + c.SRCPin + c.DestSys + c.DestPin))
+                purge.Add(c);
+        foreach (Cables c in purge)
+            c.MarkAsDeleted();
+        netlist.Save();
+        return true;
+    }
+
+    /// <summary>
+    /// True for null, DBNull and empty text.
+    /// </summary>
+    private static bool IsNullEmptyDBNull(object value)
+    {
+        return value == null || value == System.DBNull.Value || System.Convert.ToString(value).Length == 0;
+    }
+
+    /// <summary>
+    /// Text checks used by the forms and the rack code.
+    /// </summary>
+    public static class StringChecker
+    {
+        /// <summary>
+        /// True when the value's text reads as a number in the current culture.
+        /// </summary>
+        public static bool IsNumeric(object value)
+        {
+            double d;
+            return double.TryParse(System.Convert.ToString(value), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out d);
+        }
+    }
+
+    #endregion
 }
 }

@@ -63,11 +63,11 @@ namespace AldaVio
         }
 
         /// <summary>
-        /// A switch is given as /name or -name.
+        /// The switch is matched as the caller writes it (e.g. "/noplugins").
         /// </summary>
         public bool HasCommandLineSwitch(string name)
         {
-            return IsInCommandLineArgs("/" + name) || IsInCommandLineArgs("-" + name);
+            return IsInCommandLineArgs(name);
         }
         #endregion
 
@@ -95,6 +95,19 @@ namespace AldaVio
 
         public Identity Identity { get; private set; }
         public bool IsAdministrator { get; set; }
+
+        /// <summary>
+        /// True until the setup wizard has been completed once (application setting
+        /// AppSetupCompleted); an unreadable value counts as not completed.
+        /// </summary>
+        public bool FirstRun
+        {
+            get
+            {
+                bool completed;
+                return !bool.TryParse(SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "AppSetupCompleted", false.ToString()), out completed) || !completed;
+            }
+        }
         #endregion
 
         #region Parts
@@ -110,6 +123,11 @@ namespace AldaVio
 
         #region Drawing
         vdDocument activeDrawing;
+
+        /// <summary>
+        /// File name (without folder) of the drawing in the selected tab; null when no drawing is selected.
+        /// </summary>
+        public string ActiveFileName { get; set; }
 
         public vdDocument ActiveDrawing
         {
@@ -140,6 +158,25 @@ namespace AldaVio
 
         public esConnectionElement GlobalEquipmentConnection { get; set; }
         public esConnectionElement GlobalCommunityConnection { get; set; }
+
+        public bool IsDirty { get; set; }
+        public bool IsNewProject { get; set; }
+
+        /// <summary>
+        /// Data access can read project records only once a project connection is set.
+        /// </summary>
+        public bool HasValidDataAccess
+        {
+            get { return DataAccess != null && CurrentProjectConnection != null; }
+        }
+
+        /// <summary>
+        /// The number of open projects: the workspace holds one project at a time.
+        /// </summary>
+        public int GetProjectCount()
+        {
+            return CurrentProjectLocation == null ? 0 : 1;
+        }
         #endregion
 
         #region Plug-ins
@@ -210,6 +247,23 @@ namespace AldaVio
         public event WCProjectChangingDelegate ProjectOpened;
         public event WCProjectChangingDelegate ProjectClosed;
         public event WCCurrentProjectChangedDelegate CurrentProjectConnectionChanged;
+        public event WCCurrentProjectChangedDelegate CurrentProjectChanged;
+        public event WCProjectChangingDelegate ProjectChanging;
+        public event WCProjectChangingDelegate ProjectChanged;
+        public event AldaVio.Delegates.WCGenericEventHandler AfterProjectSysNameFormatChanged;
+        public event AldaVio.Delegates.WCGenericEventHandler GenericEvent;
+        public event QueryNextNumberDelegate QueryNextCableNumber;
+        public event QueryNextNumberDelegate ValidateCableNumber;
+        public event QueryNextNumberDelegate BeforeCableNumberSave;
+        public event CableAddedDelegate CableAdded;
+        public event CableAddedDelegate AfterCableAssigned;
+        public event QueryReportDataSourceDelegate QueryReportDataSource;
+        public event AldaVio.Delegates.WCGenericEventHandler ValidateNewDrawingName;
+        public event AldaVio.Delegates.WCGenericEventHandler ValidateDWGSaveLocation;
+        /// <summary>
+        /// Raised with the drawing's context menu as sender, so handlers can add their items to it.
+        /// </summary>
+        public event AldaVio.Delegates.WCGenericEventHandler ActiveDrawingQueryContextPopupMenuItems;
 
         public void OnNewProjectCreated(WCCurrentProjectChangedEventArgs ea)
         {
@@ -264,6 +318,71 @@ namespace AldaVio
         public void OnCurrentProjectConnectionChanged(WCCurrentProjectChangedEventArgs ea)
         {
             if (CurrentProjectConnectionChanged != null) CurrentProjectConnectionChanged(this, ea);
+        }
+
+        public void OnCurrentProjectChanged(WCCurrentProjectChangedEventArgs ea)
+        {
+            if (CurrentProjectChanged != null) CurrentProjectChanged(this, ea);
+        }
+
+        public void OnProjectChanging(WCProjectChangingEventArgs ea)
+        {
+            if (ProjectChanging != null) ProjectChanging(this, ea);
+        }
+
+        public void OnAfterProjectSysNameFormatChanged(WCGenericEventArgs ea)
+        {
+            if (AfterProjectSysNameFormatChanged != null) AfterProjectSysNameFormatChanged(this, ea);
+        }
+
+        public void RaiseGenericEvent(WCGenericEventArgs ea)
+        {
+            if (GenericEvent != null) GenericEvent(this, ea);
+        }
+
+        public void OnQueryNextCableNumber(QueryNextNumberEventArgs ea)
+        {
+            if (QueryNextCableNumber != null) QueryNextCableNumber(this, ea);
+        }
+
+        public void OnValidateCableNumber(QueryNextNumberEventArgs ea)
+        {
+            if (ValidateCableNumber != null) ValidateCableNumber(this, ea);
+        }
+
+        public void OnBeforeCableNumberSave(QueryNextNumberEventArgs ea)
+        {
+            if (BeforeCableNumberSave != null) BeforeCableNumberSave(this, ea);
+        }
+
+        public void OnCableAdded(CableAddedEventArgs ea)
+        {
+            if (CableAdded != null) CableAdded(this, ea);
+        }
+
+        public void OnAfterCableAssigned(CableAddedEventArgs ea)
+        {
+            if (AfterCableAssigned != null) AfterCableAssigned(this, ea);
+        }
+
+        public void OnQueryReportDataSource(QueryReportDataSourceEventArgs ea)
+        {
+            if (QueryReportDataSource != null) QueryReportDataSource(this, ea);
+        }
+
+        public void OnValidateNewDrawingName(WCGenericEventArgs ea)
+        {
+            if (ValidateNewDrawingName != null) ValidateNewDrawingName(this, ea);
+        }
+
+        public void OnValidateDWGSaveLocation(WCGenericEventArgs ea)
+        {
+            if (ValidateDWGSaveLocation != null) ValidateDWGSaveLocation(this, ea);
+        }
+
+        public void OnActiveDrawingQueryContextPopupMenuItems(DevExpress.XtraBars.PopupMenu menu, WCGenericEventArgs ea)
+        {
+            if (ActiveDrawingQueryContextPopupMenuItems != null) ActiveDrawingQueryContextPopupMenuItems(menu, ea);
         }
         #endregion
 

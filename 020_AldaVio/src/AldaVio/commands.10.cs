@@ -24,7 +24,7 @@ namespace AldaVio
             // With no current project location the grid gets null in place of a location name.
             if (workSpace.CurrentProjectLocation!=null) 
             {
-                pDialog = new frmProjectSystemsGrid(workSpace, workSpace.CurrentProjectLocation.Name);
+                pDialog = new frmProjectSystemsGrid(workSpace, workSpace.CurrentProjectLocation.ProjectName);
                 
             } 
             else 
@@ -150,7 +150,7 @@ namespace AldaVio
             // When the permissions load returns nothing, the grid opens modal over the main form;
             // otherwise the shared query is narrowed to the logged-in user before a modeless grid
             // is shown.
-            if (workSpace.PermissionsDA.PermsCollection.LoadIsEmpty()) 
+            if (!workSpace.DataAccess.PermsCollection.LoadAll()) 
             {
                 pDialog = new frmPermissionsGrid(workSpace);
                 pDialog.ShowDialog(workSpace.MainForm);      
@@ -160,7 +160,7 @@ namespace AldaVio
                 // The reset clears earlier filters so the user-name condition is not stacked on
                 // conditions left by a previous call.
                 workSpace.DataAccess.PermsCollection.QueryReset();
-                workSpace.DataAccess.PermsCollection.Query.Where(workSpace.DataAccess.PermsCollection.Query.UserName == workSpace.LoginForm.UserName);
+                workSpace.DataAccess.PermsCollection.Query.Where(workSpace.DataAccess.PermsCollection.Query.UserName == workSpace.Identity.MyUser);
                 pDialog = new frmPermissionsGrid(workSpace);
                 pDialog.Show();   
             }
@@ -277,7 +277,7 @@ namespace AldaVio
                 pChild.Show();
 
                 vdoc = (vdDocument)pChild.vdScrollableControl1.BaseControl.ActiveDocument;
-                vdoc.GenericError += new vdDocument.GenericErrorEventHandler(OnDrawingError);
+                vdoc.GenericError += new vdDocument.GenericErrorEventHandler(vdDocument_OnGenericError);
 
                 // The prompt fires only when a project is open and the picked path differs from
                 // the project folder joined with the drawing subfolder name; with no project,
@@ -321,24 +321,24 @@ namespace AldaVio
 
                 // Cleared before each open so the message shown on failure only reflects the error
                 // raised for this file.
-                NOEJIPEALJGKDGJFDJEGNBPHNNGPALNJLNLL = null;
+                lastErrorMessage = null;
 
                 if (!vdoc.Open(item))
                 {
                     // An empty error text after a failed open is reported as a missing file;
                     // otherwise the captured text is appended to the message.
-                    if (String.IsNullOrEmpty(NOEJIPEALJGKDGJFDJEGNBPHNNGPALNJLNLL))
+                    if (String.IsNullOrEmpty(lastErrorMessage))
                     {
                         DevExpress.XtraEditors.XtraMessageBox.Show("File not found.\n\n" + item, "File Open Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     else
                     {
-                        DevExpress.XtraEditors.XtraMessageBox.Show("Failed to open file.\n\n" + item + "\n\n" + NOEJIPEALJGKDGJFDJEGNBPHNNGPALNJLNLL, "File Open Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        DevExpress.XtraEditors.XtraMessageBox.Show("Failed to open file.\n\n" + item + "\n\n" + lastErrorMessage, "File Open Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
 
                     // The handler is detached before the early return because the loop's final
                     // detach is never reached on this path.
-                    vdoc.GenericError -= new vdDocument.GenericErrorEventHandler(OnDrawingError);
+                    vdoc.GenericError -= new vdDocument.GenericErrorEventHandler(vdDocument_OnGenericError);
                     pChild.Dispose();
                     return false;
                 }
@@ -368,7 +368,7 @@ namespace AldaVio
 
             // Only the last opened document and window are handled here; earlier windows in the
             // loop keep their handler and are not passed to AddWindow.
-            vdoc.GenericError -= new vdDocument.GenericErrorEventHandler(OnDrawingError);
+            vdoc.GenericError -= new vdDocument.GenericErrorEventHandler(vdDocument_OnGenericError);
             ws.MainForm.AddWindow(pChild);
 
             return true;

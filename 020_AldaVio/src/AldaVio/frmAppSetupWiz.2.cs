@@ -89,7 +89,7 @@ namespace AldaVio
 
                 // The returned rectangle is assigned back so that a second draw further down
                 // starts from the bounds this call hands back rather than the original square.
-                rc = this.ODHPGKFOFOLJILLABDHPKKMNENOFOMOGHAKD(e, rc, c0);
+                rc = DrawColorCell(e, rc, c0);
             }
 
             // Rows whose compared values match none of the three expected strings get no further
@@ -119,7 +119,7 @@ namespace AldaVio
                 c0.ColorName = e.DisplayText;
             }
 
-            rc = this.ODHPGKFOFOLJILLABDHPKKMNENOFOMOGHAKD(e, rc, c0);
+            rc = DrawColorCell(e, rc, c0);
         }
 
         #endregion
@@ -197,7 +197,7 @@ namespace AldaVio
             try
             {
                 SqlConnection conn = new SqlConnection();
-                conn.ConnectionString = this.JKNMNHCCGKPELAHLCFHIOJGEPAIEJLNPJOBD();
+                conn.ConnectionString = this.GetConnectionString();
 
                 // A newly created SqlConnection starts closed, so Open always runs here; a bad
                 // connection string or an unreachable server throws and goes to the catch below.
@@ -261,7 +261,7 @@ namespace AldaVio
         /// Builds the test connection string from the server and catalog boxes, with the checkbox
         /// choosing one of two middle parts; the text is not trimmed.
         /// </summary>
-        private string JKNMNHCCGKPELAHLCFHIOJGEPAIEJLNPJOBD()
+        private string GetConnectionString()
         {
             return StringProtection.StringTable.Get(494608) + this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text +
                 (this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked ? StringProtection.StringTable.Get(494728) : StringProtection.StringTable.Get(494690))

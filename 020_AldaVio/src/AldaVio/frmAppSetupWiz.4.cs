@@ -269,7 +269,7 @@ namespace AldaVio
 
         internal static System.Drawing.Rectangle DrawColorCell(object args, System.Drawing.Rectangle bounds, object color)
         {
-            return PaintColorCell((DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs)args, bounds, (VectorDraw.Professional.vdObjects.vdColor)color);
+            return DrawColorCell((DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs)args, bounds, (VectorDraw.Professional.vdObjects.vdColor)color);
         }
 
         internal static object GetRowCellValue(object view, int rowHandle, object fieldName)
@@ -515,7 +515,7 @@ namespace AldaVio
 
         internal static object ColorToText(object color)
         {
-            return FormatColor((VectorDraw.Professional.vdObjects.vdColor)color);
+            return GetColorInfo((VectorDraw.Professional.vdObjects.vdColor)color);
         }
 
         internal static void SetFocusedRowCellValue(object view, object column, object value)

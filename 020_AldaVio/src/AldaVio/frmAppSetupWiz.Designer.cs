@@ -11,30 +11,30 @@ namespace AldaVio
             {
                 return;
             }
-            this.LAAKMBKIJHHLFIFKHGOGBDLKKMJNJCGBCICN.Enabled = this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Checked && krs(this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK) == 1;
-            this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.Enabled = kpy(this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB);
-            if (!kpy(this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB))
+            this.LAAKMBKIJHHLFIFKHGOGBDLKKMJNJCGBCICN.Enabled = this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Checked && GetComboSelectedIndex(this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK) == 1;
+            this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.Enabled = IsChecked(this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB);
+            if (!IsChecked(this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB))
             {
                 return;
             }
             users = new global::AldaVio.Permissions.DAL.UsersCollection();
-            kuq(krb(users), krc(((global::EntitySpaces.Core.esEntityCollection)krv(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess)).es));
-            ((global::EntitySpaces.Interfaces.esDynamicQuery)users.Query).Where(new object[] { (global::EntitySpaces.Interfaces.esQueryItem)krx(krw(users)) == global::System.Environment.UserName });
-            if (ksg(users.Query))
+            SetCollectionConnection(GetCollectionEs(users), GetCollectionConnection(((global::EntitySpaces.Core.esEntityCollection)GetPermsCollection(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess)).es));
+            ((global::EntitySpaces.Interfaces.esDynamicQuery)users.Query).Where(new object[] { (global::EntitySpaces.Interfaces.esQueryItem)GetUserNameItem(GetUsersQuery(users)) == global::System.Environment.UserName });
+            if (LoadQuery(users.Query))
             {
-                kup(kva(users, 0), StringProtection.StringTable.Get(501126));
-                kvs(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, true);
-                ((Identity)ksb(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD)).MyGroup = ((global::AldaVio.Permissions.DAL.esUsers)kva(users, 0)).Group;
-                kuo(ksb(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD), ksc(kva(users, 0)));
+                SetUserGroup(GetUserAt(users, 0), StringProtection.StringTable.Get(501126));
+                SetIsAdministrator(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, true);
+                ((Identity)GetIdentity(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD)).MyGroup = ((global::AldaVio.Permissions.DAL.esUsers)GetUserAt(users, 0)).Group;
+                SetIdentityUser(GetIdentity(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD), GetUserName(GetUserAt(users, 0)));
                 return;
             }
             user = users.AddNew();
-            kup(user, StringProtection.StringTable.Get(501094));
+            SetUserGroup(user, StringProtection.StringTable.Get(501094));
             ((global::AldaVio.Permissions.DAL.esUsers)user).UserName = global::System.Environment.UserName;
             ((global::EntitySpaces.Core.esEntityCollection)users).Save();
-            kvs(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, true);
-            ((Identity)ksb(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD)).MyGroup = (string)ksa(user);
-            kuo(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Identity, ksc(user));
+            SetIsAdministrator(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, true);
+            ((Identity)GetIdentity(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD)).MyGroup = (string)GetUserGroup(user);
+            SetIdentityUser(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Identity, GetUserName(user));
         }
 
         internal static void DisposeObject(object b) => ((global::System.IDisposable)b).Dispose();

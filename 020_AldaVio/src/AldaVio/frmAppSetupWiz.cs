@@ -76,7 +76,7 @@ namespace AldaVio
 
             // The cast assumes kvw returns a DataTable. Any other type throws
             // InvalidCastException.
-            FBHFFGPDEDPHAIOBECOJDPJBHKDNNOLFHKFB = (DataTable)kvw();
+            FBHFFGPDEDPHAIOBECOJDPJBHKDNNOLFHKFB = (DataTable)GetUserDrawingSettings();
 
             MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = FBHFFGPDEDPHAIOBECOJDPJBHKDNNOLFHKFB;
             // The handler is added on every call, so calling this method again adds it a second

@@ -115,7 +115,7 @@ namespace AldaVio
             }
             else
             {
-                this.systemToWorkWith = (Systems)this.utilities.CheckSystem(Insert, this.document);
+                this.systemToWorkWith = (Systems)this.utilities.GetSystemFromInsert(Insert, this.document);
                 if (this.systemToWorkWith == null)
                 {
                     // With no saved system and none found for the insert, the editor falls back to

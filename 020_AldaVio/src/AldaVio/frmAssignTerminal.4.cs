@@ -33,7 +33,7 @@ namespace AldaVio
 
             // Read before the attributes are overwritten: line 59 replaces this tag with the
             // system alias, and the cable lookups below must match on the old value.
-            string tagName = (string)utilities.GetAttributeValue(insert, "EQUIPMENT_TAG_NAME");
+            string tagName = utilities.SafeGetAttributeValueFromTagString(insert, "EQUIPMENT_TAG_NAME");
 
             // Port selection is required only when new ports are being written; with existing
             // ports the symbol's own attribute values are reused.
@@ -124,7 +124,7 @@ namespace AldaVio
 
             frmDraw drawForm = (frmDraw)document.ActionControl.FindForm();
 
-            CablesCollection insertCables = utilities.GetCablesForInsert(insert, workspace.ActiveDrawing);
+            CablesCollection insertCables = utilities.GetwcCablesListFromInsert(insert, workspace.ActiveDrawing);
             // With no cables on this symbol nothing below runs, so no placement record is written
             // and the system stays in the unplaced list.
             if (insertCables.Count == 0)
@@ -225,7 +225,7 @@ namespace AldaVio
                 unassignedSystems.es.Connection.Name = workspace.CurrentProjectConnection.Name;
                 // Removes this system from the drawing's unplaced list; only rows for this drawing
                 // and system name are deleted.
-                unassignedSystems.Query.Where(unassignedSystems.Query.FKDrawing == drawForm.DrawingsItem.DrawingGUID, unassignedSystems.Query.SysName == sysnameDrawing.SysName);
+                unassignedSystems.Query.Where(unassignedSystems.Query.FKDrawing == drawForm.DrawingsItem.DrawingGUID, unassignedSystems.Query.SysNameGUID == sysnameDrawing.SysNameID);
                 if (unassignedSystems.Query.Load())
                 {
                     unassignedSystems.MarkAllAsDeleted();

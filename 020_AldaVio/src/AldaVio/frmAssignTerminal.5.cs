@@ -33,6 +33,9 @@ namespace AldaVio
 		public frmAssignTerminal(Workspace ws) : this()
 		{
 			workspace = ws;
+			// The helper the pieces call (utilities.GetEquipmentFromSystem, SafeSetAttributeValue ...)
+			// was never created anywhere.
+			utilities = new Utilities(ws);
 		}
 	}
 }

@@ -62,7 +62,7 @@ namespace AldaVio
             // A new Utilities is created on each run and stored in the field, so FormClosing can
             // cancel the most recent build through it.
             Settings = new Utilities(workspace);
-            Settings.ProgressChanged += m_oUtilities_OnProgressChanged;
+            Settings.Progress += m_oUtilities_OnProgressChanged;
 
             // The insertion point is entered as "x,y". Any text after the second comma is ignored,
             // so "10,20,5" gives (10, 20).
@@ -92,7 +92,7 @@ namespace AldaVio
             pInsertionPoint = new gPoint(dX, dY);
 
             // get default distplay proeprties from project
-            string sDefaultProperties = (string)ConfigFileManager.GetSetting(SettingsPaths.Project, "DisplayProperties", string.Empty, workspace);
+            string sDefaultProperties = (string)SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "DisplayProperties", string.Empty, workspace);
             
             // Project display settings take precedence; the preset defaults are used only when no
             // setting is stored.
@@ -139,7 +139,7 @@ namespace AldaVio
                 if (this.chkSignalTypes.Items[i].CheckState == System.Windows.Forms.CheckState.Checked)
                 {
                     // Only fully Checked items are added; Indeterminate items count as unchecked.
-                    oSignalTypes.AddList((SignalTypes)chkSignalTypes.Items[i].Value);
+                    oSignalTypes.AttachEntity((SignalTypes)chkSignalTypes.Items[i].Value);
                 }
             }
 
@@ -150,17 +150,17 @@ namespace AldaVio
                 oSystemsToUpdate.AttachEntity(oTmpSystem);
             }
 
-            Settings.BuildProjectSystemsInDrawing(oSystemsToUpdate, workspace.ActiveDrawing, Convert.ToInt32(this.spinEdit5.Value), Convert.ToDouble(this.TextSize.EditValue), this.checkEdit2.Checked, pInsertionPoint, oDisplayProperty, oSignalTypes, this.checkEdit3.Checked);
+            Settings.BuildProjectSystemsInDrawing(oSystemsToUpdate, workspace.ActiveDrawing, Convert.ToInt32(this.spinEdit5.Value), Convert.ToInt32(this.TextSize.EditValue), this.checkEdit2.Checked, pInsertionPoint, oDisplayProperty, oSignalTypes, this.checkEdit3.Checked);
         }
 
         private void m_oUtilities_OnProgressChanged(object sender, ProgressEventArgs e)
         {
             // Updates where the position is above the reported maximum are dropped, so the bar
             // never receives a value past its Maximum.
-            if ((int)e.currentPos <= e.max)
+            if ((int)e.val <= e.max)
             {
                 ((RepositoryItemProgressBar)this.progressBarControl1.Properties).Maximum = e.max;
-                this.progressBarControl1.EditValue = (int)e.currentPos;
+                this.progressBarControl1.EditValue = (int)e.val;
                 // Update forces the bar to repaint while the build runs inside this handler.
                 this.progressBarControl1.Update();
             }

@@ -76,7 +76,7 @@ namespace AldaVio
             layoutControlGroup4.AddItem("System Offset", cbeSysOffset);
             layoutControlGroup1.AddItem(layoutControlGroup5);
             layoutControlGroup5.AddItem("Grid Spacing", spinEdit5);
-            layoutControlGroup5.AddItem("Text Size", TextSize);
+            layoutControlGroup5.AddItem("Max Columns", TextSize);
             layoutControlGroup5.AddItem("Insertion Point", buttonEdit1);
             layoutControlGroup5.AddItem("", checkEdit2);
             layoutControlGroup5.AddItem("", checkEdit3);

@@ -106,9 +106,9 @@ namespace AldaVio
                         esConfigSettings.ConnectionInfo.Connections.Add(elem);
 
                         // Fine progress and gross progress go to separate handlers.
-                        ImportFromOldProject.ImportProgressFine += new DALSyncProgressHandler(ImportProgressHandler);
-                        ImportFromOldProject.ImportProgressGross += new DALSyncProgressHandler(ImportProgressHandlerOld);
-                        ImportReturnResults resSql = ImportFromOldProject.ImportOld(elem, tblListOfTablesImport);
+                        ImportFromOldProject.ImportProgressFine += new DALSyncProgressHandler(_config_progress);
+                        ImportFromOldProject.ImportProgressGross += new DALSyncProgressHandler(_backup_progress);
+                        ImportReturnResults resSql = ImportFromOldProject.ImportOld(elem, NewConnEntry);
                         // The named connection is removed straight after the import, so the name
                         // is free for the next conversion.
                         esConfigSettings.ConnectionInfo.Connections.Remove("ESADOConnection");
@@ -164,9 +164,9 @@ namespace AldaVio
                         elem.ProviderMetadataKey = "esDefault";
                         esConfigSettings.ConnectionInfo.Connections.Add(elem);
 
-                        ImportFromOldProject.ImportProgressFine += new DALSyncProgressHandler(ImportProgressHandler);
-                        ImportFromOldProject.ImportProgressGross += new DALSyncProgressHandler(ImportProgressHandlerOld);
-                        ImportReturnResults resVDB = ImportFromOldProject.ImportOld(elem, tblListOfTablesImport);
+                        ImportFromOldProject.ImportProgressFine += new DALSyncProgressHandler(_config_progress);
+                        ImportFromOldProject.ImportProgressGross += new DALSyncProgressHandler(_backup_progress);
+                        ImportReturnResults resVDB = ImportFromOldProject.ImportOld(elem, NewConnEntry);
                         esConfigSettings.ConnectionInfo.Connections.Remove("ESADOConnection");
                         if (resVDB != null)
                         {

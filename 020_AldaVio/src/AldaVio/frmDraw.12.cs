@@ -28,7 +28,6 @@ using VectorDraw.Professional.vdObjects;
 
 using AldaVio.Properties;
 
-using CompCondData = AldaVio.Data.CompCondData;
 using QWhale.Syntax.Parsers;
 using CSScriptLibrary;
 

@@ -164,7 +164,7 @@ namespace AldaVio
                         // and before the data is refreshed.
                         if (string.IsNullOrEmpty(guidString)) return;
                         DrawCableInfo info = new DrawCableInfo(guidString);
-                        vdSelection cableSelection = drawfunc.GenerateCable(vdScrollableControl1.BaseControl.ActiveDocument, polyline, info, GripsToInclude.Both);
+                        vdSelection cableSelection = drawfunc.GetCableBubbleTexts(vdScrollableControl1.BaseControl.ActiveDocument, polyline, info, GripsToInclude.Both);
                         // Events stay frozen while the figures are flagged, so that deleting them
                         // does not raise this deletion handler again for each generated figure.
                         cableSelection.FreezeEvents = true;
@@ -180,7 +180,7 @@ namespace AldaVio
                     {
                         // The accessors are closed even when generation throws or the GUID check
                         // returns early.
-                        drawfunc.CloseAccessors();
+                        drawfunc.Dispose();
                     }
 
                     #endregion

@@ -193,7 +193,7 @@ namespace AldaVio
 
                // GetOppositeIndex takes the source index by ref and may adjust it. A result of -1
                // from either call leads to tracing the whole polyline further down.
-               sourceVertexNo = cableFunctions.GetNearestVertexIndex(pickPoint, cablePolyline, cableInfo);
+               sourceVertexNo = cableFunctions.GetClosestIndexTo(pickPoint, cablePolyline, cableInfo);
                destinationVertexNo = cableFunctions.GetOppositeIndex(cablePolyline, ref sourceVertexNo);
 
                if (cableInfo.DatabaseEntryMode == DrawCableInfo.DatabaseEntryModes.MultiEntry &&
@@ -227,7 +227,7 @@ namespace AldaVio
                {
                   // For OneToMany, the trace runs from the first vertex to the vertex nearest the
                   // pick point. For ManyToOne, it runs from the picked vertex to the last vertex.
-                  sourceVertexNo = cableFunctions.GetNearestVertexIndex(pickPoint, cablePolyline, cableInfo);
+                  sourceVertexNo = cableFunctions.GetClosestIndexTo(pickPoint, cablePolyline, cableInfo);
                   singlePass = true;
                   sourcePointerLocation = cablePolyline.VertexList[0];
                   destinationPointerLocation = cablePolyline.VertexList[sourceVertexNo];
@@ -235,7 +235,7 @@ namespace AldaVio
                else if (cableInfo.DatabaseEntryMode == DrawCableInfo.DatabaseEntryModes.MultiEntry &&
                         cableInfo.CableRelationship == DrawCableInfo.CableRelationships.ManyToOne)
                {
-                  sourceVertexNo = cableFunctions.GetNearestVertexIndex(pickPoint, cablePolyline, cableInfo);
+                  sourceVertexNo = cableFunctions.GetClosestIndexTo(pickPoint, cablePolyline, cableInfo);
                   singlePass = true;
                   sourcePointerLocation = cablePolyline.VertexList[sourceVertexNo];
                   destinationPointerLocation = cablePolyline.VertexList[cablePolyline.VertexList.Count - 1];

@@ -259,7 +259,7 @@ namespace AldaVio
             // The cable is redrawn from the edited info only to obtain its geometry. Only the
             // vertex list is copied onto the existing polyline, so its identity and other
             // XProperties are kept.
-            cable = (vdPolyline)insertPolyline.DrawCable("Cable", cableInfo, null, null, vdScrollableControl1.BaseControl.ActiveDocument);
+            cable = (vdPolyline)insertPolyline.DrawCableEx("Cable", cableInfo, null, null, vdScrollableControl1.BaseControl.ActiveDocument);
 
             xpropCable.PropValue = cableInfo.ToString();
             pline.VertexList = cable.VertexList;

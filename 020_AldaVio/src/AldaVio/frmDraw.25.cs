@@ -357,7 +357,7 @@ namespace AldaVio
         }
         internal static void SetCableDrawInfo(object b, object c)
         {
-            ((frmCableInfoEdit)b).CableDrawInfo = (DrawCableInfo)c;
+            ((frmCableInfoEdit)b).CableInfo = (DrawCableInfo)c;
         }
         internal static object DrawCable(object b, object c, object e, object f, object m, object o)
         {

@@ -66,7 +66,7 @@ namespace AldaVio
             // right after the dialog.
             if (is_secure == true.ToString() && !application.IsPaperSpaceWarningShownOnce)
             {
-                MessageBox1.ShowDialogOK(this, xlate.TR("The LayOut created to just show only informations about the activity and the project! Don't use it for plotting or Printing or Layout changing!"), xlate.TR("Notification"));
+                ShowXtraMessage(this, xlate.TR("The LayOut created to just show only informations about the activity and the project! Don't use it for plotting or Printing or Layout changing!"), xlate.TR("Notification"), MessageBoxButtons.OK, MessageBoxIcon.None);
                 application.IsPaperSpaceWarningShownOnce = true;
             }
         }

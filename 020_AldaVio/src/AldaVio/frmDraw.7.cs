@@ -125,7 +125,7 @@ namespace AldaVio
 
 			line = new vdLine();
 			line.SetUnRegisterDocument(document);
-			hpv(line);
+			line.setDocumentDefaults();
 			line.StartPoint = new gPoint(center.x, center.y - size);
 			line.EndPoint = new gPoint(center.x, center.y + size);
 			line.PenColor = new vdColor(iff());
@@ -137,7 +137,7 @@ namespace AldaVio
 
 			vdText text = new vdText();
 			text.SetUnRegisterDocument(document);
-			hpv(text);
+			text.setDocumentDefaults();
 			// Top-justified text at center.y + size places the label against the top edge of the
 			// box.
 			text.InsertionPoint = new gPoint(center.x, center.y + size);
@@ -166,7 +166,7 @@ namespace AldaVio
 			}
 			if (e.Button == MouseButtons.Left)
 			{
-				gPoint point = (gPoint)hpb(vdScrollableControl1.BaseControl.ActiveDocument);
+				gPoint point = vdScrollableControl1.BaseControl.ActiveDocument.CCS_CursorPos();
 				// Auto-grip is switched on by default and turned off only when the helper accepts
 				// the clicked point.
 				vdScrollableControl1.BaseControl.EnableAutoGripOn = true;

@@ -54,7 +54,7 @@ namespace AldaVio
 			// added.
 			aDrCableInf.SetId(aDrCableInf.Id - VerticesAdded);
 			
-			pline.SetXDataField(wdblConstantes.WCDB_REF_4,aDrCableInf.ToString());
+			XDataFunctions.SetWCDB_REF_4(pline, aDrCableInf.ToString());
 			
 			foreach(vdXProperty item in pline.XProperties)
 			{

@@ -242,7 +242,7 @@ namespace AldaVio
             // Both casts throw if the grid's object or the selected lookup row is of another type,
             // and the second dereference throws when no stock shape is selected; the handler has
             // no guard for either case.
-            DisplayPropertyInfo p = (DisplayPropertyInfo)GetPropertyGridSelectedObject(displayPropertyGrid);
+            DisplayPropertyInfo p = (DisplayPropertyInfo)GetPropertyGridSelectedObject(equipmentLibraryLookPropertyGrid);
             StockShapesInfo _currentStockSelected = (StockShapesInfo)iStockShapesLookUpEdit.GetSelectedDataRow();
 
             // Every field of the chosen stock shape is copied onto the display object before the
@@ -261,7 +261,7 @@ namespace AldaVio
 
             // Refresh only after all assignments above, so the grid reads the completed set of
             // values in one pass.
-            RefreshControl(displayPropertyGrid);
+            RefreshControl(equipmentLibraryLookPropertyGrid);
 
             // When the flag is set the grid is updated but the preview redraw is skipped, so the
             // selection change only copies values.
@@ -269,7 +269,7 @@ namespace AldaVio
 
             // The preview is redrawn from the document held by the drawing control, after the grid
             // already shows the new values.
-            UpdatePreview((vdDocument)GetActiveDocument(previewVdControl));
+            UpdatePreview((vdDocument)GetActiveDocument(equipmentLibraryPreviewScrollableControl));
         }
 
         /// <summary>
@@ -286,7 +286,7 @@ namespace AldaVio
                 case 1:
                     // Redraws from the drawing control's active document, so the preview shows
                     // whatever document is active right now.
-                    UpdatePreview(previewVdControl.ActiveDocument);
+                    UpdatePreview(equipmentLibraryPreviewScrollableControl.ActiveDocument);
                     break;
                 default:
                     break;

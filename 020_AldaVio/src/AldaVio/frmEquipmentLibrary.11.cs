@@ -102,7 +102,7 @@ namespace AldaVio
             if (Path == null)
             {
                 Path = System.IO.Path.Combine(CommonPaths.Paths.GetSupportPath(@"WCCSymbols\VectorDrawShapesLib"), "Presets.30");
-                LGAPOLCFKDNHGKJHDHFNOBFMINLEEMCJNJKJ = JEIHJDEAOCIOJEPGDDKAIIMIIELAAFLIJGMD.AppendNode(null, null);
+                _shapesRootNode = tlEquipment.AppendNode(null, null);
             }
 
             DirectoryInfo dirInfo = new DirectoryInfo(Path);
@@ -111,7 +111,7 @@ namespace AldaVio
                 DirectoryInfo d = subDir;
                 // Each subfolder gets a tree node before its own contents are walked, so nodes
                 // appear in the same depth-first order as the folders.
-                RegisterChildNode(d.Parent.Name, d.Name, LGAPOLCFKDNHGKJHDHFNOBFMINLEEMCJNJKJ, 7, 12, JEIHJDEAOCIOJEPGDDKAIIMIIELAAFLIJGMD);
+                RegisterChildNode(d.Parent.Name, d.Name, _shapesRootNode, 7, 12, tlEquipment);
                 PrepareTreeView(d.FullName);
             }
 
@@ -156,10 +156,10 @@ namespace AldaVio
 
         private void gridView2_FocusedRowChanged(object sender, EventArgs e)
         {
-            DisplayPropertyInfo display = (DisplayPropertyInfo)displayPropertyGrid.SelectedObject;
+            DisplayPropertyInfo display = (DisplayPropertyInfo)equipmentLibraryLookPropertyGrid.SelectedObject;
             ShapeFileInfo info = (ShapeFileInfo)legacyShapesBindingSource.Current;
             display.Value = info.Path;
-            displayPropertyGrid.Refresh();
+            equipmentLibraryLookPropertyGrid.Refresh();
             // The property value follows the focused row in all cases; the preview redraw is
             // skipped while the flag is set or the preview check box is cleared.
             if (_suppressPreview == true)
@@ -170,7 +170,7 @@ namespace AldaVio
             {
                 return;
             }
-            UpdatePreview(previewVdControl.ActiveDocument);
+            UpdatePreview(equipmentLibraryPreviewScrollableControl.ActiveDocument);
         }
 
         private void buttonEdit1_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -183,12 +183,12 @@ namespace AldaVio
 
         private void spinEdit1_Spin(object sender, SpinEventArgs e)
         {
-            SpinGridRow(gridViewInputs, e);
+            SpinGridRow(gridViewPinsInput, e);
         }
 
         private void spinEdit2_Spin(object sender, SpinEventArgs e)
         {
-            SpinGridRow(gridViewOutputs, e);
+            SpinGridRow(gridViewPinsOutput, e);
         }
 
         #endregion

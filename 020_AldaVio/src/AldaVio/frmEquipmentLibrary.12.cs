@@ -106,30 +106,30 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 		private void NACLBFKEGPFHFMKMPBHACAKMBEEPCBDLHOBF(object sender, EventArgs e) 
 		{
 			// While this flag is set, renumbering is skipped.
-			if (FEJKBMADLMBGGAKLMIGGDOFFJEPJDLPKAAID)
+			if (_isRenumbering)
             {
                 return;
             }
 
 			// Rewrites the order index of every row to its current row position, so after a grid
 			// change the indexes run 0, 1, 2 with no gaps or duplicates.
-			for (int row = 0; row <= gridViewOutputs.RowCount - 1; row++)
+			for (int row = 0; row <= gridViewPinsOutput.RowCount - 1; row++)
 			{
-                gridViewOutputs.SetRowCellValue(row, StringProtection.StringTable.Get(580086), row);
+                gridViewPinsOutput.SetRowCellValue(row, StringProtection.StringTable.Get(580086), row);
 			}
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DIAGONDPMPFKJJBLLHODAFJENILNLNKFHHJA(object sender, EventArgs e) 
 		{
-			if (FEJKBMADLMBGGAKLMIGGDOFFJEPJDLPKAAID)
+			if (_isRenumbering)
             {
                 return;
             }
 
-			for (int row = 0; row <= gridViewInputs.RowCount - 1; row++)
+			for (int row = 0; row <= gridViewPinsInput.RowCount - 1; row++)
 			{
-                gridViewInputs.SetRowCellValue(row, StringProtection.StringTable.Get(580100), row);
+                gridViewPinsInput.SetRowCellValue(row, StringProtection.StringTable.Get(580100), row);
 			}
 		}
 		
@@ -138,7 +138,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 		{
 			// The preview only refreshes when this check passes; otherwise a message is shown and
 			// nothing is drawn.
-			if (!nud(nex(ncu(_application)), _application, StringProtection.StringTable.Get(580114)))
+			if (!HasPermission(GetPermsCollection(GetDataAccess(_application)), _application, StringProtection.StringTable.Get(580114)))
             {
                 XtraMessageBox.Show(StringProtection.StringTable.Get(580134));
                 return;
@@ -171,10 +171,10 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 		private void AGBHKIMOJLJFNMCIFDMHHBAIJOPLBAGJEJLK(object sender, FormClosingEventArgs e) {
 			// In both branches the same handler runs on closing; only in this case is the flag
 			// also reset, so it does not carry over to the next close.
-			if ( AMPOHEHEOIOJEAILOCLBFPDJGENEOPHEDIPB && EditMode == EquipmentLibraryEditModes.Standard)
+			if ( isDirty && EditMode == EquipmentLibraryEditModes.Standard)
             {
                 NPFCOPDJPDFDBNFCBMGDFJEGDPNENPKDPPJF(null, null);
-                AMPOHEHEOIOJEAILOCLBFPDJGENEOPHEDIPB = false;
+                isDirty = false;
                 return;
             }
 			NPFCOPDJPDFDBNFCBMGDFJEGDPNENPKDPPJF(null, null);
@@ -195,7 +195,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 			color.Palette = new vdPalette();
 			if (nfx(niv(e).ToString()))
 			{
-				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(color, niw(e.CellValue.ToString()));
+				SetColorFromString(color, niw(e.CellValue.ToString()));
 			}
 			else
 			{

@@ -43,26 +43,26 @@ namespace AldaVio
                 throw new NullReferenceException("");
             }
 
-            IODAAHEMHPDIKJMLHALNGEFOPNAKGEHCBNAM.SelectedIndex = 0;
-            IODAAHEMHPDIKJMLHALNGEFOPNAKGEHCBNAM.Enabled = false;
-            MFAFPLIIMKFDKPEAKIFJKBHDGIPCPAMOFDNB.PageEnabled = false;
+            rdFileType.SelectedIndex = 0;
+            rdFileType.Enabled = false;
+            tabPageLibrary.PageEnabled = false;
 
             #region Tabs
 
             if (EditMode == EquipmentLibraryEditModes.EditBlockInPlace)
             {
-                JEMGDEKEBAPNLLDJCAHHIPPFLFPGCOEFJEIC.SelectedTabPage = CFAPONGKCIOAJAHIJDAJIMNDBPMHJEKBFLBN;
-                CFAPONGKCIOAJAHIJDAJIMNDBPMHJEKBFLBN.PageEnabled = true;
-                PDNNIGFBLAPBLOBNIDLPJNNLNDNLHOEEEPIH.PageVisible = true;
+                xtraTabControl1.SelectedTabPage = tabPageEditInPlace;
+                tabPageEditInPlace.PageEnabled = true;
+                tabPageBlockMapping.PageVisible = true;
             }
             else if (EditMode == EquipmentLibraryEditModes.EditBlockReference)
             {
-                JEMGDEKEBAPNLLDJCAHHIPPFLFPGCOEFJEIC.SelectedTabPage = GFMLCNDBBNCLPMFFDHMCJJGENGGNKCBOJGDD;
-                CFAPONGKCIOAJAHIJDAJIMNDBPMHJEKBFLBN.PageVisible = false;
-                PDNNIGFBLAPBLOBNIDLPJNNLNDNLHOEEEPIH.PageEnabled = false;
+                xtraTabControl1.SelectedTabPage = tabPageBlockReference;
+                tabPageEditInPlace.PageVisible = false;
+                tabPageBlockMapping.PageEnabled = false;
             }
 
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(IPOGBOFDNKOMFBACGMACLBIOGAOKICLAFIJJ, LayoutVisibility.Always);
+            SetLayoutVisibility(IPOGBOFDNKOMFBACGMACLBIOGAOKICLAFIJJ, LayoutVisibility.Always);
 
             #endregion
 
@@ -222,31 +222,31 @@ namespace AldaVio
 
             #region Last Bits
 
-            FCHHDILFHHIMGLIEOPJGDPAFMKMIPOIDJKCF.Text = xlate.TR("OK");
+            btnOK.Text = xlate.TR("OK");
             EGIOHHHHMEICLPKLNBBNKHBPGJKPFGGPKJJC.Enabled = false;
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(HJBFELOEOJMGKEAPHEEEPJACGEDCEHKJDFLP, false);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(EHKAAFGHFJFJAEJAKPLMMDCFGNIHPNIFDINN, false);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(ICKMBOENDAOLAOAAHLGLFGEMELHCBEAGFJCD, false);
+            SetControlEnabled(HJBFELOEOJMGKEAPHEEEPJACGEDCEHKJDFLP, false);
+            SetControlEnabled(EHKAAFGHFJFJAEJAKPLMMDCFGNIHPNIFDINN, false);
+            SetControlEnabled(ICKMBOENDAOLAOAAHLGLFGEMELHCBEAGFJCD, false);
             FGFOCKAKAFFKOMMKIGMDMDIGAJMONIOLPEFC.Enabled = false;
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(EFGACGHDCINBJOAMKBLLDGAOMEGBDNHKBBJJ, LayoutVisibility.Never);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(PAINMHPLLCPLMOEIJJINKDAEFILFEAPPDKMN, false);
-            OMDOFGHALCGGOJADKMFDNJOIPDHMANIDGPPO.Enabled = false;
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(MFADIMNFDPMFAAGCKOGKOKPLJFHPCNGDJFGH, false);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(FCBHCAHFNPPGDEFNJIFFJHDMCPCCDCHIPKEM, false);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(CHFOBGMLPIGHJMILAJPLBCAOLGBOKLMIPHDP, false);
+            SetLayoutVisibility(layoutControlItemCommunity, LayoutVisibility.Never);
+            SetControlEnabled(PAINMHPLLCPLMOEIJJINKDAEFILFEAPPDKMN, false);
+            btnShowCommunity.Enabled = false;
+            SetControlEnabled(btnShowLocal, false);
+            SetControlEnabled(FCBHCAHFNPPGDEFNJIFFJHDMCPCCDCHIPKEM, false);
+            SetControlEnabled(CHFOBGMLPIGHJMILAJPLBCAOLGBOKLMIPHDP, false);
             lblStatus.Visible = false;
             chkShowPreview.Checked = false;
 
             if (InputsToEdit != null)
             {
                 // Selects the first N grid rows, where N is the number of edited inputs.
-                for (int r = 0; r <= InputsToEdit.Count - 1; r++) gridViewInputs.SelectRow(r);
+                for (int r = 0; r <= InputsToEdit.Count - 1; r++) gridViewPinsInput.SelectRow(r);
             }
 
             if (JKKIIIGBBMEAOGEDKAAKJCIALGHPHMBJMBLB != null)
             {
                 // Selects the first N output rows in the same way.
-                for (int r = 0; r <= OutputsToEdit.Count - 1; r++) gridViewOutputs.SelectRow(r);
+                for (int r = 0; r <= OutputsToEdit.Count - 1; r++) gridViewPinsOutput.SelectRow(r);
             }
 
             #endregion
@@ -284,13 +284,13 @@ namespace AldaVio
                 dic.StockShapeNumber = tmpDic.StockShapeNumber;
             }
 
-            displayPropertyGrid.SelectedObject = dic;
+            equipmentLibraryLookPropertyGrid.SelectedObject = dic;
 
             // The handler is attached after the grid gets the object, so the setup above does not
             // raise change events.
             dic.PropertyChanged += this.propsGrid_PropertyChanged;
 
-            displayPropertyGrid.Rows[""].ChildRows[""].Properties.RowEdit = FECPPOGKFLCEFFPFDJNBCPBKBIKEPJGDNGMG;
+            equipmentLibraryLookPropertyGrid.Rows[""].ChildRows[""].Properties.RowEdit = FECPPOGKFLCEFFPFDJNBCPBKBIKEPJGDNGMG;
 
             #endregion
 

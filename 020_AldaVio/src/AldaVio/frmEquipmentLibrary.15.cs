@@ -98,35 +98,35 @@ namespace AldaVio
                 {
                     if (chkClearSorting.Checked)
                     {
-                        gridViewInputs.ClearSorting();
-                        gridViewOutputs.ClearSorting();
+                        gridViewPinsInput.ClearSorting();
+                        gridViewPinsOutput.ClearSorting();
                     }
                     else
                     {
-                        SortInputsView(gridViewInputs);
-                        SortOutputsView(gridViewOutputs);
+                        SortInputsView(gridViewPinsInput);
+                        SortOutputsView(gridViewPinsOutput);
                     }
                 }
                 else
                 {
-                    gridViewOutputs.SortInfo.Clear();
-                    gridViewInputs.SortInfo.Clear();
+                    gridViewPinsOutput.SortInfo.Clear();
+                    gridViewPinsInput.SortInfo.Clear();
                 }
             }
             catch
             {
             }
 
-            gridViewOutputs.Columns[""].ColumnEdit = repositoryItemConnectorLookUp;
-            gridViewOutputs.Columns[""].ColumnEdit = repositoryItemSignalLookUp;
-            gridViewOutputs.OptionsBehavior.EditorShowMode = DevExpress.Utils.EditorShowMode.Click;
-            gridViewOutputs.Columns[""].Visible = false;
-            gridViewInputs.Columns[""].Visible = false;
-            gridViewOutputs.Columns[""].Visible = false;
-            gridViewInputs.Columns[""].Visible = false;
-            gridViewInputs.Columns[""].ColumnEdit = repositoryItemConnectorLookUp;
-            gridViewInputs.Columns[""].ColumnEdit = repositoryItemSignalLookUp;
-            gridViewInputs.OptionsBehavior.EditorShowMode = DevExpress.Utils.EditorShowMode.Click;
+            gridViewPinsOutput.Columns[""].ColumnEdit = repositoryItemConnectorLookUp;
+            gridViewPinsOutput.Columns[""].ColumnEdit = repositoryItemSignalLookUp;
+            gridViewPinsOutput.OptionsBehavior.EditorShowMode = DevExpress.Utils.EditorShowMode.Click;
+            gridViewPinsOutput.Columns[""].Visible = false;
+            gridViewPinsInput.Columns[""].Visible = false;
+            gridViewPinsOutput.Columns[""].Visible = false;
+            gridViewPinsInput.Columns[""].Visible = false;
+            gridViewPinsInput.Columns[""].ColumnEdit = repositoryItemConnectorLookUp;
+            gridViewPinsInput.Columns[""].ColumnEdit = repositoryItemSignalLookUp;
+            gridViewPinsInput.OptionsBehavior.EditorShowMode = DevExpress.Utils.EditorShowMode.Click;
 
             // With no manufacturer key the manufacturer panel is left unbound instead of showing
             // the previous device's manufacturer.
@@ -193,12 +193,12 @@ namespace AldaVio
 
         private void mnuOutputsBestFit_Click(object sender, EventArgs e)
         {
-            gridViewOutputs.BestFitColumns();
+            gridViewPinsOutput.BestFitColumns();
         }
 
         private void mnuInputsBestFit_Click(object sender, EventArgs e)
         {
-            gridViewInputs.BestFitColumns();
+            gridViewPinsInput.BestFitColumns();
         }
 
         private void FileButtonEdit_ButtonClick(object sender, ButtonPressedEventArgs e)

@@ -29,9 +29,9 @@ namespace AldaVio
         {
             // The tab is switched and pending window messages are pumped first, so the page is
             // shown before its layers and data are reset.
-            JEMGDEKEBAPNLLDJCAHHIPPFLFPGCOEFJEIC.SelectedTabPage = MFAFPLIIMKFDKPEAKIFJKBHDGIPCPAMOFDNB;
+            xtraTabControl1.SelectedTabPage = tabPageLibrary;
             Application.DoEvents();
-            MHGDCECJHECGINIBAIPHGMKMIKFBGGOCCHPD.Checked = false;
+            chkCommunityLibrary.Checked = false;
             // Layer visibility is reset before the guid is checked, so a null guid still leaves
             // the tab cleared and unchecked.
             setLayerVisibility(null, null);
@@ -60,7 +60,7 @@ namespace AldaVio
             // Permissions are applied after the load, so they act on the rows just fetched rather
             // than on the previous result.
             _application.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(_application.Identity.MyGroup, _selectedEquipment);
-            UpdatePreview(previewVdControl.ActiveDocument);
+            UpdatePreview(equipmentLibraryPreviewScrollableControl.ActiveDocument);
         }
 
         /// <summary>
@@ -75,14 +75,14 @@ namespace AldaVio
                 // Rows get their grid position as SortOrder, so three rows become 0, 1 and 2. The
                 // value is cast to short, so a list longer than 32767 rows would wrap to negative
                 // numbers.
-                for (int t = 0; t <= gridViewInputs.RowCount - 1; t++)
-                    gridViewInputs.SetRowCellValue(t, "SortOrder", (short)t);
+                for (int t = 0; t <= gridViewPinsInput.RowCount - 1; t++)
+                    gridViewPinsInput.SetRowCellValue(t, "SortOrder", (short)t);
                 renumbered = true;
             }
             if (XtraMessageBox.Show(this, xlate.TR("Renumber the rows of the second list?"), xlate.TR("Renumber rows"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                for (int t = 0; t <= gridViewOutputs.RowCount - 1; t++)
-                    gridViewOutputs.SetRowCellValue(t, "SortOrder", (short)t);
+                for (int t = 0; t <= gridViewPinsOutput.RowCount - 1; t++)
+                    gridViewPinsOutput.SetRowCellValue(t, "SortOrder", (short)t);
                 renumbered = true;
             }
             if (!renumbered)
@@ -122,13 +122,13 @@ namespace AldaVio
 
         private void refreshTimer_Tick(object sender, EventArgs e)
         {
-            HEDFHINFNAPOFMCEIJALMMGBGFHINIBIKEGG.Enabled = false;
+            refreshTimer.Enabled = false;
             // The flag stays set only while reloadData runs. The timer is disabled first, so each
             // start gives exactly one reload.
-            BCGMCKFOKOENIADIDIMJCJDJBJJGFCGJDMNA = true;
+            _isRefreshing = true;
             reloadData(null, null);
-            BCGMCKFOKOENIADIDIMJCJDJBJJGFCGJDMNA = false;
-            UpdatePreview(previewVdControl.ActiveDocument);
+            _isRefreshing = false;
+            UpdatePreview(equipmentLibraryPreviewScrollableControl.ActiveDocument);
         }
 
         #endregion
@@ -137,10 +137,10 @@ namespace AldaVio
         {
             // Only the list that has focus loses a row. The second list is tested first, and when
             // neither list has focus nothing is deleted.
-            if (gridViewOutputs.IsFocusedView)
-                DeleteARow(gridViewOutputs);
-            else if (gridViewInputs.IsFocusedView)
-                DeleteARow(gridViewInputs);
+            if (gridViewPinsOutput.IsFocusedView)
+                DeleteARow(gridViewPinsOutput);
+            else if (gridViewPinsInput.IsFocusedView)
+                DeleteARow(gridViewPinsInput);
         }
 
 
@@ -150,13 +150,13 @@ namespace AldaVio
             // changes do not overwrite the item's settings.
             if (!Visible)
                 return;
-            DisplayPropertyInfo source = (DisplayPropertyInfo)displayPropertyGrid.SelectedObject;
+            DisplayPropertyInfo source = (DisplayPropertyInfo)equipmentLibraryLookPropertyGrid.SelectedObject;
             ShapeFileInfo shapeFileInfo = (ShapeFileInfo)stockShapeFilesBindingSource.Current;
-            source.Path = shapeFileInfo.ShapePath;
-            displayPropertyGrid.Refresh();
+            source.ShapePath = shapeFileInfo.Path;
+            equipmentLibraryLookPropertyGrid.Refresh();
             // The tag of the chosen shape tab sets the ShapeMode. A tag outside these three cases
             // leaves the mode unchanged, but the shape is still redrawn.
-            switch ((string)FDKHIJBDEHPGBEJAKPIHPFBEKNGHCCHIKALC.SelectedTabPage.Tag)
+            switch ((string)grpControlLook.SelectedTabPage.Tag)
             {
                 case "Stock":
                     source.ShapeMode = ShapeModes.StockShape;
@@ -178,8 +178,8 @@ namespace AldaVio
         {
             if (!Visible)
                 return;
-            DisplayPropertyInfo source = (DisplayPropertyInfo)displayPropertyGrid.SelectedObject;
-            switch ((string)FDKHIJBDEHPGBEJAKPIHPFBEKNGHCCHIKALC.SelectedTabPage.Tag)
+            DisplayPropertyInfo source = (DisplayPropertyInfo)equipmentLibraryLookPropertyGrid.SelectedObject;
+            switch ((string)grpControlLook.SelectedTabPage.Tag)
             {
                 case "Stock":
                     source.ShapeMode = ShapeModes.StockShape;

@@ -48,20 +48,20 @@ namespace AldaVio
 
             int counter = 0;
             // Rows that return null from GetRow are skipped; an empty grid gives an empty list.
-            while (counter <= gridViewInputs.RowCount - 1)
+            while (counter <= gridViewPinsInput.RowCount - 1)
             {
                 GlobalDataAccess.Inputs i =
-                    (GlobalDataAccess.Inputs)(gridViewInputs.GetRow(counter));
+                    (GlobalDataAccess.Inputs)(gridViewPinsInput.GetRow(counter));
                 if (i != null)
                     selectedInputs.Add(i);
                 counter++;
             }
 
             counter = 0;
-            while (counter <= gridViewOutputs.RowCount - 1)
+            while (counter <= gridViewPinsOutput.RowCount - 1)
             {
                 GlobalDataAccess.Outputs o =
-                    (GlobalDataAccess.Outputs)(gridViewOutputs.GetRow(counter));
+                    (GlobalDataAccess.Outputs)(gridViewPinsOutput.GetRow(counter));
 
                 if (o != null)
                     selectedOutputs.Add(o);
@@ -167,10 +167,10 @@ namespace AldaVio
             if (!this.Visible)
                 return;
 
-            DisplayPropertyInfo dpi = (DisplayPropertyInfo)displayPropertyGrid.SelectedObject;
+            DisplayPropertyInfo dpi = (DisplayPropertyInfo)equipmentLibraryLookPropertyGrid.SelectedObject;
 
             // Tab captions not listed here leave ShapeMode unchanged.
-            switch (FDKHIJBDEHPGBEJAKPIHPFBEKNGHCCHIKALC.SelectedTabPage.Text)
+            switch (grpControlLook.SelectedTabPage.Text)
             {
                 case "Stock Shapes":
                     dpi.ShapeMode = ShapeModes.StockShape;
@@ -184,14 +184,14 @@ namespace AldaVio
             }
 
             // If the focused handle has no ShapeFileInfo row, the previous shape file is kept.
-            ShapeFileInfo shapeFile = DDDKIOCIJOFFHELELMELJMFEDJGLDGJCJICA.GetRow(e.FocusedRowHandle) as ShapeFileInfo;
+            ShapeFileInfo shapeFile = layoutViewShapes.GetRow(e.FocusedRowHandle) as ShapeFileInfo;
             if (shapeFile != null)
                 dpi.ShapeFile = shapeFile.Path;
-            displayPropertyGrid.Refresh();
+            equipmentLibraryLookPropertyGrid.Refresh();
 
             // This sets the mode again after the grid refresh and also forces FunctionalBlock
             // creation for every known tab.
-            switch (FDKHIJBDEHPGBEJAKPIHPFBEKNGHCCHIKALC.SelectedTabPage.Text)
+            switch (grpControlLook.SelectedTabPage.Text)
             {
                 case "Stock Shapes":
                     dpi.ShapeMode = ShapeModes.StockShape;
@@ -214,9 +214,9 @@ namespace AldaVio
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null))
+            if (disposing && (components != null))
             {
-                OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

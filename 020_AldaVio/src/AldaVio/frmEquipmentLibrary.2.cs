@@ -42,7 +42,7 @@ namespace AldaVio
             if (!this.DMLFAGEEAMHPMFAJGCADNLIHKCKEFEMHCCMA)
                 return;
 
-            DisplayPropertyInfo info = (DisplayPropertyInfo)this.displayPropertyGrid.SelectedObject;
+            DisplayPropertyInfo info = (DisplayPropertyInfo)this.equipmentLibraryLookPropertyGrid.SelectedObject;
 
             KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF display =
                 FJANHHLBGEEGDLFJNOJKDKGOBDGDHKJEGGLJ.Current as KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF;
@@ -61,12 +61,12 @@ namespace AldaVio
                 return;
 
             //set the drawing preview
-            UpdatePreview(previewVdControl.ActiveDocument);
+            UpdatePreview(equipmentLibraryPreviewScrollableControl.ActiveDocument);
         }
 
         private void displayPropertyInfo_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            DisplayPropertyInfo info = (DisplayPropertyInfo)this.displayPropertyGrid.SelectedObject;
+            DisplayPropertyInfo info = (DisplayPropertyInfo)this.equipmentLibraryLookPropertyGrid.SelectedObject;
             if (info == null)
                 return;
 
@@ -82,22 +82,22 @@ namespace AldaVio
                 // detail 1, high detail 2, front 3, plan 4, side 5. Any other mode leaves the
                 // selection unchanged.
                 case CreationModes.FunctionalBlock:
-                    this.IODAAHEMHPDIKJMLHALNGEFOPNAKGEHCBNAM.SelectedIndex = 0;
+                    this.rdFileType.SelectedIndex = 0;
                     break;
                 case CreationModes.ConceptLowDetail:
-                    this.IODAAHEMHPDIKJMLHALNGEFOPNAKGEHCBNAM.SelectedIndex = 1;
+                    this.rdFileType.SelectedIndex = 1;
                     break;
                 case CreationModes.ConceptHighDetail:
-                    this.IODAAHEMHPDIKJMLHALNGEFOPNAKGEHCBNAM.SelectedIndex = 2;
+                    this.rdFileType.SelectedIndex = 2;
                     break;
                 case CreationModes.MechanicalFrontElevation:
-                    this.IODAAHEMHPDIKJMLHALNGEFOPNAKGEHCBNAM.SelectedIndex = 3;
+                    this.rdFileType.SelectedIndex = 3;
                     break;
                 case CreationModes.MechanicalPlanView:
-                    this.IODAAHEMHPDIKJMLHALNGEFOPNAKGEHCBNAM.SelectedIndex = 4;
+                    this.rdFileType.SelectedIndex = 4;
                     break;
                 case CreationModes.MechanicalSideElevation:
-                    this.IODAAHEMHPDIKJMLHALNGEFOPNAKGEHCBNAM.SelectedIndex = 5;
+                    this.rdFileType.SelectedIndex = 5;
                     break;
             }
         }
@@ -105,7 +105,7 @@ namespace AldaVio
         private void ButtonGrid_PropertyGrid_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             //color selection button
-            DisplayPropertyInfo info = (DisplayPropertyInfo)displayPropertyGrid.SelectedObject;
+            DisplayPropertyInfo info = (DisplayPropertyInfo)equipmentLibraryLookPropertyGrid.SelectedObject;
 
             //give the color a default palette if it has none
             if (info.BodyColor.Palette == null)
@@ -118,7 +118,7 @@ namespace AldaVio
                 return;
 
             // Refresh repaints the property grid so the colour chosen in the dialog shows.
-            displayPropertyGrid.Refresh();
+            equipmentLibraryLookPropertyGrid.Refresh();
 
             // Without an open project there is nowhere to store a default, so the choice stays on
             // this item only.
@@ -150,7 +150,7 @@ namespace AldaVio
             ucDescriptorLocations dialog = new ucDescriptorLocations();
             // The current locations string is read from a child row of the property grid and handed
             // to the dialog as its starting value.
-            string s = displayPropertyGrid.Rows[StringProtection.StringTable.Get(573330)]
+            string s = equipmentLibraryLookPropertyGrid.Rows[StringProtection.StringTable.Get(573330)]
                 .ChildRows[StringProtection.StringTable.Get(573360)]
                 .Grid.EditingValue.ToString();
 
@@ -160,7 +160,7 @@ namespace AldaVio
 
             // Writing to the row's editing value, not the object, lets the property grid apply the
             // new value as though it were typed.
-            displayPropertyGrid.Rows[StringProtection.StringTable.Get(573408)]
+            equipmentLibraryLookPropertyGrid.Rows[StringProtection.StringTable.Get(573408)]
                 .ChildRows[StringProtection.StringTable.Get(573438)]
                 .Grid.EditingValue = dialog.selectedLocation;
 
@@ -184,7 +184,7 @@ namespace AldaVio
 
             // The whole display info is saved as its string form, so the stored default carries
             // every property, not just the locations.
-            DisplayPropertyInfo info = (DisplayPropertyInfo)displayPropertyGrid.SelectedObject;
+            DisplayPropertyInfo info = (DisplayPropertyInfo)equipmentLibraryLookPropertyGrid.SelectedObject;
 
             //set the setting
             SettingsPaths.Project.Set(StringProtection.StringTable.Get(573748),

@@ -37,82 +37,82 @@ namespace AldaVio
 
             // Suppresses the per-row preview refresh in both grids' SelectionChanged handlers
             // while rows are selected one by one; the preview is refreshed once after both loops.
-            PCMMGOPFNJBONENKAHADBKELHCBLKPGPLOAM = true;
+            _bulkSelecting = true;
 
             // Rows are matched by comparing the "Equipment_Type" cell text to the button caption,
             // so every row of that type is added to the selection. A null cell would throw on
             // ToString().
-            for (int i = 0; i <= gridViewInputs.RowCount - 1; i++)
+            for (int i = 0; i <= gridViewPinsInput.RowCount - 1; i++)
             {
-                if (gridViewInputs.GetRowCellValue(i, "Equipment_Type").ToString() == button.Text)
-                    gridViewInputs.SelectRow(i);
+                if (gridViewPinsInput.GetRowCellValue(i, "Equipment_Type").ToString() == button.Text)
+                    gridViewPinsInput.SelectRow(i);
             }
 
-            for (int i = 0; i <= gridViewOutputs.RowCount - 1; i++)
+            for (int i = 0; i <= gridViewPinsOutput.RowCount - 1; i++)
             {
-                if (gridViewOutputs.GetRowCellValue(i, "Equipment_Type").ToString() == button.Text)
-                    gridViewOutputs.SelectRow(i);
+                if (gridViewPinsOutput.GetRowCellValue(i, "Equipment_Type").ToString() == button.Text)
+                    gridViewPinsOutput.SelectRow(i);
             }
 
             // Reset before the final refresh, otherwise later user selections would never update
             // the preview.
-            PCMMGOPFNJBONENKAHADBKELHCBLKPGPLOAM = false;
+            _bulkSelecting = false;
 
             if (chkShowPreview.Checked)
-                UpdatePreview(previewVdControl.ActiveDocument);
+                UpdatePreview(equipmentLibraryPreviewScrollableControl.ActiveDocument);
         }
 
         //grvLibraryEquipments_SelectionChanged
         private void grvLibraryEquipments_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
         {
             // While this flag is set, both the SelRow sync and the preview refresh are skipped.
-            if (DCJEDDKJLPOKOJBGNHPDMGIKNPJJFCMLINIL)
+            if (_syncingSelection)
                 return;
 
             // Mirrors the grid's selection state into the bound "SelRow" column for every row, so
             // the flag always matches what the user sees as selected.
-            for (int i = 0; i <= gridViewInputs.RowCount - 1; i++)
+            for (int i = 0; i <= gridViewPinsInput.RowCount - 1; i++)
             {
-                gridViewInputs.SetRowCellValue(i, gridViewInputs.Columns["SelRow"], gridViewInputs.IsRowSelected(i));
+                gridViewPinsInput.SetRowCellValue(i, gridViewPinsInput.Columns["SelRow"], gridViewPinsInput.IsRowSelected(i));
             }
 
             // The SelRow sync still runs during a button-driven bulk selection; only the preview
             // refresh is deferred.
-            if (PCMMGOPFNJBONENKAHADBKELHCBLKPGPLOAM)
+            if (_bulkSelecting)
                 return;
 
             if (chkShowPreview.Checked)
-                UpdatePreview(previewVdControl.ActiveDocument);
+                UpdatePreview(equipmentLibraryPreviewScrollableControl.ActiveDocument);
         }
 
         //grvEquipments_SelectionChanged
         private void grvEquipments_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
         {
-            if (DCJEDDKJLPOKOJBGNHPDMGIKNPJJFCMLINIL)
+            if (_syncingSelection)
                 return;
 
             // Same SelRow sync as the library grid, applied to this grid's own rows.
-            for (int i = 0; i <= gridViewOutputs.RowCount - 1; i++)
+            for (int i = 0; i <= gridViewPinsOutput.RowCount - 1; i++)
             {
-                gridViewOutputs.SetRowCellValue(i, gridViewOutputs.Columns["SelRow"], gridViewOutputs.IsRowSelected(i));
+                gridViewPinsOutput.SetRowCellValue(i, gridViewPinsOutput.Columns["SelRow"], gridViewPinsOutput.IsRowSelected(i));
             }
 
-            if (PCMMGOPFNJBONENKAHADBKELHCBLKPGPLOAM)
+            if (_bulkSelecting)
                 return;
 
             if (chkShowPreview.Checked)
-                UpdatePreview((vdDocument)previewVdControl.ActiveDocument);
+                UpdatePreview((vdDocument)equipmentLibraryPreviewScrollableControl.ActiveDocument);
         }
 
         //BtnSave_ItemClick
         private void btnSave_ItemClick(object sender, ItemClickEventArgs e)
         {
             _selectedEquipment.Save();
-            NENFIMOGACGEBEDGEGPFHBKJGANIMGGOLLNK.Save();
+            _manufacturers.Save();
             // After both saves succeed, the pending-changes flag is cleared and the control bound
             // to it is disabled.
-            AMPOHEHEOIOJEAILOCLBFPDJGENEOPHEDIPB = false;
-            NBPNEIKEOMOPLLLIDFOAOJJACFNGGCLIFBLK.Enabled = AMPOHEHEOIOJEAILOCLBFPDJGENEOPHEDIPB;
+            isDirty = false;
+            bbiSave.Enabled = isDirty;
         }
 
         //btnEditPorts_Click
@@ -149,7 +149,7 @@ namespace AldaVio
         {
             // Reverts both collections first, then the current equipment's input and output child
             // collections. These child edits are not covered by the top-level reject.
-            NENFIMOGACGEBEDGEGPFHBKJGANIMGGOLLNK.RejectChanges();
+            _manufacturers.RejectChanges();
             _selectedEquipment.RejectChanges();
             Equipment selEquipment = equipmentBindingSource.Current as Equipment;
 
@@ -160,7 +160,7 @@ namespace AldaVio
             selEquipment.InputsCollectionByFKEquip.RejectChanges();
             // The pending-changes flag is not cleared here, so the control keeps whatever state
             // the flag already had.
-            BNBNDMCOGHOGIAINDHFCIJPGIPNNFLNIJNOG.Enabled = AMPOHEHEOIOJEAILOCLBFPDJGENEOPHEDIPB;
+            bbiCancel.Enabled = isDirty;
         }
 
         //chkShowFloatingPreview_CheckedChanged
@@ -168,7 +168,7 @@ namespace AldaVio
         {
             // The preference is stored as the text of a bool, so "True" or "False", in the
             // user-level settings.
-            SettingsUtilities.SetProjectSetting(SettingsPaths.User, "ShowEquipmentLibraryPreview", AEMMCCMGBDJDEIKAFLNJMKLKPABKOHPFGLEJ.Checked.ToString());
+            SettingsUtilities.SetProjectSetting(SettingsPaths.User, "ShowEquipmentLibraryPreview", chkShowFloatingPreview.Checked.ToString());
             UpdateButtonsState();
         }
 
@@ -180,7 +180,7 @@ namespace AldaVio
 
             // With this option checked the text is used as a prefix filter. Empty text gives "%",
             // which matches everything.
-            if (LPCPJPKONMPFNDDHEHBOKBPECNCFAFMBEMJJ.Checked)
+            if (chkLocalLibrary.Checked)
             {
                 FilterEquipments(txtSearch.Text + "%");
             }
@@ -210,7 +210,7 @@ namespace AldaVio
             // Permissions are reapplied after each filter change, because a reload can replace the
             // entities they were set on.
             _application.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(_application.Identity.MyGroup, _selectedEquipment);
-            UpdatePreview(previewVdControl.ActiveDocument);
+            UpdatePreview(equipmentLibraryPreviewScrollableControl.ActiveDocument);
         }
         #endregion
 	}

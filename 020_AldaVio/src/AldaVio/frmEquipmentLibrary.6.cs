@@ -17,8 +17,8 @@ namespace AldaVio
 
         private void btnBestFit_Click(object sender, EventArgs e)
         {
-            gridViewInputs.BestFitColumns();
-            gridViewOutputs.BestFitColumns();
+            gridViewPinsInput.BestFitColumns();
+            gridViewPinsOutput.BestFitColumns();
         }
         #endregion Grid Events
 
@@ -213,36 +213,36 @@ namespace AldaVio
         {
             if (hasEquipment)
             {
-                EDHNJDMEDIMEBLBJHPGEMHJIOKMLOMMHOKFJ = true;
-                MHGDCECJHECGINIBAIPHGMKMIKFBGGOCCHPD.Properties.ReadOnly = false;
-                MHGDCECJHECGINIBAIPHGMKMIKFBGGOCCHPD.Enabled = true;
-                EFGACGHDCINBJOAMKBLLDGAOMEGBDNHKBBJJ.ContentVisible = true;
+                _communityAvailable = true;
+                chkCommunityLibrary.Properties.ReadOnly = false;
+                chkCommunityLibrary.Enabled = true;
+                layoutControlItemCommunity.ContentVisible = true;
 
                 string message = string.Format(xlate.TR(""), rowCount.ToString());
                 this.Invoke(new Action<string>(DisplayMessage), new object[] { message });
 
                 // If neither option is checked, the two dependent controls keep their previous
                 // enabled state.
-                if (MHGDCECJHECGINIBAIPHGMKMIKFBGGOCCHPD.Checked)
+                if (chkCommunityLibrary.Checked)
                 {
-                    MFADIMNFDPMFAAGCKOGKOKPLJFHPCNGDJFGH.Enabled = true;
-                    OMDOFGHALCGGOJADKMFDNJOIPDHMANIDGPPO.Enabled = false;
+                    btnShowLocal.Enabled = true;
+                    btnShowCommunity.Enabled = false;
                 }
-                else if (LPCPJPKONMPFNDDHEHBOKBPECNCFAFMBEMJJ.Checked)
+                else if (chkLocalLibrary.Checked)
                 {
-                    MFADIMNFDPMFAAGCKOGKOKPLJFHPCNGDJFGH.Enabled = false;
-                    OMDOFGHALCGGOJADKMFDNJOIPDHMANIDGPPO.Enabled = true;
+                    btnShowLocal.Enabled = false;
+                    btnShowCommunity.Enabled = true;
                 }
             }
             else
             {
-                EDHNJDMEDIMEBLBJHPGEMHJIOKMLOMMHOKFJ = false;
-                MHGDCECJHECGINIBAIPHGMKMIKFBGGOCCHPD.Properties.ReadOnly = true;
-                EFGACGHDCINBJOAMKBLLDGAOMEGBDNHKBBJJ.ContentVisible = false;
-                LPCPJPKONMPFNDDHEHBOKBPECNCFAFMBEMJJ.Checked = true;
-                MHGDCECJHECGINIBAIPHGMKMIKFBGGOCCHPD.Enabled = true;
-                MFADIMNFDPMFAAGCKOGKOKPLJFHPCNGDJFGH.Enabled = false;
-                OMDOFGHALCGGOJADKMFDNJOIPDHMANIDGPPO.Enabled = false;
+                _communityAvailable = false;
+                chkCommunityLibrary.Properties.ReadOnly = true;
+                layoutControlItemCommunity.ContentVisible = false;
+                chkLocalLibrary.Checked = true;
+                chkCommunityLibrary.Enabled = true;
+                btnShowLocal.Enabled = false;
+                btnShowCommunity.Enabled = false;
 
                 string message = xlate.TR("");
                 this.Invoke(new Action<string>(DisplayMessage), new object[] { message });
@@ -257,11 +257,11 @@ namespace AldaVio
 		{
             // Selection in both grids is cleared whenever the preview option changes, whether it
             // was turned on or off.
-            gridViewInputs.ClearSelection();
-            gridViewOutputs.ClearSelection();
+            gridViewPinsInput.ClearSelection();
+            gridViewPinsOutput.ClearSelection();
             if (chkShowPreview.Checked)
             {
-                UpdatePreview(previewVdControl.ActiveDocument);
+                UpdatePreview(equipmentLibraryPreviewScrollableControl.ActiveDocument);
             }
         }
 

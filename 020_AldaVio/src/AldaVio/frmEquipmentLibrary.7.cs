@@ -14,36 +14,36 @@ namespace AldaVio
 		{
 			// The library view only switches when availability was last found true; otherwise both
 			// switch buttons are disabled.
-			if (MHGDCECJHECGINIBAIPHGMKMIKFBGGOCCHPD.Checked && EDHNJDMEDIMEBLBJHPGEMHJIOKMLOMMHOKFJ)
+			if (chkCommunityLibrary.Checked && _communityAvailable)
 			{
-				_equipment.Load(IKIKFIOBEGFDKOJGKIFECBPGODNLBEHLLJAL(null));
+				_equipment.Load(BuildEquipmentQuery(null));
 				equipmentBindingSource.DataSource = null;
 				equipmentBindingSource.DataSource = _equipment;
 				equipmentBindingSource.ResetBindings(true);
-				OMDOFGHALCGGOJADKMFDNJOIPDHMANIDGPPO.Enabled = false;
-				MFADIMNFDPMFAAGCKOGKOKPLJFHPCNGDJFGH.Enabled = true;
+				btnShowCommunity.Enabled = false;
+				btnShowLocal.Enabled = true;
 			}
-			else if (LPCPJPKONMPFNDDHEHBOKBPECNCFAFMBEMJJ.Checked && EDHNJDMEDIMEBLBJHPGEMHJIOKMLOMMHOKFJ)
+			else if (chkLocalLibrary.Checked && _communityAvailable)
 			{
-				_selectedEquipment.Load(IKIKFIOBEGFDKOJGKIFECBPGODNLBEHLLJAL(null));
+				_selectedEquipment.Load(BuildEquipmentQuery(null));
 				equipmentBindingSource.DataSource = null;
 				equipmentBindingSource.DataSource = _selectedEquipment;
-				OMDOFGHALCGGOJADKMFDNJOIPDHMANIDGPPO.Enabled = true;
-				MFADIMNFDPMFAAGCKOGKOKPLJFHPCNGDJFGH.Enabled = false;
+				btnShowCommunity.Enabled = true;
+				btnShowLocal.Enabled = false;
 			}
-			else if (false == EDHNJDMEDIMEBLBJHPGEMHJIOKMLOMMHOKFJ)
+			else if (false == _communityAvailable)
 			{
-				OMDOFGHALCGGOJADKMFDNJOIPDHMANIDGPPO.Enabled = false;
-				MFADIMNFDPMFAAGCKOGKOKPLJFHPCNGDJFGH.Enabled = false;
+				btnShowCommunity.Enabled = false;
+				btnShowLocal.Enabled = false;
 			}
 			// These buttons are disabled whenever the first view option is checked, whatever the
 			// availability.
-			ICKMBOENDAOLAOAAHLGLFGEMELHCBEAGFJCD.Enabled = !MHGDCECJHECGINIBAIPHGMKMIKFBGGOCCHPD.Checked;
-			EHKAAFGHFJFJAEJAKPLMMDCFGNIHPNIFDINN.Enabled = !MHGDCECJHECGINIBAIPHGMKMIKFBGGOCCHPD.Checked;
-			CHFOBGMLPIGHJMILAJPLBCAOLGBOKLMIPHDP.Enabled = !MHGDCECJHECGINIBAIPHGMKMIKFBGGOCCHPD.Checked;
-			FCHHDILFHHIMGLIEOPJGDPAFMKMIPOIDJKCF.Enabled = !MHGDCECJHECGINIBAIPHGMKMIKFBGGOCCHPD.Checked;
-			EGIOHHHHMEICLPKLNBBNKHBPGJKPFGGPKJJC.Enabled = !MHGDCECJHECGINIBAIPHGMKMIKFBGGOCCHPD.Checked;
-			FGFOCKAKAFFKOMMKIGMDMDIGAJMONIOLPEFC.Enabled = !MHGDCECJHECGINIBAIPHGMKMIKFBGGOCCHPD.Checked;
+			ICKMBOENDAOLAOAAHLGLFGEMELHCBEAGFJCD.Enabled = !chkCommunityLibrary.Checked;
+			EHKAAFGHFJFJAEJAKPLMMDCFGNIHPNIFDINN.Enabled = !chkCommunityLibrary.Checked;
+			CHFOBGMLPIGHJMILAJPLBCAOLGBOKLMIPHDP.Enabled = !chkCommunityLibrary.Checked;
+			btnOK.Enabled = !chkCommunityLibrary.Checked;
+			EGIOHHHHMEICLPKLNBBNKHBPGJKPFGGPKJJC.Enabled = !chkCommunityLibrary.Checked;
+			FGFOCKAKAFFKOMMKIGMDMDIGAJMONIOLPEFC.Enabled = !chkCommunityLibrary.Checked;
 			NOLMDKGMDLMAELDKMBHGLDABIPNDPJBLBFPJ();
 		}
 		
@@ -191,18 +191,18 @@ namespace AldaVio
 				_equipment.Query.Where(_equipment.Query.EquipmentGUID == 0);
 				if (_qF > 0)
 				{
-					EDHNJDMEDIMEBLBJHPGEMHJIOKMLOMMHOKFJ = true;
+					_communityAvailable = true;
 					_dK = true;
 				}
 				else
 				{
-					EDHNJDMEDIMEBLBJHPGEMHJIOKMLOMMHOKFJ = false;
+					_communityAvailable = false;
 					_dK = false;
 				}
 			}
 			catch (SqlException)
 			{
-				EDHNJDMEDIMEBLBJHPGEMHJIOKMLOMMHOKFJ = false;
+				_communityAvailable = false;
 				_dK = false;
 			}
 			return _dK;

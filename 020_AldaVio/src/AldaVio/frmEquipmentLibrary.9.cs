@@ -63,7 +63,7 @@ namespace AldaVio
 			if (!HasBeenShownAndPreviewUpdated) return null;
 
 			//If a block is selected, convert it into a vdInsert.
-			AldaVio.GlobalDataAccess.Equipment tempEquipmentRecord = systemsBindingSource.Current as AldaVio.GlobalDataAccess.Equipment;
+			AldaVio.GlobalDataAccess.Equipment tempEquipmentRecord = equipmentBindingSource.Current as AldaVio.GlobalDataAccess.Equipment;
 			if (tempEquipmentRecord == null) return null;
 
 			//Get all Pin Inputs/Outputs for the preview block (if there are any)
@@ -174,7 +174,7 @@ namespace AldaVio
 			if (!HasBeenShownAndPreviewUpdated) return null;
 
 			//If a block is selected, convert it into a vdInsert.
-			AldaVio.GlobalDataAccess.Equipment tempEquipmentRecord = systemsBindingSource.Current as AldaVio.GlobalDataAccess.Equipment;
+			AldaVio.GlobalDataAccess.Equipment tempEquipmentRecord = equipmentBindingSource.Current as AldaVio.GlobalDataAccess.Equipment;
 			if (tempEquipmentRecord == null) return null;
 
 			for (int j = 0; j <= gridViewPinsOutput.RowCount - 1; j++)

@@ -61,22 +61,60 @@ namespace AldaVio
         private ContextMenuStrip contextMenuStrip1;
         private GridControl equipmentCardsGridControl;
         private GridControl gridControlInputs;
-        private GridView gridViewInputs;
+        private GridView gridViewPinsInput;
         private BindingSource inputsBindingSource;
         private GridControl gridControlOutputs;
-        private GridView gridViewOutputs;
+        private GridView gridViewPinsOutput;
         private BindingSource outputsBindingSource;
         private GridControl stockShapeFilesGridControl;
         private BindingSource stockShapeFilesBindingSource;
         private GridControl legacyShapesGridControl;
         private BindingSource legacyShapesBindingSource;
-        private VectorDraw.Professional.Control.VectorDrawBaseControl previewVdControl;
-        private DevExpress.XtraVerticalGrid.PropertyGridControl displayPropertyGrid;
+        private VectorDraw.Professional.Control.VectorDrawBaseControl equipmentLibraryPreviewScrollableControl;
+        private DevExpress.XtraVerticalGrid.PropertyGridControl equipmentLibraryLookPropertyGrid;
         private CheckEdit chkShowPreview;
         private TextEdit txtSearch;
         private LabelControl lblStatus;
         private LookUpEdit iStockShapesLookUpEdit;
         private bool _suppressPreview;
+        private bool _communityAvailable;
+        private bool _bulkSelecting;
+        private bool isDirty;
+        private CheckEdit chkCommunityLibrary;
+        private CheckEdit chkLocalLibrary;
+        private RadioGroup rdFileType;
+        private XtraTabPage tabPageLibrary;
+        private XtraTabPage tabPageEditInPlace;
+        private XtraTabPage tabPageBlockReference;
+        private XtraTabPage tabPageBlockMapping;
+        private XtraTabPage xtraTabPage_MappedBlock;
+        private XtraTabControl grpControlLook;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemCommunity;
+        private SimpleButton btnOK;
+        private DevExpress.XtraGrid.Views.Layout.LayoutView layoutViewShapes;
+        private CheckEdit useCustomBlockCheckBox;
+        private string LastUserSelectedShapeMode;
+        private bool HasBeenShownAndPreviewUpdated;
+        private bool IsPreviewUpdating;
+        private bool _FreezePropertyChange;
+        private bool _isRefreshing;
+        private bool _isRenumbering;
+        private bool _syncingSelection;
+        private Timer refreshTimer;
+        private BarButtonItem bbiSave;
+        private BarButtonItem bbiCancel;
+        private CheckEdit chkShowFloatingPreview;
+        private SimpleButton btnShowLocal;
+        private SimpleButton btnShowCommunity;
+        private TreeList tlEquipment;
+        private TreeListNode _shapesRootNode;
+        private VectorDraw.Professional.Control.VectorDrawBaseControl vectorDrawBaseControl1;
+        private PopupContainerControl popupContainerControl1;
+        private XtraTabControl tabPanel1;
+        private XtraTabPage tabDrawing;
+        private XtraTabPage tabOptions;
+        private XtraTabPage tabPreview;
+        private XtraTabPage tabProperties;
 
         private void InitializeComponent()
         {
@@ -86,6 +124,14 @@ namespace AldaVio
             this.barTools = new Bar(this.barManager1, "Tools");
             this.bbiFinishEdit = new BarButtonItem(this.barManager1, "Finish Edit");
             this.barTools.AddItem(this.bbiFinishEdit);
+            this.bbiSave = new BarButtonItem(this.barManager1, "Save");
+            this.bbiSave.ItemClick += new ItemClickEventHandler(this.btnSave_ItemClick);
+            this.barTools.AddItem(this.bbiSave);
+            this.bbiCancel = new BarButtonItem(this.barManager1, "Cancel");
+            this.bbiCancel.ItemClick += new ItemClickEventHandler(this.BtnCancel_ItemClick);
+            this.barTools.AddItem(this.bbiCancel);
+            this.refreshTimer = new Timer(this.components);
+            this.refreshTimer.Tick += new EventHandler(this.refreshTimer_Tick);
             this.equipmentBindingSource = new BindingSource(this.components);
             this.catalogBindingSource = new BindingSource(this.components);
             this.stockShapesBindingSource = new BindingSource(this.components);
@@ -117,19 +163,24 @@ namespace AldaVio
             this.equipmentCardsGridControl = NewGrid(this.equipmentBindingSource);
             this.inputsBindingSource = new BindingSource(this.components);
             this.gridControlInputs = NewGrid(this.inputsBindingSource);
-            this.gridViewInputs = (GridView)this.gridControlInputs.MainView;
+            this.gridViewPinsInput = (GridView)this.gridControlInputs.MainView;
             this.outputsBindingSource = new BindingSource(this.components);
             this.gridControlOutputs = NewGrid(this.outputsBindingSource);
-            this.gridViewOutputs = (GridView)this.gridControlOutputs.MainView;
+            this.gridViewPinsOutput = (GridView)this.gridControlOutputs.MainView;
             this.stockShapeFilesBindingSource = new BindingSource(this.components);
             this.stockShapeFilesGridControl = NewGrid(this.stockShapeFilesBindingSource);
+            this.layoutViewShapes = new DevExpress.XtraGrid.Views.Layout.LayoutView();
+            this.stockShapeFilesGridControl.MainView = this.layoutViewShapes;
+            this.layoutViewShapes.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.layoutViewShapes_FocusedRowChanged);
+            this.useCustomBlockCheckBox = new CheckEdit();
+            this.useCustomBlockCheckBox.Text = "Use custom block";
             this.legacyShapesBindingSource = new BindingSource(this.components);
             this.legacyShapesGridControl = NewGrid(this.legacyShapesBindingSource);
-            this.previewVdControl = new VectorDraw.Professional.Control.VectorDrawBaseControl();
-            this.previewVdControl.Dock = DockStyle.Fill;
-            this.displayPropertyGrid = new DevExpress.XtraVerticalGrid.PropertyGridControl();
-            this.displayPropertyGrid.Dock = DockStyle.Right;
-            this.displayPropertyGrid.Width = 260;
+            this.equipmentLibraryPreviewScrollableControl = new VectorDraw.Professional.Control.VectorDrawBaseControl();
+            this.equipmentLibraryPreviewScrollableControl.Dock = DockStyle.Fill;
+            this.equipmentLibraryLookPropertyGrid = new DevExpress.XtraVerticalGrid.PropertyGridControl();
+            this.equipmentLibraryLookPropertyGrid.Dock = DockStyle.Right;
+            this.equipmentLibraryLookPropertyGrid.Width = 260;
             this.chkShowPreview = new CheckEdit();
             this.chkShowPreview.Text = "Show preview";
             this.chkShowPreview.Checked = true;
@@ -141,8 +192,48 @@ namespace AldaVio
             this.iStockShapesLookUpEdit.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton());
             this.iStockShapesLookUpEdit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.iStockShapesLookUpEdit_ButtonClick);
             this.iStockShapesLookUpEdit.EditValueChanged += new EventHandler(this.GraphicPropGrid_SelectedObjectsChanged);
+            this.chkCommunityLibrary = new CheckEdit();
+            this.chkCommunityLibrary.Text = "Community library";
+            this.chkLocalLibrary = new CheckEdit();
+            this.chkLocalLibrary.Text = "Local library";
+            this.chkLocalLibrary.Checked = true;
+            this.rdFileType = new RadioGroup();
+            this.grpControlLook = new XtraTabControl();
+            this.grpControlLook.Dock = DockStyle.Top;
+            this.grpControlLook.TabPages.Add("Stock shape").Tag = "Stock";
+            this.xtraTabPage_MappedBlock = this.grpControlLook.TabPages.Add("Block mapping");
+            this.xtraTabPage_MappedBlock.Name = "xtraTabPage_MappedBlock";
+            this.xtraTabPage_MappedBlock.Tag = "Terminal";
+            this.grpControlLook.TabPages.Add("Custom graphic").Tag = "Custom";
+            this.chkShowFloatingPreview = new CheckEdit();
+            this.chkShowFloatingPreview.Text = "Show floating preview";
+            this.chkShowFloatingPreview.CheckedChanged += new EventHandler(this.chkShowFloatingPreview_CheckedChanged);
+            this.btnShowLocal = new SimpleButton();
+            this.btnShowLocal.Text = "Local library";
+            this.btnShowLocal.Click += new EventHandler(this.OnLibraryViewChanged);
+            this.btnShowCommunity = new SimpleButton();
+            this.btnShowCommunity.Text = "Community library";
+            this.btnShowCommunity.Click += new EventHandler(this.OnLibraryViewChanged);
+            this.chkLocalLibrary.CheckedChanged += new EventHandler(this.OnLibraryViewChanged);
+            this.chkCommunityLibrary.CheckedChanged += new EventHandler(this.OnLibraryViewChanged);
+            this.btnOK = new SimpleButton();
+            this.btnOK.Text = "OK";
+            this.tlEquipment = new TreeList();
+            this.tlEquipment.Dock = DockStyle.Fill;
+            this.vectorDrawBaseControl1 = new VectorDraw.Professional.Control.VectorDrawBaseControl();
+            this.vectorDrawBaseControl1.Dock = DockStyle.Fill;
+            this.popupContainerControl1 = new PopupContainerControl();
+            this.tabPanel1 = new XtraTabControl();
+            this.tabPanel1.Dock = DockStyle.Fill;
+            this.tabDrawing = this.tabPanel1.TabPages.Add("Drawing");
+            this.tabDrawing.Controls.Add(this.vectorDrawBaseControl1);
+            this.tabOptions = this.tabPanel1.TabPages.Add("Options");
+            this.tabOptions.Controls.Add(this.tlEquipment);
+            this.tabPreview = this.tabPanel1.TabPages.Add("Preview");
+            this.tabProperties = this.tabPanel1.TabPages.Add("Properties");
             this.xtraTabControl1 = new XtraTabControl();
-            this.xtraTabControl1.TabPages.Add("Library").Controls.Add(this.equipmentGridControl);
+            this.tabPageLibrary = this.xtraTabControl1.TabPages.Add("Library");
+            this.tabPageLibrary.Controls.Add(this.equipmentGridControl);
             this.xtraTabControl1.TabPages.Add("Community library").Controls.Add(this.catalogGridControl);
             this.xtraTabControl1.TabPages.Add("Stock shapes").Controls.Add(this.stockShapesGridControl);
             this.xtraTabControl1.TabPages.Add("Mechanical stencils").Controls.Add(this.mechStencilsGridControl);
@@ -152,13 +243,45 @@ namespace AldaVio
             this.xtraTabControl1.TabPages.Add("Shape files").Controls.Add(this.stockShapeFilesGridControl);
             this.xtraTabControl1.TabPages.Add("Preset shapes").Controls.Add(this.legacyShapesGridControl);
             XtraTabPage previewPage = this.xtraTabControl1.TabPages.Add("Preview");
-            previewPage.Controls.Add(this.previewVdControl);
-            previewPage.Controls.Add(this.displayPropertyGrid);
+            previewPage.Controls.Add(this.equipmentLibraryPreviewScrollableControl);
+            previewPage.Controls.Add(this.equipmentLibraryLookPropertyGrid);
+            previewPage.Controls.Add(this.grpControlLook);
+            this.tabPageEditInPlace = this.xtraTabControl1.TabPages.Add("Edit block");
+            this.tabPageBlockReference = this.xtraTabControl1.TabPages.Add("Block reference");
+            this.tabPageBlockMapping = this.xtraTabControl1.TabPages.Add("Block mapping");
+            this.tabPageEditInPlace.Controls.Add(this.tabPanel1);
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
             this.layoutControl1.Root.AddItem("Search", this.txtSearch);
             this.layoutControl1.Root.AddItem("", this.checkEdit1);
             this.layoutControl1.Root.AddItem("", this.chkShowPreview);
             this.layoutControl1.Root.AddItem("Stock shape", this.iStockShapesLookUpEdit);
+            this.layoutControl1.Root.AddItem("", this.chkLocalLibrary);
+            this.layoutControlItemCommunity = this.layoutControl1.Root.AddItem("", this.chkCommunityLibrary);
+            this.layoutControl1.Root.AddItem("Drawing style", this.rdFileType);
+            this.layoutControl1.Root.AddItem("", this.btnOK);
+            this.layoutControl1.Root.AddItem("", this.useCustomBlockCheckBox);
+            this.layoutControl1.Root.AddItem("", this.chkShowFloatingPreview);
+            this.layoutControl1.Root.AddItem("", this.btnShowLocal);
+            this.layoutControl1.Root.AddItem("", this.btnShowCommunity);
+            this.grpControlLook.SelectedPageChanged += new TabPageChangedEventHandler(this.grpControlLook_SelectedPageChanged);
+            this.Shown += new EventHandler(this.frmEquipmentLibrary_Shown);
+            this.Closing += new CancelEventHandler(this.frmEquipmentLibrary_Closing);
+            this.txtSearch.EditValueChanged += new EventHandler(this.cmbEquipments_EditValueChanged);
+            this.chkShowPreview.CheckedChanged += new EventHandler(this.chkShowPreview_CheckedChanged);
+            this.useCustomBlockCheckBox.CheckedChanged += new EventHandler(this.useCustomBlockCheckBox_CheckedChanged);
+            this.equipmentLibraryLookPropertyGrid.CellValueChanged += new DevExpress.XtraVerticalGrid.Events.CellValueChangedEventHandler(this.propertyGrid1_CellValueChanged);
+            this.tlEquipment.MouseDown += new MouseEventHandler(this.tlEquipment_MouseDown);
+            this.tlEquipment.MouseUp += new MouseEventHandler(this.tlEquipment_MouseUp);
+            this.xtraTabControl1.SelectedPageChanging += new TabPageChangingEventHandler(this.xtraTabControl1_SelectedPageChanging);
+            this.equipmentLibraryPreviewScrollableControl.MouseDown += new MouseEventHandler(this.OnPreviewMouseDown);
+            this.equipmentLibraryPreviewScrollableControl.MouseUp += new MouseEventHandler(this.OnPreviewMouseUp);
+            this.equipmentLibraryPreviewScrollableControl.Click += new EventHandler(this.OnPreviewClick);
+            this.gridView1.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.grvEquipments_SelectionChanged);
+            this.gridView2.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.grvLibraryEquipments_SelectionChanged);
+            AddBarItem("Refresh", this.mnuRefreshEquipmentLibrary_ItemClick);
+            AddBarItem("Update preview", this.bPreviewUpdate_ItemClick);
+            AddBarItem("Apply", this.bApply_ItemClick);
+            AddBarItem("Delete", this.DeleteButton_ItemClick);
             this.layoutControlItemEquipment = this.layoutControl1.Root.AddItem("Equipment", this.xtraTabControl1);
             this.layoutControl1.Root.AddItem("", this.lblStatus);
             this.ClientSize = new Size(900, 600);
@@ -166,6 +289,13 @@ namespace AldaVio
             this.Controls.Add(this.manufacturersTreeList);
             this.Name = "frmEquipmentLibrary";
             this.Text = "Equipment Library";
+        }
+
+        private void AddBarItem(string caption, ItemClickEventHandler handler)
+        {
+            BarButtonItem item = new BarButtonItem(this.barManager1, caption);
+            item.ItemClick += handler;
+            this.barTools.AddItem(item);
         }
 
         private GridControl NewGrid(BindingSource source)
@@ -290,7 +420,9 @@ namespace AldaVio
         {
             if (e.Error != null)
                 _application.ShowErrorMessage(e.Error.Message);
-            catalogBindingSource.DataSource = _catalogEquipment;
+            // The window has been shown (its Shown handler starts this worker): previews may be built.
+            HasBeenShownAndPreviewUpdated = true;
+            UpdatePreview(equipmentLibraryPreviewScrollableControl.ActiveDocument);
         }
 
         // Loads the community library's equipment off the UI thread.
@@ -301,7 +433,140 @@ namespace AldaVio
 
         private void _mechActuatorsLoader_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            _bgWorker_RunWorkerCompleted(sender, e);
+            if (e.Error != null)
+                _application.ShowErrorMessage(e.Error.Message);
+            catalogBindingSource.DataSource = _catalogEquipment;
+        }
+
+        /// <summary>
+        /// Reloads the current equipment's inputs and outputs (the port dialog saves through its own
+        /// collections) and shows them.
+        /// </summary>
+        private void RefreshPorts()
+        {
+            Equipment equipment = equipmentBindingSource.Current as Equipment;
+            if (equipment == null)
+                return;
+            equipment.InputsCollectionByFKEquip = null;
+            equipment.OutputsCollectionByFkEquipment = null;
+            inputsBindingSource.DataSource = equipment.InputsCollectionByFKEquip;
+            outputsBindingSource.DataSource = equipment.OutputsCollectionByFkEquipment;
+        }
+
+        private void UpdateButtonsState()
+        {
+            bool hasEquipment = equipmentBindingSource.Current != null;
+            btnOK.Enabled = hasEquipment;
+            bbiFinishEdit.Enabled = hasEquipment && EditMode != EquipmentLibraryEditModes.Standard;
+            equipmentLibraryPreviewScrollableControl.Visible = chkShowPreview.Checked;
+        }
+
+        /// <summary>
+        /// Loads the equipment whose name matches the LIKE pattern.
+        /// </summary>
+        private void FilterEquipments(string pattern)
+        {
+            EquipmentQuery query = new EquipmentQuery();
+            query.Where(query.EquipmentName.Like(pattern));
+            query.OrderBy(query.EquipmentName.Ascending);
+            _equipment.Load(query);
+            equipmentBindingSource.DataSource = _equipment;
+        }
+
+        /// <summary>
+        /// The equipment whose stock number (Sku) matches the LIKE pattern; all equipment when the
+        /// pattern is null.
+        /// </summary>
+        private EquipmentQuery EquipmentFromBarcode(string pattern)
+        {
+            EquipmentQuery query = new EquipmentQuery();
+            if (pattern != null)
+                query.Where(query.Sku.Like(pattern));
+            return query;
+        }
+
+        private System.Drawing.Image GetDefaultShapeImage()
+        {
+            return (System.Drawing.Image)GetNoPreviewImage();
+        }
+
+        /// <summary>
+        /// A spin on the port editors moves the focus one row up or down in the port grid.
+        /// </summary>
+        private void SpinGridRow(GridView view, DevExpress.XtraEditors.Controls.SpinEventArgs e)
+        {
+            int row = view.FocusedRowHandle + (e.IsSpinUp ? -1 : 1);
+            if (row >= 0 && row < view.RowCount)
+                view.FocusedRowHandle = row;
+            e.Handled = true;
+        }
+
+        private void RefreshPinGrids()
+        {
+            gridViewPinsInput.RefreshData();
+            gridViewPinsOutput.RefreshData();
+        }
+
+        private void RefreshMenuItem()
+        {
+            reloadData(null, null);
+        }
+
+        private void reloadData(object sender, EventArgs e)
+        {
+            RefreshManufacturers(null);
+            RefreshEquipment(null);
+        }
+
+        // A port added to the edited block's equipment leaves changes to save.
+        private void UpdateEquipment(Equipment equipment)
+        {
+            isDirty = true;
+        }
+
+        private void propsGrid_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            isDirty = true;
+            refreshDisplayShape(sender, e);
+        }
+
+        private void DeleteARow(GridView view)
+        {
+            view.DeleteSelectedRows();
+            isDirty = true;
+        }
+
+        /// <summary>
+        /// Sets the creation mode and shows only the display tab pages tagged with it (untagged pages
+        /// always show).
+        /// </summary>
+        private void setDisplayTabPageVisibility(DisplayPropertyInfo source, CreationModes mode)
+        {
+            source.CreationMode = mode;
+            foreach (XtraTabPage page in grpControlLook.TabPages)
+                page.PageVisible = page.Tag == null || page.Tag.Equals(mode);
+        }
+
+        private void refreshDisplayShape(object sender, EventArgs e)
+        {
+            equipmentLibraryLookPropertyGrid.Refresh();
+            if (!_suppressPreview && chkShowPreview.Checked)
+                UpdatePreview(equipmentLibraryPreviewScrollableControl.ActiveDocument);
+        }
+
+        private void RefreshShapePreview(object sender, EventArgs e)
+        {
+            refreshDisplayShape(sender, e);
+        }
+
+        private void setFormPermissions()
+        {
+            _application.DataAccess.PermissionsFunctions.SetPermissionsOnCollection(_application.Identity.MyGroup, _selectedEquipment);
+        }
+
+        private void updatePreviewButton_Click(object sender, EventArgs e)
+        {
+            UpdatePreview(equipmentLibraryPreviewScrollableControl.ActiveDocument);
         }
     }
 }

@@ -48,7 +48,7 @@ namespace AldaVio
                 string lastOpenedProject = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "LastOpenedProject", string.Empty);
                 if (!string.IsNullOrEmpty(lastOpenedProject) && File.Exists(lastOpenedProject))
                 {
-                    _workspace.LoadAldaVioProject(lastOpenedProject);
+                    Commands.OpenProject(_workspace, lastOpenedProject);
                 }
                 InitializeProjectUI();
 
@@ -59,7 +59,7 @@ namespace AldaVio
                 // and painting.
                 timer1.Interval = 5000;
                 timer1.Enabled = true;
-                _workspace.MainControl.Refresh();
+                _workspace.MainForm.Refresh();
             }
 
             // run the setup wizard until it has been completed once
@@ -104,28 +104,28 @@ namespace AldaVio
             switch(e.KeyCode)
             {
                 case Keys.F8:
-                    _workspace.DocActiveDrawing.OrthoMode = ! _workspace.DocActiveDrawing.OrthoMode;
+                    _workspace.ActiveDrawing.OrthoMode = ! _workspace.ActiveDrawing.OrthoMode;
                     e.Handled = true;
                     break;
                 // osnap
                 case Keys.F7:
-                    _workspace.DocActiveDrawing.OsnapModeStatus = !_workspace.DocActiveDrawing.OsnapModeStatus;
+                    _workspace.ActiveDrawing.OsnapModeStatus = !_workspace.ActiveDrawing.OsnapModeStatus;
                     e.Handled = true;
                     break;
                 // toggle paper and model area lock
                 case Keys.F3:
                     // Assumes the viewer of the active drawing is a frmDraw; any other viewer type
                     // makes this cast throw.
-                    frmDraw FormDraw = (frmDraw)_workspace.DocActiveDrawing.getViewer();
+                    frmDraw FormDraw = (frmDraw)_workspace.ActiveDrawing.getViewer();
                     FormDraw.ToggleModelPaperLock();
                     // F3 leaves e.Handled unset, unlike the other hotkeys.
                     break;
                 case Keys.F9: // snap mode or snap to angle
-                    _workspace.DocActiveDrawing.SnapMode.SnapMode = !_workspace.DocActiveDrawing.SnapMode.SnapMode;
+                    _workspace.ActiveDrawing.SnapMode.SnapMode = !_workspace.ActiveDrawing.SnapMode.SnapMode;
                     e.Handled = true;
                     break;
                 case Keys.F10: // grid mode
-                     _workspace.DocActiveDrawing.GridMode = !_workspace.DocActiveDrawing.GridMode;
+                     _workspace.ActiveDrawing.GridMode = !_workspace.ActiveDrawing.GridMode;
                     e.Handled = true;
                     break;
             } // switch
@@ -210,7 +210,7 @@ namespace AldaVio
                     bar.ItemLinks.Clear();
                 }
             }
-            _workspace.MainControl.Refresh();
+            _workspace.MainForm.Refresh();
             Application.DoEvents();
 
             // remember visibility and hide the other top level bars
@@ -251,7 +251,7 @@ namespace AldaVio
      {
          timer1.Enabled = false;
          // load project tree
-         TheProjectExplorer.LoadProjectTree();
+         TheProjectExplorer.ReloadAllNodes();
 
      }
       

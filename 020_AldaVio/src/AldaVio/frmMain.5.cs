@@ -196,31 +196,31 @@ namespace AldaVio
                 {
 
                     if (((IIsDirtySaveAndClose)win2).IsDirty)
-                        win.NAIKKBEMEDIKPJLPLJEKJNFMJEFPLGNPLNKM.Items.Add(win2);
+                        win.chkListDirty.Items.Add(win2);
                 }
             }
 
             // The dialog is only shown when at least one child reports IsDirty; with none, closing
             // goes straight on to storing settings.
-            if (win.NAIKKBEMEDIKPJLPLJEKJNFMJEFPLGNPLNKM.Items.Count > 0)
+            if (win.chkListDirty.Items.Count > 0)
             {
                 if (DialogResult.Cancel == win.ShowDialog())
                 {
                     e.Cancel = true;
                     return;
                 }
-                foreach (CheckedListBoxItem item in win.NAIKKBEMEDIKPJLPLJEKJNFMJEFPLGNPLNKM.Items)
+                foreach (CheckedListBoxItem item in win.chkListDirty.Items)
                 {
                     // Unchecked items are left unsaved, so their changes are discarded when the
                     // form closes.
                     if (item.CheckState == CheckState.Checked && item.Value is IIsDirtySaveAndClose)
                     {
                         IIsDirtySaveAndClose document = (IIsDirtySaveAndClose)item.Value;
-                        this.barStaticItem1.Caption = xlate.TR("Saving ") + document.Title;
+                        this.barStaticItem1.Caption = xlate.TR("Saving ") + document.DirtyObjectDisplayName;
                         // Refresh repaints the caption now, because Save runs on the UI thread and
                         // the status bar would otherwise not update until it returns.
                         this.barStaticItem1.Refresh();
-                        document.Save();
+                        document.SaveAndClose();
                     }
                 }
             }

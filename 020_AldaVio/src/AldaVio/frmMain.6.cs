@@ -152,9 +152,9 @@ namespace AldaVio
                 sourceBar.Visible = true;
             }
 
-            if (_customBars != null)
+            if (_proxyBarsToWorkWith != null)
             {
-                foreach (DevExpress.XtraBars.Bar bar in _customBars)
+                foreach (DevExpress.XtraBars.Bar bar in _proxyBarsToWorkWith)
                 {
                     bar.UnMerge();
                     if (!visibleBars.ContainsKey(bar))
@@ -250,7 +250,7 @@ namespace AldaVio
                     timer2.Start();
                 }
 
-                _customBars = _drawBars;
+                _proxyBarsToWorkWith = _drawBars;
                 return;
             }
 
@@ -263,20 +263,20 @@ namespace AldaVio
             if (mngr.SelectedPage.MdiChild.Name.ToLower() == SpecialFormName)
             {
                 CommandLine.ResetInput(true);
-                _customBars = _viewBars;
+                _proxyBarsToWorkWith = _viewBars;
                 return;
             }
 
             if (mngr.SelectedPage.MdiChild is AldaVio.GridFormBase.GridFormBase)
             {
-                _customBars = _modifyBars;
+                _proxyBarsToWorkWith = _modifyBars;
                 return;
             }
 
             // Any other child disables the drawing tools and clears the working set, so the next
             // unmerge hides no proxy bars.
             SetDrawingToolsState(DrawingToolsState.Disabled);
-            _customBars = null;
+            _proxyBarsToWorkWith = null;
 
         }
 
@@ -360,18 +360,18 @@ namespace AldaVio
             if (fb.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
                 return;
 
-            _workspace.OpenProjectLocator(fb.FileName);
+            Commands.OpenProject(_workspace, fb.FileName);
 
             // A project opens only when the locator loaded one.
-            if (_workspace.CurrProject != null)
+            if (_workspace.CurrentProjectLocation != null)
             {
-                InitializeProject(((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrProject).ProjectName, Path.Combine(((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrProject).ProjectPath, ((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrProject).RootFileName));
+                InitializeProject(((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrentProjectLocation).ProjectName, Path.Combine(((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrentProjectLocation).ProjectPath, ((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrentProjectLocation).RootFileName));
             }
 
             ucProjectExplorer1.LoadProjectList(GetProjectList());
 
             // CurrProject is read here even when it is null, so a failed open throws at this line.
-            ucProjectExplorer1.imcboCurrProj.EditValue = ((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrProject).FullName;
+            ucProjectExplorer1.imcboCurrProj.EditValue = ((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrentProjectLocation).FullName;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -380,7 +380,7 @@ namespace AldaVio
             // The combo selection is cleared before the panel closes the project, so the combo no
             // longer names the closing project.
             ucProjectExplorer1.imcboCurrProj.EditValue = null;
-            ucProjectExplorer1.CloseCurrentProject(showWarnings);
+            ucProjectExplorer1.CloseProject(showWarnings);
 
 
         }

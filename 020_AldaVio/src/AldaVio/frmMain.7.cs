@@ -169,7 +169,7 @@ namespace AldaVio
         {
             if (!Commands.IsActiveProject(this._workspace, true)) return;
 
-            Process.Start(Path.GetDirectoryName(_workspace.ProjectFileName));
+            Process.Start(Path.GetDirectoryName(_workspace.CurrentProjectLocation.FullName));
         }
 
         private void barButtonItem14_ItemClick(object sender, ItemClickEventArgs e)

@@ -34,7 +34,7 @@ using EntitySpaces.Core;
 
 namespace AldaVio
 {
-    public partial class frmMain : DevExpress.XtraEditors.XtraForm, IGlobalDrawingSettingsChanged
+    public partial class frmMain : DevExpress.XtraEditors.XtraForm, IGlobalDrawingSettingsChanged, IMainForm
     {
         #region 1. Attributes
 
@@ -99,6 +99,10 @@ namespace AldaVio
         internal List<Bar> _viewBars;
         internal List<Bar> _projectBars;
         internal List<Bar> _customBars;
+        /// <summary>
+        /// The proxy bars of the active tab's kind (drawing, special form or grid); null for other tabs.
+        /// </summary>
+        private List<Bar> _proxyBarsToWorkWith;
         /// <summary>
         /// StartTime and EndTime are public long fields that any caller can overwrite. Any elapsed
         /// value taken from them is only meaningful if both were recorded in the same unit.
@@ -374,9 +378,9 @@ namespace AldaVio
         /// Turns a stored time into seconds for the countdown: "mm:ss", or whole minutes ("010" is
         /// ten minutes).
         /// </summary>
-        internal long ConvertSetTime(string time)
+        public long ConvertSetTime(string theTime)
         {
-            string[] parts = time.Split(':');
+            string[] parts = theTime.Split(':');
             long seconds = long.Parse(parts[0]) * 60;
             if (parts.Length > 1) seconds += long.Parse(parts[1]);
             return seconds;
@@ -388,6 +392,22 @@ namespace AldaVio
         private string GetProjectExplorerLayout()
         {
             return System.IO.Path.Combine(ApplicationPaths.GetUserAppSettingsFolderPath(AldaVioVersionNumber.NorviLix), "ProjectExplorer.xml");
+        }
+
+        /// <summary>
+        /// Puts the status bar message back on the UI thread once tmrMessage has fired.
+        /// </summary>
+        private void InvokeShowMessage1()
+        {
+            this.Invoke(new InvokeDelegate(delegate { ShowInStatusBar(null); }));
+        }
+
+        /// <summary>
+        /// Shows the project panels once a project is loaded at start-up.
+        /// </summary>
+        private void InitializeProjectUI()
+        {
+            SetPanelMode(AldaVio.PanelMode.ShowPanels);
         }
 
         private enum DrawingToolsState { Enabled, Disabled }

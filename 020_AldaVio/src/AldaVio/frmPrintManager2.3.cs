@@ -210,7 +210,7 @@ namespace AldaVio
             {
                 return;
             }
-            EEOAGANJENDDDHICAJJFJOCPPKADMLEAFOGO.RefreshImage();
+            PictureBox1.Invalidate();
         }
 
         private void OnUnitsChanged(object sender, EventArgs e)

@@ -174,7 +174,7 @@ namespace AldaVio
             // are not synced here; LoadSettings or a later assignment of mPrintArea has to do
             // that.
             _printArea = PrintArea.Window;
-            Translator.Translate(this);
+            AldaVio.Translation.xlate.xLateForm(this);
             LoadSettings();
             Icon = AldaVio.Workspace.Current.ProgramIcon;
         }

@@ -26,10 +26,10 @@ namespace AldaVio
 				return;
 			}
 			Utilities utilities = new Utilities(this.workspace);
-			utilities.ProgressEvent += new ProgressHandler(this.utilities_ProgressEvent);
-			utilities.Frame = Convert.ToInt32(this.FLBJPJHLPGHPALJCBMNOOFBDPJPACACMIAJO.EditValue);
-			utilities.ChassisWidth = Convert.ToDouble(this.IJNNOFGBJCECPEGOMCPIAGINOPGNOEBJLPKO.EditValue);
-			utilities.SlotDelimiter = (string) this.BHLCGFDIPPMGGAMMCIFIPDOFIJNDLJONJECC.EditValue;
+			utilities.Progress += new ProgressHandler(this.utilities_ProgressEvent);
+			utilities.Frame = Convert.ToInt32(this.spinFrame.EditValue);
+			utilities.ChassisWidth = Convert.ToDouble(this.spinChassisWidth.EditValue);
+			utilities.SlotDelimiter = (string) this.txtSlotDelimiter.EditValue;
 			string str = utilities.PreFlightMECHProjectSystemsInDrawing(this._selectedSystems);
 			// A non-empty preflight result means problems were found; declining to continue shows
 			// them in a status report and keeps the dialog open without touching the drawing.
@@ -47,7 +47,7 @@ namespace AldaVio
 			MechanicalViewRules rules = (MechanicalViewRules) this.cbViewRule.EditValue;
 			// The project setting is read as text with "False" as its default; anything that does
 			// not parse as a boolean is treated as false.
-			string varName = (string) SettingsManager.GetSetting(SettingsPaths.Project, StringProtection.StringTable.Get(470012), false.ToString(), this.workspace);
+			string varName = (string) SettingsUtilities.GetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(470012), false.ToString(), this.workspace);
 			bool flag;
 			if (!bool.TryParse(varName, out flag))
 			{
@@ -71,7 +71,7 @@ namespace AldaVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void utilities_ProgressEvent(object b, ProgressEventArgs c)
 		{
-			((Commands) this.workspace.CommandAction).SetProgress(c.text, c.val);
+			((Commands) this.workspace.Commands).SetProgress(c.max, c.val);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -85,9 +85,9 @@ namespace AldaVio
 		{
 			// A location is added only once; selecting a system whose location is already listed
 			// just refreshes.
-			if (!this.KNPECGBNJPMNIEPMDLDIFABFNCFKAHMELMNP.Items.Contains(((Systems) this.lbSystems.SelectedItem).Location))
+			if (!this.lbLocations.Items.Contains(((Systems) this.lbSystems.SelectedItem).Location))
 			{
-				this.KNPECGBNJPMNIEPMDLDIFABFNCFKAHMELMNP.Items.Add(((Systems) this.lbSystems.SelectedItem).Location);
+				this.lbLocations.Items.Add(((Systems) this.lbSystems.SelectedItem).Location);
 			}
 			this.ApplySystemFilters();
 		}
@@ -131,11 +131,11 @@ namespace AldaVio
 			{
 				return;
 			}
-			if (this.KNPECGBNJPMNIEPMDLDIFABFNCFKAHMELMNP.Items.Contains(this.riceSystemLocation.EditValue))
+			if (this.lbLocations.Items.Contains(this.riceSystemLocation.EditValue))
 			{
 				return;
 			}
-			this.KNPECGBNJPMNIEPMDLDIFABFNCFKAHMELMNP.Items.Add(this.riceSystemLocation.EditValue);
+			this.lbLocations.Items.Add(this.riceSystemLocation.EditValue);
 			// The filter is cleared before adding so the new row is not hidden by a stale filter.
 			this._selectedSystems.Filter = null;
 			AldaVio.ProjectFile.DAL.Systems systems = (AldaVio.ProjectFile.DAL.Systems) this._selectedSystems.AddNew();

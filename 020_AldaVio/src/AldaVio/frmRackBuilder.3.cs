@@ -25,5 +25,16 @@ namespace AldaVio
         {
             workspace = ws;
         }
+
+        // The starting point spins and InsertionPoint show the same point.
+        private void cePointX_EditValueChanged(object sender, System.EventArgs e)
+        {
+            InsertionPoint.EditValue = new gPoint(System.Convert.ToDouble(ceStartingPointX.EditValue), System.Convert.ToDouble(ceStartingPointY.EditValue));
+        }
+
+        private void cePointY_EditValueChanged(object sender, System.EventArgs e)
+        {
+            cePointX_EditValueChanged(sender, e);
+        }
     }
 }

@@ -192,6 +192,17 @@ namespace AldaVio
             this.InsertionPoint.Properties.ButtonClick += (s, e) => this.btnSkip_Click(s, e);
             this.layoutControl1.Controls.Add(this.InsertionPoint);
             this.layoutControl1.Root.AddItem("Insertion Point", this.InsertionPoint);
+            // Frame, chassis width, slot delimiter and the location list read by btnBuild_Click and
+            // the location handlers.
+            this.spinFrame = new DevExpress.XtraEditors.SpinEdit();
+            this.spinChassisWidth = new DevExpress.XtraEditors.SpinEdit();
+            this.spinChassisWidth.EditValue = 19m;
+            this.txtSlotDelimiter = new DevExpress.XtraEditors.TextEdit();
+            this.lbLocations = new DevExpress.XtraEditors.ListBoxControl();
+            this.layoutControl1.Root.AddItem("Frame", this.spinFrame);
+            this.layoutControl1.Root.AddItem("Chassis Width", this.spinChassisWidth);
+            this.layoutControl1.Root.AddItem("Slot Delimiter", this.txtSlotDelimiter);
+            this.layoutControl1.Root.AddItem("Locations", this.lbLocations);
             this.layoutControl1.Controls.Add(this.icbTopDown);
             this.layoutControl1.Controls.Add(this.icbNumbering);
             this.layoutControl1.Name = "layoutControl1";
@@ -840,6 +851,10 @@ namespace AldaVio
 
         private DevExpress.XtraEditors.CheckEdit cbxRackHashes;
         internal DevExpress.XtraEditors.ButtonEdit InsertionPoint;
+        private DevExpress.XtraEditors.SpinEdit spinFrame;
+        private DevExpress.XtraEditors.SpinEdit spinChassisWidth;
+        private DevExpress.XtraEditors.TextEdit txtSlotDelimiter;
+        private DevExpress.XtraEditors.ListBoxControl lbLocations;
         private DevExpress.XtraEditors.CheckEdit cbxBuildENGL;
         private DevExpress.XtraEditors.ComboBoxEdit   icbRackUnits;
         private DevExpress.XtraEditors.ComboBoxEdit   ceRackSpace;

@@ -91,7 +91,7 @@ namespace AldaVio
             // Settings are written under the name of the project being left, so this must run in
             // ProjectChanging while the old locator is still available; a null old locator means
             // no project was open and nothing is saved.
-            string sSettingsFile = string.Format(StringProtection.StringTable.Get(161192), e.OldProjectLocatorFile.Database);
+            string sSettingsFile = string.Format(StringProtection.StringTable.Get(161192), e.OldProjectLocatorFile.DatabaseName);
             CableDrawingInfoFileOperations.SaveAs(sSettingsFile, cableInfo);
         }
 
@@ -99,12 +99,12 @@ namespace AldaVio
         {
             // With no project loaded there is no database name to build the settings path from, so
             // the current settings object and its subscription are left as they are.
-            if (workspace.Project == null)
+            if (workspace.CurrentProjectLocation == null)
             {
                 return;
             }
 
-            string str1 = string.Format(StringProtection.StringTable.Get(161132), workspace.Project.Database);
+            string str1 = string.Format(StringProtection.StringTable.Get(161132), workspace.CurrentProjectLocation.DatabaseName);
 
             // The handler is detached from the old settings object before it is replaced, so a
             // discarded object cannot keep raising change events into this control.

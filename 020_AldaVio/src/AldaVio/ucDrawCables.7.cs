@@ -121,6 +121,14 @@ public partial class ucDrawCables :
         entryModeTabControl.SelectedTabPageIndex = radioGroup.SelectedIndex;
     }
 
+    /// <summary>
+    /// Shows the entry page of the current DatabaseEntryMode (0 single, 1 multi), as
+    /// radioGroupEntryMode_SelectedIndexChanged does for a user choice.
+    /// </summary>
+    private void UpdateEntryControls() =>
+        entryModeTabControl.SelectedTabPageIndex =
+            this.cableInfo.DatabaseEntryMode == DrawCableInfo.DatabaseEntryModes.MultiEntry ? 1 : 0;
+
     private void radioGroupEntryMode_EditValueChanged(object sender, EventArgs e)
     {
     }

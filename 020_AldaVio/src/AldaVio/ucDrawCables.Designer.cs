@@ -12,6 +12,19 @@ namespace AldaVio
     // ucDrawCables.cs; only the controls the code uses are built, laid out plainly.
     public partial class ucDrawCables
     {
+        // Controls named only by the .7 and .9 pieces (no field in ucDrawCables.cs stands for them).
+        private PanelControl panelCableOptions, panelLabelOptions, panelLineOptions, panelLayerOptions, panelAdvancedOptions, panelControlFanOut;
+        private BarButtonItem barButtonItemAdvanced, barButtonItemGrouping, slowWriteDatabaseToolStripMenuItem;
+        private BarCheckItem barCheckItemShowCableLines;
+        private CheckEdit checkEditSingleConnections, checkEditOneToOneOnly;
+        private SpinEdit spinEditFanOut;
+        private LayoutControlGroup layoutControlGroupOptions;
+        private DevExpress.XtraTab.XtraTabControl entryModeTabControl;
+        private DevExpress.XtraGrid.GridControl gridControlCables;
+        private DevExpress.XtraVerticalGrid.VGridControl vGridControlCableDetails;
+        private VectorDrawBaseControl draw;
+        private SimpleButton btnSave, btnCancel;
+
         public ucDrawCables()
         {
             InitializeComponent();
@@ -133,18 +146,62 @@ namespace AldaVio
             rgDatabaseEntryMode.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Multi Entry"));
             rgDatabaseEntryMode.SelectedIndexChanged += new EventHandler(radioGroupEntryMode_SelectedIndexChanged);
 
+            // Option pages, fan-out and the entry-mode pages (pieces .7 and .9).
+            barButtonItemAdvanced = new BarButtonItem { Caption = "Advanced", Name = "barButtonItemAdvanced" };
+            barButtonItemAdvanced.ItemClick += new ItemClickEventHandler(barButtonItemOptionPage_ItemClick);
+            barButtonItemGrouping = new BarButtonItem { Caption = "Grouping", Name = "barButtonItemGrouping" };
+            barCheckItemShowCableLines = new BarCheckItem { Caption = "Show Cable Lines", Name = "barCheckItemShowCableLines" };
+            barCheckItemShowCableLines.ItemClick += new ItemClickEventHandler(barCheckItemShowCableLines_ItemClick);
+            slowWriteDatabaseToolStripMenuItem = new BarButtonItem { Caption = "Slow Write Database", Name = "slowWriteDatabaseToolStripMenuItem", ButtonStyle = BarButtonStyle.Check };
+            barCheckItem1.ItemClick += new ItemClickEventHandler(barButtonItemWriteCablesLinesDrawing_ItemClick);
+            panelCableOptions = new PanelControl { Dock = DockStyle.Top, Height = 4 };
+            panelLabelOptions = new PanelControl { Dock = DockStyle.Top, Height = 4 };
+            panelLineOptions = new PanelControl { Dock = DockStyle.Top, Height = 4 };
+            panelLayerOptions = new PanelControl { Dock = DockStyle.Top, Height = 4 };
+            panelAdvancedOptions = new PanelControl { Dock = DockStyle.Top, Height = 60, Visible = false };
+            checkEditSingleConnections = new CheckEdit { Text = "Single Connections" };
+            checkEditSingleConnections.CheckedChanged += new EventHandler(checkEditSingleConnections_CheckedChanged);
+            checkEditOneToOneOnly = new CheckEdit { Text = "One To One Only" };
+            checkEditOneToOneOnly.CheckedChanged += new EventHandler(checkEditOneToOneOnly_CheckedChanged);
+            panelControlFanOut = new PanelControl { Dock = DockStyle.Top, Height = 30 };
+            spinEditFanOut = new SpinEdit { Dock = DockStyle.Fill };
+            spinEditFanOut.Properties.Spin += new DevExpress.XtraEditors.Controls.SpinEventHandler(spinEdit_Spin);
+            panelControlFanOut.Controls.Add(spinEditFanOut);
+            layoutControlGroupOptions = new LayoutControlGroup { Text = "Options" };
+            layoutControl9.Root.AddItem(layoutControlGroupOptions);
+            layoutControlGroupOptions.AddItem("", checkEditSingleConnections);
+            layoutControlGroupOptions.AddItem("", checkEditOneToOneOnly);
+            entryModeTabControl = new DevExpress.XtraTab.XtraTabControl { Dock = DockStyle.Bottom, Height = 120 };
+            entryModeTabControl.TabPages.Add("Single Entry");
+            entryModeTabControl.TabPages.Add("Multi Entry");
+            gridControlCables = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
+            gridControlCables.Click += new EventHandler(gridControlCables_Click);
+            vGridControlCableDetails = new DevExpress.XtraVerticalGrid.VGridControl { Dock = DockStyle.Fill };
+            entryModeTabControl.TabPages[0].Controls.Add(gridControlCables);
+            entryModeTabControl.TabPages[1].Controls.Add(vGridControlCableDetails);
+            draw = new VectorDrawBaseControl { Visible = false };
+            btnSave = new SimpleButton { Text = "Save", Dock = DockStyle.Bottom };
+            btnCancel = new SimpleButton { Text = "Cancel", Dock = DockStyle.Bottom };
+
             barManager1.Form = this;
             barManager1.DockControls.AddRange(new BarDockControl[] { barDockControlTop, barDockControlBottom, barDockControlLeft, barDockControlRight });
-            barManager1.Items.AddRange(new BarItem[] { btnOneToOne, btnOneToMany, btnManyToOne, btnTerminalToOne, btnOneToTerminal, btnManyToMany, barButtonItem1, barCheckItem1 });
+            barManager1.Items.AddRange(new BarItem[] { btnOneToOne, btnOneToMany, btnManyToOne, btnTerminalToOne, btnOneToTerminal, btnManyToMany, barButtonItem1, barCheckItem1,
+                barButtonItemAdvanced, barButtonItemGrouping, barCheckItemShowCableLines, slowWriteDatabaseToolStripMenuItem });
             barManager1.ItemClick += new ItemClickEventHandler(barManager_ItemClick);
             bar1.BarName = "Cables";
             bar1.DockStyle = BarDockStyle.Top;
-            bar1.AddItems(new BarItem[] { btnOneToOne, btnOneToMany, btnManyToOne, btnTerminalToOne, btnOneToTerminal, btnManyToMany, barButtonItem1, barCheckItem1 });
+            bar1.AddItems(new BarItem[] { btnOneToOne, btnOneToMany, btnManyToOne, btnTerminalToOne, btnOneToTerminal, btnManyToMany, barButtonItem1, barCheckItem1,
+                barButtonItemAdvanced, barButtonItemGrouping, barCheckItemShowCableLines, slowWriteDatabaseToolStripMenuItem });
             barManager1.Bars.Add(bar1);
 
             Panel options = new Panel { Dock = DockStyle.Fill };
             options.Controls.AddRange(new Control[] { layoutControl1, layoutControl2, layoutControl3, layoutControl5, layoutControl7, layoutControl9 });
+            options.Controls.AddRange(new Control[] { panelAdvancedOptions, panelLayerOptions, panelLineOptions, panelLabelOptions, panelCableOptions, panelControlFanOut });
             Controls.Add(options);
+            Controls.Add(entryModeTabControl);
+            Controls.Add(btnSave);
+            Controls.Add(btnCancel);
+            Controls.Add(draw);
             Controls.Add(rgDatabaseEntryMode);
             Controls.Add(propWindow);
             Controls.Add(previews);

@@ -144,6 +144,21 @@ namespace AldaVio
             vdBaseObjectExpandableObjectConverter.IsPropertiesReadOnly = false;
         }
 
+        /// <summary>
+        /// The object becomes the combo's only entry; the grid is then filled as for a choice made
+        /// in the combo.
+        /// </summary>
+        private void SetSelectedObject(object value)
+        {
+            updatingSelection = true;
+            ItemSel.Properties.Items.Clear();
+            if (value != null)
+                ItemSel.Properties.Items.Add(value);
+            ItemSel.SelectedItem = value;
+            updatingSelection = false;
+            OnSelChange(this, EventArgs.Empty);
+        }
+
         private bool CanChangeSelection(object newObject)
         {
             // During internal updates the selection listener is not consulted.
