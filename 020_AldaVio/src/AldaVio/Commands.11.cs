@@ -45,7 +45,7 @@
                         vdDocument openDoc = ((frmDraw)f).vdScrollableControl1.BaseControl.ActiveDocument;
                         // Only the document name is lowercased, so the match relies on the caller
                         // passing fname already in lower case.
-                        if (openDoc.Name.ToLower() == fname)   //Drawing is already opened!
+                        if (openDoc.FileName.ToLower() == fname)   //Drawing is already opened!
                         {
                             f.Focus();
                             ws.ActiveDrawing = ((frmDraw)f).vdScrollableControl1.BaseControl.ActiveDocument;

@@ -1,4 +1,5 @@
 using System;
+using AldaVio.Properties;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;

@@ -44,7 +44,7 @@ namespace AldaVio
             // Cloning against the preview document ties the copy to that document rather than to
             // the source one. Assigning the source object directly would leave both controls
             // sharing one layout.
-            equipmentLibraryPreviewScrollableControl.ActiveDocument.MainLayOut = (vdLayout)vectorDrawBaseControl1.ActiveDocument.MainLayOut.Clone(equipmentLibraryPreviewScrollableControl.ActiveDocument);
+            equipmentLibraryPreviewScrollableControl.ActiveDocument.Model = (vdLayout)vectorDrawBaseControl1.ActiveDocument.Model.Clone(equipmentLibraryPreviewScrollableControl.ActiveDocument);
 
             // The preview is cleared before copying, so closing the form more than once never
             // leaves duplicate entities behind.

@@ -73,7 +73,7 @@ namespace AldaVio
                     // panel, panel alias or connector means that value is derived from the number,
                     // so its editor is locked. Fields not listed in the switch leave their editors
                     // enabled.
-                    foreach (CableNoFormatDetail v_detail in IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0].CableNoFormatDetailCollectionByFKCableFormatMaster)
+                    foreach (CableNoFormatDetail v_detail in cableNoFormats[0].CableNoFormatDetailCollectionByFKCableFormatMaster)
                     {
                         // The match ignores case because the field name is upper-cased before
                         // comparison.
@@ -197,7 +197,7 @@ namespace AldaVio
 
             // Throws if the first format has no complex mask set or the mask is not a valid regex.
             // A Regex always includes group "0" in its group names.
-            re = new Regex(this.IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0].FormatMaskComplex);
+            re = new Regex(this.cableNoFormats[0].FormatMaskComplex);
             found = false;
 
             ss_Groups = re.GetGroupNames();

@@ -316,7 +316,7 @@ namespace AldaVio
                             TxtToGroup.Invalidate();
                             // Location extended data with blank fields marks the placeholder and
                             // records the current user.
-                            XDataFunctions.SetWCXD(TxtToGroup, AldaVio.FormsAndFunctions.PWC_ALDAVIO_XDATA_LOCATION, "", "", "", "", "", "", "", vdBranch.CurrentUser);
+                            XDataFunctions.SetWCXD(TxtToGroup, AldaVio.FormsAndFunctions.PWC_ALDAVIO_XDATA_LOCATION, "", "", "", "", "", "", "", vdBranch.Identity.MyUser);
                             TxtToGroup.ToolTip = xlate.TR("Click Build Wire Labels to update");
                             // Each placeholder also adds an entry to the returned problem list,
                             // and no separator is added between entries.

@@ -37,7 +37,7 @@ namespace AldaVio
                 VD.Selections.Add("WCSelection");
                 sel = VD.Selections.FindName("WCSelection");
             }
-            sel.Select(fo);
+            sel.FilterSelect(fo);
 
             cables = this.GetCablesFromDrawing(VD);
             if (cables == null)
@@ -109,10 +109,10 @@ namespace AldaVio
                 // last vertex, using the recovered number.
                 dcf.BuildVectorEntity(VD, pline, info, c.CableNo, 0, pline.VertexList.Count - 1);
 
-                if (!info.HasAuxText) continue;
+                if (!info.DisplayAuxText) continue;
 
                 auxText = null;
-                textToUse = info.AuxText;
+                textToUse = info.AuxTextVar;
 
                 // Aux text kinds not listed here leave auxText null.
                 switch (textToUse)
@@ -206,7 +206,7 @@ namespace AldaVio
 
             foreach (vdFigure text in texts)
             {
-                found.AddItem(text, false, vdSelection.AddItemCheck.Nochek);
+                found.AddItem(text, false, vdSelection.AddItemCheck.Nochecking);
             }
 
             texts = VD.Selections.FindName("WCSel");
@@ -225,7 +225,7 @@ namespace AldaVio
                 {
                     // A text near both ends may already have been collected from the first end, so
                     // failures while adding it again are ignored.
-                    found.AddItem(text, false, vdSelection.AddItemCheck.Nochek);
+                    found.AddItem(text, false, vdSelection.AddItemCheck.Nochecking);
                 }
                 catch
                 {

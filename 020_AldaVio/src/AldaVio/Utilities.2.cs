@@ -29,7 +29,7 @@ namespace AldaVio
             int Ctr = default(int);
 
             existingSystems.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
-            select = RetreiveFilteredSelectSetFromAllLayers(new string[] { "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(37828)" }, VD, false, false, null);
+            select = RetreiveFilteredSelectSetFromAllLayers(new string[] { StringProtection.StringTable.Get(37828) }, VD, false, false, null);
 
             for (Ctr = 0; Ctr <= select.Count - 1; Ctr++)
             {
@@ -50,10 +50,10 @@ namespace AldaVio
                 if (string.IsNullOrEmpty(DBRecord.Sysname))
                 {
                     DBRecord.DBRef = string.Empty;
-                    DBRecord.Sysname = "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38202)";
-                    DBRecord.Description = "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38220)";
+                    DBRecord.Sysname = StringProtection.StringTable.Get(38202);
+                    DBRecord.Description = StringProtection.StringTable.Get(38220);
                 }
-                else if (DBRecord.Sysname.ToUpper() != "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(37848)")
+                else if (DBRecord.Sysname.ToUpper() != StringProtection.StringTable.Get(37848))
                 {
                     // The same collection is reused for every block, so the previous query must be
                     // reset before a new filter is added.
@@ -68,7 +68,7 @@ namespace AldaVio
                         if (existingSystems.Count > 1)
                         {
                             DBRecord.DBRef = string.Empty;
-                            DBRecord.Description = string.Format("EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(37960)", DBRecord.Sysname);
+                            DBRecord.Description = string.Format(StringProtection.StringTable.Get(37960), DBRecord.Sysname);
                         }
                         else
                         {
@@ -85,13 +85,13 @@ namespace AldaVio
                         if (available.Value)
                         {
                             DBRecord.DBRef = string.Empty;
-                            DBRecord.Description = "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38056)" + DBRecord.Sysname;
+                            DBRecord.Description = StringProtection.StringTable.Get(38056) + DBRecord.Sysname;
                         }
                     }
                     else
                     {
                         DBRecord.DBRef = string.Empty;
-                        DBRecord.Description = "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(37866)" + DBRecord.Sysname;
+                        DBRecord.Description = StringProtection.StringTable.Get(37866) + DBRecord.Sysname;
                     }
                 }
 
@@ -126,7 +126,7 @@ namespace AldaVio
             bool result = false;
             Guid? sysGuid=default(Guid? );
 
-            dbrefInfo = (string)SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38274)", "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38312)", vdBranch);
+            dbrefInfo = (string)SettingsUtilities.GetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(38274), StringProtection.StringTable.Get(38312), vdBranch);
 
             handle = new vdHandle(SystemToUpdate.Handle);
             if (handle != null)
@@ -134,38 +134,38 @@ namespace AldaVio
 
             if (insert != null)
             {
-                SafeSetAttributeValue(insert, "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38318)", SystemToUpdate.Sysname);
+                SafeSetAttributeValue(insert, StringProtection.StringTable.Get(38318), SystemToUpdate.Sysname);
                 // Optional fields are written only when non-empty, so an empty value keeps the
                 // attribute's existing text.
                 if (!string.IsNullOrEmpty(SystemToUpdate.idPrefix))
-                    SafeSetAttributeValue(insert, "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38336)", SystemToUpdate.idPrefix);
+                    SafeSetAttributeValue(insert, StringProtection.StringTable.Get(38336), SystemToUpdate.idPrefix);
                 if (!string.IsNullOrEmpty(SystemToUpdate.EquipmentName))
-                    SafeSetAttributeValue(insert, "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38364)", SystemToUpdate.EquipmentName);
+                    SafeSetAttributeValue(insert, StringProtection.StringTable.Get(38364), SystemToUpdate.EquipmentName);
                 // With an elevation, the attribute holds location, the project separator setting
                 // and elevation joined together.
                 if (!string.IsNullOrEmpty(SystemToUpdate.Elevation))
-                    SafeSetAttributeValue(insert, "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38394)", SystemToUpdate.Location + dbrefInfo + SystemToUpdate.Elevation);
+                    SafeSetAttributeValue(insert, StringProtection.StringTable.Get(38394), SystemToUpdate.Location + dbrefInfo + SystemToUpdate.Elevation);
                 else
-                    SafeSetAttributeValue(insert, "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38414)", SystemToUpdate.Location);
-                SafeSetAttributeValue(insert, "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38434)", SystemToUpdate.Description);
+                    SafeSetAttributeValue(insert, StringProtection.StringTable.Get(38414), SystemToUpdate.Location);
+                SafeSetAttributeValue(insert, StringProtection.StringTable.Get(38434), SystemToUpdate.Description);
                 // An empty DBRef leaves the stored reference on the block untouched.
                 if (SystemToUpdate.DBRef != "")
-                    SafeSetAttributeValue(insert, "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38448)", SystemToUpdate.DBRef);
+                    SafeSetAttributeValue(insert, StringProtection.StringTable.Get(38448), SystemToUpdate.DBRef);
                 if (!string.IsNullOrEmpty(SystemToUpdate.User1))
-                    SafeSetAttributeValue(insert, "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38488)", SystemToUpdate.User1);
+                    SafeSetAttributeValue(insert, StringProtection.StringTable.Get(38488), SystemToUpdate.User1);
                 if (!string.IsNullOrEmpty(SystemToUpdate.User2))
-                    SafeSetAttributeValue(insert, "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38502)", SystemToUpdate.User2);
+                    SafeSetAttributeValue(insert, StringProtection.StringTable.Get(38502), SystemToUpdate.User2);
                 if (!string.IsNullOrEmpty(SystemToUpdate.User3))
-                    SafeSetAttributeValue(insert, "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38516)", SystemToUpdate.User3);
+                    SafeSetAttributeValue(insert, StringProtection.StringTable.Get(38516), SystemToUpdate.User3);
                 if (!string.IsNullOrEmpty(SystemToUpdate.User4))
-                    SafeSetAttributeValue(insert, "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38530)", SystemToUpdate.User4);
+                    SafeSetAttributeValue(insert, StringProtection.StringTable.Get(38530), SystemToUpdate.User4);
                 if (!string.IsNullOrEmpty(SystemToUpdate.IPAddress))
-                    SafeSetAttributeValue(insert, "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38544)", SystemToUpdate.IPAddress);
+                    SafeSetAttributeValue(insert, StringProtection.StringTable.Get(38544), SystemToUpdate.IPAddress);
                 if (!string.IsNullOrEmpty(SystemToUpdate.MACAddress))
-                    SafeSetAttributeValue(insert, "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38566)", SystemToUpdate.MACAddress);
+                    SafeSetAttributeValue(insert, StringProtection.StringTable.Get(38566), SystemToUpdate.MACAddress);
 
                 result = true;
-                insert.ToolTip = SystemToUpdate.EquipmentName + "EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38590)" + SystemToUpdate.Sysname;
+                insert.ToolTip = SystemToUpdate.EquipmentName + StringProtection.StringTable.Get(38590) + SystemToUpdate.Sysname;
                 sysGuid = SystemToUpdate.SysNameGUID;
                 // The label holds the system GUID as text; a null GUID gives an empty string.
                 insert.Label = sysGuid.ToString();
@@ -173,7 +173,7 @@ namespace AldaVio
 
             insert = null;
             if (WCGenericEvent != null)
-                WCGenericEvent(this, new AldaVio.Delegates.WCGenericEventArgs("EFOJDFONHKBOPBDFNMKPKHDANHDGACCKHJHG(38598)", ""));
+                WCGenericEvent(this, new AldaVio.Delegates.WCGenericEventArgs(StringProtection.StringTable.Get(38598), ""));
             // Cleared on every exit, including when no insert was found.
             bCancelCurrentOperation = false;
             return result;

@@ -251,7 +251,7 @@ namespace AldaVio
             {
                 filter.Visibility = -1;
             }
-            vdSelections1.Add(filter);
+            vdSelections1.FilterSelect(filter);
 
             // The loop walks backwards so that RemoveAt does not shift entries that have not been
             // checked yet, which also removes consecutive deleted entries correctly.

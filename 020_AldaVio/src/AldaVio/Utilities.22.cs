@@ -96,7 +96,7 @@ namespace AldaVio
                 endInBox = bo.PointInBox(end_pt);
                 if (startInBox && endInBox)
                 {
-                    vdSel.AddItem(pline, false, vdSelection.AddItemCheck.NoCheck);
+                    vdSel.AddItem(pline, false, vdSelection.AddItemCheck.Nochecking);
                     newSelection.RemoveItem(pline);
                 }
             }

@@ -82,7 +82,7 @@ namespace AldaVio {
                         newUnassigned.CableType = currCable.CableType;
                         // Takes the first loaded project, so at least one project must be loaded
                         // or this throws.
-                        newUnassigned.ProjectID = vdBranch.DataAccess.ProjectCollection[0].ProjectGUID;
+                        newUnassigned.ProjectID = vdBranch.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
                         newUnassigned.Handle = currCable.Handle;
                         newUnassigned.FKDrawing = currDrawing.DrawingGUID;
                         newUnassigned.DestSys = currCable.DestSys;

@@ -83,9 +83,9 @@ namespace AldaVio
         /// </summary>
         internal static double ParseDouble(object b, global::System.Globalization.NumberStyles c, object e) { return double.Parse((string)b, c, (global::System.IFormatProvider)e); }
         /// <summary>
-        /// Visible is a short on the filter object, not a bool, so callers pass a numeric flag.
+        /// Visibility is a number on the filter object, not a bool, so callers pass a numeric flag.
         /// </summary>
-        internal static void SetFilterVisible(object b, short c) => ((global::VectorDraw.Professional.vdObjects.vdFilterObject)b).Visible = c;
+        internal static void SetFilterVisible(object b, short c) => ((global::VectorDraw.Professional.vdObjects.vdFilterObject)b).Visibility = c;
         /// <summary>
         /// Index-based removal; an index outside the selection's range throws, and removing shifts
         /// later items down, so loops removing several items should run from the end.

@@ -115,7 +115,7 @@ namespace AldaVio
 
                 RatsNestLine.VertexList = VerXTemp;
 
-                XDataFunctions.SetWCXD(RatsNestLine, LanguageStrRepo.Strings.CableInfoXD, crItem.CableGUID.ToString(), "", "", "", "", "", "", vdBranch.ActiveProjectName);
+                XDataFunctions.SetWCXD(RatsNestLine, LanguageStrRepo.Strings.CableInfoXD, crItem.CableGUID.ToString(), "", "", "", "", "", "", vdBranch.CurrentProjectLocation.ProjectName);
                 RatsNestLine.ToolTip = String.Format(LanguageStrRepo.Strings.RatsNestDetails,
                                         crItem.CableNo,
                                         crItem.SRCSys,
@@ -146,7 +146,7 @@ namespace AldaVio
                     // bottom-aligned.
                     TagInfo.InsertionPoint = VerXTemp[0];
                     TagInfo.Height = 0.25;
-                    XDataFunctions.SetWCXD(TagInfo, LanguageStrRepo.Strings.CableNoXD, "", "", "", "", RatsNestLine.Handle.ToStringValue(), "", "", vdBranch.ActiveProjectName);
+                    XDataFunctions.SetWCXD(TagInfo, LanguageStrRepo.Strings.CableNoXD, "", "", "", "", RatsNestLine.Handle.ToStringValue(), "", "", vdBranch.CurrentProjectLocation.ProjectName);
 
                     TagInfo.TextString = crItem.CableNo;
                     TagInfo.HorJustify = VdConstHorJust.VdTextHorLeft;

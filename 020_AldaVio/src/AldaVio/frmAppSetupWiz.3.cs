@@ -176,7 +176,7 @@ namespace AldaVio
             // permissions loaded next belong to the group just assigned.
             this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermsCollection.QueryReset();
             this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermsCollection.Query.Where(
-                this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermsCollection.Query.Group==this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Identity.MyGroup);
+                this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermsCollection.Query.GroupName==this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Identity.MyGroup);
             this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermsCollection.Query.Load();
             XtraMessageBox.Show("");
         }

@@ -37,6 +37,158 @@ namespace AldaVio
             SetIdentityUser(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Identity, GetUserName(user));
         }
 
+        private global::System.ComponentModel.IContainer components;
+        private Workspace JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD;
+        private global::System.Data.DataTable FBHFFGPDEDPHAIOBECOJDPJBHKDNNOLFHKFB;
+        private global::DevExpress.XtraWizard.WizardControl wizardControl1;
+        private global::DevExpress.XtraWizard.WelcomeWizardPage welcomeWizardPage1;
+        private global::DevExpress.XtraWizard.WizardPage wizardPageDatabase;
+        private global::DevExpress.XtraWizard.WizardPage wizardPageSettings;
+        private global::DevExpress.XtraWizard.CompletionWizardPage completionWizardPage1;
+        private global::DevExpress.XtraEditors.CheckEdit NLGKCNIBLPJKOFNBFDMBPFGGCIHLDKDEBFKC;
+        private global::DevExpress.XtraEditors.CheckEdit KDKCILMCENJMKONPHGGLPIIIFGAPPDLJGJDH;
+        private global::DevExpress.XtraEditors.CheckEdit HABPKHFJOKHGBAFHHAGDKEMCLGFDCIDMMOCA;
+        private global::DevExpress.XtraEditors.CheckEdit OHIBKIFCGABDNBGMGBLKKJLAHKKILLEBDPBO;
+        private global::DevExpress.XtraEditors.TextEdit OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG;
+        private global::DevExpress.XtraEditors.TextEdit ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK;
+        private global::DevExpress.XtraEditors.TextEdit JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH;
+        private global::DevExpress.XtraEditors.CheckEdit EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA;
+        private global::DevExpress.XtraEditors.CheckEdit AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB;
+        private global::DevExpress.XtraEditors.ComboBoxEdit HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK;
+        private global::DevExpress.XtraEditors.SimpleButton LAAKMBKIJHHLFIFKHGOGBDLKKMJNJCGBCICN;
+        private global::DevExpress.XtraEditors.SimpleButton btnTestConnection;
+        private global::DevExpress.XtraEditors.CheckEdit HBHIEAMOCKJMEPDMAHJKAADBCNBOLHHHPEFE;
+        private global::DevExpress.XtraEditors.CheckEdit HBCDLKFOECCMDPLPKMAMGGOHBPBIHGFONHED;
+        private global::DevExpress.XtraEditors.CheckEdit NNBBIECIJFFIPEPEHNHBEIBHAMLOKEAHNOHN;
+        private global::DevExpress.XtraEditors.ButtonEdit KOKIPFDCADIHOBMNOEFHNFNAFFBNPGMGKGGP;
+        private global::DevExpress.XtraGrid.GridControl MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC;
+        private global::DevExpress.XtraGrid.Views.Grid.GridView JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC;
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB;
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox OOFOKHKNNEMOIBLNPPGPPLANLBKDDAFABFAM;
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB;
+        private global::System.Windows.Forms.FolderBrowserDialog FOJEEBNJKPPJLCPJFNJPKPEHBJDPDFMDAJML;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Four pages: welcome, database connection, number format/fonts/units grid, finish. Finish
+        /// writes the choices through MLGMPOCEGCHJKDGNNBMJCKIAIBONGCDMDLOO.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new global::System.ComponentModel.Container();
+            this.wizardControl1 = new global::DevExpress.XtraWizard.WizardControl();
+            this.welcomeWizardPage1 = new global::DevExpress.XtraWizard.WelcomeWizardPage();
+            this.wizardPageDatabase = new global::DevExpress.XtraWizard.WizardPage();
+            this.wizardPageSettings = new global::DevExpress.XtraWizard.WizardPage();
+            this.completionWizardPage1 = new global::DevExpress.XtraWizard.CompletionWizardPage();
+            this.NLGKCNIBLPJKOFNBFDMBPFGGCIHLDKDEBFKC = new global::DevExpress.XtraEditors.CheckEdit();
+            this.KDKCILMCENJMKONPHGGLPIIIFGAPPDLJGJDH = new global::DevExpress.XtraEditors.CheckEdit();
+            this.HABPKHFJOKHGBAFHHAGDKEMCLGFDCIDMMOCA = new global::DevExpress.XtraEditors.CheckEdit();
+            this.OHIBKIFCGABDNBGMGBLKKJLAHKKILLEBDPBO = new global::DevExpress.XtraEditors.CheckEdit();
+            this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG = new global::DevExpress.XtraEditors.TextEdit();
+            this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK = new global::DevExpress.XtraEditors.TextEdit();
+            this.JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH = new global::DevExpress.XtraEditors.TextEdit();
+            this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA = new global::DevExpress.XtraEditors.CheckEdit();
+            this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB = new global::DevExpress.XtraEditors.CheckEdit();
+            this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK = new global::DevExpress.XtraEditors.ComboBoxEdit();
+            this.LAAKMBKIJHHLFIFKHGOGBDLKKMJNJCGBCICN = new global::DevExpress.XtraEditors.SimpleButton();
+            this.btnTestConnection = new global::DevExpress.XtraEditors.SimpleButton();
+            this.HBHIEAMOCKJMEPDMAHJKAADBCNBOLHHHPEFE = new global::DevExpress.XtraEditors.CheckEdit();
+            this.HBCDLKFOECCMDPLPKMAMGGOHBPBIHGFONHED = new global::DevExpress.XtraEditors.CheckEdit();
+            this.NNBBIECIJFFIPEPEHNHBEIBHAMLOKEAHNOHN = new global::DevExpress.XtraEditors.CheckEdit();
+            this.KOKIPFDCADIHOBMNOEFHNFNAFFBNPGMGKGGP = new global::DevExpress.XtraEditors.ButtonEdit();
+            this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC = new global::DevExpress.XtraGrid.GridControl();
+            this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC = new global::DevExpress.XtraGrid.Views.Grid.GridView();
+            this.JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB = new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            this.OOFOKHKNNEMOIBLNPPGPPLANLBKDDAFABFAM = new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            this.IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB = new global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.FOJEEBNJKPPJLCPJFNJPKPEHBJDPDFMDAJML = new global::System.Windows.Forms.FolderBrowserDialog();
+            this.SuspendLayout();
+            // welcome page
+            this.NLGKCNIBLPJKOFNBFDMBPFGGCIHLDKDEBFKC.Properties.Caption = "Show this wizard at start-up";
+            this.welcomeWizardPage1.Text = "Application Setup";
+            this.welcomeWizardPage1.Controls.Add(this.NLGKCNIBLPJKOFNBFDMBPFGGCIHLDKDEBFKC);
+            // database page: connection mode (one radio group), server, catalog, login
+            SetupRadio(this.KDKCILMCENJMKONPHGGLPIIIFGAPPDLJGJDH, "Client connection", 0);
+            SetupRadio(this.HABPKHFJOKHGBAFHHAGDKEMCLGFDCIDMMOCA, "Local runtime path", 0);
+            SetupRadio(this.OHIBKIFCGABDNBGMGBLKKJLAHKKILLEBDPBO, "Environment runtime path", 0);
+            this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Name = "Server";
+            this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Name = "Catalog";
+            this.JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH.Name = "Credentials";
+            this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Properties.Caption = "Use formatting standard";
+            this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Properties.Caption = "Use permissions";
+            this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.CheckedChanged += new global::System.EventHandler(this.PermissionsCheck_CheckedChanged);
+            this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.Properties.Items.AddRange(new object[] { "Local", "SQL Server" });
+            this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.SelectedIndexChanged += new global::System.EventHandler(this.UpdateLoginButton);
+            this.LAAKMBKIJHHLFIFKHGOGBDLKKMJNJCGBCICN.Text = "Login";
+            this.LAAKMBKIJHHLFIFKHGOGBDLKKMJNJCGBCICN.Enabled = false;
+            this.LAAKMBKIJHHLFIFKHGOGBDLKKMJNJCGBCICN.Click += new global::System.EventHandler(this.btnLogin_Click);
+            this.btnTestConnection.Text = "Test Connection";
+            this.btnTestConnection.Click += new global::System.EventHandler(this.BKNKLMLEMLAELANHNCIKKOIGAOGJIBFNEHIC);
+            this.wizardPageDatabase.Text = "Database";
+            StackControls(this.wizardPageDatabase, this.KDKCILMCENJMKONPHGGLPIIIFGAPPDLJGJDH, this.HABPKHFJOKHGBAFHHAGDKEMCLGFDCIDMMOCA,
+                this.OHIBKIFCGABDNBGMGBLKKJLAHKKILLEBDPBO, this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG, this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK,
+                this.JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH, this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA, this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB,
+                this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK, this.LAAKMBKIJHHLFIFKHGOGBDLKKMJNJCGBCICN, this.btnTestConnection);
+            // settings page: number format (one radio group), font folder, units grid
+            SetupRadio(this.HBHIEAMOCKJMEPDMAHJKAADBCNBOLHHHPEFE, "Dashes", 1);
+            SetupRadio(this.HBCDLKFOECCMDPLPKMAMGGOHBPBIHGFONHED, "User defined", 1);
+            SetupRadio(this.NNBBIECIJFFIPEPEHNHBEIBHAMLOKEAHNOHN, "Dash zero", 1);
+            this.KOKIPFDCADIHOBMNOEFHNFNAFFBNPGMGKGGP.ButtonClick += new global::DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.FontFolderEdit_ButtonClick);
+            this.IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB.ButtonClick += new global::DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.ColorEdit_ButtonClick);
+            this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.MainView = this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC;
+            this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.RepositoryItems.AddRange(new global::DevExpress.XtraEditors.Repository.RepositoryItem[] {
+                this.JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB, this.OOFOKHKNNEMOIBLNPPGPPLANLBKDDAFABFAM, this.IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB });
+            this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GridControl = this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC;
+            this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.Dock = global::System.Windows.Forms.DockStyle.Fill;
+            this.wizardPageSettings.Text = "Settings";
+            this.wizardPageSettings.Controls.Add(this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC);
+            StackControls(this.wizardPageSettings, this.HBHIEAMOCKJMEPDMAHJKAADBCNBOLHHHPEFE, this.HBCDLKFOECCMDPLPKMAMGGOHBPBIHGFONHED,
+                this.NNBBIECIJFFIPEPEHNHBEIBHAMLOKEAHNOHN, this.KOKIPFDCADIHOBMNOEFHNFNAFFBNPGMGKGGP);
+            this.completionWizardPage1.Text = "Finish";
+            // wizard
+            this.wizardControl1.Dock = global::System.Windows.Forms.DockStyle.Fill;
+            this.wizardControl1.Controls.Add(this.welcomeWizardPage1);
+            this.wizardControl1.Controls.Add(this.wizardPageDatabase);
+            this.wizardControl1.Controls.Add(this.wizardPageSettings);
+            this.wizardControl1.Controls.Add(this.completionWizardPage1);
+            this.wizardControl1.Pages.AddRange(new global::DevExpress.XtraWizard.BaseWizardPage[] {
+                this.welcomeWizardPage1, this.wizardPageDatabase, this.wizardPageSettings, this.completionWizardPage1 });
+            this.wizardControl1.FinishClick += (s, e) => { this.MLGMPOCEGCHJKDGNNBMJCKIAIBONGCDMDLOO(); this.Close(); };
+            this.wizardControl1.CancelClick += (s, e) => this.Close();
+            // form
+            this.ClientSize = new global::System.Drawing.Size(640, 480);
+            this.Controls.Add(this.wizardControl1);
+            this.Name = "frmAppSetupWiz";
+            this.Text = "Application Setup";
+            this.StartPosition = global::System.Windows.Forms.FormStartPosition.CenterParent;
+            this.FormClosing += new global::System.Windows.Forms.FormClosingEventHandler(this.frmAppSetupWiz_FormClosing);
+            this.ResumeLayout(false);
+        }
+
+        private static void SetupRadio(global::DevExpress.XtraEditors.CheckEdit edit, string caption, int group)
+        {
+            edit.Properties.Caption = caption;
+            edit.Properties.CheckStyle = global::DevExpress.XtraEditors.Controls.CheckStyles.Radio;
+            edit.Properties.RadioGroupIndex = group;
+        }
+
+        // Docked to the top in reverse order, so the controls show in the order given.
+        private static void StackControls(global::System.Windows.Forms.Control page, params global::System.Windows.Forms.Control[] controls)
+        {
+            for (int i = controls.Length - 1; i >= 0; i--)
+            {
+                controls[i].Dock = global::System.Windows.Forms.DockStyle.Top;
+                page.Controls.Add(controls[i]);
+            }
+        }
+
         internal static void DisposeObject(object b) => ((global::System.IDisposable)b).Dispose();
         internal static void BeginInitObject(object b) => ((global::System.ComponentModel.ISupportInitialize)b).BeginInit();
         internal static void SuspendControlLayout(object b) => ((global::System.Windows.Forms.Control)b).SuspendLayout();

@@ -21,16 +21,23 @@ namespace AldaVio
 {
     public partial class frmAppSetupWiz : DevExpress.XtraEditors.XtraForm, IGlobalDrawingSettingsChanged
     {
+        public frmAppSetupWiz(Workspace ws)
+        {
+            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD = ws;
+            InitializeComponent();
+            frmAppSetupWiz_Load();
+        }
+
         private void frmAppSetupWiz_Load()
         {
-            string sPromptToView = GlobalUtilities.GetProjectSetting(SettingsPaths.Application, "ReportSetup", "PromptToView");
+            string sPromptToView = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "ReportSetup", "PromptToView");
             string sSymbolLibrary = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "Libraries", "SymbolLibrary");
             string sPath = ApplicationPaths.GetCommonAldaVioFolderPath(AldaVioVersionNumber.NorviLix) + "\\dot_net";
             string sWindowsEnvironmentPath = Environment.GetEnvironmentVariable(EnvironmentPath.Path()) + @"\x64";
 
             // Convert.ToBoolean throws a FormatException if the stored text is not "True" or
             // "False".
-            EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked = Convert.ToBoolean(GlobalUtilities.GetProjectSetting(SettingsPaths.Application, AppSetting.UseFormattingStandard, true.ToString()));
+            EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked = Convert.ToBoolean(SettingsUtilities.GetProjectSetting(SettingsPaths.Application, AppSetting.UseFormattingStandard, true.ToString()));
 
             //number format
             string numberFormatSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, AppSetting.NumberFormatDisplay, NumberFormatDisplay.DashZero.ToString());
@@ -60,7 +67,7 @@ namespace AldaVio
                 // show the library paths
                 OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text = sSymbolLibrary;
                 ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "Libraries", "CircuitLibrary");
-                JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH.Text = GlobalUtilities.GetProjectSetting(SettingsPaths.Application, "MTO_TEMPLATE", "FILE");
+                JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "MTO_TEMPLATE", "FILE");
             }
             else if (sPath == sWindowsEnvironmentPath)
             {

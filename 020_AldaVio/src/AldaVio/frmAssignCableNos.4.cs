@@ -24,10 +24,10 @@ namespace AldaVio
         {
             // Everything below reads the first item, so an empty collection leaves the list
             // unchanged.
-            if (this.IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB.Count == 0)
+            if (this.cableNoFormats.Count == 0)
                 return;
 
-            string GD = (string)helper.GetLikeString(this.cable, this.IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0]);
+            string GD = (string)helper.GetLikeString(this.cable, this.cableNoFormats[0]);
             // The checkbox switches between listing every cable and only those matching the first
             // item's format mask.
             AvailableShowModes showMode = this.CDHPFLMOGIHIKLLEDFLIBFAKABMAFPMBIOOI.Checked ? AvailableShowModes.ShowAll : AvailableShowModes.ExistingAvailAble;
@@ -43,19 +43,19 @@ namespace AldaVio
                 // With a non-empty format pattern the cables must match both the mask and the
                 // pattern through LIKE; with an empty pattern only the mask is compared.
                 coll.Query.Where(
-                    coll.Query.CableMask == IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0].FormatMaskSimple
+                    coll.Query.CableMask == cableNoFormats[0].FormatMaskSimple
                     , coll.Query.CableNo.Like(GD));
             }
             else
             {
-                coll.Query.Where(coll.Query.CableMask == IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0].FormatMaskSimple);
+                coll.Query.Where(coll.Query.CableMask == cableNoFormats[0].FormatMaskSimple);
             }
 
             // If the load returns false the list is not rebuilt and keeps its previous contents,
             // so the Add calls below append to that old list.
             if (coll.Query.Load())
             {
-                this.FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO = this.helper.GetAvailableList(coll, this.PDHMFGFEEEHOBHKJKDCEEABPOMLHNONMGDJK.Checked, this.IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0].FormatMaskSimple);
+                this.FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO = this.helper.GetAvailableList(coll, this.PDHMFGFEEEHOBHKJKDCEEABPOMLHNONMGDJK.Checked, this.cableNoFormats[0].FormatMaskSimple);
             }
 
             // The proposed new number is appended after the free numbers, so it is listed even

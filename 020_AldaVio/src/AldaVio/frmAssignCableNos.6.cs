@@ -23,15 +23,15 @@ namespace AldaVio
 
             // A new args object is built on every click, so no IsValid result carries over from an
             // earlier attempt.
-            FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND = new Delegates.QueryNextNumberEventArgs(cable);
+            nextNumberArgs = new Delegates.QueryNextNumberEventArgs(cable);
             // These settings are fixed here before the call; the workspace reports its verdict
             // back through IsValid on this same object.
-            FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND.Action = Delegates.QueryNextNumberEventArgs.NextNumberAction.Ignore;
-            FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND.CancelUpdate = true;
+            nextNumberArgs.Action = Delegates.QueryNextNumberEventArgs.NextNumberAction.Ignore;
+            nextNumberArgs.CancelUpdate = true;
 
-            _app.OnValidateCableNumber(FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND);
+            _app.OnValidateCableNumber(nextNumberArgs);
             // The dialog stays open so the user can change the number and try again.
-            if (!FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND.IsValid)
+            if (!nextNumberArgs.IsValid)
             {
                 return;
             }

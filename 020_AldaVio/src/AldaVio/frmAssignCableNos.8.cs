@@ -70,12 +70,12 @@ namespace AldaVio
                 return;
             }
 
-            FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND = 
+            nextNumberArgs = 
                 new AldaVio.Delegates.QueryNextNumberEventArgs(cable);
-            _app.OnQueryNextCableNumber(FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND);
+            _app.OnQueryNextCableNumber(nextNumberArgs);
             // Only a handled request supplies a new number and mask. Otherwise the editor is put
             // back to the last stored number.
-            if (FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND.Handled)
+            if (nextNumberArgs.Handled)
             {
                 if (string.IsNullOrEmpty(cable.CableNo) || string.IsNullOrEmpty(cable.CableMask))
                 {

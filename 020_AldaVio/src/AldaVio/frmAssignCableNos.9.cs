@@ -27,7 +27,7 @@ namespace AldaVio
             // Only the first format master is used, and a number is built at most once. That
             // happens at the first detail whose field is the cable size or cable type; if no
             // detail matches, nothing changes.
-            foreach (CableNoFormatDetail detail in IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0].CableNoFormatDetailCollectionByFKCableFormatMaster)
+            foreach (CableNoFormatDetail detail in cableNoFormats[0].CableNoFormatDetailCollectionByFKCableFormatMaster)
             {
                 // The match ignores case on both sides, so a format field in any letter case
                 // counts.
@@ -49,7 +49,7 @@ namespace AldaVio
                 }
                 // If Load returned false, index 0 of the collection is still read here, so an
                 // empty result reaches this line unchecked.
-                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(cable, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
+                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(cable, cableNoFormats[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
                 // The new number is recorded together with the cable's previous CableNo. CableNo
                 // is overwritten only after this Add, so the record holds the old number next to
                 // the new one.
@@ -81,7 +81,7 @@ namespace AldaVio
             {
                 return;
             }
-            foreach (CableNoFormatDetail detail in IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0].CableNoFormatDetailCollectionByFKCableFormatMaster)
+            foreach (CableNoFormatDetail detail in cableNoFormats[0].CableNoFormatDetailCollectionByFKCableFormatMaster)
             {
                 if (detail.Field.ToUpper() != ProjConstants.CableNoLookUpConstants.CABLETYPE)
                 {
@@ -92,7 +92,7 @@ namespace AldaVio
                 CablePairs cablePair = (CablePairs) cboCablePairs.SelectedItem;
                 // When no pair is selected, CablePair becomes null and no text is used.
                 cable.CablePair = cablePair == null ? null : cablePair.PairName;
-                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(cable, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
+                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(cable, cableNoFormats[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
                 FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, cable.CableNo, cable.DestSys, cable.SRCPin, cable.DestPin, AvailableStatus.UserAdded));
                 cable.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
                 cboCablePairs.Enabled = true;
@@ -169,7 +169,7 @@ namespace AldaVio
                 IsMultiCore = false;
                 cboCablePairs.Enabled = false;
             }
-            foreach (CableNoFormatDetail detail in IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0].CableNoFormatDetailCollectionByFKCableFormatMaster)
+            foreach (CableNoFormatDetail detail in cableNoFormats[0].CableNoFormatDetailCollectionByFKCableFormatMaster)
             {
                 if (detail.Field.ToUpper() != ProjConstants.CableNoLookUpConstants.CABLETYPE)
                 {
@@ -177,7 +177,7 @@ namespace AldaVio
                 }
                 cable.Manufacturer = MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString();
                 cable.CableType = OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue.ToString();
-                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(cable, IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
+                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(cable, cableNoFormats[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
                 FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, cable.CableNo, cable.DestSys, cable.SRCPin, cable.DestPin, AvailableStatus.UserAdded));
                 cable.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
                 cboCablePairs.Enabled = true;

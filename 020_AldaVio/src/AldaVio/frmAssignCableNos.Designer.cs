@@ -42,8 +42,6 @@ namespace AldaVio
         private int JBNBJNHOEBHGMCOEEDADILMNPBBGKCIPPDBG;
         private AldaVio.Enums.AvailableStatus GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA;
         private System.Drawing.Color LFGHGMDNOJPBFIOFDOGCHFFADPJGCMOIDNJJ;
-        private QueryNextNumberEventArgs FJLIMPIMOBHBHBGFIGHGFKEFAKAOGANHKAND;
-        private CableNoFormatMasterCollection IIHIGMNAPEKEHOJAEPCCLCKBDBONDIFMIPGB = new CableNoFormatMasterCollection();
         private CablesCollection EDNACGFANIFCLJHJJLGPDOPJINGKBFKNDKFK = new CablesCollection();
         private AldaVio.GlobalDataAccess.SignalTypesCollection OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH = new AldaVio.GlobalDataAccess.SignalTypesCollection();
         private AldaVio.GlobalDataAccess.CableTypesCollection MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD = new AldaVio.GlobalDataAccess.CableTypesCollection();

@@ -132,8 +132,8 @@ namespace AldaVio
         {
             // Both filter strings are written on every close, including null ones, so a cleared
             // filter overwrites the one saved before.
-            SettingsPaths.Write(SettingsPaths.Project, name: "Filter1", value: m_frmfilterFilterSelectedControl.filterControl1.FilterString);
-            SettingsPaths.Write(SettingsPaths.Project, name: "Filter2", value: frmfilter2.filterControl1.FilterString);
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "Filter1", m_frmfilterFilterSelectedControl.filterControl1.FilterString);
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "Filter2", frmfilter2.filterControl1.FilterString);
         }
     }
 }

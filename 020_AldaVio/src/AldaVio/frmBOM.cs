@@ -151,9 +151,9 @@ namespace AldaVio
 
             this.BOMMasterCollection = new AldaVio.ProjectFile.DAL.BOMMasterCollection();
             // The connection name comes from the active project, so both collections read from
-            // that project's store; GetActiveProject is called once per collection, so both rely
+            // that project's store; CurrentProjectConnection is read once per collection, so both rely
             // on the same active project at load time.
-            this.BOMMasterCollection.es.Connection.Name = this.m_WorkspaceDAL.GetActiveProject().Name;
+            this.BOMMasterCollection.es.Connection.Name = this.m_WorkspaceDAL.CurrentProjectConnection.Name;
             this.BOMMasterCollection.LoadAll();
             this.bindingSource1.DataSource = this.BOMMasterCollection;
             // Showing and closing the popup at once makes the lookup editor build its popup grid
@@ -162,7 +162,7 @@ namespace AldaVio
             this.gridLookUpEditRev.ClosePopup();
 
             this.BOMDetailCollection = new AldaVio.ProjectFile.DAL.BOMDetailCollection();
-            this.BOMDetailCollection.es.Connection.Name = this.m_WorkspaceDAL.GetActiveProject().Name;
+            this.BOMDetailCollection.es.Connection.Name = this.m_WorkspaceDAL.CurrentProjectConnection.Name;
             this.BOMDetailCollection.LoadAll();
             // The detail collection is handed to the base form as its edited collection, so the
             // base class operates on the detail records, not on the master.

@@ -9,6 +9,7 @@ using AldaVio.Translation;
 using AldaVio.GridFormBase;
 using EntitySpaces.Interfaces;
 using AldaVio.GlobalDataAccess;
+using static KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.FLPPAAHEGEBLPHOOADLODEFJONIJGEIGCLGM;
 
 namespace AldaVio
 {
@@ -35,7 +36,7 @@ namespace AldaVio
         {
             // The add check uses the "frmProject" permission entry, so a user's right to add cable
             // types is whatever that entry grants.
-            if (Global.AllowAdd(app.DataAccess.PermsCollection, app, "frmProject") == false)
+            if (JDFJJPMEEBPBCDPAGELPBMDHIJBIIEDGAKKO(app.DataAccess.PermsCollection, app, "frmProject") == false)
             {
                 XtraMessageBox.Show(xlate.TR("You do not have permission to add cable types."));
                 return;

@@ -18,6 +18,7 @@ using AldaVio.GlobalDataAccess;
 using AldaVio.GridFormBase;
 using AldaVio.Translation;
 using AldaVio.Delegates;
+using static KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.FLPPAAHEGEBLPHOOADLODEFJONIJGEIGCLGM;
 
 namespace AldaVio
 {
@@ -125,7 +126,7 @@ namespace AldaVio
 
         private void btnMenuAddNew_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (!PermissionChecker.HasPermission(WorkSpace.DataAccess.PermsCollection, WorkSpace, "ColorCodes"))
+            if (!JDFJJPMEEBPBCDPAGELPBMDHIJBIIEDGAKKO(WorkSpace.DataAccess.PermsCollection, WorkSpace, "ColorCodes"))
             {
                 XtraMessageBox.Show(xlate.TR("You do not have permission to add color codes."));
                 return;

@@ -13,10 +13,10 @@ namespace AldaVio
         private void AddLogText(string newText, bool lastLineImportant)
         {
             // Replaces the whole text rather than appending to it.
-            KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Text = newText + LangResources._278534;
+            lblProgressStatus.Text = newText + LangResources._278534;
             // Repaints at once so the new text shows while the conversion keeps the UI thread
             // busy.
-            KFJDGOLPHOJIDOHJCLKFMELHDDEADBKPEEFJ.Refresh();
+            lblProgressStatus.Refresh();
         }
         
         #endregion
@@ -28,8 +28,8 @@ namespace AldaVio
         {
             // Disabled before processing starts so that the conversion runs only once, even if it
             // takes longer than the timer interval.
-            this.JBMCEGKKCLKJEJPCJNNMJBLBFBCJJJFEPIDN.Enabled = false;
-            ProcessPreviousProjects();
+            this.wcConversionTimer.Enabled = false;
+            ConvertProject();
         }
         #endregion
         #endregion

@@ -19,7 +19,7 @@ namespace AldaVio
         {
             // Finish is turned back on only after the try/catch finishes, so any early return
             // below leaves it disabled.
-            convertProjectWizard.Pages[2].AllowFinish = false;
+            wizardControl1.Pages[2].AllowFinish = false;
             // The guard is disposed in the finally block, so the cursor is restored on every exit
             // path, including early returns and exceptions.
             HourGlass CursorGuard = new HourGlass();
@@ -117,7 +117,7 @@ namespace AldaVio
                         // entry.
                         if (resSql != null)
                         {
-                            LogMessage(resSql.ToString());
+                            wcLog(resSql.ToString());
                         }
                         else
                         {
@@ -151,7 +151,7 @@ namespace AldaVio
                         // copy, the step stops.
                         if (!File.Exists(databaseFile))
                         {
-                            LogMessage("Cannot import old project ");
+                            wcLog("Cannot import old project ");
                             return;
                         }
 
@@ -170,7 +170,7 @@ namespace AldaVio
                         esConfigSettings.ConnectionInfo.Connections.Remove("ESADOConnection");
                         if (resVDB != null)
                         {
-                            LogMessage(resVDB.ToString());
+                            wcLog(resVDB.ToString());
                         }
                         else
                         {
@@ -184,7 +184,7 @@ namespace AldaVio
                     this.hostWs.CurrentProjectLocation = projectLocFile;
 
                     // Fill ProjectInfo
-                    this.hostWs.DataAccess.ProjectInfoCollection.Fill();
+                    this.hostWs.DataAccess.ProjectInfoCollection.LoadAll();
                     // When creating a new project, a row is appended. Index 0 is that new row only
                     // if Fill loaded nothing; otherwise it is the first existing row.
                     if (CreateNewbtn.Checked)
@@ -196,7 +196,7 @@ namespace AldaVio
                     this.hostWs.DataAccess.ProjectInfoCollection.Save();
                     // Reloading picks up the stored ProejctInfoGUID, which is then used as
                     // ProjectID for the account and revision rows.
-                    this.hostWs.DataAccess.ProjectInfoCollection.Fill();
+                    this.hostWs.DataAccess.ProjectInfoCollection.LoadAll();
                     // Index 0 refers to the added row only when the collection held no rows
                     // beforehand.
                     this.hostWs.DataAccess.AccountInfoCollection.AddNew();
@@ -210,14 +210,14 @@ namespace AldaVio
                     this.hostWs.DataAccess.ProjectRevisionsCollections[0].ProjectID =
                         this.hostWs.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
                     this.hostWs.DataAccess.ProjectRevisionsCollections[0].RevisionName = "Initial";
-                    this.hostWs.DataAccess.ProjectRevisionsCollections[0].Description =
+                    this.hostWs.DataAccess.ProjectRevisionsCollections[0].RevisionDescription =
                         "The initial project revision";
                     this.hostWs.DataAccess.ProjectRevisionsCollections[0].RevisionDate = System.DateTime.Now.Date;
                     this.hostWs.DataAccess.ProjectRevisionsCollections.Save();
                     // System names are rebuilt before cable numbers.
                     SysNameHelper sysNameHelper = new SysNameHelper(this.hostWs);
                     sysNameHelper.RecomputeAllSysNames(hostWs);
-                    LogMessage(Translation.xlate.TR("Starting Cable No rebuild."));
+                    wcLog(Translation.xlate.TR("Starting Cable No rebuild."));
                     CableNumberHelper pCableNoHelper = new CableNumberHelper(this.hostWs);
                     hostWs.DataAccess.CableNoFormatMasterCollection.QueryReset();
                     // Only formats marked UseInName are loaded, and the first one drives
@@ -237,17 +237,17 @@ namespace AldaVio
                     Utilities util = new Utilities(this.hostWs);
                     util.Progress = new ProgressHandler(PopupProgressHandler);
 
-                    LogMessage("Completed Cable No rebuild.");
+                    wcLog("Completed Cable No rebuild.");
                     dashboard1.bStartingup = true;
                 }
                 catch (Exception exp)
                 {
                     // Any exception is logged, and Finish is still re-enabled afterwards, because
                     // the catch block falls through to it.
-                    LogMessage(exp.Message);
-                    LogMessage("Failed to create project database.");
+                    wcLog(exp.Message);
+                    wcLog("Failed to create project database.");
                 }
-                convertProjectWizard.Pages[2].AllowFinish = true;
+                wizardControl1.Pages[2].AllowFinish = true;
             }
             finally
             {

@@ -24,11 +24,11 @@ namespace AldaVio
             // message is updated for it.
             if (e.val > e.max)
                 return;
-            OAHLENFOODLCBJJJAFLDABHHOJIPICLPMINM.Properties.Maximum = e.max;
-            OAHLENFOODLCBJJJAFLDABHHOJIPICLPMINM.EditValue = e.val;
-            OAHLENFOODLCBJJJAFLDABHHOJIPICLPMINM.Refresh();
+            overAllProgress.Properties.Maximum = e.max;
+            overAllProgress.EditValue = e.val;
+            overAllProgress.Refresh();
             if (!string.IsNullOrEmpty(e.message))
-                IAMDOPHMDAIFKENALICHPBCBNFDMFHFGEJEA(e.message);
+                wcLog(e.message);
             // Pumps the message queue so the bar and text repaint while the work runs on the UI
             // thread; other UI events can also fire during this call.
             Application.DoEvents();
@@ -40,12 +40,12 @@ namespace AldaVio
                 return;
             // The maximum is narrowed to int; it is set before EditValue so the value is never
             // checked against an older, smaller maximum.
-            this.OAHLENFOODLCBJJJAFLDABHHOJIPICLPMINM.Properties.Maximum = (int)e.max;
-            OAHLENFOODLCBJJJAFLDABHHOJIPICLPMINM.EditValue = e.val;
-            OAHLENFOODLCBJJJAFLDABHHOJIPICLPMINM.Refresh();
+            this.overAllProgress.Properties.Maximum = (int)e.max;
+            overAllProgress.EditValue = e.val;
+            overAllProgress.Refresh();
             // Unlike the ProgressEventArgs handler, the message is always passed on, even when
             // null or empty, and e.data must hold a string or the cast throws.
-            IAMDOPHMDAIFKENALICHPBCBNFDMFHFGEJEA((string)e.message);
+            wcLog((string)e.message);
             Application.DoEvents();
         }
 
@@ -53,9 +53,9 @@ namespace AldaVio
         {
             if (e.val > e.max)
                 return;
-            ((DevExpress.XtraEditors.Repository.RepositoryItemProgressBar)this.CLFEPDJNBECEONKCOMAMFOPONJNCOEFFJLIJ.Properties).Maximum = (int)e.max;
-            CLFEPDJNBECEONKCOMAMFOPONJNCOEFFJLIJ.EditValue = e.val;
-            CLFEPDJNBECEONKCOMAMFOPONJNCOEFFJLIJ.Refresh();
+            ((DevExpress.XtraEditors.Repository.RepositoryItemProgressBar)this.wcProgresspbFileIO.Properties).Maximum = (int)e.max;
+            wcProgresspbFileIO.EditValue = e.val;
+            wcProgresspbFileIO.Refresh();
             Application.DoEvents();
         }
 
@@ -118,9 +118,9 @@ namespace AldaVio
 
             // Connects to master because the project database does not exist until the CREATE
             // DATABASE below has run.
-            connectionString = string.Format("server={0};", OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text)
+            connectionString = string.Format("server={0};", txtServerName.Text)
                 + "database=master;"
-                + string.Format(EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked ? "User ID={0};Password=<default password>" : "User ID={0};Password={1}", ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text, JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM.Text);
+                + string.Format(chkUseWindowsSecurity.Checked ? "User ID={0};Password=<default password>" : "User ID={0};Password={1}", txtUserName.Text, txtPassword.Text);
             connection.ConnectionString = connectionString;
 
             try
@@ -154,7 +154,7 @@ namespace AldaVio
             }
             catch (Exception)
             {
-                IAMDOPHMDAIFKENALICHPBCBNFDMFHFGEJEA(AldaVio.Translation.xlate.TR("The database script could not be read."));
+                wcLog(AldaVio.Translation.xlate.TR("The database script could not be read."));
                 reader.Close();
                 return false;
             }
@@ -206,9 +206,9 @@ namespace AldaVio
             string connetionString;
             bool result;
 
-            connetionString = string.Format("server={0};", OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text)
+            connetionString = string.Format("server={0};", txtServerName.Text)
                 + "database=master;"
-                + string.Format(EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked ? "User ID={0};Password=<default password>" : "User ID={0};Password={1}", ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text, JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM.Text);
+                + string.Format(chkUseWindowsSecurity.Checked ? "User ID={0};Password=<default password>" : "User ID={0};Password={1}", txtUserName.Text, txtPassword.Text);
             connection.ConnectionString = connetionString;
 
             try
@@ -256,9 +256,9 @@ namespace AldaVio
                 XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR("No local project could be found."));
             }
 
-            OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "LocalServerName", "(local)");
-            ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "LocalServerUserName", "");
-            JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "LocalServerPassword", "");
+            txtServerName.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "LocalServerName", "(local)");
+            txtUserName.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "LocalServerUserName", "");
+            txtPassword.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "LocalServerPassword", "");
 
             // Defaults to true when the setting is absent; an unparsable value leaves
             // useDefaultPassword false.
@@ -266,7 +266,7 @@ namespace AldaVio
             useDefaultPassword = false;
             bool.TryParse(useDefaultPasswordSetting, out useDefaultPassword);
 
-            EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked = useDefaultPassword;
+            chkUseWindowsSecurity.Checked = useDefaultPassword;
         }
     }
 }

@@ -5,8 +5,8 @@ namespace AldaVio {
 		{
 			// Both controls follow the inverse of the default-location box, so ticking it disables
 			// the first control and hides the second, and unticking restores both.
-			this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Enabled = !this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked;
-			this.JHPLGOFEIKEPDJJMOGDFGGKALAOBCEDAJLJM.Visible = !this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked;
+			this.txtUserName.Enabled = !this.chkUseWindowsSecurity.Checked;
+			this.txtPassword.Visible = !this.chkUseWindowsSecurity.Checked;
 		}
 
 		private void butBrowse_Click ( object sender, System.EventArgs e )

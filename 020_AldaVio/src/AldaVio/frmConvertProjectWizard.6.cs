@@ -82,8 +82,8 @@ namespace AldaVio
         public frmConvertProjectWizard()
         {
             InitializeComponent();
-            wizardControl1.CancelClick += new CancelEventHandler(wizardControl1_CancelClick);
-            wizardControl1.SelectedPageChanging += new WizardPageChangingEventHandler(wizardControl1_SelectedPageChanging);
+            wizardControl1.CancelClick += new CancelEventHandler(wcWizardControl_CancelClick);
+            wizardControl1.SelectedPageChanging += new WizardPageChangingEventHandler(wcWizardControlFirstPage_PageChanging);
 
             this.Icon = (Icon)ProjectWizardGlobals.Workspace.ProgramIcon;
 

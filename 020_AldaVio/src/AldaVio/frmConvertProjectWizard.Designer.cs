@@ -149,6 +149,9 @@ namespace AldaVio
             this.dxValidationProvider1 = new DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider(this.components);
             this.conditionValidationRule1 = new DevExpress.XtraEditors.DXErrorProvider.ConditionValidationRule();
             this.lblProgressStatus = new System.Windows.Forms.Label();
+            this.wcProgresspbFileIO = new DevExpress.XtraEditors.ProgressBarControl();
+            this.wcConversionTimer = new System.Windows.Forms.Timer(this.components);
+            this.wcConversionTimer.Tick += new System.EventHandler(this.tmrPreventProcess_Tick);
             ((System.ComponentModel.ISupportInitialize)(this.wizardControl1)).BeginInit();
             this.wizardControl1.SuspendLayout();
             this.wizardPage1.SuspendLayout();
@@ -217,7 +220,7 @@ namespace AldaVio
             this.chkUseWindowsSecurity.Properties.Caption = "Use windows authentication";
             this.chkUseWindowsSecurity.Size = new System.Drawing.Size(268, 19);
             this.chkUseWindowsSecurity.TabIndex = 4;
-            this.chkUseWindowsSecurity.CheckedChanged += new System.EventHandler(this.OnCheckedChanged);
+            this.chkUseWindowsSecurity.CheckedChanged += new System.EventHandler(this.idtDefaultLocation_CheckedChanged);
             // 
             // pnlDatabaseServer
             // 
@@ -555,6 +558,7 @@ namespace AldaVio
             // 
             this.wizardPage2.AllowBack = false;
             this.wizardPage2.Controls.Add(this.lblProgressStatus);
+            this.wizardPage2.Controls.Add(this.wcProgresspbFileIO);
             this.wizardPage2.Controls.Add(this.btnTestConnection);
             this.wizardPage2.Controls.Add(this.chkPromptImport);
             this.wizardPage2.Controls.Add(this.chkImportAutomatically);

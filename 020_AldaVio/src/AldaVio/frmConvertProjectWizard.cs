@@ -17,12 +17,8 @@ namespace AldaVio {
         private string PathToOldProjectFile;
         private esConnectionElement NewConnEntry;
 
-        private WizardControl wcWizardControl;
         private WelcomeWizardPage wcWelcomePage;
-        private CompletionWizardPage wcConversionSummary;
         private System.Windows.Forms.Timer wcConversionTimer;
-        private System.Windows.Forms.TextBox txtConversionLog;
-        private DXValidationProvider wcValidationProvider;
         private WizardPage wcProjectSettingsPage;
         private LayoutControl layoutControl1;
         private LayoutControlGroup layoutControlGroup1;
@@ -77,9 +73,9 @@ namespace AldaVio {
 			hostWs = ws;
 
 			this.wcBrowseOldProjectFolder.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(wcBrowseOldProjectFolder_ButtonClick);
-			this.wcWizardControl.SelectedPageChanging += new WizardPageChangingEventHandler(wcWizardControlFirstPage_PageChanging);
-			this.wcWizardControl.CancelClick += new CancelEventHandler(wcWizardControl_CancelClick);
-			this.wcWizardControl.FinishClick += new CancelEventHandler(wcWizardControl_FinishClick);
+			this.wizardControl1.SelectedPageChanging += new WizardPageChangingEventHandler(wcWizardControlFirstPage_PageChanging);
+			this.wizardControl1.CancelClick += new CancelEventHandler(wcWizardControl_CancelClick);
+			this.wizardControl1.FinishClick += new CancelEventHandler(wcWizardControl_FinishClick);
 
 			// Replaces the empty placeholder once the designer controls and handlers exist.
 			PathToOldProjectFile = PathToOldProjectFolder;
@@ -136,20 +132,20 @@ namespace AldaVio {
 			if( e.PrevPage == wcProjectSettingsPage && e.Direction == Direction.Forward ) {
 				if( chkUseExistingDatabase.Checked ) {
 					if( chkRemoteDatabase.Checked ) {
-						if( !wcValidationProvider.Validate(wcNewProjectName) || !wcValidationProvider.Validate(txtDatabase) ) {
+						if( !dxValidationProvider1.Validate(wcNewProjectName) || !dxValidationProvider1.Validate(txtDatabase) ) {
 							e.Cancel = true;
 							return;
 						}
 					}
 				}
-				else if( !wcValidationProvider.Validate() ) {
+				else if( !dxValidationProvider1.Validate() ) {
 					e.Cancel = true;
 					return;
 				}
 
 				// The conversion is driven by the timer, so Finish stays disabled until it
 				// completes.
-				wcConversionSummary.AllowFinish = false;
+				wizardPage3.AllowFinish = false;
 				wcConversionTimer.Enabled = true;
 			}
 
@@ -177,10 +173,10 @@ namespace AldaVio {
 		private void wcSetupValidationRules() {
 			// Clear every rule first so server, user and database rules from an earlier remote
 			// setting do not stay active after that option is unchecked.
-			wcValidationProvider.SetValidationRule(txtDatabase, null);
-			wcValidationProvider.SetValidationRule(wcNewProjectName, null);
-			wcValidationProvider.SetValidationRule(txtUser, null);
-			wcValidationProvider.SetValidationRule(txtServer, null);
+			dxValidationProvider1.SetValidationRule(txtDatabase, null);
+			dxValidationProvider1.SetValidationRule(wcNewProjectName, null);
+			dxValidationProvider1.SetValidationRule(txtUser, null);
+			dxValidationProvider1.SetValidationRule(txtServer, null);
 
 			NotEmptyNoIllegalPathAndFileChars projectNameRule = new NotEmptyNoIllegalPathAndFileChars();
 			projectNameRule.ErrorText = xlate.TR("Enter a valid project name.");
@@ -192,16 +188,16 @@ namespace AldaVio {
 			notBlankRule.ConditionOperator = ConditionOperator.IsNotBlank;
 			notBlankRule.ErrorText = xlate.TR("A value is required.");
 
-			wcValidationProvider.SetValidationRule(wcNewProjectName, projectNameRule);
-			wcValidationProvider.SetValidationRule(wcBrowseOldProjectFolder, folderRule);
+			dxValidationProvider1.SetValidationRule(wcNewProjectName, projectNameRule);
+			dxValidationProvider1.SetValidationRule(wcBrowseOldProjectFolder, folderRule);
 
 			// Server, user and database are required only for a remote database.
 			if( !chkRemoteDatabase.Checked )
 				return;
 
-			wcValidationProvider.SetValidationRule(txtServer, notBlankRule);
-			wcValidationProvider.SetValidationRule(txtUser, notBlankRule);
-			wcValidationProvider.SetValidationRule(txtDatabase, notBlankRule);
+			dxValidationProvider1.SetValidationRule(txtServer, notBlankRule);
+			dxValidationProvider1.SetValidationRule(txtUser, notBlankRule);
+			dxValidationProvider1.SetValidationRule(txtDatabase, notBlankRule);
 		}
 
 		private void wcBrowseOldProjectFolder_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e) {
@@ -215,9 +211,9 @@ namespace AldaVio {
 		private void wcLog(string msg) {
 			// The message is translated before it is appended, and each entry ends with CRLF so it
 			// takes its own line in the log.
-			txtConversionLog.AppendText(string.Concat(xlate.TR(msg), "\r\n"));
+			txtStatus.AppendText(string.Concat(xlate.TR(msg), "\r\n"));
 			// Keeps the newest entry in view.
-			txtConversionLog.ScrollToCaret();
+			txtStatus.ScrollToCaret();
 		}
     }
 }

@@ -290,12 +290,12 @@ namespace AldaVio
 
         private void DEMAPdisplayAllDataItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            application.Commands.CommandDropListActivate("DisplayAllData");
+            application.Commands.CommandExecute("DisplayAllData");
         }
 
         private void DEMAPprintSchematicItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            application.Commands.CommandDropListActivate("DisplayOnlyschematic");
+            application.Commands.CommandExecute("DisplayOnlyschematic");
         }
 
         private void DEMAPshowSchematicDataItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -305,14 +305,14 @@ namespace AldaVio
 
         private void DEMAPincludeSignedByItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            application.Commands.CommandDropListActivate("EditCommandSignedByChangeFontColor");
+            application.Commands.CommandExecute("EditCommandSignedByChangeFontColor");
         }
 
         private void DEMAPrefreshCommandItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Command state is refreshed after the command runs, so toolbar items reflect its
             // result.
-            application.Commands.CommandDropListActivate("EditCommandRefresh");
+            application.Commands.CommandExecute("EditCommandRefresh");
             RefreshCommandState();
         }
 

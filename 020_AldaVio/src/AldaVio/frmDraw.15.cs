@@ -8,6 +8,7 @@ using AldaVio.ProjectFile.DAL;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Translation;
 using AldaVio.Interfaces;
+using static KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.FLPPAAHEGEBLPHOOADLODEFJONIJGEIGCLGM;
 
 namespace AldaVio
 {
@@ -40,7 +41,7 @@ namespace AldaVio
                 }
             }
 
-            if (!application.DataAccess.PermsCollection.CheckPermission(application, "Assign System Names"))
+            if (!JAOIPEGBCKPMNMNAELOPACBOGKBEGFLHOPEE(application.DataAccess.PermsCollection, application, "Assign System Names"))
             {
                 XtraMessageBox.Show(xlate.TR("You do not have permission to assign system names."));
                 return;
@@ -51,7 +52,7 @@ namespace AldaVio
                 XtraMessageBox.Show(this, xlate.TR("To use this command you need to have an active drawing file."));
                 return;
             }
-            system = IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.GetObjectSysName(ins, vdScrollableControl1.BaseControl.ActiveDocument);
+            system = IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.GetSystemFromInsert(ins, vdScrollableControl1.BaseControl.ActiveDocument);
             if (system == null)
             {
                 XtraMessageBox.Show(this, xlate.TR("No Unassigned System Available for Current Drawing"));
@@ -143,7 +144,7 @@ namespace AldaVio
             if (WCE_Type.ToLower().Contains("panel"))
                 return;
 
-            GlobalDataAccess.Equipment Eqp = (GlobalDataAccess.Equipment)IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.GetEquipmentFromRef(system);
+            GlobalDataAccess.Equipment Eqp = (GlobalDataAccess.Equipment)IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.GetEquipmentFromSystem(system);
             // Equipment is looked up again after each successful assignment; a failed assignment
             // leaves Eqp null and the dialog then opens without switch equipment.
             while (Eqp == null)
@@ -154,8 +155,8 @@ namespace AldaVio
                     MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk))
                     return;
 
-                if (IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.AssignSystemName(ins, vdScrollableControl1.BaseControl.ActiveDocument))
-                    Eqp = (GlobalDataAccess.Equipment)IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.GetEquipmentFromRef(system);
+                if (IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SlurpInsert(ins, vdScrollableControl1.BaseControl.ActiveDocument))
+                    Eqp = (GlobalDataAccess.Equipment)IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.GetEquipmentFromSystem(system);
                 else
                 {
                     XtraMessageBox.Show(this, "Could not find the switch from Shelf/Card Master.");
@@ -222,7 +223,7 @@ namespace AldaVio
             // only after the dialog is accepted.
             if (fasn.ShowDialog() != System.Windows.Forms.DialogResult.Cancel)
             {
-                IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.UpdateInsertSysName(ins, fasn.SystemToWorkWith);
+                IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.UpdateSystemInDrawing(ins, fasn.SystemToWorkWith);
 
                 var unassignedSystemsCollection = new UnassignedSystemsCollection();
                 unassignedSystemsCollection.es.Connection.Name =
@@ -286,7 +287,7 @@ namespace AldaVio
                         if (!string.IsNullOrEmpty(_sb.ToString()))
                         {
                             frmStatusReport frm = new frmStatusReport(application);
-                            frm.AddToStatusBox(_sb.ToString());
+                            frm.StatusText = _sb.ToString();
                             frm.ShowDialog();
                         }
                     }

@@ -23,6 +23,7 @@ using AldaVio.Translation;
 using AldaVio.Interfaces;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.GlobalDataAccess;
+using static KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.FLPPAAHEGEBLPHOOADLODEFJONIJGEIGCLGM;
 
 namespace AldaVio
 {
@@ -50,7 +51,7 @@ namespace AldaVio
 
          // Permission and drawing checks run before the lock is taken, so failing either one
          // leaves the lock table unchanged.
-         if (!application.DataAccess.PermsCollection.HasPermission(application, "EditCables"))
+         if (!JAOIPEGBCKPMNMNAELOPACBOGKBEGFLHOPEE(application.DataAccess.PermsCollection, application, "EditCables"))
          {
             XtraMessageBox.Show(xlate.TR("You do not have permission to edit cables."));
             return;
@@ -567,7 +568,7 @@ namespace AldaVio
 
             // The status line shows the time for each polyline. The stopwatch is reset so the next
             // item is timed on its own.
-            application.Commands.SetStatusText(string.Format("Cable processed in {0}", sw.Elapsed.ToString()));
+            application.Commands.SetStatusBarText(string.Format("Cable processed in {0}", sw.Elapsed.ToString()));
 
             sw.Reset();
          }
@@ -585,7 +586,7 @@ namespace AldaVio
          {
             sw.Stop();
 
-            application.Commands.SetStatusText(string.Concat("Elapsed time: ", sw.Elapsed.ToString()));
+            application.Commands.SetStatusBarText(string.Concat("Elapsed time: ", sw.Elapsed.ToString()));
 
             sw.Reset();
          }

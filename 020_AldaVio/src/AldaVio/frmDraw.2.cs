@@ -65,7 +65,7 @@ namespace AldaVio
                             // way, the key is still forwarded below.
                             if (vdScrollableControl1.BaseControl.ActiveDocument.CommandAction == null)
                             {
-                                application.Commands.CommandRouter(CommandEnum.ErasingSelected);
+                                application.Commands.CommandRouter("Erase");
                             }
 
                             break;

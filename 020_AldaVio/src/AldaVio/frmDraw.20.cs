@@ -78,7 +78,7 @@ namespace AldaVio
 
                 drwgs = new DrawingsCollection();
                 lastUsedDrawing = null;
-                drwgs.es.Connection.Name = application.ConnectionElement.Name;
+                drwgs.es.Connection.Name = application.CurrentProjectConnection.Name;
                 drwgs.LoadAll();
                 drwgs.Sort = "DrawingName ASC";
 
@@ -138,7 +138,7 @@ namespace AldaVio
                 targetReference = SheetPointerFunctions.GetPointerTarget(insertFigure, vdScrollableControl1.BaseControl.ActiveDocument, application);
 
                 if (!string.IsNullOrEmpty(targetReference))
-                    IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SearchAndZoomTo(targetReference, application.VectorDrawDocument);
+                    IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.ZoomShowWCEntity(targetReference, application.VectorDrawDocument);
 
                 return;
             }

@@ -12,6 +12,7 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.ProjectFileFunctions;
+using static KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.FLPPAAHEGEBLPHOOADLODEFJONIJGEIGCLGM;
 
 namespace AldaVio
 {
@@ -223,7 +224,7 @@ namespace AldaVio
 
         internal static bool HasPermission(AldaVio.Permissions.DAL.PermissionsCollection permissions, Workspace ws, string permission)
         {
-            return AldaVio.Security.PermissionChecker.HasPermission(permissions, ws, permission);
+            return JAOIPEGBCKPMNMNAELOPACBOGKBEGFLHOPEE(permissions, ws, permission);
         }
 
         #endregion

@@ -181,7 +181,7 @@ namespace AldaVio
             VectorDraw.Geometry.Box box2;
             VectorDraw.Geometry.Matrix pTm;
             double font_size;
-            box = BJMCKBIALEEBMOAJOAHEIELBEAAPFACCJPIH.GetTextBox(ODCDPNHDIMDHFOOFICPKOJDPCGIHBJEIFJOO, null);
+            box = BJMCKBIALEEBMOAJOAHEIELBEAAPFACCJPIH.GetBaseTextBox(ODCDPNHDIMDHFOOFICPKOJDPCGIHBJEIFJOO, null);
             box2 = new Box(box);
             // The backing rectangle is the text box grown by a quarter of its height on every
             // side, so the white fill leaves a margin around the letters.
@@ -212,7 +212,7 @@ namespace AldaVio
                 // Printer margins are in hundredths of an inch, so this converts them to
                 // millimetres and shifts the mark below the top margin. For example, a margin of
                 // 50 gives 25.4 * 50 / 100 = 12.7.
-                BasePoint.y = BasePoint.y + 25.4 * vd.ActiveLayOut.Printer.margins.top / 100.0;
+                BasePoint.y = BasePoint.y + 25.4 * vd.ActiveLayOut.Printer.margins.Top / 100.0;
             }
             // Scaling comes before translation, so the text is resized about its own origin and
             // then moved to BasePoint.

@@ -125,7 +125,7 @@ namespace AldaVio
                         if (this.DrawingsItem != null && string.IsNullOrEmpty(cableGuid))
                         {
                             UnassignedCablesCollection ucables = new UnassignedCablesCollection();
-                            ucables.Query.Where(ucables.Query.EquipmentName == this.application.ConnectionElement.Name &&
+                            ucables.Query.Where(ucables.Query.EquipmentName == this.application.CurrentProjectConnection.Name &&
                                                 ucables.Query.FKDrawing == this.DrawingsItem.DrawingGUID &&
                                                 ucables.Query.Handle == line.Handle.ToStringValue());
                             if (ucables.Query.Load())
@@ -252,7 +252,7 @@ namespace AldaVio
             frmMain mainForm = this.MdiParent as frmMain;
             // The property grid is updated only when this window is hosted in the main MDI form.
             if (mainForm != null)
-                application.PropertyGrid.SelectedObject = document;
+                application.MainForm.MainPropGrid.SelectedObject = document;
         }
 
         private void ShowTerminalAttributes(vdInsert insert)

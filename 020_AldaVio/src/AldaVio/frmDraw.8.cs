@@ -146,11 +146,11 @@ namespace AldaVio
 
                 vdScrollableControl1.RulerObject.Visible = Convert.ToBoolean(
                     SettingsUtilities.GetProjectSetting(SettingsPaths.Drawing, "Ruler", false.ToString()));
-                vdScrollableControl1.RulerObject.RulerWidth = Int32.Parse(
+                vdScrollableControl1.RulerObject.Width = Int32.Parse(
                     SettingsUtilities.GetProjectSetting(SettingsPaths.User, "?", "?"));
                 // Rulers are refreshed after both visibility and width are set, so one refresh
                 // covers both changes.
-                vdScrollableControl1.RefreshRulers();
+                vdScrollableControl1.RulerObject.Refresh();
 
                 // The current render properties become the saved complete set only when none is
                 // stored yet, so an existing saved set is never overwritten here.
@@ -165,7 +165,8 @@ namespace AldaVio
                 this.ALLGDLOBMECALFHGFEBKKPBECFNLEFILIBFD = Convert.ToBoolean(
                     SettingsUtilities.GetProjectSetting(SettingsPaths.Drawing, "ShowPageLayoutState", true.ToString()));
                 // The layout tabs are rebuilt after all tab-related settings are assigned.
-                vdScrollableControl1.UpdateLayoutTabs();
+                vdScrollableControl1.AddTabPages();
+                vdScrollableControl1.SetCurrentTab();
 
                 vdScrollableControl1.BaseControl.ActiveDocument.ActionControl.Refresh();
             }

@@ -168,7 +168,7 @@ namespace AldaVio
             // During a quick quit the project tree is not refreshed, since the main form is being
             // torn down.
             if (QuickQuit) return;
-            ((frmMain)application.MainForm).projectTree.Refresh();
+            ((frmMain)application.MainForm).TheProjectExplorer.Refresh();
         }
     }
 }

@@ -239,7 +239,7 @@ namespace AldaVio
             }
 
             this.GBBBOHKJLCDGKIGNJNDAKKFPPCHFLIGDNMBF.Visibility = BarItemVisibility.Always;
-            this.GBBBOHKJLCDGKIGNJNDAKKFPPCHFLIGDNMBF.Caption = DevLanguage.WCStrings.Strings.Connect + this.application.LastCommand.GetCaption();
+            this.GBBBOHKJLCDGKIGNJNDAKKFPPCHFLIGDNMBF.Caption = DevLanguage.WCStrings.Strings.Connect + this.application.LastCommand.ToString();
         }
 
         private void OnVdMouseUp(MouseEventArgs e, ref bool cancel)

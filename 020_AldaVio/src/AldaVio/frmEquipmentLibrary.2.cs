@@ -125,7 +125,7 @@ namespace AldaVio
             if (_application.CurrentProjectLocation == null)
                 return;
 
-            string modeAsString = ((string)SettingsPaths.Project.Get(StringProtection.StringTable.Get(573020), bool.TrueString, _application));
+            string modeAsString = ((string)SettingsUtilities.GetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(573020), bool.TrueString, _application));
             bool showDialog = true;
             // If the stored value is missing or not "True"/"False", TryParse fails and sets
             // showDialog to false (the default for bool), so the prompt is skipped rather than
@@ -141,7 +141,7 @@ namespace AldaVio
                 return;
 
             //set the setting
-            SettingsPaths.Project.Set(StringProtection.StringTable.Get(573282),
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(573282),
                 info.ToString(), _application);
         }
 
@@ -167,7 +167,7 @@ namespace AldaVio
             if (_application.CurrentProjectLocation == null)
                 return;
 
-            string modeAsString = ((string)SettingsPaths.Project.Get(StringProtection.StringTable.Get(573486), bool.TrueString, _application));
+            string modeAsString = ((string)SettingsUtilities.GetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(573486), bool.TrueString, _application));
             bool showDialog = true;
             // TryParse overwrites showDialog; an unparsable stored value yields false, which skips
             // the prompt, so only a parsable "True" (including the bool.TrueString default) keeps
@@ -187,7 +187,7 @@ namespace AldaVio
             DisplayPropertyInfo info = (DisplayPropertyInfo)equipmentLibraryLookPropertyGrid.SelectedObject;
 
             //set the setting
-            SettingsPaths.Project.Set(StringProtection.StringTable.Get(573748),
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(573748),
                 info.ToString(), _application);
         }
     }

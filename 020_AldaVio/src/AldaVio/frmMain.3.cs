@@ -140,7 +140,7 @@ namespace AldaVio
             fileName.EndsWith(".vpz") ||
             fileName.EndsWith(".xl"))
         {
-          Commands.OpenFile(this._workspace, this._workspace.CommandLineArgs[0], false);
+          Commands.OpenDrawing(this._workspace, this._workspace.CommandLineArgs[0], false);
           this._openedFromCommandLine = true;
         }
         else if (fileName.EndsWith(".wcp"))

@@ -1,4 +1,5 @@
 using System;
+using AldaVio.Properties;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;

@@ -12,6 +12,7 @@ using DevExpress.Utils;
 using EntitySpaces.Core;
 using AldaVio.GlobalDataAccess;
 using AldaVio.Translation;
+using static KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.FLPPAAHEGEBLPHOOADLODEFJONIJGEIGCLGM;
 namespace AldaVio
 {
     public class frmManuGrid : AldaVio.GridFormBase.GridFormBase, INeedsRefresh
@@ -142,7 +143,7 @@ namespace AldaVio
 
         void frmManuGrid_DoubleClick(object sender, EventArgs e)
         {
-            if (!WCPermissions.HasPermission(m_owner.DataAccess.PermsCollection, m_owner, "PERMISSION_KEY"))
+            if (!JAOIPEGBCKPMNMNAELOPACBOGKBEGFLHOPEE(m_owner.DataAccess.PermsCollection, m_owner, "PERMISSION_KEY"))
             {
                 XtraMessageBox.Show("PERMISSION_DENIED");
                 return;

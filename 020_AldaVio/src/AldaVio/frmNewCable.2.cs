@@ -165,7 +165,7 @@ namespace AldaVio
             ProjectFile.DAL.SystemsCollection sysCol = new ProjectFile.DAL.SystemsCollection();
             // Systems are read through the global library connection settings and every row is
             // loaded, so entries with empty names are skipped below.
-            sysCol.es.Connection.Name = _Workspace.GlobalDataAccess.GlobalLibConnSettings.Name;
+            sysCol.es.Connection.Name = _Workspace.GlobalEquipmentConnection.Name;
             sysCol.LoadAll();
             sysCol.Sort = ProjectFile.DAL.SystemsMetadata.ColumnNames.Sysname;
 
@@ -185,7 +185,7 @@ namespace AldaVio
             LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM.Properties.Items.Clear();
 
             ProjectFile.DAL.SystemsCollection sysCol = new ProjectFile.DAL.SystemsCollection();
-            sysCol.es.Connection.Name = _Workspace.GlobalDataAccess.GlobalLibConnSettings.Name;
+            sysCol.es.Connection.Name = _Workspace.GlobalEquipmentConnection.Name;
             sysCol.LoadAll();
             // This sorts by wire type so the list reads in order. Empty wire types are skipped,
             // but repeated values are each added.

@@ -151,7 +151,7 @@ namespace AldaVio
 
             frmOptionCableAssignment frm = new frmOptionCableAssignment(_Workspace);
 
-            _Workspace.MainForm.SetStatusText(xlate.TR("Checking cable number..."));
+            _Workspace.MainForm.ShowInStatusBar(xlate.TR("Checking cable number..."));
             // Besides classifying duplicates, this fills _sugestedNoList, which the duplicate
             // branches below read.
             CableErrors errors = cableNumber.GetCableErrors(

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using AldaVio.Translation;
+using VectorDraw.ExDialogs;
 
 namespace AldaVio
 {

@@ -19,6 +19,7 @@ namespace AldaVio
     using System.Resources;
     using AldaVio.GlobalDataAccess;
     using AldaVio.Translation;
+    using VectorDraw.ExDialogs;
 
     public partial class frmNewEquipmentWizard : DevExpress.XtraEditors.XtraForm
     {

@@ -2,6 +2,89 @@ namespace AldaVio
 {
     public partial class frmProjectInfoGrid : FormEditBase
     {
+        private global::System.ComponentModel.IContainer components;
+        private global::System.Windows.Forms.BindingSource OLBBKJGLCBJODMFFOJHKACADMIDHCKBLEBFG;
+        private global::System.Windows.Forms.BindingSource EOJOOBOGOAIPGJGJLNKGENKJPCHJFJFIOBIK;
+        private global::DevExpress.XtraGrid.GridControl gridControl;
+        private global::DevExpress.XtraGrid.GridControl JFHMLLCPIIJJALKMAOEOMEHLPJEEOLIOFNPF;
+        private global::DevExpress.XtraEditors.TextEdit MPLPNJEJBPILENLIDMFGGFDEBFMFPHFNCIEE;
+        private global::DevExpress.XtraEditors.CheckEdit HODGHIHCGJBEMDHLEECKDOPBELKMHFPDOPFJ;
+        private global::DevExpress.XtraEditors.TextEdit CMLGLHOHPDLFHIBMIKCCMDFOLPJMNMOGFMAD;
+        private global::DevExpress.XtraEditors.CheckEdit GLDJCPCMPIMDBNCEJFDDCLIJAONJGNFNKDGO;
+        private global::DevExpress.XtraEditors.SimpleButton btnReleaseLocks;
+        private global::DevExpress.XtraEditors.SimpleButton LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM;
+        private global::DevExpress.XtraEditors.SimpleButton MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA;
+        private global::DevExpress.XtraEditors.SimpleButton btnUserLockRelease;
+        private global::DevExpress.XtraEditors.SimpleButton btnLockRelease;
+        private global::DevExpress.XtraEditors.SimpleButton btnEditLocation;
+        private global::DevExpress.XtraEditors.SimpleButton btnUnlock;
+        private global::AldaVio.ProjectFile.DAL.LockCablesCollection lockCablesCollection;
+        private global::AldaVio.ProjectFile.DAL.LockSysCollection lockSysCollection;
+        private global::AldaVio.ProjectFile.DAL.ProjectInfoCollection projectInfoCollection;
+
+        /// <summary>
+        /// Project info grid and revisions grid above a column of lock fields and buttons.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new global::System.ComponentModel.Container();
+            this.OLBBKJGLCBJODMFFOJHKACADMIDHCKBLEBFG = new global::System.Windows.Forms.BindingSource(this.components);
+            this.EOJOOBOGOAIPGJGJLNKGENKJPCHJFJFIOBIK = new global::System.Windows.Forms.BindingSource(this.components);
+            this.gridControl = new global::DevExpress.XtraGrid.GridControl();
+            this.JFHMLLCPIIJJALKMAOEOMEHLPJEEOLIOFNPF = new global::DevExpress.XtraGrid.GridControl();
+            this.MPLPNJEJBPILENLIDMFGGFDEBFMFPHFNCIEE = new global::DevExpress.XtraEditors.TextEdit();
+            this.HODGHIHCGJBEMDHLEECKDOPBELKMHFPDOPFJ = new global::DevExpress.XtraEditors.CheckEdit();
+            this.CMLGLHOHPDLFHIBMIKCCMDFOLPJMNMOGFMAD = new global::DevExpress.XtraEditors.TextEdit();
+            this.GLDJCPCMPIMDBNCEJFDDCLIJAONJGNFNKDGO = new global::DevExpress.XtraEditors.CheckEdit();
+            this.btnReleaseLocks = new global::DevExpress.XtraEditors.SimpleButton();
+            this.LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM = new global::DevExpress.XtraEditors.SimpleButton();
+            this.MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA = new global::DevExpress.XtraEditors.SimpleButton();
+            this.btnUserLockRelease = new global::DevExpress.XtraEditors.SimpleButton();
+            this.btnLockRelease = new global::DevExpress.XtraEditors.SimpleButton();
+            this.btnEditLocation = new global::DevExpress.XtraEditors.SimpleButton();
+            this.btnUnlock = new global::DevExpress.XtraEditors.SimpleButton();
+            this.lockCablesCollection = new global::AldaVio.ProjectFile.DAL.LockCablesCollection();
+            this.lockSysCollection = new global::AldaVio.ProjectFile.DAL.LockSysCollection();
+            this.projectInfoCollection = new global::AldaVio.ProjectFile.DAL.ProjectInfoCollection();
+            this.SuspendLayout();
+            this.gridControl.Dock = global::System.Windows.Forms.DockStyle.Fill;
+            this.gridControl.UseEmbeddedNavigator = true;
+            this.gridControl.EmbeddedNavigator.ButtonClick += new global::DevExpress.XtraEditors.NavigatorButtonClickEventHandler(this.bindingNavigator_ButtonClick);
+            this.JFHMLLCPIIJJALKMAOEOMEHLPJEEOLIOFNPF.Dock = global::System.Windows.Forms.DockStyle.Bottom;
+            this.MPLPNJEJBPILENLIDMFGGFDEBFMFPHFNCIEE.Properties.ReadOnly = true;
+            this.HODGHIHCGJBEMDHLEECKDOPBELKMHFPDOPFJ.Properties.Caption = "Cables locked";
+            this.HODGHIHCGJBEMDHLEECKDOPBELKMHFPDOPFJ.Properties.ReadOnly = true;
+            this.CMLGLHOHPDLFHIBMIKCCMDFOLPJMNMOGFMAD.Properties.ReadOnly = true;
+            this.GLDJCPCMPIMDBNCEJFDDCLIJAONJGNFNKDGO.Properties.Caption = "Systems locked";
+            this.GLDJCPCMPIMDBNCEJFDDCLIJAONJGNFNKDGO.Properties.ReadOnly = true;
+            this.btnReleaseLocks.Click += new global::System.EventHandler(this.btnReleaseLocks_Click);
+            this.LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM.Text = "Save";
+            this.LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM.Click += (s, e) => this.DoSave();
+            this.MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Text = "Save and Close";
+            this.MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Click += new global::System.EventHandler(this.OnSaveAndClose);
+            this.btnUserLockRelease.Text = "Release Cable Lock";
+            this.btnUserLockRelease.Click += new global::System.EventHandler(this.bnUserLockRelease_Click);
+            this.btnLockRelease.Text = "Release System Lock";
+            this.btnLockRelease.Click += new global::System.EventHandler(this.bnLockRelease_Click);
+            this.btnEditLocation.Text = "Edit Location";
+            this.btnEditLocation.Click += new global::System.EventHandler(this.VectorDraw_toolStripButtonEdit_Click);
+            this.btnUnlock.Text = "Unlock";
+            this.btnUnlock.Click += new global::System.EventHandler(this.UnlockCablesAndSystems);
+            global::System.Windows.Forms.FlowLayoutPanel side = new global::System.Windows.Forms.FlowLayoutPanel();
+            side.Dock = global::System.Windows.Forms.DockStyle.Right;
+            side.FlowDirection = global::System.Windows.Forms.FlowDirection.TopDown;
+            side.Width = 180;
+            side.Controls.AddRange(new global::System.Windows.Forms.Control[] { this.MPLPNJEJBPILENLIDMFGGFDEBFMFPHFNCIEE, this.HODGHIHCGJBEMDHLEECKDOPBELKMHFPDOPFJ,
+                this.btnUserLockRelease, this.CMLGLHOHPDLFHIBMIKCCMDFOLPJMNMOGFMAD, this.GLDJCPCMPIMDBNCEJFDDCLIJAONJGNFNKDGO, this.btnLockRelease,
+                this.btnUnlock, this.btnReleaseLocks, this.btnEditLocation, this.LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM, this.MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA });
+            this.Controls.Add(this.gridControl);
+            this.Controls.Add(this.JFHMLLCPIIJJALKMAOEOMEHLPJEEOLIOFNPF);
+            this.Controls.Add(side);
+            this.Name = "frmProjectInfoGrid";
+            this.Text = "Project Info";
+            this.ResumeLayout(false);
+        }
+
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SuspendControlLayout(object b)
         {

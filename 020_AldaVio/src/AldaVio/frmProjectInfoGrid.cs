@@ -15,6 +15,7 @@ namespace AldaVio
         public frmProjectInfoGrid(Workspace ws)
         {
             workspace = ws;
+            InitializeComponent();
             this.Shown += new EventHandler(frmProjectInfoGrid_Shown);
         }
 
@@ -45,7 +46,7 @@ namespace AldaVio
 
             OLBBKJGLCBJODMFFOJHKACADMIDHCKBLEBFG.DataSource = workspace.DataAccess.ProjectInfoCollection;
             OLBBKJGLCBJODMFFOJHKACADMIDHCKBLEBFG.MoveFirst();
-            IEMEDECJJLDJLFJNIPACNCBGLAACPEPFCOMF.DataSource = workspace.DataAccess.ProjectInfoCollection;
+            gridControl.DataSource = workspace.DataAccess.ProjectInfoCollection;
             JFHMLLCPIIJJALKMAOEOMEHLPJEEOLIOFNPF.DataSource = workspace.DataAccess.ProjectRevisionsCollections;
             LNMBGHFLMLDPHOPBPEBABDDGMNLOLILCENPK.Workspace = workspace;
             EOJOOBOGOAIPGJGJLNKGENKJPCHJFJFIOBIK.DataSource = workspace.LocatorFile;
@@ -115,16 +116,16 @@ namespace AldaVio
             bool? checkedOut = ((AldaVio.ProjectFile.DAL.esProjectInfo)workspace.DataAccess.ProjectInfoCollection[0]).CheckedOut;
 
             if (checkedOut.Value)
-                HELBNIFKEANGIPEOOFMIJFNDFJKNCBFJPIJD.Text = Strings.aldaVio_CheckIn;
+                btnReleaseLocks.Text = Strings.aldaVio_CheckIn;
             else
-                HELBNIFKEANGIPEOOFMIJFNDFJKNCBFJPIJD.Text = Strings.aldaVio_CheckOut;
+                btnReleaseLocks.Text = Strings.aldaVio_CheckOut;
         }
 
         private void btnReleaseLocks_Click(object sender, EventArgs e)
         {
             // The toolbar caption stands in for the checked-out state. It only reads CheckIn after
             // SetToolbarState has seen CheckedOut as true.
-            if (HELBNIFKEANGIPEOOFMIJFNDFJKNCBFJPIJD.Text != Strings.aldaVio_CheckIn)
+            if (btnReleaseLocks.Text != Strings.aldaVio_CheckIn)
             {
                 XtraMessageBox.Show(Strings.wCAD_ProjectNotCheckedOut);
                 return;

@@ -40,7 +40,7 @@ namespace AldaVio
             if (string.IsNullOrEmpty(p.ToString()) == false)
             {
                 frmStatusReport x = new frmStatusReport(workspace);
-                x.StatusMessage = p.ToString();
+                x.StatusText = p.ToString();
                 x.ShowDialog();
             }
             e.Sysname = m;
@@ -63,7 +63,7 @@ namespace AldaVio
             if (string.IsNullOrEmpty(p.ToString()) == false)
             {
                 frmStatusReport o = new frmStatusReport(workspace);
-                o.StatusMessage = p.ToString();
+                o.StatusText = p.ToString();
                 o.ShowDialog();
             }
         }
@@ -173,7 +173,7 @@ namespace AldaVio
             if (string.IsNullOrEmpty(p.ToString()) == false)
             {
                 frmStatusReport y = new frmStatusReport(workspace);
-                y.StatusMessage = p.ToString();
+                y.StatusText = p.ToString();
                 y.ShowDialog();
             }
             m.SBMessage -= new AldaVio.Delegates.WCGenericEventHandler(myCommands_CmdLine);
@@ -239,7 +239,7 @@ namespace AldaVio
             if (string.IsNullOrEmpty(s.ToString()) == false)
             {
                 frmStatusReport o = new frmStatusReport(workspace);
-                o.StatusMessage = s.ToString();
+                o.StatusText = s.ToString();
                 o.ShowDialog();
             }
             x.SBMessage -= new AldaVio.Delegates.WCGenericEventHandler(myCommands_CmdLine);

@@ -18,6 +18,7 @@ namespace AldaVio
    using AldaVio.ProjectFile.DAL;
    using AldaVio.GridFormBase;
    using AldaVio.Delegates;
+   using static KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.FLPPAAHEGEBLPHOOADLODEFJONIJGEIGCLGM;
     using CSScriptLibrary;
     using DevExpress.Data.Filtering;
     using DevExpress.XtraGrid.Columns;
@@ -231,7 +232,7 @@ public partial class frmProjectSystemsGrid : AldaVio.GridFormBase.GridFormBase, 
        // with no message.
        if (isReadOnly == true)
            return;
-      if (workspace.DataAccess.PermsCollection.HasPerm(workspace, CommandNames.SysFormatSysNames) == false)
+      if (JAOIPEGBCKPMNMNAELOPACBOGKBEGFLHOPEE(workspace.DataAccess.PermsCollection, workspace, CommandNames.SysFormatSysNames) == false)
          return;
 
       SysNameFormatMasterCollection c = new SysNameFormatMasterCollection();

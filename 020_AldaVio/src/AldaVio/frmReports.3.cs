@@ -120,7 +120,7 @@ namespace AldaVio
 
 			// Bar state is saved only when this window is the active MDI child, so closing an
 			// inactive report window leaves the shared bars untouched.
-			if (workspace.WindowDisplayManager.ActiveMDIchildForm == this) KillMenus();
+			if (workspace.MainForm.ActiveMdiChild == this) KillMenus();
 		}
 
 		internal void KillMenus() {
@@ -131,10 +131,10 @@ namespace AldaVio
 			sFormName = sFormName + " Edit Reports";
 			// The toolbar belongs to the MDI parent, so nothing is saved outside MDI mode; the
 			// parent must be a frmMain or the cast throws.
-			if (workspace.WindowDisplayManager.MDI) 
+			if (workspace.MainForm.IsMdiContainer) 
 			{
 				bs = new BarStates();
-				bs.BarState(((frmMain)workspace.WindowDisplayManager.MDIparentForm).TheBarManager);
+				bs.BarState(((frmMain)workspace.MainForm).TheBarManager);
 
 			}
 		}

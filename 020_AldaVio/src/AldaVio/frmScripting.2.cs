@@ -41,7 +41,7 @@ namespace AldaVio
             // and the starter text before the configured script text replaces it below.
             clearRtfButton_Click(barBtnNewDocument, null);
 
-            netSyntaxParser1.RegisterAllAssemblies();
+            csParser.RegisterAllAssemblies();
             syntaxEdit.Text = DefaultScriptCode;
         }
 

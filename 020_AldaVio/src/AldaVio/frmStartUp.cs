@@ -95,7 +95,7 @@ namespace AldaVio
 			// CurrentProjectLocation stays null when nothing was opened, and then the main form
 			// and the current-project box are left unchanged.
 			if( workspcTmp.CurrentProjectLocation != null )
-				workspcTmp.MainForm.OpenProject( workspcTmp.CurrentProjectLocation.ProjectName, Path.Combine(workspcTmp.CurrentProjectLocation.ProjectPath,workspcTmp.CurrentProjectLocation.FileName) );
+				workspcTmp.MainForm.TheProjectExplorer.OpenProject( Path.Combine(workspcTmp.CurrentProjectLocation.ProjectPath,workspcTmp.CurrentProjectLocation.FileName) );
 			workspcTmp.MainForm.TheProjectExplorer.FillRecentProjects(workspcTmp.MainForm.GetMRUItems());
 			if( workspcTmp.CurrentProjectLocation != null )
 				workspcTmp.MainForm.TheProjectExplorer.imcboCurrProj.EditValue = workspcTmp.CurrentProjectLocation.FullName;

@@ -1,4 +1,5 @@
 using System;
+using AldaVio.Properties;
 using System.Windows.Forms;
 using System.Threading;
 using GlobalEquipmentImporter;   

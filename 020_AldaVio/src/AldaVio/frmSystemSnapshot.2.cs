@@ -151,12 +151,12 @@ namespace AldaVio
             try
             {
                 // One vdColor is reused for every colour setting. It is given a drawing palette so
-                // StandardColor can resolve to SystemColor.
+                // FromString can resolve to SystemColor.
                 vdColor color = new vdColor();
                 color.LoadDrawingPalette = new vdPalette();
 
-                color.StandardColor = SettingsUtilities.DrawingSettings.GetUserDrawingSetting("CrosshairColor");
-                previewControl.ActiveDocument.CrosshairColor = color.SystemColor;
+                color.FromString(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("CrosshairColor"));
+                previewControl.ActiveDocument.GlobalRenderProperties.CrossColor = color.SystemColor;
                 // Convert.ToInt32 throws on a non-numeric setting. That throw ends the whole
                 // method through the catch below.
                 previewControl.ActiveDocument.GlobalRenderProperties.PickSize = Convert.ToInt32(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("AperturePickSize"));
@@ -164,12 +164,11 @@ namespace AldaVio
                 previewControl.ActiveDocument.GlobalRenderProperties.AxisSize = Convert.ToInt32(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("AxisSize"));
                 previewControl.ActiveDocument.GlobalRenderProperties.GripSize = Convert.ToInt32(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("GripSize"));
 
-                color.StandardColor = SettingsUtilities.DrawingSettings.GetUserDrawingSetting("EditorBackground");
+                color.FromString(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("EditorBackground"));
                 previewControl.ActiveDocument.GlobalRenderProperties.BackGroundColor = color.SystemColor;
 
-                color.StandardColor = SettingsUtilities.DrawingSettings.GetUserDrawingSetting("MDIBackground");
-                // MDIBackground takes StandardColor, not SystemColor as the other colours do.
-                previewControl.ActiveDocument.GlobalRenderProperties.MDIBackground = color.StandardColor;
+                color.FromString(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("MDIBackground"));
+                previewControl.ActiveDocument.GlobalRenderProperties.MDIBackground = color.SystemColor;
 
                 // SettingsPaths.User["MWZoomScale"] is dereferenced with ToString. A missing entry
                 // that returns null throws here, so the redraw below does not run.

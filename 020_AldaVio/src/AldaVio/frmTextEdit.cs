@@ -17,6 +17,13 @@ namespace AldaVio
 	/// </summary>
 	public partial class frmTextEdit : DevExpress.XtraEditors.XtraForm
 	{
+		public frmTextEdit(vdText mText)
+		{
+			InitializeComponent();
+			this.currmText = mText;
+			IntialSettings(mText);
+		}
+
 		#region Functions and Events
         /// <summary>
 		/// Used to Initialize the editor form.
@@ -75,12 +82,12 @@ namespace AldaVio
             // edit carries over unchanged.
             text.MatchProperties(this.currmText, this.currmText.Document);
             text.TextString = (string)this.GetRtfString(richtext);
-            double rot = ConvertTo.ToDouble(this.barEdtAngle.EditValue.ToString());
+            double rot = Convert.ToDouble(this.barEdtAngle.EditValue.ToString());
             // Converts the degree value back to radians, so 90 becomes about 1.5708.
             text.Rotation = rot * Math.PI / 180;
             text.Style = (vdTextstyle)this.barEdtTextStyle.EditValue;
             text.Layer = (vdLayer)this.barEdtLayer.EditValue;
-            text.Height = ConvertTo.ToDouble(this.barEdtFontSize.EditValue.ToString());
+            text.Height = Convert.ToDouble(this.barEdtFontSize.EditValue.ToString());
             text.Bold = this.ToggleFontBoldItem.Checked;
             text.PenColor = this.barEdtPaletteColor.EditValue as vdColor;
             // Italic is expressed as an oblique angle. It is always written as 20, and on load any
@@ -107,6 +114,14 @@ namespace AldaVio
             if (this.ToggleFontUnderlineItem.Checked) text.TextLine = grTextStyleExtra.TextLineFlags.UnderLine;
             return text;
 		}
+
+        /// <summary>
+        /// The text as the editor holds it, in the form IntialSettings put it there.
+        /// </summary>
+        private object GetRtfString(DevExpress.XtraRichEdit.RichEditControl richtext)
+        {
+            return richtext.Text;
+        }
         #endregion
 
         #region Buttons Events

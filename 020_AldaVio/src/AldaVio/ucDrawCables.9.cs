@@ -114,7 +114,7 @@ namespace AldaVio
         /// A document is created on first access, so callers never get a drawing control without a
         /// document.
         /// </summary>
-        public vdDocument ActiveDrawing { get { if (!draw.HasDocument) draw.EnsureDocument(); return draw.ActiveDocument; } }
+        public vdDocument ActiveDrawing { get { draw.EnsureDocument(); return draw.ActiveDocument; } }
 
         #region Slow write db
         public void SlowWriteDatabase(bool? value)

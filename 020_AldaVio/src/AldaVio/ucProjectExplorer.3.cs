@@ -71,7 +71,7 @@ namespace AldaVio
             TreeListNode cNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)tlProjectExplorer.AppendNode(new object[] { NodeDisplayText},ParentNode,ImagelistIndex,SelectedImageIndex,-1);
 
             //Get the command from the command broker.
-            CommandInfo ci = (CommandInfo)wsp.CommandBroker[CommandName];
+            CommandInfo ci = (CommandInfo)wsp.Commands[CommandName];
             //assign the command to the node.
             cNode.Tag = ci;
 

@@ -71,11 +71,11 @@ namespace AldaVio
                     drawing = (Drawings)drawings[0];
                     drawingNode = tlProjectExplorer.AppendNode(new object[] { drawing.DrawingName, "OpenedByOtherSwitch", string.Empty, drawing.DrawingShort, drawing.DrawingLong, drawing.DrawingPath }, parentNode.Id, 35, 35, -1);
                     command = new CommandInfo();
-                    command.Caption = "Opendrawingintab";
+                    command.CommandLongName = "Opendrawingintab";
                     // The node's command carries the path and true; the double-click or command
                     // handler reads these parameters in this order.
-                    command.Parameters = new object[] { wsp, drawing.DrawingPath, true };
-                    command.Tag = drawing;
+                    command.Args = new object[] { wsp, drawing.DrawingPath, true };
+                    command.ExtraInfo = drawing;
                     drawingNode.Tag = command;
                 }
             }
@@ -137,7 +137,7 @@ namespace AldaVio
                 return;
             }
             projectInfo = new frmProjectInfoGrid(wsp);
-            projectInfo.MdiParent = wsp.ParentContainer;
+            projectInfo.MdiParent = wsp.MainForm;
             projectInfo.Show();
         }
 

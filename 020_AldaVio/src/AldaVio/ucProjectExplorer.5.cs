@@ -32,7 +32,7 @@ namespace AldaVio
             }
 
             Console.WriteLine(wsp.CurrentProjectLocation.ProjectPath + StringProtection.StringTable.Get(806654), wsp);
-            wsp.LoadRelatedProjectsConnections();
+            wsp.Commands.GetRelatedProjectsConnecitons(wsp);
 
             //append the current project nodes
             this.currentProjectNode = CreateProjectNodes(wsp.CurrentProjectLocation, this.librariesNode);
@@ -47,7 +47,7 @@ namespace AldaVio
             wsp.DataAccess.RelatedProjectsCollection.LoadAll();
 
             // The collection is loaded and counted here, but the loop walks
-            // RelatedProjectsConnections, loaded earlier by LoadRelatedProjectsConnections; the
+            // RelatedProjectsConnections, loaded earlier by GetRelatedProjectsConnecitons; the
             // count only gates whether the loop runs.
             if (wsp.DataAccess.RelatedProjectsCollection.Count > 0)
             {
@@ -70,11 +70,11 @@ namespace AldaVio
             // The recent entry is the project path joined directly with the file name, so the path
             // is expected to end with a separator.
             if (wsp.CurrentProjectLocation != null)
-                wsp.MainForm.AddRecentProject(
-                    wsp.CurrentProjectLocation.ProjectName,
-                    wsp.CurrentProjectLocation.ProjectPath + wsp.CurrentProjectLocation.FileName);
+                wsp.MainForm.AddMRUItem(
+                    wsp.CurrentProjectLocation.ProjectPath + wsp.CurrentProjectLocation.FileName,
+                    wsp.CurrentProjectLocation.ProjectName);
 
-            FillRecentProjects(wsp.MainForm.RecentProjects);
+            FillRecentProjects(wsp.MainForm.GetMRUItems());
 
             this.imcboCurrProj.EditValue = wsp.CurrentProjectLocation.ProjectName;
 

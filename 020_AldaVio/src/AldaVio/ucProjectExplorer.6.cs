@@ -82,7 +82,7 @@ namespace AldaVio
             if (e.Node.Tag is CommandInfo) //Drawings
             {
                 cmd = (CommandInfo)e.Node.Tag;
-                dl = (AldaVio.ProjectFile.DAL.Drawings)cmd.CallingObject;
+                dl = (AldaVio.ProjectFile.DAL.Drawings)cmd.ExtraInfo;
                 // The collection is reloaded so the lookup below sees the current database state
                 // rather than a stale cache.
                 this.wsp.DataAccess.DrawingsCollection.LoadAll();
@@ -124,7 +124,7 @@ namespace AldaVio
                 // The tag is updated so a later rename of this node starts from the new path and
                 // the reloaded record.
                 cmd.Args[1] = renamed.DrawingPath;
-                cmd.CallingObject = renamed;
+                cmd.ExtraInfo = renamed;
                 e.Node.Tag = cmd;
                 newName = Path.GetFileName(renamed.DrawingPath);
 
@@ -158,7 +158,7 @@ namespace AldaVio
                 cablesCollection = new AldaVio.ProjectFile.DAL.CablesCollection();
                 // The cables query must run against the same connection as the open project
                 // database, not the default connection.
-                cablesCollection.es.Connection.Name = this.wsp.Connection.Name;
+                cablesCollection.es.Connection.Name = this.wsp.CurrentProjectConnection.Name;
 
                 cablesCollection.Query.Where(cablesCollection.Query.Sheet == oldName);
                 // Load returns false when no cable references the old sheet name, in which case

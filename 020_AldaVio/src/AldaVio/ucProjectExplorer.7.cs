@@ -1,4 +1,5 @@
 using System;
+using AldaVio.Properties;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -62,7 +63,7 @@ namespace AldaVio
             }
             // Both folder nodes and drawing nodes can carry tags, but only a CommandInfo whose
             // GUID holds a Drawings object is movable.
-            myDrawing = tmpCommand.GUID as AldaVio.ProjectFile.DAL.Drawings;
+            myDrawing = tmpCommand.ExtraInfo as AldaVio.ProjectFile.DAL.Drawings;
             if (myDrawing == null)
             {
                 e.Effect = DragDropEffects.None;
@@ -82,7 +83,7 @@ namespace AldaVio
                 if (drw.DrawingPath == myDrawing.DrawingPath)
                 {   
                 //Set the command Line accordingly
-                ((frmMain)wsp.CallingForm).CommandLine.Text = Resources.frmMain_ucProjectExplorer_trlFiles_DragDrop_CommandLine;
+                ((frmMain)wsp.MainForm).CommandLine.Text = Resources.frmMain_ucProjectExplorer_trlFiles_DragDrop_CommandLine;
                     
                     //desable dragdrop
                     e.Effect = DragDropEffects.None;
@@ -195,7 +196,7 @@ namespace AldaVio
             
             // This cast cannot fail because the tag type was checked just above.
             CommandInfo myCInfo =    (CommandInfo)(mySelectedNode).Tag;
-            AldaVio.ProjectFile.DAL.Drawings myDrawTemp =         myCInfo.GUID as AldaVio.ProjectFile.DAL.Drawings;
+            AldaVio.ProjectFile.DAL.Drawings myDrawTemp =         myCInfo.ExtraInfo as AldaVio.ProjectFile.DAL.Drawings;
             if (myDrawTemp == null)
             {
                 return;

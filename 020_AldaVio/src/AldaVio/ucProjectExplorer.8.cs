@@ -76,7 +76,7 @@ namespace AldaVio
                 CommandInfo commandInfo = (CommandInfo)focusedNode.Tag;
                 // Only the one command name compared here can be renamed in place; other command
                 // nodes ignore a double-click.
-                if (commandInfo.CommandName != StringProtection.StringTable.Get(809104))
+                if (commandInfo.CommandLongName != StringProtection.StringTable.Get(809104))
                     return;
                 tlProjectExplorer.OptionsBehavior.Editable = true;
                 tlProjectExplorer.ShowEditor();
@@ -129,7 +129,7 @@ namespace AldaVio
             HourGlass hourGlass = null;
             // Changes made while this flag is false, such as the reset to null below, are ignored
             // and never open a project.
-            if (!wsp.MainForm.EEABJEMGCEKHIOBADMGCDOEDNBNJEAPGMDEA)
+            if (!wsp.MainForm._initialized)
                 return;
             if (imcboCurrProj.SelectedItem == null)
                 return;
@@ -137,7 +137,7 @@ namespace AldaVio
                 return;
             // Picking the project that is already open does nothing, so it is not closed and
             // reopened.
-            if (wsp.CurrentProject != null && imcboCurrProj.SelectedItem.ToString() == wsp.CurrentProjectLocation.FullName)
+            if (wsp.CurrentProjectLocation != null && imcboCurrProj.SelectedItem.ToString() == wsp.CurrentProjectLocation.FullName)
                 return;
             // If closing is refused, the selection is cleared so the combo does not show a project
             // that was not opened.

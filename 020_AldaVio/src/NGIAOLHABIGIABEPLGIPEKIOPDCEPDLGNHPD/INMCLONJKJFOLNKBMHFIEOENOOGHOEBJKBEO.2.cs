@@ -108,7 +108,7 @@ namespace NGIAOLHABIGIABEPLGIPEKIOPDCEPDLGNHPD
                     if (response != StringProtection.StringTable.Get(24594))
                     {
                         this.IEEDMGJHEJKGHIMNKJJEIFFHHLMILOLIMAEC(response, 0);
-                        AldaVio.SettingsUtilities.SetUserSetting(AldaVio.SettingsPaths.Application, StringProtection.StringTable.Get(24630), HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.SelectedIndex.ToString());
+                        AldaVio.SettingsUtilities.SetProjectSetting(AldaVio.SettingsPaths.Application, StringProtection.StringTable.Get(24630), HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.SelectedIndex.ToString());
                         return;
                     }
                     // This is reached only when the reply equals the 24594 constant. Unless it

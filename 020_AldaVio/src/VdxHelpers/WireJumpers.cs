@@ -5,6 +5,7 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdCollections;
+using VectorDraw.Professional.Constants;
 using VectorDraw.Render;
 using VectorDraw.Serialize;
 using System.Windows.Forms;

@@ -49,13 +49,46 @@ namespace AldaVio.Properties {
             }
         }
 
+        // No .resources ship with the program: every image and icon below is one cached blank
+        // placeholder made here, and every string is empty.
+        private static System.Drawing.Bitmap blankBitmap;
+
+        private static System.Drawing.Icon blankIcon;
+
+        internal static System.Drawing.Bitmap BlankBitmap {
+            get {
+                return blankBitmap ?? (blankBitmap = new System.Drawing.Bitmap(16, 16));
+            }
+        }
+
+        // A 16x16 32-bit icon with no colour: icon directory, one entry, header, pixels, mask.
+        internal static System.Drawing.Icon BlankIcon {
+            get {
+                if (blankIcon == null) {
+                    byte[] ico = new byte[22 + 40 + 1024 + 64];
+                    ico[2] = 1; ico[4] = 1; ico[6] = 16; ico[7] = 16; ico[10] = 1; ico[12] = 32; ico[14] = 104; ico[15] = 4; ico[18] = 22;
+                    ico[22] = 40; ico[26] = 16; ico[30] = 32; ico[34] = 1; ico[36] = 32;
+                    blankIcon = new System.Drawing.Icon(new global::System.IO.MemoryStream(ico));
+                }
+                return blankIcon;
+            }
+        }
+
+        /// <summary>
+        ///   Looks up localized strings by key.
+        /// </summary>
+        internal static class LocalizationHelper {
+            internal static string GetString(string key) {
+                return string.Empty;
+            }
+        }
+
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap _35_half_left128 {
             get {
-                object obj = ResourceManager.GetObject("35_half_left128", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -64,8 +97,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap _3d_cube128 {
             get {
-                object obj = ResourceManager.GetObject("_3d_cube128", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -74,8 +106,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap _3d_half_right128 {
             get {
-                object obj = ResourceManager.GetObject("_3d_half_right128", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -84,8 +115,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap _3d_rackTray128 {
             get {
-                object obj = ResourceManager.GetObject("_3d_rackTray128", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -94,8 +124,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap _3dRack_Enclosure128 {
             get {
-                object obj = ResourceManager.GetObject("_3dRack_Enclosure128", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -104,8 +133,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap _lock {
             get {
-                object obj = ResourceManager.GetObject("_lock", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -114,8 +142,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap AddAttrib_16x16x24b {
             get {
-                object obj = ResourceManager.GetObject("AddAttrib_16x16x24b", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -124,8 +151,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Admin_min {
             get {
-                object obj = ResourceManager.GetObject("Admin_min", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -134,8 +160,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap apps_copy {
             get {
-                object obj = ResourceManager.GetObject("apps_copy", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -144,8 +169,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap arrow_turn_right {
             get {
-                object obj = ResourceManager.GetObject("arrow_turn-right", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -154,8 +178,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap assigncableNo {
             get {
-                object obj = ResourceManager.GetObject("assigncableNo", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -164,8 +187,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap autoblock16 {
             get {
-                object obj = ResourceManager.GetObject("autoblock16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -174,8 +196,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap autoscheme16 {
             get {
-                object obj = ResourceManager.GetObject("autoscheme16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -184,8 +205,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap boundary {
             get {
-                object obj = ResourceManager.GetObject("boundary", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -194,8 +214,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap bubble {
             get {
-                object obj = ResourceManager.GetObject("bubble", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -204,8 +223,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap cablefunc {
             get {
-                object obj = ResourceManager.GetObject("cablefunc", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -214,8 +232,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap CableFunctions16 {
             get {
-                object obj = ResourceManager.GetObject("CableFunctions16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -224,8 +241,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap cableNo_arrow {
             get {
-                object obj = ResourceManager.GetObject("cableNo_arrow", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -234,8 +250,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap cableNo_pencil {
             get {
-                object obj = ResourceManager.GetObject("cableNo_pencil", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -244,8 +259,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap ChecktcableNo {
             get {
-                object obj = ResourceManager.GetObject("ChecktcableNo", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -254,8 +268,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap comment_add {
             get {
-                object obj = ResourceManager.GetObject("comment_add", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -264,8 +277,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap comment_delete {
             get {
-                object obj = ResourceManager.GetObject("comment_delete", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -274,8 +286,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon Compass {
             get {
-                object obj = ResourceManager.GetObject("Compass", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
 
@@ -284,8 +295,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap control {
             get {
-                object obj = ResourceManager.GetObject("control", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -294,7 +304,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static string COPYRIGHT {
             get {
-                return ResourceManager.GetString("COPYRIGHT", resourceCulture);
+                return string.Empty;
             }
         }
         
@@ -303,8 +313,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap crosshair64 {
             get {
-                object obj = ResourceManager.GetObject("crosshair64", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -313,8 +322,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap database {
             get {
-                object obj = ResourceManager.GetObject("database", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -323,8 +331,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap deassigncableNo {
             get {
-                object obj = ResourceManager.GetObject("deassigncableNo", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -333,8 +340,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon Dimstyles {
             get {
-                object obj = ResourceManager.GetObject("Dimstyles", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
 
@@ -343,8 +349,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Dimstyles_16x16x24b {
             get {
-                object obj = ResourceManager.GetObject("Dimstyles_16x16x24b", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -353,8 +358,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap disk {
             get {
-                object obj = ResourceManager.GetObject("disk", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -363,8 +367,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap disk__pencil {
             get {
-                object obj = ResourceManager.GetObject("disk__pencil", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -373,8 +376,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon dl1 {
             get {
-                object obj = ResourceManager.GetObject("dl1", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
         
@@ -383,8 +385,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap donate {
             get {
-                object obj = ResourceManager.GetObject("donate", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -393,8 +394,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon download {
             get {
-                object obj = ResourceManager.GetObject("download", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
         
@@ -403,8 +403,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap download_icon_16 {
             get {
-                object obj = ResourceManager.GetObject("download_icon_16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -413,8 +412,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap download_icon_64 {
             get {
-                object obj = ResourceManager.GetObject("download_icon_64", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -423,8 +421,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap download_icon_big {
             get {
-                object obj = ResourceManager.GetObject("download_icon_big", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -433,8 +430,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon download_icon_xparent {
             get {
-                object obj = ResourceManager.GetObject("download_icon_xparent", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
 
@@ -443,8 +439,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon dwg {
             get {
-                object obj = ResourceManager.GetObject("dwg", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
         
@@ -453,8 +448,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap dwg_new {
             get {
-                object obj = ResourceManager.GetObject("dwg_new", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -463,8 +457,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap edit_vertical_alignment {
             get {
-                object obj = ResourceManager.GetObject("edit-vertical-alignment", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -473,8 +466,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap edit_vertical_alignment_middle {
             get {
-                object obj = ResourceManager.GetObject("edit-vertical-alignment-middle", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -483,8 +475,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap edit_vertical_alignment_top {
             get {
-                object obj = ResourceManager.GetObject("edit-vertical-alignment-top", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -493,8 +484,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap edit_writing_mode_tbrl {
             get {
-                object obj = ResourceManager.GetObject("edit-writing-mode-tbrl", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -503,8 +493,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap EditAttrib_16x16x24b {
             get {
-                object obj = ResourceManager.GetObject("EditAttrib_16x16x24b", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -513,8 +502,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap equipfunc {
             get {
-                object obj = ResourceManager.GetObject("equipfunc", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -523,8 +511,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap EquipLibConcept1 {
             get {
-                object obj = ResourceManager.GetObject("EquipLibConcept1", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -533,8 +520,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Equipment {
             get {
-                object obj = ResourceManager.GetObject("Equipment", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -543,8 +529,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap EquipmentFunctions {
             get {
-                object obj = ResourceManager.GetObject("EquipmentFunctions", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -553,8 +538,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon Exit16 {
             get {
-                object obj = ResourceManager.GetObject("Exit16", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
 
@@ -563,8 +547,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon Exit32 {
             get {
-                object obj = ResourceManager.GetObject("Exit32", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
         
@@ -573,8 +556,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap folder {
             get {
-                object obj = ResourceManager.GetObject("folder", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -583,8 +565,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap folder_open_document_text {
             get {
-                object obj = ResourceManager.GetObject("folder-open-document-text", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -593,8 +574,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap folder_time {
             get {
-                object obj = ResourceManager.GetObject("folder-time", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -603,8 +583,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap free {
             get {
-                object obj = ResourceManager.GetObject("free", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -613,8 +592,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x1280 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x1280", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -623,8 +601,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x1281 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x1281", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -633,8 +610,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x12810 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x12810", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -643,8 +619,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x12811 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x12811", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -653,8 +628,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x12812 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x12812", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -663,8 +637,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x12813 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x12813", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -673,8 +646,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x12814 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x12814", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -683,8 +655,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x12815 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x12815", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -693,8 +664,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x12816 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x12816", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -703,8 +673,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x12817 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x12817", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -713,8 +682,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x1282 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x1282", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -723,8 +691,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x1283 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x1283", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -733,8 +700,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x1284 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x1284", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -743,8 +709,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x1285 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x1285", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -753,8 +718,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x1286 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x1286", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -763,8 +727,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x1287 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x1287", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -773,8 +736,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x1288 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x1288", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -783,8 +745,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_il128x1289 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.il128x1289", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -793,8 +754,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmLib_3_ilNoPrev0 {
             get {
-                object obj = ResourceManager.GetObject("frmLib_3.ilNoPrev0", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -803,8 +763,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmMSG1_Image2 {
             get {
-                object obj = ResourceManager.GetObject("frmMSG1.Image2", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -813,8 +772,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmProjectExplorer_il314 {
             get {
-                object obj = ResourceManager.GetObject("frmProjectExplorer.il314", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -823,8 +781,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmProjectExplorer_il315 {
             get {
-                object obj = ResourceManager.GetObject("frmProjectExplorer.il315", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -833,8 +790,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmProjectExplorer_il316 {
             get {
-                object obj = ResourceManager.GetObject("frmProjectExplorer.il316", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -843,8 +799,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmProjectExplorer_il317 {
             get {
-                object obj = ResourceManager.GetObject("frmProjectExplorer.il317", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -853,8 +808,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmProjectExplorer_il318 {
             get {
-                object obj = ResourceManager.GetObject("frmProjectExplorer.il318", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -863,8 +817,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmProjectExplorer_il319 {
             get {
-                object obj = ResourceManager.GetObject("frmProjectExplorer.il319", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -873,8 +826,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmProjectExplorer_il320 {
             get {
-                object obj = ResourceManager.GetObject("frmProjectExplorer.il320", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -883,8 +835,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmProjectExplorer_il321 {
             get {
-                object obj = ResourceManager.GetObject("frmProjectExplorer.il321", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -893,8 +844,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmSysNamePosition_frmSysNamePosition {
             get {
-                object obj = ResourceManager.GetObject("frmSysNamePosition.frmSysNamePosition", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -903,8 +853,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmSysNamePosition_frmSysNamePosition1 {
             get {
-                object obj = ResourceManager.GetObject("frmSysNamePosition.frmSysNamePosition1", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -913,8 +862,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmSysNamePosition_imgTarget_0 {
             get {
-                object obj = ResourceManager.GetObject("frmSysNamePosition.imgTarget-0", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -923,8 +871,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmSysNamePosition_imgTarget_1 {
             get {
-                object obj = ResourceManager.GetObject("frmSysNamePosition.imgTarget_1", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -933,8 +880,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap frmSysNamePosition_imgTarget_2 {
             get {
-                object obj = ResourceManager.GetObject("frmSysNamePosition.imgTarget_2", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -943,8 +889,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap gear {
             get {
-                object obj = ResourceManager.GetObject("gear", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -953,8 +898,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap graphic_about16 {
             get {
-                object obj = ResourceManager.GetObject("graphic-about16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -963,8 +907,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap gripcolor64 {
             get {
-                object obj = ResourceManager.GetObject("gripcolor64", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -973,8 +916,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap hammer__arrow {
             get {
-                object obj = ResourceManager.GetObject("hammer--arrow", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -983,8 +925,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap happyface {
             get {
-                object obj = ResourceManager.GetObject("happyface", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -993,8 +934,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap help_copy {
             get {
-                object obj = ResourceManager.GetObject("help_copy", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1003,8 +943,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap icon2 {
             get {
-                object obj = ResourceManager.GetObject("icon2", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1013,8 +952,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap images {
             get {
-                object obj = ResourceManager.GetObject("images", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1023,8 +961,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap import1 {
             get {
-                object obj = ResourceManager.GetObject("import1", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1033,8 +970,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap import3 {
             get {
-                object obj = ResourceManager.GetObject("import3", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1043,8 +979,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap import4 {
             get {
-                object obj = ResourceManager.GetObject("import4", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1053,7 +988,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static string INFO {
             get {
-                return ResourceManager.GetString("INFO", resourceCulture);
+                return string.Empty;
             }
         }
 
@@ -1062,8 +997,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap InsertBlock_16x16x24b {
             get {
-                object obj = ResourceManager.GetObject("InsertBlock_16x16x24b", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1072,8 +1006,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap jumps216 {
             get {
-                object obj = ResourceManager.GetObject("jumps2", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1082,8 +1015,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap junction {
             get {
-                object obj = ResourceManager.GetObject("junction", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1092,8 +1024,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap junction16 {
             get {
-                object obj = ResourceManager.GetObject("junction16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -1102,8 +1033,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Key16 {
             get {
-                object obj = ResourceManager.GetObject("Key16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -1112,8 +1042,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon Layers {
             get {
-                object obj = ResourceManager.GetObject("Layers", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
         
@@ -1122,8 +1051,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Layers_16x16x24b {
             get {
-                object obj = ResourceManager.GetObject("Layers_16x16x24b", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1132,8 +1060,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap layout_header {
             get {
-                object obj = ResourceManager.GetObject("layout-header", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -1142,8 +1069,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap library16 {
             get {
-                object obj = ResourceManager.GetObject("library16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1152,8 +1078,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Loading {
             get {
-                object obj = ResourceManager.GetObject("Loading", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1162,7 +1087,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static string LOADING_STUFF {
             get {
-                return ResourceManager.GetString("LOADING_STUFF", resourceCulture);
+                return string.Empty;
             }
         }
         
@@ -1171,8 +1096,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap magnifier_medium_left {
             get {
-                object obj = ResourceManager.GetObject("magnifier-medium-left", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1181,8 +1105,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap makeblock_16x16x24b {
             get {
-                object obj = ResourceManager.GetObject("makeblock_16x16x24b", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1191,8 +1114,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap node_deselect {
             get {
-                object obj = ResourceManager.GetObject("node-deselect", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1201,8 +1123,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap nosave64 {
             get {
-                object obj = ResourceManager.GetObject("nosave64", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1211,8 +1132,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap open_dwg {
             get {
-                object obj = ResourceManager.GetObject("open_dwg", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -1221,8 +1141,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon OrderDetails32 {
             get {
-                object obj = ResourceManager.GetObject("OrderDetails32", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
 
@@ -1231,8 +1150,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon OrderDetails48 {
             get {
-                object obj = ResourceManager.GetObject("OrderDetails48", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
 
@@ -1241,8 +1159,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon Orders16 {
             get {
-                object obj = ResourceManager.GetObject("Orders16", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
 
@@ -1251,8 +1168,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon Orders32 {
             get {
-                object obj = ResourceManager.GetObject("Orders32", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
 
@@ -1261,8 +1177,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon Orders48 {
             get {
-                object obj = ResourceManager.GetObject("Orders48", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
         
@@ -1271,8 +1186,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap osnapcolor64 {
             get {
-                object obj = ResourceManager.GetObject("osnapcolor64", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1281,8 +1195,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap palette {
             get {
-                object obj = ResourceManager.GetObject("palette", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1291,8 +1204,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap pick64 {
             get {
-                object obj = ResourceManager.GetObject("pick64", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -1301,8 +1213,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon plf {
             get {
-                object obj = ResourceManager.GetObject("plf", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
 
@@ -1311,8 +1222,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon Pointstyle {
             get {
-                object obj = ResourceManager.GetObject("Pointstyle", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
         
@@ -1321,8 +1231,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Pointstyle_16x16x24b {
             get {
-                object obj = ResourceManager.GetObject("Pointstyle_16x16x24b", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1331,8 +1240,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap printer {
             get {
-                object obj = ResourceManager.GetObject("printer", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1341,8 +1249,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap printer__pencil {
             get {
-                object obj = ResourceManager.GetObject("printer__pencil", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1351,7 +1258,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static string PRO {
             get {
-                return ResourceManager.GetString("PRO", resourceCulture);
+                return string.Empty;
             }
         }
         
@@ -1360,8 +1267,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap process16 {
             get {
-                object obj = ResourceManager.GetObject("process16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -1370,8 +1276,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon Products16 {
             get {
-                object obj = ResourceManager.GetObject("Products16", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
 
@@ -1380,8 +1285,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon Products32 {
             get {
-                object obj = ResourceManager.GetObject("Products32", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
 
@@ -1390,8 +1294,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon Products48 {
             get {
-                object obj = ResourceManager.GetObject("Products48", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
         
@@ -1400,8 +1303,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap purge {
             get {
-                object obj = ResourceManager.GetObject("purge", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1410,8 +1312,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap puzzle {
             get {
-                object obj = ResourceManager.GetObject("puzzle", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1420,8 +1321,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap puzzle__pencil {
             get {
-                object obj = ResourceManager.GetObject("puzzle__pencil", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1430,8 +1330,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap puzzle_pieces {
             get {
-                object obj = ResourceManager.GetObject("puzzle-pieces", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1440,8 +1339,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap question {
             get {
-                object obj = ResourceManager.GetObject("question", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1450,8 +1348,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap rackbuilder2 {
             get {
-                object obj = ResourceManager.GetObject("rackbuilder2", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1460,8 +1357,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap racks16 {
             get {
-                object obj = ResourceManager.GetObject("racks16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1470,8 +1366,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap racksBuilder16 {
             get {
-                object obj = ResourceManager.GetObject("racksBuilder16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1480,8 +1375,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap report_pencil {
             get {
-                object obj = ResourceManager.GetObject("report_pencil", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1490,8 +1384,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap report_plus {
             get {
-                object obj = ResourceManager.GetObject("report_plus", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1500,8 +1393,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap ResetcableNo {
             get {
-                object obj = ResourceManager.GetObject("ResetcableNo", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1510,8 +1402,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap save64 {
             get {
-                object obj = ResourceManager.GetObject("save64", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1520,8 +1411,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap saveas {
             get {
-                object obj = ResourceManager.GetObject("saveas", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1530,8 +1420,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap SetupModern14 {
             get {
-                object obj = ResourceManager.GetObject("SetupModern14", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1540,8 +1429,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap stock_reverse_order_16 {
             get {
-                object obj = ResourceManager.GetObject("stock_reverse_order_16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1550,8 +1438,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap stock_standard_filter_16 {
             get {
-                object obj = ResourceManager.GetObject("stock_standard-filter_16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1560,8 +1447,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap Stop14 {
             get {
-                object obj = ResourceManager.GetObject("Stop14", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1570,8 +1456,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap stopsign1 {
             get {
-                object obj = ResourceManager.GetObject("stopsign1", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1580,8 +1465,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap table {
             get {
-                object obj = ResourceManager.GetObject("table", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1590,8 +1474,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap text_indent {
             get {
-                object obj = ResourceManager.GetObject("text_indent", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1600,8 +1483,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap text_indent_remove {
             get {
-                object obj = ResourceManager.GetObject("text_indent_remove", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -1610,8 +1492,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon TextStyles {
             get {
-                object obj = ResourceManager.GetObject("TextStyles", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
         
@@ -1620,8 +1501,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap TextStyles_16x16x24b {
             get {
-                object obj = ResourceManager.GetObject("TextStyles_16x16x24b", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1630,8 +1510,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap toilet16 {
             get {
-                object obj = ResourceManager.GetObject("toilet16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1640,7 +1519,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static string VERSION {
             get {
-                return ResourceManager.GetString("VERSION", resourceCulture);
+                return string.Empty;
             }
         }
 
@@ -1649,8 +1528,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon ViewStyle16 {
             get {
-                object obj = ResourceManager.GetObject("ViewStyle16", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
 
@@ -1659,8 +1537,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon ViewStyle32 {
             get {
-                object obj = ResourceManager.GetObject("ViewStyle32", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
 
@@ -1669,8 +1546,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon wc5dwg {
             get {
-                object obj = ResourceManager.GetObject("wc5dwg", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
 
@@ -1679,8 +1555,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon wc5proj {
             get {
-                object obj = ResourceManager.GetObject("wc5proj", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
 
@@ -1689,8 +1564,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon wc6 {
             get {
-                object obj = ResourceManager.GetObject("wc6", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
         
@@ -1699,8 +1573,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap wc6Icon {
             get {
-                object obj = ResourceManager.GetObject("wc6Icon", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1709,8 +1582,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap wc6Icon128 {
             get {
-                object obj = ResourceManager.GetObject("wc6Icon128", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1719,8 +1591,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap wc6Icon16 {
             get {
-                object obj = ResourceManager.GetObject("wc6Icon16", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1729,8 +1600,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap wc6Icon32 {
             get {
-                object obj = ResourceManager.GetObject("wc6Icon32", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1739,8 +1609,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap wc6Icon48 {
             get {
-                object obj = ResourceManager.GetObject("wc6Icon48", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1749,8 +1618,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap wc6Icon64 {
             get {
-                object obj = ResourceManager.GetObject("wc6Icon64", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1759,8 +1627,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap wc6splash3 {
             get {
-                object obj = ResourceManager.GetObject("wc6splash3", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -1769,8 +1636,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon wc6v1 {
             get {
-                object obj = ResourceManager.GetObject("wc6v1", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
         
@@ -1779,8 +1645,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap wcDWGFileAssoc16x16_new {
             get {
-                object obj = ResourceManager.GetObject("wcDWGFileAssoc16x16_new", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1789,8 +1654,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap wrench {
             get {
-                object obj = ResourceManager.GetObject("wrench", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
         
@@ -1799,8 +1663,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap wrenchbubble {
             get {
-                object obj = ResourceManager.GetObject("wrenchbubble", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -1809,8 +1672,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon writeblock {
             get {
-                object obj = ResourceManager.GetObject("writeblock", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
         
@@ -1819,8 +1681,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap writeblock_16x16x24b {
             get {
-                object obj = ResourceManager.GetObject("writeblock_16x16x24b", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -1829,8 +1690,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon xrefs {
             get {
-                object obj = ResourceManager.GetObject("xrefs", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
         
@@ -1839,8 +1699,7 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap xrefs_16x16x24b {
             get {
-                object obj = ResourceManager.GetObject("xrefs_16x16x24b", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return BlankBitmap;
             }
         }
 
@@ -1849,10 +1708,72 @@ namespace AldaVio.Properties {
         /// </summary>
         internal static System.Drawing.Icon ZoomAll {
             get {
-                object obj = ResourceManager.GetObject("ZoomAll", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return BlankIcon;
             }
         }
+
+        // Members the code reads that had no entry here.
+        internal static System.Drawing.Bitmap refreshList => BlankBitmap;
+        internal static System.Drawing.Bitmap edit_file => BlankBitmap;
+        internal static System.Drawing.Bitmap Update => BlankBitmap;
+        internal static System.Drawing.Icon newicon => BlankIcon;
+        internal static System.Drawing.Icon AldaVioForm => BlankIcon;
+        internal static System.Drawing.Icon app => BlankIcon;
+        internal static string AutosaveFileName => string.Empty;
+        internal static string Caption_CheckEditPromptAtStartup => string.Empty;
+        internal static string CreateDirecory_new_Folder => string.Empty;
+        internal static string CustomizationFormText_EmptySpaceItem => string.Empty;
+        internal static string Name_CheckEditPromptAtStartup => string.Empty;
+        internal static string Name_LayoutControlItemCheckEditPromptAtStartup => string.Empty;
+        internal static string Name_LayoutControlItemOKButton => string.Empty;
+        internal static string Name_LayoutControlItemPlacehold => string.Empty;
+        internal static string Name_LayoutControlMain => string.Empty;
+        internal static string Name_PictureEditImage => string.Empty;
+        internal static string Name_SimpleButtonOK => string.Empty;
+        internal static string Name_XtraFormLibraryConceptFrom => string.Empty;
+        internal static string OUTCURDRAWING => string.Empty;
+        internal static string PageSymbol2D => string.Empty;
+        internal static string Setting_PromptLibraryConcepts => string.Empty;
+        internal static string SyncEquipment => string.Empty;
+        internal static string Text_EmptySpaceItem => string.Empty;
+        internal static string Text_LayoutControlGroupRoot => string.Empty;
+        internal static string Text_LayoutControlItemImage => string.Empty;
+        internal static string Text_LayoutControlItemPromptAtStartup => string.Empty;
+        internal static string Text_LayoutControlMain => string.Empty;
+        internal static string Text_PictureEditImage => string.Empty;
+        internal static string Text_SimpleButtonOK => string.Empty;
+        internal static string Text_XtraFormLibraryConcept => string.Empty;
+        internal static string cmdIntersectionCommand => string.Empty;
+        internal static string cmdStartCommand => string.Empty;
+        internal static string frmMain_ucProjectExplorer_trlFiles_DragDrop_CommandLine => string.Empty;
+        internal static string prjFrmDraw_User => string.Empty;
+        internal static string prjFrmDraw_UserID => string.Empty;
+        internal static string prjFrmDraw_admin => string.Empty;
+        internal static string sfeCABLE_CIRCUIT => string.Empty;
+        internal static string sfeCABLE_CONNECTOR => string.Empty;
+        internal static string sfeCONNECTION_OVERRIDES => string.Empty;
+        internal static string sfeConnector => string.Empty;
+        internal static string sfeDEVICE_CODE => string.Empty;
+        internal static string sfeDEVICE_SUFFIX => string.Empty;
+        internal static string sfeKEY_TEXT1 => string.Empty;
+        internal static string sfeKEY_TEXT2 => string.Empty;
+        internal static string sfeMARKER_OVERRIDES => string.Empty;
+        internal static string sfeMSG_DEBUG_CANHASL => string.Empty;
+        internal static string sfePART_CABLE => string.Empty;
+        internal static string sfePART_TERM => string.Empty;
+        internal static string sfePART_TERMSIZE => string.Empty;
+        internal static string sfePLC_COLOR => string.Empty;
+        internal static string sfeSYMBOL_STATE => string.Empty;
+        internal static string sfeTERMINAL_DESC => string.Empty;
+        internal static string sfeTERMINAL_DESC2 => string.Empty;
+        internal static string sfeTERM_CIRCUIT => string.Empty;
+        internal static string sfeTERM_SIZE => string.Empty;
+        internal static string sfeType => string.Empty;
+        internal static string strQuestionMarks => string.Empty;
+        internal static string strSymbolEdited => string.Empty;
+        internal static string strTermAttsInfo => string.Empty;
+        // The project database extension the converter uses for file-based projects.
+        internal static string ProjectFileExt => ".wcdbx";
     }
 }
 

@@ -43,7 +43,7 @@ namespace AldaVio.SettingsForm
             // Accepting changes before storing means later saves start from these values as
             // unchanged.
             DGLHDGDIPHFKIPJGJAOJKOJIBMHPPEGLOIGK.AcceptChanges();
-            SettingsUtilities.setSettings(SettingsPaths.User, FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA.Tables[0]);
+            SettingsUtilities.setProjectSettings(SettingsPaths.User, FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA.Tables[0]);
 
             // Project settings are stored only when a project dataset is loaded; with no project
             // open this step is skipped.
@@ -52,10 +52,10 @@ namespace AldaVio.SettingsForm
                 SettingsUtilities.setProjectSettings(SettingsPaths.Project, MNGKCFACDJACLEIGBOMJGAHJMCIHPKCEIDOL.Tables[0], workspace);
             }
 
-            SettingsUtilities.setSettings(SettingsPaths.Application, GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM.Tables[0]);
+            SettingsUtilities.setProjectSettings(SettingsPaths.Application, GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM.Tables[0]);
             // The main window and every open form implementing IGlobalDrawingSettingsChanged are
             // refreshed only after all stores are written, so they redraw with the new values.
-            workspace.AldaVioMain.Refresh();
+            workspace.MainForm.Refresh();
 
             foreach (Form frm in Application.OpenForms)
             {
@@ -65,7 +65,7 @@ namespace AldaVio.SettingsForm
                 }
             }
 
-            ((frmMain)workspace.AldaVioMain).Grid1.SettingsChanged();
+            ((frmMain)workspace.MainForm).Grid1.SettingsChanged();
 
             // Shortcuts are reset and reloaded only when they were edited, which avoids an
             // unneeded reload.

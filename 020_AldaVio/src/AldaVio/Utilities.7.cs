@@ -1,9 +1,0 @@
-using AldaVio.Interfaces;
-
-
-namespace AldaVio
-{
-    public partial class Utilities : IUtilities
-    {
-    }
-}
