@@ -21,7 +21,7 @@ namespace AldaVio
         /// </summary>
         private void btnGenerate_Click(object sender, EventArgs e)
         {
-            if (!this.validationProvider.Validate()) { return; }
+            if (!this.dxValidationProvider1.Validate()) { return; }
 
             Boolean successful=false;
             Boolean aborted = false;
@@ -39,7 +39,7 @@ namespace AldaVio
                     // The grouped query runs against the project database, while the catalogue
                     // lookups below use the global equipment connection. The two connection names
                     // must not be swapped.
-                    this.SystemsCollection.es.Connection.Name = this.CurrentProjectMDIForm.CurrentProjectConnection.Name;
+                    this.SystemsCollection.es.Connection.Name = this.m_WorkspaceDAL.CurrentProjectConnection.Name;
                     this.ApplySystemsFilter();
                     // Groups by equipment name and manufacturer, so Qty is the number of system
                     // rows sharing that pair. For example, three rows of one model from one maker
@@ -50,17 +50,17 @@ namespace AldaVio
                     this.SystemsCollection.Query.Load();
 
                     GlobalDataAccess.ManufacturersCollection manufCollection = new GlobalDataAccess.ManufacturersCollection();
-                    manufCollection.es.Connection.Name = this.CurrentProjectMDIForm.GlobalEquipmentConnection.Name;
+                    manufCollection.es.Connection.Name = this.m_WorkspaceDAL.GlobalEquipmentConnection.Name;
 
                     Int32 idx = 0;
                     // The maximum is Count - 1 because idx starts at 0. With no rows it becomes
                     // -1.
-                    this.bindingProgressbar.Properties.Maximum = this.SystemsCollection.Count - 1;
+                    this.progressBarControl1.Properties.Maximum = this.SystemsCollection.Count - 1;
                     Application.DoEvents();
                     foreach (Systems sys in this.SystemsCollection)
                     {
-                        this.bindingProgressbar.EditValue = idx++;
-                        this.bindingProgressbar.Update();
+                        this.progressBarControl1.EditValue = idx++;
+                        this.progressBarControl1.Update();
 
                         if (!String.IsNullOrEmpty(sys.Manufacturer))
                         {
@@ -76,7 +76,7 @@ namespace AldaVio
                         // AddNew adds the row to the collection before the checks below. A row
                         // added just before the missing-manufacturer abort stays in the collection
                         // and reappears only through the reload after the scope.
-                        BOMDetail bomDetail = (BOMDetail)this.BOMCollection.AddNew();
+                        BOMDetail bomDetail = (BOMDetail)this.BOMDetailCollection.AddNew();
                         bomDetail.FileName = (String)this.txtProjectFile.Text;
                         bomDetail.BOMClass = (String)"IC";
                         bomDetail.Manufacturer = String.IsNullOrEmpty(sys.Manufacturer) ? string.Empty : sys.Manufacturer;
@@ -116,7 +116,7 @@ namespace AldaVio
                         }
                         // Saving after each row writes it inside the open transaction. Visibility
                         // outside depends on scope.Complete below.
-                        this.BOMCollection.Save();
+                        this.BOMDetailCollection.Save();
                     }
                 }
                 #endregion
@@ -124,15 +124,15 @@ namespace AldaVio
                 if (!aborted)
                 {
                     Application.DoEvents();
-                    this.bindingProgressbar.EditValue = 0;
-                    this.bindingProgressbar.Update();
+                    this.progressBarControl1.EditValue = 0;
+                    this.progressBarControl1.Update();
 
                     #region Cables
                     if (this.chkCables.Checked)
                     {
                         this.GenerateBom.Text = xlate.TR("Please wait, Generating ....");
                         this.GenerateBom.Update();
-                        this.CablesCollection.es.Connection.Name = this.CurrentProjectMDIForm.CurrentProjectConnection.Name;
+                        this.CablesCollection.es.Connection.Name = this.m_WorkspaceDAL.CurrentProjectConnection.Name;
                         this.CablesCollection.QueryReset();
                         this.ApplyCablesFilter();
                         // Cables are grouped by cable-type manufacturer and cable type, so Qty is
@@ -143,21 +143,21 @@ namespace AldaVio
                         this.CablesCollection.Query.Load();
 
                         GlobalDataAccess.ManufacturersCollection manufCollection = new GlobalDataAccess.ManufacturersCollection();
-                        manufCollection.es.Connection.Name = this.CurrentProjectMDIForm.GlobalEquipmentConnection.Name;
+                        manufCollection.es.Connection.Name = this.m_WorkspaceDAL.GlobalEquipmentConnection.Name;
 
                         int idx = 0;
-                        this.bindingProgressbar.Properties.Maximum = this.CablesCollection.Count - 1;
+                        this.progressBarControl1.Properties.Maximum = this.CablesCollection.Count - 1;
                         Application.DoEvents();
                         // This shared catalogue collection comes from the MDI form's data access.
                         // QueryReset and Load replace its contents each time around the loop.
-                        GlobalDataAccess.CableTypesCollection cbType = this.CurrentProjectMDIForm.DataAccess.GlobalCableTypesCollection;
+                        GlobalDataAccess.CableTypesCollection cbType = this.m_WorkspaceDAL.DataAccess.GlobalCableTypesCollection;
                         foreach (Cables cbTemp in this.CablesCollection)
                         {
-                            this.bindingProgressbar.EditValue = idx++;
-                            this.bindingProgressbar.Update();
+                            this.progressBarControl1.EditValue = idx++;
+                            this.progressBarControl1.Update();
                             System.Console.WriteLine(cbTemp.CableType + "....." + cbTemp.GetColumn("Qty").ToString());
 
-                            BOMDetail bomDetail = (BOMDetail)this.BOMCollection.AddNew();
+                            BOMDetail bomDetail = (BOMDetail)this.BOMDetailCollection.AddNew();
                             bomDetail.FileName = (String)this.txtProjectFile.Text;
                             bomDetail.BOMClass = (String)"Cable";
                             bomDetail.Manufacturer = String.IsNullOrEmpty(cbTemp.CableTypeManu) ? string.Empty : cbTemp.CableTypeManu;
@@ -187,23 +187,23 @@ namespace AldaVio
                                     bomDetail.Vendor2 = cbType[0].CableVendor2;
                                 }
                             }
-                            this.BOMCollection.Save();
+                            this.BOMDetailCollection.Save();
                         }
                     }
                     Application.DoEvents();
-                    this.bindingProgressbar.EditValue = 0;
-                    this.bindingProgressbar.Update();
+                    this.progressBarControl1.EditValue = 0;
+                    this.progressBarControl1.Update();
                     #endregion
 
                     #region AMP Connectors
                     if (this.chkAMPConnectors.Checked)
                     {
-                        this.bindingProgressbar.EditValue = 0;
-                        this.bindingProgressbar.Update();
+                        this.progressBarControl1.EditValue = 0;
+                        this.progressBarControl1.Update();
                         this.GenerateBom.Text = xlate.TR("Generating ....");
                         this.GenerateBom.Update();
                         this.CablesCollection.QueryReset();
-                        this.CablesCollection.es.Connection.Name = this.CurrentProjectMDIForm.CurrentProjectConnection.Name;
+                        this.CablesCollection.es.Connection.Name = this.m_WorkspaceDAL.CurrentProjectConnection.Name;
                         this.ApplyCablesFilter();
                         // Source-end connectors are counted here by grouping on SRCConn.
                         // Destination-end connectors are counted in a second query below, so one
@@ -214,17 +214,17 @@ namespace AldaVio
                         this.CablesCollection.Query.Load();
 
                         GlobalDataAccess.ConnectorsCollection connectorsCollection = new GlobalDataAccess.ConnectorsCollection();
-                        connectorsCollection.es.Connection.Name = this.CurrentProjectMDIForm.GlobalEquipmentConnection.Name;
+                        connectorsCollection.es.Connection.Name = this.m_WorkspaceDAL.GlobalEquipmentConnection.Name;
 
                         Int32 idx = 0;
-                        this.bindingProgressbar.Properties.Maximum = this.CablesCollection.Count - 1;
+                        this.progressBarControl1.Properties.Maximum = this.CablesCollection.Count - 1;
                         foreach (Cables cb in this.CablesCollection)
                         {
-                            this.bindingProgressbar.EditValue = idx++;
-                            this.bindingProgressbar.Update();
+                            this.progressBarControl1.EditValue = idx++;
+                            this.progressBarControl1.Update();
                             System.Console.WriteLine((String)cb.SRCConn + "......." + cb.GetColumn("Qty").ToString());
 
-                            BOMDetail bomDetail = (BOMDetail)this.BOMCollection.AddNew();
+                            BOMDetail bomDetail = (BOMDetail)this.BOMDetailCollection.AddNew();
                             bomDetail.FileName = (String)this.txtProjectFile.Text;
                             bomDetail.BOMClass = (String)"IC";
                             bomDetail.Item = String.IsNullOrEmpty(cb.SRCConn) ? string.Empty : cb.SRCConn;
@@ -250,16 +250,16 @@ namespace AldaVio
                                     bomDetail.Vendor2 = connectorsCollection[0].ConnVendor2;
                                 }
                             }
-                            this.BOMCollection.Save();
+                            this.BOMDetailCollection.Save();
                         }
                         Application.DoEvents();
-                        this.bindingProgressbar.EditValue = 0;
-                        this.bindingProgressbar.Update();
+                        this.progressBarControl1.EditValue = 0;
+                        this.progressBarControl1.Update();
                         // The button text is reset here, between the source and destination
                         // passes, even though generation continues.
                         this.GenerateBom.Text = xlate.TR("Generate BOM");
                         this.GenerateBom.Update();
-                        this.CablesCollection.es.Connection.Name = this.CurrentProjectMDIForm.CurrentProjectConnection.Name;
+                        this.CablesCollection.es.Connection.Name = this.m_WorkspaceDAL.CurrentProjectConnection.Name;
                         this.CablesCollection.QueryReset();
                         this.ApplyCablesFilter();
                         this.CablesCollection.Query.Select(this.CablesCollection.Query.DestConn,
@@ -268,14 +268,14 @@ namespace AldaVio
                         this.CablesCollection.Query.GroupBy(this.CablesCollection.Query.DestConn);
                         this.CablesCollection.Query.Load();
                         idx = 0;
-                        this.bindingProgressbar.Properties.Maximum = this.CablesCollection.Count - 1;
+                        this.progressBarControl1.Properties.Maximum = this.CablesCollection.Count - 1;
                         foreach (Cables cbTemp in this.CablesCollection)
                         {
-                            this.bindingProgressbar.EditValue = idx++;
-                            this.bindingProgressbar.Update();
+                            this.progressBarControl1.EditValue = idx++;
+                            this.progressBarControl1.Update();
                             System.Console.WriteLine(cbTemp.DestConn + "......." + cbTemp.GetColumn("SortOrder").ToString());
 
-                            BOMDetail bomDetail = (BOMDetail)this.BOMCollection.AddNew();
+                            BOMDetail bomDetail = (BOMDetail)this.BOMDetailCollection.AddNew();
                             bomDetail.FileName = (String)this.txtProjectFile.Text;
                             bomDetail.BOMClass = (String)"IC";
                             bomDetail.Item = String.IsNullOrEmpty(cbTemp.DestConn) ? string.Empty : cbTemp.DestConn;
@@ -298,7 +298,7 @@ namespace AldaVio
                                     bomDetail.Vendor2 = connectorsCollection[0].ConnVendor2;
                                 }
                             }
-                            this.BOMCollection.Save();
+                            this.BOMDetailCollection.Save();
                         }
                     }
                     #endregion
@@ -318,9 +318,9 @@ namespace AldaVio
             }
             // Reloads from the database after the scope ends, so the grid shows only committed
             // rows. After an abort it shows none of this run's rows.
-            this.BOMCollection.LoadAll();
-            this.grBOM.DataSource = null;
-            this.grBOM.DataSource = this.BOMCollection;
+            this.BOMDetailCollection.LoadAll();
+            this.gridControlMain.DataSource = null;
+            this.gridControlMain.DataSource = this.BOMDetailCollection;
             // The "Finished" message appears only on a committed run. An aborted run has already
             // shown its own message.
             if (!successful)

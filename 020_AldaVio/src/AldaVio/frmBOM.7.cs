@@ -7,6 +7,10 @@ namespace AldaVio
     /// </summary>
     public partial class frmBOM : FormEditBase
     {
+        private DevExpress.XtraEditors.CheckEdit chkSystems, chkCables, chkAMPConnectors;
+        private DevExpress.XtraEditors.SimpleButton GenerateBom;
+        private DevExpress.XtraEditors.TextEdit txtProjectFile;
+
         public frmBOM(Workspace ws)
         {
             m_WorkspaceDAL = ws;
@@ -69,8 +73,14 @@ namespace AldaVio
             this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.buttonEditGoldBrush = new DevExpress.XtraEditors.ButtonEdit();
             this.layoutControlItem12 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.chkSystems = new DevExpress.XtraEditors.CheckEdit { Text = "Systems", Checked = true };
+            this.chkCables = new DevExpress.XtraEditors.CheckEdit { Text = "Cables", Checked = true };
+            this.chkAMPConnectors = new DevExpress.XtraEditors.CheckEdit { Text = "AMP Connectors" };
+            this.txtProjectFile = new DevExpress.XtraEditors.TextEdit();
+            this.GenerateBom = new DevExpress.XtraEditors.SimpleButton { Text = "Generate BOM" };
+            this.GenerateBom.Click += new System.EventHandler(this.btnGenerate_Click);
             FlowLayoutPanel editors = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 64 };
-            editors.Controls.AddRange(new Control[] { this.buttonEditBreakOut, this.EditAddCableBreakout, this.checkEditMustBeChecked, this.SndRecipients, this.checkEditAddTags, this.gridLookUpEditRev, this.comboBoxEdit2, this.textBoxMacroFileName, this.progressBarControl1, this.buttonEditWorksheet, this.buttonEditGoldBrush });
+            editors.Controls.AddRange(new Control[] { this.buttonEditBreakOut, this.EditAddCableBreakout, this.checkEditMustBeChecked, this.SndRecipients, this.checkEditAddTags, this.gridLookUpEditRev, this.comboBoxEdit2, this.textBoxMacroFileName, this.progressBarControl1, this.buttonEditWorksheet, this.buttonEditGoldBrush, this.txtProjectFile, this.chkSystems, this.chkCables, this.chkAMPConnectors, this.GenerateBom });
             this.gridControlMain.MainView = this.gridViewMain;
             this.gridControlMain.DataSource = this.bindingSource4;
             this.gridControlMain.Dock = DockStyle.Fill;

@@ -162,6 +162,16 @@ namespace AldaVio
         }
         #endregion
 
+        #region CreateFolders()
+        // Makes sure the package holds the project's folder structure (as frmNewProject creates it).
+        private void CreateFolders()
+        {
+            foreach (string folder in new string[] { xlate.TR("Drawings"), xlate.TR("Database") })
+                Directory.CreateDirectory(Path.Combine(workspace.CurrentProjectLocation.ProjectPath, folder));
+            AddToProgressBars("Project folders created.");
+        }
+        #endregion
+
         #region SaveImagesToProjectFolder()
         private void SaveImagesToProjectFolder()
         {

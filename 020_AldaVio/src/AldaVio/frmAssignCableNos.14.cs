@@ -1,0 +1,62 @@
+using VectorDraw.Professional.vdFigures;
+using AldaVio.ProjectFile.DAL;
+using AldaVio.GlobalDataAccess;
+
+namespace AldaVio
+{
+    // The members the drawing form calls to number a freshly drawn cable (written from frmDraw's calls).
+    public partial class frmAssignCableNos : DevExpress.XtraEditors.XtraForm
+    {
+        private int srcIndex;
+        private int destIndex;
+
+        /// <summary>
+        /// Takes the new cable, its figure and the vertex indexes the label goes on, and loads the
+        /// project's selected cable-number format. Returns null when the project has no selected format.
+        /// </summary>
+        public Cables CreateCable(Cables newCable, DrawCableInfo info, vdPolyline figure, int sIndex, int dIndex,
+                                  string cableNo, string cableType, string wireType)
+        {
+            this.cable = newCable;
+            this.drawInfo = info;
+            this.cableFigure = figure;
+            this.srcIndex = sIndex;
+            this.destIndex = dIndex;
+            JJPGGKHIFJLEOFEOLAJHLDANBHOMKOKMDLLN = !string.IsNullOrEmpty(cableNo);
+            if (JJPGGKHIFJLEOFEOLAJHLDANBHOMKOKMDLLN) this.cable.CableNo = cableNo;
+            if (string.IsNullOrEmpty(this.cable.CableType)) this.cable.CableType = cableType;
+            if (string.IsNullOrEmpty(this.cable.SignalType)) this.cable.SignalType = wireType;
+
+            this.cablesCollection = new CablesCollection();
+            this.cablesCollection.es.Connection.Name = _app.CurrentProjectConnection.Name;
+            cableNoFormats.es.Connection.Name = _app.CurrentProjectConnection.Name;
+            cableNoFormats.QueryReset();
+            cableNoFormats.Query.Where(cableNoFormats.Query.SelectedFormat == true);
+            if (!cableNoFormats.Query.Load()) return null;
+            helper.EnsureRegex(cableNoFormats[0], cableNoFormats[0].CableNoFormatDetailCollectionByFKCableFormatMaster);
+
+            OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
+            OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.QueryReset();
+            OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Query.Where(OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Query.Type == this.cable.SignalType);
+            OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Query.Load();
+            return this.cable;
+        }
+
+        /// <summary>Numbers the cable without showing the dialog (unless a number was given) and saves it.</summary>
+        public bool AutoAssignCable()
+        {
+            if (!JJPGGKHIFJLEOFEOLAJHLDANBHOMKOKMDLLN || string.IsNullOrEmpty(cable.CableNo))
+            {
+                cable.CableNo = helper.BuildCableNoString(cable, cableNoFormats[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE,
+                    OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Count > 0 ? OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0] : null);
+            }
+            return SaveCable();
+        }
+
+        /// <summary>The number typed or picked in the number box becomes the cable's number.</summary>
+        private void AssignEditedCableNoToDataSet(string cableNo)
+        {
+            cable.CableNo = cableNo;
+        }
+    }
+}
