@@ -10,6 +10,37 @@ namespace AldaVio
         private DevExpress.XtraEditors.CheckEdit chkSystems, chkCables, chkAMPConnectors;
         private DevExpress.XtraEditors.SimpleButton GenerateBom;
         private DevExpress.XtraEditors.TextEdit txtProjectFile;
+        private DevExpress.XtraBars.BarItem PanelWinMsgManager = new DevExpress.XtraBars.BarButtonItem(), PanelSendReceive = new DevExpress.XtraBars.BarButtonItem(),
+            Bar16 = new DevExpress.XtraBars.BarButtonItem(), Bar19 = new DevExpress.XtraBars.BarButtonItem();
+
+        // The BOM filter offers the detail rows' bool, string and date columns.
+        private void InitializeFilters()
+        {
+            foreach (EntitySpaces.Interfaces.esColumnMetadata column in AldaVio.ProjectFile.DAL.BOMDetailMetadata.Meta().Columns)
+            {
+                if (column.IsInPrimaryKey) continue;
+                if (column.Type == typeof(bool))
+                    frmfilter2.filterControl1.FilterColumns.Add(new DevExpress.XtraEditors.Filtering.UnboundFilterColumn(column.Alias, column.Name, column.Type, new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit(), DevExpress.Data.Filtering.Helpers.FilterColumnClauseClass.Generic));
+                if (column.Type == typeof(string))
+                    frmfilter2.filterControl1.FilterColumns.Add(new DevExpress.XtraEditors.Filtering.UnboundFilterColumn(column.Alias, column.Name, column.Type, new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit(), DevExpress.Data.Filtering.Helpers.FilterColumnClauseClass.String));
+                if (column.Type == typeof(System.DateTime))
+                    frmfilter2.filterControl1.FilterColumns.Add(new DevExpress.XtraEditors.Filtering.UnboundFilterColumn(column.Alias, column.Name, column.Type, new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit(), DevExpress.Data.Filtering.Helpers.FilterColumnClauseClass.String));
+            }
+        }
+
+        // Reloads the BOM masters into the revision lookup.
+        private void RefreshBOMMaster(object sender, System.EventArgs e)
+        {
+            this.BOMMasterCollection.LoadAll();
+            this.bindingSource1.ResetBindings(false);
+        }
+
+        // Shows the detail rows through the BOM filter.
+        private void RefreshBOMDetail(object sender, System.EventArgs e)
+        {
+            this.BOMDetailCollection.Filter = this.frmfilter2.filterControl1.FilterString;
+            this.bindingSource4.ResetBindings(false);
+        }
 
         public frmBOM(Workspace ws)
         {

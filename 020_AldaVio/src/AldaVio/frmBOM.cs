@@ -193,7 +193,7 @@ namespace AldaVio
             this.frmfilter2.Text = "BOM Filter";
             this.InitializeFilters();
             this.m_frmfilterFilterSelectedControl.Text = "Selected Items Filter";
-            this.InitializeSelectedFilter();
+            this.InitializeFilterColumns();
 
             this.m_frmfilterFilterSelectedControl.filterControl1.ShowFilterControlMenu += new DevExpress.XtraEditors.Filtering.ShowFilterControlMenuEventHandler(this.filterControl1_ShowFilterControlMenu);
             this.frmfilter2.filterControl1.ShowFilterControlMenu += new DevExpress.XtraEditors.Filtering.ShowFilterControlMenuEventHandler(this.filterControl1_ShowFilterControlMenu);

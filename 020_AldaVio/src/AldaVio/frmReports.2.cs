@@ -37,7 +37,7 @@ namespace AldaVio
                 this.LoadReportLayout(this.GetReport(), this.reportToLoad);
                 this.SetPanelFileName(this.xrDesignPanel1, this.reportToLoad);
                 this.xrDesignPanel1.OpenReport(this.GetReport());
-                this.SetText(this.GetTitleControl(this.GetReport()), this.Translate("Wire and Terminal report"));
+                this.GetReport().SetReportText(this.Translate("Wire and Terminal report"));
                 // Any title or name stored in the loaded layout is overwritten with fixed values.
                 this.GetReport().Name = xlate.TR(StringProtection.StringTable.Get(288584));
             }
@@ -54,7 +54,7 @@ namespace AldaVio
             // effect.
             this.xrDesignPanel1.SetCommandVisibility((ReportCommand)101, CommandVisibility.None);
             this.xrDesignPanel1.AddCommandHandler(new WizardCommandHandler(this.xrDesignPanel1, this.workspace, this));
-            this.xrDesignPanel1.ReportStateChanged += new ReportStateEventHandler(this.XRReportDesigner_1_ReportStateChanged);
+            this.xrDesignPanel1.ReportStateChanged += new ReportStateEventHandler(this.xrDesignPanel1_StateChanged_1);
             // Command 2 is set to visibility 1 for every mode. The restricted branches below then
             // override it to None.
             this.xrDesignPanel1.SetCommandVisibility((ReportCommand)2, (CommandVisibility)1);
@@ -149,7 +149,7 @@ namespace AldaVio
                 // DataSource is cleared before reassigning, so the report rebinds even when the
                 // handler hands back the same collection object.
                 this.GetReport().DataSource = null;
-                this.GetReport().DataSource = args.DataSource;
+                this.GetReport().DataSource = args.Collection;
             }
             else
             {
@@ -194,7 +194,7 @@ namespace AldaVio
             this.SetReport(new BlankReport());
             // A null file name marks the report as unsaved.
             this.SetPanelFileName(this.xrDesignPanel1, null);
-            this.GetReport().SetOwnerForm(this);
+            this.GetReport().ReportsForm = this;
             this.GetReport().workspace = this.workspace;
             this.GetReport().CreateDocument();
             // The binding source is cleared and DataSource is nulled before the data is rebound,

@@ -76,6 +76,12 @@ namespace AldaVio
             panel.CloseReport();
         }
 
+        // A handler that supplies the collection sets Handled.
+        private bool HasDataSource(AldaVio.Delegates.QueryReportDataSourceEventArgs args)
+        {
+            return args.Handled;
+        }
+
         private object GetReportData(Workspace ws)
         {
             return ws;

@@ -66,7 +66,7 @@ namespace AldaVio
 
         private void ActionClick(object sender, ItemClickEventArgs e)
         {
-            if (e.Item.Category == barManager1.Categories[smEditMenuPluginCmd])
+            if (e.Item.Category == BarManager.Categories[smForm.smEditMenuPluginCmd])
                 tbbUpList.Enabled = Modified;
         }
 
@@ -90,10 +90,10 @@ namespace AldaVio
                 // still stored.
                 if (!Open)
                 {
-                    bsiDocName.Caption = "";
+                    barStaticItem2.Caption = "";
                     return;
                 }
-                bsiDocName.Caption = fileName;
+                barStaticItem2.Caption = fileName;
             }
         }
         protected bool Open
@@ -129,10 +129,10 @@ namespace AldaVio
                 barBtnSaveFile.Enabled = syntaxEdit.Modified;
                 if (syntaxEdit.Modified)
                 {
-                    bsiModified.Caption = smForm.smCS_Modified;
+                    barStaticItem1.Caption = smForm.smCS_Modified;
                     return;
                 }
-                bsiModified.Caption = smForm.smCS_NotModified;
+                barStaticItem1.Caption = smForm.smCS_NotModified;
                 // Only clearing the flag disables the upload button; setting it leaves the button
                 // to ActionClick.
                 tbbUpList.Enabled = false;
@@ -143,11 +143,11 @@ namespace AldaVio
         {
 
             BarManagerCategory c =
-            (BarManagerCategory)barManager1.Categories[smEditMenuName];
+            (BarManagerCategory)BarManager.Categories[smForm.smEditMenuName];
 
 
 
-            foreach (BarItem b in barManager1.Items)
+            foreach (BarItem b in BarManager.Items)
             {
                 if (b.Category != c) continue;
 
@@ -157,8 +157,8 @@ namespace AldaVio
 
             }
 
-            c = (BarManagerCategory)barManager1.Categories[smFormatMenu];
-            foreach (BarItem d in barManager1.Items)
+            c = (BarManagerCategory)BarManager.Categories[smForm.smFormatMenu];
+            foreach (BarItem d in BarManager.Items)
             {
 
                 if (d.Category != c) continue;
@@ -167,7 +167,7 @@ namespace AldaVio
             }
             
 
-            BarSubItem bsutobb = barBtnOpenFile;
+            BarItem bsutobb = barBtnOpenFile;
             BarSubItem bsrecentbb = recentnovb;
             BarButtonItem savebb=barBtnSaveFile;
             BarButtonItem saveasbb=barBtnSaveAs;

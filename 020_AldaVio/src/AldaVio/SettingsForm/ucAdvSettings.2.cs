@@ -49,7 +49,7 @@ namespace AldaVio.SettingsForm {
                 // Any column change in the table marks the list as changed, including changes made
                 // by the folder dialog.
                 HIAPNJOCEPHNEFIPHAOJNFDBAJHIHPJJHMIE.ColumnChanged += new DataColumnChangeEventHandler(ItemSelected);
-                KELINBMHNFCKMHCLPLLBFOFABMLIIAJNBPMI.DataSource = HIAPNJOCEPHNEFIPHAOJNFDBAJHIHPJJHMIE;
+                gridControl2.DataSource = HIAPNJOCEPHNEFIPHAOJNFDBAJHIHPJJHMIE;
                 gridView2.ValidateRow += new ValidateRowEventHandler(gvDirectories_ValidatePath);
                 Edit = new RepositoryItemButtonEdit();
                 eb = new EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo, xlate.TR("Delete"));
@@ -118,7 +118,7 @@ namespace AldaVio.SettingsForm {
             EditorButton button;
             if (!WCApplication.IsRestrictedMode) {
                 DGLHDGDIPHFKIPJGJAOJKOJIBMHPPEGLOIGK = Settings.Instance.GetTemlatePaths();
-                OHGHOOAADEAIPDIPOLIMHJOJNIOCEDJJBLMA.DataSource = DGLHDGDIPHFKIPJGJAOJKOJIBMHPPEGLOIGK;
+                gridControl3.DataSource = DGLHDGDIPHFKIPJGJAOJKOJIBMHPPEGLOIGK;
                 repositoryItemComboBox3 = new RepositoryItemButtonEdit();
                 button = new EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo, xlate.TR("Delete"));
                 repositoryItemComboBox3.Buttons.Add(button);

@@ -57,19 +57,19 @@ namespace AldaVio.SettingsForm
     /// </summary>
     private void OnSettingsRowValidate(object sender, ValidateRowEventArgs e)
     {
-      string text = LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(73528)).ToString();
+      string text = gridView4.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(73528)).ToString();
       if (SettingsRowExemptNames.Contains(text))
         return;
       // This check does not return, so the value check below still runs; if both fail, the second
       // ErrorText is the one shown.
-      if (LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(73986)) == null)
+      if (gridView4.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(73986)) == null)
       {
         e.ErrorText = xlate.TR(StringProtection.StringTable.Get(74000));
         e.Valid = false;
       }
       // Setting e.Valid to false keeps the grid on the row until it is corrected or the edit is
       // cancelled.
-      if (SettingsValueCheck.IsValid(LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(74054)).ToString()))
+      if (SettingsValueCheck.IsValid(gridView4.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(74054)).ToString()))
         return;
       e.ErrorText = xlate.TR(StringProtection.StringTable.Get(74068));
       e.Valid = false;
@@ -81,15 +81,15 @@ namespace AldaVio.SettingsForm
     /// </summary>
     private void OnUserSettingsRowValidate(object sender, ValidateRowEventArgs e)
     {
-      string text = HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(74106)).ToString();
+      string text = gridView5.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(74106)).ToString();
       if (UserSettingsRowExemptNames.Contains(text))
         return;
-      if (HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(74652)) == null)
+      if (gridView5.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(74652)) == null)
       {
         e.ErrorText = xlate.TR(StringProtection.StringTable.Get(74666));
         e.Valid = false;
       }
-      if (SettingsValueCheck.IsValid(HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(74720)).ToString()))
+      if (SettingsValueCheck.IsValid(gridView5.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(74720)).ToString()))
         return;
       e.ErrorText = xlate.TR(StringProtection.StringTable.Get(74734));
       e.Valid = false;
@@ -119,12 +119,12 @@ namespace AldaVio.SettingsForm
     {
       FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA = (DataSet) SettingsStore.Load(SettingsPaths.User, StringProtection.StringTable.Get(75144));
       // Only the first table of the loaded DataSet is shown; any other tables are ignored.
-      this.FIGNGIINOGEPMHDJEFBHICDDIPPPBPHKPJIA.DataSource = FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA.Tables[0];
+      this.gridControl5.DataSource = FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA.Tables[0];
       // PopulateColumns must run after the DataSource is assigned, because the columns are built
       // from the table's schema; the Columns lookup below depends on it.
-      this.HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.PopulateColumns();
+      this.gridView5.PopulateColumns();
       // The key column is locked so a setting can't be renamed; only its value can be edited.
-      this.HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.Columns[StringProtection.StringTable.Get(75156)].OptionsColumn.AllowEdit = false;
+      this.gridView5.Columns[StringProtection.StringTable.Get(75156)].OptionsColumn.AllowEdit = false;
     }
 
     private void LoadApplicationSettings()

@@ -104,7 +104,7 @@ namespace AldaVio.SettingsForm
             // Only the IsDefault column gets a per-row editor; rows whose Name is not listed keep
             // the column's default editor.
             if (e.Column.FieldName != "IsDefault") return;
-            string repoToRep = HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(e.RowHandle, "Name").ToString();
+            string repoToRep = gridView5.GetRowCellValue(e.RowHandle, "Name").ToString();
 
             switch (repoToRep)
             {

@@ -17,8 +17,8 @@ namespace AldaVio.SettingsForm
                 return;
 
             string condition = null;
-            if (HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(c.ListSourceRow, StringProtection.StringTable.Get(76318)) != null)
-                condition = HPMNADHOAABCLPJJNDJKHPFIEOJLEBKCGGBA.GetRowCellValue(c.ListSourceRow, StringProtection.StringTable.Get(76336)).ToString();
+            if (gridView5.GetRowCellValue(c.ListSourceRow, StringProtection.StringTable.Get(76318)) != null)
+                condition = gridView5.GetRowCellValue(c.ListSourceRow, StringProtection.StringTable.Get(76336)).ToString();
             // Rows with a null or empty condition are never hidden.
             if (string.IsNullOrEmpty(condition))
                 return;
@@ -92,7 +92,7 @@ namespace AldaVio.SettingsForm
             // painting.
             if (c.RowHandle == gridView3.FocusedRowHandle &&
                 c.Column != gridView3.FocusedColumn &&
-                gridView3 == OHGHOOAADEAIPDIPOLIMHJOJNIOCEDJJBLMA.FocusedView)
+                gridView3 == gridControl3.FocusedView)
                 return;
 
             if (c.Column.FieldName != StringProtection.StringTable.Get(77750))

@@ -68,7 +68,7 @@ namespace AldaVio.SettingsForm
             // ToString() is called on the cell value directly, so a null cell throws
             // NullReferenceException here; the null check below never fires, because ToString()
             // never returns null.
-            string value = LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(78136)).ToString();
+            string value = gridView4.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(78136)).ToString();
             if (value == null)
                 return;
 
@@ -96,8 +96,8 @@ namespace AldaVio.SettingsForm
             string value = null;
             // The cell is read twice, once for the null test and once for the text, so a null cell
             // leaves value null and the row keeps default filtering.
-            if (LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.ListSourceRow, StringProtection.StringTable.Get(78462)) != null)
-                value = LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.ListSourceRow, StringProtection.StringTable.Get(78480)).ToString();
+            if (gridView4.GetRowCellValue(e.ListSourceRow, StringProtection.StringTable.Get(78462)) != null)
+                value = gridView4.GetRowCellValue(e.ListSourceRow, StringProtection.StringTable.Get(78480)).ToString();
 
             if (string.IsNullOrEmpty(value))
                 return;
@@ -118,8 +118,8 @@ namespace AldaVio.SettingsForm
         private void gridView2_CustomRowFilter2(object sender, RowFilterEventArgs e)
         {
             string value = null;
-            if (LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.ListSourceRow, StringProtection.StringTable.Get(78540)) != null)
-                value = LODMGEAKLHLBKAHJHJKEMBLLBBKMLBHCEJOG.GetRowCellValue(e.ListSourceRow, StringProtection.StringTable.Get(78552)).ToString();
+            if (gridView4.GetRowCellValue(e.ListSourceRow, StringProtection.StringTable.Get(78540)) != null)
+                value = gridView4.GetRowCellValue(e.ListSourceRow, StringProtection.StringTable.Get(78552)).ToString();
 
             if (string.IsNullOrEmpty(value))
                 return;

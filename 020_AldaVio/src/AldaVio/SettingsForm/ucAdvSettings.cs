@@ -20,6 +20,15 @@ namespace AldaVio.SettingsForm
     {
 
         private Workspace workspace;
+        // Panel state (names as obfuscated): restart needed, directory list edited, directory table and its folder,
+        // and the user, application and project settings loaded into the grids.
+        private bool NOOBNKLHDIENMAHGNJBOGOKABNNBEAGEMEKP;
+        private bool ADKCNMABHBJALLBDHOIGBBPIGHELGAADMMAG;
+        private System.Data.DataTable HIAPNJOCEPHNEFIPHAOJNFDBAJHIHPJJHMIE = new System.Data.DataTable();
+        private string OFDJAFNHNNNPDNBPJIPFEACCIODKIAMKPOFL;
+        private System.Data.DataSet FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA;
+        private System.Data.DataSet GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM;
+        private System.Data.DataSet MNGKCFACDJACLEIGBOMJGAHJMCIHPKCEIDOL;
 
         public ucAdvSettings()
         {
@@ -272,7 +281,7 @@ namespace AldaVio.SettingsForm
             gridView3.OptionsView.ShowGroupPanel = false;
             gridView3.FocusedRowChanged += new FocusedRowChangedEventHandler(gridView1_FocusedRowChanged);
             gridView3.CustomRowFilter += new RowFilterEventHandler(gridView3_CustomRowFilter);
-            gridView3.CustomRowCellEdit += new CustomRowCellEditEventHandler(gridView3_CustomRowCellEdit);
+            gridView3.CustomRowCellEdit += new CustomRowCellEditEventHandler(gridView1_CustomRowCellEdit);
             gridView3.CustomDrawCell += new RowCellCustomDrawEventHandler(OnCustomDrawCell);
             // 
             // repositoryItemComboBox2
@@ -569,8 +578,8 @@ namespace AldaVio.SettingsForm
             gridView4.GridControl = gridControl4;
             gridView4.Name = StringProtection.StringTable.Get(70458);
             gridView4.OptionsView.ShowGroupPanel = false;
-            gridView4.CustomRowFilter += new RowFilterEventHandler(gridView4_CustomRowFilter);
-            gridView4.CustomRowCellEdit += new CustomRowCellEditEventHandler(gridView4_CustomRowCellEdit);
+            gridView4.CustomRowFilter += new RowFilterEventHandler(gridView2_CustomRowFilter1);
+            gridView4.CustomRowCellEdit += new CustomRowCellEditEventHandler(gridView2_CustomRowCellEdit);
             // 
             // repositoryItemCheckEdit1
             // 
@@ -646,8 +655,8 @@ namespace AldaVio.SettingsForm
             gridView5.GridControl = gridControl5;
             gridView5.Name = StringProtection.StringTable.Get(71108);
             gridView5.OptionsView.ShowGroupPanel = false;
-            gridView5.CustomRowFilter += new RowFilterEventHandler(gridView5_CustomRowFilter);
-            gridView5.CustomRowCellEdit += new CustomRowCellEditEventHandler(gridView5_CustomRowCellEdit);
+            gridView5.CustomRowFilter += new RowFilterEventHandler(OnCustomRowFilter);
+            gridView5.CustomRowCellEdit += new CustomRowCellEditEventHandler(gvDirectories_CustomRowCellEdit);
             // 
             // layoutControlGroup6
             // 
