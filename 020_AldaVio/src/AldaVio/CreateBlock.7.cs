@@ -43,15 +43,15 @@ namespace AldaVio
             intersections = new gPoints();
             // The centred layout stacks terminals downward from the block's midpoint. With 4
             // required pins, opposing 0, multiplier 1, height 1 and index 2, posY = 2 + 0 - 2 = 0.
-            if (displayInfo.termLabelCentrallyLocated)
-                posY = (requiredPinCount + opposingPosition) / 2f + (multiplier - 1) * displayInfo.TerminalHeight / 2.0 - termIndex * displayInfo.TerminalHeight;
-            else if (displayInfo.TerminalHeight == 1)
-                posY = requiredPinCount + opposingPosition - 1f - displayInfo.VerticalPadding - termIndex * displayInfo.TerminalHeight;
+            if (displayInfo.VerticallyCenterPins)
+                posY = (requiredPinCount + opposingPosition) / 2f + (multiplier - 1) * displayInfo.PinSpacing / 2.0 - termIndex * displayInfo.PinSpacing;
+            else if (displayInfo.PinSpacing == 1)
+                posY = requiredPinCount + opposingPosition - 1f - displayInfo.VerticalPadding - termIndex * displayInfo.PinSpacing;
             else
             {
-                // The extra quarter-height drop applies only when TerminalHeight is not 1. With
+                // The extra quarter-height drop applies only when PinSpacing is not 1. With
                 // height 2, padding 0.5, 4 pins and index 1, posY = 4 - 0.5 - 2 - 0.5 = 1.
-                posY = requiredPinCount + opposingPosition - displayInfo.VerticalPadding - termIndex * displayInfo.TerminalHeight - displayInfo.TerminalHeight / 4.0;
+                posY = requiredPinCount + opposingPosition - displayInfo.VerticalPadding - termIndex * displayInfo.PinSpacing - displayInfo.PinSpacing / 4.0;
             }
 
             terminalPinLine = new vdLine();
@@ -104,11 +104,11 @@ namespace AldaVio
             }
 
             tagText = matchingOutput.TagString;
-            if (displayInfo.writeToggleText)
+            if (!displayInfo.TextOutSide)
             {
                 // The name label sits just above and right of the pin start, plus the configurable
                 // offsets.
-                nameAttrib = CreateVdAttribDef(false, "Name" + numberTerminals.ToString(), tagText, new gPoint(posX + 0.1 + displayInfo.HorizOffset, posY + 0.1 + displayInfo.vertOffset), displayInfo.TextHeight, "16");
+                nameAttrib = CreateVdAttribDef(false, "Name" + numberTerminals.ToString(), tagText, new gPoint(posX + 0.1 + displayInfo.NudgeHorizontalPinTextPosition, posY + 0.1 + displayInfo.NudgeVerticalPinTextPosition), displayInfo.TextHeight, "16");
                 nameAttrib.Style = VD.TextStyles.FindName("MonoTxt");
                 SetJustification(nameAttrib, VdConstVerJust.VdTextVerBottom);
                 nameAttrib.Update();
@@ -118,7 +118,7 @@ namespace AldaVio
                 {
                     // The part number is placed just below the pin line so it does not overlap the
                     // name above.
-                    partNumberText = CreateVdText(matchingOutput.PartNumber, new gPoint(posX + 0.1 + displayInfo.TerminalLabelBodySpacingOffset, posY - 0.25 + displayInfo.NudgeVerticalConnectorTextPosition), displayInfo.TextHeight, "16");
+                    partNumberText = CreateVdText(matchingOutput.PartNumber, new gPoint(posX + 0.1 + displayInfo.NudgeHorizontalConnectorTextPosition, posY - 0.25 + displayInfo.NudgeVerticalConnectorTextPosition), displayInfo.TextHeight, "16");
                     SetJustification(partNumberText, VdConstHorJust.VdTextHorLeft);
                     SetJustification(partNumberText, VdConstVerJust.VdTextVerTop);
                     // The justification change is invalidated before the style is set, so Update
@@ -133,7 +133,7 @@ namespace AldaVio
             {
                 // Without toggle text, the name is right-justified and ends at the pin start,
                 // outside the outline.
-                nameAttrib = CreateVdAttribDef(false, "Name" + numberTerminals.ToString(), tagText, new gPoint(posX - displayInfo.HorizOffset, posY + displayInfo.vertOffset), displayInfo.TextHeight, "16");
+                nameAttrib = CreateVdAttribDef(false, "Name" + numberTerminals.ToString(), tagText, new gPoint(posX - displayInfo.NudgeHorizontalPinTextPosition, posY + displayInfo.NudgeVerticalPinTextPosition), displayInfo.TextHeight, "16");
                 nameAttrib.HorJustify = VdConstHorJust.VdTextHorRight;
                 nameAttrib.VerJustify = VdConstVerJust.VdTextVerBottom;
                 nameAttrib.Style = VD.TextStyles.FindName("MonoTxt");
@@ -142,7 +142,7 @@ namespace AldaVio
 
                 if (displayInfo.CreationMode == CreationModes.Full)
                 {
-                    partNumberText = CreateVdText(matchingOutput.PartNumber, new gPoint(posX + displayInfo.TerminalLabelBodySpacingOffset, posY + displayInfo.NudgeVerticalConnectorTextPosition), displayInfo.TextHeight, "16");
+                    partNumberText = CreateVdText(matchingOutput.PartNumber, new gPoint(posX + displayInfo.NudgeHorizontalConnectorTextPosition, posY + displayInfo.NudgeVerticalConnectorTextPosition), displayInfo.TextHeight, "16");
                     SetJustification(partNumberText, VdConstHorJust.VdTextHorLeft);
                     SetJustification(partNumberText, VdConstVerJust.VdTextVerBottom);
                     partNumberText.Style = VD.TextStyles.FindName("MonoTxt");
@@ -152,7 +152,7 @@ namespace AldaVio
             }
 
             layerName = matchingOutput.Type;
-            if (!displayInfo.Monochrome)
+            if (!displayInfo.NoSignalTypeDisplay)
             {
                 if (displayInfo.CreationMode == CreationModes.Full)
                 {
@@ -199,7 +199,7 @@ namespace AldaVio
                         }
                         // The pen colour is set even when the layer name is empty, so the colour
                         // still follows the signal type.
-                        terminalPinLine.PenColor = ColorConvert.ColorFromCOLORREF(signalTypes[0].IntColor);
+                        terminalPinLine.PenColor = ColorConvert.FromDisplayText(signalTypes[0].Color);
                     }
                 }
 
@@ -209,7 +209,7 @@ namespace AldaVio
 
                 if (hasPin && displayInfo.CreationMode == CreationModes.Full)
                 {
-                    halfHeight = displayInfo.TerminalHeight / 2.0;
+                    halfHeight = displayInfo.PinSpacing / 2.0;
                     pinPolyline = new vdPolyline();
                     pinPolyline.SetUnRegisterDocument(VD);
                     pinPolyline.setDocumentDefaults();

@@ -923,6 +923,23 @@ namespace AldaVio
 
         #endregion
 
+        #region Auto block layout
+
+        /// <summary>
+        /// Spacing of blocks laid out by the auto block dialog; hidden from the grid and neither
+        /// serialised nor parsed.
+        /// </summary>
+        [Browsable(false)]
+        public double HorizontalSpaceBetweenBlocks { get; set; }
+
+        [Browsable(false)]
+        public double VerticalSpaceBetweenBlocks { get; set; }
+
+        [Browsable(false)]
+        public double SystemVerticalOffset { get; set; }
+
+        #endregion
+
         #endregion
        
         #region FreezePropertyChangedEvent

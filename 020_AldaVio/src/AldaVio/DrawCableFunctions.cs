@@ -50,6 +50,22 @@ namespace AldaVio
             return pline;
         }
 
+        /// <summary>
+        /// Gives the figure the named line type, loading the line type file into the document when
+        /// the name is not there yet. If the name is still missing, the figure keeps its line type.
+        /// </summary>
+        public static void SetLineType(vdDocument VD, vdFigure fig, string lineTypeName, string lineTypeFile)
+        {
+            vdLineType lineType = VD.LineTypes.FindName(lineTypeName);
+            if (lineType == null && System.IO.File.Exists(lineTypeFile))
+            {
+                VD.LineTypes.AddFromFile(lineTypeFile, false);
+                lineType = VD.LineTypes.FindName(lineTypeName);
+            }
+            if (lineType != null)
+                fig.LineType = lineType;
+        }
+
         public static VdConstHorJust GetEndPointCableTextJustification(gPoint pt)
         {
             // With no active drawing or no insert at the point, the end text stays

@@ -20,6 +20,13 @@ namespace AldaVio
             Conn = cp_values[2];
             Sys = sys;
         }
+        public PortDescriptionInfo(string name, string type, string conn, AldaVio.ProjectFile.DAL.Systems sys)
+        {
+            Name = name;
+            Type = type;
+            Conn = conn;
+            Sys = sys;
+        }
 
         #endregion
 

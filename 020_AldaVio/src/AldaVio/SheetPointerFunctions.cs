@@ -70,6 +70,12 @@ namespace AldaVio
         // Entity type of pointer symbols
         const string POINTER_ENTITY_TYPE = "pointer";
 
+        public SheetPointerFunctions(Workspace ws)
+        {
+            this.ws = ws;
+            this.u = new Utilities(ws);
+        }
+
         /// <summary>
         /// Links two given pointer inserts, sets their assoc data and syncs the source and destination attributes.
         /// </summary>

@@ -38,8 +38,8 @@ namespace AldaVio
             // The chosen format's mask is used unless the caller asked to keep a mask that is
             // actually present. An empty mask is always replaced.
             if (!this.keepCableMask || string.IsNullOrEmpty(this.cable.CableMask))
-                this.cable.CableMask = this.cableNoFormats[0].CableMask;
-            this.cable.ProjectRevision = _app.DataAccess.ProjectInfoCollection[0].ProjectRevision;
+                this.cable.CableMask = this.cableNoFormats[0].FormatMaskSimple;
+            this.cable.ProjectRevision = _app.DataAccess.ProjectInfoCollection[0].CurrentProjectRevision;
 
             if (this.hasCableTypeDetails)
             {

@@ -365,10 +365,10 @@ namespace AldaVio
             // A project opens only when the locator loaded one.
             if (_workspace.CurrentProjectLocation != null)
             {
-                InitializeProject(((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrentProjectLocation).ProjectName, Path.Combine(((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrentProjectLocation).ProjectPath, ((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrentProjectLocation).RootFileName));
+                ucProjectExplorer1.OpenProject(Path.Combine(((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrentProjectLocation).ProjectPath, ((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrentProjectLocation).FileName));
             }
 
-            ucProjectExplorer1.LoadProjectList(GetProjectList());
+            ucProjectExplorer1.FillRecentProjects(GetMRUItems());
 
             // CurrProject is read here even when it is null, so a failed open throws at this line.
             ucProjectExplorer1.imcboCurrProj.EditValue = ((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrentProjectLocation).FullName;

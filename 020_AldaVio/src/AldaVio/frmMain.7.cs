@@ -174,14 +174,14 @@ namespace AldaVio
 
         private void barButtonItem14_ItemClick(object sender, ItemClickEventArgs e)
         {
-            string Path = SettingsUtilities.GetProjectSetting(SettingsPaths.Application);
+            string Path = SettingsUtilities.GetSettingsFilePath(SettingsPaths.Application);
             Path = System.IO.Path.GetDirectoryName(Path);
             Process.Start(Path);
         }
 
         private void barButtonItemUserSettings_ItemClick(object sender, ItemClickEventArgs e)
         {
-            string path = SettingsUtilities.GetProjectSetting(SettingsPaths.User);
+            string path = SettingsUtilities.GetSettingsFilePath(SettingsPaths.User);
             path = System.IO.Path.GetDirectoryName(path);
             Process.Start(path);
         }

@@ -169,10 +169,10 @@ namespace AldaVio
                     break;
                 case CableErrors.SourceExists:
                 case CableErrors.DestExists:
-                    // Either duplicate end gives the same choices; SetCableErrors tells the option
+                    // Either duplicate end gives the same choices; ErrorMode tells the option
                     // form which end clashed.
                     frm.InitList(_sugestedNoList);
-                    frm.SetCableErrors(errors);
+                    frm.ErrorMode = errors;
                     // Closing the option form with Cancel leaves the cable without a number and
                     // txtNumber unchanged.
                     if (frm.ShowDialog() == DialogResult.Cancel)

@@ -15,6 +15,15 @@ namespace AldaVio
 	{ 
 		private  Workspace workspcTmp;
 
+		/// <summary>
+		/// The start page works on the given workspace, which must be set before the form loads.
+		/// </summary>
+		public frmStartUp(Workspace ws)
+		{
+			InitializeComponent();
+			workspcTmp = ws;
+		}
+
 		private void WCstartUpBrowser_Navigating(object sender, WebBrowserNavigatingEventArgs e)
 		{
 		}

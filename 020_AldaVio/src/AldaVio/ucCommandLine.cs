@@ -28,7 +28,19 @@ public class ucCommandLine : UserControl
     /// <summary>
     /// The workspace whose commands the command line runs.
     /// </summary>
-    public Workspace vdPrj { get; set; }
+    public Workspace vdPrj
+    {
+        get { return workspace; }
+        set
+        {
+            if (workspace != null && workspace.Commands != null)
+                workspace.Commands.CommandRouterError -= Commands_CommandRouterError;
+            workspace = value;
+            if (workspace != null && workspace.Commands != null)
+                workspace.Commands.CommandRouterError += Commands_CommandRouterError;
+        }
+    }
+    Workspace workspace;
 
     /// <summary>
     /// The drawing the command line is working with (null when none).
@@ -58,6 +70,24 @@ public class ucCommandLine : UserControl
     public void AppendHistory(string text)
     {
         history.AppendText(text + Environment.NewLine);
+    }
+
+    public void WriteLine(string text)
+    {
+        AppendHistory(text);
+    }
+
+    public void Log(string text)
+    {
+        AppendHistory(text);
+    }
+
+    /// <summary>
+    /// Shows what the command router answers for a name it does not know (key and command name).
+    /// </summary>
+    void Commands_CommandRouterError(object sender, AldaVio.Delegates.WCGenericEventArgs e)
+    {
+        WriteLine(e.Key + ": " + e.Value);
     }
 
     /// <summary>

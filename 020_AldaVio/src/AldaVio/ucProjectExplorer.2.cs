@@ -195,6 +195,20 @@ namespace AldaVio
                 tlProjectExplorer.ExpandAll();
             });
         }
+
+        /// <summary>
+        /// The main window the explorer sits in (set by frmMain when it is built).
+        /// </summary>
+        public frmMain parentWin;
+
+        /// <summary>
+        /// Restores the tree's saved layout; a missing file leaves the default layout.
+        /// </summary>
+        public void LoadLayout(string layoutFile)
+        {
+            if (System.IO.File.Exists(layoutFile))
+                tlProjectExplorer.RestoreLayoutFromXml(layoutFile);
+        }
         #endregion
 
         private void OnTreeNodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)

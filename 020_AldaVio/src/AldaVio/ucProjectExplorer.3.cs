@@ -49,9 +49,8 @@ namespace AldaVio
             RegisterChildNode(xlate.TR("Network Settings"), "CommCommand_ShowConnect", noProjectNode, 33, 33);
             RegisterChildNode(xlate.TR("Trash"), "CommCommand_ShowTrash", noProjectNode, 33, 33);
 
-            // Drawings are scanned from the folder containing MSProjectPath, not from the path
-            // argument, which this method never reads.
-            projectFilePath = System.IO.Path.GetDirectoryName(MSProjectPath);
+            // Drawings are scanned from the folder containing the path argument.
+            projectFilePath = System.IO.Path.GetDirectoryName(path);
             ScanDrawings(projectFilePath, noProjectNode);
 
             #endregion

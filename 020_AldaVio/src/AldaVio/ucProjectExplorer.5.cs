@@ -118,8 +118,7 @@ namespace AldaVio
             // Listeners are told of the change before the project file is set to null, so they
             // still see the outgoing project.
             wsp.OnProjectChanging(new WCProjectChangingEventArgs(wsp.CurrentProjectLocation, null));
-            // This assigns the member of this control, not the one on the object used above.
-            TheProjectFile = null;
+            wsp.CurrentProjectLocation = null;
 
             //clear the project explorer nodes...
             this.tlProjectExplorer.Nodes.Clear();

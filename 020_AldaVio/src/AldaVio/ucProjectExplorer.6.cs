@@ -56,7 +56,7 @@ namespace AldaVio
 
         void DataAccessObject_ErrorMessage(object sender, AldaVio.Delegates.WCGenericEventArgs e)
         {
-            this.wsp.Output.Text = e.AdditionalInformation;
+            this.wsp.Output.Text = e.Value;
         }
 
         #endregion
@@ -91,7 +91,7 @@ namespace AldaVio
 
                 if (renamed == null)
                 {
-                    this.ErrorMessage(AldaVio.Translation.xlate.TR("The drawing could not be found."));
+                    this.wsp.ShowErrorMessage(AldaVio.Translation.xlate.TR("The drawing could not be found."));
                     e.Node.SetValue(0, dl.DrawingName);
                     return;
                 }
@@ -110,7 +110,7 @@ namespace AldaVio
                 }
                 catch (Exception ex)
                 {
-                    this.ErrorMessage(ex.Message);
+                    this.wsp.ShowErrorMessage(ex.Message);
                     // On a failed move the node text is reset to the full old path, not just the
                     // drawing name, and the pending path change is discarded before the save
                     // below.
@@ -194,7 +194,7 @@ namespace AldaVio
                 }
                 catch (Exception ex)
                 {
-                    this.ErrorMessage(ex.Message);
+                    this.wsp.ShowErrorMessage(ex.Message);
                     e.Node.SetValue(0, oldfolderName);
                 }
                 // Runs on both success and failure so any path changes made by

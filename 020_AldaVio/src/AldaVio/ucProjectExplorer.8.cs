@@ -124,6 +124,14 @@ namespace AldaVio
         {
         }
 
+        private void imcboCurrProj_Properties_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void imcboCurrProj_Validating(object sender, CancelEventArgs e)
+        {
+        }
+
         private void imcboCurrProj_EditValueChanged(object sender, EventArgs e)
         {
             HourGlass hourGlass = null;
@@ -238,7 +246,7 @@ namespace AldaVio
 
             // The filter is cleared and the whole collection reloaded so that the row is read
             // fresh from the store instead of from the copy held in the tree node.
-            wsp.DataAccess.DrawingsCollection.ClearFilter();
+            wsp.DataAccess.DrawingsCollection.Filter = "";
             wsp.DataAccess.DrawingsCollection.LoadAll();
             wsp.DataAccess.DrawingsCollection.Filter = string.Concat(StringProtection.StringTable.Get(809504), drawing.DrawingGUID, StringProtection.StringTable.Get(809538));
 

@@ -220,12 +220,12 @@ namespace AldaVio
             this.tlProjectExplorer.Size = new Size(486, 268);
             this.tlProjectExplorer.TabIndex = 5;
             this.tlProjectExplorer.AfterFocusNode += new NodeEventHandler(this.treeProject_AfterFocusNode);
-            this.tlProjectExplorer.CustomNodeCellEdit += new GetCustomNodeCellEditEventHandler(this.tlProjectExplorer_CustomNodeCellEdit);
-            this.tlProjectExplorer.CellValueChanged += new CellValueChangedEventHandler(this.tlProjectExplorer_CellValueChanged);
-            this.tlProjectExplorer.CellValueChanging += new CellValueChangedEventHandler(this.tlProjectExplorer_CellValueChanging);
+            this.tlProjectExplorer.CustomNodeCellEdit += new GetCustomNodeCellEditEventHandler(this.tlFileTree_CustomNodeCellEdit);
+            this.tlProjectExplorer.CellValueChanged += new CellValueChangedEventHandler(this.tlFileTree_CellValueChanged);
+            this.tlProjectExplorer.CellValueChanging += new CellValueChangedEventHandler(this.tlFileTree_CellValueChanging);
             this.tlProjectExplorer.ShowTreeListMenu += new TreeListMenuEventHandler(this.SetContextMenu);
             this.tlProjectExplorer.DragDrop += new DragEventHandler(this.trlFiles_DragDrop);
-            this.tlProjectExplorer.DragOver += new DragEventHandler(this.tlProjectExplorer_DragOver);
+            this.tlProjectExplorer.DragOver += new DragEventHandler(this.tlFileTree_DragEnter);
             this.tlProjectExplorer.FilterNode += new FilterNodeEventHandler(this.TrlFiles_FilterNode);
             // 
             // treeListColumn1

@@ -21,8 +21,8 @@ namespace AldaVio.SettingsForm {
             string path = null;
             // The Path cell is read only when Active is non-null; a row with a null Active is
             // never hidden, and ToString throws if Path itself is null.
-            if (LGODCIJFAFGIBJGFGDMOAPNNLJPCBGNEIPOD.GetRowCellValue(e.ListSourceRow, "Active") != null)
-                path = LGODCIJFAFGIBJGFGDMOAPNNLJPCBGNEIPOD.GetRowCellValue(e.ListSourceRow, "Path").ToString();
+            if (gridView1.GetRowCellValue(e.ListSourceRow, "Active") != null)
+                path = gridView1.GetRowCellValue(e.ListSourceRow, "Path").ToString();
             if (string.IsNullOrEmpty(path)) return;
             // Rows whose Path is exactly "HiddenDirectory" stay in the data source but are
             // filtered out of the view; Handled stops the grid applying its own filter to them.

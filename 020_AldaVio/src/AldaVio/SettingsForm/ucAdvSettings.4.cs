@@ -117,7 +117,7 @@ namespace AldaVio.SettingsForm
 
     private void LoadUserSettings()
     {
-      FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA = (DataSet) SettingsStore.Load(SettingsPaths.User, StringProtection.StringTable.Get(75144));
+      FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA = (DataSet) SettingsUtilities.GetProjectSettings(SettingsPaths.User, StringProtection.StringTable.Get(75144));
       // Only the first table of the loaded DataSet is shown; any other tables are ignored.
       this.gridControl5.DataSource = FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA.Tables[0];
       // PopulateColumns must run after the DataSource is assigned, because the columns are built
@@ -129,11 +129,11 @@ namespace AldaVio.SettingsForm
 
     private void LoadApplicationSettings()
     {
-      GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM = (DataSet) SettingsStore.Load(SettingsPaths.Application, StringProtection.StringTable.Get(75174));
-      this.JLCAHDLMBPHMABCMIFPMPFGFPNAJJLMGBGGE.DataSource = GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM.Tables[0];
-      this.LGODCIJFAFGIBJGFGDMOAPNNLJPCBGNEIPOD.PopulateColumns();
+      GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM = (DataSet) SettingsUtilities.GetProjectSettings(SettingsPaths.Application, StringProtection.StringTable.Get(75174));
+      this.gridControl1.DataSource = GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM.Tables[0];
+      this.gridView1.PopulateColumns();
       // The key column is locked here for the same reason as in LoadUserSettings.
-      this.LGODCIJFAFGIBJGFGDMOAPNNLJPCBGNEIPOD.Columns[StringProtection.StringTable.Get(75186)].OptionsColumn.AllowEdit = false;
+      this.gridView1.Columns[StringProtection.StringTable.Get(75186)].OptionsColumn.AllowEdit = false;
     }
 
     private void OnReloadRequested(object sender, EventArgs e)

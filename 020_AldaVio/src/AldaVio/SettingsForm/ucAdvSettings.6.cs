@@ -109,7 +109,7 @@ namespace AldaVio.SettingsForm
 
             if (gridView3.GetRowCellValue(c.RowHandle, StringProtection.StringTable.Get(77764)).ToString().ToUpper() == StringProtection.StringTable.Get(77776))
             {
-                if (helpers.is_numeric(c.CellValue.ToString()))
+                if (vbReplacementFunctions.IsNumeric(c.CellValue.ToString()))
                 {
                     int nt;
                     if (int.TryParse(c.CellValue.ToString(), out nt))
@@ -142,7 +142,7 @@ namespace AldaVio.SettingsForm
                 gridView3.GetRowCellValue(c.RowHandle, StringProtection.StringTable.Get(77848)).ToString().ToUpper() == StringProtection.StringTable.Get(77860) ||
                 gridView3.GetRowCellValue(c.RowHandle, StringProtection.StringTable.Get(77886)).ToString().ToUpper() == StringProtection.StringTable.Get(77898))
             {
-                if (helpers.is_numeric(c.CellValue.ToString()))
+                if (vbReplacementFunctions.IsNumeric(c.CellValue.ToString()))
                 {
                     int nt;
                     if (int.TryParse(c.CellValue.ToString(), out nt))
