@@ -221,8 +221,8 @@ namespace AldaVio
             // Settings are loaded and data access is initialized from the new connection before
             // any project records are read.
             ws.ProjectSettings.Load(ws);
-            ws.DataAccess.Initialize(ws.CurrentProjectConnection);
-            ws.DataAccess.Load();
+            ws.DataAccess.SetProjectCollectionsConnections(ws.CurrentProjectConnection);
+            ws.DataAccess.ProjectDataLoadAll();
 
             // An empty project gets its first records: one project row, then one account row that
             // points to it.

@@ -198,8 +198,8 @@ namespace AldaVio
 
                         oblk.VD = VD;
                         oblk.BuildInDrawingMode = true;
-                        DisplayPropertyInfo info = new DisplayPropertyInfo(AldaVio.DisplayPropertyInfo.PresetModes.DefaultValues);
-                        info.CreationMode = AldaVio.DisplayPropertyInfo.CreationModes.MechanicalFrontElevation;
+                        DisplayPropertyInfo info = new DisplayPropertyInfo(AldaVio.PresetModes.DefaultValues);
+                        info.CreationMode = AldaVio.CreationModes.MechanicalFrontElevation;
                         if (!string.IsNullOrEmpty(col.BlockRef))
                             info.BlockReferecePath = xlate.TR(col.BlockRef);
                         info.MechanicalViewRule = viewRule;

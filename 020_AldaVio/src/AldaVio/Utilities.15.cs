@@ -188,7 +188,7 @@ namespace AldaVio
                 #region removeAsocAttrib
                 // All four cable links are blanked together so no item keeps a partial source,
                 // destination, cable or wire.
-                XDataFunctions.SetWCDEST(sel[i], "");
+                XDataFunctions.SetWCDST(sel[i], "");
                 XDataFunctions.SetWCCABLE(sel[i], "");
                 XDataFunctions.SetWCSRC(sel[i], "");
                 XDataFunctions.SetWCWIRE(sel[i], "");

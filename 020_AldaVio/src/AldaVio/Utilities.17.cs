@@ -107,7 +107,7 @@ namespace AldaVio
 
                 // This redraws the cable label across the whole polyline, from the first to the
                 // last vertex, using the recovered number.
-                dcf.BuildVectorEntity(VD, pline, info, c.CableNo, 0, pline.VertexList.Count - 1);
+                dcf.UpdateCableTextAt(VD, pline, info, c.CableNo, 0, pline.VertexList.Count - 1);
 
                 if (!info.DisplayAuxText) continue;
 
@@ -138,7 +138,7 @@ namespace AldaVio
                         break;
                 }
 
-                dcf.BuildVectorEntity(VD, pline, info, auxText, 0, pline.VertexList.Count - 1);
+                dcf.UpdateAuxCableTextAt(VD, pline, info, auxText, 0, pline.VertexList.Count - 1);
             }
 
 

@@ -55,8 +55,8 @@ namespace AldaVio
             // The block is built from default display values, as a functional block with the stock
             // shape, colour 0 and pin spacing 2.
             DisplayPropertyInfo displayProperties = new DisplayPropertyInfo(PresetModes.DefaultValues);
-            displayProperties.Creation = CreationModes.FunctionalBlock;
-            displayProperties.Shape = ShapeModes.StockShape;
+            displayProperties.CreationMode = CreationModes.FunctionalBlock;
+            displayProperties.ShapeMode = ShapeModes.StockShape;
             displayProperties.FBColor = 0;
             displayProperties.PinSpacing = 2;
             // Pin spacing 2 is kept only in non-recursive mode; in any other mode the overload

@@ -226,7 +226,7 @@ namespace AldaVio
                     return pointers;
 
                 currentInsert = (vdInsert)selection[i];
-                version = XDataFunctions.GetWCAppID(currentInsert);
+                version = XDataFunctions.GetWCCloseSet(currentInsert);
                 if (string.IsNullOrEmpty(version))
                     continue;
                 // The version is the last character of the app id. For example, an id ending in 3
@@ -246,7 +246,7 @@ namespace AldaVio
                     pointer = pointers.AddNew();
                     pointer.Handle = currentInsert.Handle.ToString();
                     pointer.EntityType = XDataFunctions.GetWCEntity_Type(currentInsert);
-                    pointer.AppID = XDataFunctions.GetWCAppID(currentInsert);
+                    pointer.AppID = XDataFunctions.GetWCCloseSet(currentInsert);
                     pointer.DBRef = XDataFunctions.GetWCDB_REF_1(currentInsert);
                 }
                 else if (versionNumber >= 3)

@@ -202,7 +202,7 @@ namespace AldaVio
             cables.SRCAlias = pdiSrc.Sys != null ? pdiSrc.Sys.Sysname : "<None>";
             cables.SRCConn = pdiSrc.Conn;
             cables.SRCLoc = pdiSrc.Sys != null ? pdiSrc.Sys.Location : "<None>";
-            cables.SRCPin = pdiSrc.Pin;
+            cables.SRCPin = pdiSrc.Name;
             cables.SRCDescription = pdiSrc.Sys != null ? pdiSrc.Sys.Description : AldaVio.Translation.xlate.TR("<None>");
             cables.ProjectName = System.IO.Path.GetFileNameWithoutExtension(VD.FileName);
             return cables;

@@ -252,7 +252,7 @@ namespace AldaVio
 
             // The block is expected to come out with the name "RACK-1"; the lookup below depends
             // on that name.
-            createblock.RunCommand(true, Location, null, false, pi, sys, equip);
+            createblock.CreateBlockInDrawing(true, Location, null, false, pi, sys, equip);
 
             //Get existing RACK-1 
             vdSel = VD.Selections.FindName("RACK-1");

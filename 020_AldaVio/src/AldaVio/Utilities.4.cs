@@ -244,7 +244,7 @@ namespace AldaVio
                 }
                 
                 CB = new CreateBlock(vdBranch);
-                CB.Document = VD;
+                CB.VD = VD;
                 CB.IsRackBuilder = true;
 
                 VectorDraw.Professional.vdFigures.vdInsert ins = CB.CreateBlockInDrawing(true, new VectorDraw.Geometry.gPoint(X, StartY), "", true, pi, (Systems)systemsCol[i], ThisEquipment, lstInputs, lstOutputs);

@@ -128,7 +128,7 @@ namespace AldaVio
                 DetailsToSave.StartPoint = SourcePoint;
                 DetailsToSave.EndPoint = DestPoint;
 
-                drawCables.AddCableToDrawing(RatsNestLine, DetailsToSave, vdBranch.ActiveDrawing, SignalLayers.BaseLayer);
+                drawCables.SignalizeItem(RatsNestLine, DetailsToSave, vdBranch.ActiveDrawing, SignalLayers.BaseLayer);
                 DrawCableFunctions.SetLineType(VD, RatsNestLine, LanguageStrRepo.Strings.RatsNestLineType, LanguageStrRepo.Strings.RatsNestLineTypeFile);
 
                 VD.ActiveLayOut.Entities.AddItem(RatsNestLine);
@@ -158,7 +158,7 @@ namespace AldaVio
                     // handle is appended after the second tag is added.
                     strLongestArea = TagInfo.Handle.ToStringValue() + ":";
 
-                    drawCables.AddTextToDrawing(TagInfo, DetailsToSave, vdBranch.SettingsFile, SignalLayers.CableNO);
+                    drawCables.SignalizeItem(TagInfo, DetailsToSave, VD, SignalLayers.CableNO);
 
                     TagInfo.Invalidate();
 
@@ -175,7 +175,7 @@ namespace AldaVio
                     TagInfo.Height = 0.25;
                     TagInfo.Update();
 
-                    drawCables.AddTextToDrawing(TagInfo, DetailsToSave, vdBranch.SettingsFile, SignalLayers.CableNO);
+                    drawCables.SignalizeItem(TagInfo, DetailsToSave, VD, SignalLayers.CableNO);
 
                     VD.ActiveLayOut.Entities.AddItem(TagInfo);
 

@@ -115,7 +115,7 @@ namespace AldaVio
                 drawFunctions.AddAuxText(_app.ActiveDrawing, this.cableFigure, this.drawInfo, cableLength, this.TextStyleID, this.sourcePointer);
 
             //Draw Polyline Cable On designated layer
-            drawFunctions.RenderMLine(this.cableFigure, this.drawInfo, _app.ActiveDrawing, SignalLayers.BaseLayer);
+            drawFunctions.SignalizeItem(this.cableFigure, this.drawInfo, _app.ActiveDrawing, SignalLayers.BaseLayer);
             // This tags the drawn figure with the cable GUID so the figure can be matched back to
             // its database row.
             XDataFunctions.SetWCDB_REF_1(this.cableFigure, this.cable.CableGUID.ToString());
@@ -136,7 +136,7 @@ namespace AldaVio
                     if (this.drawInfo.DisplayAuxText)
                         drawFunctions.UpdateAuxCableTextAt(
                             _app.ActiveDrawing, otherCable, this.drawInfo, cableLength, this.TextStyleID, this.sourcePointer);
-                    drawFunctions.RenderMLine(otherCable, this.drawInfo, _app.ActiveDrawing, SignalLayers.BaseLayer);
+                    drawFunctions.SignalizeItem(otherCable, this.drawInfo, _app.ActiveDrawing, SignalLayers.BaseLayer);
                     dwgForm.Focus();
                     // The drawing form gets focus back and basedoc is reset to its document, so
                     // later commands act on that sheet.

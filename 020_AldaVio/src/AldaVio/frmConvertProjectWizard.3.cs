@@ -128,14 +128,14 @@ namespace AldaVio
                     {
                         // If a copied database already exists, OK reuses it by pointing the
                         // locator at that file, and Cancel ends the step.
-                        if (File.Exists(Path.Combine(projectLocFile.DatabasePath, projectLocFile.ProjectName + Settings.Default.ProjectCopyFileExt)))
+                        if (File.Exists(Path.Combine(projectLocFile.DatabasePath, projectLocFile.ProjectName + Properties.Settings.Default.ProjectCopyFileExt)))
                         {
                             if (DialogResult.Cancel == XtraMessageBox.Show(this,
                                 Translation.xlate.TR("Database already exists. Do you want to use Existing database?"),
                                 Translation.xlate.TR("Existing Database"),
                                 MessageBoxButtons.OKCancel))
                                 return;
-                            projectLocFile.DatabaseFileName = projectLocFile.ProjectName + Settings.Default.ProjectCopyFileExt;
+                            projectLocFile.DatabaseFileName = projectLocFile.ProjectName + Properties.Settings.Default.ProjectCopyFileExt;
                         }
                         else
                         {
@@ -235,7 +235,7 @@ namespace AldaVio
                     this.hostWs.DataAccess.CablesCollection.Save();
 
                     Utilities util = new Utilities(this.hostWs);
-                    util.Progress = new ProgressHandler(PopupProgressHandler);
+                    util.Progress += new ProgressHandler(PopupProgressHandler);
 
                     wcLog("Completed Cable No rebuild.");
                     dashboard1.bStartingup = true;

@@ -267,9 +267,9 @@ namespace AldaVio
 
             this.projectLocatorFile = plFile;
 
-            // Folder for exports: <UserFilesDirectory>\Projects\<ProjectName>\Wirelists\Google
+            // Folder for exports: <user data directory>\Projects\<ProjectName>\Wirelists\Google
             // Earth Export.
-            this.projectExtractPath = Path.Combine(AldaVio.Workspace.Current.UserFilesDirectory,
+            this.projectExtractPath = Path.Combine(AldaVio.Workspace.Current.GetUserDataDirectory(),
                         Path.Combine("Projects",
                             Path.Combine(plFile.ProjectName,
                             Path.Combine("Wirelists", "Google Earth Export"))));

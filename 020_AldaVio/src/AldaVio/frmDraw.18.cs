@@ -376,7 +376,7 @@ namespace AldaVio
 
                   pointerFunctions.JumpToPointer(pointerBlock, vdScrollableControl1.BaseControl.ActiveDocument, application);
 
-                  destInfo = GetSrcDest.GetPointerDest(destInfo, vdScrollableControl1.BaseControl.ActiveDocument, application);
+                  destInfo = SheetPointerFunctions.GetOtherSide(destInfo, vdScrollableControl1.BaseControl.ActiveDocument, application);
 
                   if (destInfo == null)
                   {

@@ -135,7 +135,7 @@ namespace AldaVio
             }
             else
             {
-                targetReference = SheetPointerFunctions.GetPointerTarget(insertFigure, vdScrollableControl1.BaseControl.ActiveDocument, application);
+                targetReference = SheetPointerFunctions.GetOtherInsertHandleString(insertFigure, vdScrollableControl1.BaseControl.ActiveDocument, application);
 
                 if (!string.IsNullOrEmpty(targetReference))
                     IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.ZoomShowWCEntity(targetReference, application.VectorDrawDocument);

@@ -128,7 +128,7 @@ namespace AldaVio
             // name comes only from the destination, so a null destination leaves it unnamed.
             if (null != pdiDst)
             {
-                unassignedCable.DestSys = pdiDst.System.Sysname;
+                unassignedCable.DestSys = pdiDst.Sys.Sysname;
                 unassignedCable.DestPort = pdiDst.Name;
                 // Port is cast, not converted, so a non-string value throws InvalidCastException
                 // before anything is saved.
@@ -143,7 +143,7 @@ namespace AldaVio
             {
                 unassignedCable.SRCPort = pdiSrc.Name;
                 unassignedCable.SRCPin = (string)pdiSrc.Port;
-                unassignedCable.SRCSys = pdiSrc.System.Sysname;
+                unassignedCable.SRCSys = pdiSrc.Sys.Sysname;
             }
 
             // Links the unassigned cable to the drawing shown in this window through its GUID.

@@ -161,11 +161,11 @@ namespace AldaVio
         }
         /// <summary>
         /// sIndex and dIndex are plain ints passed straight through; the three trailing string
-        /// arguments keep the same order InitNewCable expects.
+        /// arguments keep the same order CreateCable expects.
         /// </summary>
         internal static object InitNewCable(object b, object c, object e, object f, int sIndex, int dIndex, object m, object o, object p)
         {
-            return ((frmAssignCableNos)b).InitNewCable((Cables)c, (DrawCableInfo)e, (vdPolyline)f, sIndex, dIndex, (string)m, (string)o, (string)p);
+            return ((frmAssignCableNos)b).CreateCable((Cables)c, (DrawCableInfo)e, (vdPolyline)f, sIndex, dIndex, (string)m, (string)o, (string)p);
         }
         internal static frmAssignCableNos.FormModes GetFormMode(object b)
         {

@@ -69,7 +69,7 @@ namespace AldaVio
             }
 
             CreateBlock cb = new CreateBlock(this._application);
-            cb.Document = this._application.Document;
+            cb.VD = this._application.Document;
             cb.IsRackBuilder = true;
 
             // Values of 1 or more are treated as percentages and scaled to fractions; a value of

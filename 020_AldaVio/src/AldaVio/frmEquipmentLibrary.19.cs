@@ -642,7 +642,7 @@ namespace AldaVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool HasPermission(object b, object c, object c2)
 		{
-			return Helpers.PermissionChecker.HasPermission((AldaVio.Permissions.DAL.PermissionsCollection)b, (Workspace)c, (string)c2);
+			return KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.FLPPAAHEGEBLPHOOADLODEFJONIJGEIGCLGM.JAOIPEGBCKPMNMNAELOPACBOGKBEGFLHOPEE((AldaVio.Permissions.DAL.PermissionsCollection)b, (Workspace)c, (string)c2);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void SetStartPosition(object b, FormStartPosition value)

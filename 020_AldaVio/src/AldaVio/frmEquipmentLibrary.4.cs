@@ -16,6 +16,7 @@ using DevExpress.Data;
 using _Object = System.Object;
 using AldaVio.Interfaces;
 using VistaDB;
+using static KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.FLPPAAHEGEBLPHOOADLODEFJONIJGEIGCLGM;
 
 
 
@@ -120,8 +121,8 @@ namespace AldaVio
         {
             // Both permissions are required; holding only one of them still gives the denial
             // message.
-            Boolean canEditLibrary = _application.DataAccess.PermsCollection.HasPermission(_application, "EquipmentLibrary_Edit");
-            Boolean canEditPorts = _application.DataAccess.PermsCollection.HasPermission(_application, "EquipmentLibrary_EditPorts");
+            Boolean canEditLibrary = JAOIPEGBCKPMNMNAELOPACBOGKBEGFLHOPEE(_application.DataAccess.PermsCollection, _application, "EquipmentLibrary_Edit");
+            Boolean canEditPorts = JAOIPEGBCKPMNMNAELOPACBOGKBEGFLHOPEE(_application.DataAccess.PermsCollection, _application, "EquipmentLibrary_EditPorts");
 
             if (canEditLibrary && canEditPorts)
             {

@@ -84,7 +84,7 @@ namespace AldaVio
 
 			//Create the preview block by calling the CreateBlock libraries prepared for this
 			CreateBlock blockGenerator = new CreateBlock(_application);
-			blockGenerator.ActiveDocument = doc;
+			blockGenerator.VD = doc;
 
 			//Get display properties
 			DisplayPropertyInfo pInfo = equipmentLibraryLookPropertyGrid.SelectedObject as DisplayPropertyInfo;
@@ -203,7 +203,7 @@ namespace AldaVio
 
 			//Create the preview block by calling the CreateBlock libraries prepared for this
 			CreateBlock blockGenerator = new CreateBlock(_application);
-			blockGenerator.ActiveDocument = doc;
+			blockGenerator.VD = doc;
 
 			//in line block editing support added
 			if (EditMode == EquipmentLibraryEditModes.EditBlockInPlace)

@@ -170,9 +170,9 @@ namespace AldaVio
             {
                 // Retreive MasterFormat Data
                 _ws.DataAccess.ProjectSysNameFormatMasterCollection.LoadAll();
-                // Flush runs straight after LoadAll, before any record has been changed in this
+                // The save runs straight after LoadAll, before any record has been changed in this
                 // form.
-                _ws.DataAccess.Flush();
+                _ws.DataAccess.SaveProjectDataIfChanged();
 
                 // Retrieve Parameterization Data, and fill combo box with values and  key/value pair for updating Master File
                 lookUpEditFormat.Properties.DataSource = _ws.DataAccess.ProjectSysNameFormatMasterCollection;
@@ -301,7 +301,7 @@ namespace AldaVio
                 }
 
                 //Save changes to database
-                _ws.DataAccess.Flush();
+                _ws.DataAccess.SaveProjectDataIfChanged();
             }
 
             //Close and Save Configurations

@@ -31,7 +31,7 @@ namespace AldaVio
                     {
                         // Only locks whose LockedBy matches the Windows user name are marked for
                         // deletion, so locks held by other users stay in place.
-                        Workspace.The.CurrentProjectConnection.SetForDelete<LockCablesCollection, LockCables>(lockedCable);
+                        Workspace.Current.CurrentProjectConnection.SetForDelete<LockCablesCollection, LockCables>(lockedCable);
                     }
                 }
 
@@ -40,7 +40,7 @@ namespace AldaVio
                     LockSys lockedSys = (LockSys)lockSysCollection[i];
                     if (lockedSys.LockedBy == System.Environment.UserName)
                     {
-                        Workspace.The.CurrentProjectConnection.SetForDelete<LockSysCollection, LockSys>(lockedSys);
+                        Workspace.Current.CurrentProjectConnection.SetForDelete<LockSysCollection, LockSys>(lockedSys);
                     }
                 }
 
@@ -50,7 +50,7 @@ namespace AldaVio
                 lockCablesCollection.QueryReset();
                 // This reloads the data through the project connection, so the lock collections
                 // reflect the locks that were just marked.
-                Workspace.The.CurrentProjectConnection.UserSelectData();
+                Workspace.Current.CurrentProjectConnection.UserSelectData();
             }
             else
                 XtraMessageBox.Show(xlate.TR("You are currently not connected to a Project Server."));

@@ -39,7 +39,7 @@ namespace AldaVio
         void frmProjectInfoGrid_Shown(object sender, EventArgs e)
         {
             // Without a locator file the form binds nothing and never calls DoUpdates.
-            if (workspace.LocatorFile == null) return;
+            if (workspace.CurrentProjectLocation == null) return;
 
             ((EntitySpaces.Core.esEntityCollection)workspace.DataAccess.ProjectInfoCollection).LoadAll();
             Collection = (esEntityCollection)workspace.DataAccess.ProjectInfoCollection;
@@ -49,7 +49,7 @@ namespace AldaVio
             gridControl.DataSource = workspace.DataAccess.ProjectInfoCollection;
             JFHMLLCPIIJJALKMAOEOMEHLPJEEOLIOFNPF.DataSource = workspace.DataAccess.ProjectRevisionsCollections;
             LNMBGHFLMLDPHOPBPEBABDDGMNLOLILCENPK.Workspace = workspace;
-            EOJOOBOGOAIPGJGJLNKGENKJPCHJFJFIOBIK.DataSource = workspace.LocatorFile;
+            EOJOOBOGOAIPGJGJLNKGENKJPCHJFJFIOBIK.DataSource = workspace.CurrentProjectLocation;
 
             // Keeps the CheckIn/CheckOut caption in step whenever rows in the collection change.
             Collection.ListChanged += new ListChangedEventHandler(Collection_ListChanged);

@@ -109,7 +109,7 @@ namespace AldaVio
             // If no drawing carries this Guid, nothing opens. Otherwise the first match is used.
             if (!m.Query.Load())
                 return;
-            utilities.OpenDrawing(name, m[0]);
+            utilities.ZoomShowWCEntity(name, m[0]);
         }
 
 		public override void Save()

@@ -70,11 +70,11 @@ namespace AldaVio
             message = "";
             // Reset any earlier query before loading all systems, so the lookup by key below
             // searches the full set.
-            this.workspace.DataAccess.Systems.QueryReset();
-            this.workspace.DataAccess.Systems.LoadAll();
+            this.workspace.DataAccess.SystemsCollection.QueryReset();
+            this.workspace.DataAccess.SystemsCollection.LoadAll();
             // The cast to Guid needs the system picker to hold a value. With nothing chosen there
             // it throws before the null check.
-            project = (AldaVio.ProjectFile.DAL.Systems) this.workspace.DataAccess.Systems.FindByPrimaryKey((Guid) this.EGMGFCPGKGGOCEBCKCBOPKBIFIPIDHFFJNMP.EditValue);
+            project = (AldaVio.ProjectFile.DAL.Systems) this.workspace.DataAccess.SystemsCollection.FindByPrimaryKey((Guid) this.EGMGFCPGKGGOCEBCKCBOPKBIFIPIDHFFJNMP.EditValue);
             if (project == null)
             {
                 XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR("No System Selected."));

@@ -56,18 +56,18 @@ namespace AldaVio
             //
             switch (mText.HorJustify)
 			{
-                case VdConstHorJust.Left: this.ToggleParagraphAlignmentLeftItem.Checked = true; break;
-                case VdConstHorJust.Center: this.ToggleParagraphAlignmentCenterItem.Checked = true; break;
-				case VdConstHorJust.Right: this.ToggleParagraphAlignmentRightItem.Checked = true; break;
-                case VdConstHorJust.Fit: this.ToggleParagraphAlignmentJustifyItem.Checked = true; break;
+                case VdConstHorJust.VdTextHorLeft: this.ToggleParagraphAlignmentLeftItem.Checked = true; break;
+                case VdConstHorJust.VdTextHorCenter: this.ToggleParagraphAlignmentCenterItem.Checked = true; break;
+				case VdConstHorJust.VdTextHorRight: this.ToggleParagraphAlignmentRightItem.Checked = true; break;
+                case VdConstHorJust.VdTextHorFit: this.ToggleParagraphAlignmentJustifyItem.Checked = true; break;
 			}
 			//
 			switch (mText.VerJustify)
 			{
-                case VdConstVerJust.Top: this.barChkTop.Checked = true; break;
-                case VdConstVerJust.Middle: this.barChkMiddle.Checked = true; break;
-				case VdConstVerJust.Base: this.barChkBase.Checked = true; break;
-                case VdConstVerJust.Bottom: this.barChkBottom.Checked = true; break;
+                case VdConstVerJust.VdTextVerTop: this.barChkTop.Checked = true; break;
+                case VdConstVerJust.VdTextVerCen: this.barChkMiddle.Checked = true; break;
+				case VdConstVerJust.VdTextVerBaseLine: this.barChkBase.Checked = true; break;
+                case VdConstVerJust.VdTextVerBottom: this.barChkBottom.Checked = true; break;
 			}
 		}
 		
@@ -97,17 +97,17 @@ namespace AldaVio
             else
                 text.ObliqueAngle = 0.0;
             //
-            if (this.ToggleParagraphAlignmentLeftItem.Checked) text.HorJustify = VdConstHorJust.Left;
+            if (this.ToggleParagraphAlignmentLeftItem.Checked) text.HorJustify = VdConstHorJust.VdTextHorLeft;
             // If several alignment items are checked, the last matching assignment wins. If none
             // is checked, the justification copied from the current text stays.
-            if (this.ToggleParagraphAlignmentCenterItem.Checked) text.HorJustify = VdConstHorJust.Center;
-            if (this.ToggleParagraphAlignmentRightItem.Checked) text.HorJustify = VdConstHorJust.Right;
-            if (this.ToggleParagraphAlignmentJustifyItem.Checked) text.HorJustify = VdConstHorJust.Fit;
+            if (this.ToggleParagraphAlignmentCenterItem.Checked) text.HorJustify = VdConstHorJust.VdTextHorCenter;
+            if (this.ToggleParagraphAlignmentRightItem.Checked) text.HorJustify = VdConstHorJust.VdTextHorRight;
+            if (this.ToggleParagraphAlignmentJustifyItem.Checked) text.HorJustify = VdConstHorJust.VdTextHorFit;
             //
-            if (this.barChkMiddle.Checked) text.VerJustify = VdConstVerJust.Middle;
-            if (this.barChkBottom.Checked) text.VerJustify = VdConstVerJust.Bottom;
-            if (this.barChkTop.Checked) text.VerJustify = VdConstVerJust.Top;
-            if (this.barChkBase.Checked) text.VerJustify = VdConstVerJust.Base;
+            if (this.barChkMiddle.Checked) text.VerJustify = VdConstVerJust.VdTextVerCen;
+            if (this.barChkBottom.Checked) text.VerJustify = VdConstVerJust.VdTextVerBottom;
+            if (this.barChkTop.Checked) text.VerJustify = VdConstVerJust.VdTextVerTop;
+            if (this.barChkBase.Checked) text.VerJustify = VdConstVerJust.VdTextVerBaseLine;
             //
             text.TextLine = grTextStyleExtra.TextLineFlags.None;
             if (this.ToggleFontStrikeoutItem.Checked) text.TextLine = grTextStyleExtra.TextLineFlags.StrikeOut;

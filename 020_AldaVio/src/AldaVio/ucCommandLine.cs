@@ -132,11 +132,38 @@ public class ucCommandLine : UserControl
         busy.Visible = visible;
     }
 
+    /// <summary>
+    /// Takes a key press the drawing window passes on (WM_KEYDOWN, key code in WParam): Enter runs
+    /// the input line, Escape clears it, Back removes the last character, letters, digits and
+    /// space are typed into it.
+    /// </summary>
+    public void vdProcessKeyMessage(ref Message msg)
+    {
+        Keys key = (Keys)(int)msg.WParam;
+        if (key == Keys.Enter)
+            RunInput();
+        else if (key == Keys.Escape)
+            input.Clear();
+        else if (key == Keys.Back && input.TextLength > 0)
+            input.Text = input.Text.Substring(0, input.TextLength - 1);
+        else if (key >= Keys.A && key <= Keys.Z)
+            input.AppendText(((char)('a' + (key - Keys.A))).ToString());
+        else if (key >= Keys.D0 && key <= Keys.D9)
+            input.AppendText(((char)('0' + (key - Keys.D0))).ToString());
+        else if (key == Keys.Space)
+            input.AppendText(" ");
+    }
+
     void input_KeyDown(object sender, KeyEventArgs e)
     {
         if (e.KeyCode != Keys.Enter)
             return;
         e.SuppressKeyPress = true;
+        RunInput();
+    }
+
+    void RunInput()
+    {
         string command = input.Text.Trim();
         if (command.Length == 0 || vdPrj == null)
             return;

@@ -133,7 +133,7 @@ namespace AldaVio
 
             // A null result stops the whole drawing before any view gets a cable, and the flag is
             // reset here so a later call can run again.
-            map_cable = (vdPolyline)dcf.CreateMapCable(StringProtection.StringTable.Get(161528), cableInfo, null, null, vectorDrawBaseControl1.ActiveDocument);
+            map_cable = (vdPolyline)dcf.DrawCableEx(StringProtection.StringTable.Get(161528), cableInfo, null, null, vectorDrawBaseControl1.ActiveDocument);
             if (map_cable == null)
             {
                 isLoading = false;
@@ -151,7 +151,7 @@ namespace AldaVio
             cable3d.setDocumentDefaults();
             vectorDrawBaseControl2.ActiveDocument.ActiveLayOut.Entities.AddItem(cable3d);
 
-            map_cable2 = (vdPolyline)dcf.CreateMapCable(StringProtection.StringTable.Get(161560), cableInfo, null, null, vectorDrawBaseControl3.ActiveDocument);
+            map_cable2 = (vdPolyline)dcf.DrawCableEx(StringProtection.StringTable.Get(161560), cableInfo, null, null, vectorDrawBaseControl3.ActiveDocument);
             map_cable2.SetUnRegisterDocument(vectorDrawBaseControl3.ActiveDocument);
             map_cable2.setDocumentDefaults();
             vectorDrawBaseControl3.ActiveDocument.ActiveLayOut.Entities.AddItem(map_cable2);

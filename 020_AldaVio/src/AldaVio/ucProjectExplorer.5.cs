@@ -141,6 +141,14 @@ namespace AldaVio
         }
 
         /// <summary>
+        /// Shows the node's tag in the main window's property grid; null empties the grid.
+        /// </summary>
+        private void ShowNodeProperties(TreeListNode node)
+        {
+            wsp.MainForm.MainPropGrid.SelectedObject = node == null ? null : node.Tag;
+        }
+
+        /// <summary>
         /// Builds the project node with its relations and elements folders and returns the
         /// relations folder. Only the first ProjectInfo row decides check-out; with no rows the
         /// project is treated as not checked out.

@@ -148,7 +148,7 @@ namespace AldaVio
                 myDrawingNewFolder.DrawingPath = Path.Combine(myNodeFolderInfo.Path, myDrawing.DrawingPath);
                 // Saving through the row's own collection writes the new DrawingPath for the
                 // reloaded row.
-                myDrawingNewFolder.DrawingsCollection.Save();
+                myDrawingNewFolder.Collection.Save();
 
 
 
@@ -231,7 +231,7 @@ namespace AldaVio
                 myDrawTemp.MarkAsDeleted();
                 // The row is marked deleted, then saved, so the deletion reaches the project
                 // database.
-                myDrawTemp.DrawingsCollection.Save();
+                myDrawTemp.Collection.Save();
 
                 myFolder.Nodes.Remove(mySelectedNode);
 
@@ -318,7 +318,7 @@ namespace AldaVio
                     tlProjectExplorer.FocusedNode = node;
 
                     //call Rename
-                    RenameFolderMenuEvent(null, null);
+                    RenameItemMenuEvent(null, null);
 
                 }
                 catch (Exception ex)
