@@ -631,6 +631,7 @@ namespace DevExpress.XtraBars
     {
         public BarStaticItem() { }
         public BarStaticItem(BarManager manager, string caption) { Caption = caption; manager.Items.Add(this); }
+        public string Text { get { return Caption; } set { Caption = value; } }
         public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
         public StringAlignment TextAlignment { get; set; }
         public int LeftIndent { get; set; }
@@ -831,6 +832,7 @@ namespace DevExpress.XtraBars.Helpers.Docking
     public class BarDockControls : System.Collections.ObjectModel.Collection<BarDockControl>
     {
         public void AddRange(BarDockControl[] items) { foreach (BarDockControl c in items) Add(c); }
+        public new int Add(BarDockControl item) { base.Add(item); return Count - 1; }
         public BarDockControl this[BarDockStyle style] { get { return this.FirstOrDefault(c => c.DockStyle == style); } }
     }
 }

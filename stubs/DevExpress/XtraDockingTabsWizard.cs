@@ -173,6 +173,8 @@ namespace DevExpress.XtraBars.Docking
         public Control Form { get { return form; } set { form = value; foreach (DockPanel p in RootPanels) Place(p); } }
         public DockPanelCollection Panels { get; } = new DockPanelCollection();
         public DockPanelCollection RootPanels { get; } = new DockPanelCollection();
+        public int Count { get { return Panels.Count; } }
+        public DockPanel this[int index] { get { return Panels[index]; } }
         public DockPanelCollection HiddenPanels { get { DockPanelCollection c = new DockPanelCollection(); foreach (DockPanel p in Panels) if (p.Visibility == DockVisibility.Hidden) c.Add(p); return c; } }
         public DockPanel ActivePanel { get; set; }
         public object Images { get; set; }
@@ -197,7 +199,7 @@ namespace DevExpress.XtraBars.Docking
         public void BeginUpdate() { }
         public void EndUpdate() { }
 
-        void Place(DockPanel p) { if (form != null && p.Parent == null) { form.Controls.Add(p); p.BringToFront(); } }
+        internal void Place(DockPanel p) { if (form != null && p.Parent == null) { form.Controls.Add(p); p.BringToFront(); } }
 
         public DockPanel AddPanel(DockingStyle dock)
         {
@@ -237,8 +239,6 @@ namespace DevExpress.XtraBars.Docking
 
 namespace DevExpress.XtraTabbedMdi
 {
-    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InActiveTabPageAndTabControlHeader, InAllTabPagesAndTabControlHeader, InTabControlHeader }
-
     public class XtraMdiTabPage
     {
         public XtraMdiTabPage(Form child) { MdiChild = child; }
@@ -265,7 +265,7 @@ namespace DevExpress.XtraTabbedMdi
         public XtraTabbedMdiManager() { strip.SelectedIndexChanged += (s, e) => { if (!syncing && strip.SelectedIndex >= 0 && strip.SelectedIndex < Pages.Count) Pages[strip.SelectedIndex].MdiChild.Activate(); }; }
         public XtraTabbedMdiManager(IContainer container) : this() { container.Add(this); }
         public XtraMdiTabPageCollection Pages { get; } = new XtraMdiTabPageCollection();
-        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+        public DevExpress.XtraTab.ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public DefaultBoolean ShowHeaderFocus { get; set; }
         public object Images { get; set; }
         public object Controller { get; set; }
@@ -323,6 +323,7 @@ namespace DevExpress.XtraTabbedMdi
 
 namespace DevExpress.XtraTab
 {
+    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InActiveTabPageAndTabControlHeader, InAllTabPagesAndTabControlHeader, InTabControlHeader }
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
     public class TabPageChangedEventArgs : EventArgs
     {

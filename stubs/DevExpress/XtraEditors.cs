@@ -435,10 +435,17 @@ namespace DevExpress.XtraEditors
     public class PopupBaseEdit : ButtonEdit
     {
         public event CloseUpEventHandler CloseUp { add { ((RepositoryItemPopupBase)base.Properties).CloseUp += value; } remove { ((RepositoryItemPopupBase)base.Properties).CloseUp -= value; } }
-        public event EventHandler QueryPopUp;
+        public event CancelEventHandler QueryPopUp;
         public event EventHandler Popup;
         public bool IsPopupOpen { get; protected set; }
-        protected void OnPopup() { QueryPopUp?.Invoke(this, EventArgs.Empty); Popup?.Invoke(this, EventArgs.Empty); }
+        // A handler of QueryPopUp that sets Cancel keeps the list closed.
+        protected void OnPopup()
+        {
+            CancelEventArgs e = new CancelEventArgs();
+            QueryPopUp?.Invoke(this, e);
+            if (e.Cancel) { IsPopupOpen = false; ComboBox c = inner as ComboBox; if (c != null) c.DroppedDown = false; return; }
+            Popup?.Invoke(this, EventArgs.Empty);
+        }
     }
 
     // Drop-down list on a ComboBox; the picked item (or the typed text) is the value.
@@ -594,10 +601,19 @@ namespace DevExpress.XtraEditors
 
     public class SpinEdit : BaseEdit
     {
-        NumericUpDown Spin { get { return (NumericUpDown)inner; } }
+        // A click on an arrow raises Spin first; a handler that sets Handled keeps the value.
+        class SpinBox : NumericUpDown
+        {
+            internal Func<bool, bool> Spinning;
+            public override void UpButton() { if (Spinning == null || !Spinning(true)) base.UpButton(); }
+            public override void DownButton() { if (Spinning == null || !Spinning(false)) base.DownButton(); }
+        }
+        NumericUpDown Box { get { return (NumericUpDown)inner; } }
+        public event SpinEventHandler Spin { add { Properties.Spin += value; } remove { Properties.Spin -= value; } }
         protected override Control CreateInner()
         {
-            NumericUpDown n = new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 0 };
+            SpinBox n = new SpinBox { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 0 };
+            n.Spinning = up => Properties.RaiseSpin(this, up);
             n.ValueChanged += (s, e) => InnerChanged(n.Value);
             return n;
         }
@@ -607,16 +623,16 @@ namespace DevExpress.XtraEditors
         protected override void ApplyProperties()
         {
             bool limited = Properties.MinValue != 0 || Properties.MaxValue != 0;
-            Spin.Minimum = limited ? Properties.MinValue : decimal.MinValue;
-            Spin.Maximum = limited ? Properties.MaxValue : decimal.MaxValue;
-            Spin.Increment = Properties.Increment;
-            Spin.DecimalPlaces = Properties.IsFloatValue ? Math.Max(0, (int)((decimal.GetBits(Properties.Increment)[3] >> 16) & 0xFF)) : 0;
-            Spin.ReadOnly = Properties.ReadOnly;
+            Box.Minimum = limited ? Properties.MinValue : decimal.MinValue;
+            Box.Maximum = limited ? Properties.MaxValue : decimal.MaxValue;
+            Box.Increment = Properties.Increment;
+            Box.DecimalPlaces = Properties.IsFloatValue ? Math.Max(0, (int)((decimal.GetBits(Properties.Increment)[3] >> 16) & 0xFF)) : 0;
+            Box.ReadOnly = Properties.ReadOnly;
         }
         protected override void UpdateInner()
         {
             decimal v = Value;
-            Spin.Value = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, v));
+            Box.Value = Math.Max(Box.Minimum, Math.Min(Box.Maximum, v));
         }
         public decimal Value
         {

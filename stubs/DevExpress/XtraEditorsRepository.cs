@@ -26,6 +26,7 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton() : this(ButtonPredefines.Ellipsis) { }
         public EditorButton(ButtonPredefines kind) : this(kind, "") { }
         public EditorButton(ButtonPredefines kind, string caption) { Kind = kind; Caption = caption ?? ""; }
+        public EditorButton(ButtonPredefines kind, Image image) : this(kind) { Image = image; }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image) : this(kind, caption) { Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; Image = image; ImageLocation = imageLocation; }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image, KeyShortcut shortcut, SerializableAppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency) : this(kind, caption, width, enabled, visible, isLeft, imageLocation, image) { ToolTip = toolTip; Tag = tag; SuperTip = superTip; }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, HorzAlignment imageAlignment, Image image, KeyShortcut shortcut, SerializableAppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip) : this(kind, caption, width, enabled, visible, isLeft, ImageLocation.Default, image) { ToolTip = toolTip; Tag = tag; SuperTip = superTip; Shortcut = shortcut; }
@@ -538,6 +539,7 @@ namespace DevExpress.XtraEditors.Repository
         public decimal Increment { get { return increment; } set { increment = value; OnChanged(); } }
         public bool IsFloatValue { get { return isFloatValue; } set { isFloatValue = value; OnChanged(); } }
         public event SpinEventHandler Spin;
+        internal bool RaiseSpin(object sender, bool isSpinUp) { SpinEventArgs e = new SpinEventArgs(isSpinUp); Spin?.Invoke(sender, e); return e.Handled; }
         public override BaseEdit CreateEditor() { return new SpinEdit(); }
     }
 

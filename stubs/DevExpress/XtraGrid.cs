@@ -241,6 +241,7 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; View?.Changed(); } }
         public RepositoryItem RealColumnEdit { get { return columnEdit; } }
+        public DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public AppearanceObjectEx AppearanceCell { get; } = new AppearanceObjectEx();
         public AppearanceObjectEx AppearanceHeader { get; } = new AppearanceObjectEx();
@@ -1016,6 +1017,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         public new GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
+        GridViewAppearances paintAppearance;
+        // The colours in use on screen; the Empty back colour fills the grid's area below the rows.
+        public GridViewAppearances PaintAppearance
+        {
+            get
+            {
+                if (paintAppearance != null) return paintAppearance;
+                paintAppearance = new GridViewAppearances();
+                paintAppearance.Empty.Changed += (s, e) => { if (GridControl != null && !paintAppearance.Empty.BackColor.IsEmpty) GridControl.Grid.BackgroundColor = paintAppearance.Empty.BackColor; };
+                return paintAppearance;
+            }
+        }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public int ColumnPanelRowHeight { get; set; } = -1;
         public int ViewCaptionHeight { get; set; } = -1;

@@ -137,7 +137,7 @@ namespace DevExpress.XtraLayout
         public void RestoreFromCustomization() { Visibility = LayoutVisibility.Always; }
         // Whether the item shows now: not hidden and on the selected page of every tabbed group above it.
         public bool Visible { get { return Owner != null && Owner.IsShown(this); } }
-        public void Refresh() { Owner?.Invalidate(); }
+        public void Refresh() { Owner?.Refresh(); }
         public void HideToCustomization() { Visibility = LayoutVisibility.OnlyInCustomization; }
         internal virtual IEnumerable<Control> AllControls() { yield break; }
     }

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraTreeList (on a TreeView), XtraVerticalGrid (PropertyGridControl on a
 // PropertyGrid), XtraPrinting and XtraReports (plain: printing prints the control's picture, a report
-// prints its rows as plain text lines, the designer panel shows an empty design surface), XtraRichEdit
+// prints its rows as plain text lines with its watermark text, the designer panel shows an empty design surface), XtraRichEdit
 // (on a RichTextBox), XtraSpellChecker (plain: it finds no misspelling) and the filter control (a text box
 // holding the filter string). The internal placeholder classes make the namespaces the project's files
 // name only in using directives exist.
@@ -211,6 +211,14 @@ namespace DevExpress.XtraTreeList
 
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode) { return AppendNode(nodeData, parentNode, null); }
         public TreeListNode AppendNode(object nodeData, int parentNodeId) { return AppendNode(nodeData, FindNodeByID(parentNodeId), null); }
+        public TreeListNode AppendNode(object nodeData, int parentNodeId, int imageIndex, int selectImageIndex, int stateImageIndex) { return AppendNode(nodeData, FindNodeByID(parentNodeId), imageIndex, selectImageIndex, stateImageIndex); }
+        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, int imageIndex, int selectImageIndex, int stateImageIndex)
+        {
+            TreeListNode n = AppendNode(nodeData, parentNode, null);
+            n.ImageIndex = imageIndex; n.SelectImageIndex = selectImageIndex; n.StateImageIndex = stateImageIndex;
+            n.View.ImageIndex = imageIndex; n.View.SelectedImageIndex = selectImageIndex;
+            return n;
+        }
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag)
         {
             TreeListNode n = new TreeListNode(this, parentNode) { Id = nextId++, Tag = tag };
@@ -240,6 +248,18 @@ namespace DevExpress.XtraTreeList
         public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) tree.EndUpdate(); }
         public override void BeginInit() { }
         public override void EndInit() { }
+        // Reads the column layout (FieldName, VisibleIndex, Width per Column element) the grid views write.
+        public void RestoreLayoutFromXml(string xmlFile)
+        {
+            foreach (System.Xml.Linq.XElement e in System.Xml.Linq.XElement.Load(xmlFile).Elements("Column"))
+            {
+                TreeListColumn c = Columns[(string)e.Attribute("FieldName")];
+                if (c == null) continue;
+                if (e.Attribute("VisibleIndex") != null) { c.VisibleIndex = (int)e.Attribute("VisibleIndex"); c.Visible = c.VisibleIndex >= 0; }
+                if (e.Attribute("Width") != null) c.Width = (int)e.Attribute("Width");
+            }
+            foreach (TreeListNode n in AllNodes(Nodes)) RefreshNode(n);
+        }
         public void ExpandAll() { tree.ExpandAll(); }
         public void CollapseAll() { tree.CollapseAll(); }
         public void BestFitColumns() { }
@@ -275,9 +295,14 @@ namespace DevExpress.XtraVerticalGrid.Rows
     }
     public class BaseRow : Component
     {
+        internal VGridControlBase grid;
+        internal BaseRow parentRow;
+        public BaseRow() { ChildRows = new VGridRows { ParentRow = this }; }
         public string Name { get; set; } = "";
         public RowProperties Properties { get; } = new RowProperties();
-        public VGridRows ChildRows { get; } = new VGridRows();
+        public VGridRows ChildRows { get; }
+        // The grid the row (or the row it sits under) was added to.
+        public VGridControlBase Grid { get { return grid ?? parentRow?.Grid; } }
         public bool Visible { get; set; } = true;
         public bool Expanded { get; set; } = true;
         public int Height { get; set; } = -1;
@@ -292,6 +317,9 @@ namespace DevExpress.XtraVerticalGrid.Rows
     {
         public void AddRange(BaseRow[] rows) { foreach (BaseRow r in rows) Add(r); }
         public BaseRow this[string name] { get { return this.FirstOrDefault(r => r.Name == name); } }
+        internal VGridControlBase Grid;
+        internal BaseRow ParentRow;
+        protected override void InsertItem(int index, BaseRow item) { item.grid = Grid; item.parentRow = ParentRow; base.InsertItem(index, item); }
     }
 }
 
@@ -327,7 +355,10 @@ namespace DevExpress.XtraVerticalGrid
     // Base of the vertical grids: rows, options and the cell events.
     public class VGridControlBase : DevExpress.XtraEditors.BaseControl, ISupportInitialize
     {
-        public VGridRows Rows { get; } = new VGridRows();
+        public VGridControlBase() { Rows = new VGridRows { Grid = this }; }
+        public VGridRows Rows { get; }
+        // The value being edited: the focused row's value.
+        public virtual object EditingValue { get { return FocusedRow?.Properties.Value; } set { if (FocusedRow != null) FocusedRow.Properties.Value = value; } }
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public VGridOptionsBehavior OptionsBehavior { get; } = new VGridOptionsBehavior();
         public VGridOptionsView OptionsView { get; } = new VGridOptionsView();
@@ -381,6 +412,12 @@ namespace DevExpress.XtraVerticalGrid
         public PropertyDescriptor GetPropertyDescriptor(BaseRow row) { object o = SelectedObject; return o == null || row == null ? null : TypeDescriptor.GetProperties(o).Find(row.Properties.FieldName, true); }
         public override void RetrieveFields() { grid.Refresh(); }
         public void UpdateData() { grid.Refresh(); }
+        // The focused row's property of the selected object, read and written through its descriptor.
+        public override object EditingValue
+        {
+            get { PropertyDescriptor pd = GetPropertyDescriptor(FocusedRow); return pd == null ? base.EditingValue : pd.GetValue(SelectedObject); }
+            set { PropertyDescriptor pd = GetPropertyDescriptor(FocusedRow); if (pd == null) base.EditingValue = value; else { pd.SetValue(SelectedObject, value); grid.Refresh(); } }
+        }
     }
 
     public class PropertyDescriptionControl : DevExpress.XtraEditors.PanelControl { public PropertyGridControl PropertyGrid { get; set; } }
@@ -441,7 +478,7 @@ namespace DevExpress.XtraPrinting
             };
             return d;
         }
-        internal static PrintDocument LinesDocument(IList<string> lines)
+        internal static PrintDocument LinesDocument(IList<string> lines, Drawing.PageWatermark watermark = null)
         {
             PrintDocument d = new PrintDocument();
             int next = 0;
@@ -450,7 +487,9 @@ namespace DevExpress.XtraPrinting
             {
                 Font f = Control.DefaultFont;
                 float y = e.MarginBounds.Top, h = f.GetHeight(e.Graphics);
+                if (watermark != null && watermark.ShowBehind) watermark.Draw(e.Graphics, e.MarginBounds);
                 while (next < lines.Count && y + h <= e.MarginBounds.Bottom) { e.Graphics.DrawString(lines[next++], f, Brushes.Black, e.MarginBounds.Left, y); y += h; }
+                if (watermark != null && !watermark.ShowBehind) watermark.Draw(e.Graphics, e.MarginBounds);
                 e.HasMorePages = next < lines.Count;
             };
             return d;
@@ -496,7 +535,17 @@ namespace DevExpress.XtraPrinting.Preview
     public class PrintControl : Panel { public DevExpress.XtraPrinting.PrintingSystem PrintingSystem { get; set; } }
 }
 
-namespace DevExpress.XtraPrinting.Drawing { internal class PageWatermark { } }
+namespace DevExpress.XtraPrinting.Drawing
+{
+    // Text drawn in light grey across the middle of every printed page, behind or over the content.
+    public class PageWatermark
+    {
+        public string Text { get; set; } = "";
+        public int ImageTransparency { get; set; }
+        public bool ShowBehind { get; set; } = true;
+        internal void Draw(System.Drawing.Graphics g, Rectangle bounds) { if (!string.IsNullOrEmpty(Text)) using (Font f = new Font(Control.DefaultFont.FontFamily, 36)) using (StringFormat sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center }) g.DrawString(Text, f, Brushes.LightGray, bounds, sf); }
+    }
+}
 
 namespace DevExpress.XtraReports.UI
 {
@@ -529,7 +578,8 @@ namespace DevExpress.XtraReports.UI
     // A report: bands and a data source; its document is one line per data row.
     public class XtraReport : Band, ISupportInitialize
     {
-        public XtraReport() { PrintingSystem.Source = () => PrintingSystem.LinesDocument(Lines()); }
+        public XtraReport() { PrintingSystem.Source = () => PrintingSystem.LinesDocument(Lines(), Watermark); }
+        public DevExpress.XtraPrinting.Drawing.PageWatermark Watermark { get; } = new DevExpress.XtraPrinting.Drawing.PageWatermark();
         public BandCollection Bands { get; } = new BandCollection();
         public object DataSource { get; set; }
         public string DataMember { get; set; } = "";
@@ -691,7 +741,25 @@ namespace DevExpress.XtraReports.UserDesigner
         public XRDesignPanel XRDesignPanel { get; set; }
         public object ImageStream { get; set; }
         public void Initialize(XRDesignPanel panel) { XRDesignPanel = panel; }
+        readonly Dictionary<DesignDockPanelType, DesignDockPanel> designPanels = new Dictionary<DesignDockPanelType, DesignDockPanel>();
+        // The designer's panel of a kind, made and docked (the tool box left, the others right) when first asked for.
+        public DesignDockPanel this[DesignDockPanelType type]
+        {
+            get
+            {
+                DesignDockPanel p;
+                if (designPanels.TryGetValue(type, out p)) return p;
+                p = type == DesignDockPanelType.FieldList ? new FieldListDockPanel() : type == DesignDockPanelType.ToolBox ? new ToolBoxDockPanel() : type == DesignDockPanelType.PropertyGrid ? new PropertyGridDockPanel()
+                    : type == DesignDockPanelType.ReportExplorer ? (DesignDockPanel)new ReportExplorerDockPanel() : new GroupAndSortDockPanel();
+                p.DockManager = this; p.XRDesignPanel = XRDesignPanel; p.Text = type.ToString(); p.Name = type.ToString();
+                p.Dock = type == DesignDockPanelType.ToolBox ? DevExpress.XtraBars.Docking.DockingStyle.Left : DevExpress.XtraBars.Docking.DockingStyle.Right;
+                Panels.Add(p); RootPanels.Add(p); Place(p);
+                designPanels[type] = p;
+                return p;
+            }
+        }
     }
+    public enum DesignDockPanelType { FieldList, PropertyGrid, ReportExplorer, ToolBox, GroupAndSort }
     public class DesignDockPanel : DevExpress.XtraBars.Docking.DockPanel { public XRDesignPanel XRDesignPanel { get; set; } }
     public class ToolBoxDockPanel : DesignDockPanel { }
     public class ReportExplorerDockPanel : DesignDockPanel { }
@@ -822,6 +890,8 @@ namespace DevExpress.XtraEditors.Filtering
     {
         public new void Sort() { Sort((a, b) => string.Compare(a.ColumnCaption, b.ColumnCaption, StringComparison.CurrentCulture)); }
         public FilterColumn this[string fieldName] { get { return Find(c => c.FieldName == fieldName); } }
+        // The stand-in's filter is typed as text, with no clause menu to fit to the string columns.
+        public void CustomizeFilterColumnStringsMenu() { }
     }
 
     // Holds the filter text over its columns; the text is typed in a box (no visual condition builder).

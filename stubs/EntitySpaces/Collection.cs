@@ -12,7 +12,7 @@ using EntitySpaces.Interfaces;
 namespace EntitySpaces.Core
 {
 	[Serializable]
-	public abstract class esEntityCollection : IEntityCollection, IBindingList, ITypedList
+	public abstract class esEntityCollection : IEntityCollection, IBindingList, ITypedList, IDisposable
 	{
 		private esConnection connection = new esConnection();
 		[NonSerialized] private DataTable table;
@@ -27,6 +27,7 @@ namespace EntitySpaces.Core
 		public IEntityCollection es { get { return this; } }
 		esConnection IEntityCollection.Connection { get { return connection; } set { connection = value ?? new esConnection(); } }
 		string IEntityCollection.Destination { get { return connection.ProviderMetadata(Meta).Destination; } }
+		IMetadata IEntityCollection.Meta { get { return Meta; } }
 		protected esConnection Connection { get { return connection; } }
 
 		protected virtual IMetadata Meta { get { return null; } }
@@ -94,6 +95,18 @@ namespace EntitySpaces.Core
 			entities.Clear();
 			view = null;
 			if (ListChanged != null) ListChanged(this, new ListChangedEventArgs(ListChangedType.Reset, -1));
+		}
+
+		/// <summary>Empties the collection in memory (nothing is marked deleted); the columns stay.</summary>
+		public void Clear() { PopulateCollection(table == null ? esSqlBuilder.CreateTable(Meta) : table.Clone()); }
+
+		/// <summary>Lets go of the rows and the view held in memory.</summary>
+		public void Dispose()
+		{
+			if (view != null) view.Dispose();
+			if (table != null) table.Dispose();
+			view = null; table = null;
+			entities.Clear();
 		}
 
 		/// <summary>The view the collection shows, for binding to it directly.</summary>

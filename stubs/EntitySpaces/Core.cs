@@ -29,6 +29,7 @@ namespace EntitySpaces.Core
 	{
 		esConnection Connection { get; set; }
 		string Destination { get; }
+		IMetadata Meta { get; }
 	}
 
 	[Serializable]

@@ -83,6 +83,38 @@ namespace VectorDraw.Professional.vdCollections
     public class vdLineTypes : vdNamedTable<vdLineType>
     {
         public vdLineType DPIDash => FindName("DPIDASH") ?? Add("DPIDASH").WithSegments(0.5, -0.25);
+        /// <summary>
+        /// Reads a .lin text file: "*NAME,description" lines, each followed by an "A,dash,gap,..." line.
+        /// Line types already in the table are kept unless overwrite is set; shape/text parts in [...] are skipped.
+        /// </summary>
+        public bool AddFromFile(string fileName, bool overwrite)
+        {
+            if (!System.IO.File.Exists(fileName)) return false;
+            vdLineType current = null;
+            foreach (string raw in System.IO.File.ReadAllLines(fileName))
+            {
+                string line = raw.Trim();
+                if (line.StartsWith("*"))
+                {
+                    int comma = line.IndexOf(',');
+                    string name = (comma < 0 ? line.Substring(1) : line.Substring(1, comma - 1)).Trim();
+                    current = null;
+                    if (name.Length == 0 || (FindName(name) != null && !overwrite)) continue;
+                    current = Add(name);
+                    current.Description = comma < 0 ? "" : line.Substring(comma + 1).Trim();
+                }
+                else if (current != null && line.StartsWith("A", StringComparison.OrdinalIgnoreCase) && line.Contains(","))
+                {
+                    current.Segments.Clear();
+                    string body = System.Text.RegularExpressions.Regex.Replace(line.Substring(line.IndexOf(',') + 1), @"\[[^\]]*\]", "");
+                    foreach (string part in body.Split(','))
+                        if (double.TryParse(part.Trim(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double d))
+                            current.Segments.Add(d);
+                    current = null;
+                }
+            }
+            return true;
+        }
     }
     public class vdImages : vdNamedTable<vdImageDef> { }
     public class vdLayouts : vdNamedTable<vdLayout> { }

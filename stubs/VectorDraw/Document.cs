@@ -22,9 +22,9 @@ namespace VectorDraw.Professional.vdPrimaries
 {
     public partial class vdLayout : vdTableObject
     {
-        public vdEntities Entities { get; } = new vdEntities();
-        public vdRender Render { get; } = new GDIPlusRender(null);
-        public vdPrint Printer { get; }
+        public vdEntities Entities { get; private set; } = new vdEntities();
+        public vdRender Render { get; private set; } = new GDIPlusRender(null);
+        public vdPrint Printer { get; private set; }
         public bool IsModel => string.Equals(Name, "Model", StringComparison.OrdinalIgnoreCase);
         public Box Limits { get; set; } = new Box(new gPoint(0, 0), new gPoint(420, 297));
         public List<BaseAction> OverAllActiveActions { get; } = new List<BaseAction>();
@@ -36,6 +36,15 @@ namespace VectorDraw.Professional.vdPrimaries
         public double ViewSize { get => Render.ViewSize; set { Render.ViewSize = value; Document?.RaiseAfterModifyObject(this, "ViewSize"); } }
         public vdActionUtility ActionUtility => Document?.ActionUtility;
         public override bool SetUnRegisterDocument(vdDocument doc) { base.SetUnRegisterDocument(doc); Entities.Document = doc; return true; }
+        /// <summary>A clone gets its own view and copies of the live entities.</summary>
+        protected override void CloneParts()
+        {
+            vdEntities src = Entities;
+            Render = new GDIPlusRender(null) { ViewCenter = Render.ViewCenter.Clone(), ViewSize = Render.ViewSize };
+            Printer = new vdPrint(this);
+            Entities = new vdEntities { Owner = this, Document = Document };
+            foreach (vdFigure f in src) if (!f.Deleted) Entities.AddItem((vdFigure)f.Clone(Document));
+        }
         /// <summary>Fits the view to the entities (or the limits of an empty layout).</summary>
         public void ZoomExtents()
         {
@@ -263,7 +272,24 @@ namespace VectorDraw.Professional.vdObjects
 
         public string FileName { get; set; } = "";
         public string SupportPath { get; set; } = "";
-        public vdLayout Model { get; private set; }
+        private vdLayout model;
+        /// <summary>The model layout; a layout set here joins this document and replaces the model in view.</summary>
+        public vdLayout Model
+        {
+            get => model;
+            set
+            {
+                if (value == null) return;
+                bool shown = ReferenceEquals(activeLayout, model);
+                model = value;
+                model.SetUnRegisterDocument(this);
+                RegisterObject(model);
+                if (shown) activeLayout = model;
+                Invalidate();
+            }
+        }
+        /// <summary>The form showing this document (the first form holding its control), or null.</summary>
+        public Form getViewer() => ActionControl?.FindForm();
         public vdLayouts LayOuts { get; private set; }
         public vdLayers Layers { get; private set; }
         public vdTextstyles TextStyles { get; private set; }
@@ -336,7 +362,7 @@ namespace VectorDraw.Professional.vdObjects
             LayOuts = new vdLayouts { Document = this };
             Selections = new vdSelections { Document = this };
             FileProperties = new vdFileProperties();
-            Model = new vdLayout { Name = "Model" };
+            model = new vdLayout { Name = "Model" };
             Model.SetUnRegisterDocument(this);
             RegisterObject(Model);
             ActiveLayer = Layers.Add("0");
