@@ -119,7 +119,7 @@
                 // Reloading the drawings collection and the tree makes the new check-out state
                 // visible in the project explorer.
                 ws.DataAccess.FillDrawingsCollection();
-                ws.MainForm.ProjectExplorer.RefreshTree();
+                ws.MainForm.TheProjectExplorer.RefreshNodes();
             }
 
             /// <summary>

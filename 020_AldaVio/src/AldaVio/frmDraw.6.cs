@@ -157,7 +157,7 @@ namespace AldaVio
                 {
                     string lower = c.ToLower();
                     if (lower == "edib" || lower == "networkedit")
-                        this.Invoke(new MethodInvoker(application.MainForm.EIHNLKLODCCLFFIODPKOJMCHJBGPGIKNGEII.RefreshGrid));
+                        this.Invoke(new MethodInvoker(application.MainForm.MainPropGrid.RefreshGrid));
                 }
             }
             catch

@@ -183,8 +183,8 @@ namespace AldaVio
             string folder = ApplicationPaths.GetUserAppSettingsFolderPath(AldaVioVersionNumber.NorviLix);
             string path = folder + "?";
             BarStates states = new BarStates();
-            states.Capture(application.MainForm.TheBarManager);
-            states.Save(path);
+            states.SyncFromBarManager(application.MainForm.TheBarManager);
+            states.SaveToFile(path);
             EndUpdate();
         }
     }  

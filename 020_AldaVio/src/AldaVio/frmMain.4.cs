@@ -121,7 +121,7 @@ namespace AldaVio
                     // F3 leaves e.Handled unset, unlike the other hotkeys.
                     break;
                 case Keys.F9: // snap mode or snap to angle
-                    _workspace.ActiveDrawing.SnapMode.SnapMode = !_workspace.ActiveDrawing.SnapMode.SnapMode;
+                    _workspace.ActiveDrawing.SnapMode = !_workspace.ActiveDrawing.SnapMode;
                     e.Handled = true;
                     break;
                 case Keys.F10: // grid mode

@@ -134,7 +134,7 @@ namespace AldaVio
 			if (workspace.MainForm.IsMdiContainer) 
 			{
 				bs = new BarStates();
-				bs.BarState(((frmMain)workspace.MainForm).TheBarManager);
+				bs.SyncFromBarManager(((frmMain)workspace.MainForm).TheBarManager);
 
 			}
 		}

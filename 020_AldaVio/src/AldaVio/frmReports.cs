@@ -175,12 +175,12 @@ namespace AldaVio
             if (File.Exists(contextPath))
             {
                 states = new BarStates();
-                // A file that exists but cannot be read is not caught here, so an exception from
-                // loading it leaves the constructor and the form is not created.
-                states.LoadFromXml(contextPath);
+                // A file that cannot be opened is not caught here, so the exception leaves the
+                // constructor and the form is not created; unreadable contents are ignored.
+                states.LoadFromFile(contextPath);
                 // Only the bar manager receives the saved state; the docked panels under
                 // xrDesignDockManager1 keep their designed positions.
-                states.ApplyState(this.xrDesignBarManager1);
+                states.SyncToBarManager(this.xrDesignBarManager1);
             }
         }
     }

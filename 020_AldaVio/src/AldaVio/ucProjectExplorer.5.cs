@@ -78,8 +78,8 @@ namespace AldaVio
 
             this.imcboCurrProj.EditValue = wsp.CurrentProjectLocation.ProjectName;
 
-            // This reads TheProjectFile.ProjectName without the null check used above, so a null
-            // project file throws here.
+            // This reads CurrentProjectLocation.ProjectName without the null check used above, so a null
+            // project location throws here.
             wsp.MainForm.ProjectStatusItem.Caption =
                 AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(806734)) + wsp.CurrentProjectLocation.ProjectName;
         }

@@ -221,7 +221,7 @@ namespace AldaVio.PluginIntegration
 				case ButtonSites.ExtraToolStrips:
 				case ButtonSites.PlantLoopMgrToolStrips:
 				case ButtonSites.CustomToolStrips:
-					mgr = ws.MainForm.MainToolStrips;
+					mgr = ws.MainForm.TheBarManager;
 					break;
 				case ButtonSites.EntityToolStrips:
 					mgr = ws.MainForm.EntityToolStrips.BarManager;
@@ -283,8 +283,8 @@ namespace AldaVio.PluginIntegration
 									ws.MainForm.PlantLoopMgrToolStrips.Add(bar);
 								break;
 							case ButtonSites.CustomToolStrips:
-								if (!ws.MainForm.CustomToolStrips.Contains(bar))
-									ws.MainForm.CustomToolStrips.Add(bar);
+								if (!ws.MainForm._customBars.Contains(bar))
+									ws.MainForm._customBars.Add(bar);
 								break;
 						}
 						// A reused bar is taken off the hidden list so the new button is visible.
@@ -313,7 +313,7 @@ namespace AldaVio.PluginIntegration
 								ws.MainForm.PlantLoopMgrToolStrips.Add(bar);
 								break;
 							case ButtonSites.CustomToolStrips:
-								ws.MainForm.CustomToolStrips.Add(bar);
+								ws.MainForm._customBars.Add(bar);
 								break;
 						}
 					}
@@ -444,7 +444,7 @@ namespace AldaVio.PluginIntegration
 				case ButtonSites.ExtraToolStrips:
 				case ButtonSites.PlantLoopMgrToolStrips:
 				case ButtonSites.CustomToolStrips:
-					mgr = ws.MainForm.MainToolStrips;
+					mgr = ws.MainForm.TheBarManager;
 					break;
 				case ButtonSites.EntityToolStrips:
 					mgr = ws.MainForm.EntityToolStrips.BarManager;

@@ -65,7 +65,7 @@ namespace AldaVio.SettingsForm
                 }
             }
 
-            ((frmMain)workspace.MainForm).Grid1.SettingsChanged();
+            ((frmMain)workspace.MainForm).ucDrawCables1.SettingsChanged();
 
             // Shortcuts are reset and reloaded only when they were edited, which avoids an
             // unneeded reload.
