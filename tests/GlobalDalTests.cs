@@ -5,6 +5,7 @@ using System.Linq;
 using AldaVio.GlobalDataAccess;
 using DAO.Providers;
 using EntitySpaces.Interfaces;
+using Mono.Data.Sqlite;
 using Xunit;
 
 namespace AldaVio.Tests
@@ -18,6 +19,22 @@ namespace AldaVio.Tests
             while (!File.Exists(Path.Combine(dir.FullName, "AldaVio.slnx")))
                 dir = dir.Parent;
             return Path.Combine(new[] { dir.FullName }.Concat(parts).ToArray());
+        }
+
+        /// <summary>A new database file in the temp folder, made by running one of the repository's SQL scripts.</summary>
+        internal static string DatabaseFromScript(string prefix, params string[] script)
+        {
+            string file = Path.Combine(Path.GetTempPath(), prefix + "-" + Guid.NewGuid().ToString("N") + ".vdb3");
+            using (SqliteConnection conn = new SqliteConnection("Data Source=" + file))
+            {
+                conn.Open();
+                using (SqliteCommand cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = File.ReadAllText(RepoFile(script));
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            return file;
         }
 
         /// <summary>A fresh copy of the shipped global database, registered as DataAccess.GetGlobalConnection registers it.</summary>

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using AldaVio.Permissions.DAL;
-using Mono.Data.Sqlite;
 using PermissionRow = AldaVio.Permissions.DAL.Permissions;
 using Xunit;
 
@@ -14,19 +13,7 @@ namespace AldaVio.Tests
         /// <summary>Builds a permissions database from Support/Database/Permissions.sql and connects to it as DataAccess does.</summary>
         static string NewPermissionsDatabase()
         {
-            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "AldaVio.slnx")))
-                dir = dir.Parent;
-            string file = Path.Combine(Path.GetTempPath(), "permissions-" + Guid.NewGuid().ToString("N") + ".vdb3");
-            using (SqliteConnection conn = new SqliteConnection("Data Source=" + file))
-            {
-                conn.Open();
-                using (SqliteCommand cmd = conn.CreateCommand())
-                {
-                    cmd.CommandText = File.ReadAllText(Path.Combine(dir.FullName, "020_AldaVio", "Support", "Database", "Permissions.sql"));
-                    cmd.ExecuteNonQuery();
-                }
-            }
+            string file = GlobalDalTests.DatabaseFromScript("permissions", "020_AldaVio", "Support", "Database", "Permissions.sql");
             return EntitySpacesTests.Connect("Data Source = " + file, "esDefault");
         }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using EntitySpaces.Interfaces;
 using AldaVio.ProjectFile.DAL;
-using Mono.Data.Sqlite;
 using Xunit;
 
 namespace AldaVio.Tests
@@ -11,27 +10,10 @@ namespace AldaVio.Tests
     /// <summary>The project data library (008) on project databases made from the shipped schema.</summary>
     public class ProjectFileDalTests
     {
-        static string SchemaFile()
-        {
-            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "AldaVio.slnx")))
-                dir = dir.Parent;
-            return Path.Combine(dir.FullName, "020_AldaVio", "Support", "Database", "CreateProjectDatabase.sql");
-        }
-
         /// <summary>Makes a new project database file from the schema and registers a connection to it.</summary>
         static esConnectionElement NewProjectDatabase()
         {
-            string file = Path.Combine(Path.GetTempPath(), "project-" + Guid.NewGuid().ToString("N") + ".vdb3");
-            using (SqliteConnection conn = new SqliteConnection("Data Source=" + file))
-            {
-                conn.Open();
-                using (SqliteCommand cmd = conn.CreateCommand())
-                {
-                    cmd.CommandText = File.ReadAllText(SchemaFile());
-                    cmd.ExecuteNonQuery();
-                }
-            }
+            string file = GlobalDalTests.DatabaseFromScript("project", "020_AldaVio", "Support", "Database", "CreateProjectDatabase.sql");
             if (esProviderFactory.Factory == null)
                 esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
             esConnectionElement element = new esConnectionElement();
