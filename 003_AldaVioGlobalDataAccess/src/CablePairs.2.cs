@@ -349,6 +349,38 @@ namespace AldaVio.GlobalDataAccess
 				}
 			}
 		}		
+
+		virtual public System.String PairName
+		{
+			get
+			{
+				return base.GetSystemString("PairName");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("PairName", value))
+				{
+					OnPropertyChanged("PairName");
+				}
+			}
+		}		
+
+		virtual public System.String CorePairs
+		{
+			get
+			{
+				return base.GetSystemString("CorePairs");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("CorePairs", value))
+				{
+					OnPropertyChanged("CorePairs");
+				}
+			}
+		}		
 		
 		#endregion
 		
@@ -562,6 +594,38 @@ namespace AldaVio.GlobalDataAccess
 						entity.ModifiedOn = System.Convert.ToDateTime(value);
 				}
 			}
+
+			public System.String PairName
+			{
+				get
+				{
+					System.String data = entity.PairName;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)
+						entity.PairName = null;
+					else
+						entity.PairName = System.Convert.ToString(value);
+				}
+			}
+
+			public System.String CorePairs
+			{
+				get
+				{
+					System.String data = entity.CorePairs;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				set
+				{
+					if(value == null || value.Length == 0)
+						entity.CorePairs = null;
+					else
+						entity.CorePairs = System.Convert.ToString(value);
+				}
+			}
 			private esCablePairs entity;
 		}
 		#endregion
@@ -606,6 +670,8 @@ namespace AldaVio.GlobalDataAccess
 						case "Note": this.str.Note = (string)value; break;						
 						case "CreatedOn": this.str.CreatedOn = (string)value; break;						
 						case "ModifiedOn": this.str.ModifiedOn = (string)value; break;
+						case "PairName": this.str.PairName = (string)value; break;						
+						case "CorePairs": this.str.CorePairs = (string)value; break;						
 					}
 				}
 				else

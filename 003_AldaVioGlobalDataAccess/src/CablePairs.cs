@@ -116,6 +116,22 @@ namespace AldaVio.GlobalDataAccess
 			}
 		}
 
+		public esQueryItem PairName
+		{
+			get
+			{
+				return new esQueryItem(this, "PairName", esSystemType.String);
+			}
+		}
+
+		public esQueryItem CorePairs
+		{
+			get
+			{
+				return new esQueryItem(this, "CorePairs", esSystemType.String);
+			}
+		}
+
 		protected esCablePairsQuery()
 		{
 		}

@@ -308,6 +308,44 @@ namespace AldaVio.GlobalDataAccess
 				this.Entity.ModifiedOn = value;
 			}
 		}
+
+		public System.String PairName
+		{
+			get
+			{
+				if (this.IncludeColumn("PairName")) 
+				{
+					return this.Entity.PairName;
+				}
+				else
+				{	
+					return null;
+				}
+			}
+            set
+			{
+				this.Entity.PairName = value;
+			}
+		}
+
+		public System.String CorePairs
+		{
+			get
+			{
+				if (this.IncludeColumn("CorePairs")) 
+				{
+					return this.Entity.CorePairs;
+				}
+				else
+				{	
+					return null;
+				}
+			}
+            set
+			{
+				this.Entity.CorePairs = value;
+			}
+		}
    
 		#endregion
 

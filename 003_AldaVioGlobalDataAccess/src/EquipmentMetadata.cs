@@ -107,6 +107,8 @@ namespace AldaVio.GlobalDataAccess
 				meta.AddTypeMap("ModifiedBy", new esTypeMap("Int", "System.Int32"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("DateTime", "System.DateTime"));
 				meta.AddTypeMap("CreatedOn", new esTypeMap("DateTime", "System.DateTime"));			
+				meta.AddTypeMap("ManufacturerName", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("TagName", new esTypeMap("NVarChar", "System.String"));
 				
 				
 				
@@ -466,6 +468,20 @@ namespace AldaVio.GlobalDataAccess
 			c.NumericPrecision = 0;
 			c.IsNullable = true;
 			_columns.Add(c);
+
+			c = new esColumnMetadata(EquipmentMetadata.ColumnNames.ManufacturerName, 44, typeof(System.String), esSystemType.String);
+			c.PropertyName = EquipmentMetadata.PropertyNames.ManufacturerName;
+			c.CharacterMaxLength = 255;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata(EquipmentMetadata.ColumnNames.TagName, 45, typeof(System.String), esSystemType.String);
+			c.PropertyName = EquipmentMetadata.PropertyNames.TagName;
+			c.CharacterMaxLength = 255;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
 		}
 		
 		/// <summary>
@@ -547,6 +563,8 @@ namespace AldaVio.GlobalDataAccess
             public const string ModifiedBy = "ModifiedBy";
             public const string ModifiedOn = "ModifiedOn";
             public const string CreatedOn = "CreatedOn";
+            public const string ManufacturerName = "ManufacturerName";
+            public const string TagName = "TagName";
 		}		
 		#endregion
 		
@@ -601,6 +619,8 @@ namespace AldaVio.GlobalDataAccess
             public const string ModifiedBy = "ModifiedBy";
             public const string ModifiedOn = "ModifiedOn";
             public const string CreatedOn = "CreatedOn";
+            public const string ManufacturerName = "ManufacturerName";
+            public const string TagName = "TagName";
 		}		
 		#endregion
 
@@ -712,6 +732,8 @@ namespace AldaVio.GlobalDataAccess
 				meta.AddTypeMap("ModifiedBy", new esTypeMap("int", "System.Int32"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));			
+				meta.AddTypeMap("ManufacturerName", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("TagName", new esTypeMap("nvarchar", "System.String"));
 				
 				
 				

@@ -798,6 +798,40 @@ namespace AldaVio.GlobalDataAccess
 		}
 		
 
+		public System.String ManufacturerName
+		{
+			get
+			{
+				if(this.IncludeColumn("ManufacturerName"))
+					return this.Entity.ManufacturerName;
+				else
+					return null;
+			}
+		
+			set
+			{
+					this.Entity.ManufacturerName = value;
+			}
+		}
+		
+
+		public System.String TagName
+		{
+			get
+			{
+				if(this.IncludeColumn("TagName"))
+					return this.Entity.TagName;
+				else
+					return null;
+			}
+		
+			set
+			{
+					this.Entity.TagName = value;
+			}
+		}
+		
+
 		/// <summary>
 		/// Carries the row state across serialisation so the receiver knows whether to insert,
 		/// update or delete.

@@ -265,6 +265,16 @@ namespace AldaVio.GlobalDataAccess
 			get { return new esQueryItem(this, "CreatedOn", esSystemType.DateTime); }
 		} 
 		
+		public esQueryItem ManufacturerName
+		{
+			get { return new esQueryItem(this, "ManufacturerName", esSystemType.String); }
+		} 
+		
+		public esQueryItem TagName
+		{
+			get { return new esQueryItem(this, "TagName", esSystemType.String); }
+		} 
+		
 	}
 	
 	

@@ -384,6 +384,19 @@ namespace AldaVio.GlobalDataAccess
 			}
 		} 
 
+        public esQueryItem Visible
+        {
+            get { return new esQueryItem(this, InputsMetadata.ColumnNames.Visible, esSystemType.Boolean); }
+        }
+		
+		public esQueryItem Preview
+		{
+			get
+			{
+				return new esQueryItem(this, "Preview", esSystemType.String);
+			}
+		} 
+
 		protected esInputsQuery()
 		{
 		}

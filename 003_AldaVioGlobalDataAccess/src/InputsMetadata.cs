@@ -126,6 +126,19 @@ namespace AldaVio.GlobalDataAccess
 			c.NumericPrecision = 0;
 			c.IsNullable = true;
 			_columns.Add(c);
+
+			c = new esColumnMetadata("Visible", 13, typeof(System.Boolean), esSystemType.Boolean);
+			c.PropertyName = InputsMetadata.PropertyNames.Visible;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata(InputsMetadata.ColumnNames.Preview, 14, typeof(System.String), esSystemType.String);
+			c.PropertyName = InputsMetadata.PropertyNames.Preview;
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
 		}
 
 		/// <summary>
@@ -173,6 +186,8 @@ namespace AldaVio.GlobalDataAccess
 			public const string ModifiedBy = "ModifiedBy";
 			public const string ModifiedOn = "ModifiedOn";
 			public const string CreatedOn = "CreatedOn";
+			public const string Visible = "Visible";
+			public const string Preview = "Preview";
 		}
 		#endregion
 
@@ -192,6 +207,8 @@ namespace AldaVio.GlobalDataAccess
 			public const string ModifiedBy = "ModifiedBy";
 			public const string ModifiedOn = "ModifiedOn";
 			public const string CreatedOn = "CreatedOn";
+			public const string Visible = "Visible";
+			public const string Preview = "Preview";
 		}
         #endregion
 
@@ -266,6 +283,8 @@ namespace AldaVio.GlobalDataAccess
 			meta.AddTypeMap("ModifiedBy", new esTypeMap("int", "System.Int32"));
 			meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 			meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));			
+			meta.AddTypeMap("Visible", new esTypeMap("bit", "System.Boolean"));
+			meta.AddTypeMap("Preview", new esTypeMap("nvarchar", "System.String"));
 			// Source and Destination both name the same table, so reads and writes go to Inputs.
 			meta.Source = "Inputs";
 			meta.Destination = "Inputs";
@@ -339,6 +358,8 @@ namespace AldaVio.GlobalDataAccess
 			meta.AddTypeMap("ModifiedBy", new esTypeMap("Int", "System.Int32"));
 			meta.AddTypeMap("ModifiedOn", new esTypeMap("DateTime", "System.DateTime"));
 			meta.AddTypeMap("CreatedOn", new esTypeMap("DateTime", "System.DateTime"));			
+			meta.AddTypeMap("Visible", new esTypeMap("Bit", "System.Boolean"));
+			meta.AddTypeMap("Preview", new esTypeMap("NVarChar", "System.String"));
 			meta.Source = "Inputs";
 			meta.Destination = "Inputs";
 			

@@ -224,6 +224,32 @@ namespace AldaVio.GlobalDataAccess
 				Entity.CreatedOn = value;
 			}
 		}
+
+		public System.Boolean? Visible
+		{
+			get
+			{
+				if(!this.IncludeColumn("Visible")) return null;
+				return Entity.Visible;
+			}
+			set
+			{
+				Entity.Visible = value;
+			}
+		}
+		
+		public System.String Preview
+		{
+			get
+			{
+				return IncludeColumn("Preview") ? Entity.Preview : null;
+			}
+			
+			set
+			{
+				Entity.Preview = value;
+			}
+		}
 		
 		/// <summary>
 		/// Carries the row state so added, changed and deleted rows are restored as such.

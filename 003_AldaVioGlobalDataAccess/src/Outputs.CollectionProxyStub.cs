@@ -263,6 +263,53 @@ namespace AldaVio.GlobalDataAccess
             }
     	}
 
+
+        public System.String PartNumber
+        {
+            get
+            {
+                if (IncludeColumn("PartNumber"))
+                    return Entity.PartNumber;
+                else
+                    return null;
+            }
+
+            set
+            {  
+                Entity.PartNumber = value;
+            }
+    	}
+
+        public System.String Preview
+        {
+            get
+            {
+                if (IncludeColumn("Preview"))
+                    return Entity.Preview;
+                else
+                    return null;
+            }
+
+            set
+            {  
+                Entity.Preview = value;
+            }
+    	}
+
+
+		public System.Boolean? Visible
+		{
+			get
+			{
+				if(!this.IncludeColumn("Visible")) return null;
+				return Entity.Visible;
+			}
+			set
+			{
+				Entity.Visible = value;
+			}
+		}
+
         #endregion 
      	
 		#region IProxyStub Members

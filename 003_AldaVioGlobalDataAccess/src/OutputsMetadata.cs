@@ -92,6 +92,9 @@ namespace AldaVio.GlobalDataAccess
 				meta.AddTypeMap("ModifiedBy", new esTypeMap("Int", "System.Int32"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("DateTime", "System.DateTime"));
 				meta.AddTypeMap("CreatedOn", new esTypeMap("DateTime", "System.DateTime"));
+				meta.AddTypeMap("PartNumber", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Preview", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Visible", new esTypeMap("Bit", "System.Boolean"));
 					
 				meta.Source = "Outputs";
 				meta.Destination = "Outputs";
@@ -210,6 +213,26 @@ namespace AldaVio.GlobalDataAccess
 			c.NumericPrecision = 0;
 			c.IsNullable = true;
 			_columns.Add(c);
+
+			c = new esColumnMetadata(OutputsMetadata.ColumnNames.PartNumber, 13, typeof(System.String), esSystemType.String);
+			c.PropertyName = OutputsMetadata.PropertyNames.PartNumber;
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata(OutputsMetadata.ColumnNames.Preview, 14, typeof(System.String), esSystemType.String);
+			c.PropertyName = OutputsMetadata.PropertyNames.Preview;
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Visible", 15, typeof(System.Boolean), esSystemType.Boolean);
+			c.PropertyName = OutputsMetadata.PropertyNames.Visible;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
 		}
  
 		/// <summary>
@@ -259,6 +282,9 @@ namespace AldaVio.GlobalDataAccess
             public const string ModifiedBy = "ModifiedBy";
             public const string ModifiedOn = "ModifiedOn";
             public const string CreatedOn = "CreatedOn";
+            public const string PartNumber = "PartNumber";
+            public const string Preview = "Preview";
+			public const string Visible = "Visible";
 		}
 		#endregion
 		
@@ -278,6 +304,9 @@ namespace AldaVio.GlobalDataAccess
             public const string ModifiedBy = "ModifiedBy";
             public const string ModifiedOn = "ModifiedOn";
             public const string CreatedOn = "CreatedOn";
+            public const string PartNumber = "PartNumber";
+            public const string Preview = "Preview";
+			public const string Visible = "Visible";
 		}		
 		#endregion	
 		
@@ -347,6 +376,9 @@ namespace AldaVio.GlobalDataAccess
                 meta.AddTypeMap("ModifiedBy", new esTypeMap("int", "System.Int32"));
                 meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
                 meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));			
+                meta.AddTypeMap("PartNumber", new esTypeMap("nvarchar", "System.String"));
+                meta.AddTypeMap("Preview", new esTypeMap("nvarchar", "System.String"));
+                meta.AddTypeMap("Visible", new esTypeMap("bit", "System.Boolean"));
 				
 				
 				

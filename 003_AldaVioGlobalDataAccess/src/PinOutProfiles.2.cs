@@ -456,6 +456,70 @@ namespace AldaVio.GlobalDataAccess
 			}
 		}
 
+		public System.String CableConductorList
+		{
+			get
+			{
+                if (this.IncludeColumn(PinOutProfilesMetadata.PropertyNames.CableConductorList))
+ 					return Entity.CableConductorList;
+ 				else 
+ 					return null;
+			}
+
+			set
+			{
+ 				this.Entity.CableConductorList = value;
+			}
+		}
+
+		public System.Nullable<System.Int32> TotalBundlesInLayer
+		{
+			get
+			{
+                if (this.IncludeColumn(PinOutProfilesMetadata.PropertyNames.TotalBundlesInLayer))
+ 					return Entity.TotalBundlesInLayer;
+ 				else 
+ 					return null;
+			}
+
+			set
+			{
+ 				this.Entity.TotalBundlesInLayer = value;
+			}
+		}
+
+		public System.Nullable<System.Guid> WireTagGuid
+		{
+			get
+			{ 
+ 				if(this.Entity.es.IsDeleted)
+					return (System.Nullable<System.Guid>) this.Entity.GetOriginalColumnValue(PinOutProfilesMetadata.ColumnNames.WireTagGuid);
+ 				else
+					return Entity.WireTagGuid;
+  			}
+
+			set
+			{
+ 				this.Entity.WireTagGuid = value;
+			}
+		}
+
+		public System.String SRCPinsCfg
+		{
+			get
+			{
+                if (this.IncludeColumn(PinOutProfilesMetadata.PropertyNames.SRCPinsCfg))
+ 					return Entity.SRCPinsCfg;
+ 				else 
+ 					return null;
+			}
+
+			set
+			{
+ 				this.Entity.SRCPinsCfg = value;
+			}
+		}
+
 		#endregion
 
 		#region esRowState

@@ -232,6 +232,32 @@ namespace AldaVio.GlobalDataAccess
 			m.NumericPrecision = 0;
 			m.IsNullable = true;
 			_columns.Add(m);
+
+			m = new esColumnMetadata("CableConductorList", 25, typeof(System.String), esSystemType.String);
+			m.PropertyName = "CableConductorList";
+			m.CharacterMaxLength = 50;
+			m.NumericPrecision = 0;
+			m.IsNullable = true;
+			_columns.Add(m);
+
+			m = new esColumnMetadata("TotalBundlesInLayer", 26, typeof(System.Int32), esSystemType.Int32);
+			m.PropertyName = "TotalBundlesInLayer";
+			m.NumericPrecision = 10;
+			m.IsNullable = true;
+			_columns.Add(m);
+
+			m = new esColumnMetadata("WireTagGuid", 27, typeof(System.Guid), esSystemType.Guid);
+			m.PropertyName = "WireTagGuid";
+			m.NumericPrecision = 0;
+			m.IsNullable = true;
+			_columns.Add(m);
+
+			m = new esColumnMetadata("SRCPinsCfg", 28, typeof(System.String), esSystemType.String);
+			m.PropertyName = "SRCPinsCfg";
+			m.CharacterMaxLength = 50;
+			m.NumericPrecision = 0;
+			m.IsNullable = true;
+			_columns.Add(m);
 		}
 		#endregion
 
@@ -295,6 +321,10 @@ namespace AldaVio.GlobalDataAccess
             public const string ModifiedBy = "ModifiedBy";
             public const string ModifiedOn = "ModifiedOn";
             public const string CreatedOn = "CreatedOn";
+            public const string CableConductorList = "CableConductorList";
+            public const string TotalBundlesInLayer = "TotalBundlesInLayer";
+            public const string WireTagGuid = "WireTagGuid";
+            public const string SRCPinsCfg = "SRCPinsCfg";
 		}
 		#endregion	
 	
@@ -326,6 +356,10 @@ namespace AldaVio.GlobalDataAccess
             public const string ModifiedBy = "ModifiedBy";
             public const string ModifiedOn = "ModifiedOn";
             public const string CreatedOn = "CreatedOn";
+            public const string CableConductorList = "CableConductorList";
+            public const string TotalBundlesInLayer = "TotalBundlesInLayer";
+            public const string WireTagGuid = "WireTagGuid";
+            public const string SRCPinsCfg = "SRCPinsCfg";
 		}
 		#endregion
 		
@@ -412,6 +446,10 @@ namespace AldaVio.GlobalDataAccess
 				meta.AddTypeMap("ModifiedBy", new esTypeMap("int", "System.Int32"));		
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));		
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));		
+				meta.AddTypeMap("CableConductorList", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("TotalBundlesInLayer", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("WireTagGuid", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("SRCPinsCfg", new esTypeMap("nvarchar", "System.String"));
 			
 				
 				
@@ -497,6 +535,10 @@ namespace AldaVio.GlobalDataAccess
 				meta.AddTypeMap("ModifiedBy", new esTypeMap("Int", "System.Int32"));		
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("DateTime", "System.DateTime"));		
 				meta.AddTypeMap("CreatedOn", new esTypeMap("DateTime", "System.DateTime"));		
+				meta.AddTypeMap("CableConductorList", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("TotalBundlesInLayer", new esTypeMap("Int", "System.Int32"));
+				meta.AddTypeMap("WireTagGuid", new esTypeMap("UniqueIdentifier", "System.Guid"));
+				meta.AddTypeMap("SRCPinsCfg", new esTypeMap("NVarChar", "System.String"));
 			
 				
 				

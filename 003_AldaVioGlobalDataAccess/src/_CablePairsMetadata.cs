@@ -169,6 +169,20 @@ namespace AldaVio.GlobalDataAccess
 			c.NumericPrecision = 0;
 			c.IsNullable = true;
 			_columns.Add(c);
+
+			c = new esColumnMetadata("PairName", 12, typeof(System.String), esSystemType.String);
+			c.PropertyName = "PairName";
+			c.CharacterMaxLength = 255;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("CorePairs", 13, typeof(System.String), esSystemType.String);
+			c.PropertyName = "CorePairs";
+			c.CharacterMaxLength = 255;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
 				
 		}
 		
@@ -235,6 +249,8 @@ namespace AldaVio.GlobalDataAccess
 				meta.AddTypeMap("Note", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));			
+				meta.AddTypeMap("PairName", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("CorePairs", new esTypeMap("nvarchar", "System.String"));
 				
 				
 				
@@ -306,6 +322,8 @@ namespace AldaVio.GlobalDataAccess
 				meta.AddTypeMap("Note", new esTypeMap("NVarChar", "System.String"));
 				meta.AddTypeMap("CreatedOn", new esTypeMap("DateTime", "System.DateTime"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("DateTime", "System.DateTime"));			
+				meta.AddTypeMap("PairName", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("CorePairs", new esTypeMap("NVarChar", "System.String"));
 				
 				
 				
@@ -349,6 +367,8 @@ namespace AldaVio.GlobalDataAccess
 			public const string Note = "Note";
 			public const string CreatedOn = "CreatedOn";
 			public const string ModifiedOn = "ModifiedOn";
+			public const string PairName = "PairName";
+			public const string CorePairs = "CorePairs";
 		}
 		#endregion
 		
@@ -371,6 +391,8 @@ namespace AldaVio.GlobalDataAccess
 			public const string Note = "Note";
 			public const string CreatedOn = "CreatedOn";
 			public const string ModifiedOn = "ModifiedOn";
+			public const string PairName = "PairName";
+			public const string CorePairs = "CorePairs";
 		}
 		#endregion		
 	}

@@ -251,6 +251,10 @@ namespace AldaVio.GlobalDataAccess
 						case "ModifiedBy":			this.str.ModifiedBy = (string)value;			break;
 						case "ModifiedOn":			this.str.ModifiedOn = (string)value;			break;
 						case "CreatedOn":			this.str.CreatedOn = (string)value;				break;
+						case "CableConductorList":			this.str.CableConductorList = (string)value;			break;
+						case "TotalBundlesInLayer":			this.str.TotalBundlesInLayer = (string)value;			break;
+						case "WireTagGuid":			this.str.WireTagGuid = (string)value;			break;
+						case "SRCPinsCfg":			this.str.SRCPinsCfg = (string)value;			break;
 						default:	break;
 					}
 				}
@@ -280,6 +284,14 @@ namespace AldaVio.GlobalDataAccess
 						case "CreatedOn":
 							if (value.GetType().ToString() == "System.DateTime")
 								this.CreatedOn = (System.Nullable<System.DateTime>)value;
+							break;
+						case "TotalBundlesInLayer":
+							if (value.GetType().ToString() == "System.Int32")
+								this.TotalBundlesInLayer = (System.Nullable<System.Int32>)value;
+							break;
+						case "WireTagGuid":
+							if (value.GetType().ToString() == "System.Guid")
+								this.WireTagGuid = (System.Nullable<System.Guid>)value;
 							break;
 						// Text-only columns get no strong-typed case, so a non-string value for
 						// them is ignored.
@@ -675,6 +687,63 @@ namespace AldaVio.GlobalDataAccess
 			{
 				if(SetSystemDateTime(PinOutProfilesMetadata.ColumnNames.CreatedOn, value))
 					OnPropertyChanged("CreatedOn");
+			}
+		}
+
+		public virtual System.String CableConductorList
+		{
+			get
+			{
+				return GetSystemString(PinOutProfilesMetadata.ColumnNames.CableConductorList);
+			}
+			
+			set
+			{
+				if(SetSystemString(PinOutProfilesMetadata.ColumnNames.CableConductorList, value))
+					OnPropertyChanged("CableConductorList");
+			}
+		}
+
+		public virtual System.Nullable<System.Int32> TotalBundlesInLayer
+		{
+			get
+			{
+				return GetSystemInt32(PinOutProfilesMetadata.ColumnNames.TotalBundlesInLayer);
+			}
+			
+			set
+			{
+				if(SetSystemInt32(PinOutProfilesMetadata.ColumnNames.TotalBundlesInLayer, value))
+					OnPropertyChanged("TotalBundlesInLayer");
+			}
+		}
+
+
+		public virtual System.Nullable<System.Guid> WireTagGuid
+		{
+			get
+			{
+				return GetSystemGuid(PinOutProfilesMetadata.ColumnNames.WireTagGuid);
+			}
+			
+			set
+			{
+				if(SetSystemGuid(PinOutProfilesMetadata.ColumnNames.WireTagGuid, value))
+					OnPropertyChanged("WireTagGuid");
+			}
+		}
+
+		public virtual System.String SRCPinsCfg
+		{
+			get
+			{
+				return GetSystemString(PinOutProfilesMetadata.ColumnNames.SRCPinsCfg);
+			}
+			
+			set
+			{
+				if(SetSystemString(PinOutProfilesMetadata.ColumnNames.SRCPinsCfg, value))
+					OnPropertyChanged("SRCPinsCfg");
 			}
 		}
 
@@ -1139,6 +1208,75 @@ namespace AldaVio.GlobalDataAccess
 						entity.CreatedOn = null;
 					else
 						entity.CreatedOn = Convert.ToDateTime(value);
+				}
+			}
+			
+			public System.String CableConductorList
+			{
+				get
+				{
+					System.String data = entity.CableConductorList;
+					return (data == null) ? String.Empty : data.ToString();
+				}
+				
+				set
+				{
+					if(value == null || value.Length == 0)
+						entity.CableConductorList = null;
+					else
+						entity.CableConductorList = Convert.ToString(value);
+				}
+			}
+			
+			public System.String TotalBundlesInLayer
+			{
+				get
+				{
+					System.Nullable<System.Int32> data = entity.TotalBundlesInLayer;
+					return (data == null) ? System.String.Empty : data.ToString();
+				}
+				
+				set
+				{
+					if(value == null || value.Length == 0)
+						entity.TotalBundlesInLayer = null;
+					else
+						entity.TotalBundlesInLayer = Convert.ToInt32(value);
+				}
+			}
+			
+			public System.String WireTagGuid
+			{
+				get
+				{
+					System.Nullable<System.Guid> data = entity.WireTagGuid;
+					return (data == null) ? System.String.Empty : data.ToString();
+				}
+				
+				set
+				{
+					if(value == null || value.Length == 0)
+						entity.WireTagGuid = null;
+					else
+						entity.WireTagGuid = new System.Guid(value);
+				}
+			}
+
+			
+			public System.String SRCPinsCfg
+			{
+				get
+				{
+					System.String data = entity.SRCPinsCfg;
+					return (data == null) ? String.Empty : data.ToString();
+				}
+				
+				set
+				{
+					if(value == null || value.Length == 0)
+						entity.SRCPinsCfg = null;
+					else
+						entity.SRCPinsCfg = Convert.ToString(value);
 				}
 			}
 		

@@ -161,6 +161,8 @@ namespace AldaVio.GlobalDataAccess
 						case "ModifiedBy" : this.str.ModifiedBy = (string)value; break; 						
 						case "ModifiedOn" : this.str.ModifiedOn = (string)value; break; 						
 						case "CreatedOn" : this.str.CreatedOn = (string)value; break; 						
+						case "ManufacturerName" : this.str.ManufacturerName = (string)value; break; 						
+						case "TagName" : this.str.TagName = (string)value; break; 						
 						
 						// Image has no text form, so a string or a null for Image ends here and
 						// leaves the field unchanged.
@@ -872,6 +874,33 @@ namespace AldaVio.GlobalDataAccess
 			set
 			{
 				base.SetSystemDateTime("CreatedOn", value);
+			}
+		}
+		
+		public virtual System.String ManufacturerName
+		{
+			get
+			{
+				return base.GetSystemString("ManufacturerName");
+			}
+			
+			set
+			{
+				base.SetSystemString("ManufacturerName", value);
+			}
+		}
+
+		
+		public virtual System.String TagName
+		{
+			get
+			{
+				return base.GetSystemString("TagName");
+			}
+			
+			set
+			{
+				base.SetSystemString("TagName", value);
 			}
 		}
 		
@@ -1683,6 +1712,41 @@ namespace AldaVio.GlobalDataAccess
 						entity.CreatedOn = null;
 					else
 						entity.CreatedOn =  Convert.ToDateTime(value);
+				}
+			}
+			
+			public System.String ManufacturerName
+			{
+				get
+				{
+					System.String data = entity.ManufacturerName;
+					return data == null ? String.Empty : Convert.ToString(data);
+				}
+				
+				set
+				{
+					if (value == null || value.Length == 0)
+						entity.ManufacturerName = null;
+					else
+						entity.ManufacturerName = Convert.ToString(value);
+				}
+			}
+
+			
+			public System.String TagName
+			{
+				get
+				{
+					System.String data = entity.TagName;
+					return data == null ? String.Empty : Convert.ToString(data);
+				}
+				
+				set
+				{
+					if (value == null || value.Length == 0)
+						entity.TagName = null;
+					else
+						entity.TagName = Convert.ToString(value);
 				}
 			}
 			

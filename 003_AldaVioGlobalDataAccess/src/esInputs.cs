@@ -130,6 +130,8 @@ namespace AldaVio.GlobalDataAccess
 						case "ModifiedBy": this.str.ModifiedBy = (string)value; break;
 						case "ModifiedOn": this.str.ModifiedOn = (string)value; break;
 						case "CreatedOn": this.str.CreatedOn = (string)value; break;
+						case "Visible": this.str.Visible = (System.String)value; break;
+						case "Preview": this.str.Preview = (string)value; break;
 					}
 	
 				}
@@ -176,6 +178,10 @@ namespace AldaVio.GlobalDataAccess
 							if (value == null || value.GetType().ToString() == "System.DateTime")
 								this.CreatedOn = (DateTime?)value;
 							break;
+							case "Visible":
+								if (value.GetType().ToString() == "System.Boolean")
+									this.Visible = (System.Boolean?)value;
+								break;
 						
 						default:
 							break;
@@ -393,6 +399,35 @@ namespace AldaVio.GlobalDataAccess
 			{
 				if(base.SetSystemDateTime(InputsMetadata.ColumnNames.CreatedOn, value))
 					this.OnPropertyChanged("CreatedOn");
+			}
+		}
+
+		virtual public System.Boolean? Visible
+		{
+			get
+			{
+				return base.GetSystemBoolean(InputsMetadata.ColumnNames.Visible);
+			}
+			
+			set
+			{
+				if(base.SetSystemBoolean(InputsMetadata.ColumnNames.Visible, value))
+					OnPropertyChanged(InputsMetadata.PropertyNames.Visible);
+			}
+		}
+
+		
+		public virtual string Preview
+		{
+			get
+			{
+				return base.GetSystemString(InputsMetadata.ColumnNames.Preview);
+			}
+			
+			set
+			{
+				if(base.SetSystemString(InputsMetadata.ColumnNames.Preview, value))
+					this.OnPropertyChanged("Preview");
 			}
 		}
 		
@@ -652,6 +687,42 @@ namespace AldaVio.GlobalDataAccess
 						entity.CreatedOn = null;
 					else
 						entity.CreatedOn = Convert.ToDateTime(value);
+				}
+			}
+
+				
+			public System.String Visible
+			{
+				get
+				{
+					System.Boolean? data = entity.Visible;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				
+				set
+				{
+					if(value == null || value.Length == 0)
+						entity.Visible = null;
+					else
+						entity.Visible = Convert.ToBoolean(value);
+				}
+			}
+
+				
+			public System.String Preview
+			{
+				get
+				{
+					System.String data = entity.Preview;
+					return data == null ? string.Empty : data.ToString();
+				}
+				
+				set
+				{
+					if (value == null || value.Length == 0)
+						entity.Preview = null;
+					else
+						entity.Preview = Convert.ToString(value);
 				}
 			}
 			

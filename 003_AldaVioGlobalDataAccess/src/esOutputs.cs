@@ -216,6 +216,9 @@ namespace AldaVio.GlobalDataAccess
 						case "ModifiedBy": this.str.ModifiedBy = (string)value; break;							
 						case "ModifiedOn": this.str.ModifiedOn = (string)value; break;							
 						case "CreatedOn": this.str.CreatedOn = (string)value; break;							
+						case "PartNumber": this.str.PartNumber = (string)value; break;							
+						case "Preview": this.str.Preview = (string)value; break;							
+						case "Visible": this.str.Visible = (System.String)value; break;
 						default:
 							break;
 					}
@@ -273,6 +276,10 @@ namespace AldaVio.GlobalDataAccess
 							if (value == null || value.GetType().ToString() == "System.DateTime")
 								this.CreatedOn = (System.DateTime?)value;
 							break;
+							case "Visible":
+								if (value.GetType().ToString() == "System.Boolean")
+									this.Visible = (System.Boolean?)value;
+								break;
 						
 						default:
 							break;
@@ -474,6 +481,50 @@ namespace AldaVio.GlobalDataAccess
 			{
 				if(base.SetSystemDateTime("CreatedOn", value))
 					this.OnPropertyChanged("CreatedOn");
+			}
+		}
+		
+		public virtual System.String PartNumber
+		{
+			get
+			{
+				return base.GetSystemString("PartNumber");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("PartNumber", value))
+					this.OnPropertyChanged("PartNumber");
+			}
+		}
+
+		
+		public virtual System.String Preview
+		{
+			get
+			{
+				return base.GetSystemString("Preview");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("Preview", value))
+					this.OnPropertyChanged("Preview");
+			}
+		}
+
+
+		virtual public System.Boolean? Visible
+		{
+			get
+			{
+				return base.GetSystemBoolean(OutputsMetadata.ColumnNames.Visible);
+			}
+			
+			set
+			{
+				if(base.SetSystemBoolean(OutputsMetadata.ColumnNames.Visible, value))
+					OnPropertyChanged(OutputsMetadata.PropertyNames.Visible);
 			}
 		}
 		#endregion
@@ -737,6 +788,61 @@ namespace AldaVio.GlobalDataAccess
 						entity.CreatedOn = null;
 					else
 						entity.CreatedOn = Convert.ToDateTime(value);
+				}
+			}
+				
+	
+			public System.String PartNumber
+			{
+				get
+				{
+					System.String data = entity.PartNumber;
+					return data == null ? String.Empty : Convert.ToString(data);
+				}
+				
+				set
+				{
+					if(value == null || value.Length == 0) 
+						entity.PartNumber = null;
+					else
+						entity.PartNumber = Convert.ToString(value);
+				}
+			}
+
+				
+	
+			public System.String Preview
+			{
+				get
+				{
+					System.String data = entity.Preview;
+					return data == null ? String.Empty : Convert.ToString(data);
+				}
+				
+				set
+				{
+					if(value == null || value.Length == 0) 
+						entity.Preview = null;
+					else
+						entity.Preview = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String Visible
+			{
+				get
+				{
+					System.Boolean? data = entity.Visible;
+					return data == null ? System.String.Empty : System.Convert.ToString(data);
+				}
+				
+				set
+				{
+					if(value == null || value.Length == 0)
+						entity.Visible = null;
+					else
+						entity.Visible = Convert.ToBoolean(value);
 				}
 			}
 			

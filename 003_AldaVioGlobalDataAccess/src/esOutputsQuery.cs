@@ -87,6 +87,22 @@ namespace AldaVio.GlobalDataAccess
 		{
 			get { return new esQueryItem(this, "CreatedOn", esSystemType.DateTime); }
 		}
+
+
+		public esQueryItem PartNumber
+		{
+			get { return new esQueryItem(this, "PartNumber", esSystemType.String); }
+		}
+
+		public esQueryItem Preview
+		{
+			get { return new esQueryItem(this, "Preview", esSystemType.String); }
+		}
+
+        public esQueryItem Visible
+        {
+            get { return new esQueryItem(this, OutputsMetadata.ColumnNames.Visible, esSystemType.Boolean); }
+        }
 		
 	}
 }

@@ -160,6 +160,27 @@ namespace AldaVio.GlobalDataAccess
 		{
             get { return new esQueryItem(this, PinOutProfilesMetadata.ColumnNames.CreatedOn, esSystemType.DateTime); }
 		}
+              
+        public esQueryItem CableConductorList
+		{
+            get { return new esQueryItem(this, PinOutProfilesMetadata.ColumnNames.CableConductorList, esSystemType.String); }
+		}
+
+        public esQueryItem TotalBundlesInLayer
+		{
+            get { return new esQueryItem(this, PinOutProfilesMetadata.ColumnNames.TotalBundlesInLayer, esSystemType.Int32); }
+		}
+
+        public esQueryItem WireTagGuid
+		{
+            get { return new esQueryItem(this, PinOutProfilesMetadata.ColumnNames.WireTagGuid, esSystemType.Guid); }
+		}
+
+              
+        public esQueryItem SRCPinsCfg
+		{
+            get { return new esQueryItem(this, PinOutProfilesMetadata.ColumnNames.SRCPinsCfg, esSystemType.String); }
+		}
 
 		#endregion
 		

@@ -256,6 +256,12 @@ namespace AldaVio.ProjectFile.DAL
 			c.IsNullable = true;
 			c.HasDefault = false;
 			_columns.Add(c);
+
+			c = new esColumnMetadata("ProjectRevisionCount", 20, typeof(System.Int32), esSystemType.Int32);
+			c.PropertyName = "ProjectRevisionCount";
+			c.NumericPrecision = 10;
+			c.IsNullable = true;
+			_columns.Add(c);
 				
 		}
 		#endregion
@@ -311,6 +317,7 @@ namespace AldaVio.ProjectFile.DAL
 			public const string CreatedOn = "CreatedOn";
 			public const string ModifiedOn = "ModifiedOn";
 			public const string RepGUID = "RepGUID";
+            public const string ProjectRevisionCount = "ProjectRevisionCount";
 		}
 		#endregion	
 	
@@ -337,6 +344,7 @@ namespace AldaVio.ProjectFile.DAL
 			public const string CreatedOn = "CreatedOn";
 			public const string ModifiedOn = "ModifiedOn";
 			public const string RepGUID = "RepGUID";
+	public const string ProjectRevisionCount = "ProjectRevisionCount";
 		}
 		#endregion	
 		
@@ -422,6 +430,7 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("RepGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("ProjectRevisionCount", new esTypeMap("int", "System.Int32"));
 				
 
 				// Reads and writes both go to the same AccountInfo table.
@@ -498,6 +507,7 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("CreatedOn", new esTypeMap("DateTime", "System.DateTime"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("DateTime", "System.DateTime"));
 				meta.AddTypeMap("RepGUID", new esTypeMap("UniqueIdentifier", "System.Guid"));
+				meta.AddTypeMap("ProjectRevisionCount", new esTypeMap("Int", "System.Int32"));
 				
 
 				meta.Source = "AccountInfo";

@@ -359,6 +359,22 @@ namespace AldaVio.ProjectFile.DAL
 		        this.Entity.RepGUID = value;
 		    }
 		}
+	
+		public Nullable<System.Int32> ProjectRevisionCount
+        { 
+			get
+			{
+				if(this.IncludeColumn(AccountInfoMetadata.ColumnNames.ProjectRevisionCount))
+					return this.Entity.ProjectRevisionCount;
+				else
+					return null;
+			}
+			
+			set
+			{
+				this.Entity.ProjectRevisionCount = value;
+			}
+        }
 		 
 		/// <summary>
 		/// Carries the row state (added, modified, deleted) across serialization so the receiver

@@ -919,6 +919,18 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			set { this.Entity.RepGUID = value; }
 		}
+
+		public System.String Description
+		{
+			get
+			{
+				if(this.IncludeColumn("Description"))
+				    return this.Entity.Description;
+				else
+				    return null;
+			}
+			set { this.Entity.Description = value; }
+		}
 		public string esRowState
 		{
 		    get { return this.TheRowState; }

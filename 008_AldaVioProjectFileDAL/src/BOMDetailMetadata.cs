@@ -64,6 +64,7 @@ namespace AldaVio.ProjectFile.DAL
 			public const string CreatedOn = "CreatedOn";
 			public const string ModifiedOn = "ModifiedOn";
 			public const string RepGUID = "RepGUID";
+			public const string Description = "Description";
 		}
 
 		/// <summary>
@@ -91,6 +92,7 @@ namespace AldaVio.ProjectFile.DAL
 			public const string CreatedOn = "CreatedOn";
 			public const string ModifiedOn = "ModifiedOn";
 			public const string RepGUID = "RepGUID";
+			public const string Description = "Description";
 		}
 		#endregion
 	
@@ -164,6 +166,7 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("CreatedOn", new esTypeMap("DateTime", "System.DateTime"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("DateTime", "System.DateTime"));
 				meta.AddTypeMap("RepGUID", new esTypeMap("UniqueIdentifier", "System.Guid"));			
+				meta.AddTypeMap("Description", new esTypeMap("NChar", "System.String"));
 				
 				
 				
@@ -249,6 +252,7 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("RepGUID", new esTypeMap("uniqueidentifier", "System.Guid"));			
+				meta.AddTypeMap("Description", new esTypeMap("nchar", "System.String"));
 				
 				
 				
@@ -417,6 +421,13 @@ namespace AldaVio.ProjectFile.DAL
 				
 			c = new esColumnMetadata(BOMDetailMetadata.ColumnNames.RepGUID, 19, typeof(System.Guid), esSystemType.Guid);
 			c.PropertyName = BOMDetailMetadata.PropertyNames.RepGUID;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata(BOMDetailMetadata.ColumnNames.Description, 20, typeof(System.String), esSystemType.String);
+			c.PropertyName = BOMDetailMetadata.PropertyNames.Description;
+			c.CharacterMaxLength = 50;
 			c.NumericPrecision = 0;
 			c.IsNullable = true;
 			_columns.Add(c);

@@ -184,6 +184,26 @@ namespace AldaVio.ProjectFile.DAL
 			get { return new esQueryItem(this, CableConductorsMetadata.ColumnNames.RepGUID, esSystemType.Guid); }
 		} 
 		
+		public esQueryItem CableConductorList
+		{
+			get { return new esQueryItem(this, CableConductorsMetadata.ColumnNames.CableConductorList, esSystemType.String); }
+		} 
+		
+		public esQueryItem WireTagGuid
+		{
+			get { return new esQueryItem(this, CableConductorsMetadata.ColumnNames.WireTagGuid, esSystemType.Guid); }
+		} 
+
+		#region TotalBundlesInLayer
+		public esQueryItem TotalBundlesInLayer
+		{
+			get
+			{
+				return new esQueryItem(this, "TotalBundlesInLayer", esSystemType.Int32);
+			}
+		}
+		#endregion
+		
 		#endregion
 		
 	}

@@ -54,6 +54,9 @@ namespace AldaVio.ProjectFile.DAL
 			public const string CreatedOn = "CreatedOn";
 			public const string ModifiedOn = "ModifiedOn";
 			public const string RepGUID = "RepGUID";
+			public const string CableConductorList = "CableConductorList";
+			public const string WireTagGuid = "WireTagGuid";
+            public const string TotalBundlesInLayer = "TotalBundlesInLayer";
 		}		
 		#endregion
 		
@@ -91,6 +94,9 @@ namespace AldaVio.ProjectFile.DAL
 			public const string CreatedOn = "CreatedOn";
 			public const string ModifiedOn = "ModifiedOn";
 			public const string RepGUID = "RepGUID";
+			public const string CableConductorList = "CableConductorList";
+			public const string WireTagGuid = "WireTagGuid";
+	public const string TotalBundlesInLayer = "TotalBundlesInLayer";
 		}		
 		#endregion		
 		
@@ -171,6 +177,9 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("CreatedOn", new esTypeMap("DateTime", "System.DateTime"));				
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("DateTime", "System.DateTime"));				
 				meta.AddTypeMap("RepGUID", new esTypeMap("UniqueIdentifier", "System.Guid"));	
+				meta.AddTypeMap("CableConductorList", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("WireTagGuid", new esTypeMap("UniqueIdentifier", "System.Guid"));
+				meta.AddTypeMap("TotalBundlesInLayer", new esTypeMap("Int", "System.Int32"));
 			
 				
 				
@@ -260,6 +269,9 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));				
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));				
 				meta.AddTypeMap("RepGUID", new esTypeMap("uniqueidentifier", "System.Guid"));	
+				meta.AddTypeMap("CableConductorList", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("WireTagGuid", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("TotalBundlesInLayer", new esTypeMap("int", "System.Int32"));
 			
 				
 				
@@ -507,6 +519,25 @@ namespace AldaVio.ProjectFile.DAL
 			c = new esColumnMetadata(CableConductorsMetadata.ColumnNames.RepGUID, 29, typeof(System.Guid), esSystemType.Guid);
 			c.PropertyName = CableConductorsMetadata.PropertyNames.RepGUID;
 			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata(CableConductorsMetadata.ColumnNames.CableConductorList, 30, typeof(System.String), esSystemType.String);
+			c.PropertyName = CableConductorsMetadata.PropertyNames.CableConductorList;
+			c.CharacterMaxLength = 255;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata(CableConductorsMetadata.ColumnNames.WireTagGuid, 31, typeof(System.Guid), esSystemType.Guid);
+			c.PropertyName = CableConductorsMetadata.PropertyNames.WireTagGuid;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("TotalBundlesInLayer", 32, typeof(System.Int32), esSystemType.Int32);
+			c.PropertyName = "TotalBundlesInLayer";
+			c.NumericPrecision = 10;
 			c.IsNullable = true;
 			_columns.Add(c);
 		}

@@ -232,6 +232,34 @@ namespace AldaVio.ProjectFile.DAL
 			set	{ Entity.RepGUID = value; }
 		}
 
+		public string CableConductorList
+		{
+			get { if(IncludeColumn(CableConductorsMetadata.ColumnNames.CableConductorList)) return Entity.CableConductorList; else return null; }
+			set	{ Entity.CableConductorList = value; }
+		}
+
+		public Guid? WireTagGuid
+		{
+			get { if(IncludeColumn(CableConductorsMetadata.ColumnNames.WireTagGuid)) return Entity.WireTagGuid; else return null; }
+			set	{ Entity.WireTagGuid = value; }
+		}
+	
+		public Nullable<System.Int32> TotalBundlesInLayer
+        { 
+			get
+			{
+				if(this.IncludeColumn(CableConductorsMetadata.ColumnNames.TotalBundlesInLayer))
+					return this.Entity.TotalBundlesInLayer;
+				else
+					return null;
+			}
+			
+			set
+			{
+				this.Entity.TotalBundlesInLayer = value;
+			}
+        }
+
         /// <summary>
         /// Serialized row state lets the receiver decide between insert, update and delete.
         /// </summary>

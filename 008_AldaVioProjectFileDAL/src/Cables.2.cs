@@ -511,6 +511,372 @@ namespace AldaVio.ProjectFile.DAL
 			set { Entity.RepGUID = (System.Nullable<System.Guid>)value; }
 		}
 		
+		public System.String CablePair
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.CablePair) == false))
+					return null;
+				return (System.String)Entity.CablePair;
+			}
+			set { Entity.CablePair = value; }
+		}
+
+		
+		public System.String CableTypeDesc
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.CableTypeDesc) == false))
+					return null;
+				return (System.String)Entity.CableTypeDesc;
+			}
+			set { Entity.CableTypeDesc = value; }
+		}
+
+
+		
+		public System.String Description
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.Description) == false))
+					return null;
+				return (System.String)Entity.Description;
+			}
+			set { Entity.Description = value; }
+		}
+		
+		public System.String DestDescription
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.DestDescription) == false))
+					return null;
+				return (System.String)Entity.DestDescription;
+			}
+			set { Entity.DestDescription = value; }
+		}
+		
+		public System.String SRCDescription
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.SRCDescription) == false))
+					return null;
+				return (System.String)Entity.SRCDescription;
+			}
+			set { Entity.SRCDescription = value; }
+		}
+		
+		public System.String DrawingName
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.DrawingName) == false))
+					return null;
+				return (System.String)Entity.DrawingName;
+			}
+			set { Entity.DrawingName = value; }
+		}
+		
+		public System.String Fragment1
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.Fragment1) == false))
+					return null;
+				return (System.String)Entity.Fragment1;
+			}
+			set { Entity.Fragment1 = value; }
+		}
+		
+		public System.String Fragment2
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.Fragment2) == false))
+					return null;
+				return (System.String)Entity.Fragment2;
+			}
+			set { Entity.Fragment2 = value; }
+		}
+		
+		public System.String ProjectName
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.ProjectName) == false))
+					return null;
+				return (System.String)Entity.ProjectName;
+			}
+			set { Entity.ProjectName = value; }
+		}
+		
+		public System.String SRCType
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.SRCType) == false))
+					return null;
+				return (System.String)Entity.SRCType;
+			}
+			set { Entity.SRCType = value; }
+		}
+		
+		public System.String SignalClass
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.SignalClass) == false))
+					return null;
+				return (System.String)Entity.SignalClass;
+			}
+			set { Entity.SignalClass = value; }
+		}
+		
+		public System.String SignalCode
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.SignalCode) == false))
+					return null;
+				return (System.String)Entity.SignalCode;
+			}
+			set { Entity.SignalCode = value; }
+		}
+		
+		public System.String WireTypeManu
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.WireTypeManu) == false))
+					return null;
+				return (System.String)Entity.WireTypeManu;
+			}
+			set { Entity.WireTypeManu = value; }
+		}
+		
+		public System.String Application
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.Application) == false))
+					return null;
+				return (System.String)Entity.Application;
+			}
+			set { Entity.Application = value; }
+		}
+		
+		public System.String BrakedownElement
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.BrakedownElement) == false))
+					return null;
+				return (System.String)Entity.BrakedownElement;
+			}
+			set { Entity.BrakedownElement = value; }
+		}
+		
+		public System.String PortDescriptionRef
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.PortDescriptionRef) == false))
+					return null;
+				return (System.String)Entity.PortDescriptionRef;
+			}
+			set { Entity.PortDescriptionRef = value; }
+		}
+		
+		public System.String PortType
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.PortType) == false))
+					return null;
+				return (System.String)Entity.PortType;
+			}
+			set { Entity.PortType = value; }
+		}
+		
+		public System.String CableSegmentNo
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.CableSegmentNo) == false))
+					return null;
+				return (System.String)Entity.CableSegmentNo;
+			}
+			set { Entity.CableSegmentNo = value; }
+		}
+		
+		public System.String SegmentQty
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.SegmentQty) == false))
+					return null;
+				return (System.String)Entity.SegmentQty;
+			}
+			set { Entity.SegmentQty = value; }
+		}
+		
+		public System.String SegmentLenth
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.SegmentLenth) == false))
+					return null;
+				return (System.String)Entity.SegmentLenth;
+			}
+			set { Entity.SegmentLenth = value; }
+		}
+		
+		public System.String FullLenth
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.FullLenth) == false))
+					return null;
+				return (System.String)Entity.FullLenth;
+			}
+			set { Entity.FullLenth = value; }
+		}
+		
+		public System.String CableTypeAlias
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.CableTypeAlias) == false))
+					return null;
+				return (System.String)Entity.CableTypeAlias;
+			}
+			set { Entity.CableTypeAlias = value; }
+		}
+		
+		public System.String CableTypeCategory
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.CableTypeCategory) == false))
+					return null;
+				return (System.String)Entity.CableTypeCategory;
+			}
+			set { Entity.CableTypeCategory = value; }
+		}
+		
+		public System.String DestMachineName
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.DestMachineName) == false))
+					return null;
+				return (System.String)Entity.DestMachineName;
+			}
+			set { Entity.DestMachineName = value; }
+		}
+		
+		public System.String DestPath
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.DestPath) == false))
+					return null;
+				return (System.String)Entity.DestPath;
+			}
+			set { Entity.DestPath = value; }
+		}
+		
+		public System.Nullable<bool> IsModified
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.IsModified) == false))
+					return default(System.Nullable<bool>);
+				return (System.Nullable<bool>)Entity.IsModified;
+			}
+			set { Entity.IsModified = (System.Nullable<bool>)value; }
+		}
+		
+		public System.String ModifiedBy
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.ModifiedBy) == false))
+					return null;
+				return (System.String)Entity.ModifiedBy;
+			}
+			set { Entity.ModifiedBy = value; }
+		}
+		
+		public System.String OverShoot
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.OverShoot) == false))
+					return null;
+				return (System.String)Entity.OverShoot;
+			}
+			set { Entity.OverShoot = value; }
+		}
+		
+		public System.String RowVersion
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.RowVersion) == false))
+					return null;
+				return (System.String)Entity.RowVersion;
+			}
+			set { Entity.RowVersion = value; }
+		}
+		
+		public System.String SRCMachineName
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.SRCMachineName) == false))
+					return null;
+				return (System.String)Entity.SRCMachineName;
+			}
+			set { Entity.SRCMachineName = value; }
+		}
+		
+		public System.String SRCPath
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.SRCPath) == false))
+					return null;
+				return (System.String)Entity.SRCPath;
+			}
+			set { Entity.SRCPath = value; }
+		}
+		
+		public System.String StdCatLenInMeter
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.StdCatLenInMeter) == false))
+					return null;
+				return (System.String)Entity.StdCatLenInMeter;
+			}
+			set { Entity.StdCatLenInMeter = value; }
+		}
+		
+		public System.String User5
+		{
+			get
+			{
+				if((IncludeColumn(CablesMetadata.ColumnNames.User5) == false))
+					return null;
+				return (System.String)Entity.User5;
+			}
+			set { Entity.User5 = value; }
+		}
+		
 		
 		/// <summary>
 		/// Row state as text, used on the receiving side to tell inserts, updates and deletions

@@ -543,6 +543,14 @@ namespace AldaVio.ProjectFile.DAL
             return this.Load(esQueryType.ByDynamicQuery, "select SignalType, CableNo, SrcSys, SrcPin, DestSys, DestPin, count(DestSys), count(DestPin) from Cables group by SignalType, SrcSys , SrcPin , CableNo, DestSys, DestPin having count(DestSys) > 1 AND count(DestPin) > 1");
         }
 
+        /// <summary>
+        /// Cables with a missing system or pin at either end.
+        /// </summary>
+        public bool LoadInvalidCablePorts()
+        {
+            return this.Load(esQueryType.ByDynamicQuery, "select * from Cables where SrcSys is null or SrcSys = '' or SrcPin is null or SrcPin = '' or DestSys is null or DestSys = '' or DestPin is null or DestPin = ''");
+        }
+
 
         public static implicit operator List<Cables>(CablesCollection coll)
         {

@@ -99,6 +99,39 @@ namespace AldaVio.ProjectFile.DAL
             public const string CreatedOn = "CreatedOn";
             public const string ModifiedOn = "ModifiedOn";
             public const string RepGUID = "RepGUID";
+            public const string CablePair = "CablePair";
+            public const string CableTypeDesc = "CableTypeDesc";
+            public const string Description = "Description";
+            public const string DestDescription = "DestDescription";
+            public const string SRCDescription = "SRCDescription";
+            public const string DrawingName = "DrawingName";
+            public const string Fragment1 = "Fragment1";
+            public const string Fragment2 = "Fragment2";
+            public const string ProjectName = "ProjectName";
+            public const string SRCType = "SRCType";
+            public const string SignalClass = "SignalClass";
+            public const string SignalCode = "SignalCode";
+            public const string WireTypeManu = "WireTypeManu";
+            public const string Application = "Application";
+            public const string BrakedownElement = "BrakedownElement";
+            public const string PortDescriptionRef = "PortDescriptionRef";
+            public const string PortType = "PortType";
+            public const string CableSegmentNo = "CableSegmentNo";
+            public const string SegmentQty = "SegmentQty";
+            public const string SegmentLenth = "SegmentLenth";
+            public const string FullLenth = "FullLenth";
+            public const string CableTypeAlias = "CableTypeAlias";
+            public const string CableTypeCategory = "CableTypeCategory";
+            public const string DestMachineName = "DestMachineName";
+            public const string DestPath = "DestPath";
+            public const string IsModified = "IsModified";
+            public const string ModifiedBy = "ModifiedBy";
+            public const string OverShoot = "OverShoot";
+            public const string RowVersion = "RowVersion";
+            public const string SRCMachineName = "SRCMachineName";
+            public const string SRCPath = "SRCPath";
+            public const string StdCatLenInMeter = "StdCatLenInMeter";
+            public const string User5 = "User5";
 		}
 		#endregion	
 		
@@ -151,6 +184,39 @@ namespace AldaVio.ProjectFile.DAL
             public const string CreatedOn = "CreatedOn";
             public const string ModifiedOn = "ModifiedOn";
             public const string RepGUID = "RepGUID";
+            public const string CablePair = "CablePair";
+            public const string CableTypeDesc = "CableTypeDesc";
+            public const string Description = "Description";
+            public const string DestDescription = "DestDescription";
+            public const string SRCDescription = "SRCDescription";
+            public const string DrawingName = "DrawingName";
+            public const string Fragment1 = "Fragment1";
+            public const string Fragment2 = "Fragment2";
+            public const string ProjectName = "ProjectName";
+            public const string SRCType = "SRCType";
+            public const string SignalClass = "SignalClass";
+            public const string SignalCode = "SignalCode";
+            public const string WireTypeManu = "WireTypeManu";
+            public const string Application = "Application";
+            public const string BrakedownElement = "BrakedownElement";
+            public const string PortDescriptionRef = "PortDescriptionRef";
+            public const string PortType = "PortType";
+            public const string CableSegmentNo = "CableSegmentNo";
+            public const string SegmentQty = "SegmentQty";
+            public const string SegmentLenth = "SegmentLenth";
+            public const string FullLenth = "FullLenth";
+            public const string CableTypeAlias = "CableTypeAlias";
+            public const string CableTypeCategory = "CableTypeCategory";
+            public const string DestMachineName = "DestMachineName";
+            public const string DestPath = "DestPath";
+            public const string IsModified = "IsModified";
+            public const string ModifiedBy = "ModifiedBy";
+            public const string OverShoot = "OverShoot";
+            public const string RowVersion = "RowVersion";
+            public const string SRCMachineName = "SRCMachineName";
+            public const string SRCPath = "SRCPath";
+            public const string StdCatLenInMeter = "StdCatLenInMeter";
+            public const string User5 = "User5";
 		}
 		#endregion	
 
@@ -225,6 +291,39 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("CableTypeManu", new esTypeMap("NVarChar", "System.String"));
 				meta.AddTypeMap("CableType", new esTypeMap("NVarChar", "System.String"));
 				meta.AddTypeMap("CableNoPrefix", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("CablePair", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("CableTypeDesc", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Description", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("DestDescription", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SRCDescription", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("DrawingName", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Fragment1", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Fragment2", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("ProjectName", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SRCType", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SignalClass", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SignalCode", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("WireTypeManu", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Application", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("BrakedownElement", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("PortDescriptionRef", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("PortType", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("CableSegmentNo", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SegmentQty", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SegmentLenth", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("FullLenth", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("CableTypeAlias", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("CableTypeCategory", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("DestMachineName", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("DestPath", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("IsModified", new esTypeMap("Bit", "System.Boolean"));
+				meta.AddTypeMap("ModifiedBy", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("OverShoot", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("RowVersion", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SRCMachineName", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SRCPath", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("StdCatLenInMeter", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("User5", new esTypeMap("NVarChar", "System.String"));
 				// CableMask is the only non-Unicode string column, VarChar rather than NVarChar.
 				// Keep it in step with the column type in the database.
 				meta.AddTypeMap("CableMask", new esTypeMap("VarChar", "System.String"));
@@ -264,6 +363,39 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("CreatedOn", new esTypeMap("DateTime", "System.DateTime"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("DateTime", "System.DateTime"));
 				meta.AddTypeMap("RepGUID", new esTypeMap("UniqueIdentifier", "System.Guid"));			
+				meta.AddTypeMap("CablePair", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("CableTypeDesc", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Description", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("DestDescription", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SRCDescription", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("DrawingName", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Fragment1", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Fragment2", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("ProjectName", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SRCType", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SignalClass", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SignalCode", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("WireTypeManu", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Application", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("BrakedownElement", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("PortDescriptionRef", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("PortType", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("CableSegmentNo", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SegmentQty", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SegmentLenth", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("FullLenth", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("CableTypeAlias", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("CableTypeCategory", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("DestMachineName", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("DestPath", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("IsModified", new esTypeMap("Bit", "System.Boolean"));
+				meta.AddTypeMap("ModifiedBy", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("OverShoot", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("RowVersion", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SRCMachineName", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SRCPath", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("StdCatLenInMeter", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("User5", new esTypeMap("NVarChar", "System.String"));
 
 
 				
@@ -365,6 +497,39 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("RepGUID", new esTypeMap("uniqueidentifier", "System.Guid"));			
+				meta.AddTypeMap("CablePair", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("CableTypeDesc", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Description", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DestDescription", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SRCDescription", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DrawingName", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Fragment1", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Fragment2", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("ProjectName", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SRCType", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SignalClass", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SignalCode", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("WireTypeManu", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Application", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("BrakedownElement", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("PortDescriptionRef", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("PortType", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("CableSegmentNo", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SegmentQty", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SegmentLenth", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("FullLenth", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("CableTypeAlias", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("CableTypeCategory", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DestMachineName", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DestPath", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("IsModified", new esTypeMap("bit", "System.Boolean"));
+				meta.AddTypeMap("ModifiedBy", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("OverShoot", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("RowVersion", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SRCMachineName", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SRCPath", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("StdCatLenInMeter", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User5", new esTypeMap("nvarchar", "System.String"));
 
 
 				
@@ -708,6 +873,236 @@ namespace AldaVio.ProjectFile.DAL
 			// ordinal, an entry in both name classes, and an entry in both type maps.
 			c = new esColumnMetadata("RepGUID", 41, typeof(System.Guid), esSystemType.Guid);
 			c.PropertyName = CablesMetadata.PropertyNames.RepGUID;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("CablePair", 42, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.CablePair;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("CableTypeDesc", 43, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.CableTypeDesc;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Description", 44, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.Description;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("DestDescription", 45, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.DestDescription;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SRCDescription", 46, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.SRCDescription;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("DrawingName", 47, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.DrawingName;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Fragment1", 48, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.Fragment1;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Fragment2", 49, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.Fragment2;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("ProjectName", 50, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.ProjectName;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SRCType", 51, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.SRCType;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SignalClass", 52, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.SignalClass;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SignalCode", 53, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.SignalCode;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("WireTypeManu", 54, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.WireTypeManu;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Application", 55, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.Application;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("BrakedownElement", 56, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.BrakedownElement;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("PortDescriptionRef", 57, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.PortDescriptionRef;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("PortType", 58, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.PortType;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("CableSegmentNo", 59, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.CableSegmentNo;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SegmentQty", 60, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.SegmentQty;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SegmentLenth", 61, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.SegmentLenth;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("FullLenth", 62, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.FullLenth;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("CableTypeAlias", 63, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.CableTypeAlias;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("CableTypeCategory", 64, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.CableTypeCategory;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("DestMachineName", 65, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.DestMachineName;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("DestPath", 66, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.DestPath;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("IsModified", 67, typeof(System.Boolean), esSystemType.Boolean);
+			c.PropertyName = CablesMetadata.PropertyNames.IsModified;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("ModifiedBy", 68, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.ModifiedBy;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("OverShoot", 69, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.OverShoot;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("RowVersion", 70, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.RowVersion;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SRCMachineName", 71, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.SRCMachineName;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SRCPath", 72, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.SRCPath;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("StdCatLenInMeter", 73, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.StdCatLenInMeter;
+			c.CharacterMaxLength = 50;		
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("User5", 74, typeof(System.String), esSystemType.String);
+			c.PropertyName = CablesMetadata.PropertyNames.User5;
+			c.CharacterMaxLength = 50;		
 			c.NumericPrecision = 0;
 			c.IsNullable = true;
 			_columns.Add(c);

@@ -11,6 +11,9 @@ namespace AldaVio.ProjectFile.DAL
     [System.Diagnostics.DebuggerDisplay("ProjectSettings ({SettingD})")]
     public class ProjectSettings : esProjectSettings
 	{
+        /// <summary>Setting name: the drawing last chosen as the target of a sheet pointer.</summary>
+        public const string SheetPointerTargetReferenceLastSelected = "SheetPointerTargetReferenceLastSelected";
+
         public override void MarkAsDeleted()
         {
             

@@ -111,6 +111,12 @@ namespace AldaVio.ProjectFile.DAL
         {
             get { return new esQueryItem(this, "FK_SysNameFormatDetail", esSystemType.Guid); }
         }
+
+
+        public esQueryItem Delimiter
+        {
+            get { return new esQueryItem(this, "Delimiter", esSystemType.String); }
+        }
     }
 
 

@@ -146,6 +146,13 @@ namespace AldaVio.ProjectFile.DAL
 			c.NumericPrecision = 0;
 			c.IsNullable = true;
 			_columns.Add(c);
+
+			c = new esColumnMetadata(SysNameFormatDetailMetadata.ColumnNames.Delimiter, 16, typeof(System.String), esSystemType.String);
+			c.PropertyName = SysNameFormatDetailMetadata.PropertyNames.Delimiter;
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
 		}
 
 
@@ -209,6 +216,7 @@ namespace AldaVio.ProjectFile.DAL
 			public const string ModifiedOn = "ModifiedOn";
 			public const string RepGUID = "RepGUID";
 			public const string FKSysNameFormatDetail = "FK_SysNameFormatDetail";
+			public const string Delimiter = "Delimiter";
 		}
 		#endregion
 
@@ -232,6 +240,7 @@ namespace AldaVio.ProjectFile.DAL
 			public const string ModifiedOn = "ModifiedOn";
 			public const string RepGUID = "RepGUID";
 			public const string FKSysNameFormatDetail = "FKSysNameFormatDetail";
+			public const string Delimiter = "Delimiter";
 		}
 		#endregion
 
@@ -301,6 +310,7 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("RepGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
 				meta.AddTypeMap("FK_SysNameFormatDetail", new esTypeMap("uniqueidentifier", "System.Guid"));			
+				meta.AddTypeMap("Delimiter", new esTypeMap("nvarchar", "System.String"));
 				
 				
 				
@@ -366,6 +376,7 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("UserEdit", new esTypeMap("Bit", "System.Boolean"));
 				meta.AddTypeMap("AlwaysDisplay", new esTypeMap("Bit", "System.Boolean"));
 				meta.AddTypeMap("Order", new esTypeMap("Int", "System.Int32"));
+				meta.AddTypeMap("Delimiter", new esTypeMap("NVarChar", "System.String"));
 				// In this map the row-version column surfaces as System.Int64, while the column
 				// metadata declares System.Byte[].
 				meta.AddTypeMap("SSMA_TimeStamp", new esTypeMap("Timestamp", "System.Int64"));
@@ -373,6 +384,7 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("DateTime", "System.DateTime"));
 				meta.AddTypeMap("RepGUID", new esTypeMap("UniqueIdentifier", "System.Guid"));
 				meta.AddTypeMap("FK_SysNameFormatDetail", new esTypeMap("UniqueIdentifier", "System.Guid"));			
+				meta.AddTypeMap("Delimiter", new esTypeMap("NVarChar", "System.String"));
 				
 				
 				

@@ -310,6 +310,22 @@ namespace AldaVio.ProjectFile.DAL
                 Entity.FKSysNameFormatDetail = value;
             }
         }
+		
+        public string Delimiter
+        {
+            get
+            {
+                if (this.IncludeColumn("Delimiter"))
+                    return Entity.Delimiter;
+				
+                return null;
+            }
+			
+            set
+            {
+                Entity.Delimiter = value;
+            }
+        }
 
 		/// <summary>
 		/// Carries the row state as a string so the receiver can tell inserts, updates and deletes

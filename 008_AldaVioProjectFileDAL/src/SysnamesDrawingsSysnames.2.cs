@@ -93,6 +93,20 @@ namespace AldaVio.ProjectFile.DAL
 			c.NumericPrecision = 0;
 			c.IsNullable = true;
 			_columns.Add(c);
+
+			c = new esColumnMetadata(SysnamesDrawingsSysnamesMetadata.ColumnNames.SysNameDrawingGUID, 10, typeof(System.String), esSystemType.String);
+			c.PropertyName = SysnamesDrawingsSysnamesMetadata.PropertyNames.SysNameDrawingGUID;
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata(SysnamesDrawingsSysnamesMetadata.ColumnNames.DrawingPath, 11, typeof(System.String), esSystemType.String);
+			c.PropertyName = SysnamesDrawingsSysnamesMetadata.PropertyNames.DrawingPath;
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
 		}
 		#endregion
 
@@ -131,6 +145,8 @@ namespace AldaVio.ProjectFile.DAL
 			public const string CreatedOn = "CreatedOn";
 			public const string ModifiedOn = "ModifiedOn";
 			public const string RepGUID = "RepGUID";
+			public const string SysNameDrawingGUID = "SysNameDrawingGUID";
+			public const string DrawingPath = "DrawingPath";
 		}
 		#endregion
 
@@ -147,6 +163,8 @@ namespace AldaVio.ProjectFile.DAL
 			public const string CreatedOn = "CreatedOn";
 			public const string ModifiedOn = "ModifiedOn";
 			public const string RepGUID = "RepGUID";
+			public const string SysNameDrawingGUID = "SysNameDrawingGUID";
+			public const string DrawingPath = "DrawingPath";
 		}
 		#endregion
 
@@ -207,6 +225,8 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("RepGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("SysNameDrawingGUID", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DrawingPath", new esTypeMap("nvarchar", "System.String"));
 
 				meta.Source = "sysnames_drawings_sysnames";
 				meta.Destination = "sysnames_drawings_sysnames";
@@ -266,6 +286,8 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("CreatedOn", new esTypeMap("DateTime", "System.DateTime"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("DateTime", "System.DateTime"));
 				meta.AddTypeMap("RepGUID", new esTypeMap("UniqueIdentifier", "System.Guid"));
+				meta.AddTypeMap("SysNameDrawingGUID", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("DrawingPath", new esTypeMap("NVarChar", "System.String"));
 
 				meta.Source = "sysnames_drawings_sysnames";
 				meta.Destination = "sysnames_drawings_sysnames";

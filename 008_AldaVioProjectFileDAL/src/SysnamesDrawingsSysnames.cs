@@ -75,6 +75,17 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return new esQueryItem(this, "RepGUID", esSystemType.Guid); }
 		}
+
+
+		public esQueryItem SysNameDrawingGUID
+		{
+			get { return new esQueryItem(this, "SysNameDrawingGUID", esSystemType.String); }
+		}
+
+		public esQueryItem DrawingPath
+		{
+			get { return new esQueryItem(this, "DrawingPath", esSystemType.String); }
+		}
 	}
 
 

@@ -196,6 +196,36 @@ namespace AldaVio.ProjectFile.DAL
                 this.Entity.RepGUID = value;
             }
         }
+
+        public string SysNameDrawingGUID
+        {
+            get
+            {
+            		if ( IncludeColumn( "SysNameDrawingGUID" ) )
+                		return this.Entity.SysNameDrawingGUID;
+                	else
+                		return null;
+            }
+            set
+            {
+                this.Entity.SysNameDrawingGUID = value;
+            }
+        }
+
+        public string DrawingPath
+        {
+            get
+            {
+            		if ( IncludeColumn( "DrawingPath" ) )
+                		return this.Entity.DrawingPath;
+                	else
+                		return null;
+            }
+            set
+            {
+                this.Entity.DrawingPath = value;
+            }
+        }
         
         public string esRowState
 		{

@@ -310,6 +310,7 @@ namespace AldaVio.ProjectFile.DAL
         private string dBRef = null;
         private string handle = null;
         private string appID = null;
+        private string closeSet = null;
         private string entityType = null;
         private string equipmentType = null;
         private string description = null;
@@ -330,6 +331,12 @@ namespace AldaVio.ProjectFile.DAL
         {
             get { return this.appID; }
             set { this.appID = value; }
+        }
+
+        public string CloseSet
+        {
+            get { return this.closeSet; }
+            set { this.closeSet = value; }
         }
 
         public string EntityType

@@ -81,6 +81,57 @@ namespace AldaVio.ProjectFile.DAL
 	public const string Weight = "Weight";
 			
 	public const string WeightUnit = "WeightUnit";
+	public const string Category = "Category";
+	public const string DeviceDes = "DeviceDes";
+	public const string Discipline = "Discipline";
+	public const string FieldNumber = "FieldNumber";
+	public const string Layer = "Layer";
+	public const string LookUp = "LookUp";
+	public const string MACAddress = "MACAddress";
+	public const string Model = "Model";
+	public const string Part = "Part";
+	public const string Rack = "Rack";
+	public const string RackLetter = "RackLetter";
+	public const string RackSysname = "RackSysname";
+	public const string Room = "Room";
+	public const string SlotLocation = "SlotLocation";
+	public const string SubLocation = "SubLocation";
+	public const string SubSystemName = "SubSystemName";
+	public const string SysExternalID = "SysExternalID";
+	public const string Sysnotes = "Sysnotes";
+	public const string Title = "Title";
+	public const string WireType = "WireType";
+	public const string idPrefix = "idPrefix";
+	public const string Group = "Group";
+	public const string Spoolgrouping = "Spoolgrouping";
+	public const string Standard = "Standard";
+	public const string Status = "Status";
+	public const string Tag = "Tag";
+	public const string User5 = "User5";
+	public const string User6 = "User6";
+	public const string User7 = "User7";
+	public const string User8 = "User8";
+	public const string User9 = "User9";
+	public const string RackSysNameGUID = "RackSysNameGUID";
+	public const string SysNameDrawingGUID = "SysNameDrawingGUID";
+	public const string ProjectID = "ProjectID";
+	public const string FKSysNameFormat = "FKSysNameFormat";
+	public const string SysIndex = "SysIndex";
+	public const string Comments = "Comments";
+	public const string CreatedBy = "CreatedBy";
+	public const string CreatedPWD = "CreatedPWD";
+	public const string DXFFilename = "DXFFilename";
+	public const string DXFStream = "DXFStream";
+	public const string EquipmentRef = "EquipmentRef";
+	public const string LogicalSheetsRef = "LogicalSheetsRef";
+	public const string ProductBG = "ProductBG";
+	public const string SuitableFor = "SuitableFor";
+	public const string SystemImage = "SystemImage";
+	public const string SystemRef = "SystemRef";
+	public const string SystemRefGUID = "SystemRefGUID";
+	public const string SystemRefRev = "SystemRefRev";
+	public const string SystemsRef = "SystemsRef";
+	public const string UserRef = "UserRef";
 		}
 		#endregion		
 	
@@ -125,6 +176,57 @@ namespace AldaVio.ProjectFile.DAL
             public const string PowerConsumptionUnit = "PowerConsumptionUnit";
             public const string Weight = "Weight";
             public const string WeightUnit = "WeightUnit";
+            public const string Category = "Category";
+            public const string DeviceDes = "DeviceDes";
+            public const string Discipline = "Discipline";
+            public const string FieldNumber = "FieldNumber";
+            public const string Layer = "Layer";
+            public const string LookUp = "LookUp";
+            public const string MACAddress = "MACAddress";
+            public const string Model = "Model";
+            public const string Part = "Part";
+            public const string Rack = "Rack";
+            public const string RackLetter = "RackLetter";
+            public const string RackSysname = "RackSysname";
+            public const string Room = "Room";
+            public const string SlotLocation = "SlotLocation";
+            public const string SubLocation = "SubLocation";
+            public const string SubSystemName = "SubSystemName";
+            public const string SysExternalID = "SysExternalID";
+            public const string Sysnotes = "Sysnotes";
+            public const string Title = "Title";
+            public const string WireType = "WireType";
+            public const string idPrefix = "idPrefix";
+            public const string Group = "Group";
+            public const string Spoolgrouping = "Spoolgrouping";
+            public const string Standard = "Standard";
+            public const string Status = "Status";
+            public const string Tag = "Tag";
+            public const string User5 = "User5";
+            public const string User6 = "User6";
+            public const string User7 = "User7";
+            public const string User8 = "User8";
+            public const string User9 = "User9";
+            public const string RackSysNameGUID = "RackSysNameGUID";
+            public const string SysNameDrawingGUID = "SysNameDrawingGUID";
+            public const string ProjectID = "ProjectID";
+            public const string FKSysNameFormat = "FKSysNameFormat";
+            public const string SysIndex = "SysIndex";
+            public const string Comments = "Comments";
+            public const string CreatedBy = "CreatedBy";
+            public const string CreatedPWD = "CreatedPWD";
+            public const string DXFFilename = "DXFFilename";
+            public const string DXFStream = "DXFStream";
+            public const string EquipmentRef = "EquipmentRef";
+            public const string LogicalSheetsRef = "LogicalSheetsRef";
+            public const string ProductBG = "ProductBG";
+            public const string SuitableFor = "SuitableFor";
+            public const string SystemImage = "SystemImage";
+            public const string SystemRef = "SystemRef";
+            public const string SystemRefGUID = "SystemRefGUID";
+            public const string SystemRefRev = "SystemRefRev";
+            public const string SystemsRef = "SystemsRef";
+            public const string UserRef = "UserRef";
 		}
 		#endregion
 		
@@ -178,6 +280,56 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("Manufacturer", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("EquipmentName", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("Flags", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DeviceDes", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Discipline", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("FieldNumber", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Layer", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("LookUp", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("MACAddress", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Model", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Part", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Rack", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("RackLetter", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("RackSysname", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Room", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SlotLocation", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SubLocation", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SubSystemName", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SysExternalID", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Sysnotes", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Title", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("WireType", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("idPrefix", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Group", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Spoolgrouping", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Standard", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Status", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Tag", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User5", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User6", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User7", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User8", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User9", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("RackSysNameGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("SysNameDrawingGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("ProjectID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("FKSysNameFormat", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("SysIndex", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("Comments", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("CreatedBy", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("CreatedPWD", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DXFFilename", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DXFStream", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("EquipmentRef", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("LogicalSheetsRef", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("ProductBG", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SuitableFor", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SystemImage", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SystemRef", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SystemRefGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("SystemRefRev", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SystemsRef", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("UserRef", new esTypeMap("nvarchar", "System.String"));
 				// IsSequencial is stored as nvarchar text, not as a bit. Callers must read and
 				// write it as a string.
 				meta.AddTypeMap("IsSequencial", new esTypeMap("nvarchar", "System.String"));
@@ -194,12 +346,113 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("RepGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
 				meta.AddTypeMap("IPAddress", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("SubnetMask", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DeviceDes", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Discipline", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("FieldNumber", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Layer", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("LookUp", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("MACAddress", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Model", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Part", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Rack", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("RackLetter", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("RackSysname", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Room", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SlotLocation", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SubLocation", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SubSystemName", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SysExternalID", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Sysnotes", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Title", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("WireType", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("idPrefix", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Group", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Spoolgrouping", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Standard", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Status", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Tag", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User5", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User6", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User7", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User8", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User9", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("RackSysNameGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("SysNameDrawingGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("ProjectID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("FKSysNameFormat", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("SysIndex", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("Comments", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("CreatedBy", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("CreatedPWD", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DXFFilename", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DXFStream", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("EquipmentRef", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("LogicalSheetsRef", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("ProductBG", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SuitableFor", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SystemImage", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SystemRef", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SystemRefGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("SystemRefRev", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SystemsRef", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("UserRef", new esTypeMap("nvarchar", "System.String"));
 				// PowerConsumption and Weight are text columns, so numeric values and their units
 				// are kept as separate strings.
 				meta.AddTypeMap("PowerConsumption", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("PowerConsumptionUnit", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("Weight", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("WeightUnit", new esTypeMap("nvarchar", "System.String"));			
+				meta.AddTypeMap("Category", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DeviceDes", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Discipline", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("FieldNumber", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Layer", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("LookUp", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("MACAddress", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Model", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Part", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Rack", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("RackLetter", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("RackSysname", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Room", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SlotLocation", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SubLocation", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SubSystemName", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SysExternalID", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Sysnotes", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Title", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("WireType", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("idPrefix", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Group", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Spoolgrouping", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Standard", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Status", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Tag", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User5", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User6", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User7", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User8", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("User9", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("RackSysNameGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("SysNameDrawingGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("ProjectID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("FKSysNameFormat", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("SysIndex", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("Comments", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("CreatedBy", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("CreatedPWD", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DXFFilename", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("DXFStream", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("EquipmentRef", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("LogicalSheetsRef", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("ProductBG", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SuitableFor", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SystemImage", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SystemRef", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SystemRefGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("SystemRefRev", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("SystemsRef", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("UserRef", new esTypeMap("nvarchar", "System.String"));
 				
 				
 				
@@ -288,6 +541,57 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("PowerConsumptionUnit", new esTypeMap("NVarChar", "System.String"));
 				meta.AddTypeMap("Weight", new esTypeMap("NVarChar", "System.String"));
 				meta.AddTypeMap("WeightUnit", new esTypeMap("NVarChar", "System.String"));			
+				meta.AddTypeMap("Category", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("DeviceDes", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Discipline", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("FieldNumber", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Layer", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("LookUp", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("MACAddress", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Model", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Part", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Rack", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("RackLetter", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("RackSysname", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Room", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SlotLocation", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SubLocation", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SubSystemName", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SysExternalID", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Sysnotes", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Title", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("WireType", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("idPrefix", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Group", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Spoolgrouping", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Standard", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Status", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Tag", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("User5", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("User6", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("User7", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("User8", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("User9", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("RackSysNameGUID", new esTypeMap("UniqueIdentifier", "System.Guid"));
+				meta.AddTypeMap("SysNameDrawingGUID", new esTypeMap("UniqueIdentifier", "System.Guid"));
+				meta.AddTypeMap("ProjectID", new esTypeMap("UniqueIdentifier", "System.Guid"));
+				meta.AddTypeMap("FKSysNameFormat", new esTypeMap("UniqueIdentifier", "System.Guid"));
+				meta.AddTypeMap("SysIndex", new esTypeMap("Int", "System.Int32"));
+				meta.AddTypeMap("Comments", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("CreatedBy", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("CreatedPWD", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("DXFFilename", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("DXFStream", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("EquipmentRef", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("LogicalSheetsRef", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("ProductBG", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SuitableFor", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SystemImage", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SystemRef", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SystemRefGUID", new esTypeMap("UniqueIdentifier", "System.Guid"));
+				meta.AddTypeMap("SystemRefRev", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("SystemsRef", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("UserRef", new esTypeMap("NVarChar", "System.String"));
 				
 				
 				
@@ -613,6 +917,357 @@ namespace AldaVio.ProjectFile.DAL
 						
 			c = new esColumnMetadata("WeightUnit", 29, typeof(System.String), esSystemType.String);
 			c.PropertyName = "WeightUnit";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Category", 30, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Category";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("DeviceDes", 31, typeof(System.String), esSystemType.String);
+			c.PropertyName = "DeviceDes";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Discipline", 32, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Discipline";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("FieldNumber", 33, typeof(System.String), esSystemType.String);
+			c.PropertyName = "FieldNumber";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Layer", 34, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Layer";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("LookUp", 35, typeof(System.String), esSystemType.String);
+			c.PropertyName = "LookUp";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("MACAddress", 36, typeof(System.String), esSystemType.String);
+			c.PropertyName = "MACAddress";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Model", 37, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Model";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Part", 38, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Part";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Rack", 39, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Rack";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("RackLetter", 40, typeof(System.String), esSystemType.String);
+			c.PropertyName = "RackLetter";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("RackSysname", 41, typeof(System.String), esSystemType.String);
+			c.PropertyName = "RackSysname";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Room", 42, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Room";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SlotLocation", 43, typeof(System.String), esSystemType.String);
+			c.PropertyName = "SlotLocation";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SubLocation", 44, typeof(System.String), esSystemType.String);
+			c.PropertyName = "SubLocation";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SubSystemName", 45, typeof(System.String), esSystemType.String);
+			c.PropertyName = "SubSystemName";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SysExternalID", 46, typeof(System.String), esSystemType.String);
+			c.PropertyName = "SysExternalID";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Sysnotes", 47, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Sysnotes";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Title", 48, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Title";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("WireType", 49, typeof(System.String), esSystemType.String);
+			c.PropertyName = "WireType";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("idPrefix", 50, typeof(System.String), esSystemType.String);
+			c.PropertyName = "idPrefix";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Group", 51, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Group";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Spoolgrouping", 52, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Spoolgrouping";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Standard", 53, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Standard";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Status", 54, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Status";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Tag", 55, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Tag";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("User5", 56, typeof(System.String), esSystemType.String);
+			c.PropertyName = "User5";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("User6", 57, typeof(System.String), esSystemType.String);
+			c.PropertyName = "User6";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("User7", 58, typeof(System.String), esSystemType.String);
+			c.PropertyName = "User7";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("User8", 59, typeof(System.String), esSystemType.String);
+			c.PropertyName = "User8";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("User9", 60, typeof(System.String), esSystemType.String);
+			c.PropertyName = "User9";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("RackSysNameGUID", 61, typeof(System.Guid), esSystemType.Guid);
+			c.PropertyName = "RackSysNameGUID";
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SysNameDrawingGUID", 62, typeof(System.Guid), esSystemType.Guid);
+			c.PropertyName = "SysNameDrawingGUID";
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("ProjectID", 63, typeof(System.Guid), esSystemType.Guid);
+			c.PropertyName = "ProjectID";
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("FKSysNameFormat", 64, typeof(System.Guid), esSystemType.Guid);
+			c.PropertyName = "FKSysNameFormat";
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SysIndex", 65, typeof(System.Int32), esSystemType.Int32);
+			c.PropertyName = "SysIndex";
+			c.NumericPrecision = 10;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Comments", 66, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Comments";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("CreatedBy", 67, typeof(System.String), esSystemType.String);
+			c.PropertyName = "CreatedBy";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("CreatedPWD", 68, typeof(System.String), esSystemType.String);
+			c.PropertyName = "CreatedPWD";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("DXFFilename", 69, typeof(System.String), esSystemType.String);
+			c.PropertyName = "DXFFilename";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("DXFStream", 70, typeof(System.String), esSystemType.String);
+			c.PropertyName = "DXFStream";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("EquipmentRef", 71, typeof(System.String), esSystemType.String);
+			c.PropertyName = "EquipmentRef";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("LogicalSheetsRef", 72, typeof(System.String), esSystemType.String);
+			c.PropertyName = "LogicalSheetsRef";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("ProductBG", 73, typeof(System.String), esSystemType.String);
+			c.PropertyName = "ProductBG";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SuitableFor", 74, typeof(System.String), esSystemType.String);
+			c.PropertyName = "SuitableFor";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SystemImage", 75, typeof(System.String), esSystemType.String);
+			c.PropertyName = "SystemImage";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SystemRef", 76, typeof(System.String), esSystemType.String);
+			c.PropertyName = "SystemRef";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SystemRefGUID", 77, typeof(System.Guid), esSystemType.Guid);
+			c.PropertyName = "SystemRefGUID";
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SystemRefRev", 78, typeof(System.String), esSystemType.String);
+			c.PropertyName = "SystemRefRev";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("SystemsRef", 79, typeof(System.String), esSystemType.String);
+			c.PropertyName = "SystemsRef";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("UserRef", 80, typeof(System.String), esSystemType.String);
+			c.PropertyName = "UserRef";
 			c.CharacterMaxLength = 50;
 			c.NumericPrecision = 0;
 			c.IsNullable = true;

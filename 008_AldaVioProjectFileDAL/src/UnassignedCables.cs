@@ -93,6 +93,21 @@ namespace AldaVio.ProjectFile.DAL
 			get { return new esQueryItem(this, UnassignedCablesMetadata.ColumnNames.ModifiedOn, esSystemType.DateTime); }
 		}
 		
+		public esQueryItem CableName
+		{
+			get { return new esQueryItem(this, UnassignedCablesMetadata.ColumnNames.CableName, esSystemType.String); }
+		}
+		
+		public esQueryItem CableType
+		{
+			get { return new esQueryItem(this, UnassignedCablesMetadata.ColumnNames.CableType, esSystemType.String); }
+		}
+
+		public esQueryItem ProjectID
+		{
+			get { return new esQueryItem(this, UnassignedCablesMetadata.ColumnNames.ProjectID, esSystemType.Guid); }
+		}
+		
 	}
 	#region UnassignedCablesQuery
 	[Serializable]

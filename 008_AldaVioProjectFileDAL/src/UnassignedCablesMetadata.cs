@@ -109,6 +109,23 @@ namespace AldaVio.ProjectFile.DAL
             c.PropertyName = "ModifiedOn";
             c.NumericPrecision = 0; c.IsNullable = true;
             _columns.Add(c);
+
+            c = new esColumnMetadata("CableName", 14, typeof(System.String), esSystemType.String);
+            c.PropertyName = "CableName";
+            c.CharacterMaxLength = 50;
+            c.NumericPrecision = 0; c.IsNullable = true;
+            _columns.Add(c);
+
+            c = new esColumnMetadata("CableType", 15, typeof(System.String), esSystemType.String);
+            c.PropertyName = "CableType";
+            c.CharacterMaxLength = 50;
+            c.NumericPrecision = 0; c.IsNullable = true;
+            _columns.Add(c);
+
+            c = new esColumnMetadata("ProjectID", 16, typeof(System.Guid), esSystemType.Guid);
+            c.PropertyName = "ProjectID";
+            c.NumericPrecision = 0; c.IsNullable = true;
+            _columns.Add(c);
         }
 
         /// <summary>
@@ -160,6 +177,9 @@ namespace AldaVio.ProjectFile.DAL
             public const string CreatedBy = "CreatedBy";
             public const string CreatedOn = "CreatedOn";
             public const string ModifiedOn = "ModifiedOn";
+            public const string CableName = "CableName";
+            public const string CableType = "CableType";
+            public const string ProjectID = "ProjectID";
         }
         #endregion	
     	
@@ -180,6 +200,9 @@ namespace AldaVio.ProjectFile.DAL
             public const string CreatedBy = "CreatedBy";
             public const string CreatedOn = "CreatedOn";
             public const string ModifiedOn = "ModifiedOn";
+            public const string CableName = "CableName";
+            public const string CableType = "CableType";
+            public const string ProjectID = "ProjectID";
         }
         #endregion	
         
@@ -254,6 +277,9 @@ namespace AldaVio.ProjectFile.DAL
                 meta.AddTypeMap("CreatedBy", new esTypeMap("nvarchar", "System.String"));
                 meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
                 meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));			
+                meta.AddTypeMap("CableName", new esTypeMap("nvarchar", "System.String"));
+                meta.AddTypeMap("CableType", new esTypeMap("nvarchar", "System.String"));
+                meta.AddTypeMap("ProjectID", new esTypeMap("uniqueidentifier", "System.Guid"));
                 
 
                 // Reads and writes use the same table.
@@ -324,6 +350,9 @@ namespace AldaVio.ProjectFile.DAL
                 meta.AddTypeMap("CreatedBy", new esTypeMap("NVarChar", "System.String"));
                 meta.AddTypeMap("CreatedOn", new esTypeMap("DateTime", "System.DateTime"));
                 meta.AddTypeMap("ModifiedOn", new esTypeMap("DateTime", "System.DateTime"));			
+                meta.AddTypeMap("CableName", new esTypeMap("NVarChar", "System.String"));
+                meta.AddTypeMap("CableType", new esTypeMap("NVarChar", "System.String"));
+                meta.AddTypeMap("ProjectID", new esTypeMap("UniqueIdentifier", "System.Guid"));
                 
 
                 meta.Source = "UnassignedCables";

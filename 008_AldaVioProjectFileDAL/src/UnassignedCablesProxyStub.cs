@@ -243,6 +243,39 @@ namespace AldaVio.ProjectFile.DAL
         }
 			
 
+        public System.String CableName
+        {
+            get
+            {
+                if (this.IncludeColumn("CableName"))
+                    return this.Entity.CableName;
+                else
+                    return null;
+            }
+            set
+            {
+                this.Entity.CableName = value;
+            }
+        }
+
+			
+
+        public System.String CableType
+        {
+            get
+            {
+                if (this.IncludeColumn("CableType"))
+                    return this.Entity.CableType;
+                else
+                    return null;
+            }
+            set
+            {
+                this.Entity.CableType = value;
+            }
+        }
+			
+
         public System.Nullable< System.DateTime > CreatedOn
         {
             get

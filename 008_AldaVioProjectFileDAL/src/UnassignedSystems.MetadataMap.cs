@@ -119,6 +119,12 @@ namespace AldaVio.ProjectFile.DAL
 			col.NumericPrecision = 0;
 			col.IsNullable = true;
 			_columns.Add(col);
+
+			col = new esColumnMetadata(ColumnNames.FigureID, 9, typeof(System.Guid), esSystemType.Guid );
+			col.PropertyName = PropertyNames.FigureID;
+			col.NumericPrecision = 0;
+			col.IsNullable = true;
+			_columns.Add(col);
 				
 			#endregion
 			
@@ -254,6 +260,7 @@ namespace AldaVio.ProjectFile.DAL
 				
 				
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
+				meta.AddTypeMap("FigureID", new esTypeMap("uniqueidentifier", "System.Guid"));
 				
 				
 				
@@ -361,6 +368,7 @@ namespace AldaVio.ProjectFile.DAL
 				
 				
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("DateTime", "System.DateTime"));			
+				meta.AddTypeMap("FigureID", new esTypeMap("UniqueIdentifier", "System.Guid"));
 					
 				
 				
@@ -403,6 +411,7 @@ namespace AldaVio.ProjectFile.DAL
 			public const string CurrentProjectRevision = "CurrentProjectRevision";
 			public const string CreatedOn = "CreatedOn";
 			public const string ModifiedOn = "ModifiedOn";
+			public const string FigureID = "FigureID";
 		}
 		
 		public class PropertyNames
@@ -416,6 +425,7 @@ namespace AldaVio.ProjectFile.DAL
 			public const string CurrentProjectRevision = "CurrentProjectRevision";
 			public const string CreatedOn = "CreatedOn";
 			public const string ModifiedOn = "ModifiedOn";
+			public const string FigureID = "FigureID";
 		}
 		
 	}

@@ -174,6 +174,21 @@ namespace AldaVio.ProjectFile.DAL
 			}
 		}
 		
+		public System.Guid? FigureID
+		{
+			get
+			{
+				if (this.IncludeColumn(UnassignedSystemsMetadata.ColumnNames.FigureID))
+					return this.Entity.FigureID;
+				else
+					return null;
+			}
+			set
+			{
+				this.Entity.FigureID = value;
+			}
+		}
+		
 		[System.Xml.Serialization.XmlIgnore()]
 		public UnassignedSystems Entity
 		{

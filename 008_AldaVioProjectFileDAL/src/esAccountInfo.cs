@@ -150,6 +150,7 @@ namespace AldaVio.ProjectFile.DAL
 						case "CreatedOn":					this.str.CreatedOn = (string)value; break; 							
 						case "ModifiedOn":					this.str.ModifiedOn = (string)value; break; 							
 						case "RepGUID":						this.str.RepGUID = (string)value; break; 
+						case "ProjectRevisionCount": this.str.ProjectRevisionCount = (string)value; break; 						
 					}
 				}
 				else
@@ -188,6 +189,10 @@ namespace AldaVio.ProjectFile.DAL
 							if (value == null || value.GetType().ToString() == "System.Guid")
 								this.RepGUID = (System.Guid?)value;
 							break;
+						case "ProjectRevisionCount":
+												if (value == null || value.GetType().ToString() == "System.Int32")
+													this.ProjectRevisionCount = (System.Nullable<System.Int32>)value;
+												break;
 						default:
 							break;
 					}
@@ -492,6 +497,20 @@ namespace AldaVio.ProjectFile.DAL
 					OnPropertyChanged("RepGUID");
 			}
 		}
+		
+		public virtual System.Nullable<System.Int32> ProjectRevisionCount
+		{
+			get
+			{
+				return base.GetSystemInt32("ProjectRevisionCount");
+			}
+
+			set
+			{
+				if (base.SetSystemInt32("ProjectRevisionCount", value))
+					OnPropertyChanged("ProjectRevisionCount");
+			}
+		}	
 		
 		/// <summary>
 		/// Cached parent project, filled lazily by the subclass and cleared whenever ProjectID
@@ -852,6 +871,20 @@ namespace AldaVio.ProjectFile.DAL
 						entity.RepGUID = null;
 					else
 						entity.RepGUID = new System.Guid(value);
+				}
+			}
+			
+			public System.String ProjectRevisionCount
+			{
+				get
+				{
+					System.Nullable<System.Int32> data = entity.ProjectRevisionCount;
+					return (data == null) ? System.String.Empty : ((System.Nullable<System.Int32>)data).ToString();
+				}
+				
+				set
+				{
+					entity.ProjectRevisionCount = (value == null || value.Length == 0) ? (System.Nullable<System.Int32>)null : new System.Nullable<System.Int32>(System.Int32.Parse(value));
 				}
 			}
 			

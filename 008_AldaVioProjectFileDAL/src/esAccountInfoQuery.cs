@@ -125,6 +125,16 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return new esQueryItem(this, AccountInfoMetadata.ColumnNames.RepGUID, esSystemType.Guid); }
 		}
+
+		#region ProjectRevisionCount
+		public esQueryItem ProjectRevisionCount
+		{
+			get
+			{
+				return new esQueryItem(this, "ProjectRevisionCount", esSystemType.Int32);
+			}
+		}
+		#endregion
 		
 	}
 }

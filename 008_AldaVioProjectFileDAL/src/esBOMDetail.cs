@@ -160,6 +160,7 @@ namespace AldaVio.ProjectFile.DAL
 						case "CreatedOn": this.str.CreatedOn = (string)value; break;
 						case "ModifiedOn": this.str.ModifiedOn = (string)value; break;
 						case "RepGUID": this.str.RepGUID = (string)value; break;
+						case "Description": this.str.Description = (string)value; break;
 					}
 				}
 				else
@@ -471,6 +472,19 @@ namespace AldaVio.ProjectFile.DAL
 			{
 				if(base.SetSystemGuid("RepGUID", value))
 					this.OnPropertyChanged("RepGUID");
+			}
+		}
+		
+		public virtual System.String Description
+		{
+			get
+			{
+				return base.GetSystemString("Description");
+			}
+			set
+			{
+				if(base.SetSystemString("Description", value))
+					this.OnPropertyChanged("Description");
 			}
 		}
 		
@@ -829,6 +843,22 @@ namespace AldaVio.ProjectFile.DAL
 						entity.RepGUID = null;
 					else
 						entity.RepGUID = new Guid(value);
+				}
+			}
+			
+			public System.String Description
+			{
+				get
+				{
+					System.String data = entity.Description;
+					return data == null ? String.Empty : Convert.ToString(data);
+				}
+				set
+				{
+					if (value == null || value.Length == 0)
+						entity.Description = null;
+					else
+						entity.Description = Convert.ToString(value);
 				}
 			}
 			

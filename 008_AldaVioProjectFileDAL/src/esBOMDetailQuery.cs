@@ -196,6 +196,14 @@ namespace AldaVio.ProjectFile.DAL
 			}
 		} 
 		
+		public esQueryItem Description
+		{
+			get
+			{
+				return new esQueryItem(this, "Description", esSystemType.String);
+			}
+		} 
+		
 		#endregion
 
 		/// <summary>

@@ -150,6 +150,9 @@ namespace AldaVio.ProjectFile.DAL
 						case "CreatedOn": this.str.CreatedOn = (string)value; break;
 						case "ModifiedOn": this.str.ModifiedOn = (string)value; break;
 						case "RepGUID": this.str.RepGUID = (string)value; break;
+						case "CableConductorList": this.str.CableConductorList = (string)value; break;
+						case "WireTagGuid": this.str.WireTagGuid = (string)value; break;
+						case "TotalBundlesInLayer": this.str.TotalBundlesInLayer = (string)value; break; 						
 					}
 				}
 				else
@@ -193,6 +196,15 @@ namespace AldaVio.ProjectFile.DAL
 							if (value == null || value.GetType().ToString() == "System.Guid")
 								this.RepGUID = (System.Guid?)value;
 							break;
+						case "WireTagGuid":
+						
+							if (value == null || value.GetType().ToString() == "System.Guid")
+								this.WireTagGuid = (System.Guid?)value;
+							break;
+						case "TotalBundlesInLayer":
+												if (value == null || value.GetType().ToString() == "System.Int32")
+													this.TotalBundlesInLayer = (System.Nullable<System.Int32>)value;
+												break;
 					
 						default:
 							break;
@@ -795,6 +807,52 @@ namespace AldaVio.ProjectFile.DAL
 				}
 			}
 		}
+
+		virtual public System.String CableConductorList
+		{
+			get
+			{
+				return base.GetSystemString(CableConductorsMetadata.ColumnNames.CableConductorList);
+			}
+			
+			set
+			{	
+				if(base.SetSystemString(CableConductorsMetadata.ColumnNames.CableConductorList, value))
+				{
+					OnPropertyChanged("CableConductorList");
+				}
+			}
+		}
+
+		virtual public System.Guid? WireTagGuid
+		{
+			get
+			{
+				return base.GetSystemGuid(CableConductorsMetadata.ColumnNames.WireTagGuid);
+			}
+			
+			set
+			{	
+				if(base.SetSystemGuid(CableConductorsMetadata.ColumnNames.WireTagGuid, value))
+				{
+					OnPropertyChanged("WireTagGuid");
+				}
+			}
+		}
+		
+		public virtual System.Nullable<System.Int32> TotalBundlesInLayer
+		{
+			get
+			{
+				return base.GetSystemInt32("TotalBundlesInLayer");
+			}
+
+			set
+			{
+				if (base.SetSystemInt32("TotalBundlesInLayer", value))
+					OnPropertyChanged("TotalBundlesInLayer");
+			}
+		}	
 		
 		#endregion
 	
@@ -1366,6 +1424,54 @@ namespace AldaVio.ProjectFile.DAL
 						entity.RepGUID = null;
 					else
 						entity.RepGUID = new System.Guid(value);
+				}
+			}
+				
+			public String CableConductorList
+			{
+				get
+				{
+					System.String data = entity.CableConductorList;
+					return data == null ? String.Empty : Convert.ToString(data);
+				}
+				
+				set
+				{
+					if(value == null || value.Length == 0) 
+						entity.CableConductorList = null;
+					else
+						entity.CableConductorList = Convert.ToString(value);
+				}
+			}
+				
+			public String WireTagGuid
+			{
+				get
+				{
+					System.Guid? data = entity.WireTagGuid;
+					return data == null ? String.Empty : Convert.ToString(data);
+				}
+				
+				set
+				{
+					if(value == null || value.Length == 0) 
+						entity.WireTagGuid = null;
+					else
+						entity.WireTagGuid = new System.Guid(value);
+				}
+			}
+			
+			public System.String TotalBundlesInLayer
+			{
+				get
+				{
+					System.Nullable<System.Int32> data = entity.TotalBundlesInLayer;
+					return (data == null) ? System.String.Empty : ((System.Nullable<System.Int32>)data).ToString();
+				}
+				
+				set
+				{
+					entity.TotalBundlesInLayer = (value == null || value.Length == 0) ? (System.Nullable<System.Int32>)null : new System.Nullable<System.Int32>(System.Int32.Parse(value));
 				}
 			}
 			

@@ -190,6 +190,39 @@ namespace AldaVio.ProjectFile.DAL
 							case "CreatedOn": this.str.CreatedOn = (string)value; break;							
 							case "ModifiedOn": this.str.ModifiedOn = (string)value; break;							
 							case "RepGUID": this.str.RepGUID = (string)value; break;
+							case "CablePair": this.str.CablePair = (string)value; break;							
+							case "CableTypeDesc": this.str.CableTypeDesc = (string)value; break;							
+							case "Description": this.str.Description = (string)value; break;							
+							case "DestDescription": this.str.DestDescription = (string)value; break;							
+							case "SRCDescription": this.str.SRCDescription = (string)value; break;							
+							case "DrawingName": this.str.DrawingName = (string)value; break;							
+							case "Fragment1": this.str.Fragment1 = (string)value; break;							
+							case "Fragment2": this.str.Fragment2 = (string)value; break;							
+							case "ProjectName": this.str.ProjectName = (string)value; break;							
+							case "SRCType": this.str.SRCType = (string)value; break;							
+							case "SignalClass": this.str.SignalClass = (string)value; break;							
+							case "SignalCode": this.str.SignalCode = (string)value; break;							
+							case "WireTypeManu": this.str.WireTypeManu = (string)value; break;							
+							case "Application": this.str.Application = (string)value; break;							
+							case "BrakedownElement": this.str.BrakedownElement = (string)value; break;							
+							case "PortDescriptionRef": this.str.PortDescriptionRef = (string)value; break;							
+							case "PortType": this.str.PortType = (string)value; break;							
+							case "CableSegmentNo": this.str.CableSegmentNo = (string)value; break;							
+							case "SegmentQty": this.str.SegmentQty = (string)value; break;							
+							case "SegmentLenth": this.str.SegmentLenth = (string)value; break;							
+							case "FullLenth": this.str.FullLenth = (string)value; break;							
+							case "CableTypeAlias": this.str.CableTypeAlias = (string)value; break;							
+							case "CableTypeCategory": this.str.CableTypeCategory = (string)value; break;							
+							case "DestMachineName": this.str.DestMachineName = (string)value; break;							
+							case "DestPath": this.str.DestPath = (string)value; break;							
+							case "IsModified": this.str.IsModified = (string)value; break;							
+							case "ModifiedBy": this.str.ModifiedBy = (string)value; break;							
+							case "OverShoot": this.str.OverShoot = (string)value; break;							
+							case "RowVersion": this.str.RowVersion = (string)value; break;							
+							case "SRCMachineName": this.str.SRCMachineName = (string)value; break;							
+							case "SRCPath": this.str.SRCPath = (string)value; break;							
+							case "StdCatLenInMeter": this.str.StdCatLenInMeter = (string)value; break;							
+							case "User5": this.str.User5 = (string)value; break;							
 					}
 				}
 				else
@@ -272,6 +305,11 @@ namespace AldaVio.ProjectFile.DAL
 						
 							if (value == null || value.GetType().ToString() == "System.Guid")
 								this.RepGUID = (System.Nullable<System.Guid>)value;
+							break;
+						case "IsModified":
+						
+							if (value == null || value.GetType().ToString() == "System.Boolean")
+								this.IsModified = (System.Nullable<System.Boolean>)value;
 							break;
 						// Text columns such as CableType fall through to here when the value is
 						// not a string, so a non-string value for a text column is silently
@@ -971,6 +1009,568 @@ namespace AldaVio.ProjectFile.DAL
 				if(base.SetSystemGuid("RepGUID", value))
 				{
 					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("RepGUID")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String CablePair
+		{
+			get
+			{
+				return base.GetSystemString("CablePair");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("CablePair", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("CablePair")); }
+				}
+			}
+		}
+
+
+		
+		virtual public System.String CableTypeDesc
+		{
+			get
+			{
+				return base.GetSystemString("CableTypeDesc");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("CableTypeDesc", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("CableTypeDesc")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String Description
+		{
+			get
+			{
+				return base.GetSystemString("Description");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("Description", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("Description")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String DestDescription
+		{
+			get
+			{
+				return base.GetSystemString("DestDescription");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("DestDescription", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("DestDescription")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String SRCDescription
+		{
+			get
+			{
+				return base.GetSystemString("SRCDescription");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("SRCDescription", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("SRCDescription")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String DrawingName
+		{
+			get
+			{
+				return base.GetSystemString("DrawingName");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("DrawingName", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("DrawingName")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String Fragment1
+		{
+			get
+			{
+				return base.GetSystemString("Fragment1");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("Fragment1", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("Fragment1")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String Fragment2
+		{
+			get
+			{
+				return base.GetSystemString("Fragment2");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("Fragment2", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("Fragment2")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String ProjectName
+		{
+			get
+			{
+				return base.GetSystemString("ProjectName");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("ProjectName", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("ProjectName")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String SRCType
+		{
+			get
+			{
+				return base.GetSystemString("SRCType");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("SRCType", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("SRCType")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String SignalClass
+		{
+			get
+			{
+				return base.GetSystemString("SignalClass");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("SignalClass", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("SignalClass")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String SignalCode
+		{
+			get
+			{
+				return base.GetSystemString("SignalCode");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("SignalCode", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("SignalCode")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String WireTypeManu
+		{
+			get
+			{
+				return base.GetSystemString("WireTypeManu");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("WireTypeManu", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("WireTypeManu")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String Application
+		{
+			get
+			{
+				return base.GetSystemString("Application");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("Application", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("Application")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String BrakedownElement
+		{
+			get
+			{
+				return base.GetSystemString("BrakedownElement");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("BrakedownElement", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("BrakedownElement")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String PortDescriptionRef
+		{
+			get
+			{
+				return base.GetSystemString("PortDescriptionRef");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("PortDescriptionRef", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("PortDescriptionRef")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String PortType
+		{
+			get
+			{
+				return base.GetSystemString("PortType");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("PortType", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("PortType")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String CableSegmentNo
+		{
+			get
+			{
+				return base.GetSystemString("CableSegmentNo");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("CableSegmentNo", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("CableSegmentNo")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String SegmentQty
+		{
+			get
+			{
+				return base.GetSystemString("SegmentQty");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("SegmentQty", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("SegmentQty")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String SegmentLenth
+		{
+			get
+			{
+				return base.GetSystemString("SegmentLenth");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("SegmentLenth", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("SegmentLenth")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String FullLenth
+		{
+			get
+			{
+				return base.GetSystemString("FullLenth");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("FullLenth", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("FullLenth")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String CableTypeAlias
+		{
+			get
+			{
+				return base.GetSystemString("CableTypeAlias");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("CableTypeAlias", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("CableTypeAlias")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String CableTypeCategory
+		{
+			get
+			{
+				return base.GetSystemString("CableTypeCategory");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("CableTypeCategory", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("CableTypeCategory")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String DestMachineName
+		{
+			get
+			{
+				return base.GetSystemString("DestMachineName");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("DestMachineName", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("DestMachineName")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String DestPath
+		{
+			get
+			{
+				return base.GetSystemString("DestPath");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("DestPath", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("DestPath")); }
+				}
+			}
+		}
+
+		
+		virtual public System.Nullable<System.Boolean> IsModified
+		{
+			get
+			{
+				return base.GetSystemBoolean("IsModified");
+			}
+			
+			set
+			{
+				if(base.SetSystemBoolean("IsModified", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("IsModified")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String ModifiedBy
+		{
+			get
+			{
+				return base.GetSystemString("ModifiedBy");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("ModifiedBy", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("ModifiedBy")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String OverShoot
+		{
+			get
+			{
+				return base.GetSystemString("OverShoot");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("OverShoot", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("OverShoot")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String RowVersion
+		{
+			get
+			{
+				return base.GetSystemString("RowVersion");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("RowVersion", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("RowVersion")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String SRCMachineName
+		{
+			get
+			{
+				return base.GetSystemString("SRCMachineName");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("SRCMachineName", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("SRCMachineName")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String SRCPath
+		{
+			get
+			{
+				return base.GetSystemString("SRCPath");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("SRCPath", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("SRCPath")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String StdCatLenInMeter
+		{
+			get
+			{
+				return base.GetSystemString("StdCatLenInMeter");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("StdCatLenInMeter", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("StdCatLenInMeter")); }
+				}
+			}
+		}
+
+		
+		virtual public System.String User5
+		{
+			get
+			{
+				return base.GetSystemString("User5");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("User5", value))
+				{
+					if (propertyChanged != null) { propertyChanged(this, new PropertyChangedEventArgs("User5")); }
 				}
 			}
 		}
@@ -1774,6 +2374,634 @@ namespace AldaVio.ProjectFile.DAL
 						entity.RepGUID = null;
 					else
 						entity.RepGUID = new System.Nullable<System.Guid>(new System.Guid(value));
+				}
+			}
+
+				
+			public System.String CablePair
+			{
+				get
+				{
+					System.String data = entity.CablePair;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.CablePair = null;
+					else
+						entity.CablePair = Convert.ToString(value);
+				}
+			}
+
+
+				
+			public System.String CableTypeDesc
+			{
+				get
+				{
+					System.String data = entity.CableTypeDesc;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.CableTypeDesc = null;
+					else
+						entity.CableTypeDesc = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String Description
+			{
+				get
+				{
+					System.String data = entity.Description;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.Description = null;
+					else
+						entity.Description = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String DestDescription
+			{
+				get
+				{
+					System.String data = entity.DestDescription;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.DestDescription = null;
+					else
+						entity.DestDescription = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String SRCDescription
+			{
+				get
+				{
+					System.String data = entity.SRCDescription;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.SRCDescription = null;
+					else
+						entity.SRCDescription = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String DrawingName
+			{
+				get
+				{
+					System.String data = entity.DrawingName;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.DrawingName = null;
+					else
+						entity.DrawingName = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String Fragment1
+			{
+				get
+				{
+					System.String data = entity.Fragment1;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.Fragment1 = null;
+					else
+						entity.Fragment1 = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String Fragment2
+			{
+				get
+				{
+					System.String data = entity.Fragment2;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.Fragment2 = null;
+					else
+						entity.Fragment2 = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String ProjectName
+			{
+				get
+				{
+					System.String data = entity.ProjectName;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.ProjectName = null;
+					else
+						entity.ProjectName = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String SRCType
+			{
+				get
+				{
+					System.String data = entity.SRCType;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.SRCType = null;
+					else
+						entity.SRCType = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String SignalClass
+			{
+				get
+				{
+					System.String data = entity.SignalClass;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.SignalClass = null;
+					else
+						entity.SignalClass = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String SignalCode
+			{
+				get
+				{
+					System.String data = entity.SignalCode;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.SignalCode = null;
+					else
+						entity.SignalCode = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String WireTypeManu
+			{
+				get
+				{
+					System.String data = entity.WireTypeManu;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.WireTypeManu = null;
+					else
+						entity.WireTypeManu = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String Application
+			{
+				get
+				{
+					System.String data = entity.Application;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.Application = null;
+					else
+						entity.Application = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String BrakedownElement
+			{
+				get
+				{
+					System.String data = entity.BrakedownElement;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.BrakedownElement = null;
+					else
+						entity.BrakedownElement = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String PortDescriptionRef
+			{
+				get
+				{
+					System.String data = entity.PortDescriptionRef;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.PortDescriptionRef = null;
+					else
+						entity.PortDescriptionRef = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String PortType
+			{
+				get
+				{
+					System.String data = entity.PortType;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.PortType = null;
+					else
+						entity.PortType = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String CableSegmentNo
+			{
+				get
+				{
+					System.String data = entity.CableSegmentNo;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.CableSegmentNo = null;
+					else
+						entity.CableSegmentNo = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String SegmentQty
+			{
+				get
+				{
+					System.String data = entity.SegmentQty;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.SegmentQty = null;
+					else
+						entity.SegmentQty = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String SegmentLenth
+			{
+				get
+				{
+					System.String data = entity.SegmentLenth;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.SegmentLenth = null;
+					else
+						entity.SegmentLenth = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String FullLenth
+			{
+				get
+				{
+					System.String data = entity.FullLenth;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.FullLenth = null;
+					else
+						entity.FullLenth = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String CableTypeAlias
+			{
+				get
+				{
+					System.String data = entity.CableTypeAlias;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.CableTypeAlias = null;
+					else
+						entity.CableTypeAlias = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String CableTypeCategory
+			{
+				get
+				{
+					System.String data = entity.CableTypeCategory;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.CableTypeCategory = null;
+					else
+						entity.CableTypeCategory = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String DestMachineName
+			{
+				get
+				{
+					System.String data = entity.DestMachineName;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.DestMachineName = null;
+					else
+						entity.DestMachineName = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String DestPath
+			{
+				get
+				{
+					System.String data = entity.DestPath;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.DestPath = null;
+					else
+						entity.DestPath = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String IsModified
+			{
+				get
+				{
+					System.Nullable<System.Boolean> data = entity.IsModified;
+					
+					return (data == null)? String.Empty : Convert.ToString(data);
+				}
+				
+				set
+				{
+					if (value == null || value.Length == 0)
+						entity.IsModified = null;
+					else
+						entity.IsModified = new System.Nullable<System.Boolean>(Convert.ToBoolean(value));
+				}
+			}
+
+				
+			public System.String ModifiedBy
+			{
+				get
+				{
+					System.String data = entity.ModifiedBy;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.ModifiedBy = null;
+					else
+						entity.ModifiedBy = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String OverShoot
+			{
+				get
+				{
+					System.String data = entity.OverShoot;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.OverShoot = null;
+					else
+						entity.OverShoot = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String RowVersion
+			{
+				get
+				{
+					System.String data = entity.RowVersion;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.RowVersion = null;
+					else
+						entity.RowVersion = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String SRCMachineName
+			{
+				get
+				{
+					System.String data = entity.SRCMachineName;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.SRCMachineName = null;
+					else
+						entity.SRCMachineName = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String SRCPath
+			{
+				get
+				{
+					System.String data = entity.SRCPath;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.SRCPath = null;
+					else
+						entity.SRCPath = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String StdCatLenInMeter
+			{
+				get
+				{
+					System.String data = entity.StdCatLenInMeter;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.StdCatLenInMeter = null;
+					else
+						entity.StdCatLenInMeter = Convert.ToString(value);
+				}
+			}
+
+				
+			public System.String User5
+			{
+				get
+				{
+					System.String data = entity.User5;
+					
+					return (data == null)? String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					if ((value == null || value.Length == 0))
+						entity.User5 = null;
+					else
+						entity.User5 = Convert.ToString(value);
 				}
 			}
 			

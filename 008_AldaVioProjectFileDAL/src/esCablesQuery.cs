@@ -252,6 +252,171 @@ namespace AldaVio.ProjectFile.DAL
 			get { return new esQueryItem(this, CablesMetadata.ColumnNames.RepGUID, esSystemType.Guid); }
 		} 
 		
+		public esQueryItem CablePair
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.CablePair, esSystemType.String); }
+		} 
+		
+		public esQueryItem CableTypeDesc
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.CableTypeDesc, esSystemType.String); }
+		} 
+		
+		public esQueryItem Description
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.Description, esSystemType.String); }
+		} 
+		
+		public esQueryItem DestDescription
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.DestDescription, esSystemType.String); }
+		} 
+		
+		public esQueryItem SRCDescription
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.SRCDescription, esSystemType.String); }
+		} 
+		
+		public esQueryItem DrawingName
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.DrawingName, esSystemType.String); }
+		} 
+		
+		public esQueryItem Fragment1
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.Fragment1, esSystemType.String); }
+		} 
+		
+		public esQueryItem Fragment2
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.Fragment2, esSystemType.String); }
+		} 
+		
+		public esQueryItem ProjectName
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.ProjectName, esSystemType.String); }
+		} 
+		
+		public esQueryItem SRCType
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.SRCType, esSystemType.String); }
+		} 
+		
+		public esQueryItem SignalClass
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.SignalClass, esSystemType.String); }
+		} 
+		
+		public esQueryItem SignalCode
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.SignalCode, esSystemType.String); }
+		} 
+		
+		public esQueryItem WireTypeManu
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.WireTypeManu, esSystemType.String); }
+		} 
+		
+		public esQueryItem Application
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.Application, esSystemType.String); }
+		} 
+		
+		public esQueryItem BrakedownElement
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.BrakedownElement, esSystemType.String); }
+		} 
+		
+		public esQueryItem PortDescriptionRef
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.PortDescriptionRef, esSystemType.String); }
+		} 
+		
+		public esQueryItem PortType
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.PortType, esSystemType.String); }
+		} 
+		
+		public esQueryItem CableSegmentNo
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.CableSegmentNo, esSystemType.String); }
+		} 
+		
+		public esQueryItem SegmentQty
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.SegmentQty, esSystemType.String); }
+		} 
+		
+		public esQueryItem SegmentLenth
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.SegmentLenth, esSystemType.String); }
+		} 
+		
+		public esQueryItem FullLenth
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.FullLenth, esSystemType.String); }
+		} 
+		
+		public esQueryItem CableTypeAlias
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.CableTypeAlias, esSystemType.String); }
+		} 
+		
+		public esQueryItem CableTypeCategory
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.CableTypeCategory, esSystemType.String); }
+		} 
+		
+		public esQueryItem DestMachineName
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.DestMachineName, esSystemType.String); }
+		} 
+		
+		public esQueryItem DestPath
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.DestPath, esSystemType.String); }
+		} 
+		
+		public esQueryItem IsModified
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.IsModified, esSystemType.Boolean); }
+		} 
+		
+		public esQueryItem ModifiedBy
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.ModifiedBy, esSystemType.String); }
+		} 
+		
+		public esQueryItem OverShoot
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.OverShoot, esSystemType.String); }
+		} 
+		
+		public esQueryItem RowVersion
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.RowVersion, esSystemType.String); }
+		} 
+		
+		public esQueryItem SRCMachineName
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.SRCMachineName, esSystemType.String); }
+		} 
+		
+		public esQueryItem SRCPath
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.SRCPath, esSystemType.String); }
+		} 
+		
+		public esQueryItem StdCatLenInMeter
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.StdCatLenInMeter, esSystemType.String); }
+		} 
+		
+		public esQueryItem User5
+		{
+			get { return new esQueryItem(this, CablesMetadata.ColumnNames.User5, esSystemType.String); }
+		} 
+		
 		#endregion
 	}
 }

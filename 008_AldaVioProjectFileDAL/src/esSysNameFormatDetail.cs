@@ -137,6 +137,7 @@ namespace AldaVio.ProjectFile.DAL
 						case "ModifiedOn": this.str.ModifiedOn = (string)value; break; 							
 						case "RepGUID": this.str.RepGUID = (string)value; break; 							
 						case "FKSysNameFormatDetail": this.str.FKSysNameFormatDetail = (string)value; break; 						
+						case "Delimiter": this.str.Delimiter = (string)value; break; 							
 					}
 				}
 				else
@@ -471,6 +472,20 @@ namespace AldaVio.ProjectFile.DAL
 			}
 		}		
 		
+		public virtual System.String Delimiter
+		{
+			get
+			{
+				return this.GetSystemString("Delimiter");
+			}
+			
+			set
+			{
+				if(this.SetSystemString("Delimiter", value))
+					this.OnPropertyChanged("Delimiter");
+			}
+		}		
+		
 		#region String Properties
 
 		/// <summary>
@@ -757,6 +772,23 @@ namespace AldaVio.ProjectFile.DAL
 					entity.FKSysNameFormatDetail = null;
 				else
 					entity.FKSysNameFormatDetail = new System.Guid(value);
+			}
+		}
+			
+		public System.String Delimiter
+		{
+			get
+			{
+				System.String data = entity.Delimiter;
+				return data == null ? String.Empty : data;
+			}
+			
+			set
+			{
+				if(String.IsNullOrEmpty(value))
+					entity.Delimiter = null;
+				else
+					entity.Delimiter = Convert.ToString(value);
 			}
 		}
 			

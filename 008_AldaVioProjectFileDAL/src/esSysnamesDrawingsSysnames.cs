@@ -293,6 +293,40 @@ namespace AldaVio.ProjectFile.DAL
 			}
 		}
 		
+		
+		public virtual System.String SysNameDrawingGUID
+		{
+			get
+			{
+				return base.GetSystemString(SysnamesDrawingsSysnamesMetadata.ColumnNames.SysNameDrawingGUID);
+			}
+			
+			set
+			{
+				if(base.SetSystemString(SysnamesDrawingsSysnamesMetadata.ColumnNames.SysNameDrawingGUID, value))
+				{
+					this.OnPropertyChanged("SysNameDrawingGUID");
+				}
+			}
+		}
+		
+		
+		public virtual System.String DrawingPath
+		{
+			get
+			{
+				return base.GetSystemString(SysnamesDrawingsSysnamesMetadata.ColumnNames.DrawingPath);
+			}
+			
+			set
+			{
+				if(base.SetSystemString(SysnamesDrawingsSysnamesMetadata.ColumnNames.DrawingPath, value))
+				{
+					this.OnPropertyChanged("DrawingPath");
+				}
+			}
+		}
+		
 		/// <summary>
 		/// These hold the cached parent entities; they are cleared whenever their foreign key
 		/// changes.
@@ -503,6 +537,40 @@ namespace AldaVio.ProjectFile.DAL
 						entity.RepGUID = new System.Guid(value);
 				}
 			}
+				
+			public System.String SysNameDrawingGUID
+			{
+				get
+				{
+					System.String data = entity.SysNameDrawingGUID;
+					return data == null ? String.Empty : Convert.ToString(data);
+				}
+				
+				set
+				{
+					if(value == null || value.Length == 0)
+						entity.SysNameDrawingGUID = null;
+					else
+						entity.SysNameDrawingGUID = value;
+				}
+			}
+				
+			public System.String DrawingPath
+			{
+				get
+				{
+					System.String data = entity.DrawingPath;
+					return data == null ? String.Empty : Convert.ToString(data);
+				}
+				
+				set
+				{
+					if(value == null || value.Length == 0)
+						entity.DrawingPath = null;
+					else
+						entity.DrawingPath = value;
+				}
+			}
 			
 			private esSysnamesDrawingsSysnames entity;
 		}
@@ -557,6 +625,8 @@ namespace AldaVio.ProjectFile.DAL
 						case "CreatedOn": this.str.CreatedOn = (string)value; break; 
 						case "ModifiedOn": this.str.ModifiedOn = (string)value; break; 
 						case "RepGUID": this.str.RepGUID = (string)value; break; 
+						case "SysNameDrawingGUID": this.str.SysNameDrawingGUID = (string)value; break; 
+						case "DrawingPath": this.str.DrawingPath = (string)value; break; 
 						default: break;
 					}
 				}

@@ -164,6 +164,57 @@ namespace AldaVio.ProjectFile.DAL
 						case "PowerConsumptionUnit": this.str.PowerConsumptionUnit = (string)value; break; 						
 						case "Weight": this.str.Weight = (string)value; break; 						
 						case "WeightUnit": this.str.WeightUnit = (string)value; break; 
+						case "Category": this.str.Category = (string)value; break; 
+						case "DeviceDes": this.str.DeviceDes = (string)value; break; 
+						case "Discipline": this.str.Discipline = (string)value; break; 
+						case "FieldNumber": this.str.FieldNumber = (string)value; break; 
+						case "Layer": this.str.Layer = (string)value; break; 
+						case "LookUp": this.str.LookUp = (string)value; break; 
+						case "MACAddress": this.str.MACAddress = (string)value; break; 
+						case "Model": this.str.Model = (string)value; break; 
+						case "Part": this.str.Part = (string)value; break; 
+						case "Rack": this.str.Rack = (string)value; break; 
+						case "RackLetter": this.str.RackLetter = (string)value; break; 
+						case "RackSysname": this.str.RackSysname = (string)value; break; 
+						case "Room": this.str.Room = (string)value; break; 
+						case "SlotLocation": this.str.SlotLocation = (string)value; break; 
+						case "SubLocation": this.str.SubLocation = (string)value; break; 
+						case "SubSystemName": this.str.SubSystemName = (string)value; break; 
+						case "SysExternalID": this.str.SysExternalID = (string)value; break; 
+						case "Sysnotes": this.str.Sysnotes = (string)value; break; 
+						case "Title": this.str.Title = (string)value; break; 
+						case "WireType": this.str.WireType = (string)value; break; 
+						case "idPrefix": this.str.idPrefix = (string)value; break; 
+						case "Group": this.str.Group = (string)value; break; 
+						case "Spoolgrouping": this.str.Spoolgrouping = (string)value; break; 
+						case "Standard": this.str.Standard = (string)value; break; 
+						case "Status": this.str.Status = (string)value; break; 
+						case "Tag": this.str.Tag = (string)value; break; 
+						case "User5": this.str.User5 = (string)value; break; 
+						case "User6": this.str.User6 = (string)value; break; 
+						case "User7": this.str.User7 = (string)value; break; 
+						case "User8": this.str.User8 = (string)value; break; 
+						case "User9": this.str.User9 = (string)value; break; 
+						case "RackSysNameGUID": this.str.RackSysNameGUID = (string)value; break; 						
+						case "SysNameDrawingGUID": this.str.SysNameDrawingGUID = (string)value; break; 						
+						case "ProjectID": this.str.ProjectID = (string)value; break; 						
+						case "FKSysNameFormat": this.str.FKSysNameFormat = (string)value; break; 						
+						case "SysIndex": this.str.SysIndex = (string)value; break; 						
+						case "Comments": this.str.Comments = (string)value; break; 
+						case "CreatedBy": this.str.CreatedBy = (string)value; break; 
+						case "CreatedPWD": this.str.CreatedPWD = (string)value; break; 
+						case "DXFFilename": this.str.DXFFilename = (string)value; break; 
+						case "DXFStream": this.str.DXFStream = (string)value; break; 
+						case "EquipmentRef": this.str.EquipmentRef = (string)value; break; 
+						case "LogicalSheetsRef": this.str.LogicalSheetsRef = (string)value; break; 
+						case "ProductBG": this.str.ProductBG = (string)value; break; 
+						case "SuitableFor": this.str.SuitableFor = (string)value; break; 
+						case "SystemImage": this.str.SystemImage = (string)value; break; 
+						case "SystemRef": this.str.SystemRef = (string)value; break; 
+						case "SystemRefGUID": this.str.SystemRefGUID = (string)value; break; 						
+						case "SystemRefRev": this.str.SystemRefRev = (string)value; break; 
+						case "SystemsRef": this.str.SystemsRef = (string)value; break; 
+						case "UserRef": this.str.UserRef = (string)value; break; 
 					}
 				}
 				else
@@ -204,6 +255,30 @@ namespace AldaVio.ProjectFile.DAL
 						case "RepGUID":
 												if (value == null || value.GetType().ToString() == "System.Guid")
 													this.RepGUID = (System.Nullable<System.Guid>)value;
+												break;
+						case "RackSysNameGUID":
+												if (value == null || value.GetType().ToString() == "System.Guid")
+													this.RackSysNameGUID = (System.Nullable<System.Guid>)value;
+												break;
+						case "SysNameDrawingGUID":
+												if (value == null || value.GetType().ToString() == "System.Guid")
+													this.SysNameDrawingGUID = (System.Nullable<System.Guid>)value;
+												break;
+						case "ProjectID":
+												if (value == null || value.GetType().ToString() == "System.Guid")
+													this.ProjectID = (System.Nullable<System.Guid>)value;
+												break;
+						case "FKSysNameFormat":
+												if (value == null || value.GetType().ToString() == "System.Guid")
+													this.FKSysNameFormat = (System.Nullable<System.Guid>)value;
+												break;
+						case "SysIndex":
+												if (value == null || value.GetType().ToString() == "System.Int32")
+													this.SysIndex = (System.Nullable<System.Int32>)value;
+												break;
+						case "SystemRefGUID":
+												if (value == null || value.GetType().ToString() == "System.Guid")
+													this.SystemRefGUID = (System.Nullable<System.Guid>)value;
 												break;
 					}
 				}
@@ -656,6 +731,720 @@ namespace AldaVio.ProjectFile.DAL
 			{
 				if (base.SetSystemString("WeightUnit", value))
 					OnPropertyChanged("WeightUnit");
+			}
+		}	
+		
+		public virtual System.String Category
+		{
+			get
+			{
+				return base.GetSystemString("Category");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Category", value))
+					OnPropertyChanged("Category");
+			}
+		}	
+		
+		public virtual System.String DeviceDes
+		{
+			get
+			{
+				return base.GetSystemString("DeviceDes");
+			}
+
+			set
+			{
+				if (base.SetSystemString("DeviceDes", value))
+					OnPropertyChanged("DeviceDes");
+			}
+		}	
+		
+		public virtual System.String Discipline
+		{
+			get
+			{
+				return base.GetSystemString("Discipline");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Discipline", value))
+					OnPropertyChanged("Discipline");
+			}
+		}	
+		
+		public virtual System.String FieldNumber
+		{
+			get
+			{
+				return base.GetSystemString("FieldNumber");
+			}
+
+			set
+			{
+				if (base.SetSystemString("FieldNumber", value))
+					OnPropertyChanged("FieldNumber");
+			}
+		}	
+		
+		public virtual System.String Layer
+		{
+			get
+			{
+				return base.GetSystemString("Layer");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Layer", value))
+					OnPropertyChanged("Layer");
+			}
+		}	
+		
+		public virtual System.String LookUp
+		{
+			get
+			{
+				return base.GetSystemString("LookUp");
+			}
+
+			set
+			{
+				if (base.SetSystemString("LookUp", value))
+					OnPropertyChanged("LookUp");
+			}
+		}	
+		
+		public virtual System.String MACAddress
+		{
+			get
+			{
+				return base.GetSystemString("MACAddress");
+			}
+
+			set
+			{
+				if (base.SetSystemString("MACAddress", value))
+					OnPropertyChanged("MACAddress");
+			}
+		}	
+		
+		public virtual System.String Model
+		{
+			get
+			{
+				return base.GetSystemString("Model");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Model", value))
+					OnPropertyChanged("Model");
+			}
+		}	
+		
+		public virtual System.String Part
+		{
+			get
+			{
+				return base.GetSystemString("Part");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Part", value))
+					OnPropertyChanged("Part");
+			}
+		}	
+		
+		public virtual System.String Rack
+		{
+			get
+			{
+				return base.GetSystemString("Rack");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Rack", value))
+					OnPropertyChanged("Rack");
+			}
+		}	
+		
+		public virtual System.String RackLetter
+		{
+			get
+			{
+				return base.GetSystemString("RackLetter");
+			}
+
+			set
+			{
+				if (base.SetSystemString("RackLetter", value))
+					OnPropertyChanged("RackLetter");
+			}
+		}	
+		
+		public virtual System.String RackSysname
+		{
+			get
+			{
+				return base.GetSystemString("RackSysname");
+			}
+
+			set
+			{
+				if (base.SetSystemString("RackSysname", value))
+					OnPropertyChanged("RackSysname");
+			}
+		}	
+		
+		public virtual System.String Room
+		{
+			get
+			{
+				return base.GetSystemString("Room");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Room", value))
+					OnPropertyChanged("Room");
+			}
+		}	
+		
+		public virtual System.String SlotLocation
+		{
+			get
+			{
+				return base.GetSystemString("SlotLocation");
+			}
+
+			set
+			{
+				if (base.SetSystemString("SlotLocation", value))
+					OnPropertyChanged("SlotLocation");
+			}
+		}	
+		
+		public virtual System.String SubLocation
+		{
+			get
+			{
+				return base.GetSystemString("SubLocation");
+			}
+
+			set
+			{
+				if (base.SetSystemString("SubLocation", value))
+					OnPropertyChanged("SubLocation");
+			}
+		}	
+		
+		public virtual System.String SubSystemName
+		{
+			get
+			{
+				return base.GetSystemString("SubSystemName");
+			}
+
+			set
+			{
+				if (base.SetSystemString("SubSystemName", value))
+					OnPropertyChanged("SubSystemName");
+			}
+		}	
+		
+		public virtual System.String SysExternalID
+		{
+			get
+			{
+				return base.GetSystemString("SysExternalID");
+			}
+
+			set
+			{
+				if (base.SetSystemString("SysExternalID", value))
+					OnPropertyChanged("SysExternalID");
+			}
+		}	
+		
+		public virtual System.String Sysnotes
+		{
+			get
+			{
+				return base.GetSystemString("Sysnotes");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Sysnotes", value))
+					OnPropertyChanged("Sysnotes");
+			}
+		}	
+		
+		public virtual System.String Title
+		{
+			get
+			{
+				return base.GetSystemString("Title");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Title", value))
+					OnPropertyChanged("Title");
+			}
+		}	
+		
+		public virtual System.String WireType
+		{
+			get
+			{
+				return base.GetSystemString("WireType");
+			}
+
+			set
+			{
+				if (base.SetSystemString("WireType", value))
+					OnPropertyChanged("WireType");
+			}
+		}	
+		
+		public virtual System.String idPrefix
+		{
+			get
+			{
+				return base.GetSystemString("idPrefix");
+			}
+
+			set
+			{
+				if (base.SetSystemString("idPrefix", value))
+					OnPropertyChanged("idPrefix");
+			}
+		}	
+		
+		public virtual System.String Group
+		{
+			get
+			{
+				return base.GetSystemString("Group");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Group", value))
+					OnPropertyChanged("Group");
+			}
+		}	
+		
+		public virtual System.String Spoolgrouping
+		{
+			get
+			{
+				return base.GetSystemString("Spoolgrouping");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Spoolgrouping", value))
+					OnPropertyChanged("Spoolgrouping");
+			}
+		}	
+		
+		public virtual System.String Standard
+		{
+			get
+			{
+				return base.GetSystemString("Standard");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Standard", value))
+					OnPropertyChanged("Standard");
+			}
+		}	
+		
+		public virtual System.String Status
+		{
+			get
+			{
+				return base.GetSystemString("Status");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Status", value))
+					OnPropertyChanged("Status");
+			}
+		}	
+		
+		public virtual System.String Tag
+		{
+			get
+			{
+				return base.GetSystemString("Tag");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Tag", value))
+					OnPropertyChanged("Tag");
+			}
+		}	
+		
+		public virtual System.String User5
+		{
+			get
+			{
+				return base.GetSystemString("User5");
+			}
+
+			set
+			{
+				if (base.SetSystemString("User5", value))
+					OnPropertyChanged("User5");
+			}
+		}	
+		
+		public virtual System.String User6
+		{
+			get
+			{
+				return base.GetSystemString("User6");
+			}
+
+			set
+			{
+				if (base.SetSystemString("User6", value))
+					OnPropertyChanged("User6");
+			}
+		}	
+		
+		public virtual System.String User7
+		{
+			get
+			{
+				return base.GetSystemString("User7");
+			}
+
+			set
+			{
+				if (base.SetSystemString("User7", value))
+					OnPropertyChanged("User7");
+			}
+		}	
+		
+		public virtual System.String User8
+		{
+			get
+			{
+				return base.GetSystemString("User8");
+			}
+
+			set
+			{
+				if (base.SetSystemString("User8", value))
+					OnPropertyChanged("User8");
+			}
+		}	
+		
+		public virtual System.String User9
+		{
+			get
+			{
+				return base.GetSystemString("User9");
+			}
+
+			set
+			{
+				if (base.SetSystemString("User9", value))
+					OnPropertyChanged("User9");
+			}
+		}	
+		
+		public virtual System.Nullable<System.Guid> RackSysNameGUID
+		{
+			get
+			{
+				return base.GetSystemGuid("RackSysNameGUID");
+			}
+
+			set
+			{
+				if (base.SetSystemGuid("RackSysNameGUID", value))
+					OnPropertyChanged("RackSysNameGUID");
+			}
+		}	
+		
+		public virtual System.Nullable<System.Guid> SysNameDrawingGUID
+		{
+			get
+			{
+				return base.GetSystemGuid("SysNameDrawingGUID");
+			}
+
+			set
+			{
+				if (base.SetSystemGuid("SysNameDrawingGUID", value))
+					OnPropertyChanged("SysNameDrawingGUID");
+			}
+		}	
+		
+		public virtual System.Nullable<System.Guid> ProjectID
+		{
+			get
+			{
+				return base.GetSystemGuid("ProjectID");
+			}
+
+			set
+			{
+				if (base.SetSystemGuid("ProjectID", value))
+					OnPropertyChanged("ProjectID");
+			}
+		}	
+		
+		public virtual System.Nullable<System.Guid> FKSysNameFormat
+		{
+			get
+			{
+				return base.GetSystemGuid("FKSysNameFormat");
+			}
+
+			set
+			{
+				if (base.SetSystemGuid("FKSysNameFormat", value))
+					OnPropertyChanged("FKSysNameFormat");
+			}
+		}	
+		
+		public virtual System.Nullable<System.Int32> SysIndex
+		{
+			get
+			{
+				return base.GetSystemInt32("SysIndex");
+			}
+
+			set
+			{
+				if (base.SetSystemInt32("SysIndex", value))
+					OnPropertyChanged("SysIndex");
+			}
+		}	
+		
+		public virtual System.String Comments
+		{
+			get
+			{
+				return base.GetSystemString("Comments");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Comments", value))
+					OnPropertyChanged("Comments");
+			}
+		}	
+		
+		public virtual System.String CreatedBy
+		{
+			get
+			{
+				return base.GetSystemString("CreatedBy");
+			}
+
+			set
+			{
+				if (base.SetSystemString("CreatedBy", value))
+					OnPropertyChanged("CreatedBy");
+			}
+		}	
+		
+		public virtual System.String CreatedPWD
+		{
+			get
+			{
+				return base.GetSystemString("CreatedPWD");
+			}
+
+			set
+			{
+				if (base.SetSystemString("CreatedPWD", value))
+					OnPropertyChanged("CreatedPWD");
+			}
+		}	
+		
+		public virtual System.String DXFFilename
+		{
+			get
+			{
+				return base.GetSystemString("DXFFilename");
+			}
+
+			set
+			{
+				if (base.SetSystemString("DXFFilename", value))
+					OnPropertyChanged("DXFFilename");
+			}
+		}	
+		
+		public virtual System.String DXFStream
+		{
+			get
+			{
+				return base.GetSystemString("DXFStream");
+			}
+
+			set
+			{
+				if (base.SetSystemString("DXFStream", value))
+					OnPropertyChanged("DXFStream");
+			}
+		}	
+		
+		public virtual System.String EquipmentRef
+		{
+			get
+			{
+				return base.GetSystemString("EquipmentRef");
+			}
+
+			set
+			{
+				if (base.SetSystemString("EquipmentRef", value))
+					OnPropertyChanged("EquipmentRef");
+			}
+		}	
+		
+		public virtual System.String LogicalSheetsRef
+		{
+			get
+			{
+				return base.GetSystemString("LogicalSheetsRef");
+			}
+
+			set
+			{
+				if (base.SetSystemString("LogicalSheetsRef", value))
+					OnPropertyChanged("LogicalSheetsRef");
+			}
+		}	
+		
+		public virtual System.String ProductBG
+		{
+			get
+			{
+				return base.GetSystemString("ProductBG");
+			}
+
+			set
+			{
+				if (base.SetSystemString("ProductBG", value))
+					OnPropertyChanged("ProductBG");
+			}
+		}	
+		
+		public virtual System.String SuitableFor
+		{
+			get
+			{
+				return base.GetSystemString("SuitableFor");
+			}
+
+			set
+			{
+				if (base.SetSystemString("SuitableFor", value))
+					OnPropertyChanged("SuitableFor");
+			}
+		}	
+		
+		public virtual System.String SystemImage
+		{
+			get
+			{
+				return base.GetSystemString("SystemImage");
+			}
+
+			set
+			{
+				if (base.SetSystemString("SystemImage", value))
+					OnPropertyChanged("SystemImage");
+			}
+		}	
+		
+		public virtual System.String SystemRef
+		{
+			get
+			{
+				return base.GetSystemString("SystemRef");
+			}
+
+			set
+			{
+				if (base.SetSystemString("SystemRef", value))
+					OnPropertyChanged("SystemRef");
+			}
+		}	
+		
+		public virtual System.Nullable<System.Guid> SystemRefGUID
+		{
+			get
+			{
+				return base.GetSystemGuid("SystemRefGUID");
+			}
+
+			set
+			{
+				if (base.SetSystemGuid("SystemRefGUID", value))
+					OnPropertyChanged("SystemRefGUID");
+			}
+		}	
+		
+		public virtual System.String SystemRefRev
+		{
+			get
+			{
+				return base.GetSystemString("SystemRefRev");
+			}
+
+			set
+			{
+				if (base.SetSystemString("SystemRefRev", value))
+					OnPropertyChanged("SystemRefRev");
+			}
+		}	
+		
+		public virtual System.String SystemsRef
+		{
+			get
+			{
+				return base.GetSystemString("SystemsRef");
+			}
+
+			set
+			{
+				if (base.SetSystemString("SystemsRef", value))
+					OnPropertyChanged("SystemsRef");
+			}
+		}	
+		
+		public virtual System.String UserRef
+		{
+			get
+			{
+				return base.GetSystemString("UserRef");
+			}
+
+			set
+			{
+				if (base.SetSystemString("UserRef", value))
+					OnPropertyChanged("UserRef");
 			}
 		}	
 	#endregion		
@@ -1126,6 +1915,720 @@ namespace AldaVio.ProjectFile.DAL
 				set
 				{
 					entity.WeightUnit = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Category
+			{
+				get
+				{
+					System.String data = entity.Category;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Category = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String DeviceDes
+			{
+				get
+				{
+					System.String data = entity.DeviceDes;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.DeviceDes = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Discipline
+			{
+				get
+				{
+					System.String data = entity.Discipline;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Discipline = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String FieldNumber
+			{
+				get
+				{
+					System.String data = entity.FieldNumber;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.FieldNumber = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Layer
+			{
+				get
+				{
+					System.String data = entity.Layer;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Layer = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String LookUp
+			{
+				get
+				{
+					System.String data = entity.LookUp;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.LookUp = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String MACAddress
+			{
+				get
+				{
+					System.String data = entity.MACAddress;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.MACAddress = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Model
+			{
+				get
+				{
+					System.String data = entity.Model;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Model = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Part
+			{
+				get
+				{
+					System.String data = entity.Part;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Part = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Rack
+			{
+				get
+				{
+					System.String data = entity.Rack;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Rack = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String RackLetter
+			{
+				get
+				{
+					System.String data = entity.RackLetter;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.RackLetter = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String RackSysname
+			{
+				get
+				{
+					System.String data = entity.RackSysname;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.RackSysname = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Room
+			{
+				get
+				{
+					System.String data = entity.Room;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Room = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String SlotLocation
+			{
+				get
+				{
+					System.String data = entity.SlotLocation;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.SlotLocation = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String SubLocation
+			{
+				get
+				{
+					System.String data = entity.SubLocation;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.SubLocation = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String SubSystemName
+			{
+				get
+				{
+					System.String data = entity.SubSystemName;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.SubSystemName = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String SysExternalID
+			{
+				get
+				{
+					System.String data = entity.SysExternalID;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.SysExternalID = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Sysnotes
+			{
+				get
+				{
+					System.String data = entity.Sysnotes;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Sysnotes = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Title
+			{
+				get
+				{
+					System.String data = entity.Title;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Title = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String WireType
+			{
+				get
+				{
+					System.String data = entity.WireType;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.WireType = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String idPrefix
+			{
+				get
+				{
+					System.String data = entity.idPrefix;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.idPrefix = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Group
+			{
+				get
+				{
+					System.String data = entity.Group;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Group = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Spoolgrouping
+			{
+				get
+				{
+					System.String data = entity.Spoolgrouping;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Spoolgrouping = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Standard
+			{
+				get
+				{
+					System.String data = entity.Standard;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Standard = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Status
+			{
+				get
+				{
+					System.String data = entity.Status;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Status = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Tag
+			{
+				get
+				{
+					System.String data = entity.Tag;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Tag = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String User5
+			{
+				get
+				{
+					System.String data = entity.User5;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.User5 = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String User6
+			{
+				get
+				{
+					System.String data = entity.User6;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.User6 = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String User7
+			{
+				get
+				{
+					System.String data = entity.User7;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.User7 = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String User8
+			{
+				get
+				{
+					System.String data = entity.User8;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.User8 = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String User9
+			{
+				get
+				{
+					System.String data = entity.User9;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.User9 = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String RackSysNameGUID
+			{
+				get
+				{
+					System.Nullable<System.Guid> data = entity.RackSysNameGUID;
+					return (data == null) ? System.String.Empty : ((System.Nullable<System.Guid>)data).ToString();
+				}
+				
+				set
+				{
+					entity.RackSysNameGUID = (value == null || value.Length == 0) ? (System.Nullable<System.Guid>)null : new System.Nullable<System.Guid>(new System.Guid(value));
+				}
+			}
+			
+			public System.String SysNameDrawingGUID
+			{
+				get
+				{
+					System.Nullable<System.Guid> data = entity.SysNameDrawingGUID;
+					return (data == null) ? System.String.Empty : ((System.Nullable<System.Guid>)data).ToString();
+				}
+				
+				set
+				{
+					entity.SysNameDrawingGUID = (value == null || value.Length == 0) ? (System.Nullable<System.Guid>)null : new System.Nullable<System.Guid>(new System.Guid(value));
+				}
+			}
+			
+			public System.String ProjectID
+			{
+				get
+				{
+					System.Nullable<System.Guid> data = entity.ProjectID;
+					return (data == null) ? System.String.Empty : ((System.Nullable<System.Guid>)data).ToString();
+				}
+				
+				set
+				{
+					entity.ProjectID = (value == null || value.Length == 0) ? (System.Nullable<System.Guid>)null : new System.Nullable<System.Guid>(new System.Guid(value));
+				}
+			}
+			
+			public System.String FKSysNameFormat
+			{
+				get
+				{
+					System.Nullable<System.Guid> data = entity.FKSysNameFormat;
+					return (data == null) ? System.String.Empty : ((System.Nullable<System.Guid>)data).ToString();
+				}
+				
+				set
+				{
+					entity.FKSysNameFormat = (value == null || value.Length == 0) ? (System.Nullable<System.Guid>)null : new System.Nullable<System.Guid>(new System.Guid(value));
+				}
+			}
+			
+			public System.String SysIndex
+			{
+				get
+				{
+					System.Nullable<System.Int32> data = entity.SysIndex;
+					return (data == null) ? System.String.Empty : ((System.Nullable<System.Int32>)data).ToString();
+				}
+				
+				set
+				{
+					entity.SysIndex = (value == null || value.Length == 0) ? (System.Nullable<System.Int32>)null : new System.Nullable<System.Int32>(System.Int32.Parse(value));
+				}
+			}
+			
+			public System.String Comments
+			{
+				get
+				{
+					System.String data = entity.Comments;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Comments = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String CreatedBy
+			{
+				get
+				{
+					System.String data = entity.CreatedBy;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.CreatedBy = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String CreatedPWD
+			{
+				get
+				{
+					System.String data = entity.CreatedPWD;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.CreatedPWD = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String DXFFilename
+			{
+				get
+				{
+					System.String data = entity.DXFFilename;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.DXFFilename = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String DXFStream
+			{
+				get
+				{
+					System.String data = entity.DXFStream;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.DXFStream = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String EquipmentRef
+			{
+				get
+				{
+					System.String data = entity.EquipmentRef;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.EquipmentRef = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String LogicalSheetsRef
+			{
+				get
+				{
+					System.String data = entity.LogicalSheetsRef;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.LogicalSheetsRef = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String ProductBG
+			{
+				get
+				{
+					System.String data = entity.ProductBG;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.ProductBG = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String SuitableFor
+			{
+				get
+				{
+					System.String data = entity.SuitableFor;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.SuitableFor = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String SystemImage
+			{
+				get
+				{
+					System.String data = entity.SystemImage;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.SystemImage = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String SystemRef
+			{
+				get
+				{
+					System.String data = entity.SystemRef;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.SystemRef = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String SystemRefGUID
+			{
+				get
+				{
+					System.Nullable<System.Guid> data = entity.SystemRefGUID;
+					return (data == null) ? System.String.Empty : ((System.Nullable<System.Guid>)data).ToString();
+				}
+				
+				set
+				{
+					entity.SystemRefGUID = (value == null || value.Length == 0) ? (System.Nullable<System.Guid>)null : new System.Nullable<System.Guid>(new System.Guid(value));
+				}
+			}
+			
+			public System.String SystemRefRev
+			{
+				get
+				{
+					System.String data = entity.SystemRefRev;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.SystemRefRev = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String SystemsRef
+			{
+				get
+				{
+					System.String data = entity.SystemsRef;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.SystemsRef = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String UserRef
+			{
+				get
+				{
+					System.String data = entity.UserRef;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.UserRef = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
 				}
 			}
 			

@@ -321,6 +321,516 @@ namespace AldaVio.ProjectFile.DAL
 			}
 		}
 		#endregion
+
+		#region Category
+		public esQueryItem Category
+		{
+			get
+			{
+				return new esQueryItem(this, "Category", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region DeviceDes
+		public esQueryItem DeviceDes
+		{
+			get
+			{
+				return new esQueryItem(this, "DeviceDes", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Discipline
+		public esQueryItem Discipline
+		{
+			get
+			{
+				return new esQueryItem(this, "Discipline", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region FieldNumber
+		public esQueryItem FieldNumber
+		{
+			get
+			{
+				return new esQueryItem(this, "FieldNumber", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Layer
+		public esQueryItem Layer
+		{
+			get
+			{
+				return new esQueryItem(this, "Layer", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region LookUp
+		public esQueryItem LookUp
+		{
+			get
+			{
+				return new esQueryItem(this, "LookUp", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region MACAddress
+		public esQueryItem MACAddress
+		{
+			get
+			{
+				return new esQueryItem(this, "MACAddress", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Model
+		public esQueryItem Model
+		{
+			get
+			{
+				return new esQueryItem(this, "Model", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Part
+		public esQueryItem Part
+		{
+			get
+			{
+				return new esQueryItem(this, "Part", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Rack
+		public esQueryItem Rack
+		{
+			get
+			{
+				return new esQueryItem(this, "Rack", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region RackLetter
+		public esQueryItem RackLetter
+		{
+			get
+			{
+				return new esQueryItem(this, "RackLetter", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region RackSysname
+		public esQueryItem RackSysname
+		{
+			get
+			{
+				return new esQueryItem(this, "RackSysname", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Room
+		public esQueryItem Room
+		{
+			get
+			{
+				return new esQueryItem(this, "Room", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region SlotLocation
+		public esQueryItem SlotLocation
+		{
+			get
+			{
+				return new esQueryItem(this, "SlotLocation", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region SubLocation
+		public esQueryItem SubLocation
+		{
+			get
+			{
+				return new esQueryItem(this, "SubLocation", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region SubSystemName
+		public esQueryItem SubSystemName
+		{
+			get
+			{
+				return new esQueryItem(this, "SubSystemName", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region SysExternalID
+		public esQueryItem SysExternalID
+		{
+			get
+			{
+				return new esQueryItem(this, "SysExternalID", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Sysnotes
+		public esQueryItem Sysnotes
+		{
+			get
+			{
+				return new esQueryItem(this, "Sysnotes", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Title
+		public esQueryItem Title
+		{
+			get
+			{
+				return new esQueryItem(this, "Title", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region WireType
+		public esQueryItem WireType
+		{
+			get
+			{
+				return new esQueryItem(this, "WireType", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region idPrefix
+		public esQueryItem idPrefix
+		{
+			get
+			{
+				return new esQueryItem(this, "idPrefix", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Group
+		public esQueryItem Group
+		{
+			get
+			{
+				return new esQueryItem(this, "Group", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Spoolgrouping
+		public esQueryItem Spoolgrouping
+		{
+			get
+			{
+				return new esQueryItem(this, "Spoolgrouping", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Standard
+		public esQueryItem Standard
+		{
+			get
+			{
+				return new esQueryItem(this, "Standard", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Status
+		public esQueryItem Status
+		{
+			get
+			{
+				return new esQueryItem(this, "Status", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Tag
+		public esQueryItem Tag
+		{
+			get
+			{
+				return new esQueryItem(this, "Tag", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region User5
+		public esQueryItem User5
+		{
+			get
+			{
+				return new esQueryItem(this, "User5", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region User6
+		public esQueryItem User6
+		{
+			get
+			{
+				return new esQueryItem(this, "User6", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region User7
+		public esQueryItem User7
+		{
+			get
+			{
+				return new esQueryItem(this, "User7", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region User8
+		public esQueryItem User8
+		{
+			get
+			{
+				return new esQueryItem(this, "User8", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region User9
+		public esQueryItem User9
+		{
+			get
+			{
+				return new esQueryItem(this, "User9", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region RackSysNameGUID
+		public esQueryItem RackSysNameGUID
+		{
+			get
+			{
+				return new esQueryItem(this, "RackSysNameGUID", esSystemType.Guid);
+			}
+		}
+		#endregion
+
+		#region SysNameDrawingGUID
+		public esQueryItem SysNameDrawingGUID
+		{
+			get
+			{
+				return new esQueryItem(this, "SysNameDrawingGUID", esSystemType.Guid);
+			}
+		}
+		#endregion
+
+		#region ProjectID
+		public esQueryItem ProjectID
+		{
+			get
+			{
+				return new esQueryItem(this, "ProjectID", esSystemType.Guid);
+			}
+		}
+		#endregion
+
+		#region FKSysNameFormat
+		public esQueryItem FKSysNameFormat
+		{
+			get
+			{
+				return new esQueryItem(this, "FKSysNameFormat", esSystemType.Guid);
+			}
+		}
+		#endregion
+
+		#region SysIndex
+		public esQueryItem SysIndex
+		{
+			get
+			{
+				return new esQueryItem(this, "SysIndex", esSystemType.Int32);
+			}
+		}
+		#endregion
+
+		#region Comments
+		public esQueryItem Comments
+		{
+			get
+			{
+				return new esQueryItem(this, "Comments", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region CreatedBy
+		public esQueryItem CreatedBy
+		{
+			get
+			{
+				return new esQueryItem(this, "CreatedBy", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region CreatedPWD
+		public esQueryItem CreatedPWD
+		{
+			get
+			{
+				return new esQueryItem(this, "CreatedPWD", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region DXFFilename
+		public esQueryItem DXFFilename
+		{
+			get
+			{
+				return new esQueryItem(this, "DXFFilename", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region DXFStream
+		public esQueryItem DXFStream
+		{
+			get
+			{
+				return new esQueryItem(this, "DXFStream", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region EquipmentRef
+		public esQueryItem EquipmentRef
+		{
+			get
+			{
+				return new esQueryItem(this, "EquipmentRef", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region LogicalSheetsRef
+		public esQueryItem LogicalSheetsRef
+		{
+			get
+			{
+				return new esQueryItem(this, "LogicalSheetsRef", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region ProductBG
+		public esQueryItem ProductBG
+		{
+			get
+			{
+				return new esQueryItem(this, "ProductBG", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region SuitableFor
+		public esQueryItem SuitableFor
+		{
+			get
+			{
+				return new esQueryItem(this, "SuitableFor", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region SystemImage
+		public esQueryItem SystemImage
+		{
+			get
+			{
+				return new esQueryItem(this, "SystemImage", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region SystemRef
+		public esQueryItem SystemRef
+		{
+			get
+			{
+				return new esQueryItem(this, "SystemRef", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region SystemRefGUID
+		public esQueryItem SystemRefGUID
+		{
+			get
+			{
+				return new esQueryItem(this, "SystemRefGUID", esSystemType.Guid);
+			}
+		}
+		#endregion
+
+		#region SystemRefRev
+		public esQueryItem SystemRefRev
+		{
+			get
+			{
+				return new esQueryItem(this, "SystemRefRev", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region SystemsRef
+		public esQueryItem SystemsRef
+		{
+			get
+			{
+				return new esQueryItem(this, "SystemsRef", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region UserRef
+		public esQueryItem UserRef
+		{
+			get
+			{
+				return new esQueryItem(this, "UserRef", esSystemType.String);
+			}
+		}
+		#endregion
 		
 		#endregion
 		

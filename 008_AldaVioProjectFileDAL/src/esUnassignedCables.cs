@@ -172,6 +172,9 @@ namespace AldaVio.ProjectFile.DAL
 						// current culture.
 						case "CreatedOn": this.str.CreatedOn = (string)value; break;
 						case "ModifiedOn": this.str.ModifiedOn = (string)value; break;
+						case "CableName": this.str.CableName = (string)value; break;
+						case "CableType": this.str.CableType = (string)value; break;
+						case "ProjectID": this.str.ProjectID = (string)value; break;
 					}
 				}
 				else
@@ -196,6 +199,10 @@ namespace AldaVio.ProjectFile.DAL
 						case "ModifiedOn":
 							if (value == null || value.GetType().ToString() == "System.DateTime")
 								this.ModifiedOn = (System.DateTime?)value;
+							break;
+						case "ProjectID":
+							if (value == null || value.GetType().ToString() == "System.Guid")
+								this.ProjectID = (System.Guid?)value;
 							break;
 					}
 				}
@@ -473,6 +480,56 @@ namespace AldaVio.ProjectFile.DAL
 				} 
 			}
 		}
+
+		virtual public System.String CableName
+		{
+			get
+			{
+				return base.GetSystemString("CableName");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("CableName", value))
+				{
+					OnPropertyChanged("CableName");
+				} 
+			}
+		}
+
+		virtual public System.String CableType
+		{
+			get
+			{
+				return base.GetSystemString("CableType");
+			}
+			
+			set
+			{
+				if(base.SetSystemString("CableType", value))
+				{
+					OnPropertyChanged("CableType");
+				} 
+			}
+		}
+
+		virtual public System.Guid? ProjectID
+		{
+			get
+			{
+				return base.GetSystemGuid("ProjectID");
+			}
+			
+			set
+			{
+				if(base.SetSystemGuid("ProjectID", value))
+				{
+				_UpToDrawingsByFKDrawing = null;
+				OnPropertyChanged("UpToDrawingsByFKDrawing");
+					OnPropertyChanged("ProjectID");
+				} 
+			}
+		}
 		/// <summary>
 		/// Gives string access to the properties of this entity.
 		/// </summary>
@@ -713,6 +770,51 @@ namespace AldaVio.ProjectFile.DAL
 				{
 					if(value == null || value.Length == 0) entity.ModifiedOn = null;
 					else entity.ModifiedOn = Convert.ToDateTime(value);
+				}
+			}
+			
+			public System.String CableName
+			{
+				get
+				{
+					System.String data = entity.CableName;
+					return data == null ? String.Empty : Convert.ToString(data);
+				}
+
+				set
+				{
+					if(value == null || value.Length == 0) entity.CableName = null;
+					else entity.CableName = Convert.ToString(value);
+				}
+			}
+			
+			public System.String CableType
+			{
+				get
+				{
+					System.String data = entity.CableType;
+					return data == null ? String.Empty : Convert.ToString(data);
+				}
+
+				set
+				{
+					if(value == null || value.Length == 0) entity.CableType = null;
+					else entity.CableType = Convert.ToString(value);
+				}
+			}
+			
+			public System.String ProjectID
+			{
+				get
+				{
+					System.Guid? data = entity.ProjectID;
+					return data == null ? String.Empty : Convert.ToString(data);
+				}
+
+				set
+				{
+					if(value == null || value.Length == 0) entity.ProjectID = null;
+					else entity.ProjectID = new System.Guid(value);
 				}
 			}
 		}

@@ -95,6 +95,7 @@ namespace AldaVio.ProjectFile.DAL
 						case "CurrentProjectRevision": this.str.CurrentProjectRevision = (string)value; break;							
 						case "CreatedOn": this.str.CreatedOn = (string)value; break;							
 						case "ModifiedOn": this.str.ModifiedOn = (string)value; break;							
+						case "FigureID": this.str.FigureID = (string)value; break;							
 					}
 				}
 				else
@@ -119,6 +120,10 @@ namespace AldaVio.ProjectFile.DAL
 						case "ModifiedOn":			
 							if (value == null || value.GetType().ToString() == "System.DateTime")
 								this.ModifiedOn = (System.DateTime?)value;
+							break;
+						case "FigureID":			
+							if (value == null || value.GetType().ToString() == "System.Guid")
+								this.FigureID = (System.Guid?)value;
 							break;
 					}
 				}
@@ -269,6 +274,24 @@ namespace AldaVio.ProjectFile.DAL
 			{
 				if(base.SetSystemDateTime(UnassignedSystemsMetadata.ColumnNames.ModifiedOn, value))
 					this.OnPropertyChanged("ModifiedOn");
+			}
+		}
+		
+		public virtual System.Guid? FigureID
+		{
+			get
+			{
+				return base.GetSystemGuid(UnassignedSystemsMetadata.ColumnNames.FigureID);
+			}
+			
+			set
+			{
+				if(base.SetSystemGuid(UnassignedSystemsMetadata.ColumnNames.FigureID, value))
+				{
+					this._UpToDrawingsByFKDrawing = null;
+					this.OnPropertyChanged("UpToDrawingsByFKDrawing");
+					this.OnPropertyChanged("FigureID");
+				}
 			}
 		}
 		
@@ -452,6 +475,23 @@ namespace AldaVio.ProjectFile.DAL
 						this.entity.ModifiedOn = null;
 					else 
 						this.entity.ModifiedOn = Convert.ToDateTime(value);
+				}
+			}
+			
+			public System.String FigureID
+			{
+				get
+				{
+					System.Guid? data = entity.FigureID;
+					return data == null ? System.String.Empty : Convert.ToString(data);
+				}
+				
+				set
+				{
+					if(value == null || value.Length == 0) 
+						this.entity.FigureID = null;
+					else 
+						this.entity.FigureID = new System.Guid(value);
 				}
 			}
 			

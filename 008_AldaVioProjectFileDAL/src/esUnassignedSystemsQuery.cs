@@ -65,6 +65,12 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			get { return new esQueryItem(this, "ModifiedOn", esSystemType.DateTime); }
 		}	
+
+
+        public esQueryItem FigureID
+        {
+            get { return new esQueryItem(this, "FigureID", esSystemType.Guid); }
+        }
 		
 		#endregion
 		

@@ -13,6 +13,14 @@ internal partial class ILLicenseModule
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal static void Initialize()
 	{
-		RuntimeGuard.Initialize();
+		RuntimeProtection.Bootstrap.Initialize();
+	}
+
+	/// <summary>
+	/// Proxy of the base (object) constructor call; object's constructor does no work.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static void InitializeInstance(object b)
+	{
 	}
 }

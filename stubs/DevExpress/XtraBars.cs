@@ -127,6 +127,8 @@ namespace DevExpress.XtraBars
         internal Bars(BarManager manager) { this.manager = manager; }
         public Bar this[string barName] { get { return this.FirstOrDefault(b => b.BarName == barName); } }
         public void AddRange(Bar[] bars) { foreach (Bar b in bars) if (!Contains(b)) Add(b); }
+        // A bar built with this manager is already in the list: its index comes back.
+        public new int Add(Bar bar) { if (!Contains(bar)) base.Add(bar); return IndexOf(bar); }
         protected override void InsertItem(int index, Bar item) { item.Manager = manager; base.InsertItem(index, item); manager.Changed(); }
         protected override void RemoveItem(int index) { Bar b = this[index]; base.RemoveItem(index); b.DisposeStrip(); manager.Changed(); }
     }
@@ -429,7 +431,7 @@ namespace DevExpress.XtraBars
         public Bar(BarManager manager) : this(manager, "") { }
         public Bar(BarManager manager, string name) : this() { BarName = name; manager.Bars.Add(this); }
 
-        public BarManager Manager { get; internal set; }
+        public BarManager Manager { get; set; }
         public string BarName { get; set; } = "";
         public string Text { get { return text ?? BarName; } set { text = value; if (Strip != null) Strip.Text = Text; } }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();

@@ -542,8 +542,10 @@ namespace DevExpress.XtraPrinting.Drawing
     {
         public string Text { get; set; } = "";
         public int ImageTransparency { get; set; }
+        // 0 (opaque) to 255 (invisible), as the text's alpha is 255 minus this value.
+        public int TextTransparency { get; set; }
         public bool ShowBehind { get; set; } = true;
-        internal void Draw(System.Drawing.Graphics g, Rectangle bounds) { if (!string.IsNullOrEmpty(Text)) using (Font f = new Font(Control.DefaultFont.FontFamily, 36)) using (StringFormat sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center }) g.DrawString(Text, f, Brushes.LightGray, bounds, sf); }
+        internal void Draw(System.Drawing.Graphics g, Rectangle bounds) { if (!string.IsNullOrEmpty(Text)) using (Font f = new Font(Control.DefaultFont.FontFamily, 36)) using (StringFormat sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center }) using (Brush b = new SolidBrush(Color.FromArgb(255 - Math.Max(0, Math.Min(255, TextTransparency)), Color.LightGray))) g.DrawString(Text, f, b, bounds, sf); }
     }
 }
 

@@ -107,6 +107,7 @@ namespace QWhale.Editor
     public interface ICollapsable
     {
         void FullExpand();
+        void FullCollapse();
     }
 
     /// <summary>
@@ -166,6 +167,9 @@ namespace QWhale.Editor
         void Paste();
         void CommentSelection();
         void UnIndent();
+        void Indent();
+        void UpperCase();
+        void LowerCase();
         void MarkLines();
         void UnMarkLines();
     }
@@ -264,6 +268,9 @@ namespace QWhale.Editor
         void ISelection.Paste() { box.Paste(); }
         void ISelection.CommentSelection() { EditSelectedLines(l => "//" + l); }
         void ISelection.UnIndent() { EditSelectedLines(l => l.StartsWith("\t") ? l.Substring(1) : l.StartsWith("    ") ? l.Substring(4) : l.TrimStart(' ')); }
+        void ISelection.Indent() { EditSelectedLines(l => "\t" + l); }
+        void ISelection.UpperCase() { if (!box.ReadOnly) box.SelectedText = box.SelectedText.ToUpper(); }
+        void ISelection.LowerCase() { if (!box.ReadOnly) box.SelectedText = box.SelectedText.ToLower(); }
         void ISelection.MarkLines() { foreach (int i in SelectedLines()) markedLines.Add(i); }
         void ISelection.UnMarkLines() { foreach (int i in SelectedLines()) markedLines.Remove(i); }
 
@@ -284,6 +291,17 @@ namespace QWhale.Editor
         }
 
         void ICollapsable.FullExpand() { }
+        void ICollapsable.FullCollapse() { }
+
+        /// <summary>
+        /// Puts the caret at the start of a line (counted from 0) and scrolls it into view.
+        /// </summary>
+        public void MoveToLine(int line)
+        {
+            if (line < 0 || line >= box.Lines.Length) return;
+            box.Select(box.GetFirstCharIndexFromLine(line), 0);
+            box.ScrollToCaret();
+        }
 
         /// <summary>
         /// The line and column of the character nearest to a point given in the editor's client
@@ -369,6 +387,17 @@ namespace QWhale.Editor.Dialogs
         public void ApplyToEdit(SyntaxEdit edit)
         {
             if (Font != null) edit.Font = Font;
+        }
+
+        public void SaveFile(string fileName)
+        {
+            File.WriteAllText(fileName, Font == null ? "" : new FontConverter().ConvertToInvariantString(Font));
+        }
+
+        public void LoadFile(string fileName)
+        {
+            string text = File.ReadAllText(fileName).Trim();
+            Font = text.Length == 0 ? null : (Font)new FontConverter().ConvertFromInvariantString(text);
         }
     }
 

@@ -41,6 +41,9 @@ namespace VectorDraw.Actions
         public void FinishAction() { }
         public void FinishAction(object action) { }
     }
+
+    /// <summary>The action that waits for a point given from a reference point (rubber line from ReferencePoint).</summary>
+    public class ActionGetRefPoint : BaseAction { }
 }
 
 namespace VectorDraw.Professional.vdObjects
@@ -86,7 +89,8 @@ namespace VectorDraw.Professional.ActionUtility
         /// <summary>Next input: waits while the window is up (clicks and typed text); cancels when nothing can come.</summary>
         internal object Wait(string actionName, BaseAction.valueType kind, gPoint reference)
         {
-            var action = new BaseAction { Name = actionName, ValueTypeProp = kind, ReferencePoint = reference };
+            var action = reference != (gPoint)null && kind == BaseAction.valueType.POINT ? new ActionGetRefPoint() : new BaseAction();
+            action.Name = actionName; action.ValueTypeProp = kind; action.ReferencePoint = reference;
             doc.ActiveLayOut.OverAllActiveActions.Add(action);
             IsWaiting = true;
             try
@@ -719,6 +723,19 @@ namespace VectorDraw.Professional.Dialogs
                 f.AcceptButton = ok; f.CancelButton = cancel;
                 return f.ShowDialog(owner as IWin32Window) == DialogResult.OK ? t.Text : text;
             }
+        }
+    }
+
+    /// <summary>Pen assignment of a print: asks the pen width; OK with a new number writes it into the print.</summary>
+    public static class frmPenAsigment
+    {
+        public static DialogResult Show(vdPrint print, System.Windows.Forms.Control owner)
+        {
+            string text = print.Penwidth.ToString(CultureInfo.InvariantCulture);
+            string s = frmInputText.Show("Pen assignment", "Pen width", text, owner, owner != null ? owner.PointToScreen(Point.Empty) : Point.Empty);
+            if (s == text || !double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out double width)) return DialogResult.Cancel;
+            print.Penwidth = width;
+            return DialogResult.OK;
         }
     }
 

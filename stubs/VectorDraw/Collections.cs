@@ -80,6 +80,11 @@ namespace VectorDraw.Professional.vdCollections
 
     public class vdLayers : vdNamedTable<vdLayer> { }
     public class vdTextstyles : vdNamedTable<vdTextstyle> { }
+    /// <summary>Dimension styles (the stand-in draws no dimensions); Show picks the current one.</summary>
+    public class vdDimstyles : vdNamedTable<vdDimstyle>
+    {
+        public bool Show() => VectorDraw.Professional.Dialogs.frmTextStyle.ShowDimStyles(Document);
+    }
     public class vdLineTypes : vdNamedTable<vdLineType>
     {
         public vdLineType DPIDash => FindName("DPIDASH") ?? Add("DPIDASH").WithSegments(0.5, -0.25);

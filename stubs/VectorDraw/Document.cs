@@ -293,6 +293,8 @@ namespace VectorDraw.Professional.vdObjects
         public vdLayouts LayOuts { get; private set; }
         public vdLayers Layers { get; private set; }
         public vdTextstyles TextStyles { get; private set; }
+        public vdDimstyles DimStyles { get; private set; }
+        public vdDimstyle ActiveDimStyle { get; set; }
         public vdLineTypes LineTypes { get; private set; }
         public vdBlocks Blocks { get; private set; }
         public vdImages Images { get; private set; }
@@ -356,6 +358,7 @@ namespace VectorDraw.Professional.vdObjects
             handles.Clear(); nextHandle = 1;
             Layers = new vdLayers { Document = this };
             TextStyles = new vdTextstyles { Document = this };
+            DimStyles = new vdDimstyles { Document = this };
             LineTypes = new vdLineTypes { Document = this };
             Blocks = new vdBlocks { Document = this };
             Images = new vdImages { Document = this };
@@ -367,6 +370,7 @@ namespace VectorDraw.Professional.vdObjects
             RegisterObject(Model);
             ActiveLayer = Layers.Add("0");
             ActiveTextStyle = TextStyles.Add("Standard");
+            ActiveDimStyle = DimStyles.Add("Standard");
             ActiveLineType = LineTypes.Add("Continuous");
             activeLayout = Model;
             UndoHistory.Clear();

@@ -565,7 +565,7 @@ namespace VectorDraw.Professional.vdFigures
         public gPoint InsertionPoint { get; set; } = new gPoint();
         public double Width { get; set; } = 1;
         public double Height { get; set; } = 1;
-        public int Display { get; set; }
+        public VdConstImg Display { get; set; }
         public override gPoints GetSamplePoints() => new Box(InsertionPoint, InsertionPoint + new gPoint(Width, Height)).ToPoints();
         public override bool IsClosedShape => true;
         protected override string[] GeometryProperties => new[] { "InsertionPoint", "Width", "Height" };

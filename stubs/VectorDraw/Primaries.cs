@@ -114,6 +114,8 @@ namespace VectorDraw.Professional.vdPrimaries
         internal grTextStyle GrStyle => new grTextStyle { FontFile = FontFile };
     }
 
+    public class vdDimstyle : vdTableObject { }
+
     public class vdLineType : vdTableObject
     {
         public string Description { get; set; }
@@ -261,17 +263,21 @@ namespace VectorDraw.Professional.vdPrimaries
 
 namespace VectorDraw.Professional.Constants
 {
+    /// <summary>Display flags of a vdImage; callers give the numeric value.</summary>
+    [Flags] public enum VdConstImg { }
     public enum VdConstFill { VdFillModeNone, VdFillModeSolid, VdFillModeHatch, VdFillModeHatchDiagCross, VdFillModePattern, VdFillModeHatchBDiagonal, VdFillModeHatchFDiagonal, VdFillModeHatchCross }
     public enum VdConstHorJust
     {
         VdTextHorLeft, VdTextHorCenter, VdTextHorRight, VdTextHorAligned, VdTextHorMid, VdTextHorFit,
         vdTextHorLeft = VdTextHorLeft, vdTextHorRight = VdTextHorRight, HorCenter = VdTextHorCenter,
-        vdTextHorAlignmentLeft = VdTextHorLeft, vdTextHorAlignmentCenter = VdTextHorCenter, vdTextHorAlignmentRight = VdTextHorRight
+        vdTextHorAlignmentLeft = VdTextHorLeft, vdTextHorAlignmentCenter = VdTextHorCenter, vdTextHorAlignmentRight = VdTextHorRight,
+        VdTextHorClient = VdTextHorLeft
     }
     public enum VdConstVerJust
     {
         VdTextVerBaseLine, VdTextVerBottom, VdTextVerCen, VdTextVerTop,
-        VerTop = VdTextVerTop, VerMiddle = VdTextVerCen, VerBottom = VdTextVerBottom, VdTextVerJustTop = VdTextVerTop, vdTextVerMiddle = VdTextVerCen
+        VerTop = VdTextVerTop, VerMiddle = VdTextVerCen, VerBottom = VdTextVerBottom, VdTextVerJustTop = VdTextVerTop, vdTextVerMiddle = VdTextVerCen,
+        VdTextvClient = VdTextVerBottom
     }
     public enum VdConstPlineFlag { PlFlagOPEN = 0, PlFlagCLOSE = 1 }
     public enum VdConstDimType { dim_Aligned, dim_Rotated, dim_Angular, dim_Radial, dim_Diameter }
@@ -281,10 +287,11 @@ namespace VectorDraw.Professional.Constants
 namespace VectorDraw.Professional.vdObjects
 {
     /// <summary>Base of every document object: handle, owner, document, extended properties, deleted flag.</summary>
-    public class vdPrimary : vdObject
+    public class vdPrimary : vdObject, VectorDraw.Professional.UndoRedo.ISupportUndoStream
     {
         private vdDocument document;
         private bool deleted;
+        [XmlIgnore] public VectorDraw.Professional.UndoRedo.vdUndoHistory UndoHistory => document?.UndoHistory;
         [XmlIgnore] public object Owner { get; set; }
         [XmlIgnore] public vdDocument Document { get => document; set => document = value; }
         [XmlIgnore] public vdXProperties XProperties { get; set; } = new vdXProperties();

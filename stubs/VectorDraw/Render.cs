@@ -305,4 +305,11 @@ namespace VectorDraw.Render
         private static byte[] Concat(params byte[][] parts) { var ms = new MemoryStream(); foreach (byte[] p in parts) ms.Write(p, 0, p.Length); return ms.ToArray(); }
         private static void Write(Stream s, string text) { byte[] b = Encoding.ASCII.GetBytes(text); s.Write(b, 0, b.Length); }
     }
+
+    /// <summary>Draws primitives on a render in its current coordinates (watermark boxes and texts).</summary>
+    public static class Draw
+    {
+        public static void Rect(vdRender render, object sender, Box box) => render.DrawSolidBoundBox(sender, box);
+        public static void Text(vdRender render, object sender, grTextStyle style, grTextStyleExtra extra, string text, Box box) => render.DrawString(sender, style, extra, text, box);
+    }
 }

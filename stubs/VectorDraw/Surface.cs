@@ -99,6 +99,8 @@ namespace VectorDraw.Professional.vdObjects
         internal string SaveFileFilter(string filter) { OnGetSaveFileFilterFormat?.Invoke(ref filter); return filter; }
 
         public OsnapMode osnapMode { get; set; }
+        /// <summary>Scale factor of one wheel/zoom-window step.</summary>
+        public double ZoomWindowScale { get; set; } = 1;
         /// <summary>Object snap on or off; off sets the DISABLE bit and keeps the chosen modes.</summary>
         public bool OsnapModeStatus { get => (osnapMode & OsnapMode.DISABLE) == 0; set => osnapMode = value ? osnapMode & ~OsnapMode.DISABLE : osnapMode | OsnapMode.DISABLE; }
         public int PointStyleMode { get; set; }

@@ -46,6 +46,20 @@ namespace VectorDraw.Professional.vdObjects
         }
         /// <summary>Name of the paper in use.</summary>
         public string GetPaper() => paper?.PaperName;
+        /// <summary>
+        /// Sets the print up before PrintOut, by the caller's flags in order: print the extents,
+        /// scale them to fit the paper, centre them on the paper, print black and white.
+        /// </summary>
+        public void Execute(bool extents, bool scaleToFit, bool center, bool blackWhite)
+        {
+            if (extents) PrintExtents();
+            if (scaleToFit) PrintScaleToFit();
+            CenterDrawing = center;
+            OutInBlackWhite = blackWhite;
+        }
+        /// <summary>The four options the caller gives the preview form, kept in order; the stand-in's preview (DialogPreview) shows its standard buttons whatever they are.</summary>
+        public bool[] PreviewFormProperties { get; private set; } = new bool[4];
+        public void InitializePreviewFormProperties(bool a, bool b, bool c, bool d) { PreviewFormProperties = new[] { a, b, c, d }; }
         /// <summary>The printer dialog over the given window; true when a printer was chosen.</summary>
         public bool DialogPrinters(IWin32Window owner)
         {
@@ -186,13 +200,14 @@ namespace VectorDraw.Professional.Dialogs
     {
         private readonly ListBox list = new ListBox { Dock = DockStyle.Left, Width = 140 };
         private readonly PropertyGrid grid = new PropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false };
-        private frmTextStyle(vdDocument doc)
+        private frmTextStyle(vdDocument doc) : this("Text Styles", doc.TextStyles, doc.ActiveTextStyle) { }
+        private frmTextStyle(string title, System.Collections.IEnumerable table, object current)
         {
-            Text = "Text Styles"; StartPosition = FormStartPosition.CenterParent; ClientSize = new Size(420, 300);
-            foreach (vdTextstyle t in doc.TextStyles) if (!t.Deleted) list.Items.Add(t);
+            Text = title; StartPosition = FormStartPosition.CenterParent; ClientSize = new Size(420, 300);
+            foreach (vdTableObject t in table) if (!t.Deleted) list.Items.Add(t);
             list.DisplayMember = "Name";
             list.SelectedIndexChanged += (s, e) => grid.SelectedObject = list.SelectedItem;
-            list.SelectedItem = doc.ActiveTextStyle;
+            list.SelectedItem = current;
             var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
             AcceptButton = ok;
             Controls.Add(grid); Controls.Add(list); Controls.Add(ok);
@@ -204,6 +219,16 @@ namespace VectorDraw.Professional.Dialogs
                 if (f.ShowDialog(doc.ActionControl) != DialogResult.OK || !(f.list.SelectedItem is vdTextstyle t)) return false;
                 doc.ActiveTextStyle = t;
                 doc.Invalidate();
+                return true;
+            }
+        }
+        /// <summary>The same list over the dimension styles; OK makes the chosen one current.</summary>
+        internal static bool ShowDimStyles(vdDocument doc)
+        {
+            using (var f = new frmTextStyle("Dimension Styles", doc.DimStyles, doc.ActiveDimStyle))
+            {
+                if (f.ShowDialog(doc.ActionControl) != DialogResult.OK || !(f.list.SelectedItem is vdDimstyle d)) return false;
+                doc.ActiveDimStyle = d;
                 return true;
             }
         }

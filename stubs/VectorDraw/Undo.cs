@@ -107,5 +107,35 @@ namespace VectorDraw.Professional.UndoRedo
     public class vdUndoHistory : ModificationHistory
     {
         public vdUndoHistory(VectorDraw.Professional.vdObjects.vdDocument doc) : base(doc) { }
+
+        /// <summary>Makes the last count undo records one group, so one undo reverts them together.</summary>
+        public void MakeGroup(int count)
+        {
+            if (count < 2 || UndoStackCollection.Count < count) return;
+            var records = new PropertyValue[count];
+            for (int i = 0; i < count; i++) records[i] = UndoStackCollection.Pop();
+            UndoStackCollection.Push(new PropertyValue(new UndoGroup { Value = false }, "Value", true));
+            for (int i = count - 1; i >= 0; i--) UndoStackCollection.Push(records[i]);
+            UndoStackCollection.Push(new PropertyValue(new UndoGroup { Value = true }, "Value", false));
+        }
     }
+
+    /// <summary>An object whose changes go to an undo history (figures: their document's).</summary>
+    public interface ISupportUndoStream
+    {
+        vdUndoHistory UndoHistory { get; }
+    }
+}
+
+namespace VectorDraw.Professional.vdObjects
+{
+    public partial class vdDocument : VectorDraw.Professional.UndoRedo.ISupportUndoStream { }
+
+    /// <summary>Marks a property whose change needs the document redrawn.</summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public class NeedRedrawAttribute : Attribute { }
+
+    /// <summary>Marks a property whose change needs the object refreshed.</summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public class NeedRefreshAttribute : Attribute { }
 }

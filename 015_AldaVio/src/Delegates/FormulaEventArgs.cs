@@ -86,6 +86,10 @@ namespace AldaVio.Delegates
     /// </summary>
     public class WCGenericEventArgs : EventArgs
     {
+        /// <summary>
+        /// Key of the progress/status messages a long job sends while it runs.
+        /// </summary>
+        public const string DELEGATEGENERICMID = "DELEGATEGENERICMID";
         private string key;
         private string value;
         private bool cancelable;

@@ -25,6 +25,7 @@ CREATE TABLE [AccountInfo] (
   [CreatedOn] datetime,
   [ModifiedOn] datetime,
   [RepGUID] uniqueidentifier,
+  [ProjectRevisionCount] int,
   PRIMARY KEY ([AccountInfoGUID])
 );
 
@@ -56,6 +57,7 @@ CREATE TABLE [BOMDetail] (
   [CreatedOn] datetime,
   [ModifiedOn] datetime,
   [RepGUID] uniqueidentifier,
+  [Description] nchar(50),
   PRIMARY KEY ([BomDetailGUID])
 );
 
@@ -115,6 +117,9 @@ CREATE TABLE [CableConductors] (
   [CreatedOn] datetime,
   [ModifiedOn] datetime,
   [RepGUID] uniqueidentifier,
+  [CableConductorList] nvarchar(255),
+  [WireTagGuid] uniqueidentifier,
+  [TotalBundlesInLayer] int,
   PRIMARY KEY ([PtoPID])
 );
 
@@ -215,6 +220,39 @@ CREATE TABLE [Cables] (
   [CreatedOn] datetime,
   [ModifiedOn] datetime,
   [RepGUID] uniqueidentifier,
+  [CablePair] nvarchar(50),
+  [CableTypeDesc] nvarchar(50),
+  [Description] nvarchar(50),
+  [DestDescription] nvarchar(50),
+  [SRCDescription] nvarchar(50),
+  [DrawingName] nvarchar(50),
+  [Fragment1] nvarchar(50),
+  [Fragment2] nvarchar(50),
+  [ProjectName] nvarchar(50),
+  [SRCType] nvarchar(50),
+  [SignalClass] nvarchar(50),
+  [SignalCode] nvarchar(50),
+  [WireTypeManu] nvarchar(50),
+  [Application] nvarchar(50),
+  [BrakedownElement] nvarchar(50),
+  [PortDescriptionRef] nvarchar(50),
+  [PortType] nvarchar(50),
+  [CableSegmentNo] nvarchar(50),
+  [SegmentQty] nvarchar(50),
+  [SegmentLenth] nvarchar(50),
+  [FullLenth] nvarchar(50),
+  [CableTypeAlias] nvarchar(50),
+  [CableTypeCategory] nvarchar(50),
+  [DestMachineName] nvarchar(50),
+  [DestPath] nvarchar(50),
+  [IsModified] bit,
+  [ModifiedBy] nvarchar(50),
+  [OverShoot] nvarchar(50),
+  [RowVersion] nvarchar(50),
+  [SRCMachineName] nvarchar(50),
+  [SRCPath] nvarchar(50),
+  [StdCatLenInMeter] nvarchar(50),
+  [User5] nvarchar(50),
   PRIMARY KEY ([CableGUID])
 );
 
@@ -753,6 +791,7 @@ CREATE TABLE [SysNameFormatDetail] (
   [ModifiedOn] datetime,
   [RepGUID] uniqueidentifier,
   [FK_SysNameFormatDetail] uniqueidentifier,
+  [Delimiter] nvarchar(50),
   PRIMARY KEY ([SysFmtDetGUID])
 );
 
@@ -817,6 +856,8 @@ CREATE TABLE [sysnames_drawings_sysnames] (
   [CreatedOn] datetime,
   [ModifiedOn] datetime,
   [RepGUID] uniqueidentifier,
+  [SysNameDrawingGUID] nvarchar(50),
+  [DrawingPath] nvarchar(50),
   PRIMARY KEY ([SysDrawSysGUID], [FigureHandle], [DrawingID], [SysNameID])
 );
 
@@ -858,6 +899,57 @@ CREATE TABLE [Systems] (
   [PowerConsumptionUnit] nvarchar(50),
   [Weight] nvarchar(50),
   [WeightUnit] nvarchar(50),
+  [Category] nvarchar(50),
+  [DeviceDes] nvarchar(50),
+  [Discipline] nvarchar(50),
+  [FieldNumber] nvarchar(50),
+  [Layer] nvarchar(50),
+  [LookUp] nvarchar(50),
+  [MACAddress] nvarchar(50),
+  [Model] nvarchar(50),
+  [Part] nvarchar(50),
+  [Rack] nvarchar(50),
+  [RackLetter] nvarchar(50),
+  [RackSysname] nvarchar(50),
+  [Room] nvarchar(50),
+  [SlotLocation] nvarchar(50),
+  [SubLocation] nvarchar(50),
+  [SubSystemName] nvarchar(50),
+  [SysExternalID] nvarchar(50),
+  [Sysnotes] nvarchar(50),
+  [Title] nvarchar(50),
+  [WireType] nvarchar(50),
+  [idPrefix] nvarchar(50),
+  [Group] nvarchar(50),
+  [Spoolgrouping] nvarchar(50),
+  [Standard] nvarchar(50),
+  [Status] nvarchar(50),
+  [Tag] nvarchar(50),
+  [User5] nvarchar(50),
+  [User6] nvarchar(50),
+  [User7] nvarchar(50),
+  [User8] nvarchar(50),
+  [User9] nvarchar(50),
+  [RackSysNameGUID] uniqueidentifier,
+  [SysNameDrawingGUID] uniqueidentifier,
+  [ProjectID] uniqueidentifier,
+  [FKSysNameFormat] uniqueidentifier,
+  [SysIndex] int,
+  [Comments] nvarchar(50),
+  [CreatedBy] nvarchar(50),
+  [CreatedPWD] nvarchar(50),
+  [DXFFilename] nvarchar(50),
+  [DXFStream] nvarchar(50),
+  [EquipmentRef] nvarchar(50),
+  [LogicalSheetsRef] nvarchar(50),
+  [ProductBG] nvarchar(50),
+  [SuitableFor] nvarchar(50),
+  [SystemImage] nvarchar(50),
+  [SystemRef] nvarchar(50),
+  [SystemRefGUID] uniqueidentifier,
+  [SystemRefRev] nvarchar(50),
+  [SystemsRef] nvarchar(50),
+  [UserRef] nvarchar(50),
   PRIMARY KEY ([SysNameGUID])
 );
 
@@ -931,6 +1023,9 @@ CREATE TABLE [UnassignedCables] (
   [CreatedBy] nvarchar(50),
   [CreatedOn] datetime,
   [ModifiedOn] datetime,
+  [CableName] nvarchar(50),
+  [CableType] nvarchar(50),
+  [ProjectID] uniqueidentifier,
   PRIMARY KEY ([CableGUID])
 );
 
@@ -951,6 +1046,7 @@ CREATE TABLE [UnassignedSystems] (
   [CurrentProjectRevision] nvarchar(50),
   [CreatedOn] datetime,
   [ModifiedOn] datetime,
+  [FigureID] uniqueidentifier,
   PRIMARY KEY ([SysNameGUID])
 );
 

@@ -18,6 +18,8 @@ CREATE TABLE [CablePairs] (
   [Note] nvarchar(255),
   [CreatedOn] datetime,
   [ModifiedOn] datetime,
+  [PairName] nvarchar(255),
+  [CorePairs] nvarchar(255),
   PRIMARY KEY ([PairGUID])
 );
 
@@ -154,6 +156,8 @@ CREATE TABLE [Equipment] (
   [ModifiedBy] int,
   [ModifiedOn] datetime,
   [CreatedOn] datetime,
+  [ManufacturerName] nvarchar(255),
+  [TagName] nvarchar(255),
   PRIMARY KEY ([EquipmentGUID])
 );
 
@@ -178,6 +182,8 @@ CREATE TABLE [Inputs] (
   [ModifiedBy] int,
   [ModifiedOn] datetime,
   [CreatedOn] datetime,
+  [Visible] bit,
+  [Preview] nvarchar(50),
   PRIMARY KEY ([InputGUID])
 );
 
@@ -279,6 +285,9 @@ CREATE TABLE [Outputs] (
   [ModifiedBy] int,
   [ModifiedOn] datetime,
   [CreatedOn] datetime,
+  [PartNumber] nvarchar(50),
+  [Preview] nvarchar(50),
+  [Visible] bit,
   PRIMARY KEY ([OutputGUID])
 );
 
@@ -315,6 +324,10 @@ CREATE TABLE [PinOutProfiles] (
   [ModifiedBy] int,
   [ModifiedOn] datetime,
   [CreatedOn] datetime,
+  [CableConductorList] nvarchar(50),
+  [TotalBundlesInLayer] int,
+  [WireTagGuid] uniqueidentifier,
+  [SRCPinsCfg] nvarchar(50),
   PRIMARY KEY ([PinoutGUID])
 );
 

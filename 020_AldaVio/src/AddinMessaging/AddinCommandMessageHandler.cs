@@ -54,7 +54,7 @@ namespace AddinMessaging
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public AddinCommandMessageHandler()
 		{
-			RuntimeGuard.Initialize();
+			RuntimeProtection.Bootstrap.Initialize();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

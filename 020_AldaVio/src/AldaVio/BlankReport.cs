@@ -37,6 +37,12 @@ namespace AldaVio
             this.BeforePrint += new PrintEventHandler(BlankReport_BeforePrint);
         }
 
+        // Runs before InitializeComponent; the tree holds no body for it, so nothing is prepared
+        // beyond what InitializeComponent sets.
+        private static void InitializeReport(BlankReport report)
+        {
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

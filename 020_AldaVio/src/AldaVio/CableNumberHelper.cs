@@ -166,6 +166,26 @@ namespace AldaVio
             return totformat.ToString();
         }
 
+        /// <summary>
+        /// Joins the formats of the details of the given format, in their Order, into the simple
+        /// mask, like EnsureRegex but without changing or saving the master.
+        /// </summary>
+        public string ColectAllPartsNoCommit(CableNoFormatMaster master, Guid? formatGUID)
+        {
+            CableNoFormatDetailCollection col = new CableNoFormatDetailCollection();
+            col.es.Connection.Name = _ws.CurrentProjectConnection.Name;
+            col.Query.Where(col.Query.FKCableFormatMaster == formatGUID);
+            col.Query.OrderBy(col.Query.Order, esOrderByDirection.Ascending);
+            col.Query.Load();
+
+            StringBuilder parts = new StringBuilder();
+            foreach (CableNoFormatDetail cnd in col)
+            {
+                parts.Append(cnd.Format);
+            }
+            return parts.ToString();
+        }
+
         public string GetLikeString(Cables c, CableNoFormatMaster master)
         {
             string Lower, UpperByValue;

@@ -215,7 +215,8 @@
                     // Defaults are applied to the control before New and again to the document
                     // after InitializeDrawing, using the default canvas drawing under the app data
                     // directory.
-                    ValidateDwg.EnsureAldaVioDefaults(dwgForm.vdScrollableControl1.BaseControl);
+                    ValidateDwg.EnsureAldaVioDefaults(dwgForm.vdScrollableControl1.BaseControl.ActiveDocument,
+                        Paths.GetAppDataDir() + "\\modules\\plcit_modules_c.Layouts\\defaultcanvas.dwg");
                     dwgForm.vdScrollableControl1.BaseControl.ActiveDocument.New();
                     dwgForm.InitializeDrawing();
 

@@ -243,7 +243,7 @@ namespace AldaVio
 
             // Plugins load only after the project data and first records exist.
             new AldaVio.PluginIntegration.PluginIntegration(ws).LoadPlugins(ws.GetApplicationPath(), ws);
-            ((frmMain)ws.MainForm).RootTocGroup.Text = Path.Combine(plf.ProjectPath, AldaVio.Translation.xlate.TR("Undefined"));
+            ((frmMain)ws.MainForm).dockPanel1.Text = Path.Combine(plf.ProjectPath, AldaVio.Translation.xlate.TR("Undefined"));
             // A freshly opened project starts clean and marked open.
             SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "IsDirty", false.ToString(), ws);
             SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "ProjectStatus", "Open", ws);

@@ -94,6 +94,26 @@ namespace AldaVio
             f.Show();
         }
 
+        /// <summary>
+        /// Opens the import tool on the given spreadsheet (a .xls file given on the command line).
+        /// </summary>
+        public static void ImportSpreadsheet(Workspace ws, string fileName)
+        {
+            if (!IsActiveProject(ws, true)) return;
+            frmImportTool f = new frmImportTool(ws);
+            f.FileName = fileName;
+            f.MdiParent = ws.MainForm;
+            f.Show();
+        }
+
+        /// <summary>
+        /// Opens the folder holding a plug-in's assembly, where its project lives.
+        /// </summary>
+        public void OpenPlugin(Workspace ws, string dllLocation)
+        {
+            System.Diagnostics.Process.Start(Path.GetDirectoryName(dllLocation));
+        }
+
         public static void ShowProjectDiscrepenyGrid(Workspace ws)
         {
             frmProjectDiscrepencies f;

@@ -166,7 +166,7 @@ namespace AldaVio
          {
              if (IsActiveProject(ws, false))
              {
-                 String p = (String)(ws.ActiveProject.CurrentEquipmentFolderPath + "\\All Sheets");
+                 String p = (String)(ws.CurrentProjectLocation.ProjectPath + "\\All Sheets");
                  DateTime dt;
                  dt = DateTime.Now;
                  // The timestamp starts with an underscore and separates year, month, day, hour,

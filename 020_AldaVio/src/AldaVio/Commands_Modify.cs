@@ -208,7 +208,7 @@ namespace AldaVio {
             i = set.Count - 1;
             while (i >= 0)
             {
-                if (set[i].Lock)
+                if (set[i].Layer.Lock)
                     set.Remove(set[i]);
                 i--;
             }
@@ -225,7 +225,7 @@ namespace AldaVio {
                 if (drs == System.Windows.Forms.DialogResult.Ignore)
                 {
                     doc.Prompt(StringProtection.StringTable.Get(131534));
-                    ((frmDraw)((vdDocument)ws.ActiveDrawing).ActionControl).SelectionPaneControl.Hide();
+                    ((frmDraw)((vdDocument)ws.ActiveDrawing).ActionControl.FindForm()).SelectionPaneControl.Hide();
                     ((VectorDraw.Professional.ActionUtility.Utility)ws.ActiveDrawing.ActiveLayOut.ActionUtility).getUserPoint(out pt1);
                     // If no first point is picked, the prompt is cleared and the dialog reopens
                     // with its step fields unchanged.

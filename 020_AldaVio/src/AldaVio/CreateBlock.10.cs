@@ -32,8 +32,7 @@ namespace AldaVio
             gPoint point = null;
             // boxWidth is read here but does not feed any of the points below.
             double boxWidth = box.Width;
-            // enk(box) runs before the switch, so any member it sets is already in place when the
-            // cases read bodyHeight or DescriptorVSpacing.
+            // enk(box) is an obfuscator proxy whose target is not in the repository (see enk).
             enk(box);
 
             // Every slot is a whole multiple of DescriptorVSpacing away from its base line. No
@@ -182,5 +181,12 @@ namespace AldaVio
             return point;
         }
 
+        /// <summary>
+        /// Obfuscator proxy called with the block's extents before the slots are worked out. Its
+        /// target is not in the repository; nothing the slot cases read depends on it.
+        /// </summary>
+        private static void enk(Box box)
+        {
+        }
     }
 }

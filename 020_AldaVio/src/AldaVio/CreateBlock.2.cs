@@ -608,9 +608,11 @@ namespace AldaVio
             // VdConstVerJust.
             VdConstVerJust VJUsed = (VdConstVerJust)100;
            
+            // The block gets its picture or DWG icon (by ImageDisplayMode) before the labels.
+            BlkGetirHazirla(pBlock, pi, equip);
+
             // Existing attribute definitions are matched by upper-cased tag text, so tag case in a
             // loaded shape does not matter.
-            PrepareBlockAttributes(pBlock, pi, equip);
 
             bool sysFound = false;
             bool eqFound = false;

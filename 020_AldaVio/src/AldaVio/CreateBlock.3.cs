@@ -26,9 +26,9 @@ namespace AldaVio
             // block at all.
             if (equip.EquipmentHeight == null || equip.EquipmentWidth == null || equip.EquipmentDepth == null)
             {
-                // The error message goes into _strBlockName, so callers read it from the same
-                // field that holds a block name on success.
-                _strBlockName = GlobalObjects.GlobalConstant.WINCONSTANT.EquipDeptErrMsg;
+                // The error message goes into PreviewMessage, where callers read CreateBlock's
+                // feedback.
+                PreviewMessage = AldaVio.Translation.xlate.TR("Equipment height, width or depth is missing.");
                 return null;
             }
             // A missing BlockTypeStatus is filled in on dp itself, so the caller's display
@@ -73,7 +73,7 @@ namespace AldaVio
             blk = (vdBlock)doc.Blocks.AddItem(blockName);
             foreach (vdFigure temp in selection)
             {
-                figure = (vdFigure)temp.Clone(m_VectorFigure_Document);
+                figure = (vdFigure)temp.Clone(doc);
                 blk.Entities.AddItem(figure);
             }
             return blk;

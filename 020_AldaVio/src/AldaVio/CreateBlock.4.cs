@@ -132,12 +132,12 @@ namespace AldaVio
                 VDUtility.SafeSetAttributeValue(BlockInsert, "Color_System", sysInfo.Alias);
                 VDUtility.SafeSetAttributeValue(BlockInsert, "Mfg", equip.UpToManufacturersByFKManufacturer.ManufacturerName);
                 VDUtility.SafeSetAttributeValue(BlockInsert, "Description", equip.EquipmentDescription);
-                VDUtility.SafeSetAttributeValue(BlockInsert, "PartNumber", equip.PartNumber);
+                VDUtility.SafeSetAttributeValue(BlockInsert, "PartNumber", equip.Sku);
                 VDUtility.SafeSetAttributeValue(BlockInsert, "EquipmentDescription", equip.EquipmentDescription);
                 VDUtility.SafeSetAttributeValue(BlockInsert, "Manufacturer", equip.UpToManufacturersByFKManufacturer.ManufacturerName);
                 VDUtility.SafeSetAttributeValue(BlockInsert, "SystemDescription", sysInfo.Description);
                 VDUtility.SafeSetAttributeValue(BlockInsert, "AttributeType", equip.EquipmentGUID.ToString());
-                XData mechSysID = XDataFunctions.SetWCXD(BlockInsert, "WCXD_CONTROLSYSTEM", sysInfo.EquipID.ToString(), "", "", "", "", "", "", Workspace1.AppVersion);
+                XDataFunctions.SetWCXD(BlockInsert, "WCXD_CONTROLSYSTEM", sysInfo.EquipID.ToString(), "", "", "", "", "", "", Workspace1.AppVersion);
 
                 retVal = true;
                 return retVal;
@@ -197,12 +197,12 @@ namespace AldaVio
             VDUtility.SafeSetAttributeValue(BlockInsert, "Color_System", sysInfo.Alias);
             VDUtility.SafeSetAttributeValue(BlockInsert, "Mfg", equip.UpToManufacturersByFKManufacturer.ManufacturerName);
             VDUtility.SafeSetAttributeValue(BlockInsert, "Description", equip.EquipmentDescription);
-            VDUtility.SafeSetAttributeValue(BlockInsert, "PartNumber", equip.PartNumber);
+            VDUtility.SafeSetAttributeValue(BlockInsert, "PartNumber", equip.Sku);
             VDUtility.SafeSetAttributeValue(BlockInsert, "EquipmentDescription", equip.EquipmentDescription);
             VDUtility.SafeSetAttributeValue(BlockInsert, "Manufacturer", equip.UpToManufacturersByFKManufacturer.ManufacturerName);
             VDUtility.SafeSetAttributeValue(BlockInsert, "SystemDescription", sysInfo.Description);
             VDUtility.SafeSetAttributeValue(BlockInsert, "AttributeType", equip.EquipmentGUID.ToString());
-            XData ctrlSysID = XDataFunctions.SetWCXD(BlockInsert, "WCXD_CONTROLSYSTEM", sysInfo.EquipID.ToString(), "", "", "", "", "", "", Workspace1.AppVersion);
+            XDataFunctions.SetWCXD(BlockInsert, "WCXD_CONTROLSYSTEM", sysInfo.EquipID.ToString(), "", "", "", "", "", "", Workspace1.AppVersion);
 
             // RegenAll redraws the drawing so the new tag values are shown. The mechanical branch
             // returns before this and gets no tooltip or regen.

@@ -63,7 +63,7 @@ namespace AldaVio
             {
                 // In other modes no pin line is drawn, so the term attribute is anchored at the
                 // intersection point nearest the block.
-                if (displayInfo.CreationMode != CreationModes.Full)
+                if (displayInfo.CreationMode != CreationModes.FunctionalBlock)
                     nearestPoint = GetNearestPoint(intersections, Block);
                 // Only the first intersection is used. With several crossings, their order decides
                 // where the pin starts.
@@ -72,10 +72,10 @@ namespace AldaVio
             else
                 posX = displayInfo.BodyWidth;
 
-            // The probe line is only for measuring. Outside Full mode the pin line stays null, and
-            // every later use of it is guarded by a Full-mode check.
+            // The probe line is only for measuring. Outside functional-block mode the pin line stays null, and
+            // every later use of it is guarded by a functional-block check.
             terminalPinLine = null;
-            if (displayInfo.CreationMode == CreationModes.Full)
+            if (displayInfo.CreationMode == CreationModes.FunctionalBlock)
             {
                 terminalPinLine = new vdLine(new gPoint(posX, posY), new gPoint(posX + displayInfo.PinWidth, posY));
                 terminalPinLine.SetUnRegisterDocument(VD);
@@ -114,7 +114,7 @@ namespace AldaVio
                 nameAttrib.Update();
                 Block.Entities.AddItem(nameAttrib);
 
-                if (displayInfo.CreationMode == CreationModes.Full)
+                if (displayInfo.CreationMode == CreationModes.FunctionalBlock)
                 {
                     // The part number is placed just below the pin line so it does not overlap the
                     // name above.
@@ -140,7 +140,7 @@ namespace AldaVio
                 nameAttrib.Update();
                 Block.Entities.AddItem(nameAttrib);
 
-                if (displayInfo.CreationMode == CreationModes.Full)
+                if (displayInfo.CreationMode == CreationModes.FunctionalBlock)
                 {
                     partNumberText = CreateVdText(matchingOutput.PartNumber, new gPoint(posX + displayInfo.NudgeHorizontalConnectorTextPosition, posY + displayInfo.NudgeVerticalConnectorTextPosition), displayInfo.TextHeight, "16");
                     SetJustification(partNumberText, VdConstHorJust.VdTextHorLeft);
@@ -154,7 +154,7 @@ namespace AldaVio
             layerName = matchingOutput.Type;
             if (!displayInfo.NoSignalTypeDisplay)
             {
-                if (displayInfo.CreationMode == CreationModes.Full)
+                if (displayInfo.CreationMode == CreationModes.FunctionalBlock)
                 {
                     // The signal type lookup decides the pin colour and layer. Only the first
                     // matching row is used.
@@ -207,7 +207,7 @@ namespace AldaVio
                 if (!String.IsNullOrEmpty(matchingOutput.PinType) && matchingOutput.PinType.ToLower() != "tie") //don't create a pin for tie terminals
                     hasPin = true;
 
-                if (hasPin && displayInfo.CreationMode == CreationModes.Full)
+                if (hasPin && displayInfo.CreationMode == CreationModes.FunctionalBlock)
                 {
                     halfHeight = displayInfo.PinSpacing / 2.0;
                     pinPolyline = new vdPolyline();

@@ -213,6 +213,17 @@ namespace AldaVio
         }
 
         /// <summary>
+        /// Moves the picture so that the lower-left corner of its box lands on pos.
+        /// </summary>
+        void movegPoints(vdImage image, gPoint pos)
+        {
+            Box box = image.BoundingBox;
+            Matrix matrix = new Matrix();
+            matrix.TranslateMatrix(pos.x - box.Left, pos.y - box.Bottom, 0);
+            image.Transformby(matrix);
+        }
+
+        /// <summary>
         /// This function gest position point for block image . Returns insert point of image.
         /// 
         /// </summary>
@@ -265,17 +276,17 @@ namespace AldaVio
                 case ImagePositions.MiddleCenter:
                     if (drawImage)
                     {
-                        // If both values are positive, or both are zero, the picture is centred.
-                        // If only the first is zero, it shifts left by PinWidth / 2. If only the
-                        // second is zero, it shifts right by PinWidth / 2. For example, with Left
+                        // If both pin counts are positive, or both are zero, the picture is centred.
+                        // If only the input count is zero, it shifts left by PinWidth / 2. If only the
+                        // output count is zero, it shifts right by PinWidth / 2. For example, with Left
                         // = 0, w = 100 and PinWidth = 10, the x values are 50, 45 and 55.
-                        if (DHOMKAKGHLMEPBNKMEHMNPFLJPAAHHDBLFOH > 0 && IFIOCKIENOFAFAHNOIKFGLELNEDHCOODFINC > 0)
+                        if (InputCount > 0 && OutputCount > 0)
                             pos = new gPoint(blkorininalbox.Left + w / 2, h / 2);
-                        else if (DHOMKAKGHLMEPBNKMEHMNPFLJPAAHHDBLFOH == 0 && IFIOCKIENOFAFAHNOIKFGLELNEDHCOODFINC == 0)
+                        else if (InputCount == 0 && OutputCount == 0)
                             pos = new gPoint(blkorininalbox.Left + w / 2, h / 2);
-                        else if (DHOMKAKGHLMEPBNKMEHMNPFLJPAAHHDBLFOH == 0 && IFIOCKIENOFAFAHNOIKFGLELNEDHCOODFINC > 0)
+                        else if (InputCount == 0 && OutputCount > 0)
                             pos = new gPoint(blkorininalbox.Left + (w / 2 - ImageDisplayProperty.PinWidth / 2), h / 2);
-                        else if (DHOMKAKGHLMEPBNKMEHMNPFLJPAAHHDBLFOH > 0 && IFIOCKIENOFAFAHNOIKFGLELNEDHCOODFINC == 0)
+                        else if (InputCount > 0 && OutputCount == 0)
                             pos = new gPoint(blkorininalbox.Left + (w / 2 + ImageDisplayProperty.PinWidth / 2), h / 2);
                     }
                     else

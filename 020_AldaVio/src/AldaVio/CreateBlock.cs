@@ -20,6 +20,8 @@ namespace AldaVio
     public partial class CreateBlock : ICreateBlock
     {
         private Workspace Workspace1;
+        // The program's folder (with a trailing separator); the icon folder lies beside it.
+        private static readonly string SystemDir = System.AppDomain.CurrentDomain.BaseDirectory;
         public string IconPath = (SystemDir + @"..\Common\AldaVio\images\Graphic units\");
         
         //descriptor variables

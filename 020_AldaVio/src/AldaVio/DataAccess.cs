@@ -868,6 +868,14 @@ namespace AldaVio
         public const string csNodeName = "Node Name";
 
         /// <summary>
+        /// Called once the project explorer has run all its queries.
+        /// </summary>
+        public void DetackAllConnections()
+        {
+            // Every query opens and closes its own connection, so none stays attached here.
+        }
+
+        /// <summary>
         /// Reloads the drawings collection from the project database (QueryReset drops any filter).
         /// </summary>
         public void FillDrawingsCollection()

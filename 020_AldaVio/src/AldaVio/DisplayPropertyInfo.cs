@@ -940,6 +940,48 @@ namespace AldaVio
 
         #endregion
 
+        #region Set by other pieces
+
+        /// <summary>
+        /// Values other pieces set or read on the display settings (block body and pin leaders,
+        /// descriptor height, mechanical block type, snapshot layout); hidden from the grid and
+        /// neither serialised nor parsed.
+        /// </summary>
+        [Browsable(false)]
+        public double BodyHeight { get; set; }
+
+        [Browsable(false)]
+        public double BodyBulgeFactor { get; set; }
+
+        [Browsable(false)]
+        public double TextYOffset { get; set; }
+
+        [Browsable(false)]
+        public double LeftPinLeaderLength { get; set; }
+
+        [Browsable(false)]
+        public double RightPinLeaderLength { get; set; }
+
+        [Browsable(false)]
+        public int PinStyle { get; set; }
+
+        [Browsable(false)]
+        public double DescriptorHeight { get; set; }
+
+        [Browsable(false)]
+        public int FBColor { get; set; }
+
+        [Browsable(false)]
+        public double Rotation { get; set; }
+
+        [Browsable(false)]
+        public double VirtualWidth { get; set; }
+
+        [Browsable(false)]
+        public AldaVio.GeneralGraphicsTools.BlockTypeStatus BlockTypeStatus { get; set; }
+
+        #endregion
+
         #endregion
        
         #region FreezePropertyChangedEvent

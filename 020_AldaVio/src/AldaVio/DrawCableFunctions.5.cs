@@ -317,5 +317,49 @@ namespace AldaVio
             }
             return txtSelection;
         }
+
+        /// <summary>
+        /// Searches the cable-number text at the start and end vertex (either may be null) in a
+        /// box placed by CableTextLocation, the same boxes as the aux-text search, and adds the
+        /// first text found at each end to txtSelection. Returns the last text found, or txt.
+        /// </summary>
+        private vdText GrabTxt(vdDocument VD, DrawCableInfo cbi, vdSelection auxSelection, vdSelection txtSelection, vdFilterObject filterObject,
+            Vertex strtVertex, Vertex endVertex, gPoints textInsPts, vdText txt)
+        {
+            for (int end = 0; end < 2; end++)
+            {
+                Vertex v = end == 0 ? strtVertex : endVertex;
+                if (v == null)
+                    continue;
+                // The bubble box moves toward the cable interior: right of the start, left of the end.
+                double inward = (end == 0 ? 1.0 : -1.0) * cbi.Multiplier * (cbi.Hoffset + (cbi.Height / 2.0));
+                auxSelection.RemoveAll();
+                textInsPts.RemoveAll();
+                switch (cbi.CableTextLocation)
+                {
+                    case DrawCableInfo.CableTextLocations.Bubble:
+                        textInsPts.Add(v.x + inward - 0.5, v.y - 0.2, 0.0);
+                        textInsPts.Add(v.x + inward + 0.5, v.y + 0.2, 0.0);
+                        break;
+                    case DrawCableInfo.CableTextLocations.Over:
+                        textInsPts.Add(v.x - 0.5, v.y, 0.0);
+                        textInsPts.Add(v.x + 0.5, v.y + 0.5, 0.0);
+                        break;
+                    default:
+                        textInsPts.Add(v.x - 0.5, v.y - 0.5, 0.0);
+                        textInsPts.Add(v.x + 0.5, v.y, 0.0);
+                        break;
+                }
+                auxSelection.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, textInsPts);
+                DrawBoundary(textInsPts, VD);
+                auxSelection.ApplyFilter(filterObject);
+                if (auxSelection.Count > 0 && auxSelection[0] is vdText)
+                {
+                    txt = (vdText)auxSelection[0];
+                    txtSelection.AddItem(txt, true, vdSelection.AddItemCheck.Nochecking);
+                }
+            }
+            return txt;
+        }
     }
 }

@@ -50,9 +50,9 @@ namespace AldaVio
             else
                 src = pline.VertexList[0];
 
-            // In Normal entry mode the cable's own source and destination point indices override
-            // the ends chosen above, but only on the "many" side of the relationship.
-            if (cbi.DatabaseEntryMode == DrawCableInfo.DatabaseEntryModes.Normal)
+            // With a single database entry the cable's own source and destination point indices
+            // override the ends chosen above, but only on the "many" side of the relationship.
+            if (cbi.DatabaseEntryMode == DrawCableInfo.DatabaseEntryModes.SingleEntry)
             {
                 switch (cbi.CableRelationship)
                 {
@@ -332,7 +332,7 @@ namespace AldaVio
             {
                 // If there is no active project or the setting fails to parse, isbylayercolor
                 // stays false and the _dwg layer gets an explicit pen colour.
-                bool.TryParse(SettingsUtilities.GetProjectSetting(SettingsPaths.CommonSettings, "DrawingLayersByReference", false.ToString()), out isbylayercolor);
+                bool.TryParse(SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "DrawingLayersByReference", false.ToString()), out isbylayercolor);
             }
 
             if (baseLayer == null)

@@ -84,16 +84,28 @@ namespace AldaVio
         /// Make sure that this enumeration always has a value of 0 and 1 for these settings.
         /// This allows it to be compared with bool and is critical behind the scenes.
         /// </summary>
-        public enum DatabaseEntryModes { SingleEntry = 0, MultiEntry = 1 };
+        public enum DatabaseEntryModes { SingleEntry = 0, MultiEntry = 1, RegisteredToDatabase = 2, RegisteredToDBWithUIHook = 3, NotRegisterToDatabase = 4 };
 
         /// <summary>
         /// The OneToOne, OneToTerminal and TerminalToOne relationships force SingleEntry in the
         /// CableRelationship setter. The other three count as "many" relationships.
         /// </summary>
-        public enum CableRelationships { OneToOne = 0,OneToMany = 1,ManyToOne = 2,ManyToMany = 3,OneToTerminal = 4, TerminalToOne = 5};
+        public enum CableRelationships { OneToOne = 0,OneToMany = 1,ManyToOne = 2,ManyToMany = 3,OneToTerminal = 4, TerminalToOne = 5, ElectronicModule = 6};
 
         public enum CableTextLocations { Over = 0, Under = 1, Bubble = 2 };
-        public enum CableBubbleDrawModes { Normal = 0, Rubberband = 1 };
+        public enum CableBubbleDrawModes { Normal = 0, Rubberband = 1, MultipleCableBubbleSize = 2 };
+
+        /// <summary>
+        /// Names of the dialog groups that hold the title-block items, one per bubble size.
+        /// </summary>
+        public static class CableBubbleDrawModesNames
+        {
+            public const string SingleCableBubbleSize = "SingleCableBubbleSize";
+            public const string MultipleCableBubbleSize = "MultipleCableBubbleSize";
+        }
+
+        public enum BranchTypes { YPoint = 0 };
+        public enum CableErrors { None = 0 };
 
         /// <summary>
         /// Auto is one of the four names the text parser accepts for the convergence point.
@@ -371,6 +383,12 @@ namespace AldaVio
                         bool temp;
                         bool.TryParse(info[1], out temp);
                         this._DrawBackwards = temp;
+                        break;
+                    case "Id":
+                        this.Id = Convert.ToInt32(info[1]);
+                        break;
+                    case "PageCount":
+                        this.PageCount = Convert.ToInt32(info[1]);
                         break;
                     default:
                         break ;
@@ -1603,6 +1621,33 @@ namespace AldaVio
                 }
             }
         }
+
+
+        // Settings other pieces of the program read and write on the cable. They raise no event.
+        // Id and PageCount are read back by the text constructor, as the vertex and page
+        // functions store them in the cable text and read them again.
+        [Browsable(false)] public int Id { get; private set; }
+        public void SetId(int id) { Id = id; }
+        [Browsable(false)] public int PageCount { get; set; }
+        [Browsable(false)] public Guid? CableGUID { get; set; }
+        [Browsable(false)] public BranchTypes BranchType { get; set; }
+        [Browsable(false)] public CableErrors Error { get; set; }
+        [Browsable(false)] public bool NoEndOffset { get; set; }
+        [Browsable(false)] public double SpacingAuxCableText { get; set; }
+        [Browsable(false)] public double LeftRightAfterPending { get; set; }
+        [Browsable(false)] public double ContactInsertWidthAdjustNotHV { get; set; }
+        [Browsable(false)] public double YDelta { get; set; }
+        [Browsable(false)] public double EndOffset { get; set; }
+        [Browsable(false)] public bool ShowCableLines { get; set; }
+        [Browsable(false)] public string TitleOverride { get; set; }
+        [Browsable(false)] public string DrawingNumberOverride { get; set; }
+        [Browsable(false)] public string DrawingRev { get; set; }
+        [Browsable(false)] public string DrawnBy { get; set; }
+        [Browsable(false)] public string DrawnDate { get; set; }
+        [Browsable(false)] public string CheckedBy { get; set; }
+        [Browsable(false)] public string CheckedDate { get; set; }
+        [Browsable(false)] public string EngineeringApprovedBy { get; set; }
+        [Browsable(false)] public string EngineeringApprovedDate { get; set; }
 
     }
 }

@@ -93,6 +93,45 @@ namespace AldaVio
             SetDefaultLayout();
         }
 
+        /// <summary>
+        /// The drawing whose standard layers, styles and blocks every drawing gets (the default
+        /// canvas the new-drawing command also uses).
+        /// </summary>
+        string SchemaFile
+        {
+            get { return AldaVio.CommonPaths.Paths.GetAppDataDir() + "\\modules\\plcit_modules_c.Layouts\\defaultcanvas.dwg"; }
+        }
+
+        /// <summary>
+        /// Points are drawn with the document's point style, so the model's points are updated
+        /// after the style is set on open.
+        /// </summary>
+        void UpdateCustomPointStyle()
+        {
+            foreach (VectorDraw.Professional.vdPrimaries.vdFigure figure in vdScrollableControl1.BaseControl.ActiveDocument.Model.Entities)
+                if (figure is VectorDraw.Professional.vdFigures.vdPoint)
+                    figure.Update();
+        }
+
+        /// <summary>
+        /// The model's equipment blocks (inserts) are updated after the standard layers, styles and
+        /// blocks are ensured, so they show them.
+        /// </summary>
+        void UpdateEquipment()
+        {
+            foreach (VectorDraw.Professional.vdPrimaries.vdFigure figure in vdScrollableControl1.BaseControl.ActiveDocument.Model.Entities)
+                if (figure is VectorDraw.Professional.vdFigures.vdInsert)
+                    figure.Update();
+        }
+
+        /// <summary>
+        /// An opened drawing starts in its model layout.
+        /// </summary>
+        void SetDefaultLayout()
+        {
+            vdScrollableControl1.BaseControl.ActiveDocument.ActiveLayOut = vdScrollableControl1.BaseControl.ActiveDocument.Model;
+        }
+
         public vdSelection GetGripSelection(bool Create)
         {
             vdSelection oVdSelection = null;

@@ -145,9 +145,9 @@ namespace AldaVio
                         // paired.
                         iOSnap = VD.osnapMode;
                         VD.osnapMode = OsnapMode.NONE;
-                        KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.LICIODEKFFPNFFHMKPBDPHACAPIPAPGMJNNH.KCFDMMFDADNGPAFDAOPPOBJGKEANLMBIMPDB(new gPoint(CursorPos));
+                        AldaVio.Components.Layout.ComponentsFunctions.ReferencePoint = new gPoint(CursorPos);
                         selectedFigure = gripFigure;
-                        KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.LICIODEKFFPNFFHMKPBDPHACAPIPAPGMJNNH.AKMFHPINHEMDCLHCGPIOFFFOEGDALLOKJEII(GetGripIndex());
+                        AldaVio.Components.Layout.ComponentsFunctions.GripIndex = GetGripIndex();
                         SetGripsActive(true);
                         Mode = DrawType.wcMoveCable;
                         DrawCableFunctions moveFunctions = new DrawCableFunctions(drawForm.application);
@@ -164,7 +164,7 @@ namespace AldaVio
                                 // Removing the inline points is wrapped in its own undo group, so
                                 // the user can undo it apart from the move itself.
                                 VD.UndoHistory.StoreUndoGroup(true, xlate.TR(StringProtection.StringTable.Get(445112)));
-                                KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.CPIECKIEEAAOGLLCBKPAHKMHKEIPMGNABOPA.PLLFGFKADJNJPCCIAGFEDNHOLIGFLILLNPDO((vdPolyline)selectedFigure);
+                                ReIndexableVertexList.ReIndexForPline((vdPolyline)selectedFigure);
                                 moveFunctions.RemoveInlinePoints((vdPolyline)selectedFigure, moveInfo);
                                 VD.UndoHistory.StoreUndoGroup(false);
                             }
@@ -203,7 +203,7 @@ namespace AldaVio
                             // pointing at the vertex under the cursor.
                             gripFigure = VD.GetGripFromPoint(gripPoint, ref index);
                             SetGripIndex(index);
-                            KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.LICIODEKFFPNFFHMKPBDPHACAPIPAPGMJNNH.AKMFHPINHEMDCLHCGPIOFFFOEGDALLOKJEII(GetGripIndex());
+                            AldaVio.Components.Layout.ComponentsFunctions.GripIndex = GetGripIndex();
                             isMovingGrip = true;
                         }
                         VD.ToolTipText = xlate.TR(StringProtection.StringTable.Get(445140));
@@ -475,7 +475,7 @@ namespace AldaVio
                     // directly.
                     if (GetAsyncKeyState(Keys.ControlKey) == 0)
                     {
-                        Vertexes routed = KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.LICIODEKFFPNFFHMKPBDPHACAPIPAPGMJNNH.KGEPMJNFGOHPABIKHOAGCNBDPCMEACCHKDMC((vdPolyline)selectedFigure, (gPoint)KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.LICIODEKFFPNFFHMKPBDPHACAPIPAPGMJNNH.NBNPMHCDBNMMPIPAIECOHLCPJNENIKDLJAKN(), action.OrthoPoint, KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.LICIODEKFFPNFFHMKPBDPHACAPIPAPGMJNNH.KCNFNBCHKIHIKPJAMCOJFMGCNFHLJKDKNPHA(action.OrthoPoint));
+                        Vertexes routed = AldaVio.Components.Layout.ComponentsFunctions.MoveSegment((vdPolyline)selectedFigure, AldaVio.Components.Layout.ComponentsFunctions.ReferencePoint, action.OrthoPoint, AldaVio.Components.Layout.ComponentsFunctions.IsHorizontalMove(action.OrthoPoint));
                         cable.VertexList = routed;
                         // Each routed preview is cloned into VertexList. This is the list that
                         // ProcessGripsEx applies on commit.
@@ -690,7 +690,7 @@ namespace AldaVio
                     circle.HatchProperties.FillColor.ColorIndex = 2;
                     circle.Draw(Render);
                 }
-                else if ((KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.MGLKFACKDEDLNBNLGKMPNJIAMNIGLGLAMKPP.NOKIAJGMDFBJOIHGHDDHIODAOEJGGNNIILJE(i) || i == cable.VertexList.Count - 1) && i == cable.VertexList.Count - 1)
+                else if ((NorviLix.Common.ValueHelper.IsEven(i) || i == cable.VertexList.Count - 1) && i == cable.VertexList.Count - 1)
                 {
                     endCircle = new vdCircle();
                     endCircle.SetUnRegisterDocument(VD);

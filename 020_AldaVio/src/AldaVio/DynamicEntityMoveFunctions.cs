@@ -204,9 +204,9 @@ namespace AldaVio
                 {
                     if (CI.ManualDraw || CI.ReplaceWithPointers)
                     {
-                        // Manually drawn or pointer cables get a plain straight route between the
-                        // new ends, and optionally a route around other cables.
-                        AldaVio.modVectorMath.DGNVectFindVertices(new gPoint(vs[0]), new gPoint(vs.Last()), ref vsp, VD, new gPoint(vs[0]), new gPoint(vs.Last()), false);
+                        // Manually drawn or pointer cables get a route around the blocks between the
+                        // new ends, optionally kept off other cables.
+                        NorviLix.modAutoRoute.AutoRoute(new gPoint(vs[0]), new gPoint(vs.Last()), ref vsp, VD, new gPoint(vs[0]), new gPoint(vs.Last()), false);
                         if (AvoidOtherCables) AldaVio.modPipeLength.BEGetPipeVertices(new gPoint(vs[0]), new gPoint(vs.Last()), VD, ref vsp);
                         pl.VertexList = vsp;
                         pl.Update();
@@ -250,7 +250,7 @@ namespace AldaVio
                 }
                 else
                 {
-                    AldaVio.modVectorMath.DGNVectFindVertices(new gPoint(vs[0]), new gPoint(vs.Last()), ref vsp, VD, new gPoint(vs[0]), new gPoint(vs.Last()), false);
+                    NorviLix.modAutoRoute.AutoRoute(new gPoint(vs[0]), new gPoint(vs.Last()), ref vsp, VD, new gPoint(vs[0]), new gPoint(vs.Last()), false);
                     if (AvoidOtherCables) AldaVio.modPipeLength.BEGetPipeVertices(new gPoint(vs[0]), new gPoint(vs.Last()), VD, ref vsp);
                     pl.VertexList = vsp;
                     pl.Update();

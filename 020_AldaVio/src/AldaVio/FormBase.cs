@@ -45,6 +45,14 @@ namespace AldaVio
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Proxy of the base-constructor call made before InitializeComponent; the base form's
+        /// constructor has already run, so there is nothing left to do.
+        /// </summary>
+        internal static void bnc(object b)
+        {
+        }
+
         private void InitializeComponent()
         {
             this.components = new Container();

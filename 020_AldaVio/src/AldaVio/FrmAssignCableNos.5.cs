@@ -60,7 +60,7 @@ namespace AldaVio
                     CableNoBindingSource.DataSource = cable;
                     LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Text = "-- NO DATA --";
                     PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = true;
-                    cboCableNo.Text = cable.TrayName;
+                    cboCableNo.Text = cable.CableNo;
 
                     // false means only the values are refreshed; the bound schema is not re-read.
                     // This is needed because the DataSource object was just replaced.

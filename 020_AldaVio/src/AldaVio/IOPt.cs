@@ -19,8 +19,14 @@ namespace AldaVio
         }
         public IOPt()
         {
-            HEIMPFOIEFEIJIPBBFAHEMOAKHOIMNCOKNDF.MPJECJNINNPALCFJAMIKBDPJGODKPHDOBFFC.SLV0fFIsptsZtjvFft17();
+            RuntimeProtection.Bootstrap.Initialize();
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
+        }
+        /// <summary>
+        /// Proxy of the base (object) constructor call; object's constructor does no work.
+        /// </summary>
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b)
+        {
         }
         internal static bool AlwaysTrue()
         {

@@ -39,15 +39,15 @@ namespace AldaVio
             PluginIntegration.PluginIntegration pluginIntegrator;
             PluginLoadReturnValues returnValue;
 
-            if (OBPKJELFKEFAIODOAAMIKNDPJPPEEDOLAIDB.RowCount == 0)
+            if (gridViewUnloaded.RowCount == 0)
                 return;
 
-            Plugin = (PluginInfo)OBPKJELFKEFAIODOAAMIKNDPJPPEEDOLAIDB.GetRow(OBPKJELFKEFAIODOAAMIKNDPJPPEEDOLAIDB.FocusedRowHandle);
+            Plugin = (PluginInfo)gridViewUnloaded.GetRow(gridViewUnloaded.FocusedRowHandle);
             pluginIntegrator = new PluginIntegration.PluginIntegration(_workspace);
 
             // The load result is kept so the message can be chosen after the lists have been
             // rebuilt.
-            returnValue = pluginIntegrator.LoadPluginFromSolution(Plugin);
+            returnValue = pluginIntegrator.LoadPlugin(Plugin);
 
             // The entry is removed whatever the load result was, so a failed or refused add-in
             // also leaves the unloaded list until the lists are rebuilt from another source.
@@ -58,7 +58,7 @@ namespace AldaVio
 
             // Rebuilding the lists before the message box opens means the grids already show the
             // new state while the message is on screen.
-            PopulateLists();
+            RefreshBinding();
 
             // A result outside the four handled values shows no message at all.
             switch (returnValue)
@@ -69,7 +69,7 @@ namespace AldaVio
                 case PluginLoadReturnValues.Failed:
                     // The failure message takes the add-in name as the first format argument and
                     // the integrator's last error as the second.
-                    DevExpress.XtraEditors.XtraMessageBox.Show(string.Format(xlate.TR(""), Plugin.Name, pluginIntegrator.LastError));
+                    DevExpress.XtraEditors.XtraMessageBox.Show(string.Format(xlate.TR(""), Plugin.Name, pluginIntegrator.LastLoadExceptionString));
                     break;
                 case PluginLoadReturnValues.NotPermittedToRun:
                     DevExpress.XtraEditors.XtraMessageBox.Show(string.Format(xlate.TR(""), Plugin.Name));
@@ -102,10 +102,10 @@ namespace AldaVio
         {
             PluginInfo Plugin;
 
-            if (FCEOCHILJFNPHLHKADNBOBDPJLDFAKDNHINE.RowCount == 0)
+            if (gridViewLoaded.RowCount == 0)
                 return;
 
-            Plugin = (PluginInfo)FCEOCHILJFNPHLHKADNBOBDPJLDFAKDNHINE.GetRow(FCEOCHILJFNPHLHKADNBOBDPJLDFAKDNHINE.FocusedRowHandle);
+            Plugin = (PluginInfo)gridViewLoaded.GetRow(gridViewLoaded.FocusedRowHandle);
 
             if (Plugin == null)
                 return;
@@ -128,11 +128,11 @@ namespace AldaVio
 
         private void gridView_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-            if (FCEOCHILJFNPHLHKADNBOBDPJLDFAKDNHINE.RowCount == 0)
+            if (gridViewLoaded.RowCount == 0)
                 return;
 
             PluginInfo Plugin;
-            Plugin = (PluginInfo)FCEOCHILJFNPHLHKADNBOBDPJLDFAKDNHINE.GetRow(FCEOCHILJFNPHLHKADNBOBDPJLDFAKDNHINE.FocusedRowHandle);
+            Plugin = (PluginInfo)gridViewLoaded.GetRow(gridViewLoaded.FocusedRowHandle);
 
             if (Plugin != null && !string.IsNullOrEmpty(Plugin.SolutionPath) && File.Exists(Plugin.DllLocation))
             {
@@ -161,7 +161,7 @@ namespace AldaVio
 
             // Add-ins are unloaded before both lists are cleared so that nothing loaded is left
             // without an entry in a list.
-            pluginIntegrator.UnloadAllPlugins();
+            pluginIntegrator.UnloadPlugins();
 
             string fileName = _workspace.PluginsPath;
 
@@ -172,16 +172,16 @@ namespace AldaVio
             // package provided.
             pluginIntegrator.InstallPluginFromPackage(fileName, _workspace);
 
-            PopulateLists();
+            RefreshBinding();
         }
 
         #endregion
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC != null)
+            if (disposing && components != null)
             {
-                OPLKKPFMELNKCNBBADBFFJIFNGFEGLFBEHFC.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -31,6 +31,7 @@ namespace AldaVio
             public const string Move = "Move";
             public const string PrintPreviewEx = "PrintPreviewEx";
             public const string CopyIgnoreCables = "CopyIgnoreCables";
+            public const string SysFormatSysNames = "SysFormatSysNames";
         }
     }
 }

@@ -31,7 +31,7 @@ namespace AldaVio
 
             // Null or unparsable input lands here; the raw text is logged before the default is
             // returned.
-            Logging.Logger.WriteToLog("FIX me - defaultValue should be configurable from global settings" + value);
+            Program.Log("FIX me - defaultValue should be configurable from global settings" + value);
 
             return defaultValue;
 

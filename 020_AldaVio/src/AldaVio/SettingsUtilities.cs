@@ -326,6 +326,16 @@ namespace AldaVio
 
         public class DrawingSettings
         {
+            /// <summary>
+            /// The complete set of render properties kept for the user's drawings; null until one
+            /// is stored.
+            /// </summary>
+            public static VectorDraw.Render.vdRenderGlobalProperties CompleteDrawingSettings { get; private set; }
+
+            public static void SetCompleteDrawingSettings(VectorDraw.Render.vdRenderGlobalProperties properties)
+            {
+                CompleteDrawingSettings = properties;
+            }
 
             public static DataTable GetUserDrawingSettings()
             {

@@ -322,6 +322,18 @@ namespace AldaVio
         }
 
         /// <summary>
+        /// Asks the user to pick the location of the sheet pointer's target in the drawing of model;
+        /// the rubber line starts at location. Null when the pick is cancelled.
+        /// </summary>
+        public static gPoint FindTargetLocation(vdLayout model, gPoint location)
+        {
+            model.Document.Prompt(AldaVio.Translation.xlate.TR("Pick the target sheet pointer"));
+            gPoint target = model.Document.ActionUtility.getUserRefPoint(location) as gPoint;
+            model.Document.Prompt(null);
+            return target;
+        }
+
+        /// <summary>
         /// Like GetOtherInsert, but for continuous wires falls back to the second drawing tag, and
         /// reports a failed load to the user.
         /// </summary>

@@ -100,6 +100,29 @@ namespace AldaVio
             ((esEntityCollection)((DataAccess)workspace.DataAccess).SystemsCollection).Save();
         }
 
+        /// <summary>
+        /// Stamps the selected format's simple mask on every system of the project and saves them,
+        /// as CreateStandardFormat does for a new format (used after an old project is converted).
+        /// Nothing changes when the project has no selected format.
+        /// </summary>
+        internal void RecomputeAllSysNames(Workspace workspace)
+        {
+            SysNameFormatMasterCollection masters = workspace.DataAccess.ProjectSysNameFormatMasterCollection;
+            masters.QueryReset();
+            masters.Query.Where(masters.Query.SelectedFormat == true);
+            if (!masters.Query.Load())
+                return;
+            string simpleMask = EnsureRegex(masters[0], masters[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail);
+            SystemsCollection systems = workspace.DataAccess.SystemsCollection;
+            systems.QueryReset();
+            systems.LoadAll();
+            foreach (Systems s in systems)
+            {
+                s.SysNameMask = simpleMask;
+            }
+            systems.Save();
+        }
+
         public string GetLikeString(Systems s, SysNameFormatMaster master)
         {
             StringBuilder str = default(StringBuilder);

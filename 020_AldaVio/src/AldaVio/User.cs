@@ -79,7 +79,7 @@ namespace AldaVio
         {
             // The progress value is cast to int and always reported through the main workspace,
             // not the W passed in.
-            MainModule.W.Commands.SetProgress((int)val);
+            Workspace.Current.Commands.SetProgress((int)val);
         }
 
 

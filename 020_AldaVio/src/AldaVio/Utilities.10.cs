@@ -57,17 +57,17 @@ public partial class Utilities : IUtilities
 
         lay = new vdLayout();
         vdInsert vdi = new vdInsert();
-        lay = (vdLayout)VD.LayOuts[StringProtection.StringTable.Get(43510)];
+        lay = (vdLayout)VD.LayOuts.FindName(StringProtection.StringTable.Get(43510));
         VD.ActiveLayOut = lay;
 
         cableFilter.Types.AddItem(StringProtection.StringTable.Get(43524));
-        cableList = (vdSelection) VD.Selections[StringProtection.StringTable.Get(43544)];
+        cableList = (vdSelection) VD.Selections.FindName(StringProtection.StringTable.Get(43544));
         // If the named selection does not exist yet it is added and then fetched again, so
         // cableList is not null when FilterSelect runs.
         if (cableList == null) 
         {
             VD.Selections.Add(StringProtection.StringTable.Get(43568));
-            cableList = (vdSelection)VD.Selections[StringProtection.StringTable.Get(43592)];
+            cableList = (vdSelection)VD.Selections.FindName(StringProtection.StringTable.Get(43592));
         }
         cableList.FilterSelect(cableFilter);
 
@@ -160,7 +160,7 @@ public partial class Utilities : IUtilities
         cableFilter.Types.AddItem(StringProtection.StringTable.Get(43714));
         // Unlike ReRouteCables, this method does not create the selection when it is missing, so a
         // missing selection fails at FilterSelect.
-        cableList = (vdSelection)VD.Selections[StringProtection.StringTable.Get(43730)];
+        cableList = (vdSelection)VD.Selections.FindName(StringProtection.StringTable.Get(43730));
         cableList.FilterSelect(cableFilter);
 
         if (WCGenericEvent != null)
@@ -230,7 +230,7 @@ public partial class Utilities : IUtilities
         VD.ActiveLayOut = lay;
 
         cableFilter.Types.AddItem(StringProtection.StringTable.Get(43934));
-        cableList = (vdSelection)VD.Selections[StringProtection.StringTable.Get(43958)];
+        cableList = (vdSelection)VD.Selections.FindName(StringProtection.StringTable.Get(43958));
         cableList.FilterSelect(cableFilter);
 
         // As in ClearAllCables, the fillets are wrapped between two Undo calls so one undo reverts

@@ -197,7 +197,7 @@ namespace AldaVio
                             Progress(this, new ProgressEventArgs(sysCol.Count - 1, iPrg++, null));
 
                         oblk.VD = VD;
-                        oblk.BuildInDrawingMode = true;
+                        oblk.IsRackBuilder = true;
                         DisplayPropertyInfo info = new DisplayPropertyInfo(AldaVio.PresetModes.DefaultValues);
                         info.CreationMode = AldaVio.CreationModes.MechanicalFrontElevation;
                         if (!string.IsNullOrEmpty(col.BlockRef))
@@ -210,7 +210,7 @@ namespace AldaVio
                         double step = 17.5 / SlotCount;
                         bool bPlaceBlock;
                         // The view rule decides whether an equipment block is drawn.
-                        // BlockOrDimension needs a block reference, and any other rule falls
+                        // ShowDwginPath needs a block reference, and any other rule falls
                         // through to the text placeholder.
                         switch (viewRule)
                         {
@@ -218,7 +218,7 @@ namespace AldaVio
                             case MechanicalViewRules.CreateFromDimensions:
                                 bPlaceBlock = true;
                                 break;
-                            case MechanicalViewRules.BlockOrDimension:
+                            case MechanicalViewRules.ShowDwginPath:
                                 bPlaceBlock = !string.IsNullOrEmpty(col.BlockRef);
                                 break;
                             default:

@@ -256,7 +256,7 @@ namespace AldaVio
 			{
 				// If the handle is not found, everything stays hidden and the user only gets a
 				// prompt.
-				vdBranch.ActiveDrawing.Prompt(StringTable.sCancelOperation);
+				vdBranch.ActiveDrawing.Prompt(LanguageStrRepo.Strings.sCancelOperation);
 			}
 			VD.Redraw(false);
 			VD.CommandAction.RegenAll();

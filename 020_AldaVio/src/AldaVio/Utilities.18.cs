@@ -40,14 +40,14 @@ namespace AldaVio
             if (string.IsNullOrEmpty(aSystem.EntityType)) return null;
 
             aSystem.AppID = XDataFunctions.GetWCCloseSet(ins);
-            aSystem.EntityName = ins.EntityName;
+            aSystem.EntityType = ins.Block.Name;
 
             #region "Read Common Info"
 
             // INSTRUMENT inserts are read by entity type, because each type keeps location, maker
             // and elevation under different tags. An INSTRUMENT of any other type keeps only
             // Sysname and Handle.
-            if (aSystem.EntityName.ToUpper() == "INSTRUMENT")
+            if (aSystem.EntityType.ToUpper() == "INSTRUMENT")
             {
                 aSystem.Sysname = SafeGetAttributeValueFromTagString(ins, "FUNC");
                 aSystem.Handle = ins.Handle.ToStringValue();

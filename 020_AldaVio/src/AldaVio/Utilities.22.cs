@@ -194,9 +194,9 @@ namespace AldaVio
 
             cables.DestConn = pdiDst.Conn;
             cables.DestLoc = pdiDst.Sys != null ? pdiDst.Sys.Location : "<None>";
-            cables.DestName = pdiDst.Name;
+            cables.DestPin = pdiDst.Name;
             cables.DestDescription = pdiDst.Sys != null ? pdiDst.Sys.Description : "<None>";
-            cables.ToDevice = pdiDst.Sys != null ? pdiDst.Sys.Sysname : "<None>";
+            cables.DSTAlias = pdiDst.Sys != null ? pdiDst.Sys.Sysname : "<None>";
             cables.SRCType = pdiSrc.Type;
 
             cables.SRCAlias = pdiSrc.Sys != null ? pdiSrc.Sys.Sysname : "<None>";

@@ -515,7 +515,7 @@ namespace AldaVio
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetCollectionQuery(object collection) => ((EntitySpaces.Core.IEntityCollection)collection).Query;
+        internal static object GetCollectionQuery(object collection) => collection.GetType().GetProperty("Query").GetValue(collection, null); // Query lives on each typed collection
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetQueryEs(object query) => ((esDynamicQuery)query).es;

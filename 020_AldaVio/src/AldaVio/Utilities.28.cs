@@ -70,7 +70,7 @@ namespace AldaVio
         /// inside, so a wrong argument type fails only at run time with InvalidCastException, and a
         /// null receiver throws NullReferenceException at the member access.
         /// </summary>
-        internal static int SnapshotCables(object b, object c, object e, object f, global::AldaVio.Utilities.SnapshotRecursionModes m) => ((global::KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.KLIPLAEIBEOMEFKLAEPGNMPHEEPBAIMHCGMA)b).GNFFGPAHIKELHAILMPJFKMJMNCOJAGIICKBM((global::AldaVio.ProjectFile.DAL.CablesCollection)c, (global::VectorDraw.Professional.vdObjects.vdDocument)e, (string)f, m);
+        internal static int SnapshotCables(object b, object c, object e, object f, global::AldaVio.Utilities.SnapshotRecursionModes m) => ((global::AldaVio.ConnectivityBuilder.CableConnectivity)b).DrawSourceCables((global::AldaVio.ProjectFile.DAL.CablesCollection)c, (global::VectorDraw.Professional.vdObjects.vdDocument)e, (string)f, m);
         /// <summary>
         /// Ordinal-free overload of String.IndexOf: it uses the current culture, returns 0 when c
         /// is empty and -1 when c is not found, and throws if c is null.

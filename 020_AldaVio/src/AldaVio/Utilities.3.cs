@@ -93,9 +93,9 @@ namespace AldaVio
                         "DEVICE DES",
                         SystemToUpdate.DeviceDes);
 
-                if (!IsNullEmptyDBNull(SystemToUpdate.PartNumber))
+                if (!IsNullEmptyDBNull(SystemToUpdate.EquipmentName))
                     SafeSetAttributeValue(ins,
-                        "PART NUMBER", SystemToUpdate.PartNumber);
+                        "PART NUMBER", SystemToUpdate.EquipmentName);
 
                 // The result is true whenever an insert was supplied, even if every field was
                 // empty and no attribute changed.
@@ -106,9 +106,9 @@ namespace AldaVio
                 ins.ToolTip = string.Format("Manufacturer: {0} {1}  System Name: {2}",
                     SystemToUpdate.Manufacturer, SystemToUpdate.EquipmentName, SystemToUpdate.Sysname);
 
-                // The insert is renamed to the system's GUID, which ties the drawing block back to
+                // The insert is labelled with the system's GUID, which ties the drawing block back to
                 // its project record.
-                ins.Name = SystemToUpdate.SysNameGUID.ToString();
+                ins.Label = SystemToUpdate.SysNameGUID.ToString();
             }
 
             if (ins != null)
@@ -267,9 +267,9 @@ namespace AldaVio
                 return false;
             }
 
-            // The temporary name is cleared so the next build's lookup finds only its own new
+            // The temporary label is cleared so the next build's lookup finds only its own new
             // block and not this one.
-            vdSel[0].Name = "";
+            vdSel[0].Label = "";
 
             fig = vdSel[0];
 

@@ -48,7 +48,7 @@ namespace AldaVio
             if (sys == null) return false;
 
             man = sys.Manufacturer;
-            part = sys.PartNumber;
+            part = sys.EquipmentName;
 
             // missing information, so let the user pick it through the search
             if (string.IsNullOrEmpty(man) || string.IsNullOrEmpty(part))
@@ -90,7 +90,7 @@ namespace AldaVio
                 // A new manufacturer gets its name as the short name too, since nothing else is
                 // known about it.
                 manu.ManufacturerName = man;
-                manu.ManufacturerShortName = man;
+                manu.ManufacturerID = man;
                 manu.EndEdit();
                 manufacturers.Save();
             }

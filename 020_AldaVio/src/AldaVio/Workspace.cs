@@ -129,6 +129,23 @@ namespace AldaVio
         /// </summary>
         public string ActiveFileName { get; set; }
 
+        /// <summary>
+        /// The drawing windows open in the main window.
+        /// </summary>
+        public DrawingManager DrawingManager
+        {
+            get { return drawingManager ?? (drawingManager = new DrawingManager(this)); }
+        }
+        DrawingManager drawingManager;
+
+        /// <summary>
+        /// Enables (true) or disables the drawing tools of the main window.
+        /// </summary>
+        public void SetVectorDrawUI(bool enabled)
+        {
+            MainForm.SetDrawingToolsState(enabled ? frmMain.DrawingToolsState.Enabled : frmMain.DrawingToolsState.Disabled);
+        }
+
         public vdDocument ActiveDrawing
         {
             get { return activeDrawing; }
@@ -161,6 +178,26 @@ namespace AldaVio
 
         public bool IsDirty { get; set; }
         public bool IsNewProject { get; set; }
+        /// <summary>
+        /// Set when a change in the project explorer makes the selection information stale.
+        /// </summary>
+        public bool bSelectionInfoDirty { get; set; }
+
+        /// <summary>
+        /// Takes the project's dirty state from its data collections.
+        /// </summary>
+        public void RefreshProjectState()
+        {
+            IsDirty = DataAccess.ProjectDataIsDirty();
+        }
+
+        /// <summary>
+        /// Reloads the project's drawing records (after drawings or folders were moved or renamed).
+        /// </summary>
+        public void RefreshDrawings()
+        {
+            DataAccess.FillDrawingsCollection();
+        }
 
         /// <summary>
         /// Data access can read project records only once a project connection is set.
@@ -188,6 +225,33 @@ namespace AldaVio
         /// assembly requests from it).
         /// </summary>
         public Hashtable DynamicallyLoadedAssemblies { get; private set; }
+
+        /// <summary>
+        /// The window that shows what plug-ins add (the loader calls its LoadPluginInfo on its thread).
+        /// </summary>
+        public frmMain PluginHost
+        {
+            get { return MainForm; }
+        }
+
+        /// <summary>
+        /// Where plug-ins are installed from (a folder, or a zip package of plug-in folders):
+        /// application setting "PluginsPath", by default the program folder.
+        /// </summary>
+        public string PluginsPath
+        {
+            get { return SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "PluginsPath", GetApplicationPath()); }
+        }
+
+        /// <summary>
+        /// Every plug-in object that loaded: the plug-ins, then the add-ins.
+        /// </summary>
+        public List<IPluginCore> GetEnumeratedPlugins()
+        {
+            List<IPluginCore> plugins = new List<IPluginCore>(LoadedPlugins.Values);
+            if (LoadedAddins != null) plugins.AddRange(LoadedAddins);
+            return plugins;
+        }
         #endregion
 
         #region Folders

@@ -469,6 +469,29 @@ namespace AldaVio
           }
           return SetWCDST_Result;
       }
+      /// <summary>
+      /// Setters of the links and names other pieces clear on a figure (cable, wire, system name,
+      /// cable system name, discipline, lookup, lookup click, user 2). Like SetWCDST they write only
+      /// a property the figure already has; otherwise they return false.
+      /// </summary>
+      public static Boolean SetWCCABLE(vdFigure Ent, String Value) { return SetExisting(Ent, "CABLE", Value); }
+      public static Boolean SetWCWIRE(vdFigure Ent, String Value) { return SetExisting(Ent, "WIRE", Value); }
+      public static Boolean SetWCSysName(vdFigure Ent, String Value) { return SetExisting(Ent, "SYSNAME", Value); }
+      public static Boolean SetWCCabSysName(vdFigure Ent, String Value) { return SetExisting(Ent, "CAB_SYSNAME", Value); }
+      public static Boolean SetWCDiscipline(vdFigure Ent, String Value) { return SetExisting(Ent, "DISCIPLINE", Value); }
+      public static Boolean SetWCLookup(vdFigure Ent, String Value) { return SetExisting(Ent, "LOOKUP", Value); }
+      public static Boolean SetLookUpClick(vdFigure Ent, String Value) { return SetExisting(Ent, "LOOKUP_CLICK", Value); }
+      public static Boolean SetWCUser2(vdFigure Ent, String Value) { return SetExisting(Ent, "USER2", Value); }
+
+      private static Boolean SetExisting(vdFigure Ent, String Name, String Value)
+      {
+          UInt32 ErrStatus = 0;
+          if ((Ent == null) || (Ent.XProperties.Count == 0)) return false;
+          vdXProperty Xpp = Ent.XProperties.FindName(My.Application.Strings.SYSVAR(Name, ref ErrStatus));
+          if ((Xpp == null)) return false;
+          Xpp.PropValue = Value;
+          return true;
+      }
       #endregion 
     #endregion 
   }

@@ -148,8 +148,8 @@ namespace AldaVio
 
             
             // When the permissions load returns nothing, the grid opens modal over the main form;
-            // otherwise the shared query is narrowed to the logged-in user before a modeless grid
-            // is shown.
+            // otherwise the shared query is narrowed to the logged-in user's group (permission rows
+            // are per group) before a modeless grid is shown.
             if (!workSpace.DataAccess.PermsCollection.LoadAll()) 
             {
                 pDialog = new frmPermissionsGrid(workSpace);
@@ -157,10 +157,10 @@ namespace AldaVio
             }
             else
             {
-                // The reset clears earlier filters so the user-name condition is not stacked on
+                // The reset clears earlier filters so the group condition is not stacked on
                 // conditions left by a previous call.
                 workSpace.DataAccess.PermsCollection.QueryReset();
-                workSpace.DataAccess.PermsCollection.Query.Where(workSpace.DataAccess.PermsCollection.Query.UserName == workSpace.Identity.MyUser);
+                workSpace.DataAccess.PermsCollection.Query.Where(workSpace.DataAccess.PermsCollection.Query.GroupName == workSpace.Identity.MyGroup);
                 pDialog = new frmPermissionsGrid(workSpace);
                 pDialog.Show();   
             }
@@ -188,8 +188,8 @@ namespace AldaVio
                 pDialog = new frmReports(ws);
                 pDialog.MdiParent = ws.MainForm;
                 pDialog.Show();
-                // Called after Show so the page collection is refreshed once the window exists.
-                pDialog.RefreshPageCollectionch();
+                // Called after Show so the wizard starts once the window exists.
+                pDialog.NewWithWizard();
             }
         
         
@@ -285,7 +285,7 @@ namespace AldaVio
                 if (ws.CurrentProjectLocation != null
                     && !String.Equals(ws.CurrentProjectLocation.FullName + ç.à(), item))
                 {
-                    DialogResult dlgRes = AldaVio.Global.xAldaVio.MessageBox(ws.MainForm, Translation.xlate.TR("No matching drawing was found. Do you wish to either load a dxf file or save this drawing using another name?"), Translation.xlate.TR("No match found"), MessageBoxButtons.YesNoCancel);
+                    DialogResult dlgRes = DevExpress.XtraEditors.XtraMessageBox.Show(ws.MainForm, Translation.xlate.TR("No matching drawing was found. Do you wish to either load a dxf file or save this drawing using another name?"), Translation.xlate.TR("No match found"), MessageBoxButtons.YesNoCancel);
 
                     switch (dlgRes)
                     {
@@ -305,7 +305,7 @@ namespace AldaVio
                             }
                             catch (System.Exception e)
                             {
-                                AldaVio.Global.xAldaVio.MessageBox(ws.MainForm, Translation.xlate.TR("Failed Copying dxf File") + e.Message, Translation.xlate.TR("Error"));
+                                DevExpress.XtraEditors.XtraMessageBox.Show(ws.MainForm, Translation.xlate.TR("Failed Copying dxf File") + e.Message, Translation.xlate.TR("Error"));
                                 pChild.Close();
                                 return false;
                             }
@@ -347,8 +347,8 @@ namespace AldaVio
                 {
                     // Project settings are reloaded and the drawings locator refreshed before the
                     // lookup, so FindDrawingsItem searches the current project state.
-                    SettingsHelperFunctions.LoadProjectSettings(Path.Combine(ws.CurrentProjectLocation.FullName, ""), ws);
-                    ws.RefreshDrawingsLocator();
+                    ws.ProjectSettings.Load(ws);
+                    ws.RefreshDrawings();
 
                     if (FindDrawingsItem(ws, item, pChild))
                     {

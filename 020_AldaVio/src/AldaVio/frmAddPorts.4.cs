@@ -322,7 +322,7 @@ namespace AldaVio
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool UserHasAccess(object b, object c, object e)
         {
-            return PermissionChecks.Default.HasAccess((AldaVio.Permissions.DAL.PermissionsCollection)b, (AldaVio.Workspace)c, (string)e);
+            return KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.FLPPAAHEGEBLPHOOADLODEFJONIJGEIGCLGM.JAOIPEGBCKPMNMNAELOPACBOGKBEGFLHOPEE((AldaVio.Permissions.DAL.PermissionsCollection)b, (AldaVio.Workspace)c, (string)e);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -68,7 +68,7 @@ namespace AldaVio
 
             if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(492656)).ToString().ToLower() == StringProtection.StringTable.Get(492668))
             {
-                if (KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.MGLKFACKDEDLNBNLGKMPNJIAMNIGLGLAMKPP.OPHJJEBFPLBEFIGBOCNJOBCDMOCHPDMFJJMD(e.DisplayText.ToString()))
+                if (NorviLix.Common.ValueHelper.IsNumeric(e.DisplayText.ToString()))
                 {
                     int r = 0;
                     // A value that passes the first check but fails int.TryParse, such as one too
@@ -103,7 +103,7 @@ namespace AldaVio
             // This repeats the index, packed value or name rules used above, but a value that
             // fails the first check is taken as a color name here instead of going through
             // FromString.
-            if (KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.MGLKFACKDEDLNBNLGKMPNJIAMNIGLGLAMKPP.OPHJJEBFPLBEFIGBOCNJOBCDMOCHPDMFJJMD(e.DisplayText.ToString())) // maybe an int
+            if (NorviLix.Common.ValueHelper.IsNumeric(e.DisplayText.ToString())) // maybe an int
             {
                 int n = 0;
                 if (!int.TryParse(e.DisplayText.ToString(), out n))
@@ -174,13 +174,13 @@ namespace AldaVio
             // accepted rows.
             this.FBHFFGPDEDPHAIOBECOJDPJBHKDNNOLFHKFB.AcceptChanges();
 
-            // With an empty settings list nothing is committed and the follow-up command does not
-            // run, although all the values above are already saved.
-            if (this.BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.GetListSettings().Rows.Count == 0) return;
+            // With no edited shortcut nothing is committed and the command list is not written,
+            // although all the values above are already saved.
+            if (!this.BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.IsDirty) return;
 
-            this.BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.CommitChanges();
+            this.BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.Sort();
 
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Commands.NCKCMBBOGPNAAKHDBBFODDDNJIFHBAOAALMH();
+            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Commands.SaveCommandInfos();
         }
 
         #endregion

@@ -140,11 +140,11 @@ namespace AldaVio
                 SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "", HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.Text);
             // The data layer reconnects before the permission rows are inserted, so the inserts
             // and the user lookup use the connection prepared by the queries above.
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.Reconnect(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.ConnectionString);
+            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SetPermissionsCollectionConnection(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GetPermissionConnection());
 
             permsFn = new PermissionsFunctions(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermsCollection);
-            permsFn.Insert("Entity", "Read");
-            permsFn.Insert("Function", "Execute");
+            permsFn.CreateGroup("Entity", "Read");
+            permsFn.CreateGroup("Function", "Execute");
 
             AldaVio.Permissions.DAL.UsersCollection userCol = new AldaVio.Permissions.DAL.UsersCollection();
             userCol.es.Connection = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermsCollection.es.Connection;
@@ -153,7 +153,7 @@ namespace AldaVio
             // "Everyone" group.
             if (userCol.Query.Load())
             {
-                this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.RestartAll(true);
+                this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.IsAdministrator = true;
                 // Index 0 is used because the filter is on user name alone; if several rows share
                 // the name, the first loaded decides the group.
                 this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Identity.MyGroup = (string)userCol[0].GetColumn("Group");

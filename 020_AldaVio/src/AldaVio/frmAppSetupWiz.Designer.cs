@@ -45,6 +45,8 @@ namespace AldaVio
         private global::DevExpress.XtraWizard.WizardPage wizardPageDatabase;
         private global::DevExpress.XtraWizard.WizardPage wizardPageSettings;
         private global::DevExpress.XtraWizard.CompletionWizardPage completionWizardPage1;
+        private global::DevExpress.XtraWizard.WizardPage wizardPageShortcuts;
+        private ucKBShortCuts BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA;
         private global::DevExpress.XtraEditors.CheckEdit NLGKCNIBLPJKOFNBFDMBPFGGCIHLDKDEBFKC;
         private global::DevExpress.XtraEditors.CheckEdit KDKCILMCENJMKONPHGGLPIIIFGAPPDLJGJDH;
         private global::DevExpress.XtraEditors.CheckEdit HABPKHFJOKHGBAFHHAGDKEMCLGFDCIDMMOCA;
@@ -76,7 +78,7 @@ namespace AldaVio
         }
 
         /// <summary>
-        /// Four pages: welcome, database connection, number format/fonts/units grid, finish. Finish
+        /// Five pages: welcome, database connection, number format/fonts/units grid, keyboard shortcuts, finish. Finish
         /// writes the choices through MLGMPOCEGCHJKDGNNBMJCKIAIBONGCDMDLOO.
         /// </summary>
         private void InitializeComponent()
@@ -87,6 +89,8 @@ namespace AldaVio
             this.wizardPageDatabase = new global::DevExpress.XtraWizard.WizardPage();
             this.wizardPageSettings = new global::DevExpress.XtraWizard.WizardPage();
             this.completionWizardPage1 = new global::DevExpress.XtraWizard.CompletionWizardPage();
+            this.wizardPageShortcuts = new global::DevExpress.XtraWizard.WizardPage();
+            this.BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA = new ucKBShortCuts();
             this.NLGKCNIBLPJKOFNBFDMBPFGGCIHLDKDEBFKC = new global::DevExpress.XtraEditors.CheckEdit();
             this.KDKCILMCENJMKONPHGGLPIIIFGAPPDLJGJDH = new global::DevExpress.XtraEditors.CheckEdit();
             this.HABPKHFJOKHGBAFHHAGDKEMCLGFDCIDMMOCA = new global::DevExpress.XtraEditors.CheckEdit();
@@ -151,15 +155,21 @@ namespace AldaVio
             this.wizardPageSettings.Controls.Add(this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC);
             StackControls(this.wizardPageSettings, this.HBHIEAMOCKJMEPDMAHJKAADBCNBOLHHHPEFE, this.HBCDLKFOECCMDPLPKMAMGGOHBPBIHGFONHED,
                 this.NNBBIECIJFFIPEPEHNHBEIBHAMLOKEAHNOHN, this.KOKIPFDCADIHOBMNOEFHNFNAFFBNPGMGKGGP);
+            // shortcuts page: the keyboard shortcut list (Finish stores it when edited)
+            this.BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.Dock = global::System.Windows.Forms.DockStyle.Fill;
+            this.BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.Load += (s, e) => this.BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.InitShortCuts(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            this.wizardPageShortcuts.Text = "Shortcuts";
+            this.wizardPageShortcuts.Controls.Add(this.BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA);
             this.completionWizardPage1.Text = "Finish";
             // wizard
             this.wizardControl1.Dock = global::System.Windows.Forms.DockStyle.Fill;
             this.wizardControl1.Controls.Add(this.welcomeWizardPage1);
             this.wizardControl1.Controls.Add(this.wizardPageDatabase);
             this.wizardControl1.Controls.Add(this.wizardPageSettings);
+            this.wizardControl1.Controls.Add(this.wizardPageShortcuts);
             this.wizardControl1.Controls.Add(this.completionWizardPage1);
             this.wizardControl1.Pages.AddRange(new global::DevExpress.XtraWizard.BaseWizardPage[] {
-                this.welcomeWizardPage1, this.wizardPageDatabase, this.wizardPageSettings, this.completionWizardPage1 });
+                this.welcomeWizardPage1, this.wizardPageDatabase, this.wizardPageSettings, this.wizardPageShortcuts, this.completionWizardPage1 });
             this.wizardControl1.FinishClick += (s, e) => { this.MLGMPOCEGCHJKDGNNBMJCKIAIBONGCDMDLOO(); this.Close(); };
             this.wizardControl1.CancelClick += (s, e) => this.Close();
             // form

@@ -28,7 +28,7 @@ namespace AldaVio
         {
             // The setting is read as a string with "False" as its default, so a missing setting
             // means the list stays off.
-            if (!Equals(App.Settings.GetSetting(SettingsPaths.ShowAllPinOutCfgsInfo, "ShowAllPinOutCfgs",
+            if (!Equals(SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "ShowAllPinOutCfgs",
                 false.ToString(), _app), true.ToString()))
             {
                 AEDIAJOGENEINAGBKGFNMDHMKMKAOPHLMHNL.Enabled = false;
@@ -119,7 +119,7 @@ namespace AldaVio
             // The destination pin is near-aligned just inside its box, mirroring the source pin,
             // which is far-aligned to the source box's right edge.
             _with1.DrawString(cable.DestPin, lLbl, Brushes.Blue, lDestX, lY + lH / 2, lDestTermFmt);
-            _with1.DrawString(cable.DestAlias, lLbl, Brushes.Blue, lDestX + lW / 2, lY + lH - 15, lSrcTermFmt);
+            _with1.DrawString(cable.DSTAlias, lLbl, Brushes.Blue, lDestX + lW / 2, lY + lH - 15, lSrcTermFmt);
             _with1.DrawString(cable.DestConn, lLbl, Brushes.Blue, lDestX - 5, lY + lH / 2 - 15, lPinFmt);
             _with1.DrawString(cable.DestDescription, lLbl, Brushes.Blue, lDestX + lW / 2, lY + lH, lSrcTermFmt);
         }

@@ -26,12 +26,12 @@ namespace AldaVio
             nextNumberArgs = new Delegates.QueryNextNumberEventArgs(cable);
             // These settings are fixed here before the call; the workspace reports its verdict
             // back through IsValid on this same object.
-            nextNumberArgs.Action = Delegates.QueryNextNumberEventArgs.NextNumberAction.Ignore;
-            nextNumberArgs.CancelUpdate = true;
+            nextNumberArgs.Action = Delegates.QueryNextNumberEventArgs.NextNumberAction.Validating;
+            nextNumberArgs.Validated = true;
 
             _app.OnValidateCableNumber(nextNumberArgs);
             // The dialog stays open so the user can change the number and try again.
-            if (!nextNumberArgs.IsValid)
+            if (!nextNumberArgs.Validated)
             {
                 return;
             }

@@ -26,7 +26,7 @@ namespace AldaVio
             // Nothing has been written or drawn before this check, so returning here leaves no
             // partial state.
             this.nextNumberArgs = new QueryNextNumberEventArgs(this.cable);
-            this.nextNumberArgs.Action = QueryNextNumberEventArgs.NextNumberAction.Save;
+            this.nextNumberArgs.Action = QueryNextNumberEventArgs.NextNumberAction.UserPressed;
             this.nextNumberArgs.Validated = true;
             _app.OnBeforeCableNumberSave(this.nextNumberArgs);
             if (!this.nextNumberArgs.Validated) return false;
@@ -44,7 +44,7 @@ namespace AldaVio
             if (this.hasCableTypeDetails)
             {
                 this.cable.CableTypeManu = this.cboManufacturer.Text;
-                this.cable.CableTypePN = this.cboPartNumber.Text;
+                this.cable.CableType = this.cboPartNumber.Text;
                 this.cable.CableTypeDesc = this.txtDescription.Text;
             }
             ApplyCableDefaults(this.cable);
@@ -67,14 +67,14 @@ namespace AldaVio
             if (!this.cable.CableGUID.HasValue)
             {
                 this.cablesCollection.QueryReset();
-                this.cablesCollection = this.cablesCollection.LoadByCableNo(this.cable.CableNo);
+                this.cablesCollection = this.cablesCollection.FindByCableNumber(this.cable.CableNo);
                 if (this.cablesCollection == null) return false;
                 this.cable = (AldaVio.ProjectFile.DAL.Cables)this.cablesCollection[0];
             }
 
             this.drawInfo.SignalType = this.cable.User1;
-            drawFunctions.DrawCable(
-                _app.ActiveDrawing, this.cableFigure, this.drawInfo, this.cable.CableNo, this.TextStyleID, this.sourcePointer);
+            drawFunctions.UpdateCableTextAt(
+                _app.ActiveDrawing, this.cableFigure, this.drawInfo, this.cable.CableNo, this.srcIndex, this.destIndex);
 
             cableLength = null;
             // The value chosen here is shown as auxiliary text on both figures. A null or empty
@@ -112,7 +112,7 @@ namespace AldaVio
             }
 
             if (this.drawInfo.DisplayAuxText)
-                drawFunctions.AddAuxText(_app.ActiveDrawing, this.cableFigure, this.drawInfo, cableLength, this.TextStyleID, this.sourcePointer);
+                drawFunctions.UpdateAuxCableTextAt(_app.ActiveDrawing, this.cableFigure, this.drawInfo, cableLength, this.srcIndex, this.destIndex);
 
             //Draw Polyline Cable On designated layer
             drawFunctions.SignalizeItem(this.cableFigure, this.drawInfo, _app.ActiveDrawing, SignalLayers.BaseLayer);
@@ -131,16 +131,16 @@ namespace AldaVio
                     frmDraw pointedForm = (frmDraw)_app.ActiveDrawing.ActionControl.FindForm();
                     drawing = (AldaVio.ProjectFile.DAL.Drawings)pointedForm.DrawingsItem;
                     drawFunctions.UpdateCableTextAt(
-                        _app.ActiveDrawing, otherCable, this.drawInfo, this.cable.CableNo, this.TextStyleID, otherCable.VertexList.Count - 1);
+                        _app.ActiveDrawing, otherCable, this.drawInfo, this.cable.CableNo, -1, otherCable.VertexList.Count - 1);
                     XDataFunctions.SetWCDB_REF_1(otherCable, this.cable.CableGUID.ToString());
                     if (this.drawInfo.DisplayAuxText)
                         drawFunctions.UpdateAuxCableTextAt(
-                            _app.ActiveDrawing, otherCable, this.drawInfo, cableLength, this.TextStyleID, this.sourcePointer);
+                            _app.ActiveDrawing, otherCable, this.drawInfo, cableLength, -1, otherCable.VertexList.Count - 1);
                     drawFunctions.SignalizeItem(otherCable, this.drawInfo, _app.ActiveDrawing, SignalLayers.BaseLayer);
                     dwgForm.Focus();
                     // The drawing form gets focus back and basedoc is reset to its document, so
                     // later commands act on that sheet.
-                    _app.basedoc = dwgForm.vdScrollableControl1.BaseControl.ActiveDocument;
+                    _app.ActiveDrawing = dwgForm.vdScrollableControl1.BaseControl.ActiveDocument;
                 }
                 else
                 {
@@ -251,7 +251,7 @@ namespace AldaVio
 
             // The setting is stored as text, so it is compared against the string form of true. A
             // missing setting falls back to false.
-            object applyPinout = SettingsFunctions.GetSetting(SettingsPaths.Project, "ApplyPinoutOnCableSave", false.ToString(), _app);
+            object applyPinout = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "ApplyPinoutOnCableSave", false.ToString(), _app);
             if (object.Equals(applyPinout, true.ToString()) && !string.IsNullOrEmpty(this.PinoutName))
             {
                 //Save Cable Conductors

@@ -193,7 +193,7 @@ namespace AldaVio
                     continue;
                 }
                 KKBDFPGJPAHCBFHJKNBEIEICPGILNFAKJEMM.Add(pce.Plf.ProjectName + 
-                    " and plantCode is: " + pce.Plf.PlantCode);
+                    " and plantCode is: " + pce.Plf.Plant);
             }
 
             if (KKBDFPGJPAHCBFHJKNBEIEICPGILNFAKJEMM.Count > 0)

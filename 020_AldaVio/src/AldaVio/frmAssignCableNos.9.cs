@@ -44,7 +44,7 @@ namespace AldaVio
                 {
                     // When the loaded row leaves the manufacturer or cable type empty, the value
                     // already held by the form is kept.
-                    cable.Manufacturer = (string.IsNullOrEmpty(OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableManu) ? ONLHKDNOELJLOIAPICPPCMIAKABAEODNACPM : OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableManu);
+                    cable.CableTypeManu = (string.IsNullOrEmpty(OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableManu) ? ONLHKDNOELJLOIAPICPPCMIAKABAEODNACPM : OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableManu);
                     cable.CableType = (string.IsNullOrEmpty(OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableType) ? EKNEGNOGHFEPEACPOOCEIFJMHEFMOMEFPHDF : OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableType);
                 }
                 // If Load returned false, index 0 of the collection is still read here, so an
@@ -63,7 +63,7 @@ namespace AldaVio
         {
             // Clearing the cable type before rebuilding the list leaves the lookup with no filter.
             OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue = null;
-            InitLookUpEditListMode();
+            FillLookups();
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace AldaVio
                 {
                     continue;
                 }
-                cable.Manufacturer = MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString();
+                cable.CableTypeManu = MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString();
                 cable.CableType = OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue.ToString();
                 CablePairs cablePair = (CablePairs) cboCablePairs.SelectedItem;
                 // When no pair is selected, CablePair becomes null and no text is used.
@@ -175,7 +175,7 @@ namespace AldaVio
                 {
                     continue;
                 }
-                cable.Manufacturer = MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString();
+                cable.CableTypeManu = MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString();
                 cable.CableType = OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue.ToString();
                 BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(cable, cableNoFormats[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
                 FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, cable.CableNo, cable.DestSys, cable.SRCPin, cable.DestPin, AvailableStatus.UserAdded));

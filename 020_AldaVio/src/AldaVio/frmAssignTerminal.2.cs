@@ -162,5 +162,14 @@ namespace AldaVio
 			selection = sel;
 			InitForm(sel[0] as vdInsert, doc);
 		}
+
+		// An obfuscated pair with no readable copy: the size of the selection the form was set up
+		// from (written here, read nowhere).
+		private int KDGJFMEEOIEIEFHJJJPENHPMPLOJMHDFHDNK;
+
+		private static int KDNELOLCLOMPGJFEDAMCMDANFJNLELJFBIGA(vdSelection sel)
+		{
+			return sel.Count;
+		}
 	}
 }

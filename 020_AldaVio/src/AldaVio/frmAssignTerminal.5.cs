@@ -25,9 +25,8 @@ namespace AldaVio
 			
 			InitializeComponent();
 
-			// Must follow InitializeComponent, which creates wclocaleEdit1; called earlier, the
-			// field is still null and this line throws.
-			wclocaleEdit1.SetDefaultLocalization();
+			// Must follow InitializeComponent, which creates the controls whose texts are translated.
+			AldaVio.Translation.xlate.xLateForm(this);
 		}
 
 		public frmAssignTerminal(Workspace ws) : this()

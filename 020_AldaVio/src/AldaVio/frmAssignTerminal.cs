@@ -174,6 +174,13 @@ namespace AldaVio
 
 			#endregion
 		}
+
+		// The terminal grids fit their columns to the newly bound rows.
+		private void mph()
+		{
+			gridView1.BestFitColumns();
+			gridView2.BestFitColumns();
+		}
     }
 }
 

@@ -128,9 +128,9 @@ namespace AldaVio
 
             // With NumberStyles.Any, currency symbols, thousands separators and exponents are
             // accepted. Text that still cannot be parsed makes double.Parse throw.
-            oDisplayProperty.HorizontalSpaceBetweenBlocks = double.Parse(this.spinHorizontalSpace.Text, System.Globalization.NumberStyles.Any, ConfigFileManager.CultureInfo);
-            oDisplayProperty.VerticalSpaceBetweenBlocks = double.Parse(this.spinVerticalSpace.Text, System.Globalization.NumberStyles.Any, ConfigFileManager.CultureInfo);
-            oDisplayProperty.SystemVerticalOffset = double.Parse((string)this.cbeSysOffset.Text, System.Globalization.NumberStyles.Any, ConfigFileManager.CultureInfo);
+            oDisplayProperty.HorizontalSpaceBetweenBlocks = double.Parse(this.spinHorizontalSpace.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture);
+            oDisplayProperty.VerticalSpaceBetweenBlocks = double.Parse(this.spinVerticalSpace.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture);
+            oDisplayProperty.SystemVerticalOffset = double.Parse((string)this.cbeSysOffset.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture);
 
             oSignalTypes = new SignalTypesCollection();
 

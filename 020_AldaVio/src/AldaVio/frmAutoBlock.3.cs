@@ -39,7 +39,7 @@ namespace AldaVio
         {
             // This is meant to run before any other helper that depends on what the loader sets
             // up.
-            ModuleInitializer.Loader.Initialize();
+            global::RuntimeProtection.Bootstrap.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -200,15 +200,14 @@ namespace AldaVio
 
             // The saved filter string defaults to empty when no project setting exists, which
             // leaves the filter control unfiltered.
-            filter = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, AldaVio.GlobalConsts.KeyBOMFilterString, string.Empty);
+            filter = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "Filter1", string.Empty);
             this.m_frmfilterFilterSelectedControl.filterControl1.FilterString = filter;
             // The button edit shows the filter string read back from the filter control rather
             // than the raw setting.
             this.buttonEditWorksheet.Text = this.m_frmfilterFilterSelectedControl.filterControl1.FilterString;
 
-            // The detail filter is read under a literal key, while the master filter uses a
-            // constant from GlobalConsts.
-            filter = (string)SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "BOMDetailFilterString", string.Empty);
+            // Both filters are read under the keys the close handler saves them under (frmBOM.4).
+            filter = (string)SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "Filter2", string.Empty);
             this.frmfilter2.filterControl1.FilterString = filter;
             this.buttonEditGoldBrush.Text = this.frmfilter2.filterControl1.FilterString;
 

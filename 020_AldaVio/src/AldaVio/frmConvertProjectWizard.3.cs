@@ -27,59 +27,59 @@ namespace AldaVio
             {
                 try
                 {
-                    ProjectFilebtn.Focus();
+                    btnTestConnection.Focus();
 
                     //Create the datasource
-                    ProjectLocatorFile projectLocFile = ProjectFileOperations.CreateNew(ProjectLocation, projectNameTxt.Text, true);
+                    ProjectLocatorFile projectLocFile = ProjectFileOperations.CreateNew(txtNewProjectDatabaseLocation.Text, wcNewProjectName.Text, true);
                     // With no locator created there is nothing to convert, so the step ends here.
                     if (projectLocFile == null)
                     {
                         return;
                     }
-                    string autosaveFile = Path.Combine(ProjectLocation, Resources.AutosaveFileName);
+                    string autosaveFile = Path.Combine(txtNewProjectDatabaseLocation.Text, Resources.AutosaveFileName);
                     // Set some properties
-                    projectLocFile.DatabaseName = projectNameTxt.Text;
+                    projectLocFile.DatabaseName = wcNewProjectName.Text;
                     // This default name applies to server projects; it is replaced below when a
                     // file-based database is chosen.
-                    projectLocFile.DatabaseFileName = projectNameTxt.Text + Resources.ProjectFileExt;
-                    projectLocFile.DefaultUserName = Support.EnvironmentUserName;
-                    projectLocFile.ProjectPath = ProjectLocation;
+                    projectLocFile.DatabaseFileName = wcNewProjectName.Text + Resources.ProjectFileExt;
+                    projectLocFile.DefaultUserName = Environment.UserName;
+                    projectLocFile.ProjectPath = txtNewProjectDatabaseLocation.Text;
                     projectLocFile.AutosaveFilePath = autosaveFile;
-                    projectLocFile.DatabaseName = projectNameTxt.Text;
-                    if (useFileBasedDatabaseCheckbox.Checked)
+                    projectLocFile.DatabaseName = wcNewProjectName.Text;
+                    if (chkDefaultDatabasePath.Checked)
                     {
                         projectLocFile.UseFileBasedDatabase = true;
-                        projectLocFile.DatabaseFileName = projectNameTxt.Text + ".wcdbx";
+                        projectLocFile.DatabaseFileName = wcNewProjectName.Text + ".wcdbx";
                     }
                     else
                     {
                         projectLocFile.UseFileBasedDatabase = false;
-                        projectLocFile.DatabaseHost = providerTxt.Text;
-                        projectLocFile.DatabaseName = projectNameTxt.Text;
-                        projectLocFile.ViaUserConnection = windowsLogonBtn.Checked;
+                        projectLocFile.DatabaseHost = txtServerName.Text;
+                        projectLocFile.DatabaseName = wcNewProjectName.Text;
+                        projectLocFile.UseWindowsSecurity = chkUseWindowsSecurity.Checked;
                         // Stored credentials are kept only for SQL logins; Windows logon uses the
                         // current user's identity.
-                        if (!windowsLogonBtn.Checked)
+                        if (!chkUseWindowsSecurity.Checked)
                         {
-                            projectLocFile.AdditionalUserName = userName.Text;
-                            projectLocFile.AdditionalPassword = password.Text;
+                            projectLocFile.DatabaseUser = txtUserName.Text;
+                            projectLocFile.DatabasePassword = txtPassword.Text;
                         }
                     }
                     // The locator file is written before any connection check, so it stays on disk
                     // even if a later step returns early.
-                    projectLocFile.WriteFile(projectLocFile);
+                    projectLocFile.Save(projectLocFile);
 
-                    if (!useFileBasedDatabaseCheckbox.Checked)
+                    if (!chkDefaultDatabasePath.Checked)
                     {
                         // The server must be reachable before asking whether the database exists
                         // on it.
-                        if (!CanConnectToServer(projectLocFile))
+                        if (!CheckForDatabaseConnection(projectLocFile))
                         {
                             return;
                         }
                         // Answering No stops the conversion. Answering Yes only lets it continue;
                         // this method does not create the database itself.
-                        if (!DatabaseExist(projectLocFile))
+                        if (!ConnectToLocalProjectDatabase(projectLocFile))
                         {
                             if (DialogResult.No == XtraMessageBox.Show(this, string.Format(Translation.xlate.TR("Database {0} Doesn't exist, would you like to create one with this name ?"),
                                 projectLocFile.DatabaseName), Text, MessageBoxButtons.YesNo))
@@ -88,11 +88,11 @@ namespace AldaVio
 
                         esConnectionElement elem = new esConnectionElement();
                         string connectionString = string.Empty;
-                        if (windowsLogonBtn.Checked)
+                        if (chkUseWindowsSecurity.Checked)
                             connectionString = string.Format("Persist Security Info=False;Integrated Security=SSPI;server={0};initial catalog={1}",
                                 projectLocFile.DatabaseHost, projectLocFile.DatabaseName);
                         else
-                            connectionString = BuildSqlConnectionString(projectLocFile);
+                            connectionString = getConnectionString(projectLocFile);
 
                         // Any entry already named ESADOConnection is removed first, so the add
                         // below does not clash with one left from an earlier attempt.
@@ -192,7 +192,7 @@ namespace AldaVio
                     this.hostWs.DataAccess.ProjectInfoCollection[0].DateCreated = System.DateTime.Now.Date;
                     this.hostWs.DataAccess.ProjectInfoCollection[0].DateModified = System.DateTime.Now.Date;
                     this.hostWs.DataAccess.ProjectInfoCollection[0].Description = projectLocFile.Description;
-                    this.hostWs.DataAccess.ProjectInfoCollection[0].Name = projectNameTxt.Text;
+                    this.hostWs.DataAccess.ProjectInfoCollection[0].Name = wcNewProjectName.Text;
                     this.hostWs.DataAccess.ProjectInfoCollection.Save();
                     // Reloading picks up the stored ProejctInfoGUID, which is then used as
                     // ProjectID for the account and revision rows.
@@ -220,22 +220,22 @@ namespace AldaVio
                     wcLog(Translation.xlate.TR("Starting Cable No rebuild."));
                     CableNumberHelper pCableNoHelper = new CableNumberHelper(this.hostWs);
                     hostWs.DataAccess.CableNoFormatMasterCollection.QueryReset();
-                    // Only formats marked UseInName are loaded, and the first one drives
+                    // Only formats marked SelectedFormat are loaded, and the first one drives
                     // numbering. If none match, cable numbers are left as imported, but cables are
                     // still saved.
-                    hostWs.DataAccess.CableNoFormatMasterCollection.Query.Where(hostWs.DataAccess.CableNoFormatMasterCollection.Query.UseInName == true);
+                    hostWs.DataAccess.CableNoFormatMasterCollection.Query.Where(hostWs.DataAccess.CableNoFormatMasterCollection.Query.SelectedFormat == true);
                     if (this.hostWs.DataAccess.CableNoFormatMasterCollection.Query.Load())
                     {
                         // Detail rows are sorted by SortOrder so the parts of a number are applied
                         // in their defined order.
-                        this.hostWs.DataAccess.CableNoFormatMasterCollection[0].CableNoFormatDetailCollection.Sort = "SortOrder ASC";
-                        pCableNoHelper.RecomputeAllCableNo(this.hostWs, this.hostWs.DataAccess.CableNoFormatMasterCollection[0]);
+                        this.hostWs.DataAccess.CableNoFormatMasterCollection[0].CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "SortOrder ASC";
+                        pCableNoHelper.UpdateCableMasks(this.hostWs, this.hostWs.DataAccess.CableNoFormatMasterCollection[0]);
                     }
 
                     this.hostWs.DataAccess.CablesCollection.Save();
 
                     Utilities util = new Utilities(this.hostWs);
-                    util.Progress += new ProgressHandler(PopupProgressHandler);
+                    util.Progress += new ProgressHandler(_backup_progress);
 
                     wcLog("Completed Cable No rebuild.");
                     dashboard1.bStartingup = true;

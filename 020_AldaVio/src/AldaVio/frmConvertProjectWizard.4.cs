@@ -71,11 +71,11 @@ namespace AldaVio
 
         private string getConnectionString(ProjectFileFunctions.ProjectLocatorFile file, string databaseName)
         {
-            // With UseDefaultPassword set, the locator's own password is ignored and the fixed
+            // With UseWindowsSecurity set, the locator's own password is ignored and the fixed
             // default is used for its user name.
             return string.Format("server={0};", file.DatabaseHost)
                 + string.Format("database={0};", databaseName)
-                + string.Format(file.UseDefaultPassword ? "User ID={0};Password=<default password>" : "User ID={0};Password={1}", file.DatabaseUser, file.DatabasePassword);
+                + string.Format(file.UseWindowsSecurity ? "User ID={0};Password=<default password>" : "User ID={0};Password={1}", file.DatabaseUser, file.DatabasePassword);
         }
 
         private bool ConnectToLocalProjectDatabase(ProjectFileFunctions.ProjectLocatorFile file)
@@ -231,15 +231,15 @@ namespace AldaVio
         {
             TblLocalProjectCollection projects = new TblLocalProjectCollection();
 
-            projects.es.Connection.Name = "LocalProject";
+            projects.es.Connection.Name = NewConnEntry.Name;
 
             // Reading projects[0] assumes LoadAll returns true only when at least one row was
             // loaded.
             if (!projects.LoadAll())
                 return false;
 
-            CINAGDGCNNFPNFDOOHFLBIGLHBGBEPGLBGCP.Text = projects[0].ProjectName;
-            BCCKDNFCHCLEFBKKELMKEKKKMCJFEOAAEPGD.Text = DPBLEHGAAPMFHFNEEPFOLJCFMMNDJCLDDIPL;
+            wcNewProjectName.Text = projects[0].ProjectName;
+            wcBrowseOldProjectFolder.Text = PathToOldProjectFile;
 
             return true;
         }

@@ -61,6 +61,10 @@ namespace AldaVio
         private System.Windows.Forms.Label centerLabel3;
         private System.Windows.Forms.Label lblProgressStatus;
         private DevExpress.Utils.ToolTipController toolTipController1;
+        // Conversion settings the other pieces read (old project folder, new project name, existing
+        // database and its name, new project info row); the fields of the first four are in the .cs piece.
+        private System.Windows.Forms.FlowLayoutPanel pnlConvertSettings;
+        private DevExpress.XtraEditors.CheckEdit CreateNewbtn;
 
         #endregion Fields
 
@@ -152,6 +156,12 @@ namespace AldaVio
             this.wcProgresspbFileIO = new DevExpress.XtraEditors.ProgressBarControl();
             this.wcConversionTimer = new System.Windows.Forms.Timer(this.components);
             this.wcConversionTimer.Tick += new System.EventHandler(this.tmrPreventProcess_Tick);
+            this.pnlConvertSettings = new System.Windows.Forms.FlowLayoutPanel();
+            this.wcBrowseOldProjectFolder = new DevExpress.XtraEditors.ButtonEdit();
+            this.wcNewProjectName = new DevExpress.XtraEditors.TextEdit();
+            this.chkUseExistingDatabase = new DevExpress.XtraEditors.CheckEdit();
+            this.txtDatabase = new DevExpress.XtraEditors.TextEdit();
+            this.CreateNewbtn = new DevExpress.XtraEditors.CheckEdit();
             ((System.ComponentModel.ISupportInitialize)(this.wizardControl1)).BeginInit();
             this.wizardControl1.SuspendLayout();
             this.wizardPage1.SuspendLayout();
@@ -208,6 +218,27 @@ namespace AldaVio
             this.wizardPage1.Controls.Add(this.tableLayoutPanel1);
             this.wizardPage1.Controls.Add(this.tblPanelWindowsUserPassword);
             this.wizardPage1.Controls.Add(this.grpProjectSettings);
+            this.wizardPage1.Controls.Add(this.pnlConvertSettings);
+            // 
+            // pnlConvertSettings
+            // 
+            this.pnlConvertSettings.AutoSize = true;
+            this.pnlConvertSettings.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlConvertSettings.Name = "pnlConvertSettings";
+            this.pnlConvertSettings.Controls.AddRange(new System.Windows.Forms.Control[] {
+            this.wcBrowseOldProjectFolder, this.wcNewProjectName, this.chkUseExistingDatabase, this.txtDatabase, this.CreateNewbtn});
+            this.wcBrowseOldProjectFolder.Name = "wcBrowseOldProjectFolder";
+            this.wcBrowseOldProjectFolder.Size = new System.Drawing.Size(300, 20);
+            this.wcNewProjectName.Name = "wcNewProjectName";
+            this.wcNewProjectName.Size = new System.Drawing.Size(200, 20);
+            this.chkUseExistingDatabase.Name = "chkUseExistingDatabase";
+            this.chkUseExistingDatabase.Properties.Caption = "Use existing database";
+            this.chkUseExistingDatabase.Size = new System.Drawing.Size(150, 19);
+            this.txtDatabase.Name = "txtDatabase";
+            this.txtDatabase.Size = new System.Drawing.Size(150, 20);
+            this.CreateNewbtn.Name = "CreateNewbtn";
+            this.CreateNewbtn.Properties.Caption = "Create new project info";
+            this.CreateNewbtn.Size = new System.Drawing.Size(160, 19);
             this.wizardPage1.Name = "wizardPage1";
             this.wizardPage1.Size = new System.Drawing.Size(637, 357);
             this.wizardPage1.Text = "Configure new Project";
@@ -775,6 +806,7 @@ namespace AldaVio
             this.Name = "frmConvertProjectWizard";
             this.Text = "Project Import Wizard";
             this.TopMost = true;
+            this.Load += new System.EventHandler(this.frmConvertProjectWizard_Load);
             ((System.ComponentModel.ISupportInitialize)(this.wizardControl1)).EndInit();
             this.wizardControl1.ResumeLayout(false);
             this.wizardPage1.ResumeLayout(false);

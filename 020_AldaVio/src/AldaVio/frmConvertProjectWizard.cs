@@ -19,7 +19,6 @@ namespace AldaVio {
 
         private WelcomeWizardPage wcWelcomePage;
         private System.Windows.Forms.Timer wcConversionTimer;
-        private WizardPage wcProjectSettingsPage;
         private LayoutControl layoutControl1;
         private LayoutControlGroup layoutControlGroup1;
         private LayoutControl layoutControl2;
@@ -35,8 +34,6 @@ namespace AldaVio {
         private LayoutControlItem layoutControlItem3;
         private LayoutControlItem layoutControlItem5;
         private LabelControl lblDatabase;
-        private CheckEdit chkDefaultConnection;
-        private CheckEdit chkRemoteDatabase;
         private LayoutControlItem layoutControlItem6;
         private LayoutControlItem layoutControlItem7;
         private LayoutControlItem layoutControlItem8;
@@ -49,13 +46,9 @@ namespace AldaVio {
         private LayoutControlItem layoutControlItem10;
         private LayoutControlItem layoutControlItem11;
         private LayoutControlItem layoutControlItem12;
-        private TextEdit txtServer;
         private CheckEdit chkUseExistingDatabase;
         private TextEdit txtDatabase;
-        private LayoutControlItem layoutItemDatabase;
         private LayoutControlItem layoutControlItem13;
-        private TextEdit txtUser;
-        private LayoutControlGroup layoutGroupServer;
         private LayoutControlItem layoutControlItem14;
         private LayoutControlItem layoutControlItem15;
         private LayoutControlItem layoutControlItem16;
@@ -129,9 +122,9 @@ namespace AldaVio {
 		/// </summary>
 		private void wcWizardControlFirstPage_PageChanging(object sender, DevExpress.XtraWizard.WizardPageChangingEventArgs e) {
 			// leaving the settings page: validate before the conversion starts
-			if( e.PrevPage == wcProjectSettingsPage && e.Direction == Direction.Forward ) {
+			if( e.PrevPage == wizardPage1 && e.Direction == Direction.Forward ) {
 				if( chkUseExistingDatabase.Checked ) {
-					if( chkRemoteDatabase.Checked ) {
+					if( !chkDefaultDatabasePath.Checked ) {
 						if( !dxValidationProvider1.Validate(wcNewProjectName) || !dxValidationProvider1.Validate(txtDatabase) ) {
 							e.Cancel = true;
 							return;
@@ -150,16 +143,16 @@ namespace AldaVio {
 			}
 
 			// entering the settings page
-			if( e.Page == wcProjectSettingsPage ) {
+			if( e.Page == wizardPage1 ) {
 				// Rules are rebuilt on every entry to the settings page so they match the current
 				// state of the remote-database option.
 				wcSetupValidationRules();
 
-				if( chkDefaultConnection.Checked ) {
+				if( chkDefaultDatabasePath.Checked ) {
 					// The default connection needs no server details, so that group and the
 					// database caption are hidden.
-					layoutItemDatabase.TextVisible = false;
-					layoutGroupServer.Visibility = LayoutVisibility.Never;
+					lblDatabasePath.Visible = false;
+					pnlDatabaseServer.Visible = false;
 				}
 				else {
 					// Spaces become underscores, for example "My Project" becomes "My_Project".
@@ -175,8 +168,8 @@ namespace AldaVio {
 			// setting do not stay active after that option is unchecked.
 			dxValidationProvider1.SetValidationRule(txtDatabase, null);
 			dxValidationProvider1.SetValidationRule(wcNewProjectName, null);
-			dxValidationProvider1.SetValidationRule(txtUser, null);
-			dxValidationProvider1.SetValidationRule(txtServer, null);
+			dxValidationProvider1.SetValidationRule(txtUserName, null);
+			dxValidationProvider1.SetValidationRule(txtServerName, null);
 
 			NotEmptyNoIllegalPathAndFileChars projectNameRule = new NotEmptyNoIllegalPathAndFileChars();
 			projectNameRule.ErrorText = xlate.TR("Enter a valid project name.");
@@ -192,11 +185,11 @@ namespace AldaVio {
 			dxValidationProvider1.SetValidationRule(wcBrowseOldProjectFolder, folderRule);
 
 			// Server, user and database are required only for a remote database.
-			if( !chkRemoteDatabase.Checked )
+			if( chkDefaultDatabasePath.Checked )
 				return;
 
-			dxValidationProvider1.SetValidationRule(txtServer, notBlankRule);
-			dxValidationProvider1.SetValidationRule(txtUser, notBlankRule);
+			dxValidationProvider1.SetValidationRule(txtServerName, notBlankRule);
+			dxValidationProvider1.SetValidationRule(txtUserName, notBlankRule);
 			dxValidationProvider1.SetValidationRule(txtDatabase, notBlankRule);
 		}
 

@@ -313,7 +313,7 @@ namespace AldaVio
             // Command state is refreshed after the command runs, so toolbar items reflect its
             // result.
             application.Commands.CommandExecute("EditCommandRefresh");
-            RefreshCommandState();
+            UpdateButtonStates();
         }
 
         private void DEMAPeditBorderItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -277,7 +277,7 @@ namespace AldaVio
         {
             // This is disabled first, so it cannot fire while the drawing is being shut down.
             AGMIIJMHGHAKHOMDBNHIKENNCFEDPPGJADFJ.Enabled = false;
-            DJIHKIDKNGIDFDMEMFLCAIMANODHLBKMJCLB();
+            UpdateButtonStates();
             // The shared command line on the main form is hidden as this drawing closes.
             application.MainForm.CommandLine.Visible = false;
         }

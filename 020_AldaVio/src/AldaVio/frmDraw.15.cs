@@ -199,7 +199,7 @@ namespace AldaVio
                     // Before edit loading is tried again, a system without a name format gets the
                     // project's default format and is saved, since a missing format can make
                     // InitEdit fail.
-                    if (string.IsNullOrEmpty(system.FKSysNameFormat))
+                    if (system.FKSysNameFormat == null)
                     {
                         var sysNameFormatCollection = new SysNameFormatMasterCollection();
                         sysNameFormatCollection.es.Connection.Name = application.CurrentProjectConnection.Name;
@@ -236,7 +236,7 @@ namespace AldaVio
                 if (unassignedSystemsCollection.Query.Load())
                 {
                     // The view is zoomed to extents only when matching unassigned rows were found.
-                    application.Commands.RunCommand("zoom e");
+                    application.Commands.CommandExecute("zoom e");
                     unassignedSystemsCollection.MarkAllAsDeleted();
                     unassignedSystemsCollection.Save();
                 }
@@ -302,5 +302,13 @@ namespace AldaVio
             lckcoll.Save();
         }
         #endregion
+
+        // A rack (or system) block shows the name of the rack system it belongs to.
+        private void AssignSysNameToRack(vdInsert ins)
+        {
+            Systems rackSystem = IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.GetRackSystem(ins, vdScrollableControl1.BaseControl.ActiveDocument);
+            if (rackSystem != null)
+                IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.UpdateSystemInDrawing(ins, rackSystem);
+        }
     }
 }

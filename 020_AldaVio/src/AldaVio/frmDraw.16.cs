@@ -324,11 +324,11 @@ namespace AldaVio
             cable.SRCLoc = AldaVio.Translation.xlate.TR("מפנה");
             cable.SRCConn = AldaVio.Translation.xlate.TR("שקע ");
             ((esCables)cable).SRCPin = AldaVio.Translation.xlate.TR("שקע ");
-            cable.SRCDesc = AldaVio.Translation.xlate.TR("מפנה");
+            cable.SRCDescription = AldaVio.Translation.xlate.TR("מפנה");
             ((esCables)cable).DestConn = AldaVio.Translation.xlate.TR("שקע ");
             ((esCables)cable).DestLoc = AldaVio.Translation.xlate.TR("מפנה");
             ((esCables)cable).DestPin = AldaVio.Translation.xlate.TR("שקע ");
-            cable.DestDesc = AldaVio.Translation.xlate.TR("מפנה");
+            cable.DestDescription = AldaVio.Translation.xlate.TR("מפנה");
             ((esCables)cable).DSTAlias = AldaVio.Translation.xlate.TR("אל");
             ((esCables)cable).Available = true;
             // Child rows are only marked here; they are written when the collection save below

@@ -32,7 +32,7 @@ namespace AldaVio
       void RunAssignCableNumber(vdSelection selectedItems, gPoint pickPoint)
       {
          // Limited editions may only hold a fixed number of cables.
-         if (application.LicenseMode == LicenseModes.Demo)
+         if (application.AppMode == AppModes.DEMO)
          {
             CablesCollection existingCables = new CablesCollection();
 
@@ -374,7 +374,7 @@ namespace AldaVio
 
                   vdInsert pointerBlock = (vdInsert)vdScrollableControl1.BaseControl.ActiveDocument.FindFromHandle(new vdHandle(destInfo.Handle), typeof(vdInsert));
 
-                  pointerFunctions.JumpToPointer(pointerBlock, vdScrollableControl1.BaseControl.ActiveDocument, application);
+                  pointerFunctions.UpdatePointers(pointerBlock, vdScrollableControl1.BaseControl.ActiveDocument, application);
 
                   destInfo = SheetPointerFunctions.GetOtherSide(destInfo, vdScrollableControl1.BaseControl.ActiveDocument, application);
 
@@ -477,6 +477,9 @@ namespace AldaVio
                   }
                }
 
+               // The cable keeps its own type; the wire type defaults to the drawn cable's signal type.
+               string defaultCableType = string.Empty;
+               string defaultWireType = cableInfo.SignalType;
                Cables newCable = (Cables)assignDlg.CreateCable(newDestinationPointer,
                                                                cableInfo,
                                                                cablePolyline,
@@ -578,7 +581,7 @@ namespace AldaVio
          cableLocks[0].LockCables = false;
          cableLocks.Save();
 
-         UpdateCableDisplay();
+         RefreshDrawing();
 
          // The stopwatch is stopped after each item, so this branch normally reports the last
          // reset value.

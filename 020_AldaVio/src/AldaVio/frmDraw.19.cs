@@ -132,7 +132,7 @@ namespace AldaVio
                             // was loaded, so the polyline is always left unlinked.
                             XDataFunctions.SetWCDB_REF_1(fig, "");
                             vdPolyline pl = (vdPolyline)fig;
-                            string sysName = pl.GetWCCabSysName();
+                            string sysName = pl.ToolTip;
                             // A cable with no system name has its end labels searched for and
                             // erased. A cable that keeps a name is redrawn from that name instead.
                             if (string.IsNullOrWhiteSpace(sysName))
@@ -170,7 +170,7 @@ namespace AldaVio
                                     if (selection.Count > 0 && selection[0] is vdText)
                                     {
                                         txt = (vdText)selection[0];
-                                        txt.setDocumentUpdate(Properties.Settings.Default.SysNamesLayer);
+                                        txt.setDocumentUpdate();
                                         txt.Erase();
                                         txt.Invalidate();
                                     }
@@ -189,7 +189,7 @@ namespace AldaVio
                                 if (selection.Count > 0 && selection[0] is vdText)
                                 {
                                     txt = (vdText)selection[0];
-                                    txt.setDocumentUpdate(Properties.Settings.Default.SysNamesLayer);
+                                    txt.setDocumentUpdate();
                                     txt.Erase();
                                     txt.Refresh();
 
@@ -202,10 +202,11 @@ namespace AldaVio
                                 cableInfo = new DrawCableInfo(sysName);
                                 if (cableInfo != null)
                                 {
-                                    // The -1 arguments are passed as they stand to both redraw
-                                    // calls.
-                                    dcf.ReDrawCable(DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO, pl, cableInfo, Properties.Settings.Default.CableLayerName, -1, -1);
-                                    if (cableInfo.DisplayAuxText) dcf.ReDrawCableInfoAuxText(DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO, pl, cableInfo, Properties.Settings.Default.CableInfoAuxTextLayerName, -1, -1);
+                                    // The -1 arguments (first and last vertex) are passed as they
+                                    // stand to both redraw calls; the number text now reads as
+                                    // unassigned.
+                                    dcf.UpdateCableTextAt(DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO, pl, cableInfo, strTR, -1, -1);
+                                    if (cableInfo.DisplayAuxText) dcf.UpdateAuxCableTextAt(DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO, pl, cableInfo, cableInfo.AuxTextString, -1, -1);
                                 }
                             }
                         }
@@ -305,12 +306,12 @@ namespace AldaVio
 
                             // Both name fields on the insert get the captured GUID. They get
                             // Guid.Empty when the reference was empty.
-                            baseInsert.SetWCSysName(itemguid);
-                            baseInsert.SetWCCabSysName(itemguid);
-                            baseInsert.SetWCDiscipline("");
-                            baseInsert.SetWCLookup("");
-                            baseInsert.SetLookUpClick("");
-                            baseInsert.SetWCUser2("");
+                            XDataFunctions.SetWCSysName(baseInsert, itemguid.ToString());
+                            XDataFunctions.SetWCCabSysName(baseInsert, itemguid.ToString());
+                            XDataFunctions.SetWCDiscipline(baseInsert, "");
+                            XDataFunctions.SetWCLookup(baseInsert, "");
+                            XDataFunctions.SetLookUpClick(baseInsert, "");
+                            XDataFunctions.SetWCUser2(baseInsert, "");
                             // The first attribute goes back to the configured default text and the
                             // second to translated "Unknown". The other three are blanked.
                             IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SafeSetAttributeValue(baseInsert, Properties.Settings.Default.cab1atr, Properties.Settings.Default.CableAtrDefText);

@@ -65,7 +65,7 @@ namespace AldaVio
             {
                 dwgSelector = new frmSelectDrawing(application);
 
-                lastUsed = SettingsUtilities.GetProjectSetting<string>(SettingsPaths.Project, ProjectSettings.SheetPointerTargetReferenceLastSelected, string.Empty);
+                lastUsed = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, ProjectSettings.SheetPointerTargetReferenceLastSelected, string.Empty);
                 lastUsedId = Guid.Empty;
 
                 if (!string.IsNullOrEmpty(lastUsed))
@@ -119,7 +119,7 @@ namespace AldaVio
                     // The opened drawing's layout is made active, and pending window messages are
                     // processed. This lets the world-to-pixel matrix and entity picking below act
                     // on the newly shown drawing.
-                    application.VectorDrawDocument.ActiveLayOut = application.ActiveDrawing.ActiveLayOut;
+                    application.ActiveDrawing.ActiveLayOut = application.ActiveDrawing.ActiveLayOut;
                     Application.DoEvents();
                 }
                 else
@@ -138,7 +138,7 @@ namespace AldaVio
                 targetReference = SheetPointerFunctions.GetOtherInsertHandleString(insertFigure, vdScrollableControl1.BaseControl.ActiveDocument, application);
 
                 if (!string.IsNullOrEmpty(targetReference))
-                    IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.ZoomShowWCEntity(targetReference, application.VectorDrawDocument);
+                    IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.ZoomShowWCEntity(targetReference, application.ActiveDrawing);
 
                 return;
             }
@@ -155,7 +155,7 @@ namespace AldaVio
                 location = new gPoint(0, 0);
             }
 
-            application.VectorDrawDocument.OrthoMode = false;
+            application.ActiveDrawing.OrthoMode = false;
 
             // The loop ends only when a vdInsert is picked at the found location, or when
             // FindTargetLocation returns null.
@@ -168,9 +168,9 @@ namespace AldaVio
 
                 // The target is converted from world to pixel coordinates because
                 // GetEntityFromPoint picks in screen space with a 10-pixel aperture.
-                pixelPoint = application.VectorDrawDocument.World2PixelMatrix.Transform(target as gPoint);
+                pixelPoint = application.ActiveDrawing.World2PixelMatrix.Transform(target as gPoint);
                 Point screenPoint = new Point((int)pixelPoint.x, (int)pixelPoint.y);
-                targetFigure = application.VectorDrawDocument.ActiveLayOut.GetEntityFromPoint(screenPoint, 10, false);
+                targetFigure = application.ActiveDrawing.ActiveLayOut.GetEntityFromPoint(screenPoint, 10, false);
 
                 targetInsert = targetFigure as vdInsert;
 
@@ -190,7 +190,7 @@ namespace AldaVio
             }
             else
             {
-                sheetPointerFunctions.LinkPointers(insertFigure, targetInsert, this.vdScrollableControl1.BaseControl.ActiveDocument, application.VectorDrawDocument);
+                sheetPointerFunctions.LinkPointers(insertFigure, targetInsert, this.vdScrollableControl1.BaseControl.ActiveDocument, application.ActiveDrawing);
             }
 
             // Both documents are regenerated so each pointer shows its new link text.
@@ -199,7 +199,7 @@ namespace AldaVio
 
             // The setting defaults to "False". If parsing fails, returnToSource stays false and
             // the view stays on the target.
-            returnSetting = SettingsUtilities.GetProjectSetting<string>(SettingsPaths.User, "ReturnToSheetPointerSource", false.ToString());
+            returnSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "ReturnToSheetPointerSource", false.ToString());
             bool.TryParse(returnSetting, out returnToSource);
 
             if (!returnToSource)
@@ -273,7 +273,7 @@ namespace AldaVio
             // The vertices are cloned before crossings are processed, so their count can be
             // compared with the result to find how many jumps were added.
             Vertexes inPnts = (Vertexes)pline.VertexList.Clone();
-            Vertexes outPnts = (Vertexes)GetCrossingPoints(pline, vdScrollableControl1.BaseControl.ActiveDocument);
+            Vertexes outPnts = VdxHelpers.WireJumpers.AddCrossingJumps(pline, vdScrollableControl1.BaseControl.ActiveDocument);
             vdPolyline jump = (vdPolyline)CreateJumps(pline, inPnts, outPnts);
 
             return jump;
@@ -336,5 +336,12 @@ namespace AldaVio
 
             return pline;
         }
+    }
+
+    /// <summary>Names of the cable figure's extended properties (DrawCableFunctions.DrawCableEx writes CableInfo; the context menu reads Cable).</summary>
+    internal static class GlobalSettings
+    {
+        internal const string DatabaseReference = "Cable";
+        internal const string CableInfoStr = "CableInfo";
     }
 }

@@ -77,18 +77,6 @@ namespace AldaVio
         {
         }
 
-        internal void RemovingReferencedElements(object pSender, AldaVio.ReferencedElementRemovingArgs pRefElemArg)
-        {
-            // The using block disposes the dialog once its modal loop ends.
-            using (UnassignDialog unassignDlg = new UnassignDialog(designData.uData, pRefElemArg, this.application.CurrentProjectConnection.Name))
-            {
-                unassignDlg.ShowDialog();
-            }
-
-            // The cables form is refreshed after the dialog closes, whatever the user chose.
-            ConnectedForms.UpdateCablesForm(this.application);
-        }
-
         internal void InsertRemoved(VectorDraw.Professional.vdFigures.vdInsert insert)
         {
         }
@@ -129,10 +117,9 @@ namespace AldaVio
             if (null != pdiDst)
             {
                 unassignedCable.DestSys = pdiDst.Sys.Sysname;
-                unassignedCable.DestPort = pdiDst.Name;
-                // Port is cast, not converted, so a non-string value throws InvalidCastException
-                // before anything is saved.
-                unassignedCable.DestPin = (string)pdiDst.Port;
+                unassignedCable.DestConn = pdiDst.Name;
+                // The pin field takes the port's type.
+                unassignedCable.DestPin = pdiDst.Type;
 
                 unassignedCable.CableName = pdiDst.Conn;
             }
@@ -141,8 +128,8 @@ namespace AldaVio
 
             if (null != pdiSrc)
             {
-                unassignedCable.SRCPort = pdiSrc.Name;
-                unassignedCable.SRCPin = (string)pdiSrc.Port;
+                unassignedCable.SRCConn = pdiSrc.Name;
+                unassignedCable.SRCPin = pdiSrc.Type;
                 unassignedCable.SRCSys = pdiSrc.Sys.Sysname;
             }
 
@@ -169,11 +156,11 @@ namespace AldaVio
 
 
             unassignedCable.DestSys = cable.DestSys;
-            unassignedCable.DestPort = cable.DestPort;
+            unassignedCable.DestConn = cable.DestConn;
             unassignedCable.DestPin = cable.DestPin;
 
-            unassignedCable.CableName = cable.Conn;
-            unassignedCable.SRCPort = cable.SRCPort;
+            unassignedCable.CableName = cable.CableNo;
+            unassignedCable.SRCConn = cable.SRCConn;
             unassignedCable.SRCPin = cable.SRCPin;
             unassignedCable.SRCSys = cable.SRCSys;
 

@@ -928,5 +928,33 @@ namespace AldaVio
         {
             return (System.IntPtr)b;
         }
+
+        // Short helpers of frmDraw.7 (osnap marker, grips, form load) and frmDraw.cs (grip edit end).
+        private void ifx(VectorDraw.Professional.vdFigures.vdPolyline cable, VectorDraw.Render.vdRender render, vdDocument document) => DynamicDrawHelper.DrawCableSDArrows(cable, render, document);
+        private static object hpo(VectorDraw.Render.vdRender render) => render.CurrentMatrix;
+        private static double hpp(Matrix matrix) => matrix.A[0, 3];
+        private static double hpq(Matrix matrix) => matrix.A[1, 3];
+        private static double hpr(Matrix matrix) => matrix.A[2, 3];
+        private static Matrix hpu(Matrix matrix) => matrix.GetInvertion();
+        private static object hzp(Matrix matrix, gPoint point) => matrix.Transform(point);
+        private static double hmx(VectorDraw.Render.vdRender render) => render.PixelSize;
+        private static VectorDraw.Render.vdRenderGlobalProperties hps(VectorDraw.Render.vdRender render) => render.GlobalProperties;
+        private static double hpt(VectorDraw.Render.vdRenderGlobalProperties properties) => properties.OsnapSize;
+        private Color iff() => vdScrollableControl1.BaseControl.ActiveDocument.GlobalRenderProperties.OsnapColor;
+        private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(frmMain mainForm, string message, int milliseconds) => mainForm.ShowInStatusBar(message);
+        private static string AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(string format, object arg0, object arg1, object arg2) => string.Format(format, arg0, arg1, arg2);
+        private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(vdDocument document, OsnapMode mode) => document.osnapMode = mode;
+        private static void hoy(VectorDraw.Professional.vdCollections.vdSelection selection) => selection.RemoveAll();
+        private static void hyw(ucCommandLine commandLine, string prompt) => commandLine.WriteLine(prompt);
+        private static vdPropertyGrid.vdPropertyGrid hlo(Workspace workspace) => workspace.MainForm.MainPropGrid;
+        private static void hyg(vdPropertyGrid.vdPropertyGrid grid, vdDocument document) => grid.SelectedObject = document;
+        private static void hpy(Control control) => control.Focus();
+        private static void hle(vdFigure figure) => figure.ShowGrips = false;
+        private static void hlf(vdFigure figure) => figure.Invalidate();
+
+        // Drag-bar refreshes (frmDraw.6, form load): cable-type components refresh the main form's cable panel,
+        // containers the block list.
+        private void INJKHPGDBGFCKJFCAPPEMKOLEBCICCHCIPBM() => _MainForm?.ucDrawCables1.SettingsChanged();
+        private void PBDDKBOPFOICHCEFPBENCAOIGDLLCJHHIDFL() => FillBlockList();
     }
 }

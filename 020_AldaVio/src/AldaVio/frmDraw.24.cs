@@ -200,11 +200,6 @@ namespace AldaVio
 
         #region Workspace and Project
 
-        internal static object GetDrawingValue(Workspace ws, vdDocument doc, string first, string second)
-        {
-            return AldaVio.DrawingSupport.DrawingValues.GetValue(ws, doc, first, second);
-        }
-
         internal static string GetCheckedOutBy(esDrawings drawing) => drawing.CheckedOutBy;
 
         internal static void SetCheckedOutBy(esDrawings drawing, string value) => drawing.CheckedOutBy = value;

@@ -137,7 +137,7 @@ namespace AldaVio
         }
         internal static bool GetAssignAllMultiCore(object b)
         {
-            return ((frmAssignCableNos)b).AssignAllMultiCore;
+            return ((frmAssignCableNos)b).IsMultiCore && ((frmAssignCableNos)b).IsAutoAssign;
         }
         internal static object GetComboProperties(object b)
         {
@@ -385,15 +385,15 @@ namespace AldaVio
         }
         internal static object GetPolylineVertexes(object b, object c)
         {
-            return PolylineHelpers.GetVertexes((vdPolyline)b, (vdDocument)c);
+            return VdxHelpers.WireJumpers.AddCrossingJumps((vdPolyline)b, (vdDocument)c);
         }
         /// <summary>
-        /// The polyline and both vertex lists are handed on to RebuildVertexes in the same order
+        /// The polyline and both vertex lists are handed on to CreateJumps in the same order
         /// they are received here.
         /// </summary>
         internal static object RebuildPolylineVertexes(object b, object c, object e)
         {
-            return RebuildVertexes((vdPolyline)b, (Vertexes)c, (Vertexes)e);
+            return CreateJumps((vdPolyline)b, (Vertexes)c, (Vertexes)e);
         }
         internal static int GetDestYPointIndex(object b)
         {
@@ -448,12 +448,11 @@ namespace AldaVio
             return ((vdCommandAction)b).Undo((string)c);
         }
         /// <summary>
-        /// The radius comes before the index, which is the reverse of the argument order used by
-        /// most other accessors in this region.
+        /// The radius comes before the index here; the polyline takes the index first.
         /// </summary>
         internal static bool FilletAtIndex(object b, double c, int e)
         {
-            return ((vdPolyline)b).FilletRadiusAtIndex(c, e);
+            return ((vdPolyline)b).FilletRadiusAtIndex(e, c);
         }
         internal static double GetBulge(object b)
         {

@@ -53,7 +53,7 @@ namespace AldaVio
             if (main == null)
                 return;
             application.MainForm.CommandLine.SelectDocument(null);
-            EFIEFLFCIGEOHEBPGPDCIGMMFKNDBILAJAIO(null);
+            hyg(hlo(application), null);
             base.OnDeactivate(e);
         }
 
@@ -71,7 +71,7 @@ namespace AldaVio
             // Pushing false onto the freeze stack keeps entity draw events firing for this
             // document while the form is in use.
             this.vdScrollableControl1.BaseControl.ActiveDocument.FreezeEntityDrawEvents.Push(false);
-            this.vdScrollableControl1.BaseControl.ActiveDocument.OnUndoStoreValue += new VectorDraw.Professional.vdObjects.vdDocument.UndoStoreValueEventHandler(JPFJLMONEGODKAJLLBKABPBEANONPINNECJG);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnUndoStoreValue += new VectorDraw.Professional.vdObjects.vdDocument.UndoStoreValueEventHandler(OnUndoStoreValue);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnProgress += new VectorDraw.Professional.Utilities.ProgressEventHandler(OnProgressUpdate);
             vdScrollableControl1.BaseControl.MouseMoveAfter += new MouseMoveAfterEventHandler(UpdateCoordinatesDisplay);
             dynamicDrawHelper.VD = vdScrollableControl1.BaseControl.ActiveDocument;
@@ -79,21 +79,21 @@ namespace AldaVio
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnGetOpenFileFilterFormat += new VectorDraw.Professional.vdObjects.vdDocument.GetOpenFileFilterFormatEventHandler(OnGetFileFilterFormat);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnGetSaveFileFilterFormat += new VectorDraw.Professional.vdObjects.vdDocument.GetSaveFileFilterFormatEventHandler(OnGetFileFilterFormat);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnActionDraw += new VectorDraw.Professional.vdObjects.vdDocument.ActionDrawEventHandler(OnActionEvent);
-            this.vdScrollableControl1.BaseControl.MouseWheel += new MouseEventHandler(LHABKLCJPJAAOIECHGKJGGFIIPMIAFBCCHMN);
+            this.vdScrollableControl1.BaseControl.MouseWheel += new MouseEventHandler(OnDrawingMouseWheel);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnFigureDrawGrips += new VectorDraw.Professional.vdObjects.vdDocument.FigureDrawGripsEventHandler(OnDrawFigure);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnActionDrawOsnap += new VectorDraw.Professional.vdObjects.vdDocument.ActionDrawOsnapEventHandler(OnDrawOsnap);
-            this.vdScrollableControl1.BaseControl.FigureDrawGrips += new VectorDraw.Professional.Control.FigureDrawGripsEventHandler(OJGLOFHCLJMCFPLHEJNLLJDJPPBAHPIICKNJ);
-            this.vdScrollableControl1.BaseControl.MouseMove += new MouseEventHandler(NMBECLBGBIKPHGEFHMAKKIPLEAEICCFOGADO);
-            this.vdScrollableControl1.BaseControl.DoubleClick += new EventHandler(LHNKIFDNCEJFFGBEGEHJPCHODECGGPGKAJCE);
-            this.vdScrollableControl1.BaseControl.ActiveDocument.OnActionJobLoop += new vdDocument.ActionJobLoopEventHandler(DEOHCMCNMADEDCBNNJLPGJNEANOFCJDNMOLI);
+            this.vdScrollableControl1.BaseControl.FigureDrawGrips += new VectorDraw.Professional.Control.FigureDrawGripsEventHandler(OnControlFigureDrawGrips);
+            this.vdScrollableControl1.BaseControl.MouseMove += new MouseEventHandler(OnDrawingMouseMove);
+            this.vdScrollableControl1.BaseControl.DoubleClick += new EventHandler(OnDrawingDoubleClick);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnActionJobLoop += new vdDocument.ActionJobLoopEventHandler(OnActionJobLoop);
             this.vdScrollableControl1.BaseControl.vdDragEnter += new DragEnterEventHandler(myContainerControl1_DocumentDragEnter);
             this.vdScrollableControl1.BaseControl.vdDragDrop += new DragDropEventHandler(myContainerControl1_DocumentDragDrop);
             this.vdScrollableControl1.BaseControl.vdDragOver += new DragOverEventHandler(myContainerControl1_DocumentDragOver);
-            this.vdScrollableControl1.BaseControl.ActiveDocument.OnActionError += new VectorDraw.Professional.vdObjects.vdDocument.ActionErrorEventHandler(HJJPGEJJAPJGBMDCGDFHPBCCOBFLDNBFPCAI);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnActionError += new VectorDraw.Professional.vdObjects.vdDocument.ActionErrorEventHandler(OnActionError);
             this.vdScrollableControl1.BaseControl.ActionLayoutActivated += new VectorDraw.Professional.Control.ActionLayoutActivatedEventHandler(myLayout1_LayoutCloned);
-            this.vdScrollableControl1.BaseControl.ActiveDocument.OnAfterModifyObject += new VectorDraw.Professional.vdObjects.vdDocument.AfterModifyObjectEventHandler(ILJCHDFJPLLAOIOFGOEKMDHPHHFNAENIJIJB);
+            this.vdScrollableControl1.BaseControl.ActiveDocument.OnAfterModifyObject += new VectorDraw.Professional.vdObjects.vdDocument.AfterModifyObjectEventHandler(OnAfterModifyObject);
             this.vdScrollableControl1.BaseControl.ActiveDocument.GenericError += new VectorDraw.Professional.vdObjects.vdDocument.GenericErrorEventHandler(OnProgressMessage);
-            this.vdScrollableControl1.BaseControl.AfterAddItem += new VectorDraw.Professional.Control.AfterAddItemEventHandler(EEBMPNMKIFCNIEAAOILHIEBDMJGPJNNIGGIO);
+            this.vdScrollableControl1.BaseControl.AfterAddItem += new VectorDraw.Professional.Control.AfterAddItemEventHandler(OnAfterAddItem);
             this.vdScrollableControl1.BaseControl.EraseObject += new VectorDraw.Professional.Control.EraseObjectEventHandler(EntityDeletingHandler);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnDrawAfter += new VectorDraw.Professional.vdObjects.vdDocument.DrawAfterEventHandler(ActionDraw);
             BJMCKBIALEEBMOAJOAHEIELBEAAPFACCJPIH = new grTextStyle("Standard");
@@ -112,14 +112,14 @@ namespace AldaVio
                 else
                     vdScrollableControl1.BaseControl.ActiveDocument.SupportPath = vdScrollableControl1.BaseControl.ActiveDocument.SupportPath + ";" + supportPath;
             }
-            DNPKMMOMEMGNMJEDMABABILBNBINOGGOKAGF(AELAPPAGDEPKEAJGILLGEDGKPGPAHMNGHEDE);
+            ApplyReadOnly(AELAPPAGDEPKEAJGILLGEDGKPGPAHMNGHEDE);
             // The bar manager is forced to initialise so its items exist before translation runs.
             // The Begin/End pair batches the text changes into a single update.
             barManager1.ForceInitialize();
             barManager1.BeginUpdate();
             AldaVio.Translation.xlate.xLateForm(this);
             barManager1.EndUpdate();
-            DJIHKIDKNGIDFDMEMFLCAIMANODHLBKMJCLB();
+            UpdateButtonStates();
             // This flag is set last, after all handlers and translation are in place.
             EEABJEMGCEKHIOBADMGCDOEDNBNJEAPGMDEA = true;
         }
@@ -226,16 +226,79 @@ namespace AldaVio
             // A white fill is drawn first, so the black text stays readable over the drawing
             // beneath it.
             tmpGraphics.PushPenstyle(new VectorDraw.Render.vdGdiPenStyle(Color.White, 150));
-            Draw.Rect(tmpGraphics, this, box2);
+            VectorDraw.Render.Draw.Rect(tmpGraphics, this, box2);
             tmpGraphics.PopPenstyle();
             tmpGraphics.PushPenstyle(new VectorDraw.Render.vdGdiPenStyle(Color.Black, 255));
-            Draw.Text(tmpGraphics, this, BJMCKBIALEEBMOAJOAHEIELBEAAPFACCJPIH, null, ODCDPNHDIMDHFOOFICPKOJDPCGIHBJEIFJOO, box);
+            VectorDraw.Render.Draw.Text(tmpGraphics, this, BJMCKBIALEEBMOAJOAHEIELBEAAPFACCJPIH, null, ODCDPNHDIMDHFOOFICPKOJDPCGIHBJEIFJOO, box);
             tmpGraphics.PopPenstyle();
             tmpGraphics.PopMatrix();
             tmpGraphics.PopMatrix();
             // This pops the view coordinate system pushed above for layouts, so it must stay last.
             if (IsLayout)
                 tmpGraphics.PopMatrix();
+        }
+
+        // Handlers wired in frmDraw_Load.
+        private void OnUndoStoreValue(object sender, bool isRedo, object propObject, string propName, object value, ref bool cancel)
+        {
+            // A read-only drawing stores no changes.
+            if (IsReadOnly)
+                cancel = true;
+        }
+
+        private void OnDrawingMouseWheel(object sender, MouseEventArgs e)
+        {
+            UpdateCoordinatesDisplay(e);
+        }
+
+        private void OnControlFigureDrawGrips(object sender, vdRender render, ref bool cancel)
+        {
+            // No grips are drawn in a read-only drawing.
+            if (IsReadOnly)
+                cancel = true;
+        }
+
+        private void OnDrawingMouseMove(object sender, MouseEventArgs e)
+        {
+            UpdateCoordinatesDisplay(e);
+        }
+
+        private void OnDrawingDoubleClick(object sender, EventArgs e)
+        {
+            // A double click on a single selected cable opens its properties.
+            vdSelection sel = GetGripSelection(false);
+            if (sel != null && sel.Count == 1 && sel[0] is VectorDraw.Professional.vdFigures.vdPolyline)
+                EditCableProperties((VectorDraw.Professional.vdFigures.vdPolyline)sel[0]);
+        }
+
+        private void OnActionJobLoop(object sender, ref bool cancel)
+        {
+            // A running action ends when its window goes away.
+            if (IsDisposed || Disposing)
+                cancel = true;
+        }
+
+        private void OnActionError(object sender, string actionName, string message)
+        {
+            application.MainForm.CommandLine.AppendHistory(actionName + " : " + message);
+        }
+
+        private void OnAfterModifyObject(object sender, string propertyname)
+        {
+            if (!FreezePropertyGridUpdate)
+                application.MainForm.MainPropGrid.RefreshGrid();
+        }
+
+        private void OnAfterAddItem(object obj)
+        {
+            if (!FreezePropertyGridUpdate)
+                application.MainForm.MainPropGrid.RefreshGrid();
+        }
+
+        // A read-only drawing takes no typed commands.
+        private void ApplyReadOnly(bool readOnly)
+        {
+            application.MainForm.CommandLine.Enabled = !readOnly;
         }
     }
 }

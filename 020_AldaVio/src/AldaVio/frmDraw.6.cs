@@ -125,8 +125,7 @@ namespace AldaVio
                         if (this.DrawingsItem != null && string.IsNullOrEmpty(cableGuid))
                         {
                             UnassignedCablesCollection ucables = new UnassignedCablesCollection();
-                            ucables.Query.Where(ucables.Query.EquipmentName == this.application.CurrentProjectConnection.Name &&
-                                                ucables.Query.FKDrawing == this.DrawingsItem.DrawingGUID &&
+                            ucables.Query.Where(ucables.Query.FKDrawing == this.DrawingsItem.DrawingGUID &&
                                                 ucables.Query.Handle == line.Handle.ToStringValue());
                             if (ucables.Query.Load())
                             {
@@ -266,5 +265,11 @@ namespace AldaVio
         {
 
         }
+    }
+
+    /// <summary>Drag-bar components whose command names the document raises (vdDocument1_DocumentActionCommand).</summary>
+    internal static class UseDragBar
+    {
+        internal enum Comps { Cables, EquipmentsConduit, EquipmentsLine, Duct, Containers }
     }
 }

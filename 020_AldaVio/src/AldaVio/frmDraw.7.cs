@@ -58,7 +58,7 @@ namespace AldaVio
 			frmMain mainForm = MdiParent as frmMain;
 			Matrix matrix = (Matrix)hpo(render);
 			gPoint origin = new gPoint(hpp(matrix), hpq(matrix), hpr(matrix));
-			string info = KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.MFOFNABOKAJCBBEGMMKBFLCNLGNKJNLFFFKD.NCEJJFDALLDLBFOIKEAOCDJBBLFKFEFAAHFK(document, origin, true);
+			string info = AldaVio.Common.API.WireTagHelper.GetWireTag(document, origin, true);
 			if (!PPDBHBPEMOLKEHLOBBLGBNBDPIBHHGLHGHCP)
 			{
 				return;

@@ -128,7 +128,7 @@ namespace AldaVio
                 cl.FromString(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("?"));
                 this.vdScrollableControl1.BaseControl.ActiveDocument.GlobalRenderProperties.GripColor = cl.SystemColor;
 
-                vdScrollableControl1.ShowLayoutTabs = Convert.ToBoolean(SettingsUtilities.UISettings.GetUserUISetting("ShowLayoutTabs"));
+                vdScrollableControl1.ShowLayoutTabs = Convert.ToBoolean(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("ShowLayoutTabs"));
 
                 this.JBJMODIALNMNFNNIOCPBAMBEJFEEADDPLFEE = Boolean.Parse(
                     SettingsUtilities.GetProjectSetting(SettingsPaths.Drawing, "ShowCommandStateTracker", true.ToString()));
@@ -186,6 +186,12 @@ namespace AldaVio
             states.SyncFromBarManager(application.MainForm.TheBarManager);
             states.SaveToFile(path);
             EndUpdate();
+        }
+
+        // The zoom scale setting applies to the window zoom of the drawing.
+        private void frmMain_ZoomScaleTreatment(vdDocument document, double zoomScale)
+        {
+            document.ZoomWindowScale = zoomScale;
         }
     }  
 }

@@ -41,8 +41,8 @@ namespace AldaVio
             // Any running drawing command is cancelled before the ruler settings are read and the
             // document is saved, so an unfinished command does not go into the saved file.
             vdScrollableControl1.BaseControl.ActiveDocument.CommandAction.Cancel();
-            SettingsFile.SaveSetting(SettingsPaths.DISPLAY, "RulerObject.Visible", vdScrollableControl1.RulerObject.Visible.ToString());
-            SettingsFile.SaveSetting(SettingsPaths.DISPLAY, "RulerObject.Width", vdScrollableControl1.RulerObject.Width.ToString());
+            SettingsUtilities.SetProjectSetting(SettingsPaths.User, "RulerObject.Visible", vdScrollableControl1.RulerObject.Visible.ToString());
+            SettingsUtilities.SetProjectSetting(SettingsPaths.User, "RulerObject.Width", vdScrollableControl1.RulerObject.Width.ToString());
 
             if (AELAPPAGDEPKEAJGILLGEDGKPGPAHMNGHEDE) return;
 
@@ -164,11 +164,34 @@ namespace AldaVio
                 DrawingsItem.CheckedOut = false;
                 DrawingsItem.Save();
             }
-            application.Contents.Refresh();
+            application.DrawingManager.Refresh();
             // During a quick quit the project tree is not refreshed, since the main form is being
             // torn down.
             if (QuickQuit) return;
             ((frmMain)application.MainForm).TheProjectExplorer.Refresh();
+        }
+
+        private void ClearActiveDrawing()
+        {
+            application.ActiveDrawing = null;
+        }
+
+        // The toolbar layout is kept for the next drawing window unless the close was cancelled.
+        private void SaveFormSettings(FormClosingEventArgs e)
+        {
+            if (!e.Cancel)
+                SaveBarLayout();
+        }
+
+        // Name and description of the drawing record: the short and long drawing names.
+        private string GetName()
+        {
+            return DrawingsItem.DrawingShort;
+        }
+
+        private string GetDescription()
+        {
+            return DrawingsItem.DrawingLong;
         }
     }
 }

@@ -16,6 +16,9 @@ namespace AldaVio
         private IContainer components = null;
 
         internal wcControls.wcScrollableControl vdScrollableControl1;
+        // The selection pane that Commands.RArray hides while the user picks points; no piece of this
+        // window builds one, so it stands hidden.
+        internal System.Windows.Forms.Control SelectionPaneControl { get; } = new System.Windows.Forms.Panel { Visible = false };
         internal Workspace application;
         internal DynamicDrawHelper dynamicDrawHelper;
         private BarManager barManager1;
@@ -147,6 +150,7 @@ namespace AldaVio
             this.backgroundWorker1.WorkerReportsProgress = true;
             this.backgroundWorker1.WorkerSupportsCancellation = true;
             this.tmrCAB2.Tick += new EventHandler(this.tmrCAB2_Tick);
+            this.AGMIIJMHGHAKHOMDBNHIKENNCFEDPPGJADFJ.Tick += new EventHandler(this.UpdateCaption);
 
             // Draw bar: commands, block picker and the drawing tools menus.
             BarSubItem commands = new BarSubItem(this.barManager1, "Commands");

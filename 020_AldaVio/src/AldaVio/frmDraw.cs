@@ -230,16 +230,16 @@ namespace AldaVio
                 this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM.DropDownControl = null;
             }
 
-            // The repeat item is hidden when no command is active. When it is shown, its caption
-            // is built from LastCommand, not ActiveCommand.
-            if (this.application.ActiveCommand == null)
+            // The repeat item is hidden when no command has run yet. When it is shown, its caption
+            // is built from LastCommand.
+            if (this.application.LastCommand == null)
             {
                 this.GBBBOHKJLCDGKIGNJNDAKKFPPCHFLIGDNMBF.Visibility = BarItemVisibility.Never;
                 return;
             }
 
             this.GBBBOHKJLCDGKIGNJNDAKKFPPCHFLIGDNMBF.Visibility = BarItemVisibility.Always;
-            this.GBBBOHKJLCDGKIGNJNDAKKFPPCHFLIGDNMBF.Caption = DevLanguage.WCStrings.Strings.Connect + this.application.LastCommand.ToString();
+            this.GBBBOHKJLCDGKIGNJNDAKKFPPCHFLIGDNMBF.Caption = Strings.Connect + this.application.LastCommand.ToString();
         }
 
         private void OnVdMouseUp(MouseEventArgs e, ref bool cancel)

@@ -198,5 +198,123 @@ namespace AldaVio
 			
 			return pline;
 		}
+	
+		// Commands.FilletCable: every corner of the cable is rounded with the radius the user gives.
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void FilletCable(vdPolyline pline)
+		{
+			DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(xlate.TR("Fillet radius ..."));
+			object radius = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.ActionUtilityObj.getUserDist();
+			DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(null);
+			if (radius == null)
+				return;
+			pline.FilletRadius((double)radius);
+			pline.Invalidate();
+		}
+
+		// Commands.RemoveCableFillets: each arc (a bulged segment between two straight ones) is
+		// replaced by the corner where the straight segments meet.
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void RemoveFillets(vdPolyline pline)
+		{
+			Vertexes list = pline.VertexList;
+			for (int i = 0; i < list.Count; i++)
+			{
+				if (list[i].Bulge == 0)
+					continue;
+				list[i].Bulge = 0;
+				if (i == 0 || i + 2 >= list.Count)
+					continue;
+				Vertex prev = list[i - 1], p1 = list[i], p2 = list[i + 1], next = list[i + 2];
+				double d1x = p1.x - prev.x, d1y = p1.y - prev.y, d2x = next.x - p2.x, d2y = next.y - p2.y;
+				double den = d1x * d2y - d1y * d2x;
+				if (Math.Abs(den) < 1e-12)
+					continue;
+				double t = ((p2.x - prev.x) * d2y - (p2.y - prev.y) * d2x) / den;
+				list[i] = new Vertex(prev.x + t * d1x, prev.y + t * d1y, p1.z, p2.Bulge);
+				list.RemoveAt(i + 1);
+			}
+			pline.Update();
+			pline.Invalidate();
+		}
+
+		// Commands.RemoveVertex: the picked vertex of the selected polyline is taken out (two stay).
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void RemoveVertex()
+		{
+			vdSelection aSel = GetGripSelection(true);
+			if (aSel.Count <= 0 || !(aSel[0] is vdPolyline))
+			{
+				DevExpress.XtraEditors.XtraMessageBox.Show(this, xlate.TR("Select a polyline"));
+				return;
+			}
+			vdPolyline pline = (vdPolyline)aSel[0];
+			DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(xlate.TR("Select the vertex to remove. OR (Esc) to cancel ..."));
+			gPoint pt = (gPoint)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.ActionUtilityObj.getUserPoint();
+			DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(null);
+			if (pt == null)
+				return;
+			int index = pline.VertexList.FindVertexPoint(pt);
+			if (index == -1 || pline.VertexList.Count <= 2)
+			{
+				DevExpress.XtraEditors.XtraMessageBox.Show(this, xlate.TR("No vertex found at that point"));
+				return;
+			}
+			pline.VertexList.RemoveAt(index);
+			pline.Update();
+			pline.Invalidate();
+		}
+
+		// Commands.ResetCableNumbers / ResetSysNames: the drawing's cables and systems go back to
+		// unassigned through Utilities.
+		public DrawingNumbering Numbering
+		{
+			get { return new DrawingNumbering(IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO); }
+		}
+
+		public class DrawingNumbering
+		{
+			private readonly Utilities utilities;
+
+			public DrawingNumbering(Utilities utilities)
+			{
+				this.utilities = utilities;
+			}
+
+			public bool ResetCableNumbers(vdDocument VD)
+			{
+				return utilities.ResetDrawingCables(VD);
+			}
+
+			public bool ResetSysNames(vdDocument VD)
+			{
+				return utilities.ResetDrawingSystems(VD);
+			}
+		}
+
+		// Commands.NewDrawing: a new drawing gets the set-up of an opened one (defaults, layout).
+		public void InitializeDrawing()
+		{
+			OnOpenDrawing(vdScrollableControl1.BaseControl.ActiveDocument);
+		}
+
+		// Opening a project drawing: it is read-only while its record is locked or checked out by
+		// another user.
+		public void LoadDrawingAttributes(Workspace ws)
+		{
+			if (DrawingsItem == null)
+				return;
+			IsReadOnly = (DrawingsItem.Locked == true || DrawingsItem.CheckedOut == true)
+				&& DrawingsItem.CheckedOutBy != ws.Identity.MyUser;
+		}
+
+		// F3: the paper layout's lock (the project's "Secure" drawing setting) is switched.
+		public void ToggleModelPaperLock()
+		{
+			bool secure;
+			if (!bool.TryParse(SettingsUtilities.GetProjectSetting(SettingsPaths.Drawing, "Secure", true.ToString()), out secure))
+				secure = true;
+			SettingsUtilities.SetProjectSetting(SettingsPaths.Drawing, "Secure", (!secure).ToString());
+		}
 	}
 }

@@ -158,7 +158,7 @@ namespace AldaVio
         {
             DisplayPropertyInfo display = (DisplayPropertyInfo)equipmentLibraryLookPropertyGrid.SelectedObject;
             ShapeFileInfo info = (ShapeFileInfo)legacyShapesBindingSource.Current;
-            display.Value = info.Path;
+            display.ShapePath = info.Path;
             equipmentLibraryLookPropertyGrid.Refresh();
             // The property value follows the focused row in all cases; the preview redraw is
             // skipped while the flag is set or the preview check box is cleared.

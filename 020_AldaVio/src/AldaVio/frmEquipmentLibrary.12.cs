@@ -149,7 +149,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
             }
 			// A missing setting defaults to "False", and an unparsable value also leaves visible
 			// false, so the dialog hides in both cases.
-			string visibility = SettingsUtilities.GetProjectSetting(SettingsPaths.EquipmentLibrary, "LocalDimensionLabelVisibility", false.ToString());
+			string visibility = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "LocalDimensionLabelVisibility", false.ToString());
 			bool visible = false;
 			bool.TryParse(visibility, out visible);
 			if ( !visible)
@@ -173,11 +173,11 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 			// also reset, so it does not carry over to the next close.
 			if ( isDirty && EditMode == EquipmentLibraryEditModes.Standard)
             {
-                NPFCOPDJPDFDBNFCBMGDFJEGDPNENPKDPPJF(null, null);
+                SaveGridState(null, null);
                 isDirty = false;
                 return;
             }
-			NPFCOPDJPDFDBNFCBMGDFJEGDPNENPKDPPJF(null, null);
+			SaveGridState(null, null);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -193,9 +193,9 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 			Rectangle swatch = new Rectangle(e.Bounds.Left + 10, e.Bounds.Top + 3, e.Bounds.Height - 6, e.Bounds.Height - 6);
 			vdColor color = new vdColor();
 			color.Palette = new vdPalette();
-			if (nfx(niv(e).ToString()))
+			if (!IsNullOrEmpty(GetCellValue(e).ToString()))
 			{
-				SetColorFromString(color, niw(e.CellValue.ToString()));
+				SetColorFromString(color, e.CellValue.ToString());
 			}
 			else
 			{
@@ -206,7 +206,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 			e.Graphics.FillRectangle(brush, swatch);
 			e.Graphics.DrawRectangle(e.Appearance.GetForePen(e.Cache), swatch);
 			SizeF textSize = e.Cache.CalcTextSize(e.CellValue.ToString(), e.Appearance.Font, e.Appearance.GetStringFormat(), e.Bounds.Width - (swatch.Width + 17));
-			e.Appearance.DrawString(e.Cache, niv(e).ToString(), new Rectangle(swatch.Left + swatch.Width + 5, e.Bounds.Y, (int)textSize.Width, e.Bounds.Height));
+			e.Appearance.DrawString(e.Cache, GetCellValue(e).ToString(), new Rectangle(swatch.Left + swatch.Width + 5, e.Bounds.Y, (int)textSize.Width, e.Bounds.Height));
 			// Marks the cell as drawn so the grid does not paint its default text over the swatch.
 			e.Handled = true;
 		}

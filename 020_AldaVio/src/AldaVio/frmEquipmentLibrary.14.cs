@@ -171,7 +171,7 @@ namespace AldaVio
                 equip.AcceptChanges();
             }
 
-            if (JKKIIIGBBMEAOGEDKAAKJCIALGHPHMBJMBLB != null)
+            if (OutputsToEdit != null)
             {
                 int outputsCountDisplay = OutputsToEdit.Count;
                 for (int i = 0; i <= OutputsToEdit.Count - 1; i++)
@@ -243,7 +243,7 @@ namespace AldaVio
                 for (int r = 0; r <= InputsToEdit.Count - 1; r++) gridViewPinsInput.SelectRow(r);
             }
 
-            if (JKKIIIGBBMEAOGEDKAAKJCIALGHPHMBJMBLB != null)
+            if (OutputsToEdit != null)
             {
                 // Selects the first N output rows in the same way.
                 for (int r = 0; r <= OutputsToEdit.Count - 1; r++) gridViewPinsOutput.SelectRow(r);

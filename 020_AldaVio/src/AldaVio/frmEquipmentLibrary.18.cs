@@ -69,7 +69,7 @@ namespace AldaVio
             }
 
             CreateBlock cb = new CreateBlock(this._application);
-            cb.VD = this._application.Document;
+            cb.VD = this._application.ActiveDrawing;
             cb.IsRackBuilder = true;
 
             // Values of 1 or more are treated as percentages and scaled to fractions; a value of
@@ -147,7 +147,7 @@ namespace AldaVio
                         dpi.PinWidth + dpi.LeftPinLeaderLength + dpi.RightPinLeaderLength), ycoord), "",
                         false, dpi, sys, equ, selectedInputs, selectedOutputs);
 
-                    ((vdDocument)(this._application.Document)).ZoomExtents();
+                    ((vdDocument)(this._application.ActiveDrawing)).ZoomExtents();
                 }
                 sys.Alias = dpi.PinSpacing.ToString();
                 sys.Location = dpi.BodyHeight.ToString();
@@ -186,7 +186,7 @@ namespace AldaVio
             // If the focused handle has no ShapeFileInfo row, the previous shape file is kept.
             ShapeFileInfo shapeFile = layoutViewShapes.GetRow(e.FocusedRowHandle) as ShapeFileInfo;
             if (shapeFile != null)
-                dpi.ShapeFile = shapeFile.Path;
+                dpi.ShapePath = shapeFile.Path;
             equipmentLibraryLookPropertyGrid.Refresh();
 
             // This sets the mode again after the grid refresh and also forces FunctionalBlock

@@ -28,7 +28,7 @@ namespace AldaVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeRuntime()
 		{
-			RuntimeSupport.Loader.Initialize();
+			RuntimeProtection.Bootstrap.Initialize();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetProgramIcon(object b)

@@ -32,20 +32,20 @@ namespace AldaVio
             this.equipmentGridControl.DataSource = equipmentBindingSource;
             this.equipmentCardsGridControl.DataSource = equipmentBindingSource;
 
-            IMLEDPJMJPJKKBDEGMOGIMPKLMIBFNDIFBED();
+            RefreshPorts();
         }
 
         private void fileBindingSource_CurrentItemChanged(object sender, EventArgs e)
         {
             // Ignore item changes until this flag is set, so events raised while the form is still
             // binding do not touch the property grid or preview.
-            if (!this.DMLFAGEEAMHPMFAJGCADNLIHKCKEFEMHCCMA)
+            if (!this.HasBeenShownAndPreviewUpdated)
                 return;
 
             DisplayPropertyInfo info = (DisplayPropertyInfo)this.equipmentLibraryLookPropertyGrid.SelectedObject;
 
-            KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF display =
-                FJANHHLBGEEGDLFJNOJKDKGOBDGDHKJEGGLJ.Current as KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF;
+            MechStencilInfo display =
+                mechStencilsBindingSource.Current as MechStencilInfo;
             if (display == null)
                 return;
 
@@ -53,7 +53,7 @@ namespace AldaVio
             // this runs before the item is assigned so the reload sees the new mode.
             info.CreationMode = CreationModes.MechanicalFrontElevation;
             //reload the property grid
-            info.PFHBMOKNLPINLDOJNBNLNOFJLPDEGNPAAHDF = display;
+            info.BlockReferecePath = display.BlockName;
 
             // With this flag set the property grid is still updated but the drawing preview is
             // left as it is.

@@ -430,12 +430,12 @@ namespace AldaVio
         internal static void RemoveListChangedHandler(object b, object c) => ((EntitySpaces.Core.esEntityCollection)b).ListChanged -= (System.ComponentModel.ListChangedEventHandler)c;
         /// <summary>
         /// The permission list, workspace and permission name are passed unchanged to
-        /// PermissionCheck.IsAllowed.
+        /// the permission gate (edit permission).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsPermitted(object b, object c, object e)
         {
-            return EquipmentLibraryUI.PermissionCheck.IsAllowed((AldaVio.Permissions.DAL.PermissionsCollection)b, (Workspace)c, (string)e);
+            return KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.FLPPAAHEGEBLPHOOADLODEFJONIJGEIGCLGM.JAOIPEGBCKPMNMNAELOPACBOGKBEGFLHOPEE((AldaVio.Permissions.DAL.PermissionsCollection)b, (Workspace)c, (string)e);
         }
 
         #endregion //Equipment Data

@@ -44,7 +44,7 @@ namespace AldaVio
 			btnOK.Enabled = !chkCommunityLibrary.Checked;
 			EGIOHHHHMEICLPKLNBBNKHBPGJKPFGGPKJJC.Enabled = !chkCommunityLibrary.Checked;
 			FGFOCKAKAFFKOMMKIGMDMDIGAJMONIOLPEFC.Enabled = !chkCommunityLibrary.Checked;
-			NOLMDKGMDLMAELDKMBHGLDABIPNDPJBLBFPJ();
+			ResetBinding();
 		}
 		
 		private void DoNothing_Handler(object sender, EventArgs e)
@@ -58,8 +58,8 @@ namespace AldaVio
 		}
 		private void OnAddSelectedEquipment(object sender, EventArgs e)
 		{
-			// A user level of zero cannot add to the shared library and only gets a message.
-			if (0 != (int)_application.UserLevel)
+			// Only an administrator can add to the shared library; others only get a message.
+			if (_application.IsAdministrator)
 			{
 				Equipment _Row = equipmentBindingSource.Current as Equipment;
 				AddToGlobalLibrary(_Row, false);
@@ -82,7 +82,7 @@ namespace AldaVio
 			if (_Manufacturer == null)
 			{
 				if (false == silent)
-					CELHHGJKOJFNPCGDAAKOJNNJBACCLKJFHIIC(xlate.TR(StringProtection.StringTable.Get(576562)), 3000);
+					ShowStatus(xlate.TR(StringProtection.StringTable.Get(576562)), 3000);
 				return 0;
 			}
 			ManufacturersCollection _Manufacturers = new ManufacturersCollection();
@@ -161,7 +161,7 @@ namespace AldaVio
 			// Saved again after the child collections.
 			_yu.Save();
 			if (false == silent)
-				CELHHGJKOJFNPCGDAAKOJNNJBACCLKJFHIIC(xlate.TR(StringProtection.StringTable.Get(576894)) + _Row.EquipmentName, 3000);
+				ShowStatus(xlate.TR(StringProtection.StringTable.Get(576894)) + _Row.EquipmentName, 3000);
 			return 1;
 		}
 		/// <summary>

@@ -209,7 +209,7 @@ namespace AldaVio
 			if (EditMode == EquipmentLibraryEditModes.EditBlockInPlace)
 			{
 				// In-place editing marks the generator as inline before the block is created.
-				blockGenerator.IsInLine = true;
+				blockGenerator.LibEditMode = true;
 			}
 
 			//Erase all of the current library's contents
@@ -254,18 +254,18 @@ namespace AldaVio
 
 			switch (tabCalled)
 			{
-				case "#EQPM_XtraTabPage_Stock_Shape":
+				case "Stock":
 					{
 						varPairs.ShapeMode = ShapeModes.StockShape;
 
 						break;
 					}
-				case "#EQPM_XtraTabPage_Block_Mapping":
+				case "Terminal":
 					{
 						varPairs.ShapeMode = ShapeModes.MappableTerminal;
                         break;
 					}
-                case "#EQPM_XtraTabPage_Custom_Graphic":
+                case "Custom":
 					{
 						varPairs.ShapeMode = ShapeModes.CustomShape;
 

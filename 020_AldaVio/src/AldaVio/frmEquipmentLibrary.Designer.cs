@@ -115,6 +115,21 @@ namespace AldaVio
         private XtraTabPage tabOptions;
         private XtraTabPage tabPreview;
         private XtraTabPage tabProperties;
+        private DevExpress.XtraLayout.LayoutControlItem IPOGBOFDNKOMFBACGMACLBIOGAOKICLAFIJJ;
+        private Timer statusTimer;
+        // Colour rows of the look property grid: the button opens the colour dialog.
+        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit FECPPOGKFLCEFFPFDJNBCPBKBIKEPJGDNGMG;
+        // Buttons the library and edit modes enable and disable; their captions and handlers are not
+        // known (obfuscated names), so they are created but not placed.
+        private SimpleButton EGIOHHHHMEICLPKLNBBNKHBPGJKPFGGPKJJC;
+        private SimpleButton HJBFELOEOJMGKEAPHEEEPJACGEDCEHKJDFLP;
+        private SimpleButton EHKAAFGHFJFJAEJAKPLMMDCFGNIHPNIFDINN;
+        private SimpleButton ICKMBOENDAOLAOAAHLGLFGEMELHCBEAGFJCD;
+        private SimpleButton FGFOCKAKAFFKOMMKIGMDMDIGAJMONIOLPEFC;
+        private SimpleButton PAINMHPLLCPLMOEIJJINKDAEFILFEAPPDKMN;
+        private SimpleButton FCBHCAHFNPPGDEFNJIFFJHDMCPCCDCHIPKEM;
+        private SimpleButton CHFOBGMLPIGHJMILAJPLBCAOLGBOKLMIPHDP;
+        private SimpleButton OMGMFDLCCOHOKGGIBOOJACIFJOGNHOLFCJMF;
 
         private void InitializeComponent()
         {
@@ -200,11 +215,11 @@ namespace AldaVio
             this.rdFileType = new RadioGroup();
             this.grpControlLook = new XtraTabControl();
             this.grpControlLook.Dock = DockStyle.Top;
-            this.grpControlLook.TabPages.Add("Stock shape").Tag = "Stock";
-            this.xtraTabPage_MappedBlock = this.grpControlLook.TabPages.Add("Block mapping");
+            this.grpControlLook.TabPages.Add("Stock Shapes").Tag = "Stock";
+            this.xtraTabPage_MappedBlock = this.grpControlLook.TabPages.Add("Mappable Terminals");
             this.xtraTabPage_MappedBlock.Name = "xtraTabPage_MappedBlock";
             this.xtraTabPage_MappedBlock.Tag = "Terminal";
-            this.grpControlLook.TabPages.Add("Custom graphic").Tag = "Custom";
+            this.grpControlLook.TabPages.Add("Custom Shapes").Tag = "Custom";
             this.chkShowFloatingPreview = new CheckEdit();
             this.chkShowFloatingPreview.Text = "Show floating preview";
             this.chkShowFloatingPreview.CheckedChanged += new EventHandler(this.chkShowFloatingPreview_CheckedChanged);
@@ -218,6 +233,20 @@ namespace AldaVio
             this.chkCommunityLibrary.CheckedChanged += new EventHandler(this.OnLibraryViewChanged);
             this.btnOK = new SimpleButton();
             this.btnOK.Text = "OK";
+            this.btnOK.Click += new EventHandler(this.FDICJGGNEHFCKLMBDHCPBHDABMOJJOIEKGBK);
+            this.statusTimer = new Timer(this.components);
+            this.statusTimer.Tick += new EventHandler(this.statusTimer_Tick);
+            this.FECPPOGKFLCEFFPFDJNBCPBKBIKEPJGDNGMG = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.FECPPOGKFLCEFFPFDJNBCPBKBIKEPJGDNGMG.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.ButtonGrid_PropertyGrid_ButtonClick);
+            this.EGIOHHHHMEICLPKLNBBNKHBPGJKPFGGPKJJC = new SimpleButton();
+            this.HJBFELOEOJMGKEAPHEEEPJACGEDCEHKJDFLP = new SimpleButton();
+            this.EHKAAFGHFJFJAEJAKPLMMDCFGNIHPNIFDINN = new SimpleButton();
+            this.ICKMBOENDAOLAOAAHLGLFGEMELHCBEAGFJCD = new SimpleButton();
+            this.FGFOCKAKAFFKOMMKIGMDMDIGAJMONIOLPEFC = new SimpleButton();
+            this.PAINMHPLLCPLMOEIJJINKDAEFILFEAPPDKMN = new SimpleButton();
+            this.FCBHCAHFNPPGDEFNJIFFJHDMCPCCDCHIPKEM = new SimpleButton();
+            this.CHFOBGMLPIGHJMILAJPLBCAOLGBOKLMIPHDP = new SimpleButton();
+            this.OMGMFDLCCOHOKGGIBOOJACIFJOGNHOLFCJMF = new SimpleButton();
             this.tlEquipment = new TreeList();
             this.tlEquipment.Dock = DockStyle.Fill;
             this.vectorDrawBaseControl1 = new VectorDraw.Professional.Control.VectorDrawBaseControl();
@@ -258,7 +287,7 @@ namespace AldaVio
             this.layoutControl1.Root.AddItem("", this.chkLocalLibrary);
             this.layoutControlItemCommunity = this.layoutControl1.Root.AddItem("", this.chkCommunityLibrary);
             this.layoutControl1.Root.AddItem("Drawing style", this.rdFileType);
-            this.layoutControl1.Root.AddItem("", this.btnOK);
+            this.IPOGBOFDNKOMFBACGMACLBIOGAOKICLAFIJJ = this.layoutControl1.Root.AddItem("", this.btnOK);
             this.layoutControl1.Root.AddItem("", this.useCustomBlockCheckBox);
             this.layoutControl1.Root.AddItem("", this.chkShowFloatingPreview);
             this.layoutControl1.Root.AddItem("", this.btnShowLocal);
@@ -352,6 +381,14 @@ namespace AldaVio
                 manufacturersTreeList.AppendNode(new object[] { manufacturer.ManufacturerName }, null, manufacturer);
         }
 
+        /// <summary>
+        /// Loads the manufacturers and fills the product (manufacturer) tree.
+        /// </summary>
+        public void RefreshProductTreeList()
+        {
+            RefreshManufacturers(null);
+        }
+
         private void RefreshManufacturers(object selected)
         {
             _manufacturers.QueryReset();
@@ -392,18 +429,9 @@ namespace AldaVio
             bbiFinishEdit.Enabled = equipmentBindingSource.Position >= 0;
         }
 
-        // The header panel is 85 pixels high: captions are drawn bottom-up.
         private void gridView1_CustomDrawColumnHeader(object sender, DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgs e)
         {
-            if (e.Column == null)
-                return;
-            e.Graphics.FillRectangle(SystemBrushes.Control, e.Bounds);
-            e.Graphics.DrawRectangle(SystemPens.ControlDark, e.Bounds);
-            e.Graphics.TranslateTransform(e.Bounds.Left, e.Bounds.Bottom);
-            e.Graphics.RotateTransform(-90);
-            e.Graphics.DrawString(e.Column.GetTextCaption(), SystemFonts.DefaultFont, SystemBrushes.ControlText, 2, 2);
-            e.Graphics.ResetTransform();
-            e.Handled = true;
+            DrawColumnHeader(e);
         }
 
         private void gridView2_CustomDrawColumnHeader(object sender, DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgs e)
@@ -537,14 +565,14 @@ namespace AldaVio
         }
 
         /// <summary>
-        /// Sets the creation mode and shows only the display tab pages tagged with it (untagged pages
-        /// always show).
+        /// Sets the creation mode and shows only the display tab pages tagged with it (pages not tagged
+        /// with a creation mode always show).
         /// </summary>
         private void setDisplayTabPageVisibility(DisplayPropertyInfo source, CreationModes mode)
         {
             source.CreationMode = mode;
             foreach (XtraTabPage page in grpControlLook.TabPages)
-                page.PageVisible = page.Tag == null || page.Tag.Equals(mode);
+                page.PageVisible = !(page.Tag is CreationModes) || page.Tag.Equals(mode);
         }
 
         private void refreshDisplayShape(object sender, EventArgs e)
@@ -567,6 +595,98 @@ namespace AldaVio
         private void updatePreviewButton_Click(object sender, EventArgs e)
         {
             UpdatePreview(equipmentLibraryPreviewScrollableControl.ActiveDocument);
+        }
+
+        /// <summary>
+        /// Stores the shown look (display properties) with the current equipment and redraws the preview.
+        /// </summary>
+        private void applyButton_Click(object sender, EventArgs e)
+        {
+            Equipment equipment = equipmentBindingSource.Current as Equipment;
+            DisplayPropertyInfo info = equipmentLibraryLookPropertyGrid.SelectedObject as DisplayPropertyInfo;
+            if (equipment == null || info == null)
+                return;
+            equipment.DisplayParams = info.ToString();
+            equipment.Save();
+            UpdatePreview(equipmentLibraryPreviewScrollableControl.ActiveDocument);
+        }
+
+        // Global drawing settings (units, colours) changed: the preview is drawn again.
+        public void SettingsChanged()
+        {
+            bDrawingSettingsChanged(null, null);
+        }
+
+        // Only the stock shape list applies to stock shapes, and only the custom block choice to custom shapes.
+        private void ApplyShapeMode(ShapeModes mode)
+        {
+            iStockShapesLookUpEdit.Enabled = mode == ShapeModes.StockShape;
+            useCustomBlockCheckBox.Enabled = mode == ShapeModes.CustomShape;
+        }
+
+        // Shows every layer of the preview drawing again.
+        private void setLayerVisibility(object sender, EventArgs e)
+        {
+            VectorDraw.Professional.vdObjects.vdDocument document = equipmentLibraryPreviewScrollableControl.ActiveDocument;
+            if (document == null)
+                return;
+            foreach (VectorDraw.Professional.vdPrimaries.vdLayer layer in document.Layers)
+            {
+                layer.Frozen = false;
+                layer.Visible = true;
+            }
+            equipmentLibraryPreviewScrollableControl.Redraw();
+        }
+
+        // The equipment grid's layout (columns, sorting, filters) is kept per user in this file.
+        private string GridStateFileName
+        {
+            get { return System.IO.Path.Combine(_application.GetUserDataDirectory(), Name + ".xml"); }
+        }
+
+        private void SaveGridState(object sender, EventArgs e)
+        {
+            gridView1.SaveLayoutToXml(GridStateFileName);
+        }
+
+        private void RestoreGridState()
+        {
+            if (System.IO.File.Exists(GridStateFileName))
+                gridView1.RestoreLayoutFromXml(GridStateFileName);
+        }
+
+        /// <summary>
+        /// Shows a message in the status label for time milliseconds; a new message restarts the time.
+        /// </summary>
+        private void ShowStatus(string text, int time)
+        {
+            lblStatus.Text = text;
+            lblStatus.Visible = true;
+            statusTimer.Enabled = false;
+            statusTimer.Interval = time;
+            statusTimer.Enabled = true;
+        }
+
+        private void statusTimer_Tick(object sender, EventArgs e)
+        {
+            statusTimer.Enabled = false;
+            lblStatus.Text = string.Empty;
+        }
+
+        // Port grids: rows are picked whole (several at once) and edited in place.
+        private static void PrepareGridView(GridView view)
+        {
+            view.OptionsSelection.MultiSelect = true;
+            view.OptionsView.ShowGroupPanel = false;
+            view.OptionsBehavior.Editable = true;
+        }
+
+        // Drops the sorting, filter and selection a port grid was left with.
+        private static void ResetGridView(GridView view)
+        {
+            view.ClearSorting();
+            view.ClearColumnsFilter();
+            view.ClearSelection();
         }
     }
 }

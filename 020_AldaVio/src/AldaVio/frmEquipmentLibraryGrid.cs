@@ -67,6 +67,15 @@ namespace AldaVio
 
         #endregion
 
+        /// <summary>
+        /// Names every grid column after the field it shows, so columns can be found by name.
+        /// </summary>
+        private void SetColumnNames()
+        {
+            foreach (DevExpress.XtraGrid.Columns.GridColumn column in this.gridView1.Columns)
+                column.Name = column.FieldName;
+        }
+
         #region event handlers
         /// <summary>
         /// Event to load the grid and set up the events

@@ -466,13 +466,13 @@ namespace AldaVio
         }
 
         /// <summary>
-        /// The token is handed straight to TypeTokenResolver.Resolver; nothing here checks it
+        /// The token is handed straight to the type-handle lookup; nothing here checks it
         /// first.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static RuntimeTypeHandle ResolveTypeHandle(int token)
         {
-            return TypeTokenResolver.Resolver.ResolveTypeHandle(token);
+            return KOLHEJEHGBGBLLGNCOCKDHCFPFLLMIIJHBFF.DCBAEKDMPIHBEBAMOFAFGKBAGPHGOGPLHOFD.e53w34m968awCm9P85taUZe(token);
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace AldaVio
 
       BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD = new Dictionary<string, string>();
 
-      Localize.xLateForm(this);
+      AldaVio.Translation.xlate.xLateForm(this);
       LoadFormatTokens();
       workspace = ws;
       SetControlFields(ws);

@@ -207,8 +207,8 @@ namespace AldaVio
                 systemNameFormatMaster.FormatMaskComplex = complexMask.ToString();
             }
 
-            this.COOMNHBHAOBFANHMEAHLBCNDFPOEMBDIMBMD.Text = Language.Translate(Messages.msg_cable_no_format_prev) + simpleMask.ToString();
-            this.GEBDNOOGDOIDACNMEFEGNEHGANIIIHHMFDMG.Text = string.Format(Language.Translate(Messages.msg_cable_no_length), complexMask.ToString());
+            this.COOMNHBHAOBFANHMEAHLBCNDFPOEMBDIMBMD.Text = AldaVio.Translation.xlate.TR(Strings.msg_cable_no_format_prev) + simpleMask.ToString();
+            this.GEBDNOOGDOIDACNMEFEGNEHGANIIIHHMFDMG.Text = string.Format(AldaVio.Translation.xlate.TR(Strings.msg_cable_no_length), complexMask.ToString());
         }
 
         #endregion

@@ -98,7 +98,7 @@ namespace AldaVio
                     throw new ArgumentException("No Cable No Format was Selected");
                 // Changes on the selected master's child rows are applied first, then the master
                 // collection is saved.
-                selectedRow.AllEntities.ApplyChanges();
+                selectedRow.CableNoFormatDetailCollectionByFKCableFormatMaster.Save();
                 this.workspace.DataAccess.CableNoFormatMasterCollection.Save();
             }
             else
@@ -109,7 +109,7 @@ namespace AldaVio
                     throw new ArgumentException("Haven't Current Sys_Name Format");
                 // Here the child rows are saved directly, then the system-name master collection
                 // is saved.
-                mySysName.AllEntities.Save();
+                mySysName.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Save();
                 this.workspace.DataAccess.ProjectSysNameFormatMasterCollection.Save();
             }
         }
@@ -137,7 +137,7 @@ namespace AldaVio
                     throw new ArgumentException("Havenot Current Sys_Name Format");
                 // Child rows are reverted before the master collection, so both levels go back to
                 // their stored values.
-                mySysName.AllEntities.RejectChanges();
+                mySysName.SysNameFormatDetailCollectionByFKSysNameFormatDetail.RejectChanges();
                 this.workspace.DataAccess.ProjectSysNameFormatMasterCollection.RejectChanges();
             }
 

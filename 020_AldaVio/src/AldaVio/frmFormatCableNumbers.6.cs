@@ -83,7 +83,7 @@ namespace AldaVio
                         CableNoFormatMasterCollection cableMasters = ((DataAccess)workspace.DataAccess).CableNoFormatMasterCollection;
                         CableNoFormatMaster cEntity = cableMasters.AddNew();
                         cEntity.FormatName = formatName;
-                        cEntity.CableNoFormat = cableNumberFormat;
+                        cEntity.FormatMaskSimple = cableNumberFormat;
                         // The entity is saved and then the whole collection is saved; the add
                         // returns before the system name branch runs.
                         cEntity.Save();
@@ -106,7 +106,7 @@ namespace AldaVio
                     SysNameFormatMasterCollection sysMasters = ((DataAccess)workspace.DataAccess).ProjectSysNameFormatMasterCollection;
                     SysNameFormatMaster sEntity = sysMasters.AddNew();
                     sEntity.FormatName = formatName;
-                    sEntity.SysNameFormat = systemNameFormat;
+                    sEntity.FormatMaskSimple = systemNameFormat;
                     sEntity.Save();
                     sysMasters.Save();
                     break;

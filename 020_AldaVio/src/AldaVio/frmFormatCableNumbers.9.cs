@@ -247,7 +247,7 @@ namespace AldaVio
 
         internal static void InitializeRuntime()
         {
-            HEIMPFOIEFEIJIPBBFAHEMOAKHOIMNCOKNDF.MPJECJNINNPALCFJAMIKBDPJGODKPHDOBFFC.SLV0fFIsptsZtjvFft17();
+            RuntimeProtection.Bootstrap.Initialize();
             return;
         }
 

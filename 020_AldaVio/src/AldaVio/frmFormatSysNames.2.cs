@@ -55,8 +55,8 @@ namespace AldaVio
 						return;
 					if (gridView.IsRowSelected(i))
 					{
-						gridView.SetRowCellValue(i, Name_SystemName, i - 1);
-						gridView.SetRowCellValue(i - 1, Name_SystemName, i);
+						gridView.SetRowCellValue(i, AldaVio.ProjectFile.DAL.SysNameFormatDetailMetadata.PropertyNames.Order, i - 1);
+						gridView.SetRowCellValue(i - 1, AldaVio.ProjectFile.DAL.SysNameFormatDetailMetadata.PropertyNames.Order, i);
 					}
 				}
 
@@ -66,7 +66,7 @@ namespace AldaVio
 				{
 					gridView.SortInfo.Clear();
 					gridView.BeginSort();
-					gridView.Columns[Name_SystemName].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+					gridView.Columns[AldaVio.ProjectFile.DAL.SysNameFormatDetailMetadata.PropertyNames.Order].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
 				}
 				finally
 				{
@@ -97,8 +97,8 @@ namespace AldaVio
 						return;
 					if (gridView.IsRowSelected(i))
 					{
-						gridView.SetRowCellValue(i, Name_SystemName, i + 1);
-						gridView.SetRowCellValue(i + 1, Name_SystemName, i);
+						gridView.SetRowCellValue(i, AldaVio.ProjectFile.DAL.SysNameFormatDetailMetadata.PropertyNames.Order, i + 1);
+						gridView.SetRowCellValue(i + 1, AldaVio.ProjectFile.DAL.SysNameFormatDetailMetadata.PropertyNames.Order, i);
 					}
 				}
 
@@ -106,7 +106,7 @@ namespace AldaVio
 				{
 					gridView.SortInfo.Clear();
 					gridView.BeginSort();
-					gridView.Columns[Name_SystemName].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+					gridView.Columns[AldaVio.ProjectFile.DAL.SysNameFormatDetailMetadata.PropertyNames.Order].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
 				}
 				finally
 				{
@@ -214,9 +214,9 @@ namespace AldaVio
 							XtraMessageBox.Show(string.Format(AldaVio.Translation.xlate.TR(
 								"{0} systems have been renamed."), coll.Count));
 							
-							// The filter is applied again so the workspace shows the renamed
-							// systems.
-							_ws.DataAccess.ApplyNewFilter();
+							// The shared collections are reloaded unfiltered so the workspace shows
+							// the renamed systems.
+							_ws.DataAccess.Refresh();
 						}
 					}
 				}

@@ -45,34 +45,34 @@ namespace AldaVio
         private void ChildViewLoad()
         {
 
-            // Access level 3 hides SelectionOrder and HexPrefixFormatID; every other level hides
-            // RetainOnProject, and only 3 and 9 leave the format selector enabled.
-            switch (Common.AccessFilter)
+            // Access level 3 hides Order and SeqOn; every other level hides
+            // AlwaysDisplay, and only 3 and 9 leave the format selector enabled.
+            switch ((int)_ws.AppMode)
             {
                 case 3:
-                    DisableColumns(gridView1.Columns["SelectionOrder"]);
-                    DisableColumns(gridView1.Columns["HexPrefixFormatID"]);
-                    gridView1.Columns["HexPrefixFormatID"].Visible = false;
-                    gridView1.Columns["SelectionOrder"].Visible = false;
+                    DisableColumns(gridView1.Columns["Order"]);
+                    DisableColumns(gridView1.Columns["SeqOn"]);
+                    gridView1.Columns["SeqOn"].Visible = false;
+                    gridView1.Columns["Order"].Visible = false;
                     lookUpEditFormat.Enabled = true;
                     break;
                 default:
-                    DisableColumns(gridView1.Columns["RetainOnProject"]);
-                    gridView1.Columns["RetainOnProject"].Visible = false;
+                    DisableColumns(gridView1.Columns["AlwaysDisplay"]);
+                    gridView1.Columns["AlwaysDisplay"].Visible = false;
                     lookUpEditFormat.Enabled = false;
-                    if (Common.AccessFilter == 9)
+                    if ((int)_ws.AppMode == 9)
                     {
                         lookUpEditFormat.Enabled = true;
 
-                        DisableColumns(gridView1.Columns["SelectionOrder"]);
-                        gridView1.Columns["SelectionOrder"].ColumnEdit = JNIHCAAAKNIONIGOFLEHOAEHKEPKLKCLCKGP;
-                        gridView1.Columns["HexPrefixFormatID"].ColumnEdit = repositoryItemComboBox1;
+                        DisableColumns(gridView1.Columns["Order"]);
+                        gridView1.Columns["Order"].ColumnEdit = repositoryItemComboBox2;
+                        gridView1.Columns["SeqOn"].ColumnEdit = repositoryItemComboBox1;
                     }
                     break;
 
             }
             
-            gridView1.Columns["FormatName"].ColumnEdit = HLKPINDBMCMJLLMBHDJCMELCMJLCKGKOEIBM;
+            gridView1.Columns["FormatName"].ColumnEdit = repositoryItemButtonEditFormat;
             
         }
 

@@ -151,14 +151,14 @@ namespace AldaVio
         {
             // createExample runs after this call so the example is rebuilt from the values it
             // leaves.
-            this.IMLHDKKHPIEIACEIPJIPGHOPHPIJHCHKCPPH();
+            this.ShowFormat();
             this.createExample();
         }
 
         private void ricbFields_EditValueChanged(object sender, EventArgs e)
         {
             // The same order applies here: createExample runs second.
-            this.IMLHDKKHPIEIACEIPJIPGHOPHPIJHCHKCPPH();
+            this.ShowFormat();
             this.createExample();
         }
 

@@ -180,7 +180,7 @@ namespace AldaVio
                 // lookups bound to it show the new format.
                 SysNameFormatMaster updatedformula = _ws.DataAccess.ProjectSysNameFormatMasterCollection.AddNew();
                 updatedformula.FormatName = newFormulaName;
-                updatedformula.FormatMasterJson = newFormula;
+                updatedformula.FormatMaskComplex = newFormula;
                 updatedformula.Save();
                 _ws.DataAccess.ProjectSysNameFormatMasterCollection.LoadAll();
                 return;
@@ -210,8 +210,8 @@ namespace AldaVio
             }
 
             // Changes to any other column run these two methods instead of the lookup fill.
-            this.IMLHDKKHPIEIACEIPJIPGHOPHPIJHCHKCPPH();
-            this.EDNDPMGCLNMJFFFIGCMHAEKBMGHHMHBLNBKB();
+            this.ShowFormat();
+            this.createExample();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -314,7 +314,7 @@ namespace AldaVio
 
         private void lookUpEdit1_EditValueChanged(object sender, EventArgs e)
         {
-            RunCode();
+            ShowFormat();
         }
 
         private void repositoryItemButtonEditFormat_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)

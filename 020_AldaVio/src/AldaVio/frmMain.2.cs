@@ -11,8 +11,8 @@ namespace AldaVio
         /// </summary>
         public frmMain()
         {
-            _autoSaveCaption = PJJBGMNIEPONPELBEFNDJHBALLFJJCIFCKNK.Base64Decode("prKqtLSkoqI=");
-            _autoSaveOffCaption = PJJBGMNIEPONPELBEFNDJHBALLFJJCIFCKNK.Base64Decode("pKK0tLSkoqI=");
+            _autoSaveCaption = StringProtection.StringTable.Get("prKqtLSkoqI=");
+            _autoSaveOffCaption = StringProtection.StringTable.Get("pKK0tLSkoqI=");
             visibleBars = new Dictionary<DevExpress.XtraBars.Bar, Boolean>();
             _menuDockPanelCheckItems = new List<DevExpress.XtraBars.BarCheckItem>();
             _drawBars = new List<DevExpress.XtraBars.Bar>();
@@ -36,8 +36,8 @@ namespace AldaVio
         /// </summary>
         public frmMain(Workspace application)
         {
-            _autoSaveCaption = PJJBGMNIEPONPELBEFNDJHBALLFJJCIFCKNK.Base64Decode("prKqtLSkoqI=");
-            _autoSaveOffCaption = PJJBGMNIEPONPELBEFNDJHBALLFJJCIFCKNK.Base64Decode("pKK0tLSkoqI=");
+            _autoSaveCaption = StringProtection.StringTable.Get("prKqtLSkoqI=");
+            _autoSaveOffCaption = StringProtection.StringTable.Get("pKK0tLSkoqI=");
             visibleBars = new Dictionary<DevExpress.XtraBars.Bar, Boolean>();
             _menuDockPanelCheckItems = new List<DevExpress.XtraBars.BarCheckItem>();
             _drawBars = new List<DevExpress.XtraBars.Bar>();
@@ -48,6 +48,7 @@ namespace AldaVio
             _autoSaveTime = "";
 
             InitializeComponent();
+            CreateDrawingToggles();
             _workspace = application;
 
             SuspendLayout();

@@ -349,11 +349,11 @@ namespace AldaVio
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OpenFile_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        internal void OpenFile_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
            
             System.Windows.Forms.OpenFileDialog fb = new System.Windows.Forms.OpenFileDialog();
-            fb.Filter = Program.APPLICATION_NAME + " Project Files (*" + Consts.FileExtension.Project + ") | *" + Consts.FileExtension.Project;
+            fb.Filter = DataAccess.APPNAME + " Project Files (*" + Consts.FileExtension.Project + ") | *" + Consts.FileExtension.Project;
             fb.Multiselect = false;
             fb.InitialDirectory = Paths.GetSupportPath(Paths.ExportDirectory.OpenProjectFile);
 

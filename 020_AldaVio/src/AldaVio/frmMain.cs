@@ -128,7 +128,7 @@ namespace AldaVio
         private DevExpress.XtraBars.Bar barStatus;
         private DevExpress.XtraPrinting.Preview.PrintBarManager printBarManager1;
         private DevExpress.XtraBars.BarSubItem barSubItem1;
-        private DevExpress.XtraBars.Docking.DockPanel dockPanel1;
+        internal DevExpress.XtraBars.Docking.DockPanel dockPanel1;
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel1_Container;
         private DevExpress.XtraBars.Docking.DockPanel dockPanel2;
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel2_Container;
@@ -410,12 +410,12 @@ namespace AldaVio
             SetPanelMode(AldaVio.PanelMode.ShowPanels);
         }
 
-        private enum DrawingToolsState { Enabled, Disabled }
+        internal enum DrawingToolsState { Enabled, Disabled }
 
         /// <summary>
         /// Enables or disables the items of the drawing toolbars.
         /// </summary>
-        private void SetDrawingToolsState(DrawingToolsState state)
+        internal void SetDrawingToolsState(DrawingToolsState state)
         {
             foreach (Bar bar in _drawBars)
                 foreach (BarItemLink link in bar.ItemLinks)

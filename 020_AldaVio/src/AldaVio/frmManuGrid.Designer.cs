@@ -141,6 +141,13 @@ namespace AldaVio
             ResumeLayout();
         }
 
+        // Without the edit permission the grid is read-only (no edit, add or delete).
+        private void CheckPermissions()
+        {
+            if (!JAOIPEGBCKPMNMNAELOPACBOGKBEGFLHOPEE(m_owner.DataAccess.PermsCollection, m_owner, "PERMISSION_KEY"))
+                ReadOnly = true;
+        }
+
         void frmManuGrid_DoubleClick(object sender, EventArgs e)
         {
             if (!JAOIPEGBCKPMNMNAELOPACBOGKBEGFLHOPEE(m_owner.DataAccess.PermsCollection, m_owner, "PERMISSION_KEY"))

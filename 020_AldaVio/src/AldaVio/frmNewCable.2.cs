@@ -41,7 +41,7 @@ namespace AldaVio
 
             //initialize form
             InitializeComponent();
-            NNAFHGFLBGDANDLANCDCGIFIMIAPNMCCDEBL();
+            HookSystemHandlers();
 
             //keep current workspace in memeber
             _Workspace = ws;
@@ -111,7 +111,7 @@ namespace AldaVio
             CableToWorkWith.Fragment2 = CEEJLJJDFEKJOJNMIPJHOMGIIAJOFCJCNPGN.Text;
             CableToWorkWith.DestPin = (string)POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB.EditValue;
             CableToWorkWith.SRCPin = (string)EFGKODNJAFHBHOGABHFIDNFHLPFCEJANJNNJ.EditValue;
-            CableToWorkWith.System = (string)LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC.EditValue;
+            CableToWorkWith.SRCSys = (string)LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC.EditValue;
             CableToWorkWith.User1 = (string)HBONOHDAFEJADAGEGLFAJNFEBGNGKDCEOBPN.EditValue;
             CableToWorkWith.User2 = LAGFICODCFMOPHCLDIGECAFIMIFMOJFIJDPN.Text;
             CableToWorkWith.User3 = GFNDENPCMGNIFNIOBJFINDEOGPKEHGLPKCAN.Text;

@@ -145,9 +145,9 @@ namespace AldaVio
             CableNoFormatMasterCollection formats = _Workspace.DataAccess.CableNoFormatMasterCollection;
 
             string process = SettingsUtilities.GetProjectSetting(SettingsPaths.Project,
-                SettingsPaths.ProjectCableProcessItem, SettingsPaths.ProjectCableProcess, _Workspace);
+                NewCableSettings.ProjectCableProcessItem, NewCableSettings.ProjectCableProcess, _Workspace);
             string tagPisition = SettingsUtilities.GetProjectSetting(SettingsPaths.Project,
-                SettingsPaths.ProjectTagPositionItem, SettingsPaths.ProjectTagPosition, _Workspace);
+                NewCableSettings.ProjectTagPositionItem, NewCableSettings.ProjectTagPosition, _Workspace);
 
             frmOptionCableAssignment frm = new frmOptionCableAssignment(_Workspace);
 

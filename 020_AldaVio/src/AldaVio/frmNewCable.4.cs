@@ -48,7 +48,7 @@ namespace AldaVio
                 return;
             }
             // Only the first match is used; if several systems share a name, the rest are ignored.
-            HIPDEGNJKPDMEDMPKNGOMJBGOGIBCACMMCJE.Text = (string)pej(systemsToWorkWith[0]);
+            HIPDEGNJKPDMEDMPKNGOMJBGOGIBCACMMCJE.Text = systemsToWorkWith[0].Alias;
             JPPGAJMBKANHCBBGFMCPFJGLBPLBOLIKAFHD.Text = systemsToWorkWith[0].QualifiedLocation;
         }
 
@@ -100,7 +100,7 @@ namespace AldaVio
             cablesCollection.es.Connection.Name = _Workspace.CurrentProjectConnection.Name;
             // Matches on exact equality with the typed text, so names that differ only in spacing
             // are treated as different cables.
-            cablesCollection.Query.Where((EntitySpaces.Interfaces.esQueryItem)pen(cablesCollection.Query) == this.HNKLHMNPLKIHFJGBIJOKANGHAHGEGIKMLKDF.Text);
+            cablesCollection.Query.Where(cablesCollection.Query.Fragment1 == this.HNKLHMNPLKIHFJGBIJOKANGHAHGEGIKMLKDF.Text);
             if (!cablesCollection.Query.Load())
             {
                 return;
@@ -121,7 +121,7 @@ namespace AldaVio
             // the record from a previous click.
             CableToWorkWith = null;
             CableToWorkWith = new AldaVio.ProjectFile.DAL.Cables();
-            NBHBECFNNGMCFCPFFGOLIOILBPJEMJNANNNE();
+            StoreCableProperties();
             // Setting DialogResult closes the modal form and reports OK to the caller.
             base.DialogResult = System.Windows.Forms.DialogResult.OK;
         }

@@ -31,7 +31,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            HEIMPFOIEFEIJIPBBFAHEMOAKHOIMNCOKNDF.MPJECJNINNPALCFJAMIKBDPJGODKPHDOBFFC.SLV0fFIsptsZtjvFft17();
+            RuntimeProtection.Bootstrap.Initialize();
         }
         /// <summary>
         /// Returns a constant. Because it is a call rather than a literal, a caller can branch on
@@ -422,7 +422,7 @@ internal static void DisposeObject(object b)
 [MethodImpl(MethodImplOptions.NoInlining)]
 internal static void DisposeForm(object b, bool c)
 {
-((XtraForm) b).Dispose(c);
+((frmNewEquipmentWizard) b).Dispose(c);
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]

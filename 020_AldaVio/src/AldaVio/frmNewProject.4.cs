@@ -149,7 +149,7 @@ namespace AldaVio
                     setOutputLine(xlate.TR("Creating default SysName file."));
 
                     SysNameHelper sysnamefile = new SysNameHelper(workspace);
-                    sysnamefile.UseSystemNameData(workspace);
+                    sysnamefile.CreateStandardFormat(workspace);
 
                     #endregion
 
@@ -158,7 +158,7 @@ namespace AldaVio
                     setOutputLine(xlate.TR("Creating default Cable Numbers file."));
 
                     CableNumberHelper cablenumberfile = new CableNumberHelper(workspace);
-                    cablenumberfile.UseCableNumberData(workspace);
+                    cablenumberfile.PopulateCableFormatMaster(workspace);
 
                     #endregion
 

@@ -202,6 +202,16 @@ namespace AldaVio
             txtPrefix.ErrorText = "Variable";
         }
 
+        /// <summary>
+        /// True when the part of the text at start, of the given length, begins with a digit: the
+        /// prefix rule the page change applies too (a prefix may not start with a digit).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object text, int start, int length)
+        {
+            return !string.IsNullOrEmpty((string)text) && char.IsDigit(((string)text).Substring(start, length), 0);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {

@@ -186,7 +186,7 @@ namespace AldaVio
             // 
             // bsAssignableCables
             // 
-            this.bsAssignableCables.DataSource = typeof(AldaVio.CableOptionsDatabinder);
+            this.bsAssignableCables.DataSource = typeof(AldaVio.CableNoInfo);
             // 
             // gridView1
             // 

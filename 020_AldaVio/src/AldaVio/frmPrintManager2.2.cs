@@ -68,7 +68,7 @@ namespace AldaVio
             this.mFireChangedEvent = true;
 
             //Fill Orientation
-            if (mprinter.orientation == true)
+            if (mprinter.orientation == VectorDraw.Professional.vdObjects.vdPrint.Orientation.Portrait)
             {
                 morientation = Orientation.Portrait;
             }
@@ -100,9 +100,9 @@ namespace AldaVio
             //fill options
             this.chkKeepAspectRatio.Checked = mprinter.KeepAspectRatio;
             this.chkBlackWhite.Checked = mprinter.OutInBlackWhite;
-            switch (mplot)
+            switch (mPlotRange)
             {
-                case Plot.ALL :
+                case PlotRange.ALL :
                     
                     // ALL is split by mPartial into two different radio buttons.
                     if (mPartial)
@@ -115,10 +115,10 @@ namespace AldaVio
                     }
 
                     break;
-                case Plot.CURRENT :
+                case PlotRange.CURRENT :
                     this.rbCurrent.Checked = true;
                     break;
-                case Plot.SELECTION:
+                case PlotRange.SELECTION:
                     this.rbSelection.Checked = true;
                     break;
             }

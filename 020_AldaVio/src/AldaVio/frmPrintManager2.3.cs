@@ -106,7 +106,7 @@ namespace AldaVio
             }
             mprinter.Margins = margins;
 
-            mprinter.CenterDrawingToPaper = chkBlackWhite.Checked;
+            mprinter.CenterDrawing = chkBlackWhite.Checked;
 
             if ((int)_printArea == 0)
             {

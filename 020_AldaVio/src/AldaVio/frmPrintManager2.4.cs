@@ -36,7 +36,7 @@ namespace AldaVio
                     {
                         // Any exception from rendering is swallowed. The title is still reset and
                         // the flag cleared, so a failing draw is not retried on every paint.
-                        PictureBox1.BackgroundImage = mprinter.DrawToBitmap(e.Graphics, PictureBox1.DisplayRectangle, mPartial);
+                        PictureBox1.BackgroundImage = mprinter.DrawToBitmap(PictureBox1.DisplayRectangle.Width, PictureBox1.DisplayRectangle.Height);
                     }
                     catch { }
                     this.Text = "Preview";
@@ -124,7 +124,7 @@ namespace AldaVio
         public void InitializeExtra(VectorDraw.Professional.vdObjects.vdPrint printer) 
         {
             mprinter = printer;
-            DoubleArray margins = new DoubleArray(mprinter.Margins);
+            DoubleArray margins = new DoubleArray { mprinter.Margins.Left, mprinter.Margins.Top, mprinter.Margins.Right, mprinter.Margins.Bottom };
         }
         /// <summary>
         /// Load user dialog for printing
@@ -174,7 +174,7 @@ namespace AldaVio
                 laPaperHeight.Text = "Height (" + ((int)(mprinter.PrintableAreaMM.Width / 100)).ToString() + " x " + ((int)(mprinter.PrintableAreaMM.Height / 100)).ToString() + ")";
                 // The margins are replaced with the full printable area, and this happens only on
                 // the metric path.
-                mprinter.Margins = new Rectangle(0, 0, mprinter.PrintableAreaMM.Width, mprinter.PrintableAreaMM.Height);
+                mprinter.Margins = new VectorDraw.Professional.vdObjects.MARGINS { Left = 0, Top = 0, Right = mprinter.PrintableAreaMM.Width, Bottom = mprinter.PrintableAreaMM.Height };
             }
             else
             {

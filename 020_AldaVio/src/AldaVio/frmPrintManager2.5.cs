@@ -58,7 +58,7 @@ namespace AldaVio
 
         internal static void PrintOut(vdPrint print) => print.PrintOut();
 
-        internal static DialogResult PrinterSetup(vdPrint print) => print.PrinterSetup();
+        internal static DialogResult PrinterSetup(vdPrint print) => print.PrinterSetup() ? DialogResult.OK : DialogResult.Cancel;
 
         internal static object GetDictionaryEntry(GlobalizedDictionary dictionary, string key) => dictionary[key];
 
@@ -230,12 +230,11 @@ namespace AldaVio
         internal static object GetDocument(vdBaseObject baseObject) => baseObject.Document;
 
         /// <summary>
-        /// Shows the dialog through VectorDraw's helper with the document and owner window
-        /// supplied, and returns its dialog result.
+        /// Shows the dialog modally over the owner window and returns its dialog result.
         /// </summary>
         internal static DialogResult ShowVdrawDialog(Form dialog, vdDocument document, IWin32Window owner)
         {
-            return VdrawDialogs.ShowDialog(dialog, document, owner);
+            return dialog.ShowDialog(owner);
         }
 
         internal static object GetPenwidth(vdPrint print) => print.Penwidth;
@@ -253,7 +252,7 @@ namespace AldaVio
             FormMaximumPaperSize = value;
         }
 
-        internal static void UpsideDown(vdPrint print) => print.UpsideDown();
+        internal static void UpsideDown(vdPrint print) => print.UpsideDown = true;
 
         /// <summary>
         /// Opens the pen assignment dialog modally for this print object and returns the user's
@@ -305,6 +304,21 @@ namespace AldaVio
             Extends,
             Window
         }
+        #endregion
+
+        #region "Nested type: PlotRange"
+
+        /// <summary>
+        /// What part of the drawing is plotted (the units are in Plot).
+        /// </summary>
+        public enum PlotRange
+        {
+            ALL,
+            CURRENT,
+            SELECTION
+        }
+
+        private PlotRange mPlotRange;
         #endregion
     }
 }

@@ -179,6 +179,16 @@ namespace AldaVio
             Icon = AldaVio.Workspace.Current.ProgramIcon;
         }
 
+        // The print area and unit radio buttons are set from the current values.
+        private void LoadSettings()
+        {
+            mPrintArea = _printArea;
+            if (mplot == Plot.inches)
+                rbInches.Checked = true;
+            else
+                rbMillimeters.Checked = true;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void chkScaleToFit_CheckedChanged(object b, EventArgs c)
         {

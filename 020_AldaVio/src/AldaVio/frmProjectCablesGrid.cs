@@ -253,8 +253,8 @@ namespace AldaVio
 
             gridView1.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(gridView_CellValueChanged);
 
-            ConfigureGrid();
-            // Assigned after ConfigureGrid, so this editor is the one left on the named path
+            LoadFormLayout();
+            // Assigned after the saved layout is restored, so this editor is the one left on the named path
             // column, replacing the one set earlier in this method.
             gridView1.Columns[mApp.DataAccess.CablesCollection.Query.NamedPath.ToString()].ColumnEdit = riNamedPaths;
             xlate.xLateForm(this);
@@ -329,7 +329,7 @@ namespace AldaVio
         {
             // The permission check comes before the dialog, so a user without rights never sees
             // it.
-            if (!PermissionRules.AccessAllowed(mApp.DataAccess.PermsCollection, mApp, "ProjectCables"))
+            if (!KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.FLPPAAHEGEBLPHOOADLODEFJONIJGEIGCLGM.JDFJJPMEEBPBCDPAGELPBMDHIJBIIEDGAKKO(mApp.DataAccess.PermsCollection, mApp, "ProjectCables"))
             {
                 XtraMessageBox.Show(xlate.TR("You do not have permission to add cables."));
                 return;

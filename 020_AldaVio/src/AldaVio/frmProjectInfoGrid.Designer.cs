@@ -17,7 +17,7 @@ namespace AldaVio
         private global::DevExpress.XtraEditors.SimpleButton btnUserLockRelease;
         private global::DevExpress.XtraEditors.SimpleButton btnLockRelease;
         private global::DevExpress.XtraEditors.SimpleButton btnEditLocation;
-        private global::DevExpress.XtraEditors.SimpleButton btnUnlock;
+        private global::AldaVio.ucRelatedProjects LNMBGHFLMLDPHOPBPEBABDDGMNLOLILCENPK;
         private global::AldaVio.ProjectFile.DAL.LockCablesCollection lockCablesCollection;
         private global::AldaVio.ProjectFile.DAL.LockSysCollection lockSysCollection;
         private global::AldaVio.ProjectFile.DAL.ProjectInfoCollection projectInfoCollection;
@@ -42,7 +42,7 @@ namespace AldaVio
             this.btnUserLockRelease = new global::DevExpress.XtraEditors.SimpleButton();
             this.btnLockRelease = new global::DevExpress.XtraEditors.SimpleButton();
             this.btnEditLocation = new global::DevExpress.XtraEditors.SimpleButton();
-            this.btnUnlock = new global::DevExpress.XtraEditors.SimpleButton();
+            this.LNMBGHFLMLDPHOPBPEBABDDGMNLOLILCENPK = new global::AldaVio.ucRelatedProjects();
             this.lockCablesCollection = new global::AldaVio.ProjectFile.DAL.LockCablesCollection();
             this.lockSysCollection = new global::AldaVio.ProjectFile.DAL.LockSysCollection();
             this.projectInfoCollection = new global::AldaVio.ProjectFile.DAL.ProjectInfoCollection();
@@ -61,24 +61,24 @@ namespace AldaVio
             this.LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM.Text = "Save";
             this.LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM.Click += (s, e) => this.DoSave();
             this.MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Text = "Save and Close";
-            this.MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Click += new global::System.EventHandler(this.OnSaveAndClose);
+            this.MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Click += (s, e) => { this.DoSave(); this.Close(); };
             this.btnUserLockRelease.Text = "Release Cable Lock";
             this.btnUserLockRelease.Click += new global::System.EventHandler(this.bnUserLockRelease_Click);
             this.btnLockRelease.Text = "Release System Lock";
             this.btnLockRelease.Click += new global::System.EventHandler(this.bnLockRelease_Click);
             this.btnEditLocation.Text = "Edit Location";
             this.btnEditLocation.Click += new global::System.EventHandler(this.VectorDraw_toolStripButtonEdit_Click);
-            this.btnUnlock.Text = "Unlock";
-            this.btnUnlock.Click += new global::System.EventHandler(this.UnlockCablesAndSystems);
+            this.LNMBGHFLMLDPHOPBPEBABDDGMNLOLILCENPK.Dock = global::System.Windows.Forms.DockStyle.Bottom;
             global::System.Windows.Forms.FlowLayoutPanel side = new global::System.Windows.Forms.FlowLayoutPanel();
             side.Dock = global::System.Windows.Forms.DockStyle.Right;
             side.FlowDirection = global::System.Windows.Forms.FlowDirection.TopDown;
             side.Width = 180;
             side.Controls.AddRange(new global::System.Windows.Forms.Control[] { this.MPLPNJEJBPILENLIDMFGGFDEBFMFPHFNCIEE, this.HODGHIHCGJBEMDHLEECKDOPBELKMHFPDOPFJ,
                 this.btnUserLockRelease, this.CMLGLHOHPDLFHIBMIKCCMDFOLPJMNMOGFMAD, this.GLDJCPCMPIMDBNCEJFDDCLIJAONJGNFNKDGO, this.btnLockRelease,
-                this.btnUnlock, this.btnReleaseLocks, this.btnEditLocation, this.LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM, this.MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA });
+                this.btnReleaseLocks, this.btnEditLocation, this.LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM, this.MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA });
             this.Controls.Add(this.gridControl);
             this.Controls.Add(this.JFHMLLCPIIJJALKMAOEOMEHLPJEEOLIOFNPF);
+            this.Controls.Add(this.LNMBGHFLMLDPHOPBPEBABDDGMNLOLILCENPK);
             this.Controls.Add(side);
             this.Name = "frmProjectInfoGrid";
             this.Text = "Project Info";

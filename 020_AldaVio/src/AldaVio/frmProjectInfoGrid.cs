@@ -250,7 +250,7 @@ namespace AldaVio
             if (locator == null)
                 throw new System.NullReferenceException(Strings.wCAD_LocatorFileNotSelected);
 
-            locator.edt = FileName;
+            locator.ProjectPath = FileName;
             // The locator is saved straight away, not through DoSave.
             AldaVio.ProjectFileFunctions.ProjectFileOperations.Save(locator);
         }

@@ -63,7 +63,7 @@ namespace AldaVio
             // The grid columns exist only after binding, so every column lookup below must come
             // after this call. A name that isn't found in the view makes the indexer return null
             // and the next member access throw.
-            BindGrid();
+            gridView1.PopulateColumns();
 
             this.gridView1.Columns[(string)systems.Query.SysNameGUID].Visible = false;
             this.gridView1.Columns[(string)systems.Query.ProjectID].Visible = false;
@@ -108,7 +108,7 @@ namespace AldaVio
 
             // The handler is attached after the repository editor has been assigned to the
             // Manufacturer column.
-            repositoryItemLookUpEdit1.EditValueChanged += new EventHandler(repositoryManufacturer_EditValueChanged);
+            repositoryItemLookUpEdit1.EditValueChanged += new EventHandler(repositoryItemLookUpEdit1_ButtonClick);
 
             // BeginSort and EndSort batch the sort changes into one re-sort. The finally block
             // makes sure EndSort always runs, so the view is not left with sorting suspended if a
@@ -130,8 +130,8 @@ namespace AldaVio
             this.Text = xlate.TR("&Systems");
             OPOLLHHDKDHNMCAFHBNIPDKKFMCIKNJOPCBM = this.Text;
 
-            base.Refreshed += new WCGenericEventHandler(frmProjectSystemsGrid_Refreshed);
-            this.gridView1.DoubleClick += new EventHandler(gvwMain_DoubleClick);
+            base.Refreshed += new WCGenericEventHandler(LookUpEdit11_ButtonClick);
+            this.gridView1.DoubleClick += new EventHandler(IgnoreEvent);
             this.gridView1.MasterRowGetRelationName += new MasterRowGetRelationNameEventHandler(gridView1_MasterRowGetRelationName);
 
             // The whole view is made non-editable here, after the per-column editors have been
@@ -139,10 +139,10 @@ namespace AldaVio
             this.gridView1.OptionsBehavior.Editable = false;
             this.gridView1.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
 
-            ApplyGridSettings();
+            LoadFormLayout();
 
             // The grid is refreshed last, once the handlers and saved grid settings are in place.
-            RefreshGrid();
+            gridView1.RefreshData();
         }
     }
 }

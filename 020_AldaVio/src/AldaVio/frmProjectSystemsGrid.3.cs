@@ -62,7 +62,7 @@ namespace AldaVio
             this.repositoryItemButtonEdit1.Buttons[0].Image = AldaVio.Properties.Resources.magnifier_medium_left;
             this.repositoryItemButtonEdit1.Buttons[0].ToolTip = AldaVio.Translation.xlate.TR("Look up");
 
-            repositoryItemButtonEdit1.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(repositoryItemButtonEdit1_ButtonClick);
+            repositoryItemButtonEdit1.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(OpenDrawing);
 
             // Each view is added to the level tree under strings[i], so both arrays must keep the
             // same length and order.
@@ -186,14 +186,14 @@ namespace AldaVio
 
             // Names are added in enum declaration order, and that order is the order shown in the
             // dropdown.
-            var typeNames = Enum.GetNames(typeof(MITypes));
+            var typeNames = Enum.GetNames(typeof(AldaVio.Enums.SysNameConflictResolutionModes));
 
             for (int i = 0; i < typeNames.Length; i++)
             {
                 repositoryItemComboBox2.Items.Add(typeNames[i]);
             }
 
-            var statusNames = Enum.GetNames(typeof(MIStatus));
+            var statusNames = Enum.GetNames(typeof(AldaVio.Enums.SysNameFlags));
 
             for (int i = 0; i < statusNames.Length; i++)
             {

@@ -31,7 +31,7 @@ namespace AldaVio
             // The drawings are updated while the entity still holds its old name; the new name
             // goes in only as an argument. Sysname is assigned and saved only after both updates
             // have run.
-            p.Append(utilities.UpdateSystemInAllDrawings(e, true, m));
+            p.Append(utilities.UpdateSystemInCablesDB(e, true, m));
             // The per-entity pass runs first, then the pass over a one-item collection holding the
             // same entity. Both append their report text to the same builder.
             p.Append(utilities.UpdateSystemInAllDrawings(s, m));
@@ -58,7 +58,7 @@ namespace AldaVio
             m.AttachEntity(e);
             // A null new name pushes the system's current data into the drawings without renaming
             // it.
-            p.Append(utilities.UpdateSystemInAllDrawings(e, true, null));
+            p.Append(utilities.UpdateSystemInCablesDB(e, true, null));
             p.Append(utilities.UpdateSystemInAllDrawings(m, null));
             if (string.IsNullOrEmpty(p.ToString()) == false)
             {
@@ -164,7 +164,7 @@ namespace AldaVio
                 x = (AldaVio.ProjectFile.DAL.Systems)lbChanges.Items[s];
                 if (x == null)
                     return;
-                p.Append(m.UpdateSystemInAllDrawings(x, true, null));
+                p.Append(m.UpdateSystemInCablesDB(x, true, null));
                 // Each system is updated on its own and also gathered into one collection for the
                 // final collective pass.
                 o.AttachEntity(x);
@@ -232,7 +232,7 @@ namespace AldaVio
                 e = (AldaVio.ProjectFile.DAL.Systems)lbChanges.Items[c];
                 if (e == null)
                     return;
-                s.Append(x.UpdateSystemInAllDrawings(e, true, null));
+                s.Append(x.UpdateSystemInCablesDB(e, true, null));
                 y.AttachEntity(e);
             }
             s.Append(x.UpdateSystemInAllDrawings(y, null));

@@ -37,7 +37,6 @@ public partial class frmProjectSystemsGrid : AldaVio.GridFormBase.GridFormBase, 
     private DevExpress.XtraBars.PopupMenu popupMenu1;
     private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-    private System.Windows.Forms.BindingSource bindingSource1;
     private System.Windows.Forms.BindingSource bindingSource2;
     private System.Windows.Forms.BindingSource bindingSource3;
     private System.Windows.Forms.ContextMenuStrip contextMenuStrip2;
@@ -64,6 +63,8 @@ public partial class frmProjectSystemsGrid : AldaVio.GridFormBase.GridFormBase, 
     {
         InitializeComponent();
         workspace = ws;
+        Application = ws;
+        utilities = new Utilities(ws);
         LGLAGAGLMCIBDIDNNBOOOMMCIJHFHLCMEJJL = connectionName;
     }
 
@@ -181,7 +182,7 @@ public partial class frmProjectSystemsGrid : AldaVio.GridFormBase.GridFormBase, 
    private void myCommands_ProgressEvent(object sender, ProgressEventArgs pe)
    {
       // --------------
-      WriteToForm1(sender, pe);
+      workspace.Commands.SetProgress(pe.max, pe.val);
       // --------------
    }
 
@@ -232,7 +233,7 @@ public partial class frmProjectSystemsGrid : AldaVio.GridFormBase.GridFormBase, 
        // with no message.
        if (isReadOnly == true)
            return;
-      if (JAOIPEGBCKPMNMNAELOPACBOGKBEGFLHOPEE(workspace.DataAccess.PermsCollection, workspace, CommandNames.SysFormatSysNames) == false)
+      if (JAOIPEGBCKPMNMNAELOPACBOGKBEGFLHOPEE(workspace.DataAccess.PermsCollection, workspace, ProjectConstants.CommandNames.SysFormatSysNames) == false)
          return;
 
       SysNameFormatMasterCollection c = new SysNameFormatMasterCollection();
@@ -250,7 +251,7 @@ public partial class frmProjectSystemsGrid : AldaVio.GridFormBase.GridFormBase, 
          // Load returns false when no active masters exist, so the user is sent to define one.
          if (c.Query.Load() == false)
          {
-            this.xtraMessageBoxManager1.ShowMessageBox("No SysName Formatting objects have been defined for this model.");
+            XtraMessageBox.Show(this, "No SysName Formatting objects have been defined for this model.");
             f = new frmFormatSysNames(this.workspace);
          }
          else if (c.Count >= 1 && c[0].SysNameFormatDetailCollectionByFKSysNameFormatDetail.Count >= 1)
@@ -264,7 +265,7 @@ public partial class frmProjectSystemsGrid : AldaVio.GridFormBase.GridFormBase, 
          }
          else
          {
-            this.xtraMessageBoxManager1.ShowMessageBox("The SysName Formatting objects of this model have no details.");
+            XtraMessageBox.Show(this, "The SysName Formatting objects of this model have no details.");
             f = new frmFormatSysNames(this.workspace);
          }
 

@@ -186,5 +186,36 @@ namespace AldaVio
         private void cmboDrawingType_SelectedIndexChanged(object sender, System.EventArgs e)
         {
         }
+
+        private void cbxOnDevice_CheckedChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void ceRackSpace_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        private void ceHeightText_EditValueChanged(object sender, System.EventArgs e)
+        {
+        }
+
+        // The device location's button takes the location of the system selected in the list.
+        private void riceDeviceLocation_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            if (lbSystems.SelectedItem is AldaVio.ProjectFile.DAL.Systems)
+                riceDeviceLocation.EditValue = ((AldaVio.ProjectFile.DAL.Systems)lbSystems.SelectedItem).Location;
+        }
+
+        // A new system, not yet available, is added to the selected systems at the device location.
+        private void sbCreateSystem_Click(object sender, System.EventArgs e)
+        {
+            if (string.IsNullOrEmpty((string)riceDeviceLocation.EditValue))
+                return;
+            _selectedSystems.Filter = null;
+            AldaVio.ProjectFile.DAL.Systems systems = (AldaVio.ProjectFile.DAL.Systems)_selectedSystems.AddNew();
+            systems.Available = false;
+            systems.Location = (string)riceDeviceLocation.EditValue;
+            ApplySystemFilters();
+        }
     }
 }

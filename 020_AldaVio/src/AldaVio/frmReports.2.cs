@@ -107,7 +107,7 @@ namespace AldaVio
                     // the default mode.
                     this.GetReport().Watermark.Text = "This feature is not available in trial mode";
                 }
-                else if (this.workspace.AppMode == AppModes.PRO && !this.LoadProjectData(this.GetProjectData(this.workspace.DataAccess), this.workspace, StringProtection.StringTable.Get(288916)))
+                else if (this.workspace.AppMode == AppModes.PRO && !KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.FLPPAAHEGEBLPHOOADLODEFJONIJGEIGCLGM.JAOIPEGBCKPMNMNAELOPACBOGKBEGFLHOPEE(this.workspace.DataAccess.PermsCollection, this.workspace, StringProtection.StringTable.Get(288916)))
                 {
                     this.xrDesignPanel1.SetCommandVisibility((ReportCommand)9, CommandVisibility.None);
                     this.xrDesignPanel1.SetCommandVisibility((ReportCommand)12, CommandVisibility.None);

@@ -66,6 +66,12 @@ namespace AldaVio
             panel.FileName = fileName;
         }
 
+        // The panel's one on/off option: whether the component tray is shown.
+        private void SetPanelOption(XRDesignPanel panel, bool show)
+        {
+            panel.ShowComponentTray = show;
+        }
+
         private void OpenPanelReport(XRDesignPanel panel, XtraReport report)
         {
             panel.OpenReport(report);
@@ -95,6 +101,17 @@ namespace AldaVio
         private void SetReportDataSource(XtraReport report, object dataSource)
         {
             report.DataSource = dataSource;
+        }
+
+        // The report takes the workspace before it is bound to the data (BlankReport.BindToApplication).
+        private void PrepareReportData(object data)
+        {
+            GetReport().BindToApplication((Workspace)data);
+        }
+
+        private void SetWatermarkTransparency(DevExpress.XtraPrinting.Drawing.PageWatermark watermark, int transparency)
+        {
+            watermark.TextTransparency = transparency;
         }
     }
 }

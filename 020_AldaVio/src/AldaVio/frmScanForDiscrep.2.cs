@@ -577,7 +577,7 @@ namespace AldaVio
 			this.Name = StringProtection.StringTable.Get(716922);
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = StringProtection.StringTable.Get(716960);
-			this.Load += new System.EventHandler(this.frmScanForDiscrep_Load);
+			this.Load += new System.EventHandler(this.frmDiscrepScan_Load);
 			((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutItemCheck1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.layoutItemCheck2)).EndInit();

@@ -273,8 +273,8 @@ namespace AldaVio
             if (chkDrawingSystems.Checked)
             {
                 WriteOutput(xlate.TR("Checking drawings for systems..."));
-                SystemsCollection drawingSystems = DrawingUtils.GetSystemsFromAllDrawings(DrawingUtils.GetOpenDrawingsList());
-                SystemsCollection projectSystems = _workspace.CurrentProject.Systems;
+                SystemsCollection drawingSystems = _utilities.GetSystemsFromAllDrawings(_utilities.GetOpenDrawingsList());
+                SystemsCollection projectSystems = _workspace.DataAccess.SystemsCollection;
                 // The project's shared Systems collection is cleared and reloaded first. This
                 // drops any "DWG" markers left from an earlier run, which would otherwise hide
                 // systems from this check.

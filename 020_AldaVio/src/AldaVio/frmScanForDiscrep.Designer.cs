@@ -26,5 +26,16 @@ namespace AldaVio
         {
             SetStatusMessage(msg);
         }
+
+        // Cancel asks the running scan (simpleButton1_Click) to stop at its next check; OK closes.
+        private void btnCancel_Click(object sender, System.EventArgs e)
+        {
+            cancelRequested = true;
+        }
+
+        private void btnOk_Click(object sender, System.EventArgs e)
+        {
+            this.Close();
+        }
     }
 }

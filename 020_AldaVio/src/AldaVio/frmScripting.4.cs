@@ -75,6 +75,35 @@ internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b)
 ((System.ComponentModel.ISupportInitialize)b).BeginInit();
 }
 
+/// <summary>
+/// Helpers of the outlining and status handlers above, written from their calls: dn gives the
+/// editor's outlining (collapsible regions), dp collapses them all, ds repaints a bar item after
+/// its caption changed, du repaints the editor.
+/// </summary>
+[MethodImpl(MethodImplOptions.NoInlining)]
+internal static object dn(object b)
+{
+return ((SyntaxEdit)b).Outlining;
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+internal static void dp(object b)
+{
+((ICollapsable)b).FullCollapse();
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+internal static void ds(object b)
+{
+((BarItem)b).Refresh();
+}
+
+[MethodImpl(MethodImplOptions.NoInlining)]
+internal static void du(object b)
+{
+((SyntaxEdit)b).Refresh();
+}
+
 [MethodImpl(MethodImplOptions.NoInlining)]
 internal static void bh(object b)
 {

@@ -206,6 +206,18 @@ namespace AldaVio
             this.splitterItem2 = new DevExpress.XtraLayout.SplitterItem();
             this.tmMouseMove = new System.Windows.Forms.Timer(this.components);
             this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
+            this.bbInsertBoldCmd = new DevExpress.XtraBars.BarButtonItem();
+            this.bbInsItalicCmd = new DevExpress.XtraBars.BarButtonItem();
+            this.bbInsertUnderlineCmd = new DevExpress.XtraBars.BarButtonItem();
+            this.bbDelete = new DevExpress.XtraBars.BarButtonItem();
+            this.tbbUpList = new DevExpress.XtraBars.BarButtonItem();
+            this.recentnovb = new DevExpress.XtraBars.BarSubItem();
+            this.LNKANCGAHMOGOHACDIGACCOCGGEGLGPCCAAB = new DevExpress.XtraBars.BarButtonItem();
+            this.LJMBBECCAOCFLEMMBCLOMEBIJAPIKIGEGIEG = new DevExpress.XtraBars.BarButtonItem();
+            this.bbInsertBoldCmd.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+            this.bbInsItalicCmd.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+            this.bbInsertUnderlineCmd.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+            this.LNKANCGAHMOGOHACDIGACCOCGGEGLGPCCAAB.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
             ((System.ComponentModel.ISupportInitialize)(this.BarManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barAndDockingController1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.LCMain)).BeginInit();
@@ -423,11 +435,19 @@ namespace AldaVio
             this.barBtnThemeEditor,
             this.barButtonItemCommandToScript,
             this.barBtnComment,
-            this.barButtonItem1});
+            this.barButtonItem1,
+            this.bbInsertBoldCmd,
+            this.bbInsItalicCmd,
+            this.bbInsertUnderlineCmd,
+            this.bbDelete,
+            this.tbbUpList,
+            this.recentnovb,
+            this.LNKANCGAHMOGOHACDIGACCOCGGEGLGPCCAAB,
+            this.LJMBBECCAOCFLEMMBCLOMEBIJAPIKIGEGIEG});
             this.BarManager.MainMenu = this.LCCommandsBar;
             this.BarManager.MaxItemId = 111;
             this.BarManager.StatusBar = this.bar2;
-            this.BarManager.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barManager_ItemClick);
+            this.BarManager.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ActionClick);
             // 
             // LCCommandsBar
             // 
@@ -1039,5 +1059,14 @@ namespace AldaVio
         private DevExpress.XtraBars.BarButtonItem barBtnComment;
         private DevExpress.XtraBars.BarButtonItem barCmdCompile;
         private DevExpress.XtraBars.BarButtonItem barCmdCodeWizard;
+        // Items the editor code (.2, .4) reads that no menu link shows.
+        private DevExpress.XtraBars.BarButtonItem bbInsertBoldCmd;
+        private DevExpress.XtraBars.BarButtonItem bbInsItalicCmd;
+        private DevExpress.XtraBars.BarButtonItem bbInsertUnderlineCmd;
+        private DevExpress.XtraBars.BarButtonItem bbDelete;
+        private DevExpress.XtraBars.BarButtonItem tbbUpList;
+        private DevExpress.XtraBars.BarSubItem recentnovb;
+        private DevExpress.XtraBars.BarButtonItem LNKANCGAHMOGOHACDIGACCOCGGEGLGPCCAAB;
+        private DevExpress.XtraBars.BarButtonItem LJMBBECCAOCFLEMMBCLOMEBIJAPIKIGEGIEG;
     }
 }

@@ -153,7 +153,7 @@ namespace AldaVio
                 // One vdColor is reused for every colour setting. It is given a drawing palette so
                 // FromString can resolve to SystemColor.
                 vdColor color = new vdColor();
-                color.LoadDrawingPalette = new vdPalette();
+                color.Palette = new vdPalette();
 
                 color.FromString(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("CrosshairColor"));
                 previewControl.ActiveDocument.GlobalRenderProperties.CrossColor = color.SystemColor;
@@ -170,9 +170,9 @@ namespace AldaVio
                 color.FromString(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("MDIBackground"));
                 previewControl.ActiveDocument.GlobalRenderProperties.MDIBackground = color.SystemColor;
 
-                // SettingsPaths.User["MWZoomScale"] is dereferenced with ToString. A missing entry
+                // The MWZoomScale setting is dereferenced with ToString. A missing entry
                 // that returns null throws here, so the redraw below does not run.
-                previewControl.ActiveDocument.ZoomWindowScale = AldaVio.Enums.EnumHelpers.GetMWZoomScaleFromString(SettingsPaths.User["MWZoomScale"].ToString());
+                previewControl.ActiveDocument.ZoomWindowScale = AldaVio.Enums.EnumHelpers.GetMWZoomScaleFromString(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("MWZoomScale").ToString());
                 previewControl.ActiveDocument.CommandAction.Redraw();
             }
             catch (Exception) { }

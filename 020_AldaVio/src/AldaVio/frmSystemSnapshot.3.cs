@@ -49,7 +49,7 @@ namespace AldaVio
             }
             // Map the recursion choice to a mode: 0 gives None, 1 Circuits, 2 Guess. Any other
             // value also falls back to None.
-            switch (Convert.ToInt32(this.PLNECAAFCEPJCKDFOOIKCPDPFJLNGKHOJMEK.EditValue))
+            switch (Convert.ToInt32(this.radioGroup.EditValue))
             {
                 case 0:
                     modes = Utilities.SnapshotRecursionModes.None;
@@ -74,16 +74,16 @@ namespace AldaVio
             this.workspace.DataAccess.SystemsCollection.LoadAll();
             // The cast to Guid needs the system picker to hold a value. With nothing chosen there
             // it throws before the null check.
-            project = (AldaVio.ProjectFile.DAL.Systems) this.workspace.DataAccess.SystemsCollection.FindByPrimaryKey((Guid) this.EGMGFCPGKGGOCEBCKCBOPKBIFIPIDHFFJNMP.EditValue);
+            project = (AldaVio.ProjectFile.DAL.Systems) this.workspace.DataAccess.SystemsCollection.FindByPrimaryKey((Guid) this.systemLookUp.EditValue);
             if (project == null)
             {
                 XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR("No System Selected."));
                 return;
             }
-            fileInfo = (FileInfo) this.LDLINLNOFNBBDPMCOLFMKIGGGEGHPONLCLAK.EditValue;
+            fileInfo = (FileInfo) this.templateComboBox.EditValue;
             // A stored block setting wins when present. An empty or missing setting falls back to
             // the default display values.
-            settingValue = (string) ISIUtility.GetAppSetting(SettingsPaths.Project, "PRB_EquipmentBlocks", string.Empty);
+            settingValue = (string) SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "PRB_EquipmentBlocks", string.Empty);
             displayInfo = null;
             if ((settingValue != null) && !(settingValue == ""))
             {
@@ -98,7 +98,7 @@ namespace AldaVio
             displayInfo.CreationMode = CreationModes.FunctionalBlock;
             displayInfo.ShapeMode = ShapeModes.StockShape;
             displayInfo.Rotation = 0;
-            displayInfo.VirtualWidth = Convert.ToDouble(this.IBPEFAELPPGIAAHCDKCLJOOPEOBEHJIBNGEA.EditValue);
+            displayInfo.VirtualWidth = Convert.ToDouble(this.spinEdit.EditValue);
             fileName = fileInfo.ToString();
             if (System.Windows.Forms.Form.ActiveForm != null)
             {
@@ -152,7 +152,7 @@ namespace AldaVio
             cables.es.Connection.Name = this.workspace.CurrentProjectConnection.Name;
             // Match cables on both the port description reference and the port type. The loaded
             // collection is not kept after this method returns.
-            cables.Query.Where(cables.Query.PortDescriptionRef == pdiStart.PortDescription.Ref, cables.Query.PortType == pdiStart.Type);
+            cables.Query.Where(cables.Query.PortDescriptionRef == pdiStart.Name, cables.Query.PortType == pdiStart.Type);
             cables.Query.Load();
         }
 
@@ -163,7 +163,7 @@ namespace AldaVio
 
         private void Control_EventRaised(object sender, EventArgs e)
         {
-            this.DJIHKIDKNGIDFDMEMFLCAIMANODHLBKMJCLB();
+            this.SetUpDrawingSettings();
         }
 
         private void CopyItem_ItemClick(object sender, ItemClickEventArgs e)

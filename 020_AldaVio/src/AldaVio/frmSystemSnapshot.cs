@@ -75,7 +75,7 @@ namespace AldaVio {
         
         private void frmSystemSnapshot_Load(object sender, System.EventArgs e) {
             this.previewControl.ActiveDocument.ShowUCSAxis = false;
-            this.previewControl.AfterAddItem += new VectorDraw.Professional.Control.AfterAddItemEventHandler(this.previewControl_AfterAddItem);
+            this.previewControl.AfterAddItem += new VectorDraw.Professional.Control.AfterAddItemEventHandler(this.AddFigureInfo);
             this.previewControl.EnsureDocument();
             this.previewControl.ActiveDocument.Palette.Background = System.Drawing.Color.White;
             // The template folder hangs off an environment variable. If the variable is unset,

@@ -21,6 +21,12 @@ namespace AldaVio
         private DevExpress.XtraLayout.SimpleLabelItem lblHint;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpace;
 
+        public frmZoomScale(Workspace ws)
+        {
+            this.workspace = ws;
+            InitializeComponent();
+        }
+
         public double ScaleFactor
         {
             get => this.scaleFactor;

@@ -133,6 +133,31 @@ public class ucCommandLine : UserControl
     }
 
     /// <summary>
+    /// The list of what ran (the history box); a drawing preview is placed over it.
+    /// </summary>
+    public Control CommandListView
+    {
+        get { return history; }
+    }
+
+    /// <summary>
+    /// Offsets of the last preview placed over the history box.
+    /// </summary>
+    public int PrevX { get; set; }
+    public int PrevY { get; set; }
+
+    /// <summary>
+    /// The offsets (x right, y down, in drawing units) that put the middle of the extents in the
+    /// middle of a width x height picture whose centre shows viewCenter.
+    /// </summary>
+    public void CalculatePictureCenter(VectorDraw.Geometry.Box extents, int width, int height, ref double x, ref double y, VectorDraw.Geometry.gPoint viewCenter)
+    {
+        VectorDraw.Geometry.gPoint middle = extents.MidPoint;
+        x = width / 2.0 - (middle.x - viewCenter.x);
+        y = height / 2.0 + (middle.y - viewCenter.y);
+    }
+
+    /// <summary>
     /// Takes a key press the drawing window passes on (WM_KEYDOWN, key code in WParam): Enter runs
     /// the input line, Escape clears it, Back removes the last character, letters, digits and
     /// space are typed into it.

@@ -14,16 +14,16 @@ namespace AldaVio
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void UpdateLocationText()
     {
-      // Record layout: for each of the twelve slots, label text, "-", then its Tag or a fallback
+      // Record layout: for each of the twelve slots, label text, ":", then its Tag or a fallback
       // string, then a separator; after the loop a further string and the two spin values joined
-      // by "-".
+      // by the separator (the layout InitDescriptorPositions reads back).
       StringBuilder builder = new StringBuilder();
       // Runs exactly twelve times, so the label array needs at least twelve entries or indexing
       // throws.
       for (int index = 0; index <= 11; index++)
       {
         builder.Append(this.descriptorLabels[index].Text);
-        builder.Append("-");
+        builder.Append(":");
         // A slot whose Tag is null takes the fallback string instead of throwing on ToString.
         builder.Append((this.descriptorLabels[index].Tag == null) ? StringProtection.StringTable.Get(13838) : this.descriptorLabels[index].Tag.ToString());
         builder.Append(StringProtection.StringTable.Get(13846));
@@ -31,7 +31,7 @@ namespace AldaVio
       builder.Append(StringProtection.StringTable.Get(13852));
       // EditValue is dereferenced directly, so a null value in either editor throws here.
       builder.Append(this.GpdtxtPosX.EditValue.ToString());
-      builder.Append("-");
+      builder.Append(StringProtection.StringTable.Get(13846));
       builder.Append(this.spinEditPosY.EditValue.ToString());
       this.selectedLocation = builder.ToString();
     }

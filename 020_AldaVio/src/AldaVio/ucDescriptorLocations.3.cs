@@ -21,7 +21,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            HEIMPFOIEFEIJIPBBFAHEMOAKHOIMNCOKNDF.MPJECJNINNPALCFJAMIKBDPJGODKPHDOBFFC.SLV0fFIsptsZtjvFft17();
+            RuntimeProtection.Bootstrap.Initialize();
         }
 
         internal static bool AlwaysTrue()

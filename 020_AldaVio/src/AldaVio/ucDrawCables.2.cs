@@ -62,9 +62,9 @@ namespace AldaVio
 
             InsertDrawing();
 
-            // A nonzero licence mode of this workspace ends setup here, so the toolbar items
+            // A nonzero app mode of this workspace ends setup here, so the toolbar items
             // and the check box below keep their designer state; only a zero result disables them.
-            if ((int)workspace.LicenseMode != 0)
+            if ((int)workspace.AppMode != 0)
             {
                 return;
             }

@@ -146,7 +146,7 @@ namespace AldaVio
             vectorDrawBaseControl1.ActiveDocument.ActiveLayOut.Entities.AddItem(map_cable);
 
             // This view is the only one that gets the 3D form. The other two get the map form.
-            cable3d = (vdPolyline)dcf.CreateCable3D(StringProtection.StringTable.Get(161544), cableInfo, null, null, vectorDrawBaseControl2.ActiveDocument);
+            cable3d = (vdPolyline)dcf.DrawCableEx(StringProtection.StringTable.Get(161544), cableInfo, null, null, vectorDrawBaseControl2.ActiveDocument);
             cable3d.SetUnRegisterDocument(vectorDrawBaseControl2.ActiveDocument);
             cable3d.setDocumentDefaults();
             vectorDrawBaseControl2.ActiveDocument.ActiveLayOut.Entities.AddItem(cable3d);
@@ -177,7 +177,7 @@ namespace AldaVio
         }
         public void simpleButton1_Click(object sender, System.EventArgs e)
         {
-            PCEFICIKMLOGIBNLFNNDGGLDOKCFIPMEIBHM();
+            InsertDrawing();
         }
         #endregion
     }

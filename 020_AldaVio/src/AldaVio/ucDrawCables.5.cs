@@ -178,7 +178,7 @@ namespace AldaVio
             cableInfo.CableBubbleDrawMode = DrawCableInfo.CableBubbleDrawModes.Normal;
             cableInfo.FreezePropertyChangedEvent(false);
 
-            vdPolyline polyline1 = (vdPolyline)dcf.DrawCable(xlate.TR("Cable"), cableInfo, null, null, workspace.ActiveDrawing);
+            vdPolyline polyline1 = (vdPolyline)dcf.DrawCableEx(xlate.TR("Cable"), cableInfo, null, null, workspace.ActiveDrawing);
 
             // The polyline gets a document before setDocumentDefaults, which needs a document to
             // take its defaults from, and before it is added to the layout.

@@ -60,14 +60,14 @@ namespace AldaVio
             Ipt = new gPoint(RefPt.x - (double)spinEdit10.Value, RefPt.y);
             dc = new DrawCableFunctions(workspace);
 
-            // IsUpdating stays true while the cable settings are assigned one by one and is set
-            // back to false after the last one.
-            cableInfo.IsUpdating = true;
+            // Property events stay frozen while the cable settings are assigned one by one and are
+            // released after the last one.
+            cableInfo.FreezePropertyChangedEvent(true);
             cableInfo.CableRelationship = DrawCableInfo.CableRelationships.OneToOne;
             cableInfo.EndPoint = RefPt;
             cableInfo.StartPoint = Ipt;
             cableInfo.CableBubbleDrawMode = DrawCableInfo.CableBubbleDrawModes.Normal;
-            cableInfo.IsUpdating = false;
+            cableInfo.FreezePropertyChangedEvent(false);
 
             pl = dc.DrawCableEx(AldaVio.Translation.xlate.TR("Start Next Cable continue select Insert Row last"), cableInfo, null, null, workspace.ActiveDrawing);
             pl.SetUnRegisterDocument(workspace.ActiveDrawing);

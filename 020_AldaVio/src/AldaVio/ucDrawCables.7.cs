@@ -46,7 +46,7 @@ public partial class ucDrawCables :
         // Both grids share one data source, so edits in either show the same settings object.
         vGridControlCableDetails.DataSource = gridControlCables.DataSource;
         gridControlCables.Enabled = true;
-        UpdateCableSummary();
+        UpdateDisplay();
         // A relationship value outside these six cases leaves the relationship buttons unchanged.
         switch (this.cableInfo.CableRelationship)
         {
@@ -69,7 +69,7 @@ public partial class ucDrawCables :
                 btnOneToOne.Down = true;
                 break;
         }
-        UpdateRelationshipButtons();
+        SettingsChanged();
     }
 
     public string CurrentProjectPath() => null;
@@ -191,13 +191,6 @@ public partial class ucDrawCables :
         btnTerminalToOne.Enabled = !checkEditOneToOneOnly.Checked;
         barButtonItemGrouping.Enabled = !checkEditOneToOneOnly.Checked;
         barButtonItemAdvanced.Enabled = !checkEditOneToOneOnly.Checked;
-    }
-
-    private void barButtonItemApplySettings_ItemClick(
-        object sender,
-        ItemClickEventArgs e)
-    {
-        this.cableInfo.CableDrawSetting = cableDrawSettingControl.CableDrawSetting;
     }
 
     public void SettingsChanged()

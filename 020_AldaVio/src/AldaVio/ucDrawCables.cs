@@ -69,6 +69,14 @@ namespace AldaVio
 
 		private SimpleButton simpleButton1;
 
+		/// <summary>
+		/// The panel's button that draws the set-up cables into the drawing.
+		/// </summary>
+		internal SimpleButton DrawAction
+		{
+			get { return simpleButton1; }
+		}
+
 		private LayoutControlItem layoutControlItem1;
 
 		private LayoutControl layoutControl2;
@@ -324,6 +332,13 @@ namespace AldaVio
 		private ButtonEdit buttonEdit2;
 
 		private LayoutControlItem layoutControlItem41;
+
+		// Only the "many" relationships let the user choose the database entry mode; the others
+		// are single entry (DrawCableInfo.CableRelationship forces it).
+		private void SetCableInfoOption(DrawCableInfo info, bool singleEntryOnly)
+		{
+			rgDatabaseEntryMode.Enabled = !singleEntryOnly;
+		}
 
 		/// <summary>
 		/// Keeps the toolbar, the entry-mode selector and the property view in step with cableInfo

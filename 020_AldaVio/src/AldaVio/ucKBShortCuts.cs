@@ -164,7 +164,7 @@ namespace AldaVio
                           if (cInfo.ShortCut == _cInfo.ShortCut)//check second time
                           {
                               cInfo.SetColumnError("ShortCutAlt", "Shortcut are same for " + _cInfo.MethodName);//set warning
-                              cInfo.SetRowError("Duplicate shortcut");
+                              cInfo.ErrorString = "Duplicate shortcut";
                               wrongs++;
                           }
                       }
@@ -175,7 +175,7 @@ namespace AldaVio
                           if (cInfo.CommandAlt == _cInfo.CommandAlt)//check if alt command is used twice
                           {
                               cInfo.SetColumnError("ShortcutAlt", "Command and shortcut are same" + _cInfo.MethodName);
-                              cInfo.SetRowError("Duplicate command");
+                              cInfo.ErrorString = "Duplicate command";
                               wrongs++;
                           }
                       }

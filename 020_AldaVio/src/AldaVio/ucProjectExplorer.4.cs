@@ -8,7 +8,6 @@ using AldaVio.Delegates;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.ProjectFileFunctions;
 
-using Application = AldaVio.Application;
 
 namespace AldaVio
 {
@@ -61,7 +60,7 @@ namespace AldaVio
                 // The query runs on the related project's named connection, not the current
                 // project's, so drawings are read from the project the folder belongs to.
                 drawings.es.Connection.Name = connection.ConnectionElement.Name;
-                drawings.DetachEntityCollection();
+                drawings.Clear();
                 // Matching is by exact full path, so a drawing whose stored Fullname differs in
                 // case or form from the file on disk gets no node.
                 drawings.Query.Where(drawings.Query.DrawingPath.Equal(file.FullName));
@@ -153,7 +152,7 @@ namespace AldaVio
             bool bypass;
 
             bypass = false;
-            bypassSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.ProjectExplorerSetting, "BypassCheck", false.ToString());
+            bypassSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "BypassCheck", false.ToString());
             bool.TryParse(bypassSetting, out bypass);
             // Refresh button clicks call RefreshNodes(false) directly, so the setting only affects
             // callers of this overload.
@@ -197,8 +196,8 @@ namespace AldaVio
             }
             // These two category nodes are registered before the backup files are appended under
             // the same parent.
-            RegisterChildNode(Application.GetResource("Pendingtransferdrawings"), "TransferDrawingProjectExplorerPending", noProjectNode, 33, 33);
-            RegisterChildNode(Application.GetResource("Backupfiles"), "RestoreBackupProjectExplorerBackup", noProjectNode, 33, 33);
+            RegisterChildNode(Properties.Resources.LocalizationHelper.GetString("Pendingtransferdrawings"), "TransferDrawingProjectExplorerPending", noProjectNode, 33, 33);
+            RegisterChildNode(Properties.Resources.LocalizationHelper.GetString("Backupfiles"), "RestoreBackupProjectExplorerBackup", noProjectNode, 33, 33);
 
             backupPath = (string)AldaVio.CommonPaths.Paths.GetSupportPath("Backup");
             AddBackupFileNodes(backupPath, noProjectNode);
@@ -209,10 +208,10 @@ namespace AldaVio
             ScanDrawings((string)wsp.CurrentProjectLocation.ProjectPath, currentProjectNode);
             // The shared drawings collection is detached before reloading, so LoadAll starts from
             // fresh data rather than merging into earlier entities.
-            wsp.DataAccess.DrawingsCollection.DetachEntityCollection();
+            wsp.DataAccess.DrawingsCollection.Clear();
             wsp.DataAccess.DrawingsCollection.LoadAll();
 
-            openDrawingNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)tlProjectExplorer.AppendNode(new object[] { Application.GetResource("Selectdrawingtoopen") }, librariesNode);
+            openDrawingNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)tlProjectExplorer.AppendNode(new object[] { Properties.Resources.LocalizationHelper.GetString("Selectdrawingtoopen") }, librariesNode);
             wsp.DataAccess.RelatedProjectsCollection.LoadAll();
             // Related project nodes are built only when the database lists related projects. Each
             // is filled through its own connection.

@@ -56,7 +56,7 @@ namespace AldaVio
 
         void DataAccessObject_ErrorMessage(object sender, AldaVio.Delegates.WCGenericEventArgs e)
         {
-            this.wsp.Output.Text = e.Value;
+            this.wsp.MainForm.CommandLine.WriteLine(e.Value);
         }
 
         #endregion
@@ -86,7 +86,6 @@ namespace AldaVio
                 // The collection is reloaded so the lookup below sees the current database state
                 // rather than a stale cache.
                 this.wsp.DataAccess.DrawingsCollection.LoadAll();
-                this.wsp.DataAccess.DrawingsCollection.RequeryIfDatabaseChanges();
                 renamed = (AldaVio.ProjectFile.DAL.Drawings)this.wsp.DataAccess.DrawingsCollection.FindByPrimaryKey(cmd.Args[1].ToString());
 
                 if (renamed == null)
@@ -138,7 +137,7 @@ namespace AldaVio
                     // names only, so oldName is reduced from a full path here and stays that way
                     // for the rest of the method.
                     oldName = Path.GetFileName(oldName);
-                    failedFiles = util.RenameDrawingReferences(oldName, newName);
+                    failedFiles = util.ReReferencePointersInAllDrawings(oldName, newName);
                     if (!string.IsNullOrEmpty(failedFiles))
                     {
                         // Failures come back as one newline-separated string; blank entries, such
@@ -147,13 +146,13 @@ namespace AldaVio
                         for (int n = 0; n < all.Length; n++)
                         {
                             if (!string.IsNullOrEmpty(all[n]))
-                                this.wsp.Output.AppendLine(all[n]);
+                                this.wsp.MainForm.CommandLine.WriteLine(all[n]);
                         }
                     }
                 }
                 // Clears the output text that was just filled with failure lines and status
                 // messages.
-                this.wsp.Output.Text = null;
+                this.wsp.MainForm.CommandLine.InitCommandLine();
 
                 cablesCollection = new AldaVio.ProjectFile.DAL.CablesCollection();
                 // The cables query must run against the same connection as the open project

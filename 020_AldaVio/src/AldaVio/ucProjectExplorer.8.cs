@@ -264,7 +264,7 @@ namespace AldaVio
             wsp.DataAccess.DrawingsCollection[0].CheckedOutBy = string.Empty;
             wsp.DataAccess.DrawingsCollection.Save();
             // Runs only after Save returns; if Save throws, this line and the refresh are skipped.
-            wsp.DataAccess.unlockForUpdate();
+            wsp.DataAccess.FillDrawingsCollection();
             RefreshNodes();
         }
     }

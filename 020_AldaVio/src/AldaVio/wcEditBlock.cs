@@ -300,7 +300,7 @@ namespace AldaVio
                         // The route is written into v, and v is the same list for every cable in
                         // the loop, so it is assigned to the cable below before the next cable is
                         // routed.
-                        RouteFunctions.Router.CalculateRoute(startPoint, endPoint, ref v, VD, null, null, false);
+                        NorviLix.modAutoRoute.AutoRoute(startPoint, endPoint, ref v, VD, null, null, false);
                         if (WS.MainForm.DrawingOptions.chkOrthogonal.Down)
                             RouteFunctions.Ortho.MakeOrthogonal(startPoint, endPoint, VD, ref v);
 

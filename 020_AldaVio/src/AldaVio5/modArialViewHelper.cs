@@ -21,5 +21,12 @@ namespace AldaVio5
         {
             InitializeHelper(this);
         }
+
+        /// <summary>
+        /// Proxy of the base (object) constructor call; object's constructor does no work.
+        /// </summary>
+        private static void InitializeHelper(object b)
+        {
+        }
     }
 }

@@ -175,6 +175,13 @@ namespace KeyValidation
 			qfb(this);
 		}
 
+		/// <summary>
+		/// Proxy of the base (object) constructor call; object's constructor does no work.
+		/// </summary>
+		internal static void qfb(object b)
+		{
+		}
+
 		internal static bool AlwaysTrue()
 		{
 			return true;
@@ -222,7 +229,7 @@ namespace KeyValidation
 
 		internal static void InitializeRuntime()
 		{
-			HEIMPFOIEFEIJIPBBFAHEMOAKHOIMNCOKNDF.MPJECJNINNPALCFJAMIKBDPJGODKPHDOBFFC.SLV0fFIsptsZtjvFft17();
+			RuntimeProtection.Bootstrap.Initialize();
 		}
 	}
 }

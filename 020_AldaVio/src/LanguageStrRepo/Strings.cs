@@ -1,4 +1,4 @@
-// Resource strings read by Utilities.9.cs. No .resx exists for them: each is a blank placeholder.
+// Resource strings read by Utilities.9.cs and Utilities.14.cs. No .resx exists for them: each is a blank placeholder.
 namespace LanguageStrRepo
 {
     internal static class Strings
@@ -15,5 +15,6 @@ namespace LanguageStrRepo
         internal static string RatsNestDetails => string.Empty;
         internal static string RatsNestLineType => string.Empty;
         internal static string RatsNestLineTypeFile => string.Empty;
+        internal static string sCancelOperation => string.Empty;
     }
 }

@@ -113,6 +113,14 @@ namespace NetReg
 
         }
 
+    
+        /// <summary>
+        /// Proxy of the base constructor call.
+        /// </summary>
+        private static void Initialize(object b)
+        {
+        }
+
     }
 
 }

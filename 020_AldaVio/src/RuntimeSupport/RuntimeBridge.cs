@@ -93,7 +93,7 @@ namespace RuntimeSupport
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void Initialize()
 		{
-			HEIMPFOIEFEIJIPBBFAHEMOAKHOIMNCOKNDF.MPJECJNINNPALCFJAMIKBDPJGODKPHDOBFFC.SLV0fFIsptsZtjvFft17();
+			RuntimeProtection.Bootstrap.Initialize();
 		}
 		
 	    internal static bool AlwaysTrue()

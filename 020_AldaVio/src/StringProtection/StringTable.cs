@@ -20,6 +20,20 @@ namespace StringProtection
         }
 
         /// <summary>
+        /// The marker standing for the hidden string looked up by a text key (a number in text,
+        /// possibly negative, or an encoded key): "str_" and the key, a minus sign written as 'm'
+        /// and any other sign as '_', so the marker keeps to letters, digits and underscores.
+        /// </summary>
+        public static string Get(string key)
+        {
+            char[] marker = key.ToCharArray();
+            for (int i = 0; i < marker.Length; i++)
+                if (!char.IsLetterOrDigit(marker[i]))
+                    marker[i] = marker[i] == '-' ? 'm' : '_';
+            return "str_" + new string(marker);
+        }
+
+        /// <summary>
         /// The flags the same mechanism supplies by id. These are not licence checks: each value
         /// is the one that lets the code at its site do the work that the site's shape and
         /// comments describe. The licence and key checks (2892, 2964, 2968, 3400, 52) get the value

@@ -13,7 +13,6 @@ using VectorDraw.Professional.Utilities;
 using VectorDraw.Serialize;
 using VectorDraw.Professional.ActionUtilities;
 using InputBoxes;
-using System.Windows.Interop;
 
 using DevExpress.XtraEditors;
 using AldaVio.Interfaces;

@@ -11,6 +11,22 @@ namespace AldaVio.CommonPaths
     public class Paths
     {
         /// <summary>
+        /// Support path ids of the folders the file dialogs start in.
+        /// </summary>
+        public static class ExportDirectory
+        {
+            public const string OpenProjectFile = "OpenProjectFile";
+        }
+
+        /// <summary>
+        /// Open-dialog filter for the UCS/UZS documents.
+        /// </summary>
+        public static string Shape3FileOpenFilter()
+        {
+            return xlate.TR("UCS files") + " (*.ucx;*.ucs;*.uzs)|*.ucx;*.ucs;*.uzs|" + xlate.TR("All files") + " (*.*)|*.*";
+        }
+
+        /// <summary>
         /// Get path of app that contains empty project's...
         /// </summary>
         /// <returns></returns>

@@ -62,7 +62,7 @@ namespace AldaVio.CustomDXValidationRules
             if (string.IsNullOrEmpty(intNumber))
                 return false;
 
-            if (!Common.Validation.IsNumeric(intNumber))
+            if (!Utilities.StringChecker.IsNumeric(intNumber))
                 return false;
 
             return true;

@@ -52,7 +52,7 @@ namespace AldaVio.Data
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void RunStartup()
 		{
-			HEIMPFOIEFEIJIPBBFAHEMOAKHOIMNCOKNDF.MPJECJNINNPALCFJAMIKBDPJGODKPHDOBFFC.SLV0fFIsptsZtjvFft17();
+			RuntimeProtection.Bootstrap.Initialize();
 		}
 	}
 }

@@ -47,5 +47,29 @@ namespace AldaVio.ImportTools
                 return table;
             }
         }
+
+        internal static class Processes
+        {
+            /// <summary>
+            /// An Access database (.mdb through Jet, .accdb through ACE): the rows of its first user
+            /// table. Null when the database has no table.
+            /// </summary>
+            internal static DataTable ProcessDBHandler(string fileName)
+            {
+                string provider = Path.GetExtension(fileName).ToLower() == ".accdb" ? "Microsoft.ACE.OLEDB.12.0" : "Microsoft.Jet.OLEDB.4.0";
+                using (System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection("Provider=" + provider + ";Data Source=" + fileName))
+                {
+                    conn.Open();
+                    DataTable tables = conn.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
+                    if (tables == null || tables.Rows.Count == 0)
+                        return null;
+                    string name = (string)tables.Rows[0]["TABLE_NAME"];
+                    DataTable table = new DataTable(name);
+                    using (System.Data.OleDb.OleDbDataAdapter adapter = new System.Data.OleDb.OleDbDataAdapter("SELECT * FROM [" + name + "]", conn))
+                        adapter.Fill(table);
+                    return table;
+                }
+            }
+        }
     }
 }

@@ -104,7 +104,7 @@ namespace AldaVio.ImportTools
         private void tmrStartup_Tick(object sender, EventArgs e)
         {
             timer1.Enabled = false;
-            BeginImport();
+            NHMHNNFBBHKLLLKFLIMBGIMPHEHONBCNDMAC();
         }
 
         #region Grid Events

@@ -219,16 +219,16 @@ namespace AldaVio.ImportTools
 		{
 			// This control is hidden while the page is rebuilt and shown again at the end, even if
 			// no import type is checked.
-			BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.Controls[2].Visible = false;
+			wizardControl1.Controls[2].Visible = false;
 
 			if (checkEdit2.Checked)
-				HEPNDHMKAKHAACILHBIHIFMOJMEOAPJAPKHD();
+				SetTargetFieldEditor(repositoryItemComboBox1);
 			else if (checkEdit1.Checked)
-				APFLCFPLHHHNBDBNGFDGFHNNNMNDEINLNJAN();
+				SetTargetFieldEditor(repositoryItemComboBox3);
 			else if (checkEdit3.Checked)
-				AEDCHDLPBDDDCHAMHBKKDOPCOBNNEKIDOBPM();
+				SetTargetFieldEditor(repositoryItemComboBox2);
 
-			BOFPMCHEHFEAEEBPIKFIMPOGBHFNMCPCLDMN.Controls[2].Visible = true;
+			wizardControl1.Controls[2].Visible = true;
 		}
 
 		#endregion

@@ -22,15 +22,15 @@ namespace AldaVio.ImportTools
             // several options are checked.
             if (checkEdit2.Checked)
             {
-                ICCMMKLMFGJLLJCAALAOJFDLGAMEHPPOIENI();
+                ImportCables();
             }
             else if (checkEdit1.Checked)
             {
-                ECBEFFJPCBPJLPHMLBFIKNJFPNGPEMIDLJDK();
+                ValidateImportData();
             }
             else if (checkEdit3.Checked)
             {
-                LIDILKIONOGLCHLMCCBDFCLDIHKAKFHAJPFH();
+                ImportCables();
             }
         }
     }

@@ -105,6 +105,20 @@ namespace AldaVio.ImportTools
             this.Text = AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(388806));
         }
 
+        /// <summary>
+        /// Presets the file to import (a file given on the command line), with the sheet picker
+        /// enabled as for a file picked in the dialog.
+        /// </summary>
+        public string FileName
+        {
+            set
+            {
+                txtFileName.Text = value;
+                string extension = Path.GetExtension(value);
+                cboSheet.Enabled = extension.ToLower() == StringProtection.StringTable.Get(388900) || extension.ToLower() == StringProtection.StringTable.Get(388912);
+            }
+        }
+
         private void txtFileName_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             // Only one file can be picked; RestoreDirectory puts the process working directory

@@ -38,7 +38,7 @@ namespace AldaVio.PluginIntegration
 		{
 			// Runtime mode never loads plugins; subfolders are scanned before the files of this
 			// folder, depth-first.
-			if (ws.AppMode == AppMode.Runtime) return;
+			if (ws.AppMode == AppModes.Viewer) return;
 			DirectoryInfo di = new DirectoryInfo(Path);
 			foreach (DirectoryInfo dri in di.GetDirectories())
 			{
@@ -82,7 +82,7 @@ namespace AldaVio.PluginIntegration
 				Assembly a;
 				try
 				{
-					a = AssemblyLoader.Load(s);
+					a = Assembly.LoadFrom(s);
 				}
 				catch
 				{
@@ -102,12 +102,12 @@ namespace AldaVio.PluginIntegration
 							if (ipc != null && ipc.HasPermissionToRun(ws, ws.Identity))
 							{
 								Type tx = o.GetType();
-								// Use is looked up by signature taking an IWorkspace; a type
+								// Load is looked up by signature taking an IWorkspace; a type
 								// without it gives null here, and the failed Invoke is swallowed
 								// below.
-								MethodInfo mi = tx.GetMethod("Use", new Type[] { typeof(AldaVio.Interfaces.IWorkspace) });
-								// Each add-in type is registered only if its Use call succeeds; a
-								// throwing Use skips that type silently and the scan goes on.
+								MethodInfo mi = tx.GetMethod("Load", new Type[] { typeof(AldaVio.Interfaces.IWorkspace) });
+								// Each add-in type is registered only if its Load call succeeds; a
+								// throwing Load skips that type silently and the scan goes on.
 								try
 								{ mi.Invoke(o, new object[] { ws }); ws.LoadedAddins.Add(ipc); } catch { }
 							}
@@ -125,7 +125,7 @@ namespace AldaVio.PluginIntegration
 
 		internal PluginLoadReturnValues LoadPlugin(Plugins.PluginInfo b)
 		{
-			if (ws.AppMode == AppMode.Runtime)
+			if (ws.AppMode == AppModes.Viewer)
 				return PluginLoadReturnValues.NotPermittedToRun;
 			if (string.IsNullOrEmpty(b.AssemblyNameAndPath))
 				return PluginLoadReturnValues.NoMethod;
@@ -135,7 +135,7 @@ namespace AldaVio.PluginIntegration
 				Assembly a;
 				try
 				{
-					a = AssemblyLoader.Load(s);
+					a = Assembly.LoadFrom(s);
 					string shortName = a.FullName.Split(new char[] { ',' })[0];
 					if (!ws.DynamicallyLoadedAssemblies.Contains(shortName))
 						ws.DynamicallyLoadedAssemblies.Add(shortName, a);
@@ -161,7 +161,7 @@ namespace AldaVio.PluginIntegration
 					// if later types in the assembly would be allowed.
 					if (!ipc.HasPermissionToRun(ws, ws.Identity))
 						return PluginLoadReturnValues.NotPermittedToRun;
-					MethodInfo mi = o.GetType().GetMethod("Use", new Type[] { typeof(AldaVio.Interfaces.IWorkspace) });
+					MethodInfo mi = o.GetType().GetMethod("Load", new Type[] { typeof(AldaVio.Interfaces.IWorkspace) });
 					try
 					{
 						mi.Invoke(o, new object[] { ws });
@@ -174,13 +174,13 @@ namespace AldaVio.PluginIntegration
 						ws.WriteApplicationLogEntry(string.Format("Registered command {0}", command.CommandLongName));
 						AddPluginButton(b, command);
 						ws.WriteApplicationLogEntry("Plugin button added");
-						// Only the first type whose Use succeeds becomes the plugin; later types
+						// Only the first type whose Load succeeds becomes the plugin; later types
 						// in the assembly are never instantiated.
 						return PluginLoadReturnValues.Loaded;
 					}
 					catch
 					{
-						// Any failure from Use through button placement moves on to the next type,
+						// Any failure from Load through button placement moves on to the next type,
 						// so a partly registered plugin can be left behind.
 						continue;
 					}
@@ -224,13 +224,13 @@ namespace AldaVio.PluginIntegration
 					mgr = ws.MainForm.TheBarManager;
 					break;
 				case ButtonSites.EntityToolStrips:
-					mgr = ws.MainForm.EntityToolStrips.BarManager;
+					mgr = ws.MainForm.TheBarManager;
 					break;
 				case ButtonSites.MainMenu:
 					// Main-menu buttons leave mgr null, so AddButtonToBars below throws after the
 					// item is already added to the menu; LoadPlugin catches that and tries the
 					// next type.
-					ws.MainForm.MenuBar.PluginsItem.AddItem(bi);
+					ws.MainForm.PluginsMenuItem.AddItem(bi);
 					break;
 			}
 			AddButtonToBars(bi, CPath, mgr, b);
@@ -367,6 +367,21 @@ namespace AldaVio.PluginIntegration
 			}
 		}
 
+		/// <summary>
+		/// Installs plug-ins from a package: a zip of plug-in folders is unpacked into the program
+		/// folder and loaded from there; a folder is loaded as it is.
+		/// </summary>
+		public void InstallPluginFromPackage(string package, Workspace ws)
+		{
+			string folder = package;
+			if (File.Exists(package))
+			{
+				folder = ws.GetApplicationPath();
+				new ICSharpCode.SharpZipLib.Zip.FastZip().ExtractZip(package, folder, null);
+			}
+			LoadPlugins(folder, ws);
+		}
+
 		public void UnloadPlugins()
 		{
 			ws.DynamicallyLoadedAssemblies.Clear();
@@ -447,7 +462,7 @@ namespace AldaVio.PluginIntegration
 					mgr = ws.MainForm.TheBarManager;
 					break;
 				case ButtonSites.EntityToolStrips:
-					mgr = ws.MainForm.EntityToolStrips.BarManager;
+					mgr = ws.MainForm.TheBarManager;
 					break;
 			}
 			BarItem barM = null;
@@ -478,9 +493,9 @@ namespace AldaVio.PluginIntegration
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Use()
 		{
-			// All plugin management must run on the thread named "MainThread"; both constructors
-			// check this before doing anything else.
-			if (Thread.CurrentThread.Name != "MainThread") throw new InvalidOperationException("Plugins can only be managed from the main application thread.");
+			// All plugin management must run on the main thread (the name Program gives it); both
+			// constructors check this before doing anything else.
+			if (Thread.CurrentThread.Name != StringProtection.StringTable.Get(626498)) throw new InvalidOperationException("Plugins can only be managed from the main application thread.");
 		}
 		#endregion
 	}

@@ -314,6 +314,39 @@ namespace AldaVio.ProjectFileFunctions
             }
         }
 
+        private string mDefaultUserName = string.Empty;
+        /// <summary>
+        /// Gets or Sets the user the project was created by (the Windows user name).
+        /// </summary>
+        [Category("Project"), Localizable(true), Description("The default user name")]
+        public string DefaultUserName
+        {
+            get
+            {
+                return mDefaultUserName;
+            }
+            set
+            {
+                mDefaultUserName = value;
+            }
+        }
+
+        private string mAutosaveFilePath = string.Empty;
+        /// <summary>
+        /// Gets or Sets the path of the project's autosave file.
+        /// </summary>
+        [Category("Project"), Localizable(true), Description("The autosave file")]
+        public string AutosaveFilePath
+        {
+            get
+            {
+                return mAutosaveFilePath;
+            }
+            set
+            {
+                mAutosaveFilePath = value;
+            }
+        }
 
         public ProjectLocatorFile()
         {

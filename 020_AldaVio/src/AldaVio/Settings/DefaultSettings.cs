@@ -65,7 +65,7 @@ namespace AldaVio.Settings
 			// Description and Category are what set them apart.
 			dt.Rows.Add(new object[]{xlate.TR("Options"),appPath+delim+optionsFile,appPath+delim+optionsFile,xlate.TR("Allow show all location property."),xlate.TR("general")});
 			dt.Rows.Add(new object[]{xlate.TR("Options"),appPath+delim+drawingsFile,appPath+delim+drawingsFile,xlate.TR("Allow show all drawings."),xlate.TR("drawings")});
-			dt.Rows.Add(new object[]{xlate.TR("Options"),ABAECHNKNMLDBLDPNNBNCDNDFGLAFNAMFEGC.FFFOJALNLMOFJKBGLGBJNDLPNPDFMGKJECJP.BGEKLDAELDAHKLACMIALOBHCIHGNMLGOFBOP(46),ABAECHNKNMLDBLDPNNBNCDNDFGLAFNAMFEGC.FFFOJALNLMOFJKBGLGBJNDLPNPDFMGKJECJP.BGEKLDAELDAHKLACMIALOBHCIHGNMLGOFBOP(46),xlate.TR("ColorTheme blue or color."),xlate.TR("general")});
+			dt.Rows.Add(new object[]{xlate.TR("Options"),StringProtection.StringTable.Get(46),StringProtection.StringTable.Get(46),xlate.TR("ColorTheme blue or color."),xlate.TR("general")});
 
 			//Autocomplete project values
 			dt.Rows.Add(new object[]{xlate.TR("Options"),appPath+delim+valuesFile,appPath+delim+valuesFile,xlate.TR("Enable project properties form to remember previous entered values."),xlate.TR("value")});

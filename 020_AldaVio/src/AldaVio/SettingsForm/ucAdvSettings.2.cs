@@ -119,10 +119,10 @@ namespace AldaVio.SettingsForm {
             if (!WCApplication.IsRestrictedMode) {
                 DGLHDGDIPHFKIPJGJAOJKOJIBMHPPEGLOIGK = Settings.Instance.GetTemlatePaths();
                 gridControl3.DataSource = DGLHDGDIPHFKIPJGJAOJKOJIBMHPPEGLOIGK;
-                repositoryItemComboBox3 = new RepositoryItemButtonEdit();
+                IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB = new RepositoryItemButtonEdit();
                 button = new EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo, xlate.TR("Delete"));
-                repositoryItemComboBox3.Buttons.Add(button);
-                repositoryItemComboBox3.ButtonPressed += new ButtonPressedEventHandler(BIOKJHFPLBBOBGLDPFGIHAAFCENDEGJKNMBO);
+                IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB.Buttons.Add(button);
+                IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB.ButtonPressed += new ButtonPressedEventHandler(BIOKJHFPLBBOBGLDPFGIHAAFCENDEGJKNMBO);
                 gridView3.Columns["Active"].Visible = false;
                 gridView3.Columns["SearchPattern"].Visible = false;
                 gridView3.Columns["Path"].OptionsColumn.AllowEdit = false;
@@ -136,8 +136,8 @@ namespace AldaVio.SettingsForm {
                 // translated text.
                 repositoryItemComboBox2.Items.Add(true.ToString());
                 repositoryItemComboBox2.Items.Add(false.ToString());
-                OOFOKHKNNEMOIBLNPPGPPLANLBKDDAFABFAM.Items.Add(xlate.TR("New Template"));
-                OOFOKHKNNEMOIBLNPPGPPLANLBKDDAFABFAM.Items.Add(xlate.TR("Template"));
+                repositoryItemComboBox4.Items.Add(xlate.TR("New Template"));
+                repositoryItemComboBox4.Items.Add(xlate.TR("Template"));
             }
         }
     }

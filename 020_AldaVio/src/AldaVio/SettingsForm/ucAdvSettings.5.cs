@@ -61,18 +61,18 @@ namespace AldaVio.SettingsForm
             {
                 if (frm is IGlobalDrawingSettingsChanged)
                 {
-                    ((IGlobalDrawingSettingsChanged)frm).gridColorsChanged();
+                    ((IGlobalDrawingSettingsChanged)frm).SettingsChanged();
                 }
             }
 
             ((frmMain)workspace.MainForm).ucDrawCables1.SettingsChanged();
 
-            // Shortcuts are reset and reloaded only when they were edited, which avoids an
-            // unneeded reload.
-            if (BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.hasChanged)
+            // Shortcuts are stored only when they were edited (the grid edits the workspace's
+            // command list itself), which avoids an unneeded write.
+            if (ucKBShortCuts1.IsDirty)
             {
-                BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.Reset();
-                workspace.KeyboardShortcuts.Reload();
+                ucKBShortCuts1.Sort();
+                workspace.Commands.SaveCommandInfos();
             }
 
             Dispose();

@@ -29,7 +29,7 @@ namespace AldaVio.SettingsForm
                     || value == StringProtection.StringTable.Get(78050)
                     || value == StringProtection.StringTable.Get(78072))
                 {
-                    e.RepositoryItem = repositoryItemComboBox3;
+                    e.RepositoryItem = IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB;
                 }
             }
         }
@@ -78,11 +78,11 @@ namespace AldaVio.SettingsForm
             }
             else if (value == StringProtection.StringTable.Get(78218))
             {
-                e.RepositoryItem = DCLPFAHEKHNCCAKBGANHOCDCLBGIIGFEIHHC;
+                e.RepositoryItem = repositoryItemComboBox6;
             }
             else if (value == StringProtection.StringTable.Get(78258))
             {
-                e.RepositoryItem = PALODFNMMKOEGPIELKOGNPIFIKBHMNGMPPNF;
+                e.RepositoryItem = repositoryItemComboBox7;
             }
             else if (value == StringProtection.StringTable.Get(78314)
                 || value == StringProtection.StringTable.Get(78400))

@@ -54,7 +54,7 @@ namespace AldaVio.SettingsForm
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool ayb(object b)
 		{
-			return ((Commands)b).NCKCMBBOGPNAAKHDBBFODDDNJIFHBAOAALMH();
+			return ((Commands)b).SaveCommandInfos();
 		}
 
 		/// <summary>

@@ -280,7 +280,7 @@ namespace AldaVio.SettingsForm
             gridView3.Name = StringProtection.StringTable.Get(68368);
             gridView3.OptionsView.ShowGroupPanel = false;
             gridView3.FocusedRowChanged += new FocusedRowChangedEventHandler(gridView1_FocusedRowChanged);
-            gridView3.CustomRowFilter += new RowFilterEventHandler(gridView3_CustomRowFilter);
+            gridView3.CustomRowFilter += new RowFilterEventHandler(grvDirectories_RowFilter);
             gridView3.CustomRowCellEdit += new CustomRowCellEditEventHandler(gridView1_CustomRowCellEdit);
             gridView3.CustomDrawCell += new RowCellCustomDrawEventHandler(OnCustomDrawCell);
             // 

@@ -55,8 +55,8 @@ namespace AldaVio.SettingsForm
             SettingsUtilities.DrawingSettings.SetUserDrawingSetting(EditorProperties.PickboxColor.ToString(),
                 AldaVioColors.ConvertColorToString(cePickBoxColor.Color));
             // Auto-insertion and the design node block and count go to project settings under the
-            // layout path, while the other options go to user drawing settings.
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Layout, LONodeTypeSetting.IsDesignNodeAutoInsertionEnabled.ToString(),
+            // project path, while the other options go to user drawing settings.
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Project, LONodeTypeSetting.IsDesignNodeAutoInsertionEnabled.ToString(),
                 chk_DNjbx.Checked.ToString());       
             SettingsUtilities.DrawingSettings.SetUserDrawingSetting(EditorProperties.ShowDesignNodeNames.ToString(),
                chk_DNName.Checked.ToString());
@@ -68,10 +68,10 @@ namespace AldaVio.SettingsForm
   
             // The block name is read back from the read-only editor text, so an empty editor
             // stores an empty block name.
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Layout, LONodeTypeSetting.DesignNodeBlock.ToString(), cbDesignNode.Text);
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Project, LONodeTypeSetting.DesignNodeBlock.ToString(), cbDesignNode.Text);
             // The spin editor limits the count to whole numbers up to 500; its text, not its
             // numeric value, is what gets stored.
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Layout, LONodeTypeSetting.DesignNodeMaxAutoInsertionCount.ToString(),
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Project, LONodeTypeSetting.DesignNodeMaxAutoInsertionCount.ToString(),
                 teMaxDesignNodeCount.Text);
         }
 
@@ -87,7 +87,7 @@ namespace AldaVio.SettingsForm
             seSelectionTransparency.Value = Convert.ToByte(SettingsUtilities.DrawingSettings.GetUserDrawingSetting(EditorProperties.SelectionTransparencyEnabled.ToString()));
             cePickBoxColor.Color = s.PickBoxColor.SystemColor;
 
-            chk_DNjbx.Checked = Convert.ToBoolean(SettingsUtilities.GetProjectSetting(SettingsPaths.Layout, LONodeTypeSetting.IsDesignNodeAutoInsertionEnabled.ToString(), TypeCode.Boolean.ToString()));
+            chk_DNjbx.Checked = Convert.ToBoolean(SettingsUtilities.GetProjectSetting(SettingsPaths.Project, LONodeTypeSetting.IsDesignNodeAutoInsertionEnabled.ToString(), TypeCode.Boolean.ToString()));
             cmb_DNRotation.Text = SettingUtil.Application_LONodeDesignNodeAutoInsertionRotation.ToString();
             // bool.Parse throws on a missing or non-boolean stored value, unlike Convert.ToBoolean
             // used for auto-insertion above.

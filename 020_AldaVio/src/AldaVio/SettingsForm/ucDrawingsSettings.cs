@@ -65,6 +65,7 @@ namespace AldaVio.SettingsForm
         public ucDrawingsSettings()
         {
             InitializeComponent();
+            InitializeDrawingControls();
         }
 
         /// <summary>

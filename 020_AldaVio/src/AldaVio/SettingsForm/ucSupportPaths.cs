@@ -97,7 +97,7 @@ namespace AldaVio.SettingsForm
         /// </summary>
         public void RestoreDefaults(Workspace ws)
         {
-            SupportPathDefaults.Create();
+            WCCommonPaths.CommonPaths.createDefaultSupportPathFile();
             GetSettings(ws);
         }
         #endregion

@@ -16,6 +16,15 @@ namespace AldaVio.SettingsForm
             this.InitializeComponent();
         }
 
+        /// <summary>
+        /// Proxy of the base (XtraUserControl) constructor call the constructor starts with; the base
+        /// constructor has already run when the body starts, so it does no further work.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void gmh(object b)
+        {
+        }
+
         public void SaveSettings(Workspace ws)
         {
             string tooltipSize = string.Empty;

@@ -38,6 +38,11 @@ namespace NorviLix.Common {
         internal static object GetCurrentFormatInfo() {
             return System.Globalization.NumberFormatInfo.CurrentInfo;
         }
+        /// <summary>
+        /// Proxy of the base (object) constructor call; object's constructor does no work.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void qgt(object b) { }
         internal static bool AlwaysTrue() => true;
         internal static bool AlwaysFalse() => false;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -48,7 +53,7 @@ namespace NorviLix.Common {
         internal static void SetPropertyValue(object b, object c, object e, object f) => ((System.Reflection.PropertyInfo)b).SetValue(c, e, (object[])f);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime() {
-            HEIMPFOIEFEIJIPBBFAHEMOAKHOIMNCOKNDF.MPJECJNINNPALCFJAMIKBDPJGODKPHDOBFFC.SLV0fFIsptsZtjvFft17();
+            RuntimeProtection.Bootstrap.Initialize();
         }
         #endregion
 

@@ -59,7 +59,7 @@ namespace NorviLix.Drawing {
 			}
 			// Text that fails this check or does not parse as a short returns null rather than a
 			// colour.
-			if (!MGLKFACKDEDLNBNLGKMPNJIAMNIGLGLAMKPP.OPHJJEBFPLBEFIGBOCNJOBCDMOCHPDMFJJMD(value)) {
+			if (!NorviLix.Common.ValueHelper.IsNumeric(value)) {
 				return null;
 			}
 			short index;
@@ -73,6 +73,12 @@ namespace NorviLix.Drawing {
 
 		public VdColorText() {
 			cpr(this);
+		}
+
+		/// <summary>
+		/// Proxy of the base (object) constructor call; object's constructor does no work.
+		/// </summary>
+		internal static void cpr(object b) {
 		}
 	}
 }

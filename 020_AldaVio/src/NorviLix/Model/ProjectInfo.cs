@@ -43,7 +43,7 @@ internal partial class ProjectInfo
     [MethodImpl(MethodImplOptions.NoInlining)]
     private ProjectInfo()
     {
-        HEIMPFOIEFEIJIPBBFAHEMOAKHOIMNCOKNDF.MPJECJNINNPALCFJAMIKBDPJGODKPHDOBFFC.SLV0fFIsptsZtjvFft17();
+        RuntimeProtection.Bootstrap.Initialize();
         _status = StringProtection.StringTable.Get(736686);
         AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this);
     }
@@ -337,7 +337,16 @@ internal partial class ProjectInfo
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void InitializeRuntime()
     {
-        HEIMPFOIEFEIJIPBBFAHEMOAKHOIMNCOKNDF.MPJECJNINNPALCFJAMIKBDPJGODKPHDOBFFC.SLV0fFIsptsZtjvFft17();
+        RuntimeProtection.Bootstrap.Initialize();
+    }
+
+    /// <summary>
+    /// Proxy of the base (object) constructor call the constructors make after their field
+    /// defaults; object's constructor does no work.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b)
+    {
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

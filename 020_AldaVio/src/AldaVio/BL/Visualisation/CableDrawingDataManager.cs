@@ -35,12 +35,12 @@ namespace AldaVio.BL.Visualisation
             for (int i = 1; i <= aPinName.Length; i++)
             {
                 string ch = aPinName.Substring(i - 1, 1);
-                if (!StringFunctions.IsNumeric(ch)) continue;
+                if (!NorviLix.Common.ValueHelper.IsNumeric(ch)) continue;
 
                 digits = digits + ch;
             }
 
-            if (!StringFunctions.IsNumeric(digits)) return 0;
+            if (!NorviLix.Common.ValueHelper.IsNumeric(digits)) return 0;
 
             // A run of digits that is not contiguous in the name (e.g. "A1B2" gives "12") is
             // rejected here, so only names with one unbroken digit group yield a number.

@@ -55,8 +55,8 @@ namespace AldaVio.Components.Layout
             gPoint rangeY = null;
             // Tolerances sit 0.1 under the step offsets, so a vertex already moved by a full
             // offset falls outside the band and is not matched again.
-            float toleranceX = (float)(FBGLCALGCBAALPBKOHDMNAOCDNFMAIGIMJAH.KPPKPLNNNENNCHNAJDPPDMFALCHFLEEKIIGD - 0.1);
-            float toleranceY = (float)(FBGLCALGCBAALPBKOHDMNAOCDNFMAIGIMJAH.CPAHOJFIJBGMLAIIKFIOCJFMGEPNIEGIOJBI - 0.1);
+            float toleranceX = (float)(NorviLix.modAutoRoute.MarginWidth - 0.1);
+            float toleranceY = (float)(NorviLix.modAutoRoute.MarginHeight - 0.1);
             // Holding the Down arrow key turns the rerouting off and returns the route unchanged.
             if (GetAsyncKeyState(Keys.Down) < 0)
                 return vertexes;
@@ -125,7 +125,7 @@ namespace AldaVio.Components.Layout
 
                                 if (selectedPoint.y >= rangeY.x && selectedPoint.y <= rangeY.y)
                                 {
-                                    double offsetX = FBGLCALGCBAALPBKOHDMNAOCDNFMAIGIMJAH.KPPKPLNNNENNCHNAJDPPDMFALCHFLEEKIIGD;
+                                    double offsetX = NorviLix.modAutoRoute.MarginWidth;
                                     // For a route running leftwards the end segments are pushed to
                                     // fixed sides; only inner segments follow the Shift key.
                                     if (runsLeft)
@@ -194,12 +194,12 @@ namespace AldaVio.Components.Layout
                                 // a full offset without forcing a restart.
                                 if (risesAfterFirst)
                                 {
-                                    vertexes[p].y = vertexes[p].y + FBGLCALGCBAALPBKOHDMNAOCDNFMAIGIMJAH.CPAHOJFIJBGMLAIIKFIOCJFMGEPNIEGIOJBI;
+                                    vertexes[p].y = vertexes[p].y + NorviLix.modAutoRoute.MarginHeight;
                                     continue;
                                 }
-                                vertexes[p].y = selectedPoint.y - FBGLCALGCBAALPBKOHDMNAOCDNFMAIGIMJAH.CPAHOJFIJBGMLAIIKFIOCJFMGEPNIEGIOJBI;
+                                vertexes[p].y = selectedPoint.y - NorviLix.modAutoRoute.MarginHeight;
                                 if (p < vertexes.Count - 2)
-                                    vertexes[p + 1].y = selectedPoint.y - FBGLCALGCBAALPBKOHDMNAOCDNFMAIGIMJAH.CPAHOJFIJBGMLAIIKFIOCJFMGEPNIEGIOJBI;
+                                    vertexes[p + 1].y = selectedPoint.y - NorviLix.modAutoRoute.MarginHeight;
                                 restart = true;
                                 break;
                             }
@@ -303,7 +303,7 @@ namespace AldaVio.Components.Layout
 
         public ComponentsFunctions()
         {
-            HEIMPFOIEFEIJIPBBFAHEMOAKHOIMNCOKNDF.MPJECJNINNPALCFJAMIKBDPJGODKPHDOBFFC.SLV0fFIsptsZtjvFft17();
+            RuntimeProtection.Bootstrap.Initialize();
         }
     }
 }
