@@ -21,5 +21,19 @@ namespace AldaVio.Tests
             Assert.Contains("No licence", ex.Message);
             Assert.False(LicenseManager.IsValid(typeof(LicensedLikeProgram)));
         }
+
+        [Fact]
+        public void WorkspaceStartsBehindTheLicenceCheckWithTheProgramsOwnParts()
+        {
+            Workspace ws = WorkspaceStart.Get();
+
+            Assert.Same(ws, Workspace.Current);
+            Assert.IsType<frmMain>(ws.MainForm);
+            Assert.IsType<Commands>(ws.Commands);
+            Assert.IsType<Utilities>(ws.Utilities);
+            Assert.IsType<DataAccess>(ws.DataAccess);
+            Assert.IsType<Identity>(ws.Identity);
+            Assert.NotEmpty(ws.Commands.CommandInfos);
+        }
     }
 }

@@ -565,7 +565,7 @@ namespace DevExpress.XtraBars
             {
                 if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
                 ToolStripItem t = link.Item.CreateStripItem(link, inMenu);
-                t.Text = link.Caption;
+                if (!(t is ToolStripControlHost)) t.Text = link.Caption; // an edit item hosts its editor: the caption is not its value
                 t.Image = link.Item.Glyph;
                 t.Enabled = link.Item.Enabled;
                 t.Visible = link.Visible && link.Item.VisibleNow;

@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using AldaVio.GlobalDataAccess;
+using AldaVio;
 using AldaVio.BaseForms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;

@@ -83,7 +83,8 @@ namespace AldaVio
 	
 	public enum PresetModes
 	{		DefaultValues,
-		UserValues
+		UserValues,
+		Custom
 	}
 	
 	/// <summary>

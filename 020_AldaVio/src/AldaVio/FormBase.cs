@@ -23,19 +23,22 @@ namespace AldaVio
         private BarDockControl barDockControlLeft;
         private BarDockControl barDockControlRight;
         private BarSubItem barSubItem0;
-        private ImageList imageList;
+        protected internal ImageList imageList1;
         /// <summary>
-        /// Internal so derived forms can reach the bar manager and the shared buttons and submenu.
+        /// Protected internal so derived forms, the plug-ins' forms too, can reach the bar manager, the shared buttons and submenu,
+        /// the status text and the image lists.
         /// </summary>
-        internal BarManager barManager;
-        internal BarSubItem barSubItem3;
-        internal BarButtonItem barButtonItem1;
-        internal BarButtonItem barButtonItem2;
-        internal BarButtonItem barButtonItem5;
-        internal BarButtonItem barButtonItem6;
-        private BarStaticItem statusItem;
-        private ImageCollection imageCollection;
-        internal BarButtonItem barButtonItem4;
+        protected internal BarManager barManager1;
+        protected internal BarSubItem bbEdit;
+        protected internal BarButtonItem bbSave;
+        protected internal BarButtonItem bbExit;
+        protected internal BarButtonItem bbUndo;
+        protected internal BarButtonItem bbRefresh;
+        protected internal BarStaticItem StatusBarText;
+        protected internal ImageCollection imageCollection2;
+        protected internal BarButtonItem bbPrint;
+        protected internal BarButtonItem bbiNew;
+        protected internal BarButtonItem bbiOpen;
 
         public FormBase()
         {
@@ -57,52 +60,56 @@ namespace AldaVio
         {
             this.components = new Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FormBase));
-            this.barManager = new BarManager(this.components);
+            this.barManager1 = new BarManager(this.components);
             this.toolBar = new Bar();
-            this.barButtonItem1 = new BarButtonItem();
-            this.barButtonItem4 = new BarButtonItem();
-            this.barButtonItem5 = new BarButtonItem();
-            this.barButtonItem6 = new BarButtonItem();
-            this.barButtonItem2 = new BarButtonItem();
+            this.bbiNew = new BarButtonItem();
+            this.bbiOpen = new BarButtonItem();
+            this.bbSave = new BarButtonItem();
+            this.bbPrint = new BarButtonItem();
+            this.bbUndo = new BarButtonItem();
+            this.bbRefresh = new BarButtonItem();
+            this.bbExit = new BarButtonItem();
             this.mainMenuBar = new Bar();
             this.barSubItem0 = new BarSubItem();
-            this.barSubItem3 = new BarSubItem();
+            this.bbEdit = new BarSubItem();
             this.statusBar = new Bar();
-            this.statusItem = new BarStaticItem();
+            this.StatusBarText = new BarStaticItem();
             this.barDockControlTop = new BarDockControl();
             this.barDockControlBottom = new BarDockControl();
             this.barDockControlLeft = new BarDockControl();
             this.barDockControlRight = new BarDockControl();
-            this.imageCollection = new ImageCollection(this.components);
-            this.imageList = new ImageList(this.components);
-            ((ISupportInitialize)this.barManager).BeginInit();
-            ((ISupportInitialize)this.imageCollection).BeginInit();
+            this.imageCollection2 = new ImageCollection(this.components);
+            this.imageList1 = new ImageList(this.components);
+            ((ISupportInitialize)this.barManager1).BeginInit();
+            ((ISupportInitialize)this.imageCollection2).BeginInit();
             this.SuspendLayout();
             // 
-            // barManager
+            // barManager1
             // 
-            this.barManager.Bars.AddRange(new Bar[] {
+            this.barManager1.Bars.AddRange(new Bar[] {
                 this.toolBar,
                 this.mainMenuBar,
                 this.statusBar});
-            this.barManager.DockControls.Add(this.barDockControlTop);
-            this.barManager.DockControls.Add(this.barDockControlBottom);
-            this.barManager.DockControls.Add(this.barDockControlLeft);
-            this.barManager.DockControls.Add(this.barDockControlRight);
-            this.barManager.Form = this;
-            this.barManager.Images = this.imageCollection;
-            this.barManager.Items.AddRange(new BarItem[] {
+            this.barManager1.DockControls.Add(this.barDockControlTop);
+            this.barManager1.DockControls.Add(this.barDockControlBottom);
+            this.barManager1.DockControls.Add(this.barDockControlLeft);
+            this.barManager1.DockControls.Add(this.barDockControlRight);
+            this.barManager1.Form = this;
+            this.barManager1.Images = this.imageCollection2;
+            this.barManager1.Items.AddRange(new BarItem[] {
                 this.barSubItem0,
-                this.barButtonItem1,
-                this.barButtonItem2,
-                this.barSubItem3,
-                this.barButtonItem4,
-                this.barButtonItem5,
-                this.barButtonItem6,
-                this.statusItem});
-            this.barManager.MainMenu = this.mainMenuBar;
-            this.barManager.MaxItemId = 9;
-            this.barManager.StatusBar = this.statusBar;
+                this.bbSave,
+                this.bbExit,
+                this.bbEdit,
+                this.bbPrint,
+                this.bbUndo,
+                this.bbRefresh,
+                this.StatusBarText,
+                this.bbiNew,
+                this.bbiOpen});
+            this.barManager1.MainMenu = this.mainMenuBar;
+            this.barManager1.MaxItemId = 11;
+            this.barManager1.StatusBar = this.statusBar;
             // 
             // toolBar
             // 
@@ -111,47 +118,61 @@ namespace AldaVio
             this.toolBar.DockRow = 1;
             this.toolBar.DockStyle = BarDockStyle.Top;
             this.toolBar.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
-                new LinkPersistInfo(this.barButtonItem1),
-                new LinkPersistInfo(this.barButtonItem4, true),
-                new LinkPersistInfo(this.barButtonItem5, true),
-                new LinkPersistInfo(this.barButtonItem6, true),
-                new LinkPersistInfo(this.barButtonItem2, true)});
+                new LinkPersistInfo(this.bbiNew),
+                new LinkPersistInfo(this.bbiOpen),
+                new LinkPersistInfo(this.bbSave, true),
+                new LinkPersistInfo(this.bbPrint, true),
+                new LinkPersistInfo(this.bbUndo, true),
+                new LinkPersistInfo(this.bbRefresh, true),
+                new LinkPersistInfo(this.bbExit, true)});
             this.toolBar.Text = "";
             // 
-            // barButtonItem1
+            // bbSave
             // 
-            this.barButtonItem1.Caption = "";
-            this.barButtonItem1.Id = 1;
-            this.barButtonItem1.ImageIndex = 10;
-            this.barButtonItem1.Name = "";
+            this.bbSave.Caption = "";
+            this.bbSave.Id = 1;
+            this.bbSave.ImageIndex = 10;
+            this.bbSave.Name = "";
             // 
-            // barButtonItem4
+            // bbiNew
             // 
-            this.barButtonItem4.Caption = "";
-            this.barButtonItem4.Id = 4;
-            this.barButtonItem4.ImageIndex = 9;
-            this.barButtonItem4.Name = "";
+            this.bbiNew.Caption = "";
+            this.bbiNew.Id = 9;
+            this.bbiNew.Name = "";
             // 
-            // barButtonItem5
+            // bbiOpen
             // 
-            this.barButtonItem5.Caption = "";
-            this.barButtonItem5.Id = 5;
-            this.barButtonItem5.ImageIndex = 11;
-            this.barButtonItem5.Name = "";
+            this.bbiOpen.Caption = "";
+            this.bbiOpen.Id = 10;
+            this.bbiOpen.Name = "";
             // 
-            // barButtonItem6
+            // bbPrint
             // 
-            this.barButtonItem6.Caption = "";
-            this.barButtonItem6.Id = 6;
-            this.barButtonItem6.ImageIndex = 29;
-            this.barButtonItem6.Name = "";
+            this.bbPrint.Caption = "";
+            this.bbPrint.Id = 4;
+            this.bbPrint.ImageIndex = 9;
+            this.bbPrint.Name = "";
             // 
-            // barButtonItem2
+            // bbUndo
             // 
-            this.barButtonItem2.Caption = "";
-            this.barButtonItem2.Id = 2;
-            this.barButtonItem2.ImageIndex = 22;
-            this.barButtonItem2.Name = "";
+            this.bbUndo.Caption = "";
+            this.bbUndo.Id = 5;
+            this.bbUndo.ImageIndex = 11;
+            this.bbUndo.Name = "";
+            // 
+            // bbRefresh
+            // 
+            this.bbRefresh.Caption = "";
+            this.bbRefresh.Id = 6;
+            this.bbRefresh.ImageIndex = 29;
+            this.bbRefresh.Name = "";
+            // 
+            // bbExit
+            // 
+            this.bbExit.Caption = "";
+            this.bbExit.Id = 2;
+            this.bbExit.ImageIndex = 22;
+            this.bbExit.Name = "";
             // 
             // mainMenuBar
             // 
@@ -161,7 +182,7 @@ namespace AldaVio
             this.mainMenuBar.DockStyle = BarDockStyle.Top;
             this.mainMenuBar.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
                 new LinkPersistInfo(this.barSubItem0),
-                new LinkPersistInfo(this.barSubItem3)});
+                new LinkPersistInfo(this.bbEdit)});
             this.mainMenuBar.OptionsBar.MultiLine = true;
             this.mainMenuBar.OptionsBar.UseWholeRow = true;
             this.mainMenuBar.Text = "";
@@ -171,19 +192,21 @@ namespace AldaVio
             this.barSubItem0.Caption = "";
             this.barSubItem0.Id = 0;
             this.barSubItem0.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
-                new LinkPersistInfo(this.barButtonItem1),
-                new LinkPersistInfo(this.barButtonItem4, true),
-                new LinkPersistInfo(this.barButtonItem2, true)});
+                new LinkPersistInfo(this.bbiNew),
+                new LinkPersistInfo(this.bbiOpen),
+                new LinkPersistInfo(this.bbSave, true),
+                new LinkPersistInfo(this.bbPrint, true),
+                new LinkPersistInfo(this.bbExit, true)});
             this.barSubItem0.Name = "";
             // 
-            // barSubItem3
+            // bbEdit
             // 
-            this.barSubItem3.Caption = "";
-            this.barSubItem3.Id = 3;
-            this.barSubItem3.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
-                new LinkPersistInfo(this.barButtonItem5),
-                new LinkPersistInfo(this.barButtonItem6, true)});
-            this.barSubItem3.Name = "";
+            this.bbEdit.Caption = "";
+            this.bbEdit.Id = 3;
+            this.bbEdit.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
+                new LinkPersistInfo(this.bbUndo),
+                new LinkPersistInfo(this.bbRefresh, true)});
+            this.bbEdit.Name = "";
             // 
             // statusBar
             // 
@@ -193,32 +216,32 @@ namespace AldaVio
             this.statusBar.DockRow = 0;
             this.statusBar.DockStyle = BarDockStyle.Bottom;
             this.statusBar.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
-                new LinkPersistInfo(this.statusItem)});
+                new LinkPersistInfo(this.StatusBarText)});
             this.statusBar.OptionsBar.AllowQuickCustomization = false;
             this.statusBar.OptionsBar.DrawDragBorder = false;
             this.statusBar.OptionsBar.UseWholeRow = true;
             this.statusBar.Text = "";
             // 
-            // statusItem
+            // StatusBarText
             // 
-            this.statusItem.Caption = "";
-            this.statusItem.Id = 8;
-            this.statusItem.Name = "";
-            this.statusItem.TextAlignment = StringAlignment.Near;
+            this.StatusBarText.Caption = "";
+            this.StatusBarText.Id = 8;
+            this.StatusBarText.Name = "";
+            this.StatusBarText.TextAlignment = StringAlignment.Near;
             // 
-            // imageCollection
+            // imageCollection2
             // 
-            this.imageCollection.ImageStream = (ImageCollectionStreamer)resources.GetObject("");
+            this.imageCollection2.ImageStream = (ImageCollectionStreamer)resources.GetObject("");
             // 
-            // imageList
+            // imageList1
             // 
-            this.imageList.ImageStream = (ImageListStreamer)resources.GetObject("");
-            this.imageList.TransparentColor = Color.Transparent;
-            this.imageList.Images.SetKeyName(0, "");
-            this.imageList.Images.SetKeyName(1, "");
-            this.imageList.Images.SetKeyName(2, "");
-            this.imageList.Images.SetKeyName(3, "");
-            this.imageList.Images.SetKeyName(4, "");
+            this.imageList1.ImageStream = (ImageListStreamer)resources.GetObject("");
+            this.imageList1.TransparentColor = Color.Transparent;
+            this.imageList1.Images.SetKeyName(0, "");
+            this.imageList1.Images.SetKeyName(1, "");
+            this.imageList1.Images.SetKeyName(2, "");
+            this.imageList1.Images.SetKeyName(3, "");
+            this.imageList1.Images.SetKeyName(4, "");
             // 
             // FormBase
             // 
@@ -232,8 +255,8 @@ namespace AldaVio
             this.Controls.Add(this.barDockControlTop);
             this.Name = "";
             this.Text = "";
-            ((ISupportInitialize)this.barManager).EndInit();
-            ((ISupportInitialize)this.imageCollection).EndInit();
+            ((ISupportInitialize)this.barManager1).EndInit();
+            ((ISupportInitialize)this.imageCollection2).EndInit();
             this.ResumeLayout(false);
         }
 

@@ -10,6 +10,7 @@ namespace AldaVio
         public string SysName;
         public bool IsInput;
         public string sName;
+        public string Conn;
         public gPoint pt;
         public override string ToString()
         {

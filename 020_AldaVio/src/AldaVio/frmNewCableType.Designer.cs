@@ -190,10 +190,10 @@ namespace AldaVio
 			this.layoutControlItem11 = this.layoutControlGroup1.AddItem("", this.checkEdit2);
 			this.layoutControlItem12 = this.layoutControlGroup1.AddItem("", this.checkEdit3);
 			this.layoutControlItem13 = this.layoutControlGroup1.AddItem("", this.checkEdit4);
-			this.barButtonItem1.Caption = "OK";
-			this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOKButtonClick);
-			this.barButtonItem2.Caption = "Cancel";
-			this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.GetDefaultColorTable_Click);
+			this.bbSave.Caption = "OK";
+			this.bbSave.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOKButtonClick);
+			this.bbExit.Caption = "Cancel";
+			this.bbExit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.GetDefaultColorTable_Click);
 			this.ClientSize = new System.Drawing.Size(420, 460);
 			this.Controls.Add(this.layoutControl1);
 			this.Name = "frmNewCableType";

@@ -22,7 +22,8 @@ namespace AldaVio
         private System.ComponentModel.IContainer components;
         private LayoutControl layoutControl1;
         internal ImageComboBoxEdit imcboCurrProj;
-        private ImageList ilCurrProj, ilProjectExplorer;
+        private ImageList ilCurrProj;
+        public ImageList ilProjectExplorer;
         private TreeList tlProjectExplorer;
         private TreeListColumn treeListColumn1, treeListColumn2, treeListColumn3, treeListColumn4, treeListColumn5, treeListColumn6;
         private RepositoryItemCheckEdit repositoryItemCheckEdit1;
