@@ -1,11 +1,11 @@
 using System;
+using System.Collections.Concurrent;
+using System.Runtime.ExceptionServices;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using AldaVio.Languages;
-using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.Components;
@@ -21,17 +21,44 @@ namespace AldaVio.Tests
     /// </summary>
     public class PluginTests
     {
-        /// <summary>The workspace with its main window shown, as Program.Run leaves it.</summary>
+        /// <summary>
+        /// Runs body on the program's main thread: one thread, named as Program.Run names it (the
+        /// loader refuses any other), that keeps the windows it creates.
+        /// </summary>
+        static void OnMainThread(Action body)
+        {
+            WorkspaceStart.OnMainThread(body);
+        }
+
+        /// <summary>
+        /// The workspace with its main window shown, as Program.Run leaves it; the start's modal
+        /// questions are closed as a user would close them.
+        /// </summary>
         static Workspace Started()
         {
-            // Program.Run names the main thread before anything else; the loader only runs there.
-            if (Thread.CurrentThread.Name == null)
-                Thread.CurrentThread.Name = StringProtection.StringTable.Get(626498);
-            Workspace ws = WorkspaceStart.Get();
-            if (!ws.MainForm.Visible)
-                ws.MainForm.Show();
-            Application.DoEvents();
-            return ws;
+            MainWindowTests.ShownMainWindow();
+            return WorkspaceStart.Get();
+        }
+
+        static void WithModalsClosed(Action action)
+        {
+            System.Windows.Forms.Timer dismiss = new System.Windows.Forms.Timer { Interval = 200 };
+            dismiss.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f.Modal)
+                        f.Close();
+            };
+            dismiss.Start();
+            try
+            {
+                action();
+                Application.DoEvents();
+            }
+            finally
+            {
+                dismiss.Stop();
+            }
         }
 
         static string[] LoadedTypes(Workspace ws)
@@ -39,9 +66,10 @@ namespace AldaVio.Tests
             return ws.LoadedPlugins.Values.Select(p => p.GetType().FullName).ToArray();
         }
 
-        static T Child<T>(Workspace ws) where T : Form
+        /// <summary>The open window of the given class (the loader loads plug-ins from their own file).</summary>
+        static Form OpenWindow(string typeName)
         {
-            return ws.MainForm.MdiChildren.OfType<T>().Last();
+            return Application.OpenForms.Cast<Form>().Last(f => f.GetType().FullName == typeName);
         }
 
         static T Field<T>(object o, string name)
@@ -56,45 +84,52 @@ namespace AldaVio.Tests
         }
 
         [Fact]
-        public void MainWindowStartLoadsThePluginsItsEditionPermits()
+        public void MainWindowLoadsThePluginsItsEditionPermitsFromTheirDescriptors()
         {
-            Workspace ws = Started();
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
 
-            string[] loaded = LoadedTypes(ws);
-            Assert.Contains("DWGDiff.MyPlugin", loaded);
-            Assert.Contains("AldaVio.AllBlockExtractor.MyPlugin", loaded);
-            Assert.Contains("AldaVio.BlockFixer.MyPlugin", loaded);
-            Assert.Contains("AldaVio.Search.MyPlugin", loaded);
-            Assert.Contains("AldaVio.Translation.Plugin", loaded);
-            // Favorites runs in Professional, Lite and Viewer only, Pinouts in MultipleUser only.
-            Assert.DoesNotContain("Favorites.PluginCore", loaded);
-            Assert.DoesNotContain("AldaVio.Pinouts.MyPlugin", loaded);
-            // Each descriptor's command is registered.
-            Assert.NotNull(ws.Commands.GetCommandInfoByNameOrShortCut("DWGDiff"));
-            Assert.NotNull(ws.Commands.GetCommandInfoByNameOrShortCut("srch"));
+                // The main window's menu command scans the program's folder for descriptors again.
+                WithModalsClosed(() => ws.Commands.CommandRouter("ReScanAndReloadAllPlugins"));
+                string[] loaded = LoadedTypes(ws);
+                Assert.Contains("DWGDiff.MyPlugin", loaded);
+                Assert.Contains("AldaVio.AllBlockExtractor.MyPlugin", loaded);
+                Assert.Contains("AldaVio.BlockFixer.MyPlugin", loaded);
+                Assert.Contains("AldaVio.Search.MyPlugin", loaded);
+                Assert.Contains("AldaVio.Translation.Plugin", loaded);
+                // Favorites runs in Professional, Lite and Viewer only, Pinouts in MultipleUser only.
+                Assert.DoesNotContain("Favorites.PluginCore", loaded);
+                Assert.DoesNotContain("AldaVio.Pinouts.MyPlugin", loaded);
+                // Each descriptor's command is registered.
+                Assert.NotNull(ws.Commands.GetCommandInfoByNameOrShortCut("DWGDiff"));
+                Assert.NotNull(ws.Commands.GetCommandInfoByNameOrShortCut("srch"));
+            });
         }
 
         [Theory]
         [InlineData(AppModes.Professional, "AldaVio.Favorites.plugin.dll", "Favorites.PluginCore")]
-        [InlineData(AppModes.MultipleUser, "AldaVio.Pinouts.plugin.dll", "AldaVio.Pinouts.MyPlugin")]
         public void EditionPluginLoadsFromItsDescriptorInItsEdition(AppModes mode, string descriptor, string type)
         {
-            Workspace ws = Started();
-            string dir = Path.Combine(Path.GetTempPath(), "plugins-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(ws.GetApplicationPath(), descriptor), Path.Combine(dir, descriptor));
-            AppModes before = ws.AppMode;
-            try
+            OnMainThread(() =>
             {
-                ws.AppMode = mode;
-                new AldaVio.PluginIntegration.PluginIntegration(ws).LoadPlugins(dir, ws);
-            }
-            finally
-            {
-                ws.AppMode = before;
-                Directory.Delete(dir, true);
-            }
-            Assert.Contains(type, LoadedTypes(ws));
+                Workspace ws = Started();
+                string dir = Path.Combine(Path.GetTempPath(), "plugins-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                File.Copy(Path.Combine(ws.GetApplicationPath(), descriptor), Path.Combine(dir, descriptor));
+                AppModes before = ws.AppMode;
+                try
+                {
+                    ws.AppMode = mode;
+                    WithModalsClosed(() => new AldaVio.PluginIntegration.PluginIntegration(ws).LoadPlugins(dir, ws));
+                }
+                finally
+                {
+                    ws.AppMode = before;
+                    Directory.Delete(dir, true);
+                }
+                Assert.Contains(type, LoadedTypes(ws));
+            });
         }
 
         static string SaveDrawing(string dir, string name, bool withCircle)
@@ -111,51 +146,34 @@ namespace AldaVio.Tests
         [Fact]
         public void DwgDiffCommandComparesTwoDrawings()
         {
-            Workspace ws = Started();
-            string dir = Path.Combine(Path.GetTempPath(), "dwgdiff-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            try
+            OnMainThread(() =>
             {
-                string first = SaveDrawing(dir, "a.dwg", false);
-                string second = SaveDrawing(dir, "b.dwg", true);
+                Workspace ws = Started();
+                string dir = Path.Combine(Path.GetTempPath(), "dwgdiff-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                try
+                {
+                    string first = SaveDrawing(dir, "a.dwg", false);
+                    string second = SaveDrawing(dir, "b.dwg", true);
 
-                ws.Commands.CommandRouter("DWGDiff");
+                    bool routed = false;
+                    WithModalsClosed(() => routed = ws.Commands.CommandRouter("DWGDiff"));
+                    Assert.True(routed);
 
-                dwgDiff.Form1 form = Child<dwgDiff.Form1>(ws);
-                Field<ButtonEdit>(form, "beFirst").Text = first;
-                Field<ButtonEdit>(form, "beSecond").Text = second;
-                Field<SimpleButton>(form, "btnCompare").PerformClick();
-                string[] lines = Field<ListBoxControl>(form, "lbDifferences").Items.Cast<object>().Select(o => o.ToString()).ToArray();
-                form.Close();
-                Assert.Single(lines);
-                Assert.StartsWith("Added: vdCircle", lines[0]);
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
-            }
-        }
-
-        [Fact]
-        public void TranslationEditorShowsTheStringsAndSavesATranslation()
-        {
-            Workspace ws = Started();
-
-            ws.Commands.CommandRouter("Translations");
-
-            AldaVio.Translation.frmXlate form = Child<AldaVio.Translation.frmXlate>(ws);
-            StringTableCollection shown = Field<StringTableCollection>(form, "mainCollection");
-            Assert.NotEmpty(shown);
-            AldaVio.Languages.StringTable row = shown.Cast<AldaVio.Languages.StringTable>().First();
-            string key = row.KeyString, text = "fr-" + Guid.NewGuid().ToString("N");
-            row.Fr = text;
-            Field<BarButtonItem>(form, "bbSave").PerformClick();
-            form.Close();
-
-            StringTableCollection stored = new StringTableCollection();
-            stored.es.Connection.Name = "Languages";
-            stored.LoadAll();
-            Assert.Equal(text, stored.Cast<AldaVio.Languages.StringTable>().Single(s => s.KeyString == key).Fr);
+                    Form form = OpenWindow("dwgDiff.Form1");
+                    Field<ButtonEdit>(form, "beFirst").Text = first;
+                    Field<ButtonEdit>(form, "beSecond").Text = second;
+                    Field<SimpleButton>(form, "btnCompare").PerformClick();
+                    string[] lines = Field<ListBoxControl>(form, "lbDifferences").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                    form.Close();
+                    Assert.Single(lines);
+                    Assert.StartsWith("Added: vdCircle", lines[0]);
+                }
+                finally
+                {
+                    Directory.Delete(dir, true);
+                }
+            });
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 using AldaVio.Translation;
 using StringProtection;
 
@@ -7,35 +9,76 @@ namespace AldaVio.Tests
 {
     /// <summary>
     /// The main program's start behind its licence check, step by step as Program.Run takes it:
-    /// the common folder (with what the installation puts there), the translation database,
-    /// the user settings, the provider factory, then the workspace. One workspace serves the
-    /// tests that need it (the program has one).
+    /// the main thread under the name the start gives it, the common folder (with what the
+    /// installation puts there), the translation database, the user settings, the provider
+    /// factory, then the workspace. One workspace serves the tests that need it (the program has
+    /// one); the tests work with its windows on that main thread.
     /// </summary>
     public static class WorkspaceStart
     {
         static Workspace workspace;
+        static Control mainThread;
+
+        /// <summary>
+        /// The first exception a window's handler threw on the main thread (null: none).
+        /// </summary>
+        public static Exception WindowError;
 
         public static string CommonFolder
         {
             get { return ApplicationPaths.GetCommonAldaVioFolderPath(AldaVioVersionNumber.NorviLix); }
         }
 
+        /// <summary>
+        /// Runs the call on the program's main thread (a message loop of its own) and hands back
+        /// its result or its exception.
+        /// </summary>
+        public static T OnMainThread<T>(Func<T> call)
+        {
+            if (mainThread == null)
+            {
+                ManualResetEvent ready = new ManualResetEvent(false);
+                Thread thread = new Thread(() =>
+                {
+                    mainThread = new Control();
+                    mainThread.CreateControl();
+                    ready.Set();
+                    Application.ThreadException += (s, e) => { if (WindowError == null) WindowError = e.Exception; };
+                    Application.Run();
+                });
+                thread.Name = StringTable.Get(626498);
+                thread.IsBackground = true;
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                ready.WaitOne();
+            }
+            return (T)mainThread.Invoke(call);
+        }
+
+        public static void OnMainThread(Action call)
+        {
+            OnMainThread<object>(() => { call(); return null; });
+        }
+
         public static Workspace Get()
         {
-            if (workspace != null)
+            return OnMainThread(() =>
+            {
+                if (workspace != null)
+                    return workspace;
+                // What the installation puts in the common folder: the translation database under
+                // the name the start opens.
+                Directory.CreateDirectory(CommonFolder);
+                string translationPath = Path.Combine(CommonFolder, StringTable.Get(628158));
+                if (!File.Exists(translationPath))
+                    File.Copy(GlobalDalTests.RepoFile("020_AldaVio", "Support", "Database", "Languages.vdb3"), translationPath);
+                xlate.Initialize(translationPath);
+                if (!SettingsUtilities.CreatePathsAndFilesIfNotFound() || !SettingsUtilities.CreateSupportPathsFile())
+                    throw new InvalidOperationException("the user settings could not be made");
+                EntitySpaces.Interfaces.esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
+                workspace = new Workspace(new string[0]);
                 return workspace;
-            // What the installation puts in the common folder: the translation database under the
-            // name the start opens.
-            Directory.CreateDirectory(CommonFolder);
-            string translationPath = Path.Combine(CommonFolder, StringTable.Get(628158));
-            if (!File.Exists(translationPath))
-                File.Copy(GlobalDalTests.RepoFile("020_AldaVio", "Support", "Database", "Languages.vdb3"), translationPath);
-            xlate.Initialize(translationPath);
-            if (!SettingsUtilities.CreatePathsAndFilesIfNotFound() || !SettingsUtilities.CreateSupportPathsFile())
-                throw new InvalidOperationException("the user settings could not be made");
-            EntitySpaces.Interfaces.esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
-            workspace = new Workspace(new string[0]);
-            return workspace;
+            });
         }
     }
 }

@@ -141,6 +141,7 @@ namespace VectorDraw.Professional.ActionUtilities
         /// <summary>The stand-in draws the plan (top) view only: top view redraws it; other 3D views are not available.</summary>
         public static bool View3D_VTop(vdDocument document) { document.Invalidate(); return true; }
         public static bool View3D_VINW(vdDocument document) => new vdCommandAction(document).NotAvailable("3D view");
+        public static bool View3D_VRight(vdDocument document) => new vdCommandAction(document).NotAvailable("3D view");
         public static bool View3D_Vrot(vdDocument document) => new vdCommandAction(document).NotAvailable("3D rotation");
         public bool CmdPointStyleDlg() => NotAvailable("The point style dialog");
         /// <summary>The layers in a property grid dialog.</summary>

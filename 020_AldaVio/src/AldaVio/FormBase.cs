@@ -231,11 +231,11 @@ namespace AldaVio
             // 
             // imageCollection2
             // 
-            this.imageCollection2.ImageStream = (ImageCollectionStreamer)resources.GetObject("");
+            this.imageCollection2.ImageStream = (ImageCollectionStreamer)resources.GetObject("imageCollection2.ImageStream");
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = (ImageListStreamer)resources.GetObject("");
+            this.imageList1.ImageStream = (ImageListStreamer)resources.GetObject("imageList1.ImageStream");
             this.imageList1.TransparentColor = Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "");
             this.imageList1.Images.SetKeyName(1, "");

@@ -49,8 +49,9 @@ namespace AldaVio
             RegisterChildNode(xlate.TR("Network Settings"), "CommCommand_ShowConnect", noProjectNode, 33, 33);
             RegisterChildNode(xlate.TR("Trash"), "CommCommand_ShowTrash", noProjectNode, 33, 33);
 
-            // Drawings are scanned from the folder containing the path argument.
-            projectFilePath = System.IO.Path.GetDirectoryName(path);
+            // Drawings are scanned from the folder containing the path argument (a bare file name is
+            // taken in the working folder).
+            projectFilePath = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(path));
             ScanDrawings(projectFilePath, noProjectNode);
 
             #endregion
