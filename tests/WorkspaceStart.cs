@@ -62,7 +62,12 @@ namespace AldaVio.Tests
 
         public static Workspace Get()
         {
-            return OnMainThread(() =>
+            // On the calling thread: the main-window tests call it on the main thread.
+            return Start();
+        }
+
+        static Workspace Start()
+        {
             {
                 if (workspace != null)
                     return workspace;
@@ -78,7 +83,7 @@ namespace AldaVio.Tests
                 EntitySpaces.Interfaces.esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
                 workspace = new Workspace(new string[0]);
                 return workspace;
-            });
+            }
         }
     }
 }
