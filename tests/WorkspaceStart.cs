@@ -60,30 +60,25 @@ namespace AldaVio.Tests
             OnMainThread<object>(() => { call(); return null; });
         }
 
+        /// <summary>
+        /// The workspace, made on the calling thread (the main-window tests call it on the main thread).
+        /// </summary>
         public static Workspace Get()
         {
-            // On the calling thread: the main-window tests call it on the main thread.
-            return Start();
-        }
-
-        static Workspace Start()
-        {
-            {
-                if (workspace != null)
-                    return workspace;
-                // What the installation puts in the common folder: the translation database under
-                // the name the start opens.
-                Directory.CreateDirectory(CommonFolder);
-                string translationPath = Path.Combine(CommonFolder, StringTable.Get(628158));
-                if (!File.Exists(translationPath))
-                    File.Copy(GlobalDalTests.RepoFile("020_AldaVio", "Support", "Database", "Languages.vdb3"), translationPath);
-                xlate.Initialize(translationPath);
-                if (!SettingsUtilities.CreatePathsAndFilesIfNotFound() || !SettingsUtilities.CreateSupportPathsFile())
-                    throw new InvalidOperationException("the user settings could not be made");
-                EntitySpaces.Interfaces.esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
-                workspace = new Workspace(new string[0]);
+            if (workspace != null)
                 return workspace;
-            }
+            // What the installation puts in the common folder: the translation database under
+            // the name the start opens.
+            Directory.CreateDirectory(CommonFolder);
+            string translationPath = Path.Combine(CommonFolder, StringTable.Get(628158));
+            if (!File.Exists(translationPath))
+                File.Copy(GlobalDalTests.RepoFile("020_AldaVio", "Support", "Database", "Languages.vdb3"), translationPath);
+            xlate.Initialize(translationPath);
+            if (!SettingsUtilities.CreatePathsAndFilesIfNotFound() || !SettingsUtilities.CreateSupportPathsFile())
+                throw new InvalidOperationException("the user settings could not be made");
+            EntitySpaces.Interfaces.esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
+            workspace = new Workspace(new string[0]);
+            return workspace;
         }
     }
 }
