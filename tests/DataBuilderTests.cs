@@ -18,26 +18,32 @@ namespace AldaVio.Tests
     public class DataBuilderTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "dbtests_" + Guid.NewGuid().ToString("N"));
-        readonly Timer answerer = new Timer();
-        readonly MainForm form;
+        Timer answerer;
+        MainForm form;
         Action<Form> fill = f => { };
 
         public DataBuilderTests()
         {
             Directory.CreateDirectory(dir);
-            answerer.Interval = 50;
-            answerer.Tick += (s, e) => Answer();
-            answerer.Start();
-            form = new MainForm();
-            form.Show();
-            Set("autoSaveConfigFile", true);
+            WorkspaceStart.OnMainThread(() =>
+            {
+                answerer = new Timer { Interval = 50 };
+                answerer.Tick += (s, e) => Answer();
+                answerer.Start();
+                form = new MainForm();
+                form.Show();
+                Set("autoSaveConfigFile", true);
+            });
         }
 
         public void Dispose()
         {
-            answerer.Stop();
-            Call("ClearDatabase");
-            form.Dispose();
+            WorkspaceStart.OnMainThread(() =>
+            {
+                answerer.Stop();
+                Call("ClearDatabase");
+                form.Dispose();
+            });
             try { Directory.Delete(dir, true); } catch { }
         }
 
@@ -99,98 +105,119 @@ namespace AldaVio.Tests
         [Fact]
         public void CreateDatabaseShowsItInTheTree()
         {
-            CreateDatabase();
-            Assert.True(File.Exists(Path.Combine(dir, "shop.vdb3")));
-            Assert.Equal("shop.vdb3", Tree.Nodes[0].Text);
-            Assert.NotNull(Tree.Nodes[0].Nodes["keyTbls"]);
+            WorkspaceStart.OnMainThread(() =>
+            {
+                CreateDatabase();
+                Assert.True(File.Exists(Path.Combine(dir, "shop.vdb3")));
+                Assert.Equal("shop.vdb3", Tree.Nodes[0].Text);
+                Assert.NotNull(Tree.Nodes[0].Nodes["keyTbls"]);
+            });
         }
 
         [Fact]
         public void SchemaChangesAreReadBack()
         {
-            BuildShop();
-            IVistaDBTableSchema orders = Db.TableSchema("Orders");
-            Assert.Equal("CustomerId", orders.Indexes["ByCustomer"].KeyExpression);
-            Assert.True(orders.Indexes["PrimaryKey"].Primary);
-            IVistaDBRelationshipInformation fk = orders.ForeignKeys.Values.Single();
-            Assert.Equal("Customers", fk.PrimaryTable);
-            Assert.Equal("CustomerId", fk.ForeignKey);
-            Tree.SelectedNode = Tree.Nodes[0].Nodes["keyRels"];
-            Assert.Contains(Tree.SelectedNode.Nodes.Cast<TreeNode>(), n => n.Text == fk.Name);
-            Assert.Equal(2, Get<RelationshipDiagram>("relationshipDiagram").BlockCount);
+            WorkspaceStart.OnMainThread(() =>
+            {
+                BuildShop();
+                IVistaDBTableSchema orders = Db.TableSchema("Orders");
+                Assert.Equal("CustomerId", orders.Indexes["ByCustomer"].KeyExpression);
+                Assert.True(orders.Indexes["PrimaryKey"].Primary);
+                IVistaDBRelationshipInformation fk = orders.ForeignKeys.Values.Single();
+                Assert.Equal("Customers", fk.PrimaryTable);
+                Assert.Equal("CustomerId", fk.ForeignKey);
+                Tree.SelectedNode = Tree.Nodes[0].Nodes["keyRels"];
+                Assert.Contains(Tree.SelectedNode.Nodes.Cast<TreeNode>(), n => n.Text == fk.Name);
+                Assert.Equal(2, Get<RelationshipDiagram>("relationshipDiagram").BlockCount);
+            });
         }
 
         [Fact]
         public void SqlQueryReturnsRows()
         {
-            BuildShop();
-            Call("ShowSQLWnd");
-            SQLForm sql = Get<SQLForm>("sqlForm");
-            sql.QueryText = "INSERT INTO Customers (Id, Name) VALUES (1, 'Ann')";
-            sql.RunQuery();
-            sql.QueryText = "SELECT Name FROM Customers WHERE Id = 1";
-            sql.RunQuery();
-            Assert.Equal("Ann", sql.Result.Rows[0][0]);
-            sql.QueryText = "INSERT INTO Orders (Id, CustomerId) VALUES (1, 99)";
-            sql.RunQuery();
-            Assert.StartsWith("Error", sql.Messages);
+            WorkspaceStart.OnMainThread(() =>
+            {
+                BuildShop();
+                Call("ShowSQLWnd");
+                SQLForm sql = Get<SQLForm>("sqlForm");
+                sql.QueryText = "INSERT INTO Customers (Id, Name) VALUES (1, 'Ann')";
+                sql.RunQuery();
+                sql.QueryText = "SELECT Name FROM Customers WHERE Id = 1";
+                sql.RunQuery();
+                Assert.Equal("Ann", sql.Result.Rows[0][0]);
+                sql.QueryText = "INSERT INTO Orders (Id, CustomerId) VALUES (1, 99)";
+                sql.RunQuery();
+                Assert.StartsWith("Error", sql.Messages);
+            });
         }
 
         [Fact]
         public void ViewMadeInTheSqlWindowShowsItsColumns()
         {
-            BuildShop();
-            Call("ShowSQLWnd");
-            SQLForm sql = Get<SQLForm>("sqlForm");
-            sql.QueryText = "CREATE VIEW CustomerNames AS SELECT Name FROM Customers";
-            sql.RunQuery();
-            TreeNode view = Tree.Nodes[0].Nodes["keyViews"].Nodes["keyView"];
-            Assert.Equal("CustomerNames", view.Text);
-            Assert.Equal("Name", view.Nodes["keyViewCols"].Nodes["keyViewCol"].Text);
+            WorkspaceStart.OnMainThread(() =>
+            {
+                BuildShop();
+                Call("ShowSQLWnd");
+                SQLForm sql = Get<SQLForm>("sqlForm");
+                sql.QueryText = "CREATE VIEW CustomerNames AS SELECT Name FROM Customers";
+                sql.RunQuery();
+                TreeNode view = Tree.Nodes[0].Nodes["keyViews"].Nodes["keyView"];
+                Assert.Equal("CustomerNames", view.Text);
+                Assert.Equal("Name", view.Nodes["keyViewCols"].Nodes["keyViewCol"].Text);
+            });
         }
 
         [Fact]
         public void IdentitySetOnAColumnFillsNewRows()
         {
-            BuildShop();
-            CreateTable("Notes", "Id", VistaDBType.Int, false, "Text", VistaDBType.NVarChar, false);
-            Tree.SelectedNode = Table("Notes").Nodes["keyCols"].Nodes["keyCol"];
-            fill = f => { IdentDefaultEditForm i = (IdentDefaultEditForm)f; i.SeedExpression = "100"; i.StepExpression = "10"; };
-            Assert.True((bool)Call("SetIdentity", "Notes", "Id"));
-            Call("ShowSQLWnd");
-            SQLForm sql = Get<SQLForm>("sqlForm");
-            sql.QueryText = "INSERT INTO Notes (Text) VALUES ('a'); INSERT INTO Notes (Text) VALUES ('b')";
-            sql.RunQuery();
-            sql.QueryText = "SELECT Id FROM Notes ORDER BY Id";
-            sql.RunQuery();
-            Assert.Equal(new object[] { 100, 110 }, sql.Result.Rows.Cast<System.Data.DataRow>().Select(r => r[0]).ToArray());
+            WorkspaceStart.OnMainThread(() =>
+            {
+                BuildShop();
+                CreateTable("Notes", "Id", VistaDBType.Int, false, "Text", VistaDBType.NVarChar, false);
+                Tree.SelectedNode = Table("Notes").Nodes["keyCols"].Nodes["keyCol"];
+                fill = f => { IdentDefaultEditForm i = (IdentDefaultEditForm)f; i.SeedExpression = "100"; i.StepExpression = "10"; };
+                Assert.True((bool)Call("SetIdentity", "Notes", "Id"));
+                Call("ShowSQLWnd");
+                SQLForm sql = Get<SQLForm>("sqlForm");
+                sql.QueryText = "INSERT INTO Notes (Text) VALUES ('a'); INSERT INTO Notes (Text) VALUES ('b')";
+                sql.RunQuery();
+                sql.QueryText = "SELECT Id FROM Notes ORDER BY Id";
+                sql.RunQuery();
+                Assert.Equal(new object[] { 100, 110 }, sql.Result.Rows.Cast<System.Data.DataRow>().Select(r => r[0]).ToArray());
+            });
         }
 
         [Fact]
         public void NewPasswordIsAskedForOnReopen()
         {
-            CreateDatabase();
-            fill = f => ((EncryptionForm)f).NewPwd = "pw";
-            form.ChangeDatabasePassword();
-            Call("ClearDatabase");
-            Set("fileName", Path.Combine(dir, "shop.vdb3"));
-            fill = f => ((PasswordInputForm)f).Password = "pw";
-            Assert.True(form.OpenDatabase(false));
-            Assert.Equal("pw", Get<string>("password"));
+            WorkspaceStart.OnMainThread(() =>
+            {
+                CreateDatabase();
+                fill = f => ((EncryptionForm)f).NewPwd = "pw";
+                form.ChangeDatabasePassword();
+                Call("ClearDatabase");
+                Set("fileName", Path.Combine(dir, "shop.vdb3"));
+                fill = f => ((PasswordInputForm)f).Password = "pw";
+                Assert.True(form.OpenDatabase(false));
+                Assert.Equal("pw", Get<string>("password"));
+            });
         }
 
         [Fact]
         public void PackedDatabaseReopensWithItsSchema()
         {
-            BuildShop();
-            form.PackDatabase();
-            Assert.False(Db.IsClosed);
-            Call("ClearDatabase");
-            Assert.Null(Db);
-            Set("fileName", Path.Combine(dir, "shop.vdb3"));
-            Assert.True(form.OpenDatabase(false));
-            Assert.NotNull(Table("Orders").Nodes["keyIdxs"].Nodes["keyIdx"]);
-            Assert.Equal(1, Table("Orders").Nodes["keyFKeys"].Nodes.Count);
+            WorkspaceStart.OnMainThread(() =>
+            {
+                BuildShop();
+                form.PackDatabase();
+                Assert.False(Db.IsClosed);
+                Call("ClearDatabase");
+                Assert.Null(Db);
+                Set("fileName", Path.Combine(dir, "shop.vdb3"));
+                Assert.True(form.OpenDatabase(false));
+                Assert.NotNull(Table("Orders").Nodes["keyIdxs"].Nodes["keyIdx"]);
+                Assert.Equal(1, Table("Orders").Nodes["keyFKeys"].Nodes.Count);
+            });
         }
     }
 }

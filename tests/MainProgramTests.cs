@@ -25,7 +25,7 @@ namespace AldaVio.Tests
         [Fact]
         public void WorkspaceStartsBehindTheLicenceCheckWithTheProgramsOwnParts()
         {
-            Workspace ws = WorkspaceStart.Get();
+            Workspace ws = WorkspaceStart.OnMainThread(() => WorkspaceStart.Get());
 
             Assert.Same(ws, Workspace.Current);
             Assert.IsType<frmMain>(ws.MainForm);

@@ -17,8 +17,10 @@ namespace AldaVio.Tests
             frmMain main = (frmMain)WorkspaceStart.Get().MainForm;
             if (!main.Visible)
             {
-                // The program starts in a folder that exists (other tests remove the folders they worked in).
-                System.IO.Directory.SetCurrentDirectory(System.IO.Path.GetTempPath());
+                // The program starts in a folder of its own (the explorer lists the drawings it finds there).
+                string start = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "aldavio_start_" + System.Guid.NewGuid().ToString("N"));
+                System.IO.Directory.CreateDirectory(start);
+                System.IO.Directory.SetCurrentDirectory(start);
                 // The start's modal questions (no project open, setup not run yet) are closed as a
                 // user would close them.
                 Timer dismiss = new Timer { Interval = 200 };
@@ -34,7 +36,7 @@ namespace AldaVio.Tests
                 dismiss.Stop();
             }
             Application.DoEvents();
-            Assert.Null(WorkspaceStart.WindowError);
+            Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
             return main;
         }
 

@@ -10,21 +10,24 @@ namespace AldaVio.Tests
     /// <summary>SimpleCAD (009): its form, with its command handlers, driven the way a user types on its command line.</summary>
     public class SimpleCADTests : IDisposable
     {
-        private readonly SimpleCAD.Form1 form = new SimpleCAD.Form1();
+        private SimpleCAD.Form1 form;
         private readonly string dir = Path.Combine(Path.GetTempPath(), "simplecad_" + Guid.NewGuid().ToString("N"));
-        private readonly vdControls.vdFramedControl framed;
+        private vdControls.vdFramedControl framed;
 
         public SimpleCADTests()
         {
             Directory.CreateDirectory(dir);
-            form.Show();
-            framed = form.Controls.OfType<vdControls.vdFramedControl>().Single();
+            WorkspaceStart.OnMainThread(() =>
+            {
+                form = new SimpleCAD.Form1();
+                form.Show();
+                framed = form.Controls.OfType<vdControls.vdFramedControl>().Single();
+            });
         }
 
         public void Dispose()
         {
-            form.Close();
-            form.Dispose();
+            WorkspaceStart.OnMainThread(() => { form.Close(); form.Dispose(); });
             Directory.Delete(dir, true);
         }
 
@@ -34,60 +37,72 @@ namespace AldaVio.Tests
         [Fact]
         public void LineAndCircleAreSavedAndOpenedAgain()
         {
-            string file = Path.Combine(dir, "drawing.vdml");
-            Type("line 0,0 10,0 ");
-            Type("circle 5,5 3");
-            Type("saveas " + file);
-            Type("new");
-            Assert.Empty(Doc.Model.Entities);
+            WorkspaceStart.OnMainThread(() =>
+            {
+                string file = Path.Combine(dir, "drawing.vdml");
+                Type("line 0,0 10,0 ");
+                Type("circle 5,5 3");
+                Type("saveas " + file);
+                Type("new");
+                Assert.Empty(Doc.Model.Entities);
 
-            Type("open " + file);
+                Type("open " + file);
 
-            vdLine line = Assert.Single(Doc.Model.Entities.OfType<vdLine>());
-            Assert.True(line.StartPoint.AreEqual(new VectorDraw.Geometry.gPoint(0, 0)) && line.EndPoint.AreEqual(new VectorDraw.Geometry.gPoint(10, 0)));
-            vdCircle circle = Assert.Single(Doc.Model.Entities.OfType<vdCircle>());
-            Assert.True(circle.Center.AreEqual(new VectorDraw.Geometry.gPoint(5, 5)));
-            Assert.Equal(3.0, circle.Radius);
+                vdLine line = Assert.Single(Doc.Model.Entities.OfType<vdLine>());
+                Assert.True(line.StartPoint.AreEqual(new VectorDraw.Geometry.gPoint(0, 0)) && line.EndPoint.AreEqual(new VectorDraw.Geometry.gPoint(10, 0)));
+                vdCircle circle = Assert.Single(Doc.Model.Entities.OfType<vdCircle>());
+                Assert.True(circle.Center.AreEqual(new VectorDraw.Geometry.gPoint(5, 5)));
+                Assert.Equal(3.0, circle.Radius);
+            });
         }
 
         [Fact]
         public void UndoCommandTakesBackTheLastDrawing()
         {
-            Type("line 0,0 10,0 ");
-            Type("circle 5,5 3");
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Type("line 0,0 10,0 ");
+                Type("circle 5,5 3");
 
-            Type("undo");
+                Type("undo");
 
-            Assert.False(Doc.Model.Entities.OfType<vdLine>().Single().Deleted);
-            Assert.True(Doc.Model.Entities.OfType<vdCircle>().Single().Deleted);
-            Type("undo");
-            Type("undo");
-            Assert.Contains("Nothing to undo", framed.CommandLine.HistoryText);
+                Assert.False(Doc.Model.Entities.OfType<vdLine>().Single().Deleted);
+                Assert.True(Doc.Model.Entities.OfType<vdCircle>().Single().Deleted);
+                Type("undo");
+                Type("undo");
+                Assert.Contains("Nothing to undo", framed.CommandLine.HistoryText);
+            });
         }
 
         [Fact]
         public void FilletplCommandRoundsThePickedPolyline()
         {
-            Type("pline 0,0 10,0 10,10 ");
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Type("pline 0,0 10,0 10,10 ");
 
-            Type("filletpl 5,0 2");
+                Type("filletpl 5,0 2");
 
-            vdPolyline pl = Assert.Single(Doc.Model.Entities.OfType<vdPolyline>());
-            Assert.Equal(4, pl.VertexList.Count);
-            Assert.True(pl.VertexList[1].AreEqual(new VectorDraw.Geometry.gPoint(8, 0), 1e-9));
-            Assert.Equal(Math.Tan(Math.PI / 8), pl.VertexList[1].Bulge, 9);
+                vdPolyline pl = Assert.Single(Doc.Model.Entities.OfType<vdPolyline>());
+                Assert.Equal(4, pl.VertexList.Count);
+                Assert.True(pl.VertexList[1].AreEqual(new VectorDraw.Geometry.gPoint(8, 0), 1e-9));
+                Assert.Equal(Math.Tan(Math.PI / 8), pl.VertexList[1].Bulge, 9);
+            });
         }
 
         [Fact]
         public void OpeningADrawingNotInTheStandInFormatIsReported()
         {
-            string file = Path.Combine(dir, "real.dwg");
-            File.WriteAllBytes(file, new byte[] { 0x41, 0x43, 0x31, 0x30, 0x31, 0x35 });
+            WorkspaceStart.OnMainThread(() =>
+            {
+                string file = Path.Combine(dir, "real.dwg");
+                File.WriteAllBytes(file, new byte[] { 0x41, 0x43, 0x31, 0x30, 0x31, 0x35 });
 
-            Type("open " + file);
+                Type("open " + file);
 
-            Assert.Contains("Error Open", framed.CommandLine.HistoryText);
-            Assert.Empty(Doc.Model.Entities);
+                Assert.Contains("Error Open", framed.CommandLine.HistoryText);
+                Assert.Empty(Doc.Model.Entities);
+            });
         }
     }
 }

@@ -15,39 +15,45 @@ namespace AldaVio.Tests
         [Fact]
         public void LayoutTabsFollowTheDocumentAndPickTheActiveLayout()
         {
-            using (var form = new Form())
+            WorkspaceStart.OnMainThread(() =>
             {
-                var control = new wcControls.wcScrollableControl { Dock = DockStyle.Fill };
-                form.Controls.Add(control);
-                form.Show();
-                var doc = control.BaseControl.ActiveDocument;
-                var sheet = new vdLayout { Name = "Sheet1" };
-                sheet.SetUnRegisterDocument(doc);
+                using (var form = new Form())
+                {
+                    var control = new wcControls.wcScrollableControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(control);
+                    form.Show();
+                    var doc = control.BaseControl.ActiveDocument;
+                    var sheet = new vdLayout { Name = "Sheet1" };
+                    sheet.SetUnRegisterDocument(doc);
 
-                doc.LayOuts.AddItem(sheet);
+                    doc.LayOuts.AddItem(sheet);
 
-                var tabs = Part<wcControls.ucLayouts>(control, "ucLayouts").xtraTabControl1;
-                Assert.Equal(new[] { "Model", "Sheet1" }, tabs.TabPages.Select(t => t.Text).ToArray());
-                tabs.SelectedTabPage = tabs.TabPages[1];
-                Assert.Same(sheet, doc.ActiveLayOut);
-            }
+                    var tabs = Part<wcControls.ucLayouts>(control, "ucLayouts").xtraTabControl1;
+                    Assert.Equal(new[] { "Model", "Sheet1" }, tabs.TabPages.Select(t => t.Text).ToArray());
+                    tabs.SelectedTabPage = tabs.TabPages[1];
+                    Assert.Same(sheet, doc.ActiveLayOut);
+                }
+            });
         }
 
         [Fact]
         public void ZoomButtonsScaleTheView()
         {
-            using (var form = new Form())
+            WorkspaceStart.OnMainThread(() =>
             {
-                var control = new wcControls.wcScrollableControl { Dock = DockStyle.Fill };
-                form.Controls.Add(control);
-                form.Show();
-                var lay = control.BaseControl.ActiveDocument.ActiveLayOut;
-                lay.ViewSize = 120;
+                using (var form = new Form())
+                {
+                    var control = new wcControls.wcScrollableControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(control);
+                    form.Show();
+                    var lay = control.BaseControl.ActiveDocument.ActiveLayOut;
+                    lay.ViewSize = 120;
 
-                Part<wcControls.vScroll>(control, "vScroll1").sbPlus.PerformClick();
+                    Part<wcControls.vScroll>(control, "vScroll1").sbPlus.PerformClick();
 
-                Assert.Equal(100, lay.ViewSize, 9);
-            }
+                    Assert.Equal(100, lay.ViewSize, 9);
+                }
+            });
         }
     }
 }
