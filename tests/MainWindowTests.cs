@@ -11,35 +11,6 @@ namespace AldaVio.Tests
     /// </summary>
     public class MainWindowTests
     {
-        // On the main thread.
-        internal static frmMain ShownMainWindow()
-        {
-            frmMain main = (frmMain)WorkspaceStart.Get().MainForm;
-            if (!main.Visible)
-            {
-                // The program starts in a folder of its own (the explorer lists the drawings it finds there).
-                string start = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "aldavio_start_" + System.Guid.NewGuid().ToString("N"));
-                System.IO.Directory.CreateDirectory(start);
-                System.IO.Directory.SetCurrentDirectory(start);
-                // The start's modal questions (no project open, setup not run yet) are closed as a
-                // user would close them.
-                Timer dismiss = new Timer { Interval = 200 };
-                dismiss.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                        if (f.Modal && f != main)
-                            f.Close();
-                };
-                dismiss.Start();
-                main.Show();
-                Application.DoEvents();
-                dismiss.Stop();
-            }
-            Application.DoEvents();
-            Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
-            return main;
-        }
-
         // Typed as the drawing window hands key presses on: the input line, then Enter.
         static string Type(frmMain main, string command)
         {
@@ -55,7 +26,7 @@ namespace AldaVio.Tests
         {
             WorkspaceStart.OnMainThread(() =>
             {
-                frmMain main = ShownMainWindow();
+                frmMain main = WorkspaceStart.ShownMainWindow();
 
                 Assert.True(main.Visible);
                 Assert.NotEmpty(main.TheBarManager.Items.Cast<BarItem>());
@@ -68,7 +39,7 @@ namespace AldaVio.Tests
         {
             WorkspaceStart.OnMainThread(() =>
             {
-                frmMain main = ShownMainWindow();
+                frmMain main = WorkspaceStart.ShownMainWindow();
 
                 Assert.Contains("ShowStartPage", Type(main, "ListAllCommands"));
 
@@ -82,7 +53,7 @@ namespace AldaVio.Tests
         {
             WorkspaceStart.OnMainThread(() =>
             {
-                frmMain main = ShownMainWindow();
+                frmMain main = WorkspaceStart.ShownMainWindow();
 
                 Assert.Contains("ActionName: NoSuchCommand", Type(main, "NoSuchCommand"));
             });
@@ -93,7 +64,7 @@ namespace AldaVio.Tests
         {
             WorkspaceStart.OnMainThread(() =>
             {
-                frmMain main = ShownMainWindow();
+                frmMain main = WorkspaceStart.ShownMainWindow();
                 BarItem item = main.TheBarManager.Items.Cast<BarItem>()
                     .First(i => i.Tag is CommandInfo && ((CommandInfo)i.Tag).CommandLongName == "ListAllCommands");
                 main.CommandLine.InitCommandLine();

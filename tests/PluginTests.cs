@@ -36,7 +36,7 @@ namespace AldaVio.Tests
         /// </summary>
         static Workspace Started()
         {
-            MainWindowTests.ShownMainWindow();
+            WorkspaceStart.ShownMainWindow();
             return WorkspaceStart.Get();
         }
 

@@ -1,7 +1,9 @@
 using System;
+using System.Linq;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
 using AldaVio.Translation;
 using StringProtection;
 
@@ -79,6 +81,37 @@ namespace AldaVio.Tests
             EntitySpaces.Interfaces.esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
             workspace = new Workspace(new string[0]);
             return workspace;
+        }
+
+        /// <summary>
+        /// The main window shown as the start shows it (on the main thread), the start's modal questions closed.
+        /// </summary>
+        public static frmMain ShownMainWindow()
+        {
+            frmMain main = (frmMain)Get().MainForm;
+            if (!main.Visible)
+            {
+                // The program starts in a folder of its own (the explorer lists the drawings it finds there).
+                string start = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "aldavio_start_" + System.Guid.NewGuid().ToString("N"));
+                System.IO.Directory.CreateDirectory(start);
+                System.IO.Directory.SetCurrentDirectory(start);
+                // The start's modal questions (no project open, setup not run yet) are closed as a
+                // user would close them.
+                System.Windows.Forms.Timer dismiss = new System.Windows.Forms.Timer { Interval = 200 };
+                dismiss.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                        if (f.Modal && f != main)
+                            f.Close();
+                };
+                dismiss.Start();
+                main.Show();
+                Application.DoEvents();
+                dismiss.Stop();
+            }
+            Application.DoEvents();
+            Assert.True(WindowError == null, "" + WindowError);
+            return main;
         }
     }
 }
