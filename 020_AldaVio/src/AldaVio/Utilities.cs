@@ -383,6 +383,25 @@ public partial class Utilities : IUtilities
     }
 
     /// <summary>
+    /// Connects the global equipment library as the setup chose it (application setting
+    /// DatabaseType: "SQL Server", else the local Global.vdb3 under the support path "Database"),
+    /// loads it, and registers the community library's connection.
+    /// </summary>
+    public void ConnectToGlobalDatabase()
+    {
+        if (SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "DatabaseType", "Local") == "SQL Server")
+            ConnectToSQLServer();
+        else
+        {
+            EntitySpaces.Interfaces.esConnectionElement conn = vdBranch.DataAccess.GetGlobalConnection(false);
+            vdBranch.GlobalEquipmentConnection = conn;
+            vdBranch.DataAccess.SetGlobalCollectionConnections(conn);
+            vdBranch.DataAccess.GlobalDataLoadAll();
+        }
+        vdBranch.GlobalCommunityConnection = vdBranch.DataAccess.GetCommunityConnection();
+    }
+
+    /// <summary>
     /// Registers the SQL Server global database connection and points the global collections at it.
     /// </summary>
     public void ConnectToSQLServer()

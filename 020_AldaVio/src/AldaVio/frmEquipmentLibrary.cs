@@ -100,7 +100,8 @@ namespace AldaVio
             // bool.Parse throws if the stored value is not a valid boolean.
             this.checkEdit1.Checked = bool.Parse(SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "EquipmentLibraryOption", false.ToString()).ToString());
 
-            this._autoPopulate = Convert.ToBoolean(SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "EquipmentLibraryAutoPopulate", false.ToString()));
+            // A project setting: read only when a project is open (as the Load handler reads the project default).
+            this._autoPopulate = application.CurrentProjectLocation != null && Convert.ToBoolean(SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "EquipmentLibraryAutoPopulate", false.ToString()));
 
             _mechActuatorsLoader = new BackgroundWorker();
             _mechActuatorsLoader.RunWorkerCompleted += new RunWorkerCompletedEventHandler(_mechActuatorsLoader_RunWorkerCompleted);

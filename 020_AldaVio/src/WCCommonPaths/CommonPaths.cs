@@ -44,6 +44,8 @@ namespace WCCommonPaths
             AddPath(table, "User data", Paths.GetUserDataDir(), "%USERDATADIR%");
             AddPath(table, "Library", Path.Combine(Paths.GetAppDataDir(), "Library"), "%LIBRARYDIR%");
             AddPath(table, "Temporary files", Path.GetTempPath(), "%TEMPDIR%");
+            AddPath(table, "Database", Path.Combine(Paths.AppDir(), "Support", "Database"), "Database");
+            AddPath(table, "Shapes library", Path.Combine(Paths.AppDir(), "Support", "WCCSymbols", "VectorDrawShapesLib"), @"WCCSymbols\VectorDrawShapesLib");
             Directory.CreateDirectory(Path.GetDirectoryName(Paths.GetSupportPathFilePath()));
             table.WriteXml(Paths.GetSupportPathFilePath(), XmlWriteMode.WriteSchema);
         }
