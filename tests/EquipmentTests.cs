@@ -51,18 +51,31 @@ namespace AldaVio.Tests
             return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(form);
         }
 
+        /// <summary>A value entered in an editor as a user enters it: typed, then left (validated).</summary>
+        static void Enter(Form form, string editor, object value)
+        {
+            DevExpress.XtraEditors.BaseEdit edit = Field<DevExpress.XtraEditors.BaseEdit>(form, editor);
+            edit.EditValue = value;
+            Assert.True(edit.DoValidate(), editor + " refused " + value);
+        }
+
         /// <summary>Runs the call while a timer answers the modal dialogs it opens.</summary>
-        static void Answering(Action call, Action<Form> answer)
+        static System.Collections.Generic.List<string> Answering(Action call, Action<Form> answer)
         {
             Timer timer = new Timer { Interval = 100 };
+            System.Collections.Generic.HashSet<Form> answered = new System.Collections.Generic.HashSet<Form>();
+            System.Collections.Generic.List<string> unanswered = new System.Collections.Generic.List<string>();
             timer.Tick += (s, e) =>
             {
+                // a dialog still open after its answer did not take it: closed, and named in the failure
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    if (f.Modal) answer(f);
+                    if (f.Modal && !answered.Add(f)) { unanswered.Add(f.GetType().Name + " " + f.Text); f.DialogResult = DialogResult.Cancel; }
+                    else if (f.Modal) answer(f);
             };
             timer.Start();
             try { call(); Application.DoEvents(); }
             finally { timer.Stop(); }
+            return unanswered;
         }
 
         [Fact]
@@ -101,6 +114,114 @@ namespace AldaVio.Tests
                         Assert.Equal("Mixer 8", Field<BindingSource>(frm, "equipmentBindingSource").Cast<Equipment>().Single().EquipmentName);
                     }
                     finally { frm.Close(); }
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                }
+            });
+        }
+            [Fact]
+        public void AManufacturerAddedInTheGridIsSeenAfterReopening()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                using (Library lib = new Library())
+                {
+                    Assert.True(lib.Ws.Commands.CommandRouter("ShowManufacturersGrid"));
+                    frmManuGrid grid = lib.Ws.MainForm.MdiChildren.OfType<frmManuGrid>().Last();
+                    Application.DoEvents();
+                    Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiAdd").PerformClick();
+                    frmNewManufacturer add = Application.OpenForms.OfType<frmNewManufacturer>().Last();
+                    Field<Control>(add, "txtManufacturerName").Text = "Acme Audio";
+                    Field<DevExpress.XtraEditors.SimpleButton>(add, "btnOK").PerformClick();
+                    Answering(() => grid.Close(), f => f.Close());
+
+                    Assert.True(lib.Ws.Commands.CommandRouter("ShowManufacturersGrid"));
+                    grid = lib.Ws.MainForm.MdiChildren.OfType<frmManuGrid>().Last();
+                    Application.DoEvents();
+                    Assert.Contains(grid.Collection.Cast<Manufacturers>(), m => m.ManufacturerName == "Acme Audio" && m.ManuGUID != null);
+                    ManufacturersCollection saved = new ManufacturersCollection();
+                    saved.es.Connection.Name = lib.Connection;
+                    saved.LoadAll();
+                    Assert.Equal("Acme Audio", saved.Single().ManufacturerName);
+                    grid.Close();
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                }
+            });
+        }
+            /// <summary>Opens a global grid through its command and hands back the window (an MDI child of the main window).</summary>
+        static T Grid<T>(Workspace ws, string command) where T : Form
+        {
+            Assert.True(ws.Commands.CommandRouter(command));
+            Application.DoEvents();
+            return ws.MainForm.MdiChildren.OfType<T>().Last();
+        }
+
+        [Fact]
+        public void ACableTypeAddedThroughItsFormIsSeenAfterReopening()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                using (Library lib = new Library())
+                {
+                    ManufacturersCollection manus = new ManufacturersCollection();
+                    manus.es.Connection.Name = lib.Connection;
+                    Manufacturers acme = manus.AddNew();
+                    acme.ManufacturerID = "ACME";
+                    acme.ManufacturerName = "Acme Audio";
+                    manus.Save();
+
+                    frmCableTypesGrid grid = Grid<frmCableTypesGrid>(lib.Ws, "ShowCableTypesGrid");
+                    // (the dialog's own Close after saving is refused under Mono: its manufacturer box fails the
+                    // validation the close runs, so the answer's timer closes it)
+                    Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiAdd").PerformClick(), f =>
+                    {
+                        frmNewCableType add = f as frmNewCableType;
+                        if (add == null) { f.Close(); return; }
+                        Enter(add, "lookUpEdit1", "ACME");
+                        Enter(add, "textEdit1", "Mic cable");
+                        Enter(add, "spinEdit3", 2);
+                        Field<DevExpress.XtraEditors.CheckEdit>(add, "checkEdit4").Checked = true;
+                        Field<DevExpress.XtraBars.BarButtonItem>(add, "bbSave").PerformClick();
+                    });
+                    Answering(() => grid.Close(), f => f.Close());
+
+                    grid = Grid<frmCableTypesGrid>(lib.Ws, "ShowCableTypesGrid");
+                    CableTypes added = grid.Collection.Cast<CableTypes>().Single(c => c.CableType == "Mic cable");
+                    Assert.Equal("ACME", added.ManufacturerID);
+                    Assert.Equal(new[] { "1", "2" }, added.CablePairsCollectionByFKCableType.Select(p => p.ConductorNumber).OrderBy(n => n));
+                    grid.Close();
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                }
+            });
+        }
+
+        [Fact]
+        public void AColourCodeAddedInTheGridIsSeenAfterReopening()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                using (Library lib = new Library())
+                {
+                    frmColorCodesGrid grid = Grid<frmColorCodesGrid>(lib.Ws, "ShowColorCodesGrid");
+                    Assert.Empty(Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiAdd").PerformClick(), f =>
+                    {
+                        if (f is frmNameAndDesc)
+                        {
+                            Field<Control>(f, "txtName").Text = "EIA";
+                            Field<Control>(f, "txtDesc").Text = "EIA colours";
+                            Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick();
+                        }
+                        else if (f is frmInputNumber)
+                        {
+                            Field<DevExpress.XtraEditors.SpinEdit>(f, "spinValue").EditValue = 2;
+                            Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick();
+                        }
+                        else f.Close();
+                    }));
+                    Answering(() => grid.Close(), f => f.Close());
+
+                    grid = Grid<frmColorCodesGrid>(lib.Ws, "ShowColorCodesGrid");
+                    Assert.Contains(grid.Collection.Cast<ColorCodes>(), c => c.CCName == "EIA" && c.CCDescription == "EIA colours");
+                    grid.Close();
                     Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                 }
             });
