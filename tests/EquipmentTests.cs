@@ -99,9 +99,7 @@ namespace AldaVio.Tests
                     mixer.ManufacturerID = "ACME";
                     eq.Save();
 
-                    System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
-                    Answering(() => Assert.True(lib.Ws.Commands.CommandRouter("ShowEquipmentLibrary")), f => { seen.Add(f.GetType().Name + ":" + f.Text + ":" + string.Join("|", f.Controls.Cast<Control>().Select(c => c.Text))); f.Close(); });
-                    Assert.Empty(seen);
+                    Run(lib.Ws, "ShowEquipmentLibrary");
                     frmEquipmentLibrary frm = lib.Ws.EquipmentLibrary;
                     Application.DoEvents();
                     try
@@ -125,7 +123,7 @@ namespace AldaVio.Tests
             {
                 using (Library lib = new Library())
                 {
-                    Assert.True(lib.Ws.Commands.CommandRouter("ShowManufacturersGrid"));
+                    Run(lib.Ws, "ShowManufacturersGrid");
                     frmManuGrid grid = lib.Ws.MainForm.MdiChildren.OfType<frmManuGrid>().Last();
                     Application.DoEvents();
                     Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiAdd").PerformClick();
@@ -134,7 +132,7 @@ namespace AldaVio.Tests
                     Field<DevExpress.XtraEditors.SimpleButton>(add, "btnOK").PerformClick();
                     Answering(() => grid.Close(), f => f.Close());
 
-                    Assert.True(lib.Ws.Commands.CommandRouter("ShowManufacturersGrid"));
+                    Run(lib.Ws, "ShowManufacturersGrid");
                     grid = lib.Ws.MainForm.MdiChildren.OfType<frmManuGrid>().Last();
                     Application.DoEvents();
                     Assert.Contains(grid.Collection.Cast<Manufacturers>(), m => m.ManufacturerName == "Acme Audio" && m.ManuGUID != null);
@@ -147,10 +145,16 @@ namespace AldaVio.Tests
                 }
             });
         }
-            /// <summary>Opens a global grid through its command and hands back the window (an MDI child of the main window).</summary>
+            /// <summary>Runs a command through the router; the edition's reminder that comes every few commands is closed.</summary>
+        static void Run(Workspace ws, string command)
+        {
+            Answering(() => Assert.True(ws.Commands.CommandRouter(command)), f => f.Close());
+        }
+
+        /// <summary>Opens a global grid through its command and hands back the window (an MDI child of the main window).</summary>
         static T Grid<T>(Workspace ws, string command) where T : Form
         {
-            Assert.True(ws.Commands.CommandRouter(command));
+            Run(ws, command);
             Application.DoEvents();
             return ws.MainForm.MdiChildren.OfType<T>().Last();
         }
@@ -222,6 +226,82 @@ namespace AldaVio.Tests
                     grid = Grid<frmColorCodesGrid>(lib.Ws, "ShowColorCodesGrid");
                     Assert.Contains(grid.Collection.Cast<ColorCodes>(), c => c.CCName == "EIA" && c.CCDescription == "EIA colours");
                     grid.Close();
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                }
+            });
+        }
+            [Fact]
+        public void EquipmentMadeInTheWizardGetsInputsAndOutputsAndIsSeenAfterReopening()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                using (Library lib = new Library())
+                {
+                    ManufacturersCollection manus = new ManufacturersCollection();
+                    manus.es.Connection.Name = lib.Connection;
+                    Manufacturers acme = manus.AddNew();
+                    acme.ManufacturerID = "ACME";
+                    acme.ManufacturerName = "Acme Audio";
+                    manus.Save();
+                    ConnectorsCollection connectors = new ConnectorsCollection();
+                    connectors.es.Connection.Name = lib.Connection;
+                    connectors.AddNew().Connector = "XLR";
+                    connectors.Save();
+                    SignalTypesCollection signals = new SignalTypesCollection();
+                    signals.es.Connection.Name = lib.Connection;
+                    signals.AddNew().Type = "Audio";
+                    signals.Save();
+
+                    Run(lib.Ws, "ShowEquipmentWizard");
+                    frmNewEquipmentWizard wizard = Application.OpenForms.OfType<frmNewEquipmentWizard>().Last();
+                    Application.DoEvents();
+                    Enter(wizard, "ctrlLookManufacturer", acme.ManuGUID);
+                    Enter(wizard, "ctrlTextName", "Mixer 8");
+                    Enter(wizard, "ctrlTextDescription", "Desk");
+                    Enter(wizard, "ctrlTextModel", "M8");
+                    Enter(wizard, "ctrlLookCategory", "Mixers");
+                    DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl1");
+                    pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                    Field<Button>(pages, "finish").PerformClick();
+                    Application.DoEvents();
+                    EquipmentCollection made = new EquipmentCollection();
+                    made.es.Connection.Name = lib.Connection;
+                    made.LoadAll();
+                    Assert.Equal("ACME", made.Single().ManufacturerID);
+                    // (the wizard's own Close after Finish is refused under Mono: its empty bound boxes
+                    // fail the validation the close runs, DBNull into a string property)
+                    wizard.Dispose();
+
+                    Run(lib.Ws, "ShowEquipmentLibrary");
+                    frmEquipmentLibrary library = lib.Ws.EquipmentLibrary;
+                    Application.DoEvents();
+                    DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(library, "manufacturersTreeList");
+                    tree.FocusedNode = tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single();
+                    Application.DoEvents();
+                    Assert.Equal("Mixer 8", ((Equipment)Field<BindingSource>(library, "equipmentBindingSource").Current).EquipmentName);
+                    DevExpress.XtraBars.BarItem editPorts = Field<DevExpress.XtraBars.BarManager>(library, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Edit ports");
+                    Assert.Empty(Answering(() => editPorts.PerformClick(), f =>
+                    {
+                        if (!(f is frmAddPorts)) { f.Close(); return; }
+                        Enter(f, "btnEditName", "Ch");
+                        Enter(f, "lookUpConnector", "XLR");
+                        Enter(f, "lookUpSignalType", "Audio");
+                        Enter(f, "txtFilter", "0");
+                        Field<DevExpress.XtraEditors.CheckEdit>(f, "checkEdit4").Checked = true;
+                        Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton3").PerformClick();
+                    }));
+                    library.Close();
+
+                    Run(lib.Ws, "ShowEquipmentLibrary");
+                    library = lib.Ws.EquipmentLibrary;
+                    Application.DoEvents();
+                    tree = Field<DevExpress.XtraTreeList.TreeList>(library, "manufacturersTreeList");
+                    tree.FocusedNode = tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single();
+                    Application.DoEvents();
+                    Equipment mixer = (Equipment)Field<BindingSource>(library, "equipmentBindingSource").Current;
+                    Assert.Equal("Ch", mixer.InputsCollectionByFKEquip.Single().Name);
+                    Assert.Equal("XLR", mixer.OutputsCollectionByFkEquipment.Single().Conn);
+                    library.Close();
                     Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                 }
             });

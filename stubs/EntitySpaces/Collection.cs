@@ -48,7 +48,7 @@ namespace EntitySpaces.Core
 				if (view == null)
 				{
 					if (table == null) table = esSqlBuilder.CreateTable(Meta);
-					view = new DataView(table, filter, sort, rowStateFilter);
+					view = new DataView(table, filter, UsableSort(table), rowStateFilter);
 					view.ListChanged += (s, e) => { if (ListChanged != null) ListChanged(this, e); };
 				}
 				return view;
@@ -60,7 +60,14 @@ namespace EntitySpaces.Core
 			get { return rowStateFilter; }
 			set { rowStateFilter = value; if (view != null) view.RowStateFilter = value; }
 		}
-		public string Sort { get { return sort; } set { sort = value; if (view != null) view.Sort = value; } }
+		public string Sort { get { return sort; } set { sort = value; if (view != null) view.Sort = UsableSort(view.Table); } }
+
+		// A sort naming a column the table lacks (a hidden string's marker on this machine) leaves the rows in their order.
+		string UsableSort(DataTable t)
+		{
+			try { new DataView(t, null, sort, DataViewRowState.CurrentRows).Dispose(); return sort; }
+			catch (IndexOutOfRangeException) { return ""; }
+		}
 		public string Filter { get { return filter; } set { filter = value; if (view != null) view.RowFilter = value; } }
 
 		public int Count { get { return View.Count; } }

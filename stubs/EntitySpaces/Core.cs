@@ -140,6 +140,8 @@ namespace EntitySpaces.Core
 		public void AddNew()
 		{
 			if (collection != null) { collection.AddRowFor(this); return; }
+			// a row not saved yet is new already: it stays, with the values set on it
+			if (row != null && row.RowState == DataRowState.Added) return;
 			table = esSqlBuilder.CreateTable(Meta);
 			DataRow r = table.NewRow();
 			esEntityCollection.InitNewRow(r, Meta);

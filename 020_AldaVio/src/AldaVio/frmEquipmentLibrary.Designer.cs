@@ -311,6 +311,7 @@ namespace AldaVio
             AddBarItem("Update preview", this.bPreviewUpdate_ItemClick);
             AddBarItem("Apply", this.bApply_ItemClick);
             AddBarItem("Delete", this.DeleteButton_ItemClick);
+            AddBarItem("Edit ports", (s, e) => this.btnEditPorts_Click(s, e));
             this.layoutControlItemEquipment = this.layoutControl1.Root.AddItem("Equipment", this.xtraTabControl1);
             this.layoutControl1.Root.AddItem("", this.lblStatus);
             this.ClientSize = new Size(900, 600);

@@ -39,6 +39,10 @@ namespace AldaVio
             this.Text = xlate.TR("NEW EQUIPMENT");
             m_app = ws;
             m_PKManufacturer = pkManufacturer;
+            // The connections are set before the translation, whose captions already reach the
+            // manufacturer box's change handler (it loads through m_equipmentCollection).
+            m_equipmentCollection.es.Connection.Name = m_app.GlobalEquipmentConnection.Name;
+            m_equipmentNameCheck.es.Connection.Name = m_app.GlobalEquipmentConnection.Name;
             xlate.xLateForm(this);
         }
         private void frmNewEquipmentWizard_Load(object sender, EventArgs e)
@@ -52,10 +56,6 @@ namespace AldaVio
             // cancel
             wizardControl1.CancelClick += new CancelEventHandler(wizardControl1_CancelClick);
 
-            m_equipmentCollection.es.Connection.Name = m_app.GlobalEquipmentConnection.Name;
-            // The duplicate check and the manufacturer lookup at Finish read through ConnectionE,
-            // while new equipment is saved through the global equipment connection.
-            m_equipmentNameCheck.es.Connection.Name = m_app.GlobalEquipmentConnection.Name;
             bsEquipment.DataSource = m_thisEquipmentRecord;
             m_app.DataAccess.GlobalManufacturersCollection.QueryReset();
             m_app.DataAccess.GlobalManufacturersCollection.LoadAll();
