@@ -70,7 +70,7 @@ namespace AldaVio.Tests
                 // a dialog still open after its answer did not take it: closed, and named in the failure
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                     if (f.Modal && !answered.Add(f)) { unanswered.Add(f.GetType().Name + " " + f.Text); f.DialogResult = DialogResult.Cancel; }
-                    else if (f.Modal) answer(f);
+                    else if (f.Modal) { timer.Stop(); answer(f); timer.Start(); }
             };
             timer.Start();
             try { call(); Application.DoEvents(); }
@@ -302,6 +302,39 @@ namespace AldaVio.Tests
                     Assert.Equal("Ch", mixer.InputsCollectionByFKEquip.Single().Name);
                     Assert.Equal("XLR", mixer.OutputsCollectionByFkEquipment.Single().Conn);
                     library.Close();
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                }
+            });
+        }
+            [Fact]
+        public void AMelveLioDatabaseIsImportedThroughTheImportWizard()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                using (Library lib = new Library())
+                {
+                    string old = MelveLioImportTests.OldDatabase().ConnectionString.Split(';')[0].Substring("Data Source=".Length);
+                    string log = null;
+                    Assert.Empty(Answering(() => Assert.True(lib.Ws.Commands.CommandRouter("ImportMelveLioDatabase")), f =>
+                    {
+                        if (!(f is frmImportOldEquipmentWizard)) { f.Close(); return; }
+                        Field<Control>(f, "ButtonEditImportOldDB").Text = old;
+                        DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(f, "wizard");
+                        pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                        System.Diagnostics.Stopwatch wait = System.Diagnostics.Stopwatch.StartNew();
+                        TextBox status = Field<TextBox>(f, "txbStatus");
+                        while (!status.Text.Contains("Done") && wait.Elapsed.TotalSeconds < 30)
+                            Application.DoEvents();
+                        log = status.Text;
+                        Field<Button>(pages, "finish").PerformClick();
+                    }));
+                    Assert.Contains("Done", log);
+
+                    EquipmentCollection imported = new EquipmentCollection();
+                    imported.es.Connection.Name = lib.Connection;
+                    imported.LoadAll();
+                    Equipment mixer = imported.Single(e => e.EquipmentName == "Mixer 8");
+                    Assert.Equal(new[] { "Mic 1", "Mic 2" }, mixer.InputsCollectionByFKEquip.Select(i => i.Name).OrderBy(n => n));
                     Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                 }
             });

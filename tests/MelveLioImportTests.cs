@@ -13,7 +13,7 @@ namespace AldaVio.Tests
     public class MelveLioImportTests
     {
         /// <summary>An old MelveLio .mdb made from tests/MelveLio.sql with a few rows, registered as the import wizard registers it.</summary>
-        static esConnectionElement OldDatabase()
+        internal static esConnectionElement OldDatabase()
         {
             string file = Path.Combine(Path.GetTempPath(), "melvelio-" + Guid.NewGuid().ToString("N") + ".mdb");
             using (SqliteConnection conn = new SqliteConnection("Data Source=" + file))
