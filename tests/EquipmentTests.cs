@@ -339,5 +339,57 @@ namespace AldaVio.Tests
                 }
             });
         }
+            [Fact]
+        public void TwoLibrariesAreSyncedThroughTheSyncForm()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                using (Library lib = new Library())
+                {
+                    // The local library of a client is the global database on the server (the
+                    // GlobalDatabase* settings, localhost): the stand-in keeps its catalog as a file
+                    // in the SQL Server folder, here the temp folder. The other library is a file.
+                    string server = Environment.GetEnvironmentVariable("ES_SQLSERVER_FOLDER");
+                    Environment.SetEnvironmentVariable("ES_SQLSERVER_FOLDER", lib.Folder);
+                    try
+                    {
+                        File.Copy(Path.Combine(lib.Folder, "Global.vdb3"), Path.Combine(lib.Folder, "VistaDB.Permissions.local.db"));
+                        string other = Path.Combine(lib.Folder, "other.wcg");
+                        File.Copy(Path.Combine(lib.Folder, "Global.vdb3"), other);
+                        EntitySpaces.Interfaces.esConnectionElement otherConn = new EntitySpaces.Interfaces.esConnectionElement { Name = "other " + other, ConnectionString = "Data Source = \"" + other + "\";", Provider = "EntitySpaces.VistaDBProvider", ProviderClass = "VistaDBProvider", ProviderMetadataKey = "esDefault", SqlAccessType = EntitySpaces.Interfaces.esSqlAccessType.DynamicSQL };
+                        EntitySpaces.Interfaces.esConfigSettings.ConnectionInfo.Connections.Add(otherConn);
+                        ManufacturersCollection manus = new ManufacturersCollection();
+                        manus.es.Connection.Name = otherConn.Name;
+                        Manufacturers acme = manus.AddNew();
+                        acme.ManufacturerID = "ACME";
+                        acme.ManufacturerName = "Acme Audio";
+                        manus.Save();
+
+                        string report = null;
+                        Answering(() => Assert.True(lib.Ws.Commands.CommandRouter("SyncEquipment")), f =>
+                        {
+                            if (!(f is frmSyncEquip)) { f.Close(); return; }
+                            Field<Control>(f, "btnSyncDB").Text = other;
+                            Field<DevExpress.XtraEditors.RadioGroup>(f, "rgSyncDirection").SelectedIndex = 2;
+                            Answering(() => Field<DevExpress.XtraEditors.SimpleButton>(f, "btnSync").PerformClick(), g => { if (g is frmStatusReport) { report = ((frmStatusReport)g).StatusText; g.Close(); } });
+                        });
+                        Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                        Assert.NotNull(report);
+
+                        ManufacturersCollection local = new ManufacturersCollection();
+                        local.es.Connection.Name = lib.Ws.DataAccess.GetGlobalConnection(true).Name;
+                        local.LoadAll();
+                        Assert.True(local.Count == 1, report);
+                        Assert.Equal("Acme Audio", local.Single().ManufacturerName);
+                    }
+                    finally
+                    {
+                        Environment.SetEnvironmentVariable("ES_SQLSERVER_FOLDER", server);
+                        lib.Ws.Utilities.ConnectToGlobalDatabase();
+                    }
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                }
+            });
+        }
     }
 }
