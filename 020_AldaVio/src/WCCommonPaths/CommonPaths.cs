@@ -31,7 +31,8 @@ namespace WCCommonPaths
 
         /// <summary>
         /// Writes the support path table (Name, Path, DefaultPath, Description, ID) with one row
-        /// for each path token that Paths.GetFullPathFromSupportPath knows.
+        /// for each path token that Paths.GetFullPathFromSupportPath knows, the database folder and
+        /// the settings centre's paths.
         /// </summary>
         public static void createDefaultSupportPathFile()
         {
@@ -44,6 +45,11 @@ namespace WCCommonPaths
             AddPath(table, "User data", Paths.GetUserDataDir(), "%USERDATADIR%");
             AddPath(table, "Library", Path.Combine(Paths.GetAppDataDir(), "Library"), "%LIBRARYDIR%");
             AddPath(table, "Temporary files", Path.GetTempPath(), "%TEMPDIR%");
+            // the databases the program ships (Global.vdb3, Permissions.vdb3: DataAccess opens them from here)
+            AddPath(table, "Database", Path.Combine(Paths.AppDir(), "Support", "Database"), "Database");
+            // the seven paths of the settings centre's support path panel, under the ids it reads (hidden names)
+            foreach (int id in new[] { 787066, 787086, 787106, 787124, 787150, 787180, 787202 })
+                AddPath(table, StringProtection.StringTable.Get(id), Path.Combine(Paths.AppDir(), "Support"), StringProtection.StringTable.Get(id));
             Directory.CreateDirectory(Path.GetDirectoryName(Paths.GetSupportPathFilePath()));
             table.WriteXml(Paths.GetSupportPathFilePath(), XmlWriteMode.WriteSchema);
         }

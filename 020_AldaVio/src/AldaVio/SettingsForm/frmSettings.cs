@@ -9,12 +9,13 @@ namespace AldaVio.SettingsForm
     /// <summary>
     /// The settings centre (Commands.ShowSettings): lists the ISettingsControlPanel panels, the
     /// program's own and those registered in SettingsPanelItemsContainer, shows one at a time,
-    /// reads every panel's settings on load and saves them all on OK.
+    /// reads a panel's settings when it is first shown and on OK saves the panels that were shown.
     /// </summary>
     public class frmSettings : XtraForm
     {
         private readonly Workspace workspace;
         private readonly List<ISettingsControlPanel> panels = new List<ISettingsControlPanel>();
+        private readonly List<ISettingsControlPanel> shown = new List<ISettingsControlPanel>();
         private ListBox lstPanels;
         private Panel pnlHost;
         private Button btnOK, btnCancel, btnDefaults;
@@ -45,21 +46,25 @@ namespace AldaVio.SettingsForm
         private void frmSettings_Load(object sender, EventArgs e)
         {
             this.Icon = workspace.ProgramIcon;
-            foreach (ISettingsControlPanel panel in panels)
-                panel.GetSettings(workspace);
             if (lstPanels.Items.Count > 0)
                 lstPanels.SelectedIndex = 0;
         }
 
         private void lstPanels_SelectedIndexChanged(object sender, EventArgs e)
         {
+            int index = lstPanels.SelectedIndex;
+            if (index >= 0 && !shown.Contains(panels[index]))
+            {
+                panels[index].GetSettings(workspace);
+                shown.Add(panels[index]);
+            }
             for (int i = 0; i < panels.Count; i++)
-                ((Control)panels[i]).Visible = i == lstPanels.SelectedIndex;
+                ((Control)panels[i]).Visible = i == index;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            foreach (ISettingsControlPanel panel in panels)
+            foreach (ISettingsControlPanel panel in shown)
                 panel.SaveSettings(workspace);
             this.DialogResult = DialogResult.OK;
         }

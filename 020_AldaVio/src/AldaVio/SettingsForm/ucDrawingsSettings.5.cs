@@ -18,11 +18,15 @@ namespace AldaVio.SettingsForm
         {
             seSelectionTransparency.Text = SettingsUtilities.DrawingSettings.GetUserDrawingSetting(EditorProperties.SelectionTransparencyEnabled.ToString());
             cePickBoxColor.Color = System.Drawing.ColorTranslator.FromHtml(SettingsUtilities.DrawingSettings.GetUserDrawingSetting(EditorProperties.PickboxColor.ToString()) ?? "");
-            chk_DNjbx.Checked = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, LONodeTypeSetting.IsDesignNodeAutoInsertionEnabled.ToString(), bool.FalseString) == bool.TrueString;
             chk_DNName.Checked = SettingsUtilities.DrawingSettings.GetUserDrawingSetting(EditorProperties.ShowDesignNodeNames.ToString()) == bool.TrueString;
             cbMWZoomScaleFactor.Text = SettingsUtilities.DrawingSettings.GetUserDrawingSetting(EditorProperties.MouseWheelZoomScale.ToString());
-            cbDesignNode.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, LONodeTypeSetting.DesignNodeBlock.ToString(), "");
-            teMaxDesignNodeCount.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, LONodeTypeSetting.DesignNodeMaxAutoInsertionCount.ToString(), "0");
+            // The design-node options are project settings: read only while a project is open (as frmDraw reads its own).
+            if (Commands.IsActiveProject(ws, false))
+            {
+                chk_DNjbx.Checked = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, LONodeTypeSetting.IsDesignNodeAutoInsertionEnabled.ToString(), bool.FalseString) == bool.TrueString;
+                cbDesignNode.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, LONodeTypeSetting.DesignNodeBlock.ToString(), "");
+                teMaxDesignNodeCount.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, LONodeTypeSetting.DesignNodeMaxAutoInsertionCount.ToString(), "0");
+            }
             cmb_DNRotation.Text = SettingUtil.Application_LONodeDesignNodeAutoInsertionRotation;
             GetDrawingSettings();
         }

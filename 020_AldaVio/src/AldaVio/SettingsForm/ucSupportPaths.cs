@@ -40,23 +40,23 @@ namespace AldaVio.SettingsForm
 
         /// <summary>
         /// Each key is tied to one particular box, and the boxes are not written in number order (4
-        /// before 3, then 6, 7, 5). When editing, keep each key next to its box.
+        /// before 3, then 6, 7, 5). When editing, keep each key next to its box. Each box is written
+        /// under the key GetSettings reads it from.
         /// </summary>
         public void SaveSettings(Workspace ws)
         {
-            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(786886), this.txtPath1.Text);
-            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(786906), this.txtPath2.Text);
-            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(786926), this.txtPath4.Text);
-            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(786944), this.txtPath3.Text);
-            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(786970), this.txtPath6.Text);
-            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(786992), this.txtPath7.Text);
-            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(787022), this.txtPath5.Text);
+            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(787066), this.txtPath1.Text);
+            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(787086), this.txtPath2.Text);
+            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(787106), this.txtPath4.Text);
+            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(787124), this.txtPath3.Text);
+            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(787180), this.txtPath6.Text);
+            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(787150), this.txtPath7.Text);
+            CommonPaths.Paths.SetSupportPath(StringProtection.StringTable.Get(787202), this.txtPath5.Text);
         }
 
         /// <summary>
-        /// This reads the same paths as SaveSettings but through separate ProtectedStrings ids. A
-        /// change to one list must be mirrored in the other, or a box will load from one entry and
-        /// save to another.
+        /// This reads the same paths as SaveSettings, through the same ids. A change to one list
+        /// must be mirrored in the other, or a box will load from one entry and save to another.
         /// </summary>
         public void GetSettings(Workspace ws)
         {

@@ -1,0 +1,103 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Xunit;
+using AldaVio.SettingsForm;
+
+namespace AldaVio.Tests
+{
+    /// <summary>
+    /// The settings centre, the permissions form, the script runner and the update check, each
+    /// started through the program's own command behind the licence check.
+    /// </summary>
+    public class SettingsTests
+    {
+        static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true).First();
+        }
+
+        /// <summary>
+        /// Runs the command; while its modal dialog is open, answers it with the given action.
+        /// </summary>
+        static void RunWithDialog<TForm>(string command, Action<TForm> answer) where TForm : Form
+        {
+            Workspace ws = WorkspaceStart.Get();
+            Exception error = null;
+            bool answered = false;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                // Any other modal window (a message box) is a fault here: noted and closed.
+                foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is TForm)).ToArray())
+                {
+                    if (error == null) error = new Exception(other.GetType().Name + ": " + other.Text + " " + string.Join(" ", other.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(other))));
+                    other.Close();
+                }
+                TForm dlg = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (dlg == null || answered) return;
+                answered = true;
+                try { answer(dlg); } catch (Exception ex) { if (error == null) error = ex; dlg.Close(); }
+            };
+            timer.Start();
+            ws.Commands.CommandRouter(command);
+            timer.Stop();
+            if (error != null) throw new Exception("dialog", error);
+            Assert.True(answered, command + " showed no " + typeof(TForm).Name);
+        }
+
+        /// <summary>
+        /// The workspace, with the user profile and the support path file as a first start on a new
+        /// machine leaves them (the start copies the shipped profile only into a new folder and
+        /// writes the support path file only when there is none; this machine's may be older).
+        /// </summary>
+        static Workspace Start()
+        {
+            Workspace ws = WorkspaceStart.Get();
+            string shipped = Path.Combine(ApplicationPaths.GetAssemblyPath(), "Configuration", "UserProfile");
+            foreach (string file in Directory.GetFiles(shipped))
+            {
+                string target = Path.Combine(AldaVio.CommonPaths.Paths.GetUserDataDir(), Path.GetFileName(file));
+                if (!File.Exists(target)) File.Copy(file, target);
+            }
+            string[] ids = AldaVio.CommonPaths.Paths.GetSupportPaths().Rows.Cast<System.Data.DataRow>().Select(r => r["ID"].ToString()).ToArray();
+            if (!ids.Contains("Database") || !Directory.Exists(AldaVio.CommonPaths.Paths.GetSupportPaths().Rows.Cast<System.Data.DataRow>().Where(r => r["ID"].ToString() == StringProtection.StringTable.Get(787066)).Select(r => r["Path"].ToString()).FirstOrDefault() ?? ""))
+            {
+                File.Delete(AldaVio.CommonPaths.Paths.GetSupportPathFilePath());
+                Assert.True(SettingsUtilities.CreateSupportPathsFile());
+            }
+            return ws;
+        }
+
+        [Fact]
+        public void ASettingChangedInTheSettingsCentreIsSavedAndReadAgain()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Start();
+                bool before = bool.Parse(SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "OpenLastProjectAutomatically", true.ToString()));
+                RunWithDialog<frmSettings>("ShowSettings", f =>
+                {
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    CheckEdit box = Find<CheckEdit>(f, "checkEditOpenLastProjectAutomatically");
+                    Assert.Equal(before, box.Checked);
+                    box.Checked = !before;
+                    // The other panels are shown too, so OK saves them as well (the advanced panel's
+                    // grids are keyed by hidden column names: left out).
+                    ListBox list = f.Controls.OfType<ListBox>().First();
+                    for (int i = 1; i < 5; i++) list.SelectedIndex = i;
+                    f.AcceptButton.PerformClick();
+                });
+                Assert.Equal((!before).ToString(), SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "OpenLastProjectAutomatically", "x"));
+                RunWithDialog<frmSettings>("ShowSettings", f =>
+                {
+                    Assert.Equal(!before, Find<CheckEdit>(f, "checkEditOpenLastProjectAutomatically").Checked);
+                    f.Close();
+                });
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+    }
+}
