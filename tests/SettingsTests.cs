@@ -99,5 +99,35 @@ namespace AldaVio.Tests
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
+
+        [Fact]
+        public void AScriptRunFromTheScriptingWindowWritesToTheCommandLine()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = Start();
+                Assert.True(ws.Commands.CommandRouter("Script"));
+                frmScripting form = ws.MainForm.MdiChildren.OfType<frmScripting>().Last();
+                try
+                {
+                    Find<Control>(form, "syntaxEdit").Text = @"
+using AldaVio;
+public class Script
+{
+    public static void Run(Workspace ws)
+    {
+        ws.MainForm.CommandLine.WriteLine(""script ran with "" + ws.Commands.CommandInfos.Count + "" commands"");
+    }
+}";
+                    ((DevExpress.XtraBars.BarItem)typeof(frmScripting).GetField("barCmdCompile", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).PerformClick();
+                    Application.DoEvents();
+
+                    Assert.Contains("script ran with " + ws.Commands.CommandInfos.Count + " commands", ws.MainForm.CommandLine.CommandListView.Text);
+                    Assert.Contains("CSScript Execute Success", string.Join("\n", Find<ListBoxControl>(form, "lstDiagnostics").Items.Cast<object>()));
+                }
+                finally { form.Dispose(); }
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
     }
 }

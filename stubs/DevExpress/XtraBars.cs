@@ -88,9 +88,11 @@ namespace DevExpress.XtraBars
         public void AddRange(BarManagerCategory[] items) { foreach (BarManagerCategory c in items) Add(c); }
     }
 
-    public class BarAndDockingController : Component
+    public class BarAndDockingController : Component, ISupportInitialize
     {
         public BarAndDockingController() { }
+        public void BeginInit() { }
+        public void EndInit() { }
         public BarAndDockingController(IContainer container) { container.Add(this); }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public BarManagerProperties PropertiesBar { get; } = new BarManagerProperties();
