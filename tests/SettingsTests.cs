@@ -129,5 +129,39 @@ public class Script
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
+
+        [Fact]
+        public void TheUpdateCheckReportsTheVersionOfALocalUpdateList()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = Start();
+                // The update list on this machine, its address in the application setting the check reads.
+                string folder = Path.Combine(Path.GetTempPath(), "aldavio_update_" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(folder);
+                string list = Path.Combine(folder, "Update.xml");
+                File.WriteAllText(list, "<md5><version>99.1.0.0</version><newversion>AldaVio 99.1 is available</newversion>" +
+                    "<filename>" + new Uri(Path.Combine(folder, "AldaVioSetup.exe")).AbsoluteUri + "</filename><md5>0</md5></md5>");
+                string before = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "UpdateXmlLocation", Path.Combine(Application.StartupPath, "Update.xml"));
+                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "UpdateXmlLocation", new Uri(list).AbsoluteUri);
+
+                Assert.True(ws.Commands.CommandRouter("CheckForUpdates"));
+                frmCheckForUpdates form = Application.OpenForms.OfType<frmCheckForUpdates>().Last();
+                try
+                {
+                    Find<SimpleButton>(form, "DownloadBtn").PerformClick();
+                    var label = (DevExpress.XtraLayout.SimpleLabelItem)typeof(frmCheckForUpdates).GetField("ProgressLbl", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                    for (DateTime end = DateTime.Now.AddSeconds(20); label.Text != "AldaVio 99.1 is available" && DateTime.Now < end; )
+                        Application.DoEvents();
+                    Assert.Equal("AldaVio 99.1 is available", label.Text);
+                }
+                finally
+                {
+                    form.Close();
+                    SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "UpdateXmlLocation", before);
+                }
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
     }
 }

@@ -165,6 +165,7 @@ namespace AldaVio
             this.SimpleLabelItem1 = new DevExpress.XtraLayout.SimpleLabelItem();
             this.timerChecker = new System.Windows.Forms.Timer(this.components);
             this.AletControl1 = new DevExpress.XtraBars.Alerter.AlertControl(this.components);
+            this.notifyIconTray = new System.Windows.Forms.NotifyIcon(this.components);
             ((System.ComponentModel.ISupportInitialize)this.layoutControl1).BeginInit();
             this.layoutControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this.pictureEdit1).BeginInit();
