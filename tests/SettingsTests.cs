@@ -163,5 +163,55 @@ public class Script
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
+
+        [Fact]
+        public void AUserAndAGroupAreAddedInThePermissionsForm()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = Start();
+                // The permissions database: a copy of the shipped one, its folder set as the database support path.
+                string folder = Path.Combine(Path.GetTempPath(), "aldavio_perms_" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(folder);
+                string shipped = AldaVio.CommonPaths.Paths.GetSupportPath("Database");
+                File.Copy(Path.Combine(shipped, "Permissions.vdb3"), Path.Combine(folder, "Permissions.vdb3"));
+                AldaVio.CommonPaths.Paths.SetSupportPath("Database", folder);
+                bool wasAdministrator = ws.IsAdministrator;
+                try
+                {
+                    // As the setup wizard leaves the workspace: the permissions database connected,
+                    // the signed-in user an administrator (only they reach the form).
+                    ws.DataAccess.SetPermissionsCollectionConnection(ws.DataAccess.GetPermissionConnection());
+                    ws.IsAdministrator = true;
+                    RunWithDialog<AldaVio.Permissions.frmUGPerms>("Security", f =>
+                    {
+                        ButtonEdit group = Find<ButtonEdit>(f, StringProtection.StringTable.Get(782932));
+                        group.Text = "Drafters";
+                        Find<TextEdit>(f, StringProtection.StringTable.Get(782900)).Text = "Drafting office";
+                        group.PerformClick(new DevExpress.XtraEditors.Controls.EditorButton());
+                        ButtonEdit user = Find<ButtonEdit>(f, StringProtection.StringTable.Get(782978));
+                        user.Text = "jdoe";
+                        Find<ComboBoxEdit>(f, StringProtection.StringTable.Get(782956)).Text = "Drafters";
+                        user.PerformClick(new DevExpress.XtraEditors.Controls.EditorButton());
+                        Find<SimpleButton>(f, StringProtection.StringTable.Get(782706)).PerformClick();
+                    });
+
+                    var groups = new AldaVio.Permissions.DAL.GroupsCollection();
+                    groups.es.Connection.Name = ws.DataAccess.PermsCollection.es.Connection.Name;
+                    groups.LoadAll();
+                    Assert.Contains(groups, g => g.GroupName == "Drafters" && g.Description == "Drafting office");
+                    var users = new AldaVio.Permissions.DAL.UsersCollection();
+                    users.es.Connection.Name = groups.es.Connection.Name;
+                    users.LoadAll();
+                    Assert.Contains(users, u => u.UserName == "jdoe" && u.Group == "Drafters");
+                }
+                finally
+                {
+                    ws.IsAdministrator = wasAdministrator;
+                    AldaVio.CommonPaths.Paths.SetSupportPath("Database", shipped);
+                }
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
     }
 }
