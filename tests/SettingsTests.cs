@@ -20,7 +20,8 @@ namespace AldaVio.Tests
         }
 
         /// <summary>
-        /// Runs the command; while its modal dialog is open, answers it with the given action.
+        /// Runs the command; while its modal dialog is open, answers it with the given action (none:
+        /// the command opens no modal dialog).
         /// </summary>
         static void RunWithDialog<TForm>(string command, Action<TForm> answer) where TForm : Form
         {
@@ -30,22 +31,25 @@ namespace AldaVio.Tests
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                // Any other modal window (a message box) is a fault here: noted and closed.
-                foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(f is TForm)).ToArray())
+                // The edition's reminder (every fifth command) is acknowledged as a user does; any
+                // other modal window (a message box) is a fault here: noted and closed.
+                foreach (frmNag nag in Application.OpenForms.OfType<frmNag>().Where(f => f.Modal && f.Visible).ToArray())
+                    ((IButtonControl)nag.AcceptButton).PerformClick();
+                foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(answer != null && f is TForm) && !(f is frmNag)).ToArray())
                 {
                     if (error == null) error = new Exception(other.GetType().Name + ": " + other.Text + " " + string.Join(" ", other.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(other))));
                     other.Close();
                 }
                 TForm dlg = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Modal && f.Visible);
-                if (dlg == null || answered) return;
+                if (dlg == null || answered || answer == null) return;
                 answered = true;
                 try { answer(dlg); } catch (Exception ex) { if (error == null) error = ex; dlg.Close(); }
             };
             timer.Start();
-            ws.Commands.CommandRouter(command);
+            Assert.True(ws.Commands.CommandRouter(command));
             timer.Stop();
             if (error != null) throw new Exception("dialog", error);
-            Assert.True(answered, command + " showed no " + typeof(TForm).Name);
+            Assert.True(answered || answer == null, command + " showed no " + typeof(TForm).Name);
         }
 
         /// <summary>
@@ -106,7 +110,7 @@ namespace AldaVio.Tests
             WorkspaceStart.OnMainThread(() =>
             {
                 Workspace ws = Start();
-                Assert.True(ws.Commands.CommandRouter("Script"));
+                RunWithDialog<Form>("Script", null);
                 frmScripting form = ws.MainForm.MdiChildren.OfType<frmScripting>().Last();
                 try
                 {
@@ -145,7 +149,7 @@ public class Script
                 string before = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "UpdateXmlLocation", Path.Combine(Application.StartupPath, "Update.xml"));
                 SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "UpdateXmlLocation", new Uri(list).AbsoluteUri);
 
-                Assert.True(ws.Commands.CommandRouter("CheckForUpdates"));
+                RunWithDialog<Form>("CheckForUpdates", null);
                 frmCheckForUpdates form = Application.OpenForms.OfType<frmCheckForUpdates>().Last();
                 try
                 {
