@@ -73,7 +73,7 @@ namespace VectorDraw.Professional.ActionUtility
         public gPoint LastPoint { get; private set; }
         public bool IsWaiting { get; private set; }
         internal int Pending => input.Count;
-        internal void PostText(string text) => input.Enqueue(text ?? "");
+        public void PostText(string text) => input.Enqueue(text ?? "");
         internal void PostPoint(gPoint p) => input.Enqueue(p);
         internal void PostCancel() { if (IsWaiting) input.Enqueue(Cancel); }
         internal object TakeNext() => input.Count > 0 ? input.Dequeue() : null;

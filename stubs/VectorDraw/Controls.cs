@@ -71,8 +71,8 @@ namespace VectorDraw.Professional.Control
             doc.OnAfterNewDocument += Doc_New; doc.OnAfterOpenDocument += Doc_Open; doc.OnAfterModifyObject += Doc_Modify;
             doc.OnActionLayoutActivated += Doc_Layout; doc.OnAfterAddItem += Doc_Add;
         }
-        private void Doc_New(object s) { SizeRender(); document.ZoomExtents(); AfterNewDocument?.Invoke(this); }
-        private void Doc_Open(object s) { SizeRender(); document.ZoomExtents(); AfterOpenDocument?.Invoke(this); }
+        private void Doc_New(object s) { SizeRender(); document.ZoomExtents(); AfterNewDocument?.Invoke(document); }
+        private void Doc_Open(object s) { SizeRender(); document.ZoomExtents(); AfterOpenDocument?.Invoke(document); }
         private void Doc_Modify(object s, string p) => AfterModifyObject?.Invoke(s, p);
         private void Doc_Layout(object s, vdLayout d, vdLayout a) { SizeRender(); ActionLayoutActivated?.Invoke(this, d, a); }
         private void Doc_Add(object o) => AfterAddItem?.Invoke(o);

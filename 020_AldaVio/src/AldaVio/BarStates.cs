@@ -17,7 +17,7 @@ namespace AldaVio
     {
         #region private
 
-        List<BarState> barsStates;
+        List<BarState> barsStates = new List<BarState>();
 
         #endregion private
 

@@ -7,7 +7,7 @@ using VectorDraw.Professional.vdObjects;
 /// <summary>
 /// The main window's command line: a history of what ran and was reported, and an input line.
 /// Text typed in the input line runs as a command of the workspace (Commands.CommandExecute) when
-/// Enter is pressed.
+/// Enter is pressed, or is the input of the drawing's command that waits for one.
 /// </summary>
 public class ucCommandLine : UserControl
 {
@@ -190,6 +190,14 @@ public class ucCommandLine : UserControl
     void RunInput()
     {
         string command = input.Text.Trim();
+        // While a command of the drawing waits for a point, a distance or a word, the line is its input.
+        if (Document != null && Document.ActionUtility.IsWaiting)
+        {
+            AppendHistory(command);
+            ResetInput(true);
+            Document.ActionUtility.PostText(command);
+            return;
+        }
         if (command.Length == 0 || vdPrj == null)
             return;
         AppendHistory(command);
