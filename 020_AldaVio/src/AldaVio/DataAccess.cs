@@ -85,10 +85,10 @@ namespace AldaVio
 				// SaveProjectDataIfChanged.
 				_drawingsCollection.ListChanged += new System.ComponentModel.ListChangedEventHandler((b, e) =>
 				{
-					if (ProjectInfoCollection != null)
+					// The stamp needs the project info row; an empty collection (not loaded yet,
+					// as while ProjectDataLoadAll reads the drawings first) is left alone.
+					if (ProjectInfoCollection != null && ProjectInfoCollection.Count > 0)
 					{
-						// This assumes the project info table holds at least one row. A non-null
-						// but empty collection throws here on the first drawings change.
 						ProjectInfoCollection[0].LastModifiedBy = WindowsIdentity.GetCurrent().Name.ToString();
 						ProjectInfoCollection[0].DateModified = DateTime.Now;
 						ProjectInfoCollection.Save();

@@ -1626,7 +1626,7 @@ namespace AldaVio
         // Settings other pieces of the program read and write on the cable. They raise no event.
         // Id and PageCount are read back by the text constructor, as the vertex and page
         // functions store them in the cable text and read them again.
-        [Browsable(false)] public int Id { get; private set; }
+        [Browsable(false)] public int Id { get; set; }
         public void SetId(int id) { Id = id; }
         [Browsable(false)] public int PageCount { get; set; }
         [Browsable(false)] public Guid? CableGUID { get; set; }

@@ -1,0 +1,81 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraWizard;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    /// <summary>
+    /// A new project made as a user makes one (call on the main thread, after
+    /// WorkspaceStart.ShownMainWindow()): the NewProjectWizard command opens frmNewProject, its
+    /// pages are filled in and passed with Next, the wizard creates the folders, the .wcp locator
+    /// and the local project database, and opens the project. Each call makes its own temp folder.
+    /// </summary>
+    public static class ProjectStart
+    {
+        /// <summary>
+        /// Makes and opens a new project called name; returns the path of its .wcp file.
+        /// </summary>
+        public static string NewProject(string name = "TestProject")
+        {
+            Workspace ws = WorkspaceStart.Get();
+            string folder = Path.Combine(Path.GetTempPath(), "aldavio_project_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            Answering(() => ws.Commands.CommandRouter("NewProjectWizard"));
+            frmNewProject wizard = Application.OpenForms.OfType<frmNewProject>().Last();
+            Func<string, Control> control = n => (Control)typeof(frmNewProject).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wizard);
+            WizardControl pages = (WizardControl)control("wizardControl1");
+            TextBox log = (TextBox)control("textBox1");
+
+            pages.SelectNext(Direction.Forward);                       // welcome -> project information
+            control("txtProjectName").Text = name;
+            control("txtDescription").Text = name + " description";
+            control("txtProjectFolder").Text = folder;
+            pages.SelectNext(Direction.Forward);                       // -> options (prefix)
+            pages.SelectNext(Direction.Forward);                       // -> location and database
+            control("txtDBName").Text = name + ".vdb3";
+            ((CheckEdit)control("cbUseWindowsAuthentication")).Checked = true;   // the local database
+            pages.SelectNext(Direction.Forward);                       // -> summary: creation starts
+            Stopwatch wait = Stopwatch.StartNew();
+            while (!log.Text.Contains("Finished Project Creation") && !log.Text.Contains("An error has occurred") && wait.Elapsed.TotalSeconds < 60)
+                Application.DoEvents();
+            Assert.True(log.Text.Contains("Finished Project Creation"), log.Text);
+            wizard.Close();
+            Application.DoEvents();
+            return Path.Combine(folder, name, name + ".wcp");
+        }
+
+        /// <summary>
+        /// Closes the open project through the CloseActiveProject command.
+        /// </summary>
+        public static void Close()
+        {
+            Answering(() => WorkspaceStart.Get().Commands.CommandRouter("CloseActiveProject"));
+        }
+
+        /// <summary>
+        /// Runs the call while a timer answers the modal questions it asks (Yes/OK, else closes them).
+        /// </summary>
+        public static void Answering(Action call)
+        {
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!f.Modal) continue;
+                    Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => new[] { "Yes", "OK" }.Contains(b.Text.Replace("&", "")));
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                }
+            };
+            answer.Start();
+            try { call(); Application.DoEvents(); }
+            finally { answer.Stop(); }
+        }
+    }
+}
