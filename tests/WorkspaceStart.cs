@@ -108,6 +108,15 @@ namespace AldaVio.Tests
                 main.Show();
                 Application.DoEvents();
                 dismiss.Stop();
+                // The edition's nag window comes up every few commands (the permission gate counts them):
+                // closed as a user closes it, whenever it shows.
+                System.Windows.Forms.Timer nag = new System.Windows.Forms.Timer { Interval = 200 };
+                nag.Tick += (s, e) =>
+                {
+                    foreach (frmNag f in Application.OpenForms.OfType<frmNag>().ToArray())
+                        f.Close();
+                };
+                nag.Start();
             }
             Application.DoEvents();
             Assert.True(WindowError == null, "" + WindowError);
