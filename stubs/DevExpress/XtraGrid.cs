@@ -594,7 +594,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, c, GetRowCellValue(e.RowIndex, c)));
                 if (c != null && c.ColumnEdit != null) c.ColumnEdit.RaiseEditValueChanged(this, EventArgs.Empty);
             };
-            g.CellBeginEdit += (s, e) => { if (GridControl.MainView != this) return; CancelEventArgs ce = new CancelEventArgs(); ShowingEditor?.Invoke(this, ce); e.Cancel = ce.Cancel; if (!ce.Cancel) ShownEditor?.Invoke(this, EventArgs.Empty); };
+            // A column that allows no edit (OptionsColumn.AllowEdit/ReadOnly, also when set after the columns were made) opens no editor.
+            g.CellBeginEdit += (s, e) => { if (GridControl.MainView != this) return; if ((g.Columns[e.ColumnIndex].Tag as GridColumn)?.ReadOnly == true) { e.Cancel = true; return; } CancelEventArgs ce = new CancelEventArgs(); ShowingEditor?.Invoke(this, ce); e.Cancel = ce.Cancel; if (!ce.Cancel) ShownEditor?.Invoke(this, EventArgs.Empty); };
             g.CellEndEdit += (s, e) => { if (GridControl.MainView == this) HiddenEditor?.Invoke(this, EventArgs.Empty); };
             // The buttons of a column's button editor: a click on a button cell, or a double click on a text cell.
             g.CellContentClick += (s, e) => { if (GridControl.MainView == this && e.RowIndex >= 0 && e.ColumnIndex >= 0 && g.Columns[e.ColumnIndex] is DataGridViewButtonColumn) PressColumnButton(g.Columns[e.ColumnIndex].Tag as GridColumn); };

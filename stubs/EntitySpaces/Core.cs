@@ -169,9 +169,18 @@ namespace EntitySpaces.Core
 
 		public void AcceptChanges() { if (row != null && row.RowState != DataRowState.Detached) row.AcceptChanges(); }
 		public void RejectChanges() { if (row != null && row.RowState != DataRowState.Detached) row.RejectChanges(); }
-		public void BeginEdit() { if (row != null) row.BeginEdit(); }
-		public void EndEdit() { if (row != null) row.EndEdit(); }
-		public void CancelEdit() { if (row != null) row.CancelEdit(); }
+		// As EntitySpaces does, a value set during an edit (a bound grid's) counts at once (row state, IsDirty, ListChanged);
+		// the edit keeps the values it began with for CancelEdit.
+		[NonSerialized] private object[] editValues;
+		[NonSerialized] private DataRowState editState;
+		public void BeginEdit() { if (row != null && editValues == null && row.RowState != DataRowState.Deleted) { editValues = row.ItemArray; editState = row.RowState; } }
+		public void EndEdit() { editValues = null; }
+		public void CancelEdit()
+		{
+			if (row == null || editValues == null) return;
+			if (editState == DataRowState.Unchanged) row.RejectChanges(); else row.ItemArray = editValues;
+			editValues = null;
+		}
 
 		public void SetPreSave(string name, object obj) { (preSave = preSave ?? new Dictionary<string, object>())[name] = obj; }
 		public void RemovePreSave(string name) { if (preSave != null) preSave.Remove(name); }
