@@ -21,6 +21,8 @@ namespace AldaVio.Tests
         Timer answerer;
         MainForm form;
         Action<Form> fill = f => { };
+        // DataBuilder works in the folder of the database it opens: the run goes back to where it was.
+        readonly string startFolder = Directory.GetCurrentDirectory();
 
         public DataBuilderTests()
         {
@@ -44,6 +46,7 @@ namespace AldaVio.Tests
                 Call("ClearDatabase");
                 form.Dispose();
             });
+            Directory.SetCurrentDirectory(startFolder);
             try { Directory.Delete(dir, true); } catch { }
         }
 
