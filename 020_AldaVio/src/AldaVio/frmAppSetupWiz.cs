@@ -90,10 +90,12 @@ namespace AldaVio
             // time.
             JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(JCNOBBIMLHMDFPIINBFIJDBOFEBAFHDEPNKF);
 
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[""].Visible = false;
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[""].Visible = false;
+            // The hidden columns of the drawing variables table (their names here were lost; the
+            // shipped DrawingVariables.xml names them).
+            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["defaultValue"].Visible = false;
+            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["description"].Visible = false;
             JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["unitName"].OptionsColumn.AllowEdit = false;
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[""].Visible = false;
+            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["variableName"].Visible = false;
             JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["quantityFormatOption"].ShowButtonMode = ShowButtonModeEnum.ShowForFocusedCell;
 
             JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.OptionsView.ShowAutoFilterRow = true;
