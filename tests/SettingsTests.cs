@@ -14,6 +14,11 @@ namespace AldaVio.Tests
     /// </summary>
     public class SettingsTests
     {
+        static string Texts(Control root)
+        {
+            return root.Text + " " + string.Join(" ", root.Controls.Cast<Control>().Select(Texts));
+        }
+
         static T Find<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true).First();
@@ -40,7 +45,7 @@ namespace AldaVio.Tests
                     if (error == null) error = new Exception(other.GetType().Name + ": " + other.Text + " " + string.Join(" ", other.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(other))));
                     other.Close();
                 }
-                TForm dlg = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Modal && f.Visible);
+                TForm dlg = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Modal && f.Visible && !(f is frmNag));
                 if (dlg == null || answered || answer == null) return;
                 answered = true;
                 try { answer(dlg); } catch (Exception ex) { if (error == null) error = ex; dlg.Close(); }
@@ -104,17 +109,31 @@ namespace AldaVio.Tests
             });
         }
 
+        /// <summary>
+        /// Opens the scripting window (Script command), puts the script in its editor and runs it
+        /// with its run button; hands back the window's diagnostics.
+        /// </summary>
+        static string RunScript(string script)
+        {
+            Workspace ws = Start();
+            RunWithDialog<Form>("Script", null);
+            frmScripting form = ws.MainForm.MdiChildren.OfType<frmScripting>().Last();
+            try
+            {
+                Find<Control>(form, "syntaxEdit").Text = script;
+                ((DevExpress.XtraBars.BarItem)typeof(frmScripting).GetField("barCmdCompile", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).PerformClick();
+                Application.DoEvents();
+                return string.Join("\n", Find<ListBoxControl>(form, "lstDiagnostics").Items.Cast<object>());
+            }
+            finally { form.Dispose(); }
+        }
+
         [Fact]
         public void AScriptRunFromTheScriptingWindowWritesToTheCommandLine()
         {
             WorkspaceStart.OnMainThread(() =>
             {
-                Workspace ws = Start();
-                RunWithDialog<Form>("Script", null);
-                frmScripting form = ws.MainForm.MdiChildren.OfType<frmScripting>().Last();
-                try
-                {
-                    Find<Control>(form, "syntaxEdit").Text = @"
+                string diagnostics = RunScript(@"
 using AldaVio;
 public class Script
 {
@@ -122,15 +141,42 @@ public class Script
     {
         ws.MainForm.CommandLine.WriteLine(""script ran with "" + ws.Commands.CommandInfos.Count + "" commands"");
     }
-}";
-                    ((DevExpress.XtraBars.BarItem)typeof(frmScripting).GetField("barCmdCompile", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).PerformClick();
-                    Application.DoEvents();
-
-                    Assert.Contains("script ran with " + ws.Commands.CommandInfos.Count + " commands", ws.MainForm.CommandLine.CommandListView.Text);
-                    Assert.Contains("CSScript Execute Success", string.Join("\n", Find<ListBoxControl>(form, "lstDiagnostics").Items.Cast<object>()));
-                }
-                finally { form.Dispose(); }
+}");
+                Workspace ws = WorkspaceStart.Get();
+                Assert.Contains("script ran with " + ws.Commands.CommandInfos.Count + " commands", ws.MainForm.CommandLine.CommandListView.Text);
+                Assert.Contains("CSScript Execute Success", diagnostics);
                 Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
+        public void AScriptThatDoesNotCompileIsReportedWithItsLineAndNothingRuns()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                string diagnostics = RunScript("public class Script\n{\n    public static void Run(AldaVio.Workspace ws) { undefinedName(); }\n}");
+                Assert.Contains("Error line 3", diagnostics);
+                Assert.DoesNotContain("CSScript Execute Start", diagnostics);
+            });
+        }
+
+        [Fact]
+        public void OnlyAnAdministratorReachesThePermissionsForm()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = Start();
+                bool wasAdministrator = ws.IsAdministrator;
+                ws.IsAdministrator = false;
+                string answer = null;
+                try
+                {
+                    RunWithDialog<Form>("Security", f => { answer = Texts(f); f.Close(); });
+                }
+                finally { ws.IsAdministrator = wasAdministrator; }
+                // The refusal's message box, and no permissions form.
+                Assert.Contains("only to be accesed by Administrators", answer);
+                Assert.Empty(Application.OpenForms.OfType<AldaVio.Permissions.frmUGPerms>());
             });
         }
 
