@@ -57,7 +57,7 @@ namespace AldaVio.Tests
 
         static T Field<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o);
+            return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(o);
         }
 
         static T Find<T>(Control c) where T : Control
@@ -86,6 +86,37 @@ namespace AldaVio.Tests
             Answering(f => f.DialogResult = DialogResult.No, () => draw.Close());
         }
 
+        /// <summary>An equipment symbol drawing (the stand-in's file format): a body and its label.</summary>
+        static string SymbolFile()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "aldavio_draw_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            vdDocument symbol = new vdDocument();
+            vdRect body = new vdRect { InsertionPoint = new gPoint(0, 0), Width = 10, Height = 6 };
+            body.SetUnRegisterDocument(symbol);
+            symbol.Model.Entities.AddItem(body);
+            vdAttribDef label = new vdAttribDef { TagString = "SYSNAME", TextString = "SYS", InsertionPoint = new gPoint(0, 7) };
+            label.SetUnRegisterDocument(symbol);
+            symbol.Model.Entities.AddItem(label);
+            string file = Path.Combine(folder, "Equipment.dwg");
+            Assert.True(symbol.SaveAs(file));
+            return file;
+        }
+
+        /// <summary>The ShowInsertsDialog command, its dialog filled with the block and the insertion point.</summary>
+        static vdInsert InsertBlock(Workspace ws, string block, double x, double y)
+        {
+            Answering(f =>
+            {
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cboBlock").Text = block;
+                Field<DevExpress.XtraEditors.CheckEdit>(f, "ceInsertion").Checked = false;
+                Field<DevExpress.XtraEditors.SpinEdit>(f, "spinXIns").Value = (decimal)x;
+                Field<DevExpress.XtraEditors.SpinEdit>(f, "spinYins").Value = (decimal)y;
+                f.AcceptButton.PerformClick();
+            }, () => ws.Commands.CommandRouter("ShowInsertsDialog"));
+            return ws.ActiveDrawing.Model.Entities.OfType<vdInsert>().Last();
+        }
+
         [Fact]
         public void NewDrawingOpensADrawingWindow()
         {
@@ -96,6 +127,47 @@ namespace AldaVio.Tests
                 frmDraw draw = NewDrawing(main, ws);
                 Assert.Same(draw.GetDocument(), ws.ActiveDrawing);
                 Assert.True(draw.Visible);
+                Close(draw);
+            });
+        }
+
+        [Fact]
+        public void AnEquipmentBlockIsInserted()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw draw = NewDrawing(main, ws);
+
+                vdInsert insert = InsertBlock(ws, SymbolFile(), 30, 10);
+
+                Assert.Equal("Equipment", insert.Block.Name);
+                Assert.Equal(new gPoint(30, 10), insert.InsertionPoint);
+                Assert.Equal("SYS", insert.Attributes.FindTagName("SYSNAME").ValueString);
+                Close(draw);
+            });
+        }
+
+        [Fact]
+        public void ACableIsDrawnBetweenTwoBlocks()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw draw = NewDrawing(main, ws);
+                string symbol = SymbolFile();
+                InsertBlock(ws, symbol, 0, 0);
+                InsertBlock(ws, symbol, 40, 20);
+
+                TypeCommand(main, ws.ActiveDrawing, "DrawCable", "10,3", "40,23");
+
+                vdPolyline cable = ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Single();
+                Assert.Equal(new gPoint(10, 3), cable.VertexList[0].AsgPoint());
+                Assert.Equal(new gPoint(40, 23), cable.VertexList.Last().AsgPoint());
+                Assert.Equal("AldaVio.CableBase", cable.XProperties.FindName("Relationship").PropValue);
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                 Close(draw);
             });
         }

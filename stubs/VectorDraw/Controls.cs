@@ -97,6 +97,7 @@ namespace VectorDraw.Professional.Control
             vdRender draw = CustomRender(doc, r) ?? r;
             doc.ActiveLayOut.DrawOn(draw, doc.Palette.Background);
             VectorDraw.Actions.BaseAction action = doc.ActiveLayOut.OverAllActiveAction;
+            if (action != null) action.Render = r;
             if (action?.ReferencePoint != null && action.MouseLocation != null && !doc.RaiseActionDraw(action))
             {
                 r.PushPenstyle(doc.GlobalRenderProperties.RubberBandColor, 0);

@@ -179,6 +179,40 @@ namespace AldaVio
         {
             InsertDrawing();
         }
+
+        /// <summary>
+        /// Draws a cable in the active drawing: the user picks its start and its end (on the blocks
+        /// it joins), the rubber band showing it meanwhile; the cable takes the panel's settings.
+        /// </summary>
+        private void btnDrawCable_Click(object sender, System.EventArgs e)
+        {
+            frmDraw frm = parentform.ActiveMdiChild as frmDraw;
+            if (frm == null) return;
+            vdDocument doc = frm.vdScrollableControl1.BaseControl.ActiveDocument;
+            DrawCableFunctions dcf = new DrawCableFunctions(workspace);
+            gPoint start, end;
+            doc.Prompt(AldaVio.Translation.xlate.TR("Cable start:"));
+            if (doc.ActionUtility.getUserPoint(out start) != VectorDraw.Actions.StatusCode.Success) { doc.Prompt(null); return; }
+            frm.dynamicDrawHelper.cableDrawingInfo = cableInfo;
+            frm.dynamicDrawHelper.cableFunctions = dcf;
+            frm.dynamicDrawHelper.Mode = DynamicDrawHelper.DrawType.wcDrawCable;
+            doc.Prompt(AldaVio.Translation.xlate.TR("Cable end:"));
+            VectorDraw.Actions.StatusCode picked = doc.ActionUtility.getUserRefPoint(start, out end);
+            frm.dynamicDrawHelper.Mode = DynamicDrawHelper.DrawType.wcDrawNone;
+            doc.Prompt(null);
+            if (picked != VectorDraw.Actions.StatusCode.Success) return;
+
+            cableInfo.FreezePropertyChangedEvent(true);
+            cableInfo.StartPoint = start;
+            cableInfo.EndPoint = end;
+            cableInfo.CableBubbleDrawMode = DrawCableInfo.CableBubbleDrawModes.Normal;
+            cableInfo.FreezePropertyChangedEvent(false);
+            vdPolyline cable = dcf.DrawCableEx(AldaVio.Translation.xlate.TR("Cable"), cableInfo, null, null, doc);
+            doc.UndoHistory.StoreUndoGroup(true, "Draw Cables");
+            doc.ActiveLayOut.Entities.AddItem(cable);
+            doc.UndoHistory.StoreUndoGroup(false, "Draw Cables");
+            cable.Invalidate();
+        }
         #endregion
     }
 }

@@ -63,6 +63,8 @@ namespace AldaVio
             simpleButton1 = new SimpleButton { Text = "Apply" };
             simpleButton1.Click += new EventHandler(simpleButton1_Click);
             layoutControl1.Root.AddItem("", simpleButton1);
+            btnDrawCable = new SimpleButton { Text = "Draw", Dock = DockStyle.Top };
+            btnDrawCable.Click += new EventHandler(btnDrawCable_Click);
 
             // Many-sided relationships: two quantities, each in its own group.
             groupControl3 = new GroupControl { Dock = DockStyle.Fill };
@@ -202,6 +204,7 @@ namespace AldaVio
             options.Controls.AddRange(new Control[] { layoutControl1, layoutControl2, layoutControl3, layoutControl5, layoutControl7, layoutControl9 });
             options.Controls.AddRange(new Control[] { panelAdvancedOptions, panelLayerOptions, panelLineOptions, panelLabelOptions, panelCableOptions, panelControlFanOut });
             Controls.Add(options);
+            Controls.Add(btnDrawCable);
             Controls.Add(entryModeTabControl);
             Controls.Add(btnSave);
             Controls.Add(btnCancel);

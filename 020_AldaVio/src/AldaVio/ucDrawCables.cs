@@ -69,12 +69,14 @@ namespace AldaVio
 
 		private SimpleButton simpleButton1;
 
+		private SimpleButton btnDrawCable;
+
 		/// <summary>
-		/// The panel's button that draws the set-up cables into the drawing.
+		/// The panel's button that draws a cable of the set-up kind into the drawing.
 		/// </summary>
 		internal SimpleButton DrawAction
 		{
-			get { return simpleButton1; }
+			get { return btnDrawCable; }
 		}
 
 		private LayoutControlItem layoutControlItem1;
