@@ -173,6 +173,44 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ADrawingIsSavedClosedAndOpenedAgainWithItsCable()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string project = ProjectStart.NewProject("DrawingProject");
+                try
+                {
+                    frmDraw draw = NewDrawing(main, ws);
+                    string symbol = SymbolFile();
+                    InsertBlock(ws, symbol, 0, 0);
+                    InsertBlock(ws, symbol, 40, 20);
+                    TypeCommand(main, ws.ActiveDrawing, "DrawCable", "10,3", "40,23");
+                    string file = Path.Combine(Path.GetDirectoryName(project), "Drawings", "Sheet1.dwg");
+
+                    // Closed: kept (Yes), saved as a drawing of the project.
+                    Answering(f =>
+                    {
+                        if (f.Text.StartsWith(" - ")) { f.DialogResult = DialogResult.Yes; return; }
+                        f.Controls.OfType<ComboBox>().Single(c => c.Text == "Drawing 1").Text = file;
+                        f.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                    }, () => draw.Close());
+                    Assert.True(draw.IsDisposed);
+
+                    Assert.True(Commands.OpenDrawing(ws, file, false));
+                    vdPolyline cable = ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Single();
+                    Assert.Equal(new gPoint(40, 23), cable.VertexList.Last().AsgPoint());
+                    Assert.Equal("AldaVio.CableBase", cable.XProperties.FindName("Relationship").PropValue);
+                    Assert.Equal(2, ws.ActiveDrawing.Model.Entities.OfType<vdInsert>().Count());
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    Close(main.MdiChildren.OfType<frmDraw>().Single());
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
         public void MoveCopyEraseAndZoomChangeTheDrawing()
         {
             WorkspaceStart.OnMainThread(() =>

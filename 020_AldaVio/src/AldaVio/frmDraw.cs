@@ -81,6 +81,8 @@ namespace AldaVio
                 VectorDraw.Professional.vdObjects.vdDocument.MouseLogic = VectorDraw.Professional.vdObjects.vdDocument.MouseLogicEnum.ClassicCAD2000;
             }
 
+            // The window's document, cached for the bars and handlers (a new document sets it again).
+            DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO = vdScrollableControl1.BaseControl.ActiveDocument;
             vdScrollableControl1.BaseControl.GripSelectionModified += new GripSelectionModifiedEventHandler(ActionLayoutActivated);
             vdScrollableControl1.BaseControl.vdKeyDown += new KeyDownEventHandler(HandleCommandLineKeyDown);
             vdScrollableControl1.BaseControl.AfterOpenDocument += new AfterOpenDocumentEventHandler(OnOpenDrawing);
