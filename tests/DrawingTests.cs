@@ -211,6 +211,43 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ACableRunsSquareBetweenEndsAtDifferentHeightsAndCarriesItsSettings()
+        {
+            Workspace ws = WorkspaceStart.OnMainThread(() => WorkspaceStart.Get());
+            vdDocument doc = new vdDocument();
+            DrawCableInfo info = new DrawCableInfo { StartPoint = new gPoint(0, 0), EndPoint = new gPoint(20, 10) };
+
+            vdPolyline cable = new DrawCableFunctions(ws).DrawCableEx("1", info, null, null, doc);
+            info.EndPoint = new gPoint(20, 0);
+            vdPolyline level = new DrawCableFunctions(ws).DrawCableEx("2", info, null, null, doc);
+
+            Assert.Equal(new[] { new gPoint(0, 0), new gPoint(10, 0), new gPoint(10, 10), new gPoint(20, 10) }, cable.VertexList.Select(v => v.AsgPoint()));
+            Assert.Equal(2, level.VertexList.Count);
+            Assert.Equal(new gPoint(20, 10), new DrawCableInfo((string)cable.XProperties.FindName("CableInfo").PropValue).EndPoint);
+        }
+
+        [Fact]
+        public void ClosingAChangedDrawingAsksFirstCancelKeepsItOpen()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw draw = NewDrawing(main, ws);
+                int asked = 0;
+
+                Answering(f => { asked++; f.DialogResult = DialogResult.Cancel; }, () => draw.Close());
+                Assert.Equal(1, asked);
+                Assert.False(draw.IsDisposed);
+                Assert.Same(draw.GetDocument(), ws.ActiveDrawing);
+
+                Close(draw);
+                Assert.True(draw.IsDisposed);
+                Assert.Null(ws.ActiveDrawing);
+            });
+        }
+
+        [Fact]
         public void MoveCopyEraseAndZoomChangeTheDrawing()
         {
             WorkspaceStart.OnMainThread(() =>

@@ -142,9 +142,9 @@ namespace AldaVio
                 this.CheckinDrawing();
             }
 
-            // The active drawing is cleared only when this form is the active MDI child, so
-            // closing a background window leaves the active drawing alone.
-            if (application.MainForm.ActiveMdiChild == this)
+            // The active drawing is cleared only when this form, the active MDI child, really
+            // closes, so closing a background window or a cancelled close leaves it alone.
+            if (!e.Cancel && application.MainForm.ActiveMdiChild == this)
             {
                 ClearActiveDrawing();
             }
