@@ -112,6 +112,12 @@ namespace AldaVio.ProjectFile.DAL
 	public const string User7 = "User7";
 	public const string User8 = "User8";
 	public const string User9 = "User9";
+	public const string Column1 = "Column1";
+	public const string Column2 = "Column2";
+	public const string Column3 = "Column3";
+	public const string Column4 = "Column4";
+	public const string Column5 = "Column5";
+	public const string Column6 = "Column6";
 	public const string RackSysNameGUID = "RackSysNameGUID";
 	public const string SysNameDrawingGUID = "SysNameDrawingGUID";
 	public const string ProjectID = "ProjectID";
@@ -207,6 +213,12 @@ namespace AldaVio.ProjectFile.DAL
             public const string User7 = "User7";
             public const string User8 = "User8";
             public const string User9 = "User9";
+            public const string Column1 = "Column1";
+            public const string Column2 = "Column2";
+            public const string Column3 = "Column3";
+            public const string Column4 = "Column4";
+            public const string Column5 = "Column5";
+            public const string Column6 = "Column6";
             public const string RackSysNameGUID = "RackSysNameGUID";
             public const string SysNameDrawingGUID = "SysNameDrawingGUID";
             public const string ProjectID = "ProjectID";
@@ -310,6 +322,12 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("User7", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("User8", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("User9", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column1", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column2", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column3", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column4", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column5", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column6", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("RackSysNameGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
 				meta.AddTypeMap("SysNameDrawingGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
 				meta.AddTypeMap("ProjectID", new esTypeMap("uniqueidentifier", "System.Guid"));
@@ -376,6 +394,12 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("User7", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("User8", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("User9", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column1", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column2", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column3", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column4", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column5", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column6", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("RackSysNameGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
 				meta.AddTypeMap("SysNameDrawingGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
 				meta.AddTypeMap("ProjectID", new esTypeMap("uniqueidentifier", "System.Guid"));
@@ -433,6 +457,12 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("User7", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("User8", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("User9", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column1", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column2", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column3", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column4", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column5", new esTypeMap("nvarchar", "System.String"));
+				meta.AddTypeMap("Column6", new esTypeMap("nvarchar", "System.String"));
 				meta.AddTypeMap("RackSysNameGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
 				meta.AddTypeMap("SysNameDrawingGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
 				meta.AddTypeMap("ProjectID", new esTypeMap("uniqueidentifier", "System.Guid"));
@@ -572,6 +602,12 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("User7", new esTypeMap("NVarChar", "System.String"));
 				meta.AddTypeMap("User8", new esTypeMap("NVarChar", "System.String"));
 				meta.AddTypeMap("User9", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Column1", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Column2", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Column3", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Column4", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Column5", new esTypeMap("NVarChar", "System.String"));
+				meta.AddTypeMap("Column6", new esTypeMap("NVarChar", "System.String"));
 				meta.AddTypeMap("RackSysNameGUID", new esTypeMap("UniqueIdentifier", "System.Guid"));
 				meta.AddTypeMap("SysNameDrawingGUID", new esTypeMap("UniqueIdentifier", "System.Guid"));
 				meta.AddTypeMap("ProjectID", new esTypeMap("UniqueIdentifier", "System.Guid"));
@@ -1134,6 +1170,48 @@ namespace AldaVio.ProjectFile.DAL
 
 			c = new esColumnMetadata("User9", 60, typeof(System.String), esSystemType.String);
 			c.PropertyName = "User9";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Column1", 81, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Column1";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Column2", 82, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Column2";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Column3", 83, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Column3";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Column4", 84, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Column4";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Column5", 85, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Column5";
+			c.CharacterMaxLength = 50;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
+
+			c = new esColumnMetadata("Column6", 86, typeof(System.String), esSystemType.String);
+			c.PropertyName = "Column6";
 			c.CharacterMaxLength = 50;
 			c.NumericPrecision = 0;
 			c.IsNullable = true;

@@ -195,6 +195,12 @@ namespace AldaVio.ProjectFile.DAL
 						case "User7": this.str.User7 = (string)value; break; 
 						case "User8": this.str.User8 = (string)value; break; 
 						case "User9": this.str.User9 = (string)value; break; 
+						case "Column1": this.str.Column1 = (string)value; break; 
+						case "Column2": this.str.Column2 = (string)value; break; 
+						case "Column3": this.str.Column3 = (string)value; break; 
+						case "Column4": this.str.Column4 = (string)value; break; 
+						case "Column5": this.str.Column5 = (string)value; break; 
+						case "Column6": this.str.Column6 = (string)value; break; 
 						case "RackSysNameGUID": this.str.RackSysNameGUID = (string)value; break; 						
 						case "SysNameDrawingGUID": this.str.SysNameDrawingGUID = (string)value; break; 						
 						case "ProjectID": this.str.ProjectID = (string)value; break; 						
@@ -1165,6 +1171,90 @@ namespace AldaVio.ProjectFile.DAL
 			{
 				if (base.SetSystemString("User9", value))
 					OnPropertyChanged("User9");
+			}
+		}	
+		
+		public virtual System.String Column1
+		{
+			get
+			{
+				return base.GetSystemString("Column1");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Column1", value))
+					OnPropertyChanged("Column1");
+			}
+		}	
+		
+		public virtual System.String Column2
+		{
+			get
+			{
+				return base.GetSystemString("Column2");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Column2", value))
+					OnPropertyChanged("Column2");
+			}
+		}	
+		
+		public virtual System.String Column3
+		{
+			get
+			{
+				return base.GetSystemString("Column3");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Column3", value))
+					OnPropertyChanged("Column3");
+			}
+		}	
+		
+		public virtual System.String Column4
+		{
+			get
+			{
+				return base.GetSystemString("Column4");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Column4", value))
+					OnPropertyChanged("Column4");
+			}
+		}	
+		
+		public virtual System.String Column5
+		{
+			get
+			{
+				return base.GetSystemString("Column5");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Column5", value))
+					OnPropertyChanged("Column5");
+			}
+		}	
+		
+		public virtual System.String Column6
+		{
+			get
+			{
+				return base.GetSystemString("Column6");
+			}
+
+			set
+			{
+				if (base.SetSystemString("Column6", value))
+					OnPropertyChanged("Column6");
 			}
 		}	
 		
@@ -2349,6 +2439,90 @@ namespace AldaVio.ProjectFile.DAL
 				set
 				{
 					entity.User9 = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Column1
+			{
+				get
+				{
+					System.String data = entity.Column1;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Column1 = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Column2
+			{
+				get
+				{
+					System.String data = entity.Column2;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Column2 = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Column3
+			{
+				get
+				{
+					System.String data = entity.Column3;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Column3 = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Column4
+			{
+				get
+				{
+					System.String data = entity.Column4;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Column4 = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Column5
+			{
+				get
+				{
+					System.String data = entity.Column5;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Column5 = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
+				}
+			}
+			
+			public System.String Column6
+			{
+				get
+				{
+					System.String data = entity.Column6;
+					return (data == null) ? System.String.Empty : (System.String)data;
+				}
+				
+				set
+				{
+					entity.Column6 = (value == null || value == System.String.Empty) ? (System.String)null : (System.String)value;
 				}
 			}
 			

@@ -632,6 +632,66 @@ namespace AldaVio.ProjectFile.DAL
 		}
 		#endregion
 
+		#region Column1
+		public esQueryItem Column1
+		{
+			get
+			{
+				return new esQueryItem(this, "Column1", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Column2
+		public esQueryItem Column2
+		{
+			get
+			{
+				return new esQueryItem(this, "Column2", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Column3
+		public esQueryItem Column3
+		{
+			get
+			{
+				return new esQueryItem(this, "Column3", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Column4
+		public esQueryItem Column4
+		{
+			get
+			{
+				return new esQueryItem(this, "Column4", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Column5
+		public esQueryItem Column5
+		{
+			get
+			{
+				return new esQueryItem(this, "Column5", esSystemType.String);
+			}
+		}
+		#endregion
+
+		#region Column6
+		public esQueryItem Column6
+		{
+			get
+			{
+				return new esQueryItem(this, "Column6", esSystemType.String);
+			}
+		}
+		#endregion
+
 		#region RackSysNameGUID
 		public esQueryItem RackSysNameGUID
 		{

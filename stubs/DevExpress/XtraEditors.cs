@@ -501,7 +501,8 @@ namespace DevExpress.XtraEditors
             get { int i = SelectedIndex; return i >= 0 ? ItemsToShow[i] : null; }
             set { EditValue = value == null ? null : ItemValue(value); }
         }
-        public override string Text { get { return Combo.Text; } set { EditValue = value; } }
+        // Setting the text it already shows (e.g. "" on an empty editor) changes no value.
+        public override string Text { get { return Combo.Text; } set { if (value != Text) EditValue = value; } }
     }
 
     public class ImageComboBoxEdit : ComboBoxEdit

@@ -950,6 +950,12 @@ CREATE TABLE [Systems] (
   [SystemRefRev] nvarchar(50),
   [SystemsRef] nvarchar(50),
   [UserRef] nvarchar(50),
+  [Column1] nvarchar(50),
+  [Column2] nvarchar(50),
+  [Column3] nvarchar(50),
+  [Column4] nvarchar(50),
+  [Column5] nvarchar(50),
+  [Column6] nvarchar(50),
   PRIMARY KEY ([SysNameGUID])
 );
 

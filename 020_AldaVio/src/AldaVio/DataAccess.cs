@@ -435,6 +435,8 @@ namespace AldaVio
 			PermsCollection.es.Connection.Name = conn.Name;
 		    PermsCollection.Query.Where(PermsCollection.Query.GroupName == "Administrators");
 		    PermsCollection.Query.Load();
+			// The grids and the equipment library apply the group's rights through these functions.
+			PermissionsFunctions = new Permissions.DAL.PermissionsFunctions(_permsCollection);
 		}
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace AldaVio
             // With no current project location the grid gets null in place of a location name.
             if (workSpace.CurrentProjectLocation!=null) 
             {
-                pDialog = new frmProjectSystemsGrid(workSpace, workSpace.CurrentProjectLocation.ProjectName);
+                pDialog = new frmProjectSystemsGrid(workSpace, workSpace.CurrentProjectConnection.Name);
                 
             } 
             else 

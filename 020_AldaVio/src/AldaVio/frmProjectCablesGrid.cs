@@ -29,7 +29,7 @@ namespace AldaVio
         /// <summary>
         /// Named paths of the current project, used to look up the path lengths
         /// </summary>
-        NamedPathsCollection mNamedPaths = null;
+        NamedPathsCollection mNamedPaths = new NamedPathsCollection();
 
         /// <summary>
         /// Caption that is put back on the form by OnRestoreCaption
