@@ -330,7 +330,8 @@ namespace DevExpress.XtraEditors
         protected virtual void ApplyProperties() { }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); OnPropertiesChanged(); }
 
-        public override string Text { get { return Properties.GetDisplayText(EditValue); } set { EditValue = value; } }
+        // Setting the text it already shows (e.g. "" on an empty editor) changes no value.
+        public override string Text { get { return Properties.GetDisplayText(EditValue); } set { if (value != Text) EditValue = value; } }
 
         public virtual bool DoValidate()
         {
@@ -558,7 +559,17 @@ namespace DevExpress.XtraEditors
         public object GetSelectedDataRow() { int i = IndexOfValue(EditValue); return i >= 0 ? Rows[i] : null; }
         public object GetColumnValue(string fieldName) { object row = GetSelectedDataRow(); return row == null ? null : Properties.GetRowValue(row, fieldName); }
         public int ItemIndex { get { return IndexOfValue(EditValue); } set { EditValue = value >= 0 && value < Rows.Count ? ValueOf(value) : null; } }
-        public override string Text { get { return Combo.Text; } set { base.Text = value; } }
+        // The text of a row picks that row's value (as typed in the editor).
+        public override string Text
+        {
+            get { return Combo.Text; }
+            set
+            {
+                IList rows = Rows;
+                for (int i = 0; i < rows.Count; i++) if (Convert.ToString(Properties.GetRowValue(rows[i], Properties.DisplayMember)) == value) { EditValue = ValueOf(i); return; }
+                base.Text = value;
+            }
+        }
     }
 
     public class LookUpEdit : LookUpEditBase

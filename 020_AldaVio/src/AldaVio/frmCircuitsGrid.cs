@@ -14,6 +14,7 @@ namespace AldaVio
 		public frmCircuitsGrid(Workspace ws)
 		{
 			workspace = ws;
+			Application = ws;
 			InitializeComponent();
 		}
 

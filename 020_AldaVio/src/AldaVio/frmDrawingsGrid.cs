@@ -36,6 +36,7 @@ namespace AldaVio
         public frmDrawingsGrid(Workspace ws) : this()
         {
             _Workspace = ws;
+            Application = ws;
             _OriginalText = Text;
         }
 

@@ -14,6 +14,7 @@ namespace AldaVio
 		public frmNamedPathsGrid(Workspace ws)
 		{
 			workspace = ws;
+			Application = ws;
 			InitializeComponent();
 		}
 

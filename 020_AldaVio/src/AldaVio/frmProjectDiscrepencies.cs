@@ -14,6 +14,7 @@ namespace AldaVio
 		public frmProjectDiscrepencies(Workspace ws)
 		{
 			workspace = ws;
+			Application = ws;
 			InitializeComponent();
 		}
 

@@ -30,6 +30,7 @@ namespace AldaVio
 		public frmTodoGrid(Workspace ws) : this()
 		{
 			workspace = ws;
+			Application = ws;
 		}
 
 		/// <summary>
