@@ -115,5 +115,35 @@ namespace AldaVio.Tests
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
+    
+
+        [Fact]
+        public void AReportIsMadeSavedAndOpenedAgain()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = WithProject("Reports");
+                string file = Path.Combine(Path.GetDirectoryName(ws.CurrentProjectLocation.FullName), "cables.repx");
+                try
+                {
+                    // The new report's wizard is cancelled: the blank report stays in the designer.
+                    frmReports reports = Open<frmReports>("NewReportWizard");
+                    var panel = Field<DevExpress.XtraReports.UserDesigner.XRDesignPanel>(reports, "xrDesignPanel1");
+                    Assert.IsType<BlankReport>(panel.Report);
+                    Assert.Equal("Untitled.repx", reports.Text);
+                    panel.SaveReport(file);
+                    ProjectStart.Answering(reports.Close);
+
+                    ProjectStart.Answering(() => Commands.ShowReports(ws, file));
+                    reports = Application.OpenForms.OfType<frmReports>().Last();
+                    panel = Field<DevExpress.XtraReports.UserDesigner.XRDesignPanel>(reports, "xrDesignPanel1");
+                    Assert.Equal(file, panel.ReportFileName);
+                    Assert.IsType<BlankReport>(panel.Report);
+                    ProjectStart.Answering(reports.Close);
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
     }
 }

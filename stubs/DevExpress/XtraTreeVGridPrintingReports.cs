@@ -693,7 +693,7 @@ namespace DevExpress.XtraReports.UserDesigner
         public XRDesignPanel() { BackColor = SystemColors.AppWorkspace; }
         public XtraReport Report { get; private set; }
         public string ReportFileName { get; set; } = "";
-        public string FileName { get { return ReportFileName; } set { ReportFileName = value; } }
+        public string FileName { get { return ReportFileName; } set { ReportFileName = value ?? ""; } }
         public bool ShowComponentTray { get; set; } = true;
         public ReportState ReportState { get { return state; } set { state = value; ReportStateChanged?.Invoke(this, new ReportStateEventArgs(value)); } }
         public event ReportStateEventHandler ReportStateChanged;
