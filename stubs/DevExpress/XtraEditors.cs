@@ -369,7 +369,7 @@ namespace DevExpress.XtraEditors
             if (Properties.MaxLength > 0) TextBox.MaxLength = Properties.MaxLength;
             if (Properties.CharacterCasing != CharacterCasing.Normal) TextBox.CharacterCasing = Properties.CharacterCasing;
         }
-        public override string Text { get { return TextBox != null ? TextBox.Text : base.Text; } set { EditValue = value; } }
+        public override string Text { get { return TextBox != null ? TextBox.Text : base.Text; } set { if (value != Text) EditValue = value; } }
         public override void SelectAll() { if (TextBox != null) TextBox.SelectAll(); }
         public event SpinEventHandler Spin { add { Properties.Spin += value; } remove { Properties.Spin -= value; } }
         public int SelectionStart { get { return TextBox.SelectionStart; } set { TextBox.SelectionStart = value; } }

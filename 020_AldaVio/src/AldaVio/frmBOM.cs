@@ -13,7 +13,7 @@ namespace AldaVio
 
 		private BOMDetailCollection BOMDetailCollection;
 		private BOMMasterCollection BOMMasterCollection;
-        private SystemsCollection SystemsCollection;
+        private SystemsCollection SystemsCollection = new SystemsCollection();
 		private	CablesCollection CablesCollection;
 
         private Workspace m_WorkspaceDAL = new Workspace();

@@ -66,10 +66,9 @@ namespace AldaVio
           workspace.DataAccess.ProjectSysNameFormatMasterCollection.QueryReset();
           workspace.DataAccess.ProjectSysNameFormatMasterCollection.LoadAll();
           lookUpFormatFile.Properties.DataSource = workspace.DataAccess.ProjectSysNameFormatMasterCollection;
-          // DisplayMember and ValueMember are both the format name, so EditValue holds the name
-          // itself rather than a key.
+          // The name is shown and the key is the value: the handlers look the format up by its Guid.
           lookUpFormatFile.Properties.DisplayMember = (string)workspace.DataAccess.ProjectSysNameFormatMasterCollection.Query.FormatName;
-          lookUpFormatFile.Properties.ValueMember = (string)workspace.DataAccess.ProjectSysNameFormatMasterCollection.Query.FormatName;
+          lookUpFormatFile.Properties.ValueMember = (string)workspace.DataAccess.ProjectSysNameFormatMasterCollection.Query.FormatGUID;
           
           // Columns are cleared first because the button can be clicked again; without this each
           // refresh would add the three columns once more.
@@ -86,7 +85,7 @@ namespace AldaVio
             // SelectedFormat is nullable; reading Value throws when a row has no flag stored.
             if (sys.SelectedFormat.Value)
             {
-              lookUpFormatFile.EditValue = sys.FormatName;
+              lookUpFormatFile.EditValue = sys.FormatGUID;
               JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC = (String)sys.FormatName;
               KOJPOLDKNFPNIEGLJICLILJCMKGFEOEFKLBG = sys.FormatMaskSimple;
             }
@@ -97,7 +96,7 @@ namespace AldaVio
           workspace.DataAccess.CableNoFormatMasterCollection.LoadAll();
           lookUpFormatFile.Properties.DataSource = workspace.DataAccess.CableNoFormatMasterCollection;
           lookUpFormatFile.Properties.DisplayMember = (string)workspace.DataAccess.CableNoFormatMasterCollection.Query.FormatName;
-          lookUpFormatFile.Properties.ValueMember = (string)workspace.DataAccess.CableNoFormatMasterCollection.Query.FormatName;
+          lookUpFormatFile.Properties.ValueMember = (string)workspace.DataAccess.CableNoFormatMasterCollection.Query.FormatGUID;
 
           lookUpFormatFile.Properties.Columns.Clear();
           lookUpFormatFile.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo((string)workspace.DataAccess.CableNoFormatMasterCollection.Query.FormatName));
@@ -108,7 +107,7 @@ namespace AldaVio
           {
             if (com.SelectedFormat.Value)
             {
-              lookUpFormatFile.EditValue = com.FormatName;
+              lookUpFormatFile.EditValue = com.FormatGUID;
               JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC = (string)com.FormatName;
               KOJPOLDKNFPNIEGLJICLILJCMKGFEOEFKLBG = com.FormatMaskSimple;
             }

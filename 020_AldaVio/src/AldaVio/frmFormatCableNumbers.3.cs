@@ -129,7 +129,7 @@ namespace AldaVio
         }
 
         /// <summary>
-        /// Rebuilds both masks from the detail rows in "position" order and writes them onto the
+        /// Rebuilds both masks from the detail rows in "Order" order and writes them onto the
         /// selected format record as well as the preview labels.
         /// </summary>
         private void RefreshPreview()
@@ -149,7 +149,7 @@ namespace AldaVio
 
                 // Details are appended in sequence, so they must be sorted by position for the
                 // masks to match the configured order.
-                cableNoMaskMaster.CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "position";
+                cableNoMaskMaster.CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "Order";
                 foreach (CableNoFormatDetail cableNoFormatDetail in cableNoMaskMaster.CableNoFormatDetailCollectionByFKCableFormatMaster)
                 {
                     // Separators pass through as literal text. Every other field becomes
@@ -182,7 +182,7 @@ namespace AldaVio
                     throw new ArgumentException("Invalid system name format.");
                 }
 
-                systemNameFormatMaster.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "position";
+                systemNameFormatMaster.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "Order";
                 foreach (SysNameFormatDetail sysNameFormatDetail in systemNameFormatMaster.SysNameFormatDetailCollectionByFKSysNameFormatDetail)
                 {
                     // For system names the rule is reversed: only "increment" is bracketed, and

@@ -217,7 +217,7 @@ namespace AldaVio
                         throw new ArgumentNullException("Please select appropriate cable tag format to update information.");
                     // Parts are sorted by sequence number so the grid and the preview show them in
                     // tag order.
-                    cableFormat.CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "SEQUENCENUMBER";
+                    cableFormat.CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "Order ASC";
                     // The data source is cleared first so that the binding really changes and the
                     // grid reloads, even when the same collection is assigned again.
                     formatBindingSource.DataSource = null;
@@ -240,7 +240,7 @@ namespace AldaVio
                     if (cableSys == null)
                         throw new ArgumentNullException("Unable to find system cable information.");
                     //Get all the columns and then remove them.
-                    cableSys.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "SEQUENCENUMBER";
+                    cableSys.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "Order ASC";
                     // The columns are cleared before rebinding so that the grid builds them again
                     // for the system detail collection.
                     gridView.Columns.Clear();

@@ -36,16 +36,16 @@ namespace AldaVio
         {
           if (this.gridView.SortInfo[0].SortOrder == DevExpress.Data.ColumnSortOrder.Ascending)
           {
-            master.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "SortOrder Asc";
+            master.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "Order Asc";
           }
           else
           {
-            master.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "SortOrder Desc";
+            master.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "Order Desc";
           }
         }
         else
         {
-          master.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "SortOrder Desc";
+          master.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "Order Desc";
         }
         System.Collections.Generic.IEnumerator<SysNameFormatDetail> enumerator = ((System.Collections.Generic.IEnumerable<SysNameFormatDetail>)master.SysNameFormatDetailCollectionByFKSysNameFormatDetail).GetEnumerator();
         try
@@ -90,16 +90,16 @@ namespace AldaVio
         {
           if (this.gridView.SortInfo[0].SortOrder == DevExpress.Data.ColumnSortOrder.Ascending)
           {
-            master2.CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "SortOrder Asc";
+            master2.CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "Order Asc";
           }
           else
           {
-            master2.CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "SortOrder Desc";
+            master2.CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "Order Desc";
           }
         }
         else
         {
-          master2.CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "SortOrder Desc";
+          master2.CableNoFormatDetailCollectionByFKCableFormatMaster.Sort = "Order Desc";
         }
         foreach (CableNoFormatDetail detail2 in master2.CableNoFormatDetailCollectionByFKCableFormatMaster)
         {

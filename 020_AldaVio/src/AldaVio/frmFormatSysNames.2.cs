@@ -130,8 +130,8 @@ namespace AldaVio
 				throw new ArgumentException(
 					"frmFormatSysNames.ShowFormat: the selected format could not be found.");
 
-			// Entries are read in SortID order, so the masks follow the order set in the grid.
-			mast.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "SortID ASC";
+			// Entries are read in their Order, so the masks follow the order set in the grid.
+			mast.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Sort = "Order ASC";
 			foreach (AldaVio.ProjectFile.DAL.SysNameFormatDetail field in mast.SysNameFormatDetailCollectionByFKSysNameFormatDetail) {
 				// A named field is wrapped with its name in the complex mask, e.g. field "Area"
 				// with format "AA" followed by a literal "-" gives "[Area:AA]-" and a simple mask
