@@ -1,6 +1,12 @@
 using System;
 using System.Linq;
+using System.Globalization;
+using System.IO;
 using System.Reflection;
+using System.Threading;
+using AldaVio.Translation;
+using VistaDB;
+using VistaDB.DDA;
 using System.Windows.Forms;
 using AldaVio.GlobalDataAccess;
 using DevExpress.XtraEditors;
@@ -29,6 +35,11 @@ namespace AldaVio.Tests
                     return found;
             }
             return null;
+        }
+
+        static System.Collections.Generic.IEnumerable<Button> Buttons(Control parent)
+        {
+            return parent.Controls.OfType<Button>().Concat(parent.Controls.Cast<Control>().SelectMany(Buttons));
         }
 
         // The manufacturers grid shown on a new global database holding the given names; returns the database's connection name.
@@ -124,6 +135,60 @@ namespace AldaVio.Tests
                 Assert.False(shown.IsDirty);
                 Assert.Equal(new[] { "Acme Audio" }, SavedNames(connection));
                 form.Close();
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
+    
+
+        [Fact]
+        public void ClosingWithUnsavedEditsAsksInTheUsersLanguageAndNoDiscardsThem()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                string connection;
+                frmManuGrid form = ShowManufacturersGrid(out connection, "Acme");
+                string startLanguages = xlate.LanguagesDbLocation;
+                CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+                // A French user's languages database, where the editors' built-in "&No" has its translation.
+                string languages = Path.Combine(Path.GetTempPath(), "languages_" + Guid.NewGuid().ToString("N") + ".vdb3");
+                File.Copy(startLanguages, languages);
+                using (IVistaDBDatabase db = VistaDBEngine.Connections.OpenDDA().OpenDatabase(languages, VistaDBDatabaseOpenMode.NonexclusiveReadWrite, null))
+                using (IVistaDBTable t = db.OpenTable("StringTable", false, false))
+                {
+                    if (!t.Find("KeyString:'&No'", "Strings", false, false)) { t.Insert(); t.PutString("KeyString", "&No"); t.PutString("en", "&No"); }
+                    t.PutString("fr", "&Non");
+                    t.Post();
+                }
+                string[] asked = null;
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 };
+                answer.Tick += (s, e) =>
+                {
+                    Form question = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (question == null) return;
+                    Button[] buttons = Buttons(question).ToArray();
+                    asked = buttons.Select(b => b.Text).ToArray();
+                    Button no = buttons.FirstOrDefault(b => b.Text == "&Non");
+                    if (no != null) no.PerformClick(); else question.Close();
+                };
+                try
+                {
+                    Thread.CurrentThread.CurrentUICulture = new CultureInfo("fr");
+                    xlate.Initialize(languages);
+                    Assert.True(TypeIntoCell(Find<DataGridView>(form), 0, "ManufacturerName", "Acme Audio"));
+                    answer.Start();
+                    form.Close();
+                    Application.DoEvents();
+                }
+                finally
+                {
+                    answer.Stop();
+                    Thread.CurrentThread.CurrentUICulture = culture;
+                    xlate.Initialize(startLanguages);
+                }
+
+                Assert.Contains("&Non", asked);
+                Assert.True(form.IsDisposed);
+                Assert.Equal(new[] { "Acme" }, SavedNames(connection));
                 Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
             });
         }
