@@ -105,6 +105,7 @@ namespace AldaVio.Tests
                     Assert.Equal(!before, Find<CheckEdit>(f, "checkEditOpenLastProjectAutomatically").Checked);
                     f.Close();
                 });
+                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "OpenLastProjectAutomatically", before.ToString());
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
