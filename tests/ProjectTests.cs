@@ -1,4 +1,7 @@
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace AldaVio.Tests
@@ -25,6 +28,53 @@ namespace AldaVio.Tests
                 Assert.Equal("Alpha", ws.DataAccess.ProjectInfoCollection[0].Name);
                 ProjectStart.Close();
                 Assert.Null(ws.CurrentProjectLocation);
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+    
+        static Control[] All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToArray(); }
+
+        // Chooses the file in the open-file dialog the call shows, as a user types its name and presses Open.
+        static void ChoosingFile(string path, System.Action call)
+        {
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                    Button open = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                    if (name == null || open == null || name.Text == path) { f.Close(); continue; }
+                    name.Text = path;
+                    open.PerformClick();
+                }
+            };
+            answer.Start();
+            try { call(); Application.DoEvents(); }
+            finally { answer.Stop(); }
+        }
+
+        [Fact]
+        public void AClosedProjectOpensFromItsFileAndFromTheRecentList()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string wcp = ProjectStart.NewProject("Beta" + System.Guid.NewGuid().ToString("N").Substring(0, 6));
+                ProjectStart.Close();
+
+                ChoosingFile(wcp, () => ws.OpenProject());
+                Assert.Equal(wcp, ws.CurrentProjectLocation.FullName);
+                ProjectStart.Close();
+                Assert.Null(ws.CurrentProjectLocation);
+
+                ProjectStart.Answering(() => ws.Commands.CommandRouter("ShowStartPage"));
+                frmStartUp start = main.MdiChildren.OfType<frmStartUp>().Last();
+                LinkLabel recent = All(start).OfType<LinkLabel>().First(l => ((DevExpress.XtraNavBar.NavBarItemLink)l.Tag).Item.Tag as string == wcp);
+                ProjectStart.Answering(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(recent, new object[] { new LinkLabelLinkClickedEventArgs(recent.Links[0]) }));
+                Assert.Equal(wcp, ws.CurrentProjectLocation.FullName);
+                ProjectStart.Close();
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }

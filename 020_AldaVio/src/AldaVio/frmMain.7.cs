@@ -17,7 +17,8 @@ namespace AldaVio
 
         internal MRUItem[] GetMRUItems()
         {
-            // Reads the six MRU slots, MRU0 to MRU5. An empty slot still produces an MRUItem, so
+            // Reads the six MRU slots, MRU0 to MRU5 (each holds a project file path; the name shown
+            // is the file's name). An empty slot still produces an MRUItem, with an empty path, so
             // the array always has six elements.
             string[] fileNames = new string[6];
             MRUItem[] items = new MRUItem[6];
@@ -25,7 +26,7 @@ namespace AldaVio
             for (int i = 0; i <= 5; i++)
             {
                 fileNames[i] = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "MRU" + i.ToString(), "");
-                items[i] = new MRUItem(fileNames[i], null);
+                items[i] = new MRUItem(Path.GetFileNameWithoutExtension(fileNames[i]), fileNames[i]);
             }
 
             return items;
@@ -54,10 +55,10 @@ namespace AldaVio
                 if (string.IsNullOrEmpty(fileNames[i]))
                     continue;
 
-                items.Enqueue(new MRUItem(fileNames[i], null));
+                items.Enqueue(new MRUItem(Path.GetFileNameWithoutExtension(fileNames[i]), fileNames[i]));
             }
 
-            MRUItem newItem = new MRUItem(fileName, caption);
+            MRUItem newItem = new MRUItem(caption, fileName);
             // A duplicate ends the call before anything is written, so the list keeps its order.
             // Equality is whatever MRUItem defines.
             if (items.Contains(newItem))
@@ -75,7 +76,7 @@ namespace AldaVio
                 // Items are written back oldest first, so slot MRU0 holds the oldest entry. Slots
                 // past items.Count keep whatever they held before, because only the first
                 // items.Count slots are rewritten.
-                SettingsUtilities.SetProjectSetting(SettingsPaths.User, "MRU" + i.ToString(), items.ToArray()[i].ToString());
+                SettingsUtilities.SetProjectSetting(SettingsPaths.User, "MRU" + i.ToString(), items.ToArray()[i].Path);
             }
         }
 

@@ -67,11 +67,10 @@ namespace AldaVio
             if (queryProjectExplorerNodes != null)
                 queryProjectExplorerNodes(this, new QueryProjectExplorerNodes(this.rootNode, wsp));
 
-            // The recent entry is the project path joined directly with the file name, so the path
-            // is expected to end with a separator.
+            // The recent entry is the project file: the project path joined with the file name.
             if (wsp.CurrentProjectLocation != null)
                 wsp.MainForm.AddMRUItem(
-                    wsp.CurrentProjectLocation.ProjectPath + wsp.CurrentProjectLocation.FileName,
+                    System.IO.Path.Combine(wsp.CurrentProjectLocation.ProjectPath, wsp.CurrentProjectLocation.FileName),
                     wsp.CurrentProjectLocation.ProjectName);
 
             FillRecentProjects(wsp.MainForm.GetMRUItems());
