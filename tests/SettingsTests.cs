@@ -1,0 +1,221 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Xunit;
+using AldaVio.SettingsForm;
+
+namespace AldaVio.Tests
+{
+    /// <summary>
+    /// The settings centre, the permissions form, the script runner and the update check, each
+    /// started through the program's own command behind the licence check.
+    /// </summary>
+    public class SettingsTests
+    {
+        static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true).First();
+        }
+
+        /// <summary>
+        /// Runs the command; while its modal dialog is open, answers it with the given action (none:
+        /// the command opens no modal dialog).
+        /// </summary>
+        static void RunWithDialog<TForm>(string command, Action<TForm> answer) where TForm : Form
+        {
+            Workspace ws = WorkspaceStart.Get();
+            Exception error = null;
+            bool answered = false;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                // The edition's reminder (every fifth command) is acknowledged as a user does; any
+                // other modal window (a message box) is a fault here: noted and closed.
+                foreach (frmNag nag in Application.OpenForms.OfType<frmNag>().Where(f => f.Modal && f.Visible).ToArray())
+                    ((IButtonControl)nag.AcceptButton).PerformClick();
+                foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !(answer != null && f is TForm) && !(f is frmNag)).ToArray())
+                {
+                    if (error == null) error = new Exception(other.GetType().Name + ": " + other.Text + " " + string.Join(" ", other.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(other))));
+                    other.Close();
+                }
+                TForm dlg = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (dlg == null || answered || answer == null) return;
+                answered = true;
+                try { answer(dlg); } catch (Exception ex) { if (error == null) error = ex; dlg.Close(); }
+            };
+            timer.Start();
+            Assert.True(ws.Commands.CommandRouter(command));
+            timer.Stop();
+            if (error != null) throw new Exception("dialog", error);
+            Assert.True(answered || answer == null, command + " showed no " + typeof(TForm).Name);
+        }
+
+        /// <summary>
+        /// The workspace, with the user profile and the support path file as a first start on a new
+        /// machine leaves them (the start copies the shipped profile only into a new folder and
+        /// writes the support path file only when there is none; this machine's may be older).
+        /// </summary>
+        static Workspace Start()
+        {
+            Workspace ws = WorkspaceStart.Get();
+            string shipped = Path.Combine(ApplicationPaths.GetAssemblyPath(), "Configuration", "UserProfile");
+            foreach (string file in Directory.GetFiles(shipped))
+            {
+                string target = Path.Combine(AldaVio.CommonPaths.Paths.GetUserDataDir(), Path.GetFileName(file));
+                if (!File.Exists(target)) File.Copy(file, target);
+            }
+            string[] ids = AldaVio.CommonPaths.Paths.GetSupportPaths().Rows.Cast<System.Data.DataRow>().Select(r => r["ID"].ToString()).ToArray();
+            if (!ids.Contains("Database") || !Directory.Exists(AldaVio.CommonPaths.Paths.GetSupportPaths().Rows.Cast<System.Data.DataRow>().Where(r => r["ID"].ToString() == StringProtection.StringTable.Get(787066)).Select(r => r["Path"].ToString()).FirstOrDefault() ?? ""))
+            {
+                File.Delete(AldaVio.CommonPaths.Paths.GetSupportPathFilePath());
+                Assert.True(SettingsUtilities.CreateSupportPathsFile());
+            }
+            return ws;
+        }
+
+        [Fact]
+        public void ASettingChangedInTheSettingsCentreIsSavedAndReadAgain()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Start();
+                bool before = bool.Parse(SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "OpenLastProjectAutomatically", true.ToString()));
+                RunWithDialog<frmSettings>("ShowSettings", f =>
+                {
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    CheckEdit box = Find<CheckEdit>(f, "checkEditOpenLastProjectAutomatically");
+                    Assert.Equal(before, box.Checked);
+                    box.Checked = !before;
+                    // The other panels are shown too, so OK saves them as well (the advanced panel's
+                    // grids are keyed by hidden column names: left out).
+                    ListBox list = f.Controls.OfType<ListBox>().First();
+                    for (int i = 1; i < 5; i++) list.SelectedIndex = i;
+                    f.AcceptButton.PerformClick();
+                });
+                Assert.Equal((!before).ToString(), SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "OpenLastProjectAutomatically", "x"));
+                RunWithDialog<frmSettings>("ShowSettings", f =>
+                {
+                    Assert.Equal(!before, Find<CheckEdit>(f, "checkEditOpenLastProjectAutomatically").Checked);
+                    f.Close();
+                });
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
+        public void AScriptRunFromTheScriptingWindowWritesToTheCommandLine()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = Start();
+                RunWithDialog<Form>("Script", null);
+                frmScripting form = ws.MainForm.MdiChildren.OfType<frmScripting>().Last();
+                try
+                {
+                    Find<Control>(form, "syntaxEdit").Text = @"
+using AldaVio;
+public class Script
+{
+    public static void Run(Workspace ws)
+    {
+        ws.MainForm.CommandLine.WriteLine(""script ran with "" + ws.Commands.CommandInfos.Count + "" commands"");
+    }
+}";
+                    ((DevExpress.XtraBars.BarItem)typeof(frmScripting).GetField("barCmdCompile", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).PerformClick();
+                    Application.DoEvents();
+
+                    Assert.Contains("script ran with " + ws.Commands.CommandInfos.Count + " commands", ws.MainForm.CommandLine.CommandListView.Text);
+                    Assert.Contains("CSScript Execute Success", string.Join("\n", Find<ListBoxControl>(form, "lstDiagnostics").Items.Cast<object>()));
+                }
+                finally { form.Dispose(); }
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
+        public void TheUpdateCheckReportsTheVersionOfALocalUpdateList()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = Start();
+                // The update list on this machine, its address in the application setting the check reads.
+                string folder = Path.Combine(Path.GetTempPath(), "aldavio_update_" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(folder);
+                string list = Path.Combine(folder, "Update.xml");
+                File.WriteAllText(list, "<md5><version>99.1.0.0</version><newversion>AldaVio 99.1 is available</newversion>" +
+                    "<filename>" + new Uri(Path.Combine(folder, "AldaVioSetup.exe")).AbsoluteUri + "</filename><md5>0</md5></md5>");
+                string before = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "UpdateXmlLocation", Path.Combine(Application.StartupPath, "Update.xml"));
+                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "UpdateXmlLocation", new Uri(list).AbsoluteUri);
+
+                RunWithDialog<Form>("CheckForUpdates", null);
+                frmCheckForUpdates form = Application.OpenForms.OfType<frmCheckForUpdates>().Last();
+                try
+                {
+                    Find<SimpleButton>(form, "DownloadBtn").PerformClick();
+                    var label = (DevExpress.XtraLayout.SimpleLabelItem)typeof(frmCheckForUpdates).GetField("ProgressLbl", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                    for (DateTime end = DateTime.Now.AddSeconds(20); label.Text != "AldaVio 99.1 is available" && DateTime.Now < end; )
+                        Application.DoEvents();
+                    Assert.Equal("AldaVio 99.1 is available", label.Text);
+                }
+                finally
+                {
+                    form.Close();
+                    SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "UpdateXmlLocation", before);
+                }
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
+        public void AUserAndAGroupAreAddedInThePermissionsForm()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = Start();
+                // The permissions database: a copy of the shipped one, its folder set as the database support path.
+                string folder = Path.Combine(Path.GetTempPath(), "aldavio_perms_" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(folder);
+                string shipped = AldaVio.CommonPaths.Paths.GetSupportPath("Database");
+                File.Copy(Path.Combine(shipped, "Permissions.vdb3"), Path.Combine(folder, "Permissions.vdb3"));
+                AldaVio.CommonPaths.Paths.SetSupportPath("Database", folder);
+                bool wasAdministrator = ws.IsAdministrator;
+                try
+                {
+                    // As the setup wizard leaves the workspace: the permissions database connected,
+                    // the signed-in user an administrator (only they reach the form).
+                    ws.DataAccess.SetPermissionsCollectionConnection(ws.DataAccess.GetPermissionConnection());
+                    ws.IsAdministrator = true;
+                    RunWithDialog<AldaVio.Permissions.frmUGPerms>("Security", f =>
+                    {
+                        ButtonEdit group = Find<ButtonEdit>(f, StringProtection.StringTable.Get(782932));
+                        group.Text = "Drafters";
+                        Find<TextEdit>(f, StringProtection.StringTable.Get(782900)).Text = "Drafting office";
+                        group.PerformClick(new DevExpress.XtraEditors.Controls.EditorButton());
+                        ButtonEdit user = Find<ButtonEdit>(f, StringProtection.StringTable.Get(782978));
+                        user.Text = "jdoe";
+                        Find<ComboBoxEdit>(f, StringProtection.StringTable.Get(782956)).Text = "Drafters";
+                        user.PerformClick(new DevExpress.XtraEditors.Controls.EditorButton());
+                        Find<SimpleButton>(f, StringProtection.StringTable.Get(782706)).PerformClick();
+                    });
+
+                    var groups = new AldaVio.Permissions.DAL.GroupsCollection();
+                    groups.es.Connection.Name = ws.DataAccess.PermsCollection.es.Connection.Name;
+                    groups.LoadAll();
+                    Assert.Contains(groups, g => g.GroupName == "Drafters" && g.Description == "Drafting office");
+                    var users = new AldaVio.Permissions.DAL.UsersCollection();
+                    users.es.Connection.Name = groups.es.Connection.Name;
+                    users.LoadAll();
+                    Assert.Contains(users, u => u.UserName == "jdoe" && u.Group == "Drafters");
+                }
+                finally
+                {
+                    ws.IsAdministrator = wasAdministrator;
+                    AldaVio.CommonPaths.Paths.SetSupportPath("Database", shipped);
+                }
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+    }
+}
