@@ -78,5 +78,47 @@ namespace AldaVio.Tests
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
+    
+        static T Field<T>(object form, string name) { return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form); }
+
+        // Waits (pumping messages) until the text box shows one of the texts; gives its text.
+        static string WaitFor(TextBox log, params string[] texts)
+        {
+            System.Diagnostics.Stopwatch wait = System.Diagnostics.Stopwatch.StartNew();
+            while (!texts.Any(log.Text.Contains) && wait.Elapsed.TotalSeconds < 60)
+                Application.DoEvents();
+            return log.Text;
+        }
+
+        [Fact]
+        public void SaveAsCopiesTheProjectUnderANewNameAndOpensTheCopy()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string id = System.Guid.NewGuid().ToString("N").Substring(0, 6);
+                string wcp = ProjectStart.NewProject("Gamma" + id);
+                string folder = Path.GetDirectoryName(Path.GetDirectoryName(wcp));
+
+                ProjectStart.Answering(() => ws.Commands.CommandRouter("SaveProjectAs"));
+                frmSaveProjectAsWizard wizard = Application.OpenForms.OfType<frmSaveProjectAsWizard>().Last();
+                DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl1");
+                pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                Field<Control>(wizard, "txtProjectName").Text = "Delta" + id;
+                Field<Control>(wizard, "btnEditPath").Text = folder;
+                pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                Assert.Contains("Save As complete.", WaitFor(Field<TextBox>(wizard, "textBox1"), "Save As complete.", "Failed"));
+                wizard.Close();
+
+                Assert.Equal(Path.Combine(folder, "Delta" + id, "Delta" + id + ".wcLocater"), ws.CurrentProjectLocation.FullName);
+                Assert.True(File.Exists(ws.CurrentProjectLocation.FullName));
+                Assert.StartsWith(Path.Combine(folder, "Delta" + id), ws.CurrentProjectConnection.ConnectionString.Substring("Data Source=".Length));
+                ws.DataAccess.ProjectInfoCollection.LoadAll();
+                Assert.Equal("Delta" + id, ws.DataAccess.ProjectInfoCollection[0].Name);
+                ProjectStart.Close();
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
     }
 }

@@ -104,7 +104,7 @@ namespace AldaVio
                         // e.g. "C:\Data" and "proj.vdb" give "Data Source=C:\Data\proj.vdb". The
                         // connection is named after the project.
                         if (projectLocator.UseFileBasedDatabase) {
-                            connectionString = string.Format("Data Source={0}", Path.Combine(projectLocator.DatabasePath, projectLocator.DatabaseName));
+                            connectionString = string.Format("Data Source={0}", Path.Combine(projectLocator.DatabasePath, projectLocator.DatabaseFileName));
                             connectionElement.Name = projectLocator.ProjectName;
                             connectionElement.ConnectionString = connectionString;
                             connectionElement.Provider = "EntitySpaces.VistaDBProvider";
@@ -177,7 +177,7 @@ namespace AldaVio
             // make it the default, so collections created without an explicit connection name use
             // this project.
             if (plf.UseFileBasedDatabase) {
-                connectionString = string.Format("Data Source={0}", Path.Combine(plf.DatabasePath, plf.DatabaseName));
+                connectionString = string.Format("Data Source={0}", Path.Combine(plf.DatabasePath, plf.DatabaseFileName));
                 connectionElement.Name = "ProjectConnection";
                 connectionElement.ConnectionString = connectionString;
                 connectionElement.Provider = "EntitySpaces.VistaDBProvider";

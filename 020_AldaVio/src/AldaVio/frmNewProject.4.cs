@@ -260,7 +260,7 @@ namespace AldaVio
         /// </summary>
         private void CreateLocalDatabase(string databaseFolder)
         {
-            string databaseFile = Path.Combine(databaseFolder, projectLocator.DatabaseName);
+            string databaseFile = Path.Combine(databaseFolder, projectLocator.DatabaseFileName);
             string script = File.ReadAllText(Path.Combine(AldaVio.CommonPaths.Paths.GetSupportPath("Database"), "CreateProjectDatabase.sql"));
             using (VistaDB.Provider.VistaDBConnection conn = new VistaDB.Provider.VistaDBConnection(VistaDB.DDA.VistaDBEngine.Connections.OpenDDA().CreateDatabase(databaseFile, false, null, 0, 0, false)))
             using (VistaDB.Provider.VistaDBCommand cmd = new VistaDB.Provider.VistaDBCommand(script, conn))

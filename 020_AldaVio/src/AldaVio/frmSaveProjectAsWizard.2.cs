@@ -86,10 +86,9 @@ namespace AldaVio
 					// below.
 					locator.GUID = System.Guid.NewGuid();
 
-					// The database folder name is translated, so it must resolve the same way the
-					// copied folder was named. Otherwise DatabasePath points at a folder that does
-					// not exist.
-					string pathToDatabase = Path.Combine( projectPath, AldaVio.Translation.xlate.TR("DATABASE") );
+					// The database folder name is translated as the new-project wizard names it, so it
+					// resolves to the copied folder.
+					string pathToDatabase = Path.Combine( projectPath, AldaVio.Translation.xlate.TR("Database") );
 
 					locator.ProjectName		= txtProjectName.Text;
 					locator.FileName		= txtProjectName.Text + ".wcLocater";
@@ -247,9 +246,9 @@ namespace AldaVio
 					workspace.IsNewProject = false;
 
 					ShowStatus("Setting CurrentProjectLocation to New .wcLocater File... ");
-					// From here on, DataAccess is expected to work against the new locator's
-					// database.
-					workspace.CurrentProjectLocation = locator;
+					// Opened as the current project, so from here on DataAccess works against the
+					// new locator's database.
+					Commands.OpenProject( workspace, locator );
 
 					ShowStatus("Saving data to new database...");
 
