@@ -120,5 +120,52 @@ namespace AldaVio.Tests
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
+    
+        [Fact]
+        public void TheExplorerListsTheProjectsDrawings()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string wcp = ProjectStart.NewProject("Epsilon");
+                string drawings = Path.Combine(Path.GetDirectoryName(wcp), "Drawings");
+                File.WriteAllText(Path.Combine(drawings, "Plan1.dwg"), "");
+                AldaVio.ProjectFileFunctions.ProjectFileOperations.ScanforAndAddDrawings(drawings, ws);
+
+                main.TheProjectExplorer.OpenProject(wcp);
+
+                Assert.Contains(Nodes(Field<DevExpress.XtraTreeList.TreeList>(main.TheProjectExplorer, "tlProjectExplorer").Nodes), n => "Plan1.dwg".Equals(n.GetValue(0)));
+                ProjectStart.Close();
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+
+        static System.Collections.Generic.IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> Nodes(DevExpress.XtraTreeList.Nodes.TreeListNodes nodes)
+        {
+            return nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+        }
+    
+        [Fact]
+        public void TheProjectInfoRevisionAndAccountFormsOpenOnTheOpenProject()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                ProjectStart.NewProject("Zeta");
+
+                foreach (string command in new[] { "ProjectInfoGrid", "ProjectRevisions", "EditAccountInfo" })
+                    ProjectStart.Answering(() => Assert.True(ws.Commands.CommandRouter(command), command));
+
+                Assert.Single(Application.OpenForms.OfType<frmProjectInfoGrid>());
+                Assert.Single(Application.OpenForms.OfType<frmEditProjectRevision>());
+                Assert.Single(Application.OpenForms.OfType<frmEditAccountInfo>());
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is frmProjectInfoGrid || f is frmEditProjectRevision || f is frmEditAccountInfo).ToArray())
+                    f.Close();
+                ProjectStart.Close();
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
     }
 }

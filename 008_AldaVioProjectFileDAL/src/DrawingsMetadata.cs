@@ -101,6 +101,7 @@ namespace AldaVio.ProjectFile.DAL
                 meta.AddTypeMap("CreatedOn", new esTypeMap("DateTime", "System.DateTime"));
                 meta.AddTypeMap("ModifiedOn", new esTypeMap("DateTime", "System.DateTime"));
                 meta.AddTypeMap("RepGUID", new esTypeMap("UniqueIdentifier", "System.Guid"));
+                meta.AddTypeMap("ChildIndex", new esTypeMap("Int", "System.Int32"));
 
 
 
@@ -324,6 +325,12 @@ namespace AldaVio.ProjectFile.DAL
 			col.IsNullable = true;
 			_columns.Add(col);
 				
+			col = new esColumnMetadata("ChildIndex", 27, typeof(System.Int32), esSystemType.Int32);
+			col.PropertyName = "ChildIndex";
+			col.NumericPrecision = 10;
+			col.IsNullable = true;
+			_columns.Add(col);
+				
 		}
 		#endregion
 		
@@ -384,6 +391,7 @@ namespace AldaVio.ProjectFile.DAL
             public const string CreatedOn = "CreatedOn";
             public const string ModifiedOn = "ModifiedOn";
             public const string RepGUID = "RepGUID";
+            public const string ChildIndex = "ChildIndex";
 		}
 		#endregion	
 	
@@ -417,6 +425,7 @@ namespace AldaVio.ProjectFile.DAL
             public const string CreatedOn = "CreatedOn";
             public const string ModifiedOn = "ModifiedOn";
             public const string RepGUID = "RepGUID";
+            public const string ChildIndex = "ChildIndex";
 		}
 		#endregion
 		
@@ -505,7 +514,8 @@ namespace AldaVio.ProjectFile.DAL
 				meta.AddTypeMap("ModifiedDate", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
-				meta.AddTypeMap("RepGUID", new esTypeMap("uniqueidentifier", "System.Guid"));			
+				meta.AddTypeMap("RepGUID", new esTypeMap("uniqueidentifier", "System.Guid"));
+				meta.AddTypeMap("ChildIndex", new esTypeMap("int", "System.Int32"));			
 				
 				
 				

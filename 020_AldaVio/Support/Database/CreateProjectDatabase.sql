@@ -425,6 +425,7 @@ CREATE TABLE [Drawings] (
   [CreatedOn] datetime,
   [ModifiedOn] datetime,
   [RepGUID] uniqueidentifier,
+  [ChildIndex] int,
   PRIMARY KEY ([DrawingGUID])
 );
 

@@ -193,7 +193,7 @@ namespace AldaVio.ProjectFileFunctions
                         ws.DataAccess.DrawingsCollection.Filter = null;
                         // Single quotes are doubled so a path containing an apostrophe cannot end
                         // the filter literal early. A null path becomes an empty-string match.
-                        ws.DataAccess.DrawingsCollection.Filter = string.Format("Path = '{0}'", (strPath ?? string.Empty).Replace("'", "''"));
+                        ws.DataAccess.DrawingsCollection.Filter = string.Format("DrawingPath = '{0}'", (strPath ?? string.Empty).Replace("'", "''"));
                     }
                     catch
                     {
