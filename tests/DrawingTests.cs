@@ -80,10 +80,12 @@ namespace AldaVio.Tests
             return main.MdiChildren.OfType<frmDraw>().Except(before).Single();
         }
 
-        /// <summary>Closes the drawing window, its changes not kept.</summary>
+        /// <summary>Closes the (active) drawing window through the CloseDrawing command, its changes not kept.</summary>
         static void Close(frmDraw draw)
         {
-            Answering(f => f.DialogResult = DialogResult.No, () => draw.Close());
+            Assert.Same(draw.GetDocument(), WorkspaceStart.Get().ActiveDrawing);
+            Answering(f => f.DialogResult = DialogResult.No, () => WorkspaceStart.Get().Commands.CommandRouter("CloseDrawing"));
+            Assert.True(draw.IsDisposed);
         }
 
         /// <summary>An equipment symbol drawing (the stand-in's file format): a body and its label.</summary>

@@ -82,9 +82,9 @@ namespace AldaVio
         {
             if (null == ws.ActiveDrawing) return;
 
-            // The cast throws if the action control is not a frmDraw; the null check only covers a
-            // missing control.
-            frmDraw fd = (frmDraw)ws.ActiveDrawing.ActionControl;
+            // The cast throws if the action control is not hosted in a frmDraw; the null check only
+            // covers a missing form.
+            frmDraw fd = (frmDraw)ws.ActiveDrawing.ActionControl.FindForm();
             if (null == fd) return;
             fd.Close();
         }
