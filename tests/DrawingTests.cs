@@ -60,17 +60,6 @@ namespace AldaVio.Tests
             return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(o);
         }
 
-        static T Find<T>(Control c) where T : Control
-        {
-            if (c is T) return (T)c;
-            foreach (Control child in c.Controls)
-            {
-                T found = Find<T>(child);
-                if (found != null) return found;
-            }
-            return null;
-        }
-
         /// <summary>The NewDrawing command with its wizard finished; gives the new drawing window.</summary>
         static frmDraw NewDrawing(frmMain main, Workspace ws)
         {
@@ -277,7 +266,7 @@ namespace AldaVio.Tests
                 Assert.True(b.Deleted && !a.Deleted);
 
                 double size = doc.ActiveLayOut.ViewSize;
-                Answering(f => { Find<DevExpress.XtraEditors.SpinEdit>(f).EditValue = 2m; Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick(); },
+                Answering(f => { Field<DevExpress.XtraEditors.SpinEdit>(f, "spinScale").EditValue = 2m; Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick(); },
                     () => TypeCommand(main, doc, "ZoomScale", ""));
                 Assert.Equal(10.0 / 2, doc.ActiveLayOut.ViewSize, 6);
                 Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
