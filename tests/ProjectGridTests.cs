@@ -26,13 +26,12 @@ namespace AldaVio.Tests
         }
 
         /// <summary>
-        /// The main window with a new project open, the permissions connected as the setup connects them.
+        /// The main window with a new project open.
         /// </summary>
         static Workspace WithProject(string name)
         {
             WorkspaceStart.ShownMainWindow();
             Workspace ws = WorkspaceStart.Get();
-            ws.DataAccess.SetPermissionsCollectionConnection(ws.DataAccess.GetPermissionConnection());
             ProjectStart.NewProject(name);
             return ws;
         }
@@ -143,6 +142,53 @@ namespace AldaVio.Tests
                     Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                 }
                 finally { ProjectStart.Close(); }
+            });
+        }
+    
+
+        /// <summary>A new drawing window (the NewDrawing command, its wizard accepted).</summary>
+        static frmDraw NewDrawing()
+        {
+            Answering(() => WorkspaceStart.Get().Commands.CommandRouter("NewDrawing"), f => { ((IButtonControl)f.AcceptButton).PerformClick(); return true; });
+            Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            return Application.OpenForms.OfType<frmDraw>().Last();
+        }
+
+        static void AddSystems(Workspace ws, params string[] nameManufacturerEquipment)
+        {
+            for (int i = 0; i < nameManufacturerEquipment.Length; i += 3)
+            {
+                Systems s = ws.DataAccess.SystemsCollection.AddNew();
+                s.Sysname = nameManufacturerEquipment[i];
+                s.Manufacturer = nameManufacturerEquipment[i + 1];
+                s.EquipmentName = nameManufacturerEquipment[i + 2];
+            }
+            ws.DataAccess.SystemsCollection.Save();
+        }
+
+        [Fact]
+        public void ABillOfMaterialsIsGeneratedForTwoSystems()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = WithProject("Bom");
+                frmDraw draw = NewDrawing();
+                try
+                {
+                    AddSystems(ws, "AMP-1", "Acme", "Amplifier", "AMP-2", "Acme", "Amplifier", "SPK-1", "Acme", "Speaker");
+                    frmBOM bom = Open<frmBOM>("GenerateBOM");
+                    Field<Control>(bom, "buttonEditBreakOut").Text = Path.GetTempPath();
+                    Field<DevExpress.XtraEditors.CheckEdit>(bom, "chkCables").Checked = false;
+                    ProjectStart.Answering(() => Field<DevExpress.XtraEditors.SimpleButton>(bom, "GenerateBom").PerformClick());
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+
+                    BOMDetailCollection rows = new BOMDetailCollection();
+                    rows.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    rows.LoadAll();
+                    Assert.Equal(new[] { "Amplifier:2", "Speaker:1" }, rows.Cast<BOMDetail>().Select(r => r.Item + ":" + r.Qty).OrderBy(x => x));
+                    ProjectStart.Answering(bom.Close);
+                }
+                finally { ProjectStart.Answering(() => { draw.Close(); ProjectStart.Close(); }); }
             });
         }
     }

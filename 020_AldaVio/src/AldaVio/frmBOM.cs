@@ -16,7 +16,7 @@ namespace AldaVio
         private SystemsCollection SystemsCollection = new SystemsCollection();
 		private	CablesCollection CablesCollection;
 
-        private Workspace m_WorkspaceDAL = new Workspace();
+        private Workspace m_WorkspaceDAL;
 
 		private frmfilter m_frmfilterFilterSelectedControl = new frmfilter();
 		private frmfilter frmfilter2 = new frmfilter();
