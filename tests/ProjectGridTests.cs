@@ -191,5 +191,45 @@ namespace AldaVio.Tests
                 finally { ProjectStart.Answering(() => { draw.Close(); ProjectStart.Close(); }); }
             });
         }
+    
+
+        [Fact]
+        public void ADiscrepancyScanReportsASystemWithoutEquipment()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = WithProject("Scan");
+                frmDraw draw = NewDrawing();
+                try
+                {
+                    AddSystems(ws, "AMP-1", "Acme", "", "SPK-1", "Acme", "");
+                    bool scanned = false;
+                    Answering(() => ws.Commands.CommandRouter("ScanForProjectDiscrepencies"), f =>
+                    {
+                        if (!(f is frmScanForDiscrep)) return false;
+                        if (scanned) return true;
+                        scanned = true;
+                        foreach (string check in new[] { "chkUnconnectedPorts", "chkDuplicateTags", "chkDuplicatePorts", "chkCablePorts", "chkDrawingSystems" })
+                            Field<DevExpress.XtraEditors.CheckEdit>(f, check).Checked = check == "chkUnconnectedPorts";
+                        // Clicked after the timer's tick: the scan's own message box is answered by later ticks.
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton1").PerformClick();
+                            Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton3").PerformClick();
+                        }));
+                        return true;
+                    });
+                    Assert.True(scanned);
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+
+                    DiscrepancyReportCollection reports = new DiscrepancyReportCollection();
+                    reports.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    reports.LoadAll();
+                    Assert.Equal(new[] { "AMP-1", "SPK-1" }, reports.Cast<DiscrepancyReport>().Select(r => r.SysName).OrderBy(x => x));
+                    Assert.All(reports.Cast<DiscrepancyReport>(), r => Assert.Equal("Dangling System", r.Category));
+                }
+                finally { ProjectStart.Answering(() => { draw.Close(); ProjectStart.Close(); }); }
+            });
+        }
     }
 }
