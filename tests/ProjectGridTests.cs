@@ -231,5 +231,57 @@ namespace AldaVio.Tests
                 finally { ProjectStart.Answering(() => { draw.Close(); ProjectStart.Close(); }); }
             });
         }
+    
+
+        static T Find<T>(Control c) where T : Control
+        {
+            if (c is T) return (T)c;
+            return c.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(x => x != null);
+        }
+
+        [Fact]
+        public void ASystemNameFormatIsDefinedAndSelected()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = WithProject("SysNames");
+                try
+                {
+                    var typed = new System.Collections.Generic.Queue<string>(new[] { "Rack names", @"[Rack:RK]-[Seq:\d{3}]" });
+                    bool started = false;
+                    Answering(() => ws.Commands.CommandRouter("ShowProjectFormatSysNamesDialog"), f =>
+                    {
+                        if (f is frmFormatSysNames)
+                        {
+                            if (started) return true;
+                            started = true;
+                            f.BeginInvoke((Action)(() =>
+                            {
+                                var format = Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpEditFormat");
+                                // The lookup's Up button asks for the new format's name and mask.
+                                format.PerformClick(format.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().First(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Up));
+                                format.Text = "Rack names";
+                                Field<DevExpress.XtraEditors.SimpleButton>(f, "applyButton").PerformClick();
+                            }));
+                            return true;
+                        }
+                        TextBox box = Find<TextBox>(f);
+                        if (box == null || typed.Count == 0 || f.AcceptButton == null) return false;
+                        box.Text = typed.Dequeue();
+                        f.AcceptButton.PerformClick();
+                        return true;
+                    });
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    Assert.Empty(typed);
+
+                    SysNameFormatMasterCollection formats = new SysNameFormatMasterCollection();
+                    formats.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    formats.LoadAll();
+                    Assert.Single(formats.Cast<SysNameFormatMaster>(), m => m.FormatName == "Rack names");
+                    Assert.Equal(new[] { "Rack names" }, formats.Cast<SysNameFormatMaster>().Where(m => m.SelectedFormat == true).Select(m => m.FormatName));
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
     }
 }

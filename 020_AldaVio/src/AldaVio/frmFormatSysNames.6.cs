@@ -63,6 +63,11 @@ namespace AldaVio
             this.toolStripMenuItem3.Click += new System.EventHandler(this.importParametersToolStripMenuItem_Click);
             this.toolStripMenuItem4.Click += new System.EventHandler(this.tsbClose_Click);
             this.lookUpEditFormat.EditValueChanged += new System.EventHandler(this.lookUpEdit1_EditValueChanged);
+            // Up adds a format, Down deletes the shown one (lookUpFormat_ButtonClick).
+            this.lookUpEditFormat.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+                new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
+                new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Up),
+                new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Down) });
             this.lookUpEditFormat.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.lookUpFormat_ButtonClick);
             this.repositoryItemButtonEditFormat.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.repositoryItemButtonEditFormat_ButtonClick);
             this.gridView1.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView_CellValueChanged);
