@@ -173,6 +173,81 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ADrawingIsSavedClosedAndOpenedAgainWithItsCable()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string project = ProjectStart.NewProject("DrawingProject");
+                try
+                {
+                    frmDraw draw = NewDrawing(main, ws);
+                    string symbol = SymbolFile();
+                    InsertBlock(ws, symbol, 0, 0);
+                    InsertBlock(ws, symbol, 40, 20);
+                    TypeCommand(main, ws.ActiveDrawing, "DrawCable", "10,3", "40,23");
+                    string file = Path.Combine(Path.GetDirectoryName(project), "Drawings", "Sheet1.dwg");
+
+                    // Closed: kept (Yes), saved as a drawing of the project.
+                    Answering(f =>
+                    {
+                        if (f.Text.StartsWith(" - ")) { f.DialogResult = DialogResult.Yes; return; }
+                        f.Controls.OfType<ComboBox>().Single(c => c.Text == "Drawing 1").Text = file;
+                        f.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                    }, () => draw.Close());
+                    Assert.True(draw.IsDisposed);
+
+                    Assert.True(Commands.OpenDrawing(ws, file, false));
+                    vdPolyline cable = ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Single();
+                    Assert.Equal(new gPoint(40, 23), cable.VertexList.Last().AsgPoint());
+                    Assert.Equal("AldaVio.CableBase", cable.XProperties.FindName("Relationship").PropValue);
+                    Assert.Equal(2, ws.ActiveDrawing.Model.Entities.OfType<vdInsert>().Count());
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    Close(main.MdiChildren.OfType<frmDraw>().Single());
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
+        public void ACableRunsSquareBetweenEndsAtDifferentHeightsAndCarriesItsSettings()
+        {
+            Workspace ws = WorkspaceStart.OnMainThread(() => WorkspaceStart.Get());
+            vdDocument doc = new vdDocument();
+            DrawCableInfo info = new DrawCableInfo { StartPoint = new gPoint(0, 0), EndPoint = new gPoint(20, 10) };
+
+            vdPolyline cable = new DrawCableFunctions(ws).DrawCableEx("1", info, null, null, doc);
+            info.EndPoint = new gPoint(20, 0);
+            vdPolyline level = new DrawCableFunctions(ws).DrawCableEx("2", info, null, null, doc);
+
+            Assert.Equal(new[] { new gPoint(0, 0), new gPoint(10, 0), new gPoint(10, 10), new gPoint(20, 10) }, cable.VertexList.Select(v => v.AsgPoint()));
+            Assert.Equal(2, level.VertexList.Count);
+            Assert.Equal(new gPoint(20, 10), new DrawCableInfo((string)cable.XProperties.FindName("CableInfo").PropValue).EndPoint);
+        }
+
+        [Fact]
+        public void ClosingAChangedDrawingAsksFirstCancelKeepsItOpen()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw draw = NewDrawing(main, ws);
+                int asked = 0;
+
+                Answering(f => { asked++; f.DialogResult = DialogResult.Cancel; }, () => draw.Close());
+                Assert.Equal(1, asked);
+                Assert.False(draw.IsDisposed);
+                Assert.Same(draw.GetDocument(), ws.ActiveDrawing);
+
+                Close(draw);
+                Assert.True(draw.IsDisposed);
+                Assert.Null(ws.ActiveDrawing);
+            });
+        }
+
+        [Fact]
         public void MoveCopyEraseAndZoomChangeTheDrawing()
         {
             WorkspaceStart.OnMainThread(() =>
