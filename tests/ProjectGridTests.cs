@@ -26,13 +26,12 @@ namespace AldaVio.Tests
         }
 
         /// <summary>
-        /// The main window with a new project open, the permissions connected as the setup connects them.
+        /// The main window with a new project open.
         /// </summary>
         static Workspace WithProject(string name)
         {
             WorkspaceStart.ShownMainWindow();
             Workspace ws = WorkspaceStart.Get();
-            ws.DataAccess.SetPermissionsCollectionConnection(ws.DataAccess.GetPermissionConnection());
             ProjectStart.NewProject(name);
             return ws;
         }
@@ -141,6 +140,145 @@ namespace AldaVio.Tests
                     Assert.IsType<BlankReport>(panel.Report);
                     ProjectStart.Answering(reports.Close);
                     Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+    
+
+        /// <summary>A new drawing window (the NewDrawing command, its wizard accepted).</summary>
+        static frmDraw NewDrawing()
+        {
+            Answering(() => WorkspaceStart.Get().Commands.CommandRouter("NewDrawing"), f => { ((IButtonControl)f.AcceptButton).PerformClick(); return true; });
+            Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            return Application.OpenForms.OfType<frmDraw>().Last();
+        }
+
+        static void AddSystems(Workspace ws, params string[] nameManufacturerEquipment)
+        {
+            for (int i = 0; i < nameManufacturerEquipment.Length; i += 3)
+            {
+                Systems s = ws.DataAccess.SystemsCollection.AddNew();
+                s.Sysname = nameManufacturerEquipment[i];
+                s.Manufacturer = nameManufacturerEquipment[i + 1];
+                s.EquipmentName = nameManufacturerEquipment[i + 2];
+            }
+            ws.DataAccess.SystemsCollection.Save();
+        }
+
+        [Fact]
+        public void ABillOfMaterialsIsGeneratedForTwoSystems()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = WithProject("Bom");
+                frmDraw draw = NewDrawing();
+                try
+                {
+                    AddSystems(ws, "AMP-1", "Acme", "Amplifier", "AMP-2", "Acme", "Amplifier", "SPK-1", "Acme", "Speaker");
+                    frmBOM bom = Open<frmBOM>("GenerateBOM");
+                    Field<Control>(bom, "buttonEditBreakOut").Text = Path.GetTempPath();
+                    Field<DevExpress.XtraEditors.CheckEdit>(bom, "chkCables").Checked = false;
+                    ProjectStart.Answering(() => Field<DevExpress.XtraEditors.SimpleButton>(bom, "GenerateBom").PerformClick());
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+
+                    BOMDetailCollection rows = new BOMDetailCollection();
+                    rows.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    rows.LoadAll();
+                    Assert.Equal(new[] { "Amplifier:2", "Speaker:1" }, rows.Cast<BOMDetail>().Select(r => r.Item + ":" + r.Qty).OrderBy(x => x));
+                    ProjectStart.Answering(bom.Close);
+                }
+                finally { ProjectStart.Answering(() => { draw.Close(); ProjectStart.Close(); }); }
+            });
+        }
+    
+
+        [Fact]
+        public void ADiscrepancyScanReportsASystemWithoutEquipment()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = WithProject("Scan");
+                frmDraw draw = NewDrawing();
+                try
+                {
+                    AddSystems(ws, "AMP-1", "Acme", "", "SPK-1", "Acme", "");
+                    bool scanned = false;
+                    Answering(() => ws.Commands.CommandRouter("ScanForProjectDiscrepencies"), f =>
+                    {
+                        if (!(f is frmScanForDiscrep)) return false;
+                        if (scanned) return true;
+                        scanned = true;
+                        foreach (string check in new[] { "chkUnconnectedPorts", "chkDuplicateTags", "chkDuplicatePorts", "chkCablePorts", "chkDrawingSystems" })
+                            Field<DevExpress.XtraEditors.CheckEdit>(f, check).Checked = check == "chkUnconnectedPorts";
+                        // Clicked after the timer's tick: the scan's own message box is answered by later ticks.
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton1").PerformClick();
+                            Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton3").PerformClick();
+                        }));
+                        return true;
+                    });
+                    Assert.True(scanned);
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+
+                    DiscrepancyReportCollection reports = new DiscrepancyReportCollection();
+                    reports.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    reports.LoadAll();
+                    Assert.Equal(new[] { "AMP-1", "SPK-1" }, reports.Cast<DiscrepancyReport>().Select(r => r.SysName).OrderBy(x => x));
+                    Assert.All(reports.Cast<DiscrepancyReport>(), r => Assert.Equal("Dangling System", r.Category));
+                }
+                finally { ProjectStart.Answering(() => { draw.Close(); ProjectStart.Close(); }); }
+            });
+        }
+    
+
+        static T Find<T>(Control c) where T : Control
+        {
+            if (c is T) return (T)c;
+            return c.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(x => x != null);
+        }
+
+        [Fact]
+        public void ASystemNameFormatIsDefinedAndSelected()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = WithProject("SysNames");
+                try
+                {
+                    var typed = new System.Collections.Generic.Queue<string>(new[] { "Rack names", @"[Rack:RK]-[Seq:\d{3}]" });
+                    bool started = false;
+                    Answering(() => ws.Commands.CommandRouter("ShowProjectFormatSysNamesDialog"), f =>
+                    {
+                        if (f is frmFormatSysNames)
+                        {
+                            if (started) return true;
+                            started = true;
+                            f.BeginInvoke((Action)(() =>
+                            {
+                                var format = Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpEditFormat");
+                                // The lookup's Up button asks for the new format's name and mask.
+                                format.PerformClick(format.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().First(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Up));
+                                format.Text = "Rack names";
+                                Field<DevExpress.XtraEditors.SimpleButton>(f, "applyButton").PerformClick();
+                            }));
+                            return true;
+                        }
+                        TextBox box = Find<TextBox>(f);
+                        if (box == null || typed.Count == 0 || f.AcceptButton == null) return false;
+                        box.Text = typed.Dequeue();
+                        f.AcceptButton.PerformClick();
+                        return true;
+                    });
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    Assert.Empty(typed);
+
+                    SysNameFormatMasterCollection formats = new SysNameFormatMasterCollection();
+                    formats.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    formats.LoadAll();
+                    Assert.Single(formats.Cast<SysNameFormatMaster>(), m => m.FormatName == "Rack names");
+                    Assert.Equal(new[] { "Rack names" }, formats.Cast<SysNameFormatMaster>().Where(m => m.SelectedFormat == true).Select(m => m.FormatName));
                 }
                 finally { ProjectStart.Close(); }
             });
