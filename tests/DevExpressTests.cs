@@ -192,5 +192,30 @@ namespace AldaVio.Tests
                 Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
             });
         }
+    
+
+        [Fact]
+        public void FillDownCopiesTheTopSelectedCellIntoTheCellsSelectedBelowIt()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                string connection;
+                frmManuGrid form = ShowManufacturersGrid(out connection, "Cee", "Acme", "Bee");
+                DataGridView grid = Find<DataGridView>(form);
+                int name = grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "ManufacturerName").Index;
+                Assert.Equal("Acme", grid.Rows[0].Cells[name].Value);   // the form sorts by name
+
+                grid.ClearSelection();
+                grid.Rows[0].Cells[name].Selected = grid.Rows[2].Cells[name].Selected = true;
+                ClickBarItem(form, "Fill Down");
+
+                ManufacturersCollection shown = WorkspaceStart.Get().DataAccess.GlobalManufacturersCollection;
+                Assert.Equal(new[] { "Acme", "Acme", "Bee" }, shown.Select(m => m.ManufacturerName).OrderBy(n => n));
+                ClickBarItem(form, "Cancel");   // the fill is taken back
+                Assert.Equal(new[] { "Acme", "Bee", "Cee" }, shown.Select(m => m.ManufacturerName).OrderBy(n => n));
+                form.Close();
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
     }
 }

@@ -245,7 +245,19 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public AppearanceObjectEx AppearanceCell { get; } = new AppearanceObjectEx();
         public AppearanceObjectEx AppearanceHeader { get; } = new AppearanceObjectEx();
-        public ColumnSortOrder SortOrder { get; set; }
+        // A column's sort order is its entry in the view's sort list (setting it sorts the rows).
+        ColumnSortOrder sortOrder;
+        public ColumnSortOrder SortOrder
+        {
+            get { GridColumnSortInfo i = View?.SortInfo.FirstOrDefault(x => x.Column == this); return View == null ? sortOrder : i == null ? ColumnSortOrder.None : i.SortOrder; }
+            set
+            {
+                sortOrder = value;
+                if (View == null) return;
+                foreach (GridColumnSortInfo i in View.SortInfo.Where(x => x.Column == this).ToList()) View.SortInfo.Remove(i);
+                if (value != ColumnSortOrder.None) View.SortInfo.Add(this, value);
+            }
+        }
         public int SortIndex { get; set; } = -1;
         public int GroupIndex { get; set; } = -1;
         public FixedStyle Fixed { get; set; }
