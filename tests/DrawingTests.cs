@@ -57,7 +57,7 @@ namespace AldaVio.Tests
 
         static T Field<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o);
+            return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(o);
         }
 
         static T Find<T>(Control c) where T : Control
@@ -86,6 +86,37 @@ namespace AldaVio.Tests
             Answering(f => f.DialogResult = DialogResult.No, () => draw.Close());
         }
 
+        /// <summary>An equipment symbol drawing (the stand-in's file format): a body and its label.</summary>
+        static string SymbolFile()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "aldavio_draw_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            vdDocument symbol = new vdDocument();
+            vdRect body = new vdRect { InsertionPoint = new gPoint(0, 0), Width = 10, Height = 6 };
+            body.SetUnRegisterDocument(symbol);
+            symbol.Model.Entities.AddItem(body);
+            vdAttribDef label = new vdAttribDef { TagString = "SYSNAME", TextString = "SYS", InsertionPoint = new gPoint(0, 7) };
+            label.SetUnRegisterDocument(symbol);
+            symbol.Model.Entities.AddItem(label);
+            string file = Path.Combine(folder, "Equipment.dwg");
+            Assert.True(symbol.SaveAs(file));
+            return file;
+        }
+
+        /// <summary>The ShowInsertsDialog command, its dialog filled with the block and the insertion point.</summary>
+        static vdInsert InsertBlock(Workspace ws, string block, double x, double y)
+        {
+            Answering(f =>
+            {
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(f, "cboBlock").Text = block;
+                Field<DevExpress.XtraEditors.CheckEdit>(f, "ceInsertion").Checked = false;
+                Field<DevExpress.XtraEditors.SpinEdit>(f, "spinXIns").Value = (decimal)x;
+                Field<DevExpress.XtraEditors.SpinEdit>(f, "spinYins").Value = (decimal)y;
+                f.AcceptButton.PerformClick();
+            }, () => ws.Commands.CommandRouter("ShowInsertsDialog"));
+            return ws.ActiveDrawing.Model.Entities.OfType<vdInsert>().Last();
+        }
+
         [Fact]
         public void NewDrawingOpensADrawingWindow()
         {
@@ -97,6 +128,122 @@ namespace AldaVio.Tests
                 Assert.Same(draw.GetDocument(), ws.ActiveDrawing);
                 Assert.True(draw.Visible);
                 Close(draw);
+            });
+        }
+
+        [Fact]
+        public void AnEquipmentBlockIsInserted()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw draw = NewDrawing(main, ws);
+
+                vdInsert insert = InsertBlock(ws, SymbolFile(), 30, 10);
+
+                Assert.Equal("Equipment", insert.Block.Name);
+                Assert.Equal(new gPoint(30, 10), insert.InsertionPoint);
+                Assert.Equal("SYS", insert.Attributes.FindTagName("SYSNAME").ValueString);
+                Close(draw);
+            });
+        }
+
+        [Fact]
+        public void ACableIsDrawnBetweenTwoBlocks()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw draw = NewDrawing(main, ws);
+                string symbol = SymbolFile();
+                InsertBlock(ws, symbol, 0, 0);
+                InsertBlock(ws, symbol, 40, 20);
+
+                TypeCommand(main, ws.ActiveDrawing, "DrawCable", "10,3", "40,23");
+
+                vdPolyline cable = ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Single();
+                Assert.Equal(new gPoint(10, 3), cable.VertexList[0].AsgPoint());
+                Assert.Equal(new gPoint(40, 23), cable.VertexList.Last().AsgPoint());
+                Assert.Equal("AldaVio.CableBase", cable.XProperties.FindName("Relationship").PropValue);
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                Close(draw);
+            });
+        }
+
+        [Fact]
+        public void ADrawingIsSavedClosedAndOpenedAgainWithItsCable()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string project = ProjectStart.NewProject("DrawingProject");
+                try
+                {
+                    frmDraw draw = NewDrawing(main, ws);
+                    string symbol = SymbolFile();
+                    InsertBlock(ws, symbol, 0, 0);
+                    InsertBlock(ws, symbol, 40, 20);
+                    TypeCommand(main, ws.ActiveDrawing, "DrawCable", "10,3", "40,23");
+                    string file = Path.Combine(Path.GetDirectoryName(project), "Drawings", "Sheet1.dwg");
+
+                    // Closed: kept (Yes), saved as a drawing of the project.
+                    Answering(f =>
+                    {
+                        if (f.Text.StartsWith(" - ")) { f.DialogResult = DialogResult.Yes; return; }
+                        f.Controls.OfType<ComboBox>().Single(c => c.Text == "Drawing 1").Text = file;
+                        f.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                    }, () => draw.Close());
+                    Assert.True(draw.IsDisposed);
+
+                    Assert.True(Commands.OpenDrawing(ws, file, false));
+                    vdPolyline cable = ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Single();
+                    Assert.Equal(new gPoint(40, 23), cable.VertexList.Last().AsgPoint());
+                    Assert.Equal("AldaVio.CableBase", cable.XProperties.FindName("Relationship").PropValue);
+                    Assert.Equal(2, ws.ActiveDrawing.Model.Entities.OfType<vdInsert>().Count());
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    Close(main.MdiChildren.OfType<frmDraw>().Single());
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
+        public void ACableRunsSquareBetweenEndsAtDifferentHeightsAndCarriesItsSettings()
+        {
+            Workspace ws = WorkspaceStart.OnMainThread(() => WorkspaceStart.Get());
+            vdDocument doc = new vdDocument();
+            DrawCableInfo info = new DrawCableInfo { StartPoint = new gPoint(0, 0), EndPoint = new gPoint(20, 10) };
+
+            vdPolyline cable = new DrawCableFunctions(ws).DrawCableEx("1", info, null, null, doc);
+            info.EndPoint = new gPoint(20, 0);
+            vdPolyline level = new DrawCableFunctions(ws).DrawCableEx("2", info, null, null, doc);
+
+            Assert.Equal(new[] { new gPoint(0, 0), new gPoint(10, 0), new gPoint(10, 10), new gPoint(20, 10) }, cable.VertexList.Select(v => v.AsgPoint()));
+            Assert.Equal(2, level.VertexList.Count);
+            Assert.Equal(new gPoint(20, 10), new DrawCableInfo((string)cable.XProperties.FindName("CableInfo").PropValue).EndPoint);
+        }
+
+        [Fact]
+        public void ClosingAChangedDrawingAsksFirstCancelKeepsItOpen()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw draw = NewDrawing(main, ws);
+                int asked = 0;
+
+                Answering(f => { asked++; f.DialogResult = DialogResult.Cancel; }, () => draw.Close());
+                Assert.Equal(1, asked);
+                Assert.False(draw.IsDisposed);
+                Assert.Same(draw.GetDocument(), ws.ActiveDrawing);
+
+                Close(draw);
+                Assert.True(draw.IsDisposed);
+                Assert.Null(ws.ActiveDrawing);
             });
         }
 
