@@ -11,6 +11,7 @@ using VectorDraw.Geometry;
 using VectorDraw.Professional.Components;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdPrimaries;
 using Xunit;
 
 namespace AldaVio.Tests
@@ -42,14 +43,25 @@ namespace AldaVio.Tests
 
         static void WithModalsClosed(Action action)
         {
-            System.Windows.Forms.Timer dismiss = new System.Windows.Forms.Timer { Interval = 200 };
-            dismiss.Tick += (s, e) =>
+            Answering(f => f.Close(), action);
+        }
+
+        /// <summary>
+        /// Runs the action while a timer hands each modal dialog it opens to answer; a failed
+        /// answer closes the dialog (so nothing waits for ever) and is thrown afterwards.
+        /// </summary>
+        static void Answering(Action<Form> answer, Action action)
+        {
+            Exception failed = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                     if (f.Modal)
-                        f.Close();
+                        try { answer(f); }
+                        catch (Exception ex) { failed = failed ?? ex; f.Close(); }
             };
-            dismiss.Start();
+            timer.Start();
             try
             {
                 action();
@@ -57,8 +69,10 @@ namespace AldaVio.Tests
             }
             finally
             {
-                dismiss.Stop();
+                timer.Stop();
             }
+            if (failed != null)
+                ExceptionDispatchInfo.Capture(failed).Throw();
         }
 
         static string[] LoadedTypes(Workspace ws)
@@ -173,6 +187,188 @@ namespace AldaVio.Tests
                 {
                     Directory.Delete(dir, true);
                 }
+            });
+        }
+        [Fact]
+        public void TranslationsCommandShowsAndSavesATranslation()
+        {
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
+                System.Globalization.CultureInfo before = Thread.CurrentThread.CurrentUICulture;
+                // The editor shows the user's language beside English; a French user translates.
+                Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("fr");
+                try
+                {
+                    WithModalsClosed(() => Assert.True(ws.Commands.CommandRouter("xl8")));
+                    Form form = OpenWindow("AldaVio.Translation.frmXlate");
+                    DevExpress.XtraGrid.Views.Grid.GridView view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView1");
+                    // The editor's own caption was asked for in English, so the table holds it.
+                    int row = Enumerable.Range(0, view.RowCount).Single(r => "Translation Utility".Equals(view.GetRowCellValue(r, "KeyString")));
+                    Assert.True(view.Columns["Fr"].Visible);
+                    view.SetRowCellValue(row, view.Columns["Fr"], "Utilitaire de traduction");
+                    Field<DevExpress.XtraBars.BarButtonItem>(form, "bbSave").PerformClick();
+                    form.Close();
+                    // Saved and in use: the program now shows the French text.
+                    Assert.Equal("Utilitaire de traduction", AldaVio.Translation.xlate.TR("Translation Utility"));
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentUICulture = before;
+                    AldaVio.Translation.xlate.RebuildDictionary(before);
+                }
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
+        public void BlockFixerCommandFixesADrawing()
+        {
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
+                string dir = Path.Combine(Path.GetTempPath(), "blockfixer-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                try
+                {
+                    string file = SaveDrawing(dir, "block.dwg", true);
+                    Answering(f =>
+                    {
+                        if (f.GetType().FullName != "AldaVio.BlockFixer.Form1")
+                        {
+                            f.Close();
+                            return;
+                        }
+                        Field<ButtonEdit>(f, "beFile").Text = file;
+                        Field<CheckEdit>(f, "ceItoM").Checked = true;
+                        f.DialogResult = DialogResult.OK;
+                    }, () => Assert.True(ws.Commands.CommandRouter("BlockFixer")));
+
+                    vdDocument doc = new vdDocumentComponent().Document;
+                    Assert.True(vdxFcnv.ConversionUtilities.OpenDwg(doc, file));
+                    // Scaled from inches to millimetres, centred on the origin, the standard attributes added.
+                    vdLine line = doc.Model.Entities.OfType<vdLine>().Single();
+                    Assert.Equal(254, line.EndPoint.x - line.StartPoint.x, 3);
+                    Assert.Equal(-127, line.StartPoint.x, 3);
+                    Assert.Contains(doc.Model.Entities.OfType<vdAttribDef>(), a => a.TagString == "SysName");
+                }
+                finally
+                {
+                    Directory.Delete(dir, true);
+                }
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
+
+        static int RowOf(DevExpress.XtraGrid.Views.Grid.GridView view, string name)
+        {
+            return Enumerable.Range(0, view.RowCount).Single(r => name.Equals(view.GetRowCellValue(r, "Name")));
+        }
+
+        [Fact]
+        public void PluginManagerUnloadsAndLoadsAPlugin()
+        {
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
+                Func<bool> searchLoaded = () => ws.LoadedPlugins.Keys.Any(p => p.Name == "Search");
+                bool unloaded = false, reloaded = false;
+                Answering(f =>
+                {
+                    // Other questions (the edition's reminder) are closed.
+                    if (f.GetType().Name != "PluginManager")
+                    {
+                        f.Close();
+                        return;
+                    }
+                    DevExpress.XtraGrid.Views.Grid.GridView loadedView = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewLoaded");
+                    int row = RowOf(loadedView, "Search");
+                    loadedView.FocusedRowHandle = row;
+                    loadedView.SelectRow(row);
+                    Field<SimpleButton>(f, "simpleButton2").PerformClick();
+                    unloaded = !searchLoaded() && ws.UnLoadedPlugins.Keys.Any(p => p.Name == "Search");
+
+                    DevExpress.XtraGrid.Views.Grid.GridView unloadedView = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewUnloaded");
+                    unloadedView.FocusedRowHandle = RowOf(unloadedView, "Search");
+                    // The manager tells the result in a message box.
+                    Answering(m => { if (m != f) m.Close(); }, () => Field<SimpleButton>(f, "simpleButton1").PerformClick());
+                    reloaded = searchLoaded();
+                    f.Close();
+                }, () => Assert.True(ws.Commands.CommandRouter("ShowPluginManager")));
+                Assert.True(unloaded);
+                Assert.True(reloaded);
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
+
+        /// <summary>
+        /// Answers Mono's own open/save file dialog (a CommonDialog's form) with a path, or its
+        /// folder dialog with a folder, as a user who picked it; false for any other form.
+        /// </summary>
+        static bool AnswerFileDialog(Form f, string path)
+        {
+            FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (owner == null)
+                return false;
+            object dialog = owner.GetValue(f);
+            if (dialog is FolderBrowserDialog)
+            {
+                typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dialog, path);
+                f.DialogResult = DialogResult.OK;
+            }
+            else
+            {
+                Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                Field<Button>(dialog, "openSaveButton").PerformClick();
+            }
+            return true;
+        }
+
+        [Fact]
+        public void AddEditPluginCommandWritesADescriptorWhosePluginGetsAButton()
+        {
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
+                string dir = Path.Combine(Path.GetTempPath(), "descriptor-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                string file = Path.Combine(dir, "Compare.plugin.dll");
+                try
+                {
+                    Answering(f =>
+                    {
+                        if (f.GetType().Name != "frmAddEditPlugin")
+                        {
+                            f.Close();
+                            return;
+                        }
+                        AldaVio.Plugins.PluginInfo pi = Field<AldaVio.Plugins.PluginInfo>(f, "plugin");
+                        pi.Name = "Compare";
+                        pi.AssemblyNameAndPath = pi.Assembly = "AldaVio.DWGDiff.dll";
+                        pi.Type = "DWGDiff.MyPlugin";
+                        pi.StaticMethodName = "ShowDWGDiff";
+                        pi.CommandLineLongName = "CompareDrawings";
+                        pi.Caption = "Compare Drawings";
+                        pi.ButtonPath = "Plug-ins";
+                        pi.ButtonSite = AldaVio.Plugins.ButtonSites.StandardToolStrips;
+                        // Save asks where the descriptor goes (a timer answers only while its own tick has returned).
+                        Answering(d => AnswerFileDialog(d, file), () => f.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Save...").PerformClick());
+                        f.Close();
+                    }, () => Assert.True(ws.Commands.CommandRouter("AddEditPluginInfo")));
+                    Assert.True(File.Exists(file));
+
+                    // The loader finds the new descriptor and puts its button on the named bar; the button runs the command.
+                    WithModalsClosed(() => new AldaVio.PluginIntegration.PluginIntegration(ws).LoadPlugins(dir, ws));
+                    DevExpress.XtraBars.Bar bar = ws.MainForm.TheBarManager.Bars.Cast<DevExpress.XtraBars.Bar>().Single(b => b.BarName == "Plug-ins");
+                    DevExpress.XtraBars.BarItem button = bar.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(l => l.Item).Single(b => b.Caption == "Compare Drawings");
+                    button.PerformClick();
+                    OpenWindow("dwgDiff.Form1").Close();
+                }
+                finally
+                {
+                    Directory.Delete(dir, true);
+                }
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
             });
         }
     }

@@ -353,6 +353,8 @@ namespace DevExpress.XtraBars
     public class BarItemLinkCollection : Collection<BarItemLink>
     {
         internal Action OnChanged;
+        // An item linked without a manager belongs to the manager of the bar or menu it is linked in.
+        internal void Adopt(BarManager manager) { if (manager != null) foreach (BarItemLink l in this) if (l.Item.Manager == null) l.Item.Manager = manager; }
         public BarItemLink Add(BarItem item) { BarItemLink l = new BarItemLink(item); base.Add(l); return l; }
         public BarItemLink Add(BarItem item, bool beginGroup) { BarItemLink l = Add(item); l.BeginGroup = beginGroup; return l; }
         public BarItemLink Insert(int index, BarItem item) { BarItemLink l = new BarItemLink(item); base.Insert(index, l); return l; }
@@ -427,7 +429,7 @@ namespace DevExpress.XtraBars
         readonly List<BarItemLink> mergedLinks = new List<BarItemLink>();
         internal ToolStrip Strip;
 
-        public Bar() { ItemLinks.OnChanged = () => Manager?.Changed(); LinksPersistInfo = new LinksInfo(ItemLinks); OptionsBar.Owner = this; }
+        public Bar() { ItemLinks.OnChanged = () => { ItemLinks.Adopt(Manager); Manager?.Changed(); }; LinksPersistInfo = new LinksInfo(ItemLinks); OptionsBar.Owner = this; }
         public Bar(BarManager manager) : this(manager, "") { }
         public Bar(BarManager manager, string name) : this() { BarName = name; manager.Bars.Add(this); }
 
@@ -649,7 +651,7 @@ namespace DevExpress.XtraBars
 
     public class BarCustomContainerItem : BarItem
     {
-        public BarCustomContainerItem() { ItemLinks.OnChanged = () => Manager?.Changed(); LinksPersistInfo = new LinksInfo(ItemLinks); }
+        public BarCustomContainerItem() { ItemLinks.OnChanged = () => { ItemLinks.Adopt(Manager); Manager?.Changed(); }; LinksPersistInfo = new LinksInfo(ItemLinks); }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo { get; }
         public event EventHandler Popup;

@@ -148,10 +148,9 @@ namespace AldaVio
                 // Enumerated plugins get a fresh PluginInfo that carries only the assembly's full
                 // name. Other columns in that grid stay at their default values.
                 PluginInfo info = new PluginInfo();
-                // Looks up a public method by name only to reach the assembly that declares the
-                // plugin's type. The result is dereferenced without a null check, so any plugin
-                // type that lacks such a method throws here and stops the whole refresh.
-                MethodInfo method = item.GetType().GetMethod("");
+                // Looks up the plugin's public Load method (every IPluginCore has one) only to
+                // reach the assembly that declares the plugin's type.
+                MethodInfo method = item.GetType().GetMethod("Load");
                 info.AssemblyName = method.Module.Assembly.FullName;
                 LoadedPluginNames.Add(info);
             }

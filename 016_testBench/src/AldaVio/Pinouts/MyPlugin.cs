@@ -53,8 +53,8 @@ namespace AldaVio.Pinouts
             //register a command
             ci = new CommandInfo();
 
-            //this is the plug-in assembly location, you put here the full path to your dll!!
-            ci.Assembly = "AldaVio.Pinouts.Dll";
+            //this is the plug-in assembly location, you put here the full path to your dll!! (file names are case-sensitive here: the build writes .dll)
+            ci.Assembly = "AldaVio.Pinouts.dll";
 
             //this is namespace and class name (NameSpaceAndClass is the correct name)
             ci.NameSpaceAndClass = "AldaVio.Pinouts.MyPlugin";
@@ -116,9 +116,9 @@ namespace AldaVio.Pinouts
             TreeListNode rootnode = null;
             foreach (TreeListNode node in e.rootNode.Nodes)
             {
-                // This assumes every top-level node has a non-null Tag; a node without one throws
-                // here.
-                if (node.Tag.ToString() == "GLOBAL_ROOT")
+                // Top-level nodes without a Tag (the explorer's Libraries and No active Project
+                // nodes) are passed over.
+                if (Convert.ToString(node.Tag) == "GLOBAL_ROOT")
                 {
                     rootnode = node;
                     break;
