@@ -188,7 +188,7 @@ namespace AldaVio.Tests
                     Assert.Equal(new[] { "Amplifier:2", "Speaker:1" }, rows.Cast<BOMDetail>().Select(r => r.Item + ":" + r.Qty).OrderBy(x => x));
                     ProjectStart.Answering(bom.Close);
                 }
-                finally { ProjectStart.Answering(() => { draw.Close(); ProjectStart.Close(); }); }
+                finally { Answering(draw.Close, f => { f.DialogResult = DialogResult.No; return true; }); ProjectStart.Close(); }
             });
         }
     
@@ -228,7 +228,7 @@ namespace AldaVio.Tests
                     Assert.Equal(new[] { "AMP-1", "SPK-1" }, reports.Cast<DiscrepancyReport>().Select(r => r.SysName).OrderBy(x => x));
                     Assert.All(reports.Cast<DiscrepancyReport>(), r => Assert.Equal("Dangling System", r.Category));
                 }
-                finally { ProjectStart.Answering(() => { draw.Close(); ProjectStart.Close(); }); }
+                finally { Answering(draw.Close, f => { f.DialogResult = DialogResult.No; return true; }); ProjectStart.Close(); }
             });
         }
     
