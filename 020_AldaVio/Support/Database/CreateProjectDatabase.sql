@@ -425,6 +425,7 @@ CREATE TABLE [Drawings] (
   [CreatedOn] datetime,
   [ModifiedOn] datetime,
   [RepGUID] uniqueidentifier,
+  [ChildIndex] int,
   PRIMARY KEY ([DrawingGUID])
 );
 
@@ -950,6 +951,12 @@ CREATE TABLE [Systems] (
   [SystemRefRev] nvarchar(50),
   [SystemsRef] nvarchar(50),
   [UserRef] nvarchar(50),
+  [Column1] nvarchar(50),
+  [Column2] nvarchar(50),
+  [Column3] nvarchar(50),
+  [Column4] nvarchar(50),
+  [Column5] nvarchar(50),
+  [Column6] nvarchar(50),
   PRIMARY KEY ([SysNameGUID])
 );
 

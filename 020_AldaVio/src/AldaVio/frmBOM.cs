@@ -13,10 +13,10 @@ namespace AldaVio
 
 		private BOMDetailCollection BOMDetailCollection;
 		private BOMMasterCollection BOMMasterCollection;
-        private SystemsCollection SystemsCollection;
+        private SystemsCollection SystemsCollection = new SystemsCollection();
 		private	CablesCollection CablesCollection;
 
-        private Workspace m_WorkspaceDAL = new Workspace();
+        private Workspace m_WorkspaceDAL;
 
 		private frmfilter m_frmfilterFilterSelectedControl = new frmfilter();
 		private frmfilter frmfilter2 = new frmfilter();

@@ -1,0 +1,287 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AldaVio.ProjectFile.DAL;
+using AldaVio.ProjectFileFunctions;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    /// <summary>
+    /// The project's grids and the jobs around them (cable numbers, system names, BOM, import,
+    /// discrepancy scan, reports), each from its command with a project open.
+    /// </summary>
+    public class ProjectGridTests
+    {
+        static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// The main window with a new project open.
+        /// </summary>
+        static Workspace WithProject(string name)
+        {
+            WorkspaceStart.ShownMainWindow();
+            Workspace ws = WorkspaceStart.Get();
+            ProjectStart.NewProject(name);
+            return ws;
+        }
+
+        /// <summary>
+        /// Runs the call while a timer answers its modal forms: fill handles the form (true: done),
+        /// else a message box gets Yes/OK and anything else is closed.
+        /// </summary>
+        static void Answering(Action call, Func<Form, bool> fill)
+        {
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!f.Modal || fill(f)) continue;
+                    Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => new[] { "Yes", "OK" }.Contains(b.Text.Replace("&", "")));
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                }
+            };
+            answer.Start();
+            try { call(); Application.DoEvents(); }
+            finally { answer.Stop(); }
+        }
+
+        static T Open<T>(string command) where T : Form
+        {
+            ProjectStart.Answering(() => WorkspaceStart.Get().Commands.CommandRouter(command));
+            Application.DoEvents();
+            Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        [Fact]
+        public void SystemsAndCablesAreAddedInTheirGridsSavedAndReloaded()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WithProject("Grids");
+                try
+                {
+                    frmProjectSystemsGrid systems = Open<frmProjectSystemsGrid>("ShowProjectSystemsGrid");
+                    var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(systems, "gridView1");
+                    foreach (string name in new[] { "AMP-1", "SPK-1" })
+                    {
+                        view.AddNewRow();
+                        view.SetFocusedRowCellValue("Sysname", name);
+                        view.UpdateCurrentRow();
+                    }
+                    ProjectStart.Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(systems, "bbiSave").PerformClick());
+                    ProjectStart.Answering(systems.Close);
+                    Assert.Null(WorkspaceStart.WindowError);
+
+                    systems = Open<frmProjectSystemsGrid>("ShowProjectSystemsGrid");
+                    view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(systems, "gridView1");
+                    Assert.Equal(new[] { "AMP-1", "SPK-1" }, Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, "Sysname")).OrderBy(s => s));
+                    ProjectStart.Answering(systems.Close);
+
+                    frmProjectCablesGrid cables = Open<frmProjectCablesGrid>("ShowProjectCablesGrid");
+                    Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(cables, "bbiAdd").PerformClick(), f =>
+                    {
+                        if (!(f is frmNewCable)) return false;
+                        Field<Control>(f, "LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC").Text = "AMP-1";     // source system
+                        Field<Control>(f, "EFGKODNJAFHBHOGABHFIDNFHLPFCEJANJNNJ").Text = "OUT 1";     // source pin
+                        Field<Control>(f, "POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB").Text = "IN";        // destination pin
+                        Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick();
+                        return true;
+                    });
+                    ProjectStart.Answering(cables.Close);
+                    Assert.Null(WorkspaceStart.WindowError);
+
+                    cables = Open<frmProjectCablesGrid>("ShowProjectCablesGrid");
+                    view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(cables, "gridView1");
+                    Assert.Equal(1, view.RowCount);
+                    Assert.Equal("AMP-1", view.GetRowCellValue(0, "SRCSys"));
+                    Assert.Equal("IN", view.GetRowCellValue(0, "DestPin"));
+                    ProjectStart.Answering(cables.Close);
+                }
+                finally { ProjectStart.Close(); }
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+    
+
+        [Fact]
+        public void AReportIsMadeSavedAndOpenedAgain()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = WithProject("Reports");
+                string file = Path.Combine(Path.GetDirectoryName(ws.CurrentProjectLocation.FullName), "cables.repx");
+                try
+                {
+                    // The new report's wizard is cancelled: the blank report stays in the designer.
+                    frmReports reports = Open<frmReports>("NewReportWizard");
+                    var panel = Field<DevExpress.XtraReports.UserDesigner.XRDesignPanel>(reports, "xrDesignPanel1");
+                    Assert.IsType<BlankReport>(panel.Report);
+                    Assert.Equal("Untitled.repx", reports.Text);
+                    panel.SaveReport(file);
+                    ProjectStart.Answering(reports.Close);
+
+                    ProjectStart.Answering(() => Commands.ShowReports(ws, file));
+                    reports = Application.OpenForms.OfType<frmReports>().Last();
+                    panel = Field<DevExpress.XtraReports.UserDesigner.XRDesignPanel>(reports, "xrDesignPanel1");
+                    Assert.Equal(file, panel.ReportFileName);
+                    Assert.IsType<BlankReport>(panel.Report);
+                    ProjectStart.Answering(reports.Close);
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+    
+
+        /// <summary>A new drawing window (the NewDrawing command, its wizard accepted).</summary>
+        static frmDraw NewDrawing()
+        {
+            Answering(() => WorkspaceStart.Get().Commands.CommandRouter("NewDrawing"), f => { ((IButtonControl)f.AcceptButton).PerformClick(); return true; });
+            Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            return Application.OpenForms.OfType<frmDraw>().Last();
+        }
+
+        static void AddSystems(Workspace ws, params string[] nameManufacturerEquipment)
+        {
+            for (int i = 0; i < nameManufacturerEquipment.Length; i += 3)
+            {
+                Systems s = ws.DataAccess.SystemsCollection.AddNew();
+                s.Sysname = nameManufacturerEquipment[i];
+                s.Manufacturer = nameManufacturerEquipment[i + 1];
+                s.EquipmentName = nameManufacturerEquipment[i + 2];
+            }
+            ws.DataAccess.SystemsCollection.Save();
+        }
+
+        [Fact]
+        public void ABillOfMaterialsIsGeneratedForTwoSystems()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = WithProject("Bom");
+                frmDraw draw = NewDrawing();
+                try
+                {
+                    AddSystems(ws, "AMP-1", "Acme", "Amplifier", "AMP-2", "Acme", "Amplifier", "SPK-1", "Acme", "Speaker");
+                    frmBOM bom = Open<frmBOM>("GenerateBOM");
+                    Field<Control>(bom, "buttonEditBreakOut").Text = Path.GetTempPath();
+                    Field<DevExpress.XtraEditors.CheckEdit>(bom, "chkCables").Checked = false;
+                    ProjectStart.Answering(() => Field<DevExpress.XtraEditors.SimpleButton>(bom, "GenerateBom").PerformClick());
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+
+                    BOMDetailCollection rows = new BOMDetailCollection();
+                    rows.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    rows.LoadAll();
+                    Assert.Equal(new[] { "Amplifier:2", "Speaker:1" }, rows.Cast<BOMDetail>().Select(r => r.Item + ":" + r.Qty).OrderBy(x => x));
+                    ProjectStart.Answering(bom.Close);
+                }
+                finally { Answering(draw.Close, f => { f.DialogResult = DialogResult.No; return true; }); ProjectStart.Close(); }
+            });
+        }
+    
+
+        [Fact]
+        public void ADiscrepancyScanReportsASystemWithoutEquipment()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = WithProject("Scan");
+                frmDraw draw = NewDrawing();
+                try
+                {
+                    AddSystems(ws, "AMP-1", "Acme", "", "SPK-1", "Acme", "");
+                    bool scanned = false;
+                    Answering(() => ws.Commands.CommandRouter("ScanForProjectDiscrepencies"), f =>
+                    {
+                        if (!(f is frmScanForDiscrep)) return false;
+                        if (scanned) return true;
+                        scanned = true;
+                        foreach (string check in new[] { "chkUnconnectedPorts", "chkDuplicateTags", "chkDuplicatePorts", "chkCablePorts", "chkDrawingSystems" })
+                            Field<DevExpress.XtraEditors.CheckEdit>(f, check).Checked = check == "chkUnconnectedPorts";
+                        // Clicked after the timer's tick: the scan's own message box is answered by later ticks.
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton1").PerformClick();
+                            Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton3").PerformClick();
+                        }));
+                        return true;
+                    });
+                    Assert.True(scanned);
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+
+                    DiscrepancyReportCollection reports = new DiscrepancyReportCollection();
+                    reports.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    reports.LoadAll();
+                    Assert.Equal(new[] { "AMP-1", "SPK-1" }, reports.Cast<DiscrepancyReport>().Select(r => r.SysName).OrderBy(x => x));
+                    Assert.All(reports.Cast<DiscrepancyReport>(), r => Assert.Equal("Dangling System", r.Category));
+                }
+                finally { Answering(draw.Close, f => { f.DialogResult = DialogResult.No; return true; }); ProjectStart.Close(); }
+            });
+        }
+    
+
+        static T Find<T>(Control c) where T : Control
+        {
+            if (c is T) return (T)c;
+            return c.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(x => x != null);
+        }
+
+        [Fact]
+        public void ASystemNameFormatIsDefinedAndSelected()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = WithProject("SysNames");
+                try
+                {
+                    var typed = new System.Collections.Generic.Queue<string>(new[] { "Rack names", @"[Rack:RK]-[Seq:\d{3}]" });
+                    bool started = false;
+                    Answering(() => ws.Commands.CommandRouter("ShowProjectFormatSysNamesDialog"), f =>
+                    {
+                        if (f is frmFormatSysNames)
+                        {
+                            if (started) return true;
+                            started = true;
+                            f.BeginInvoke((Action)(() =>
+                            {
+                                var format = Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpEditFormat");
+                                // The lookup's Up button asks for the new format's name and mask.
+                                format.PerformClick(format.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().First(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Up));
+                                format.Text = "Rack names";
+                                Field<DevExpress.XtraEditors.SimpleButton>(f, "applyButton").PerformClick();
+                            }));
+                            return true;
+                        }
+                        TextBox box = Find<TextBox>(f);
+                        if (box == null || typed.Count == 0 || f.AcceptButton == null) return false;
+                        box.Text = typed.Dequeue();
+                        f.AcceptButton.PerformClick();
+                        return true;
+                    });
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    Assert.Empty(typed);
+
+                    SysNameFormatMasterCollection formats = new SysNameFormatMasterCollection();
+                    formats.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    formats.LoadAll();
+                    Assert.Single(formats.Cast<SysNameFormatMaster>(), m => m.FormatName == "Rack names");
+                    Assert.Equal(new[] { "Rack names" }, formats.Cast<SysNameFormatMaster>().Where(m => m.SelectedFormat == true).Select(m => m.FormatName));
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+    }
+}
