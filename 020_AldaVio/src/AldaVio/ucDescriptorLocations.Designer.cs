@@ -134,7 +134,8 @@ namespace AldaVio
 			string[] dParts = null;
 			int newPos = 20;
 			
-			dParts = FormattedDescriptorString.Split('|');
+			// the separator UpdateLocationText writes between the parts
+			dParts = FormattedDescriptorString.Split(new string[] { StringProtection.StringTable.Get(13846) }, StringSplitOptions.None);
 			
 			int lastLabel = dParts.Length - 3;
 			int i = 0;
