@@ -46,7 +46,6 @@ namespace AldaVio.Tests
         static frmManuGrid ShowManufacturersGrid(out string connection, params string[] names)
         {
             Workspace ws = WorkspaceStart.Get();
-            ws.DataAccess.SetPermissionsCollectionConnection(ws.DataAccess.GetPermissionConnection());
             EntitySpaces.Interfaces.esConnectionElement global = GlobalDalTests.NewGlobalDatabase();
             connection = global.Name;
             ws.DataAccess.SetGlobalCollectionConnections(global);
