@@ -19,7 +19,7 @@ namespace AldaVio.Tests
     /// and buttons clicked, text typed in editors and grid cells, and the forms' handlers seen at work.
     /// The manufacturers grid (frmManuGrid on GridFormBase: a layout control with the search box,
     /// grid and changes list under a bar manager's tool bar) runs on a fresh copy of the global
-    /// database, with the permissions connected as the setup connects them.
+    /// database, after the program's start (which connects the permissions).
     /// </summary>
     public class DevExpressTests
     {
@@ -42,9 +42,10 @@ namespace AldaVio.Tests
             return parent.Controls.OfType<Button>().Concat(parent.Controls.Cast<Control>().SelectMany(Buttons));
         }
 
-        // The manufacturers grid shown on a new global database holding the given names; returns the database's connection name.
+        // The manufacturers grid shown (after the program's start) on a new global database holding the given names; returns the database's connection name.
         static frmManuGrid ShowManufacturersGrid(out string connection, params string[] names)
         {
+            WorkspaceStart.ShownMainWindow();
             Workspace ws = WorkspaceStart.Get();
             EntitySpaces.Interfaces.esConnectionElement global = GlobalDalTests.NewGlobalDatabase();
             connection = global.Name;
@@ -212,6 +213,36 @@ namespace AldaVio.Tests
                 Assert.Equal(new[] { "Acme", "Acme", "Bee" }, shown.Select(m => m.ManufacturerName).OrderBy(n => n));
                 ClickBarItem(form, "Cancel");   // the fill is taken back
                 Assert.Equal(new[] { "Acme", "Bee", "Cee" }, shown.Select(m => m.ManufacturerName).OrderBy(n => n));
+                form.Close();
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
+    
+
+        [Fact]
+        public void DeleteRowsAsksAndTheSaveBarItemRemovesTheSelectedRows()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                string connection;
+                frmManuGrid form = ShowManufacturersGrid(out connection, "Acme", "Bee", "Cee");
+                DataGridView grid = Find<DataGridView>(form);
+                grid.ClearSelection();
+                grid.Rows[0].Cells[0].Selected = grid.Rows[2].Cells[0].Selected = true;
+                System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
+                yes.Tick += (s, e) =>
+                {
+                    Form question = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    Button answer = question == null ? null : Buttons(question).FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (answer != null) answer.PerformClick(); else if (question != null) question.Close();
+                };
+                yes.Start();
+                try { ClickBarItem(form, "Delete Rows"); }
+                finally { yes.Stop(); }
+                ClickBarItem(form, "Save");
+
+                Assert.Equal(new[] { "Bee" }, SavedNames(connection));
+                Assert.Equal(1, grid.Rows.Count);
                 form.Close();
                 Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
             });
