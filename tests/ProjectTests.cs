@@ -1,4 +1,7 @@
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace AldaVio.Tests
@@ -25,6 +28,142 @@ namespace AldaVio.Tests
                 Assert.Equal("Alpha", ws.DataAccess.ProjectInfoCollection[0].Name);
                 ProjectStart.Close();
                 Assert.Null(ws.CurrentProjectLocation);
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+    
+        static Control[] All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToArray(); }
+
+        // Chooses the file in the open-file dialog the call shows, as a user types its name and presses Open.
+        static void ChoosingFile(string path, System.Action call)
+        {
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                    Button open = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                    if (name == null || open == null || name.Text == path) { f.Close(); continue; }
+                    name.Text = path;
+                    open.PerformClick();
+                }
+            };
+            answer.Start();
+            try { call(); Application.DoEvents(); }
+            finally { answer.Stop(); }
+        }
+
+        [Fact]
+        public void AClosedProjectOpensFromItsFileAndFromTheRecentList()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string wcp = ProjectStart.NewProject("Beta" + System.Guid.NewGuid().ToString("N").Substring(0, 6));
+                ProjectStart.Close();
+
+                ChoosingFile(wcp, () => ws.OpenProject());
+                Assert.Equal(wcp, ws.CurrentProjectLocation.FullName);
+                ProjectStart.Close();
+                Assert.Null(ws.CurrentProjectLocation);
+
+                ProjectStart.Answering(() => ws.Commands.CommandRouter("ShowStartPage"));
+                frmStartUp start = main.MdiChildren.OfType<frmStartUp>().Last();
+                LinkLabel recent = All(start).OfType<LinkLabel>().First(l => ((DevExpress.XtraNavBar.NavBarItemLink)l.Tag).Item.Tag as string == wcp);
+                ProjectStart.Answering(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(recent, new object[] { new LinkLabelLinkClickedEventArgs(recent.Links[0]) }));
+                Assert.Equal(wcp, ws.CurrentProjectLocation.FullName);
+                ProjectStart.Close();
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+    
+        static T Field<T>(object form, string name) { return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form); }
+
+        // Waits (pumping messages) until the text box shows one of the texts; gives its text.
+        static string WaitFor(TextBox log, params string[] texts)
+        {
+            System.Diagnostics.Stopwatch wait = System.Diagnostics.Stopwatch.StartNew();
+            while (!texts.Any(log.Text.Contains) && wait.Elapsed.TotalSeconds < 60)
+                Application.DoEvents();
+            return log.Text;
+        }
+
+        [Fact]
+        public void SaveAsCopiesTheProjectUnderANewNameAndOpensTheCopy()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string id = System.Guid.NewGuid().ToString("N").Substring(0, 6);
+                string wcp = ProjectStart.NewProject("Gamma" + id);
+                string folder = Path.GetDirectoryName(Path.GetDirectoryName(wcp));
+
+                ProjectStart.Answering(() => ws.Commands.CommandRouter("SaveProjectAs"));
+                frmSaveProjectAsWizard wizard = Application.OpenForms.OfType<frmSaveProjectAsWizard>().Last();
+                DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl1");
+                pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                Field<Control>(wizard, "txtProjectName").Text = "Delta" + id;
+                Field<Control>(wizard, "btnEditPath").Text = folder;
+                pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                Assert.Contains("Save As complete.", WaitFor(Field<TextBox>(wizard, "textBox1"), "Save As complete.", "Failed"));
+                wizard.Close();
+
+                Assert.Equal(Path.Combine(folder, "Delta" + id, "Delta" + id + ".wcLocater"), ws.CurrentProjectLocation.FullName);
+                Assert.True(File.Exists(ws.CurrentProjectLocation.FullName));
+                Assert.StartsWith(Path.Combine(folder, "Delta" + id), ws.CurrentProjectConnection.ConnectionString.Substring("Data Source=".Length));
+                ws.DataAccess.ProjectInfoCollection.LoadAll();
+                Assert.Equal("Delta" + id, ws.DataAccess.ProjectInfoCollection[0].Name);
+                ProjectStart.Close();
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+    
+        [Fact]
+        public void TheExplorerListsTheProjectsDrawings()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string wcp = ProjectStart.NewProject("Epsilon");
+                string drawings = Path.Combine(Path.GetDirectoryName(wcp), "Drawings");
+                File.WriteAllText(Path.Combine(drawings, "Plan1.dwg"), "");
+                AldaVio.ProjectFileFunctions.ProjectFileOperations.ScanforAndAddDrawings(drawings, ws);
+
+                main.TheProjectExplorer.OpenProject(wcp);
+
+                Assert.Contains(Nodes(Field<DevExpress.XtraTreeList.TreeList>(main.TheProjectExplorer, "tlProjectExplorer").Nodes), n => "Plan1.dwg".Equals(n.GetValue(0)));
+                ProjectStart.Close();
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+
+        static System.Collections.Generic.IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> Nodes(DevExpress.XtraTreeList.Nodes.TreeListNodes nodes)
+        {
+            return nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+        }
+    
+        [Fact]
+        public void TheProjectInfoRevisionAndAccountFormsOpenOnTheOpenProject()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                ProjectStart.NewProject("Zeta");
+
+                foreach (string command in new[] { "ProjectInfoGrid", "ProjectRevisions", "EditAccountInfo" })
+                    ProjectStart.Answering(() => Assert.True(ws.Commands.CommandRouter(command), command));
+
+                Assert.Single(Application.OpenForms.OfType<frmProjectInfoGrid>());
+                Assert.Single(Application.OpenForms.OfType<frmEditProjectRevision>());
+                Assert.Single(Application.OpenForms.OfType<frmEditAccountInfo>());
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is frmProjectInfoGrid || f is frmEditProjectRevision || f is frmEditAccountInfo).ToArray())
+                    f.Close();
+                ProjectStart.Close();
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
