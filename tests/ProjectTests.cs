@@ -167,5 +167,50 @@ namespace AldaVio.Tests
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
+    
+        [Fact]
+        public void AnOldFormatProjectIsConvertedIntoANewProject()
+        {
+            string old = Path.Combine(Path.GetTempPath(), "aldavio_oldproject_" + System.Guid.NewGuid().ToString("N"));
+            string converted = old + "_new";
+            Directory.CreateDirectory(old);
+            string oldDatabase = Path.Combine(old, "Project.vdb3");
+            EntitySpacesTests.CreateDatabase(oldDatabase, new EntitySpaces.Interfaces.IMetadata[] {
+                OldProject.DAL.TblProjectSummaryMetadata.Meta(), OldProject.DAL.TblAccountInfoMetadata.Meta(), OldProject.DAL.TblRevCounterMetadata.Meta(),
+                OldProject.DAL.TblDrawingsMetadata.Meta(), OldProject.DAL.TblSystemsMetadata.Meta(), OldProject.DAL.TblCktMetadata.Meta(),
+                OldProject.DAL.TblCablesMetadata.Meta(), OldProject.DAL.TblCableConductorsMetadata.Meta(), OldProject.DAL.TblNamedPathsMetadata.Meta(),
+                OldProject.DAL.TblCableNoFormatMasterMetadata.Meta(), OldProject.DAL.TblCableNoFormatDetailMetadata.Meta(), OldProject.DAL.TblSignalTypeMetadata.Meta(),
+                OldProject.DAL.TblTodoMetadata.Meta(), OldProject.DAL.TblBOMMasterMetadata.Meta(), OldProject.DAL.TblBOMMetadata.Meta(),
+                OldProject.DAL.TblPPISalesMetadata.Meta(), OldProject.DAL.TblPPISalesRowDataMetadata.Meta(), OldProject.DAL.TblDiscrepancyReportMetadata.Meta(),
+                OldProject.DAL.TblDefaultDisplaySettingsMetadata.Meta(), OldProject.DAL.TblProjectPrefsMetadata.Meta(), OldProject.DAL.TblLockCablesMetadata.Meta(),
+                OldProject.DAL.TblLockSysMetadata.Meta(), OldProject.DAL.TblLocalProjectMetadata.Meta() });
+            using (var c = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + oldDatabase))
+            {
+                c.Open();
+                var cmd = c.CreateCommand();
+                cmd.CommandText = "INSERT INTO tblProjectSummary (Name, Description) VALUES ('Stadium', 'North stand'); INSERT INTO tblCables (CableID, CableNo) VALUES (7, '101'); INSERT INTO tblLocalProject (ProjectKey, ProjectName) VALUES (1, 'Stadium')";
+                cmd.ExecuteNonQuery();
+            }
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmConvertProjectWizard wizard = new frmConvertProjectWizard(ws, old);
+                wizard.Show();
+                Field<Control>(wizard, "wcNewProjectName").Text = "Theta";
+                Field<Control>(wizard, "txtNewProjectDatabaseLocation").Text = converted;
+                Field<DevExpress.XtraEditors.CheckEdit>(wizard, "chkDefaultDatabasePath").Checked = true;
+                Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl1").SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                string log = WaitFor(Field<TextBox>(wizard, "txtStatus"), "Completed Cable No rebuild.", "Failed");
+                wizard.Close();
+
+                Assert.Contains("Completed Cable No rebuild.", log);
+                Assert.Equal(Path.Combine(converted, "Theta.wcad"), ws.CurrentProjectLocation.FullName);
+                ws.DataAccess.CablesCollection.LoadAll();
+                Assert.Equal("101", ws.DataAccess.CablesCollection[0].CableNo);
+                ProjectStart.Close();
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
     }
 }

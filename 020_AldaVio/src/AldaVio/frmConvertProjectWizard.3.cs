@@ -44,6 +44,8 @@ namespace AldaVio
                     projectLocFile.DatabaseFileName = wcNewProjectName.Text + Resources.ProjectFileExt;
                     projectLocFile.DefaultUserName = Environment.UserName;
                     projectLocFile.ProjectPath = txtNewProjectDatabaseLocation.Text;
+                    // The new project's database sits in the same location.
+                    projectLocFile.DatabasePath = txtNewProjectDatabaseLocation.Text;
                     projectLocFile.AutosaveFilePath = autosaveFile;
                     projectLocFile.DatabaseName = wcNewProjectName.Text;
                     if (chkDefaultDatabasePath.Checked)
@@ -181,7 +183,7 @@ namespace AldaVio
                     // The data access now points at the new project and starts clean, so the saves
                     // that follow go to the new database.
                     this.hostWs.IsDirty = false;
-                    this.hostWs.CurrentProjectLocation = projectLocFile;
+                    Commands.OpenProject(this.hostWs, projectLocFile);
 
                     // Fill ProjectInfo
                     this.hostWs.DataAccess.ProjectInfoCollection.LoadAll();

@@ -116,8 +116,9 @@ namespace AldaVio
         }
 
         /// <summary>
-        /// Copies the old project's files into the new database folder; its database
-        /// (Project.vdb3) becomes the locator's database file.
+        /// Copies the old project's files into the new database folder and makes the locator's
+        /// database file there from the project schema script, for the import to fill from the
+        /// old database (Project.vdb3).
         /// </summary>
         private void CopyProjFiles(string destination, ProjectLocatorFile file)
         {
@@ -128,10 +129,13 @@ namespace AldaVio
                 if (!File.Exists(target))
                     File.Copy(source, target);
             }
-            string database = Path.Combine(PathToOldProjectFile, "Project.vdb3");
             string newDatabase = Path.Combine(destination, file.DatabaseFileName);
-            if (File.Exists(database) && !File.Exists(newDatabase))
-                File.Copy(database, newDatabase);
+            if (File.Exists(newDatabase))
+                return;
+            string script = File.ReadAllText(Path.Combine(AldaVio.CommonPaths.Paths.GetSupportPath("Database"), "CreateProjectDatabase.sql"));
+            using (VistaDB.Provider.VistaDBConnection conn = new VistaDB.Provider.VistaDBConnection(VistaDB.DDA.VistaDBEngine.Connections.OpenDDA().CreateDatabase(newDatabase, false, null, 0, 0, false)))
+            using (VistaDB.Provider.VistaDBCommand cmd = new VistaDB.Provider.VistaDBCommand(script, conn))
+                cmd.ExecuteNonQuery();
         }
     }
 }

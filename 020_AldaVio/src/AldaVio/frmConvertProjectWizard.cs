@@ -76,7 +76,7 @@ namespace AldaVio {
 			NewConnEntry.Name = "ConvertedProject";
 			// For example, folder C:\Old gives C:\Old\Project.vdb3 and the connection string "Data
 			// Source=C:\Old\Project.vdb3;".
-			string sProjectDatabase = string.Concat(PathToOldProjectFile, "\\Project.vdb3");
+			string sProjectDatabase = Path.Combine(PathToOldProjectFile, "Project.vdb3");
 			string sConnectionString = string.Concat("Data Source=", sProjectDatabase, ";");
 
 			// A missing database only shows a warning. The connection below is still registered.

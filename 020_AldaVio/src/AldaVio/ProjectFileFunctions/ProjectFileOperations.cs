@@ -138,7 +138,7 @@ namespace AldaVio.ProjectFileFunctions
             // The .wcad extension is added here, so callers pass the name without it.
             newFile.FileName = fileName + ".wcad";
             newFile.GUID = Guid.NewGuid();
-            SaveAs(filePath + @"\" + fileName + ".wcad", newFile);
+            SaveAs(Path.Combine(filePath, fileName + ".wcad"), newFile);
             return newFile;
         }
         
