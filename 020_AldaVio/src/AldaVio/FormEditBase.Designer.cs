@@ -167,6 +167,11 @@ namespace AldaVio
             base.Dispose(disposing);
         }
         
+        public FormEditBase()
+        {
+            InitializeComponent();
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
