@@ -58,6 +58,8 @@ namespace AldaVio.Tests
             Answering(() => WorkspaceStart.Get().Commands.CommandRouter("CloseActiveProject"));
         }
 
+        static Control[] All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToArray(); }
+
         /// <summary>
         /// Runs the call while a timer answers the modal questions it asks (Yes/OK, else closes them).
         /// </summary>
@@ -69,7 +71,7 @@ namespace AldaVio.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                 {
                     if (!f.Modal) continue;
-                    Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => new[] { "Yes", "OK" }.Contains(b.Text.Replace("&", "")));
+                    Button yes = All(f).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK || new[] { "Yes", "OK" }.Contains(b.Text.Replace("&", "")));
                     if (yes != null) yes.PerformClick(); else f.Close();
                 }
             };
