@@ -212,5 +212,40 @@ namespace AldaVio.Tests
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
+    
+        [Fact]
+        public void APackedProjectUnpacksIntoAnotherFolderAndOpens()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string name = "Lambda" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
+                string project = Path.GetDirectoryName(ProjectStart.NewProject(name));
+                ProjectStart.Close();
+                string packet = project + ".zip", target = project + "_unpacked";
+                // The packet as the pack-up wizard zips the project folder.
+                FolderZipper.ZipUtilities.ZipProjectFolder(project, packet, null, false);
+
+                Timer answer = new Timer { Interval = 100 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        if (!(f is frmUnPack)) { f.Close(); continue; }
+                        Field<Control>(f, "txtArchive").Text = packet;
+                        Field<Control>(f, "txtFolder").Text = target;
+                        Field<Button>(f, "btnOK").PerformClick();
+                    }
+                };
+                answer.Start();
+                try { ws.Commands.CommandRouter("UnPack"); } finally { answer.Stop(); }
+
+                Assert.Equal(Path.Combine(target, name, name + ".wcp"), ws.CurrentProjectLocation.FullName);
+                Assert.Equal(name, ws.DataAccess.ProjectInfoCollection[0].Name);
+                ProjectStart.Close();
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
     }
 }

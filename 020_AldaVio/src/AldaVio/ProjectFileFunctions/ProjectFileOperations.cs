@@ -37,14 +37,13 @@ namespace AldaVio.ProjectFileFunctions
                 // If the stored folder or file name differs from where the file was actually
                 // opened, the project was moved or renamed. The locator fields are then rebuilt
                 // from the real location and saved again. For example, opening C:\Jobs\A\A.wcad
-                // gives ProjectPath C:\Jobs\A, DatabasePath C:\Jobs\A\Database\db.vistadb and
-                // ProjectName A.
+                // gives ProjectPath C:\Jobs\A, DatabasePath C:\Jobs\A\Database (the folder the
+                // new-project wizard makes for the database file) and ProjectName A.
                 if (!loaded.ProjectPath.Equals(Path.GetDirectoryName(fileName)) || 
                     !loaded.FileName.Equals(Path.GetFileName(fileName)))
                 {
                     loaded.ProjectPath = Path.GetDirectoryName(fileName);
-                    loaded.DatabasePath = Path.Combine(loaded.ProjectPath, "Database\\" +
-                                                    "db.vistadb");
+                    loaded.DatabasePath = Path.Combine(loaded.ProjectPath, "Database");
                     loaded.FileName = Path.GetFileName(fileName);
                     loaded.ProjectName = Path.GetFileNameWithoutExtension(loaded.FileName);
                     // Save writes to item.FullName, so this call must come after the path and name
