@@ -260,18 +260,13 @@ namespace AldaVio.Tests
             });
         }
 
-        static int RowOf(DevExpress.XtraGrid.Views.Grid.GridView view, string name)
-        {
-            return Enumerable.Range(0, view.RowCount).Single(r => name.Equals(view.GetRowCellValue(r, "Name")));
-        }
-
         [Fact]
         public void PluginManagerUnloadsAndLoadsAPlugin()
         {
             OnMainThread(() =>
             {
                 Workspace ws = Started();
-                Func<bool> searchLoaded = () => ws.LoadedPlugins.Keys.Any(p => p.Name == "Search");
+                AldaVio.Plugins.PluginInfo search = null;
                 bool unloaded = false, reloaded = false;
                 Answering(f =>
                 {
@@ -282,17 +277,18 @@ namespace AldaVio.Tests
                         return;
                     }
                     DevExpress.XtraGrid.Views.Grid.GridView loadedView = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewLoaded");
-                    int row = RowOf(loadedView, "Search");
+                    int row = Enumerable.Range(0, loadedView.RowCount).First(r => "Search".Equals(loadedView.GetRowCellValue(r, "Name")));
+                    search = (AldaVio.Plugins.PluginInfo)loadedView.GetRow(row);
                     loadedView.FocusedRowHandle = row;
                     loadedView.SelectRow(row);
                     Field<SimpleButton>(f, "simpleButton2").PerformClick();
-                    unloaded = !searchLoaded() && ws.UnLoadedPlugins.Keys.Any(p => p.Name == "Search");
+                    unloaded = !ws.LoadedPlugins.ContainsKey(search) && ws.UnLoadedPlugins.ContainsKey(search);
 
                     DevExpress.XtraGrid.Views.Grid.GridView unloadedView = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewUnloaded");
-                    unloadedView.FocusedRowHandle = RowOf(unloadedView, "Search");
+                    unloadedView.FocusedRowHandle = Enumerable.Range(0, unloadedView.RowCount).Single(r => unloadedView.GetRow(r) == search);
                     // The manager tells the result in a message box.
                     Answering(m => { if (m != f) m.Close(); }, () => Field<SimpleButton>(f, "simpleButton1").PerformClick());
-                    reloaded = searchLoaded();
+                    reloaded = ws.LoadedPlugins.ContainsKey(search) && !ws.UnLoadedPlugins.ContainsKey(search);
                     f.Close();
                 }, () => Assert.True(ws.Commands.CommandRouter("ShowPluginManager")));
                 Assert.True(unloaded);
@@ -366,6 +362,189 @@ namespace AldaVio.Tests
                 }
                 finally
                 {
+                    Directory.Delete(dir, true);
+                }
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
+        public void PinoutsCommandSavesANewProfile()
+        {
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
+                string dir = Path.Combine(Path.GetTempPath(), "pinouts-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                File.Copy(Path.Combine(ws.GetApplicationPath(), "AldaVio.Pinouts.plugin.dll"), Path.Combine(dir, "AldaVio.Pinouts.plugin.dll"));
+                AppModes before = ws.AppMode;
+                string name = "Test " + Guid.NewGuid().ToString("N");
+                try
+                {
+                    // Pinouts runs in the multiple-user edition; it loads with no project open.
+                    ws.AppMode = AppModes.MultipleUser;
+                    WithModalsClosed(() => new AldaVio.PluginIntegration.PluginIntegration(ws).LoadPlugins(dir, ws));
+                    Assert.Contains("AldaVio.Pinouts.MyPlugin", LoadedTypes(ws));
+                    WithModalsClosed(() => Assert.True(ws.Commands.CommandRouter("po")));
+                    Form form = OpenWindow("testBench.Form1");
+                    // A new profile: its name, the connectors at both ends and their pin counts.
+                    Field<DevExpress.XtraBars.BarButtonItem>(form, "bbiNew").PerformClick();
+                    Field<ButtonEdit>(form, "beNewName").Text = name;
+                    Field<ComboBoxEdit>(form, "cboConn1").Text = "XLR-3 Male";
+                    Field<ComboBoxEdit>(form, "cboConn2").Text = "XLR-3 Female";
+                    Field<ComboBoxEdit>(form, "cboProfile1").Text = "Audio";
+                    Field<ComboBoxEdit>(form, "cboProfile2").Text = "Audio";
+                    Field<SpinEdit>(form, "spinConn1Count").Value = 3;
+                    Field<SpinEdit>(form, "spinConn2Count").Value = 3;
+                    Field<SimpleButton>(form, "butCreateNew").PerformClick();
+                    form.Close();
+
+                    AldaVio.GlobalDataAccess.PinOutProfilesCollection saved = new AldaVio.GlobalDataAccess.PinOutProfilesCollection();
+                    saved.es.Connection.Name = ws.GlobalEquipmentConnection.Name;
+                    saved.Query.Where(saved.Query.PinoutProfileName == name);
+                    Assert.True(saved.Query.Load());
+                    Assert.Equal(new[] { "1", "2", "3" }, saved.Cast<AldaVio.GlobalDataAccess.PinOutProfiles>().Select(p => p.Pin1).OrderBy(p => p));
+                    foreach (AldaVio.GlobalDataAccess.PinOutProfiles p in saved)
+                        p.MarkAsDeleted();
+                    saved.Save();
+                }
+                finally
+                {
+                    ws.AppMode = before;
+                    Directory.Delete(dir, true);
+                }
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
+        public void ExtractAllBlocksCommandWritesEachBlockOfTheDrawing()
+        {
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
+                string dir = Path.Combine(Path.GetTempPath(), "blocks-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                try
+                {
+                    Answering(f => f.AcceptButton.PerformClick(), () => ws.Commands.CommandRouter("NewDrawing"));
+                    vdDocument doc = ws.ActiveDrawing;
+                    vdBlock block = doc.Blocks.Add("Rack");
+                    block.Entities.AddItem(new vdLine(doc, new gPoint(10, 0), new gPoint(30, 0)));
+
+                    // The folder the blocks go to is picked in a folder dialog.
+                    Answering(f => { if (!AnswerFileDialog(f, dir)) f.Close(); }, () => Assert.True(ws.Commands.CommandRouter("ExtractAllBlocks")));
+                    string written = Path.Combine(dir, "Rack.dwg");
+                    Assert.True(File.Exists(written), string.Join(", ", Directory.GetFiles(dir)));
+                    vdDocument read = new vdDocumentComponent().Document;
+                    Assert.True(vdxFcnv.ConversionUtilities.OpenDwg(read, written));
+                    Assert.Single(read.Model.Entities.OfType<vdLine>());
+                }
+                finally
+                {
+                    Directory.Delete(dir, true);
+                }
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
+        public void SearchCommandFindsACableByItsNumber()
+        {
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
+                ProjectStart.NewProject("Search");
+                try
+                {
+                    AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection();
+                    cables.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    AldaVio.ProjectFile.DAL.Cables cable = cables.AddNew();
+                    cable.CableGUID = Guid.NewGuid();
+                    cable.CableNo = "C-1001";
+                    cable.SRCSys = "AMP-1";
+                    cable.DestSys = "SPK-1";
+                    cables.Save();
+
+                    WithModalsClosed(() => Assert.True(ws.Commands.CommandRouter("srch")));
+                    DevExpress.XtraBars.Docking.DockPanel panel = ws.MainForm.TheDockManager.Panels["Search"];
+                    Assert.True(panel.Visible);
+                    Control search = panel.Controls.Cast<Control>().Last(c => c.GetType().FullName == "AldaVio.Search.ucSearch");
+                    Field<TextEdit>(search, "txtSearch").Text = "C-10";
+                    WithModalsClosed(() => Field<SimpleButton>(search, "btnFind").PerformClick());
+                    DevExpress.XtraGrid.Views.Grid.GridView results = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(search, "gridResults").MainView;
+                    Assert.Equal(new object[] { "Cable #: C-1001" }, Enumerable.Range(0, results.RowCount).Select(r => results.GetRowCellValue(r, "name")).ToArray());
+                }
+                finally
+                {
+                    ProjectStart.Close();
+                }
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
+        public void FavoritesAddsTheSelectedBlockAndListsIt()
+        {
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
+                frmMain main = (frmMain)ws.MainForm;
+                string dir = Path.Combine(Path.GetTempPath(), "favorites-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                File.Copy(Path.Combine(ws.GetApplicationPath(), "AldaVio.Favorites.plugin.dll"), Path.Combine(dir, "AldaVio.Favorites.plugin.dll"));
+                AppModes before = ws.AppMode;
+                string name = "Fav" + Guid.NewGuid().ToString("N");
+                string favorite = Path.Combine(ws.GetUserDataDirectory(), "Favorites", name + ".dwg");
+                frmDraw draw = null;
+                try
+                {
+                    // Favorites runs in the Professional edition.
+                    ws.AppMode = AppModes.Professional;
+                    WithModalsClosed(() => new AldaVio.PluginIntegration.PluginIntegration(ws).LoadPlugins(dir, ws));
+                    Answering(f => f.AcceptButton.PerformClick(), () => ws.Commands.CommandRouter("NewDrawing"));
+                    draw = main.MdiChildren.OfType<frmDraw>().Last();
+                    vdDocument doc = ws.ActiveDrawing;
+                    vdBlock block = doc.Blocks.Add(name);
+                    block.Entities.AddItem(new vdLine(doc, new gPoint(0, 0), new gPoint(5, 0)));
+                    vdInsert insert = new vdInsert();
+                    insert.SetUnRegisterDocument(doc);
+                    insert.setDocumentDefaults();
+                    insert.Block = block;
+                    doc.Model.Entities.AddItem(insert);
+                    insert.ShowGrips = true;   // selected, as a click on it selects it
+
+                    // The drawing's context menu offers "Add to Favorites"; the user's own favourites get the block.
+                    DevExpress.XtraBars.PopupMenu menu = Field<DevExpress.XtraBars.PopupMenu>(draw, "ContextMenu");
+                    menu.ShowPopup(System.Drawing.Point.Empty);
+                    DevExpress.XtraBars.BarItem add = menu.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(l => l.Item).Single(b => b.Caption == "Add to Favorites");
+                    Answering(f =>
+                    {
+                        if (f.GetType().FullName != "Favorites.frmSelectSwitch")
+                        {
+                            f.Close();
+                            return;
+                        }
+                        Field<CheckEdit>(f, "ceGlobal").Checked = false;
+                        Field<CheckEdit>(f, "ceUser").Checked = true;
+                        f.DialogResult = DialogResult.OK;
+                    }, () => add.PerformClick());
+                    menu.HidePopup();
+                    Assert.True(File.Exists(favorite));
+
+                    WithModalsClosed(() => Assert.True(ws.Commands.CommandRouter("fav")));
+                    DevExpress.XtraBars.Docking.DockPanel panel = ws.MainForm.TheDockManager.Panels["Favorites"];
+                    Assert.True(panel.Visible);
+                    TreeView tree = Field<TreeView>(panel.Controls.Cast<Control>().Last(c => c.GetType().FullName == "Favorites.ucFavorites"), "tvFavorites");
+                    TreeNode user = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "User Favorites");
+                    Assert.Contains(name, user.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                }
+                finally
+                {
+                    ws.AppMode = before;
+                    if (draw != null)
+                        Answering(f => f.DialogResult = DialogResult.No, () => draw.Close());
+                    File.Delete(favorite);
                     Directory.Delete(dir, true);
                 }
                 Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);

@@ -507,10 +507,13 @@ namespace VectorDraw.Professional.vdObjects
             Layers.RemoveAll(l => !usedLayers.Contains(l) && l.Name != "0");
             TextStyles.RemoveAll(t => !usedStyles.Contains(t));
         }
-        /// <summary>The figures of the active layout whose grips are shown.</summary>
+        /// <summary>
+        /// The figures of the active layout whose grips are shown, in the selection named per layout
+        /// and viewport ("GRIP_VERTEX_" + handles) that frmDraw.GetGripSelection looks up.
+        /// </summary>
         public vdSelection GetGripSelection()
         {
-            var s = Selections.Add("VDGRIPSET");
+            var s = Selections.Add("GRIP_VERTEX_" + ActiveLayOut.Handle.ToStringValue() + (ActiveLayOut.ActiveViewPort != null ? ActiveLayOut.ActiveViewPort.Handle.ToStringValue() : ""));
             s.RemoveAll(f => f.Deleted || !f.ShowGrips);
             foreach (vdFigure f in ActiveLayOut.Entities) if (f.ShowGrips && !f.Deleted) s.AddItem(f, true, vdSelection.AddItemCheck.Nochecking);
             return s;
