@@ -260,6 +260,37 @@ namespace AldaVio.Tests
             });
         }
 
+        static string AllText(Control c)
+        {
+            return c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(AllText));
+        }
+
+        [Fact]
+        public void ADescriptorWhoseAssemblyIsMissingIsListedAsUnloadedAndReported()
+        {
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
+                string dir = Path.Combine(Path.GetTempPath(), "missing-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                AldaVio.Plugins.PluginSerializer.SaveAs(Path.Combine(dir, "Missing.plugin.dll"), new AldaVio.Plugins.PluginInfo { Name = "Missing", AssemblyNameAndPath = "NoSuch.dll", Type = "NoSuch.Plugin", StaticMethodName = "Run", CommandLineLongName = "NoSuchCommand" });
+                string message = null;
+                try
+                {
+                    Answering(f => { message = message ?? AllText(f); f.Close(); },
+                        () => new AldaVio.PluginIntegration.PluginIntegration(ws).LoadPlugins(dir, ws));
+                }
+                finally
+                {
+                    Directory.Delete(dir, true);
+                }
+                Assert.Contains(ws.UnLoadedPlugins.Keys, p => p.Name == "Missing");
+                Assert.DoesNotContain(ws.LoadedPlugins.Keys, p => p.Name == "Missing");
+                Assert.Null(ws.Commands.GetCommandInfoByNameOrShortCut("NoSuchCommand"));
+                Assert.Contains("Missing", message);
+            });
+        }
+
         [Fact]
         public void PluginManagerUnloadsAndLoadsAPlugin()
         {
@@ -474,6 +505,10 @@ namespace AldaVio.Tests
                     WithModalsClosed(() => Field<SimpleButton>(search, "btnFind").PerformClick());
                     DevExpress.XtraGrid.Views.Grid.GridView results = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(search, "gridResults").MainView;
                     Assert.Equal(new object[] { "Cable #: C-1001" }, Enumerable.Range(0, results.RowCount).Select(r => results.GetRowCellValue(r, "name")).ToArray());
+                    // The text must start a field: the middle of the number finds nothing.
+                    Field<TextEdit>(search, "txtSearch").Text = "1001";
+                    WithModalsClosed(() => Field<SimpleButton>(search, "btnFind").PerformClick());
+                    Assert.Equal(0, results.RowCount);
                 }
                 finally
                 {
