@@ -58,6 +58,14 @@ namespace AldaVio
         
         private global::DevExpress.Utils.ImageCollection imageCollection;
         
+        /// <summary>
+        /// The edit forms' common bars (save, reject changes, print, close) are built here.
+        /// </summary>
+        public FormEditBase()
+        {
+            InitializeComponent();
+        }
+
         public EntitySpaces.Core.esEntityCollection Collection {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get => collection;
