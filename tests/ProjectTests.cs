@@ -247,5 +247,55 @@ namespace AldaVio.Tests
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
+    
+        [Fact]
+        public void PackUpZipsTheOpenProject()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string name = "Mu" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
+                string project = Path.GetDirectoryName(ProjectStart.NewProject(name));
+                File.WriteAllText(Path.Combine(project, "vecReservedFileNames.xml"), "<ReservedFileNames />");
+                string packet = null, log = null;
+
+                Timer answer = new Timer { Interval = 100 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        if (!(f is frmPackUp))
+                        {
+                            Button no = All(f).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.No || b.Text.Replace("&", "") == "No");
+                            if (no != null) no.PerformClick(); else f.Close();
+                            continue;
+                        }
+                        if (packet != null) continue;
+                        DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(f, "wizardControl");
+                        pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                        Field<DevExpress.XtraEditors.CheckEdit>(f, "chkEnableFolder").Checked = true;
+                        packet = project + "_packet.zip";
+                        Field<Control>(f, "txtFolder").Text = packet;
+                        pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                        // Finish runs after this tick, so the timer answers the questions it asks.
+                        f.BeginInvoke((System.Action)(() =>
+                        {
+                            typeof(frmPackUp).GetMethod("wizardControl_FinishClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { pages, new System.ComponentModel.CancelEventArgs() });
+                            log = string.Join("\n", Field<DevExpress.XtraEditors.ListBoxControl>(f, "lstLog").Items.Cast<object>());
+                            f.Close();
+                        }));
+                    }
+                };
+                answer.Start();
+                try { ws.Commands.CommandRouter("PackUp"); } finally { answer.Stop(); }
+
+                Assert.True(File.Exists(packet), log);
+                using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(packet))
+                    Assert.NotNull(zip.GetEntry(name + "/Database/" + name + ".vdb3"));
+                Assert.Null(WorkspaceStart.WindowError);
+                ProjectStart.Close();
+            });
+        }
     }
 }

@@ -177,8 +177,8 @@ namespace AldaVio
         {
             DrawingsCollection dwgCollExport = new DrawingsCollection();
 
-            #region Change connection string with new ProjectName
-            dwgCollExport.es.Connection.Name = workspace.CurrentProjectLocation.ProjectName;
+            #region The open project's drawings (its connection)
+            dwgCollExport.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             #endregion
 
             if (dwgCollExport.LoadAll())
