@@ -159,6 +159,11 @@ namespace AldaVio
             base.Dispose(disposing);
         }
         
+        public FormEditBase()
+        {
+            InitializeComponent();
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
