@@ -456,9 +456,11 @@ namespace AldaVio.Tests
                 Workspace ws = Started();
                 string dir = Path.Combine(Path.GetTempPath(), "blocks-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(dir);
+                frmDraw draw = null;
                 try
                 {
                     Answering(f => f.AcceptButton.PerformClick(), () => ws.Commands.CommandRouter("NewDrawing"));
+                    draw = ((frmMain)ws.MainForm).MdiChildren.OfType<frmDraw>().Last();
                     vdDocument doc = ws.ActiveDrawing;
                     vdBlock block = doc.Blocks.Add("Rack");
                     block.Entities.AddItem(new vdLine(doc, new gPoint(10, 0), new gPoint(30, 0)));
@@ -473,6 +475,9 @@ namespace AldaVio.Tests
                 }
                 finally
                 {
+                    // Closed unsaved, so the next commands do not go to it.
+                    if (draw != null)
+                        Answering(f => f.DialogResult = DialogResult.No, () => draw.Close());
                     Directory.Delete(dir, true);
                 }
                 Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
