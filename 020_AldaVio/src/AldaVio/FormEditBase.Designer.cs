@@ -167,11 +167,6 @@ namespace AldaVio
             base.Dispose(disposing);
         }
         
-        public FormEditBase()
-        {
-            InitializeComponent();
-        }
-
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
