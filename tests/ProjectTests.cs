@@ -167,5 +167,135 @@ namespace AldaVio.Tests
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
+    
+        [Fact]
+        public void AnOldFormatProjectIsConvertedIntoANewProject()
+        {
+            string old = Path.Combine(Path.GetTempPath(), "aldavio_oldproject_" + System.Guid.NewGuid().ToString("N"));
+            string converted = old + "_new";
+            Directory.CreateDirectory(old);
+            string oldDatabase = Path.Combine(old, "Project.vdb3");
+            EntitySpacesTests.CreateDatabase(oldDatabase, new EntitySpaces.Interfaces.IMetadata[] {
+                OldProject.DAL.TblProjectSummaryMetadata.Meta(), OldProject.DAL.TblAccountInfoMetadata.Meta(), OldProject.DAL.TblRevCounterMetadata.Meta(),
+                OldProject.DAL.TblDrawingsMetadata.Meta(), OldProject.DAL.TblSystemsMetadata.Meta(), OldProject.DAL.TblCktMetadata.Meta(),
+                OldProject.DAL.TblCablesMetadata.Meta(), OldProject.DAL.TblCableConductorsMetadata.Meta(), OldProject.DAL.TblNamedPathsMetadata.Meta(),
+                OldProject.DAL.TblCableNoFormatMasterMetadata.Meta(), OldProject.DAL.TblCableNoFormatDetailMetadata.Meta(), OldProject.DAL.TblSignalTypeMetadata.Meta(),
+                OldProject.DAL.TblTodoMetadata.Meta(), OldProject.DAL.TblBOMMasterMetadata.Meta(), OldProject.DAL.TblBOMMetadata.Meta(),
+                OldProject.DAL.TblPPISalesMetadata.Meta(), OldProject.DAL.TblPPISalesRowDataMetadata.Meta(), OldProject.DAL.TblDiscrepancyReportMetadata.Meta(),
+                OldProject.DAL.TblDefaultDisplaySettingsMetadata.Meta(), OldProject.DAL.TblProjectPrefsMetadata.Meta(), OldProject.DAL.TblLockCablesMetadata.Meta(),
+                OldProject.DAL.TblLockSysMetadata.Meta(), OldProject.DAL.TblLocalProjectMetadata.Meta() });
+            using (var c = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + oldDatabase))
+            {
+                c.Open();
+                var cmd = c.CreateCommand();
+                cmd.CommandText = "INSERT INTO tblProjectSummary (Name, Description) VALUES ('Stadium', 'North stand'); INSERT INTO tblCables (CableID, CableNo) VALUES (7, '101'); INSERT INTO tblLocalProject (ProjectKey, ProjectName) VALUES (1, 'Stadium')";
+                cmd.ExecuteNonQuery();
+            }
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmConvertProjectWizard wizard = new frmConvertProjectWizard(ws, old);
+                wizard.Show();
+                Field<Control>(wizard, "wcNewProjectName").Text = "Theta";
+                Field<Control>(wizard, "txtNewProjectDatabaseLocation").Text = converted;
+                Field<DevExpress.XtraEditors.CheckEdit>(wizard, "chkDefaultDatabasePath").Checked = true;
+                Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl1").SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                string log = WaitFor(Field<TextBox>(wizard, "txtStatus"), "Completed Cable No rebuild.", "Failed");
+                wizard.Close();
+
+                Assert.Contains("Completed Cable No rebuild.", log);
+                Assert.Equal(Path.Combine(converted, "Theta.wcad"), ws.CurrentProjectLocation.FullName);
+                ws.DataAccess.CablesCollection.LoadAll();
+                Assert.Equal("101", ws.DataAccess.CablesCollection[0].CableNo);
+                ProjectStart.Close();
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+    
+        [Fact]
+        public void APackedProjectUnpacksIntoAnotherFolderAndOpens()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string name = "Lambda" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
+                string project = Path.GetDirectoryName(ProjectStart.NewProject(name));
+                ProjectStart.Close();
+                string packet = project + ".zip", target = project + "_unpacked";
+                // The packet as the pack-up wizard zips the project folder.
+                FolderZipper.ZipUtilities.ZipProjectFolder(project, packet, null, false);
+
+                Timer answer = new Timer { Interval = 100 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        if (!(f is frmUnPack)) { f.Close(); continue; }
+                        Field<Control>(f, "txtArchive").Text = packet;
+                        Field<Control>(f, "txtFolder").Text = target;
+                        Field<Button>(f, "btnOK").PerformClick();
+                    }
+                };
+                answer.Start();
+                try { ws.Commands.CommandRouter("UnPack"); } finally { answer.Stop(); }
+
+                Assert.Equal(Path.Combine(target, name, name + ".wcp"), ws.CurrentProjectLocation.FullName);
+                Assert.Equal(name, ws.DataAccess.ProjectInfoCollection[0].Name);
+                ProjectStart.Close();
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+    
+        [Fact]
+        public void PackUpZipsTheOpenProject()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string name = "Mu" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
+                string project = Path.GetDirectoryName(ProjectStart.NewProject(name));
+                File.WriteAllText(Path.Combine(project, "vecReservedFileNames.xml"), "<ReservedFileNames />");
+                string packet = null, log = null;
+
+                Timer answer = new Timer { Interval = 100 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        if (!(f is frmPackUp))
+                        {
+                            Button no = All(f).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.No || b.Text.Replace("&", "") == "No");
+                            if (no != null) no.PerformClick(); else f.Close();
+                            continue;
+                        }
+                        if (packet != null) continue;
+                        DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(f, "wizardControl");
+                        pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                        Field<DevExpress.XtraEditors.CheckEdit>(f, "chkEnableFolder").Checked = true;
+                        packet = project + "_packet.zip";
+                        Field<Control>(f, "txtFolder").Text = packet;
+                        pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                        // Finish runs after this tick, so the timer answers the questions it asks.
+                        f.BeginInvoke((System.Action)(() =>
+                        {
+                            typeof(frmPackUp).GetMethod("wizardControl_FinishClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { pages, new System.ComponentModel.CancelEventArgs() });
+                            log = string.Join("\n", Field<DevExpress.XtraEditors.ListBoxControl>(f, "lstLog").Items.Cast<object>());
+                            f.Close();
+                        }));
+                    }
+                };
+                answer.Start();
+                try { ws.Commands.CommandRouter("PackUp"); } finally { answer.Stop(); }
+
+                Assert.True(File.Exists(packet), log);
+                using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(packet))
+                    Assert.NotNull(zip.GetEntry(name + "/Database/" + name + ".vdb3"));
+                Assert.Null(WorkspaceStart.WindowError);
+                ProjectStart.Close();
+            });
+        }
     }
 }
