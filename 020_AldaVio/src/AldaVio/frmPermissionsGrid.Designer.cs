@@ -43,8 +43,8 @@ namespace AldaVio
             this.gridView1.Columns[workspace.DataAccess.PermsCollection.Query.GroupName.ToString()].OptionsColumn.AllowEdit = false;
             this.gridView1.Columns[workspace.DataAccess.PermsCollection.Query.Name.ToString()].OptionsColumn.AllowEdit = false;
 
-			this.gridView1.Columns["HiddenColumn"].Visible = false;
-			this.gridView1.Columns["Grp"].OptionsColumn.ReadOnly = true;
+			this.gridView1.Columns[PermissionsMetadata.PropertyNames.FKGroups].Visible = false;
+			this.gridView1.Columns[PermissionsMetadata.PropertyNames.GroupName].OptionsColumn.ReadOnly = true;
 
             if (!workspace.IsAdministrator)
             {

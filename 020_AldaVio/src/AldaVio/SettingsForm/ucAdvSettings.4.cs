@@ -123,8 +123,9 @@ namespace AldaVio.SettingsForm
       // PopulateColumns must run after the DataSource is assigned, because the columns are built
       // from the table's schema; the Columns lookup below depends on it.
       this.gridView5.PopulateColumns();
-      // The key column is locked so a setting can't be renamed; only its value can be edited.
-      this.gridView5.Columns[StringProtection.StringTable.Get(75156)].OptionsColumn.AllowEdit = false;
+      // The key column (the settings table's first, SettingName) is locked so a setting can't be
+      // renamed; only its value can be edited.
+      this.gridView5.Columns[0].OptionsColumn.AllowEdit = false;
     }
 
     private void LoadApplicationSettings()
@@ -133,7 +134,7 @@ namespace AldaVio.SettingsForm
       this.gridControl1.DataSource = GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM.Tables[0];
       this.gridView1.PopulateColumns();
       // The key column is locked here for the same reason as in LoadUserSettings.
-      this.gridView1.Columns[StringProtection.StringTable.Get(75186)].OptionsColumn.AllowEdit = false;
+      this.gridView1.Columns[0].OptionsColumn.AllowEdit = false;
     }
 
     private void OnReloadRequested(object sender, EventArgs e)

@@ -54,6 +54,7 @@ namespace AldaVio.SettingsForm
 
         private void ucAdvSettings_Load(object sender, EventArgs e)
         {
+            ReloadSettings();
         }
 
         /// <summary>

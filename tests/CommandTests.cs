@@ -1,0 +1,100 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using AldaVio.SettingsForm;
+
+namespace AldaVio.Tests
+{
+    /// <summary>
+    /// Commands of the main window's settings, permissions and help groups, each run through
+    /// Commands.CommandRouter behind the licence check.
+    /// </summary>
+    public class CommandTests
+    {
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+        }
+
+        [Fact]
+        public void ThePermissionsGridListsTheGroupsPermissions()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                // A copy of the shipped permissions database, connected as the setup wizard connects it.
+                string folder = Path.Combine(Path.GetTempPath(), "aldavio_permsgrid_" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(folder);
+                string shipped = AldaVio.CommonPaths.Paths.GetSupportPath("Database");
+                File.Copy(Path.Combine(shipped, "Permissions.vdb3"), Path.Combine(folder, "Permissions.vdb3"));
+                AldaVio.CommonPaths.Paths.SetSupportPath("Database", folder);
+                try
+                {
+                    ws.DataAccess.SetPermissionsCollectionConnection(ws.DataAccess.GetPermissionConnection());
+                    Assert.True(ws.Commands.CommandRouter("ShowPermissionsGrid"));
+                    Application.DoEvents();
+                    frmPermissionsGrid grid = Application.OpenForms.OfType<frmPermissionsGrid>().Last();
+                    try
+                    {
+                        Assert.Null(WorkspaceStart.WindowError);
+                        GridView view = Field<GridView>(grid, "gridView1");
+                        Assert.Equal(ws.DataAccess.PermsCollection.Count, view.RowCount);
+                        Assert.Contains(Enumerable.Range(0, view.RowCount), r => (string)view.GetRowCellValue(r, "GroupName") == "Administrators");
+                        Assert.False(view.Columns["FKGroups"].Visible);
+                    }
+                    finally { grid.Close(); }
+                }
+                finally { AldaVio.CommonPaths.Paths.SetSupportPath("Database", shipped); }
+            });
+        }
+
+        [Fact]
+        public void AnAdvancedSettingIsSavedAndReadAgain()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                string before = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "CommandTestsSetting", "before");
+                string changed = "changed " + Guid.NewGuid().ToString("N");
+                bool answered = false;
+                Timer timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    frmSettings f = Application.OpenForms.OfType<frmSettings>().FirstOrDefault(x => x.Modal && x.Visible);
+                    if (f == null || answered) return;
+                    answered = true;
+                    // The advanced panel's user settings grid: the setting's value edited, then OK.
+                    ListBox list = f.Controls.OfType<ListBox>().First();
+                    list.SelectedIndex = list.Items.IndexOf("Advanced");
+                    ucAdvSettings panel = FindPanel(f);
+                    GridView view = Field<GridView>(panel, "gridView5");
+                    int row = Enumerable.Range(0, view.RowCount).First(r => (string)view.GetRowCellValue(r, "SettingName") == "CommandTestsSetting");
+                    view.SetRowCellValue(row, "SettingValue", changed);
+                    f.AcceptButton.PerformClick();
+                };
+                timer.Start();
+                try { Assert.True(WorkspaceStart.Get().Commands.CommandRouter("ShowSettings")); }
+                finally { timer.Stop(); }
+                Assert.True(answered);
+                Assert.Null(WorkspaceStart.WindowError);
+                Assert.Equal(changed, SettingsUtilities.GetProjectSetting(SettingsPaths.User, "CommandTestsSetting", "x"));
+                SettingsUtilities.SetProjectSetting(SettingsPaths.User, "CommandTestsSetting", before);
+            });
+        }
+
+        static ucAdvSettings FindPanel(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is ucAdvSettings) return (ucAdvSettings)c;
+                ucAdvSettings inner = FindPanel(c);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+    }
+}
