@@ -60,17 +60,6 @@ namespace AldaVio.Tests
             return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(o);
         }
 
-        static T Find<T>(Control c) where T : Control
-        {
-            if (c is T) return (T)c;
-            foreach (Control child in c.Controls)
-            {
-                T found = Find<T>(child);
-                if (found != null) return found;
-            }
-            return null;
-        }
-
         /// <summary>The NewDrawing command with its wizard finished; gives the new drawing window.</summary>
         static frmDraw NewDrawing(frmMain main, Workspace ws)
         {
@@ -80,10 +69,12 @@ namespace AldaVio.Tests
             return main.MdiChildren.OfType<frmDraw>().Except(before).Single();
         }
 
-        /// <summary>Closes the drawing window, its changes not kept.</summary>
+        /// <summary>Closes the (active) drawing window through the CloseDrawing command, its changes not kept.</summary>
         static void Close(frmDraw draw)
         {
-            Answering(f => f.DialogResult = DialogResult.No, () => draw.Close());
+            Assert.Same(draw.GetDocument(), WorkspaceStart.Get().ActiveDrawing);
+            Answering(f => f.DialogResult = DialogResult.No, () => WorkspaceStart.Get().Commands.CommandRouter("CloseDrawing"));
+            Assert.True(draw.IsDisposed);
         }
 
         /// <summary>An equipment symbol drawing (the stand-in's file format): a body and its label.</summary>
@@ -275,7 +266,7 @@ namespace AldaVio.Tests
                 Assert.True(b.Deleted && !a.Deleted);
 
                 double size = doc.ActiveLayOut.ViewSize;
-                Answering(f => { Find<DevExpress.XtraEditors.SpinEdit>(f).EditValue = 2m; Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick(); },
+                Answering(f => { Field<DevExpress.XtraEditors.SpinEdit>(f, "spinScale").EditValue = 2m; Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick(); },
                     () => TypeCommand(main, doc, "ZoomScale", ""));
                 Assert.Equal(10.0 / 2, doc.ActiveLayOut.ViewSize, 6);
                 Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
