@@ -9,7 +9,7 @@ using AldaVio.SettingsForm;
 namespace AldaVio.Tests
 {
     /// <summary>
-    /// Commands of the main window's settings, permissions and help groups, each run through
+    /// Commands of the main window's settings, permissions and misc groups, each run through
     /// Commands.CommandRouter behind the licence check.
     /// </summary>
     public class CommandTests
@@ -83,6 +83,29 @@ namespace AldaVio.Tests
                 Assert.Null(WorkspaceStart.WindowError);
                 Assert.Equal(changed, SettingsUtilities.GetProjectSetting(SettingsPaths.User, "CommandTestsSetting", "x"));
                 SettingsUtilities.SetProjectSetting(SettingsPaths.User, "CommandTestsSetting", before);
+            });
+        }
+
+        [Fact]
+        public void TheDrawingsGridOpensOnTheProjectsDrawings()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                ProjectStart.NewProject("DrawingsGrid");
+                try
+                {
+                    Assert.True(ws.Commands.CommandRouter("ShowDrawingsGrid"));
+                    Application.DoEvents();
+                    frmDrawingsGrid grid = Application.OpenForms.OfType<frmDrawingsGrid>().Last();
+                    Assert.Null(WorkspaceStart.WindowError);
+                    // The drawings, with the four detail levels (lines, symbols, harnesses, legends).
+                    Assert.Equal(ws.DataAccess.DrawingsCollection.Count, Field<GridView>(grid, "gridView1").RowCount);
+                    Assert.Equal(4, Field<DevExpress.XtraGrid.GridControl>(grid, "gridControl1").LevelTree.Nodes.Count);
+                    grid.Close();
+                }
+                finally { ProjectStart.Close(); }
             });
         }
 

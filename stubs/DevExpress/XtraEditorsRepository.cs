@@ -68,6 +68,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         protected override void InsertItem(int index, EditorButton item) { item.Collection = this; base.InsertItem(index, item); }
         public EditorButton this[object tag] { get { foreach (EditorButton b in this) if (Equals(b.Tag, tag)) return b; return null; } }
+        public new EditorButton this[int index] { get { return base[index]; } set { base[index] = value; } }
     }
 
     public class ComboBoxItem

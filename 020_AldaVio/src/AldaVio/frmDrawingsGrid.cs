@@ -40,7 +40,8 @@ namespace AldaVio
             _OriginalText = Text;
         }
 
-        private RepositoryItemButtonEdit repositoryItemButtonEdit1 = new RepositoryItemButtonEdit();
+        // The Show column's button editor with its one button (set up in LoadRepository).
+        private RepositoryItemButtonEdit repositoryItemButtonEdit1 = new RepositoryItemButtonEdit { Buttons = { new EditorButton() } };
         private DevExpress.XtraBars.BarButtonItem barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
         private DevExpress.XtraBars.BarButtonItem barDeleteFromProject = new DevExpress.XtraBars.BarButtonItem();
 
