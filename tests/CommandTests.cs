@@ -30,7 +30,7 @@ namespace AldaVio.Tests
                 string folder = Path.Combine(Path.GetTempPath(), "aldavio_permsgrid_" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(folder);
                 string shipped = AldaVio.CommonPaths.Paths.GetSupportPath("Database");
-                File.Copy(Path.Combine(shipped, "Permissions.vdb3"), Path.Combine(folder, "Permissions.vdb3"));
+                File.Copy(Path.Combine(ApplicationPaths.GetAssemblyPath(), "Support", "Database", "Permissions.vdb3"), Path.Combine(folder, "Permissions.vdb3"));
                 AldaVio.CommonPaths.Paths.SetSupportPath("Database", folder);
                 try
                 {
