@@ -242,8 +242,8 @@ namespace AldaVio
                 SetDrawingToolsState(DrawingToolsState.Enabled);
 
                 // The load timer starts only on the first drawing ever activated, not on later tab
-                // switches.
-                if (!_firstDrawingActivated)
+                // switches, and not while the settings turned autosave off (SettingsChanged: empty).
+                if (!_firstDrawingActivated && _autoSaveTime != "")
                 {
                     _firstDrawingActivated = true;
                     StartTime = this.ConvertSetTime(_autoSaveTime);
