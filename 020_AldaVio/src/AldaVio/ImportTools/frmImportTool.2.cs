@@ -36,6 +36,9 @@ namespace AldaVio.ImportTools
 				case ".txt":
 					return TxttoShowProjectItem();
 
+				case ".csv":
+					return CsvToShowProjectItem();
+
 				default:
 					XtraMessageBox.Show(@"Dalvorix Proje Formatı Desteklenmiyor!");
 					return false;

@@ -70,6 +70,11 @@ namespace AldaVio.ImportTools
             this.progressBarControl1.Dock = DockStyle.Top;
             this.wizardPage3.Controls.AddRange(new Control[] { this.listBoxControl1, this.listBoxControl2, this.progressBarControl2, this.progressBarControl1 });
             this.timer1.Tick += new System.EventHandler(this.tmrStartup_Tick);
+            // The page-change handler knows the pages by these names: file, mapping, preview, import.
+            this.wizardPage1.Name = StringProtection.StringTable.Get(388924);
+            this.wizardPage2.Name = StringProtection.StringTable.Get(388956);
+            this.wizardPage4.Name = StringProtection.StringTable.Get(388986);
+            this.wizardPage3.Name = StringProtection.StringTable.Get(389024);
             this.wizardControl1.Dock = DockStyle.Fill;
             this.wizardControl1.Pages.AddRange(new BaseWizardPage[] { this.welcomeWizardPage1, this.wizardPage1, this.wizardPage2, this.wizardPage4, this.wizardPage3, this.completionWizardPage1 });
             this.wizardControl1.SelectedPageChanging += new WizardPageChangingEventHandler(this.wizardControl1_SelectedPageChanging);

@@ -14,7 +14,7 @@ namespace AldaVio.ImportTools
     public partial class frmImportTool : DevExpress.XtraEditors.XtraForm
     {
         Workspace workspace;
-        private System.Data.DataTable mappingTable;
+        private System.Data.DataTable mappingTable = new System.Data.DataTable();
         private System.Data.DataTable previewTable;
 
         private System.ComponentModel.IContainer components;
@@ -189,15 +189,15 @@ namespace AldaVio.ImportTools
             // The bound stops one short of the last preview column, so that column keeps its own
             // caption; preview column i is matched to mapping row i by position, so both tables
             // must list the source columns in the same order.
-            for (int i = 0; i < previewTable.Columns.Count - 1; i++)
+            for (int i = 0; i < dtImport.Columns.Count - 1; i++)
             {
-                previewTable.Columns[i].Caption = mappingTable.Rows[i][1].ToString();
+                dtImport.Columns[i].Caption = mappingTable.Rows[i][1].ToString();
             }
-            // Clearing the data source first makes the grid rebind when the same previewTable
+            // Clearing the data source first makes the grid rebind when the same dtImport
             // instance is assigned again after the user goes back and forward; assigning the same
             // object alone may not rebuild the columns or pick up the new captions.
             gridPreview.DataSource = null;
-            gridPreview.DataSource = previewTable;
+            gridPreview.DataSource = dtImport;
             gridPreview.RefreshDataSource();
         }
 
