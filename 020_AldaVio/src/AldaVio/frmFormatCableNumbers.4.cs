@@ -227,6 +227,9 @@ namespace AldaVio
                     gridControl.DataSource = null;
                     gridControl.DataSource = formatBindingSource;
                     SetupGrid();
+                    // Each part of the chosen format shows its field name as its sample in the preview.
+                    foreach (CableNoFormatDetail part in cableFormat.CableNoFormatDetailCollectionByFKCableFormatMaster)
+                        BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[part.Field] = part.Field;
                     // After this loop exactly one cable format master has SelectedFormat set, the
                     // one whose Guid matches the selection.
                     foreach (CableNoFormatMaster cableFormatMaster in ((DataAccess)workspace.DataAccess).CableNoFormatMasterCollection)

@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AldaVio.ProjectFile.DAL;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    /// <summary>
+    /// Cable numbers, system names and the import tool, each from its command with a project open.
+    /// </summary>
+    public class NumberingTests
+    {
+        static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>Runs the call while a timer hands each modal form to fill (true: handled), else Yes/OK or closes it.</summary>
+        static void Answering(Action call, Func<Form, bool> fill)
+        {
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!f.Modal || fill(f)) continue;
+                    Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => new[] { "Yes", "OK" }.Contains(b.Text.Replace("&", "")));
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                }
+            };
+            answer.Start();
+            try { call(); Application.DoEvents(); }
+            finally { answer.Stop(); }
+        }
+
+        static T Find<T>(Control c) where T : Control
+        {
+            if (c is T) return (T)c;
+            return c.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(x => x != null);
+        }
+
+        [Fact]
+        public void ACableNumberFormatIsDefined()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                ProjectStart.NewProject("CableFormat");
+                try
+                {
+                    var typed = new System.Collections.Generic.Queue<string>(new[] { "Rack cables", @"RK-<<1##>>" });
+                    bool started = false;
+                    Answering(() => ws.Commands.CommandRouter("ShowProjectFormatCablesDialog"), f =>
+                    {
+                        if (f is frmFormatCableNumbers)
+                        {
+                            if (started) return true;
+                            started = true;
+                            // Opened (its preview built): the lookup's Up button asks for the new format's name and definition.
+                            f.BeginInvoke((Action)(() =>
+                            {
+                                var format = Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpFormatFile");
+                                try { format.PerformClick(format.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().First(b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Up)); }
+                                finally { f.Close(); }
+                            }));
+                            return true;
+                        }
+                        TextBox box = Find<TextBox>(f);
+                        if (box == null || typed.Count == 0 || f.AcceptButton == null) return false;
+                        box.Text = typed.Dequeue();
+                        f.AcceptButton.PerformClick();
+                        return true;
+                    });
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    Assert.Empty(typed);
+
+                    CableNoFormatMasterCollection formats = new CableNoFormatMasterCollection();
+                    formats.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    formats.LoadAll();
+                    Assert.Equal("RK-<<1##>>", formats.Cast<CableNoFormatMaster>().Single(m => m.FormatName == "Rack cables").FormatMaskSimple);
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
+        public void ACsvOfCablesIsReadThroughTheImportWizard()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                ProjectStart.NewProject("CsvImport");
+                try
+                {
+                    string csv = Path.Combine(Path.GetTempPath(), "aldavio_import_" + Guid.NewGuid().ToString("N") + ".csv");
+                    File.WriteAllLines(csv, new[] { "CableNo,Source,Target", "C-001,AMP-1,SPK-1" });
+                    ProjectStart.Answering(() => ws.Commands.CommandRouter("ShowImportTool"));
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    var tool = Application.OpenForms.OfType<AldaVio.ImportTools.frmImportTool>().Last();
+                    var pages = Field<DevExpress.XtraWizard.WizardControl>(tool, "wizardControl1");
+                    Field<DevExpress.XtraEditors.CheckEdit>(tool, "checkEdit2").Checked = true;     // cables
+                    Field<DevExpress.XtraEditors.CheckEdit>(tool, "checkEdit4").Checked = true;     // first row holds the names
+                    pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);                      // -> file
+                    Field<Control>(tool, "txtFileName").Text = csv;
+                    ProjectStart.Answering(() => pages.SelectNext(DevExpress.XtraWizard.Direction.Forward));   // -> mapping
+                    var mapping = Field<System.Data.DataTable>(tool, "mappingTable");
+                    Assert.Equal(new[] { "CableNo", "Source", "Target" }, mapping.Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]));
+                    foreach (System.Data.DataRow row in mapping.Rows) row[1] = row[0];
+                    ProjectStart.Answering(() => pages.SelectNext(DevExpress.XtraWizard.Direction.Forward));   // -> preview
+                    Assert.Same(Field<Control>(tool, "wizardPage4"), pages.SelectedPage);
+                    var rows = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(tool, "gridPreview").DataSource;
+                    Assert.Equal(new object[] { "C-001", "AMP-1", "SPK-1" }, rows.Rows.Cast<System.Data.DataRow>().Single().ItemArray);
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    ProjectStart.Answering(tool.Close);
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+    }
+}
