@@ -178,7 +178,10 @@ namespace AldaVio.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), "sqlserver-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
+            string configured = Environment.GetEnvironmentVariable("ES_SQLSERVER_FOLDER");
             Environment.SetEnvironmentVariable("ES_SQLSERVER_FOLDER", folder);
+            try
+            {
             CreateDatabase(Path.Combine(folder, "MelveLio.db"), TblManufacturersMetadata.Meta());
             string connection = Connect("Data Source = \"srv\"; Initial Catalog = \"MelveLio\"; Integrated Security = True;", "esDefault");
 
@@ -193,6 +196,8 @@ namespace AldaVio.Tests
                 using (SqliteCommand cmd = new SqliteCommand("SELECT ManufacturerID FROM tblManufacturers", conn))
                     Assert.Equal("AMX", cmd.ExecuteScalar());
             }
+            }
+            finally { Environment.SetEnvironmentVariable("ES_SQLSERVER_FOLDER", configured); }
         }
     }
 }

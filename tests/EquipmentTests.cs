@@ -384,8 +384,10 @@ namespace AldaVio.Tests
                     }
                     finally
                     {
+                        // the later tests work on the local library again (both libraries register under one connection name)
                         Environment.SetEnvironmentVariable("ES_SQLSERVER_FOLDER", server);
-                        lib.Ws.Utilities.ConnectToGlobalDatabase();
+                        lib.Ws.GlobalEquipmentConnection = lib.Ws.DataAccess.GetGlobalConnection(false);
+                        lib.Ws.DataAccess.SetGlobalCollectionConnections(lib.Ws.GlobalEquipmentConnection);
                     }
                     Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                 }

@@ -410,6 +410,11 @@ namespace AldaVio.Tests
                 File.Copy(Path.Combine(ws.GetApplicationPath(), "AldaVio.Pinouts.plugin.dll"), Path.Combine(dir, "AldaVio.Pinouts.plugin.dll"));
                 AppModes before = ws.AppMode;
                 string name = "Test " + Guid.NewGuid().ToString("N");
+                // The profiles go to a copy of the shipped global library (the local library under the support path "Database").
+                File.Copy(Path.Combine(ws.GetApplicationPath(), "Support", "Database", "Global.vdb3"), Path.Combine(dir, "Global.vdb3"));
+                string database = AldaVio.CommonPaths.Paths.GetSupportPath("Database");
+                AldaVio.CommonPaths.Paths.SetSupportPath("Database", dir);
+                ws.GlobalEquipmentConnection = ws.DataAccess.GetGlobalConnection(false);
                 try
                 {
                     // Pinouts runs in the multiple-user edition; it loads with no project open.
@@ -442,6 +447,8 @@ namespace AldaVio.Tests
                 finally
                 {
                     ws.AppMode = before;
+                    AldaVio.CommonPaths.Paths.SetSupportPath("Database", database);
+                    ws.GlobalEquipmentConnection = ws.DataAccess.GetGlobalConnection(false);
                     Directory.Delete(dir, true);
                 }
                 Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);

@@ -203,19 +203,23 @@ namespace AldaVio.Tests
                 try
                 {
                     AddSystems(ws, "AMP-1", "Acme", "", "SPK-1", "Acme", "");
-                    bool scanned = false;
+                    bool scanned = false, finished = false;
                     Answering(() => ws.Commands.CommandRouter("ScanForProjectDiscrepencies"), f =>
                     {
                         if (!(f is frmScanForDiscrep)) return false;
-                        if (scanned) return true;
+                        if (scanned) { if (finished) f.Close(); return true; }
                         scanned = true;
                         foreach (string check in new[] { "chkUnconnectedPorts", "chkDuplicateTags", "chkDuplicatePorts", "chkCablePorts", "chkDrawingSystems" })
                             Field<DevExpress.XtraEditors.CheckEdit>(f, check).Checked = check == "chkUnconnectedPorts";
                         // Clicked after the timer's tick: the scan's own message box is answered by later ticks.
                         f.BeginInvoke((Action)(() =>
                         {
-                            Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton1").PerformClick();
-                            Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton3").PerformClick();
+                            try
+                            {
+                                Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton1").PerformClick();
+                                Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton3").PerformClick();
+                            }
+                            finally { finished = true; }
                         }));
                         return true;
                     });

@@ -47,7 +47,7 @@ namespace AldaVio
             // Any other value selects the non-local one.
             bool useLocal = setting.Trim().Equals("");
 
-            synchronizer.SynchronizeAll(((DataAccess)workspace.DataAccess).GetGlobalConnection(useLocal), remoteConn, null, null, direction, AldaVio.GlobalDataAccess.ConflictDirective.Fail);
+            synchronizer.SynchronizeAll(((DataAccess)workspace.DataAccess).GetGlobalConnection(!useLocal), remoteConn, null, null, direction, AldaVio.GlobalDataAccess.ConflictDirective.Fail);
 
             esConfigSettings.ConnectionInfo.Connections.Remove(remoteConn);
         }
