@@ -35,7 +35,6 @@ namespace AldaVio
       this.ob = new Utilities(this._workspace);
       // The data the program starts with: the permissions and the global equipment library.
       this._workspace.DataAccess.SetPermissionsCollectionConnection(this._workspace.DataAccess.GetPermissionConnection());
-      this._workspace.DataAccess.PermissionsFunctions = new AldaVio.Permissions.DAL.PermissionsFunctions(this._workspace.DataAccess.PermsCollection);
       this._workspace.Utilities.ConnectToGlobalDatabase();
       this.TheDockManager.ActiveChildChanged += new DockPanelEventHandler(this.dockManager1_DockPanelEvent);
 
