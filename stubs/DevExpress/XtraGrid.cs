@@ -153,6 +153,8 @@ namespace DevExpress.XtraGrid
             {
                 Grid.DataSource = null;
                 Grid.DataMember = dataMember;
+                CurrencyManager cm = dataSource == null || Grid.BindingContext == null ? null : Grid.BindingContext[dataSource, dataMember] as CurrencyManager;
+                if (cm != null) { cm.ListChanged -= ClampPosition; cm.ListChanged += ClampPosition; }
                 Grid.DataSource = dataSource;
             }
             else if (Grid.DataSource != null)
@@ -160,6 +162,16 @@ namespace DevExpress.XtraGrid
                 CurrencyManager cm = Grid.BindingContext == null ? null : Grid.BindingContext[dataSource, dataMember] as CurrencyManager;
                 cm?.Refresh();
             }
+        }
+
+        // Mono's CurrencyManager keeps its position when its list is reset to fewer rows (a BindingSource
+        // given another or no data source); the DataGridView then moves to that row and fails ("list
+        // position"). This handler, added before the grid's own, brings the position back into the list.
+        static readonly System.Reflection.FieldInfo ListPosition = typeof(CurrencyManager).GetField("listposition", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        static void ClampPosition(object sender, ListChangedEventArgs e)
+        {
+            CurrencyManager cm = (CurrencyManager)sender;
+            if (cm.Position >= cm.Count) ListPosition?.SetValue(cm, cm.Count - 1);
         }
 
         public void ShowPrintPreview() { DevExpress.XtraPrinting.PrintHelper.ShowPreview(this); }
@@ -789,6 +801,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             IBindingList bl = List as IBindingList;
             if (bl == null || !bl.AllowNew) return;
+            // The DataGridView's own new row would add a second one when the first row of an empty list moves onto it; Bind puts it back.
+            Grid.AllowUserToAddRows = false;
             object row = bl.AddNew();
             DataRowView drv = row as DataRowView;
             if (drv != null) drv.EndEdit();

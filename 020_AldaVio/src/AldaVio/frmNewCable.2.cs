@@ -121,11 +121,12 @@ namespace AldaVio
             CableNumberHelper helper = new CableNumberHelper(_Workspace);
 
             ProjectFile.DAL.CableNoFormatMasterCollection formats = (ProjectFile.DAL.CableNoFormatMasterCollection)_Workspace.DataAccess.CableNoFormatMasterCollection;
+            formats.Query.Where(formats.Query.SelectedFormat == true);
+            formats.Query.Load();
 
-            // Only the first numbering format in the project is used, so a project with several
-            // formats always numbers cables by formats[0]. An empty format collection makes this
-            // index fail. The number is built without committing it, so saving the cable is left
-            // to the caller.
+            // The selected numbering format is loaded (as PreFlightMessage does), so formats[0] is
+            // it. With none selected this index fails. The number is built without committing it,
+            // so saving the cable is left to the caller.
             CableToWorkWith.CableNo = helper.ColectAllPartsNoCommit(formats[0], formats[0].FormatGUID);
         }
 

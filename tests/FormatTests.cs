@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AldaVio.ProjectFile.DAL;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace AldaVio.Tests
+{
+    /// <summary>
+    /// Cable-number and system-name formats chosen in their dialogs, and what the program does with them.
+    /// </summary>
+    public class FormatTests
+    {
+        static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        static T Find<T>(Control c) where T : Control
+        {
+            if (c is T) return (T)c;
+            return c.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(x => x != null);
+        }
+
+        static Control[] All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToArray(); }
+
+        /// <summary>
+        /// Runs the command while a timer answers its modal forms: the format dialog is handed once to
+        /// drive (on a later message), the input boxes get the typed texts, anything else gets Yes/OK.
+        /// </summary>
+        static void Driving<TForm>(string command, Queue<string> typed, Action<TForm> drive) where TForm : Form
+        {
+            Driving(() => WorkspaceStart.Get().Commands.CommandRouter(command), typed, drive);
+        }
+
+        static void Driving<TForm>(Action call, Queue<string> typed, Action<TForm> drive) where TForm : Form
+        {
+            bool started = false;
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (!f.Modal) continue;
+                    if (f is TForm)
+                    {
+                        if (!started) { started = true; f.BeginInvoke((Action)(() => { try { drive((TForm)f); } finally { if (!f.IsDisposed) f.Close(); } })); }
+                        continue;
+                    }
+                    TextBox box = Find<TextBox>(f);
+                    if (box != null && typed.Count > 0 && f.AcceptButton != null) { box.Text = typed.Dequeue(); f.AcceptButton.PerformClick(); continue; }
+                    Button yes = All(f).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK);
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                }
+            };
+            answer.Start();
+            try { call(); Application.DoEvents(); }
+            finally { answer.Stop(); }
+            Assert.True(started);
+            Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+        }
+
+        static void AddNew(LookUpEdit format)
+        {
+            format.PerformClick(format.Properties.Buttons.Cast<EditorButton>().First(b => b.Kind == ButtonPredefines.Up));
+        }
+
+        [Fact]
+        public void AChosenCableNumberFormatNumbersANewCable()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                ProjectStart.NewProject("CableFormat");
+                try
+                {
+                    Driving<frmFormatCableNumbers>("ShowProjectFormatCablesDialog", new Queue<string>(new[] { "Rack cables", "RK-" }), f =>
+                    {
+                        var format = Field<LookUpEdit>(f, "lookUpFormatFile");
+                        AddNew(format);
+                        format.EditValue = ws.DataAccess.CableNoFormatMasterCollection.Cast<CableNoFormatMaster>().Single(m => m.FormatName == "Rack cables").FormatGUID;
+                        var view = Field<GridView>(f, "gridView");
+                        foreach (var part in new[] { new[] { "TEXT", "RK-" }, new[] { "SeqCurrValue", @"\d{3}" } })
+                        {
+                            view.AddNewRow();
+                            view.SetFocusedRowCellValue("Field", part[0]);
+                            view.SetFocusedRowCellValue("Format", part[1]);
+                            view.SetFocusedRowCellValue("Order", view.RowCount - 1);
+                            view.UpdateCurrentRow();
+                        }
+                        Field<SimpleButton>(f, "btnConfirm").PerformClick();
+                    });
+                    CableNoFormatMasterCollection formats = new CableNoFormatMasterCollection();
+                    formats.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    formats.LoadAll();
+                    Assert.Equal(new[] { "Rack cables" }, formats.Cast<CableNoFormatMaster>().Where(m => m.SelectedFormat == true).Select(m => m.FormatName));
+
+                    // A cable added in the project's cables grid is numbered by the chosen format: its parts joined.
+                    ProjectStart.Answering(() => ws.Commands.CommandRouter("ShowProjectCablesGrid"));
+                    frmProjectCablesGrid cables = Application.OpenForms.OfType<frmProjectCablesGrid>().Last();
+                    Driving<frmNewCable>(() => Field<DevExpress.XtraBars.BarButtonItem>(cables, "bbiAdd").PerformClick(), new Queue<string>(), f =>
+                    {
+                        Field<Control>(f, "LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC").Text = "AMP-1";     // source system
+                        Field<SimpleButton>(f, "btnOK").PerformClick();
+                    });
+                    ProjectStart.Answering(cables.Close);
+                    CablesCollection saved = new CablesCollection();
+                    saved.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    saved.LoadAll();
+                    Assert.Equal(new[] { @"RK-\d{3}" }, saved.Cast<Cables>().Select(c => c.CableNo));
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
+        public void ASystemNameFormatIsDefinedItsPartsShownAsASampleSavedAndReadBack()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                ProjectStart.NewProject("SysNameFormat");
+                try
+                {
+                    // Defined through the lookup's Up button and chosen with Apply.
+                    Driving<frmFormatSysNames>("ShowProjectFormatSysNamesDialog", new Queue<string>(new[] { "Rack names", "RK" }), f =>
+                    {
+                        var format = Field<LookUpEdit>(f, "lookUpEditFormat");
+                        AddNew(format);
+                        format.Text = "Rack names";
+                        Field<SimpleButton>(f, "applyButton").PerformClick();
+                    });
+                    // Opened again on the chosen format: its parts are added in the grid, the sample shows them, and they are saved.
+                    string sample = null;
+                    Driving<frmFormatSysNames>("ShowProjectFormatSysNamesDialog", new Queue<string>(), f =>
+                    {
+                        Assert.Equal("Rack names", Field<LookUpEdit>(f, "lookUpEditFormat").Text);
+                        var view = Field<GridView>(f, "gridView1");
+                        foreach (var part in new[] { new[] { "Rack", "RK", "-" }, new[] { "Number", @"\d{3}", "" } })
+                        {
+                            view.AddNewRow();
+                            var row = (SysNameFormatDetail)view.GetFocusedRow();
+                            row.Field = part[0];
+                            row.Format = part[1];
+                            row.Delimiter = part[2];
+                            view.SetFocusedRowCellValue("Order", view.RowCount - 1);
+                            view.UpdateCurrentRow();
+                        }
+                        sample = Field<LabelControl>(f, "JGBOKBENMAIIFMHNKFIDKNEIONHMNELCMDOP").Text;
+                        Field<ToolStripMenuItem>(f, "toolStripMenuItem2").PerformClick();
+                    });
+
+                    Assert.Contains("RK", sample);
+                    Assert.Contains(@"\d{3}", sample);
+
+                    SysNameFormatMasterCollection formats = new SysNameFormatMasterCollection();
+                    formats.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    formats.LoadAll();
+                    SysNameFormatMaster rack = formats.Cast<SysNameFormatMaster>().Single(m => m.SelectedFormat == true);
+                    Assert.Equal("Rack names", rack.FormatName);
+                    Assert.Equal(@"RK\d{3}", rack.FormatMaskSimple);
+                    Assert.Equal(new[] { "Rack", "Number" }, rack.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Cast<SysNameFormatDetail>().OrderBy(d => d.Order).Select(d => d.Field));
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+    }
+}
