@@ -370,7 +370,7 @@ namespace AldaVio.Tests
                         {
                             if (!(f is frmSyncEquip)) { f.Close(); return; }
                             Field<Control>(f, "btnSyncDB").Text = other;
-                            Field<DevExpress.XtraEditors.RadioGroup>(f, "rgSyncDirection").SelectedIndex = 2;
+                            Field<DevExpress.XtraEditors.RadioGroup>(f, "rgSyncDirection").SelectedIndex = 0; // Import: the other library's rows come into the local one
                             Answering(() => Field<DevExpress.XtraEditors.SimpleButton>(f, "btnSync").PerformClick(), g => { if (g is frmStatusReport) { report = ((frmStatusReport)g).StatusText; g.Close(); } });
                         });
                         Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);

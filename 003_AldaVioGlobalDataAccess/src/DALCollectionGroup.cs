@@ -262,9 +262,9 @@ namespace AldaVio.GlobalDataAccess
 
 
         /// <summary>
-        /// Must be called before any query. Only the connection names are set, and the names must
-        /// match connections configured for EntitySpaces. local must be non-null, because its Name
-        /// is read without a check.
+        /// Must be called before any query. The connection names are set (they must match
+        /// connections configured for EntitySpaces) and the remote collection is loaded. local
+        /// must be non-null, because its Name is read without a check.
         /// </summary>
         public void Connect( esConnectionElement local, esConnectionElement remote, esConnectionElement localConflict , esConnectionElement RemoteConflict)
         {
@@ -284,6 +284,8 @@ namespace AldaVio.GlobalDataAccess
             // A null remote leaves the name null instead of throwing; SynchronizeAll never passes
             // a null remote anyway.
             RemoteColl.es.Connection.Name = remote == null ? null : remote.Name;
+            // The remote rows are loaded here, so an Import's check for incoming data sees them.
+            RemoteColl.LoadAll();
         }
     }
 }
