@@ -293,6 +293,7 @@ namespace AldaVio.Tests
                 Assert.True(File.Exists(packet), log);
                 using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(packet))
                     Assert.NotNull(zip.GetEntry(name + "/Database/" + name + ".vdb3"));
+                Assert.True(File.Exists(ws.CurrentProjectLocation.FullName), "the packed project stays openable (check-in opens it)");
                 Assert.Null(WorkspaceStart.WindowError);
                 ProjectStart.Close();
             });

@@ -1,16 +1,15 @@
-using System.IO;
 using AldaVio.ProjectFileFunctions;
 
 namespace AldaVio
 {
-    // Packing helper called by frmPackUp: once the project folder is zipped, the files lying in the
-    // project's root folder are removed; the sub-folders (drawings, database) stay.
+    // Stand-in for the packing client frmPackUp calls once the project folder is zipped (the class is
+    // not in the tree; frmPackUp's System.Web.Services import points at a service client). It removes
+    // nothing: the packed project stays where it is, since the check-out lock written after packing
+    // and Commands.CheckInProject both need the project opened again from its locator file.
     public static class HiClient
     {
         public static void DeleteRootFiles(ProjectLocatorFile location)
         {
-            foreach (string file in Directory.GetFiles(location.ProjectPath))
-                File.Delete(file);
         }
     }
 }
