@@ -500,6 +500,8 @@ namespace AldaVio.Tests
                 ProjectStart.NewProject("Search");
                 try
                 {
+                    // Opening the project loads the plug-ins again; each stays loaded once.
+                    Assert.Equal(ws.LoadedPlugins.Count, ws.LoadedPlugins.Keys.Select(p => p.Name).Distinct().Count());
                     AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection();
                     cables.es.Connection.Name = ws.CurrentProjectConnection.Name;
                     AldaVio.ProjectFile.DAL.Cables cable = cables.AddNew();

@@ -57,5 +57,21 @@ namespace AldaVio.Plugins
         public Bitmap ButtonBitmap { get; set; }
         public string DllLocation { get; set; }
         public string SolutionPath { get; set; }
+
+        /// <summary>
+        /// Two descriptors are one plug-in when they name the same class and static method (the
+        /// command they register, as CommandInfo compares it), so a descriptor read again is found
+        /// among the loaded plug-ins.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            PluginInfo other = obj as PluginInfo;
+            return other != null && Type == other.Type && StaticMethodName == other.StaticMethodName;
+        }
+
+        public override int GetHashCode()
+        {
+            return (Type + "." + StaticMethodName).GetHashCode();
+        }
     }
 }
