@@ -168,11 +168,10 @@ namespace AldaVio.Tests
             });
         }
     
-        [Fact]
-        public void AnOldFormatProjectIsConvertedIntoANewProject()
+        // An old-format project folder: its database Project.vdb3 with a project, a cable and its local-project row.
+        static string OldProjectFolder()
         {
             string old = Path.Combine(Path.GetTempPath(), "aldavio_oldproject_" + System.Guid.NewGuid().ToString("N"));
-            string converted = old + "_new";
             Directory.CreateDirectory(old);
             string oldDatabase = Path.Combine(old, "Project.vdb3");
             EntitySpacesTests.CreateDatabase(oldDatabase, new EntitySpaces.Interfaces.IMetadata[] {
@@ -191,6 +190,14 @@ namespace AldaVio.Tests
                 cmd.CommandText = "INSERT INTO tblProjectSummary (Name, Description) VALUES ('Stadium', 'North stand'); INSERT INTO tblCables (CableID, CableNo) VALUES (7, '101'); INSERT INTO tblLocalProject (ProjectKey, ProjectName) VALUES (1, 'Stadium')";
                 cmd.ExecuteNonQuery();
             }
+            return old;
+        }
+
+        [Fact]
+        public void AnOldFormatProjectIsConvertedIntoANewProject()
+        {
+            string old = OldProjectFolder();
+            string converted = old + "_new";
             WorkspaceStart.OnMainThread(() =>
             {
                 WorkspaceStart.ShownMainWindow();
@@ -213,6 +220,38 @@ namespace AldaVio.Tests
             });
         }
     
+        [Fact]
+        public void TheConvertCommandOpensTheWizardOnAFolderHoldingAnOldProject()
+        {
+            string old = OldProjectFolder();
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                bool wizard = false;
+                Timer answer = new Timer { Interval = 100 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        FieldInfo owner = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                        if (owner != null && owner.GetValue(f) is FolderBrowserDialog)
+                        {
+                            typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(owner.GetValue(f), old);
+                            f.DialogResult = DialogResult.OK;
+                            continue;
+                        }
+                        wizard |= f is frmConvertProjectWizard;
+                        f.Close();
+                    }
+                };
+                answer.Start();
+                try { ws.Commands.CommandRouter("ConvertOldProject"); } finally { answer.Stop(); }
+                Assert.True(wizard);
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+
         [Fact]
         public void APackedProjectUnpacksIntoAnotherFolderAndOpens()
         {

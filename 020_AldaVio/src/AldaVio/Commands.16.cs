@@ -24,9 +24,10 @@ namespace AldaVio
 
             string folder = dlg.SelectedPath;
             // The expected file path is built in two steps under the chosen folder; the wizard
-            // only opens when that file exists there.
+            // only opens when that file exists there. Its names are lost (no hidden-string id
+            // left); the file is the old project database the wizard opens in the folder.
             string file = Path.Combine(folder, "");
-            file = Path.Combine(file, "");
+            file = Path.Combine(file, "Project.vdb3");
 
             // A missing file stops here with a message naming the full path that was checked, so
             // no wizard runs on an unsuitable folder.
