@@ -50,6 +50,7 @@ namespace AldaVio
 
         public static void NewCircuit(Workspace ws)
         {
+            if (!IsActiveProject(ws, true)) return;
             frmAddCircuit f = new frmAddCircuit(ws);
             f.ShowDialog();
         }
