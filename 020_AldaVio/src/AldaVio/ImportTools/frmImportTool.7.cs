@@ -46,7 +46,7 @@ namespace AldaVio.ImportTools
             int columnIndex;
             for (columnIndex = 0; columnIndex <= dtImport.Columns.Count - 1; columnIndex++)
             {
-                if (dtImport.Columns[columnIndex].ColumnName.ToLower().Equals(columnName.ToLower()))
+                if (dtImport.Columns[columnIndex].Caption.ToLower().Equals(columnName.ToLower()))
                 {
                     return columnIndex;
                 }

@@ -186,10 +186,9 @@ namespace AldaVio.ImportTools
 
         private void FillPreview()
         {
-            // The bound stops one short of the last preview column, so that column keeps its own
-            // caption; preview column i is matched to mapping row i by position, so both tables
-            // must list the source columns in the same order.
-            for (int i = 0; i < dtImport.Columns.Count - 1; i++)
+            // Preview column i is matched to mapping row i by position, so both tables must list
+            // the source columns in the same order; the import finds its columns by these captions.
+            for (int i = 0; i < dtImport.Columns.Count; i++)
             {
                 dtImport.Columns[i].Caption = mappingTable.Rows[i][1].ToString();
             }
