@@ -25,11 +25,11 @@ namespace AldaVio.Tests
         }
 
         /// <summary>
-        /// Runs the wizard over the CSV lines as a user does (cables, first row holds the names),
-        /// maps the columns in order to the targets, goes on to the import page and waits for the
-        /// import's closing log line; returns the log.
+        /// Runs the wizard over the CSV lines as a user does (cables, first row holds the names,
+        /// marked rows skipped or not), maps the columns in order to the targets in the mapping
+        /// grid, goes on to the import page and waits for the import's closing log line; returns the log.
         /// </summary>
-        static string[] Import(Workspace ws, string[] lines, params string[] targets)
+        static string[] Import(Workspace ws, bool skipMarked, string[] lines, params string[] targets)
         {
             string csv = Path.Combine(Path.GetTempPath(), "aldavio_import_" + Guid.NewGuid().ToString("N") + ".csv");
             File.WriteAllLines(csv, lines);
@@ -38,11 +38,12 @@ namespace AldaVio.Tests
             WizardControl pages = Field<WizardControl>(tool, "wizardControl1");
             Field<DevExpress.XtraEditors.CheckEdit>(tool, "checkEdit2").Checked = true;     // cables
             Field<DevExpress.XtraEditors.CheckEdit>(tool, "checkEdit4").Checked = true;     // first row holds the names
+            Field<DevExpress.XtraEditors.CheckEdit>(tool, "checkEdit5").Checked = skipMarked;
             pages.SelectNext(Direction.Forward);                                            // -> file
             Field<Control>(tool, "txtFileName").Text = csv;
             ProjectStart.Answering(() => pages.SelectNext(Direction.Forward));              // -> mapping
-            DataTable mapping = Field<DataTable>(tool, "mappingTable");
-            for (int i = 0; i < targets.Length; i++) mapping.Rows[i][1] = targets[i];
+            var mapping = Field<DevExpress.XtraGrid.Views.Grid.GridView>(tool, "gridView1");
+            for (int i = 0; i < targets.Length; i++) mapping.SetRowCellValue(i, mapping.Columns[1], targets[i]);
             ProjectStart.Answering(() => pages.SelectNext(Direction.Forward));              // -> preview
             ProjectStart.Answering(() => pages.SelectNext(Direction.Forward));              // -> import: its timer starts the import
             var log = Field<DevExpress.XtraEditors.ListBoxControl>(tool, "listBoxControl2");
@@ -72,10 +73,28 @@ namespace AldaVio.Tests
                 ProjectStart.NewProject("CsvImport");
                 try
                 {
-                    string[] log = Import(ws, new[] { "Cable,From,To", "C-001,AMP-1,SPK-1", "C-002,AMP-1,SPK-2" }, Get(396380), Get(396920), Get(397240));
+                    string[] log = Import(ws, false, new[] { "Cable,From,To", "C-001,AMP-1,SPK-1", "C-002,AMP-1,SPK-2" }, Get(396380), Get(396920), Get(397240));
                     Assert.Contains(Get(397872), log.Last());
                     Assert.Equal(new[] { "C-001", "C-002" }, Loaded(ws, new CablesCollection()).Cast<Cables>().Select(c => c.CableNo).OrderBy(x => x));
                     Assert.Equal(new[] { "AMP-1", "SPK-1", "SPK-2" }, Loaded(ws, new SystemsCollection()).Cast<Systems>().Select(s => s.Sysname).OrderBy(x => x));
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
+        public void MarkedRowsAndRowsWithoutACableNumberAreSkipped()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                ProjectStart.NewProject("CsvSkip");
+                try
+                {
+                    string[] log = Import(ws, true, new[] { "Done,Cable", "true,C-001", "false,C-002", "false," }, Get(396318), Get(396380));
+                    Assert.Contains(Get(396582), log);      // the row without a cable number
+                    Assert.Equal(new[] { "C-002" }, Loaded(ws, new CablesCollection()).Cast<Cables>().Select(c => c.CableNo));
                 }
                 finally { ProjectStart.Close(); }
             });
