@@ -51,6 +51,7 @@ namespace AldaVio.Tests
             while (!log.Items.Cast<object>().Any(m => m.ToString().StartsWith(Get(397872))) && wait.Elapsed.TotalSeconds < 30)
                 ProjectStart.Answering(() => System.Threading.Thread.Sleep(50));
             string[] messages = log.Items.Cast<object>().Select(m => m.ToString()).ToArray();
+            ProjectStart.Answering(() => pages.SelectNext(Direction.Forward));              // -> completion
             Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
             ProjectStart.Answering(tool.Close);
             return messages;

@@ -44,6 +44,7 @@ namespace AldaVio.ImportTools
             this.listBoxControl2 = new ListBoxControl();
             this.MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD = new SimpleButton();
             this.timer1 = new Timer(this.components);
+            this.timer2 = new Timer(this.components);
             this.txtFileName.Dock = DockStyle.Top;
             this.txtFileName.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtFileName_ButtonClick);
             this.txtFileName.Validating += new System.ComponentModel.CancelEventHandler(this.txtFileName_Validating);
