@@ -174,9 +174,7 @@ namespace AldaVio.Tests
                     manus.Save();
 
                     frmCableTypesGrid grid = Grid<frmCableTypesGrid>(lib.Ws, "ShowCableTypesGrid");
-                    // (the dialog's own Close after saving is refused under Mono: its manufacturer box fails the
-                    // validation the close runs, so the answer's timer closes it)
-                    Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiAdd").PerformClick(), f =>
+                    Assert.Empty(Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiAdd").PerformClick(), f =>
                     {
                         frmNewCableType add = f as frmNewCableType;
                         if (add == null) { f.Close(); return; }
@@ -185,7 +183,7 @@ namespace AldaVio.Tests
                         Enter(add, "spinEdit3", 2);
                         Field<DevExpress.XtraEditors.CheckEdit>(add, "checkEdit4").Checked = true;
                         Field<DevExpress.XtraBars.BarButtonItem>(add, "bbSave").PerformClick();
-                    });
+                    }));
                     Answering(() => grid.Close(), f => f.Close());
 
                     grid = Grid<frmCableTypesGrid>(lib.Ws, "ShowCableTypesGrid");
@@ -268,9 +266,7 @@ namespace AldaVio.Tests
                     made.es.Connection.Name = lib.Connection;
                     made.LoadAll();
                     Assert.Equal("ACME", made.Single().ManufacturerID);
-                    // (the wizard's own Close after Finish is refused under Mono: its empty bound boxes
-                    // fail the validation the close runs, DBNull into a string property)
-                    wizard.Dispose();
+                    Assert.DoesNotContain(wizard, Application.OpenForms.Cast<Form>());
 
                     Run(lib.Ws, "ShowEquipmentLibrary");
                     frmEquipmentLibrary library = lib.Ws.EquipmentLibrary;

@@ -249,6 +249,13 @@ namespace DevExpress.XtraEditors
         public BaseEdit()
         {
             Size = new Size(100, 20);
+            // Mono gives an empty bound editor DBNull and writes it back as such, which only a data row takes: an object's property gets null.
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                Binding b = e.Element as Binding;
+                if (b != null && e.Action == CollectionChangeAction.Add)
+                    b.Parse += (o, ce) => { if (ce.Value == DBNull.Value && !(b.BindingManagerBase.Current is System.Data.DataRowView)) ce.Value = null; };
+            };
             inner = CreateInner();
             if (inner != null)
             {
