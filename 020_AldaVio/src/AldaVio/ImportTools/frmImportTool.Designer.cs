@@ -51,7 +51,8 @@ namespace AldaVio.ImportTools
             this.checkEdit5.Text = "Skip";
             this.LCDGFPOENEFDOIPFMMELNGEJGOKJNMNKMLDB.Text = ",";
             this.MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD.Text = "Settings";
-            foreach (Control c in new Control[] { this.checkEdit5, this.checkEdit4, this.checkEdit3, this.checkEdit2, this.checkEdit1, this.LCDGFPOENEFDOIPFMMELNGEJGOKJNMNKMLDB, this.cboSheet, this.txtFileName })
+            this.MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD.Click += new System.EventHandler(this.tsbSettings_Click);
+            foreach (Control c in new Control[] { this.MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD, this.checkEdit5, this.checkEdit4, this.checkEdit3, this.checkEdit2, this.checkEdit1, this.LCDGFPOENEFDOIPFMMELNGEJGOKJNMNKMLDB, this.cboSheet, this.txtFileName })
             {
                 c.Dock = DockStyle.Top;
                 this.wizardPage1.Controls.Add(c);
