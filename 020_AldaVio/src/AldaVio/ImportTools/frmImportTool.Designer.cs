@@ -44,13 +44,15 @@ namespace AldaVio.ImportTools
             this.listBoxControl2 = new ListBoxControl();
             this.MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD = new SimpleButton();
             this.timer1 = new Timer(this.components);
+            this.timer2 = new Timer(this.components);
             this.txtFileName.Dock = DockStyle.Top;
             this.txtFileName.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtFileName_ButtonClick);
             this.txtFileName.Validating += new System.ComponentModel.CancelEventHandler(this.txtFileName_Validating);
             this.checkEdit5.Text = "Skip";
             this.LCDGFPOENEFDOIPFMMELNGEJGOKJNMNKMLDB.Text = ",";
             this.MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD.Text = "Settings";
-            foreach (Control c in new Control[] { this.checkEdit5, this.checkEdit4, this.checkEdit3, this.checkEdit2, this.checkEdit1, this.LCDGFPOENEFDOIPFMMELNGEJGOKJNMNKMLDB, this.cboSheet, this.txtFileName })
+            this.MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD.Click += new System.EventHandler(this.tsbSettings_Click);
+            foreach (Control c in new Control[] { this.MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD, this.checkEdit5, this.checkEdit4, this.checkEdit3, this.checkEdit2, this.checkEdit1, this.LCDGFPOENEFDOIPFMMELNGEJGOKJNMNKMLDB, this.cboSheet, this.txtFileName })
             {
                 c.Dock = DockStyle.Top;
                 this.wizardPage1.Controls.Add(c);
