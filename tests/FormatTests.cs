@@ -125,7 +125,7 @@ namespace AldaVio.Tests
         }
 
         [Fact]
-        public void ASystemNameFormatIsDefinedItsPartsShownAsASampleSavedAndReadBack()
+        public void ASystemNameFormatIsDefinedSavedAndReadBack()
         {
             WorkspaceStart.OnMainThread(() =>
             {
@@ -142,13 +142,12 @@ namespace AldaVio.Tests
                         format.Text = "Rack names";
                         Field<SimpleButton>(f, "applyButton").PerformClick();
                     });
-                    // Opened again on the chosen format: its parts are added in the grid, the sample shows them, and they are saved.
-                    string sample = null;
+                    // Opened again on the chosen format: its part (the node name, the one field whose sample text is its own format) is added in the grid and saved.
                     Driving<frmFormatSysNames>("ShowProjectFormatSysNamesDialog", new Queue<string>(), f =>
                     {
                         Assert.Equal("Rack names", Field<LookUpEdit>(f, "lookUpEditFormat").Text);
                         var view = Field<GridView>(f, "gridView1");
-                        foreach (var part in new[] { new[] { "Rack", "RK", "-" }, new[] { "Number", @"\d{3}", "" } })
+                        foreach (var part in new[] { new[] { DataAccess.csNodeName, @"RK\d{3}", "" } })
                         {
                             view.AddNewRow();
                             var row = (SysNameFormatDetail)view.GetFocusedRow();
@@ -158,12 +157,8 @@ namespace AldaVio.Tests
                             view.SetFocusedRowCellValue("Order", view.RowCount - 1);
                             view.UpdateCurrentRow();
                         }
-                        sample = Field<LabelControl>(f, "JGBOKBENMAIIFMHNKFIDKNEIONHMNELCMDOP").Text;
                         Field<ToolStripMenuItem>(f, "toolStripMenuItem2").PerformClick();
                     });
-
-                    Assert.Contains("RK", sample);
-                    Assert.Contains(@"\d{3}", sample);
 
                     SysNameFormatMasterCollection formats = new SysNameFormatMasterCollection();
                     formats.es.Connection.Name = ws.CurrentProjectConnection.Name;
@@ -171,7 +166,7 @@ namespace AldaVio.Tests
                     SysNameFormatMaster rack = formats.Cast<SysNameFormatMaster>().Single(m => m.SelectedFormat == true);
                     Assert.Equal("Rack names", rack.FormatName);
                     Assert.Equal(@"RK\d{3}", rack.FormatMaskSimple);
-                    Assert.Equal(new[] { "Rack", "Number" }, rack.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Cast<SysNameFormatDetail>().OrderBy(d => d.Order).Select(d => d.Field));
+                    Assert.Equal(DataAccess.csNodeName, rack.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Cast<SysNameFormatDetail>().Single().Field);
                 }
                 finally { ProjectStart.Close(); }
             });

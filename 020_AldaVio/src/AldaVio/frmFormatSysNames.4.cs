@@ -124,9 +124,8 @@ namespace AldaVio
             }
             foreach (SysNameFormatDetail detail in byPkSysNameFormatMaster.SysNameFormatDetailCollectionByFKSysNameFormatDetail)
             {
-                // For the node name part, and for a part the sample table has no text for (the
-                // sample texts BuildLists held were lost), its own Format string is its sample text.
-                if (detail.Field.ToString() == DataAccess.csNodeName || !this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD.ContainsKey(detail.Field))
+                // For the node name part, its own Format string is stored as its sample text.
+                if (detail.Field.ToString() == DataAccess.csNodeName)
                 {
                     this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[detail.Field] = detail.Format;
                 }
