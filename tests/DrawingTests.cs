@@ -21,7 +21,7 @@ namespace AldaVio.Tests
         /// Runs the action while a timer answers the modal dialogs it opens (the edition's reminder,
         /// frmNag, is closed as a user closes it).
         /// </summary>
-        static void Answering(Action<Form> answer, Action action)
+        internal static void Answering(Action<Form> answer, Action action)
         {
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
@@ -44,7 +44,7 @@ namespace AldaVio.Tests
         }
 
         /// <summary>Types the command, then each input when the drawing's command waits for it.</summary>
-        static void TypeCommand(frmMain main, vdDocument doc, string command, params string[] inputs)
+        internal static void TypeCommand(frmMain main, vdDocument doc, string command, params string[] inputs)
         {
             Queue<string> next = new Queue<string>(inputs);
             Timer t = new Timer { Interval = 50 };
@@ -61,7 +61,7 @@ namespace AldaVio.Tests
         }
 
         /// <summary>The NewDrawing command with its wizard finished; gives the new drawing window.</summary>
-        static frmDraw NewDrawing(frmMain main, Workspace ws)
+        internal static frmDraw NewDrawing(frmMain main, Workspace ws)
         {
             frmDraw[] before = main.MdiChildren.OfType<frmDraw>().ToArray();
             Answering(f => ((IButtonControl)f.AcceptButton).PerformClick(), () => ws.Commands.CommandRouter("NewDrawing"));
@@ -70,7 +70,7 @@ namespace AldaVio.Tests
         }
 
         /// <summary>Closes the (active) drawing window through the CloseDrawing command, its changes not kept.</summary>
-        static void Close(frmDraw draw)
+        internal static void Close(frmDraw draw)
         {
             Assert.Same(draw.GetDocument(), WorkspaceStart.Get().ActiveDrawing);
             Answering(f => f.DialogResult = DialogResult.No, () => WorkspaceStart.Get().Commands.CommandRouter("CloseDrawing"));
@@ -78,7 +78,7 @@ namespace AldaVio.Tests
         }
 
         /// <summary>An equipment symbol drawing (the stand-in's file format): a body and its label.</summary>
-        static string SymbolFile()
+        internal static string SymbolFile()
         {
             string folder = Path.Combine(Path.GetTempPath(), "aldavio_draw_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -95,7 +95,7 @@ namespace AldaVio.Tests
         }
 
         /// <summary>The ShowInsertsDialog command, its dialog filled with the block and the insertion point.</summary>
-        static vdInsert InsertBlock(Workspace ws, string block, double x, double y)
+        internal static vdInsert InsertBlock(Workspace ws, string block, double x, double y)
         {
             Answering(f =>
             {

@@ -18,7 +18,7 @@ namespace AldaVio.Tests
         /// Points the program's global library at a copy of Support/Database in a temp folder and
         /// connects it as the start does; disposing points it back.
         /// </summary>
-        sealed class Library : IDisposable
+        internal sealed class Library : IDisposable
         {
             readonly string previous;
             public readonly string Folder = Path.Combine(Path.GetTempPath(), "aldavio_global_" + Guid.NewGuid().ToString("N"));

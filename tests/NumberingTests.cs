@@ -4,6 +4,10 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AldaVio.ProjectFile.DAL;
+using VectorDraw.Geometry;
+using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
 using Xunit;
 
 namespace AldaVio.Tests
@@ -32,7 +36,7 @@ namespace AldaVio.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                 {
                     if (!f.Modal || fill(f)) continue;
-                    Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => new[] { "Yes", "OK" }.Contains(b.Text.Replace("&", "")));
+                    Button yes = All(f).OfType<Button>().FirstOrDefault(b => new[] { "Yes", "OK" }.Contains(b.Text.Replace("&", "")));
                     if (yes != null) yes.PerformClick(); else f.Close();
                 }
             };
@@ -40,6 +44,8 @@ namespace AldaVio.Tests
             try { call(); Application.DoEvents(); }
             finally { answer.Stop(); }
         }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
 
         static T Find<T>(Control c) where T : Control
         {
@@ -122,6 +128,82 @@ namespace AldaVio.Tests
                     Assert.Equal(new object[] { "C-001", "AMP-1", "SPK-1" }, rows.Rows.Cast<System.Data.DataRow>().Single().ItemArray);
                     Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                     ProjectStart.Answering(tool.Close);
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+            /// <summary>
+        /// A project drawing (saved in its Drawings folder, found by the program's drawing scan, opened
+        /// again) with two equipment blocks, tagged as CreateBlock tags equipment, and a cable drawn
+        /// between them. Gives the drawing's file.
+        /// </summary>
+        static string SheetWithACable(frmMain main, Workspace ws, string project)
+        {
+            frmDraw draw = DrawingTests.NewDrawing(main, ws);
+            string folder = Path.Combine(Path.GetTempPath(), "aldavio_sym_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            vdDocument symbol = new vdDocument();
+            vdRect body = new vdRect { InsertionPoint = new gPoint(0, 0), Width = 10, Height = 6 };
+            body.SetUnRegisterDocument(symbol);
+            symbol.Model.Entities.AddItem(body);
+            vdAttribDef func = new vdAttribDef { TagString = "FUNC", TextString = "UNASSIGNED", InsertionPoint = new gPoint(0, 7) };
+            func.SetUnRegisterDocument(symbol);
+            symbol.Model.Entities.AddItem(func);
+            string symbolFile = Path.Combine(folder, "Amplifier.dwg");
+            Assert.True(symbol.SaveAs(symbolFile));
+            foreach (vdInsert ins in new[] { DrawingTests.InsertBlock(ws, symbolFile, 0, 0), DrawingTests.InsertBlock(ws, symbolFile, 40, 20) })
+                XDataFunctions.SetWCXD(ins, "EQUIPMENT AND SYSTEM MULTIPURPOSE IDENTIFICATION NUMBER", Guid.NewGuid().ToString(), "", "", "", "", "", "", ws.AppVersion);
+            Field<DrawCableInfo>(Field<ucDrawCables>(main, "ucDrawCables1"), "cableInfo").SignalType = "Audio";   // chosen in the Draw Cables panel
+            DrawingTests.TypeCommand(main, ws.ActiveDrawing, "DrawCable", "10,3", "40,23");
+            string file = Path.Combine(Path.GetDirectoryName(project), "Drawings", "Sheet1.dwg");
+            DrawingTests.Answering(f =>
+            {
+                if (f.Text.StartsWith(" - ")) { f.DialogResult = DialogResult.Yes; return; }
+                f.Controls.OfType<ComboBox>().Single(c => c.Text == "Drawing 1").Text = file;
+                f.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            }, () => draw.Close());
+            AldaVio.ProjectFileFunctions.ProjectFileOperations.ScanforAndAddDrawings(Path.GetDirectoryName(file), ws);
+            Answering(() => Assert.True(Commands.OpenDrawing(ws, file, false)), f => false);
+            return file;
+        }
+
+        [Fact]
+        public void CableNumbersAreAssignedAndKeptWithTheDrawing()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string project = ProjectStart.NewProject("CableNumbers");
+                try
+                {
+                    using (var library = new EquipmentTests.Library())
+                    {
+                        var signals = new AldaVio.GlobalDataAccess.SignalTypesCollection();
+                        signals.es.Connection.Name = library.Connection;
+                        AldaVio.GlobalDataAccess.SignalTypes audio = signals.AddNew();
+                        audio.SigGUID = Guid.NewGuid();
+                        audio.Type = audio.SignalType = "Audio";
+                        signals.Save();
+                        string file = SheetWithACable(main, ws, project);
+                        ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Single().ShowGrips = true;   // the cable picked
+                        SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "AUTO_ASSIGN_CABLE_NUMBERS", false.ToString());   // numbered without the dialog
+                        SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "SHOW_CABLE_VIEW_AFTER_TRACE", false.ToString());
+
+                        Answering(() => ws.Commands.CommandRouter("AssignCableNumbers"), f => false);
+                        Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                        CablesCollection cables = new CablesCollection();
+                        cables.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                        cables.LoadAll();
+                        Cables saved = cables.Cast<Cables>().Single();
+                        Assert.EndsWith("001-Audio", saved.CableNo);   // the default format: systems, sequence, "-", signal type
+
+                        DrawingTests.Answering(f => f.DialogResult = DialogResult.Yes, () => main.MdiChildren.OfType<frmDraw>().Single().Close());
+                        Assert.True(Commands.OpenDrawing(ws, file, false));
+                        vdPolyline cable = ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Single();
+                        Assert.Equal(saved.CableGUID.ToString(), XDataFunctions.GetWCDB_REF_1(cable), StringComparer.OrdinalIgnoreCase);
+                        DrawingTests.Close(main.MdiChildren.OfType<frmDraw>().Single());
+                    }
                 }
                 finally { ProjectStart.Close(); }
             });

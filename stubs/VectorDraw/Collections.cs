@@ -279,7 +279,8 @@ namespace VectorDraw.Professional.vdObjects
         public bool Accepts(vdFigure f)
         {
             if (Visibility > 0 && !f.Visible || Visibility < 0 && f.Visible) return false;
-            if (Types.Count > 0 && !Types.Exists(t => string.Equals(t, f.GetType().Name, StringComparison.OrdinalIgnoreCase))) return false;
+            // a type is named by its class (vdInsert) or by its drawing-file name (INSERT)
+            if (Types.Count > 0 && !Types.Exists(t => string.Equals(t, f.GetType().Name, StringComparison.OrdinalIgnoreCase) || string.Equals("vd" + t, f.GetType().Name, StringComparison.OrdinalIgnoreCase))) return false;
             if (Layers.Count > 0 && (f.Layer == null || !Layers.Exists(l => string.Equals(l, f.Layer.Name, StringComparison.OrdinalIgnoreCase)))) return false;
             if (LayOuts.Count > 0)
             {

@@ -75,7 +75,10 @@ namespace VectorDraw.Professional.vdObjects
     {
         public enum TransformationType { None, Move, Scale }
         public string Name { get; set; }
-        public object PropValue { get; set; }
+        private object propValue;
+        internal VectorDraw.Professional.vdCollections.vdXProperties List;
+        /// <summary>A changed value changes the drawing of the figure that holds the property.</summary>
+        public object PropValue { get => propValue; set { propValue = value; if (List?.Owner?.Document != null) List.Owner.Document.IsModified = true; } }
         public TransformationType Transformation { get; set; }
         public object Data { get => PropValue; set => PropValue = value; }
         public vdXProperty() { }
@@ -294,7 +297,8 @@ namespace VectorDraw.Professional.vdObjects
         [XmlIgnore] public VectorDraw.Professional.UndoRedo.vdUndoHistory UndoHistory => document?.UndoHistory;
         [XmlIgnore] public object Owner { get; set; }
         [XmlIgnore] public vdDocument Document { get => document; set => document = value; }
-        [XmlIgnore] public vdXProperties XProperties { get; set; } = new vdXProperties();
+        private vdXProperties xProperties = new vdXProperties();
+        [XmlIgnore] public vdXProperties XProperties { get { xProperties.Owner = this; return xProperties; } set => xProperties = value; }
         public string _TypeName => GetType().Name;
         [XmlIgnore]
         public bool Deleted
@@ -347,9 +351,10 @@ namespace VectorDraw.Professional.vdCollections
     /// <summary>Extended properties of an object: an ordered name/value list (names case-insensitive).</summary>
     public class vdXProperties : List<vdXProperty>
     {
+        internal VectorDraw.Professional.vdObjects.vdPrimary Owner;
         public vdXProperty FindName(string name) => Find(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase));
-        public vdXProperty Add(string name) { var p = FindName(name) ?? new vdXProperty(name); if (!Contains(p)) base.Add(p); return p; }
-        public new void Add(vdXProperty p) { var old = FindName(p.Name); if (old != null) Remove(old); base.Add(p); }
+        public vdXProperty Add(string name) { var p = FindName(name) ?? new vdXProperty(name); if (!Contains(p)) base.Add(p); p.List = this; return p; }
+        public new void Add(vdXProperty p) { var old = FindName(p.Name); if (old != null) Remove(old); base.Add(p); p.List = this; }
         public void AddItem(vdXProperty p) => Add(p);
         public void RemoveItem(vdXProperty p) => Remove(p);
         public void RemoveAll() => Clear();

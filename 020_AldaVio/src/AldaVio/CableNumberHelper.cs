@@ -40,12 +40,12 @@ namespace AldaVio
             currentWorkSpace.DataAccess.ProjectSysNameFormatMasterCollection.Save();
 
             detail = master.CableNoFormatDetailCollectionByFKCableFormatMaster.AddNew();
-            detail.Field = "SYSSRC";
+            detail.Field = "SRCSYS";
             detail.Format = "syssource";
             detail.Order = 0;
             detail.CableFormat = master.FormatName;
             detail = master.CableNoFormatDetailCollectionByFKCableFormatMaster.AddNew();
-            detail.Field = "SYSDST";
+            detail.Field = "DESTSYS";
             detail.Format = "sysdest";
             detail.Order = 1;
             detail.CableFormat = master.FormatName;

@@ -183,9 +183,9 @@ namespace AldaVio
             // This cast assumes the drawing's action control is hosted on a frmDraw. Any other
             // host throws InvalidCastException.
             curdraw = (frmDraw)doc.ActionControl.FindForm();
-            // Objects already picked (WCSELECTALL) take priority. The user is asked to pick only
-            // when that set is empty.
-            vselection = doc.Selections.FindName("WCSELECTALL");
+            // Objects already picked (the grip selection) take priority. The user is asked to pick
+            // only when that set is empty.
+            vselection = doc.GetSelection(true);
             if (vselection.Count > 0)
             {
                 curdraw.AssignCableNumbers(vselection);
@@ -234,7 +234,7 @@ namespace AldaVio
             int j;
 
             curdraw = (frmDraw)doc.ActionControl.FindForm();
-            vselection = doc.Selections.FindName("WCSELECTALL");
+            vselection = doc.GetSelection(true);
             if (vselection.Count > 0)
             {
                 for (i = 0; i <= (vselection.Count - 1); i++)
@@ -300,7 +300,7 @@ namespace AldaVio
             }
             //get the selections
             curdraw = (frmDraw)doc.ActionControl.FindForm();
-            vselection = doc.Selections.FindName("WCSELECTALL");
+            vselection = doc.GetSelection(true);
             if (vselection.Count > 0)
             {
                 // Only the first selected entity is checked and edited. Any further entities in

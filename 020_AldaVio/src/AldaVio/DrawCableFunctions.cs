@@ -46,6 +46,9 @@ namespace AldaVio
 
             AddXProperty(VD, pline, "Relationship", "AldaVio.CableBase");
             AddXProperty(VD, pline, "CableInfo", cbi.ToString());
+            // Tagged as a cable (the type DynamicDrawHelper edits as one) with its drawing info, so its
+            // database reference can be set when it is numbered.
+            XDataFunctions.SetWCXD(pline, StringProtection.StringTable.Get(445074), "", "", "", cbi.ToString(), "", "", "", ws.AppVersion);
             pline.ToolTip = string.Format(AldaVio.Translation.xlate.TR("S{0}"), CableNumber);
             return pline;
         }

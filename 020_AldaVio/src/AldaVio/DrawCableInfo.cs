@@ -390,6 +390,9 @@ namespace AldaVio
                     case "PageCount":
                         this.PageCount = Convert.ToInt32(info[1]);
                         break;
+                    case "SignalType":
+                        this._SignalType = info[1];
+                        break;
                     default:
                         break ;
 

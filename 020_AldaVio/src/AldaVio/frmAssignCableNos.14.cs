@@ -34,6 +34,13 @@ namespace AldaVio
             cableNoFormats.Query.Where(cableNoFormats.Query.SelectedFormat == true);
             if (!cableNoFormats.Query.Load()) return null;
             helper.EnsureRegex(cableNoFormats[0], cableNoFormats[0].CableNoFormatDetailCollectionByFKCableFormatMaster);
+            // A fresh sequence starts at 1, zero-padded to the width of the format's sequence part
+            // (\d{3} gives 001).
+            FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE = "1";
+            foreach (CableNoFormatDetail detail in cableNoFormats[0].CableNoFormatDetailCollectionByFKCableFormatMaster)
+                if (detail.Field.ToUpper() == "SEQCURRVALUE" && helper.GetLengthRangeFromRegexPart(detail.Format) != null)
+                    FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI = new string('0', helper.GetLengthRangeFromRegexPart(detail.Format).min);
+            if (FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI == null) FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI = string.Empty;
 
             OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
             OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.QueryReset();

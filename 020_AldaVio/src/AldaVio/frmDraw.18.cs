@@ -171,7 +171,9 @@ namespace AldaVio
 
             bool singlePass = false;
 
-            string cableText = cablePolyline.ToolTip;
+            // The cable's drawing info is kept in its CableInfo property (the tooltip shows its number).
+            vdXProperty cableInfoProperty = cablePolyline.XProperties.FindName(GlobalSettings.CableInfoStr);
+            string cableText = cableInfoProperty == null ? null : (string)cableInfoProperty.PropValue;
             Debug.WriteLine(cableText);
 
             DrawCableInfo cableInfo = new DrawCableInfo(cableText);

@@ -101,8 +101,13 @@ namespace AldaVio
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
         private static extern IntPtr BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(IntPtr hWnd, int msg, int wParam, IntPtr lParam);
 
-        [DllImport("user32.dll")]
-        private static extern short GetKeyState(Keys key);
+        // As user32's GetKeyState answers for the modifier keys (negative while held), read from
+        // WinForms so it answers where user32 is missing.
+        private static short GetKeyState(Keys key)
+        {
+            Keys modifier = key == Keys.ControlKey ? Keys.Control : key == Keys.ShiftKey ? Keys.Shift : key == Keys.Menu ? Keys.Alt : Keys.None;
+            return (short)((Control.ModifierKeys & modifier) != 0 ? -1 : 0);
+        }
 
         protected override void Dispose(bool disposing)
         {

@@ -50,6 +50,8 @@ namespace WCCommonPaths
             // the seven paths of the settings centre's support path panel, under the ids it reads (hidden names)
             foreach (int id in new[] { 787066, 787086, 787106, 787124, 787150, 787180, 787202 })
                 AddPath(table, StringProtection.StringTable.Get(id), Path.Combine(Paths.AppDir(), "Support"), StringProtection.StringTable.Get(id));
+            // the drawing backups the project explorer lists (*.drw)
+            AddPath(table, "Backup", Directory.CreateDirectory(Path.Combine(Paths.GetUserDataDir(), "Backup")).FullName, "Backup");
             AddPath(table, "Shapes library", Path.Combine(Paths.AppDir(), "Support", "WCCSymbols", "VectorDrawShapesLib"), @"WCCSymbols\VectorDrawShapesLib");
             Directory.CreateDirectory(Path.GetDirectoryName(Paths.GetSupportPathFilePath()));
             table.WriteXml(Paths.GetSupportPathFilePath(), XmlWriteMode.WriteSchema);
