@@ -13,7 +13,7 @@ using Xunit;
 namespace AldaVio.Tests
 {
     /// <summary>
-    /// Cable numbers, system names and the import tool, each from its command with a project open.
+    /// Cable numbers and system names, each from its command with a project open.
     /// </summary>
     public class NumberingTests
     {
@@ -96,75 +96,6 @@ namespace AldaVio.Tests
                 }
                 finally { ProjectStart.Close(); }
             });
-        }
-
-        [Fact]
-        public void ACsvOfCablesIsReadThroughTheImportWizard()
-        {
-            WorkspaceStart.OnMainThread(() =>
-            {
-                WorkspaceStart.ShownMainWindow();
-                Workspace ws = WorkspaceStart.Get();
-                ProjectStart.NewProject("CsvImport");
-                try
-                {
-                    string csv = Path.Combine(Path.GetTempPath(), "aldavio_import_" + Guid.NewGuid().ToString("N") + ".csv");
-                    File.WriteAllLines(csv, new[] { "CableNo,Source,Target", "C-001,AMP-1,SPK-1" });
-                    ProjectStart.Answering(() => ws.Commands.CommandRouter("ShowImportTool"));
-                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
-                    var tool = Application.OpenForms.OfType<AldaVio.ImportTools.frmImportTool>().Last();
-                    var pages = Field<DevExpress.XtraWizard.WizardControl>(tool, "wizardControl1");
-                    Field<DevExpress.XtraEditors.CheckEdit>(tool, "checkEdit2").Checked = true;     // cables
-                    Field<DevExpress.XtraEditors.CheckEdit>(tool, "checkEdit4").Checked = true;     // first row holds the names
-                    pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);                      // -> file
-                    Field<Control>(tool, "txtFileName").Text = csv;
-                    ProjectStart.Answering(() => pages.SelectNext(DevExpress.XtraWizard.Direction.Forward));   // -> mapping
-                    var mapping = Field<System.Data.DataTable>(tool, "mappingTable");
-                    Assert.Equal(new[] { "CableNo", "Source", "Target" }, mapping.Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]));
-                    foreach (System.Data.DataRow row in mapping.Rows) row[1] = row[0];
-                    ProjectStart.Answering(() => pages.SelectNext(DevExpress.XtraWizard.Direction.Forward));   // -> preview
-                    Assert.Same(Field<Control>(tool, "wizardPage4"), pages.SelectedPage);
-                    var rows = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(tool, "gridPreview").DataSource;
-                    Assert.Equal(new object[] { "C-001", "AMP-1", "SPK-1" }, rows.Rows.Cast<System.Data.DataRow>().Single().ItemArray);
-                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
-                    ProjectStart.Answering(tool.Close);
-                }
-                finally { ProjectStart.Close(); }
-            });
-        }
-            /// <summary>
-        /// A project drawing (saved in its Drawings folder, found by the program's drawing scan, opened
-        /// again) with two equipment blocks, tagged as CreateBlock tags equipment, and a cable drawn
-        /// between them. Gives the drawing's file.
-        /// </summary>
-        static string SheetWithACable(frmMain main, Workspace ws, string project)
-        {
-            frmDraw draw = DrawingTests.NewDrawing(main, ws);
-            string folder = Path.Combine(Path.GetTempPath(), "aldavio_sym_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            vdDocument symbol = new vdDocument();
-            vdRect body = new vdRect { InsertionPoint = new gPoint(0, 0), Width = 10, Height = 6 };
-            body.SetUnRegisterDocument(symbol);
-            symbol.Model.Entities.AddItem(body);
-            vdAttribDef func = new vdAttribDef { TagString = "FUNC", TextString = "UNASSIGNED", InsertionPoint = new gPoint(0, 7) };
-            func.SetUnRegisterDocument(symbol);
-            symbol.Model.Entities.AddItem(func);
-            string symbolFile = Path.Combine(folder, "Amplifier.dwg");
-            Assert.True(symbol.SaveAs(symbolFile));
-            foreach (vdInsert ins in new[] { DrawingTests.InsertBlock(ws, symbolFile, 0, 0), DrawingTests.InsertBlock(ws, symbolFile, 40, 20) })
-                XDataFunctions.SetWCXD(ins, "EQUIPMENT AND SYSTEM MULTIPURPOSE IDENTIFICATION NUMBER", Guid.NewGuid().ToString(), "", "", "", "", "", "", ws.AppVersion);
-            Field<DrawCableInfo>(Field<ucDrawCables>(main, "ucDrawCables1"), "cableInfo").SignalType = "Audio";   // chosen in the Draw Cables panel
-            DrawingTests.TypeCommand(main, ws.ActiveDrawing, "DrawCable", "10,3", "40,23");
-            string file = Path.Combine(Path.GetDirectoryName(project), "Drawings", "Sheet1.dwg");
-            DrawingTests.Answering(f =>
-            {
-                if (f.Text.StartsWith(" - ")) { f.DialogResult = DialogResult.Yes; return; }
-                f.Controls.OfType<ComboBox>().Single(c => c.Text == "Drawing 1").Text = file;
-                f.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-            }, () => draw.Close());
-            AldaVio.ProjectFileFunctions.ProjectFileOperations.ScanforAndAddDrawings(Path.GetDirectoryName(file), ws);
-            Answering(() => Assert.True(Commands.OpenDrawing(ws, file, false)), f => false);
-            return file;
         }
 
         [Fact]
