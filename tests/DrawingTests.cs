@@ -34,6 +34,27 @@ namespace AldaVio.Tests
             finally { t.Stop(); }
         }
 
+        /// <summary>Names the file in the save dialog and clicks Save; a question the dialog asks then (its own
+        /// message box, whose modal loop the answering timer can't enter) is answered Yes. Mono's dialog opens on
+        /// its last folder, the desktop when that is gone (a test's temporary folder), and refuses any file while
+        /// the desktop folder is missing, as on a fresh machine: the folder is made.</summary>
+        internal static void SaveAs(Form dialog, string file)
+        {
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            Timer yes = new Timer { Interval = 100 };
+            yes.Tick += (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal && m != dialog).ToArray()) m.DialogResult = DialogResult.Yes;
+            };
+            yes.Start();
+            try
+            {
+                dialog.Controls.OfType<ComboBox>().Single(c => c.Text == "Drawing 1").Text = file;
+                dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            }
+            finally { yes.Stop(); }
+        }
+
         /// <summary>Types a line in the main window's command line and presses Enter.</summary>
         static void Type(frmMain main, string line)
         {
@@ -184,8 +205,7 @@ namespace AldaVio.Tests
                     Answering(f =>
                     {
                         if (f.Text.StartsWith(" - ")) { f.DialogResult = DialogResult.Yes; return; }
-                        f.Controls.OfType<ComboBox>().Single(c => c.Text == "Drawing 1").Text = file;
-                        f.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                        SaveAs(f, file);
                     }, () => draw.Close());
                     Assert.True(draw.IsDisposed);
 

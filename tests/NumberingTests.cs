@@ -98,6 +98,40 @@ namespace AldaVio.Tests
             });
         }
 
+            /// <summary>
+        /// A project drawing (saved in its Drawings folder, found by the program's drawing scan, opened
+        /// again) with two equipment blocks, tagged as CreateBlock tags equipment, and a cable drawn
+        /// between them. Gives the drawing's file.
+        /// </summary>
+        static string SheetWithACable(frmMain main, Workspace ws, string project)
+        {
+            frmDraw draw = DrawingTests.NewDrawing(main, ws);
+            string folder = Path.Combine(Path.GetTempPath(), "aldavio_sym_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            vdDocument symbol = new vdDocument();
+            vdRect body = new vdRect { InsertionPoint = new gPoint(0, 0), Width = 10, Height = 6 };
+            body.SetUnRegisterDocument(symbol);
+            symbol.Model.Entities.AddItem(body);
+            vdAttribDef func = new vdAttribDef { TagString = "FUNC", TextString = "UNASSIGNED", InsertionPoint = new gPoint(0, 7) };
+            func.SetUnRegisterDocument(symbol);
+            symbol.Model.Entities.AddItem(func);
+            string symbolFile = Path.Combine(folder, "Amplifier.dwg");
+            Assert.True(symbol.SaveAs(symbolFile));
+            foreach (vdInsert ins in new[] { DrawingTests.InsertBlock(ws, symbolFile, 0, 0), DrawingTests.InsertBlock(ws, symbolFile, 40, 20) })
+                XDataFunctions.SetWCXD(ins, "EQUIPMENT AND SYSTEM MULTIPURPOSE IDENTIFICATION NUMBER", Guid.NewGuid().ToString(), "", "", "", "", "", "", ws.AppVersion);
+            Field<DrawCableInfo>(Field<ucDrawCables>(main, "ucDrawCables1"), "cableInfo").SignalType = "Audio";   // chosen in the Draw Cables panel
+            DrawingTests.TypeCommand(main, ws.ActiveDrawing, "DrawCable", "10,3", "40,23");
+            string file = Path.Combine(Path.GetDirectoryName(project), "Drawings", "Sheet1.dwg");
+            DrawingTests.Answering(f =>
+            {
+                if (f.Text.StartsWith(" - ")) { f.DialogResult = DialogResult.Yes; return; }
+                DrawingTests.SaveAs(f, file);
+            }, () => draw.Close());
+            AldaVio.ProjectFileFunctions.ProjectFileOperations.ScanforAndAddDrawings(Path.GetDirectoryName(file), ws);
+            Answering(() => Assert.True(Commands.OpenDrawing(ws, file, false)), f => false);
+            return file;
+        }
+
         [Fact]
         public void CableNumbersAreAssignedAndKeptWithTheDrawing()
         {
