@@ -132,16 +132,17 @@ namespace AldaVio
             else
             {
                 aSystem.Elevation = SafeGetAttributeValueFromTagString(ins, "ELEVATION");
-                aSystem.Manufacturer = SafeGetAttributeValueFromTagString(ins, "MFG_REF");
+                aSystem.Manufacturer = SafeGetAttributeValueFromTagString(ins, "MANUFACTURER");
+                aSystem.EquipmentName = SafeGetAttributeValueFromTagString(ins, "EQUIPMENT NAME");
 
-                // GMSYS replaces MFG_REF when MFG_REF is empty. It always replaces it for the
-                // exact type "GM Header"; other casings of that type keep MFG_REF.
+                // GMSYS replaces MANUFACTURER when it is empty. It always replaces it for the
+                // exact type "GM Header"; other casings of that type keep MANUFACTURER.
                 if (string.IsNullOrEmpty(aSystem.Manufacturer) || aSystem.EntityType == "GM Header")
                 {
                     aSystem.Manufacturer = SafeGetAttributeValueFromTagString(ins, "GMSYS");
                 }
 
-                aSystem.Location = SafeGetAttributeValueFromTagString(ins, "LOC");
+                aSystem.Location = SafeGetAttributeValueFromTagString(ins, "LOCATION");
                 aSystem.Category = SafeGetAttributeValueFromTagString(ins, "ITEMCAT");
                 aSystem.Sysname = SafeGetAttributeValueFromTagString(ins, "FUNC");
                 aSystem.Handle = ins.Handle.ToStringValue();

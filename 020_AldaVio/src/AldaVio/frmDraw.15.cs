@@ -134,9 +134,9 @@ namespace AldaVio
             string WCE_Type = XDataFunctions.GetWCEntity_Type(ins);
             if (WCE_Type == null)
                 return;
-            // The type check is case-insensitive; system and rack blocks take the rack path and
+            // The type check is case-insensitive; control system and rack blocks take the rack path and
             // panel blocks are left alone.
-            if (WCE_Type.ToLower().Contains("system") || WCE_Type.ToLower().Contains("rack"))
+            if (WCE_Type.ToLower().Contains("controlsystem") || WCE_Type.ToLower().Contains("rack"))
             {
                 AssignSysNameToRack(ins);
                 return;
@@ -176,6 +176,7 @@ namespace AldaVio
                 frmFormatSysNames ffsn = new frmFormatSysNames(application);
                 if (ffsn.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
                     return;
+                formatError = fasn.SysNameFormatError;
             }
 
             // A blank name or one containing "UNASSIGNED" in any case opens the dialog in new
