@@ -115,6 +115,12 @@ namespace AldaVio.Tests
             vdAttribDef func = new vdAttribDef { TagString = "FUNC", TextString = "UNASSIGNED", InsertionPoint = new gPoint(0, 7) };
             func.SetUnRegisterDocument(symbol);
             symbol.Model.Entities.AddItem(func);
+            foreach (string[] tag in new[] { new[] { "MANUFACTURER", "Acme Audio" }, new[] { "EQUIPMENT NAME", "Mixer 8" } })
+            {
+                vdAttribDef att = new vdAttribDef { TagString = tag[0], TextString = tag[1], InsertionPoint = new gPoint(0, -2) };
+                att.SetUnRegisterDocument(symbol);
+                symbol.Model.Entities.AddItem(att);
+            }
             string symbolFile = Path.Combine(folder, "Amplifier.dwg");
             Assert.True(symbol.SaveAs(symbolFile));
             foreach (vdInsert ins in new[] { DrawingTests.InsertBlock(ws, symbolFile, 0, 0), DrawingTests.InsertBlock(ws, symbolFile, 40, 20) })
@@ -167,6 +173,67 @@ namespace AldaVio.Tests
                         Assert.True(Commands.OpenDrawing(ws, file, false));
                         vdPolyline cable = ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Single();
                         Assert.Equal(saved.CableGUID.ToString(), XDataFunctions.GetWCDB_REF_1(cable), StringComparer.OrdinalIgnoreCase);
+                        DrawingTests.Close(main.MdiChildren.OfType<frmDraw>().Single());
+                    }
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
+        public void ASystemNameIsAssignedToAnEquipmentBlock()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string project = ProjectStart.NewProject("SystemNames");
+                try
+                {
+                    using (var library = new EquipmentTests.Library())
+                    {
+                        var manus = new AldaVio.GlobalDataAccess.ManufacturersCollection();
+                        manus.es.Connection.Name = library.Connection;
+                        AldaVio.GlobalDataAccess.Manufacturers acme = manus.AddNew();
+                        acme.ManufacturerID = "ACME";
+                        acme.ManufacturerName = "Acme Audio";
+                        manus.Save();
+                        var eq = new AldaVio.GlobalDataAccess.EquipmentCollection();
+                        eq.es.Connection.Name = library.Connection;
+                        AldaVio.GlobalDataAccess.Equipment mixer = eq.AddNew();
+                        mixer.EquipmentName = "Mixer 8";
+                        mixer.FKManufacturer = acme.ManuGUID;
+                        mixer.ManufacturerID = "ACME";
+                        eq.Save();
+                        var formats = new SysNameFormatMasterCollection();
+                        formats.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                        SysNameFormatMaster format = formats.AddNew();
+                        format.FormatGUID = Guid.NewGuid();
+                        format.FormatName = "Mixers";
+                        format.SelectedFormat = true;
+                        formats.Save();
+                        SheetWithACable(main, ws, project);
+                        vdInsert block = ws.ActiveDrawing.Model.Entities.OfType<vdInsert>().First();
+                        block.ShowGrips = true;   // the block picked
+                        Systems read = ws.Utilities.GetSystemFromInsert(block, ws.ActiveDrawing);
+                        Assert.Equal(new[] { "Acme Audio", "Mixer 8" }, new[] { read.Manufacturer, read.EquipmentName });
+                        Assert.NotNull(ws.Utilities.GetEquipmentFromSystem(read));
+
+                        Answering(() => ws.Commands.CommandRouter("AssignSysName"), f =>
+                        {
+                            if (f.Text == "Switch not found") { f.DialogResult = DialogResult.No; return true; }
+                            if (!(f is frmAssignSysNames)) return false;
+                            Find<DevExpress.XtraEditors.TextEdit>(f).Text = "MIX-01";
+                            All(f).OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.Text == "OK").PerformClick();
+                            return true;
+                        });
+                        Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                        SystemsCollection systems = new SystemsCollection();
+                        systems.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                        systems.LoadAll();
+                        Systems named = systems.Cast<Systems>().Single(s => s.Sysname == "MIX-01");
+                        Assert.Equal("Mixer 8", named.EquipmentName);
+                        Assert.Equal(named.SysNameGUID.ToString(), block.Label);
                         DrawingTests.Close(main.MdiChildren.OfType<frmDraw>().Single());
                     }
                 }
