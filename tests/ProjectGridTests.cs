@@ -97,7 +97,8 @@ namespace AldaVio.Tests
                         Field<Control>(f, "LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC").Text = "AMP-1";     // source system
                         Field<Control>(f, "EFGKODNJAFHBHOGABHFIDNFHLPFCEJANJNNJ").Text = "OUT 1";     // source pin
                         Field<Control>(f, "POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB").Text = "IN";        // destination pin
-                        Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick();
+                        // (clicked on a later message: a question OK asks is then answered by the next tick)
+                        f.BeginInvoke((Action)(() => Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick()));
                         return true;
                     });
                     ProjectStart.Answering(cables.Close);
