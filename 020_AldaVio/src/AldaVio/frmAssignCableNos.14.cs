@@ -38,8 +38,10 @@ namespace AldaVio
             // (\d{3} gives 001).
             FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE = "1";
             foreach (CableNoFormatDetail detail in cableNoFormats[0].CableNoFormatDetailCollectionByFKCableFormatMaster)
-                if (detail.Field.ToUpper() == "SEQCURRVALUE" && helper.GetLengthRangeFromRegexPart(detail.Format) != null)
-                    FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI = new string('0', helper.GetLengthRangeFromRegexPart(detail.Format).min);
+            {
+                RangeMinMax range = detail.Field.ToUpper() == "SEQCURRVALUE" ? helper.GetLengthRangeFromRegexPart(detail.Format) : null;
+                if (range != null) FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI = new string('0', range.min);
+            }
             if (FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI == null) FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI = string.Empty;
 
             OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
