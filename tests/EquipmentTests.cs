@@ -26,9 +26,6 @@ namespace AldaVio.Tests
 
             public Library()
             {
-                // an older support path file lacks the library's rows: the program's defaults bring them
-                if (Paths.GetSupportPaths().Rows.Cast<System.Data.DataRow>().Count(r => r[4].ToString() == "Database" || r[4].ToString() == @"WCCSymbols\VectorDrawShapesLib") < 2)
-                    WCCommonPaths.CommonPaths.createDefaultSupportPathFile();
                 WorkspaceStart.ShownMainWindow();
                 previous = Paths.GetSupportPath("Database");
                 Directory.CreateDirectory(Folder);

@@ -71,12 +71,6 @@ namespace AldaVio.Tests
                 string target = Path.Combine(AldaVio.CommonPaths.Paths.GetUserDataDir(), Path.GetFileName(file));
                 if (!File.Exists(target)) File.Copy(file, target);
             }
-            string[] ids = AldaVio.CommonPaths.Paths.GetSupportPaths().Rows.Cast<System.Data.DataRow>().Select(r => r["ID"].ToString()).ToArray();
-            if (!ids.Contains("Database") || !Directory.Exists(AldaVio.CommonPaths.Paths.GetSupportPaths().Rows.Cast<System.Data.DataRow>().Where(r => r["ID"].ToString() == StringProtection.StringTable.Get(787066)).Select(r => r["Path"].ToString()).FirstOrDefault() ?? ""))
-            {
-                File.Delete(AldaVio.CommonPaths.Paths.GetSupportPathFilePath());
-                Assert.True(SettingsUtilities.CreateSupportPathsFile());
-            }
             return ws;
         }
 

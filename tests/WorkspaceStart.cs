@@ -76,6 +76,9 @@ namespace AldaVio.Tests
             if (!File.Exists(translationPath))
                 File.Copy(GlobalDalTests.RepoFile("020_AldaVio", "Support", "Database", "Languages.vdb3"), translationPath);
             xlate.Initialize(translationPath);
+            // A support path file left by an earlier run names that run's folders and lacks rows the start writes
+            // now: the start writes its own.
+            File.Delete(AldaVio.CommonPaths.Paths.GetSupportPathFilePath());
             if (!SettingsUtilities.CreatePathsAndFilesIfNotFound() || !SettingsUtilities.CreateSupportPathsFile())
                 throw new InvalidOperationException("the user settings could not be made");
             EntitySpaces.Interfaces.esProviderFactory.Factory = new EntitySpaces.Loader.esDataProviderFactory();
