@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using AldaVio.SettingsForm;
+using static AldaVio.Tests.FormFields;
 
 namespace AldaVio.Tests
 {
@@ -14,11 +15,6 @@ namespace AldaVio.Tests
     /// </summary>
     public class CommandTests
     {
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-        }
-
         [Fact]
         public void ThePermissionsGridListsTheGroupsPermissions()
         {

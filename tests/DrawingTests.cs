@@ -8,6 +8,7 @@ using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdPrimaries;
 using Xunit;
+using static AldaVio.Tests.FormFields;
 
 namespace AldaVio.Tests
 {
@@ -74,11 +75,6 @@ namespace AldaVio.Tests
             try { Answering(f => { }, () => Type(main, command)); }
             finally { t.Stop(); }
             Assert.Empty(next);
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(o);
         }
 
         /// <summary>The NewDrawing command with its wizard finished; gives the new drawing window.</summary>

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using AldaVio.CommonPaths;
 using AldaVio.GlobalDataAccess;
 using Xunit;
+using static AldaVio.Tests.FormFields;
 
 namespace AldaVio.Tests
 {
@@ -41,11 +42,6 @@ namespace AldaVio.Tests
             {
                 Paths.SetSupportPath("Database", previous);
             }
-        }
-
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(form);
         }
 
         /// <summary>A value entered in an editor as a user enters it: typed, then left (validated).</summary>

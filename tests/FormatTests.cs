@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
+using static AldaVio.Tests.FormFields;
 
 namespace AldaVio.Tests
 {
@@ -16,24 +17,6 @@ namespace AldaVio.Tests
     /// </summary>
     public class FormatTests
     {
-        static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        static T Find<T>(Control c) where T : Control
-        {
-            if (c is T) return (T)c;
-            return c.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(x => x != null);
-        }
-
-        static Control[] All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToArray(); }
-
         /// <summary>
         /// Runs the command while a timer answers its modal forms: the format dialog is handed once to
         /// drive (on a later message), the input boxes get the typed texts, anything else gets Yes/OK.

@@ -10,6 +10,7 @@ using AldaVio.ProjectFile.DAL;
 using DevExpress.XtraWizard;
 using Xunit;
 using static StringProtection.StringTable;
+using static AldaVio.Tests.FormFields;
 
 namespace AldaVio.Tests
 {
@@ -19,11 +20,6 @@ namespace AldaVio.Tests
     /// </summary>
     public class ImportTests
     {
-        static T Field<T>(object o, string name)
-        {
-            return (T)typeof(frmImportTool).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         /// <summary>
         /// Runs the wizard over the CSV lines as a user does (cables, first row holds the names,
         /// marked rows skipped or not), maps the columns in order to the targets in the mapping

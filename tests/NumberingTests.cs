@@ -9,6 +9,7 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 using Xunit;
+using static AldaVio.Tests.FormFields;
 
 namespace AldaVio.Tests
 {
@@ -17,42 +18,6 @@ namespace AldaVio.Tests
     /// </summary>
     public class NumberingTests
     {
-        static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        /// <summary>Runs the call while a timer hands each modal form to fill (true: handled), else Yes/OK or closes it.</summary>
-        static void Answering(Action call, Func<Form, bool> fill)
-        {
-            Timer answer = new Timer { Interval = 100 };
-            answer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (!f.Modal || fill(f)) continue;
-                    Button yes = All(f).OfType<Button>().FirstOrDefault(b => new[] { "Yes", "OK" }.Contains(b.Text.Replace("&", "")));
-                    if (yes != null) yes.PerformClick(); else f.Close();
-                }
-            };
-            answer.Start();
-            try { call(); Application.DoEvents(); }
-            finally { answer.Stop(); }
-        }
-
-        static System.Collections.Generic.IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
-
-        static T Find<T>(Control c) where T : Control
-        {
-            if (c is T) return (T)c;
-            return c.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(x => x != null);
-        }
-
         [Fact]
         public void ACableNumberFormatIsDefined()
         {
@@ -65,7 +30,7 @@ namespace AldaVio.Tests
                 {
                     var typed = new System.Collections.Generic.Queue<string>(new[] { "Rack cables", @"RK-<<1##>>" });
                     bool started = false;
-                    Answering(() => ws.Commands.CommandRouter("ShowProjectFormatCablesDialog"), f =>
+                    ProjectStart.Answering(() => ws.Commands.CommandRouter("ShowProjectFormatCablesDialog"), f =>
                     {
                         if (f is frmFormatCableNumbers)
                         {
@@ -134,7 +99,7 @@ namespace AldaVio.Tests
                 DrawingTests.SaveAs(f, file);
             }, () => draw.Close());
             AldaVio.ProjectFileFunctions.ProjectFileOperations.ScanforAndAddDrawings(Path.GetDirectoryName(file), ws);
-            Answering(() => Assert.True(Commands.OpenDrawing(ws, file, false)), f => false);
+            ProjectStart.Answering(() => Assert.True(Commands.OpenDrawing(ws, file, false)));
             return file;
         }
 
@@ -161,7 +126,7 @@ namespace AldaVio.Tests
                         SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "AUTO_ASSIGN_CABLE_NUMBERS", false.ToString());   // numbered without the dialog
                         SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "SHOW_CABLE_VIEW_AFTER_TRACE", false.ToString());
 
-                        Answering(() => ws.Commands.CommandRouter("AssignCableNumbers"), f => false);
+                        ProjectStart.Answering(() => ws.Commands.CommandRouter("AssignCableNumbers"));
                         Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                         CablesCollection cables = new CablesCollection();
                         cables.es.Connection.Name = ws.CurrentProjectConnection.Name;
@@ -219,7 +184,7 @@ namespace AldaVio.Tests
                         Assert.Equal(new[] { "Acme Audio", "Mixer 8" }, new[] { read.Manufacturer, read.EquipmentName });
                         Assert.NotNull(ws.Utilities.GetEquipmentFromSystem(read));
 
-                        Answering(() => ws.Commands.CommandRouter("AssignSysName"), f =>
+                        ProjectStart.Answering(() => ws.Commands.CommandRouter("AssignSysName"), f =>
                         {
                             if (f.Text == "Switch not found") { f.DialogResult = DialogResult.No; return true; }
                             if (!(f is frmAssignSysNames)) return false;

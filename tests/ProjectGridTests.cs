@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using AldaVio.ProjectFile.DAL;
 using AldaVio.ProjectFileFunctions;
 using Xunit;
+using static AldaVio.Tests.FormFields;
 
 namespace AldaVio.Tests
 {
@@ -15,16 +16,6 @@ namespace AldaVio.Tests
     /// </summary>
     public class ProjectGridTests
     {
-        static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
         /// <summary>
         /// The main window with a new project open.
         /// </summary>
@@ -34,27 +25,6 @@ namespace AldaVio.Tests
             Workspace ws = WorkspaceStart.Get();
             ProjectStart.NewProject(name);
             return ws;
-        }
-
-        /// <summary>
-        /// Runs the call while a timer answers its modal forms: fill handles the form (true: done),
-        /// else a message box gets Yes/OK and anything else is closed.
-        /// </summary>
-        static void Answering(Action call, Func<Form, bool> fill)
-        {
-            Timer answer = new Timer { Interval = 100 };
-            answer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (!f.Modal || fill(f)) continue;
-                    Button yes = f.Controls.OfType<Button>().FirstOrDefault(b => new[] { "Yes", "OK" }.Contains(b.Text.Replace("&", "")));
-                    if (yes != null) yes.PerformClick(); else f.Close();
-                }
-            };
-            answer.Start();
-            try { call(); Application.DoEvents(); }
-            finally { answer.Stop(); }
         }
 
         static T Open<T>(string command) where T : Form
@@ -91,7 +61,7 @@ namespace AldaVio.Tests
                     ProjectStart.Answering(systems.Close);
 
                     frmProjectCablesGrid cables = Open<frmProjectCablesGrid>("ShowProjectCablesGrid");
-                    Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(cables, "bbiAdd").PerformClick(), f =>
+                    ProjectStart.Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(cables, "bbiAdd").PerformClick(), f =>
                     {
                         if (!(f is frmNewCable)) return false;
                         Field<Control>(f, "LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC").Text = "AMP-1";     // source system
@@ -150,7 +120,7 @@ namespace AldaVio.Tests
         /// <summary>A new drawing window (the NewDrawing command, its wizard accepted).</summary>
         static frmDraw NewDrawing()
         {
-            Answering(() => WorkspaceStart.Get().Commands.CommandRouter("NewDrawing"), f => { ((IButtonControl)f.AcceptButton).PerformClick(); return true; });
+            ProjectStart.Answering(() => WorkspaceStart.Get().Commands.CommandRouter("NewDrawing"), f => { ((IButtonControl)f.AcceptButton).PerformClick(); return true; });
             Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
             return Application.OpenForms.OfType<frmDraw>().Last();
         }
@@ -189,7 +159,7 @@ namespace AldaVio.Tests
                     Assert.Equal(new[] { "Amplifier:2", "Speaker:1" }, rows.Cast<BOMDetail>().Select(r => r.Item + ":" + r.Qty).OrderBy(x => x));
                     ProjectStart.Answering(bom.Close);
                 }
-                finally { Answering(draw.Close, f => { f.DialogResult = DialogResult.No; return true; }); ProjectStart.Close(); }
+                finally { ProjectStart.Answering(draw.Close, f => { f.DialogResult = DialogResult.No; return true; }); ProjectStart.Close(); }
             });
         }
     
@@ -205,7 +175,7 @@ namespace AldaVio.Tests
                 {
                     AddSystems(ws, "AMP-1", "Acme", "", "SPK-1", "Acme", "");
                     bool scanned = false, finished = false;
-                    Answering(() => ws.Commands.CommandRouter("ScanForProjectDiscrepencies"), f =>
+                    ProjectStart.Answering(() => ws.Commands.CommandRouter("ScanForProjectDiscrepencies"), f =>
                     {
                         if (!(f is frmScanForDiscrep)) return false;
                         if (scanned) { if (finished) f.Close(); return true; }
@@ -233,16 +203,10 @@ namespace AldaVio.Tests
                     Assert.Equal(new[] { "AMP-1", "SPK-1" }, reports.Cast<DiscrepancyReport>().Select(r => r.SysName).OrderBy(x => x));
                     Assert.All(reports.Cast<DiscrepancyReport>(), r => Assert.Equal("Dangling System", r.Category));
                 }
-                finally { Answering(draw.Close, f => { f.DialogResult = DialogResult.No; return true; }); ProjectStart.Close(); }
+                finally { ProjectStart.Answering(draw.Close, f => { f.DialogResult = DialogResult.No; return true; }); ProjectStart.Close(); }
             });
         }
     
-
-        static T Find<T>(Control c) where T : Control
-        {
-            if (c is T) return (T)c;
-            return c.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(x => x != null);
-        }
 
         [Fact]
         public void ASystemNameFormatIsDefinedAndSelected()
@@ -254,7 +218,7 @@ namespace AldaVio.Tests
                 {
                     var typed = new System.Collections.Generic.Queue<string>(new[] { "Rack names", @"[Rack:RK]-[Seq:\d{3}]" });
                     bool started = false;
-                    Answering(() => ws.Commands.CommandRouter("ShowProjectFormatSysNamesDialog"), f =>
+                    ProjectStart.Answering(() => ws.Commands.CommandRouter("ShowProjectFormatSysNamesDialog"), f =>
                     {
                         if (f is frmFormatSysNames)
                         {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraWizard;
 using Xunit;
+using static AldaVio.Tests.FormFields;
 
 namespace AldaVio.Tests
 {
@@ -58,19 +59,18 @@ namespace AldaVio.Tests
             Answering(() => WorkspaceStart.Get().Commands.CommandRouter("CloseActiveProject"));
         }
 
-        static Control[] All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToArray(); }
-
         /// <summary>
-        /// Runs the call while a timer answers the modal questions it asks (Yes/OK, else closes them).
+        /// Runs the call while a timer answers the modal questions it asks: each goes to fill first
+        /// (true: handled), else Yes/OK is clicked or the question closed.
         /// </summary>
-        public static void Answering(Action call)
+        public static void Answering(Action call, Func<Form, bool> fill = null)
         {
             Timer answer = new Timer { Interval = 100 };
             answer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    if (!f.Modal) continue;
+                    if (!f.Modal || (fill != null && fill(f))) continue;
                     Button yes = All(f).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.DialogResult == DialogResult.OK || new[] { "Yes", "OK" }.Contains(b.Text.Replace("&", "")));
                     if (yes != null) yes.PerformClick(); else f.Close();
                 }

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static AldaVio.Tests.FormFields;
 
 namespace AldaVio.Tests
 {
@@ -32,8 +33,6 @@ namespace AldaVio.Tests
             });
         }
     
-        static Control[] All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToArray(); }
-
         // Chooses the file in the open-file dialog the call shows, as a user types its name and presses Open.
         static void ChoosingFile(string path, System.Action call)
         {
@@ -79,8 +78,6 @@ namespace AldaVio.Tests
             });
         }
     
-        static T Field<T>(object form, string name) { return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form); }
-
         // Waits (pumping messages) until the text box shows one of the texts; gives its text.
         static string WaitFor(TextBox log, params string[] texts)
         {
