@@ -63,7 +63,7 @@ namespace AldaVio.Tests
             });
         }
 
-            /// <summary>
+        /// <summary>
         /// A project drawing (saved in its Drawings folder, found by the program's drawing scan, opened
         /// again) with two equipment blocks, tagged as CreateBlock tags equipment, and a cable drawn
         /// between them. Gives the drawing's file.
@@ -123,6 +123,14 @@ namespace AldaVio.Tests
                         signals.Save();
                         string file = SheetWithACable(main, ws, project);
                         ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Single().ShowGrips = true;   // the cable picked
+                        string[] names = { "AMP1", "AMP2" };   // the blocks' systems, named as AssignSysName names them
+                        vdInsert[] blocks = ws.ActiveDrawing.Model.Entities.OfType<vdInsert>().OrderBy(i => i.InsertionPoint.x).ToArray();
+                        for (int i = 0; i < 2; i++)
+                        {
+                            ws.Utilities.SafeSetAttributeValue(blocks[i], "FUNC", names[i]);
+                            ws.DataAccess.SystemsCollection.AddNew().Sysname = names[i];
+                        }
+                        ws.DataAccess.SystemsCollection.Save();
                         SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "AUTO_ASSIGN_CABLE_NUMBERS", false.ToString());   // numbered without the dialog
                         SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "SHOW_CABLE_VIEW_AFTER_TRACE", false.ToString());
 
@@ -133,6 +141,11 @@ namespace AldaVio.Tests
                         cables.LoadAll();
                         Cables saved = cables.Cast<Cables>().Single();
                         Assert.EndsWith("001-Audio", saved.CableNo);   // the default format: systems, sequence, "-", signal type
+                        Assert.Equal(names, new[] { saved.SRCSys, saved.DestSys });   // the cable joins the two systems
+                        var links = new CablesDrawingsCablesCollection();
+                        links.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                        links.LoadAll();
+                        Assert.Equal("AMP1", links.Cast<CablesDrawingsCables>().Single(l => l.CableID == saved.CableGUID).SrcSys);
 
                         DrawingTests.Answering(f => f.DialogResult = DialogResult.Yes, () => main.MdiChildren.OfType<frmDraw>().Single().Close());
                         Assert.True(Commands.OpenDrawing(ws, file, false));

@@ -197,9 +197,11 @@ namespace AldaVio
             cables.DestPin = pdiDst.Name;
             cables.DestDescription = pdiDst.Sys != null ? pdiDst.Sys.Description : "<None>";
             cables.DSTAlias = pdiDst.Sys != null ? pdiDst.Sys.Sysname : "<None>";
+            cables.DestSys = pdiDst.Sys != null ? pdiDst.Sys.Sysname : "<None>";
             cables.SRCType = pdiSrc.Type;
 
             cables.SRCAlias = pdiSrc.Sys != null ? pdiSrc.Sys.Sysname : "<None>";
+            cables.SRCSys = pdiSrc.Sys != null ? pdiSrc.Sys.Sysname : "<None>";
             cables.SRCConn = pdiSrc.Conn;
             cables.SRCLoc = pdiSrc.Sys != null ? pdiSrc.Sys.Location : "<None>";
             cables.SRCPin = pdiSrc.Name;
