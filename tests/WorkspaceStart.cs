@@ -54,6 +54,10 @@ namespace AldaVio.Tests
                 thread.Start();
                 ready.WaitOne();
             }
+            // What earlier tests' windows left (their fonts) is finalized while the main thread waits: libgdiplus
+            // corrupted its heap now and then when the finalizer thread deleted fonts while the main thread drew
+            // (README: the test command's nursery size).
+            mainThread.Invoke((Action)(() => { GC.Collect(); GC.WaitForPendingFinalizers(); }));
             return (T)mainThread.Invoke(call);
         }
 
