@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AldaVio.ImportTools;
 using Xunit;
+using static AldaVio.Tests.FormFields;
 
 namespace AldaVio.Tests
 {
@@ -24,8 +24,8 @@ namespace AldaVio.Tests
                 {
                     ProjectStart.Answering(() => ws.Commands.CommandRouter("ShowImportTool"));
                     frmImportTool tool = Application.OpenForms.OfType<frmImportTool>().Last();
-                    ((DevExpress.XtraWizard.WizardControl)typeof(frmImportTool).GetField("wizardControl1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tool)).SelectNext(DevExpress.XtraWizard.Direction.Forward);  // -> file page
-                    var settings = (DevExpress.XtraEditors.SimpleButton)typeof(frmImportTool).GetField("MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tool);
+                    Field<DevExpress.XtraWizard.WizardControl>(tool, "wizardControl1").SelectNext(DevExpress.XtraWizard.Direction.Forward);  // -> file page
+                    var settings = Field<DevExpress.XtraEditors.SimpleButton>(tool, "MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD");
                     bool shown = false, disabledMeanwhile = false;
                     Timer close = new Timer { Interval = 100 };
                     close.Tick += (s, e) =>

@@ -117,14 +117,6 @@ namespace AldaVio.Tests
         }
     
 
-        /// <summary>A new drawing window (the NewDrawing command, its wizard accepted).</summary>
-        static frmDraw NewDrawing()
-        {
-            ProjectStart.Answering(() => WorkspaceStart.Get().Commands.CommandRouter("NewDrawing"), f => { ((IButtonControl)f.AcceptButton).PerformClick(); return true; });
-            Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
-            return Application.OpenForms.OfType<frmDraw>().Last();
-        }
-
         static void AddSystems(Workspace ws, params string[] nameManufacturerEquipment)
         {
             for (int i = 0; i < nameManufacturerEquipment.Length; i += 3)
@@ -143,7 +135,7 @@ namespace AldaVio.Tests
             WorkspaceStart.OnMainThread(() =>
             {
                 Workspace ws = WithProject("Bom");
-                frmDraw draw = NewDrawing();
+                frmDraw draw = DrawingTests.NewDrawing(WorkspaceStart.ShownMainWindow(), ws);
                 try
                 {
                     AddSystems(ws, "AMP-1", "Acme", "Amplifier", "AMP-2", "Acme", "Amplifier", "SPK-1", "Acme", "Speaker");
@@ -170,7 +162,7 @@ namespace AldaVio.Tests
             WorkspaceStart.OnMainThread(() =>
             {
                 Workspace ws = WithProject("Scan");
-                frmDraw draw = NewDrawing();
+                frmDraw draw = DrawingTests.NewDrawing(WorkspaceStart.ShownMainWindow(), ws);
                 try
                 {
                     AddSystems(ws, "AMP-1", "Acme", "", "SPK-1", "Acme", "");
