@@ -704,7 +704,7 @@ namespace DevExpress.XtraWizard
         bool RaiseCancel() { CancelEventArgs e = new CancelEventArgs(); CancelClick?.Invoke(this, e); return e.Cancel; }
 
         bool navigated;
-        internal void ShowFirstPage() { if (!navigated && Pages.Count > 0 && selected != Pages[0]) ShowPage(Pages[0], Direction.Forward, null); }
+        internal void ShowFirstPage() { if (!navigated && Pages.Count > 0 && selected != Pages[0]) ShowPage(Pages[0], Direction.Forward, null); else UpdateButtons(); }
 
         internal void AddPage(BaseWizardPage page)
         {
@@ -712,7 +712,7 @@ namespace DevExpress.XtraWizard
             if (page.Parent != pageHost) pageHost.Controls.Add(page);
             page.Dock = DockStyle.Fill;
             if (selected == null) ShowPage(page, Direction.Forward, null);
-            else ((Control)page).Visible = page == selected;
+            else { ((Control)page).Visible = page == selected; UpdateButtons(); }
         }
         protected override void OnControlAdded(ControlEventArgs e)
         {
@@ -765,7 +765,7 @@ namespace DevExpress.XtraWizard
         {
             if (selected == null) return;
             int i = Pages.IndexOf(selected);
-            bool last = !Pages.Skip(i + 1).Any(p => p.Visible);
+            bool last = i == Pages.Count - 1;
             back.Enabled = selected.AllowBack && i > 0;
             next.Enabled = selected.AllowNext && !last;
             next.Visible = !last;
