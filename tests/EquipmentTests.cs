@@ -252,7 +252,7 @@ namespace AldaVio.Tests
                     Enter(wizard, "ctrlTextModel", "M8");
                     Enter(wizard, "ctrlLookCategory", "Mixers");
                     DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl1");
-                    pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                    Field<Button>(pages, "next").PerformClick();
                     Field<Button>(pages, "finish").PerformClick();
                     Application.DoEvents();
                     EquipmentCollection made = new EquipmentCollection();
@@ -309,7 +309,7 @@ namespace AldaVio.Tests
                         if (!(f is frmImportOldEquipmentWizard)) { f.Close(); return; }
                         Field<Control>(f, "ButtonEditImportOldDB").Text = old;
                         DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(f, "wizard");
-                        pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                        Field<Button>(pages, "next").PerformClick();
                         System.Diagnostics.Stopwatch wait = System.Diagnostics.Stopwatch.StartNew();
                         TextBox status = Field<TextBox>(f, "txbStatus");
                         while (!status.Text.Contains("Done") && wait.Elapsed.TotalSeconds < 30)

@@ -24,7 +24,7 @@ namespace AldaVio.Tests
                 {
                     ProjectStart.Answering(() => ws.Commands.CommandRouter("ShowImportTool"));
                     frmImportTool tool = Application.OpenForms.OfType<frmImportTool>().Last();
-                    Field<DevExpress.XtraWizard.WizardControl>(tool, "wizardControl1").SelectNext(DevExpress.XtraWizard.Direction.Forward);  // -> file page
+                    Field<Button>(Field<DevExpress.XtraWizard.WizardControl>(tool, "wizardControl1"), "next").PerformClick();  // -> file page
                     var settings = Field<DevExpress.XtraEditors.SimpleButton>(tool, "MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD");
                     bool shown = false, disabledMeanwhile = false;
                     Timer close = new Timer { Interval = 100 };

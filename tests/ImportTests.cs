@@ -35,19 +35,19 @@ namespace AldaVio.Tests
             Field<DevExpress.XtraEditors.CheckEdit>(tool, "checkEdit2").Checked = true;     // cables
             Field<DevExpress.XtraEditors.CheckEdit>(tool, "checkEdit4").Checked = true;     // first row holds the names
             Field<DevExpress.XtraEditors.CheckEdit>(tool, "checkEdit5").Checked = skipMarked;
-            pages.SelectNext(Direction.Forward);                                            // -> file
+            Field<Button>(pages, "next").PerformClick();                                            // -> file
             Field<Control>(tool, "txtFileName").Text = csv;
-            ProjectStart.Answering(() => pages.SelectNext(Direction.Forward));              // -> mapping
+            ProjectStart.Answering(() => Field<Button>(pages, "next").PerformClick());              // -> mapping
             var mapping = Field<DevExpress.XtraGrid.Views.Grid.GridView>(tool, "gridView1");
             for (int i = 0; i < targets.Length; i++) mapping.SetRowCellValue(i, mapping.Columns[1], targets[i]);
-            ProjectStart.Answering(() => pages.SelectNext(Direction.Forward));              // -> preview
-            ProjectStart.Answering(() => pages.SelectNext(Direction.Forward));              // -> import: its timer starts the import
+            ProjectStart.Answering(() => Field<Button>(pages, "next").PerformClick());              // -> preview
+            ProjectStart.Answering(() => Field<Button>(pages, "next").PerformClick());              // -> import: its timer starts the import
             var log = Field<DevExpress.XtraEditors.ListBoxControl>(tool, "listBoxControl2");
             Stopwatch wait = Stopwatch.StartNew();
             while (!log.Items.Cast<object>().Any(m => m.ToString().StartsWith(Get(397872))) && wait.Elapsed.TotalSeconds < 30)
                 ProjectStart.Answering(() => System.Threading.Thread.Sleep(50));
             string[] messages = log.Items.Cast<object>().Select(m => m.ToString()).ToArray();
-            ProjectStart.Answering(() => pages.SelectNext(Direction.Forward));              // -> completion
+            ProjectStart.Answering(() => Field<Button>(pages, "next").PerformClick());              // -> completion
             Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
             ProjectStart.Answering(tool.Close);
             return messages;

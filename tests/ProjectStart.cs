@@ -33,15 +33,15 @@ namespace AldaVio.Tests
             WizardControl pages = (WizardControl)control("wizardControl1");
             TextBox log = (TextBox)control("textBox1");
 
-            pages.SelectNext(Direction.Forward);                       // welcome -> project information
+            Field<Button>(pages, "next").PerformClick();                       // welcome -> project information
             control("txtProjectName").Text = name;
             control("txtDescription").Text = name + " description";
             control("txtProjectFolder").Text = folder;
-            pages.SelectNext(Direction.Forward);                       // -> options (prefix)
-            pages.SelectNext(Direction.Forward);                       // -> location and database
+            Field<Button>(pages, "next").PerformClick();                       // -> options (prefix)
+            Field<Button>(pages, "next").PerformClick();                       // -> location and database
             control("txtDBName").Text = name + ".vdb3";
             ((CheckEdit)control("cbUseWindowsAuthentication")).Checked = true;   // the local database
-            pages.SelectNext(Direction.Forward);                       // -> summary: creation starts
+            Field<Button>(pages, "next").PerformClick();                       // -> summary: creation starts
             Stopwatch wait = Stopwatch.StartNew();
             while (!log.Text.Contains("Finished Project Creation") && !log.Text.Contains("An error has occurred") && wait.Elapsed.TotalSeconds < 60)
                 Application.DoEvents();

@@ -101,10 +101,10 @@ namespace AldaVio.Tests
                 ProjectStart.Answering(() => ws.Commands.CommandRouter("SaveProjectAs"));
                 frmSaveProjectAsWizard wizard = Application.OpenForms.OfType<frmSaveProjectAsWizard>().Last();
                 DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl1");
-                pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                Field<Button>(pages, "next").PerformClick();
                 Field<Control>(wizard, "txtProjectName").Text = "Delta" + id;
                 Field<Control>(wizard, "btnEditPath").Text = folder;
-                pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                Field<Button>(pages, "next").PerformClick();
                 Assert.Contains("Save As complete.", WaitFor(Field<TextBox>(wizard, "textBox1"), "Save As complete.", "Failed"));
                 wizard.Close();
 
@@ -204,7 +204,7 @@ namespace AldaVio.Tests
                 Field<Control>(wizard, "wcNewProjectName").Text = "Theta";
                 Field<Control>(wizard, "txtNewProjectDatabaseLocation").Text = converted;
                 Field<DevExpress.XtraEditors.CheckEdit>(wizard, "chkDefaultDatabasePath").Checked = true;
-                Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl1").SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                Field<Button>(Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl1"), "next").PerformClick();
                 string log = WaitFor(Field<TextBox>(wizard, "txtStatus"), "Completed Cable No rebuild.", "Failed");
                 wizard.Close();
 
@@ -309,11 +309,11 @@ namespace AldaVio.Tests
                         }
                         if (packet != null) continue;
                         DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(f, "wizardControl");
-                        pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                        Field<Button>(pages, "next").PerformClick();
                         Field<DevExpress.XtraEditors.CheckEdit>(f, "chkEnableFolder").Checked = true;
                         packet = project + "_packet.zip";
                         Field<Control>(f, "txtFolder").Text = packet;
-                        pages.SelectNext(DevExpress.XtraWizard.Direction.Forward);
+                        Field<Button>(pages, "next").PerformClick();
                         // Finish runs after this tick, so the timer answers the questions it asks.
                         f.BeginInvoke((System.Action)(() =>
                         {
