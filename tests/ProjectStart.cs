@@ -15,18 +15,19 @@ namespace AldaVio.Tests
     /// A new project made as a user makes one (call on the main thread, after
     /// WorkspaceStart.ShownMainWindow()): the NewProjectWizard command opens frmNewProject, its
     /// pages are filled in and passed with Next, the wizard creates the folders, the .wcp locator
-    /// and the local project database, and opens the project. Each call makes its own temp folder.
+    /// and the local project database, and opens the project; Next on its log page ends it.
     /// </summary>
     public static class ProjectStart
     {
         /// <summary>
-        /// Makes and opens a new project called name; returns the path of its .wcp file.
+        /// Makes and opens a new project called name; returns the path of its .wcp file. The
+        /// project goes into a temp folder of its own, or with proposedFolder into the folder the
+        /// wizard proposes.
         /// </summary>
-        public static string NewProject(string name = "TestProject")
+        public static string NewProject(string name = "TestProject", bool proposedFolder = false)
         {
             Workspace ws = WorkspaceStart.Get();
             string folder = Path.Combine(Path.GetTempPath(), "aldavio_project_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
             Answering(() => ws.Commands.CommandRouter("NewProjectWizard"));
             frmNewProject wizard = Application.OpenForms.OfType<frmNewProject>().Last();
             Func<string, Control> control = n => (Control)typeof(frmNewProject).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(wizard);
@@ -36,8 +37,14 @@ namespace AldaVio.Tests
             Field<Button>(pages, "next").PerformClick();                       // welcome -> project information
             control("txtProjectName").Text = name;
             control("txtDescription").Text = name + " description";
-            control("txtProjectFolder").Text = folder;
-            Field<Button>(pages, "next").PerformClick();                       // -> options (prefix)
+            if (proposedFolder)
+                folder = control("txtProjectFolder").Text;
+            else
+            {
+                Directory.CreateDirectory(folder);
+                control("txtProjectFolder").Text = folder;
+            }
+            Answering(() => Field<Button>(pages, "next").PerformClick());      // -> options (prefix)
             Field<Button>(pages, "next").PerformClick();                       // -> location and database
             control("txtDBName").Text = name + ".vdb3";
             ((CheckEdit)control("cbUseWindowsAuthentication")).Checked = true;   // the local database
@@ -46,8 +53,8 @@ namespace AldaVio.Tests
             while (!log.Text.Contains("Finished Project Creation") && !log.Text.Contains("An error has occurred") && wait.Elapsed.TotalSeconds < 60)
                 Application.DoEvents();
             Assert.True(log.Text.Contains("Finished Project Creation"), log.Text);
-            wizard.Close();
-            Application.DoEvents();
+            Field<Button>(pages, "next").PerformClick();                       // -> completed: the wizard closes
+            Assert.False(wizard.Visible);
             return Path.Combine(folder, name, name + ".wcp");
         }
 

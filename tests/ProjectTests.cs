@@ -20,13 +20,35 @@ namespace AldaVio.Tests
             {
                 WorkspaceStart.ShownMainWindow();
                 Workspace ws = WorkspaceStart.Get();
+                string id = System.Guid.NewGuid().ToString("N").Substring(0, 6);
 
-                string wcp = ProjectStart.NewProject("Alpha");
+                // No name typed: the wizard keeps the user on its page with the name's error, the proposed folder kept.
+                ProjectStart.Answering(() => ws.Commands.CommandRouter("NewProjectWizard"));
+                frmNewProject wizard = Application.OpenForms.OfType<frmNewProject>().Last();
+                DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl1");
+                Field<Button>(pages, "next").PerformClick();
+                string proposed = Field<Control>(wizard, "txtProjectFolder").Text;
+                ProjectStart.Answering(() => Field<Button>(pages, "next").PerformClick());
+                Assert.Same(Field<object>(wizard, "projectInfoPage"), pages.SelectedPage);
+                Assert.NotEmpty(Field<DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider>(wizard, "dxValidationProvider1").GetError(Field<Control>(wizard, "txtProjectName")));
+                Assert.Equal(proposed, Field<Control>(wizard, "txtProjectFolder").Text);
+                wizard.Close();
 
-                Assert.True(File.Exists(wcp));
-                Assert.Equal("Alpha", ws.CurrentProjectLocation.ProjectName);
-                ws.DataAccess.DrawingsCollection.LoadAll();
-                Assert.Equal("Alpha", ws.DataAccess.ProjectInfoCollection[0].Name);
+                // Two projects, each in the proposed folder under its typed name, each with one project and one account row.
+                foreach (string name in new[] { "Alpha" + id, "Omega" + id })
+                {
+                    string wcp = ProjectStart.NewProject(name, true);
+
+                    Assert.Equal(Path.Combine(proposed, name, name + ".wcp"), wcp);
+                    Assert.True(File.Exists(wcp));
+                    Assert.Equal(name, ws.CurrentProjectLocation.ProjectName);
+                    ws.DataAccess.ProjectInfoCollection.LoadAll();
+                    ws.DataAccess.AccountInfoCollection.LoadAll();
+                    Assert.Equal(1, ws.DataAccess.ProjectInfoCollection.Count);
+                    Assert.Equal(name, ws.DataAccess.ProjectInfoCollection[0].Name);
+                    Assert.Equal(1, ws.DataAccess.AccountInfoCollection.Count);
+                    Assert.Equal(ws.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID, ws.DataAccess.AccountInfoCollection[0].ProjectID);
+                }
                 ProjectStart.Close();
                 Assert.Null(ws.CurrentProjectLocation);
                 Assert.Null(WorkspaceStart.WindowError);

@@ -111,9 +111,8 @@ namespace AldaVio
 
                     setOutputLine(xlate.TR("Filling in Project Database."));
                     workspace.DataAccess.ProjectInfoCollection.LoadAll();
-                    // Index 0 is the added row only if LoadAll returned no rows, which holds for a
-                    // newly created database.
-                    workspace.DataAccess.ProjectInfoCollection.AddNew();
+                    // Index 0 is the project row that opening the empty database added (with its
+                    // account row); both are filled in here rather than added a second time.
 
                     workspace.DataAccess.ProjectInfoCollection[0].DateCreated = DateTime.Now.Date;
                     workspace.DataAccess.ProjectInfoCollection[0].DateModified = DateTime.Now.Date;
@@ -127,7 +126,6 @@ namespace AldaVio
                     workspace.DataAccess.ProjectInfoCollection.LoadAll();
 
                     setOutputLine(xlate.TR("Creating account information."));
-                    workspace.DataAccess.AccountInfoCollection.AddNew();
                     workspace.DataAccess.AccountInfoCollection[0].ProjectID = workspace.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
                     workspace.DataAccess.AccountInfoCollection.Save();
 

@@ -166,6 +166,9 @@ namespace AldaVio
             this.layoutControlItem4 = this.layoutControlGroup1.AddItem(xlate.TR("Plant"), this.txtPlant);
             this.chkCreateFolder.Text = xlate.TR("Create project folder");
             this.chkCreateFolder.Checked = true;
+            this.layoutControlItem7 = this.layoutControlGroup1.AddItem(xlate.TR("Project folder"), this.txtProjectFolder);
+            this.txtFullProjectPath.Properties.ReadOnly = true;
+            this.layoutControlItem8 = this.layoutControlGroup1.AddItem(xlate.TR("Project path"), this.txtFullProjectPath);
             this.layoutControlItem5 = this.layoutControlGroup1.AddItem(string.Empty, this.chkCreateFolder);
             this.chkIsDemo.Text = xlate.TR("Demo project");
             this.layoutControlGroup1.AddItem(string.Empty, this.chkIsDemo);
@@ -184,9 +187,6 @@ namespace AldaVio
             // location and database page
             this.layoutControl3.Dock = DockStyle.Fill;
             this.layoutControl3.Root = this.layoutControlGroup3;
-            this.layoutControlItem7 = this.layoutControlGroup3.AddItem(xlate.TR("Project folder"), this.txtProjectFolder);
-            this.txtFullProjectPath.Properties.ReadOnly = true;
-            this.layoutControlItem8 = this.layoutControlGroup3.AddItem(xlate.TR("Project path"), this.txtFullProjectPath);
             this.chkCustomProDocLoc.Text = xlate.TR("Custom documents folder");
             this.layoutControlItem9 = this.layoutControlGroup3.AddItem(string.Empty, this.chkCustomProDocLoc);
             this.lblProDocLoc.Text = xlate.TR("Documents folder");
@@ -242,6 +242,7 @@ namespace AldaVio
         public frmNewProject(Workspace ws)
         {
             InitializeComponent();
+            FILL_GENERAL_VALIDATE_RULES();
             InitializeConstants();
             workspace = ws;
             this.Icon = workspace.ProgramIcon;
@@ -253,6 +254,7 @@ namespace AldaVio
             txtProjectFolder.ButtonPressed += txtProjectFolder_ButtonPressed;
             txtProjectFolder.Validating += CheckName_TextChanged;
             txtProjectFolder.EditValueChanged += CheckPath_TextChanged;
+            txtProjectName.EditValueChanged += CheckPath_TextChanged;
             txtProDocLoc.ButtonPressed += txtProDocLoc_ButtonPressed;
 
             chkCreateFolder.Enabled = true;
