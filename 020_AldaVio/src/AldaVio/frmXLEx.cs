@@ -23,7 +23,7 @@ namespace AldaVio
             buttons.Dock = DockStyle.Fill;
             this.btnNewProject.Text = xlate.TR("New Project");
             this.btnNewProject.AutoSize = true;
-            this.btnNewProject.Click += (s, e) => { this.Close(); Commands.NewProjectWizard(workspace); };
+            this.btnNewProject.Click += new EventHandler(this.btnNewProject_Click);
             this.btnClose.Text = xlate.TR("Close");
             this.btnClose.DialogResult = DialogResult.Cancel;
             buttons.Controls.AddRange(new Control[] { this.btnNewProject, this.btnClose });
@@ -33,6 +33,20 @@ namespace AldaVio
             this.StartPosition = FormStartPosition.CenterParent;
             this.Icon = ws.ProgramIcon;
             this.Text = xlate.TR("Welcome");
+        }
+
+        // The dialog shows while the main window loads: the wizard opens once the main window is
+        // shown, else the main window comes up over it.
+        private void btnNewProject_Click(object sender, EventArgs e)
+        {
+            this.Close();
+            workspace.MainForm.Shown += this.MainForm_Shown;
+        }
+
+        private void MainForm_Shown(object sender, EventArgs e)
+        {
+            workspace.MainForm.Shown -= this.MainForm_Shown;
+            Commands.NewProjectWizard(workspace);
         }
     }
 }
