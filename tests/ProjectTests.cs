@@ -180,8 +180,30 @@ namespace AldaVio.Tests
                 Assert.Single(Application.OpenForms.OfType<frmProjectInfoGrid>());
                 Assert.Single(Application.OpenForms.OfType<frmEditProjectRevision>());
                 Assert.Single(Application.OpenForms.OfType<frmEditAccountInfo>());
+                // The account's editors show its row; a company name typed and saved shows again when the form is opened anew.
+                frmEditAccountInfo account = Application.OpenForms.OfType<frmEditAccountInfo>().Single();
+                DevExpress.XtraEditors.TextEdit company = Field<DevExpress.XtraEditors.TextEdit>(account, "tbCompanyName");
+                Assert.Equal(1, Field<BindingSource>(account, "accountInfoBindingSource").Count);
+                company.Focus();
+                company.Text = "Harbour Works";
+                Field<DevExpress.XtraEditors.TextEdit>(account, "tbURL").Focus();
+                Field<DevExpress.XtraBars.BarButtonItem>(account, "saveItem").PerformClick();
+                Assert.False(Field<EntitySpaces.Core.esEntityCollection>(account, "collection").IsDirty);
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is frmProjectInfoGrid || f is frmEditProjectRevision || f is frmEditAccountInfo).ToArray())
                     f.Close();
+                ProjectStart.Answering(() => ws.Commands.CommandRouter("EditAccountInfo"));
+                account = Application.OpenForms.OfType<frmEditAccountInfo>().Single();
+                Assert.Equal("Harbour Works", Field<DevExpress.XtraEditors.TextEdit>(account, "tbCompanyName").Text);
+                // An edit closed without saving is not shown the next time.
+                company = Field<DevExpress.XtraEditors.TextEdit>(account, "tbCompanyName");
+                company.Focus();
+                company.Text = "Unsaved";
+                Field<DevExpress.XtraEditors.TextEdit>(account, "tbURL").Focus();
+                ProjectStart.Answering(account.Close, f => { All(f).OfType<Button>().First(b => b.DialogResult == DialogResult.No || b.Text.Replace("&", "") == "No").PerformClick(); return true; });
+                ProjectStart.Answering(() => ws.Commands.CommandRouter("EditAccountInfo"));
+                account = Application.OpenForms.OfType<frmEditAccountInfo>().Single();
+                Assert.Equal("Harbour Works", Field<DevExpress.XtraEditors.TextEdit>(account, "tbCompanyName").Text);
+                account.Close();
                 ProjectStart.Close();
                 Assert.Null(WorkspaceStart.WindowError);
             });

@@ -136,7 +136,7 @@ namespace AldaVio
             // 
             // tbProjectManager
             // 
-            this.tbProjectManager.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "ProjectManager", true));
+            this.tbProjectManager.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "ContactName", true));
             this.tbProjectManager.Location = new System.Drawing.Point(109, 12);
             this.tbProjectManager.Name = "tbProjectManager";
             this.tbProjectManager.Size = new System.Drawing.Size(205, 20);
@@ -149,7 +149,7 @@ namespace AldaVio
             // 
             // comboBoxNumber
             // 
-            this.comboBoxNumber.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "Number", true));
+            this.comboBoxNumber.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "ContactPhone", true));
             this.comboBoxNumber.Location = new System.Drawing.Point(415, 12);
             this.comboBoxNumber.Name = "comboBoxNumber";
             this.comboBoxNumber.Size = new System.Drawing.Size(204, 20);
@@ -158,7 +158,7 @@ namespace AldaVio
             // 
             // tbNassEmail
             // 
-            this.tbNassEmail.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "NassEmail", true));
+            this.tbNassEmail.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "ContactEmail", true));
             this.tbNassEmail.Location = new System.Drawing.Point(109, 36);
             this.tbNassEmail.Name = "tbNassEmail";
             this.tbNassEmail.Size = new System.Drawing.Size(205, 20);
@@ -167,7 +167,7 @@ namespace AldaVio
             // 
             // tbContactInfo
             // 
-            this.tbContactInfo.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "ContactInfo", true));
+            this.tbContactInfo.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "ContactFax", true));
             this.tbContactInfo.Location = new System.Drawing.Point(415, 36);
             this.tbContactInfo.Name = "tbContactInfo";
             this.tbContactInfo.Size = new System.Drawing.Size(204, 20);
@@ -176,7 +176,7 @@ namespace AldaVio
             // 
             // tbNassURL
             // 
-            this.tbNassURL.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "NassURL", true));
+            this.tbNassURL.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "AccountWebsite", true));
             this.tbNassURL.Location = new System.Drawing.Point(109, 60);
             this.tbNassURL.Name = "tbNassURL";
             this.tbNassURL.Size = new System.Drawing.Size(205, 20);
@@ -185,7 +185,7 @@ namespace AldaVio
             // 
             // tbCompanyName
             // 
-            this.tbCompanyName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "CompanyName", true));
+            this.tbCompanyName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "AccountName", true));
             this.tbCompanyName.Location = new System.Drawing.Point(415, 60);
             this.tbCompanyName.Name = "tbCompanyName";
             this.tbCompanyName.Size = new System.Drawing.Size(204, 20);
@@ -194,7 +194,7 @@ namespace AldaVio
             // 
             // comboBoxName
             // 
-            this.comboBoxName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "Name", true));
+            this.comboBoxName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "AccountName", true));
             this.comboBoxName.Location = new System.Drawing.Point(109, 84);
             this.comboBoxName.Name = "comboBoxName";
             this.comboBoxName.Size = new System.Drawing.Size(510, 20);
@@ -203,7 +203,7 @@ namespace AldaVio
             // 
             // comboProjState
             // 
-            this.comboProjState.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "ProjState", true));
+            this.comboProjState.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "AccountState", true));
             this.comboProjState.Location = new System.Drawing.Point(109, 108);
             this.comboProjState.Name = "comboProjState";
             this.comboProjState.Size = new System.Drawing.Size(510, 20);
@@ -212,7 +212,7 @@ namespace AldaVio
             // 
             // tbWebUser
             // 
-            this.tbWebUser.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "WebUser", true));
+            this.tbWebUser.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "User1", true));
             this.tbWebUser.Location = new System.Drawing.Point(109, 132);
             this.tbWebUser.Name = "tbWebUser";
             this.tbWebUser.Size = new System.Drawing.Size(130, 20);
@@ -221,7 +221,7 @@ namespace AldaVio
             // 
             // tbNassUser
             // 
-            this.tbNassUser.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "NassUser", true));
+            this.tbNassUser.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "User2", true));
             this.tbNassUser.Location = new System.Drawing.Point(340, 132);
             this.tbNassUser.Name = "tbNassUser";
             this.tbNassUser.Size = new System.Drawing.Size(84, 20);
@@ -230,7 +230,6 @@ namespace AldaVio
             // 
             // tbLength
             // 
-            this.tbLength.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "Length", true));
             this.tbLength.Location = new System.Drawing.Point(109, 156);
             this.tbLength.Name = "tbLength";
             this.tbLength.Size = new System.Drawing.Size(204, 20);
@@ -239,7 +238,6 @@ namespace AldaVio
             // 
             // tbWidth
             // 
-            this.tbWidth.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "Width", true));
             this.tbWidth.Location = new System.Drawing.Point(414, 156);
             this.tbWidth.Name = "tbWidth";
             this.tbWidth.Size = new System.Drawing.Size(205, 20);
@@ -248,7 +246,7 @@ namespace AldaVio
             // 
             // tbNassPwd
             // 
-            this.tbNassPwd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "NassPwd", true));
+            this.tbNassPwd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "User4", true));
             this.tbNassPwd.Location = new System.Drawing.Point(109, 180);
             this.tbNassPwd.Name = "tbNassPwd";
             this.tbNassPwd.Size = new System.Drawing.Size(204, 20);
@@ -257,7 +255,7 @@ namespace AldaVio
             // 
             // tbAddressInfo
             // 
-            this.tbAddressInfo.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "AddressInfo", true));
+            this.tbAddressInfo.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "AccountAddress1", true));
             this.tbAddressInfo.Location = new System.Drawing.Point(0, 0);
             this.tbAddressInfo.Name = "tbAddressInfo";
             this.tbAddressInfo.Size = new System.Drawing.Size(0, 20);
@@ -266,7 +264,7 @@ namespace AldaVio
             // 
             // tbWebPwd
             // 
-            this.tbWebPwd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "WebPwd", true));
+            this.tbWebPwd.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "User3", true));
             this.tbWebPwd.Location = new System.Drawing.Point(525, 132);
             this.tbWebPwd.Name = "tbWebPwd";
             this.tbWebPwd.Size = new System.Drawing.Size(94, 20);
@@ -275,7 +273,7 @@ namespace AldaVio
             // 
             // tbURL
             // 
-            this.tbURL.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "URL", true));
+            this.tbURL.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "AccountWebsite", true));
             this.tbURL.Location = new System.Drawing.Point(414, 180);
             this.tbURL.Name = "tbURL";
             this.tbURL.Size = new System.Drawing.Size(205, 20);
@@ -284,7 +282,6 @@ namespace AldaVio
             // 
             // tbDesc
             // 
-            this.tbDesc.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.accountInfoBindingSource, "Description", true));
             this.tbDesc.Location = new System.Drawing.Point(0, 0);
             this.tbDesc.Name = "tbDesc";
             this.tbDesc.Size = new System.Drawing.Size(0, 20);

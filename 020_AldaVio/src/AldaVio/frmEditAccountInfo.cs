@@ -46,7 +46,7 @@ namespace AldaVio
             Collection = workspace1.DataAccess.AccountInfoCollection;
             AccountInfoQuery query = new AccountInfoQuery();
             query.Where(workspace1.DataAccess.AccountInfoCollection.Query.ProjectID.Equal(((esProjectInfo)workspace1.DataAccess.ProjectInfoCollection[0]).ProejctInfoGUID));
-            query.Load();
+            workspace1.DataAccess.AccountInfoCollection.Load(query);
             accountInfoBindingSource.DataSource = workspace1.DataAccess.AccountInfoCollection;
         }
     }
