@@ -293,6 +293,24 @@ namespace AldaVio.Tests
             });
         }
 
+        // Runs the call while a timer fills the unpack form it opens (the packet, and the folder unless null) and clicks OK.
+        static void UnPacking(string packet, string folder, System.Action call)
+        {
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    if (!(f is frmUnPack)) { f.Close(); continue; }
+                    Field<Control>(f, "txtArchive").Text = packet;
+                    if (folder != null) Field<Control>(f, "txtFolder").Text = folder;
+                    Field<Button>(f, "btnOK").PerformClick();
+                }
+            };
+            answer.Start();
+            try { call(); } finally { answer.Stop(); }
+        }
+
         [Fact]
         public void APackedProjectUnpacksIntoAnotherFolderAndOpens()
         {
@@ -307,19 +325,7 @@ namespace AldaVio.Tests
                 // The packet as the pack-up wizard zips the project folder.
                 FolderZipper.ZipUtilities.ZipProjectFolder(project, packet, null, false);
 
-                Timer answer = new Timer { Interval = 100 };
-                answer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                    {
-                        if (!(f is frmUnPack)) { f.Close(); continue; }
-                        Field<Control>(f, "txtArchive").Text = packet;
-                        Field<Control>(f, "txtFolder").Text = target;
-                        Field<Button>(f, "btnOK").PerformClick();
-                    }
-                };
-                answer.Start();
-                try { ws.Commands.CommandRouter("UnPack"); } finally { answer.Stop(); }
+                UnPacking(packet, target, () => ws.Commands.CommandRouter("UnPack"));
 
                 Assert.Equal(Path.Combine(target, name, name + ".wcp"), ws.CurrentProjectLocation.FullName);
                 Assert.Equal(name, ws.DataAccess.ProjectInfoCollection[0].Name);
@@ -338,7 +344,10 @@ namespace AldaVio.Tests
                 string name = "Mu" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
                 string project = Path.GetDirectoryName(ProjectStart.NewProject(name));
                 File.WriteAllText(Path.Combine(project, "vecReservedFileNames.xml"), "<ReservedFileNames />");
+                string plan = Path.Combine(project, "Drawings", "Plan1.dwg");
+                File.WriteAllText(plan, "packed");
                 string packet = null, log = null;
+                bool refused = false;
 
                 Timer answer = new Timer { Interval = 100 };
                 answer.Tick += (s, e) =>
@@ -355,25 +364,35 @@ namespace AldaVio.Tests
                         DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(f, "wizardControl");
                         Field<Button>(pages, "next").PerformClick();
                         Field<DevExpress.XtraEditors.CheckEdit>(f, "chkEnableFolder").Checked = true;
+                        // An empty packet location is refused on its page.
+                        Field<Control>(f, "txtFolder").Text = "";
+                        Field<Button>(pages, "next").PerformClick();
+                        refused = pages.SelectedPage == Field<object>(f, "optionsPage");
                         packet = project + "_packet.zip";
                         Field<Control>(f, "txtFolder").Text = packet;
                         Field<Button>(pages, "next").PerformClick();
                         // Finish runs after this tick, so the timer answers the questions it asks.
                         f.BeginInvoke((System.Action)(() =>
                         {
-                            typeof(frmPackUp).GetMethod("wizardControl_FinishClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { pages, new System.ComponentModel.CancelEventArgs() });
+                            Field<Button>(pages, "finish").PerformClick();
                             log = string.Join("\n", Field<DevExpress.XtraEditors.ListBoxControl>(f, "lstLog").Items.Cast<object>());
-                            f.Close();
                         }));
                     }
                 };
                 answer.Start();
                 try { ws.Commands.CommandRouter("PackUp"); } finally { answer.Stop(); }
 
+                Assert.True(refused);
                 Assert.True(File.Exists(packet), log);
                 using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(packet))
                     Assert.NotNull(zip.GetEntry(name + "/Database/" + name + ".vdb3"));
                 Assert.True(File.Exists(ws.CurrentProjectLocation.FullName), "the packed project stays openable (check-in opens it)");
+
+                // The packet checked in goes over the project's own files.
+                File.WriteAllText(plan, "changed since");
+                UnPacking(packet, null, () => ws.Commands.CommandRouter("CheckInProject"));
+                Assert.Equal("packed", File.ReadAllText(plan));
+                Assert.False(Directory.Exists(Path.Combine(project, name)));
                 Assert.Null(WorkspaceStart.WindowError);
                 ProjectStart.Close();
             });

@@ -33,7 +33,7 @@ namespace AldaVio
             switch (e.Direction)
             {
                 case DevExpress.XtraWizard.Direction.Forward:
-                    if (e.Page == optionsPage)
+                    if (e.PrevPage == optionsPage)
                     {
                         // The location is validated only while its checkbox is ticked; an unticked
                         // box leaves the text empty on purpose.

@@ -50,7 +50,9 @@ namespace AldaVio
             this.Text = IsCheckIn ? xlate.TR("Check In Project") : xlate.TR("Unpack Project");
             if (IsCheckIn)
             {
-                txtFolder.Text = workspace.CurrentProjectLocation.ProjectPath;
+                // The packet's entries start with the project's folder name, so it goes into the
+                // folder that holds the project, over the project's own files.
+                txtFolder.Text = Path.GetDirectoryName(workspace.CurrentProjectLocation.ProjectPath);
                 txtFolder.Enabled = false;
             }
         }
