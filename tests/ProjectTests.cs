@@ -20,13 +20,35 @@ namespace AldaVio.Tests
             {
                 WorkspaceStart.ShownMainWindow();
                 Workspace ws = WorkspaceStart.Get();
+                string id = System.Guid.NewGuid().ToString("N").Substring(0, 6);
 
-                string wcp = ProjectStart.NewProject("Alpha");
+                // No name typed: the wizard keeps the user on its page with the name's error, the proposed folder kept.
+                ProjectStart.Answering(() => ws.Commands.CommandRouter("NewProjectWizard"));
+                frmNewProject wizard = Application.OpenForms.OfType<frmNewProject>().Last();
+                DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl1");
+                Field<Button>(pages, "next").PerformClick();
+                string proposed = Field<Control>(wizard, "txtProjectFolder").Text;
+                ProjectStart.Answering(() => Field<Button>(pages, "next").PerformClick());
+                Assert.Same(Field<object>(wizard, "projectInfoPage"), pages.SelectedPage);
+                Assert.NotEmpty(Field<DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider>(wizard, "dxValidationProvider1").GetError(Field<Control>(wizard, "txtProjectName")));
+                Assert.Equal(proposed, Field<Control>(wizard, "txtProjectFolder").Text);
+                wizard.Close();
 
-                Assert.True(File.Exists(wcp));
-                Assert.Equal("Alpha", ws.CurrentProjectLocation.ProjectName);
-                ws.DataAccess.DrawingsCollection.LoadAll();
-                Assert.Equal("Alpha", ws.DataAccess.ProjectInfoCollection[0].Name);
+                // Two projects, each in the proposed folder under its typed name, each with one project and one account row.
+                foreach (string name in new[] { "Alpha" + id, "Omega" + id })
+                {
+                    string wcp = ProjectStart.NewProject(name, true);
+
+                    Assert.Equal(Path.Combine(proposed, name, name + ".wcp"), wcp);
+                    Assert.True(File.Exists(wcp));
+                    Assert.Equal(name, ws.CurrentProjectLocation.ProjectName);
+                    ws.DataAccess.ProjectInfoCollection.LoadAll();
+                    ws.DataAccess.AccountInfoCollection.LoadAll();
+                    Assert.Equal(1, ws.DataAccess.ProjectInfoCollection.Count);
+                    Assert.Equal(name, ws.DataAccess.ProjectInfoCollection[0].Name);
+                    Assert.Equal(1, ws.DataAccess.AccountInfoCollection.Count);
+                    Assert.Equal(ws.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID, ws.DataAccess.AccountInfoCollection[0].ProjectID);
+                }
                 ProjectStart.Close();
                 Assert.Null(ws.CurrentProjectLocation);
                 Assert.Null(WorkspaceStart.WindowError);
@@ -158,8 +180,30 @@ namespace AldaVio.Tests
                 Assert.Single(Application.OpenForms.OfType<frmProjectInfoGrid>());
                 Assert.Single(Application.OpenForms.OfType<frmEditProjectRevision>());
                 Assert.Single(Application.OpenForms.OfType<frmEditAccountInfo>());
+                // The account's editors show its row; a company name typed and saved shows again when the form is opened anew.
+                frmEditAccountInfo account = Application.OpenForms.OfType<frmEditAccountInfo>().Single();
+                DevExpress.XtraEditors.TextEdit company = Field<DevExpress.XtraEditors.TextEdit>(account, "tbCompanyName");
+                Assert.Equal(1, Field<BindingSource>(account, "accountInfoBindingSource").Count);
+                company.Focus();
+                company.Text = "Harbour Works";
+                Field<DevExpress.XtraEditors.TextEdit>(account, "tbURL").Focus();
+                Field<DevExpress.XtraBars.BarButtonItem>(account, "saveItem").PerformClick();
+                Assert.False(Field<EntitySpaces.Core.esEntityCollection>(account, "collection").IsDirty);
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is frmProjectInfoGrid || f is frmEditProjectRevision || f is frmEditAccountInfo).ToArray())
                     f.Close();
+                ProjectStart.Answering(() => ws.Commands.CommandRouter("EditAccountInfo"));
+                account = Application.OpenForms.OfType<frmEditAccountInfo>().Single();
+                Assert.Equal("Harbour Works", Field<DevExpress.XtraEditors.TextEdit>(account, "tbCompanyName").Text);
+                // An edit closed without saving is not shown the next time.
+                company = Field<DevExpress.XtraEditors.TextEdit>(account, "tbCompanyName");
+                company.Focus();
+                company.Text = "Unsaved";
+                Field<DevExpress.XtraEditors.TextEdit>(account, "tbURL").Focus();
+                ProjectStart.Answering(account.Close, f => { All(f).OfType<Button>().First(b => b.DialogResult == DialogResult.No || b.Text.Replace("&", "") == "No").PerformClick(); return true; });
+                ProjectStart.Answering(() => ws.Commands.CommandRouter("EditAccountInfo"));
+                account = Application.OpenForms.OfType<frmEditAccountInfo>().Single();
+                Assert.Equal("Harbour Works", Field<DevExpress.XtraEditors.TextEdit>(account, "tbCompanyName").Text);
+                account.Close();
                 ProjectStart.Close();
                 Assert.Null(WorkspaceStart.WindowError);
             });
@@ -249,6 +293,24 @@ namespace AldaVio.Tests
             });
         }
 
+        // Runs the call while a timer fills the unpack form it opens (the packet, and the folder unless null) and clicks OK.
+        static void UnPacking(string packet, string folder, System.Action call)
+        {
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    if (!(f is frmUnPack)) { f.Close(); continue; }
+                    Field<Control>(f, "txtArchive").Text = packet;
+                    if (folder != null) Field<Control>(f, "txtFolder").Text = folder;
+                    Field<Button>(f, "btnOK").PerformClick();
+                }
+            };
+            answer.Start();
+            try { call(); } finally { answer.Stop(); }
+        }
+
         [Fact]
         public void APackedProjectUnpacksIntoAnotherFolderAndOpens()
         {
@@ -263,19 +325,7 @@ namespace AldaVio.Tests
                 // The packet as the pack-up wizard zips the project folder.
                 FolderZipper.ZipUtilities.ZipProjectFolder(project, packet, null, false);
 
-                Timer answer = new Timer { Interval = 100 };
-                answer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                    {
-                        if (!(f is frmUnPack)) { f.Close(); continue; }
-                        Field<Control>(f, "txtArchive").Text = packet;
-                        Field<Control>(f, "txtFolder").Text = target;
-                        Field<Button>(f, "btnOK").PerformClick();
-                    }
-                };
-                answer.Start();
-                try { ws.Commands.CommandRouter("UnPack"); } finally { answer.Stop(); }
+                UnPacking(packet, target, () => ws.Commands.CommandRouter("UnPack"));
 
                 Assert.Equal(Path.Combine(target, name, name + ".wcp"), ws.CurrentProjectLocation.FullName);
                 Assert.Equal(name, ws.DataAccess.ProjectInfoCollection[0].Name);
@@ -294,7 +344,10 @@ namespace AldaVio.Tests
                 string name = "Mu" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
                 string project = Path.GetDirectoryName(ProjectStart.NewProject(name));
                 File.WriteAllText(Path.Combine(project, "vecReservedFileNames.xml"), "<ReservedFileNames />");
+                string plan = Path.Combine(project, "Drawings", "Plan1.dwg");
+                File.WriteAllText(plan, "packed");
                 string packet = null, log = null;
+                bool refused = false;
 
                 Timer answer = new Timer { Interval = 100 };
                 answer.Tick += (s, e) =>
@@ -311,25 +364,35 @@ namespace AldaVio.Tests
                         DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(f, "wizardControl");
                         Field<Button>(pages, "next").PerformClick();
                         Field<DevExpress.XtraEditors.CheckEdit>(f, "chkEnableFolder").Checked = true;
+                        // An empty packet location is refused on its page.
+                        Field<Control>(f, "txtFolder").Text = "";
+                        Field<Button>(pages, "next").PerformClick();
+                        refused = pages.SelectedPage == Field<object>(f, "optionsPage");
                         packet = project + "_packet.zip";
                         Field<Control>(f, "txtFolder").Text = packet;
                         Field<Button>(pages, "next").PerformClick();
                         // Finish runs after this tick, so the timer answers the questions it asks.
                         f.BeginInvoke((System.Action)(() =>
                         {
-                            typeof(frmPackUp).GetMethod("wizardControl_FinishClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { pages, new System.ComponentModel.CancelEventArgs() });
+                            Field<Button>(pages, "finish").PerformClick();
                             log = string.Join("\n", Field<DevExpress.XtraEditors.ListBoxControl>(f, "lstLog").Items.Cast<object>());
-                            f.Close();
                         }));
                     }
                 };
                 answer.Start();
                 try { ws.Commands.CommandRouter("PackUp"); } finally { answer.Stop(); }
 
+                Assert.True(refused);
                 Assert.True(File.Exists(packet), log);
                 using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(packet))
                     Assert.NotNull(zip.GetEntry(name + "/Database/" + name + ".vdb3"));
                 Assert.True(File.Exists(ws.CurrentProjectLocation.FullName), "the packed project stays openable (check-in opens it)");
+
+                // The packet checked in goes over the project's own files.
+                File.WriteAllText(plan, "changed since");
+                UnPacking(packet, null, () => ws.Commands.CommandRouter("CheckInProject"));
+                Assert.Equal("packed", File.ReadAllText(plan));
+                Assert.False(Directory.Exists(Path.Combine(project, name)));
                 Assert.Null(WorkspaceStart.WindowError);
                 ProjectStart.Close();
             });
