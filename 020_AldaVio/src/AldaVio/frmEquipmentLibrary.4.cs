@@ -108,6 +108,9 @@ namespace AldaVio
         //BtnSave_ItemClick
         private void btnSave_ItemClick(object sender, ItemClickEventArgs e)
         {
+            // The grid edits the list the binding source shows: _equipment, or _selectedEquipment
+            // in the local library and block edit views.
+            _equipment.Save();
             _selectedEquipment.Save();
             _manufacturers.Save();
             // After both saves succeed, the pending-changes flag is cleared and the control bound
