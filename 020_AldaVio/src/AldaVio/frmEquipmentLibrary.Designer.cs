@@ -413,6 +413,9 @@ namespace AldaVio
         {
             if (!_isLoading)
                 gridView1.RefreshData();
+            // An edited row leaves changes to save.
+            if (e.ListChangedType == ListChangedType.ItemChanged)
+                bbiSave.Enabled = isDirty = true;
         }
 
         private void equipmentBindingSource_CurrentChanged(object sender, EventArgs e)
