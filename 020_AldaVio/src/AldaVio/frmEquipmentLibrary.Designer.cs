@@ -157,6 +157,7 @@ namespace AldaVio
             this.manufacturersTreeList = new TreeList();
             this.manufacturersTreeList.Dock = DockStyle.Left;
             this.manufacturersTreeList.Width = 220;
+            this.manufacturersTreeList.Columns.Add(new DevExpress.XtraTreeList.Columns.TreeListColumn { Caption = "Manufacturer", FieldName = "ManufacturerName", Visible = true, VisibleIndex = 0 });
             this.manufacturersTreeList.FocusedNodeChanged += new FocusedNodeChangedEventHandler(this.manufacturersTreeList_FocusedNodeChanged);
             this.equipmentGridControl = new GridControl();
             this.gridView1 = new GridView(this.equipmentGridControl);
