@@ -409,7 +409,8 @@ namespace DevExpress.XtraBars
         internal bool Merged;
         public BarItemLink(BarItem item) { Item = item; }
         public BarItem Item { get; }
-        public string Caption { get { return caption ?? Item.Caption; } set { caption = value; if (StripItem != null) StripItem.Text = value; } }
+        // An empty link caption is none of its own: the link shows its item's caption.
+        public string Caption { get { return string.IsNullOrEmpty(caption) ? Item.Caption : caption; } set { caption = value; if (StripItem != null) StripItem.Text = Caption; } }
         public bool BeginGroup { get; set; }
         public bool Visible { get { return visible; } set { visible = value; if (StripItem != null) StripItem.Visible = value && Item.VisibleNow; } }
         public bool Enabled { get { return Item.Enabled; } }
