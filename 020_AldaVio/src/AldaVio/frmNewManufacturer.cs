@@ -58,9 +58,14 @@ namespace AldaVio
             if (Manufacturer == null)
                 Manufacturer = (Manufacturers ?? workspace.DataAccess.GlobalManufacturersCollection).AddNew();
             Manufacturer.ManufacturerName = txtManufacturerName.Text.Trim();
+            // A new manufacturer's short name (the ID cable types and equipment name it by) is its name.
+            if (string.IsNullOrEmpty(Manufacturer.ManufacturerID))
+                Manufacturer.ManufacturerID = Manufacturer.ManufacturerName;
             Manufacturer.ManfacturerWebSite = txtWebSite.Text;
             Manufacturer.Save();
             DialogResult = DialogResult.OK;
+            // frmManuGrid shows the dialog modeless: the result alone does not close it.
+            Close();
         }
     }
 }
