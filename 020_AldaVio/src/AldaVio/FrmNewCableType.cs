@@ -204,6 +204,14 @@ namespace AldaVio
 			Close();
 		}
 
+		// Closed without OK (Cancel or the close box): the new row, never saved, leaves the list (no tombstone),
+		// so no later save stores it.
+		private void OnClosed(object sender, FormClosedEventArgs e)
+		{
+			if (cableTypes != null && cableTypes.es.IsAdded)
+				cableTypes.RejectChanges();
+		}
+
 		private void OnLoad(object sender, System.EventArgs e)
 		{
 			// The new row starts from fixed defaults and is bound to the editor so the user's

@@ -199,6 +199,7 @@ namespace AldaVio
 			this.Name = "frmNewCableType";
 			this.Text = "New Cable Type";
 			this.Load += new System.EventHandler(this.OnLoad);
+			this.FormClosed += new FormClosedEventHandler(this.OnClosed);
 			this.ResumeLayout(false);
 		}
 
