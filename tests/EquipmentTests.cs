@@ -72,7 +72,7 @@ namespace AldaVio.Tests
         }
 
         [Fact]
-        public void TheLibraryShowsTheManufacturersAndEquipmentOfTheGlobalDatabase()
+        public void TheLibraryShowsTheManufacturersAndEquipmentOfTheGlobalDatabaseAndSavesAnEdit()
         {
             WorkspaceStart.OnMainThread(() =>
             {
@@ -98,13 +98,31 @@ namespace AldaVio.Tests
                     try
                     {
                         DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(frm, "manufacturersTreeList");
+                        Assert.Equal("Acme Audio", Find<TreeView>(tree).Nodes.Cast<TreeNode>().Single().Text);
                         DevExpress.XtraTreeList.Nodes.TreeListNode node = tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single();
                         Assert.Equal("Acme Audio", ((Manufacturers)node.Tag).ManufacturerName);
                         tree.FocusedNode = node;
                         Application.DoEvents();
                         Assert.Equal("Mixer 8", Field<BindingSource>(frm, "equipmentBindingSource").Cast<Equipment>().Single().EquipmentName);
+
+                        // the description typed into the grid, saved by the Tools bar's Save; a second edit is saved too
+                        ToolStrip tools = All(frm).OfType<ToolStrip>().Single(t => t.Text == "Tools");
+                        Assert.Equal(new[] { "Save", "Cancel", "Refresh", "Update preview", "Apply", "Delete", "Edit ports" }, tools.Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text));
+                        DevExpress.XtraGrid.Views.Grid.GridView view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gridView1");
+                        foreach (string description in new[] { "Desk", "Desk, 12 ch" })
+                        {
+                            view.SetFocusedRowCellValue("EquipmentDescription", description);
+                            tools.Items.Cast<ToolStripItem>().Single(i => i.Text == "Save").PerformClick();
+                        }
                     }
                     finally { frm.Close(); }
+                    Run(lib.Ws, "ShowEquipmentLibrary");
+                    frm = lib.Ws.EquipmentLibrary;
+                    Application.DoEvents();
+                    Field<DevExpress.XtraTreeList.TreeList>(frm, "manufacturersTreeList").FocusedNode = Field<DevExpress.XtraTreeList.TreeList>(frm, "manufacturersTreeList").Nodes.FirstNode;
+                    Application.DoEvents();
+                    Assert.Equal("Desk, 12 ch", Field<BindingSource>(frm, "equipmentBindingSource").Cast<Equipment>().Single().EquipmentDescription);
+                    frm.Close();
                     Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                 }
             });
@@ -123,6 +141,7 @@ namespace AldaVio.Tests
                     frmNewManufacturer add = Application.OpenForms.OfType<frmNewManufacturer>().Last();
                     Field<Control>(add, "txtManufacturerName").Text = "Acme Audio";
                     Field<DevExpress.XtraEditors.SimpleButton>(add, "btnOK").PerformClick();
+                    Assert.DoesNotContain(add, Application.OpenForms.Cast<Form>());
                     Answering(() => grid.Close(), f => f.Close());
 
                     Run(lib.Ws, "ShowManufacturersGrid");
@@ -153,37 +172,82 @@ namespace AldaVio.Tests
         }
 
         [Fact]
-        public void ACableTypeAddedThroughItsFormIsSeenAfterReopening()
+        public void ACableTypeAddedThroughItsFormForANewManufacturerIsSeenAfterReopeningAndACancelledOneIsNot()
         {
             WorkspaceStart.OnMainThread(() =>
             {
                 using (Library lib = new Library())
                 {
-                    ManufacturersCollection manus = new ManufacturersCollection();
-                    manus.es.Connection.Name = lib.Connection;
-                    Manufacturers acme = manus.AddNew();
-                    acme.ManufacturerID = "ACME";
-                    acme.ManufacturerName = "Acme Audio";
-                    manus.Save();
+                    // the manufacturer made in the manufacturers grid, picked by its name at once
+                    frmManuGrid manufacturers = Grid<frmManuGrid>(lib.Ws, "ShowManufacturersGrid");
+                    Field<DevExpress.XtraBars.BarButtonItem>(manufacturers, "bbiAdd").PerformClick();
+                    frmNewManufacturer manufacturer = Application.OpenForms.OfType<frmNewManufacturer>().Last();
+                    Field<Control>(manufacturer, "txtManufacturerName").Text = "Acme Audio";
+                    Field<DevExpress.XtraEditors.SimpleButton>(manufacturer, "btnOK").PerformClick();
 
+                    // a cable type begun and cancelled, then one made with OK
                     frmCableTypesGrid grid = Grid<frmCableTypesGrid>(lib.Ws, "ShowCableTypesGrid");
-                    Assert.Empty(Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiAdd").PerformClick(), f =>
-                    {
-                        frmNewCableType add = f as frmNewCableType;
-                        if (add == null) { f.Close(); return; }
-                        Enter(add, "lookUpEdit1", "ACME");
-                        Enter(add, "textEdit1", "Mic cable");
-                        Enter(add, "spinEdit3", 2);
-                        Field<DevExpress.XtraEditors.CheckEdit>(add, "checkEdit4").Checked = true;
-                        Field<DevExpress.XtraBars.BarButtonItem>(add, "bbSave").PerformClick();
-                    }));
+                    foreach (string name in new[] { "Cancelled cable", "Mic cable" })
+                        Assert.Empty(Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiAdd").PerformClick(), f =>
+                        {
+                            frmNewCableType add = f as frmNewCableType;
+                            if (add == null) { f.Close(); return; }
+                            DevExpress.XtraEditors.LookUpEdit lookUp = Field<DevExpress.XtraEditors.LookUpEdit>(add, "lookUpEdit1");
+                            ComboBox list = Find<ComboBox>(lookUp);
+                            list.SelectedIndex = list.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf("Acme Audio");
+                            Assert.True(lookUp.DoValidate());
+                            Enter(add, "textEdit1", name);
+                            Enter(add, "spinEdit3", 2);
+                            Field<DevExpress.XtraEditors.CheckEdit>(add, "checkEdit4").Checked = true;
+                            Field<DevExpress.XtraBars.BarButtonItem>(add, name == "Mic cable" ? "bbSave" : "bbExit").PerformClick();
+                        }));
                     Answering(() => grid.Close(), f => f.Close());
+                    Answering(() => manufacturers.Close(), f => f.Close());
 
                     grid = Grid<frmCableTypesGrid>(lib.Ws, "ShowCableTypesGrid");
-                    CableTypes added = grid.Collection.Cast<CableTypes>().Single(c => c.CableType == "Mic cable");
-                    Assert.Equal("ACME", added.ManufacturerID);
+                    CableTypes added = grid.Collection.Cast<CableTypes>().Single();
+                    Assert.Equal("Mic cable", added.CableType);
+                    Assert.Equal("Acme Audio", added.ManufacturerID);
                     Assert.Equal(new[] { "1", "2" }, added.CablePairsCollectionByFKCableType.Select(p => p.ConductorNumber).OrderBy(n => n));
                     grid.Close();
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                }
+            });
+        }
+
+        /// <summary>The captions of a main menu's sub menu, as its menu shows them.</summary>
+        static string[] MenuItems(Form grid, string menu)
+        {
+            DevExpress.XtraBars.BarManager bars = Field<DevExpress.XtraBars.BarManager>(grid, "barManager1");
+            DevExpress.XtraBars.BarSubItem sub = (DevExpress.XtraBars.BarSubItem)bars.MainMenu.ItemLinks.Single(l => l.Caption == menu).Item;
+            return sub.ItemLinks.Select(l => l.Caption).ToArray();
+        }
+
+        [Fact]
+        public void TheConnectorsAndEquipmentGridsOpenWithTheirMenusAndAConnectorAddedIsKept()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                using (Library lib = new Library())
+                {
+                    frmEquipmentLibraryGrid equipment = Grid<frmEquipmentLibraryGrid>(lib.Ws, "ShowEquipmentGrid");
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    Assert.Equal(new[] { "Set &Manufacturer", "&Remove Duplicate Types" }, MenuItems(equipment, "&File"));
+                    Answering(() => equipment.Close(), f => f.Close());
+
+                    frmConnectorsGrid connectors = Grid<frmConnectorsGrid>(lib.Ws, "ShowConnectorsGrid");
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    Assert.Equal(new[] { "Clear Combobox" }, MenuItems(connectors, "Add New Connector"));
+                    DevExpress.XtraGrid.Views.Grid.GridView view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(connectors, "gridView1");
+                    view.AddNewRow();
+                    view.SetFocusedRowCellValue("Connector", "XLR3");
+                    view.UpdateCurrentRow();
+                    Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(connectors, "bbiSave").PerformClick(), f => f.Close());
+                    Answering(() => connectors.Close(), f => f.Close());
+
+                    connectors = Grid<frmConnectorsGrid>(lib.Ws, "ShowConnectorsGrid");
+                    Assert.Equal("XLR3", connectors.Collection.Cast<Connectors>().Single().Connector);
+                    connectors.Close();
                     Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                 }
             });
