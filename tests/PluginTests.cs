@@ -81,6 +81,16 @@ namespace AldaVio.Tests
             return ws.LoadedPlugins.Values.Select(p => p.GetType().FullName).ToArray();
         }
 
+        /// <summary>True when a click on the middle of the control reaches it: shown in its window and covered by nothing.</summary>
+        static bool OnScreen(Control c)
+        {
+            System.Drawing.Point middle = c.PointToScreen(new System.Drawing.Point(c.Width / 2, c.Height / 2));
+            Control at = c.FindForm();
+            for (Control inner; (inner = at.GetChildAtPoint(at.PointToClient(middle), GetChildAtPointSkip.Invisible)) != null; )
+                at = inner;
+            return at == c || c.Contains(at);
+        }
+
         /// <summary>The open window of the given class (the loader loads plug-ins from their own file).</summary>
         static Form OpenWindow(string typeName)
         {
@@ -504,9 +514,12 @@ namespace AldaVio.Tests
                     WithModalsClosed(() => Assert.True(ws.Commands.CommandRouter("srch")));
                     DevExpress.XtraBars.Docking.DockPanel panel = ws.MainForm.TheDockManager.Panels["Search"];
                     Assert.True(panel.Visible);
-                    Control search = panel.Controls.Cast<Control>().Last(c => c.GetType().FullName == "AldaVio.Search.ucSearch");
+                    // The search control in front, the one a user sees (opening the project loaded the plug-in again, which put a second one behind it).
+                    Control search = All(panel).First(c => c.GetType().FullName == "AldaVio.Search.ucSearch");
+                    Assert.True(OnScreen(Field<TextEdit>(search, "txtSearch")));
                     Field<TextEdit>(search, "txtSearch").Text = "C-10";
                     WithModalsClosed(() => Field<SimpleButton>(search, "btnFind").PerformClick());
+                    Assert.True(OnScreen(Field<DevExpress.XtraGrid.GridControl>(search, "gridResults")));
                     DevExpress.XtraGrid.Views.Grid.GridView results = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(search, "gridResults").MainView;
                     Assert.Equal(new object[] { "Cable #: C-1001" }, Enumerable.Range(0, results.RowCount).Select(r => results.GetRowCellValue(r, "name")).ToArray());
                     // The text must start a field: the middle of the number finds nothing.
@@ -574,7 +587,8 @@ namespace AldaVio.Tests
                     WithModalsClosed(() => Assert.True(ws.Commands.CommandRouter("fav")));
                     DevExpress.XtraBars.Docking.DockPanel panel = ws.MainForm.TheDockManager.Panels["Favorites"];
                     Assert.True(panel.Visible);
-                    TreeView tree = Field<TreeView>(panel.Controls.Cast<Control>().Last(c => c.GetType().FullName == "Favorites.ucFavorites"), "tvFavorites");
+                    TreeView tree = Field<TreeView>(All(panel).Last(c => c.GetType().FullName == "Favorites.ucFavorites"), "tvFavorites");
+                    Assert.True(OnScreen(tree));
                     TreeNode user = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "User Favorites");
                     Assert.Contains(name, user.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 }

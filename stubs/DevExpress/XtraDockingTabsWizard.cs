@@ -144,6 +144,9 @@ namespace DevExpress.XtraBars.Docking
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
+            // A control added to the panel itself goes into its body, the control container.
+            ControlContainer body = ControlContainer;
+            if (body != null && e.Control != caption && !(e.Control is ControlContainer) && !(e.Control is DockPanel)) { body.Controls.Add(e.Control); return; }
             if (e.Control != caption && e.Control.Dock == System.Windows.Forms.DockStyle.Fill) e.Control.BringToFront();
         }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); caption.Text = Text; }
