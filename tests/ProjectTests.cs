@@ -155,8 +155,11 @@ namespace AldaVio.Tests
                 foreach (string command in new[] { "ProjectInfoGrid", "ProjectRevisions", "EditAccountInfo" })
                     ProjectStart.Answering(() => Assert.True(ws.Commands.CommandRouter(command), command));
 
-                Assert.Single(Application.OpenForms.OfType<frmProjectInfoGrid>());
-                Assert.Single(Application.OpenForms.OfType<frmEditProjectRevision>());
+                // Each grid lists the project's row: its info, its first revision.
+                DevExpress.XtraGrid.Views.Grid.GridView info = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(Application.OpenForms.OfType<frmProjectInfoGrid>().Single(), "gridControl").MainView;
+                Assert.Equal("Zeta", info.GetRowCellValue(0, "Name"));
+                DevExpress.XtraGrid.Views.Grid.GridView revisions = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(Application.OpenForms.OfType<frmEditProjectRevision>().Single(), "gridControl1").MainView;
+                Assert.Equal("REV. 0", revisions.GetRowCellValue(0, "RevisionName"));
                 Assert.Single(Application.OpenForms.OfType<frmEditAccountInfo>());
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is frmProjectInfoGrid || f is frmEditProjectRevision || f is frmEditAccountInfo).ToArray())
                     f.Close();

@@ -145,8 +145,11 @@ namespace DevExpress.XtraGrid
         internal void Bind()
         {
             if (initializing) return;
+            // A grid given no view shows its rows in a default GridView, as a real grid does.
+            if (mainView == null) { MainView = new GridView(this); return; }
             ColumnView view = mainView as ColumnView;
             if (view == null) { Grid.DataSource = null; return; }
+            Watch(List as IBindingList);
             if (view.Columns.Count == 0 && dataSource != null) view.PopulateColumns();
             view.SyncColumns();
             if (!Equals(Grid.DataSource, dataSource) || Grid.DataMember != dataMember)
@@ -162,6 +165,23 @@ namespace DevExpress.XtraGrid
                 CurrencyManager cm = Grid.BindingContext == null ? null : Grid.BindingContext[dataSource, dataMember] as CurrencyManager;
                 cm?.Refresh();
             }
+        }
+
+        // A view with no columns takes the list's fields once they are known (a binding source given its data source later).
+        IBindingList watched;
+        void Watch(IBindingList list)
+        {
+            if (watched == list) return;
+            if (watched != null) watched.ListChanged -= FieldsChanged;
+            watched = list;
+            if (list != null) list.ListChanged += FieldsChanged;
+        }
+        void FieldsChanged(object sender, ListChangedEventArgs e)
+        {
+            ColumnView view = mainView as ColumnView;
+            if (view == null || view.Columns.Count > 0 || (e.ListChangedType != ListChangedType.Reset && e.ListChangedType != ListChangedType.PropertyDescriptorChanged)) return;
+            view.PopulateColumns();
+            view.SyncColumns();
         }
 
         // Mono's CurrencyManager keeps its position when its list is reset to fewer rows (a BindingSource
