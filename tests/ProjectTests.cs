@@ -132,10 +132,33 @@ namespace AldaVio.Tests
 
                 main.TheProjectExplorer.OpenProject(wcp);
 
-                Assert.Contains(Nodes(Field<DevExpress.XtraTreeList.TreeList>(main.TheProjectExplorer, "tlProjectExplorer").Nodes), n => "Plan1.dwg".Equals(n.GetValue(0)));
+                DevExpress.XtraTreeList.TreeList explorer = Field<DevExpress.XtraTreeList.TreeList>(main.TheProjectExplorer, "tlProjectExplorer");
+                DevExpress.XtraTreeList.Nodes.TreeListNode plan = Nodes(explorer.Nodes).First(n => "Plan1.dwg".Equals(n.GetValue(0)));
+
+                // A double click on the drawing's node routes the node's command.
+                TreeView tree = Find<TreeView>(explorer);
+                TreeNode shown = TreeNodes(tree.Nodes).First(n => n.Tag == plan);
+                shown.EnsureVisible();
+                ProjectStart.Answering(() => DoubleClick(tree, shown.Bounds));
+                Assert.Same(plan.Tag, ws.LastCommand);
                 ProjectStart.Close();
                 Assert.Null(WorkspaceStart.WindowError);
             });
+        }
+
+        static System.Collections.Generic.IEnumerable<TreeNode> TreeNodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(TreeNodes(n.Nodes)));
+        }
+
+        // A double click in the middle of the bounds, as the window system delivers it to the control.
+        static void DoubleClick(Control c, System.Drawing.Rectangle bounds)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            System.IntPtr point = (System.IntPtr)((bounds.Y + bounds.Height / 2) << 16 | (bounds.X + bounds.Width / 2));
+            // button down, up, down again (the double click), up
+            foreach (int message in new[] { 0x201, 0x202, 0x203, 0x202 })
+                wndProc.Invoke(c, new object[] { Message.Create(c.Handle, message, (System.IntPtr)(message == 0x202 ? 0 : 1), point) });
         }
 
         static System.Collections.Generic.IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> Nodes(DevExpress.XtraTreeList.Nodes.TreeListNodes nodes)

@@ -161,6 +161,7 @@ namespace DevExpress.XtraTreeList
             tree.AfterCollapse += (s, e) => AfterCollapse?.Invoke(this, new NodeEventArgs((TreeListNode)e.Node.Tag));
             tree.AfterCheck += (s, e) => AfterCheckNode?.Invoke(this, new NodeEventArgs((TreeListNode)e.Node.Tag));
             tree.DoubleClick += (s, e) => OnDoubleClick(e);
+            tree.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
             tree.Click += (s, e) => OnClick(e);
             tree.MouseDown += (s, e) => OnMouseDown(e);
             tree.MouseUp += (s, e) => OnMouseUp(e);
