@@ -71,6 +71,8 @@ namespace AldaVio.Tests
                 ProjectStart.Answering(() => ws.Commands.CommandRouter("ShowStartPage"));
                 frmStartUp start = main.MdiChildren.OfType<frmStartUp>().Last();
                 LinkLabel recent = All(start).OfType<LinkLabel>().First(l => ((DevExpress.XtraNavBar.NavBarItemLink)l.Tag).Item.Tag as string == wcp);
+                // The recent link reads the project's name.
+                Assert.Equal(Path.GetFileNameWithoutExtension(wcp), recent.Text);
                 ProjectStart.Answering(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(recent, new object[] { new LinkLabelLinkClickedEventArgs(recent.Links[0]) }));
                 Assert.Equal(wcp, ws.CurrentProjectLocation.FullName);
                 ProjectStart.Close();

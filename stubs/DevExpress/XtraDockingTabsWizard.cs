@@ -437,17 +437,21 @@ namespace DevExpress.XtraNavBar
     // Common part of nav bar items and groups.
     public class NavElement : Component
     {
-        public string Caption { get; set; } = "";
+        string caption = "";
+        bool visible = true;
+        public string Caption { get { return caption; } set { caption = value; OnChanged(); } }
         public string Name { get; set; } = "";
         public string Hint { get; set; } = "";
         public Image SmallImage { get; set; }
         public Image LargeImage { get; set; }
         public int SmallImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
-        public bool Visible { get; set; } = true;
+        public bool Visible { get { return visible; } set { visible = value; OnChanged(); } }
         public object Tag { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        // A changed caption or visibility shows on the nav bars that show the element.
+        internal virtual void OnChanged() { }
     }
 
     public class NavBarItem : NavElement
@@ -455,6 +459,8 @@ namespace DevExpress.XtraNavBar
         public NavBarItem() { }
         public NavBarItem(string caption) { Caption = caption; }
         public bool Enabled { get; set; } = true;
+        internal readonly List<NavBarItemLink> Links = new List<NavBarItemLink>();
+        internal override void OnChanged() { foreach (NavBarItemLink l in Links) l.Group?.NavBar?.ShowChanges(); }
         public event NavBarLinkEventHandler LinkClicked;
         public event NavBarLinkEventHandler LinkPressed;
         internal void RaiseClicked(NavBarLinkEventArgs e) { LinkPressed?.Invoke(this, e); LinkClicked?.Invoke(this, e); }
@@ -476,8 +482,8 @@ namespace DevExpress.XtraNavBar
         internal NavLinkCollection(NavBarGroup group) { this.group = group; }
         public NavBarItemLink Add(NavBarItem item) { NavBarItemLink l = new NavBarItemLink(item); Add(l); return l; }
         public void AddRange(NavBarItemLink[] links) { foreach (NavBarItemLink l in links) Add(l); }
-        protected override void InsertItem(int index, NavBarItemLink item) { item.Group = group; base.InsertItem(index, item); group.NavBar?.Rebuild(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); group.NavBar?.Rebuild(); }
+        protected override void InsertItem(int index, NavBarItemLink item) { item.Group = group; item.Item.Links.Add(item); base.InsertItem(index, item); group.NavBar?.Rebuild(); }
+        protected override void RemoveItem(int index) { this[index].Item.Links.Remove(this[index]); base.RemoveItem(index); group.NavBar?.Rebuild(); }
     }
 
     public class NavBarGroup : NavElement
@@ -492,6 +498,7 @@ namespace DevExpress.XtraNavBar
         public NavBarItemLink AddItem() { NavBarItem i = new NavBarItem(); NavBar?.Items.Add(i); return ItemLinks.Add(i); }
         public Control ControlContainer { get; set; }
         public int GroupClientHeight { get; set; }
+        internal override void OnChanged() { NavBar?.Rebuild(); }
     }
 
     public class NavGroupCollection : Collection<NavBarGroup>
@@ -552,14 +559,23 @@ namespace DevExpress.XtraNavBar
                 if (g.ControlContainer != null) { panel.Controls.Add(g.ControlContainer); continue; }
                 foreach (NavBarItemLink l in g.ItemLinks)
                 {
-                    if (!l.Visible || !l.Item.Visible) continue;
                     NavBarItemLink link = l;
-                    LinkLabel ll = new LinkLabel { Text = l.Item.Caption, AutoSize = true, Enabled = l.Item.Enabled, Tag = l };
+                    LinkLabel ll = new LinkLabel { Text = l.Item.Caption, AutoSize = true, Enabled = l.Item.Enabled, Tag = l, Visible = l.Visible && l.Item.Visible };
                     ll.LinkClicked += (s, e) => PerformClick(link);
                     panel.Controls.Add(ll);
                 }
             }
             panel.ResumeLayout();
+        }
+        // The links' labels take their items' present caption and visibility.
+        internal void ShowChanges()
+        {
+            foreach (LinkLabel ll in panel.Controls.OfType<LinkLabel>())
+            {
+                NavBarItemLink l = (NavBarItemLink)ll.Tag;
+                ll.Text = l.Item.Caption;
+                ll.Visible = l.Visible && l.Item.Visible;
+            }
         }
         public void PerformClick(NavBarItemLink link)
         {
