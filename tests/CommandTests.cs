@@ -99,7 +99,16 @@ namespace AldaVio.Tests
                     // The drawings, with the four detail levels (lines, symbols, harnesses, legends).
                     Assert.Equal(ws.DataAccess.DrawingsCollection.Count, Field<GridView>(grid, "gridView1").RowCount);
                     Assert.Equal(4, Field<DevExpress.XtraGrid.GridControl>(grid, "gridControl1").LevelTree.Nodes.Count);
-                    grid.Close();
+                    // Drawings added in the grid's new row (their paths still empty) are in the project's drawings.
+                    GridView view = Field<GridView>(grid, "gridView1");
+                    foreach (string name in new[] { "Stage plan", "Rack room" })
+                    {
+                        view.AddNewRow();
+                        view.SetFocusedRowCellValue("DrawingName", name);
+                        view.UpdateCurrentRow();
+                    }
+                    Assert.Equal(new[] { "Rack room", "Stage plan" }, ws.DataAccess.DrawingsCollection.Cast<AldaVio.ProjectFile.DAL.Drawings>().Select(d => d.DrawingName).OrderBy(n => n));
+                    ProjectStart.Answering(grid.Close);
                 }
                 finally { ProjectStart.Close(); }
             });

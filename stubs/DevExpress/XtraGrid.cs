@@ -760,7 +760,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
         public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
         public int GetDataSourceRowIndex(int rowHandle) { object row = GetRow(rowHandle); IList l = List; return row == null || l == null ? -1 : l.IndexOf(row); }
-        public int GetRowHandle(int dataSourceIndex) { IList l = List; if (l == null || dataSourceIndex < 0 || dataSourceIndex >= l.Count) return GridControl.InvalidRowHandle; object row = l[dataSourceIndex]; for (int i = 0; i < RowCount; i++) if (Equals(Grid.Rows[i].DataBoundItem, row)) return i; return GridControl.InvalidRowHandle; }
+        public int GetRowHandle(int dataSourceIndex) { IList l = List; if (l == null || dataSourceIndex < 0 || dataSourceIndex >= l.Count) return GridControl.InvalidRowHandle; object row = l[dataSourceIndex]; for (int i = 0; i < RowCount; i++) if (ReferenceEquals(Grid.Rows[i].DataBoundItem, row)) return i; return GridControl.InvalidRowHandle; }
         public int GetVisibleIndex(int rowHandle) { return rowHandle; }
         public int GetVisibleRowHandle(int rowVisibleIndex) { return rowVisibleIndex; }
 
