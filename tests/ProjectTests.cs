@@ -93,6 +93,8 @@ namespace AldaVio.Tests
                 ProjectStart.Answering(() => ws.Commands.CommandRouter("ShowStartPage"));
                 frmStartUp start = main.MdiChildren.OfType<frmStartUp>().Last();
                 LinkLabel recent = All(start).OfType<LinkLabel>().First(l => ((DevExpress.XtraNavBar.NavBarItemLink)l.Tag).Item.Tag as string == wcp);
+                // The recent link reads the project's name.
+                Assert.Equal(Path.GetFileNameWithoutExtension(wcp), recent.Text);
                 ProjectStart.Answering(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(recent, new object[] { new LinkLabelLinkClickedEventArgs(recent.Links[0]) }));
                 Assert.Equal(wcp, ws.CurrentProjectLocation.FullName);
                 ProjectStart.Close();
@@ -154,10 +156,33 @@ namespace AldaVio.Tests
 
                 main.TheProjectExplorer.OpenProject(wcp);
 
-                Assert.Contains(Nodes(Field<DevExpress.XtraTreeList.TreeList>(main.TheProjectExplorer, "tlProjectExplorer").Nodes), n => "Plan1.dwg".Equals(n.GetValue(0)));
+                DevExpress.XtraTreeList.TreeList explorer = Field<DevExpress.XtraTreeList.TreeList>(main.TheProjectExplorer, "tlProjectExplorer");
+                DevExpress.XtraTreeList.Nodes.TreeListNode plan = Nodes(explorer.Nodes).First(n => "Plan1.dwg".Equals(n.GetValue(0)));
+
+                // A double click on the drawing's node routes the node's command.
+                TreeView tree = Find<TreeView>(explorer);
+                TreeNode shown = TreeNodes(tree.Nodes).First(n => n.Tag == plan);
+                shown.EnsureVisible();
+                ProjectStart.Answering(() => DoubleClick(tree, shown.Bounds));
+                Assert.Same(plan.Tag, ws.LastCommand);
                 ProjectStart.Close();
                 Assert.Null(WorkspaceStart.WindowError);
             });
+        }
+
+        static System.Collections.Generic.IEnumerable<TreeNode> TreeNodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(TreeNodes(n.Nodes)));
+        }
+
+        // A double click in the middle of the bounds, as the window system delivers it to the control.
+        static void DoubleClick(Control c, System.Drawing.Rectangle bounds)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            System.IntPtr point = (System.IntPtr)((bounds.Y + bounds.Height / 2) << 16 | (bounds.X + bounds.Width / 2));
+            // button down, up, down again (the double click), up
+            foreach (int message in new[] { 0x201, 0x202, 0x203, 0x202 })
+                wndProc.Invoke(c, new object[] { Message.Create(c.Handle, message, (System.IntPtr)(message == 0x202 ? 0 : 1), point) });
         }
 
         static System.Collections.Generic.IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> Nodes(DevExpress.XtraTreeList.Nodes.TreeListNodes nodes)
@@ -177,8 +202,11 @@ namespace AldaVio.Tests
                 foreach (string command in new[] { "ProjectInfoGrid", "ProjectRevisions", "EditAccountInfo" })
                     ProjectStart.Answering(() => Assert.True(ws.Commands.CommandRouter(command), command));
 
-                Assert.Single(Application.OpenForms.OfType<frmProjectInfoGrid>());
-                Assert.Single(Application.OpenForms.OfType<frmEditProjectRevision>());
+                // Each grid lists the project's row: its info, its first revision.
+                DevExpress.XtraGrid.Views.Grid.GridView info = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(Application.OpenForms.OfType<frmProjectInfoGrid>().Single(), "gridControl").MainView;
+                Assert.Equal("Zeta", info.GetRowCellValue(0, "Name"));
+                DevExpress.XtraGrid.Views.Grid.GridView revisions = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(Application.OpenForms.OfType<frmEditProjectRevision>().Single(), "gridControl1").MainView;
+                Assert.Equal("REV. 0", revisions.GetRowCellValue(0, "RevisionName"));
                 Assert.Single(Application.OpenForms.OfType<frmEditAccountInfo>());
                 // The account's editors show its row; a company name typed and saved shows again when the form is opened anew.
                 frmEditAccountInfo account = Application.OpenForms.OfType<frmEditAccountInfo>().Single();
