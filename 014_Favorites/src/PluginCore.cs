@@ -95,9 +95,9 @@ namespace Favorites
                 // Magenta is passed as the transparency key for the icon.
                 int index = ws.MainForm.ilToolWindow.Images.Add(Favorites.Properties.Resources.asterisk, Color.Magenta);
                 favoritesPanel.ImageIndex = index;
-                // The panel is docked as a tab beside the "ProjectExplorer" panel, which the dock
+                // The panel is docked as a tab beside the project explorer panel ("dpProjectExplorer"), which the dock
                 // manager is expected to hold under that name.
-                favoritesPanel.DockAsTab(ws.MainForm.TheDockManager.Panels["ProjectExplorer"]);
+                favoritesPanel.DockAsTab(ws.MainForm.TheDockManager.Panels["dpProjectExplorer"]);
             }
 
             // Create our control

@@ -49,9 +49,9 @@ namespace AldaVio.Search {
 				int iIndex = ws.MainForm.ilToolWindow.Images.Add(Resource1.Find_24x24, System.Drawing.Color.Magenta);
 				searchPanel.ImageIndex = iIndex;
 
-				// Docked as a tab beside the ProjectExplorer panel, which must already be
+				// Docked as a tab beside the project explorer panel ("dpProjectExplorer"), which must already be
 				// registered under that name.
-				searchPanel.DockAsTab(ws.MainForm.TheDockManager.Panels["ProjectExplorer"]);
+				searchPanel.DockAsTab(ws.MainForm.TheDockManager.Panels["dpProjectExplorer"]);
 			}
 
 			myControl = new ucSearch();
