@@ -72,7 +72,7 @@ namespace AldaVio.Tests
         }
 
         [Fact]
-        public void TheLibraryShowsTheManufacturersAndEquipmentOfTheGlobalDatabaseAndSavesAnEdit()
+        public void TheLibraryShowsTheManufacturersAndEquipmentOfTheGlobalDatabaseAndSavesAnEditAndCancelsOne()
         {
             WorkspaceStart.OnMainThread(() =>
             {
@@ -105,15 +105,17 @@ namespace AldaVio.Tests
                         Application.DoEvents();
                         Assert.Equal("Mixer 8", Field<BindingSource>(frm, "equipmentBindingSource").Cast<Equipment>().Single().EquipmentName);
 
-                        // the description typed into the grid, saved by the Tools bar's Save; a second edit is saved too
+                        // the description typed into the grid, saved by the Tools bar's Save; a second edit is saved too,
+                        // a third undone by Cancel
                         ToolStrip tools = All(frm).OfType<ToolStrip>().Single(t => t.Text == "Tools");
                         Assert.Equal(new[] { "Save", "Cancel", "Refresh", "Update preview", "Apply", "Delete", "Edit ports" }, tools.Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text));
                         DevExpress.XtraGrid.Views.Grid.GridView view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gridView1");
-                        foreach (string description in new[] { "Desk", "Desk, 12 ch" })
+                        foreach (string description in new[] { "Desk", "Desk, 12 ch", "Not kept" })
                         {
                             view.SetFocusedRowCellValue("EquipmentDescription", description);
-                            tools.Items.Cast<ToolStripItem>().Single(i => i.Text == "Save").PerformClick();
+                            tools.Items.Cast<ToolStripItem>().Single(i => i.Text == (description == "Not kept" ? "Cancel" : "Save")).PerformClick();
                         }
+                        Assert.Equal("Desk, 12 ch", ((Equipment)Field<BindingSource>(frm, "equipmentBindingSource").Current).EquipmentDescription);
                     }
                     finally { frm.Close(); }
                     Run(lib.Ws, "ShowEquipmentLibrary");

@@ -151,9 +151,11 @@ namespace AldaVio
         //BtnCancel_ItemClick
         private void BtnCancel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // Reverts both collections first, then the current equipment's input and output child
-            // collections. These child edits are not covered by the top-level reject.
+            // Reverts the collections first (_equipment is the one the grid edits), then the current
+            // equipment's input and output child collections. These child edits are not covered by
+            // the top-level reject.
             _manufacturers.RejectChanges();
+            _equipment.RejectChanges();
             _selectedEquipment.RejectChanges();
             Equipment selEquipment = equipmentBindingSource.Current as Equipment;
 
