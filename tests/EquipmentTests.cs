@@ -130,7 +130,7 @@ namespace AldaVio.Tests
             });
         }
             [Fact]
-        public void AManufacturerAddedInTheGridIsSeenAfterReopening()
+        public void AManufacturerAddedInTheGridIsSeenAfterReopeningAndACancelledOneIsNot()
         {
             WorkspaceStart.OnMainThread(() =>
             {
@@ -139,11 +139,15 @@ namespace AldaVio.Tests
                     Run(lib.Ws, "ShowManufacturersGrid");
                     frmManuGrid grid = lib.Ws.MainForm.MdiChildren.OfType<frmManuGrid>().Last();
                     Application.DoEvents();
-                    Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiAdd").PerformClick();
-                    frmNewManufacturer add = Application.OpenForms.OfType<frmNewManufacturer>().Last();
-                    Field<Control>(add, "txtManufacturerName").Text = "Acme Audio";
-                    Field<DevExpress.XtraEditors.SimpleButton>(add, "btnOK").PerformClick();
-                    Assert.DoesNotContain(add, Application.OpenForms.Cast<Form>());
+                    foreach (string name in new[] { null, "Acme Audio" })
+                    {
+                        Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiAdd").PerformClick();
+                        frmNewManufacturer add = Application.OpenForms.OfType<frmNewManufacturer>().Last();
+                        Field<Control>(add, "txtManufacturerName").Text = name;
+                        Field<DevExpress.XtraEditors.SimpleButton>(add, name == null ? "btnCancel" : "btnOK").PerformClick();
+                        Assert.DoesNotContain(add, Application.OpenForms.Cast<Form>());
+                    }
+                    Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiSave").PerformClick();
                     Answering(() => grid.Close(), f => f.Close());
 
                     Run(lib.Ws, "ShowManufacturersGrid");

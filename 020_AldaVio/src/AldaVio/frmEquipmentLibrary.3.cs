@@ -43,7 +43,7 @@ namespace AldaVio
 
             frmNewManufacturer frm = new frmNewManufacturer(this._application);
             // AddNew attaches the new row to the shared manufacturers collection before the dialog
-            // shows, so the row is in the collection whether or not the dialog saves it.
+            // shows; closed without OK, the dialog takes it out again.
             frm.Manufacturer = (Manufacturers)this._application.DataAccess.GlobalManufacturersCollection.AddNew();
             frm.StartPosition = FormStartPosition.CenterParent;
             frm.ShowDialog();

@@ -29,6 +29,9 @@ namespace AldaVio
             btnOK = new SimpleButton { Text = "OK", Dock = DockStyle.Right };
             btnCancel = new SimpleButton { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
             btnOK.Click += new EventHandler(btnOK_Click);
+            // frmManuGrid shows the dialog modeless, where a button's DialogResult alone does not close it.
+            btnCancel.Click += delegate { Close(); };
+            FormClosed += new FormClosedEventHandler(frmNewManufacturer_FormClosed);
             Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 28 };
             buttons.Controls.AddRange(new Control[] { btnOK, btnCancel });
             Controls.Add(txtWebSite);
@@ -49,6 +52,14 @@ namespace AldaVio
                 return;
             txtManufacturerName.Text = Manufacturer.ManufacturerName;
             txtWebSite.Text = Manufacturer.ManfacturerWebSite;
+        }
+
+        // Closed without OK: a new row handed in (frmManuGrid, frmEquipmentLibrary), never saved,
+        // leaves its list, so no later save of the list stores it blank.
+        private void frmNewManufacturer_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (Manufacturer != null && Manufacturer.es.IsAdded)
+                Manufacturer.RejectChanges();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
