@@ -260,7 +260,7 @@ namespace AldaVio.Tests
         }
 
         [Fact]
-        public void AColourCodeAddedInTheGridIsSeenAfterReopening()
+        public void AColourCodeAddedInTheGridIsSeenAfterReopeningAndColoursACableType()
         {
             WorkspaceStart.OnMainThread(() =>
             {
@@ -284,9 +284,38 @@ namespace AldaVio.Tests
                     }));
                     Answering(() => grid.Close(), f => f.Close());
 
+                    // one row per conductor, numbered as cable types number theirs; the colours typed into the grid
                     grid = Grid<frmColorCodesGrid>(lib.Ws, "ShowColorCodesGrid");
-                    Assert.Contains(grid.Collection.Cast<ColorCodes>(), c => c.CCName == "EIA" && c.CCDescription == "EIA colours");
+                    Assert.Equal(new[] { "1", "2" }, grid.Collection.Cast<ColorCodes>().Where(c => c.CCName == "EIA" && c.CCDescription == "EIA colours").Select(c => c.ConductorNumber).OrderBy(n => n));
+                    DevExpress.XtraGrid.Views.Grid.GridView view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(grid, "gridView1");
+                    for (int row = 0; row < view.DataRowCount; row++)
+                        view.SetRowCellValue(row, "ColorCode", "colour " + view.GetRowCellValue(row, "ConductorNumber"));
+                    Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiSave").PerformClick();
                     grid.Close();
+
+                    // a cable of one pair of two conductors coloured per conductor by it
+                    ManufacturersCollection manus = new ManufacturersCollection();
+                    manus.es.Connection.Name = lib.Connection;
+                    Manufacturers acme = manus.AddNew();
+                    acme.ManufacturerID = acme.ManufacturerName = "Acme Audio";
+                    manus.Save();
+                    frmCableTypesGrid cables = Grid<frmCableTypesGrid>(lib.Ws, "ShowCableTypesGrid");
+                    Assert.Empty(Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(cables, "bbiAdd").PerformClick(), f =>
+                    {
+                        if (!(f is frmNewCableType)) { f.Close(); return; }
+                        Find<ComboBox>(Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpEdit1")).SelectedIndex = 0;
+                        Assert.True(Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpEdit1").DoValidate());
+                        Enter(f, "textEdit1", "Pair cable");
+                        Field<DevExpress.XtraEditors.CheckEdit>(f, "checkEdit1").Checked = true;
+                        Field<DevExpress.XtraEditors.CheckEdit>(f, "checkEdit3").Checked = true;
+                        Enter(f, "spinEdit2", 1);
+                        Enter(f, "spinEdit1", 2);
+                        Enter(f, "spinEdit3", 2);
+                        Enter(f, "comboBoxEdit1", "EIA");
+                        Field<DevExpress.XtraBars.BarButtonItem>(f, "bbSave").PerformClick();
+                    }));
+                    Assert.Equal(new[] { "colour 1", "colour 2" }, cables.Collection.Cast<CableTypes>().Single().CablePairsCollectionByFKCableType.OrderBy(p => p.ConductorNumber).Select(p => p.ConductorColor));
+                    Answering(() => cables.Close(), f => f.Close());
                     Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                 }
             });

@@ -106,9 +106,9 @@ namespace AldaVio
 						else if (checkEdit3.Checked)
 						{
 							// conductorIndex has already been incremented on the line above, so
-							// here it is one past the current conductor, and the lookup below
-							// subtracts 2 to read this conductor's entry.
-							if (CColorCollection.Count < conductorIndex)
+							// here it is one past the current conductor: the check below takes 1
+							// and the lookup subtracts 2 to read this conductor's entry.
+							if (CColorCollection.Count < conductorIndex - 1)
 							{
 								cblPairs.ConductorColor = cblPairs.ConductorNumber;
 							}

@@ -142,16 +142,15 @@ namespace AldaVio
             if (da.ShowDialog() == DialogResult.Cancel) return;
             int conductorCount = da.SelectedValue;
             
-            // The loop runs from 0 through conductorCount inclusive, so a count of N creates N + 1
-            // rows; a count of 0 still creates one row numbered "0".
-            for (int i = 0; i <= conductorCount; i++)
+            // One row per conductor, numbered 1 to conductorCount as cable types number theirs.
+            for (int i = 1; i <= conductorCount; i++)
             {
                 AldaVio.GlobalDataAccess.ColorCodes colorCode;
                 colorCode = (AldaVio.GlobalDataAccess.ColorCodes)WorkSpace.DataAccess.GlobalColorCodesCollection.AddNew();
                 colorCode.CCDescription = sDesc;
                 colorCode.CCName = sName;
                 // Zero-padding to the width of the count keeps the string column in numeric order
-                // when sorted as text: with a count of 12, numbers become "00" to "12", so "02"
+                // when sorted as text: with a count of 12, numbers become "01" to "12", so "02"
                 // sorts before "10".
                 colorCode.ConductorNumber = i.ToString().PadLeft(conductorCount.ToString().Length, '0');
             }
