@@ -72,7 +72,7 @@ namespace AldaVio.Tests
         }
 
         [Fact]
-        public void TheLibraryShowsTheManufacturersAndEquipmentOfTheGlobalDatabaseAndSavesAnEdit()
+        public void TheLibraryShowsTheManufacturersAndEquipmentOfTheGlobalDatabaseAndSavesAnEditAndCancelsOne()
         {
             WorkspaceStart.OnMainThread(() =>
             {
@@ -105,15 +105,17 @@ namespace AldaVio.Tests
                         Application.DoEvents();
                         Assert.Equal("Mixer 8", Field<BindingSource>(frm, "equipmentBindingSource").Cast<Equipment>().Single().EquipmentName);
 
-                        // the description typed into the grid, saved by the Tools bar's Save; a second edit is saved too
+                        // the description typed into the grid, saved by the Tools bar's Save; a second edit is saved too,
+                        // a third undone by Cancel
                         ToolStrip tools = All(frm).OfType<ToolStrip>().Single(t => t.Text == "Tools");
                         Assert.Equal(new[] { "Save", "Cancel", "Refresh", "Update preview", "Apply", "Delete", "Edit ports" }, tools.Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text));
                         DevExpress.XtraGrid.Views.Grid.GridView view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gridView1");
-                        foreach (string description in new[] { "Desk", "Desk, 12 ch" })
+                        foreach (string description in new[] { "Desk", "Desk, 12 ch", "Not kept" })
                         {
                             view.SetFocusedRowCellValue("EquipmentDescription", description);
-                            tools.Items.Cast<ToolStripItem>().Single(i => i.Text == "Save").PerformClick();
+                            tools.Items.Cast<ToolStripItem>().Single(i => i.Text == (description == "Not kept" ? "Cancel" : "Save")).PerformClick();
                         }
+                        Assert.Equal("Desk, 12 ch", ((Equipment)Field<BindingSource>(frm, "equipmentBindingSource").Current).EquipmentDescription);
                     }
                     finally { frm.Close(); }
                     Run(lib.Ws, "ShowEquipmentLibrary");
@@ -128,7 +130,7 @@ namespace AldaVio.Tests
             });
         }
             [Fact]
-        public void AManufacturerAddedInTheGridIsSeenAfterReopening()
+        public void AManufacturerAddedInTheGridIsSeenAfterReopeningAndACancelledOneIsNot()
         {
             WorkspaceStart.OnMainThread(() =>
             {
@@ -137,11 +139,15 @@ namespace AldaVio.Tests
                     Run(lib.Ws, "ShowManufacturersGrid");
                     frmManuGrid grid = lib.Ws.MainForm.MdiChildren.OfType<frmManuGrid>().Last();
                     Application.DoEvents();
-                    Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiAdd").PerformClick();
-                    frmNewManufacturer add = Application.OpenForms.OfType<frmNewManufacturer>().Last();
-                    Field<Control>(add, "txtManufacturerName").Text = "Acme Audio";
-                    Field<DevExpress.XtraEditors.SimpleButton>(add, "btnOK").PerformClick();
-                    Assert.DoesNotContain(add, Application.OpenForms.Cast<Form>());
+                    foreach (string name in new[] { null, "Acme Audio" })
+                    {
+                        Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiAdd").PerformClick();
+                        frmNewManufacturer add = Application.OpenForms.OfType<frmNewManufacturer>().Last();
+                        Field<Control>(add, "txtManufacturerName").Text = name;
+                        Field<DevExpress.XtraEditors.SimpleButton>(add, name == null ? "btnCancel" : "btnOK").PerformClick();
+                        Assert.DoesNotContain(add, Application.OpenForms.Cast<Form>());
+                    }
+                    Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiSave").PerformClick();
                     Answering(() => grid.Close(), f => f.Close());
 
                     Run(lib.Ws, "ShowManufacturersGrid");
@@ -254,7 +260,7 @@ namespace AldaVio.Tests
         }
 
         [Fact]
-        public void AColourCodeAddedInTheGridIsSeenAfterReopening()
+        public void AColourCodeAddedInTheGridIsSeenAfterReopeningAndColoursACableType()
         {
             WorkspaceStart.OnMainThread(() =>
             {
@@ -278,9 +284,38 @@ namespace AldaVio.Tests
                     }));
                     Answering(() => grid.Close(), f => f.Close());
 
+                    // one row per conductor, numbered as cable types number theirs; the colours typed into the grid
                     grid = Grid<frmColorCodesGrid>(lib.Ws, "ShowColorCodesGrid");
-                    Assert.Contains(grid.Collection.Cast<ColorCodes>(), c => c.CCName == "EIA" && c.CCDescription == "EIA colours");
+                    Assert.Equal(new[] { "1", "2" }, grid.Collection.Cast<ColorCodes>().Where(c => c.CCName == "EIA" && c.CCDescription == "EIA colours").Select(c => c.ConductorNumber).OrderBy(n => n));
+                    DevExpress.XtraGrid.Views.Grid.GridView view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(grid, "gridView1");
+                    for (int row = 0; row < view.DataRowCount; row++)
+                        view.SetRowCellValue(row, "ColorCode", "colour " + view.GetRowCellValue(row, "ConductorNumber"));
+                    Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiSave").PerformClick();
                     grid.Close();
+
+                    // a cable of one pair of two conductors coloured per conductor by it
+                    ManufacturersCollection manus = new ManufacturersCollection();
+                    manus.es.Connection.Name = lib.Connection;
+                    Manufacturers acme = manus.AddNew();
+                    acme.ManufacturerID = acme.ManufacturerName = "Acme Audio";
+                    manus.Save();
+                    frmCableTypesGrid cables = Grid<frmCableTypesGrid>(lib.Ws, "ShowCableTypesGrid");
+                    Assert.Empty(Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(cables, "bbiAdd").PerformClick(), f =>
+                    {
+                        if (!(f is frmNewCableType)) { f.Close(); return; }
+                        Find<ComboBox>(Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpEdit1")).SelectedIndex = 0;
+                        Assert.True(Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpEdit1").DoValidate());
+                        Enter(f, "textEdit1", "Pair cable");
+                        Field<DevExpress.XtraEditors.CheckEdit>(f, "checkEdit1").Checked = true;
+                        Field<DevExpress.XtraEditors.CheckEdit>(f, "checkEdit3").Checked = true;
+                        Enter(f, "spinEdit2", 1);
+                        Enter(f, "spinEdit1", 2);
+                        Enter(f, "spinEdit3", 2);
+                        Enter(f, "comboBoxEdit1", "EIA");
+                        Field<DevExpress.XtraBars.BarButtonItem>(f, "bbSave").PerformClick();
+                    }));
+                    Assert.Equal(new[] { "colour 1", "colour 2" }, cables.Collection.Cast<CableTypes>().Single().CablePairsCollectionByFKCableType.OrderBy(p => p.ConductorNumber).Select(p => p.ConductorColor));
+                    Answering(() => cables.Close(), f => f.Close());
                     Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                 }
             });
