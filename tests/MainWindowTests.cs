@@ -31,6 +31,8 @@ namespace AldaVio.Tests
                 Assert.True(main.Visible);
                 Assert.NotEmpty(main.TheBarManager.Items.Cast<BarItem>());
                 Assert.NotNull(main.CommandLine.Parent);
+                // No support path the start asks for is missing (no "ID ... not found" installation error).
+                Assert.DoesNotContain(WorkspaceStart.StartMessages, m => m.Contains("not found"));
             });
         }
 

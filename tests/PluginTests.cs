@@ -219,9 +219,10 @@ namespace AldaVio.Tests
                 Workspace ws = Started();
                 string dir = Path.Combine(Path.GetTempPath(), "blockfixer-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(dir);
+                string copied = Path.Combine(ws.GetApplicationPath(), "Support", "Blocks", "Shape Files", Path.GetFileName(dir) + ".dwg");
                 try
                 {
-                    string file = SaveDrawing(dir, "block.dwg", true);
+                    string file = SaveDrawing(dir, Path.GetFileName(dir) + ".dwg", true);
                     Answering(f =>
                     {
                         if (f.GetType().FullName != "AldaVio.BlockFixer.Form1")
@@ -231,8 +232,11 @@ namespace AldaVio.Tests
                         }
                         Field<ButtonEdit>(f, "beFile").Text = file;
                         Field<CheckEdit>(f, "ceItoM").Checked = true;
+                        Field<CheckEdit>(f, "ceCopyShapes").Checked = true;
                         f.DialogResult = DialogResult.OK;
                     }, () => Assert.True(ws.Commands.CommandRouter("BlockFixer")));
+                    // The converted drawing is copied into the blocks library's Shape Files.
+                    Assert.True(File.Exists(copied), ws.MainForm.CommandLine.CommandListView.Text);
 
                     vdDocument doc = new vdDocumentComponent().Document;
                     Assert.True(vdxFcnv.ConversionUtilities.OpenDwg(doc, file));
@@ -245,6 +249,7 @@ namespace AldaVio.Tests
                 finally
                 {
                     Directory.Delete(dir, true);
+                    File.Delete(copied);
                 }
                 Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
             });

@@ -33,9 +33,11 @@ namespace AldaVio.Tests
             });
         }
     
-        // Chooses the file in the open-file dialog the call shows, as a user types its name and presses Open.
-        static void ChoosingFile(string path, System.Action call)
+        // Chooses the file in the open-file dialog the call shows, as a user types its name and presses Open;
+        // gives what the other windows that came up said (closed).
+        static System.Collections.Generic.List<string> ChoosingFile(string path, System.Action call)
         {
+            System.Collections.Generic.List<string> others = new System.Collections.Generic.List<string>();
             Timer answer = new Timer { Interval = 100 };
             answer.Tick += (s, e) =>
             {
@@ -43,6 +45,7 @@ namespace AldaVio.Tests
                 {
                     ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
                     Button open = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                    if (name == null || open == null) others.Add(Said(f));
                     if (name == null || open == null || name.Text == path) { f.Close(); continue; }
                     name.Text = path;
                     open.PerformClick();
@@ -51,6 +54,7 @@ namespace AldaVio.Tests
             answer.Start();
             try { call(); Application.DoEvents(); }
             finally { answer.Stop(); }
+            return others;
         }
 
         [Fact]
@@ -63,7 +67,8 @@ namespace AldaVio.Tests
                 string wcp = ProjectStart.NewProject("Beta" + System.Guid.NewGuid().ToString("N").Substring(0, 6));
                 ProjectStart.Close();
 
-                ChoosingFile(wcp, () => ws.OpenProject());
+                // File > Open Project goes straight to its dialog.
+                Assert.Empty(ChoosingFile(wcp, () => ws.OpenProject()));
                 Assert.Equal(wcp, ws.CurrentProjectLocation.FullName);
                 ProjectStart.Close();
                 Assert.Null(ws.CurrentProjectLocation);

@@ -26,6 +26,9 @@ namespace AldaVio.Tests
         /// </summary>
         public static Exception WindowError;
 
+        /// <summary>What the modal windows the start showed said (closed as a user closes them).</summary>
+        public static readonly System.Collections.Generic.List<string> StartMessages = new System.Collections.Generic.List<string>();
+
         public static string CommonFolder
         {
             get { return ApplicationPaths.GetCommonAldaVioFolderPath(AldaVioVersionNumber.NorviLix); }
@@ -109,7 +112,10 @@ namespace AldaVio.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                         if (f.Modal && f != main)
+                        {
+                            StartMessages.Add(FormFields.Said(f));
                             f.Close();
+                        }
                 };
                 dismiss.Start();
                 main.Show();
@@ -145,6 +151,13 @@ namespace AldaVio.Tests
                 if (f != null) return (T)f.GetValue(o);
             }
             throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>What a window says: a message box its message, another window its title.</summary>
+        internal static string Said(Form f)
+        {
+            System.Reflection.FieldInfo message = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            return message != null ? (string)message.GetValue(f) : f.Text;
         }
 
         internal static Control[] All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))).ToArray(); }

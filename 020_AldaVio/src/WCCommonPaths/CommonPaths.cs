@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.IO;
 using AldaVio;
@@ -31,8 +32,8 @@ namespace WCCommonPaths
 
         /// <summary>
         /// Writes the support path table (Name, Path, DefaultPath, Description, ID) with one row
-        /// for each path token that Paths.GetFullPathFromSupportPath knows, the database folder and
-        /// the settings centre's paths.
+        /// for each path token that Paths.GetFullPathFromSupportPath knows, the database folder,
+        /// the settings centre's paths and every other id the program asks GetSupportPath for.
         /// </summary>
         public static void createDefaultSupportPathFile()
         {
@@ -53,6 +54,18 @@ namespace WCCommonPaths
             // the drawing backups the project explorer lists (*.drw)
             AddPath(table, "Backup", Directory.CreateDirectory(Path.Combine(Paths.GetUserDataDir(), "Backup")).FullName, "Backup");
             AddPath(table, "Shapes library", Path.Combine(Paths.AppDir(), "Support", "WCCSymbols", "VectorDrawShapesLib"), @"WCCSymbols\VectorDrawShapesLib");
+            // the other ids the program asks for: the folders shipped under Support, the folder the open-project
+            // dialog starts in (the documents folder, where the new project wizard puts projects)
+            string support = Path.Combine(Paths.AppDir(), "Support");
+            AddPath(table, "Blocks library", Path.Combine(support, "Blocks"), "%BLOCKS%");
+            AddPath(table, "Cable connector symbols", Path.Combine(support, "Cabcnec"), AldaVio.SymbolSubPaths.Cabcnec);
+            AddPath(table, "Manufacturer Logos", Path.Combine(support, "Manufacturer Logos"), "Manufacturer Logos");
+            AddPath(table, "Report designers", Path.Combine(support, "Reports", "ReportDesigners"), @"Reports\ReportDesigners");
+            AddPath(table, "Wizards", Path.Combine(support, "Wizards"), "Wizards");
+            AddPath(table, "Project database script", Path.Combine(support, "Database"), AldaVioVersionNumber.NorviLix.ToString());
+            AddPath(table, "Start page", support, "demo.aspx");
+            AddPath(table, "Departments", support, "Department.xml");
+            AddPath(table, "Projects", Environment.GetFolderPath(Environment.SpecialFolder.Personal), Paths.ExportDirectory.OpenProjectFile);
             Directory.CreateDirectory(Path.GetDirectoryName(Paths.GetSupportPathFilePath()));
             table.WriteXml(Paths.GetSupportPathFilePath(), XmlWriteMode.WriteSchema);
         }
