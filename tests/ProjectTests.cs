@@ -298,7 +298,6 @@ namespace AldaVio.Tests
                 Workspace ws = WorkspaceStart.Get();
                 string name = "Mu" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
                 string project = Path.GetDirectoryName(ProjectStart.NewProject(name));
-                File.WriteAllText(Path.Combine(project, "vecReservedFileNames.xml"), "<ReservedFileNames />");
                 string packet = null, log = null;
 
                 Timer answer = new Timer { Interval = 100 };

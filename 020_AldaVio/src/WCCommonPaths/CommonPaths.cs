@@ -33,7 +33,8 @@ namespace WCCommonPaths
         /// <summary>
         /// Writes the support path table (Name, Path, DefaultPath, Description, ID) with one row
         /// for each path token that Paths.GetFullPathFromSupportPath knows, the database folder,
-        /// the settings centre's paths and every other id the program asks GetSupportPath for.
+        /// the settings centre's paths and every other id the program asks GetSupportPath for; and
+        /// puts the shipped reserved file names beside it.
         /// </summary>
         public static void createDefaultSupportPathFile()
         {
@@ -68,6 +69,10 @@ namespace WCCommonPaths
             AddPath(table, "Projects", Environment.GetFolderPath(Environment.SpecialFolder.Personal), Paths.ExportDirectory.OpenProjectFile);
             Directory.CreateDirectory(Path.GetDirectoryName(Paths.GetSupportPathFilePath()));
             table.WriteXml(Paths.GetSupportPathFilePath(), XmlWriteMode.WriteSchema);
+            // beside it the reserved file names that pack-up reads from the application data folder
+            string reserved = Path.Combine(Paths.GetAppDataDir(), "vecReservedFileNames.xml");
+            if (!File.Exists(reserved))
+                File.Copy(Path.Combine(support, "vecReservedFileNames.xml"), reserved);
         }
 
         static void AddPath(DataTable table, string name, string path, string id)
