@@ -221,6 +221,33 @@ namespace AldaVio.Tests
                 }
             });
         }
+        [Fact]
+        public void SignalTypesAddedInTheGridAreSeenAfterReopening()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                using (Library lib = new Library())
+                {
+                    frmSignalTypes grid = Grid<frmSignalTypes>(lib.Ws, "ShowSignalTypesGrid");
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    DevExpress.XtraGrid.Views.Grid.GridView view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(grid, "gridView1");
+                    foreach (string type in new[] { "Audio", "Video" })
+                    {
+                        view.AddNewRow();
+                        view.SetFocusedRowCellValue("Type", type);
+                        view.UpdateCurrentRow();
+                    }
+                    Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiSave").PerformClick(), f => f.Close());
+                    Answering(() => grid.Close(), f => f.Close());
+
+                    grid = Grid<frmSignalTypes>(lib.Ws, "ShowSignalTypesGrid");
+                    Assert.Equal(new[] { "Audio", "Video" }, grid.Collection.Cast<SignalTypes>().Select(t => t.Type).OrderBy(t => t));
+                    grid.Close();
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                }
+            });
+        }
+
             [Fact]
         public void EquipmentMadeInTheWizardGetsInputsAndOutputsAndIsSeenAfterReopening()
         {

@@ -21,6 +21,7 @@ namespace AldaVio.GridFormBase
 		private System.ComponentModel.IContainer components;
 		protected BarManager barManager1;
 		protected Bar bar1;
+		protected Bar barMainMenu;
 		protected BarButtonItem bbiSave;
 		protected BarButtonItem bbiCancel;
 		protected BarButtonItem bbiSaveAs;
@@ -62,6 +63,7 @@ namespace AldaVio.GridFormBase
 			this.components = new System.ComponentModel.Container();
 			this.barManager1 = new BarManager(this.components);
 			this.bar1 = new Bar();
+			this.barMainMenu = new Bar();
 			this.bbiSave = new BarButtonItem { Caption = "Save" };
 			this.bbiCancel = new BarButtonItem { Caption = "Cancel" };
 			this.bbiSaveAs = new BarButtonItem { Caption = "Save As" };
@@ -94,12 +96,18 @@ namespace AldaVio.GridFormBase
 			// barManager1
 			//
 			this.barManager1.Form = this;
+			this.barManager1.MainMenu = this.barMainMenu;
 			this.barManager1.Bars.Add(this.bar1);
+			this.barManager1.Bars.Add(this.barMainMenu);
 			this.barManager1.Items.AddRange(new BarItem[] { this.bbiSave, this.bbiCancel, this.bbiSaveAs, this.bbiRefresh, this.bbiAdd, this.bbiDeleteRows, this.bbiClearCells, this.bbiIncrementCells, this.bbiFillDown, this.bbiPrint, this.bsiExport, this.bbiExportHtml, this.bbiExportText, this.bbiExportXls, this.bbiExportXml, this.bbiClose, this.beiProgress });
 			this.barManager1.RepositoryItems.Add(this.repositoryItemProgressBar1);
 			this.bar1.BarName = "Tools";
 			this.bar1.Text = "Tools";
 			this.bar1.DockStyle = BarDockStyle.Top;
+			// the main menu, empty here: the grids add their own menus (File, Add New Connector, ...)
+			this.barMainMenu.BarName = "Main menu";
+			this.barMainMenu.Text = "Main menu";
+			this.barMainMenu.DockStyle = BarDockStyle.Top;
 			this.bar1.AddItems(new BarItem[] { this.bbiSave, this.bbiCancel, this.bbiSaveAs, this.bbiRefresh, this.bbiAdd, this.bbiDeleteRows, this.bbiClearCells, this.bbiIncrementCells, this.bbiFillDown, this.bbiPrint, this.bsiExport, this.bbiClose, this.beiProgress });
 			this.bsiExport.AddItems(new BarItem[] { this.bbiExportHtml, this.bbiExportText, this.bbiExportXls, this.bbiExportXml });
 			this.bbiSave.ItemClick += new ItemClickEventHandler(this.ConfirmEditButtonItem_ItemClick);
