@@ -580,8 +580,25 @@ namespace AldaVio.Tests
                     DevExpress.XtraBars.Docking.DockPanel panel = ws.MainForm.TheDockManager.Panels["Favorites"];
                     Assert.True(panel.Visible);
                     TreeView tree = Field<TreeView>(panel.Controls.Cast<Control>().Last(c => c.GetType().FullName == "Favorites.ucFavorites"), "tvFavorites");
-                    TreeNode user = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "User Favorites");
-                    Assert.Contains(name, user.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    Func<string[]> listed = () => tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "User Favorites").Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                    Assert.Contains(name, listed());
+
+                    // The whole selection saved as one drawing, with no project open, is listed at once.
+                    Assert.Null(ws.CurrentProjectLocation);
+                    Answering(f =>
+                    {
+                        if (f.GetType().FullName != "Favorites.frmSelectSwitch")
+                        {
+                            f.Close();
+                            return;
+                        }
+                        Field<CheckEdit>(f, "ceGlobal").Checked = false;
+                        Field<CheckEdit>(f, "ceUser").Checked = true;
+                        Field<CheckEdit>(f, "ceSel").Checked = true;
+                        Field<TextEdit>(f, "txtFileName").Text = name + " set";
+                        f.DialogResult = DialogResult.OK;
+                    }, () => add.PerformClick());
+                    Assert.Contains(name + " set", listed());
                 }
                 finally
                 {
@@ -589,6 +606,7 @@ namespace AldaVio.Tests
                     if (draw != null)
                         Answering(f => f.DialogResult = DialogResult.No, () => draw.Close());
                     File.Delete(favorite);
+                    File.Delete(Path.Combine(Path.GetDirectoryName(favorite), name + " set.dwg"));
                     Directory.Delete(dir, true);
                 }
                 Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);

@@ -426,10 +426,8 @@ namespace Favorites
                         string.Format("Added {0} to User Favorites", writePath));
                 }
 
-                // Returning here also skips the tree refresh at the end of the method.
-                if (null == workSpace.CurrentProjectLocation)
-                    return;
-                if (ss.ceProject.Checked)
+                // With no open project only the project write is skipped.
+                if (null != workSpace.CurrentProjectLocation && ss.ceProject.Checked)
                 {
                     writePath = Path.Combine(projPath, fileName);
                     while (File.Exists(writePath))
