@@ -229,9 +229,10 @@ namespace AldaVio.Tests
                 Workspace ws = Started();
                 string dir = Path.Combine(Path.GetTempPath(), "blockfixer-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(dir);
+                string copied = Path.Combine(ws.GetApplicationPath(), "Support", "Blocks", "Shape Files", Path.GetFileName(dir) + ".dwg");
                 try
                 {
-                    string file = SaveDrawing(dir, "block.dwg", true);
+                    string file = SaveDrawing(dir, Path.GetFileName(dir) + ".dwg", true);
                     Answering(f =>
                     {
                         if (f.GetType().FullName != "AldaVio.BlockFixer.Form1")
@@ -241,8 +242,11 @@ namespace AldaVio.Tests
                         }
                         Field<ButtonEdit>(f, "beFile").Text = file;
                         Field<CheckEdit>(f, "ceItoM").Checked = true;
+                        Field<CheckEdit>(f, "ceCopyShapes").Checked = true;
                         f.DialogResult = DialogResult.OK;
                     }, () => Assert.True(ws.Commands.CommandRouter("BlockFixer")));
+                    // The converted drawing is copied into the blocks library's Shape Files.
+                    Assert.True(File.Exists(copied), ws.MainForm.CommandLine.CommandListView.Text);
 
                     vdDocument doc = new vdDocumentComponent().Document;
                     Assert.True(vdxFcnv.ConversionUtilities.OpenDwg(doc, file));
@@ -255,6 +259,7 @@ namespace AldaVio.Tests
                 finally
                 {
                     Directory.Delete(dir, true);
+                    File.Delete(copied);
                 }
                 Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
             });
@@ -433,6 +438,10 @@ namespace AldaVio.Tests
                     Field<SpinEdit>(form, "spinConn1Count").Value = 3;
                     Field<SpinEdit>(form, "spinConn2Count").Value = 3;
                     Field<SimpleButton>(form, "butCreateNew").PerformClick();
+                    // The saved profile's Preview tab draws both connector blocks.
+                    DevExpress.XtraLayout.TabbedControlGroup tabs = Field<DevExpress.XtraLayout.TabbedControlGroup>(form, "tabbedControlGroup1");
+                    WithModalsClosed(() => tabs.SelectedTabPage = Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "groupPreview"));
+                    Assert.Equal(2, Field<VectorDraw.Professional.Control.VectorDrawBaseControl>(form, "vdprev").ActiveDocument.Model.Entities.OfType<vdInsert>().Count());
                     form.Close();
 
                     AldaVio.GlobalDataAccess.PinOutProfilesCollection saved = new AldaVio.GlobalDataAccess.PinOutProfilesCollection();
@@ -589,8 +598,25 @@ namespace AldaVio.Tests
                     Assert.True(panel.Visible);
                     TreeView tree = Field<TreeView>(All(panel).Last(c => c.GetType().FullName == "Favorites.ucFavorites"), "tvFavorites");
                     Assert.True(OnScreen(tree));
-                    TreeNode user = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "User Favorites");
-                    Assert.Contains(name, user.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    Func<string[]> listed = () => tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "User Favorites").Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                    Assert.Contains(name, listed());
+
+                    // The whole selection saved as one drawing, with no project open, is listed at once.
+                    Assert.Null(ws.CurrentProjectLocation);
+                    Answering(f =>
+                    {
+                        if (f.GetType().FullName != "Favorites.frmSelectSwitch")
+                        {
+                            f.Close();
+                            return;
+                        }
+                        Field<CheckEdit>(f, "ceGlobal").Checked = false;
+                        Field<CheckEdit>(f, "ceUser").Checked = true;
+                        Field<CheckEdit>(f, "ceSel").Checked = true;
+                        Field<TextEdit>(f, "txtFileName").Text = name + " set";
+                        f.DialogResult = DialogResult.OK;
+                    }, () => add.PerformClick());
+                    Assert.Contains(name + " set", listed());
                 }
                 finally
                 {
@@ -598,6 +624,7 @@ namespace AldaVio.Tests
                     if (draw != null)
                         Answering(f => f.DialogResult = DialogResult.No, () => draw.Close());
                     File.Delete(favorite);
+                    File.Delete(Path.Combine(Path.GetDirectoryName(favorite), name + " set.dwg"));
                     Directory.Delete(dir, true);
                 }
                 Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);

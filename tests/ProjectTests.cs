@@ -55,9 +55,11 @@ namespace AldaVio.Tests
             });
         }
     
-        // Chooses the file in the open-file dialog the call shows, as a user types its name and presses Open.
-        static void ChoosingFile(string path, System.Action call)
+        // Chooses the file in the open-file dialog the call shows, as a user types its name and presses Open;
+        // gives what the other windows that came up said (closed).
+        static System.Collections.Generic.List<string> ChoosingFile(string path, System.Action call)
         {
+            System.Collections.Generic.List<string> others = new System.Collections.Generic.List<string>();
             Timer answer = new Timer { Interval = 100 };
             answer.Tick += (s, e) =>
             {
@@ -65,6 +67,7 @@ namespace AldaVio.Tests
                 {
                     ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
                     Button open = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                    if (name == null || open == null) others.Add(Said(f));
                     if (name == null || open == null || name.Text == path) { f.Close(); continue; }
                     name.Text = path;
                     open.PerformClick();
@@ -73,6 +76,7 @@ namespace AldaVio.Tests
             answer.Start();
             try { call(); Application.DoEvents(); }
             finally { answer.Stop(); }
+            return others;
         }
 
         [Fact]
@@ -85,7 +89,8 @@ namespace AldaVio.Tests
                 string wcp = ProjectStart.NewProject("Beta" + System.Guid.NewGuid().ToString("N").Substring(0, 6));
                 ProjectStart.Close();
 
-                ChoosingFile(wcp, () => ws.OpenProject());
+                // File > Open Project goes straight to its dialog.
+                Assert.Empty(ChoosingFile(wcp, () => ws.OpenProject()));
                 Assert.Equal(wcp, ws.CurrentProjectLocation.FullName);
                 ProjectStart.Close();
                 Assert.Null(ws.CurrentProjectLocation);
@@ -371,7 +376,6 @@ namespace AldaVio.Tests
                 Workspace ws = WorkspaceStart.Get();
                 string name = "Mu" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
                 string project = Path.GetDirectoryName(ProjectStart.NewProject(name));
-                File.WriteAllText(Path.Combine(project, "vecReservedFileNames.xml"), "<ReservedFileNames />");
                 string plan = Path.Combine(project, "Drawings", "Plan1.dwg");
                 File.WriteAllText(plan, "packed");
                 string packet = null, log = null;
