@@ -91,6 +91,11 @@ namespace AldaVio.Tests
         }
 
         /// <summary>
+        /// The type names of the modal windows the start asked with, in order (closed as a user closes them).
+        /// </summary>
+        public static readonly System.Collections.Generic.List<string> StartQuestions = new System.Collections.Generic.List<string>();
+
+        /// <summary>
         /// The main window shown as the start shows it (on the main thread), the start's modal questions closed.
         /// </summary>
         public static frmMain ShownMainWindow()
@@ -109,7 +114,10 @@ namespace AldaVio.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                         if (f.Modal && f != main)
+                        {
+                            StartQuestions.Add(f.GetType().Name);
                             f.Close();
+                        }
                 };
                 dismiss.Start();
                 main.Show();

@@ -88,9 +88,9 @@ namespace AldaVio
         private void frmAppSetupWiz_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The stored flag is the inverse of the checkbox, so checking it means the wizard is
-            // shown again at startup.
+            // shown again at startup (the start and Show App Settings read AppSetupCompleted).
             bool bolDontShow = !NLGKCNIBLPJKOFNBFDMBPFGGCIHLDKDEBFKC.Checked;
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "", bolDontShow.ToString());
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "AppSetupCompleted", bolDontShow.ToString());
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace AldaVio
             // the settings and user registration below go ahead.
             ExecuteNonQuery(permsQuery, sqlConn);
 
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "", AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Checked.ToString());
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "IsDetailedLogging", AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Checked.ToString());
             // An empty selection saves an empty value instead of the combo text.
             if (string.IsNullOrEmpty(HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.Text))
                 SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "", "");

@@ -201,7 +201,11 @@ namespace AldaVio
       this.barManager1.EndInit();
       this._workspace.DrawingManager.Initialize();
 
-      // The dialog appears only when no project is open after the command-line handling above.
+      // The last project, the setup wizard until it is completed, the start page.
+      this.DoFormStartupOperations();
+
+      // The dialog appears only when no project is open after the command-line handling and the
+      // start-up operations above.
       if (this._workspace.GetProjectCount() == 0)
       {
         frmXLEx form = new frmXLEx(this._workspace);
