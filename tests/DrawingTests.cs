@@ -140,6 +140,31 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ALineTypedInTheCommandLineIsDrawnAndItsPromptsShowThere()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw draw = NewDrawing(main, ws);
+                vdDocument doc = ws.ActiveDrawing;
+                main.CommandLine.InitCommandLine();
+
+                // Not one of the program's commands: the drawing's own (engine) command runs it.
+                TypeCommand(main, doc, "line", "0,0", "10,0", "");
+
+                vdLine line = doc.Model.Entities.OfType<vdLine>().Single();
+                Assert.Equal(new gPoint(0, 0), line.StartPoint);
+                Assert.Equal(new gPoint(10, 0), line.EndPoint);
+                string history = main.CommandLine.CommandListView.Text;
+                Assert.Contains("First point:", history);
+                Assert.Contains("Next point:", history);
+                Assert.DoesNotContain("ActionName", history);
+                Close(draw);
+            });
+        }
+
+        [Fact]
         public void AnEquipmentBlockIsInserted()
         {
             WorkspaceStart.OnMainThread(() =>

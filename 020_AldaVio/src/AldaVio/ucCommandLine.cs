@@ -7,7 +7,9 @@ using VectorDraw.Professional.vdObjects;
 /// <summary>
 /// The main window's command line: a history of what ran and was reported, and an input line.
 /// Text typed in the input line runs as a command of the workspace (Commands.CommandExecute) when
-/// Enter is pressed, or is the input of the drawing's command that waits for one.
+/// Enter is pressed, or is the input of the drawing's command that waits for one; a name that is
+/// none of the workspace's commands goes to the active drawing's engine commands (line, circle, ...)
+/// as the engine's command line runs them. The active drawing's prompts show in the history.
 /// </summary>
 public class ucCommandLine : UserControl
 {
@@ -15,6 +17,8 @@ public class ucCommandLine : UserControl
     readonly TextBox input = new TextBox { Dock = DockStyle.Bottom };
     readonly ProgressBar progress = new ProgressBar { Dock = DockStyle.Bottom, Height = 8, Visible = false };
     readonly PictureBox busy = new PictureBox { Dock = DockStyle.Right, Width = 16, Visible = false };
+    // The engine's command line, which runs the drawing's own commands; it is not shown.
+    readonly VectorDraw.Professional.vdCommandLine.vdCommandLine engine = new VectorDraw.Professional.vdCommandLine.vdCommandLine();
 
     public ucCommandLine()
     {
@@ -114,7 +118,24 @@ public class ucCommandLine : UserControl
 
     public void SelectDocument(vdDocument document)
     {
+        if (Document != null)
+            Document.OnPrompt -= Document_OnPrompt;
         Document = document;
+        if (document == null)
+            return;
+        document.OnPrompt += Document_OnPrompt;
+        engine.SelectDocument(document);
+    }
+
+    /// <summary>
+    /// What the drawing's command asks or reports; null ends the line.
+    /// </summary>
+    void Document_OnPrompt(object sender, string text)
+    {
+        if (text == null)
+            history.AppendText(Environment.NewLine);
+        else
+            history.AppendText(text);
     }
 
     public void UpdateProgress(int max, int value)
@@ -202,6 +223,9 @@ public class ucCommandLine : UserControl
             return;
         AppendHistory(command);
         ResetInput(true);
-        vdPrj.Commands.CommandExecute(command);
+        if (vdPrj.Commands[command] == null && Document != null)
+            engine.ExecuteCommand(command);
+        else
+            vdPrj.Commands.CommandExecute(command);
     }
 }
