@@ -31,6 +31,43 @@ namespace AldaVio.Tests
                 Assert.True(main.Visible);
                 Assert.NotEmpty(main.TheBarManager.Items.Cast<BarItem>());
                 Assert.NotNull(main.CommandLine.Parent);
+                // The start-up operations: the setup wizard on the first start (closed, it is not
+                // forced on the next), the start page, and Window > Toolbars enabled.
+                Assert.Contains("frmAppSetupWiz", WorkspaceStart.StartQuestions);
+                Assert.False(WorkspaceStart.Get().FirstRun);
+                Assert.Contains(main.MdiChildren, f => f is frmStartUp);
+                Assert.True(main.TheBarManager.Items["ToolbarListItem"].Enabled);
+            });
+        }
+
+        [Fact]
+        public void ThePanelTogglesHideAndShowTheirPanels()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                foreach (string panel in new[] { "ProjectExplorer", "DrawingProperites", "DrawCables" })
+                {
+                    DevExpress.XtraBars.Docking.DockPanel dock = main.TheDockManager.Panels[panel == "DrawingProperites" ? "dpProperties" : "dp" + panel];
+                    bool shown = dock.Visible;
+                    Type(main, "Toggle" + panel);
+                    Assert.Equal(!shown, dock.Visible);
+                    Type(main, "Toggle" + panel);
+                    Assert.Equal(shown, dock.Visible);
+                }
+            });
+        }
+
+        [Fact]
+        public void HelpContentsLooksForTheHelpFileInTheHelpFolder()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                string message = null;
+                // No help file ships: the help viewer's message names the file it was asked for.
+                DrawingTests.Answering(f => { message = message ?? FormFields.Field<string>(f, "msgbox_text"); f.Close(); }, () => Type(main, "HelpContents"));
+                Assert.Contains(System.IO.Path.Combine(WorkspaceStart.Get().GetApplicationDataDirectory(), "Help"), message);
             });
         }
 

@@ -196,6 +196,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ToggleProjectExplorer(Workspace ws)
         {
+            ((frmMain)ws.MainForm).dockPanel1.Visible = !((frmMain)ws.MainForm).dockPanel1.Visible;
         }
 
         /// <summary>
@@ -205,6 +206,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ToggleDrawingProperites(Workspace ws)
         {
+            ((frmMain)ws.MainForm).dockPanel2.Visible = !((frmMain)ws.MainForm).dockPanel2.Visible;
         }
 
         /// <summary>
@@ -214,6 +216,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ToggleDrawCables(Workspace ws)
         {
+            ((frmMain)ws.MainForm).dockPanel4.Visible = !((frmMain)ws.MainForm).dockPanel4.Visible;
         }
 
         /// <summary>

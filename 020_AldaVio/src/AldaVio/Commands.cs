@@ -58,15 +58,13 @@ namespace AldaVio
         {
             string helpFile = "";
             // A null help path is passed on unchanged when there is no application data directory.
-            // Otherwise the relative help path is joined by plain concatenation, so the directory
-            // must end with a separator.
             if (ws.GetApplicationDataDirectory() == null)
             {
                 helpFile = null;
             }
             else
             {
-                helpFile = ws.GetApplicationDataDirectory() + @"Help\NorviLixHelp.chm";
+                helpFile = System.IO.Path.Combine(ws.GetApplicationDataDirectory(), @"Help\NorviLixHelp.chm");
             }
             System.Windows.Forms.Help.ShowHelp(ws.MainForm, helpFile);
         }
