@@ -27,8 +27,17 @@ namespace AldaVio.Tests
                 Assert.Equal("Alpha", ws.CurrentProjectLocation.ProjectName);
                 ws.DataAccess.DrawingsCollection.LoadAll();
                 Assert.Equal("Alpha", ws.DataAccess.ProjectInfoCollection[0].Name);
-                ProjectStart.Close();
+                ShownInExplorer((frmMain)ws.MainForm, "Alpha", wcp);
+
+                // The explorer's Close Project node, double-clicked.
+                DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(((frmMain)ws.MainForm).TheProjectExplorer, "tlProjectExplorer");
+                TreeView view = All(tree).OfType<TreeView>().Single();
+                TreeNode close = Nodes(view.Nodes).Single(n => n.Text == "Close Project");
+                close.EnsureVisible();
+                ProjectStart.Answering(() => typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 2, close.Bounds.X + 5, close.Bounds.Y + close.Bounds.Height / 2, 0) }));
                 Assert.Null(ws.CurrentProjectLocation);
+                Assert.DoesNotContain(Nodes(tree.Nodes), n => "Alpha".Equals(n.GetValue(0)));
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
@@ -73,6 +82,7 @@ namespace AldaVio.Tests
                 LinkLabel recent = All(start).OfType<LinkLabel>().First(l => ((DevExpress.XtraNavBar.NavBarItemLink)l.Tag).Item.Tag as string == wcp);
                 ProjectStart.Answering(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(recent, new object[] { new LinkLabelLinkClickedEventArgs(recent.Links[0]) }));
                 Assert.Equal(wcp, ws.CurrentProjectLocation.FullName);
+                ShownInExplorer(main, ws.CurrentProjectLocation.ProjectName, wcp);
                 ProjectStart.Close();
                 Assert.Null(WorkspaceStart.WindowError);
             });
@@ -141,6 +151,21 @@ namespace AldaVio.Tests
         static System.Collections.Generic.IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> Nodes(DevExpress.XtraTreeList.Nodes.TreeListNodes nodes)
         {
             return nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+        }
+
+        static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+        }
+
+        // The open project as the main window shows it: its node in the explorer, the explorer's project box,
+        // the status bar and the recent list.
+        static void ShownInExplorer(frmMain main, string name, string wcp)
+        {
+            Assert.Contains(Nodes(Field<DevExpress.XtraTreeList.TreeList>(main.TheProjectExplorer, "tlProjectExplorer").Nodes), n => name.Equals(n.GetValue(0)));
+            Assert.Equal(name, Field<DevExpress.XtraEditors.BaseEdit>(main.TheProjectExplorer, "imcboCurrProj").EditValue);
+            Assert.EndsWith(name, main.ProjectStatusItem.Caption);
+            Assert.Contains(wcp, Enumerable.Range(0, 6).Select(i => SettingsUtilities.GetProjectSetting(SettingsPaths.User, "MRU" + i, "")));
         }
     
         [Fact]

@@ -174,6 +174,9 @@ namespace AldaVio
             tlProjectExplorer.Columns[4].Visible = false;
             ((TreeListColumn)(tlProjectExplorer.Columns[0])).MinWidth = 300;
             ((TreeListColumn)(tlProjectExplorer.Columns[5])).Visible = false;
+            // However a project is opened or made (menu, start page, recent link, new project
+            // wizard, last project at start), the tree, recent list and status bar follow it.
+            ws.ProjectOpened += (sender, e) => OpenProject(System.IO.Path.Combine(e.NewProjectLocatorFile.ProjectPath, e.NewProjectLocatorFile.FileName));
         }
         #endregion
 

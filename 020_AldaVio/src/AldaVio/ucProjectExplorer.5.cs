@@ -119,8 +119,9 @@ namespace AldaVio
             wsp.OnProjectChanging(new WCProjectChangingEventArgs(wsp.CurrentProjectLocation, null));
             wsp.CurrentProjectLocation = null;
 
-            //clear the project explorer nodes...
+            //clear the project explorer nodes, then show the tree as it stands without a project
             this.tlProjectExplorer.Nodes.Clear();
+            Initialize(StringProtection.StringTable.Get(805010));
 
             // A null node set tells subscribers there is no project to add nodes for.
             if (projectNodesCleared != null)
