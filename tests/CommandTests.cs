@@ -63,13 +63,19 @@ namespace AldaVio.Tests
                     frmSettings f = Application.OpenForms.OfType<frmSettings>().FirstOrDefault(x => x.Modal && x.Visible);
                     if (f == null || answered) return;
                     answered = true;
-                    // The advanced panel's user settings grid: the setting's value edited, then OK.
+                    // The advanced panel's user settings grid: the setting's value edited; on its
+                    // shortcut list's tab, a shortcut for ListAllCommands; then OK.
                     ListBox list = f.Controls.OfType<ListBox>().First();
                     list.SelectedIndex = list.Items.IndexOf("Advanced");
                     ucAdvSettings panel = FindPanel(f);
                     GridView view = Field<GridView>(panel, "gridView5");
                     int row = Enumerable.Range(0, view.RowCount).First(r => (string)view.GetRowCellValue(r, "SettingName") == "CommandTestsSetting");
                     view.SetRowCellValue(row, "SettingValue", changed);
+                    Field<DevExpress.XtraTab.XtraTabControl>(panel, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(panel, "xtraTabPage6");
+                    Application.DoEvents();
+                    GridView shortcuts = Field<GridView>(Field<ucKBShortCuts>(panel, "ucKBShortCuts1"), "grvShortCuts");
+                    row = Enumerable.Range(0, shortcuts.RowCount).First(r => (string)shortcuts.GetRowCellValue(r, "MethodName") == "ListAllCommands");
+                    shortcuts.SetRowCellValue(row, "ShortCut", "lac");
                     f.AcceptButton.PerformClick();
                 };
                 timer.Start();
@@ -79,6 +85,17 @@ namespace AldaVio.Tests
                 Assert.Null(WorkspaceStart.WindowError);
                 Assert.Equal(changed, SettingsUtilities.GetProjectSetting(SettingsPaths.User, "CommandTestsSetting", "x"));
                 SettingsUtilities.SetProjectSetting(SettingsPaths.User, "CommandTestsSetting", before);
+
+                // The shortcut, typed, runs its command.
+                frmMain main = (frmMain)WorkspaceStart.Get().MainForm;
+                main.CommandLine.InitCommandLine();
+                main.CommandLine.Text = "lac";
+                Message enter = Message.Create(main.Handle, 0x100, (IntPtr)(int)Keys.Enter, IntPtr.Zero);
+                main.CommandLine.vdProcessKeyMessage(ref enter);
+                Application.DoEvents();
+                Assert.Contains("ShowStartPage", main.CommandLine.CommandListView.Text);
+                WorkspaceStart.Get().Commands["lac"].ShortCut = null;
+                WorkspaceStart.Get().Commands.OnCommandInfosChanged();
             });
         }
 

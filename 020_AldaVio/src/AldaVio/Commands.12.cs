@@ -244,6 +244,9 @@ namespace AldaVio
         public bool SaveCommandInfos()
         {
             string commandsFile = String.Format(StringProtection.StringTable.Get(139380), ApplicationPaths.GetUserAppSettingsFolderPath(AldaVioVersionNumber.NorviLix));
+            // The names as saved (a shortcut or alternative name set in the settings) are the ones
+            // the command line finds from now on.
+            OnCommandInfosChanged();
             try
             {
                 using (StreamWriter sw = new StreamWriter(commandsFile))

@@ -33,6 +33,11 @@ namespace AldaVio
         private System.Windows.Forms.BindingSource commandInfoBindingSource;
         private DevExpress.XtraGrid.Columns.GridColumn colDescriptionMerged;
 
+        public ucKBShortCuts()
+        {
+            InitializeComponent();
+        }
+
         private void ucKBShortCuts_Load(object sender, EventArgs e)
         {
 
@@ -64,7 +69,7 @@ namespace AldaVio
             }
 
             this.grvShortCuts.Columns["Read_Only"].Visible = false;
-            this.grvShortCuts.Columns["ShortCutAlt"].Visible = false;
+            this.grvShortCuts.Columns["ShortCut"].Visible = false;
             this.grvShortCuts.Columns["MethodName"].OptionsColumn.ReadOnly = true;
             this.grvShortCuts.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None;
             this.cmdFocused.Enabled = false;
@@ -120,9 +125,14 @@ namespace AldaVio
             return commandInfosToMerge;
         }
 
+        /// <summary>
+        /// Puts the shown command list in method name order; the list is a plain list, which takes
+        /// no sort string, so it is sorted itself and shown again.
+        /// </summary>
         public void Sort()
         {
-            this.commandInfoBindingSource.Sort = "MethodName";
+            ((List<CommandInfo>)this.commandInfoBindingSource.DataSource).Sort(new CommandInfoComparer());
+            this.commandInfoBindingSource.ResetBindings(false);
             this.commandInfoBindingSource.EndEdit();
         }
 
@@ -163,7 +173,7 @@ namespace AldaVio
                       {
                           if (cInfo.ShortCut == _cInfo.ShortCut)//check second time
                           {
-                              cInfo.SetColumnError("ShortCutAlt", "Shortcut are same for " + _cInfo.MethodName);//set warning
+                              cInfo.SetColumnError("ShortCut", "Shortcut are same for " + _cInfo.MethodName);//set warning
                               cInfo.ErrorString = "Duplicate shortcut";
                               wrongs++;
                           }
@@ -381,7 +391,7 @@ namespace AldaVio
             // colShortCutAlt
             // 
             this.colShortCutAlt.Caption = "Shortcut";
-            this.colShortCutAlt.FieldName = "ShortCutAlt";
+            this.colShortCutAlt.FieldName = "ShortCut";
             this.colShortCutAlt.Name = "colShortCutAlt";
             this.colShortCutAlt.Visible = true;
             this.colShortCutAlt.VisibleIndex = 2;

@@ -118,6 +118,8 @@ namespace AldaVio.SettingsForm
     private void LoadUserSettings()
     {
       FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA = (DataSet) SettingsUtilities.GetProjectSettings(SettingsPaths.User, StringProtection.StringTable.Get(75144));
+      // The values as read are the ones the grid's edits are told from when it is saved.
+      FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA.AcceptChanges();
       // Only the first table of the loaded DataSet is shown; any other tables are ignored.
       this.gridControl5.DataSource = FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA.Tables[0];
       // PopulateColumns must run after the DataSource is assigned, because the columns are built
@@ -131,6 +133,7 @@ namespace AldaVio.SettingsForm
     private void LoadApplicationSettings()
     {
       GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM = (DataSet) SettingsUtilities.GetProjectSettings(SettingsPaths.Application, StringProtection.StringTable.Get(75174));
+      GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM.AcceptChanges();
       this.gridControl1.DataSource = GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM.Tables[0];
       this.gridView1.PopulateColumns();
       // The key column is locked here for the same reason as in LoadUserSettings.

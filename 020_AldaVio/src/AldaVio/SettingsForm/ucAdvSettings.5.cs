@@ -43,7 +43,7 @@ namespace AldaVio.SettingsForm
             // Accepting changes before storing means later saves start from these values as
             // unchanged.
             DGLHDGDIPHFKIPJGJAOJKOJIBMHPPEGLOIGK.AcceptChanges();
-            SettingsUtilities.setProjectSettings(SettingsPaths.User, FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA.Tables[0]);
+            SaveEditedSettings(SettingsPaths.User, FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA.Tables[0]);
 
             // Project settings are stored only when a project dataset is loaded; with no project
             // open this step is skipped.
@@ -52,7 +52,7 @@ namespace AldaVio.SettingsForm
                 SettingsUtilities.setProjectSettings(SettingsPaths.Project, MNGKCFACDJACLEIGBOMJGAHJMCIHPKCEIDOL.Tables[0], workspace);
             }
 
-            SettingsUtilities.setProjectSettings(SettingsPaths.Application, GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM.Tables[0]);
+            SaveEditedSettings(SettingsPaths.Application, GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM.Tables[0]);
             // The main window and every open form implementing IGlobalDrawingSettingsChanged are
             // refreshed only after all stores are written, so they redraw with the new values.
             workspace.MainForm.Refresh();
@@ -76,6 +76,19 @@ namespace AldaVio.SettingsForm
             }
 
             Dispose();
+        }
+
+        /// <summary>
+        /// Writes the settings edited in a grid one by one, so what the other panels saved since the
+        /// grid was loaded stays in the file.
+        /// </summary>
+        private static void SaveEditedSettings(SettingsPaths sp, DataTable settings)
+        {
+            DataTable edited = settings.GetChanges(DataRowState.Added | DataRowState.Modified);
+            if (edited != null)
+                foreach (DataRow row in edited.Rows)
+                    SettingsUtilities.SetProjectSetting(sp, row["SettingName"].ToString(), row["SettingValue"].ToString());
+            settings.AcceptChanges();
         }
 
         /// <summary>
