@@ -87,10 +87,10 @@ namespace AldaVio.Tests
                     CheckEdit box = Find<CheckEdit>(f, "checkEditOpenLastProjectAutomatically");
                     Assert.Equal(before, box.Checked);
                     box.Checked = !before;
-                    // The other panels are shown too, so OK saves them as well (the advanced panel's
-                    // grids are keyed by hidden column names: left out).
+                    // The other panels are shown too, so OK saves them as well, the advanced panel's
+                    // settings grids after the application panel.
                     ListBox list = f.Controls.OfType<ListBox>().First();
-                    for (int i = 1; i < 5; i++) list.SelectedIndex = i;
+                    for (int i = 1; i < list.Items.Count; i++) list.SelectedIndex = i;
                     f.AcceptButton.PerformClick();
                 });
                 Assert.Equal((!before).ToString(), SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "OpenLastProjectAutomatically", "x"));
@@ -100,6 +100,52 @@ namespace AldaVio.Tests
                     f.Close();
                 });
                 SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "OpenLastProjectAutomatically", before.ToString());
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+
+        static CheckEdit Box(Form wizard, string caption)
+        {
+            return FormFields.All(wizard).OfType<CheckEdit>().First(c => c.Properties.Caption == caption);
+        }
+
+        [Fact]
+        public void TheSetupWizardShowsWhatItSavedAndIsNotForcedOnceFinished()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = Start();
+                WorkspaceStart.ShownMainWindow();
+                // As on a new installation: the wizard not completed yet.
+                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "AppSetupCompleted", false.ToString());
+                RunWithDialog<frmAppSetupWiz>("ShowAppSettings", w =>
+                {
+                    DevExpress.XtraWizard.WizardControl pages = FormFields.Field<DevExpress.XtraWizard.WizardControl>(w, "wizardControl1");
+                    Box(w, "Show this wizard at start-up").Checked = true;
+                    FormFields.Field<Button>(pages, "next").PerformClick();                 // -> database
+                    Box(w, "Client connection").Checked = true;
+                    Box(w, "Use formatting standard").Checked = false;
+                    w.Controls.Find("Server", true).First().Text = "myserver";
+                    FormFields.Field<Button>(pages, "next").PerformClick();                 // -> settings
+                    Box(w, "Dashes").Checked = true;
+                    FormFields.Field<Button>(pages, "next").PerformClick();                 // -> shortcuts
+                    Assert.NotEqual(0, FormFields.Field<DevExpress.XtraGrid.Views.Grid.GridView>(FormFields.Find<ucKBShortCuts>(w), "grvShortCuts").RowCount);
+                    FormFields.Field<Button>(pages, "next").PerformClick();                 // -> finish
+                    FormFields.Field<Button>(pages, "finish").PerformClick();
+                });
+                Assert.True(ws.FirstRun);
+                RunWithDialog<frmAppSetupWiz>("ShowAppSettings", w =>
+                {
+                    Assert.True(Box(w, "Client connection").Checked);
+                    Assert.False(Box(w, "Use formatting standard").Checked);
+                    Assert.True(Box(w, "Dashes").Checked);
+                    Assert.Equal("myserver", w.Controls.Find("Server", true).First().Text);
+                    Box(w, "Show this wizard at start-up").Checked = false;
+                    FormFields.Field<Button>(FormFields.Field<DevExpress.XtraWizard.WizardControl>(w, "wizardControl1"), "cancel").PerformClick();
+                });
+                // Completed: neither the start nor Show App Settings shows it again.
+                Assert.False(ws.FirstRun);
+                RunWithDialog<Form>("ShowAppSettings", null);
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }

@@ -151,7 +151,7 @@ namespace AldaVio
             // differ.
             SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(492952), this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text.Trim());
             SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493004), this.JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH.Text.Trim());
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "EnableBackUp", this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked.ToString());
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, AppSetting.UseFormattingStandard, this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked.ToString());
             // eneble detailed logging
             SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "IsDetailedLogging", this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Checked.ToString());
             // database type
@@ -162,13 +162,13 @@ namespace AldaVio
 
             SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493250), this.KOKIPFDCADIHOBMNOEFHNFNAFFBNPGMGKGGP.Text);
 
-            // activate streaming mode
+            // number format, by the name the wizard reads it under
             if (this.HBCDLKFOECCMDPLPKMAMGGOHBPBIHGFONHED.Checked)
-                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493280), StringProtection.StringTable.Get(493322));
+                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, AppSetting.NumberFormatDisplay, NumberFormatDisplay.UserDefined.ToString());
             else if (this.NNBBIECIJFFIPEPEHNHBEIBHAMLOKEAHNOHN.Checked)
-                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493328), StringProtection.StringTable.Get(493370));
+                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, AppSetting.NumberFormatDisplay, NumberFormatDisplay.DashZero.ToString());
             else
-                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493376), StringProtection.StringTable.Get(493418));
+                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, AppSetting.NumberFormatDisplay, NumberFormatDisplay.Dashes.ToString());
 
             // Pending edits are accepted before the row count check, so the count is taken on the
             // accepted rows.

@@ -30,8 +30,9 @@ namespace AldaVio
 
         private void frmAppSetupWiz_Load()
         {
-            string sPromptToView = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "ReportSetup", "PromptToView");
-            string sSymbolLibrary = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "Libraries", "SymbolLibrary");
+            // The connection mode and the server, as the wizard's Finish saves them.
+            string sPromptToView = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(492864), string.Empty);
+            string sSymbolLibrary = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "DatabaseClientConnStr", string.Empty);
             string sPath = ApplicationPaths.GetCommonAldaVioFolderPath(AldaVioVersionNumber.NorviLix) + "\\dot_net";
             string sWindowsEnvironmentPath = Environment.GetEnvironmentVariable(EnvironmentPath.Path()) + @"\x64";
 
@@ -52,22 +53,22 @@ namespace AldaVio
                 case "UserDefined":
                     HBCDLKFOECCMDPLPKMAMGGOHBPBIHGFONHED.Checked = true;
                     break;
-                case "":
+                case "DashZero":
                     NNBBIECIJFFIPEPEHNHBEIBHAMLOKEAHNOHN.Checked = true;
                     break;
 
             }
 
-            // The three outcomes exclude each other. Only a stored "Y" fills the library and
-            // template paths. The runtime path radio buttons are set only when it is not "Y".
-            if (sPromptToView == "Y")
+            // The three outcomes exclude each other. Only the client connection mode fills the
+            // server, catalog and login boxes. The runtime path radio buttons are set only without it.
+            if (sPromptToView == StringProtection.StringTable.Get(492826))
             {
                 KDKCILMCENJMKONPHGGLPIIIFGAPPDLJGJDH.Checked = true;
 
-                // show the library paths
+                // show the client connection
                 OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text = sSymbolLibrary;
-                ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "Libraries", "CircuitLibrary");
-                JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "MTO_TEMPLATE", "FILE");
+                ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(492952), string.Empty);
+                JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493004), string.Empty);
             }
             else if (sPath == sWindowsEnvironmentPath)
             {
@@ -114,7 +115,7 @@ namespace AldaVio
             JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.CustomDrawCell += new RowCellCustomDrawEventHandler(GKHKIMKKJKPCKBCPFOALNLINHNDLGCHDLGGP);
             JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.CustomRowCellEdit += new CustomRowCellEditEventHandler(columnView_CustomRowCellEdit);
 
-            string sCheckSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "", false.ToString());
+            string sCheckSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "IsDetailedLogging", false.ToString());
             string sComboSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "", "");
             bool bCheckSetting = false;
             bool.TryParse(sCheckSetting, out bCheckSetting);
