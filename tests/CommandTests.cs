@@ -57,6 +57,7 @@ namespace AldaVio.Tests
                 string before = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "CommandTestsSetting", "before");
                 string changed = "changed " + Guid.NewGuid().ToString("N");
                 bool answered = false;
+                Exception error = null;
                 Timer timer = new Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
                 {
@@ -64,24 +65,29 @@ namespace AldaVio.Tests
                     if (f == null || answered) return;
                     answered = true;
                     // The advanced panel's user settings grid: the setting's value edited; on its
-                    // shortcut list's tab, a shortcut for ListAllCommands; then OK.
-                    ListBox list = f.Controls.OfType<ListBox>().First();
-                    list.SelectedIndex = list.Items.IndexOf("Advanced");
-                    ucAdvSettings panel = FindPanel(f);
-                    GridView view = Field<GridView>(panel, "gridView5");
-                    int row = Enumerable.Range(0, view.RowCount).First(r => (string)view.GetRowCellValue(r, "SettingName") == "CommandTestsSetting");
-                    view.SetRowCellValue(row, "SettingValue", changed);
-                    Field<DevExpress.XtraTab.XtraTabControl>(panel, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(panel, "xtraTabPage6");
-                    Application.DoEvents();
-                    GridView shortcuts = Field<GridView>(Field<ucKBShortCuts>(panel, "ucKBShortCuts1"), "grvShortCuts");
-                    row = Enumerable.Range(0, shortcuts.RowCount).First(r => (string)shortcuts.GetRowCellValue(r, "MethodName") == "ListAllCommands");
-                    shortcuts.SetRowCellValue(row, "ShortCut", "lac");
-                    f.AcceptButton.PerformClick();
+                    // shortcut list's tab, a shortcut for ListAllCommands; then OK (a fault closes it).
+                    try
+                    {
+                        ListBox list = f.Controls.OfType<ListBox>().First();
+                        list.SelectedIndex = list.Items.IndexOf("Advanced");
+                        ucAdvSettings panel = FindPanel(f);
+                        GridView view = Field<GridView>(panel, "gridView5");
+                        int row = Enumerable.Range(0, view.RowCount).First(r => (string)view.GetRowCellValue(r, "SettingName") == "CommandTestsSetting");
+                        view.SetRowCellValue(row, "SettingValue", changed);
+                        Field<DevExpress.XtraTab.XtraTabControl>(panel, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(panel, "xtraTabPage6");
+                        Application.DoEvents();
+                        GridView shortcuts = Field<GridView>(Field<ucKBShortCuts>(panel, "ucKBShortCuts1"), "grvShortCuts");
+                        row = Enumerable.Range(0, shortcuts.RowCount).First(r => (string)shortcuts.GetRowCellValue(r, "MethodName") == "ListAllCommands");
+                        shortcuts.SetRowCellValue(row, shortcuts.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Caption == "Shortcut"), "lac");
+                        f.AcceptButton.PerformClick();
+                    }
+                    catch (Exception ex) { error = ex; f.Close(); }
                 };
                 timer.Start();
                 try { Assert.True(WorkspaceStart.Get().Commands.CommandRouter("ShowSettings")); }
                 finally { timer.Stop(); }
                 Assert.True(answered);
+                Assert.Null(error);
                 Assert.Null(WorkspaceStart.WindowError);
                 Assert.Equal(changed, SettingsUtilities.GetProjectSetting(SettingsPaths.User, "CommandTestsSetting", "x"));
                 SettingsUtilities.SetProjectSetting(SettingsPaths.User, "CommandTestsSetting", before);

@@ -33,9 +33,9 @@ namespace AldaVio.Tests
                 Assert.NotNull(main.CommandLine.Parent);
                 // The start-up operations: the setup wizard on the first start (closed, it is not
                 // forced on the next), the start page, and Window > Toolbars enabled.
-                Assert.Contains("frmAppSetupWiz", WorkspaceStart.StartQuestions);
+                Assert.Contains("frmAppSetupWiz", WorkspaceStart.StartWindows);
                 Assert.False(WorkspaceStart.Get().FirstRun);
-                Assert.Contains(main.MdiChildren, f => f is frmStartUp);
+                Assert.Contains("frmStartUp", WorkspaceStart.StartWindows);
                 Assert.True(main.TheBarManager.Items["ToolbarListItem"].Enabled);
             });
         }

@@ -29,15 +29,14 @@ namespace AldaVio.Tests
                 Assert.Equal("Alpha", ws.DataAccess.ProjectInfoCollection[0].Name);
                 ShownInExplorer((frmMain)ws.MainForm, "Alpha", wcp);
 
-                // The explorer's Close Project node, double-clicked.
+                // The explorer's Close Project node, then its New Project node, double-clicked.
                 DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(((frmMain)ws.MainForm).TheProjectExplorer, "tlProjectExplorer");
-                TreeView view = All(tree).OfType<TreeView>().Single();
-                TreeNode close = Nodes(view.Nodes).Single(n => n.Text == "Close Project");
-                close.EnsureVisible();
-                ProjectStart.Answering(() => typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 2, close.Bounds.X + 5, close.Bounds.Y + close.Bounds.Height / 2, 0) }));
+                DoubleClick(tree, "Close Project");
                 Assert.Null(ws.CurrentProjectLocation);
                 Assert.DoesNotContain(Nodes(tree.Nodes), n => "Alpha".Equals(n.GetValue(0)));
+                DoubleClick(tree, "New Project");
+                frmNewProject wizard = Application.OpenForms.OfType<frmNewProject>().Single();
+                wizard.Close();
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
@@ -156,6 +155,15 @@ namespace AldaVio.Tests
         static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
         {
             return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+        }
+
+        // A double-click on the explorer's node with the text, the questions it asks answered.
+        static void DoubleClick(DevExpress.XtraTreeList.TreeList tree, string text)
+        {
+            TreeNode node = Nodes(All(tree).OfType<TreeView>().Single().Nodes).Single(n => n.Text == text);
+            node.EnsureVisible();
+            ProjectStart.Answering(() => typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 2, node.Bounds.X + 5, node.Bounds.Y + node.Bounds.Height / 2, 0) }));
         }
 
         // The open project as the main window shows it: its node in the explorer, the explorer's project box,

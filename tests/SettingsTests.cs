@@ -121,11 +121,13 @@ namespace AldaVio.Tests
                 RunWithDialog<frmAppSetupWiz>("ShowAppSettings", w =>
                 {
                     DevExpress.XtraWizard.WizardControl pages = FormFields.Field<DevExpress.XtraWizard.WizardControl>(w, "wizardControl1");
+                    Assert.True(Box(w, "Dash zero").Checked);                               // the default number format
                     Box(w, "Show this wizard at start-up").Checked = true;
                     FormFields.Field<Button>(pages, "next").PerformClick();                 // -> database
                     Box(w, "Client connection").Checked = true;
                     Box(w, "Use formatting standard").Checked = false;
-                    w.Controls.Find("Server", true).First().Text = "myserver";
+                    foreach (string box in new[] { "Server", "Catalog", "Credentials" })
+                        w.Controls.Find(box, true).First().Text = "my" + box;
                     FormFields.Field<Button>(pages, "next").PerformClick();                 // -> settings
                     Box(w, "Dashes").Checked = true;
                     FormFields.Field<Button>(pages, "next").PerformClick();                 // -> shortcuts
@@ -139,7 +141,8 @@ namespace AldaVio.Tests
                     Assert.True(Box(w, "Client connection").Checked);
                     Assert.False(Box(w, "Use formatting standard").Checked);
                     Assert.True(Box(w, "Dashes").Checked);
-                    Assert.Equal("myserver", w.Controls.Find("Server", true).First().Text);
+                    foreach (string box in new[] { "Server", "Catalog", "Credentials" })
+                        Assert.Equal("my" + box, w.Controls.Find(box, true).First().Text);
                     Box(w, "Show this wizard at start-up").Checked = false;
                     FormFields.Field<Button>(FormFields.Field<DevExpress.XtraWizard.WizardControl>(w, "wizardControl1"), "cancel").PerformClick();
                 });

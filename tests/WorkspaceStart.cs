@@ -91,9 +91,10 @@ namespace AldaVio.Tests
         }
 
         /// <summary>
-        /// The type names of the modal windows the start asked with, in order (closed as a user closes them).
+        /// The type names of the windows the start opened: its modal questions (closed as a user closes them), then
+        /// the main window's children.
         /// </summary>
-        public static readonly System.Collections.Generic.List<string> StartQuestions = new System.Collections.Generic.List<string>();
+        public static readonly System.Collections.Generic.List<string> StartWindows = new System.Collections.Generic.List<string>();
 
         /// <summary>
         /// The main window shown as the start shows it (on the main thread), the start's modal questions closed.
@@ -115,7 +116,7 @@ namespace AldaVio.Tests
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                         if (f.Modal && f != main)
                         {
-                            StartQuestions.Add(f.GetType().Name);
+                            StartWindows.Add(f.GetType().Name);
                             f.Close();
                         }
                 };
@@ -123,6 +124,7 @@ namespace AldaVio.Tests
                 main.Show();
                 Application.DoEvents();
                 dismiss.Stop();
+                StartWindows.AddRange(main.MdiChildren.Select(f => f.GetType().Name));
                 // The edition's nag window comes up every few commands (the permission gate counts them):
                 // closed as a user closes it, whenever it shows.
                 System.Windows.Forms.Timer nag = new System.Windows.Forms.Timer { Interval = 200 };

@@ -223,7 +223,8 @@ public class ucCommandLine : UserControl
             return;
         AppendHistory(command);
         ResetInput(true);
-        if (vdPrj.Commands[command] == null && Document != null)
+        // A closed drawing's document may stay selected here: only the workspace's active one counts.
+        if (vdPrj.Commands[command] == null && Document != null && Document == vdPrj.ActiveDrawing)
             engine.ExecuteCommand(command);
         else
             vdPrj.Commands.CommandExecute(command);
