@@ -126,6 +126,7 @@ namespace AldaVio.Tests
                     FormFields.Field<Button>(pages, "next").PerformClick();                 // -> database
                     Box(w, "Client connection").Checked = true;
                     Box(w, "Use formatting standard").Checked = false;
+                    Box(w, "Use permissions").Checked = true;
                     foreach (string box in new[] { "Server", "Catalog", "Credentials" })
                         w.Controls.Find(box, true).First().Text = "my" + box;
                     FormFields.Field<Button>(pages, "next").PerformClick();                 // -> settings
@@ -140,6 +141,7 @@ namespace AldaVio.Tests
                 {
                     Assert.True(Box(w, "Client connection").Checked);
                     Assert.False(Box(w, "Use formatting standard").Checked);
+                    Assert.True(Box(w, "Use permissions").Checked);
                     Assert.True(Box(w, "Dashes").Checked);
                     foreach (string box in new[] { "Server", "Catalog", "Credentials" })
                         Assert.Equal("my" + box, w.Controls.Find(box, true).First().Text);

@@ -132,7 +132,7 @@ namespace AldaVio
             // the settings and user registration below go ahead.
             ExecuteNonQuery(permsQuery, sqlConn);
 
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "", AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Checked.ToString());
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "IsDetailedLogging", AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Checked.ToString());
             // An empty selection saves an empty value instead of the combo text.
             if (string.IsNullOrEmpty(HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.Text))
                 SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "", "");

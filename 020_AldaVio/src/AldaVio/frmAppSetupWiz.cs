@@ -115,7 +115,7 @@ namespace AldaVio
             JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.CustomDrawCell += new RowCellCustomDrawEventHandler(GKHKIMKKJKPCKBCPFOALNLINHNDLGCHDLGGP);
             JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.CustomRowCellEdit += new CustomRowCellEditEventHandler(columnView_CustomRowCellEdit);
 
-            string sCheckSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "", false.ToString());
+            string sCheckSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "IsDetailedLogging", false.ToString());
             string sComboSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "", "");
             bool bCheckSetting = false;
             bool.TryParse(sCheckSetting, out bCheckSetting);
