@@ -57,28 +57,51 @@ namespace AldaVio.Tests
                 string before = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "CommandTestsSetting", "before");
                 string changed = "changed " + Guid.NewGuid().ToString("N");
                 bool answered = false;
+                Exception error = null;
                 Timer timer = new Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
                 {
                     frmSettings f = Application.OpenForms.OfType<frmSettings>().FirstOrDefault(x => x.Modal && x.Visible);
                     if (f == null || answered) return;
                     answered = true;
-                    // The advanced panel's user settings grid: the setting's value edited, then OK.
-                    ListBox list = f.Controls.OfType<ListBox>().First();
-                    list.SelectedIndex = list.Items.IndexOf("Advanced");
-                    ucAdvSettings panel = FindPanel(f);
-                    GridView view = Field<GridView>(panel, "gridView5");
-                    int row = Enumerable.Range(0, view.RowCount).First(r => (string)view.GetRowCellValue(r, "SettingName") == "CommandTestsSetting");
-                    view.SetRowCellValue(row, "SettingValue", changed);
-                    f.AcceptButton.PerformClick();
+                    // The advanced panel's user settings grid: the setting's value edited; on its
+                    // shortcut list's tab, a shortcut for ListAllCommands; then OK (a fault closes it).
+                    try
+                    {
+                        ListBox list = f.Controls.OfType<ListBox>().First();
+                        list.SelectedIndex = list.Items.IndexOf("Advanced");
+                        ucAdvSettings panel = FindPanel(f);
+                        GridView view = Field<GridView>(panel, "gridView5");
+                        int row = Enumerable.Range(0, view.RowCount).First(r => (string)view.GetRowCellValue(r, "SettingName") == "CommandTestsSetting");
+                        view.SetRowCellValue(row, "SettingValue", changed);
+                        Field<DevExpress.XtraTab.XtraTabControl>(panel, "xtraTabControl1").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(panel, "xtraTabPage6");
+                        Application.DoEvents();
+                        GridView shortcuts = Field<GridView>(Field<ucKBShortCuts>(panel, "ucKBShortCuts1"), "grvShortCuts");
+                        row = Enumerable.Range(0, shortcuts.RowCount).First(r => (string)shortcuts.GetRowCellValue(r, "MethodName") == "ListAllCommands");
+                        shortcuts.SetRowCellValue(row, shortcuts.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Caption == "Shortcut"), "lac");
+                        f.AcceptButton.PerformClick();
+                    }
+                    catch (Exception ex) { error = ex; f.Close(); }
                 };
                 timer.Start();
                 try { Assert.True(WorkspaceStart.Get().Commands.CommandRouter("ShowSettings")); }
                 finally { timer.Stop(); }
                 Assert.True(answered);
+                Assert.Null(error);
                 Assert.Null(WorkspaceStart.WindowError);
                 Assert.Equal(changed, SettingsUtilities.GetProjectSetting(SettingsPaths.User, "CommandTestsSetting", "x"));
                 SettingsUtilities.SetProjectSetting(SettingsPaths.User, "CommandTestsSetting", before);
+
+                // The shortcut, typed, runs its command.
+                frmMain main = (frmMain)WorkspaceStart.Get().MainForm;
+                main.CommandLine.InitCommandLine();
+                main.CommandLine.Text = "lac";
+                Message enter = Message.Create(main.Handle, 0x100, (IntPtr)(int)Keys.Enter, IntPtr.Zero);
+                main.CommandLine.vdProcessKeyMessage(ref enter);
+                Application.DoEvents();
+                Assert.Contains("ShowStartPage", main.CommandLine.CommandListView.Text);
+                WorkspaceStart.Get().Commands["lac"].ShortCut = null;
+                WorkspaceStart.Get().Commands.OnCommandInfosChanged();
             });
         }
 

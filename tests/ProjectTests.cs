@@ -48,9 +48,16 @@ namespace AldaVio.Tests
                     Assert.Equal(name, ws.DataAccess.ProjectInfoCollection[0].Name);
                     Assert.Equal(1, ws.DataAccess.AccountInfoCollection.Count);
                     Assert.Equal(ws.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID, ws.DataAccess.AccountInfoCollection[0].ProjectID);
+                    ShownInExplorer((frmMain)ws.MainForm, name, wcp);
                 }
-                ProjectStart.Close();
+
+                // The explorer's Close Project node, then its New Project node, double-clicked.
+                DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(((frmMain)ws.MainForm).TheProjectExplorer, "tlProjectExplorer");
+                DoubleClick(tree, "Close Project");
                 Assert.Null(ws.CurrentProjectLocation);
+                Assert.DoesNotContain(Nodes(tree.Nodes), n => ("Omega" + id).Equals(n.GetValue(0)));
+                DoubleClick(tree, "New Project");
+                Application.OpenForms.OfType<frmNewProject>().Single(f => f.Visible).Close();
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
@@ -102,6 +109,7 @@ namespace AldaVio.Tests
                 Assert.Equal(Path.GetFileNameWithoutExtension(wcp), recent.Text);
                 ProjectStart.Answering(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(recent, new object[] { new LinkLabelLinkClickedEventArgs(recent.Links[0]) }));
                 Assert.Equal(wcp, ws.CurrentProjectLocation.FullName);
+                ShownInExplorer(main, ws.CurrentProjectLocation.ProjectName, wcp);
                 ProjectStart.Close();
                 Assert.Null(WorkspaceStart.WindowError);
             });
@@ -193,6 +201,30 @@ namespace AldaVio.Tests
         static System.Collections.Generic.IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> Nodes(DevExpress.XtraTreeList.Nodes.TreeListNodes nodes)
         {
             return nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+        }
+
+        static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+        }
+
+        // A double-click on the explorer's node with the text, the questions it asks answered.
+        static void DoubleClick(DevExpress.XtraTreeList.TreeList tree, string text)
+        {
+            TreeNode node = Nodes(All(tree).OfType<TreeView>().Single().Nodes).Single(n => n.Text == text);
+            node.EnsureVisible();
+            ProjectStart.Answering(() => typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 2, node.Bounds.X + 5, node.Bounds.Y + node.Bounds.Height / 2, 0) }));
+        }
+
+        // The open project as the main window shows it: its node in the explorer, the explorer's project box,
+        // the status bar and the recent list.
+        static void ShownInExplorer(frmMain main, string name, string wcp)
+        {
+            Assert.Contains(Nodes(Field<DevExpress.XtraTreeList.TreeList>(main.TheProjectExplorer, "tlProjectExplorer").Nodes), n => name.Equals(n.GetValue(0)));
+            Assert.Equal(name, Field<DevExpress.XtraEditors.BaseEdit>(main.TheProjectExplorer, "imcboCurrProj").EditValue);
+            Assert.EndsWith(name, main.ProjectStatusItem.Caption);
+            Assert.Contains(wcp, Enumerable.Range(0, 6).Select(i => SettingsUtilities.GetProjectSetting(SettingsPaths.User, "MRU" + i, "")));
         }
     
         [Fact]

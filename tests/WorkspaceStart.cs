@@ -94,6 +94,12 @@ namespace AldaVio.Tests
         }
 
         /// <summary>
+        /// The type names of the windows the start opened: its modal questions (closed as a user closes them), then
+        /// the main window's children.
+        /// </summary>
+        public static readonly System.Collections.Generic.List<string> StartWindows = new System.Collections.Generic.List<string>();
+
+        /// <summary>
         /// The main window shown as the start shows it (on the main thread), the start's modal questions closed.
         /// </summary>
         public static frmMain ShownMainWindow()
@@ -114,6 +120,7 @@ namespace AldaVio.Tests
                         if (f.Modal && f != main)
                         {
                             StartMessages.Add(FormFields.Said(f));
+                            StartWindows.Add(f.GetType().Name);
                             f.Close();
                         }
                 };
@@ -121,6 +128,7 @@ namespace AldaVio.Tests
                 main.Show();
                 Application.DoEvents();
                 dismiss.Stop();
+                StartWindows.AddRange(main.MdiChildren.Select(f => f.GetType().Name));
                 // The edition's nag window comes up every few commands (the permission gate counts them):
                 // closed as a user closes it, whenever it shows.
                 System.Windows.Forms.Timer nag = new System.Windows.Forms.Timer { Interval = 200 };
