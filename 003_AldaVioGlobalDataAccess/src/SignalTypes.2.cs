@@ -262,6 +262,51 @@ using EntitySpaces.Interfaces;
             }
             set { this.Entity.CreatedOn = value; }
         }	
+        public System.Int32? MaxLength
+        {
+            get
+            {
+				if(this.IncludeColumn(SignalTypesMetadata.ColumnNames.MaxLength))
+				{
+					return this.Entity.MaxLength;
+				}
+				else
+				{
+					return null;
+				}
+            }
+            set { this.Entity.MaxLength = value; }
+        }	
+        public System.Int32? MinLength
+        {
+            get
+            {
+				if(this.IncludeColumn(SignalTypesMetadata.ColumnNames.MinLength))
+				{
+					return this.Entity.MinLength;
+				}
+				else
+				{
+					return null;
+				}
+            }
+            set { this.Entity.MinLength = value; }
+        }	
+        public System.String ConnectionName
+        {
+            get
+            {
+				if(this.IncludeColumn(SignalTypesMetadata.ColumnNames.ConnectionName))
+				{
+					return this.Entity.ConnectionName;
+				}
+				else
+				{
+					return null;
+				}
+            }
+            set { this.Entity.ConnectionName = value; }
+        }	
 
         /// <summary>
         /// Row state travels as a string so the receiving side can tell whether the row is added,
@@ -485,6 +530,25 @@ using EntitySpaces.Interfaces;
 			c.NumericPrecision = 0;
 			c.IsNullable = true;
 			_columns.Add(c);
+				
+			c = new esColumnMetadata("MaxLength", 14, typeof(System.Int32), esSystemType.Int32);
+			c.PropertyName = "MaxLength";
+			c.NumericPrecision = 10;
+			c.IsNullable = true;
+			_columns.Add(c);
+				
+			c = new esColumnMetadata("MinLength", 15, typeof(System.Int32), esSystemType.Int32);
+			c.PropertyName = "MinLength";
+			c.NumericPrecision = 10;
+			c.IsNullable = true;
+			_columns.Add(c);
+				
+			c = new esColumnMetadata("ConnectionName", 16, typeof(System.String), esSystemType.String);
+			c.PropertyName = "ConnectionName";
+			c.CharacterMaxLength = 50L;
+			c.NumericPrecision = 0;
+			c.IsNullable = true;
+			_columns.Add(c);
 		}
 		#endregion
 		
@@ -527,6 +591,9 @@ using EntitySpaces.Interfaces;
 			public const string ModifiedBy = "ModifiedBy";
 			public const string ModifiedOn = "ModifiedOn";
 			public const string CreatedOn = "CreatedOn";
+			public const string MaxLength = "MaxLength";
+			public const string MinLength = "MinLength";
+			public const string ConnectionName = "ConnectionName";
 		}
 		#endregion	
 	
@@ -547,6 +614,9 @@ using EntitySpaces.Interfaces;
 			public const string ModifiedBy = "ModifiedBy";
 			public const string ModifiedOn = "ModifiedOn";
 			public const string CreatedOn = "CreatedOn";
+			public const string MaxLength = "MaxLength";
+			public const string MinLength = "MinLength";
+			public const string ConnectionName = "ConnectionName";
 		}
 		#endregion		
 		
@@ -622,6 +692,9 @@ using EntitySpaces.Interfaces;
 				meta.AddTypeMap("ModifiedBy", new esTypeMap("int", "System.Int32"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("datetime", "System.DateTime"));
 				meta.AddTypeMap("CreatedOn", new esTypeMap("datetime", "System.DateTime"));			
+				meta.AddTypeMap("MaxLength", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("MinLength", new esTypeMap("int", "System.Int32"));
+				meta.AddTypeMap("ConnectionName", new esTypeMap("nvarchar", "System.String"));
 				
 
 				
@@ -692,6 +765,9 @@ using EntitySpaces.Interfaces;
 				meta.AddTypeMap("ModifiedBy", new esTypeMap("Int", "System.Int32"));
 				meta.AddTypeMap("ModifiedOn", new esTypeMap("DateTime", "System.DateTime"));
 				meta.AddTypeMap("CreatedOn", new esTypeMap("DateTime", "System.DateTime"));			
+				meta.AddTypeMap("MaxLength", new esTypeMap("Int", "System.Int32"));
+				meta.AddTypeMap("MinLength", new esTypeMap("Int", "System.Int32"));
+				meta.AddTypeMap("ConnectionName", new esTypeMap("NVarChar", "System.String"));
 				
 
 				

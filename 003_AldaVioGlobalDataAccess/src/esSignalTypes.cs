@@ -170,6 +170,15 @@ namespace AldaVio.GlobalDataAccess
 						case "CreatedOn":					
 							this.str.CreatedOn = (string)value;
 							break;						
+						case "MaxLength":					
+							this.str.MaxLength = (string)value;
+							break;						
+						case "MinLength":					
+							this.str.MinLength = (string)value;
+							break;						
+						case "ConnectionName":					
+							this.str.ConnectionName = (string)value;
+							break;						
 						default:
 							break;
 					}
@@ -210,6 +219,18 @@ namespace AldaVio.GlobalDataAccess
 							
 							if (value == null || value.GetType().ToString() == "System.DateTime")
 								this.CreatedOn = (System.Nullable<System.DateTime>)value;
+							break;
+						
+						case "MaxLength":
+							
+							if (value == null || value.GetType().ToString() == "System.Int32")
+								this.MaxLength = (System.Nullable<System.Int32>)value;
+							break;
+						
+						case "MinLength":
+							
+							if (value == null || value.GetType().ToString() == "System.Int32")
+								this.MinLength = (System.Nullable<System.Int32>)value;
 							break;
 						
 						default:
@@ -424,6 +445,48 @@ namespace AldaVio.GlobalDataAccess
 			{ 
 				if(base.SetSystemDateTime("CreatedOn", value))
 					this.OnPropertyChanged("CreatedOn");
+			}
+		}
+		
+		public virtual System.Nullable<System.Int32> MaxLength
+		{
+			get
+			{
+				return base.GetSystemInt32("MaxLength");
+			}
+			
+			set 
+			{ 
+				if(base.SetSystemInt32("MaxLength", value))
+					this.OnPropertyChanged("MaxLength");
+			}
+		}
+		
+		public virtual System.Nullable<System.Int32> MinLength
+		{
+			get
+			{
+				return base.GetSystemInt32("MinLength");
+			}
+			
+			set 
+			{ 
+				if(base.SetSystemInt32("MinLength", value))
+					this.OnPropertyChanged("MinLength");
+			}
+		}
+		
+		public virtual System.String ConnectionName
+		{
+			get
+			{
+				return base.GetSystemString("ConnectionName");
+			}
+			
+			set 
+			{ 
+				if(base.SetSystemString("ConnectionName", value))
+					this.OnPropertyChanged("ConnectionName");
 			}
 		}
 
@@ -762,6 +825,69 @@ namespace AldaVio.GlobalDataAccess
 					else
 					{					
 						this.entity.CreatedOn = System.Convert.ToDateTime(value);
+					}
+				}
+			}
+				
+			public System.String MaxLength
+			{
+				get
+				{
+					System.Nullable<System.Int32> data = entity.MaxLength;
+					return (data == null) ?  String.Empty : System.Convert.ToString(data);
+				}
+				
+				set
+				{
+					if(value == null || value.Length == 0) 
+					{
+						this.entity.MaxLength = null;
+					}
+					else
+					{					
+						this.entity.MaxLength = System.Convert.ToInt32(value);
+					}
+				}
+			}
+				
+			public System.String MinLength
+			{
+				get
+				{
+					System.Nullable<System.Int32> data = entity.MinLength;
+					return (data == null) ?  String.Empty : System.Convert.ToString(data);
+				}
+				
+				set
+				{
+					if(value == null || value.Length == 0) 
+					{
+						this.entity.MinLength = null;
+					}
+					else
+					{					
+						this.entity.MinLength = System.Convert.ToInt32(value);
+					}
+				}
+			}
+				
+			public System.String ConnectionName
+			{
+				get
+				{
+					System.String data = entity.ConnectionName;
+					return (data == null) ?  String.Empty : System.Convert.ToString(data);
+				}
+				
+				set
+				{
+					if(value == null || value.Length == 0) 
+					{
+						this.entity.ConnectionName = null;
+					}
+					else
+					{					
+						this.entity.ConnectionName = System.Convert.ToString(value);
 					}
 				}
 			}			

@@ -101,6 +101,21 @@ namespace AldaVio.GlobalDataAccess
 			get { return new esQueryItem(this, "CreatedOn", esSystemType.DateTime); }
 		} 
 		
+		public esQueryItem	MaxLength
+		{
+			get { return new esQueryItem(this, "MaxLength", esSystemType.Int32); }
+		} 
+		
+		public esQueryItem	MinLength
+		{
+			get { return new esQueryItem(this, "MinLength", esSystemType.Int32); }
+		} 
+		
+		public esQueryItem	ConnectionName
+		{
+			get { return new esQueryItem(this, "ConnectionName", esSystemType.String); }
+		} 
+		
 		#endregion
 
 	}

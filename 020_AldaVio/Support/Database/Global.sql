@@ -471,6 +471,9 @@ CREATE TABLE [SignalTypes] (
   [ModifiedBy] int,
   [ModifiedOn] datetime,
   [CreatedOn] datetime,
+  [MaxLength] int,
+  [MinLength] int,
+  [ConnectionName] nvarchar(50),
   PRIMARY KEY ([SigGUID])
 );
 

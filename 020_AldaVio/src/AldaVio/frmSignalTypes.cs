@@ -113,6 +113,9 @@ namespace AldaVio
             gridView1.Columns[workspace.DataAccess.GlobalSignalTypesCollection.Query.ModifiedBy.ToString()].Visible = false;
             gridView1.Columns[workspace.DataAccess.GlobalSignalTypesCollection.Query.ModifiedOn.ToString()].Visible = false;
             gridView1.Columns[workspace.DataAccess.GlobalSignalTypesCollection.Query.CreatedOn.ToString()].Visible = false;
+            gridView1.Columns["MaxLength"].Visible = false;
+            gridView1.Columns["MinLength"].Visible = false;
+            gridView1.Columns["ConnectionName"].Visible = false;
             // New rows are entered at the top of the grid.
             gridView1.OptionsView.NewItemRowPosition = NewItemRowPosition.Top;
 
