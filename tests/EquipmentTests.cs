@@ -329,18 +329,23 @@ namespace AldaVio.Tests
                 {
                     frmSignalTypes grid = Grid<frmSignalTypes>(lib.Ws, "ShowSignalTypesGrid");
                     Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
-                    DevExpress.XtraGrid.Views.Grid.GridView view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(grid, "gridView1");
-                    foreach (string type in new[] { "Audio", "Video" })
+                    // typed into the grid's new row as a user does: a click on its Type cell (which ends the edit before it), the
+                    // type typed there; Enter after the last. The list is sorted by type, so a type typed may move its row.
+                    DataGridView rows = Find<DataGridView>(grid);
+                    int column = rows.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "Type").Index;
+                    foreach (string type in new[] { "Audio", "Video", "Mic" })
                     {
-                        view.AddNewRow();
-                        view.SetFocusedRowCellValue("Type", type);
-                        view.UpdateCurrentRow();
+                        rows.CurrentCell = rows.Rows[rows.NewRowIndex].Cells[column];
+                        Assert.True(rows.BeginEdit(true));
+                        rows.EditingControl.Text = type;
+                        rows.NotifyCurrentCellDirty(true);
                     }
+                    Assert.True(rows.EndEdit());
                     Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(grid, "bbiSave").PerformClick(), f => f.Close());
                     Answering(() => grid.Close(), f => f.Close());
 
                     grid = Grid<frmSignalTypes>(lib.Ws, "ShowSignalTypesGrid");
-                    Assert.Equal(new[] { "Audio", "Video" }, grid.Collection.Cast<SignalTypes>().Select(t => t.Type).OrderBy(t => t));
+                    Assert.Equal(new[] { "Audio", "Mic", "Video" }, grid.Collection.Cast<SignalTypes>().Select(t => t.Type).OrderBy(t => t));
                     grid.Close();
                     Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                 }

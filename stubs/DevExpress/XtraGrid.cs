@@ -79,6 +79,38 @@ namespace DevExpress.XtraGrid
     public class ViewOperationEventArgs : EventArgs { public ViewOperationEventArgs(BaseView view) { View = view; } public BaseView View { get; } }
 
 
+    // The grid's new-item row. Mono's DataGridView adds list rows as soon as its new row is entered (two for a binding
+    // list) and fails when the edit there ends; here, as in the real grid, the row stays empty until a user types in it:
+    // the view then adds the list row (AddNewRow) and the edit opens in that row's cell, which takes the key typed.
+    internal class NewItemRowGrid : DataGridView
+    {
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e) { }
+        // A move to another cell ends the open edit first: its value may move its row in a sorted list, and Mono takes the
+        // cell to move to before it ends the edit, from rows it then rebuilds. On the new row Mono puts the list's position
+        // on the last list row, and a position elsewhere took the current cell back there: the position goes there first.
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (IsCurrentCellInEditMode && (columnIndex != CurrentCellAddress.X || rowIndex != CurrentCellAddress.Y) && !EndEdit()) return false;
+            CurrencyManager cm = rowIndex >= 0 && rowIndex == NewRowIndex && DataSource != null && BindingContext != null ? BindingContext[DataSource, DataMember] as CurrencyManager : null;
+            if (cm != null && cm.Count > 0) cm.Position = cm.Count - 1;
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+        public override bool BeginEdit(bool selectAll)
+        {
+            ColumnView view = (Parent as GridControl)?.MainView as ColumnView;
+            DataGridViewCell cell = CurrentCell;
+            if (view != null && cell != null && cell.RowIndex == NewRowIndex)
+            {
+                int column = cell.ColumnIndex;
+                CurrentCell = null;
+                view.AddNewRow();
+                if (CurrentCell == null) return false;
+                CurrentCell = Rows[CurrentCell.RowIndex].Cells[column];
+            }
+            return base.BeginEdit(selectAll);
+        }
+    }
+
     // The grid: shows its main view's columns and rows on a DataGridView.
     public class GridControl : DevExpress.XtraEditors.BaseControl, ISupportInitialize
     {
@@ -86,7 +118,7 @@ namespace DevExpress.XtraGrid
         public const int NewItemRowHandle = int.MinValue + 2;
         public const int AutoFilterRowHandle = int.MinValue + 3;
 
-        internal readonly DataGridView Grid = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, RowHeadersWidth = 24, SelectionMode = DataGridViewSelectionMode.CellSelect, EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2 };
+        internal readonly DataGridView Grid = new NewItemRowGrid { Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, RowHeadersWidth = 24, SelectionMode = DataGridViewSelectionMode.CellSelect, EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2 };
         object dataSource;
         string dataMember = "";
         BaseView mainView;
@@ -150,14 +182,13 @@ namespace DevExpress.XtraGrid
             ColumnView view = mainView as ColumnView;
             if (view == null) { Grid.DataSource = null; return; }
             Watch(List as IBindingList);
+            HookCurrency();
             if (view.Columns.Count == 0 && dataSource != null) view.PopulateColumns();
             view.SyncColumns();
             if (!Equals(Grid.DataSource, dataSource) || Grid.DataMember != dataMember)
             {
                 Grid.DataSource = null;
                 Grid.DataMember = dataMember;
-                CurrencyManager cm = dataSource == null || Grid.BindingContext == null ? null : Grid.BindingContext[dataSource, dataMember] as CurrencyManager;
-                if (cm != null) { cm.ListChanged -= ClampPosition; cm.ListChanged += ClampPosition; }
                 Grid.DataSource = dataSource;
             }
             else if (Grid.DataSource != null)
@@ -184,6 +215,13 @@ namespace DevExpress.XtraGrid
             view.SyncColumns();
         }
 
+        // The list's changes come here before the DataGridView's own handler, which it adds again when its first column is
+        // added (SyncColumns).
+        void HookCurrency()
+        {
+            CurrencyManager cm = dataSource == null || Grid.BindingContext == null ? null : Grid.BindingContext[dataSource, dataMember] as CurrencyManager;
+            if (cm != null) { cm.ListChanged -= ClampPosition; cm.ListChanged += ClampPosition; cm.ListChanged -= EndMovedEdit; cm.ListChanged += EndMovedEdit; }
+        }
         // Mono's CurrencyManager keeps its position when its list is reset to fewer rows (a BindingSource
         // given another or no data source); the DataGridView then moves to that row and fails ("list
         // position"). This handler, added before the grid's own, brings the position back into the list.
@@ -192,6 +230,16 @@ namespace DevExpress.XtraGrid
         {
             CurrencyManager cm = (CurrencyManager)sender;
             if (cm.Position >= cm.Count) ListPosition?.SetValue(cm, cm.Count - 1);
+        }
+
+        // A value typed into a sorted list's sort column moves its row while the edit is committed; Mono's DataGridView then
+        // rebuilds its rows around the still open edit and commits it again into each row it moves to. The edit, whose value
+        // is in, ends here first and the grid takes its current row from the list.
+        void EndMovedEdit(object sender, ListChangedEventArgs e)
+        {
+            if ((e.ListChangedType != ListChangedType.ItemMoved && e.ListChangedType != ListChangedType.Reset) || !Grid.IsCurrentCellInEditMode) return;
+            Grid.CancelEdit();
+            Grid.CurrentCell = null;
         }
 
         public void ShowPrintPreview() { DevExpress.XtraPrinting.PrintHelper.ShowPreview(this); }
@@ -663,8 +711,6 @@ namespace DevExpress.XtraGrid.Views.Base
             g.SelectionChanged += (s, e) => { if (GridControl.MainView == this && !syncing) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle)); };
             g.RowsAdded += (s, e) => { if (GridControl.MainView == this) RowCountChanged?.Invoke(this, EventArgs.Empty); };
             g.RowsRemoved += (s, e) => { if (GridControl.MainView == this) RowCountChanged?.Invoke(this, EventArgs.Empty); };
-            // A row started in the new-item row is a new row of the list.
-            g.UserAddedRow += (s, e) => { if (GridControl.MainView == this) InitNewRow?.Invoke(this, new DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs(e.Row.Index - 1)); };
             g.CellFormatting += (s, e) =>
             {
                 if (GridControl.MainView != this || e.RowIndex < 0 || e.ColumnIndex < 0) return;
@@ -940,6 +986,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsView : ColumnViewOptionsView
     {
+        internal ColumnView View;
+        NewItemRowPosition newItemRowPosition;
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowIndicator { get; set; } = true;
@@ -956,7 +1004,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowCellMerge { get; set; }
         public bool AutoCalcPreviewLineCount { get; set; }
         public bool ShowPreview { get; set; }
-        public NewItemRowPosition NewItemRowPosition { get; set; }
+        // Set after the grid is bound (as a form's Load does), the new-item row shows or goes at once.
+        public NewItemRowPosition NewItemRowPosition { get { return newItemRowPosition; } set { newItemRowPosition = value; View?.Changed(); } }
         public GroupFooterShowMode GroupFooterShowMode { get; set; }
     }
     public class GridOptionsBehavior : ColumnViewOptionsBehavior { public bool AllowFixedGroups { get; set; } public bool AutoUpdateTotalSummary { get; set; } = true; }
@@ -1053,8 +1102,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridView : ColumnView
     {
-        public GridView() { }
-        public GridView(GridControl grid) : base(grid) { }
+        public GridView() { OptionsView.View = this; }
+        public GridView(GridControl grid) : base(grid) { OptionsView.View = this; }
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
