@@ -96,9 +96,31 @@ namespace AldaVio.Tests
                 Assert.Equal((!before).ToString(), SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "OpenLastProjectAutomatically", "x"));
                 RunWithDialog<frmSettings>("ShowSettings", f =>
                 {
-                    Assert.Equal(!before, Find<CheckEdit>(f, "checkEditOpenLastProjectAutomatically").Checked);
-                    f.Close();
+                    CheckEdit box = Find<CheckEdit>(f, "checkEditOpenLastProjectAutomatically");
+                    Assert.Equal(!before, box.Checked);
+                    box.Checked = true;
+                    f.AcceptButton.PerformClick();
                 });
+
+                // Ticked: the next start opens the project that was open when the program was closed.
+                Workspace ws = WorkspaceStart.Get();
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                string wcp = ProjectStart.NewProject("LastOpened");
+                FormClosingEventHandler stay = (s, e) => e.Cancel = true;     // the tests' one main window stays open
+                main.FormClosing += stay;
+                main.Close();
+                main.FormClosing -= stay;
+                ProjectStart.Close();
+                typeof(frmMain).GetMethod("DoFormStartupOperations", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, null);
+                // The start loads the project tree a little later.
+                for (System.Diagnostics.Stopwatch wait = System.Diagnostics.Stopwatch.StartNew(); wait.Elapsed.TotalSeconds < 6; System.Threading.Thread.Sleep(50))
+                    Application.DoEvents();
+                try
+                {
+                    Assert.Equal(wcp, ws.CurrentProjectLocation == null ? null : ws.CurrentProjectLocation.FullName);
+                    Assert.EndsWith("LastOpened", main.ProjectStatusItem.Caption);
+                }
+                finally { ProjectStart.Close(); }
                 SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "OpenLastProjectAutomatically", before.ToString());
                 Assert.Null(WorkspaceStart.WindowError);
             });

@@ -42,7 +42,8 @@ namespace AldaVio
             }
             Application.DoEvents();
 
-            string openLastProject = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "OpenLastProject", false.ToString());
+            // "Open last project automatically" in the settings centre
+            string openLastProject = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "OpenLastProjectAutomatically", false.ToString());
             if (bool.TryParse(openLastProject, out bSettingValue) && bSettingValue)
             {
                 string lastOpenedProject = SettingsUtilities.GetProjectSetting(SettingsPaths.User, "LastOpenedProject", string.Empty);

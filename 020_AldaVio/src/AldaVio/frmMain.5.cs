@@ -229,10 +229,11 @@ namespace AldaVio
             this.barStaticItem1.Caption = AldaVio.Translation.xlate.TR("Ready");
             this.barStaticItem1.Refresh();
 
-            // Without a loaded project the previous LastOpenedProject value is kept as it was.
+            // Without a loaded project the previous LastOpenedProject value is kept as it was. The
+            // start opens it by its file path.
             if (this._workspace.CurrentProjectLocation != null)
             {
-                string currentProject = System.Convert.ToString(this._workspace.CurrentProjectLocation);
+                string currentProject = this._workspace.CurrentProjectLocation.FullName;
                 SettingsUtilities.SetProjectSetting(SettingsPaths.User, "LastOpenedProject", currentProject);
             }
 
