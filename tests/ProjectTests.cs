@@ -56,6 +56,7 @@ namespace AldaVio.Tests
                 DoubleClick(tree, "Close Project");
                 Assert.Null(ws.CurrentProjectLocation);
                 Assert.DoesNotContain(Nodes(tree.Nodes), n => ("Omega" + id).Equals(n.GetValue(0)));
+                Assert.DoesNotContain("Omega" + id, ((frmMain)ws.MainForm).ProjectStatusItem.Caption);
                 DoubleClick(tree, "New Project");
                 Application.OpenForms.OfType<frmNewProject>().Single(f => f.Visible).Close();
                 Assert.Null(WorkspaceStart.WindowError);

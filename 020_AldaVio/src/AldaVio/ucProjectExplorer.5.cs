@@ -118,6 +118,7 @@ namespace AldaVio
             // still see the outgoing project.
             wsp.OnProjectChanging(new WCProjectChangingEventArgs(wsp.CurrentProjectLocation, null));
             wsp.CurrentProjectLocation = null;
+            wsp.MainForm.ProjectStatusItem.Caption = string.Empty;
 
             //clear the project explorer nodes, then show the tree as it stands without a project
             this.tlProjectExplorer.Nodes.Clear();
