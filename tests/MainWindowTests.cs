@@ -39,6 +39,11 @@ namespace AldaVio.Tests
                 Assert.False(WorkspaceStart.Get().FirstRun);
                 Assert.Contains("frmStartUp", WorkspaceStart.StartWindows);
                 Assert.True(main.TheBarManager.Items["ToolbarListItem"].Enabled);
+                // Laid out: a plug-in's panel (Search), shown by its command, docked beside the project explorer.
+                Type(main, "srch");
+                DevExpress.XtraBars.Docking.DockPanel explorer = main.TheDockManager.Panels["dpProjectExplorer"], search = main.TheDockManager.Panels["Search"];
+                Assert.Equal(new[] { explorer.Top, explorer.Bottom }, new[] { search.Top, search.Bottom });
+                Assert.True(search.Left == explorer.Right || search.Right == explorer.Left, explorer.Bounds + " " + search.Bounds);
             });
         }
 

@@ -110,7 +110,8 @@ namespace DevExpress.XtraBars.Docking
                 DockManager?.RaiseVisibilityChanged(e);
             }
         }
-        public new void Show() { Visibility = DockVisibility.Visible; BringToFront(); }
+        // A docked panel keeps its place among the docked ones (their order lays them out); a floating one comes to the front.
+        public new void Show() { Visibility = DockVisibility.Visible; if (Dock == DockingStyle.Float) BringToFront(); }
         public new void Hide() { Visibility = DockVisibility.Hidden; }
         public void Close()
         {

@@ -63,6 +63,8 @@ namespace AldaVio
             // The command line works on the same workspace object that every drawing window opened
             // from this form receives.
             CommandLine.vdPrj = _workspace;
+
+            ResumeLayout(false);
         }
 
         void barManager1_CreateCustomizationForm(object sender, DevExpress.XtraBars.CreateCustomizationFormEventArgs e)
