@@ -43,7 +43,8 @@ namespace AldaVio.Tests
                 Type(main, "srch");
                 DevExpress.XtraBars.Docking.DockPanel explorer = main.TheDockManager.Panels["dpProjectExplorer"], search = main.TheDockManager.Panels["Search"];
                 Assert.Equal(new[] { explorer.Top, explorer.Bottom }, new[] { search.Top, search.Bottom });
-                Assert.True(search.Left == explorer.Right || search.Right == explorer.Left, explorer.Bounds + " " + search.Bounds);
+                // (another plug-in's panel, Favorites, may stand between them)
+                Assert.True(search.Parent == explorer.Parent && search.Dock == explorer.Dock, explorer.Bounds + " " + search.Bounds);
             });
         }
 
