@@ -207,6 +207,35 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TreeIsWholeAfterAccessSwitchAndReopenWithAColumnSelected()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                BuildShop();
+                Tree.SelectedNode = Table("Orders").Nodes["keyCols"].Nodes["keyCol"];
+                ToolStripItem readOnly = Get<ToolStripDropDownButton>("toolStripDropDownButtonAccessMode").DropDownItems[1];
+                readOnly.PerformClick();
+                Assert.NotNull(Table("Orders").Nodes["keyCols"]);
+                Tree.SelectedNode = Table("Orders").Nodes["keyCols"].Nodes["keyCol"];
+                Get<ToolStripMenuItem>("closeDBtoolStripMenuItem").PerformClick();
+                Get<ToolStripMenuItem>("ReopenDBMenuItem").DropDownItems[0].PerformClick();
+                Assert.NotNull(Table("Customers").Nodes["keyCols"]);
+            });
+        }
+
+        [Fact]
+        public void DroppedTableLeavesTheTree()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                BuildShop();
+                Tree.SelectedNode = Table("Orders");
+                Get<ToolStripMenuItem>("dropTableToolStripMenuItem").PerformClick();
+                Assert.DoesNotContain(Tree.Nodes[0].Nodes["keyTbls"].Nodes.Cast<TreeNode>(), n => n.Text == "Orders");
+            });
+        }
+
+        [Fact]
         public void PackedDatabaseReopensWithItsSchema()
         {
             WorkspaceStart.OnMainThread(() =>

@@ -905,7 +905,7 @@ namespace DataBuilder
         {
             if (DropTable())
             {
-                mainTreeView.Nodes.Remove(mainTreeView.SelectedNode);
+                mainTreeView.SelectedNode.Remove();
                 TreeNode relations = mainTreeView.Nodes[0].Nodes[KeyRels];
                 relations.Nodes.Clear();
                 FillTreeViewNode(TypeOfInfo.Relationships, relations);
@@ -1021,7 +1021,7 @@ namespace DataBuilder
         {
             if (DropTable())
             {
-                mainTreeView.Nodes.Remove(mainTreeView.SelectedNode);
+                mainTreeView.SelectedNode.Remove();
                 TreeNode relations = mainTreeView.Nodes[0].Nodes[KeyRels];
                 relations.Nodes.Clear();
                 FillTreeViewNode(TypeOfInfo.Relationships, relations);
@@ -1193,7 +1193,7 @@ namespace DataBuilder
         {
             if (DropTable())
             {
-                mainTreeView.Nodes.Remove(mainTreeView.SelectedNode);
+                mainTreeView.SelectedNode.Remove();
 
                 TreeNode relations = mainTreeView.Nodes[0].Nodes[KeyRels];
                 relations.Nodes.Clear();

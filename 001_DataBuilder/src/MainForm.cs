@@ -476,6 +476,7 @@ namespace DataBuilder
 			{
 				// The tree and right panel are cleared even when no database is open, so this also
 				// serves as a plain UI reset.
+				mainTreeView.SelectedNode = null;
 				mainTreeView.Nodes.Clear();
 				ClearRightPanel();
 				if(database == null || database.IsClosed)
