@@ -285,7 +285,113 @@ namespace AldaVio.Tests
                 Answering(f => { Field<DevExpress.XtraEditors.SpinEdit>(f, "spinScale").EditValue = 2m; Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick(); },
                     () => TypeCommand(main, doc, "ZoomScale", ""));
                 Assert.Equal(10.0 / 2, doc.ActiveLayOut.ViewSize, 6);
+
+                a.ShowGrips = true;
+                TypeCommand(main, doc, "Select");
+                Assert.False(a.ShowGrips);
+                Assert.Empty(doc.GetSelection(true));
                 Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                Close(draw);
+            });
+        }
+
+        [Fact]
+        public void TheCableCheckFindsTheDrawnCables()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                ProjectStart.NewProject("CableCheck");
+                try
+                {
+                    frmDraw draw = NewDrawing(main, ws);
+                    string symbol = SymbolFile();
+                    InsertBlock(ws, symbol, 0, 0);
+                    InsertBlock(ws, symbol, 40, 20);
+                    TypeCommand(main, ws.ActiveDrawing, "DrawCable", "10,3", "40,23");
+                    TypeCommand(main, ws.ActiveDrawing, "DrawCable", "5,6", "45,20");
+
+                    ws.Commands.CommandRouter("DrawingCableErrorCheck");
+
+                    Form check = Application.OpenForms.OfType<AldaVio.Menu.frmDrawingErrorCheck>().Single();
+                    Assert.Equal(2, Find<ListBox>(check).Items.Cast<string>().Count(i => i.StartsWith("Not in project")));
+                    check.Close();
+                    Close(draw);
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
+        public void IdAndDistanceReadPointsGivenOnTheDrawing()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw draw = NewDrawing(main, ws);
+
+                TypeCommand(main, ws.ActiveDrawing, "ID", "7,8");
+                TypeCommand(main, ws.ActiveDrawing, "Distance", "0,0", "3,4");
+
+                string history = main.CommandLine.CommandListView.Text;
+                Assert.Contains("7.0000, 8.0000", history);
+                Assert.Contains("5.0000", history);
+                Close(draw);
+            });
+        }
+
+        [Fact]
+        public void TypedPicksReachTheCommandsThatAskThem()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                ProjectStart.NewProject("Picks");
+                try
+                {
+                    frmDraw draw = NewDrawing(main, ws);
+                    string symbol = SymbolFile();
+                    InsertBlock(ws, symbol, 0, 0);
+                    InsertBlock(ws, symbol, 40, 20);
+                    TypeCommand(main, ws.ActiveDrawing, "DrawCable", "10,3", "40,23");
+                    vdPolyline cable = ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Single();
+
+                    TypeCommand(main, ws.ActiveDrawing, "AddVertex", "25,10", "", "25,23", "30,30");
+                    Assert.Contains(new gPoint(30, 30), cable.VertexList.Select(v => v.AsgPoint()));
+
+                    bool terminalForm = false;
+                    Answering(f => { terminalForm |= f is frmAssignTerminal; f.Close(); },
+                        () => TypeCommand(main, ws.ActiveDrawing, "AssignTerminal", "0,3", ""));
+                    Assert.True(terminalForm);
+                    Close(draw);
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
+        public void AViewportMadeFromARectangleTakesItsFrame()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw draw = NewDrawing(main, ws);
+                vdDocument doc = ws.ActiveDrawing;
+                Answering(f => f.Close(), () => ws.Commands.CommandRouter("CreateViewport"));
+                Assert.False(doc.ActiveLayOut.IsModel);
+                vdRect frame = new vdRect { InsertionPoint = new gPoint(50, 10), Width = 20, Height = 10 };
+                frame.SetUnRegisterDocument(doc);
+                doc.ActiveLayOut.Entities.AddItem(frame);
+
+                TypeCommand(main, doc, "ViewPortFromPolygon", "50,15");
+
+                vdViewport viewport = doc.ActiveLayOut.Entities.OfType<vdViewport>().Single(v => v.ClipObject == frame);
+                Assert.Equal(new gPoint(60, 15), viewport.Center);
+                Assert.Equal(new[] { 20.0, 10.0 }, new[] { viewport.Width, viewport.Height });
                 Close(draw);
             });
         }

@@ -97,11 +97,12 @@ namespace AldaVio.Tests
             {
                 string file = Path.Combine(dir, "real.dwg");
                 File.WriteAllBytes(file, new byte[] { 0x41, 0x43, 0x31, 0x30, 0x31, 0x35 });
+                Type("line 0,0 10,0 ");
 
                 Type("open " + file);
 
                 Assert.Contains("Error Open", framed.CommandLine.HistoryText);
-                Assert.Empty(Doc.Model.Entities);
+                Assert.Single(Doc.Model.Entities.OfType<vdLine>());
             });
         }
     }

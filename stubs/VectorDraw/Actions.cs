@@ -136,7 +136,7 @@ namespace VectorDraw.Professional.ActionUtility
                 doc.Prompt("\r\nInvalid point."); doc.Prompt(null);
             }
         }
-        /// <summary>A distance: a typed number, or the distance from the reference to a given point.</summary>
+        /// <summary>A distance: a typed number, or the distance from the reference to a given point (without a reference, between two given points).</summary>
         public object getUserDist(gPoint reference)
         {
             while (true)
@@ -145,7 +145,7 @@ namespace VectorDraw.Professional.ActionUtility
                 if (o == Cancel || o is string e && e.Length == 0) return null;
                 if (o is string s && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out double d)) return d;
                 gPoint p = AsPoint(o, reference);
-                if (p != (gPoint)null) { gPoint from = reference ?? LastPoint; if (from != (gPoint)null) return from.Distance2D(p); LastPoint = p; reference = p; continue; }
+                if (p != (gPoint)null) { if (reference != (gPoint)null) return reference.Distance2D(p); LastPoint = p; reference = p; continue; }
                 doc.Prompt("\r\nInvalid distance."); doc.Prompt(null);
             }
         }
@@ -320,7 +320,8 @@ namespace VectorDraw.Professional.ActionUtilities
             if (sel != null && sel.Count > 0) Remember(sel);
             return sel;
         }
-        private void Remember(vdSelection sel) { var p = new vdSelection("prev") { Document = doc }; p.AddRange(sel); PreviousSelection = p; }
+        /// <summary>The user's last selection, also the document's named selection "PREVIOUS_SELECTION".</summary>
+        private void Remember(vdSelection sel) { vdSelection p = doc.Selections.Add("PREVIOUS_SELECTION"); p.Clear(); p.AddRange(sel); PreviousSelection = p; }
         private void Add(vdFigure f) { f.SetUnRegisterDocument(doc); if (f.Layer == null) f.setDocumentDefaults(); doc.ActiveLayOut.Entities.AddItem(f); f.Invalidate(); }
         private bool Transform(vdSelection sel, Matrix m)
         {
@@ -401,10 +402,13 @@ namespace VectorDraw.Professional.ActionUtilities
         /// <summary>Runs a command line command given as text (e.g. "regen").</summary>
         public bool CmdText(string command) => doc.RunCommandText?.Invoke(command) ?? false;
 
+        /// <summary>Asks a selection and shows its grips; a name given keeps the picked figures in the document's selection of that name.</summary>
         public bool CmdSelect(object arg)
         {
-            vdSelection sel = SelectionArg(arg is string s && s != "prev" && s != "user" ? null : arg);
+            string name = arg is string s && s != "prev" && s != "user" ? s : null;
+            vdSelection sel = SelectionArg(name == null ? arg : null);
             if (sel == null || sel.Count == 0) return false;
+            if (name != null) { vdSelection named = doc.Selections.Add(name); named.Clear(); named.AddRange(sel); }
             foreach (vdFigure f in sel) f.ShowGrips = doc.EnableAutoGripOn;
             doc.Invalidate();
             return true;

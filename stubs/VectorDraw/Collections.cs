@@ -175,6 +175,12 @@ namespace VectorDraw.Professional.vdCollections
         public bool AddItem(vdFigure fig, bool checkExists) => AddItem(fig, checkExists, AddItemCheck.Standard);
         public bool RemoveItem(vdFigure fig) => Remove(fig);
         public void RemoveAll() => Clear();
+        /// <summary>Empties the selection; the figures of a grip selection ("GRIP_VERTEX_...", the user's selection) stop showing grips.</summary>
+        public new void Clear()
+        {
+            if (Name != null && Name.StartsWith("GRIP_VERTEX_", StringComparison.Ordinal)) foreach (vdFigure f in this) f.ShowGrips = false;
+            base.Clear();
+        }
         public Box GetBoundingBox() { var b = new Box(); foreach (vdFigure f in this) if (!f.Deleted) b.AddBox(f.BoundingBox); return b; }
         /// <summary>Adds the active layout's figures the mode picks: all, the last, inside or crossing a window or polygon, or crossing a fence.</summary>
         public bool Select(RenderSelect.SelectingMode mode, gPoints points)
@@ -278,7 +284,7 @@ namespace VectorDraw.Professional.vdObjects
         public void AddText(string typeName) => Types.AddItem(typeName);
         public bool Accepts(vdFigure f)
         {
-            if (Visibility > 0 && !f.Visible || Visibility < 0 && f.Visible) return false;
+            if (Visibility < 0 && !f.Visible) return false;
             // a type is named by its class (vdInsert) or by its drawing-file name (INSERT)
             if (Types.Count > 0 && !Types.Exists(t => string.Equals(t, f.GetType().Name, StringComparison.OrdinalIgnoreCase) || string.Equals("vd" + t, f.GetType().Name, StringComparison.OrdinalIgnoreCase))) return false;
             if (Layers.Count > 0 && (f.Layer == null || !Layers.Exists(l => string.Equals(l, f.Layer.Name, StringComparison.OrdinalIgnoreCase)))) return false;

@@ -353,7 +353,7 @@ namespace VectorDraw.Professional.vdObjects
         public Matrix World2PixelMatrix => ActiveRender.View2PixelMatrix;
 
         /// <summary>Empties the document: model, default layer "0", text style "Standard", line type "Continuous".</summary>
-        private void Reset()
+        internal void Reset()
         {
             handles.Clear(); nextHandle = 1;
             Layers = new vdLayers { Document = this };
@@ -449,9 +449,9 @@ namespace VectorDraw.Professional.vdObjects
             OnAfterOpenDocument?.Invoke(this);
             return true;
         }
+        /// <summary>Reads a drawing; the document is emptied only once the file is known to be one (a failed open keeps the drawing).</summary>
         private void LoadStream(Stream s)
         {
-            Reset();
             vdFileFormat.Read(this, s);
             IsModified = false;
             ZoomExtents();

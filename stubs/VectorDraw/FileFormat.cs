@@ -49,6 +49,7 @@ namespace VectorDraw.Professional.vdObjects
             catch (XmlException) { throw new InvalidDataException("Not a drawing of the VectorDraw stand-in (DWG, DXF and VDML files are not read)."); }
             XmlElement root = x.DocumentElement;
             if (root == null || root.Name != Root) throw new InvalidDataException("Not a drawing of the VectorDraw stand-in (DWG, DXF and VDML files are not read).");
+            doc.Reset();
             foreach (XmlElement e in Children(root, "Layers")) ReadObject(e, doc.Layers.Add(e.GetAttribute("Name")), doc);
             foreach (XmlElement e in Children(root, "TextStyles")) ReadObject(e, doc.TextStyles.Add(e.GetAttribute("Name")), doc);
             foreach (XmlElement e in Children(root, "LineTypes")) ReadObject(e, doc.LineTypes.Add(e.GetAttribute("Name")), doc);

@@ -218,6 +218,13 @@ namespace VectorDraw.Professional.vdFigures
         public Box ClipRect => BoundingBox;
         public vdFigure ClipObject { get => ClipObj; set => ClipObj = value; }
         public bool ClipBoundVisible { get; set; } = true;
+        /// <summary>A viewport with a clip object takes its frame (centre, width, height) from the clip object's box.</summary>
+        public override void Update()
+        {
+            if (ClipObj == null) return;
+            Box b = ClipObj.BoundingBox;
+            Center = b.MidPoint; Width = b.Width; Height = b.Height;
+        }
         public void ZoomExtents()
         {
             Box b = Document?.Model.Entities.GetBoundingBox(true, false);
@@ -232,7 +239,7 @@ namespace VectorDraw.Professional.vdObjects
     public partial class vdFilterObject
     {
         public bool NestedObjects { get; set; }
-        /// <summary>1: visible figures only, -1: invisible ones only, 0: both.</summary>
+        /// <summary>-1: visible figures only (invisible ones left out); 0 or 1: invisible ones too.</summary>
         public int Visibility { get; set; }
     }
 
