@@ -373,6 +373,33 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ALayerIsAddedAndMadeCurrentInTheLayersDialog()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw draw = NewDrawing(main, ws);
+
+                Answering(f =>
+                {
+                    TextBox name = All(f).OfType<TextBox>().FirstOrDefault(t => t.Name == "txtLayerName");
+                    if (name != null)
+                    {
+                        name.Text = "Cables";
+                        All(f).OfType<Button>().Single(b => b.Text == "New").PerformClick();
+                        All(f).OfType<Button>().Single(b => b.Text == "Current").PerformClick();
+                    }
+                    f.Close();
+                }, () => ws.Commands.CommandRouter("ShowLayersDialog"));
+
+                Assert.NotNull(ws.ActiveDrawing.Layers.FindName("Cables"));
+                Assert.Equal("Cables", ws.ActiveDrawing.ActiveLayer.Name);
+                Close(draw);
+            });
+        }
+
+        [Fact]
         public void AViewportMadeFromARectangleTakesItsFrame()
         {
             WorkspaceStart.OnMainThread(() =>

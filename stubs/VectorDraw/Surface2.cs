@@ -144,17 +144,34 @@ namespace VectorDraw.Professional.ActionUtilities
         public static bool View3D_VRight(vdDocument document) => new vdCommandAction(document).NotAvailable("3D view");
         public static bool View3D_Vrot(vdDocument document) => new vdCommandAction(document).NotAvailable("3D rotation");
         public bool CmdPointStyleDlg() => NotAvailable("The point style dialog");
-        /// <summary>The layers in a property grid dialog.</summary>
+        /// <summary>The layers dialog: New adds a layer of the name typed, Current makes the chosen one current, the grid sets its properties.</summary>
         public void LayerControl()
         {
-            using (var f = new Form { Text = "Layers", Width = 400, Height = 400 })
+            using (var f = new Form { Text = "Layers", Width = 460, Height = 400, StartPosition = FormStartPosition.CenterParent })
             {
                 var list = new ListBox { Dock = DockStyle.Left, Width = 150 };
                 var grid = new PropertyGrid { Dock = DockStyle.Fill };
-                foreach (vdLayer l in doc.Layers) list.Items.Add(l);
+                var name = new TextBox { Name = "txtLayerName", Width = 120 };
+                var add = new Button { Text = "New" };
+                var current = new Button { Text = "Current" };
+                var close = new Button { Text = "Close", DialogResult = DialogResult.OK };
+                var shown = new Label { AutoSize = true, Text = "Current: " + doc.ActiveLayer?.Name };
+                var bar = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34 };
+                bar.Controls.AddRange(new System.Windows.Forms.Control[] { new Label { Text = "Layer name:", AutoSize = true }, name, add, current, close, shown });
+                foreach (vdLayer l in doc.Layers) if (!l.Deleted) list.Items.Add(l);
                 list.SelectedIndexChanged += (s, e) => grid.SelectedObject = list.SelectedItem;
-                f.Controls.Add(grid); f.Controls.Add(list);
-                f.ShowDialog();
+                add.Click += (s, e) =>
+                {
+                    if (name.Text.Trim().Length == 0) return;
+                    vdLayer l = doc.Layers.Add(name.Text.Trim());
+                    if (!list.Items.Contains(l)) list.Items.Add(l);
+                    list.SelectedItem = l; name.Clear();
+                };
+                current.Click += (s, e) => { if (list.SelectedItem is vdLayer l) { doc.ActiveLayer = l; shown.Text = "Current: " + l.Name; } };
+                list.SelectedItem = doc.ActiveLayer;
+                f.Controls.Add(grid); f.Controls.Add(list); f.Controls.Add(bar);
+                f.AcceptButton = add; f.CancelButton = close;
+                f.ShowDialog(doc.ActionControl);
             }
             doc.Invalidate();
         }
