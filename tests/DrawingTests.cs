@@ -400,6 +400,58 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ThePrintDialogItsPreviewAndThePrintManagerOpen()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw draw = NewDrawing(main, ws);
+                ws.ActiveDrawing.Model.Entities.AddItem(new vdLine(ws.ActiveDrawing, new gPoint(0, 0), new gPoint(100, 50)));
+                var shown = new List<string>();
+
+                Answering(f => { shown.Add(f.GetType().Name); f.DialogResult = DialogResult.Cancel; }, () => ws.Commands.CommandRouter("PrintPreviewExEx"));
+                Form print = null;
+                Answering(f =>
+                {
+                    shown.Add(f.Text == "Print Preview" && f.Controls.OfType<PictureBox>().Single().Image != null ? "page" : f.GetType().Name);
+                    if (f == print) return;
+                    if (print != null || f.Text != "Print") { f.Close(); return; }
+                    print = f;
+                    f.BeginInvoke((Action)(() => { All(f).OfType<Button>().Single(b => b.Text == "Preview").PerformClick(); f.Close(); }));
+                }, () => ws.Commands.CommandRouter("ShowPrintDialog"));
+
+                Assert.Contains("page", shown);
+                Assert.Contains("frmPrintManager2", shown);
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                Close(draw);
+            });
+        }
+
+        [Fact]
+        public void PdfExportWritesThePdfBesideTheDrawing()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                ProjectStart.NewProject("Export");
+                try
+                {
+                    string drawing = SymbolFile();
+                    Answering(f => f.DialogResult = DialogResult.No, () => Assert.True(Commands.OpenDrawing(ws, drawing, false)));
+
+                    Answering(f => { }, () => ws.Commands.CommandRouter("PDFExport"));
+
+                    string pdf = Path.Combine(Path.GetDirectoryName(drawing), "Equipment-DataSheets.pdf");
+                    Assert.StartsWith("%PDF", File.ReadAllText(pdf));
+                    Close(main.MdiChildren.OfType<frmDraw>().Single());
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
         public void AViewportMadeFromARectangleTakesItsFrame()
         {
             WorkspaceStart.OnMainThread(() =>

@@ -695,9 +695,13 @@ namespace VectorDraw.Professional.ActionUtilities
         public bool DoDragDrop(vdSelection sel, vdSelection.DragDropEffects effects, gPoint reference, int a, int b, int c) => CmdMove(sel, reference, null);
         /// <summary>No 3D camera in the stand-in: it says so.</summary>
         public bool LookAt(object a, object b) { doc.Prompt("\r\n3D views are not available in the VectorDraw stand-in."); doc.Prompt(null); return false; }
-        public void CmdPrintDialog() => doc.ActiveLayOut.Printer.PrintOut();
-        /// <summary>The stand-in has no print dialog of its own: the two names (command, dialog caption) are shown on the command line, then the layout prints.</summary>
-        public void CmdPrintDialog(string commandName, string caption) { doc.Prompt("\r\n" + (caption ?? commandName)); doc.Prompt(null); CmdPrintDialog(); }
+        public void CmdPrintDialog() => CmdPrintDialog(null, null);
+        /// <summary>The print dialog of the active layout (titled by the caption); Print prints it.</summary>
+        public void CmdPrintDialog(string commandName, string caption)
+        {
+            vdPrint prn = doc.ActiveLayOut.Printer;
+            if (VectorDraw.Professional.Dialogs.frmPrint.Show(prn, caption ?? "Print", doc.ActionControl) == DialogResult.OK) prn.PrintOut();
+        }
     }
 }
 
@@ -740,6 +744,27 @@ namespace VectorDraw.Professional.Dialogs
             if (s == text || !double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out double width)) return DialogResult.Cancel;
             print.Penwidth = width;
             return DialogResult.OK;
+        }
+    }
+
+    /// <summary>The print dialog: the printer (Printer... chooses another), Preview shows the pages, Print or Cancel.</summary>
+    public static class frmPrint
+    {
+        public static DialogResult Show(vdPrint print, string caption, IWin32Window owner)
+        {
+            using (var f = new Form { Text = caption, Width = 360, Height = 130, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent })
+            {
+                var printer = new Label { Text = "Printer: " + print.PrinterName, Left = 8, Top = 8, Width = 330 };
+                var choose = new Button { Text = "Printer...", Left = 8, Top = 52 };
+                var preview = new Button { Text = "Preview", Left = 90, Top = 52 };
+                var ok = new Button { Text = "Print", DialogResult = DialogResult.OK, Left = 172, Top = 52 };
+                var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Left = 254, Top = 52 };
+                choose.Click += (s, e) => { print.DialogPrinters(f); printer.Text = "Printer: " + print.PrinterName; };
+                preview.Click += (s, e) => print.DialogPreview();
+                f.Controls.AddRange(new System.Windows.Forms.Control[] { printer, choose, preview, ok, cancel });
+                f.AcceptButton = ok; f.CancelButton = cancel;
+                return f.ShowDialog(owner);
+            }
         }
     }
 

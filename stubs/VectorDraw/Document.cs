@@ -121,7 +121,8 @@ namespace VectorDraw.Professional.vdObjects
         public bool CenterDrawing { get; set; }
         public PrinterScale PrintScale { get; } = new PrinterScale();
         public Box PrintWindow { get; set; }
-        public Box printboundbox => PrintWindow;
+        /// <summary>The printable area of the paper in hundredths of a millimetre.</summary>
+        public Box printboundbox => new Box(new gPoint(0, 0), new gPoint(PrintableAreaMM.Width, PrintableAreaMM.Height));
         /// <summary>Paper size in hundredths of an inch, landscape turned.</summary>
         private SizeF Paper => LandScape ? new SizeF(paperSize.Height, paperSize.Width) : new SizeF(paperSize.Width, paperSize.Height);
         /// <summary>Paper in drawing units at the print scale (millimetres), upper-left at the origin.</summary>
@@ -149,22 +150,41 @@ namespace VectorDraw.Professional.vdObjects
             pd.PrinterSettings.Copies = (short)Copies;
             pd.DefaultPageSettings.Landscape = LandScape;
             pd.DefaultPageSettings.PaperSize = paper;
-            pd.PrintPage += (s, e) =>
-            {
-                Rectangle m = e.MarginBounds;
-                var r = new GDIPlusRender(null) { graphics = e.Graphics, Width = m.Width, Height = m.Height, ForegroundColor = Color.Black, Display = vdRender.DisplayMode.Printer };
-                r.ViewCenter = PrintWindow.MidPoint;
-                r.ViewSize = Math.Max(PrintWindow.Height, PrintWindow.Width * m.Height / Math.Max(m.Width, 1));
-                e.Graphics.TranslateTransform(m.Left, m.Top);
-                r.StartDraw(true);
-                foreach (vdFigure f in layout.Entities) f.Draw(r);
-                r.EndDraw();
-                e.HasMorePages = false;
-            };
+            pd.PrintPage += (s, e) => { DrawPage(e.Graphics, e.MarginBounds, vdRender.DisplayMode.Printer); e.HasMorePages = false; };
             return pd;
         }
+        /// <summary>Draws the print window into the rectangle m of g (the page's margin bounds).</summary>
+        private void DrawPage(Graphics g, Rectangle m, vdRender.DisplayMode display)
+        {
+            var r = new GDIPlusRender(null) { graphics = g, Width = m.Width, Height = m.Height, ForegroundColor = Color.Black, Display = display };
+            r.ViewCenter = PrintWindow.MidPoint;
+            r.ViewSize = Math.Max(PrintWindow.Height, PrintWindow.Width * m.Height / Math.Max(m.Width, 1));
+            g.TranslateTransform(m.Left, m.Top);
+            r.StartDraw(true);
+            foreach (vdFigure f in layout.Entities) f.Draw(r);
+            r.EndDraw();
+        }
+        /// <summary>The page as it prints, drawn without a printer: the paper (one pixel a hundredth of an inch), the print window inside the margins.</summary>
+        internal Bitmap PageBitmap()
+        {
+            if (PrintWindow == null || PrintWindow.IsEmpty) PrintExtents();
+            var bmp = new Bitmap(Math.Max((int)Paper.Width, 1), Math.Max((int)Paper.Height, 1));
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.White);
+                DrawPage(g, new Rectangle(margins.Left, margins.Top, Math.Max(bmp.Width - margins.Left - margins.Right, 1), Math.Max(bmp.Height - margins.Top - margins.Bottom, 1)), vdRender.DisplayMode.PrintPreview);
+            }
+            return bmp;
+        }
+        /// <summary>Prints; a printer name that names no installed printer is the name of a PDF file written beside the drawing.</summary>
         public bool PrintOut()
         {
+            if (!string.IsNullOrEmpty(PrinterName) && !Installed(PrinterName))
+            {
+                string file = PrinterName.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase) ? PrinterName : PrinterName + ".pdf";
+                string folder = string.IsNullOrEmpty(Document.FileName) ? "" : Path.GetDirectoryName(Document.FileName);
+                return VectorDraw.Render.PrinterRender.Export(new VectorDraw.Render.RenderFormats.PdfRender(), Document, this, Path.Combine(folder, file));
+            }
             try { CreatePrintDocument().Print(); return true; }
             catch (Exception ex) { Document?.Prompt("\r\nPrint failed: " + ex.Message); Document?.Prompt(null); return false; }
         }

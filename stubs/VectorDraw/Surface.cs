@@ -152,8 +152,20 @@ namespace VectorDraw.Professional.vdObjects
         public Size PrintableArea => new Size(paperSize.Width - margins.Left - margins.Right, paperSize.Height - margins.Top - margins.Bottom);
         /// <summary>Printable area in hundredths of a millimetre.</summary>
         public SIZE PrintableAreaMM => new SIZE((int)Math.Round(PrintableArea.Width * 25.4), (int)Math.Round(PrintableArea.Height * 25.4));
-        public StringArray PaperNames { get { var r = new StringArray(); foreach (PaperSize p in new PrinterSettings { PrinterName = PrinterName }.PaperSizes) r.Add(p.PaperName); return r; } }
-        public PaperSize[] GetPapers() { var r = new List<PaperSize>(); foreach (PaperSize p in new PrinterSettings { PrinterName = PrinterName }.PaperSizes) r.Add(p); return r.ToArray(); }
+        public StringArray PaperNames { get { var r = new StringArray(); foreach (PaperSize p in GetPapers()) r.Add(p.PaperName); return r; } }
+        /// <summary>The printer's paper sizes; none when the printer isn't installed.</summary>
+        public PaperSize[] GetPapers()
+        {
+            var r = new List<PaperSize>();
+            if (Installed(PrinterName)) foreach (PaperSize p in new PrinterSettings { PrinterName = PrinterName }.PaperSizes) r.Add(p);
+            return r.ToArray();
+        }
+        /// <summary>Whether a printer of that name is installed (Mono's printer settings throw on any other name).</summary>
+        internal static bool Installed(string name)
+        {
+            foreach (string p in PrinterSettings.InstalledPrinters) if (p == name) return true;
+            return false;
+        }
         public PaperSize GetPaper(string name) => Array.Find(GetPapers(), p => string.Equals(p.PaperName, name, StringComparison.OrdinalIgnoreCase));
         public bool SelectPaper(string name) { PaperSize p = GetPaper(name); if (p == null) return false; PaperSize = p; return true; }
         public string[] DialogPrinters() { var r = new List<string>(); foreach (string s in PrinterSettings.InstalledPrinters) r.Add(s); return r.ToArray(); }

@@ -38,10 +38,19 @@ namespace VectorDraw.Professional.vdObjects
 {
     public partial class vdPrint
     {
-        /// <summary>Shows the print window on a print preview; false when it cannot be shown.</summary>
+        /// <summary>Shows the page as it prints (drawn by the stand-in, so no printer is needed); false when it cannot be shown.</summary>
         public bool DialogPreview()
         {
-            try { using (var d = new PrintPreviewDialog { Document = CreatePrintDocument() }) d.ShowDialog(); return true; }
+            try
+            {
+                using (Bitmap page = PageBitmap())
+                using (var f = new Form { Text = "Print Preview", Width = 620, Height = 760, StartPosition = FormStartPosition.CenterParent })
+                {
+                    f.Controls.Add(new PictureBox { Dock = DockStyle.Fill, Image = page, SizeMode = PictureBoxSizeMode.Zoom, BackColor = Color.Gray });
+                    f.ShowDialog(Document?.ActionControl);
+                }
+                return true;
+            }
             catch (Exception ex) { Document?.Prompt("\r\nPreview failed: " + ex.Message); Document?.Prompt(null); return false; }
         }
         /// <summary>Name of the paper in use.</summary>
