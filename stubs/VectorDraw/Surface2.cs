@@ -156,7 +156,7 @@ namespace VectorDraw.Professional.ActionUtilities
                 var current = new Button { Text = "Current" };
                 var close = new Button { Text = "Close", DialogResult = DialogResult.OK };
                 var shown = new Label { AutoSize = true, Text = "Current: " + doc.ActiveLayer?.Name };
-                var bar = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34 };
+                var bar = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 60 };
                 bar.Controls.AddRange(new System.Windows.Forms.Control[] { new Label { Text = "Layer name:", AutoSize = true }, name, add, current, close, shown });
                 foreach (vdLayer l in doc.Layers) if (!l.Deleted) list.Items.Add(l);
                 list.SelectedIndexChanged += (s, e) => grid.SelectedObject = list.SelectedItem;
