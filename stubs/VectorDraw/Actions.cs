@@ -136,7 +136,7 @@ namespace VectorDraw.Professional.ActionUtility
                 doc.Prompt("\r\nInvalid point."); doc.Prompt(null);
             }
         }
-        /// <summary>A distance: a typed number, or the distance from the reference to a given point.</summary>
+        /// <summary>A distance: a typed number, or the distance from the reference to a given point (without a reference, between two given points).</summary>
         public object getUserDist(gPoint reference)
         {
             while (true)
@@ -145,7 +145,7 @@ namespace VectorDraw.Professional.ActionUtility
                 if (o == Cancel || o is string e && e.Length == 0) return null;
                 if (o is string s && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out double d)) return d;
                 gPoint p = AsPoint(o, reference);
-                if (p != (gPoint)null) { gPoint from = reference ?? LastPoint; if (from != (gPoint)null) return from.Distance2D(p); LastPoint = p; reference = p; continue; }
+                if (p != (gPoint)null) { if (reference != (gPoint)null) return reference.Distance2D(p); LastPoint = p; reference = p; continue; }
                 doc.Prompt("\r\nInvalid distance."); doc.Prompt(null);
             }
         }
@@ -320,7 +320,8 @@ namespace VectorDraw.Professional.ActionUtilities
             if (sel != null && sel.Count > 0) Remember(sel);
             return sel;
         }
-        private void Remember(vdSelection sel) { var p = new vdSelection("prev") { Document = doc }; p.AddRange(sel); PreviousSelection = p; }
+        /// <summary>The user's last selection, also the document's named selection "PREVIOUS_SELECTION".</summary>
+        private void Remember(vdSelection sel) { vdSelection p = doc.Selections.Add("PREVIOUS_SELECTION"); p.Clear(); p.AddRange(sel); PreviousSelection = p; }
         private void Add(vdFigure f) { f.SetUnRegisterDocument(doc); if (f.Layer == null) f.setDocumentDefaults(); doc.ActiveLayOut.Entities.AddItem(f); f.Invalidate(); }
         private bool Transform(vdSelection sel, Matrix m)
         {
@@ -401,10 +402,13 @@ namespace VectorDraw.Professional.ActionUtilities
         /// <summary>Runs a command line command given as text (e.g. "regen").</summary>
         public bool CmdText(string command) => doc.RunCommandText?.Invoke(command) ?? false;
 
+        /// <summary>Asks a selection and shows its grips; a name given keeps the picked figures in the document's selection of that name.</summary>
         public bool CmdSelect(object arg)
         {
-            vdSelection sel = SelectionArg(arg is string s && s != "prev" && s != "user" ? null : arg);
+            string name = arg is string s && s != "prev" && s != "user" ? s : null;
+            vdSelection sel = SelectionArg(name == null ? arg : null);
             if (sel == null || sel.Count == 0) return false;
+            if (name != null) { vdSelection named = doc.Selections.Add(name); named.Clear(); named.AddRange(sel); }
             foreach (vdFigure f in sel) f.ShowGrips = doc.EnableAutoGripOn;
             doc.Invalidate();
             return true;
@@ -691,9 +695,13 @@ namespace VectorDraw.Professional.ActionUtilities
         public bool DoDragDrop(vdSelection sel, vdSelection.DragDropEffects effects, gPoint reference, int a, int b, int c) => CmdMove(sel, reference, null);
         /// <summary>No 3D camera in the stand-in: it says so.</summary>
         public bool LookAt(object a, object b) { doc.Prompt("\r\n3D views are not available in the VectorDraw stand-in."); doc.Prompt(null); return false; }
-        public void CmdPrintDialog() => doc.ActiveLayOut.Printer.PrintOut();
-        /// <summary>The stand-in has no print dialog of its own: the two names (command, dialog caption) are shown on the command line, then the layout prints.</summary>
-        public void CmdPrintDialog(string commandName, string caption) { doc.Prompt("\r\n" + (caption ?? commandName)); doc.Prompt(null); CmdPrintDialog(); }
+        public void CmdPrintDialog() => CmdPrintDialog(null, null);
+        /// <summary>The print dialog of the active layout (titled by the caption); Print prints it.</summary>
+        public void CmdPrintDialog(string commandName, string caption)
+        {
+            vdPrint prn = doc.ActiveLayOut.Printer;
+            if (VectorDraw.Professional.Dialogs.frmPrint.Show(prn, caption ?? "Print", doc.ActionControl) == DialogResult.OK) prn.PrintOut();
+        }
     }
 }
 
@@ -736,6 +744,27 @@ namespace VectorDraw.Professional.Dialogs
             if (s == text || !double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out double width)) return DialogResult.Cancel;
             print.Penwidth = width;
             return DialogResult.OK;
+        }
+    }
+
+    /// <summary>The print dialog: the printer (Printer... chooses another), Preview shows the pages, Print or Cancel.</summary>
+    public static class frmPrint
+    {
+        public static DialogResult Show(vdPrint print, string caption, IWin32Window owner)
+        {
+            using (var f = new Form { Text = caption, Width = 360, Height = 130, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent })
+            {
+                var printer = new Label { Text = "Printer: " + print.PrinterName, Left = 8, Top = 8, Width = 330 };
+                var choose = new Button { Text = "Printer...", Left = 8, Top = 52 };
+                var preview = new Button { Text = "Preview", Left = 90, Top = 52 };
+                var ok = new Button { Text = "Print", DialogResult = DialogResult.OK, Left = 172, Top = 52 };
+                var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Left = 254, Top = 52 };
+                choose.Click += (s, e) => { print.DialogPrinters(f); printer.Text = "Printer: " + print.PrinterName; };
+                preview.Click += (s, e) => print.DialogPreview();
+                f.Controls.AddRange(new System.Windows.Forms.Control[] { printer, choose, preview, ok, cancel });
+                f.AcceptButton = ok; f.CancelButton = cancel;
+                return f.ShowDialog(owner);
+            }
         }
     }
 
