@@ -72,7 +72,7 @@ namespace AldaVio.Tests
                 {
                     string[] log = Import(ws, false, new[] { "Cable,From,Pin,To", "C-001,AMP-1,OUT 1,SPK-1", "C-002,AMP-1,OUT 2,SPK-2" }, Get(396380), Get(396920), "DestPin", Get(397240));
                     Assert.Contains(Get(397872), log.Last());
-                    Assert.Equal(new[] { "C-001:OUT 1", "C-002:OUT 2" }, Loaded(ws, new CablesCollection()).Cast<Cables>().Select(c => c.CableNo + ":" + c.DestPin).OrderBy(x => x));
+                    Assert.Equal(new[] { "C-001:AMP-1>SPK-1:OUT 1", "C-002:AMP-1>SPK-2:OUT 2" }, Loaded(ws, new CablesCollection()).Cast<Cables>().Select(c => c.CableNo + ":" + c.SRCSys + ">" + c.DestSys + ":" + c.DestPin).OrderBy(x => x));
                     Assert.Equal(new[] { "AMP-1", "SPK-1", "SPK-2" }, Loaded(ws, new SystemsCollection()).Cast<Systems>().Select(s => s.Sysname).OrderBy(x => x));
                 }
                 finally { ProjectStart.Close(); }

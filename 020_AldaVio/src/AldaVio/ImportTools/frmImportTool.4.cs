@@ -155,6 +155,7 @@ namespace AldaVio.ImportTools
                 int sysNameIdx = GetColumnIndex(StringProtection.StringTable.Get(396920));
                 if (sysNameIdx != -1 && !string.IsNullOrEmpty(_dataRow[sysNameIdx].ToString()))
                 {
+                    cable.SRCSys = _dataRow[sysNameIdx].ToString();
                     sysColl.QueryReset();
                     sysColl.Query.Where(sysColl.Query.Sysname == _dataRow[sysNameIdx].ToString());
                     // A system is only created when no system with this name exists; an existing
@@ -200,6 +201,7 @@ namespace AldaVio.ImportTools
                 int targetSysIdx = GetColumnIndex(StringProtection.StringTable.Get(397240));
                 if (targetSysIdx != -1 && !string.IsNullOrEmpty(_dataRow[targetSysIdx].ToString()))
                 {
+                    cable.DestSys = _dataRow[targetSysIdx].ToString();
                     sysColl.QueryReset();
                     sysColl.Query.Where(sysColl.Query.Sysname == _dataRow[targetSysIdx].ToString());
                     if (!sysColl.Query.Load())
