@@ -108,8 +108,8 @@ namespace AldaVio
                             GlobalDataAccess.Equipment eq = manufCollection[0].EquipmentCollectionByFKManufacturer.FindByEquipmentName(sys.EquipmentName);
                             if (eq != null)
                             {
-                                bomDetail.Cost1 = (System.Single)eq.EquipmentCost1;
-                                bomDetail.Cost2 = (System.Single)eq.EquipmentCost2;
+                                bomDetail.Cost1 = (System.Single?)eq.EquipmentCost1;
+                                bomDetail.Cost2 = (System.Single?)eq.EquipmentCost2;
                                 bomDetail.Vendor1 = eq.EquipmentVendor1;
                                 bomDetail.Vendor2 = eq.EquipmentVendor2;
                             }
@@ -181,8 +181,8 @@ namespace AldaVio
                                     cbType.Query.ManufacturerID == manufCollection[0].ManufacturerID);
                                 if (cbType.Query.Load())
                                 {
-                                    bomDetail.Cost1 = (System.Single)cbType[0].CableCost1;
-                                    bomDetail.Cost2 = (System.Single)cbType[0].CableCost2;
+                                    bomDetail.Cost1 = (System.Single?)cbType[0].CableCost1;
+                                    bomDetail.Cost2 = (System.Single?)cbType[0].CableCost2;
                                     bomDetail.Vendor1 = cbType[0].CableVendor1;
                                     bomDetail.Vendor2 = cbType[0].CableVendor2;
                                 }
@@ -244,8 +244,8 @@ namespace AldaVio
                                 connectorsCollection.Query.Where(connectorsCollection.Query.Connector == cb.SRCConn);
                                 if (connectorsCollection.Query.Load())
                                 {
-                                    bomDetail.Cost1 = (System.Single)connectorsCollection[0].ConnCost1;
-                                    bomDetail.Cost2 = (System.Single)connectorsCollection[0].ConnCost2;
+                                    bomDetail.Cost1 = (System.Single?)connectorsCollection[0].ConnCost1;
+                                    bomDetail.Cost2 = (System.Single?)connectorsCollection[0].ConnCost2;
                                     bomDetail.Vendor1 = connectorsCollection[0].ConnVendor1;
                                     bomDetail.Vendor2 = connectorsCollection[0].ConnVendor2;
                                 }
@@ -292,8 +292,8 @@ namespace AldaVio
                                 connectorsCollection.Query.Where(connectorsCollection.Query.Connector == cbTemp.DestConn);
                                 if (connectorsCollection.Query.Load())
                                 {
-                                    bomDetail.Cost1 = (System.Single)connectorsCollection[0].ConnCost1;
-                                    bomDetail.Cost2 = (System.Single)connectorsCollection[0].ConnCost2;
+                                    bomDetail.Cost1 = (System.Single?)connectorsCollection[0].ConnCost1;
+                                    bomDetail.Cost2 = (System.Single?)connectorsCollection[0].ConnCost2;
                                     bomDetail.Vendor1 = connectorsCollection[0].ConnVendor1;
                                     bomDetail.Vendor2 = connectorsCollection[0].ConnVendor2;
                                 }

@@ -14,7 +14,7 @@ namespace AldaVio
 		private BOMDetailCollection BOMDetailCollection;
 		private BOMMasterCollection BOMMasterCollection;
         private SystemsCollection SystemsCollection = new SystemsCollection();
-		private	CablesCollection CablesCollection;
+		private	CablesCollection CablesCollection = new CablesCollection();
 
         private Workspace m_WorkspaceDAL;
 
