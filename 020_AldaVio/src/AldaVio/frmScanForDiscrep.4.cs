@@ -72,10 +72,9 @@ namespace AldaVio
                     }
                     else
                     {
-                        // The system's EquipmentName is used as the equipment primary key. A name
-                        // with no matching equipment row is reported as not found rather than
-                        // skipped.
-                        Equipment equip = (Equipment)equipColl.FindByPrimaryKey(system.EquipmentName);
+                        // The equipment is found by the system's EquipmentName. A name with no
+                        // matching equipment row is reported as not found rather than skipped.
+                        Equipment equip = equipColl.FindByEquipmentName(system.EquipmentName);
                         if (equip == null)
                         {
                             DiscrepancyReport tmp = _discrepancies.AddNew();
