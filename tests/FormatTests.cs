@@ -74,7 +74,7 @@ namespace AldaVio.Tests
                         AddNew(format);
                         format.EditValue = ws.DataAccess.CableNoFormatMasterCollection.Cast<CableNoFormatMaster>().Single(m => m.FormatName == "Rack cables").FormatGUID;
                         var view = Field<GridView>(f, "gridView");
-                        foreach (var part in new[] { new[] { "TEXT", "RK-" }, new[] { "SeqCurrValue", @"\d{3}" } })
+                        foreach (var part in new[] { new[] { "SRCSYS", @"\w+-\d" }, new[] { "TEXT", ">" }, new[] { "DESTSYS", @"\w+-\d" }, new[] { "TEXT", "-" }, new[] { "SeqCurrValue", @"\d{3}" } })
                         {
                             view.AddNewRow();
                             view.SetFocusedRowCellValue("Field", part[0]);
@@ -89,19 +89,22 @@ namespace AldaVio.Tests
                     formats.LoadAll();
                     Assert.Equal(new[] { "Rack cables" }, formats.Cast<CableNoFormatMaster>().Where(m => m.SelectedFormat == true).Select(m => m.FormatName));
 
-                    // A cable added in the project's cables grid is numbered by the chosen format: its parts joined.
+                    // Cables added in the project's cables grid are numbered by the chosen format: their systems and the next sequence.
                     ProjectStart.Answering(() => ws.Commands.CommandRouter("ShowProjectCablesGrid"));
                     frmProjectCablesGrid cables = Application.OpenForms.OfType<frmProjectCablesGrid>().Last();
-                    Driving<frmNewCable>(() => Field<DevExpress.XtraBars.BarButtonItem>(cables, "bbiAdd").PerformClick(), new Queue<string>(), f =>
-                    {
-                        Field<Control>(f, "LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC").Text = "AMP-1";     // source system
-                        Field<SimpleButton>(f, "btnOK").PerformClick();
-                    });
+                    for (int i = 0; i < 2; i++)
+                        Driving<frmNewCable>(() => Field<DevExpress.XtraBars.BarButtonItem>(cables, "bbiAdd").PerformClick(), new Queue<string>(), f =>
+                        {
+                            Field<Control>(f, "LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC").Text = "AMP-1";     // source system
+                            Field<Control>(f, "LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM").Text = "SPK-1";     // destination system
+                            Field<SimpleButton>(f, "btnOK").PerformClick();
+                        });
                     ProjectStart.Answering(cables.Close);
                     CablesCollection saved = new CablesCollection();
                     saved.es.Connection.Name = ws.CurrentProjectConnection.Name;
                     saved.LoadAll();
-                    Assert.Equal(new[] { @"RK-\d{3}" }, saved.Cast<Cables>().Select(c => c.CableNo));
+                    Assert.Equal(new[] { "AMP-1>SPK-1-001 AMP-1 SPK-1", "AMP-1>SPK-1-002 AMP-1 SPK-1" },
+                        saved.Cast<Cables>().Select(c => c.CableNo + " " + c.SRCSys + " " + c.DestSys).OrderBy(x => x));
                 }
                 finally { ProjectStart.Close(); }
             });

@@ -186,6 +186,21 @@ namespace AldaVio
             return parts.ToString();
         }
 
+        /// <summary>
+        /// The zeros a fresh sequence of the format is padded to: its sequence part's width
+        /// (\d{3} gives "000"); empty when the format has no sequence part.
+        /// </summary>
+        public string SequencePadding(CableNoFormatMaster master)
+        {
+            string zeros = string.Empty;
+            foreach (CableNoFormatDetail detail in master.CableNoFormatDetailCollectionByFKCableFormatMaster)
+            {
+                RangeMinMax range = detail.Field.ToUpper() == "SEQCURRVALUE" ? GetLengthRangeFromRegexPart(detail.Format) : null;
+                if (range != null) zeros = new string('0', range.min);
+            }
+            return zeros;
+        }
+
         public string GetLikeString(Cables c, CableNoFormatMaster master)
         {
             string Lower, UpperByValue;

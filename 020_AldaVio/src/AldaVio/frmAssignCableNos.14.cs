@@ -37,12 +37,7 @@ namespace AldaVio
             // A fresh sequence starts at 1, zero-padded to the width of the format's sequence part
             // (\d{3} gives 001).
             FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE = "1";
-            FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI = string.Empty;
-            foreach (CableNoFormatDetail detail in cableNoFormats[0].CableNoFormatDetailCollectionByFKCableFormatMaster)
-            {
-                RangeMinMax range = detail.Field.ToUpper() == "SEQCURRVALUE" ? helper.GetLengthRangeFromRegexPart(detail.Format) : null;
-                if (range != null) FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI = new string('0', range.min);
-            }
+            FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI = helper.SequencePadding(cableNoFormats[0]);
 
             OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
             OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.QueryReset();

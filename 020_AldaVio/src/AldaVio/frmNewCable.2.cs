@@ -95,7 +95,8 @@ namespace AldaVio
             CableToWorkWith.Description = FJHOICDAECLDBMAGFJMODDNBPAMBLJDLNBFO.Text;
             CableToWorkWith.SignalClass = (string)JPPGAJMBKANHCBBGFMCPFJGLBPLBOLIKAFHD.EditValue;
             CableToWorkWith.SignalCode = (string)KCMPBFGMGBDKMFFEDJNNLGHCHBOBCJKCFJPH.EditValue;
-            CableToWorkWith.WireTypeManu = (string)LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM.EditValue;
+            // The destination system's box (DestinationSystem_SelectedIndexChanged reads it as one).
+            CableToWorkWith.DestSys = (string)LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM.EditValue;
             CableToWorkWith.BrakedownElement = (string)HIPDEGNJKPDMEDMPKNGOMJBGOGIBCACMMCJE.EditValue;
             CableToWorkWith.Integrator = (string)JOJJENBGBCPIOGPHICKNMKGGGJHOLIAKFMIM.EditValue;
 
@@ -125,9 +126,11 @@ namespace AldaVio
             formats.Query.Load();
 
             // The selected numbering format is loaded (as PreFlightMessage does), so formats[0] is
-            // it. With none selected this index fails. The number is built without committing it,
-            // so saving the cable is left to the caller.
-            CableToWorkWith.CableNo = helper.ColectAllPartsNoCommit(formats[0], formats[0].FormatGUID);
+            // it. With none selected this index fails. Its masks are made (the cable keeps the
+            // simple one) and the number is built from the cable's fields and the next free
+            // sequence (a fresh one starts at 1); saving the cable is left to the caller.
+            CableToWorkWith.CableMask = helper.EnsureRegex(formats[0], formats[0].CableNoFormatDetailCollectionByFKCableFormatMaster);
+            CableToWorkWith.CableNo = helper.BuildCableNoString(CableToWorkWith, formats[0], null, helper.SequencePadding(formats[0]), "1", null);
         }
 
         private void OnCmbCableTypeName_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
