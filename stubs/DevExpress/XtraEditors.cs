@@ -554,7 +554,8 @@ namespace DevExpress.XtraEditors
         protected override void UpdateInner()
         {
             if (Combo == null) return;
-            if (Combo.Items.Count != Rows.Count) ApplyProperties();
+            // The rows are listed again: the data source's list may have been replaced by one of the same length.
+            ApplyProperties();
             Combo.SelectedIndex = IndexOfValue(EditValue);
         }
         int IndexOfValue(object value)

@@ -209,9 +209,9 @@ namespace AldaVio
 
         /// <summary>
         /// Builds a SQL LIKE pattern for cables sharing c's fixed fields: "%" stands for unknown
-        /// field values and the sequence becomes "_" or "%". Also returns the range ends as full
-        /// strings when the signal type has a CableNoRange. Null cable gives null; null format
-        /// gives "%".
+        /// field values and the sequence becomes one "_" per digit or "%". Also returns the range
+        /// ends as full strings when the signal type has a CableNoRange. Null cable gives null;
+        /// null format gives "%".
         /// </summary>
         public string GetLikeString(Cables c, CableNoFormatMaster master, out string likeMin, out string likeMax)
         {
@@ -261,13 +261,13 @@ namespace AldaVio
                             likeMin = tmpStr.ToString() + valsByValue[0];
                     }
 
-                    // A fixed-width sequence uses a single "_", which in LIKE matches exactly one
-                    // character, not the full width.
+                    // A fixed-width sequence takes one "_" per digit (\d{3} gives "___"); any
+                    // other width matches with "%".
                     LenRng = GetLengthRangeFromRegexPart(cnd.Format);
-                    if (LenRng == null)
+                    if (LenRng == null || LenRng.min != LenRng.max)
                         tmpStr.Append("%");
                     else
-                        tmpStr.Append("_");
+                        tmpStr.Append(new string('_', LenRng.min));
                     continue;
                 }
 

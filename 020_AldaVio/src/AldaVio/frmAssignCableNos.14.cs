@@ -11,8 +11,9 @@ namespace AldaVio
         private int destIndex;
 
         /// <summary>
-        /// Takes the new cable, its figure and the vertex indexes the label goes on, and loads the
-        /// project's selected cable-number format. Returns null when the project has no selected format.
+        /// Takes the new cable (the dialog's editors bound to it), its figure and the vertex indexes
+        /// the label goes on, and loads the project's selected cable-number format. Returns null
+        /// when the project has no selected format.
         /// </summary>
         public Cables CreateCable(Cables newCable, DrawCableInfo info, vdPolyline figure, int sIndex, int dIndex,
                                   string cableNo, string cableType, string wireType)
@@ -22,6 +23,7 @@ namespace AldaVio
             this.cableFigure = figure;
             this.srcIndex = sIndex;
             this.destIndex = dIndex;
+            CableNoBindingSource.DataSource = this.cable;
             JJPGGKHIFJLEOFEOLAJHLDANBHOMKOKMDLLN = !string.IsNullOrEmpty(cableNo);
             if (JJPGGKHIFJLEOFEOLAJHLDANBHOMKOKMDLLN) this.cable.CableNo = cableNo;
             if (string.IsNullOrEmpty(this.cable.CableType)) this.cable.CableType = cableType;

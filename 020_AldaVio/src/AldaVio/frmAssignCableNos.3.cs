@@ -38,6 +38,7 @@ namespace AldaVio
 				BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string)cable.CableNo.Clone();
 				GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA = AvailableStatus.New;
 				DetectAssignments();
+				cboCableNo.Text = cable.CableNo;
 				CableNoBindingSource.ResetBindings(false);
 				PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = false;
 				IIMHPPKNLOPIKKJLLKCFPGHEAFBOBCMGOMAB.Enabled = false;

@@ -128,6 +128,16 @@ namespace AldaVio
             buttons.Controls.AddRange(new Control[] { this.btnCancel, this.btnOK, this.btnDetails, this.btnSelectAll, this.PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC,
                 this.IIMHPPKNLOPIKKJLLKCFPGHEAFBOBCMGOMAB, this.LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN, this.GFNDENPCMGNIFNIOBJFINDEOGPKEHGLPKCAN,
                 this.OEDOHCGIAPCABPJOIDIFCHJIBKHGPBMMHHPN, this.HGDHDFFAHIICAFCNOAOLKEIHPFNJADKJOIIN, this.HBONOHDAFEJADAGEGLFAJNFEBGNGKDCEOBPN, this.LAGFICODCFMOPHCLDIGECAFIMIFMOJFIJDPN });
+            // The number box picks from the list of numbers DetectAssignments fills.
+            this.cboCableNo.Properties.DataSource = this.LKNIDFGNPMIEKKBIMEIMKBGOPIOOPAPIBJKP;
+            this.cboCableNo.Properties.DisplayMember = "CableNo";
+            this.cboCableNo.Properties.ValueMember = "CableNo";
+            // The four boxes the OK check requires show the cable's two ends (source system and
+            // pin, destination system and pin), bound to the cable being numbered.
+            this.OAKPEJAAGCOEHPDBDKBLOJKAKAHBIKPOLMCH.DataBindings.Add(new Binding("EditValue", this.CableNoBindingSource, "SRCSys", true));
+            this.HNCIBAFNIDDABGINGIPKPDGOMBPGNHNPIBPJ.DataBindings.Add(new Binding("EditValue", this.CableNoBindingSource, "SRCPin", true));
+            this.AELPNPGCDJLPFFPDLMBADFFBNHDEFFHAMPKF.DataBindings.Add(new Binding("EditValue", this.CableNoBindingSource, "DestSys", true));
+            this.LAFBFCKDOIBDIIMAOPBECDMHGNFEGCNDPCHL.DataBindings.Add(new Binding("EditValue", this.CableNoBindingSource, "DestPin", true));
             this.cboCableNo.Properties.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.lookUpEdit1_EditValueModified);
             this.cboCableNo.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.cboCableNo_ButtonClick);
             this.cboCableNo.Validating += new System.ComponentModel.CancelEventHandler(this.OnLookUpValidating);

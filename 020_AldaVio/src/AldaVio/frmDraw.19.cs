@@ -71,7 +71,8 @@ namespace AldaVio
                 {
                     string EntityType = XDataFunctions.GetWCEntity_Type(fig);
                     if (!String.IsNullOrEmpty(EntityType))
-                        if (EntityType == "CABLE")
+                        // The type a drawn cable is tagged with (DrawCableFunctions, DynamicDrawHelper).
+                        if (EntityType == StringProtection.StringTable.Get(445074))
                         {
                             str = XDataFunctions.GetWCDB_REF_1(fig);
                             if (!string.IsNullOrEmpty(str))
