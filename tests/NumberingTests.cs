@@ -65,10 +65,10 @@ namespace AldaVio.Tests
 
         /// <summary>
         /// A project drawing (saved in its Drawings folder, found by the program's drawing scan, opened
-        /// again) with two equipment blocks, tagged as CreateBlock tags equipment, and a cable drawn
+        /// again) with two equipment blocks, tagged as CreateBlock tags equipment, and two cables drawn
         /// between them. Gives the drawing's file.
         /// </summary>
-        static string SheetWithACable(frmMain main, Workspace ws, string project)
+        static string SheetWithTwoCables(frmMain main, Workspace ws, string project)
         {
             frmDraw draw = DrawingTests.NewDrawing(main, ws);
             string folder = Path.Combine(Path.GetTempPath(), "aldavio_sym_" + Guid.NewGuid().ToString("N"));
@@ -92,6 +92,7 @@ namespace AldaVio.Tests
                 XDataFunctions.SetWCXD(ins, "EQUIPMENT AND SYSTEM MULTIPURPOSE IDENTIFICATION NUMBER", Guid.NewGuid().ToString(), "", "", "", "", "", "", ws.AppVersion);
             Field<DrawCableInfo>(Field<ucDrawCables>(main, "ucDrawCables1"), "cableInfo").SignalType = "Audio";   // chosen in the Draw Cables panel
             DrawingTests.TypeCommand(main, ws.ActiveDrawing, "DrawCable", "10,3", "40,23");
+            DrawingTests.TypeCommand(main, ws.ActiveDrawing, "DrawCable", "8,5", "42,21");
             string file = Path.Combine(Path.GetDirectoryName(project), "Drawings", "Sheet1.dwg");
             DrawingTests.Answering(f =>
             {
@@ -121,8 +122,7 @@ namespace AldaVio.Tests
                         audio.SigGUID = Guid.NewGuid();
                         audio.Type = audio.SignalType = "Audio";
                         signals.Save();
-                        string file = SheetWithACable(main, ws, project);
-                        ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Single().ShowGrips = true;   // the cable picked
+                        string file = SheetWithTwoCables(main, ws, project);
                         string[] names = { "AMP1", "AMP2" };   // the blocks' systems, named as AssignSysName names them
                         vdInsert[] blocks = ws.ActiveDrawing.Model.Entities.OfType<vdInsert>().OrderBy(i => i.InsertionPoint.x).ToArray();
                         for (int i = 0; i < 2; i++)
@@ -131,26 +131,79 @@ namespace AldaVio.Tests
                             ws.DataAccess.SystemsCollection.AddNew().Sysname = names[i];
                         }
                         ws.DataAccess.SystemsCollection.Save();
-                        SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "AUTO_ASSIGN_CABLE_NUMBERS", false.ToString());   // numbered without the dialog
-                        SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "SHOW_CABLE_VIEW_AFTER_TRACE", false.ToString());
+                        // The project's format: both systems and a sequence (as the format dialog saves and selects it).
+                        CableNoFormatMasterCollection formats = ws.DataAccess.CableNoFormatMasterCollection;
+                        formats.QueryReset();
+                        formats.LoadAll();
+                        foreach (CableNoFormatMaster other in formats) other.SelectedFormat = false;
+                        CableNoFormatMaster format = formats.AddNew();
+                        format.FormatGUID = Guid.NewGuid();
+                        format.FormatName = "Amp cables";
+                        format.SelectedFormat = true;
+                        formats.Save();
+                        int order = 0;
+                        foreach (string[] part in new[] { new[] { "SRCSYS", @"[A-Z]+\d" }, new[] { "TEXT", "-" }, new[] { "DESTSYS", @"[A-Z]+\d" }, new[] { "TEXT", "-" }, new[] { "SeqCurrValue", @"\d{3}" } })
+                        {
+                            CableNoFormatDetail detail = format.CableNoFormatDetailCollectionByFKCableFormatMaster.AddNew();
+                            detail.Field = part[0];
+                            detail.Format = part[1];
+                            detail.Order = order++;
+                            detail.CableFormat = format.FormatName;
+                        }
+                        formats.Save();
+                        new CableNumberHelper(ws).EnsureRegex(format, format.CableNoFormatDetailCollectionByFKCableFormatMaster);
 
-                        ProjectStart.Answering(() => ws.Commands.CommandRouter("AssignCableNumbers"));
+                        // Both cables picked; the dialog (the default) shows each cable's number and its systems,
+                        // the pins the drawn cable lacks are typed in, then OK (clicked on a later message).
+                        foreach (vdPolyline drawn in ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>()) drawn.ShowGrips = true;
+                        var shown = new System.Collections.Generic.List<string>();
+                        int waited = 0;
+                        ProjectStart.Answering(() => ws.Commands.CommandRouter("AssignCableNumbers"), f =>
+                        {
+                            if (!(f is frmAssignCableNos)) return false;
+                            string number = Field<Control>(f, "cboCableNo").Text;
+                            if (shown.Count > 0 && shown.Last() == number)
+                            {
+                                if (++waited > 50) f.DialogResult = DialogResult.Cancel;   // OK refused: the command ends
+                                return true;
+                            }
+                            shown.Add(number);
+                            foreach (string[] pin in new[] { new[] { "HNCIBAFNIDDABGINGIPKPDGOMBPGNHNPIBPJ", "OUT " }, new[] { "LAFBFCKDOIBDIIMAOPBECDMHGNFEGCNDPCHL", "IN " } })
+                            {
+                                var box = Field<DevExpress.XtraEditors.BaseEdit>(f, pin[0]);   // source pin, destination pin
+                                box.Text = pin[1] + shown.Count;
+                                box.DoValidate();
+                            }
+                            f.BeginInvoke((Action)(() => Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick()));
+                            return true;
+                        });
                         Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                        Assert.Equal(new[] { "AMP1-AMP2-001", "AMP1-AMP2-002" }, shown);
                         CablesCollection cables = new CablesCollection();
                         cables.es.Connection.Name = ws.CurrentProjectConnection.Name;
                         cables.LoadAll();
-                        Cables saved = cables.Cast<Cables>().Single();
-                        Assert.EndsWith("001-Audio", saved.CableNo);   // the default format: systems, sequence, "-", signal type
-                        Assert.Equal(names, new[] { saved.SRCSys, saved.DestSys });   // the cable joins the two systems
+                        Assert.Equal(new[] { "AMP1-AMP2-001 AMP1/OUT 1 AMP2/IN 1", "AMP1-AMP2-002 AMP1/OUT 2 AMP2/IN 2" },
+                            cables.Cast<Cables>().Select(c => c.CableNo + " " + c.SRCSys + "/" + c.SRCPin + " " + c.DestSys + "/" + c.DestPin).OrderBy(x => x));
                         var links = new CablesDrawingsCablesCollection();
                         links.es.Connection.Name = ws.CurrentProjectConnection.Name;
                         links.LoadAll();
-                        Assert.Equal("AMP1", links.Cast<CablesDrawingsCables>().Single(l => l.CableID == saved.CableGUID).SrcSys);
+                        Assert.All(cables.Cast<Cables>(), c => Assert.Equal("AMP1", links.Cast<CablesDrawingsCables>().Single(l => l.CableID == c.CableGUID).SrcSys));
 
                         DrawingTests.Answering(f => f.DialogResult = DialogResult.Yes, () => main.MdiChildren.OfType<frmDraw>().Single().Close());
                         Assert.True(Commands.OpenDrawing(ws, file, false));
-                        vdPolyline cable = ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Single();
-                        Assert.Equal(saved.CableGUID.ToString(), XDataFunctions.GetWCDB_REF_1(cable), StringComparer.OrdinalIgnoreCase);
+                        vdPolyline[] drawnCables = ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().ToArray();
+                        Assert.Equal(cables.Cast<Cables>().Select(c => c.CableGUID.ToString()).OrderBy(x => x), drawnCables.Select(p => XDataFunctions.GetWCDB_REF_1(p).ToLower()).OrderBy(x => x));
+
+                        // DeAssignCableNumbers on the first cable picked: its number is free again and the figure unlinked.
+                        drawnCables[0].ShowGrips = true;
+                        Guid freed = new Guid(XDataFunctions.GetWCDB_REF_1(drawnCables[0]));
+                        ProjectStart.Answering(() => ws.Commands.CommandRouter("DeAssignCableNumbers"));
+                        Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                        cables.LoadAll();
+                        Cables unassigned = cables.Cast<Cables>().Single(c => c.CableGUID == freed);
+                        Assert.True(unassigned.Available);
+                        Assert.Equal("Unassigned", unassigned.SRCSys);
+                        Assert.Equal("", XDataFunctions.GetWCDB_REF_1(drawnCables[0]));
                         DrawingTests.Close(main.MdiChildren.OfType<frmDraw>().Single());
                     }
                 }
@@ -190,28 +243,50 @@ namespace AldaVio.Tests
                         format.FormatName = "Mixers";
                         format.SelectedFormat = true;
                         formats.Save();
-                        SheetWithACable(main, ws, project);
+                        SheetWithTwoCables(main, ws, project);
                         vdInsert block = ws.ActiveDrawing.Model.Entities.OfType<vdInsert>().First();
                         block.ShowGrips = true;   // the block picked
                         Systems read = ws.Utilities.GetSystemFromInsert(block, ws.ActiveDrawing);
                         Assert.Equal(new[] { "Acme Audio", "Mixer 8" }, new[] { read.Manufacturer, read.EquipmentName });
                         Assert.NotNull(ws.Utilities.GetEquipmentFromSystem(read));
 
-                        ProjectStart.Answering(() => ws.Commands.CommandRouter("AssignSysName"), f =>
-                        {
-                            if (f.Text == "Switch not found") { f.DialogResult = DialogResult.No; return true; }
-                            if (!(f is frmAssignSysNames)) return false;
-                            Find<DevExpress.XtraEditors.TextEdit>(f).Text = "MIX-01";
-                            All(f).OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.Text == "OK").PerformClick();
-                            return true;
-                        });
+                        // Named, then named again: the second time the dialog shows the block's name and keeps it.
+                        var shown = new System.Collections.Generic.List<string>();
+                        foreach (string name in new[] { "MIX-01", "MIX-01" })
+                            ProjectStart.Answering(() => ws.Commands.CommandRouter("AssignSysName"), f =>
+                            {
+                                if (f.Text == "Switch not found") { f.DialogResult = DialogResult.No; return true; }
+                                if (f.Text == "Edit System Name") { f.DialogResult = DialogResult.Cancel; return true; }   // its system not found
+                                if (!(f is frmAssignSysNames)) return false;
+                                if (f.Tag != null) { f.DialogResult = DialogResult.Cancel; return true; }   // OK refused
+                                f.Tag = name;
+                                var box = Find<DevExpress.XtraEditors.TextEdit>(f);
+                                shown.Add(box.Text);
+                                box.Text = name;
+                                // (clicked on a later message: a question OK asks is then answered by the next tick)
+                                f.BeginInvoke((Action)(() => All(f).OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.Text == "OK").PerformClick()));
+                                return true;
+                            });
                         Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                        Assert.Equal(new[] { "UNASSIGNED", "MIX-01" }, shown);
+                        Assert.Equal("MIX-01", ws.Utilities.SafeGetAttributeValueFromTagString(block, "FUNC"));
                         SystemsCollection systems = new SystemsCollection();
                         systems.es.Connection.Name = ws.CurrentProjectConnection.Name;
                         systems.LoadAll();
-                        Systems named = systems.Cast<Systems>().Single(s => s.Sysname == "MIX-01");
-                        Assert.Equal("Mixer 8", named.EquipmentName);
+                        Systems named = systems.Cast<Systems>().Single();
+                        Assert.Equal(new[] { "MIX-01", "Mixer 8" }, new[] { named.Sysname, named.EquipmentName });
                         Assert.Equal(named.SysNameGUID.ToString(), block.Label);
+
+                        // DeAssignSysNames on the picked block: its name is cleared and its system unregistered.
+                        ProjectStart.Answering(() => ws.Commands.CommandRouter("DeAssignSysNames"));
+                        Assert.Equal("", ws.Utilities.SafeGetAttributeValueFromTagString(block, "FUNC"));
+                        systems.LoadAll();
+                        Assert.True(systems.Cast<Systems>().Single().Available);
+                        // ResetSysNames clears every block's name.
+                        ws.Utilities.SafeSetAttributeValue(block, "FUNC", "MIX-02");
+                        ProjectStart.Answering(() => ws.Commands.CommandRouter("ResetSysNames"));
+                        Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                        Assert.Equal("", ws.Utilities.SafeGetAttributeValueFromTagString(block, "FUNC"));
                         DrawingTests.Close(main.MdiChildren.OfType<frmDraw>().Single());
                     }
                 }

@@ -47,7 +47,7 @@ namespace AldaVio
                 // field leaves whatever value the block already holds rather than blanking it.
                 if (!IsNullEmptyDBNull(SystemToUpdate.Sysname))
                     SafeSetAttributeValue(ins,
-                        "SYS NAME", SystemToUpdate.Sysname);
+                        "FUNC", SystemToUpdate.Sysname);
 
                 if (!string.IsNullOrEmpty(SystemToUpdate.Manufacturer))
                     SafeSetAttributeValue(ins,

@@ -431,7 +431,7 @@ public partial class Utilities : IUtilities
 
     /// <summary>
     /// The counterpart of ResetDrawingCables for systems: every system insert in the drawing
-    /// loses its system name (SYSNAME attribute, as GetSrcDest reads it), so none stays linked to a project system.
+    /// loses its system name (FUNC attribute, as GetSystemFromInsert reads it), so none stays linked to a project system.
     /// </summary>
     public bool ResetDrawingSystems(vdDocument VD)
     {
@@ -451,7 +451,7 @@ public partial class Utilities : IUtilities
             vdInsert ins = sel[i] as vdInsert;
             if (ins == null || ins.Deleted || string.IsNullOrEmpty(XDataFunctions.GetWCEntity_Type(ins)))
                 continue;
-            SafeSetAttributeValue(ins, "SYSNAME", string.Empty);
+            SafeSetAttributeValue(ins, "FUNC", string.Empty);
             ins.Update();
             ins.Invalidate();
         }

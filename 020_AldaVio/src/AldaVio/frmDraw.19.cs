@@ -248,11 +248,13 @@ namespace AldaVio
                 {
                     string EntityType = XDataFunctions.GetWCEntity_Type(fig);
                     if (!String.IsNullOrEmpty(EntityType))
-                        if (EntityType.Contains("SYSNAME"))
+                        if (EntityType.Contains("SYSTEM"))
                         {
                             Guid itemguid=Guid.Empty;
 
-                            str = XDataFunctions.GetWCDB_REF_1(fig);
+                            // The insert names its system by the system's GUID in its label (as
+                            // UpdateSystemInDrawing writes it).
+                            str = fig.Label;
                             if (!string.IsNullOrEmpty(str))
                             {
                                 int id;
@@ -302,8 +304,9 @@ namespace AldaVio
                             }
 
                             #region clear UDA info from graphic element too
-                            XDataFunctions.SetWCDB_REF_1(fig, "");
+                            fig.Label = "";
                             vdInsert baseInsert = (vdInsert)fig;
+                            IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SafeSetAttributeValue(baseInsert, "FUNC", string.Empty);
 
                             // Both name fields on the insert get the captured GUID. They get
                             // Guid.Empty when the reference was empty.

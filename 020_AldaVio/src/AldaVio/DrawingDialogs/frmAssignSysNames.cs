@@ -80,15 +80,18 @@ namespace AldaVio
         {
             EquipMent = equipment;
             IncomingSystemForEdit = system;
-            if (system == null || !system.SysNameGUID.HasValue)
+            if (system == null)
                 return false;
-            Systems stored = new Systems();
+            // The system is read from a block (GetSystemFromInsert), which carries its name, not
+            // its key: the stored system is found by that name, which is unique in the project.
+            SystemsCollection stored = new SystemsCollection();
             stored.es.Connection.Name = workspace.CurrentProjectConnection.Name;
-            if (!stored.LoadByPrimaryKey(system.SysNameGUID.Value))
+            stored.Query.Where(stored.Query.Sysname == system.Sysname);
+            if (!stored.Query.Load())
                 return false;
-            SystemToWorkWith = stored;
-            txtSysName.Text = stored.Sysname;
-            txtLocation.Text = stored.Location;
+            SystemToWorkWith = stored[0];
+            txtSysName.Text = SystemToWorkWith.Sysname;
+            txtLocation.Text = SystemToWorkWith.Location;
             return true;
         }
 
