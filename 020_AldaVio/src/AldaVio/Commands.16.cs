@@ -52,7 +52,12 @@ namespace AldaVio
         {
             if (!IsActiveProject(ws, true)) return;
             frmAddCircuit f = new frmAddCircuit(ws);
-            f.ShowDialog();
+            if (f.ShowDialog() != DialogResult.OK) return;
+
+            // The circuit the user made is added to the project and saved.
+            ws.DataAccess.CircuitsCollection.AttachEntity(f.CircuitToWorkWith);
+            ws.DataAccess.CircuitsCollection.Save();
+            ws.DataAccess.EmitNeedsRefresh();
         }
 
         public static void ShowCircuitsGrid(Workspace ws)

@@ -14,6 +14,7 @@ namespace AldaVio
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private DevExpress.XtraGrid.GridControl gridControl2;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
+        private DevExpress.XtraEditors.SimpleButton btnOK;
 
         public frmAddCircuit(Workspace ws) : this()
         {
@@ -30,12 +31,15 @@ namespace AldaVio
             base.Dispose(disposing);
         }
 
-        // The selected pins stand on the left, all cables on the right.
+        // The selected pins stand on the left, all cables on the right, OK below.
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.pinsBindingSource = new BindingSource(this.components);
             this.equipmentBindingSource = new BindingSource(this.components);
+            // Both list cables (the grids take their columns from the type until Load fills them).
+            this.pinsBindingSource.DataSource = typeof(Cables);
+            this.equipmentBindingSource.DataSource = typeof(Cables);
             this.gridControl1 = new DevExpress.XtraGrid.GridControl();
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridControl2 = new DevExpress.XtraGrid.GridControl();
@@ -49,7 +53,11 @@ namespace AldaVio
             this.gridControl2.Dock = DockStyle.Fill;
             split.Panel1.Controls.Add(this.gridControl1);
             split.Panel2.Controls.Add(this.gridControl2);
+            this.btnOK = new DevExpress.XtraEditors.SimpleButton { Name = "btnOK", Text = "OK", Dock = DockStyle.Bottom };
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             this.Controls.Add(split);
+            this.Controls.Add(this.btnOK);
+            this.AcceptButton = this.btnOK;
             this.ClientSize = new System.Drawing.Size(640, 400);
             this.Name = "frmAddCircuit";
             this.Text = "Add Circuit";
