@@ -72,6 +72,10 @@ namespace AldaVio
 			this.barButtonItem67.Tag = commandInfo;
 			commandInfo = commands.GetCommandInfoByNameOrShortCut("Application_Projecting_Unprojection");
 			this.barButtonItem68.Tag = commandInfo;
+			// The reports window's command takes the report file to load: none from the menu.
+			commandInfo = commands.GetCommandInfoByNameOrShortCut("ShowReports");
+			commandInfo.Args = new object[] { this._workspace, "" };
+			this.barButtonItem23.Tag = commandInfo;
 			// Items left untagged run the command they are named after.
 			foreach (BarItem item in this.barManager1.Items)
 				if (item.Tag == null && !string.IsNullOrEmpty(item.Name))
@@ -318,7 +322,7 @@ namespace AldaVio
 			SetMenuItem(this.barButtonItem20, "ScanDrawingsForCables", null);
 			SetMenuItem(this.barButtonItem21, "Security", null);
 			SetMenuItem(this.barButtonItem22, "NewReportWizard", null);
-			SetMenuItem(this.barButtonItem23, "Reports", "Reports");
+			SetMenuItem(this.barButtonItem23, "ShowReports", "Reports");
 			SetMenuItem(this.barButtonItem24, "GenerateBOM", null);
 			SetMenuItem(this.barButtonItem25, "NewDrawing", null);
 			SetMenuItem(this.barButtonItem26, "OpenDrawingDialog", null);
@@ -367,7 +371,6 @@ namespace AldaVio
 			SetMenuItem(this.barButtonItem27, "About", null);
 			SetMenuItem(this.barButtonItem68, "WindowNavigation", "Show All Toolbars");
 			this.barButtonItem2.ItemClick += new ItemClickEventHandler(this.OpenFile_Click);
-			this.barButtonItem23.ItemClick += new ItemClickEventHandler(this.reportsMenuClickHandler);
 			this.barButtonItem11.ItemClick += new ItemClickEventHandler(this.barButtonItem11_ItemClick);
 			this.barButtonItem14.ItemClick += new ItemClickEventHandler(this.barButtonItem14_ItemClick);
 			this.barButtonItem60.ItemClick += new ItemClickEventHandler(this.ProjectExplorerToolbarButton_ItemClick);
