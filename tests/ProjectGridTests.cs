@@ -36,11 +36,11 @@ namespace AldaVio.Tests
         }
 
         [Fact]
-        public void SystemsAndCablesAreAddedInTheirGridsSavedAndReloaded()
+        public void SystemsCablesAndACircuitAreAddedSavedAndReloaded()
         {
             WorkspaceStart.OnMainThread(() =>
             {
-                WithProject("Grids");
+                Workspace ws = WithProject("Grids");
                 try
                 {
                     frmProjectSystemsGrid systems = Open<frmProjectSystemsGrid>("ShowProjectSystemsGrid");
@@ -61,25 +61,45 @@ namespace AldaVio.Tests
                     ProjectStart.Answering(systems.Close);
 
                     frmProjectCablesGrid cables = Open<frmProjectCablesGrid>("ShowProjectCablesGrid");
-                    ProjectStart.Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(cables, "bbiAdd").PerformClick(), f =>
-                    {
-                        if (!(f is frmNewCable)) return false;
-                        Field<Control>(f, "LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC").Text = "AMP-1";     // source system
-                        Field<Control>(f, "EFGKODNJAFHBHOGABHFIDNFHLPFCEJANJNNJ").Text = "OUT 1";     // source pin
-                        Field<Control>(f, "POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB").Text = "IN";        // destination pin
-                        // (clicked on a later message: a question OK asks is then answered by the next tick)
-                        f.BeginInvoke((Action)(() => Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick()));
-                        return true;
-                    });
+                    foreach (string pin in new[] { "1", "2" })
+                        ProjectStart.Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(cables, "bbiAdd").PerformClick(), f =>
+                        {
+                            if (!(f is frmNewCable) || f.Tag != null) return f is frmNewCable;
+                            f.Tag = pin;
+                            Field<Control>(f, "LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC").Text = "AMP-1";     // source system
+                            Field<Control>(f, "LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM").Text = "SPK-1";     // destination system
+                            Field<Control>(f, "EFGKODNJAFHBHOGABHFIDNFHLPFCEJANJNNJ").Text = "OUT " + pin;     // source pin
+                            Field<Control>(f, "POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB").Text = "IN " + pin;      // destination pin
+                            // (clicked on a later message: a question OK asks is then answered by the next tick)
+                            f.BeginInvoke((Action)(() => Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick()));
+                            return true;
+                        });
                     ProjectStart.Answering(cables.Close);
                     Assert.Null(WorkspaceStart.WindowError);
 
                     cables = Open<frmProjectCablesGrid>("ShowProjectCablesGrid");
                     view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(cables, "gridView1");
-                    Assert.Equal(1, view.RowCount);
-                    Assert.Equal("AMP-1", view.GetRowCellValue(0, "SRCSys"));
-                    Assert.Equal("IN", view.GetRowCellValue(0, "DestPin"));
+                    Assert.Equal(new[] { "AMP-1 OUT 1 SPK-1 IN 1", "AMP-1 OUT 2 SPK-1 IN 2" }, Enumerable.Range(0, view.RowCount)
+                        .Select(i => string.Join(" ", new[] { "SRCSys", "SRCPin", "DestSys", "DestPin" }.Select(c => view.GetRowCellValue(i, c)))).OrderBy(x => x));
                     ProjectStart.Answering(cables.Close);
+
+                    // A circuit made in NewCircuit's window from the two cables, one picked on each side, is in the circuits grid.
+                    ProjectStart.Answering(() => ws.Commands.CommandRouter("NewCircuit"), f =>
+                    {
+                        if (!(f is frmAddCircuit)) return false;
+                        if (f.Tag != null) { f.Close(); return true; }   // not closed by OK
+                        f.Tag = "picked";
+                        Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView1").FocusedRowHandle = 0;
+                        Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridView2").FocusedRowHandle = 1;
+                        Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick();
+                        return true;
+                    });
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    frmCircuitsGrid circuits = Open<frmCircuitsGrid>("ShowCircuitsGrid");
+                    view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(circuits, "gridView1");
+                    Assert.Equal(1, view.RowCount);
+                    Assert.Equal(new object[] { "AMP-1", "SPK-1" }, new[] { view.GetRowCellValue(0, "CktSrc"), view.GetRowCellValue(0, "CktDst") });
+                    ProjectStart.Answering(circuits.Close);
                 }
                 finally { ProjectStart.Close(); }
                 Assert.Null(WorkspaceStart.WindowError);
@@ -92,10 +112,21 @@ namespace AldaVio.Tests
         {
             WorkspaceStart.OnMainThread(() =>
             {
+                // The Project menu's Reports item runs its command: without a project it only warns.
+                DevExpress.XtraBars.BarItem menuItem = WorkspaceStart.ShownMainWindow().TheBarManager.Items.Cast<DevExpress.XtraBars.BarItem>().Single(i => i.Caption == "Reports");
+                ProjectStart.Answering(() => menuItem.PerformClick());
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                Assert.Empty(Application.OpenForms.OfType<frmReports>());
                 Workspace ws = WithProject("Reports");
                 string file = Path.Combine(Path.GetDirectoryName(ws.CurrentProjectLocation.FullName), "cables.repx");
                 try
                 {
+                    // With the project open it opens the Reports window on a blank report.
+                    ProjectStart.Answering(() => menuItem.PerformClick());
+                    frmReports opened = Application.OpenForms.OfType<frmReports>().Single();
+                    Assert.IsType<BlankReport>(Field<DevExpress.XtraReports.UserDesigner.XRDesignPanel>(opened, "xrDesignPanel1").Report);
+                    ProjectStart.Answering(opened.Close);
+
                     // The new report's wizard is cancelled: the blank report stays in the designer.
                     frmReports reports = Open<frmReports>("NewReportWizard");
                     var panel = Field<DevExpress.XtraReports.UserDesigner.XRDesignPanel>(reports, "xrDesignPanel1");
@@ -129,6 +160,24 @@ namespace AldaVio.Tests
             ws.DataAccess.SystemsCollection.Save();
         }
 
+        /// <summary>A manufacturer and one of its equipment (no ports, no price) in the global library.</summary>
+        static void InLibrary(EquipmentTests.Library library, string manufacturer, string equipmentName)
+        {
+            var manus = new AldaVio.GlobalDataAccess.ManufacturersCollection();
+            manus.es.Connection.Name = library.Connection;
+            AldaVio.GlobalDataAccess.Manufacturers manu = manus.AddNew();
+            manu.ManufacturerID = manufacturer.ToUpper();
+            manu.ManufacturerName = manufacturer;
+            manus.Save();
+            var equipment = new AldaVio.GlobalDataAccess.EquipmentCollection();
+            equipment.es.Connection.Name = library.Connection;
+            AldaVio.GlobalDataAccess.Equipment item = equipment.AddNew();
+            item.EquipmentName = equipmentName;
+            item.FKManufacturer = manu.ManuGUID;
+            item.ManufacturerID = manu.ManufacturerID;
+            equipment.Save();
+        }
+
         [Fact]
         public void ABillOfMaterialsIsGeneratedForTwoSystems()
         {
@@ -138,18 +187,21 @@ namespace AldaVio.Tests
                 frmDraw draw = DrawingTests.NewDrawing(WorkspaceStart.ShownMainWindow(), ws);
                 try
                 {
-                    AddSystems(ws, "AMP-1", "Acme", "Amplifier", "AMP-2", "Acme", "Amplifier", "SPK-1", "Acme", "Speaker");
-                    frmBOM bom = Open<frmBOM>("GenerateBOM");
-                    Field<Control>(bom, "buttonEditBreakOut").Text = Path.GetTempPath();
-                    Field<DevExpress.XtraEditors.CheckEdit>(bom, "chkCables").Checked = false;
-                    ProjectStart.Answering(() => Field<DevExpress.XtraEditors.SimpleButton>(bom, "GenerateBom").PerformClick());
-                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    using (var library = new EquipmentTests.Library())
+                    {
+                        InLibrary(library, "Acme", "Amplifier");   // without a price: its price is looked up
+                        AddSystems(ws, "AMP-1", "Acme", "Amplifier", "AMP-2", "Acme", "Amplifier", "SPK-1", "Acme", "Speaker");
+                        frmBOM bom = Open<frmBOM>("GenerateBOM");
+                        Field<Control>(bom, "buttonEditBreakOut").Text = Path.GetTempPath();
+                        ProjectStart.Answering(() => Field<DevExpress.XtraEditors.SimpleButton>(bom, "GenerateBom").PerformClick());
+                        Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
 
-                    BOMDetailCollection rows = new BOMDetailCollection();
-                    rows.es.Connection.Name = ws.CurrentProjectConnection.Name;
-                    rows.LoadAll();
-                    Assert.Equal(new[] { "Amplifier:2", "Speaker:1" }, rows.Cast<BOMDetail>().Select(r => r.Item + ":" + r.Qty).OrderBy(x => x));
-                    ProjectStart.Answering(bom.Close);
+                        BOMDetailCollection rows = new BOMDetailCollection();
+                        rows.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                        rows.LoadAll();
+                        Assert.Equal(new[] { "Amplifier:2", "Speaker:1" }, rows.Cast<BOMDetail>().Select(r => r.Item + ":" + r.Qty).OrderBy(x => x));
+                        ProjectStart.Answering(bom.Close);
+                    }
                 }
                 finally { ProjectStart.Answering(draw.Close, f => { f.DialogResult = DialogResult.No; return true; }); ProjectStart.Close(); }
             });
@@ -157,7 +209,7 @@ namespace AldaVio.Tests
     
 
         [Fact]
-        public void ADiscrepancyScanReportsASystemWithoutEquipment()
+        public void ADiscrepancyScanReportsASystemWithoutEquipmentAndACableWithoutSystems()
         {
             WorkspaceStart.OnMainThread(() =>
             {
@@ -165,35 +217,42 @@ namespace AldaVio.Tests
                 frmDraw draw = DrawingTests.NewDrawing(WorkspaceStart.ShownMainWindow(), ws);
                 try
                 {
-                    AddSystems(ws, "AMP-1", "Acme", "", "SPK-1", "Acme", "");
-                    bool scanned = false, finished = false;
-                    ProjectStart.Answering(() => ws.Commands.CommandRouter("ScanForProjectDiscrepencies"), f =>
+                    using (var library = new EquipmentTests.Library())
                     {
-                        if (!(f is frmScanForDiscrep)) return false;
-                        if (scanned) { if (finished) f.Close(); return true; }
-                        scanned = true;
-                        foreach (string check in new[] { "chkUnconnectedPorts", "chkDuplicateTags", "chkDuplicatePorts", "chkCablePorts", "chkDrawingSystems" })
-                            Field<DevExpress.XtraEditors.CheckEdit>(f, check).Checked = check == "chkUnconnectedPorts";
-                        // Clicked after the timer's tick: the scan's own message box is answered by later ticks.
-                        f.BeginInvoke((Action)(() =>
+                        InLibrary(library, "Acme", "Mixer 8");
+                        AddSystems(ws, "AMP-1", "Acme", "", "SPK-1", "Acme", "", "MIX-1", "Acme", "Mixer 8");   // MIX-1's equipment has no ports to leave unconnected
+                        Cables loose = ws.DataAccess.CablesCollection.AddNew();
+                        loose.CableNo = "C-9";
+                        ws.DataAccess.CablesCollection.Save();
+                        bool scanned = false, finished = false;
+                        ProjectStart.Answering(() => ws.Commands.CommandRouter("ScanForProjectDiscrepencies"), f =>
                         {
-                            try
+                            if (!(f is frmScanForDiscrep)) return false;
+                            if (scanned) { if (finished) f.Close(); return true; }
+                            scanned = true;
+                            foreach (string check in new[] { "chkUnconnectedPorts", "chkDuplicateTags", "chkDuplicatePorts", "chkCablePorts", "chkDrawingSystems" })
+                                Field<DevExpress.XtraEditors.CheckEdit>(f, check).Checked = check == "chkUnconnectedPorts" || check == "chkCablePorts";
+                            // Clicked after the timer's tick: the scan's own message box is answered by later ticks.
+                            f.BeginInvoke((Action)(() =>
                             {
-                                Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton1").PerformClick();
-                                Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton3").PerformClick();
-                            }
-                            finally { finished = true; }
-                        }));
-                        return true;
-                    });
-                    Assert.True(scanned);
-                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                                try
+                                {
+                                    Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton1").PerformClick();
+                                    Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton3").PerformClick();
+                                }
+                                finally { finished = true; }
+                            }));
+                            return true;
+                        });
+                        Assert.True(scanned);
+                        Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
 
-                    DiscrepancyReportCollection reports = new DiscrepancyReportCollection();
-                    reports.es.Connection.Name = ws.CurrentProjectConnection.Name;
-                    reports.LoadAll();
-                    Assert.Equal(new[] { "AMP-1", "SPK-1" }, reports.Cast<DiscrepancyReport>().Select(r => r.SysName).OrderBy(x => x));
-                    Assert.All(reports.Cast<DiscrepancyReport>(), r => Assert.Equal("Dangling System", r.Category));
+                        DiscrepancyReportCollection reports = new DiscrepancyReportCollection();
+                        reports.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                        reports.LoadAll();
+                        Assert.Equal(new[] { "Cable Port:C-9", "Dangling System:AMP-1", "Dangling System:SPK-1" },
+                            reports.Cast<DiscrepancyReport>().Select(r => r.Category + ":" + (r.CableNo ?? r.SysName)).OrderBy(x => x));
+                    }
                 }
                 finally { ProjectStart.Answering(draw.Close, f => { f.DialogResult = DialogResult.No; return true; }); ProjectStart.Close(); }
             });
