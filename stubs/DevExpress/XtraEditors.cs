@@ -554,8 +554,10 @@ namespace DevExpress.XtraEditors
         protected override void UpdateInner()
         {
             if (Combo == null) return;
-            // The rows are listed again: the data source's list may have been replaced by one of the same length.
+            // The rows are listed again (the data source's list may have been replaced by one of the
+            // same length) and the selection set anew: Mono's list keeps the old text for the same index.
             ApplyProperties();
+            Combo.SelectedIndex = -1;
             Combo.SelectedIndex = IndexOfValue(EditValue);
         }
         int IndexOfValue(object value)
