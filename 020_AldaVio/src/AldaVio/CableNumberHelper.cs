@@ -186,6 +186,21 @@ namespace AldaVio
             return parts.ToString();
         }
 
+        /// <summary>
+        /// The zeros a fresh sequence of the format is padded to: its sequence part's width
+        /// (\d{3} gives "000"); empty when the format has no sequence part.
+        /// </summary>
+        public string SequencePadding(CableNoFormatMaster master)
+        {
+            string zeros = string.Empty;
+            foreach (CableNoFormatDetail detail in master.CableNoFormatDetailCollectionByFKCableFormatMaster)
+            {
+                RangeMinMax range = detail.Field.ToUpper() == "SEQCURRVALUE" ? GetLengthRangeFromRegexPart(detail.Format) : null;
+                if (range != null) zeros = new string('0', range.min);
+            }
+            return zeros;
+        }
+
         public string GetLikeString(Cables c, CableNoFormatMaster master)
         {
             string Lower, UpperByValue;
@@ -194,9 +209,9 @@ namespace AldaVio
 
         /// <summary>
         /// Builds a SQL LIKE pattern for cables sharing c's fixed fields: "%" stands for unknown
-        /// field values and the sequence becomes "_" or "%". Also returns the range ends as full
-        /// strings when the signal type has a CableNoRange. Null cable gives null; null format
-        /// gives "%".
+        /// field values and the sequence becomes one "_" per digit or "%". Also returns the range
+        /// ends as full strings when the signal type has a CableNoRange. Null cable gives null;
+        /// null format gives "%".
         /// </summary>
         public string GetLikeString(Cables c, CableNoFormatMaster master, out string likeMin, out string likeMax)
         {
@@ -246,13 +261,13 @@ namespace AldaVio
                             likeMin = tmpStr.ToString() + valsByValue[0];
                     }
 
-                    // A fixed-width sequence uses a single "_", which in LIKE matches exactly one
-                    // character, not the full width.
+                    // A fixed-width sequence takes one "_" per digit (\d{3} gives "___"); any
+                    // other width matches with "%".
                     LenRng = GetLengthRangeFromRegexPart(cnd.Format);
-                    if (LenRng == null)
+                    if (LenRng == null || LenRng.min != LenRng.max)
                         tmpStr.Append("%");
                     else
-                        tmpStr.Append("_");
+                        tmpStr.Append(new string('_', LenRng.min));
                     continue;
                 }
 

@@ -11,8 +11,9 @@ namespace AldaVio
         private int destIndex;
 
         /// <summary>
-        /// Takes the new cable, its figure and the vertex indexes the label goes on, and loads the
-        /// project's selected cable-number format. Returns null when the project has no selected format.
+        /// Takes the new cable (the dialog's editors bound to it), its figure and the vertex indexes
+        /// the label goes on, and loads the project's selected cable-number format. Returns null
+        /// when the project has no selected format.
         /// </summary>
         public Cables CreateCable(Cables newCable, DrawCableInfo info, vdPolyline figure, int sIndex, int dIndex,
                                   string cableNo, string cableType, string wireType)
@@ -22,6 +23,7 @@ namespace AldaVio
             this.cableFigure = figure;
             this.srcIndex = sIndex;
             this.destIndex = dIndex;
+            CableNoBindingSource.DataSource = this.cable;
             JJPGGKHIFJLEOFEOLAJHLDANBHOMKOKMDLLN = !string.IsNullOrEmpty(cableNo);
             if (JJPGGKHIFJLEOFEOLAJHLDANBHOMKOKMDLLN) this.cable.CableNo = cableNo;
             if (string.IsNullOrEmpty(this.cable.CableType)) this.cable.CableType = cableType;
@@ -37,12 +39,7 @@ namespace AldaVio
             // A fresh sequence starts at 1, zero-padded to the width of the format's sequence part
             // (\d{3} gives 001).
             FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE = "1";
-            FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI = string.Empty;
-            foreach (CableNoFormatDetail detail in cableNoFormats[0].CableNoFormatDetailCollectionByFKCableFormatMaster)
-            {
-                RangeMinMax range = detail.Field.ToUpper() == "SEQCURRVALUE" ? helper.GetLengthRangeFromRegexPart(detail.Format) : null;
-                if (range != null) FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI = new string('0', range.min);
-            }
+            FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI = helper.SequencePadding(cableNoFormats[0]);
 
             OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
             OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.QueryReset();
