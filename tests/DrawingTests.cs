@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -424,6 +425,15 @@ namespace AldaVio.Tests
             });
         }
 
+        /// <summary>What a printed page shows: "ink" where it has dark lines, " grips" where it has the grips' blue squares.</summary>
+        static string Printed(Bitmap page)
+        {
+            bool ink = false, grips = false;
+            for (int y = 0; y < page.Height; y++)
+                for (int x = 0; x < page.Width; x++) { Color c = page.GetPixel(x, y); if (c.B - c.R > 60) grips = true; else ink |= c.GetBrightness() < 0.5; }
+            return (ink ? "ink" : "") + (grips ? " grips" : "");
+        }
+
         [Fact]
         public void ThePrintDialogItsPreviewAndThePrintManagerOpen()
         {
@@ -433,20 +443,21 @@ namespace AldaVio.Tests
                 Workspace ws = WorkspaceStart.Get();
                 frmDraw draw = NewDrawing(main, ws);
                 ws.ActiveDrawing.Model.Entities.AddItem(new vdLine(ws.ActiveDrawing, new gPoint(0, 0), new gPoint(100, 50)));
+                TypeCommand(main, ws.ActiveDrawing, "SelectAll");
                 var shown = new List<string>();
 
                 Answering(f => { shown.Add(f.GetType().Name); f.DialogResult = DialogResult.Cancel; }, () => ws.Commands.CommandRouter("PrintPreviewExEx"));
                 Form print = null;
                 Answering(f =>
                 {
-                    shown.Add(f.Text == "Print Preview" && f.Controls.OfType<PictureBox>().Single().Image != null ? "page" : f.GetType().Name);
+                    shown.Add(f.Text == "Print Preview" && f.Controls.OfType<PictureBox>().Single().Image != null ? "page " + Printed((Bitmap)f.Controls.OfType<PictureBox>().Single().Image) : f.GetType().Name);
                     if (f == print) return;
                     if (print != null || f.Text != "Print") { f.Close(); return; }
                     print = f;
                     f.BeginInvoke((Action)(() => { All(f).OfType<Button>().Single(b => b.Text == "Preview").PerformClick(); f.Close(); }));
                 }, () => ws.Commands.CommandRouter("ShowPrintDialog"));
 
-                Assert.Contains("page", shown);
+                Assert.Contains("page ink", shown);
                 Assert.Contains("frmPrintManager2", shown);
                 Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                 Close(draw);
@@ -465,11 +476,15 @@ namespace AldaVio.Tests
                 {
                     string drawing = SymbolFile();
                     Answering(f => f.DialogResult = DialogResult.No, () => Assert.True(Commands.OpenDrawing(ws, drawing, false)));
+                    TypeCommand(main, ws.ActiveDrawing, "SelectAll");
 
                     Answering(f => { }, () => ws.Commands.CommandRouter("PDFExport"));
 
                     string pdf = Path.Combine(Path.GetDirectoryName(drawing), "Equipment-DataSheets.pdf");
                     Assert.StartsWith("%PDF", File.ReadAllText(pdf));
+                    byte[] bytes = File.ReadAllBytes(pdf);
+                    int jpeg = Enumerable.Range(0, bytes.Length - 1).First(i => bytes[i] == 0xFF && bytes[i + 1] == 0xD8);
+                    using (var page = new Bitmap(new MemoryStream(bytes, jpeg, bytes.Length - jpeg))) Assert.Equal("ink", Printed(page));
                     Close(main.MdiChildren.OfType<frmDraw>().Single());
                 }
                 finally { ProjectStart.Close(); }

@@ -192,7 +192,7 @@ namespace VectorDraw.Professional.vdObjects
         {
             if (PrintWindow == null || PrintWindow.IsEmpty) PrintExtents();
             var bmp = new Bitmap(Math.Max(width, 1), Math.Max(height, 1));
-            using (Graphics g = Graphics.FromImage(bmp)) layout.RenderToGraphics(g, PrintWindow, bmp.Width, bmp.Height);
+            using (Graphics g = Graphics.FromImage(bmp)) { g.Clear(Color.White); DrawPage(g, new Rectangle(0, 0, bmp.Width, bmp.Height), vdRender.DisplayMode.Printer); }
             return bmp;
         }
     }

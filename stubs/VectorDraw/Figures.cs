@@ -531,7 +531,7 @@ namespace VectorDraw.Professional.vdFigures
             foreach (vdFigure f in Block.Entities) f.Draw(render);
             render.PopMatrix();
             foreach (vdAttrib a in Attributes) a.Draw(render);
-            if (HighLight || ShowGrips) foreach (gPoint g in GetGripPoints()) render.DrawGrip(g);
+            if ((HighLight || ShowGrips) && !render.IsPrinting) foreach (gPoint g in GetGripPoints()) render.DrawGrip(g);
         }
         /// <summary>Copies of the block's figures placed in the drawing; attributes become texts.</summary>
         public override vdEntities Explode()

@@ -225,28 +225,29 @@ namespace VectorDraw.Professional.vdPrimaries
             double t = l2 == 0 ? 0 : Math.Max(0, Math.Min(1, ((p.x - a.x) * dx + (p.y - a.y) * dy) / l2));
             return new gPoint(a.x + t * dx, a.y + t * dy).Distance2D(p);
         }
-        public Color ResolvePenColor(Color foreground)
+        /// <summary>The figure's colour on the render; white (the screen's colour 7) prints in the paper's opposite colour.</summary>
+        public Color ResolvePenColor(vdRender render)
         {
             vdColor c = PenColor;
             if (c == null || c.ByLayer || c.ByBlock) c = Layer?.PenColor;
-            if (c == null || c.ByLayer || c.ByBlock) return foreground;
-            if (c.IsForGround) return foreground;
+            if (c == null || c.ByLayer || c.ByBlock) return render.ForegroundColor;
+            if (c.IsForGround || (render.IsPrinting && c.SystemColor.ToArgb() == Color.White.ToArgb())) return render.ForegroundColor;
             return c.SystemColor;
         }
         public virtual void Draw(vdRender render)
         {
             if (Deleted || !Visible || (Layer != null && (Layer.Frozen || !Layer.Visible))) return;
-            render.PushPenstyle(ResolvePenColor(render.ForegroundColor), PenWidth, LineType?.DashPattern());
+            render.PushPenstyle(ResolvePenColor(render), PenWidth, LineType?.DashPattern());
             if (HatchProperties != null && HatchProperties.FillMode != VectorDraw.Professional.Constants.VdConstFill.VdFillModeNone)
             {
                 render.PushPenstyle(HatchProperties.FillColor?.ColorFlag == vdColor.ColorType.Color || HatchProperties.FillColor?.ColorFlag == vdColor.ColorType.Index
-                    ? HatchProperties.FillColor.SystemColor : ResolvePenColor(render.ForegroundColor), 0);
+                    ? HatchProperties.FillColor.SystemColor : ResolvePenColor(render), 0);
                 render.DrawSolidPolygon(this, GetSamplePoints(), vdRender.PolygonType.Fill);
                 render.PopPenstyle();
                 if (HatchProperties.DrawBoundary) DrawOutline(render);
             }
             else DrawOutline(render);
-            if ((HighLight || ShowGrips) && Document?.RaiseFigureDrawGrips(this, render) != true)
+            if ((HighLight || ShowGrips) && !render.IsPrinting && Document?.RaiseFigureDrawGrips(this, render) != true)
                 foreach (gPoint g in GetGripPoints()) render.DrawGrip(g);
             render.PopPenstyle();
         }
