@@ -180,6 +180,49 @@ namespace AldaVio.Tests
             });
         }
 
+        /// <summary>A left click on the drawing at a drawing point: picks the figure there (again: drops it), on
+        /// empty space drops every pick.</summary>
+        internal static void Click(vdDocument doc, double x, double y)
+        {
+            gPoint p = doc.ActiveLayOut.Render.View2Pixel(new gPoint(x, y));
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(doc.ActionControl, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)p.x, (int)p.y, 0) });
+        }
+
+        [Fact]
+        public void ACableIsEditedThroughItsCommands()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw draw = NewDrawing(main, ws);
+                vdDocument doc = ws.ActiveDrawing;
+                TypeCommand(main, doc, "DrawCable", "10,3", "40,23");
+                TypeCommand(main, doc, "DrawCable", "0,12", "50,12");
+                vdPolyline square = doc.Model.Entities.OfType<vdPolyline>().First(), level = doc.Model.Entities.OfType<vdPolyline>().Last();
+
+                // The level cable crosses the other's upright at 25,12: it hops over it.
+                Click(doc, 5, 12);
+                TypeCommand(main, doc, "AddCableJumps");
+                Assert.Equal(new[] { new gPoint(0, 12), new gPoint(24.875, 12), new gPoint(25.125, 12), new gPoint(50, 12) }, level.VertexList.Select(v => v.AsgPoint()));
+                Assert.Equal(-1, level.VertexList[1].Bulge);
+
+                // A vertex is added once, before the picked one.
+                Click(doc, -30, 40);
+                Click(doc, 25, 8);
+                TypeCommand(main, doc, "AddVertex", "25,23", "30,30");
+                Assert.Equal(new[] { new gPoint(10, 3), new gPoint(25, 3), new gPoint(30, 30), new gPoint(25, 23), new gPoint(40, 23) }, square.VertexList.Select(v => v.AsgPoint()));
+
+                // The cable's properties open on its drawing info.
+                Form asked = null;
+                Answering(f => { asked = f; f.DialogResult = DialogResult.Cancel; }, () => TypeCommand(main, doc, "CableProperties"));
+                Assert.IsType<frmCableInfoEdit>(asked);
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                Close(draw);
+            });
+        }
+
         [Fact]
         public void ADrawingIsSavedClosedAndOpenedAgainWithItsCable()
         {
@@ -280,6 +323,10 @@ namespace AldaVio.Tests
                 b.ShowGrips = true;
                 TypeCommand(main, doc, "Erase");
                 Assert.True(b.Deleted && !a.Deleted);
+                vdInsert block = InsertBlock(ws, SymbolFile(), 30, 10);   // a block with no equipment, no project open
+                block.ShowGrips = true;
+                TypeCommand(main, doc, "Erase");
+                Assert.True(block.Deleted && !a.Deleted);
 
                 double size = doc.ActiveLayOut.ViewSize;
                 Answering(f => { Field<DevExpress.XtraEditors.SpinEdit>(f, "spinScale").EditValue = 2m; Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick(); },

@@ -176,7 +176,8 @@ namespace VectorDraw.Professional.vdFigures
         }
         protected override void CloneParts() { VertexList = VertexList.Clone(); }
         public bool HasBulges() => VertexList.Exists(v => Math.Abs(v.Bulge) > 1e-12);
-        public void InsertVertex(int index, gPoint p) => VertexList.InsertAt(index, p);
+        /// <summary>Inserts the point into the segment that starts at vertex index (after that vertex).</summary>
+        public void InsertVertex(int index, gPoint p) => VertexList.InsertAt(index + 1, p);
         public override gPoints GetGripPoints() => VertexList.ToGPoints();
         public override void MoveGripPointsAt(Int32Array indexes, double dx, double dy, double dz)
         {

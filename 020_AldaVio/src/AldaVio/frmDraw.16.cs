@@ -308,9 +308,10 @@ namespace AldaVio
             }
 
             // This is reached only when no earlier return was taken; the refresh lets other views
-            // pick up the released or removed records.
+            // pick up the released or removed records (a project's; with none open there are none).
             FreezePropertyGridUpdate = false;
-            application.DataAccess.Refresh();
+            if (Commands.IsActiveProject(application, false))
+                application.DataAccess.Refresh();
         }
 
         /// <summary>

@@ -338,10 +338,10 @@ namespace AldaVio
         }
     }
 
-    /// <summary>Names of the cable figure's extended properties (DrawCableFunctions.DrawCableEx writes CableInfo; the context menu reads Cable).</summary>
+    /// <summary>Names of the cable figure's extended properties (DrawCableFunctions.DrawCableEx writes Relationship and CableInfo).</summary>
     internal static class GlobalSettings
     {
-        internal const string DatabaseReference = "Cable";
+        internal const string DatabaseReference = "Relationship";
         internal const string CableInfoStr = "CableInfo";
     }
 }

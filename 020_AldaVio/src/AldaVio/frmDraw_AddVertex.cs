@@ -146,7 +146,7 @@ namespace AldaVio
 			}
 
 			// The chosen vertex index and the second picked point are passed on; the point becomes
-			// the doubled jump vertex.
+			// the new vertex before the chosen one.
 			return AddVertex(pline, index, new Vertex(pt));
 		}
 		
@@ -159,18 +159,15 @@ namespace AldaVio
 			int VertexSegmetCOunt;
 			int VerticesAdded;
 			
-			// The same vertex is inserted twice at consecutive positions, so the jump is two
-			// coincident points and the count rises by exactly 2.
 			pline.VertexList.InsertAt(index,vertToInsert);
-			pline.VertexList.InsertAt(index + 1, vertToInsert);
-			VerticesAdded = 2;
+			VerticesAdded = 1;
 			
 			cableInfoText = XDataFunctions.GetWCDB_REF_4(pline);
 			
 			if(!String.IsNullOrEmpty(cableInfoText))
 			{
 				aDrCableInf = new DrawCableInfo(cableInfoText);
-				// The id rises by 2 to keep it in step with the added vertices.
+				// The id rises by the added vertex to keep it in step.
 				aDrCableInf.SetId(aDrCableInf.Id + VerticesAdded);
 				XDataFunctions.SetWCDB_REF_4(pline, aDrCableInf.ToString());
 				

@@ -45,7 +45,7 @@ namespace VdxHelpers
             privateDrawingFrameSelection.RemoveAll();
             privateDrawingFrameSelection.Select(RenderSelect.SelectingMode.All, null);
 
-            filter.Types.AddItem(vdConstObject.vdObjLayer);
+            filter.Types.AddItem(vdConstObject.vdObjPolyline);
             privateDrawingFrameSelection.ApplyFilter(filter);
 
             pts = new gPoints();
