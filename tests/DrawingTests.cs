@@ -224,6 +224,36 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void AViewportIsMadeInALayoutAndActivated()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw draw = NewDrawing(main, ws);
+                vdDocument doc = ws.ActiveDrawing;
+
+                // The layout's notice (once a session) is read and closed.
+                Answering(f => f.Close(), () => TypeCommand(main, doc, "CreateViewport", "0,0", "40,30"));
+                vdViewport viewport = doc.ActiveLayOut.Entities.OfType<vdViewport>().Single();
+                Assert.Equal(new[] { 40.0, 30.0 }, new[] { viewport.Width, viewport.Height });
+                Assert.Equal(new gPoint(20, 15), viewport.Center);
+
+                TypeCommand(main, doc, "ActivateViewport", "20,0");
+                Assert.Same(viewport, doc.ActiveLayOut.ActiveViewPort);
+
+                // Back to the model through the tabs under the drawing: typed commands are taken again.
+                DevExpress.XtraTab.XtraTabControl tabs = Find<DevExpress.XtraTab.XtraTabControl>(draw);
+                tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Text == doc.ActiveLayOut.Name);
+                tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Text == "Model");
+                Assert.Same(doc.Model, doc.ActiveLayOut);
+                Assert.True(main.CommandLine.Enabled);
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                Close(draw);
+            });
+        }
+
+        [Fact]
         public void ADrawingIsSavedClosedAndOpenedAgainWithItsCable()
         {
             WorkspaceStart.OnMainThread(() =>

@@ -233,13 +233,14 @@ namespace VectorDraw.Professional.ActionUtility
             return new Box(a, b);
         }
         public Box getUserRectViewCS() => getUserRect();
-        /// <summary>The other corner from the first one given (or asked when null): the diagonal vector, null on cancel.</summary>
+        /// <summary>The other corner from the first one given (or asked when null): the rectangle as a vector of its
+        /// signed width (x) and height (z), y its rotation (none here); null on cancel.</summary>
         public object getUserRect(gPoint first)
         {
             gPoint a = first;
             if (a == (gPoint)null && getUserPoint(out a) != StatusCode.Normal) return null;
             if (getUserRefPoint(a, out gPoint b) != StatusCode.Normal) return null;
-            return new Vector(b.x - a.x, b.y - a.y, b.z - a.z);
+            return new Vector(b.x - a.x, 0, b.y - a.y);
         }
         /// <summary>The rectangle from the first corner given (or asked when null) to the other one.</summary>
         public StatusCode getUserRectViewCS(gPoint first, out Box rect)

@@ -333,11 +333,13 @@ namespace VectorDraw.Professional.vdObjects
         /// <summary>The control the document draws on (set by VectorDrawBaseControl).</summary>
         public System.Windows.Forms.Control ActionControl { get; set; }
 
+        /// <summary>The layout shown and worked in; set to null, the model.</summary>
         public vdLayout ActiveLayOut
         {
             get => activeLayout;
             set
             {
+                if (value == null) value = model;
                 if (value == null || ReferenceEquals(value, activeLayout)) return;
                 vdLayout old = activeLayout;
                 activeLayout = value;

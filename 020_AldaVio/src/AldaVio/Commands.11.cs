@@ -249,7 +249,7 @@
                 // Stops when no layout can be made active.
                 if (!ws.MakeLayout(true))
                     return;
-                if (ws.ActiveDrawing.ActiveLayOut.Name.ToLower() == Translation.xlate.TR("layout1"))
+                if (ws.ActiveDrawing.ActiveLayOut.Name.ToLower() != Translation.xlate.TR("layout1"))
                 {
                     MessageBox.Show(Translation.xlate.TR("No point"));
                     return;

@@ -46,9 +46,9 @@ namespace AldaVio
                 return;
 
             vp = fg as vdViewport;
-            // Selecting a viewport returns before the prompt is cleared, so the prompt stays only
-            // in that case.
-            if (null != vp) return;
+            // A picked viewport becomes the layout's active one.
+            if (null != vp)
+                ws.ActiveDrawing.ActiveLayOut.ActiveViewPort = vp;
 
             ws.ActiveDrawing.Prompt("");
         }

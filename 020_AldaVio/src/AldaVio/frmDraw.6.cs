@@ -42,6 +42,10 @@ namespace AldaVio
                 return;
             if (!c.IsPagePerspectiveLayout() && c.ParentCloneLayout == null)
                 application.MainForm.CommandLine.Enabled = false;
+            // Back in the model the command line takes typed commands again (a read-only drawing's
+            // stays off).
+            if (e == e.Document.Model)
+                ApplyReadOnly(IsReadOnly);
             // Clones named or made active as "Paper" return before the read-only and secure-layout
             // checks.
             if (e.Name == "Paper")
