@@ -248,6 +248,12 @@ namespace AldaVio.Tests
                 tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Text == "Model");
                 Assert.Same(doc.Model, doc.ActiveLayOut);
                 Assert.True(main.CommandLine.Enabled);
+
+                // The module boundaries' window (modeless) closes with its Close button.
+                ws.Commands.CommandRouter("ShowBoundaryForm");
+                frmMSBound boundaries = Application.OpenForms.OfType<frmMSBound>().Single();
+                All(boundaries).OfType<Button>().Single(b => b.Text == "Close").PerformClick();
+                Assert.True(boundaries.IsDisposed);
                 Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                 Close(draw);
             });
@@ -362,6 +368,21 @@ namespace AldaVio.Tests
                 Answering(f => { Field<DevExpress.XtraEditors.SpinEdit>(f, "spinScale").EditValue = 2m; Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick(); },
                     () => TypeCommand(main, doc, "ZoomScale", ""));
                 Assert.Equal(10.0 / 2, doc.ActiveLayOut.ViewSize, 6);
+
+                // RArray: a step that is no number is refused with the dialog still open; a valid one
+                // copies the line into the rows and columns.
+                a.ShowGrips = true;
+                string[] steps = { "x", "20" };
+                int shown = 0;
+                Answering(f =>
+                {
+                    if (!(f is frmRectArray)) { f.Close(); return; }   // the refusal, read and closed
+                    if (Application.OpenForms.Cast<Form>().Any(m => m.Modal && m.Visible && m != f)) return;
+                    Field<DevExpress.XtraEditors.TextEdit>(f, "txtHStep").Text = steps[shown++];
+                    f.BeginInvoke((Action)(() => All(f).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "OK").PerformClick()));
+                }, () => TypeCommand(main, doc, "RArray"));
+                Assert.Equal(2, shown);
+                Assert.Equal(new[] { 5.0, 25.0 }, doc.Model.Entities.OfType<vdLine>().Where(l => !l.Deleted && l.StartPoint.y == 5).Select(l => l.StartPoint.x).OrderBy(x => x));
                 Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                 Close(draw);
             });

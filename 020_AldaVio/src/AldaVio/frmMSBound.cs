@@ -22,7 +22,9 @@ namespace AldaVio
             Text = xlate.TR("Module Boundaries");
             Width = 320; Height = 260;
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
-            Button close = new Button { Text = xlate.TR("Close"), DialogResult = DialogResult.Cancel };
+            // Shown modeless (Commands.ShowBoundaryForm): Close closes it.
+            Button close = new Button { Text = xlate.TR("Close") };
+            close.Click += (s, e) => Close();
             Button create = new Button { Text = xlate.TR("Create") };
             create.Click += Create_Click;
             buttons.Controls.AddRange(new Control[] { close, create });

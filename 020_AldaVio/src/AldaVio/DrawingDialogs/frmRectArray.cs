@@ -31,7 +31,6 @@ namespace AldaVio
             if (!double.TryParse(txtHStep.Text, out hStep) || !double.TryParse(txtVStep.Text, out vStep))
             {
                 XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR("Invalid step"));
-                DialogResult = DialogResult.None;
                 return;
             }
             vdDocument doc = ws.ActiveDrawing;
@@ -43,6 +42,8 @@ namespace AldaVio
                     if (row == 0 && col == 0) continue;
                     doc.CommandAction.CmdCopy(Selection, origin, new gPoint(col * hStep, row * vStep));
                 }
+            // Closed only once the array is made: an invalid step keeps the dialog open.
+            DialogResult = DialogResult.OK;
         }
 
         private void InitializeComponent()
@@ -65,7 +66,7 @@ namespace AldaVio
             txtVStep.Text = "10";
             panel.Controls.Add(txtVStep);
             SimpleButton btnPick = new SimpleButton { Text = "Pick", DialogResult = DialogResult.Ignore };
-            SimpleButton btnOK = new SimpleButton { Text = "OK", DialogResult = DialogResult.OK };
+            SimpleButton btnOK = new SimpleButton { Text = "OK" };
             SimpleButton btnCancel = new SimpleButton { Text = "Cancel", DialogResult = DialogResult.Cancel };
             btnOK.Click += new EventHandler(btnOK_Click);
             panel.Controls.Add(btnPick);
