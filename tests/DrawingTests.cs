@@ -284,13 +284,34 @@ namespace AldaVio.Tests
                     }, () => draw.Close());
                     Assert.True(draw.IsDisposed);
 
-                    Assert.True(Commands.OpenDrawing(ws, file, false));
+                    // Opened through the Open dialog: the project's drawing (in its drawings table since it was
+                    // saved there), no question, one window.
+                    List<string> asked = new List<string>();
+                    Answering(f =>
+                    {
+                        Button open = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                        if (open == null) { asked.Add(f.Text); f.DialogResult = DialogResult.No; return; }
+                        f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                        f.BeginInvoke((Action)open.PerformClick);
+                    }, () => ws.Commands.CommandRouter("OpenDrawingDialog"));
+                    Assert.Empty(asked);
+                    frmDraw opened = main.MdiChildren.OfType<frmDraw>().Single();
+                    Assert.Equal(file, opened.DrawingsItem.DrawingPath);
                     vdPolyline cable = ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Single();
                     Assert.Equal(new gPoint(40, 23), cable.VertexList.Last().AsgPoint());
                     Assert.Equal("AldaVio.CableBase", cable.XProperties.FindName("Relationship").PropValue);
                     Assert.Equal(2, ws.ActiveDrawing.Model.Entities.OfType<vdInsert>().Count());
+
+                    // AutoSaveAll leaves a drawing never saved as it is (no file under its name).
+                    frmDraw unsaved = NewDrawing(main, ws);
+                    InsertBlock(ws, symbol, 0, 0);
+                    string name = ws.ActiveDrawing.FileName;
+                    Answering(f => f.Close(), () => ws.Commands.CommandRouter("AutoSaveAll"));
+                    Assert.False(File.Exists(name), name);
                     Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
-                    Close(main.MdiChildren.OfType<frmDraw>().Single());
+                    Close(unsaved);
+                    opened.Activate();
+                    Close(opened);
                 }
                 finally { ProjectStart.Close(); }
             });

@@ -64,7 +64,7 @@ namespace AldaVio.Tests
         }
 
         /// <summary>
-        /// A project drawing (saved in its Drawings folder, found by the program's drawing scan, opened
+        /// A project drawing (saved in its Drawings folder, which adds it to the project's drawings, opened
         /// again) with two equipment blocks, tagged as CreateBlock tags equipment, and a cable drawn
         /// between them. Gives the drawing's file.
         /// </summary>
@@ -98,7 +98,6 @@ namespace AldaVio.Tests
                 if (f.Text.StartsWith(" - ")) { f.DialogResult = DialogResult.Yes; return; }
                 DrawingTests.SaveAs(f, file);
             }, () => draw.Close());
-            AldaVio.ProjectFileFunctions.ProjectFileOperations.ScanforAndAddDrawings(Path.GetDirectoryName(file), ws);
             ProjectStart.Answering(() => Assert.True(Commands.OpenDrawing(ws, file, false)));
             return file;
         }

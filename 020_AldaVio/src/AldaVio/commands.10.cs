@@ -233,8 +233,8 @@ namespace AldaVio
             object dfiles;
             vdDocument vdoc;
 
-            // This first window only hosts the file dialog; it is closed on cancel, and each
-            // chosen file gets its own window in the loop.
+            // This first window only hosts the file dialog; it is closed once the dialog returns,
+            // and each chosen file gets its own window in the loop.
             pChild = new frmDraw(ws);
             pChild.MdiParent = ws.MainForm;
             pChild.Show();
@@ -243,18 +243,16 @@ namespace AldaVio
             // suppresses IsActiveProject's prompt here.
             if (IsActiveProject(ws, false))
             {
-                initialDir = Path.Combine(ws.CurrentProjectLocation.FullName, ç.à());
+                initialDir = Path.Combine(ws.CurrentProjectLocation.ProjectPath, Translation.xlate.TR("Drawings"));
             }
 
             vdoc = (vdDocument)pChild.vdScrollableControl1.BaseControl.ActiveDocument;
             dfiles = vdoc.GetOpenFileNameDlg(0, initialDir, 1);
+            pChild.Close();
 
             // A null result means the user cancelled the dialog.
             if (dfiles == null)
-            {
-                pChild.Close();
                 return false;
-            }
 
             // When the dialog returns an array, every selected file is opened; a single path is
             // wrapped into a one-element array so both cases share the loop below.
@@ -279,11 +277,10 @@ namespace AldaVio
                 vdoc = (vdDocument)pChild.vdScrollableControl1.BaseControl.ActiveDocument;
                 vdoc.GenericError += new vdDocument.GenericErrorEventHandler(vdDocument_OnGenericError);
 
-                // The prompt fires only when a project is open and the picked path differs from
-                // the project folder joined with the drawing subfolder name; with no project,
-                // files open where they are.
+                // The prompt fires only when a project is open and the picked file's folder differs
+                // from the project's drawing folder; with no project, files open where they are.
                 if (ws.CurrentProjectLocation != null
-                    && !String.Equals(ws.CurrentProjectLocation.FullName + ç.à(), item))
+                    && !String.Equals(Path.Combine(ws.CurrentProjectLocation.ProjectPath, Translation.xlate.TR("Drawings")), Path.GetDirectoryName(item)))
                 {
                     DialogResult dlgRes = DevExpress.XtraEditors.XtraMessageBox.Show(ws.MainForm, Translation.xlate.TR("No matching drawing was found. Do you wish to either load a dxf file or save this drawing using another name?"), Translation.xlate.TR("No match found"), MessageBoxButtons.YesNoCancel);
 
@@ -293,7 +290,7 @@ namespace AldaVio
                             // Yes copies the file into the project's drawing folder and opens the
                             // copy instead; No falls through and opens the original path
                             // unchanged.
-                            s = ws.CurrentProjectLocation.FullName + ç.á();
+                            s = Path.Combine(ws.CurrentProjectLocation.ProjectPath, Translation.xlate.TR("Drawings"));
                             dxfName = Path.Combine(s, Path.GetFileName(item));
 
                             try

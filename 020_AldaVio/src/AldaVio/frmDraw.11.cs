@@ -82,12 +82,13 @@ namespace AldaVio
             // This field is reset to null on every path that gets past the two early returns,
             // whether or not the save goes ahead.
             PHDBJFMJBMHPONDAEIKNCOJIBJDCCDHLGAPO = null;
-            // A missing file only adds a status message and does not stop the save, so a drawing
-            // with no file on disk is still written to FileName below.
+            // A drawing with no file on disk (never saved) is not autosaved: its name is no file.
             if (!File.Exists(vdScrollableControl1.BaseControl.ActiveDocument.FileName))
+            {
                 ShowXtraMessage(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(369068)), this.Text));
-            // An unmodified document is not written again. This check follows the file check, so a
-            // missing file can give two messages in one call.
+                return;
+            }
+            // An unmodified document is not written again.
             if (!vdScrollableControl1.BaseControl.ActiveDocument.IsModified)
             {
                 ShowXtraMessage(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(369164)), this.Text));

@@ -168,7 +168,7 @@ namespace AldaVio
             // During a quick quit the project tree is not refreshed, since the main form is being
             // torn down.
             if (QuickQuit) return;
-            ((frmMain)application.MainForm).TheProjectExplorer.Refresh();
+            RefreshProjectExplorer(((frmMain)application.MainForm).TheProjectExplorer);
         }
 
         private void ClearActiveDrawing()

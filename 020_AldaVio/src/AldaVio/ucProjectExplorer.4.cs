@@ -205,6 +205,10 @@ namespace AldaVio
             // The node returned here becomes the parent for the project folder nodes. The same
             // field is later reused for each related project node.
             currentProjectNode = CreateProjectNodes((AldaVio.ProjectFileFunctions.ProjectLocatorFile)wsp.CurrentProjectLocation, librariesNode);
+            // The project's drawings table is brought in line with its folder (drawings found on disk
+            // added, missing ones dropped) before the drawing nodes are built from it.
+            ScanForAndAddDrawings(GetProjectPath(wsp.CurrentProjectLocation), wsp);
+            RemoveMissingDrawings(wsp);
             ScanDrawings((string)wsp.CurrentProjectLocation.ProjectPath, currentProjectNode);
             // The shared drawings collection is detached before reloading, so LoadAll starts from
             // fresh data rather than merging into earlier entities.
