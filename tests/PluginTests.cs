@@ -423,6 +423,10 @@ namespace AldaVio.Tests
                     Field<SpinEdit>(form, "spinConn1Count").Value = 3;
                     Field<SpinEdit>(form, "spinConn2Count").Value = 3;
                     Field<SimpleButton>(form, "butCreateNew").PerformClick();
+                    // The saved profile's Preview tab draws both connector blocks.
+                    DevExpress.XtraLayout.TabbedControlGroup tabs = Field<DevExpress.XtraLayout.TabbedControlGroup>(form, "tabbedControlGroup1");
+                    WithModalsClosed(() => tabs.SelectedTabPage = Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "groupPreview"));
+                    Assert.Equal(2, Field<VectorDraw.Professional.Control.VectorDrawBaseControl>(form, "vdprev").ActiveDocument.Model.Entities.OfType<vdInsert>().Count());
                     form.Close();
 
                     AldaVio.GlobalDataAccess.PinOutProfilesCollection saved = new AldaVio.GlobalDataAccess.PinOutProfilesCollection();

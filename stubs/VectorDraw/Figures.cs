@@ -453,7 +453,7 @@ namespace VectorDraw.Professional.vdFigures
         public string DefaultValue { get => TextString; set => TextString = value; }
         public bool isConstant { get; set; }
         public bool InVisibleMode { get; set; }
-        public object entityTag { get; set; }
+        [XmlIgnore] public string entityTag { get => TagString; set => TagString = value; }
         public override void Draw(vdRender render) { if (Owner is vdEntities e && e.Owner is vdBlock) return; base.Draw(render); }
     }
 

@@ -932,10 +932,10 @@ namespace AldaVio
             VD.SnapMode = true;
             if (!string.Equals(VD.ActionControl.Name, "vdpropertyeditor", StringComparison.CurrentCultureIgnoreCase))
             {
-                if (!LibEditMode && !IsRackBuilder)
+                if (!LibEditMode && !IsRackBuilder && !Silent)
                 {
                     // In normal editing the given point is discarded and the user picks the insert
-                    // point; library edit and rack builder keep the supplied point.
+                    // point; library edit, rack builder and a silent call keep the supplied point.
                     AtPt = null;
                     VD.Prompt(AldaVio.Translation.xlate.TR("Pick the insert point"));
                 }
@@ -997,10 +997,10 @@ namespace AldaVio
                 VD.CommandAction.RegenAll();
                 VD.CommandAction.Zoom("E", null, null);
             }
-            else if (Workspace1.ActiveDrawing != null)
+            else if (Workspace.Current.ActiveDrawing != null)
             {
                 VD.CommandAction.RegenAll();
-                frmDraw draw = (frmDraw)Workspace1.MainForm.ActiveMdiChild;
+                frmDraw draw = (frmDraw)Workspace.Current.MainForm.ActiveMdiChild;
                 if (draw != null) draw.RefreshDrawing();
             }
 
