@@ -259,6 +259,181 @@ namespace AldaVio.Tests
             });
         }
 
+        /// <summary>
+        /// A new project with the systems AMP-1 (an Acme Amplifier) and SPK-1 (an Acme Speaker) and a drawing, with
+        /// the global library on a copy of its database; gives the drawing window and the library's connection. With
+        /// amplifier true the library holds the amplifier, with one input and one output (never the speaker).
+        /// </summary>
+        static void WithSystem(bool amplifier, Action<frmMain, Workspace, frmDraw, string> body)
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                ProjectStart.NewProject("Systems");
+                try
+                {
+                    using (var library = new EquipmentTests.Library())
+                    {
+                        if (amplifier) Amplifier(library.Connection);
+                        ProjectFile.DAL.Systems amp = ws.DataAccess.SystemsCollection.AddNew();
+                        amp.Sysname = "AMP-1";
+                        amp.Manufacturer = "Acme";
+                        amp.EquipmentName = "Amplifier";
+                        ProjectFile.DAL.Systems spk = ws.DataAccess.SystemsCollection.AddNew();
+                        spk.Sysname = "SPK-1";
+                        spk.Manufacturer = "Acme";
+                        spk.EquipmentName = "Speaker";
+                        ws.DataAccess.SystemsCollection.Save();
+                        frmDraw draw = NewDrawing(main, ws);
+                        body(main, ws, draw, library.Connection);
+                        Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                        Close(draw);
+                    }
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        /// <summary>The Acme Amplifier in the global library, its input and output of the signal type Audio.</summary>
+        static GlobalDataAccess.Equipment Amplifier(string connection)
+        {
+            var manus = new GlobalDataAccess.ManufacturersCollection();
+            manus.es.Connection.Name = connection;
+            GlobalDataAccess.Manufacturers acme = manus.AddNew();
+            acme.ManufacturerID = "ACME";
+            acme.ManufacturerName = "Acme";
+            manus.Save();
+            var signals = new GlobalDataAccess.SignalTypesCollection();
+            signals.es.Connection.Name = connection;
+            GlobalDataAccess.SignalTypes audio = signals.AddNew();
+            audio.SigGUID = Guid.NewGuid();
+            audio.Type = audio.SignalType = "Audio";
+            signals.Save();
+            var equipment = new GlobalDataAccess.EquipmentCollection();
+            equipment.es.Connection.Name = connection;
+            GlobalDataAccess.Equipment amp = equipment.AddNew();
+            amp.EquipmentName = "Amplifier";
+            amp.FKManufacturer = acme.ManuGUID;
+            amp.ManufacturerID = "ACME";
+            equipment.Save();
+            var inputs = new GlobalDataAccess.InputsCollection();
+            inputs.es.Connection.Name = connection;
+            GlobalDataAccess.Inputs input = inputs.AddNew();
+            input.FKEquip = amp.EquipmentGUID;
+            input.Name = "IN1"; input.Conn = "XLR"; input.Type = "Audio";
+            inputs.Save();
+            var outputs = new GlobalDataAccess.OutputsCollection();
+            outputs.es.Connection.Name = connection;
+            GlobalDataAccess.Outputs output = outputs.AddNew();
+            output.FkEquipment = amp.EquipmentGUID;
+            output.Name = "OUT1"; output.Conn = "XLR"; output.Type = "Audio";
+            outputs.Save();
+            return amp;
+        }
+
+        [Fact]
+        public void AutoBlockDrawsTheSystemsBlocks()
+        {
+            WithSystem(true, (main, ws, draw, library) =>
+            {
+                vdDocument doc = ws.ActiveDrawing;
+                // Every system and signal type chosen, the ports not from the project's cables (the options as their
+                // captions name them): AMP-1's block is drawn with its equipment's ports; SPK-1 has no equipment.
+                Answering(f =>
+                {
+                    if (!(f is frmAutoBlock)) { f.Close(); return; }
+                    if (f.Tag != null) return;
+                    f.Tag = "answered";
+                    Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton3").PerformClick();
+                    Field<DevExpress.XtraLayout.TabbedControlGroup>(f, "tabbedControlGroup1").SelectedTabPage = Field<DevExpress.XtraLayout.LayoutControlGroup>(f, "layoutControlGroup3");
+                    Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton5").PerformClick();
+                    Assert.False(All(f).OfType<DevExpress.XtraEditors.CheckEdit>().Single(c => c.Text == "Ports from the project's cables only").Checked);
+                    DevExpress.XtraEditors.SimpleButton create = All(f).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Create");
+                    f.BeginInvoke((Action)(() => { try { create.PerformClick(); } finally { f.Close(); } }));
+                }, () => ws.Commands.CommandRouter("AutoBlock"));
+                vdInsert[] blocks = doc.Model.Entities.OfType<vdInsert>().ToArray();
+                Assert.Single(blocks);
+                Assert.Equal("AMP-1", blocks[0].Attributes.FindTagName("EQUIPMENT AND SYSTEM NAME").ValueString);
+                Assert.Equal(2, blocks[0].Attributes.Cast<vdAttrib>().Count(a => a.TagString.StartsWith("Term")));   // its input and output
+            });
+        }
+
+        [Fact]
+        public void ATerminalIsAssignedItsSystemsEquipment()
+        {
+            WithSystem(false, (main, ws, draw, library) =>
+            {
+                vdDocument doc = ws.ActiveDrawing;
+                vdDocument symbol = new vdDocument();
+                foreach (string tag in new[] { "EQUIPMENT_NAME", "EQUIPMENT_MANUFACTURER", "EQUIPMENT_ID" })
+                {
+                    vdAttribDef att = new vdAttribDef { TagString = tag, TextString = "?", InsertionPoint = new gPoint(0, symbol.Model.Entities.Count) };
+                    att.SetUnRegisterDocument(symbol);
+                    symbol.Model.Entities.AddItem(att);
+                }
+                string file = Path.Combine(Path.GetTempPath(), "aldavio_terminal_" + Guid.NewGuid().ToString("N") + ".dwg");
+                Assert.True(symbol.SaveAs(file));
+                vdInsert terminal = InsertBlock(ws, file, 0, 0);
+                Click(doc, 0.5, 0.5);
+
+                // A block with no system on it is no block to edit in place: the command leaves it.
+                TypeCommand(main, doc, "EditBlockInPlace");
+                TypeCommand(main, doc, "EditBlockInPlaceIgnoreCables");
+                Assert.False(terminal.Deleted);
+
+                // AMP-1's equipment is not in the library: Insert says so and the dialog stays open.
+                List<string> said = new List<string>();
+                bool inserted = false;
+                Answering(f =>
+                {
+                    if (!(f is frmAssignTerminal)) { said.Add(f.Text); f.Close(); return; }
+                    if (Application.OpenForms.Cast<Form>().Any(m => m.Modal && m.Visible && m != f)) return;
+                    if (!inserted) { inserted = true; f.BeginInvoke((Action)All(f).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Insert").PerformClick); }
+                    else f.DialogResult = DialogResult.Cancel;
+                }, () => TypeCommand(main, doc, "AssignTerminal"));
+                Assert.True(inserted);
+                Assert.NotEmpty(said);
+                Assert.Equal("?", terminal.Attributes.FindTagName("EQUIPMENT_NAME").ValueString);
+
+                // With the amplifier in the library, Insert gives the terminal its system and equipment.
+                GlobalDataAccess.Equipment amp = Amplifier(library);
+                Answering(f =>
+                {
+                    if (!(f is frmAssignTerminal)) { f.Close(); return; }
+                    if (f.Tag != null) return;
+                    f.Tag = "answered";
+                    f.BeginInvoke((Action)All(f).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Insert").PerformClick);
+                }, () => TypeCommand(main, doc, "AssignTerminal"));
+                Assert.Equal("AMP-1", terminal.Attributes.FindTagName("EQUIPMENT_NAME").ValueString);
+                Assert.Equal("Acme", terminal.Attributes.FindTagName("EQUIPMENT_MANUFACTURER").ValueString);
+                Assert.Equal(amp.EquipmentGUID.ToString(), terminal.Attributes.FindTagName("EQUIPMENT_ID").ValueString);
+            });
+        }
+
+        [Fact]
+        public void TheSystemSnapshotAndTheRackBuilderOpenAndClose()
+        {
+            WithSystem(true, (main, ws, draw, library) =>
+            {
+                List<Form> shown = new List<Form>();
+                Answering(f =>
+                {
+                    shown.Add(f);
+                    if (f is frmSystemSnapshot) All(f).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Close").PerformClick();
+                    else f.Close();
+                }, () => ws.Commands.CommandRouter("SystemSnapshot"));
+                frmSystemSnapshot snapshot = shown.OfType<frmSystemSnapshot>().Single();
+                Assert.False(snapshot.Visible);
+                Assert.Equal("base.wire", Path.GetFileName(Field<DevExpress.XtraEditors.ComboBoxEdit>(snapshot, "templateComboBox").EditValue.ToString()));
+                Assert.Equal(2, Field<BindingSource>(snapshot, "systemsBindingSource").Count);   // the project's systems
+
+                Answering(f => { shown.Add(f); f.Close(); }, () => ws.Commands.CommandRouter("RackBuilder"));
+                Assert.Single(shown.OfType<frmRackBuilder>());
+                Assert.All(shown, f => Assert.False(f.Visible));
+            });
+        }
+
         [Fact]
         public void ADrawingIsSavedClosedAndOpenedAgainWithItsCable()
         {

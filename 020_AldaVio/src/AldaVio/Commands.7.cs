@@ -292,7 +292,7 @@ namespace AldaVio
             if (!IsActiveDrawing(ws, true)) return;
             if (!IsActiveProject(ws, true)) return;
             VectorDraw.Professional.vdCollections.vdSelection sel;
-            frmDraw = (frmDraw)ws.ActiveDrawing.ActionControl;
+            frmDraw = (frmDraw)((Control)ws.ActiveDrawing.ActionControl).FindForm();
             wcEditBlock = new wcEditBlock(ws);
             wcEditBlock.VD = ws.ActiveDrawing;
             sel = frmDraw.GetGripSelection(false);
@@ -319,7 +319,7 @@ namespace AldaVio
             if (!IsActiveDrawing(ws, true)) return;
             if (!IsActiveProject(ws, true)) return;
             VectorDraw.Professional.vdCollections.vdSelection sel;
-            frmDraw = (frmDraw)ws.ActiveDrawing.ActionControl;
+            frmDraw = (frmDraw)((Control)ws.ActiveDrawing.ActionControl).FindForm();
             wcEditBlock = new wcEditBlock(ws);
             wcEditBlock.VD = ws.ActiveDrawing;
             sel = frmDraw.GetGripSelection(false);

@@ -146,6 +146,14 @@ namespace AldaVio
             int RowsSelected;
             int Counter;
 
+            // A system without equipment in the library has no terminals to give: said as at its
+            // choice, and the dialog stays open for another.
+            if (equipment == null)
+            {
+                ShowMessage(this, StringProtection.StringTable.Get(560774));
+                return;
+            }
+
             simpleButton1.Enabled = false;
             simpleButton2.Enabled = false;
 

@@ -50,8 +50,9 @@ namespace AldaVio
             spinEdit5 = new SpinEdit();
             TextSize = new SpinEdit();
             buttonEdit1 = new ButtonEdit { Text = "0,0" };
-            checkEdit2 = new CheckEdit { Text = "Flow Arrows" };
-            checkEdit3 = new CheckEdit { Text = "Clear Active Drawing" };
+            // Passed as BuildProjectSystemsInDrawing's PullFromProjectCablesDBOnly and SortDisplayOrder.
+            checkEdit2 = new CheckEdit { Text = "Ports from the project's cables only" };
+            checkEdit3 = new CheckEdit { Text = "Sort ports by display order" };
             progressBarControl1 = new ProgressBarControl();
             simpleButton7 = new SimpleButton { Text = "Create" };
             simpleButton7.Click += new EventHandler(btnCreate_Click);

@@ -78,10 +78,8 @@ namespace AldaVio {
             this.previewControl.AfterAddItem += new VectorDraw.Professional.Control.AfterAddItemEventHandler(this.AddFigureInfo);
             this.previewControl.EnsureDocument();
             this.previewControl.ActiveDocument.Palette.Background = System.Drawing.Color.White;
-            // The template folder hangs off an environment variable. If the variable is unset,
-            // Concat treats null as empty and the path becomes root-relative. GetDirectories
-            // throws if the folder does not exist.
-            this.LoadTemplates(string.Concat(System.Environment.GetEnvironmentVariable("qeszuywnynpwZZZ"), "\\MinistryLogs\\Temp\\SnapShot"));
+            // The snapshot templates ship with the program (Support/SnapShot).
+            this.LoadTemplates(System.IO.Path.Combine(AldaVio.CommonPaths.Paths.AppDir(), "Support", "SnapShot"));
             // This must run after LoadTemplates. If no base.wire was found, defaultTemplateFile
             // stays null and no template is preselected.
             this.templateComboBox.EditValue = this.defaultTemplateFile;

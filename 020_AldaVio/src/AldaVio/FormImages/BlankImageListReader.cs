@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -15,7 +16,9 @@ namespace AldaVio.FormImages
     /// then name their images: no image of the program is in the repository, so each table
     /// (FormImages/&lt;form&gt;.resources) lists, after the resource header that names this
     /// reader, one "key&lt;tab&gt;count" line per image list, and each gives a list of that many
-    /// blank 16x16 images, in the image-list stream format the designers read.
+    /// blank 16x16 images, in the image-list stream format the designers read. A
+    /// "key&lt;tab&gt;type&lt;tab&gt;value" line gives a value the designer casts (a mask's type,
+    /// place holder, flags), converted from its text by the type's converter.
     /// </summary>
     public class BlankImageListReader : IResourceReader
     {
@@ -30,7 +33,8 @@ namespace AldaVio.FormImages
             foreach (string line in new StreamReader(stream).ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] parts = line.Split('\t');
-                entries[parts[0]] = BlankImages(int.Parse(parts[1]));
+                entries[parts[0]] = parts.Length == 2 ? (object)BlankImages(int.Parse(parts[1]))
+                    : TypeDescriptor.GetConverter(Type.GetType(parts[1], true)).ConvertFromInvariantString(parts[2]);
             }
         }
 
