@@ -206,6 +206,260 @@ namespace AldaVio.Tests
             });
         }
 
+        /// <summary>A left click on the drawing at a drawing point: picks the figure there (again: drops it), on
+        /// empty space drops every pick.</summary>
+        internal static void Click(vdDocument doc, double x, double y)
+        {
+            gPoint p = doc.ActiveLayOut.Render.View2Pixel(new gPoint(x, y));
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(doc.ActionControl, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)p.x, (int)p.y, 0) });
+        }
+
+        [Fact]
+        public void ACableIsEditedThroughItsCommands()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw draw = NewDrawing(main, ws);
+                vdDocument doc = ws.ActiveDrawing;
+                TypeCommand(main, doc, "DrawCable", "10,3", "40,23");
+                TypeCommand(main, doc, "DrawCable", "0,12", "50,12");
+                vdPolyline square = doc.Model.Entities.OfType<vdPolyline>().First(), level = doc.Model.Entities.OfType<vdPolyline>().Last();
+
+                // The level cable crosses the other's upright at 25,12: it hops over it.
+                Click(doc, 5, 12);
+                TypeCommand(main, doc, "AddCableJumps");
+                Assert.Equal(new[] { new gPoint(0, 12), new gPoint(24.875, 12), new gPoint(25.125, 12), new gPoint(50, 12) }, level.VertexList.Select(v => v.AsgPoint()));
+                Assert.Equal(-1, level.VertexList[1].Bulge);
+
+                // A vertex is added once, before the picked one.
+                Click(doc, -30, 40);
+                Click(doc, 25, 8);
+                TypeCommand(main, doc, "AddVertex", "25,23", "30,30");
+                Assert.Equal(new[] { new gPoint(10, 3), new gPoint(25, 3), new gPoint(30, 30), new gPoint(25, 23), new gPoint(40, 23) }, square.VertexList.Select(v => v.AsgPoint()));
+
+                // The cable's properties open on its drawing info.
+                Form asked = null;
+                Answering(f => { asked = f; f.DialogResult = DialogResult.Cancel; }, () => TypeCommand(main, doc, "CableProperties"));
+                Assert.IsType<frmCableInfoEdit>(asked);
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                Close(draw);
+            });
+        }
+
+        [Fact]
+        public void AViewportIsMadeInALayoutAndActivated()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw draw = NewDrawing(main, ws);
+                vdDocument doc = ws.ActiveDrawing;
+
+                // The layout's notice (once a session) is read and closed.
+                Answering(f => f.Close(), () => TypeCommand(main, doc, "CreateViewport", "0,0", "40,30"));
+                vdViewport viewport = doc.ActiveLayOut.Entities.OfType<vdViewport>().Single();
+                Assert.Equal(new[] { 40.0, 30.0 }, new[] { viewport.Width, viewport.Height });
+                Assert.Equal(new gPoint(20, 15), viewport.Center);
+
+                TypeCommand(main, doc, "ActivateViewport", "20,0");
+                Assert.Same(viewport, doc.ActiveLayOut.ActiveViewPort);
+
+                // Back to the model through the tabs under the drawing: typed commands are taken again.
+                DevExpress.XtraTab.XtraTabControl tabs = Find<DevExpress.XtraTab.XtraTabControl>(draw);
+                tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Text == doc.ActiveLayOut.Name);
+                tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Text == "Model");
+                Assert.Same(doc.Model, doc.ActiveLayOut);
+                Assert.True(main.CommandLine.Enabled);
+
+                // The module boundaries' window (modeless) closes with its Close button.
+                ws.Commands.CommandRouter("ShowBoundaryForm");
+                frmMSBound boundaries = Application.OpenForms.OfType<frmMSBound>().Single();
+                All(boundaries).OfType<Button>().Single(b => b.Text == "Close").PerformClick();
+                Assert.True(boundaries.IsDisposed);
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                Close(draw);
+            });
+        }
+
+        /// <summary>
+        /// A new project with the systems AMP-1 (an Acme Amplifier) and SPK-1 (an Acme Speaker) and a drawing, with
+        /// the global library on a copy of its database; gives the drawing window and the library's connection. With
+        /// amplifier true the library holds the amplifier, with one input and one output (never the speaker).
+        /// </summary>
+        static void WithSystem(bool amplifier, Action<frmMain, Workspace, frmDraw, string> body)
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                ProjectStart.NewProject("Systems");
+                try
+                {
+                    using (var library = new EquipmentTests.Library())
+                    {
+                        if (amplifier) Amplifier(library.Connection);
+                        ProjectFile.DAL.Systems amp = ws.DataAccess.SystemsCollection.AddNew();
+                        amp.Sysname = "AMP-1";
+                        amp.Manufacturer = "Acme";
+                        amp.EquipmentName = "Amplifier";
+                        ProjectFile.DAL.Systems spk = ws.DataAccess.SystemsCollection.AddNew();
+                        spk.Sysname = "SPK-1";
+                        spk.Manufacturer = "Acme";
+                        spk.EquipmentName = "Speaker";
+                        ws.DataAccess.SystemsCollection.Save();
+                        frmDraw draw = NewDrawing(main, ws);
+                        body(main, ws, draw, library.Connection);
+                        Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                        Close(draw);
+                    }
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        /// <summary>The Acme Amplifier in the global library, its input and output of the signal type Audio.</summary>
+        static GlobalDataAccess.Equipment Amplifier(string connection)
+        {
+            var manus = new GlobalDataAccess.ManufacturersCollection();
+            manus.es.Connection.Name = connection;
+            GlobalDataAccess.Manufacturers acme = manus.AddNew();
+            acme.ManufacturerID = "ACME";
+            acme.ManufacturerName = "Acme";
+            manus.Save();
+            var signals = new GlobalDataAccess.SignalTypesCollection();
+            signals.es.Connection.Name = connection;
+            GlobalDataAccess.SignalTypes audio = signals.AddNew();
+            audio.SigGUID = Guid.NewGuid();
+            audio.Type = audio.SignalType = "Audio";
+            signals.Save();
+            var equipment = new GlobalDataAccess.EquipmentCollection();
+            equipment.es.Connection.Name = connection;
+            GlobalDataAccess.Equipment amp = equipment.AddNew();
+            amp.EquipmentName = "Amplifier";
+            amp.FKManufacturer = acme.ManuGUID;
+            amp.ManufacturerID = "ACME";
+            equipment.Save();
+            var inputs = new GlobalDataAccess.InputsCollection();
+            inputs.es.Connection.Name = connection;
+            GlobalDataAccess.Inputs input = inputs.AddNew();
+            input.FKEquip = amp.EquipmentGUID;
+            input.Name = "IN1"; input.Conn = "XLR"; input.Type = "Audio";
+            inputs.Save();
+            var outputs = new GlobalDataAccess.OutputsCollection();
+            outputs.es.Connection.Name = connection;
+            GlobalDataAccess.Outputs output = outputs.AddNew();
+            output.FkEquipment = amp.EquipmentGUID;
+            output.Name = "OUT1"; output.Conn = "XLR"; output.Type = "Audio";
+            outputs.Save();
+            return amp;
+        }
+
+        [Fact]
+        public void AutoBlockDrawsTheSystemsBlocks()
+        {
+            WithSystem(true, (main, ws, draw, library) =>
+            {
+                vdDocument doc = ws.ActiveDrawing;
+                // Every system and signal type chosen, the ports not from the project's cables (the options as their
+                // captions name them): AMP-1's block is drawn with its equipment's ports; SPK-1 has no equipment.
+                Answering(f =>
+                {
+                    if (!(f is frmAutoBlock)) { f.Close(); return; }
+                    if (f.Tag != null) return;
+                    f.Tag = "answered";
+                    Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton3").PerformClick();
+                    Field<DevExpress.XtraLayout.TabbedControlGroup>(f, "tabbedControlGroup1").SelectedTabPage = Field<DevExpress.XtraLayout.LayoutControlGroup>(f, "layoutControlGroup3");
+                    Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton5").PerformClick();
+                    Assert.False(All(f).OfType<DevExpress.XtraEditors.CheckEdit>().Single(c => c.Text == "Ports from the project's cables only").Checked);
+                    DevExpress.XtraEditors.SimpleButton create = All(f).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Create");
+                    f.BeginInvoke((Action)(() => { try { create.PerformClick(); } finally { f.Close(); } }));
+                }, () => ws.Commands.CommandRouter("AutoBlock"));
+                vdInsert[] blocks = doc.Model.Entities.OfType<vdInsert>().ToArray();
+                Assert.Single(blocks);
+                Assert.Equal("AMP-1", blocks[0].Attributes.FindTagName("EQUIPMENT AND SYSTEM NAME").ValueString);
+                Assert.Equal(2, blocks[0].Attributes.Cast<vdAttrib>().Count(a => a.TagString.StartsWith("Term")));   // its input and output
+            });
+        }
+
+        [Fact]
+        public void ATerminalIsAssignedItsSystemsEquipment()
+        {
+            WithSystem(false, (main, ws, draw, library) =>
+            {
+                vdDocument doc = ws.ActiveDrawing;
+                vdDocument symbol = new vdDocument();
+                foreach (string tag in new[] { "EQUIPMENT_NAME", "EQUIPMENT_MANUFACTURER", "EQUIPMENT_ID" })
+                {
+                    vdAttribDef att = new vdAttribDef { TagString = tag, TextString = "?", InsertionPoint = new gPoint(0, symbol.Model.Entities.Count) };
+                    att.SetUnRegisterDocument(symbol);
+                    symbol.Model.Entities.AddItem(att);
+                }
+                string file = Path.Combine(Path.GetTempPath(), "aldavio_terminal_" + Guid.NewGuid().ToString("N") + ".dwg");
+                Assert.True(symbol.SaveAs(file));
+                vdInsert terminal = InsertBlock(ws, file, 0, 0);
+                Click(doc, 0.5, 0.5);
+
+                // A block with no system on it is no block to edit in place: the command leaves it.
+                TypeCommand(main, doc, "EditBlockInPlace");
+                TypeCommand(main, doc, "EditBlockInPlaceIgnoreCables");
+                Assert.False(terminal.Deleted);
+
+                // AMP-1's equipment is not in the library: Insert says so and the dialog stays open.
+                List<string> said = new List<string>();
+                bool inserted = false;
+                Answering(f =>
+                {
+                    if (!(f is frmAssignTerminal)) { said.Add(f.Text); f.Close(); return; }
+                    if (Application.OpenForms.Cast<Form>().Any(m => m.Modal && m.Visible && m != f)) return;
+                    if (!inserted) { inserted = true; f.BeginInvoke((Action)All(f).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Insert").PerformClick); }
+                    else f.DialogResult = DialogResult.Cancel;
+                }, () => TypeCommand(main, doc, "AssignTerminal"));
+                Assert.True(inserted);
+                Assert.NotEmpty(said);
+                Assert.Equal("?", terminal.Attributes.FindTagName("EQUIPMENT_NAME").ValueString);
+
+                // With the amplifier in the library, Insert gives the terminal its system and equipment.
+                GlobalDataAccess.Equipment amp = Amplifier(library);
+                Answering(f =>
+                {
+                    if (!(f is frmAssignTerminal)) { f.Close(); return; }
+                    if (f.Tag != null) return;
+                    f.Tag = "answered";
+                    f.BeginInvoke((Action)All(f).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Insert").PerformClick);
+                }, () => TypeCommand(main, doc, "AssignTerminal"));
+                Assert.Equal("AMP-1", terminal.Attributes.FindTagName("EQUIPMENT_NAME").ValueString);
+                Assert.Equal("Acme", terminal.Attributes.FindTagName("EQUIPMENT_MANUFACTURER").ValueString);
+                Assert.Equal(amp.EquipmentGUID.ToString(), terminal.Attributes.FindTagName("EQUIPMENT_ID").ValueString);
+            });
+        }
+
+        [Fact]
+        public void TheSystemSnapshotAndTheRackBuilderOpenAndClose()
+        {
+            WithSystem(true, (main, ws, draw, library) =>
+            {
+                List<Form> shown = new List<Form>();
+                Answering(f =>
+                {
+                    shown.Add(f);
+                    if (f is frmSystemSnapshot) All(f).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Close").PerformClick();
+                    else f.Close();
+                }, () => ws.Commands.CommandRouter("SystemSnapshot"));
+                frmSystemSnapshot snapshot = shown.OfType<frmSystemSnapshot>().Single();
+                Assert.False(snapshot.Visible);
+                Assert.Equal("base.wire", Path.GetFileName(Field<DevExpress.XtraEditors.ComboBoxEdit>(snapshot, "templateComboBox").EditValue.ToString()));
+                Assert.Equal(2, Field<BindingSource>(snapshot, "systemsBindingSource").Count);   // the project's systems
+
+                Answering(f => { shown.Add(f); f.Close(); }, () => ws.Commands.CommandRouter("RackBuilder"));
+                Assert.Single(shown.OfType<frmRackBuilder>());
+                Assert.All(shown, f => Assert.False(f.Visible));
+            });
+        }
+
         [Fact]
         public void ADrawingIsSavedClosedAndOpenedAgainWithItsCable()
         {
@@ -231,13 +485,34 @@ namespace AldaVio.Tests
                     }, () => draw.Close());
                     Assert.True(draw.IsDisposed);
 
-                    Assert.True(Commands.OpenDrawing(ws, file, false));
+                    // Opened through the Open dialog: the project's drawing (in its drawings table since it was
+                    // saved there), no question, one window.
+                    List<string> asked = new List<string>();
+                    Answering(f =>
+                    {
+                        Button open = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                        if (open == null) { asked.Add(f.Text); f.DialogResult = DialogResult.No; return; }
+                        f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                        f.BeginInvoke((Action)open.PerformClick);
+                    }, () => ws.Commands.CommandRouter("OpenDrawingDialog"));
+                    Assert.Empty(asked);
+                    frmDraw opened = main.MdiChildren.OfType<frmDraw>().Single();
+                    Assert.Equal(file, opened.DrawingsItem.DrawingPath);
                     vdPolyline cable = ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Single();
                     Assert.Equal(new gPoint(40, 23), cable.VertexList.Last().AsgPoint());
                     Assert.Equal("AldaVio.CableBase", cable.XProperties.FindName("Relationship").PropValue);
                     Assert.Equal(2, ws.ActiveDrawing.Model.Entities.OfType<vdInsert>().Count());
+
+                    // AutoSaveAll leaves a drawing never saved as it is (no file under its name).
+                    frmDraw unsaved = NewDrawing(main, ws);
+                    InsertBlock(ws, symbol, 0, 0);
+                    string name = ws.ActiveDrawing.FileName;
+                    Answering(f => f.Close(), () => ws.Commands.CommandRouter("AutoSaveAll"));
+                    Assert.False(File.Exists(name), name);
                     Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
-                    Close(main.MdiChildren.OfType<frmDraw>().Single());
+                    Close(unsaved);
+                    opened.Activate();
+                    Close(opened);
                 }
                 finally { ProjectStart.Close(); }
             });
@@ -306,12 +581,30 @@ namespace AldaVio.Tests
                 b.ShowGrips = true;
                 TypeCommand(main, doc, "Erase");
                 Assert.True(b.Deleted && !a.Deleted);
+                vdInsert block = InsertBlock(ws, SymbolFile(), 30, 10);   // a block with no equipment, no project open
+                block.ShowGrips = true;
+                TypeCommand(main, doc, "Erase");
+                Assert.True(block.Deleted && !a.Deleted);
 
                 double size = doc.ActiveLayOut.ViewSize;
                 Answering(f => { Field<DevExpress.XtraEditors.SpinEdit>(f, "spinScale").EditValue = 2m; Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick(); },
                     () => TypeCommand(main, doc, "ZoomScale", ""));
                 Assert.Equal(10.0 / 2, doc.ActiveLayOut.ViewSize, 6);
 
+                // RArray: a step that is no number is refused with the dialog still open; a valid one
+                // copies the line into the rows and columns.
+                a.ShowGrips = true;
+                string[] steps = { "x", "20" };
+                int shown = 0;
+                Answering(f =>
+                {
+                    if (!(f is frmRectArray)) { f.Close(); return; }   // the refusal, read and closed
+                    if (Application.OpenForms.Cast<Form>().Any(m => m.Modal && m.Visible && m != f)) return;
+                    Field<DevExpress.XtraEditors.TextEdit>(f, "txtHStep").Text = steps[shown++];
+                    f.BeginInvoke((Action)(() => All(f).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "OK").PerformClick()));
+                }, () => TypeCommand(main, doc, "RArray"));
+                Assert.Equal(2, shown);
+                Assert.Equal(new[] { 5.0, 25.0 }, doc.Model.Entities.OfType<vdLine>().Where(l => !l.Deleted && l.StartPoint.y == 5).Select(l => l.StartPoint.x).OrderBy(x => x));
                 a.ShowGrips = true;
                 TypeCommand(main, doc, "Select");
                 Assert.False(a.ShowGrips);
