@@ -268,6 +268,15 @@ namespace AldaVio.Tests
                 TypeCommand(main, doc, "ActivateViewport", "20,0");
                 Assert.Same(viewport, doc.ActiveLayOut.ActiveViewPort);
 
+                // A viewport made from a rectangle drawn in the layout takes its frame.
+                vdRect frame = new vdRect { InsertionPoint = new gPoint(50, 10), Width = 20, Height = 10 };
+                frame.SetUnRegisterDocument(doc);
+                doc.ActiveLayOut.Entities.AddItem(frame);
+                TypeCommand(main, doc, "ViewPortFromPolygon", "50,15");
+                vdViewport framed = doc.ActiveLayOut.Entities.OfType<vdViewport>().Single(v => v.ClipObject == frame);
+                Assert.Equal(new gPoint(60, 15), framed.Center);
+                Assert.Equal(new[] { 20.0, 10.0 }, new[] { framed.Width, framed.Height });
+
                 // Back to the model through the tabs under the drawing: typed commands are taken again.
                 DevExpress.XtraTab.XtraTabControl tabs = Find<DevExpress.XtraTab.XtraTabControl>(draw);
                 tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(p => p.Text == doc.ActiveLayOut.Name);
@@ -781,30 +790,6 @@ namespace AldaVio.Tests
                     Close(main.MdiChildren.OfType<frmDraw>().Single());
                 }
                 finally { ProjectStart.Close(); }
-            });
-        }
-
-        [Fact]
-        public void AViewportMadeFromARectangleTakesItsFrame()
-        {
-            WorkspaceStart.OnMainThread(() =>
-            {
-                frmMain main = WorkspaceStart.ShownMainWindow();
-                Workspace ws = WorkspaceStart.Get();
-                frmDraw draw = NewDrawing(main, ws);
-                vdDocument doc = ws.ActiveDrawing;
-                Answering(f => f.Close(), () => ws.Commands.CommandRouter("CreateViewport"));
-                Assert.False(doc.ActiveLayOut.IsModel);
-                vdRect frame = new vdRect { InsertionPoint = new gPoint(50, 10), Width = 20, Height = 10 };
-                frame.SetUnRegisterDocument(doc);
-                doc.ActiveLayOut.Entities.AddItem(frame);
-
-                TypeCommand(main, doc, "ViewPortFromPolygon", "50,15");
-
-                vdViewport viewport = doc.ActiveLayOut.Entities.OfType<vdViewport>().Single(v => v.ClipObject == frame);
-                Assert.Equal(new gPoint(60, 15), viewport.Center);
-                Assert.Equal(new[] { 20.0, 10.0 }, new[] { viewport.Width, viewport.Height });
-                Close(draw);
             });
         }
     }
