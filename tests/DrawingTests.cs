@@ -233,6 +233,10 @@ namespace AldaVio.Tests
                 TypeCommand(main, doc, "AddCableJumps");
                 Assert.Equal(new[] { new gPoint(0, 12), new gPoint(24.875, 12), new gPoint(25.125, 12), new gPoint(50, 12) }, level.VertexList.Select(v => v.AsgPoint()));
                 Assert.Equal(-1, level.VertexList[1].Bulge);
+                // Taken off again: the hop's arc goes, the cable runs level across.
+                TypeCommand(main, doc, "RemoveCableJumps");
+                Assert.Equal(new[] { new gPoint(0, 12), new gPoint(25.125, 12), new gPoint(50, 12) }, level.VertexList.Select(v => v.AsgPoint()));
+                Assert.False(level.HasBulges());
 
                 // A vertex is added once, before the picked one.
                 Click(doc, -30, 40);

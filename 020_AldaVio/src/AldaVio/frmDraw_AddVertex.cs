@@ -28,6 +28,7 @@ namespace AldaVio
 			OriginaVertexes = (Vertexes)(pline.VertexList.Clone());
 			
 			ReIndexableVertexList.ReIndexForPline(pline);
+			VdxHelpers.WireJumpers.RemoveJumps(pline);
 			
 			cableInfoText = XDataFunctions.GetWCDB_REF_4(pline);
 			if(String.IsNullOrEmpty(cableInfoText))
