@@ -299,7 +299,7 @@ namespace AldaVio.Tests
         }
 
         /// <summary>
-        /// A new project with the systems AMP-1 (an Acme Amplifier) and SPK-1 (an Acme Speaker) and a drawing, with
+        /// A new project with the systems AMP-1 and AMP-2 (Acme Amplifiers) and SPK-1 (an Acme Speaker) and a drawing, with
         /// the global library on a copy of its database; gives the drawing window and the library's connection. With
         /// amplifier true the library holds the amplifier, with one input and one output (never the speaker).
         /// </summary>
@@ -323,6 +323,10 @@ namespace AldaVio.Tests
                         spk.Sysname = "SPK-1";
                         spk.Manufacturer = "Acme";
                         spk.EquipmentName = "Speaker";
+                        ProjectFile.DAL.Systems amp2 = ws.DataAccess.SystemsCollection.AddNew();
+                        amp2.Sysname = "AMP-2";
+                        amp2.Manufacturer = "Acme";
+                        amp2.EquipmentName = "Amplifier";
                         ws.DataAccess.SystemsCollection.Save();
                         frmDraw draw = NewDrawing(main, ws);
                         body(main, ws, draw, library.Connection);
@@ -378,7 +382,8 @@ namespace AldaVio.Tests
             {
                 vdDocument doc = ws.ActiveDrawing;
                 // Every system and signal type chosen, the ports not from the project's cables (the options as their
-                // captions name them): AMP-1's block is drawn with its equipment's ports; SPK-1 has no equipment.
+                // captions name them): AMP-1's and AMP-2's blocks are drawn with their equipment's ports, each tagged with
+                // its equipment and labelled with its system; SPK-1 has no equipment.
                 Answering(f =>
                 {
                     if (!(f is frmAutoBlock)) { f.Close(); return; }
@@ -392,9 +397,13 @@ namespace AldaVio.Tests
                     f.BeginInvoke((Action)(() => { try { create.PerformClick(); } finally { f.Close(); } }));
                 }, () => ws.Commands.CommandRouter("AutoBlock"));
                 vdInsert[] blocks = doc.Model.Entities.OfType<vdInsert>().ToArray();
-                Assert.Single(blocks);
-                Assert.Equal("AMP-1", blocks[0].Attributes.FindTagName("EQUIPMENT AND SYSTEM NAME").ValueString);
-                Assert.Equal(2, blocks[0].Attributes.Cast<vdAttrib>().Count(a => a.TagString.StartsWith("Term")));   // its input and output
+                Assert.Equal(new[] { "AMP-1", "AMP-2" }, blocks.Select(b => b.Attributes.FindTagName("EQUIPMENT AND SYSTEM NAME").ValueString).OrderBy(n => n));
+                foreach (vdInsert block in blocks)
+                {
+                    Assert.Equal(2, block.Attributes.Cast<vdAttrib>().Count(a => a.TagString.StartsWith("Term")));   // its input and output
+                    Assert.Equal(block.Attributes.FindTagName("WCLABEL_EGUID").ValueString, block.XProperties.FindName("EQUIP_ID")?.PropValue);
+                    Assert.Equal(ws.DataAccess.SystemsCollection.Cast<ProjectFile.DAL.Systems>().Single(sy => sy.Sysname == block.Attributes.FindTagName("EQUIPMENT AND SYSTEM NAME").ValueString).SysNameGUID.ToString(), block.Label);
+                }
             });
         }
 
@@ -465,7 +474,7 @@ namespace AldaVio.Tests
                 frmSystemSnapshot snapshot = shown.OfType<frmSystemSnapshot>().Single();
                 Assert.False(snapshot.Visible);
                 Assert.Equal("base.wire", Path.GetFileName(Field<DevExpress.XtraEditors.ComboBoxEdit>(snapshot, "templateComboBox").EditValue.ToString()));
-                Assert.Equal(2, Field<BindingSource>(snapshot, "systemsBindingSource").Count);   // the project's systems
+                Assert.Equal(3, Field<BindingSource>(snapshot, "systemsBindingSource").Count);   // the project's systems
 
                 Answering(f => { shown.Add(f); f.Close(); }, () => ws.Commands.CommandRouter("RackBuilder"));
                 Assert.Single(shown.OfType<frmRackBuilder>());

@@ -949,10 +949,10 @@ namespace AldaVio
             else VD.CommandAction.CmdInsert(Name.ToString(), AtPt, 1.0, 1.0, 0.0);
 
             pVsel2.RemoveAll();
-            // The inserted block is found by selecting visible objects; anything other than
-            // exactly one result skips tagging and returns null.
-            pVsel2.Select(VectorDraw.Render.RenderSelect.SelectingMode.VisibleObjects, null);
-            if (pVsel2 == null || pVsel2.Count != 1)
+            // The inserted block is the drawing's last figure; anything else there (the insert was
+            // cancelled) skips tagging and returns null.
+            pVsel2.Select(VectorDraw.Render.RenderSelect.SelectingMode.LastEntity, null);
+            if (pVsel2 == null || pVsel2.Count != 1 || !(pVsel2[0] is vdInsert) || ((vdInsert)pVsel2[0]).Block.Name != Name)
             {
                 goto Cleanup;
             }
