@@ -444,16 +444,18 @@ namespace AldaVio.Tests
                 Assert.NotEmpty(said);
                 Assert.Equal("?", terminal.Attributes.FindTagName("EQUIPMENT_NAME").ValueString);
 
-                // With the amplifier in the library, Insert gives the terminal its system and equipment.
+                // With the amplifier in the library, Insert gives the terminal the system picked in the dialog and its
+                // equipment.
                 GlobalDataAccess.Equipment amp = Amplifier(library);
                 Answering(f =>
                 {
                     if (!(f is frmAssignTerminal)) { f.Close(); return; }
                     if (f.Tag != null) return;
                     f.Tag = "answered";
+                    Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpEdit1").Text = "AMP-2";
                     f.BeginInvoke((Action)All(f).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Insert").PerformClick);
                 }, () => TypeCommand(main, doc, "AssignTerminal"));
-                Assert.Equal("AMP-1", terminal.Attributes.FindTagName("EQUIPMENT_NAME").ValueString);
+                Assert.Equal("AMP-2", terminal.Attributes.FindTagName("EQUIPMENT_NAME").ValueString);
                 Assert.Equal("Acme", terminal.Attributes.FindTagName("EQUIPMENT_MANUFACTURER").ValueString);
                 Assert.Equal(amp.EquipmentGUID.ToString(), terminal.Attributes.FindTagName("EQUIPMENT_ID").ValueString);
             });

@@ -566,6 +566,14 @@ namespace DevExpress.XtraEditors
             for (int i = 0; i < rows.Count; i++) if (Equals(Properties.GetRowValue(rows[i], Properties.ValueMember), value)) return i;
             return -1;
         }
+        // A BindingSource given as the data source moves to the picked row: its Current is that row.
+        protected override void OnEditValueChanged()
+        {
+            BindingSource source = Properties.DataSource as BindingSource;
+            int i = IndexOfValue(EditValue);
+            if (source != null && i >= 0) source.Position = i;
+            base.OnEditValueChanged();
+        }
         public object GetSelectedDataRow() { int i = IndexOfValue(EditValue); return i >= 0 ? Rows[i] : null; }
         public object GetColumnValue(string fieldName) { object row = GetSelectedDataRow(); return row == null ? null : Properties.GetRowValue(row, fieldName); }
         public int ItemIndex { get { return IndexOfValue(EditValue); } set { EditValue = value >= 0 && value < Rows.Count ? ValueOf(value) : null; } }
