@@ -233,6 +233,10 @@ namespace AldaVio.Tests
                 TypeCommand(main, doc, "AddCableJumps");
                 Assert.Equal(new[] { new gPoint(0, 12), new gPoint(24.875, 12), new gPoint(25.125, 12), new gPoint(50, 12) }, level.VertexList.Select(v => v.AsgPoint()));
                 Assert.Equal(-1, level.VertexList[1].Bulge);
+                // Taken off again: the hop's arc goes, the cable runs level across.
+                TypeCommand(main, doc, "RemoveCableJumps");
+                Assert.Equal(new[] { new gPoint(0, 12), new gPoint(25.125, 12), new gPoint(50, 12) }, level.VertexList.Select(v => v.AsgPoint()));
+                Assert.False(level.HasBulges());
 
                 // A vertex is added once, before the picked one.
                 Click(doc, -30, 40);
@@ -295,7 +299,7 @@ namespace AldaVio.Tests
         }
 
         /// <summary>
-        /// A new project with the systems AMP-1 (an Acme Amplifier) and SPK-1 (an Acme Speaker) and a drawing, with
+        /// A new project with the systems AMP-1 and AMP-2 (Acme Amplifiers) and SPK-1 (an Acme Speaker) and a drawing, with
         /// the global library on a copy of its database; gives the drawing window and the library's connection. With
         /// amplifier true the library holds the amplifier, with one input and one output (never the speaker).
         /// </summary>
@@ -319,6 +323,10 @@ namespace AldaVio.Tests
                         spk.Sysname = "SPK-1";
                         spk.Manufacturer = "Acme";
                         spk.EquipmentName = "Speaker";
+                        ProjectFile.DAL.Systems amp2 = ws.DataAccess.SystemsCollection.AddNew();
+                        amp2.Sysname = "AMP-2";
+                        amp2.Manufacturer = "Acme";
+                        amp2.EquipmentName = "Amplifier";
                         ws.DataAccess.SystemsCollection.Save();
                         frmDraw draw = NewDrawing(main, ws);
                         body(main, ws, draw, library.Connection);
@@ -374,7 +382,8 @@ namespace AldaVio.Tests
             {
                 vdDocument doc = ws.ActiveDrawing;
                 // Every system and signal type chosen, the ports not from the project's cables (the options as their
-                // captions name them): AMP-1's block is drawn with its equipment's ports; SPK-1 has no equipment.
+                // captions name them): AMP-1's and AMP-2's blocks are drawn with their equipment's ports, each tagged with
+                // its equipment and labelled with its system; SPK-1 has no equipment.
                 Answering(f =>
                 {
                     if (!(f is frmAutoBlock)) { f.Close(); return; }
@@ -388,9 +397,13 @@ namespace AldaVio.Tests
                     f.BeginInvoke((Action)(() => { try { create.PerformClick(); } finally { f.Close(); } }));
                 }, () => ws.Commands.CommandRouter("AutoBlock"));
                 vdInsert[] blocks = doc.Model.Entities.OfType<vdInsert>().ToArray();
-                Assert.Single(blocks);
-                Assert.Equal("AMP-1", blocks[0].Attributes.FindTagName("EQUIPMENT AND SYSTEM NAME").ValueString);
-                Assert.Equal(2, blocks[0].Attributes.Cast<vdAttrib>().Count(a => a.TagString.StartsWith("Term")));   // its input and output
+                Assert.Equal(new[] { "AMP-1", "AMP-2" }, blocks.Select(b => b.Attributes.FindTagName("EQUIPMENT AND SYSTEM NAME").ValueString).OrderBy(n => n));
+                foreach (vdInsert block in blocks)
+                {
+                    Assert.Equal(2, block.Attributes.Cast<vdAttrib>().Count(a => a.TagString.StartsWith("Term")));   // its input and output
+                    Assert.Equal(block.Attributes.FindTagName("WCLABEL_EGUID").ValueString, block.XProperties.FindName("EQUIP_ID")?.PropValue);
+                    Assert.Equal(ws.DataAccess.SystemsCollection.Cast<ProjectFile.DAL.Systems>().Single(sy => sy.Sysname == block.Attributes.FindTagName("EQUIPMENT AND SYSTEM NAME").ValueString).SysNameGUID.ToString(), block.Label);
+                }
             });
         }
 
@@ -431,16 +444,18 @@ namespace AldaVio.Tests
                 Assert.NotEmpty(said);
                 Assert.Equal("?", terminal.Attributes.FindTagName("EQUIPMENT_NAME").ValueString);
 
-                // With the amplifier in the library, Insert gives the terminal its system and equipment.
+                // With the amplifier in the library, Insert gives the terminal the system picked in the dialog and its
+                // equipment.
                 GlobalDataAccess.Equipment amp = Amplifier(library);
                 Answering(f =>
                 {
                     if (!(f is frmAssignTerminal)) { f.Close(); return; }
                     if (f.Tag != null) return;
                     f.Tag = "answered";
+                    Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpEdit1").Text = "AMP-2";
                     f.BeginInvoke((Action)All(f).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Insert").PerformClick);
                 }, () => TypeCommand(main, doc, "AssignTerminal"));
-                Assert.Equal("AMP-1", terminal.Attributes.FindTagName("EQUIPMENT_NAME").ValueString);
+                Assert.Equal("AMP-2", terminal.Attributes.FindTagName("EQUIPMENT_NAME").ValueString);
                 Assert.Equal("Acme", terminal.Attributes.FindTagName("EQUIPMENT_MANUFACTURER").ValueString);
                 Assert.Equal(amp.EquipmentGUID.ToString(), terminal.Attributes.FindTagName("EQUIPMENT_ID").ValueString);
             });
@@ -461,7 +476,7 @@ namespace AldaVio.Tests
                 frmSystemSnapshot snapshot = shown.OfType<frmSystemSnapshot>().Single();
                 Assert.False(snapshot.Visible);
                 Assert.Equal("base.wire", Path.GetFileName(Field<DevExpress.XtraEditors.ComboBoxEdit>(snapshot, "templateComboBox").EditValue.ToString()));
-                Assert.Equal(2, Field<BindingSource>(snapshot, "systemsBindingSource").Count);   // the project's systems
+                Assert.Equal(3, Field<BindingSource>(snapshot, "systemsBindingSource").Count);   // the project's systems
 
                 Answering(f => { shown.Add(f); f.Close(); }, () => ws.Commands.CommandRouter("RackBuilder"));
                 Assert.Single(shown.OfType<frmRackBuilder>());
