@@ -78,8 +78,24 @@ namespace AldaVio.Tests
                 return workspace;
             // What the installation puts in the common folder: the translation database under
             // the name the start opens.
-            Directory.CreateDirectory(CommonFolder);
             string translationPath = Path.Combine(CommonFolder, StringTable.Get(628158));
+            // The CI machine keeps the common and user folders between runs: what an earlier run left there (the
+            // setup wizard completed, settings changed, the user folder the start fills only when it is missing)
+            // goes, so the start is a new installation's.
+            DateTime started = System.Diagnostics.Process.GetCurrentProcess().StartTime;
+            // (The common folder's path begins with two slashes, which Mono's file listing takes for a network share.)
+            string common = "/" + AldaVio.CommonPaths.Paths.GetAppDataDir().TrimStart('/');
+            foreach (string folder in new[] { common, "/" + AldaVio.CommonPaths.Paths.GetUserDataDir().TrimStart('/') })
+                if (Directory.Exists(folder))
+                {
+                    foreach (string file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
+                        if (file != Path.GetFullPath(translationPath) && File.GetLastWriteTime(file) < started)
+                            File.Delete(file);
+                    foreach (string dir in Directory.GetDirectories(folder, "*", SearchOption.AllDirectories).Concat(new[] { folder }).OrderByDescending(d => d.Length))
+                        if (dir != common && !Directory.EnumerateFileSystemEntries(dir).Any())
+                            Directory.Delete(dir);
+                }
+            Directory.CreateDirectory(CommonFolder);
             if (!File.Exists(translationPath))
                 File.Copy(GlobalDalTests.RepoFile("020_AldaVio", "Support", "Database", "Languages.vdb3"), translationPath);
             xlate.Initialize(translationPath);

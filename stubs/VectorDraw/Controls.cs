@@ -83,6 +83,8 @@ namespace VectorDraw.Professional.Control
             r.Width = Math.Max(ClientSize.Width, 1); r.Height = Math.Max(ClientSize.Height, 1);
             if (r.ViewSize <= 0) document.ActiveLayOut.ZoomExtents();
         }
+        // The render follows the control's size (its pixel mapping is asked before the next paint too).
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (document != null) SizeRender(); }
         public void Redraw() { Invalidate(); Update(); }
         public void ReFresh() => Invalidate();
 
