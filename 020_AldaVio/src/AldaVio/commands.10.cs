@@ -226,10 +226,12 @@ namespace AldaVio
 
             frmDraw pChild;
             string initialDir = "";
+            // The project's drawing folder: the dialog starts there, and a file from elsewhere is offered a copy there.
+            string drawingsDir = ws.CurrentProjectLocation == null ? null : Path.Combine(ws.CurrentProjectLocation.ProjectPath, Translation.xlate.TR("Drawings"));
 
             string[] items;
             string item;
-            string s, dxfName;
+            string dxfName;
             object dfiles;
             vdDocument vdoc;
 
@@ -243,7 +245,7 @@ namespace AldaVio
             // suppresses IsActiveProject's prompt here.
             if (IsActiveProject(ws, false))
             {
-                initialDir = Path.Combine(ws.CurrentProjectLocation.ProjectPath, Translation.xlate.TR("Drawings"));
+                initialDir = drawingsDir;
             }
 
             vdoc = (vdDocument)pChild.vdScrollableControl1.BaseControl.ActiveDocument;
@@ -280,7 +282,7 @@ namespace AldaVio
                 // The prompt fires only when a project is open and the picked file's folder differs
                 // from the project's drawing folder; with no project, files open where they are.
                 if (ws.CurrentProjectLocation != null
-                    && !String.Equals(Path.Combine(ws.CurrentProjectLocation.ProjectPath, Translation.xlate.TR("Drawings")), Path.GetDirectoryName(item)))
+                    && !String.Equals(drawingsDir, Path.GetDirectoryName(item)))
                 {
                     DialogResult dlgRes = DevExpress.XtraEditors.XtraMessageBox.Show(ws.MainForm, Translation.xlate.TR("No matching drawing was found. Do you wish to either load a dxf file or save this drawing using another name?"), Translation.xlate.TR("No match found"), MessageBoxButtons.YesNoCancel);
 
@@ -290,8 +292,7 @@ namespace AldaVio
                             // Yes copies the file into the project's drawing folder and opens the
                             // copy instead; No falls through and opens the original path
                             // unchanged.
-                            s = Path.Combine(ws.CurrentProjectLocation.ProjectPath, Translation.xlate.TR("Drawings"));
-                            dxfName = Path.Combine(s, Path.GetFileName(item));
+                            dxfName = Path.Combine(drawingsDir, Path.GetFileName(item));
 
                             try
                             {
