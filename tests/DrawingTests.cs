@@ -87,6 +87,17 @@ namespace AldaVio.Tests
             return main.MdiChildren.OfType<frmDraw>().Except(before).Single();
         }
 
+        /// <summary>A new drawing with two equipment blocks (at 0,0 and 40,20) and a cable drawn between them; gives its window.</summary>
+        internal static frmDraw TwoBlocksAndACable(frmMain main, Workspace ws)
+        {
+            frmDraw draw = NewDrawing(main, ws);
+            string symbol = SymbolFile();
+            InsertBlock(ws, symbol, 0, 0);
+            InsertBlock(ws, symbol, 40, 20);
+            TypeCommand(main, ws.ActiveDrawing, "DrawCable", "10,3", "40,23");
+            return draw;
+        }
+
         /// <summary>Closes the (active) drawing window through the CloseDrawing command, its changes not kept.</summary>
         internal static void Close(frmDraw draw)
         {
@@ -190,12 +201,7 @@ namespace AldaVio.Tests
             {
                 frmMain main = WorkspaceStart.ShownMainWindow();
                 Workspace ws = WorkspaceStart.Get();
-                frmDraw draw = NewDrawing(main, ws);
-                string symbol = SymbolFile();
-                InsertBlock(ws, symbol, 0, 0);
-                InsertBlock(ws, symbol, 40, 20);
-
-                TypeCommand(main, ws.ActiveDrawing, "DrawCable", "10,3", "40,23");
+                frmDraw draw = TwoBlocksAndACable(main, ws);
 
                 vdPolyline cable = ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Single();
                 Assert.Equal(new gPoint(10, 3), cable.VertexList[0].AsgPoint());
@@ -648,11 +654,7 @@ namespace AldaVio.Tests
                 ProjectStart.NewProject("CableCheck");
                 try
                 {
-                    frmDraw draw = NewDrawing(main, ws);
-                    string symbol = SymbolFile();
-                    InsertBlock(ws, symbol, 0, 0);
-                    InsertBlock(ws, symbol, 40, 20);
-                    TypeCommand(main, ws.ActiveDrawing, "DrawCable", "10,3", "40,23");
+                    frmDraw draw = TwoBlocksAndACable(main, ws);
                     TypeCommand(main, ws.ActiveDrawing, "DrawCable", "5,6", "45,20");
 
                     ws.Commands.CommandRouter("DrawingCableErrorCheck");
@@ -695,11 +697,7 @@ namespace AldaVio.Tests
                 ProjectStart.NewProject("Picks");
                 try
                 {
-                    frmDraw draw = NewDrawing(main, ws);
-                    string symbol = SymbolFile();
-                    InsertBlock(ws, symbol, 0, 0);
-                    InsertBlock(ws, symbol, 40, 20);
-                    TypeCommand(main, ws.ActiveDrawing, "DrawCable", "10,3", "40,23");
+                    frmDraw draw = TwoBlocksAndACable(main, ws);
                     vdPolyline cable = ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Single();
 
                     TypeCommand(main, ws.ActiveDrawing, "AddVertex", "25,10", "", "25,23", "30,30");
