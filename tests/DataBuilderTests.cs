@@ -155,6 +155,26 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void PrintMainWindowPrintsThePictureOfTheWindow()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                BuildShop();
+                Call("ShowSQLWnd");
+                SQLForm sql = Get<SQLForm>("sqlForm");
+                sql.QueryText = "INSERT INTO Customers (Id, Name) VALUES (1, 'Ann')";
+                sql.RunQuery();
+                sql.QueryText = "SELECT Id, Name FROM Customers";
+                sql.RunQuery();
+                // The print dialog is answered OK; a machine without a printer then ends the job with "No printers are installed".
+                try { Get<ToolStripMenuItem>("printMainWindowToolStripMenuItem").PerformClick(); }
+                catch (System.Drawing.Printing.InvalidPrinterException) { }
+                System.Drawing.Bitmap page = Get<System.Drawing.Bitmap>("memoryImage");
+                Assert.True(Enumerable.Range(0, page.Width * page.Height).Select(i => page.GetPixel(i % page.Width, i / page.Width)).Distinct().Count() > 1);
+            });
+        }
+
+        [Fact]
         public void ViewMadeInTheSqlWindowShowsItsColumns()
         {
             WorkspaceStart.OnMainThread(() =>

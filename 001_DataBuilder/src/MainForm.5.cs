@@ -1098,7 +1098,8 @@ namespace DataBuilder
 		private void PrintMainWindow()
 		{
 			memoryImage = new System.Drawing.Bitmap(Width, Height);
-			DrawToBitmap(memoryImage, new System.Drawing.Rectangle(0, 0, Width, Height));
+			using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(memoryImage))
+				g.CopyFromScreen(Location, System.Drawing.Point.Empty, Size);
 			using (System.Drawing.Printing.PrintDocument doc = new System.Drawing.Printing.PrintDocument())
 			using (PrintDialog dlg = new PrintDialog())
 			{
