@@ -523,8 +523,8 @@ namespace AldaVio.Tests
                     WithModalsClosed(() => Assert.True(ws.Commands.CommandRouter("srch")));
                     DevExpress.XtraBars.Docking.DockPanel panel = ws.MainForm.TheDockManager.Panels["Search"];
                     Assert.True(panel.Visible);
-                    // The search control in front, the one a user sees (opening the project loaded the plug-in again, which put a second one behind it).
-                    Control search = All(panel).First(c => c.GetType().FullName == "AldaVio.Search.ucSearch");
+                    // One search control: opening the project does not load the plug-in a second time.
+                    Control search = All(panel).Single(c => c.GetType().FullName == "AldaVio.Search.ucSearch");
                     Assert.True(OnScreen(Field<TextEdit>(search, "txtSearch")));
                     Field<TextEdit>(search, "txtSearch").Text = "C-10";
                     WithModalsClosed(() => Field<SimpleButton>(search, "btnFind").PerformClick());
@@ -596,7 +596,7 @@ namespace AldaVio.Tests
                     WithModalsClosed(() => Assert.True(ws.Commands.CommandRouter("fav")));
                     DevExpress.XtraBars.Docking.DockPanel panel = ws.MainForm.TheDockManager.Panels["Favorites"];
                     Assert.True(panel.Visible);
-                    TreeView tree = Field<TreeView>(All(panel).Last(c => c.GetType().FullName == "Favorites.ucFavorites"), "tvFavorites");
+                    TreeView tree = Field<TreeView>(All(panel).Single(c => c.GetType().FullName == "Favorites.ucFavorites"), "tvFavorites");
                     Assert.True(OnScreen(tree));
                     Func<string[]> listed = () => tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "User Favorites").Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
                     Assert.Contains(name, listed());
@@ -617,6 +617,37 @@ namespace AldaVio.Tests
                         f.DialogResult = DialogResult.OK;
                     }, () => add.PerformClick());
                     Assert.Contains(name + " set", listed());
+
+                    // Opening a project scans for plug-ins again: the Favorites panel keeps its one list,
+                    // and the selection saved to the project's favourites is listed there.
+                    ProjectStart.NewProject("Favorites");
+                    try
+                    {
+                        tree = Field<TreeView>(All(panel).Single(c => c.GetType().FullName == "Favorites.ucFavorites"), "tvFavorites");
+                        menu.ShowPopup(System.Drawing.Point.Empty);
+                        add = menu.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(l => l.Item).Single(b => b.Caption == "Add to Favorites");
+                        Answering(f =>
+                        {
+                            if (f.GetType().FullName != "Favorites.frmSelectSwitch")
+                            {
+                                f.Close();
+                                return;
+                            }
+                            Field<CheckEdit>(f, "ceGlobal").Checked = false;
+                            Field<CheckEdit>(f, "ceUser").Checked = false;
+                            Field<CheckEdit>(f, "ceProject").Checked = true;
+                            Field<CheckEdit>(f, "ceSel").Checked = true;
+                            Field<TextEdit>(f, "txtFileName").Text = name + " project";
+                            f.DialogResult = DialogResult.OK;
+                        }, () => add.PerformClick());
+                        menu.HidePopup();
+                        Assert.True(OnScreen(tree));
+                        Assert.Equal(new[] { name + " project" }, tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Project Favorites").Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    }
+                    finally
+                    {
+                        ProjectStart.Close();
+                    }
                 }
                 finally
                 {

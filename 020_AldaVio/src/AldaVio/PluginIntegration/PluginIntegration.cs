@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.IO;
@@ -129,6 +130,9 @@ namespace AldaVio.PluginIntegration
 				return PluginLoadReturnValues.NotPermittedToRun;
 			if (string.IsNullOrEmpty(b.AssemblyNameAndPath))
 				return PluginLoadReturnValues.NoMethod;
+			// A descriptor already loaded (a project's open scans the folder again) is not loaded twice.
+			if (ws.LoadedPlugins.Keys.Any(p => p.Name == b.Name))
+				return PluginLoadReturnValues.Loaded;
 			try
 			{
 				string s = Path.Combine(ws.GetApplicationPath(), b.AssemblyNameAndPath);
