@@ -441,7 +441,16 @@ namespace AldaVio.Tests
                     // The saved profile's Preview tab draws both connector blocks.
                     DevExpress.XtraLayout.TabbedControlGroup tabs = Field<DevExpress.XtraLayout.TabbedControlGroup>(form, "tabbedControlGroup1");
                     WithModalsClosed(() => tabs.SelectedTabPage = Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "groupPreview"));
-                    Assert.Equal(2, Field<VectorDraw.Professional.Control.VectorDrawBaseControl>(form, "vdprev").ActiveDocument.Model.Entities.OfType<vdInsert>().Count());
+                    vdDocument preview = Field<VectorDraw.Professional.Control.VectorDrawBaseControl>(form, "vdprev").ActiveDocument;
+                    vdInsert[] connectors = preview.Model.Entities.OfType<vdInsert>().ToArray();
+                    Assert.Equal(2, connectors.Length);
+                    // Each pin shows its name, and a conductor joins pin n of the left connector to pin n of the right one.
+                    DevExpress.XtraGrid.Views.Grid.GridView rows = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "advBandedGridView1");
+                    Assert.Equal(Enumerable.Range(0, 3).Select(r => rows.GetRowCellValue(r, "Function1")), new[] { 1, 2, 3 }.Select(n => (object)connectors[0].Attributes.FindTagName("Name" + n).ValueString));
+                    Assert.Equal(Enumerable.Range(0, 3).Select(r => rows.GetRowCellValue(r, "Function2")), new[] { 1, 2, 3 }.Select(n => (object)connectors[1].Attributes.FindTagName("Name" + n).ValueString));
+                    Func<gPoint, string> at = p => p.x + "," + p.y;
+                    Assert.Equal(new[] { 1, 2, 3 }.Select(n => at(connectors[0].Attributes.FindTagName("Term" + n).GetGripPoints()[0]) + " - " + at(connectors[1].Attributes.FindTagName("Term" + n).GetGripPoints()[0])),
+                        preview.Model.Entities.OfType<vdPolyline>().Select(c => at(c.VertexList[0]) + " - " + at(c.VertexList[1])));
                     form.Close();
 
                     AldaVio.GlobalDataAccess.PinOutProfilesCollection saved = new AldaVio.GlobalDataAccess.PinOutProfilesCollection();

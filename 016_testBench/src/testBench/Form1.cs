@@ -600,8 +600,8 @@ namespace testBench
                         if (string.IsNullOrEmpty(pop.Pin1))
                             continue;
                         Outputs o = new Outputs();
-                        o.Conn = pop.Pin1;
-                        o.Name = pop.Function1;
+                        o.Conn = o.PartNumber = pop.Pin1;
+                        o.Name = o.TagString = pop.Function1;
                         o.IsSelected = true;
                         o.PinType = "Normal";
                         opts.Add(o);
@@ -615,8 +615,8 @@ namespace testBench
                         if (string.IsNullOrEmpty(pop.Pin1))
                             continue;
                         Outputs o = new Outputs();
-                        o.Conn = pop.Pin1;
-                        o.Name = pop.Function1;
+                        o.Conn = o.PartNumber = pop.Pin1;
+                        o.Name = o.TagString = pop.Function1;
                         o.IsSelected = true;
                         o.PinType = "Normal";
                         opts.Add(o);
@@ -661,7 +661,7 @@ namespace testBench
                             continue;
                         Inputs o = new Inputs();
                         o.Conn = pop.Pin2;
-                        o.Name = pop.Function2;
+                        o.Name = o.TagString = pop.Function2;
                         o.IsSelected = true;
                         o.PinType = "Normal";
                         ipts.Add(o);
@@ -676,7 +676,7 @@ namespace testBench
                             continue;
                         Inputs o = new Inputs();
                         o.Conn = pop.Pin2;
-                        o.Name = pop.Function2;
+                        o.Name = o.TagString = pop.Function2;
                         o.IsSelected = true;
                         o.PinType = "Normal";
                         ipts.Add(o);
@@ -987,11 +987,12 @@ namespace testBench
                 {
                     vdAttrib = vdInsert.Attributes[i1];
 
-                    if (vdInsert.Attributes[i1].TagString.Contains("CP_IN"))
+                    // The block maker writes each pin as a Term attribute valued "name&#pin&#type",
+                    // an input's at the pin's outer end left of the insertion point, an output's right
+                    // of it.
+                    if (vdInsert.Attributes[i1].TagString.StartsWith("Term") && vdAttrib.GetGripPoints()[0].x < vdInsert.InsertionPoint.x)
                     {
-                        // The attribute value is read as "name|pin": index 0 is the pin name and
-                        // index 1 the pin. A value with no '|' has no index 1.
-                        sAnnotation = vdAttrib.ValueString.Split('|');
+                        sAnnotation = vdAttrib.ValueString.Split(new string[] { "&#" }, StringSplitOptions.None);
                         IOPt ioPt = new IOPt();
                         ioPt.IsInput = true;
                         // The attribute's first grip point becomes the conductor endpoint for this
@@ -999,7 +1000,7 @@ namespace testBench
                         ioPt.pt = vdAttrib.GetGripPoints()[0];
                         ioPt.sName = sAnnotation[0];
                         ioPt.Conn = sAnnotation[1];
-                        ioPt.SysName = util.SafeGetAttributeValueFromTagString(vdInsert, "SysName");
+                        ioPt.SysName = util.SafeGetAttributeValueFromTagString(vdInsert, "EQUIPMENT AND SYSTEM NAME");
                         try
                         {
                             // Dictionary.Add throws on a duplicate key. The exception is
@@ -1012,18 +1013,18 @@ namespace testBench
 
                         }
                     }
-                    // Tags are matched by substring. Any tag containing CP_OU, CP_LO or CP_BR
-                    // counts as an output point, and CP_IN counts as an input point.
-                    if (vdInsert.Attributes[i1].TagString.Contains("CP_OU") || vdInsert.Attributes[i1].TagString.Contains("CP_LO") ||
+                    // Tags are matched by substring. Any tag containing CP_LO or CP_BR also counts
+                    // as an output point.
+                    if ((vdInsert.Attributes[i1].TagString.StartsWith("Term") && vdAttrib.GetGripPoints()[0].x >= vdInsert.InsertionPoint.x) || vdInsert.Attributes[i1].TagString.Contains("CP_LO") ||
                         vdInsert.Attributes[i1].TagString.Contains("CP_BR"))
                     {
-                        sAnnotation = vdAttrib.ValueString.Split('|');
+                        sAnnotation = vdAttrib.ValueString.Split(new string[] { "&#" }, StringSplitOptions.None);
                         IOPt ioPt = new IOPt();
                         ioPt.IsInput = false;
                         ioPt.pt = vdAttrib.GetGripPoints()[0];
                         ioPt.sName = sAnnotation[0];
                         ioPt.Conn = sAnnotation[1];
-                        ioPt.SysName = util.SafeGetAttributeValueFromTagString(vdInsert, "SysName");
+                        ioPt.SysName = util.SafeGetAttributeValueFromTagString(vdInsert, "EQUIPMENT AND SYSTEM NAME");
                         try
                         {
                             IOPts.Add(ioPt.ToString(), ioPt);

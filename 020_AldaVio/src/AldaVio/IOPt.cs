@@ -14,9 +14,9 @@ namespace AldaVio
         public gPoint pt;
         public override string ToString()
         {
-            // The bool comes first as "True" or "False" with no separator, so "True" + "A" + "B"
-            // gives "TrueAB".
-            return IsInput + SysName + sName;
+            // The bool comes first as "True" or "False" with no separator, then the pin when one is
+            // set, so "True" + "A" + "B" + "2" gives "TrueAB2" (the key IOPtFromList asks for).
+            return IsInput + SysName + sName + Conn;
         }
         public IOPt()
         {
