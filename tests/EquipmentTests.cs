@@ -105,16 +105,30 @@ namespace AldaVio.Tests
                         Application.DoEvents();
                         Assert.Equal("Mixer 8", Field<BindingSource>(frm, "equipmentBindingSource").Cast<Equipment>().Single().EquipmentName);
 
-                        // the description typed into the grid, saved by the Tools bar's Save; a second edit is saved too,
-                        // a third undone by Cancel
+                        // two cells typed into the grid (click, type, Enter), each seen in the grid with all its columns, saved
+                        // by the Tools bar's Save; a third edit undone by Cancel
                         ToolStrip tools = All(frm).OfType<ToolStrip>().Single(t => t.Text == "Tools");
                         Assert.Equal(new[] { "Save", "Cancel", "Refresh", "Update preview", "Apply", "Delete", "Edit ports" }, tools.Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text));
-                        DevExpress.XtraGrid.Views.Grid.GridView view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(frm, "gridView1");
-                        foreach (string description in new[] { "Desk", "Desk, 12 ch", "Not kept" })
+                        DataGridView rows = Find<DataGridView>(Field<Control>(frm, "equipmentGridControl"));
+                        int columns = rows.Columns.Count;
+                        Func<string, DataGridViewCell> cell = header => rows.Rows[0].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.HeaderText == header);
+                        Action<string, string> type = (header, text) =>
                         {
-                            view.SetFocusedRowCellValue("EquipmentDescription", description);
-                            tools.Items.Cast<ToolStripItem>().Single(i => i.Text == (description == "Not kept" ? "Cancel" : "Save")).PerformClick();
-                        }
+                            rows.CurrentCell = cell(header);
+                            Assert.True(rows.BeginEdit(true));
+                            rows.EditingControl.Text = text;
+                            rows.NotifyCurrentCellDirty(true);
+                            Assert.True(rows.EndEdit());
+                            Application.DoEvents();
+                            Assert.Equal(columns, rows.Columns.Count);
+                            Assert.Equal(text, cell(header).FormattedValue);
+                        };
+                        type("Description", "Desk, 12 ch");
+                        type("Abbreviation", "M8");
+                        Assert.Equal("Desk, 12 ch", cell("Description").FormattedValue);
+                        tools.Items.Cast<ToolStripItem>().Single(i => i.Text == "Save").PerformClick();
+                        type("Description", "Not kept");
+                        tools.Items.Cast<ToolStripItem>().Single(i => i.Text == "Cancel").PerformClick();
                         Assert.Equal("Desk, 12 ch", ((Equipment)Field<BindingSource>(frm, "equipmentBindingSource").Current).EquipmentDescription);
                     }
                     finally { frm.Close(); }
@@ -123,7 +137,8 @@ namespace AldaVio.Tests
                     Application.DoEvents();
                     Field<DevExpress.XtraTreeList.TreeList>(frm, "manufacturersTreeList").FocusedNode = Field<DevExpress.XtraTreeList.TreeList>(frm, "manufacturersTreeList").Nodes.FirstNode;
                     Application.DoEvents();
-                    Assert.Equal("Desk, 12 ch", Field<BindingSource>(frm, "equipmentBindingSource").Cast<Equipment>().Single().EquipmentDescription);
+                    Equipment saved = Field<BindingSource>(frm, "equipmentBindingSource").Cast<Equipment>().Single();
+                    Assert.Equal("Desk, 12 ch / M8", saved.EquipmentDescription + " / " + saved.Abbreviation);
                     frm.Close();
                     Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                 }

@@ -191,11 +191,15 @@ namespace DevExpress.XtraGrid
                 Grid.DataMember = dataMember;
                 Grid.DataSource = dataSource;
             }
-            else if (Grid.DataSource != null)
-            {
-                CurrencyManager cm = Grid.BindingContext == null ? null : Grid.BindingContext[dataSource, dataMember] as CurrencyManager;
-                cm?.Refresh();
-            }
+            else if (Grid.DataSource != null) RefreshRows();
+        }
+
+        // Re-reads the rows of the same source; the columns stay (a view's RefreshData).
+        internal void RefreshRows()
+        {
+            if (Grid.DataSource == null || !Equals(Grid.DataSource, dataSource) || Grid.DataMember != dataMember) { Bind(); return; }
+            CurrencyManager cm = Grid.BindingContext == null ? null : Grid.BindingContext[dataSource, dataMember] as CurrencyManager;
+            cm?.Refresh();
         }
 
         // A view with no columns takes the list's fields once they are known (a binding source given its data source later).
@@ -886,7 +890,7 @@ namespace DevExpress.XtraGrid.Views.Base
             GridControl.Bind();
         }
         public void DeleteSelectedRows() { foreach (int h in GetSelectedRows().OrderByDescending(h => h).Select(h => h).ToList()) DeleteRow(h); }
-        public override void RefreshData() { GridControl?.Bind(); }
+        public override void RefreshData() { GridControl?.RefreshRows(); }
         public void RefreshRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Grid.InvalidateRow(rowHandle); }
         public void InvalidateRows() { Grid?.Invalidate(); }
         public void InvalidateRow(int rowHandle) { RefreshRow(rowHandle); }

@@ -1,7 +1,7 @@
 // Stand-in for DevExpress.XtraLayout: the layout control keeps each control where the form's designer
-// code placed it, paints the item captions beside their controls and the tab headers of tabbed groups,
-// and shows only the controls of the selected tab page and of visible items. A control given to an item
-// that never got a place is stacked below the others.
+// code placed it, paints the item captions beside their controls, the label items' texts and the tab
+// headers of tabbed groups, and shows only the controls of the selected tab page and of visible items.
+// A control given to an item that never got a place is stacked below the others.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -11,6 +11,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
 using DevExpress.XtraLayout.Utils;
 
 namespace DevExpress.XtraLayout.Utils
@@ -362,6 +363,17 @@ namespace DevExpress.XtraLayout
                     Rectangle r = li.TextLocation == Locations.Top ? new Rectangle(c.Left, c.Top - 16, c.Width, 14) : new Rectangle(c.Left - w - li.TextToControlDistance, c.Top, w + 2, c.Height);
                     TextRenderer.DrawText(e.Graphics, li.Text, li.AppearanceItemCaption.Font, r, ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                 }
+                // A label item's text in its place: the root group keeps its items 10 pixels in and an item its content 2
+                // more, as the designer placed the controls.
+                SimpleLabelItem label = i as SimpleLabelItem;
+                if (label != null && label.TextVisible && label.Text.Length > 0 && IsShown(label))
+                {
+                    Rectangle r = new Rectangle(AbsoluteLocation(label), label.Size);
+                    r.Offset(10, 10);
+                    r.Inflate(-2, -2);
+                    r = Rectangle.Round(new RectangleF(r.X * scale.Width, r.Y * scale.Height, r.Width * scale.Width, r.Height * scale.Height));
+                    label.AppearanceItemCaption.DrawString(new GraphicsCache(e.Graphics), label.Text, r);
+                }
                 TabbedGroup t = i as TabbedGroup;
                 if (t != null && IsShown(t))
                 {
@@ -382,6 +394,13 @@ namespace DevExpress.XtraLayout
                     }
                 }
             }
+        }
+        // The form's scaling (its font) moves and sizes the items' controls; the items' places scale with them.
+        SizeF scale = new SizeF(1, 1);
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            if ((specified & BoundsSpecified.Size) != 0) scale = new SizeF(scale.Width * factor.Width, scale.Height * factor.Height);
+            base.ScaleControl(factor, specified);
         }
         internal bool IsShown(BaseLayoutItem i) { for (BaseLayoutItem x = i; x != null; x = x.ParentItem) { if (x.IsHidden) return false; if (x.OwnerTab != null && x.OwnerTab.SelectedTabPage != x) return false; } return true; }
         static Point AbsoluteLocation(BaseLayoutItem i) { Point p = Point.Empty; for (BaseLayoutItem x = i; x != null; x = x.ParentItem) p.Offset(x.Location); return p; }
