@@ -177,6 +177,41 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TypedInputGoesToTheDrawingWhoseTabIsInFront()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw first = NewDrawing(main, ws);
+                frmDraw second = NewDrawing(main, ws);
+                vdDocument a = first.GetDocument(), b = second.GetDocument();
+                // The tabs above the windows, clicked as a user clicks them: the two drawings' tabs are the last.
+                TabControl tabs = main.Controls.OfType<TabControl>().Single();
+                tabs.SelectedIndex = tabs.TabCount - 2;
+                Application.DoEvents();
+                Assert.Same(a, ws.ActiveDrawing);
+
+                TypeCommand(main, a, "line", "0,0", "10,0", "");
+                vdLine line = a.Model.Entities.OfType<vdLine>().Single();
+                line.ShowGrips = true;
+                TypeCommand(main, a, "Move", "0,0", "0,5");
+                Assert.Equal(new gPoint(0, 5), line.StartPoint);
+
+                tabs.SelectedIndex = tabs.TabCount - 1;
+                Application.DoEvents();
+                main.CommandLine.InitCommandLine();
+                TypeCommand(main, b, "ID", "7,8");
+                Assert.Contains("7.0000, 8.0000", main.CommandLine.CommandListView.Text);
+                Assert.Empty(b.Model.Entities.OfType<vdLine>());
+
+                // The window closed, the other drawing is the active one without a click.
+                Close(second);
+                Close(first);
+            });
+        }
+
+        [Fact]
         public void AnEquipmentBlockIsInserted()
         {
             WorkspaceStart.OnMainThread(() =>

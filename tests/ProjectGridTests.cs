@@ -191,6 +191,7 @@ namespace AldaVio.Tests
                     {
                         InLibrary(library, "Acme", "Amplifier");   // without a price: its price is looked up
                         AddSystems(ws, "AMP-1", "Acme", "Amplifier", "AMP-2", "Acme", "Amplifier", "SPK-1", "Acme", "Speaker");
+                        ProjectStart.Answering(Open<frmProjectSystemsGrid>("ShowProjectSystemsGrid").Close);   // closed over the drawing, still the active one
                         frmBOM bom = Open<frmBOM>("GenerateBOM");
                         Field<Control>(bom, "buttonEditBreakOut").Text = Path.GetTempPath();
                         ProjectStart.Answering(() => Field<DevExpress.XtraEditors.SimpleButton>(bom, "GenerateBom").PerformClick());

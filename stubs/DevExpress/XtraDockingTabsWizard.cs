@@ -302,7 +302,8 @@ namespace DevExpress.XtraTabbedMdi
                 // A tabbed child fills the area below the tabs.
                 active.WindowState = FormWindowState.Maximized;
                 Pages.Add(page);
-                active.FormClosed += (s, e2) => { Pages.Remove(page); Sync(); PageRemoved?.Invoke(this, new MdiTabPageEventArgs(page)); };
+                // The page now in front is announced too: the MDI parent raises no MdiChildActivate for it.
+                active.FormClosed += (s, e2) => { Pages.Remove(page); Sync(); PageRemoved?.Invoke(this, new MdiTabPageEventArgs(page)); SelectedPageChanged?.Invoke(this, EventArgs.Empty); };
                 active.TextChanged += (s, e2) => Sync();
                 PageAdded?.Invoke(this, new MdiTabPageEventArgs(page));
             }

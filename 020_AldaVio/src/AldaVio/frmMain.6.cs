@@ -237,6 +237,7 @@ namespace AldaVio
                 frmDraw frm = (frmDraw)mngr.SelectedPage.MdiChild;
 
                 _workspace.ActiveDrawing = (vdDocument)frm.vdScrollableControl1.BaseControl.ActiveDocument;
+                CommandLine.SelectDocument(_workspace.ActiveDrawing);
                 _workspace.ActiveFileName = Path.GetFileName(frm.vdScrollableControl1.BaseControl.ActiveDocument.FileName);
 
                 SetDrawingToolsState(DrawingToolsState.Enabled);
