@@ -610,7 +610,18 @@ namespace VectorDraw.Professional.ActionUtilities
         public void RegenAll() { foreach (vdBlock b in doc.Blocks) b.Update(); doc.Update(); doc.Invalidate(); }
         public void Redraw() => doc.Invalidate();
         public void RefreshView() => doc.Invalidate();
-        public bool Undo(string what) => (what ?? "").ToUpperInvariant().StartsWith("R") ? doc.UndoHistory.Redo() : doc.UndoHistory.Undo();
+        /// <summary>The engine's own words: U undo, R redo, B and E open and close a group; any other word does nothing.</summary>
+        public bool Undo(string what)
+        {
+            switch ((what ?? "").ToUpperInvariant())
+            {
+                case "U": case "UNDO": return doc.UndoHistory.Undo();
+                case "R": case "REDO": return doc.UndoHistory.Redo();
+                case "B": case "BEGIN": doc.UndoHistory.StoreUndoGroup(true); return true;
+                case "E": case "END": doc.UndoHistory.StoreUndoGroup(false); return true;
+                default: return false;
+            }
+        }
         public void Cancel() => U.PostCancel();
         /// <summary>Area and length of a picked closed figure, or of the polygon through given points.</summary>
         public bool CmdArea(object entity, object unused, out double area, out double length)

@@ -250,12 +250,12 @@ namespace AldaVio
                 equip.OutputsCollectionByFkEquipment.Sort = "OutputName";
             }
 
-            // The block is expected to come out with the name "RACK-1"; the lookup below depends
-            // on that name.
             createblock.CreateBlockInDrawing(true, Location, null, false, pi, sys, equip);
 
-            //Get existing RACK-1 
+            //Get existing RACK-1 (the drawing's selection of that name, made when it has none)
             vdSel = VD.Selections.FindName("RACK-1");
+            if (vdSel == null)
+                vdSel = VD.Selections.Add("RACK-1");
             vdSel.Select(VectorDraw.Render.RenderSelect.SelectingMode.NonZero, null);
 
             // If the new block cannot be found, listeners are told "Rack not found" and false is

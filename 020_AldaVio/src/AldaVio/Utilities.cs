@@ -333,7 +333,11 @@ public partial class Utilities : IUtilities
 			{
 				c_temp = CreateCableFromSD((vdPolyline)sset[i], VD, true);
 				if (c_temp != null)
+				{
+					// The wire handle ties each cable record back to its drawing polyline.
+					c_temp.Handle = sset[i].Handle.ToStringValue();
 					cc.AttachEntity(c_temp);
+				}
 			}
 		}
 		bCancelCurrentOperation = false;

@@ -60,8 +60,13 @@ namespace AldaVio
             this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.emptySpaceItem2 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.splitterItem1 = new DevExpress.XtraLayout.SplitterItem();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
             this.SuspendLayout();
             // menu and status bars
+            this.barManager.DockControls.Add(this.barDockControlTop);
+            this.barManager.DockControls.Add(this.barDockControlBottom);
+            this.barManager.DockControls.Add(this.barDockControlLeft);
+            this.barManager.DockControls.Add(this.barDockControlRight);
             this.barManager.Form = this;
             this.barManager.Bars.AddRange(new DevExpress.XtraBars.Bar[] { this.mainMenuBar, this.statusBar });
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barSubItem1, this.barButtonItem1, this.barSubItem2, this.barButtonItem2, this.statusItem, this.progressBarItem });
@@ -111,6 +116,21 @@ namespace AldaVio
             this.previewControl.ContextMenuStrip = this.contextMenuStrip;
             // layout: preview on the left, options and buttons on the right
             this.layoutControl.Dock = DockStyle.Fill;
+            this.layoutControl.Size = new Size(900, 552);
+            this.previewControl.Bounds = new Rectangle(4, 4, 620, 544);
+            this.previewControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.systemLookUp.Bounds = new Rectangle(696, 8, 196, 20);
+            this.templateComboBox.Bounds = new Rectangle(696, 36, 196, 20);
+            this.radioGroup.Bounds = new Rectangle(696, 64, 196, 76);
+            this.spinEdit.Bounds = new Rectangle(696, 148, 196, 20);
+            this.checkEdit.Bounds = new Rectangle(636, 176, 256, 20);
+            this.snapshotButton.Bounds = new Rectangle(636, 464, 256, 24);
+            this.insertButton.Bounds = new Rectangle(636, 494, 256, 24);
+            this.closeButton.Bounds = new Rectangle(636, 524, 256, 24);
+            foreach (Control c in new Control[] { this.systemLookUp, this.templateComboBox, this.radioGroup, this.spinEdit, this.checkEdit })
+                c.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            foreach (Control c in new Control[] { this.snapshotButton, this.insertButton, this.closeButton })
+                c.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.layoutControl.Controls.AddRange(new Control[] { this.previewControl, this.systemLookUp, this.templateComboBox, this.radioGroup, this.spinEdit, this.checkEdit, this.snapshotButton, this.insertButton, this.closeButton });
             this.layoutControl.Root = this.layoutControlGroupRoot;
             this.layoutControlItem1.Control = this.previewControl;
@@ -150,6 +170,7 @@ namespace AldaVio
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "System Snapshot";
             this.Load += new System.EventHandler(this.frmSystemSnapshot_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
             this.ResumeLayout(false);
         }
     }
