@@ -805,5 +805,169 @@ namespace AldaVio.Tests
                 finally { ProjectStart.Close(); }
             });
         }
+
+        /// <summary>A left (or right: Enter) click on a drawing control at a drawing point.</summary>
+        static void ClickOn(vdDocument doc, double x, double y, MouseButtons button)
+        {
+            gPoint p = doc.ActiveLayOut.Render.View2Pixel(new gPoint(x, y));
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(doc.ActionControl, new object[] { new MouseEventArgs(button, 1, (int)p.x, (int)p.y, 0) });
+        }
+
+        [Fact]
+        public void TheSystemSnapshotDrawsASystemsBlockThatIsCopiedIntoTheDrawing()
+        {
+            WithSystem(true, (main, ws, draw, library) =>
+            {
+                vdDocument doc = ws.ActiveDrawing;
+                frmSystemSnapshot snapshot = null;
+                string[] preview = null;
+                Exception error = null;
+                Rectangle[] shown = null, bars = null;
+                Rectangle client = Rectangle.Empty;
+                List<string> messages = new List<string>();
+                Answering(f =>
+                {
+                    if (!(f is frmSystemSnapshot)) { messages.Add(string.Join("/", All(f).Select(c => c.Text))); f.Close(); return; }
+                    if (snapshot != null) return;
+                    snapshot = (frmSystemSnapshot)f;
+                    Func<Control, Rectangle> onForm = c => f.RectangleToClient(c.RectangleToScreen(c.ClientRectangle));
+                    shown = new[] { "previewControl", "systemLookUp", "templateComboBox", "snapshotButton", "insertButton", "closeButton" }.Select(n => onForm(Field<Control>(f, n))).ToArray();
+                    bars = All(f).OfType<ToolStrip>().Select(onForm).ToArray();
+                    client = f.ClientRectangle;
+                    Field<DevExpress.XtraEditors.LookUpEdit>(f, "systemLookUp").Text = "AMP-1";
+                    vdDocument pd = Field<VectorDraw.Professional.Control.VectorDrawBaseControl>(f, "previewControl").ActiveDocument;
+                    // Copy asks for the figures in the preview: a window around the block, then Enter.
+                    // Snapshot asks where the block goes in the preview: a click there.
+                    Timer place = new Timer { Interval = 100 };
+                    place.Tick += (s, e) => { if (pd.ActionUtility.IsWaiting) { place.Stop(); ClickOn(pd, 0, 0, MouseButtons.Left); } };
+                    Timer pick = new Timer { Interval = 100 };
+                    int step = 0;
+                    pick.Tick += (s, e) =>
+                    {
+                        if (!pd.ActionUtility.IsWaiting) return;
+                        Box b = pd.ActiveLayOut.Entities.GetBoundingBox(true, true);
+                        if (step == 0) ClickOn(pd, b.Left - 1, b.Bottom - 1, MouseButtons.Left);
+                        else if (step == 1) ClickOn(pd, b.Right + 1, b.Top + 1, MouseButtons.Left);
+                        else { ClickOn(pd, b.Right + 2, b.Top + 2, MouseButtons.Right); pick.Stop(); }
+                        step++;
+                    };
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try
+                        {
+                            place.Start();
+                            Field<DevExpress.XtraEditors.SimpleButton>(f, "snapshotButton").PerformClick();
+                            preview = pd.ActiveLayOut.Entities.Cast<vdFigure>().Select(e => e is vdInsert ? ((vdInsert)e).Block.Name : e.GetType().Name).ToArray();
+                            if (preview.Length > 0) { pick.Start(); Field<DevExpress.XtraEditors.SimpleButton>(f, "insertButton").PerformClick(); }
+                        }
+                        catch (Exception ex) { error = ex; }
+                        finally { place.Stop(); pick.Stop(); if (f.Visible) f.Close(); }
+                    }));
+                }, () => ws.Commands.CommandRouter("SystemSnapshot"));
+                Assert.Null(error);
+                // The picker, the options and the buttons stand on the window beside the preview, none over another
+                // nor under the menu and status bars.
+                Assert.All(shown, r => Assert.True(client.Contains(r) && shown.Concat(bars).Count(o => o.IntersectsWith(r)) == 1, r + " among " + string.Join(" ", shown.Concat(bars))));
+                Assert.Single(preview.Where(n => n.StartsWith("Acme")));   // AMP-1's block
+                Assert.Contains("Snapshot Copied To Clipboard.", Assert.Single(messages));
+                Assert.False(snapshot.Visible);
+                Assert.Same(doc, ws.ActiveDrawing);
+
+                int before = doc.Model.Entities.Count;
+                TypeCommand(main, doc, "ClipPaste", "100,0");
+                Assert.Contains(doc.Model.Entities.Cast<vdFigure>().Skip(before), e => e is vdInsert && ((vdInsert)e).Block.Name.StartsWith("Acme"));
+
+                // After a snapshot, its Close button closes it.
+                snapshot = null;
+                bool stuck = false;
+                Answering(f =>
+                {
+                    if (snapshot != null || !(f is frmSystemSnapshot)) return;
+                    snapshot = (frmSystemSnapshot)f;
+                    Field<DevExpress.XtraEditors.LookUpEdit>(f, "systemLookUp").Text = "SPK-1";
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        Field<DevExpress.XtraEditors.SimpleButton>(f, "snapshotButton").PerformClick();
+                        Field<DevExpress.XtraEditors.SimpleButton>(f, "closeButton").PerformClick();
+                        Timer late = new Timer { Interval = 2000 };
+                        late.Tick += (s, e) => { late.Stop(); if (f.Visible) { stuck = true; f.Close(); } };
+                        late.Start();
+                    }));
+                }, () => ws.Commands.CommandRouter("SystemSnapshot"));
+                Assert.False(stuck);
+            });
+        }
+
+        [Fact]
+        public void TheRackBuilderListsTheSystemsAndBuildsTheLocationsRack()
+        {
+            WithSystem(true, (main, ws, draw, library) =>
+            {
+                foreach (ProjectFile.DAL.Systems sy in ws.DataAccess.SystemsCollection) sy.Location = "RackA";
+                ws.DataAccess.SystemsCollection.Save();
+                vdDocument doc = ws.ActiveDrawing;
+                int before = doc.Model.Entities.Count;
+                string[] listed = null, locations = null;
+                Exception error = null;
+                List<string> asked = new List<string>();
+                Answering(f =>
+                {
+                    if (!(f is frmRackBuilder)) { asked.Add(f.Text); f.DialogResult = DialogResult.Yes; return; }
+                    if (listed != null) return;
+                    listed = Field<DevExpress.XtraEditors.ListBoxControl>(f, "lbSystems").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                    // The location typed in the location box and added with its button, then Build.
+                    DevExpress.XtraEditors.ButtonEdit location = Field<DevExpress.XtraEditors.ButtonEdit>(f, "riceSystemLocation");
+                    location.EditValue = "RackA";
+                    location.PerformClick(location.Properties.Buttons[0]);
+                    locations = Field<DevExpress.XtraEditors.ListBoxControl>(f, "lbLocations").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick(); }
+                        catch (Exception ex) { error = ex; f.Close(); }
+                    }));
+                }, () => ws.Commands.CommandRouter("RackBuilder"));
+                Assert.Null(error);
+                Assert.Equal(new[] { "AMP-1 @ RackA", "AMP-2 @ RackA", "SPK-1 @ RackA" }, listed.Select(n => n.Substring(0, n.IndexOf("-["))));
+                Assert.Equal(new[] { "RackA" }, locations);
+                Assert.NotEmpty(asked);
+                // The rack's location and, its equipment having no drawing of its own, a place for each system with
+                // equipment (SPK-1 has none).
+                string[] texts = doc.Model.Entities.Cast<vdFigure>().Skip(before).OfType<vdText>().Select(t => t.TextString).ToArray();
+                Assert.Equal(new[] { "Device Name: AMP-1", "Device Name: AMP-2", "RackA" }, texts.Distinct().OrderBy(t => t));
+            });
+        }
+
+        [Fact]
+        public void ScanDrawingsForCablesRecordsTheCablesOfTheSavedDrawing()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string project = ProjectStart.NewProject("CableScan");
+                try
+                {
+                    frmDraw draw = TwoBlocksAndACable(main, ws);
+                    TypeCommand(main, ws.ActiveDrawing, "DrawCable", "5,6", "45,20");
+                    string[] handles = ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().Select(p => p.Handle.ToStringValue()).ToArray();
+                    string file = Path.Combine(Path.GetDirectoryName(project), "Drawings", "Sheet1.dwg");
+                    Answering(f =>
+                    {
+                        if (f.Text.StartsWith(" - ")) { f.DialogResult = DialogResult.Yes; return; }
+                        SaveAs(f, file);
+                    }, () => draw.Close());
+
+                    Answering(f => f.Close(), () => ws.Commands.CommandRouter("ScanDrawingsForCables"));
+
+                    var rows = new ProjectFile.DAL.CablesDrawingsCablesCollection();
+                    rows.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    rows.LoadAll();
+                    Assert.Equal(handles.OrderBy(h => h), rows.Cast<ProjectFile.DAL.CablesDrawingsCables>().Select(r => r.FigureHandle).OrderBy(h => h));
+                    Assert.EndsWith(StringProtection.StringTable.Get(139244) + Environment.NewLine, Field<TextBox>(main.CommandLine, "history").Text);
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
     }
 }

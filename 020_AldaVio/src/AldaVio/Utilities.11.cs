@@ -27,7 +27,7 @@ namespace AldaVio
             bool dummyRack, bool gradientFill, vdColor FillColor, vdColor GradColor2, vdColor AttribColor, double AttribHeight, bool TopDown, gPoint InsertionPoint)
         {
             //Setting Workpace State to busy
-            frmDraw oFormDraw = (frmDraw)VD.ActionControl;
+            frmDraw oFormDraw = (frmDraw)VD.ActionControl.FindForm();
             // The busy flag is set before the try block so the finally block always clears it,
             // including on cancel or exception.
             oFormDraw.IsBusy = true;

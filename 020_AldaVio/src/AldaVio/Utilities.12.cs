@@ -52,7 +52,7 @@ namespace AldaVio
                     continue;
                 }
 
-                if (objEquipment.TagName.Trim() == "")
+                if ((objEquipment.TagName ?? "").Trim() == "")
                     tempStr += string.Format(xlate.TR("Tag {0} for manufacturer {1} lacks a tag name.\n"), objEquipment.es.ContainerName, objEquipment.UpToManufacturersByFKManufacturer.ManufacturerName);
 
             }

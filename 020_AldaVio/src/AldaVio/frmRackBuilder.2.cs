@@ -95,6 +95,20 @@ namespace AldaVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void frmRackBuilder_Load(object b, EventArgs c)
 		{
+			// The project's systems: all are listed, and the build takes them all until locations
+			// are chosen (ApplySystemFilters then narrows both collections).
+			this._allSystems = new AldaVio.ProjectFile.DAL.SystemsCollection();
+			this._allSystems.es.Connection.Name = this.workspace.CurrentProjectConnection.Name;
+			this._allSystems.LoadAll();
+			this._selectedSystems = new AldaVio.ProjectFile.DAL.SystemsCollection();
+			this._selectedSystems.es.Connection.Name = this.workspace.CurrentProjectConnection.Name;
+			this._selectedSystems.LoadAll();
+			foreach (AldaVio.ProjectFile.DAL.Systems systems in this._allSystems)
+			{
+				this.lbSystems.Items.Add(systems);
+			}
+			// Build reads the view rule as a MechanicalViewRules value; the first rule until one is chosen.
+			this.cbViewRule.EditValue = MechanicalViewRules.ShowDwginPath;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

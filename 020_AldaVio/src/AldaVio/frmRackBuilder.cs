@@ -92,7 +92,7 @@ namespace AldaVio
         }
 
         /// <summary>
-        /// Rebuilds both collection filters from the locations currently held in lstSystemList.
+        /// Rebuilds both collection filters from the locations currently held in lbLocations.
         /// Call this after every change to that list so the two collections stay in step with it.
         /// </summary>
         private void ApplySystemFilters()
@@ -102,7 +102,7 @@ namespace AldaVio
 
             // Every location in this list adds one fragment to each builder, so both filters
             // always cover the same set of locations in the same order.
-            foreach (string location in lstSystemList.Items)
+            foreach (string location in lbLocations.Items)
             {
                 allFilter.Append(string.Format(StringProtection.StringTable.Get(468928), location));
                 selectedFilter.Append(string.Format(StringProtection.StringTable.Get(468972), location));
