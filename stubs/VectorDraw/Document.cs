@@ -208,7 +208,9 @@ namespace VectorDraw.Professional.vdObjects
 
     public partial class vdPalette
     {
-        public Color Background { get; set; } = Color.Black;
+        private Color background = Color.Black;
+        /// <summary>The foreground (figures drawn in it) follows the background: white on a dark one, black on a light one.</summary>
+        public Color Background { get => background; set { background = value; Forground = value.GetBrightness() > 0.5f ? Color.Black : Color.White; } }
         public Color Forground { get; set; } = Color.White;
     }
 
