@@ -61,11 +61,20 @@ namespace AldaVio.Tests
                     ProjectStart.Answering(systems.Close);
 
                     frmProjectCablesGrid cables = Open<frmProjectCablesGrid>("ShowProjectCablesGrid");
+                    string[] lists = null;
                     foreach (string pin in new[] { "1", "2" })
                         ProjectStart.Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(cables, "bbiAdd").PerformClick(), f =>
                         {
                             if (!(f is frmNewCable) || f.Tag != null) return f is frmNewCable;
                             f.Tag = pin;
+                            // the source and destination system lists, opened
+                            lists = lists ?? new[] { "LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC", "LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM" }.Select(box =>
+                            {
+                                ComboBox list = All(Field<Control>(f, box)).OfType<ComboBox>().First();
+                                list.DroppedDown = true;
+                                list.DroppedDown = false;
+                                return string.Join(", ", Field<DevExpress.XtraEditors.ComboBoxEdit>(f, box).Properties.Items.Cast<object>());
+                            }).ToArray();
                             Field<Control>(f, "LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC").Text = "AMP-1";     // source system
                             Field<Control>(f, "LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM").Text = "SPK-1";     // destination system
                             Field<Control>(f, "EFGKODNJAFHBHOGABHFIDNFHLPFCEJANJNNJ").Text = "OUT " + pin;     // source pin
@@ -76,6 +85,7 @@ namespace AldaVio.Tests
                         });
                     ProjectStart.Answering(cables.Close);
                     Assert.Null(WorkspaceStart.WindowError);
+                    Assert.Equal(new[] { "AMP-1, SPK-1", "AMP-1, SPK-1" }, lists);
 
                     cables = Open<frmProjectCablesGrid>("ShowProjectCablesGrid");
                     view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(cables, "gridView1");

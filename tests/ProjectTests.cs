@@ -35,9 +35,11 @@ namespace AldaVio.Tests
                 wizard.Close();
 
                 // Two projects, each in the proposed folder under its typed name, each with one project and one account row.
+                string first = null;
                 foreach (string name in new[] { "Alpha" + id, "Omega" + id })
                 {
                     string wcp = ProjectStart.NewProject(name, true);
+                    first = first ?? wcp;
 
                     Assert.Equal(Path.Combine(proposed, name, name + ".wcp"), wcp);
                     Assert.True(File.Exists(wcp));
@@ -51,8 +53,11 @@ namespace AldaVio.Tests
                     ShownInExplorer((frmMain)ws.MainForm, name, wcp);
                 }
 
-                // The explorer's Close Project node, then its New Project node, double-clicked.
+                // The explorer's Open Project node (the first project chosen in its file dialog), its Close Project node,
+                // then its New Project node, double-clicked.
                 DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(((frmMain)ws.MainForm).TheProjectExplorer, "tlProjectExplorer");
+                DoubleClick(tree, "Open Project", first);
+                Assert.Equal(first, ws.CurrentProjectLocation.FullName);
                 DoubleClick(tree, "Close Project");
                 Assert.Null(ws.CurrentProjectLocation);
                 Assert.DoesNotContain(Nodes(tree.Nodes), n => ("Omega" + id).Equals(n.GetValue(0)));
@@ -140,8 +145,13 @@ namespace AldaVio.Tests
                 frmSaveProjectAsWizard wizard = Application.OpenForms.OfType<frmSaveProjectAsWizard>().Last();
                 DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl1");
                 Field<Button>(pages, "next").PerformClick();
-                Field<Control>(wizard, "txtProjectName").Text = "Delta" + id;
+                // No name: the wizard stays on its page with the name's error, nothing saved.
                 Field<Control>(wizard, "btnEditPath").Text = folder;
+                Field<Button>(pages, "next").PerformClick();
+                Assert.Same(Field<object>(wizard, "wizardPage1"), pages.SelectedPage);
+                Assert.NotEmpty(Field<DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider>(wizard, "dxValidationProvider1").GetError(Field<Control>(wizard, "txtProjectName")));
+                Assert.Equal(wcp, ws.CurrentProjectLocation.FullName);
+                Field<Control>(wizard, "txtProjectName").Text = "Delta" + id;
                 Field<Button>(pages, "next").PerformClick();
                 Assert.Contains("Save As complete.", WaitFor(Field<TextBox>(wizard, "textBox1"), "Save As complete.", "Failed"));
                 wizard.Close();
@@ -209,13 +219,15 @@ namespace AldaVio.Tests
             return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
         }
 
-        // A double-click on the explorer's node with the text, the questions it asks answered.
-        static void DoubleClick(DevExpress.XtraTreeList.TreeList tree, string text)
+        // A double-click on the explorer's node with the text, the questions it asks answered (or, given a file,
+        // that file chosen in the file dialog it shows).
+        static void DoubleClick(DevExpress.XtraTreeList.TreeList tree, string text, string file = null)
         {
             TreeNode node = Nodes(All(tree).OfType<TreeView>().Single().Nodes).Single(n => n.Text == text);
             node.EnsureVisible();
-            ProjectStart.Answering(() => typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 2, node.Bounds.X + 5, node.Bounds.Y + node.Bounds.Height / 2, 0) }));
+            System.Action click = () => typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 2, node.Bounds.X + 5, node.Bounds.Y + node.Bounds.Height / 2, 0) });
+            if (file == null) ProjectStart.Answering(click); else ChoosingFile(file, click);
         }
 
         // The open project as the main window shows it: its node in the explorer, the explorer's project box,
@@ -243,6 +255,7 @@ namespace AldaVio.Tests
                 // Each grid lists the project's row: its info, its first revision.
                 DevExpress.XtraGrid.Views.Grid.GridView info = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(Application.OpenForms.OfType<frmProjectInfoGrid>().Single(), "gridControl").MainView;
                 Assert.Equal("Zeta", info.GetRowCellValue(0, "Name"));
+                Assert.Equal("Zeta description", info.GetRowCellValue(0, "Description"));
                 DevExpress.XtraGrid.Views.Grid.GridView revisions = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(Application.OpenForms.OfType<frmEditProjectRevision>().Single(), "gridControl1").MainView;
                 Assert.Equal("REV. 0", revisions.GetRowCellValue(0, "RevisionName"));
                 Assert.Single(Application.OpenForms.OfType<frmEditAccountInfo>());
@@ -311,15 +324,22 @@ namespace AldaVio.Tests
                 Workspace ws = WorkspaceStart.Get();
                 frmConvertProjectWizard wizard = new frmConvertProjectWizard(ws, old);
                 wizard.Show();
-                Field<Control>(wizard, "wcNewProjectName").Text = "Theta";
+                DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl1");
                 Field<Control>(wizard, "txtNewProjectDatabaseLocation").Text = converted;
                 Field<DevExpress.XtraEditors.CheckEdit>(wizard, "chkDefaultDatabasePath").Checked = true;
-                Field<Button>(Field<DevExpress.XtraWizard.WizardControl>(wizard, "wizardControl1"), "next").PerformClick();
+                // No new name: the wizard stays on its page with the name's error.
+                Field<Control>(wizard, "wcNewProjectName").Text = "";
+                Field<Button>(pages, "next").PerformClick();
+                Assert.Same(Field<object>(wizard, "wizardPage1"), pages.SelectedPage);
+                Assert.NotEmpty(Field<DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider>(wizard, "dxValidationProvider1").GetError(Field<Control>(wizard, "wcNewProjectName")));
+                Field<Control>(wizard, "wcNewProjectName").Text = "Theta";
+                Field<Button>(pages, "next").PerformClick();
                 string log = WaitFor(Field<TextBox>(wizard, "txtStatus"), "Completed Cable No rebuild.", "Failed");
                 wizard.Close();
 
                 Assert.Contains("Completed Cable No rebuild.", log);
                 Assert.Equal(Path.Combine(converted, "Theta.wcad"), ws.CurrentProjectLocation.FullName);
+                Assert.Equal("Theta", ws.CurrentProjectLocation.ProjectName);
                 ws.DataAccess.CablesCollection.LoadAll();
                 Assert.Equal("101", ws.DataAccess.CablesCollection[0].CableNo);
                 ProjectStart.Close();

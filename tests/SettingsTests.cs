@@ -167,6 +167,7 @@ namespace AldaVio.Tests
                     Assert.True(Box(w, "Dashes").Checked);
                     foreach (string box in new[] { "Server", "Catalog", "Credentials" })
                         Assert.Equal("my" + box, w.Controls.Find(box, true).First().Text);
+                    Assert.True(Box(w, "Show this wizard at start-up").Checked);
                     Box(w, "Show this wizard at start-up").Checked = false;
                     FormFields.Field<Button>(FormFields.Field<DevExpress.XtraWizard.WizardControl>(w, "wizardControl1"), "cancel").PerformClick();
                 });

@@ -79,6 +79,14 @@ namespace AldaVio
 
 			OpenProject( ws, plf );
 		}
+
+		/// <summary>
+		/// The Open Project command: asks for a project file and opens it, as File > Open Project does.
+		/// </summary>
+		public static void OpenProject( Workspace ws )
+		{
+			ws.OpenProject();
+		}
 		
 		public static void CloseActiveProject( Workspace ws )
 		{

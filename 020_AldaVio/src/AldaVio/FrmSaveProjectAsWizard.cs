@@ -36,9 +36,15 @@ namespace AldaVio
         private void OnWizardSelectedPageChanging(object sender, WizardPageChangingEventArgs e)
         {
             // Only a forward move away from this page enables the control. Going back, or leaving
-            // any other page, leaves its state unchanged.
+            // any other page, leaves its state unchanged. A name or folder that breaks its rule
+            // keeps the user on the page.
             if (e.PrevPage != this.wizardPage1 || e.Direction != Direction.Forward)
                 return;
+            if (!this.dxValidationProvider1.Validate())
+            {
+                e.Page = this.wizardPage1;
+                return;
+            }
             this.timer1.Enabled = true;
         }
 

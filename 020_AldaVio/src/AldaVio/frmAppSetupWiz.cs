@@ -39,6 +39,8 @@ namespace AldaVio
             // Convert.ToBoolean throws a FormatException if the stored text is not "True" or
             // "False".
             EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked = Convert.ToBoolean(SettingsUtilities.GetProjectSetting(SettingsPaths.Application, AppSetting.UseFormattingStandard, true.ToString()));
+            // "Show this wizard at start-up" as stored (closing writes AppSetupCompleted from it).
+            NLGKCNIBLPJKOFNBFDMBPFGGCIHLDKDEBFKC.Checked = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.FirstRun;
 
             //number format
             string numberFormatSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, AppSetting.NumberFormatDisplay, NumberFormatDisplay.DashZero.ToString());

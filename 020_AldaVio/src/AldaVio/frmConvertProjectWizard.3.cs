@@ -39,6 +39,7 @@ namespace AldaVio
                     string autosaveFile = Path.Combine(txtNewProjectDatabaseLocation.Text, Resources.AutosaveFileName);
                     // Set some properties
                     projectLocFile.DatabaseName = wcNewProjectName.Text;
+                    projectLocFile.ProjectName = wcNewProjectName.Text;
                     // This default name applies to server projects; it is replaced below when a
                     // file-based database is chosen.
                     projectLocFile.DatabaseFileName = wcNewProjectName.Text + Resources.ProjectFileExt;

@@ -121,8 +121,10 @@ namespace AldaVio {
 		/// nothing is checked; otherwise every rule on the provider must pass.
 		/// </summary>
 		private void wcWizardControlFirstPage_PageChanging(object sender, DevExpress.XtraWizard.WizardPageChangingEventArgs e) {
-			// leaving the settings page: validate before the conversion starts
+			// leaving the settings page: validate before the conversion starts (the wizard opens
+			// on this page, so its rules are set here too)
 			if( e.PrevPage == wizardPage1 && e.Direction == Direction.Forward ) {
+				wcSetupValidationRules();
 				if( chkUseExistingDatabase.Checked ) {
 					if( !chkDefaultDatabasePath.Checked ) {
 						if( !dxValidationProvider1.Validate(wcNewProjectName) || !dxValidationProvider1.Validate(txtDatabase) ) {

@@ -167,9 +167,9 @@ namespace AldaVio
             LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC.Properties.Items.Clear();
 
             ProjectFile.DAL.SystemsCollection sysCol = new ProjectFile.DAL.SystemsCollection();
-            // Systems are read through the global library connection settings and every row is
+            // Systems are read through the open project's connection and every row is
             // loaded, so entries with empty names are skipped below.
-            sysCol.es.Connection.Name = _Workspace.GlobalEquipmentConnection.Name;
+            sysCol.es.Connection.Name = _Workspace.CurrentProjectConnection.Name;
             sysCol.LoadAll();
             sysCol.Sort = ProjectFile.DAL.SystemsMetadata.ColumnNames.Sysname;
 
@@ -183,23 +183,22 @@ namespace AldaVio
 
         private void OnCmbWireType_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // Each time this list opens, the signal code is reset. The list itself is filled with
-            // the wire types found on the systems rows.
+            // Each time the destination system list opens, the signal code is reset. The list is
+            // filled with the project's system names.
             KCMPBFGMGBDKMFFEDJNNLGHCHBOBCJKCFJPH.EditValue = null;
             LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM.Properties.Items.Clear();
 
             ProjectFile.DAL.SystemsCollection sysCol = new ProjectFile.DAL.SystemsCollection();
-            sysCol.es.Connection.Name = _Workspace.GlobalEquipmentConnection.Name;
+            sysCol.es.Connection.Name = _Workspace.CurrentProjectConnection.Name;
             sysCol.LoadAll();
-            // This sorts by wire type so the list reads in order. Empty wire types are skipped,
-            // but repeated values are each added.
-            sysCol.Sort = ProjectFile.DAL.SystemsMetadata.ColumnNames.WireType;
+            // This sorts by name so the list reads in order. Empty names are skipped.
+            sysCol.Sort = ProjectFile.DAL.SystemsMetadata.ColumnNames.Sysname;
 
             foreach (ProjectFile.DAL.Systems sy in sysCol)
             {
-                if (string.IsNullOrEmpty(sy.WireType))
+                if (string.IsNullOrEmpty(sy.Sysname))
                     continue;
-                LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM.Properties.Items.Add(sy.WireType);
+                LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM.Properties.Items.Add(sy.Sysname);
             }
         }
 

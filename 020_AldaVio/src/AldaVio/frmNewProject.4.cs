@@ -118,6 +118,7 @@ namespace AldaVio
                     workspace.DataAccess.ProjectInfoCollection[0].DateModified = DateTime.Now.Date;
                     workspace.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID = projectLocator.GUID;
                     workspace.DataAccess.ProjectInfoCollection[0].Name = txtProjectName.Text;
+                    workspace.DataAccess.ProjectInfoCollection[0].Description = txtDescription.Text;
                     workspace.DataAccess.ProjectInfoCollection[0].ProjectLeadPerson = txtProjectLeadPerson.Text;
 
                     workspace.DataAccess.ProjectInfoCollection.Save();

@@ -32,11 +32,11 @@ namespace AldaVio
 
             // "Activate the project", "Open Project" and "Project Settings" all resolve to the
             // same broker command, so they run the same action.
-            RegisterChildNode(xlate.TR("Activate the project"), "CommCommand_OpenProject", trashNode, 39, 39);
+            RegisterChildNode(xlate.TR("Activate the project"), "OpenProject", trashNode, 39, 39);
             RegisterChildNode(xlate.TR("New Project"), "NewProjectWizard", trashNode, 26, 26);
-            RegisterChildNode(xlate.TR("Open Project"), "CommCommand_OpenProject", trashNode, 26, 26);
+            RegisterChildNode(xlate.TR("Open Project"), "OpenProject", trashNode, 26, 26);
             RegisterChildNode(xlate.TR("Close Project"), "CloseActiveProject", trashNode, 26, 26);
-            RegisterChildNode(xlate.TR("Project Settings"), "CommCommand_OpenProject", trashNode, 26, 26);
+            RegisterChildNode(xlate.TR("Project Settings"), "OpenProject", trashNode, 26, 26);
             RegisterChildNode(xlate.TR("New Folder"), "CommCommand_LibraryNewLibraryFolder", trashNode, 26, 26);
             RegisterChildNode(xlate.TR("Import Project"), "CommCommand_ImportProjectFromFile", trashNode, 26, 26);
             RegisterChildNode(xlate.TR("Empty Trash"), "CommCommand_EmptyTrash", trashNode, 26, 26);
