@@ -67,14 +67,18 @@ namespace AldaVio.Tests
                         {
                             if (!(f is frmNewCable) || f.Tag != null) return f is frmNewCable;
                             f.Tag = pin;
-                            // the source and destination system lists, opened
-                            lists = lists ?? new[] { "LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC", "LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM" }.Select(box =>
+                            // the source and destination system lists, opened (a failure is kept, so the dialog still gets its OK)
+                            try
                             {
-                                ComboBox list = All(Field<Control>(f, box)).OfType<ComboBox>().First();
-                                list.DroppedDown = true;
-                                list.DroppedDown = false;
-                                return string.Join(", ", Field<DevExpress.XtraEditors.ComboBoxEdit>(f, box).Properties.Items.Cast<object>());
-                            }).ToArray();
+                                lists = lists ?? new[] { "LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC", "LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM" }.Select(box =>
+                                {
+                                    ComboBox list = All(Field<Control>(f, box)).OfType<ComboBox>().First();
+                                    list.DroppedDown = true;
+                                    list.DroppedDown = false;
+                                    return string.Join(", ", Field<DevExpress.XtraEditors.ComboBoxEdit>(f, box).Properties.Items.Cast<object>());
+                                }).ToArray();
+                            }
+                            catch (Exception e) { lists = new[] { e.Message }; }
                             Field<Control>(f, "LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC").Text = "AMP-1";     // source system
                             Field<Control>(f, "LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM").Text = "SPK-1";     // destination system
                             Field<Control>(f, "EFGKODNJAFHBHOGABHFIDNFHLPFCEJANJNNJ").Text = "OUT " + pin;     // source pin
