@@ -61,11 +61,24 @@ namespace AldaVio.Tests
                     ProjectStart.Answering(systems.Close);
 
                     frmProjectCablesGrid cables = Open<frmProjectCablesGrid>("ShowProjectCablesGrid");
+                    string[] lists = null;
                     foreach (string pin in new[] { "1", "2" })
                         ProjectStart.Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(cables, "bbiAdd").PerformClick(), f =>
                         {
                             if (!(f is frmNewCable) || f.Tag != null) return f is frmNewCable;
                             f.Tag = pin;
+                            // the source and destination system lists, opened (a failure is kept, so the dialog still gets its OK)
+                            try
+                            {
+                                lists = lists ?? new[] { "LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC", "LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM" }.Select(box =>
+                                {
+                                    ComboBox list = All(Field<Control>(f, box)).OfType<ComboBox>().First();
+                                    list.DroppedDown = true;
+                                    list.DroppedDown = false;
+                                    return string.Join(", ", Field<DevExpress.XtraEditors.ComboBoxEdit>(f, box).Properties.Items.Cast<object>());
+                                }).ToArray();
+                            }
+                            catch (Exception e) { lists = new[] { e.Message }; }
                             Field<Control>(f, "LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC").Text = "AMP-1";     // source system
                             Field<Control>(f, "LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM").Text = "SPK-1";     // destination system
                             Field<Control>(f, "EFGKODNJAFHBHOGABHFIDNFHLPFCEJANJNNJ").Text = "OUT " + pin;     // source pin
@@ -76,6 +89,7 @@ namespace AldaVio.Tests
                         });
                     ProjectStart.Answering(cables.Close);
                     Assert.Null(WorkspaceStart.WindowError);
+                    Assert.Equal(new[] { "AMP-1, SPK-1", "AMP-1, SPK-1" }, lists);
 
                     cables = Open<frmProjectCablesGrid>("ShowProjectCablesGrid");
                     view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(cables, "gridView1");
