@@ -135,18 +135,25 @@ namespace AldaVio.Tests
             });
         }
 
+        // The shop database with Ann in Customers, read back into the SQL window's grid.
+        SQLForm ShopWithAnnQueried()
+        {
+            BuildShop();
+            Call("ShowSQLWnd");
+            SQLForm sql = Get<SQLForm>("sqlForm");
+            sql.QueryText = "INSERT INTO Customers (Id, Name) VALUES (1, 'Ann')";
+            sql.RunQuery();
+            sql.QueryText = "SELECT Name FROM Customers WHERE Id = 1";
+            sql.RunQuery();
+            return sql;
+        }
+
         [Fact]
         public void SqlQueryReturnsRows()
         {
             WorkspaceStart.OnMainThread(() =>
             {
-                BuildShop();
-                Call("ShowSQLWnd");
-                SQLForm sql = Get<SQLForm>("sqlForm");
-                sql.QueryText = "INSERT INTO Customers (Id, Name) VALUES (1, 'Ann')";
-                sql.RunQuery();
-                sql.QueryText = "SELECT Name FROM Customers WHERE Id = 1";
-                sql.RunQuery();
+                SQLForm sql = ShopWithAnnQueried();
                 Assert.Equal("Ann", sql.Result.Rows[0][0]);
                 sql.QueryText = "INSERT INTO Orders (Id, CustomerId) VALUES (1, 99)";
                 sql.RunQuery();
@@ -159,13 +166,7 @@ namespace AldaVio.Tests
         {
             WorkspaceStart.OnMainThread(() =>
             {
-                BuildShop();
-                Call("ShowSQLWnd");
-                SQLForm sql = Get<SQLForm>("sqlForm");
-                sql.QueryText = "INSERT INTO Customers (Id, Name) VALUES (1, 'Ann')";
-                sql.RunQuery();
-                sql.QueryText = "SELECT Id, Name FROM Customers";
-                sql.RunQuery();
+                ShopWithAnnQueried();
                 // The print dialog is answered OK; a machine without a printer then ends the job with "No printers are installed".
                 try { Get<ToolStripMenuItem>("printMainWindowToolStripMenuItem").PerformClick(); }
                 catch (System.Drawing.Printing.InvalidPrinterException) { }
