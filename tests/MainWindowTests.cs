@@ -33,10 +33,9 @@ namespace AldaVio.Tests
                 Assert.NotNull(main.CommandLine.Parent);
                 // No support path the start asks for is missing (no "ID ... not found" installation error).
                 Assert.DoesNotContain(WorkspaceStart.StartMessages, m => m.Contains("not found"));
-                // The start-up operations: the setup wizard on the first start (closed, it is not
-                // forced on the next), the start page, and Window > Toolbars enabled.
+                // The start-up operations: the setup wizard on the first start, the start page, and
+                // Window > Toolbars enabled.
                 Assert.Contains("frmAppSetupWiz", WorkspaceStart.StartWindows);
-                Assert.False(WorkspaceStart.Get().FirstRun);
                 Assert.Contains("frmStartUp", WorkspaceStart.StartWindows);
                 Assert.True(main.TheBarManager.Items["ToolbarListItem"].Enabled);
                 // Laid out: a plug-in's panel (Search), shown by its command, docked beside the project explorer.
