@@ -528,10 +528,13 @@ namespace VectorDraw.Professional.vdFigures
         public override void Draw(vdRender render)
         {
             if (Deleted || !Visible || Block == null || (Layer != null && (Layer.Frozen || !Layer.Visible))) return;
+            Color? outer = render.BlockColor;
+            render.BlockColor = ResolvePenColor(render);
             render.PushMatrix(BlockMatrix());
             foreach (vdFigure f in Block.Entities) f.Draw(render);
             render.PopMatrix();
             foreach (vdAttrib a in Attributes) a.Draw(render);
+            render.BlockColor = outer;
             if ((HighLight || ShowGrips) && !render.IsPrinting) foreach (gPoint g in GetGripPoints()) render.DrawGrip(g);
         }
         /// <summary>Copies of the block's figures placed in the drawing; attributes become texts.</summary>

@@ -42,6 +42,8 @@ namespace VectorDraw.Professional.vdObjects
         public bool ByBlock { get => ColorFlag == ColorType.ByBlock; set { if (value) ColorFlag = ColorType.ByBlock; } }
         public bool IsByLayer { get => ByLayer; set => ByLayer = value; }
         public bool IsForGround => ColorFlag == ColorType.Index && index == 7;
+        /// <summary>By block: the flag, or index 0 of the colour table (the engine's numbering).</summary>
+        internal bool IsByBlock => ColorFlag == ColorType.ByBlock || (ColorFlag == ColorType.Index && index == 0);
         public short ColorIndex
         {
             get => index;
@@ -226,11 +228,13 @@ namespace VectorDraw.Professional.vdPrimaries
             return new gPoint(a.x + t * dx, a.y + t * dy).Distance2D(p);
         }
         /// <summary>The figure's colour on the render; white (the screen's colour 7) prints in the paper's opposite colour.</summary>
-        public Color ResolvePenColor(vdRender render)
+        public Color ResolvePenColor(vdRender render) => ResolveColor(PenColor, render);
+        /// <summary>Colour c on the render: by layer the layer's; by block (index 0) the colour of the insert being drawn, the foreground outside a block.</summary>
+        internal Color ResolveColor(vdColor c, vdRender render)
         {
-            vdColor c = PenColor;
-            if (c == null || c.ByLayer || c.ByBlock) c = Layer?.PenColor;
-            if (c == null || c.ByLayer || c.ByBlock) return render.ForegroundColor;
+            if (c == null || c.ByLayer) c = Layer?.PenColor;
+            if (c != null && c.IsByBlock) return render.BlockColor ?? render.ForegroundColor;
+            if (c == null || c.ByLayer) return render.ForegroundColor;
             if (c.IsForGround || (render.IsPrinting && c.SystemColor.ToArgb() == Color.White.ToArgb())) return render.ForegroundColor;
             return c.SystemColor;
         }
@@ -240,8 +244,8 @@ namespace VectorDraw.Professional.vdPrimaries
             render.PushPenstyle(ResolvePenColor(render), PenWidth, LineType?.DashPattern());
             if (HatchProperties != null && HatchProperties.FillMode != VectorDraw.Professional.Constants.VdConstFill.VdFillModeNone)
             {
-                render.PushPenstyle(HatchProperties.FillColor?.ColorFlag == vdColor.ColorType.Color || HatchProperties.FillColor?.ColorFlag == vdColor.ColorType.Index
-                    ? HatchProperties.FillColor.SystemColor : ResolvePenColor(render), 0);
+                vdColor fill = HatchProperties.FillColor;
+                render.PushPenstyle(fill == null || fill.ByLayer ? ResolvePenColor(render) : fill.IsByBlock ? ResolveColor(fill, render) : fill.SystemColor, 0);
                 render.DrawSolidPolygon(this, GetSamplePoints(), vdRender.PolygonType.Fill);
                 render.PopPenstyle();
                 if (HatchProperties.DrawBoundary) DrawOutline(render);

@@ -117,6 +117,8 @@ namespace VectorDraw.Render
         public int Height { get; set; } = 1;
         public Color BkColor { get; set; } = Color.Black;
         public Color ForegroundColor { get; set; } = Color.White;
+        /// <summary>The colour of the insert being drawn, which its by-block figures take; null outside a block.</summary>
+        internal Color? BlockColor { get; set; }
         public gPoint ViewCenter { get; set; } = new gPoint();
         public double ViewSize { get; set; }
         public DisplayMode Display { get; set; }
