@@ -860,6 +860,7 @@ namespace AldaVio.Tests
                 Exception error = null;
                 Rectangle[] shown = null, bars = null;
                 Rectangle client = Rectangle.Empty;
+                bool openAfterEmpty = false;
                 List<string> messages = new List<string>();
                 Answering(f =>
                 {
@@ -870,7 +871,6 @@ namespace AldaVio.Tests
                     shown = new[] { "previewControl", "systemLookUp", "templateComboBox", "snapshotButton", "insertButton", "closeButton" }.Select(n => onForm(Field<Control>(f, n))).ToArray();
                     bars = All(f).OfType<ToolStrip>().Select(onForm).ToArray();
                     client = f.ClientRectangle;
-                    Field<DevExpress.XtraEditors.LookUpEdit>(f, "systemLookUp").Text = "AMP-1";
                     vdDocument pd = Field<VectorDraw.Professional.Control.VectorDrawBaseControl>(f, "previewControl").ActiveDocument;
                     // Copy asks for the figures in the preview: a window around the block, then Enter.
                     // Snapshot asks where the block goes in the preview: a click there.
@@ -891,6 +891,10 @@ namespace AldaVio.Tests
                     {
                         try
                         {
+                            // Snapshot with no system picked yet says so and leaves the window for a second try.
+                            Field<DevExpress.XtraEditors.SimpleButton>(f, "snapshotButton").PerformClick();
+                            openAfterEmpty = f.Visible;
+                            Field<DevExpress.XtraEditors.LookUpEdit>(f, "systemLookUp").Text = "AMP-1";
                             place.Start();
                             Field<DevExpress.XtraEditors.SimpleButton>(f, "snapshotButton").PerformClick();
                             preview = pd.ActiveLayOut.Entities.Cast<vdFigure>().Select(e => e is vdInsert ? ((vdInsert)e).Block.Name : e.GetType().Name).ToArray();
@@ -905,7 +909,10 @@ namespace AldaVio.Tests
                 // nor under the menu and status bars.
                 Assert.All(shown, r => Assert.True(client.Contains(r) && shown.Concat(bars).Count(o => o.IntersectsWith(r)) == 1, r + " among " + string.Join(" ", shown.Concat(bars))));
                 Assert.Single(preview.Where(n => n.StartsWith("Acme")));   // AMP-1's block
-                Assert.Contains("Snapshot Copied To Clipboard.", Assert.Single(messages));
+                Assert.True(openAfterEmpty);
+                Assert.Equal(2, messages.Count);
+                Assert.Contains("No System Selected.", messages[0]);
+                Assert.Contains("Snapshot Copied To Clipboard.", messages[1]);
                 Assert.False(snapshot.Visible);
                 Assert.Same(doc, ws.ActiveDrawing);
 
@@ -943,17 +950,27 @@ namespace AldaVio.Tests
                 ws.DataAccess.SystemsCollection.Save();
                 vdDocument doc = ws.ActiveDrawing;
                 int before = doc.Model.Entities.Count;
-                string[] listed = null, locations = null;
+                string[] listed = null, locations = null, captions = null;
+                bool readable = false;
                 Exception error = null;
                 List<string> asked = new List<string>();
                 Answering(f =>
                 {
                     if (!(f is frmRackBuilder)) { asked.Add(f.Text); f.DialogResult = DialogResult.Yes; return; }
                     if (listed != null) return;
-                    listed = Field<DevExpress.XtraEditors.ListBoxControl>(f, "lbSystems").Items.Cast<object>().Select(o => o.ToString()).ToArray();
-                    // The location typed in the location box and added with its button, then Build.
+                    // On the Mechanical page, its tab clicked: the systems list shows its rows on the window, the
+                    // location box stands beside the locations list, the buttons say what they do.
+                    DevExpress.XtraLayout.LayoutControl layout = Field<DevExpress.XtraLayout.LayoutControl>(f, "layoutControl1");
+                    layout.Refresh();
+                    layout.SelectTabByHeader(0);
+                    DevExpress.XtraEditors.ListBoxControl systems = Field<DevExpress.XtraEditors.ListBoxControl>(f, "lbSystems");
+                    listed = systems.Items.Cast<object>().Select(o => o.ToString()).ToArray();
                     DevExpress.XtraEditors.ButtonEdit location = Field<DevExpress.XtraEditors.ButtonEdit>(f, "riceSystemLocation");
-                    location.EditValue = "RackA";
+                    readable = systems.Visible && systems.Height >= systems.ItemCount * systems.ItemHeight && f.ClientRectangle.Contains(f.RectangleToClient(systems.RectangleToScreen(systems.ClientRectangle)))
+                        && location.Visible && location.FindForm() == f;
+                    captions = new[] { "btnOK", "btnCancel" }.Select(n => Field<Control>(f, n).Text).ToArray();
+                    // The location typed in the location box and added with its button, then Build.
+                    location.Text = "RackA";
                     location.PerformClick(location.Properties.Buttons[0]);
                     locations = Field<DevExpress.XtraEditors.ListBoxControl>(f, "lbLocations").Items.Cast<object>().Select(o => o.ToString()).ToArray();
                     f.BeginInvoke((Action)(() =>
@@ -964,12 +981,22 @@ namespace AldaVio.Tests
                 }, () => ws.Commands.CommandRouter("RackBuilder"));
                 Assert.Null(error);
                 Assert.Equal(new[] { "AMP-1 @ RackA", "AMP-2 @ RackA", "SPK-1 @ RackA" }, listed.Select(n => n.Substring(0, n.IndexOf("-["))));
+                Assert.True(readable);
+                Assert.Equal(new[] { "Build", "Cancel" }, captions);
                 Assert.Equal(new[] { "RackA" }, locations);
                 Assert.NotEmpty(asked);
                 // The rack's location and, its equipment having no drawing of its own, a place for each system with
                 // equipment (SPK-1 has none).
                 string[] texts = doc.Model.Entities.Cast<vdFigure>().Skip(before).OfType<vdText>().Select(t => t.TextString).ToArray();
                 Assert.Equal(new[] { "Device Name: AMP-1", "Device Name: AMP-2", "RackA" }, texts.Distinct().OrderBy(t => t));
+                // The labels are seen in the drawing window: zoomed to them, they stand in the drawing's foreground colour.
+                TypeCommand(main, doc, "zoom", "E");
+                Control view = (Control)doc.ActionControl;
+                using (Bitmap shot = new Bitmap(view.Width, view.Height))
+                {
+                    view.DrawToBitmap(shot, new Rectangle(Point.Empty, view.Size));
+                    Assert.Contains(Enumerable.Range(0, shot.Width * shot.Height), i => shot.GetPixel(i % shot.Width, i / shot.Width).ToArgb() == doc.Palette.Forground.ToArgb());
+                }
             });
         }
 

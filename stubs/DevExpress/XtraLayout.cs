@@ -1,7 +1,8 @@
 // Stand-in for DevExpress.XtraLayout: the layout control keeps each control where the form's designer
 // code placed it, paints the item captions beside their controls, the label items' texts and the tab
 // headers of tabbed groups, and shows only the controls of the selected tab page and of visible items.
-// A control given to an item that never got a place is stacked below the others.
+// A control the designer code gave no place of its own stands in its item's place once the layout's
+// initialization ends; one given to an item that never got a place is stacked below the others.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -254,6 +255,7 @@ namespace DevExpress.XtraLayout
     public class LayoutControl : ContainerControl, ISupportInitialize, DevExpress.XtraEditors.IStyleController
     {
         LayoutControlGroup root;
+        readonly HashSet<Control> stacked = new HashSet<Control>();
         readonly List<KeyValuePair<Rectangle, Action>> tabHeaders = new List<KeyValuePair<Rectangle, Action>>();
 
         public LayoutControl()
@@ -282,7 +284,7 @@ namespace DevExpress.XtraLayout
         public event EventHandler HideCustomization;
 
         public void BeginInit() { }
-        public void EndInit() { UpdateVisibility(); }
+        public void EndInit() { PlaceInItems(); UpdateVisibility(); }
         public void BeginUpdate() { SuspendLayout(); }
         public void EndUpdate() { ResumeLayout(); UpdateVisibility(); Changed?.Invoke(this, EventArgs.Empty); }
         public void BestFit() { }
@@ -321,8 +323,28 @@ namespace DevExpress.XtraLayout
                 int left = li.TextVisible && li.Text.Length > 0 ? TextWidth(li) + li.TextToControlDistance + 4 : 4;
                 li.Control.SetBounds(left, bottom + 4, Math.Max(20, ClientSize.Width - left - 4), li.Control.Height);
                 li.Control.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
+                stacked.Add(li.Control);
             }
             UpdateVisibility();
+        }
+
+        // A control without a place of its own fills its item's place (10 pixels in from the root group, 2 more
+        // within the item), after the item's caption; a one-line editor keeps its height, centred there.
+        void PlaceInItems()
+        {
+            foreach (LayoutControlItem li in root.AllItems().OfType<LayoutControlItem>())
+            {
+                if (li.Control == null || li.Size.IsEmpty || (li.Control.Location != Point.Empty && !stacked.Contains(li.Control))) continue;
+                if (li.Control.Parent != this) Controls.Add(li.Control);
+                Rectangle r = new Rectangle(AbsoluteLocation(li), li.Size);
+                r.Offset(10, 10);
+                r.Inflate(-2, -2);
+                if (li.TextVisible && li.Text.Length > 0) { int w = TextWidth(li) + li.TextToControlDistance; r.X += w; r.Width -= w; }
+                if (li.Control is DevExpress.XtraEditors.BaseEdit && !(li.Control is DevExpress.XtraEditors.MemoEdit || li.Control is DevExpress.XtraEditors.PictureEdit)) r = new Rectangle(r.X, r.Y + (r.Height - li.Control.Height) / 2, r.Width, li.Control.Height);
+                li.Control.Anchor = AnchorStyles.Left | AnchorStyles.Top;
+                li.Control.Bounds = r;
+                stacked.Remove(li.Control);
+            }
         }
 
         int TextWidth(BaseLayoutItem i) { return Math.Max(i.TextSize.Width, TextRenderer.MeasureText(i.Text, i.AppearanceItemCaption.Font).Width); }
@@ -403,7 +425,8 @@ namespace DevExpress.XtraLayout
             base.ScaleControl(factor, specified);
         }
         internal bool IsShown(BaseLayoutItem i) { for (BaseLayoutItem x = i; x != null; x = x.ParentItem) { if (x.IsHidden) return false; if (x.OwnerTab != null && x.OwnerTab.SelectedTabPage != x) return false; } return true; }
-        static Point AbsoluteLocation(BaseLayoutItem i) { Point p = Point.Empty; for (BaseLayoutItem x = i; x != null; x = x.ParentItem) p.Offset(x.Location); return p; }
+        // A tab page's items start 12 pixels in from its tabbed group and 33 down, below the tab headers.
+        static Point AbsoluteLocation(BaseLayoutItem i) { Point p = Point.Empty; for (BaseLayoutItem x = i; x != null; x = x.ParentItem) { p.Offset(x.Location); if (x.OwnerTab != null) p.Offset(12, 33); } return p; }
 
         protected override void OnMouseClick(MouseEventArgs e)
         {

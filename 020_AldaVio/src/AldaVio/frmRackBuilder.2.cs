@@ -107,7 +107,10 @@ namespace AldaVio
 			{
 				this.lbSystems.Items.Add(systems);
 			}
-			// Build reads the view rule as a MechanicalViewRules value; the first rule until one is chosen.
+			// Build reads the view rule as a MechanicalViewRules value: the rules are the list to pick from,
+			// the first one until another is chosen.
+			this.cbViewRule.Properties.Items.Clear();
+			this.cbViewRule.Properties.Items.AddRange(Enum.GetValues(typeof(MechanicalViewRules)));
 			this.cbViewRule.EditValue = MechanicalViewRules.ShowDwginPath;
 		}
 

@@ -191,7 +191,7 @@ namespace AldaVio
             this.InsertionPoint.Name = "InsertionPoint";
             this.InsertionPoint.Properties.ButtonClick += (s, e) => this.btnSkip_Click(s, e);
             this.layoutControl1.Controls.Add(this.InsertionPoint);
-            this.layoutControl1.Root.AddItem("Insertion Point", this.InsertionPoint);
+            this.lcgELV.AddItem(new DevExpress.XtraLayout.LayoutControlItem { Text = "Insertion Point", Control = this.InsertionPoint, Location = new System.Drawing.Point(0, 116), Size = new System.Drawing.Size(283, 29) });
             // Frame, chassis width, slot delimiter and the location list read by btnBuild_Click and
             // the location handlers.
             this.spinFrame = new DevExpress.XtraEditors.SpinEdit();
@@ -199,10 +199,10 @@ namespace AldaVio
             this.spinChassisWidth.EditValue = 19m;
             this.txtSlotDelimiter = new DevExpress.XtraEditors.TextEdit();
             this.lbLocations = new DevExpress.XtraEditors.ListBoxControl();
-            this.layoutControl1.Root.AddItem("Frame", this.spinFrame);
-            this.layoutControl1.Root.AddItem("Chassis Width", this.spinChassisWidth);
-            this.layoutControl1.Root.AddItem("Slot Delimiter", this.txtSlotDelimiter);
-            this.layoutControl1.Root.AddItem("Locations", this.lbLocations);
+            this.lcgELV.AddItem(new DevExpress.XtraLayout.LayoutControlItem { Text = "Frame", Control = this.spinFrame, Location = new System.Drawing.Point(0, 145), Size = new System.Drawing.Size(283, 29) });
+            this.lcgELV.AddItem(new DevExpress.XtraLayout.LayoutControlItem { Text = "Chassis Width", Control = this.spinChassisWidth, Location = new System.Drawing.Point(283, 145), Size = new System.Drawing.Size(283, 29) });
+            this.lcgELV.AddItem(new DevExpress.XtraLayout.LayoutControlItem { Text = "Slot Delimiter", Control = this.txtSlotDelimiter, Location = new System.Drawing.Point(0, 174), Size = new System.Drawing.Size(283, 29) });
+            this.lcgMechanical.AddItem(new DevExpress.XtraLayout.LayoutControlItem { Text = "Locations", Control = this.lbLocations, Location = new System.Drawing.Point(258, 217), Size = new System.Drawing.Size(308, 93) });
             this.layoutControl1.Controls.Add(this.icbTopDown);
             this.layoutControl1.Controls.Add(this.icbNumbering);
             this.layoutControl1.Name = "layoutControl1";
@@ -422,8 +422,7 @@ namespace AldaVio
             resources.ApplyResources(this.layoutControlGroup1, "layoutControlGroup1");
             this.layoutControlGroup1.GroupBordersVisible = false;
             this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
-            this.lcgMechanical,
-            this.lcgELV});
+            this.tabbedControlGroup1});
             this.layoutControlGroup1.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroup1.Name = "layoutControlGroup1";
             this.layoutControlGroup1.Size = new System.Drawing.Size(590, 398);
@@ -439,7 +438,8 @@ namespace AldaVio
             this.layoutControlItem7,
             this.layoutControlItem8,
             this.layoutControlItem9,
-            this.layoutControlItem10});
+            this.layoutControlItem10,
+            this.layoutControlItem32});
             this.lcgMechanical.Location = new System.Drawing.Point(0, 0);
             this.lcgMechanical.Name = "lcgMechanical";
             this.lcgMechanical.Size = new System.Drawing.Size(566, 354);
@@ -522,7 +522,15 @@ namespace AldaVio
             resources.ApplyResources(this.lcgELV, "lcgELV");
             this.lcgELV.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem14,
-            this.layoutControlItem15});
+            this.layoutControlItem15,
+            this.layoutControlItem42,
+            this.layoutControlItem41,
+            this.layoutControlItem35,
+            this.layoutControlItem22,
+            this.layoutControlItem45,
+            this.layoutControlItem49,
+            this.layoutControlItem62,
+            this.layoutControlItem61});
             this.lcgELV.Location = new System.Drawing.Point(0, 0);
             this.lcgELV.Name = "lcgELV";
             this.lcgELV.Size = new System.Drawing.Size(566, 347);
@@ -569,11 +577,11 @@ namespace AldaVio
             // 
             this.layoutControlItem22.Control = this.ceStartingPointX;
             resources.ApplyResources(this.layoutControlItem22, "layoutControlItem22");
-            this.layoutControlItem22.Location = new System.Drawing.Point(186, 0);
+            this.layoutControlItem22.Location = new System.Drawing.Point(0, 87);
             this.layoutControlItem22.MaxSize = new System.Drawing.Size(124, 29);
             this.layoutControlItem22.MinSize = new System.Drawing.Size(124, 29);
             this.layoutControlItem22.Name = "layoutControlItem22";
-            this.layoutControlItem22.Size = new System.Drawing.Size(124, 29);
+            this.layoutControlItem22.Size = new System.Drawing.Size(283, 29);
             this.layoutControlItem22.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem22.TextSize = new System.Drawing.Size(85, 13);
             // 
@@ -608,11 +616,11 @@ namespace AldaVio
             this.layoutControlItem32.Control = this.riceSystemLocation;
             resources.ApplyResources(this.layoutControlItem32, "layoutControlItem32");
             this.layoutControlItem32.ControlAlignment = System.Drawing.ContentAlignment.MiddleLeft;
-            this.layoutControlItem32.Location = new System.Drawing.Point(197, 29);
+            this.layoutControlItem32.Location = new System.Drawing.Point(258, 188);
             this.layoutControlItem32.MaxSize = new System.Drawing.Size(264, 29);
             this.layoutControlItem32.MinSize = new System.Drawing.Size(264, 20);
             this.layoutControlItem32.Name = "layoutControlItem32";
-            this.layoutControlItem32.Size = new System.Drawing.Size(264, 29);
+            this.layoutControlItem32.Size = new System.Drawing.Size(308, 29);
             this.layoutControlItem32.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem32.TextSize = new System.Drawing.Size(80, 13);
             // 
@@ -642,9 +650,9 @@ namespace AldaVio
             // 
             this.layoutControlItem35.Control = this.cbxBoundaryRuns;
             resources.ApplyResources(this.layoutControlItem35, "layoutControlItem35");
-            this.layoutControlItem35.Location = new System.Drawing.Point(197, 87);
+            this.layoutControlItem35.Location = new System.Drawing.Point(283, 58);
             this.layoutControlItem35.Name = "layoutControlItem35";
-            this.layoutControlItem35.Size = new System.Drawing.Size(232, 26);
+            this.layoutControlItem35.Size = new System.Drawing.Size(283, 29);
             this.layoutControlItem35.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem35.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem35.TextVisible = false;
@@ -653,9 +661,9 @@ namespace AldaVio
             // 
             this.layoutControlItem41.Control = this.cbxOnDevice;
             resources.ApplyResources(this.layoutControlItem41, "layoutControlItem41");
-            this.layoutControlItem41.Location = new System.Drawing.Point(197, 0);
+            this.layoutControlItem41.Location = new System.Drawing.Point(0, 58);
             this.layoutControlItem41.Name = "layoutControlItem41";
-            this.layoutControlItem41.Size = new System.Drawing.Size(263, 29);
+            this.layoutControlItem41.Size = new System.Drawing.Size(283, 29);
             this.layoutControlItem41.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem41.TextSize = new System.Drawing.Size(60, 13);
             // 
@@ -663,11 +671,11 @@ namespace AldaVio
             // 
             this.layoutControlItem42.Control = this.cbViewRule;
             resources.ApplyResources(this.layoutControlItem42, "layoutControlItem42");
-            this.layoutControlItem42.Location = new System.Drawing.Point(0, 58);
+            this.layoutControlItem42.Location = new System.Drawing.Point(0, 29);
             this.layoutControlItem42.MaxSize = new System.Drawing.Size(197, 29);
             this.layoutControlItem42.MinSize = new System.Drawing.Size(197, 29);
             this.layoutControlItem42.Name = "layoutControlItem42";
-            this.layoutControlItem42.Size = new System.Drawing.Size(197, 29);
+            this.layoutControlItem42.Size = new System.Drawing.Size(566, 29);
             this.layoutControlItem42.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem42.TextSize = new System.Drawing.Size(160, 13);
             // 
@@ -682,11 +690,11 @@ namespace AldaVio
             // 
             this.layoutControlItem45.Control = this.ceStartingPointY;
             resources.ApplyResources(this.layoutControlItem45, "layoutControlItem45");
-            this.layoutControlItem45.Location = new System.Drawing.Point(310, 0);
+            this.layoutControlItem45.Location = new System.Drawing.Point(283, 87);
             this.layoutControlItem45.MaxSize = new System.Drawing.Size(124, 29);
             this.layoutControlItem45.MinSize = new System.Drawing.Size(124, 29);
             this.layoutControlItem45.Name = "layoutControlItem45";
-            this.layoutControlItem45.Size = new System.Drawing.Size(124, 29);
+            this.layoutControlItem45.Size = new System.Drawing.Size(283, 29);
             this.layoutControlItem45.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem45.TextSize = new System.Drawing.Size(85, 13);
             // 
@@ -712,11 +720,11 @@ namespace AldaVio
             this.layoutControlItem49.Control = this.ceTextHeight;
             resources.ApplyResources(this.layoutControlItem49, "layoutControlItem49");
             this.layoutControlItem49.ControlAlignment = System.Drawing.ContentAlignment.MiddleLeft;
-            this.layoutControlItem49.Location = new System.Drawing.Point(197, 145);
+            this.layoutControlItem49.Location = new System.Drawing.Point(283, 116);
             this.layoutControlItem49.MaxSize = new System.Drawing.Size(0, 29);
             this.layoutControlItem49.MinSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem49.Name = "layoutControlItem49";
-            this.layoutControlItem49.Size = new System.Drawing.Size(232, 29);
+            this.layoutControlItem49.Size = new System.Drawing.Size(283, 29);
             this.layoutControlItem49.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem49.TextSize = new System.Drawing.Size(85, 13);
             // 
@@ -761,10 +769,10 @@ namespace AldaVio
             // 
             this.layoutControlItem61.Control = this.icbNumbering;
             resources.ApplyResources(this.layoutControlItem61, "layoutControlItem61");
-            this.layoutControlItem61.Location = new System.Drawing.Point(418, 58);
+            this.layoutControlItem61.Location = new System.Drawing.Point(283, 203);
             this.layoutControlItem61.MinSize = new System.Drawing.Size(11, 100);
             this.layoutControlItem61.Name = "layoutControlItem61";
-            this.layoutControlItem61.Size = new System.Drawing.Size(11, 233);
+            this.layoutControlItem61.Size = new System.Drawing.Size(283, 40);
             this.layoutControlItem61.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem61.TextVisible = false;
             // 
@@ -772,11 +780,11 @@ namespace AldaVio
             // 
             this.layoutControlItem62.Control = this.icbTopDown;
             resources.ApplyResources(this.layoutControlItem62, "layoutControlItem62");
-            this.layoutControlItem62.Location = new System.Drawing.Point(0, 145);
+            this.layoutControlItem62.Location = new System.Drawing.Point(0, 203);
             this.layoutControlItem62.MaxSize = new System.Drawing.Size(197, 29);
             this.layoutControlItem62.MinSize = new System.Drawing.Size(197, 29);
             this.layoutControlItem62.Name = "layoutControlItem62";
-            this.layoutControlItem62.Size = new System.Drawing.Size(197, 38);
+            this.layoutControlItem62.Size = new System.Drawing.Size(283, 40);
             this.layoutControlItem62.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem62.TextSize = new System.Drawing.Size(160, 13);
             // 

@@ -72,9 +72,9 @@ namespace AldaVio
             // searches the full set.
             this.workspace.DataAccess.SystemsCollection.QueryReset();
             this.workspace.DataAccess.SystemsCollection.LoadAll();
-            // The cast to Guid needs the system picker to hold a value. With nothing chosen there
-            // it throws before the null check.
-            project = (AldaVio.ProjectFile.DAL.Systems) this.workspace.DataAccess.SystemsCollection.FindByPrimaryKey((Guid) this.systemLookUp.EditValue);
+            // With nothing chosen in the system picker there is no key to look up, and the check
+            // below says so.
+            project = this.systemLookUp.EditValue is Guid ? (AldaVio.ProjectFile.DAL.Systems) this.workspace.DataAccess.SystemsCollection.FindByPrimaryKey((Guid) this.systemLookUp.EditValue) : null;
             if (project == null)
             {
                 XtraMessageBox.Show(this, AldaVio.Translation.xlate.TR("No System Selected."));
