@@ -328,17 +328,15 @@ namespace DevExpress.XtraLayout
             UpdateVisibility();
         }
 
-        // A control without a place of its own fills its item's place (10 pixels in from the root group, 2 more
-        // within the item), after the item's caption; a one-line editor keeps its height, centred there.
+        // A control without a place of its own fills its item's place, after the item's caption; a one-line editor
+        // keeps its height, centred there.
         void PlaceInItems()
         {
             foreach (LayoutControlItem li in root.AllItems().OfType<LayoutControlItem>())
             {
                 if (li.Control == null || li.Size.IsEmpty || (li.Control.Location != Point.Empty && !stacked.Contains(li.Control))) continue;
                 if (li.Control.Parent != this) Controls.Add(li.Control);
-                Rectangle r = new Rectangle(AbsoluteLocation(li), li.Size);
-                r.Offset(10, 10);
-                r.Inflate(-2, -2);
+                Rectangle r = ContentBounds(li);
                 if (li.TextVisible && li.Text.Length > 0) { int w = TextWidth(li) + li.TextToControlDistance; r.X += w; r.Width -= w; }
                 if (li.Control is DevExpress.XtraEditors.BaseEdit && !(li.Control is DevExpress.XtraEditors.MemoEdit || li.Control is DevExpress.XtraEditors.PictureEdit)) r = new Rectangle(r.X, r.Y + (r.Height - li.Control.Height) / 2, r.Width, li.Control.Height);
                 li.Control.Anchor = AnchorStyles.Left | AnchorStyles.Top;
@@ -385,14 +383,11 @@ namespace DevExpress.XtraLayout
                     Rectangle r = li.TextLocation == Locations.Top ? new Rectangle(c.Left, c.Top - 16, c.Width, 14) : new Rectangle(c.Left - w - li.TextToControlDistance, c.Top, w + 2, c.Height);
                     TextRenderer.DrawText(e.Graphics, li.Text, li.AppearanceItemCaption.Font, r, ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                 }
-                // A label item's text in its place: the root group keeps its items 10 pixels in and an item its content 2
-                // more, as the designer placed the controls.
+                // A label item's text in its place.
                 SimpleLabelItem label = i as SimpleLabelItem;
                 if (label != null && label.TextVisible && label.Text.Length > 0 && IsShown(label))
                 {
-                    Rectangle r = new Rectangle(AbsoluteLocation(label), label.Size);
-                    r.Offset(10, 10);
-                    r.Inflate(-2, -2);
+                    Rectangle r = ContentBounds(label);
                     r = Rectangle.Round(new RectangleF(r.X * scale.Width, r.Y * scale.Height, r.Width * scale.Width, r.Height * scale.Height));
                     label.AppearanceItemCaption.DrawString(new GraphicsCache(e.Graphics), label.Text, r);
                 }
@@ -425,6 +420,15 @@ namespace DevExpress.XtraLayout
             base.ScaleControl(factor, specified);
         }
         internal bool IsShown(BaseLayoutItem i) { for (BaseLayoutItem x = i; x != null; x = x.ParentItem) { if (x.IsHidden) return false; if (x.OwnerTab != null && x.OwnerTab.SelectedTabPage != x) return false; } return true; }
+        // An item's content, as the designer placed the controls: the root group keeps its items 10 pixels in and an item
+        // its content 2 more.
+        static Rectangle ContentBounds(BaseLayoutItem i)
+        {
+            Rectangle r = new Rectangle(AbsoluteLocation(i), i.Size);
+            r.Offset(10, 10);
+            r.Inflate(-2, -2);
+            return r;
+        }
         // A tab page's items start 12 pixels in from its tabbed group and 33 down, below the tab headers.
         static Point AbsoluteLocation(BaseLayoutItem i) { Point p = Point.Empty; for (BaseLayoutItem x = i; x != null; x = x.ParentItem) { p.Offset(x.Location); if (x.OwnerTab != null) p.Offset(12, 33); } return p; }
 
