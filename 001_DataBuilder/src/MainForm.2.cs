@@ -830,7 +830,7 @@ namespace DataBuilder
                         break;
 
                     case TypeOfInfo.StoredProc:
-                        GetStoredProcInfo(currentInfo != TypeOfInfo.StoredProcs);
+                        GetStoredProcInfo(currentInfo != TypeOfInfo.StoredProc);
                         break;
 
                     case TypeOfInfo.Udf:
