@@ -282,9 +282,9 @@ namespace DataBuilder {
 			}
 
 			foreach (IVistaDBCLRTrigger trigger in triggerCol) {
-				// With no table name, a trigger is kept only when its assembly name matches the
-				// parent node's text exactly (ordinal CompareTo).
-				if (tableName == null && trigger.AssemblyName.CompareTo(parent.Text) != 0) {
+				// With no table name and a parent node, a trigger is kept only when its assembly
+				// name matches the parent node's text exactly (ordinal CompareTo).
+				if (tableName == null && parent != null && trigger.AssemblyName.CompareTo(parent.Text) != 0) {
 					continue;
 				}
 
