@@ -45,7 +45,7 @@ namespace DataBuilder
                         ShowTextBox("Null");
                         return;
                     }
-                    blob = (byte[])value;
+                    blob = value as byte[];
                     MemoryStream ms = new MemoryStream(blob);
 
                     // The second argument asks GDI+ to use embedded color management; any bytes
@@ -64,9 +64,12 @@ namespace DataBuilder
                 catch 
                 {
                     // blob was already assigned before the failing call, so its length here is the
-                    // size of the rejected value.
-                    ShowTextBox("Binary data (" + blob.Length.ToString("N0")
-                        + " bytes)");
+                    // size of the rejected value; a value that is not a byte array shows its text.
+                    if (blob == null)
+                        ShowTextBox(value.ToString());
+                    else
+                        ShowTextBox("Binary data (" + blob.Length.ToString("N0")
+                            + " bytes)");
                 }
             }
         }
@@ -81,10 +84,9 @@ namespace DataBuilder
             {
                 txtBox = new TextBox();
                 txtBox.Anchor = AnchorStyles.Top | AnchorStyles.Left;
-                // The child is placed at the parent's own Left and Top, which are measured in the
-                // parent's container.
-                txtBox.Left = this.Left;
-                txtBox.Top = this.Top;
+                // The child is placed at the origin of the parent's client area.
+                txtBox.Left = 0;
+                txtBox.Top = 0;
                 txtBox.Width = 200;
                 txtBox.Height = 20;
                 Controls.Add(txtBox);
