@@ -519,6 +519,7 @@ namespace DataBuilder
                                     {
                                         db.RollbackTransaction();
                                         rollbacked = true;
+                                        throw;
                                     }
                                     finally
                                     {
