@@ -549,7 +549,7 @@ namespace AldaVio.GlobalDataAccess
             {
                 this.GetTombstonesCollection().Save();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
 
             // Update the ModifiedOn Column
             if (isSyncSave == false)

@@ -540,9 +540,9 @@ namespace AldaVio.GlobalDataAccess
 		}
 
 		/// <summary>
-		/// The tombstone collection is saved first, and any failure there is swallowed so the
-		/// records still save. Outside a sync, ModifiedOn is set on modified or dirty rows and
-		/// CreatedOn on added rows. An added row can therefore get both.
+		/// The tombstone collection is saved first, and a failure there is rethrown so the records
+		/// are not saved without it. Outside a sync, ModifiedOn is set on modified or dirty rows
+		/// and CreatedOn on added rows. An added row can therefore get both.
 		/// </summary>
 		public override void Save()
 		{
@@ -552,6 +552,7 @@ namespace AldaVio.GlobalDataAccess
 			}
 			catch (Exception)
 			{ 
+				throw;
 			}
 
 			if (!isSyncSave)

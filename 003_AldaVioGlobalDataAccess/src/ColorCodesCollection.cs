@@ -556,7 +556,7 @@ namespace AldaVio.GlobalDataAccess
 			}
 			catch(Exception)
 			{
-				// this has nothing to do with saving the entity collection itself
+				throw;
 			}
 			
 			if (!this.isSyncSave)

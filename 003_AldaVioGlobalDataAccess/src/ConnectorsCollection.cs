@@ -487,8 +487,8 @@ namespace AldaVio.GlobalDataAccess
 		}
 
 /// <summary>
-/// The tombstone collection is saved first and any error from it is ignored, so a failed marker
-/// save never stops the connector save.
+/// The tombstone collection is saved first and any error from it is rethrown, so connectors are
+/// never saved without their deletion markers.
 /// </summary>
 public override void Save()
 {
@@ -496,7 +496,7 @@ public override void Save()
     {
         this.GetTombstonesCollection().Save();
     }
-    catch (Exception) { }
+    catch (Exception) { throw; }
 
 
     // Outside a sync, every added or changed row is stamped with local DateTime.Now; these are the

@@ -706,13 +706,13 @@ namespace AldaVio.GlobalDataAccess
 		{
     		try
 			{
-    			// Tombstones are saved before the records, and any failure while saving them is
-    			// swallowed so the record save still runs.
+    			// Tombstones are saved before the records, and a failure while saving them is
+    			// rethrown so the record save does not run.
     			this.GetTombstonesCollection().Save();
 			}
 			catch (Exception)	
 			{
-				
+				throw;
 			}
 			
 			if (this.isSyncSave == false)

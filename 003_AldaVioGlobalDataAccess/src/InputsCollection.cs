@@ -604,11 +604,11 @@ namespace AldaVio.GlobalDataAccess
 		{
             try
             {
-                // Tombstones are saved first; a failure there is ignored so the record save still
-                // runs.
+                // Tombstones are saved first; a failure there is rethrown so the record save does
+                // not run.
                 this.GetTombstonesCollection().Save();
             }
-            catch (Exception) {}
+            catch (Exception) { throw; }
 
 			if (!this.isSyncSave)
 			{

@@ -431,8 +431,8 @@ namespace AldaVio.GlobalDataAccess
         }
 
         /// <summary>
-        /// Tombstones are saved first, and any failure there is swallowed so the rows are still
-        /// saved.
+        /// Tombstones are saved first, and a failure there is rethrown so the rows are not saved
+        /// without them.
         /// </summary>
         public override void Save()
         {
@@ -442,7 +442,7 @@ namespace AldaVio.GlobalDataAccess
             }
             catch (Exception)
             {
-                
+                throw;
             }
 
             // Outside a sync, any modified or dirty row gets ModifiedOn set to now, and new rows

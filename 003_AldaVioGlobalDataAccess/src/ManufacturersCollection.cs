@@ -574,8 +574,8 @@ namespace AldaVio.GlobalDataAccess
 		}
 
 		/// <summary>
-		/// Tombstones are saved first and any failure there is ignored, so a tombstone error never
-		/// blocks saving the rows.
+		/// Tombstones are saved first and a failure there is rethrown, so the rows are never saved
+		/// without their tombstones.
 		/// </summary>
 		public override void Save()
 		{
@@ -585,7 +585,7 @@ namespace AldaVio.GlobalDataAccess
             }
             catch (Exception) 
             {
-                
+                throw;
             }
 
 			if(!isSyncSave)

@@ -580,13 +580,13 @@ namespace AldaVio.GlobalDataAccess
 		{
 			try
 			{
-			// Tombstones are saved first and any failure is ignored, so a database without the
-			// tombstone table can still save records.
+			// Tombstones are saved first and a failure is rethrown, so records are not saved
+			// without them.
 			this.GetTombstonesCollection().Save();
 			}
 			catch(System.Exception)
 			{
-				// incase is a new table, we dont want to break here
+				throw;
 			}
 			
 			if(!this.isSyncSave)

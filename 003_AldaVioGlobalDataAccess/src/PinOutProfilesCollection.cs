@@ -426,14 +426,15 @@ namespace AldaVio.GlobalDataAccess
 		/// </summary>
 		public override void Save()
 		{
-			// Pending tombstones are saved first. A failure here is swallowed, so the records
-			// below are still saved.
+			// Pending tombstones are saved first. A failure here is rethrown, so the records
+			// below are not saved.
 			try
 			{
 				this.GetTombstonesCollection().Save();
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			
 			

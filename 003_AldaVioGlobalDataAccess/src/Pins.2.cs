@@ -507,8 +507,8 @@ namespace AldaVio.GlobalDataAccess
         }
 
         /// <summary>
-        /// Tombstones are saved first, and an exception from that save does not stop the rows from
-        /// being saved. Outside a sync save, modified or dirty rows get ModifiedOn set to now, and
+        /// Tombstones are saved first, and an exception from that save is rethrown, so the rows are
+        /// not saved. Outside a sync save, modified or dirty rows get ModifiedOn set to now, and
         /// added rows also get CreatedOn set to now.
         /// </summary>
         public override void Save()
@@ -519,6 +519,7 @@ namespace AldaVio.GlobalDataAccess
             }
             catch (Exception)
             {
+                throw;
             }
 
             if (!isSyncSave)

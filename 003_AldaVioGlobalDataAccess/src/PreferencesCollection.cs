@@ -468,13 +468,13 @@ namespace AldaVio.GlobalDataAccess
         {
             try
             {
-                // The tombstones are saved first. Any exception is ignored so that stores without
-                // a tombstones table can still save.
+                // The tombstones are saved first. Any exception is rethrown, so the records are
+                // not saved without them.
                 this.GetTombstonesCollection().Save();
             }
             catch (Exception)
             {
-                // If no Tombstones table exist, ignore
+                throw;
             }
 
             // During a normal save, ModifiedOn is set on modified or dirty records and CreatedOn

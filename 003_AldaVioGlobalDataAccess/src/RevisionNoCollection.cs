@@ -392,8 +392,8 @@ namespace AldaVio.GlobalDataAccess
 
 
         /// <summary>
-        /// Tombstones are saved first and any failure there is swallowed, so the main save still
-        /// runs.
+        /// Tombstones are saved first and a failure there is rethrown, so the main save does not
+        /// run.
         /// </summary>
         public override void Save()
         {
@@ -401,7 +401,7 @@ namespace AldaVio.GlobalDataAccess
             {
                 GetTombstonesCollection().Save();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
 
             // Stamp All Records in the collections with DateTime.Now
             if (isSyncSave == false)

@@ -511,13 +511,13 @@ namespace AldaVio.GlobalDataAccess
 		{
 			try
 			{
-				// Tombstones are saved first, and any error from that save is discarded so the
-				// main save still runs.
+				// Tombstones are saved first, and any error from that save is rethrown so the
+				// main save does not run.
 				this.GetTombstonesCollection().Save();
 			}
 			catch (Exception)
 			{
-
+				throw;
 			}
 			if (!isSyncSave)
 			{
