@@ -128,6 +128,32 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void AnImportDeletesACableTypeDeletedInTheRemoteLibraryThatHasNoneLeft()
+        {
+            esConnectionElement local = NewGlobalDatabase(), remote = NewGlobalDatabase();
+            CableTypesCollection cableTypes = new CableTypesCollection();
+            cableTypes.es.Connection.Name = remote.Name;
+            CableTypes cable = cableTypes.AddNew();
+            cable.CableTypeID = 1;
+            cable.CableType = "Mic cable";
+            cableTypes.Save();
+            new wcSynchronizer().SynchronizeAll(local, remote, null, null, SyncDirection.Import, ConflictDirective.Fail);
+            CableTypesCollection imported = new CableTypesCollection();
+            imported.es.Connection.Name = local.Name;
+            imported.LoadAll();
+            Assert.Equal(new[] { "Mic cable" }, imported.Select(c => c.CableType));
+
+            cable.MarkAsDeleted();
+            cableTypes.Save();
+            new wcSynchronizer().SynchronizeAll(local, remote, null, null, SyncDirection.Import, ConflictDirective.Fail);
+
+            CableTypesCollection left = new CableTypesCollection();
+            left.es.Connection.Name = local.Name;
+            left.LoadAll();
+            Assert.Empty(left);
+        }
+
+        [Fact]
         public void SynchronizeAllBringsTheRemoteLibraryIntoTheLocalOne()
         {
             esConnectionElement local = NewGlobalDatabase(), remote = NewGlobalDatabase();

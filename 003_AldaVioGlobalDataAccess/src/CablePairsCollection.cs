@@ -243,7 +243,8 @@ namespace AldaVio.GlobalDataAccess
                 throw new NullReferenceException("IncomingCollection cannot be null");
             }
 
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()
+                && !IncomingCollection.GetTombstonesCollection().LoadAll())
             {
                 return stats;  // Nothing to do ...
             }

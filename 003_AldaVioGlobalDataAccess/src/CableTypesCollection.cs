@@ -189,9 +189,10 @@ namespace AldaVio.GlobalDataAccess
 				throw new NullReferenceException("IncomingCollection cannot be null");
 			}
 
-			// An import from an incoming side that has no data has nothing to apply, so it returns
-			// empty stats.
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			// An import from an incoming store that holds no records and no tombstones has nothing
+			// to apply, so it returns empty stats.
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()
+				&& !IncomingCollection.GetTombstonesCollection().LoadAll())
 			{
 				return syncStats;
 			}

@@ -205,7 +205,8 @@ namespace AldaVio.GlobalDataAccess
 				throw new NullReferenceException("IncomingCollection cannot be null");
 			}
 			
-			if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+			if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false
+				&& IncomingCollection.GetTombstonesCollection().LoadAll() == false)
 			{
 				return s;
 			}

@@ -94,7 +94,8 @@ namespace AldaVio.GlobalDataAccess
 
             // ... nothing there to compare
             if (syncDirection == SyncDirection.Import
-                && !IncomingCollection.HasData)
+                && !IncomingCollection.LoadAll()
+                && !IncomingCollection.GetTombstonesCollection().LoadAll())
             {
                 return stats;
             }

@@ -188,8 +188,10 @@ namespace AldaVio.GlobalDataAccess
 				throw new NullReferenceException("IncomingCollection cannot be null");
 			}
 
-			// An import from an empty source returns empty stats without touching either side.
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			// An import from a source with no rows and no tombstones returns empty stats without
+			// touching either side.
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()
+				&& !IncomingCollection.GetTombstonesCollection().LoadAll())
 			{
 				return syncStats;
 			}

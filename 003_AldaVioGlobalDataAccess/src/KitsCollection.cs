@@ -202,7 +202,8 @@ namespace AldaVio.GlobalDataAccess
 				// zeroed stats before any scanning.
 				throw new NullReferenceException("IncomingCollection cannot be null");
 			}
-			else if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			else if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()
+				&& !IncomingCollection.GetTombstonesCollection().LoadAll())
 			{
 				return stats;
 			}

@@ -174,8 +174,10 @@ namespace AldaVio.GlobalDataAccess
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            // An import from an empty source has nothing to bring in, so it returns zeroed stats.
-            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+            // An import from a source with no rows and no tombstones has nothing to bring in, so it
+            // returns zeroed stats.
+            if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false
+                && IncomingCollection.GetTombstonesCollection().LoadAll() == false)
                 return stats;
 
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)

@@ -191,9 +191,10 @@ namespace AldaVio.GlobalDataAccess
 			{
 				throw new NullReferenceException("IncomingCollection cannot be null");			
 			}
-			// An Import run with nothing incoming has nothing to bring here, so it ends with empty
-			// statistics.
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			// An Import run with no incoming rows and no incoming tombstones has nothing to bring
+			// here, so it ends with empty statistics.
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()
+				&& !IncomingCollection.GetTombstonesCollection().LoadAll())
 			{
 				return syncStats;
 			}

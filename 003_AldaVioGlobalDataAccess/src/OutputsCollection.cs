@@ -226,7 +226,8 @@ namespace AldaVio.GlobalDataAccess
 				throw new NullReferenceException("IncomingCollection cannot be null");
 			
 			//if we are moving data there was no incoming data NoForward
-			if(syncDirection == SyncDirection.Import && !(IncomingCollection.HasData))
+			if(syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()
+				&& !IncomingCollection.GetTombstonesCollection().LoadAll())
 				return stats;
 			
 			//if we got no conflict this and no differences then there is no sync needed NoForward

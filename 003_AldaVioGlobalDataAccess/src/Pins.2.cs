@@ -164,7 +164,8 @@ namespace AldaVio.GlobalDataAccess
             }
 
             // If there is no data to send or receive, just quit now            
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()
+                && !IncomingCollection.GetTombstonesCollection().LoadAll())
             {
                 return syncStats;
             }

@@ -71,9 +71,9 @@ namespace AldaVio.GlobalDataAccess
                 throw new NullReferenceException("IncomingCollection cannot be null");
             }
 
-            // An import from an empty source returns empty stats before any tombstones or records
-            // are loaded.
-            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+            // An import from a source with no rows and no tombstones returns empty stats.
+            if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false
+                && IncomingCollection.GetTombstonesCollection().LoadAll() == false)
             {
                 return stats;
             }

@@ -61,10 +61,11 @@ namespace AldaVio.GlobalDataAccess
 			if (null == IncomingCollection)
 				throw new NullReferenceException("IncomingCollection cannot be null");
 
-			// An import with an empty incoming side returns at once. Without this, every local
-			// record would be queued as an add to the other side that is never applied.
+			// An import with no incoming rows and no incoming tombstones returns at once. Without
+			// this, every local record would be queued as an add to the other side that is never
+			// applied.
 			if (syncDirection == SyncDirection.Import)
-				if (IncomingCollection.HasData == false)
+				if (IncomingCollection.LoadAll() == false && IncomingCollection.GetTombstonesCollection().LoadAll() == false)
 					return syncStats;
 
 			// With CopyToCoflictdb and no conflict collection to write to, the sync does nothing and

@@ -169,11 +169,11 @@ namespace AldaVio.GlobalDataAccess
                 throw new NullReferenceException("IncomingCollection cannot be null");
             }
 
-            // An import with no incoming data returns empty stats and leaves this collection
-            // untouched.
+            // An import with no incoming rows and no incoming tombstones returns empty stats and
+            // leaves this collection untouched.
             if (syncDirection == SyncDirection.Import)
             {
-                if (!IncomingCollection.HasData)
+                if (!IncomingCollection.LoadAll() && !IncomingCollection.GetTombstonesCollection().LoadAll())
                 {
                     return syncStats;
                 }
