@@ -311,9 +311,10 @@ namespace AldaVio.GlobalDataAccess
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            // An import from an empty incoming side returns empty stats, so nothing here gets
-            // deleted or replaced.
-            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+            // An import from an incoming side with no rows and no tombstones returns empty stats,
+            // so nothing here gets deleted or replaced.
+            if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false
+                && IncomingCollection.GetTombstonesCollection().LoadAll() == false)
                 return stats;
 
             // With CopyToCoflictdb, a missing conflict target ends the sync early with
