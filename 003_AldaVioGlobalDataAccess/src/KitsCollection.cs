@@ -575,12 +575,12 @@ namespace AldaVio.GlobalDataAccess
 			try
 			{
 				// Tombstones are saved before the entities. Any exception from that save is
-				// ignored, and the entity save goes ahead anyway.
+				// rethrown, and the entity save does not run.
 				this.GetTombstonesCollection().Save();
 			}
 			catch (Exception)
 			{
-				;
+				throw;
 			}
 			
 			if (!this.isSyncSave)
