@@ -350,9 +350,8 @@ namespace AldaVio.GlobalDataAccess
                 {
                     if (bd != null)
                         bd(this, new DALProgressEventArgs(ReplaceinThisList.Count, count++, "Replacing Items in This"));
-                    // The lookup passes only the equipment GUID, though the primary key has two
-                    // parts.
-                    KitsItems updateEntity = (KitsItems)base.FindByPrimaryKey(entity.PkEquipGUID.Value);
+                    // The lookup passes both parts of the primary key.
+                    KitsItems updateEntity = this.FindByPrimaryKey(entity.PkKitGUID.Value, entity.PkEquipGUID.Value);
                     // Key columns are skipped so the row found by the lookup keeps its identity.
                     foreach (esColumnMetadata col in entity.es.Meta.Columns)
                         if (col.IsInPrimaryKey == false)
@@ -367,7 +366,7 @@ namespace AldaVio.GlobalDataAccess
                 {
                     if (bd != null)
                         bd(this, new DALProgressEventArgs(ReplaceInThatList.Count, count++, "Replacing Items in That"));
-                    KitsItems updateEntity = (KitsItems)IncomingCollection.FindByPrimaryKey(entity.PkEquipGUID.Value);
+                    KitsItems updateEntity = IncomingCollection.FindByPrimaryKey(entity.PkKitGUID.Value, entity.PkEquipGUID.Value);
                     foreach (esColumnMetadata col in entity.es.Meta.Columns)
                         if(col.IsInPrimaryKey == false)
                             updateEntity.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
