@@ -72,9 +72,9 @@ namespace AldaVio.GlobalDataAccess
 			if (IncomingCollection == null) 
 				throw new NullReferenceException("IncomingCollection cannot be null");
 				
-			// An import from an empty source has nothing to apply, so it returns empty stats
-			// before any loading.
-			if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false) 
+			// An import from a source with no rows and no tombstones has nothing to apply, so it
+			// returns empty stats once the source has been loaded.
+			if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false && IncomingCollection.GetTombstonesCollection().LoadAll() == false) 
 				return stats;
 				
 			// Saving conflicts needs both conflict collections; if either is missing the sync does
