@@ -166,7 +166,8 @@ namespace AldaVio.GlobalDataAccess
 				throw new NullReferenceException("IncomingCollection cannot be null");
 
 			// An import with nothing incoming changes nothing here, so empty stats are returned.
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll() &&
+				!IncomingCollection.GetTombstonesCollection().LoadAll())
 				return s;
 
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
