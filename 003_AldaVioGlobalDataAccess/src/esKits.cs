@@ -67,7 +67,7 @@ namespace AldaVio.GlobalDataAccess
 			esParameters parms = new esParameters();
 			parms.Add("KitsGUID",kitsGUID);
 			// The parameter name "KitsGUID" must match the one the stored procedure expects.
-			return this.Load(esQueryType.ByPrimaryKey, this.es.spLoadByPrimaryKey, parms);
+			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}
 
 		#endregion

@@ -75,7 +75,7 @@ namespace AldaVio.GlobalDataAccess
 			esParameters parms = new esParameters();
 			parms.Add("KitRelationGUID", kitRelationGUID);
 			// The parameter name must match the one the load-by-key procedure declares.
-			return base.Load(esQueryType.ByPrimaryKey, this.es.spLoadByPrimaryKey, parms);
+			return base.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}	
 		
 		#region Properties

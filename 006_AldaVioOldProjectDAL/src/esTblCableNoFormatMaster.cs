@@ -152,7 +152,7 @@ namespace AldaVio.OldProject.DAL
 			// The parameter name must match the stored procedure's parameter for the primary key.
 			parms.Add("ID", id);
 		
-			return this.Load(esQueryType.ByPrimaryKey, this.es.spLoadByPrimaryKey, parms);
+			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}
 		
 		#region IEntity Members

@@ -64,7 +64,7 @@ namespace AldaVio.OldProject.DAL
 			esParameters parms = new esParameters();
 
 			// No parameters are added, so the stored procedure receives no key value.
-			return base.Load(esQueryType.ByPrimaryKey, this.es.spLoadByPrimaryKey, parms);			
+			return base.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);			
 		}
 		
 		public override void SetProperties(IDictionary values)

@@ -63,7 +63,7 @@ namespace AldaVio.ProjectFile.DAL
 			// The parameter name "ID" has to match the stored procedure's primary-key parameter.
 			parms.Add("ID", id);
 			
-			return base.Load(esQueryType.ByPrimaryKey, this.es.spLoadByPrimaryKey, parms);
+			return base.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}
 
 

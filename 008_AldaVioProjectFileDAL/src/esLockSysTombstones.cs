@@ -61,7 +61,7 @@ namespace AldaVio.ProjectFile.DAL
 			esParameters parms = new esParameters();
 			// The parameter name matches the ID column in the metadata.
 			parms.Add("ID", id);
-			return base.Load(esQueryType.ByPrimaryKey, base.es.spLoadByPrimaryKey, parms);
+			return base.Load(esQueryType.StoredProcedure, base.es.spLoadByPrimaryKey, parms);
 		}
 		#region Notify PropertyChanged
 		PropertyChangedEventHandler propertyChanged;

@@ -87,7 +87,7 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			esParameters parms = new esParameters();
 			parms.Add("ID", id);
-			return base.Load(esQueryType.ByPrimaryKey, this.es.spLoadByPrimaryKey, parms);
+			return base.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}
 		#endregion
 		
