@@ -18,6 +18,7 @@ namespace AldaVio.GlobalDataAccess
 	{
 		#region Events Code
  
+		[NonSerialized]
 		private PropertyChangedEventHandler propertyChanged;
 		/// <summary>
 		/// The add and remove accessors are synchronized on the instance, so subscribers can attach

@@ -334,6 +334,7 @@ namespace AldaVio.GlobalDataAccess
 		
 		#region PropertyChanged EventHandler
 			
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;   
 		
 		protected void OnPropertyChanged(string propertyName)

@@ -22,6 +22,7 @@ namespace AldaVio.GlobalDataAccess
 		/// Backing delegate for PropertyChanged; the add and remove accessors are synchronized so
 		/// handlers can be attached or detached from several threads without losing one.
 		/// </summary>
+		[NonSerialized]
 		private System.ComponentModel.PropertyChangedEventHandler __propertyChangedEventHandler;
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
 		{

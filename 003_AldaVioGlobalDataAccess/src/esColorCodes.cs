@@ -10,6 +10,7 @@ namespace AldaVio.GlobalDataAccess
         /// Backing delegate for PropertyChanged. The property setters read it directly, so handlers
         /// added through the event are the ones they invoke.
         /// </summary>
+        [System.NonSerialized]
         private System.ComponentModel.PropertyChangedEventHandler _propertyChanged;
 
 		/// <summary>

@@ -77,6 +77,7 @@ namespace AldaVio.GlobalDataAccess
  
 		#region INotifyPropertyChanged Members
 		
+		[NonSerialized]
 		private PropertyChangedEventHandler propertyChanged;
 
 		[NonSerialized]

@@ -22,6 +22,7 @@ namespace AldaVio.GlobalDataAccess
 		/// Backing delegate for PropertyChanged. The property setters invoke it directly instead of
 		/// going through OnPropertyChanged.
 		/// </summary>
+		[NonSerialized]
 		private	PropertyChangedEventHandler bk;
 		/// <summary>
 		/// Created lazily by str and not serialized, so after deserialization it is rebuilt on

@@ -153,6 +153,7 @@ namespace AldaVio.GlobalDataAccess
 		/// The backing delegate is kept apart from the event so that the accessors below can lock
 		/// while adding and removing handlers.
 		/// </summary>
+		[NonSerialized]
 		private System.ComponentModel.PropertyChangedEventHandler m_PropertyChanged;
 
 		/// <summary>

@@ -65,6 +65,7 @@ namespace AldaVio.GlobalDataAccess
 		}
 		#endregion
 
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 	
 		protected void OnPropertyChanged(string propertyName)

@@ -74,6 +74,7 @@ namespace AldaVio.GlobalDataAccess
 		
 		#region INotifyPropertyChanged Members
 
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		
 		protected void OnPropertyChanged(string propertyName)	

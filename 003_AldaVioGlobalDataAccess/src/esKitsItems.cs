@@ -84,6 +84,7 @@ namespace AldaVio.GlobalDataAccess
 
 		#region INotifyPropertyChanged Members
 
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		protected void OnPropertyChanged(string propertyName)

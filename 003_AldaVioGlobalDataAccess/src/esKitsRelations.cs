@@ -33,6 +33,7 @@ namespace AldaVio.GlobalDataAccess
 
 		}
 		
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		
 		protected void OnPropertyChanged(string propertyName)

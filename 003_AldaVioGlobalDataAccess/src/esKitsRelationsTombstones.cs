@@ -88,6 +88,7 @@ namespace AldaVio.GlobalDataAccess
 		}
 				
 		#region INotifyPropertyChanged Members
+        [NonSerialized]
         private PropertyChangedEventHandler _PropertyChangedHandlers;
 		
 		/// <summary>

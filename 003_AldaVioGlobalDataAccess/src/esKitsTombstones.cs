@@ -78,6 +78,7 @@ namespace AldaVio.GlobalDataAccess
 		}
 
 		#region INotifyPropertyChanged Members
+        [NonSerialized]
         private PropertyChangedEventHandler _PropertyChangedHandlers;
 
 		public event PropertyChangedEventHandler PropertyChanged

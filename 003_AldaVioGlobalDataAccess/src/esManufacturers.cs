@@ -33,6 +33,7 @@ namespace AldaVio.GlobalDataAccess
 		
 		#region OnPropertyChanged
 		
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 		
 		protected void OnPropertyChanged(string propertyName)

@@ -88,9 +88,10 @@ namespace AldaVio.GlobalDataAccess
 		#region INotifyPropertyChanged Members
 		
 		/// <summary>
-		/// The handler list is a plain field, so subscribers are serialised along with the entity.
+		/// The handler list is not serialised, so subscribers stay with this instance only.
 		/// The strings helper is excluded and rebuilt on demand.
 		/// </summary>
+		[NonSerialized]
 		private PropertyChangedEventHandler propertyChanged;
 
 		[NonSerialized]

@@ -26,6 +26,7 @@ namespace AldaVio.GlobalDataAccess
 		[System.CLSCompliant(false)]
 		protected internal Equipment _UpToEquipmentByFkEquipment;
 
+		[NonSerialized]
 		private PropertyChangedEventHandler propertyChanged;
 		/// <summary>
 		/// The text view is rebuilt lazily by str, so it is left out of serialization.

@@ -88,6 +88,7 @@ namespace AldaVio.GlobalDataAccess
 		
 		#region INotifyPropertyChanged Members
 		
+		[System.NonSerialized]
 		PropertyChangedEventHandler onPropertyChanged;
 		
 		public event PropertyChangedEventHandler PropertyChanged

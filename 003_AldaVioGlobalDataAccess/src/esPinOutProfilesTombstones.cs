@@ -64,6 +64,7 @@ namespace AldaVio.GlobalDataAccess {
 		}
 		
 		#region Notify Property Changed
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		
 		protected void OnPropertyChanged(string propertyName)

@@ -13,6 +13,7 @@ namespace AldaVio.GlobalDataAccess
 		/// Backing delegate for PropertyChanged. The add and remove accessors below guard it with a
 		/// lock on this instance.
 		/// </summary>
+		[NonSerialized]
 		private System.ComponentModel.PropertyChangedEventHandler al;
         /// <summary>
         /// Returns null here. LoadByPrimaryKeyDynamic calls Where on the result, so a derived class

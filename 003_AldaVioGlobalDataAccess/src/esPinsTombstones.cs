@@ -231,6 +231,7 @@ namespace AldaVio.GlobalDataAccess
 
 		#region INotifyPropertyChanged Members
 
+		[NonSerialized]
 		private PropertyChangedEventHandler _propertyChanged;
 		
 		/// <summary>

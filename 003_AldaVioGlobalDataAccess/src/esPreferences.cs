@@ -7,6 +7,7 @@ namespace AldaVio.GlobalDataAccess
 	[System.Serializable]
 	abstract public class esPreferences : EntitySpaces.Core.esEntity, System.ComponentModel.INotifyPropertyChanged
 	{
+		[System.NonSerialized]
 		System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler;
 
 		public esPreferences()

@@ -376,6 +376,7 @@ namespace AldaVio.GlobalDataAccess
 
 		#region INotifyPropertyChanged Members
 
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 		
 		/// <summary>

@@ -83,6 +83,7 @@ namespace AldaVio.GlobalDataAccess
 		
 		#region INotifyPropertyChanged Members
 
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		protected void OnPropertyChanged(string propertyName)

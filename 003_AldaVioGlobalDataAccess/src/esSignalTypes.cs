@@ -18,6 +18,7 @@ namespace AldaVio.GlobalDataAccess
 	[Serializable]
 	public abstract class esSignalTypes : esEntity, INotifyPropertyChanged
 	{
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		/// <summary>

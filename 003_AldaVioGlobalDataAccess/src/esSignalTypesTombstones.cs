@@ -18,6 +18,7 @@ namespace AldaVio.GlobalDataAccess
 	[Serializable]
 	abstract public class esSignalTypesTombstones : esEntity, System.ComponentModel.INotifyPropertyChanged
 	{
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
 		protected void OnPropertyChanged(string propertyName)
