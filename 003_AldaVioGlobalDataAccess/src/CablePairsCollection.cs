@@ -493,7 +493,7 @@ namespace AldaVio.GlobalDataAccess
                     CablePairs row = conflictHereCollection.AddNew();
                     for (int i = 0; i < changed.es.Meta.Columns.Count; i++)
                     {
-                        row.SetColumn(changed.es.Meta.Columns[i].PropertyName, changed.GetColumn(changed.es.Meta.Columns[i].PropertyName));
+                        row.SetColumn(changed.es.Meta.Columns[i].PropertyName, changed.es.IsDeleted ? changed.GetOriginalColumnValue(changed.es.Meta.Columns[i].PropertyName) : changed.GetColumn(changed.es.Meta.Columns[i].PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -509,7 +509,7 @@ namespace AldaVio.GlobalDataAccess
                     CablePairs row = conflictThereCollection.AddNew();
                     for (int i = 0; i < changed.es.Meta.Columns.Count; i++)
                     {
-                        row.SetColumn(changed.es.Meta.Columns[i].PropertyName, changed.GetColumn(changed.es.Meta.Columns[i].PropertyName));
+                        row.SetColumn(changed.es.Meta.Columns[i].PropertyName, changed.es.IsDeleted ? changed.GetOriginalColumnValue(changed.es.Meta.Columns[i].PropertyName) : changed.GetColumn(changed.es.Meta.Columns[i].PropertyName));
                     }
                 }
                 conflictThereCollection.Save();

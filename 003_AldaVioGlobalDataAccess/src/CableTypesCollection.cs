@@ -482,7 +482,7 @@ namespace AldaVio.GlobalDataAccess
 					foreach (esColumnMetadata column in sourceConflictRow.es.Meta.Columns)
 					{
 						newRow.SetColumn(column.PropertyName,
-							sourceConflictRow.GetColumn(column.PropertyName));
+							sourceConflictRow.es.IsDeleted ? sourceConflictRow.GetOriginalColumnValue(column.PropertyName) : sourceConflictRow.GetColumn(column.PropertyName));
 					}
 				}
 
@@ -503,7 +503,7 @@ namespace AldaVio.GlobalDataAccess
 					foreach (esColumnMetadata column in incomingConflictRow.es.Meta.Columns)
 					{
 						newRow.SetColumn(column.PropertyName,
-							incomingConflictRow.GetColumn(column.PropertyName));
+							incomingConflictRow.es.IsDeleted ? incomingConflictRow.GetOriginalColumnValue(column.PropertyName) : incomingConflictRow.GetColumn(column.PropertyName));
 					}
 				}
 

@@ -485,7 +485,7 @@ namespace AldaVio.GlobalDataAccess
 
 					foreach (esColumnMetadata colMeta in entity.es.Meta.Columns)
 					{
-						c.SetColumn(colMeta.PropertyName, entity.GetColumn(colMeta.PropertyName));
+						c.SetColumn(colMeta.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(colMeta.PropertyName) : entity.GetColumn(colMeta.PropertyName));
 					}
 				}
 	
@@ -509,7 +509,7 @@ namespace AldaVio.GlobalDataAccess
 
 					foreach (esColumnMetadata colMeta in entity.es.Meta.Columns)
 					{
-						c.SetColumn(colMeta.PropertyName, entity.GetColumn(colMeta.PropertyName));
+						c.SetColumn(colMeta.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(colMeta.PropertyName) : entity.GetColumn(colMeta.PropertyName));
 					}
 				}
 		

@@ -431,7 +431,7 @@ namespace AldaVio.GlobalDataAccess
                     Connectors connectorsToAdd = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata column in connectors.es.Meta.Columns)
                     {
-                        connectorsToAdd.SetColumn(column.PropertyName, connectors.GetColumn(column.PropertyName));
+                        connectorsToAdd.SetColumn(column.PropertyName, connectors.es.IsDeleted ? connectors.GetOriginalColumnValue(column.PropertyName) : connectors.GetColumn(column.PropertyName));
                     }
                 }
                 // The conflict tables are saved before the main collections, so logged conflicts
@@ -451,7 +451,7 @@ namespace AldaVio.GlobalDataAccess
                     Connectors connectorsToAdd = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata column in connectors.es.Meta.Columns)
                     {
-                        connectorsToAdd.SetColumn(column.PropertyName, connectors.GetColumn(column.PropertyName));
+                        connectorsToAdd.SetColumn(column.PropertyName, connectors.es.IsDeleted ? connectors.GetOriginalColumnValue(column.PropertyName) : connectors.GetColumn(column.PropertyName));
                     }
                 }
                 conflictThereCollection.Save();

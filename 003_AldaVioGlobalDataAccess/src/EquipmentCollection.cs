@@ -633,7 +633,7 @@ namespace AldaVio.GlobalDataAccess
 					{
 						// Conflict rows copy every column, key included, so they keep the GUID of
 						// the deleted record.
-						ins.SetColumn(col.PropertyName, conflictEnt.GetColumn(col.PropertyName));
+						ins.SetColumn(col.PropertyName, conflictEnt.es.IsDeleted ? conflictEnt.GetOriginalColumnValue(col.PropertyName) : conflictEnt.GetColumn(col.PropertyName));
 					}
 				}
 				
@@ -653,7 +653,7 @@ namespace AldaVio.GlobalDataAccess
 					Equipment ins = conflictThereCollection.AddNew();
 					foreach (esColumnMetadata col in conflictEnt.es.Meta.Columns)
 					{
-						ins.SetColumn(col.PropertyName, conflictEnt.GetColumn(col.PropertyName));
+						ins.SetColumn(col.PropertyName, conflictEnt.es.IsDeleted ? conflictEnt.GetOriginalColumnValue(col.PropertyName) : conflictEnt.GetColumn(col.PropertyName));
 					}
 				}
 				

@@ -528,7 +528,7 @@ namespace AldaVio.GlobalDataAccess
 
 					foreach (EntitySpaces.Interfaces.esColumnMetadata col in devkp.es.Meta.Columns)
 					{
-						updateDevKeyPath.SetColumn(col.PropertyName, devkp.GetColumn(col.PropertyName));
+						updateDevKeyPath.SetColumn(col.PropertyName, devkp.es.IsDeleted ? devkp.GetOriginalColumnValue(col.PropertyName) : devkp.GetColumn(col.PropertyName));
 					}
 				}
 
@@ -549,7 +549,7 @@ namespace AldaVio.GlobalDataAccess
 
 					foreach (EntitySpaces.Interfaces.esColumnMetadata col in devkp.es.Meta.Columns)
 					{
-						updateDevKeyPath.SetColumn(col.PropertyName, devkp.GetColumn(col.PropertyName));
+						updateDevKeyPath.SetColumn(col.PropertyName, devkp.es.IsDeleted ? devkp.GetOriginalColumnValue(col.PropertyName) : devkp.GetColumn(col.PropertyName));
 					}
 				}
 

@@ -507,7 +507,7 @@ namespace AldaVio.GlobalDataAccess
 					
 					foreach (esColumnMetadata col in conflict.es.Meta.Columns)
 					{
-						conflictEntity.SetColumn(col.PropertyName, conflict.GetColumn(col.PropertyName));
+						conflictEntity.SetColumn(col.PropertyName, conflict.es.IsDeleted ? conflict.GetOriginalColumnValue(col.PropertyName) : conflict.GetColumn(col.PropertyName));
 					}
 				}
 				// The conflict collections are saved now, separately from the main save below.
@@ -528,7 +528,7 @@ namespace AldaVio.GlobalDataAccess
 					
 					foreach (esColumnMetadata col in conflict.es.Meta.Columns)
 					{
-						conflictEntity.SetColumn(col.PropertyName, conflict.GetColumn(col.PropertyName));
+						conflictEntity.SetColumn(col.PropertyName, conflict.es.IsDeleted ? conflict.GetOriginalColumnValue(col.PropertyName) : conflict.GetColumn(col.PropertyName));
 					}
 				}
 				conflictThereCollection.Save();

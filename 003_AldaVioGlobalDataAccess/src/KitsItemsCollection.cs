@@ -383,7 +383,7 @@ namespace AldaVio.GlobalDataAccess
                         bd(this, new DALProgressEventArgs(ConflictsThis.Count, count++, "Updating Conflicts Tables"));
                     KitsItems newEntity = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in entity.es.Meta.Columns)
-                        newEntity.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
+                        newEntity.SetColumn(col.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(col.PropertyName) : entity.GetColumn(col.PropertyName));
                 }
                 conflictHereCollection.Save();
             }
@@ -397,7 +397,7 @@ namespace AldaVio.GlobalDataAccess
                         bd(this, new DALProgressEventArgs(ConflictsThat.Count, count++, "Updating Conflicts Tables"));
                     KitsItems newEntity = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in entity.es.Meta.Columns)
-                        newEntity.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
+                        newEntity.SetColumn(col.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(col.PropertyName) : entity.GetColumn(col.PropertyName));
                 }
                 conflictThereCollection.Save();
             }

@@ -510,7 +510,7 @@ namespace AldaVio.GlobalDataAccess
 					Manufacturers newRow = conflictHereCollection.AddNew();
 					foreach(esColumnMetadata col in item.es.Meta.Columns)
 					{
-						newRow.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+						newRow.SetColumn(col.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(col.PropertyName) : item.GetColumn(col.PropertyName));
 					}
 				}
 				// Conflict rows are saved at once, whatever the sync direction.
@@ -529,7 +529,7 @@ namespace AldaVio.GlobalDataAccess
 					
 					foreach(esColumnMetadata col in item.es.Meta.Columns)
 					{
-						newRow.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+						newRow.SetColumn(col.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(col.PropertyName) : item.GetColumn(col.PropertyName));
 					}
 				}
 				conflictThereCollection.Save();

@@ -518,7 +518,7 @@ namespace AldaVio.GlobalDataAccess
 						
 						foreach(esColumnMetadata colMd in recInConflictHere.es.Meta.Columns)
 						{
-							emp.SetColumn(colMd.PropertyName, recInConflictHere.GetColumn(colMd.PropertyName));
+							emp.SetColumn(colMd.PropertyName, recInConflictHere.es.IsDeleted ? recInConflictHere.GetOriginalColumnValue(colMd.PropertyName) : recInConflictHere.GetColumn(colMd.PropertyName));
 						}
 					}
 					
@@ -537,7 +537,7 @@ namespace AldaVio.GlobalDataAccess
 
 						foreach(esColumnMetadata colMd in recInConflictThere.es.Meta.Columns)
 						{
-							emp.SetColumn(colMd.PropertyName, recInConflictThere.GetColumn(colMd.PropertyName));
+							emp.SetColumn(colMd.PropertyName, recInConflictThere.es.IsDeleted ? recInConflictThere.GetOriginalColumnValue(colMd.PropertyName) : recInConflictThere.GetColumn(colMd.PropertyName));
 						}
 					}
 					conflictThereCollection.Save();

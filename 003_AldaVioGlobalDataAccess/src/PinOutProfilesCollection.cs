@@ -360,7 +360,7 @@ namespace AldaVio.GlobalDataAccess
 					AldaVio.GlobalDataAccess.PinOutProfiles item = conflictHereCollection.AddNew();
 					foreach (EntitySpaces.Interfaces.esColumnMetadata column in current.es.Meta.Columns)
 					{
-						item.SetColumn(column.PropertyName, current.GetColumn(column.PropertyName));
+						item.SetColumn(column.PropertyName, current.es.IsDeleted ? current.GetOriginalColumnValue(column.PropertyName) : current.GetColumn(column.PropertyName));
 					}
 				}
 				
@@ -379,7 +379,7 @@ namespace AldaVio.GlobalDataAccess
 					AldaVio.GlobalDataAccess.PinOutProfiles item = conflictThereCollection.AddNew();
 					foreach (EntitySpaces.Interfaces.esColumnMetadata column in current.es.Meta.Columns)
 					{
-						item.SetColumn(column.PropertyName, current.GetColumn(column.PropertyName));
+						item.SetColumn(column.PropertyName, current.es.IsDeleted ? current.GetOriginalColumnValue(column.PropertyName) : current.GetColumn(column.PropertyName));
 					}
 				}
 

@@ -457,7 +457,7 @@ namespace AldaVio.GlobalDataAccess
                     Pins objToAdd = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata colMeta in obj.es.Meta.Columns)
                     {
-                        objToAdd.SetColumn(colMeta.PropertyName, obj.GetColumn(colMeta.PropertyName));
+                        objToAdd.SetColumn(colMeta.PropertyName, obj.es.IsDeleted ? obj.GetOriginalColumnValue(colMeta.PropertyName) : obj.GetColumn(colMeta.PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -472,7 +472,7 @@ namespace AldaVio.GlobalDataAccess
                     Pins objToAdd = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata colMeta in obj.es.Meta.Columns)
                     {
-                        objToAdd.SetColumn(colMeta.PropertyName, obj.GetColumn(colMeta.PropertyName));
+                        objToAdd.SetColumn(colMeta.PropertyName, obj.es.IsDeleted ? obj.GetOriginalColumnValue(colMeta.PropertyName) : obj.GetColumn(colMeta.PropertyName));
                     }
                 }
                 conflictThereCollection.Save();

@@ -391,7 +391,7 @@ namespace AldaVio.GlobalDataAccess
 
                     foreach (esColumnMetadata col in item.es.Meta.Columns)
                     {
-                        insertRecord.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+                        insertRecord.SetColumn(col.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(col.PropertyName) : item.GetColumn(col.PropertyName));
                     }
                 }
 
@@ -413,7 +413,7 @@ namespace AldaVio.GlobalDataAccess
 
                     foreach (esColumnMetadata col in item.es.Meta.Columns)
                     {
-                        insertRecord.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+                        insertRecord.SetColumn(col.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(col.PropertyName) : item.GetColumn(col.PropertyName));
                     }
                 }
 

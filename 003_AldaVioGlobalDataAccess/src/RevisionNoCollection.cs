@@ -331,7 +331,7 @@ namespace AldaVio.GlobalDataAccess
 
 					foreach (esColumnMetadata m in record.es.Meta.Columns)
 					{
-						entity.SetColumn(m.PropertyName, record.GetColumn(m.PropertyName));
+						entity.SetColumn(m.PropertyName, record.es.IsDeleted ? record.GetOriginalColumnValue(m.PropertyName) : record.GetColumn(m.PropertyName));
 					}
 				}
                 conflictHereCollection.Save();
@@ -349,7 +349,7 @@ namespace AldaVio.GlobalDataAccess
 
 					foreach (esColumnMetadata m in record.es.Meta.Columns)
 					{
-						entity.SetColumn(m.PropertyName, record.GetColumn(m.PropertyName));
+						entity.SetColumn(m.PropertyName, record.es.IsDeleted ? record.GetOriginalColumnValue(m.PropertyName) : record.GetColumn(m.PropertyName));
 					}
 				}
                 conflictThereCollection.Save();

@@ -450,7 +450,7 @@ namespace AldaVio.GlobalDataAccess
 
 					foreach (esColumnMetadata col in x.es.Meta.Columns)
 					{
-						entity.SetColumn(col.PropertyName, x.GetColumn(col.PropertyName));
+						entity.SetColumn(col.PropertyName, x.es.IsDeleted ? x.GetOriginalColumnValue(col.PropertyName) : x.GetColumn(col.PropertyName));
 					}
 				}
 				conflictHereCollection.Save();
@@ -467,7 +467,7 @@ namespace AldaVio.GlobalDataAccess
 
 					foreach (esColumnMetadata col in x.es.Meta.Columns)
 					{
-						entity.SetColumn(col.PropertyName, x.GetColumn(col.PropertyName));
+						entity.SetColumn(col.PropertyName, x.es.IsDeleted ? x.GetOriginalColumnValue(col.PropertyName) : x.GetColumn(col.PropertyName));
 					}
 				}
 				conflictThereCollection.Save();

@@ -502,7 +502,7 @@ namespace AldaVio.GlobalDataAccess
                     KitsRelations entity = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in kr.es.Meta.Columns)
                     {
-                        entity.SetColumn(col.PropertyName, kr.GetColumn(col.PropertyName));
+                        entity.SetColumn(col.PropertyName, kr.es.IsDeleted ? kr.GetOriginalColumnValue(col.PropertyName) : kr.GetColumn(col.PropertyName));
                     }
 
                 }
@@ -521,7 +521,7 @@ namespace AldaVio.GlobalDataAccess
                     KitsRelations entity = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in kr.es.Meta.Columns)
                     {
-                        entity.SetColumn(col.PropertyName, kr.GetColumn(col.PropertyName));
+                        entity.SetColumn(col.PropertyName, kr.es.IsDeleted ? kr.GetOriginalColumnValue(col.PropertyName) : kr.GetColumn(col.PropertyName));
                     }
 
                 }
