@@ -9,7 +9,7 @@ namespace AldaVio.GlobalDataAccess
 {
     /// <summary>
     /// Runs the library sync one table at a time over a fixed list of collections and collects one
-    /// SyncStats entry per table that finished.
+    /// SyncStats entry per table; a table that failed gets an entry naming the error.
     /// </summary>
     public class wcSynchronizer
     {
@@ -53,12 +53,15 @@ namespace AldaVio.GlobalDataAccess
                localCollection.SyncProgress += SyncProgress;
 
                tempStat = localCollection.Sync(collGroup.RemoteColl as ManufacturersCollection, dir, confDir, collGroup.LocalConflictColl as ManufacturersCollection, collGroup.RemoteConflictColl as ManufacturersCollection);
-               // Only tables that finish add a stats entry, so the returned list may be shorter
-               // than the number of tables and carries no record of the failures.
+               // A table that fails adds an entry that carries the error message instead, so the
+               // list holds one entry per table.
                templist.Add(tempStat);
             }
-            catch 
+            catch (Exception ex)
             {
+                tempStat = new SyncStats();
+                tempStat.CollectionName = "MANUFACTURERS COLLECTION FAILED with message: " + ex.Message;
+                templist.Add(tempStat);
             }
             try
             {
@@ -73,8 +76,11 @@ namespace AldaVio.GlobalDataAccess
                 tempStat = coll1.Sync(collGroup.RemoteColl as CableTypesCollection, dir, confDir, collGroup.LocalConflictColl as CableTypesCollection, collGroup.RemoteConflictColl as CableTypesCollection);
                 templist.Add(tempStat);
             }
-            catch
+            catch (Exception ex)
             {
+                tempStat = new SyncStats();
+                tempStat.CollectionName = "CABLE TYPES COLLECTION FAILED with message: " + ex.Message;
+                templist.Add(tempStat);
             }
             try
             {
@@ -92,8 +98,11 @@ namespace AldaVio.GlobalDataAccess
                 collGroup = null;
                 templist.Add(tempStat);
             }
-            catch
+            catch (Exception ex)
             {
+                tempStat = new SyncStats();
+                tempStat.CollectionName = "CABLE PAIRS COLLECTION FAILED with message: " + ex.Message;
+                templist.Add(tempStat);
             }
             try 
 	         {	        
@@ -108,8 +117,11 @@ namespace AldaVio.GlobalDataAccess
                 tempStat = coll3.Sync(collGroup.RemoteColl as ColorCodesCollection, dir, confDir, collGroup.LocalConflictColl as ColorCodesCollection, collGroup.RemoteConflictColl as ColorCodesCollection);
                 templist.Add(tempStat);
 	         }
-	        catch 
+	        catch (Exception ex)
 	        {
+	            tempStat = new SyncStats();
+	            tempStat.CollectionName = "COLOR CODES COLLECTION FAILED with message: " + ex.Message;
+	            templist.Add(tempStat);
 	        }
             try 
 	         {
@@ -124,8 +136,11 @@ namespace AldaVio.GlobalDataAccess
                 tempStat = coll4.Sync(collGroup.RemoteColl as ConnectorsCollection, dir, confDir, collGroup.LocalConflictColl as ConnectorsCollection, collGroup.RemoteConflictColl as ConnectorsCollection);
                 templist.Add(tempStat);
 	         }
-	        catch 
+	        catch (Exception ex)
 	        {
+	            tempStat = new SyncStats();
+	            tempStat.CollectionName = "CONNECTORS COLLECTION FAILED with message: " + ex.Message;
+	            templist.Add(tempStat);
 	        }
             try 
 	         {
@@ -140,8 +155,11 @@ namespace AldaVio.GlobalDataAccess
                 tempStat = coll5.Sync(collGroup.RemoteColl as EquipmentCollection, dir, confDir, collGroup.LocalConflictColl as EquipmentCollection, collGroup.RemoteConflictColl as EquipmentCollection);
                 templist.Add(tempStat);
 	         }
-	        catch 
+	        catch (Exception ex)
 	        {
+	            tempStat = new SyncStats();
+	            tempStat.CollectionName = "EQUIPMENT COLLECTION FAILED with message: " + ex.Message;
+	            templist.Add(tempStat);
 	        }
             try
             {
@@ -175,8 +193,11 @@ namespace AldaVio.GlobalDataAccess
                 tempStat = coll7.Sync(collGroup.RemoteColl as OutputsCollection, dir, confDir, collGroup.LocalConflictColl as OutputsCollection, collGroup.RemoteConflictColl as OutputsCollection);
                 templist.Add(tempStat);
             }
-            catch 
+            catch (Exception ex)
             {
+                tempStat = new SyncStats();
+                tempStat.CollectionName = "OUTPUTS COLLECTION FAILED with message: " + ex.Message;
+                templist.Add(tempStat);
             }
              try
             {
@@ -191,8 +212,11 @@ namespace AldaVio.GlobalDataAccess
                 tempStat = coll8.Sync(collGroup.RemoteColl as KitsCollection, dir, confDir, collGroup.LocalConflictColl as KitsCollection, collGroup.RemoteConflictColl as KitsCollection);
                 templist.Add(tempStat);
             }
-            catch
+            catch (Exception ex)
             {
+                tempStat = new SyncStats();
+                tempStat.CollectionName = "KITS COLLECTION FAILED with message: " + ex.Message;
+                templist.Add(tempStat);
             }
              // Kit relations run after kits so that the kits they link already exist on the target
              // side.
@@ -209,8 +233,11 @@ namespace AldaVio.GlobalDataAccess
                 tempStat = coll9.Sync(collGroup.RemoteColl as KitsRelationsCollection, dir, confDir, collGroup.LocalConflictColl as KitsRelationsCollection, collGroup.RemoteConflictColl as KitsRelationsCollection);
                 templist.Add(tempStat);
             }
-            catch
+            catch (Exception ex)
             {
+                tempStat = new SyncStats();
+                tempStat.CollectionName = "KITS RELATIONS COLLECTION FAILED with message: " + ex.Message;
+                templist.Add(tempStat);
             }
              try
             {
@@ -225,8 +252,11 @@ namespace AldaVio.GlobalDataAccess
                 tempStat = coll10.Sync(collGroup.RemoteColl as PinOutProfilesCollection, dir, confDir, collGroup.LocalConflictColl as PinOutProfilesCollection, collGroup.RemoteConflictColl as PinOutProfilesCollection);
                 templist.Add(tempStat);
             }
-            catch
+            catch (Exception ex)
             {
+                tempStat = new SyncStats();
+                tempStat.CollectionName = "PIN OUT PROFILES COLLECTION FAILED with message: " + ex.Message;
+                templist.Add(tempStat);
             }
              // Pins run after pin-out profiles, in line with the parent-before-child order used
              // throughout the list.
@@ -243,8 +273,11 @@ namespace AldaVio.GlobalDataAccess
                 tempStat = coll11.Sync(collGroup.RemoteColl as PinsCollection, dir, confDir, collGroup.LocalConflictColl as PinsCollection, collGroup.RemoteConflictColl as PinsCollection);
                 templist.Add(tempStat);
             }
-            catch
+            catch (Exception ex)
             {
+                tempStat = new SyncStats();
+                tempStat.CollectionName = "PINS COLLECTION FAILED with message: " + ex.Message;
+                templist.Add(tempStat);
             }
              try
             {
@@ -259,8 +292,11 @@ namespace AldaVio.GlobalDataAccess
                 tempStat = coll12.Sync(collGroup.RemoteColl as PreferencesCollection, dir, confDir, collGroup.LocalConflictColl as PreferencesCollection, collGroup.RemoteConflictColl as PreferencesCollection);
                 templist.Add(tempStat);
             }
-            catch
+            catch (Exception ex)
             {
+                tempStat = new SyncStats();
+                tempStat.CollectionName = "PREFERENCES COLLECTION FAILED with message: " + ex.Message;
+                templist.Add(tempStat);
             }
              try
             {
@@ -275,8 +311,11 @@ namespace AldaVio.GlobalDataAccess
                 tempStat = coll13.Sync(collGroup.RemoteColl as SignalTypesCollection, dir, confDir, collGroup.LocalConflictColl as SignalTypesCollection, collGroup.RemoteConflictColl as SignalTypesCollection);
                 templist.Add(tempStat);
             }
-            catch
+            catch (Exception ex)
             {
+                tempStat = new SyncStats();
+                tempStat.CollectionName = "SIGNAL TYPES COLLECTION FAILED with message: " + ex.Message;
+                templist.Add(tempStat);
             }
             // The final fine event passes fixed values (max 10, val 0) with the message "Done", so
             // a listener should test the message rather than the numbers to detect completion.
