@@ -14,7 +14,7 @@ namespace AldaVio.OldProject.DAL
 	[Serializable]
 	[DebuggerDisplay("Count = {Count}")]
 	[XmlType("TblPIDCollection")]
-	public class TblPIDCollection : esTblPIDCollection, IEnumerable<TblPID>
+	public partial class TblPIDCollection : esTblPIDCollection, IEnumerable<TblPID>
 	{
 		public TblPIDCollection()
 		{
