@@ -411,9 +411,8 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			set
 			{
-				// Only the typed field is set here, so theEntity in the base class keeps its
-				// earlier object.
-				this.entity = value;
+				// Both fields are updated so the base stub and this class see one entity.
+				this.theEntity = this.entity = value;
 			}
 		}
 		#endregion

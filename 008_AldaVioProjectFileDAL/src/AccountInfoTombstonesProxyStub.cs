@@ -138,8 +138,8 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			set
 			{
-				// Only entity is assigned here, so theEntity keeps the previous object.
-				this.entity = value;
+				// Both fields are updated so the base stub and this class see one entity.
+				this.theEntity = this.entity = value;
 			}
 		}
 

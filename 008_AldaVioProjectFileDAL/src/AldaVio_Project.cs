@@ -763,9 +763,8 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity;
 			}
 			
-			// theEntity is left as it was, so the base class can point at a different object than
-			// this property.
-			set{ this.entity = value; }
+			// Both fields are updated so the base stub and this class see one entity.
+			set{ this.theEntity = this.entity = value; }
 		}
 	}
 	#endregion

@@ -39,8 +39,8 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				// Only entity is updated here; theEntity keeps the earlier object.
-				this.entity = value;
+				// Both fields are updated so the base stub and this class see one entity.
+				this.theEntity = this.entity = value;
 			}
 		}
 		

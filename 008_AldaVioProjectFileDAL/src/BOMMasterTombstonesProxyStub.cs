@@ -132,8 +132,8 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity;
 			}
 
-			// This setter does not update theEntity, unlike the constructors and the getter.
-			set { this.entity = value; }
+			// Both fields are updated so the base stub and this class see one entity.
+			set { this.theEntity = this.entity = value; }
 		}
 		#endregion		
 	}

@@ -290,8 +290,8 @@ namespace AldaVio.ProjectFile.DAL
 				return entity;
 			}
 			
-			// This setter leaves theEntity unchanged.
-			set { entity =  value; }
+			// Both fields are updated so the base stub and this class see one entity.
+			set { theEntity = entity =  value; }
 		}
 
 	}

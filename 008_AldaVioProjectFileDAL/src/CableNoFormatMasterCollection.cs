@@ -802,7 +802,7 @@ public class CableNoFormatMasterProxyStub : esEntityProxyStub
 		
 		set
 		{
-			this.entity = value;
+			this.theEntity = this.entity = value;
 		}
 	}
 

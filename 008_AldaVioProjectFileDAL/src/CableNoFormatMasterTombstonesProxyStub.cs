@@ -129,7 +129,7 @@ namespace AldaVio.ProjectFile.DAL
 			// Creates an empty entity on first access, for example after the stub is rebuilt from
 			// its transferred form.
 			get { if(entity == null) {theEntity = entity = new CableNoFormatMasterTombstones();} return entity; }
-			set { entity = value; }
+			set { theEntity = entity = value; }
 		}
 	}
 }

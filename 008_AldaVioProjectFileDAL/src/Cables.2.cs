@@ -902,7 +902,7 @@ namespace AldaVio.ProjectFile.DAL
 
 				return this.entity;
     		}
-			set { this.entity = value; }
+			set { this.theEntity = this.entity = value; }
 		}
 		#endregion
 				

@@ -233,7 +233,7 @@ namespace AldaVio.ProjectFile.DAL
 				return entity;
 			}
 
-			set { entity = value; }
+			set { theEntity = entity = value; }
 		}
 	}
 }

@@ -119,9 +119,8 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			set
 			{
-				// Unlike the constructors, this setter leaves theEntity untouched, so the two
-				// fields can end up pointing at different objects.
-				this.entity = value;
+				// Both fields are updated so the base stub and this class see one entity.
+				this.theEntity = this.entity = value;
 			}
 		} // property
 

@@ -929,7 +929,7 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
     }

@@ -135,7 +135,7 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				entity = value;
+				theEntity = entity = value;
 			}
 		}
 		#endregion

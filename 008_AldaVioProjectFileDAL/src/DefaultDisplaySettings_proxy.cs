@@ -201,9 +201,8 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			set
 			{
-				// Unlike the getter, this does not update theEntity, so the base stub keeps
-				// pointing at the previous entity.
-				entity = value;
+				// Both fields are updated so the base stub and this class see one entity.
+				theEntity = entity = value;
 			}
 		}
 	}

@@ -141,9 +141,8 @@ namespace AldaVio.ProjectFile.DAL
 				return entity;
 			}
 			
-			// theEntity is not updated here, so it can point at a different object than entity
-			// after this setter runs.
-			set { entity =  value; }
+			// Both fields are updated so the base stub and this class see one entity.
+			set { theEntity = entity =  value; }
 		}
 
 	}

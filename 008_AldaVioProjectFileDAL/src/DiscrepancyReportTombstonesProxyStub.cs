@@ -54,9 +54,8 @@ namespace AldaVio.ProjectFile.DAL
                 return this.entity; 
             }
             
-            // Sets only entity, not theEntity, so the base class can still refer to the previous
-            // entity after this setter.
-            set { this.entity = value; }
+            // Both fields are updated so the base stub and this class see one entity.
+            set { this.theEntity = this.entity = value; }
         }
         #endregion
         

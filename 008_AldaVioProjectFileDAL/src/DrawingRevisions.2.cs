@@ -475,8 +475,8 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// Creates an empty entity on first read when none was set; the setter leaves theEntity
-		/// unchanged.
+		/// Creates an empty entity on first read when none was set; the setter updates theEntity
+		/// too.
 		/// </summary>
 		[XmlIgnore]
 		public DrawingRevisions Entity
@@ -494,7 +494,7 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 	}

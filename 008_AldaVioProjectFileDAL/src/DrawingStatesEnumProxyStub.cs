@@ -143,10 +143,10 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity;
 			}
 			
-			// Sets only entity, not theEntity, so the base class keeps the earlier object.
+			// Both fields are updated so the base stub and this class see one entity.
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 

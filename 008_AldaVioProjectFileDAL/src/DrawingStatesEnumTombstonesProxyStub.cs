@@ -96,9 +96,8 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			set
 			{
-				// Sets only entity and not theEntity, so the two can refer to different objects
-				// afterwards.
-				this.entity = value;
+				// Both fields are updated so the base stub and this class see one entity.
+				this.theEntity = this.entity = value;
 			}
 		}
 		

@@ -724,7 +724,7 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity;
 			}
 			
-			set { this.entity = value; }
+			set { this.theEntity = this.entity = value; }
 		}
 		
 		/// <summary>
@@ -1003,7 +1003,7 @@ namespace AldaVio.ProjectFile.DAL
                 return this.entity;
             }
 
-            set { this.entity = value; }
+            set { this.theEntity = this.entity = value; }
         }
 
         /// <summary>

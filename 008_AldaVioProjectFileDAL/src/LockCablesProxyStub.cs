@@ -165,8 +165,8 @@ namespace AldaVio.ProjectFile.DAL
 				return entity;
 			}
 			
-			// Only entity is set here; theEntity keeps its earlier reference.
-			set { entity = value; }
+			// Both fields are updated so the base stub and this class see one entity.
+			set { theEntity = entity = value; }
 	    }
 	}
 

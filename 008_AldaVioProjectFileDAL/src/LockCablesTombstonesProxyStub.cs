@@ -156,11 +156,10 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity;
 			}
 			
-			// This setter updates only the typed field, so theEntity can differ from entity after
-			// it is used.
+			// Both fields are updated so the base stub and this class see one entity.
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 		

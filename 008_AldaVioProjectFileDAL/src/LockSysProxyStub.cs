@@ -145,11 +145,10 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity;
 			}
 
-			// Only the typed field is set here; theEntity keeps its old value unless the getter
-			// later creates a new entity.
+			// Both fields are updated so the base stub and this class see one entity.
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 			
 		}

@@ -126,11 +126,10 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity;			
 			}
 			
-			// Only the typed field is set here, so the base field can keep pointing at the
-			// previous entity.
+			// Both fields are updated so the base stub and this class see one entity.
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 		#endregion

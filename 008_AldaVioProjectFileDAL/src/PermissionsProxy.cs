@@ -187,9 +187,8 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity;
 			}
 			
-			// Only the typed field is replaced here; theEntity keeps pointing at the previous
-			// entity.
-			set { this.entity = value; }			
+			// Both fields are updated so the base stub and this class see one entity.
+			set { this.theEntity = this.entity = value; }			
 		}
 	}
 

@@ -129,7 +129,7 @@ namespace AldaVio.ProjectFile.DAL
 
 			set
 			{				
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 	

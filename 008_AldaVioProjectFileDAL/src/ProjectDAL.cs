@@ -245,7 +245,7 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 
@@ -1139,7 +1139,7 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 

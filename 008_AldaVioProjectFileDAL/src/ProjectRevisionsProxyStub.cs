@@ -281,7 +281,7 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				entity = value;
+				theEntity = entity = value;
 			}
 		}
 		#endregion

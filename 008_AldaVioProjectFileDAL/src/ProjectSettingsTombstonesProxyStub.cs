@@ -138,7 +138,7 @@ namespace AldaVio.ProjectFile.DAL
 					theEntity = this.entity = new ProjectSettingsTombstones();
 				} 
 				return this.entity; }
-			set { this.entity = value; }
+			set { this.theEntity = this.entity = value; }
 		}
 
 	}

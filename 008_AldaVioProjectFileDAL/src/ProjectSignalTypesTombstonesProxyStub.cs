@@ -111,8 +111,8 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				// Only the typed field is set here; theEntity keeps its previous object.
-				this.entity = value;
+				// Both fields are updated so the base stub and this class see one entity.
+				this.theEntity = this.entity = value;
 			}
 		}
 		

@@ -138,10 +138,10 @@ namespace AldaVio.ProjectFile.DAL
 				}
 				return this.entity;
 			}
-			// This sets only entity, not theEntity, so the two can point to different objects.
+			// Both fields are updated so the base stub and this class see one entity.
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 

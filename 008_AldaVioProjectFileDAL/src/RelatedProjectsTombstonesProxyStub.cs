@@ -122,8 +122,8 @@ namespace AldaVio.ProjectFile.DAL
 				
 				return this.entity; 
 			}
-			// Only the entity field is set; theEntity keeps the earlier object.
-			set{ this.entity = value; }
+			// Both fields are updated so the base stub and this class see one entity.
+			set{ this.theEntity = this.entity = value; }
 		}
 
 		[System.Xml.Serialization.XmlIgnore]

@@ -384,7 +384,7 @@ namespace AldaVio.ProjectFile.DAL
 			set
 			{
 				// Updates only this field; the base entity field keeps its old value.
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 	}

@@ -129,8 +129,8 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				// Sets only entity, so theEntity can still refer to the previous instance.
-				this.entity = value;
+				// Both fields are updated so the base stub and this class see one entity.
+				this.theEntity = this.entity = value;
 			}
 		}
 	}

@@ -352,9 +352,8 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity;
 			}
 			
-			// Only entity is replaced here, not theEntity, so the two references can differ after
-			// this setter runs.
-			set { this.entity = value; }
+			// Both fields are updated so the base stub and this class see one entity.
+			set { this.theEntity = this.entity = value; }
 		}
 
 		#endregion

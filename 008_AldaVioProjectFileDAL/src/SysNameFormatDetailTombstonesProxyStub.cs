@@ -86,8 +86,8 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				// Only the typed field is replaced; the base field keeps the earlier entity.
-				this.entity = value;
+				// Both fields are updated so the base stub and this class see one entity.
+				this.theEntity = this.entity = value;
 			}
 		}
 	}

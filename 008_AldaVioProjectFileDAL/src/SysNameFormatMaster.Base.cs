@@ -231,9 +231,8 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				// The setter assigns only entity, not theEntity, so the base class keeps referring
-				// to the previous object.
-				this.entity = value;
+				// Both fields are updated so the base stub and this class see one entity.
+				this.theEntity = this.entity = value;
 			}
 			        
 		}

@@ -94,9 +94,8 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				// Only the typed field is replaced here; the base field keeps whatever entity it
-				// held before.
-				this.entity = value;
+				// Both fields are updated so the base stub and this class see one entity.
+				this.theEntity = this.entity = value;
 			}
 		}
 	}

@@ -301,11 +301,10 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity;
 			}
 			
-			// The setter updates only entity and leaves theEntity unchanged, so the two can drift
-			// apart if this is used.
+			// Both fields are updated so the base stub and this class see one entity.
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 	}

@@ -111,8 +111,8 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity; 
 			}
 			
-			// Only entity is set here, so theEntity may still point to the earlier object.
-			set {this.entity = value; }
+			// Both fields are updated so the base stub and this class see one entity.
+			set {this.theEntity = this.entity = value; }
 		}
 	}
 }

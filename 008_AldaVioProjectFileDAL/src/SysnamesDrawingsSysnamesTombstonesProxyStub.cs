@@ -118,8 +118,8 @@ namespace AldaVio.ProjectFile.DAL
             }
             set
             {
-                // Only entity is updated here, and theEntity keeps its old reference.
-                this.entity = value;
+                // Both fields are updated so the base stub and this class see one entity.
+                this.theEntity = this.entity = value;
             }
         }
         

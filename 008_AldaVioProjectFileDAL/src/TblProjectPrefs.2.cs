@@ -311,8 +311,8 @@ namespace AldaVio.ProjectFile.DAL
 				}
 				return entity;
 			}
-			// Updates only entity and leaves theEntity pointing to the previous object.
-			set { this.entity = value; }
+			// Both fields are updated so the base stub and this class see one entity.
+			set { this.theEntity = this.entity = value; }
 		}
 		#endregion
 	}

@@ -102,7 +102,7 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				entity = value;
+				theEntity = entity = value;
 			}
 		}
 		

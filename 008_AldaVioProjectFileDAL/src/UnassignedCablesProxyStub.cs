@@ -322,7 +322,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             set
             {
-                this.entity = value;
+                this.theEntity = this.entity = value;
             }
         }
 

@@ -136,9 +136,8 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				// This setter updates only entity, not theEntity, which leaves the two references
-				// out of step.
-				this.entity = value;
+				// Both fields are updated so the base stub and this class see one entity.
+				this.theEntity = this.entity = value;
 			}
 		}
 		#endregion

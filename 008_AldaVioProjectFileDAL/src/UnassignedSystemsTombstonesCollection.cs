@@ -257,7 +257,7 @@ namespace AldaVio.ProjectFile.DAL
 			{
 				// Sets only this field, leaving the base entity field pointing at the previous
 				// object.
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 	}

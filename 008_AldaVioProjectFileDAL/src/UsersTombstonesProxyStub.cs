@@ -120,8 +120,8 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				// Unlike the other assignments, this one leaves theEntity unchanged.
-				this.entity = value;
+				// Both fields are updated so the base stub and this class see one entity.
+				this.theEntity = this.entity = value;
 			}
 		}
 		

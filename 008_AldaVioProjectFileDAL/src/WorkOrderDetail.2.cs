@@ -861,8 +861,8 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{			
-				// Unlike the getter and the constructors, this setter does not update theEntity.
-				this.entity = value;
+				// Both fields are updated so the base stub and this class see one entity.
+				this.theEntity = this.entity = value;
 			}
 		}
 		#endregion

@@ -281,8 +281,8 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity; 
 			}
 	
-			// Only entity is replaced here; theEntity keeps pointing at the previous object.
-			set { this.entity = value; }
+			// Both fields are updated so the base stub and this class see one entity.
+			set { this.theEntity = this.entity = value; }
 		}		
 	}
 
@@ -470,7 +470,7 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity; 
 			}
 	
-			set { this.entity = value; }
+			set { this.theEntity = this.entity = value; }
 		}		
 	}
 
