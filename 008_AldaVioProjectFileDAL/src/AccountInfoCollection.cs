@@ -581,14 +581,14 @@ namespace AldaVio.ProjectFile.DAL
         #endregion
 
         /// <summary>
-        /// Tombstones are saved first, and any failure there is swallowed so that the main save
-        /// still runs.
+        /// Tombstones are saved first, and a failure there is passed on, so the main save does
+        /// not run.
         /// </summary>
         public override void Save()
         {
            try {
                 this.GetTombstonesCollection().Save();
-            } catch (Exception) { }
+            } catch (Exception) { throw; }
 
 			
 			// Outside a sync, modified or dirty rows get a fresh ModifiedOn and newly added rows

@@ -566,8 +566,8 @@ namespace AldaVio.ProjectFile.DAL
         }
 
         /// <summary>
-        /// The tombstone save is attempted first, and any exception from it is swallowed, so row
-        /// saves still go ahead.
+        /// The tombstone save is attempted first, and any exception from it is passed on, so row
+        /// saves do not go ahead.
         /// </summary>
         public override void Save()
         {
@@ -578,6 +578,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
+                throw;
             }
 
 

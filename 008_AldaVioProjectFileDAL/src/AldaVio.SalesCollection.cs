@@ -368,10 +368,9 @@ namespace AldaVio.ProjectFile.DAL
 
 		public override void Save()
 		{
-			// Just handling upwards compatibility here.  
-			// If no tombstones table, must be a legacy database.  Ignore the Exception.
+			// A failure saving the tombstones is passed on, so the rows are not saved without them.
 			try { this.GetTombstonesCollection().Save(); }
-			catch (Exception x){}
+			catch (Exception x){ throw; }
 			
 			// ModifiedOn is columnname of the DataTimeStamp
 			// We need a DataTimestamp to facilitate easy syncrhonziation

@@ -464,8 +464,8 @@ namespace AldaVio.ProjectFile.DAL
         }
 
         /// <summary>
-        /// Tombstone changes are saved first. Any exception they raise is discarded, and the entity
-        /// save continues regardless.
+        /// Tombstone changes are saved first. Any exception they raise is passed on to the caller,
+        /// and the entity save does not run.
         /// </summary>
         public override void Save()
         {
@@ -475,6 +475,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
+                throw;
             }
 
             // Outside a sync, changed rows get ModifiedOn set to local time, and newly added rows

@@ -375,8 +375,8 @@ namespace AldaVio.ProjectFile.DAL
         
 
         /// <summary>
-        /// Saves pending tombstones first and ignores any failure there, so the main save runs even
-        /// if the tombstone save fails.
+        /// Saves pending tombstones first; a failure there is passed on, so the main save does not
+        /// run without them.
         /// </summary>
         public override void Save()
         {
@@ -386,6 +386,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             
             if (!isSyncSave)

@@ -637,8 +637,8 @@ namespace AldaVio.ProjectFile.DAL
         #region Overrides
 
         /// <summary>
-        /// Tombstones are saved before the records. Any exception from that save is swallowed, so
-        /// the records are still saved.
+        /// Tombstones are saved before the records. Any exception from that save is passed on, so
+        /// the records are not saved without them.
         /// </summary>
         public override void Save()
         {
@@ -648,6 +648,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch(Exception)
             {
+                throw;
             }
             
             // If this is a Sync Save, DO NOT modify the created/modified times

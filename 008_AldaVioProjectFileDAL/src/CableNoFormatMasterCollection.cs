@@ -527,12 +527,13 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		try
 		{
-			// Pending tombstones are saved first; any failure there is swallowed so the main save
-			// still runs.
+			// Pending tombstones are saved first; a failure there is passed on, so the main save
+			// does not run.
 			this.GetTombstonesCollection().Save();
 		}
 		catch(Exception)
 		{
+			throw;
 		}
 
 		if (!this.isSyncSave)

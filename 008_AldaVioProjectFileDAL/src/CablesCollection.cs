@@ -403,7 +403,7 @@ namespace AldaVio.ProjectFile.DAL
         }
 
         /// <summary>
-        /// Pending tombstones are saved first, and a failure there does not stop the cable save.
+        /// Pending tombstones are saved first, and a failure there stops the cable save.
         /// Outside a sync, edited rows are stamped with the current local time, and new rows also
         /// get the creator's name.
         /// </summary>
@@ -414,7 +414,7 @@ namespace AldaVio.ProjectFile.DAL
                 GetTombstonesCollection().Save();
             }
 
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
 
 
             if (!isSyncSave)

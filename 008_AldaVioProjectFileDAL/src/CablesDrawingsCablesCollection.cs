@@ -527,8 +527,8 @@ namespace AldaVio.ProjectFile.DAL
 		#endregion
 
 		/// <summary>
-		/// Tombstones are saved first. Any failure while saving them is swallowed, and the row save
-		/// still runs.
+		/// Tombstones are saved first. Any failure while saving them is passed on, and the row save
+		/// does not run.
 		/// </summary>
 		public override void Save()
 		{
@@ -538,6 +538,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
 			// For ordinary saves, changed rows get ModifiedOn set to now, and new rows also get

@@ -587,8 +587,8 @@ namespace AldaVio.ProjectFile.DAL
 
         #region Save()
         /// <summary>
-        /// Pending tombstones are saved first, and any failure there is swallowed, so the main rows
-        /// are still saved. Outside a sync, modified or dirty rows get ModifiedOn set to now and
+        /// Pending tombstones are saved first, and any failure there is passed on, so the main rows
+        /// are not saved without them. Outside a sync, modified or dirty rows get ModifiedOn set to now and
         /// added rows get CreatedOn set to now. Added rows are also dirty, so they get ModifiedOn
         /// as well.
         /// </summary>
@@ -600,6 +600,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch(Exception)
             {
+                throw;
             }
 
             if (!this.isSyncSave)

@@ -1004,8 +1004,8 @@ namespace AldaVio.ProjectFile.DAL
 		
 		
 	    /// <summary>
-	    /// Tombstones are saved first. Any failure while saving them is swallowed, so the main save
-	    /// still goes ahead.
+	    /// Tombstones are saved first. Any failure while saving them is passed on, so the main save
+	    /// does not go ahead.
 	    /// </summary>
 	    public override void Save()
 	    {
@@ -1014,7 +1014,7 @@ namespace AldaVio.ProjectFile.DAL
 		    this.GetTombstonesCollection().Save();
 		}
 		catch(Exception)
-		{}
+		{ throw; }
 
 		// Outside of sync, ModifiedOn is stamped on changed rows and CreatedOn on added rows with
 		// the local time. All of this happens before the base save writes them.

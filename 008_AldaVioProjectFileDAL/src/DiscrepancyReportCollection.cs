@@ -502,8 +502,8 @@ namespace AldaVio.ProjectFile.DAL
 
 
         /// <summary>
-        /// The tombstones are saved first, and any failure in that step is swallowed so the records
-        /// are still saved. Outside a sync, modified, dirty and added rows get ModifiedOn set to
+        /// The tombstones are saved first, and any failure in that step is passed on, so the records
+        /// are not saved without them. Outside a sync, modified, dirty and added rows get ModifiedOn set to
         /// the local time, and added rows also get CreatedOn, before the base save runs.
         /// </summary>
         public override void Save()
@@ -513,7 +513,7 @@ namespace AldaVio.ProjectFile.DAL
             {
                 GetTombstonesCollection().Save();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             if (!isSyncSave)
             {
                 foreach (DiscrepancyReport item in this)

@@ -410,8 +410,8 @@ namespace AldaVio.ProjectFile.DAL
 		
 #region Save
         /// <summary>
-        /// Tombstones are saved first, and any failure there is swallowed so the main rows are
-        /// still saved.
+        /// Tombstones are saved first, and any failure there is passed on, so the main rows are
+        /// not saved without them.
         /// </summary>
         public override void Save()
         {
@@ -422,7 +422,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             //If this record is being saved due to a Sync, then don't update stamps

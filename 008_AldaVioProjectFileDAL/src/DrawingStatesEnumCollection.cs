@@ -544,8 +544,8 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// Tombstones are saved before the rows, and any error there is swallowed, so row changes
-		/// are saved even when tombstones fail.
+		/// Tombstones are saved before the rows, and any error there is passed on, so row changes
+		/// are not saved when tombstones fail.
 		/// </summary>
 		public override void Save()
 		{
@@ -556,6 +556,7 @@ namespace AldaVio.ProjectFile.DAL
 			catch (Exception)
 			{
 				// problem updating the deleted records
+				throw;
 			}
 
 			if (!this.isSyncSave)

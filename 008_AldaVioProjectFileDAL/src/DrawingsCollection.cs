@@ -616,13 +616,13 @@ namespace AldaVio.ProjectFile.DAL
         #region Save
 
         /// <summary>
-        /// Tombstones are saved first, and any failure there is swallowed so the drawing rows still
-        /// save.
+        /// Tombstones are saved first, and any failure there is passed on, so the drawing rows do
+        /// not save without them.
         /// </summary>
         public override void Save()
         {
             try { this.GetTombstonesCollection().Save(); }
-            catch (Exception) {}
+            catch (Exception) { throw; }
             
             if (isSyncSave == false)
             {

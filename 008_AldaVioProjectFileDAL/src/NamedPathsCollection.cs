@@ -596,11 +596,12 @@ namespace AldaVio.ProjectFile.DAL
         {
             try
             {
-                // Any failure while saving tombstones is ignored so the main save still runs.
+                // Any failure while saving tombstones is passed on, so the main save does not run.
                 this.GetTombstonesCollection().Save();
             }
             catch (Exception)
             {
+                throw;
             }
 
             if (!isSyncSave)

@@ -372,7 +372,7 @@ namespace AldaVio.ProjectFile.DAL
         }
 
         /// <summary>
-        /// Saves pending tombstones first and ignores any failure there, then stamps ModifiedOn on
+        /// Saves pending tombstones first and passes on any failure there, then stamps ModifiedOn on
         /// changed rows and CreatedOn on new rows unless a sync save is in progress.
         /// </summary>
         public override void Save()
@@ -381,7 +381,7 @@ namespace AldaVio.ProjectFile.DAL
             {
                 GetTombstonesCollection().Save();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
 
             if (!isSyncSave)
             {

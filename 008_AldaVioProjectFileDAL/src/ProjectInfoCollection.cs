@@ -555,8 +555,8 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
         /// <summary>
-        /// Tombstones are saved first, and any failure there is swallowed so that the records are
-        /// still saved. Outside a sync save, the timestamps are set to local time before saving.
+        /// Tombstones are saved first, and any failure there is passed on, so that the records are
+        /// not saved without them. Outside a sync save, the timestamps are set to local time before saving.
         /// </summary>
         public override void Save()
         {
@@ -565,7 +565,7 @@ namespace AldaVio.ProjectFile.DAL
                 this.GetTombstonesCollection().Save();
             }
             catch (Exception)
-            { }
+            { throw; }
 
 			if (!this.isSyncSave)
 			{

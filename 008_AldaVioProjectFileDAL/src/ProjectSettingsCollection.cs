@@ -423,8 +423,8 @@ namespace AldaVio.ProjectFile.DAL
         #region v3.4_Features
 
         /// <summary>
-        /// Tombstones are saved before the records. Any failure while saving them is swallowed, so
-        /// the record save still runs.
+        /// Tombstones are saved before the records. Any failure while saving them is passed on, so
+        /// the record save does not run.
         /// </summary>
         public override void Save()
         {
@@ -433,7 +433,7 @@ namespace AldaVio.ProjectFile.DAL
             {
                 this.GetTombstonesCollection().Save();
             }
-            catch(Exception) { }
+            catch(Exception) { throw; }
 
             if (!IsSyncSave)
             {

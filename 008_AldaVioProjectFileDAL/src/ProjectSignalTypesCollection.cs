@@ -441,8 +441,8 @@ namespace AldaVio.ProjectFile.DAL
         #region Transaction Save Overrides
 
         /// <summary>
-        /// Pending tombstones are saved before the records; any failure in that save is swallowed
-        /// so the record save still goes ahead.
+        /// Pending tombstones are saved before the records; any failure in that save is passed on,
+        /// so the record save does not go ahead.
         /// </summary>
         public override void Save()
         {
@@ -452,6 +452,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             if (!isSyncSave)
             {

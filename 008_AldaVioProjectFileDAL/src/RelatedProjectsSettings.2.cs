@@ -554,12 +554,13 @@ namespace AldaVio.ProjectFile.DAL
         {
             try
             {
-                // Any exception from saving the tombstones is swallowed, so the record save below
-                // still runs even if the deletion markers were not stored.
+                // Any exception from saving the tombstones is passed on, so the record save below
+                // does not run when the deletion markers were not stored.
                 this.GetTombstonesCollection().Save();
             }
             catch (Exception)
             {
+                throw;
             }
 
             // ModifiedOn drives the newer-wins rule in Sync, so ordinary saves stamp it with the

@@ -378,7 +378,7 @@ namespace AldaVio.ProjectFile.DAL
 
 
         /// <summary>
-        /// Saves tombstones first, ignoring failures, then stamps times on changed rows unless this
+        /// Saves tombstones first, passing failures on, then stamps times on changed rows unless this
         /// is a sync save.
         /// </summary>
         public override void Save()
@@ -389,6 +389,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
+                throw;
             }
 
             if (!isSyncSave)

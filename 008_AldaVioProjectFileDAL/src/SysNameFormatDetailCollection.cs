@@ -433,15 +433,15 @@ namespace AldaVio.ProjectFile.DAL {
         /// </summary>
         public override void Save()
         {
-            // Tombstones are saved first, and any error from that save is swallowed, so the main
-            // save still runs.
+            // Tombstones are saved first, and any error from that save is passed on, so the main
+            // save does not run.
             try
             {
                 // Save the tombstones.
                 SysNameFormatDetailTombstonesCollection tombStones = this.GetTombstonesCollection();
                 tombStones.Save();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
 
             // Outside a sync, ModifiedOn is set on changed rows and CreatedOn on added rows, using
             // local time. During a sync the copied values are kept.

@@ -386,13 +386,13 @@ namespace AldaVio.ProjectFile.DAL
 			// Save all tombstones
 			try
 			{
-				// Tombstones are saved first; a failure here is ignored so the entity rows still
+				// Tombstones are saved first; a failure here is passed on, so the entity rows do not
 				// save.
 				this.GetTombstonesCollection().Save();
 			}
 			catch (Exception)
 			{
-				// Do this so we are backwards compatible with older databases
+				throw;
 			}
 
 			if (!isSyncSave)

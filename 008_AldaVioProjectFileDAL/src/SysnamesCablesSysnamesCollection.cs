@@ -512,8 +512,8 @@ namespace AldaVio.ProjectFile.DAL
 
 
         /// <summary>
-        /// Tombstones are saved first, and any failure there is swallowed, so the row save still
-        /// runs. Outside a sync, modified or dirty rows get a new ModifiedOn and added rows get a
+        /// Tombstones are saved first, and any failure there is passed on, so the row save does not
+        /// run. Outside a sync, modified or dirty rows get a new ModifiedOn and added rows get a
         /// CreatedOn.
         /// </summary>
         public override void Save()
@@ -524,6 +524,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
+                throw;
             }
 
             if (!isSyncSave)

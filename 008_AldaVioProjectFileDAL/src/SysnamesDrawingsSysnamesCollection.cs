@@ -405,8 +405,8 @@ namespace AldaVio.ProjectFile.DAL
 		}
 	
 		/// <summary>
-		/// The deletion records are saved first. Any error from that save is swallowed, so the rows
-		/// are saved even when the deletion records are not.
+		/// The deletion records are saved first. Any error from that save is passed on, so the rows
+		/// are not saved when the deletion records are not.
 		/// </summary>
 		public override void Save()
 		{
@@ -416,6 +416,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			
 			if(!this.isSyncSave)

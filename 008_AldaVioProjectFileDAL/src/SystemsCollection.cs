@@ -416,8 +416,8 @@ namespace AldaVio.ProjectFile.DAL
 		
 	
 		/// <summary>
-		/// Tombstones are saved first. Any failure there is swallowed, so the entity save still
-		/// runs.
+		/// Tombstones are saved first. Any failure there is passed on, so the entity save does not
+		/// run.
 		/// </summary>
 		public override void Save()
 		{
@@ -427,6 +427,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			
 			// Outside a sync, added and changed rows are stamped with local time. Added rows also

@@ -770,15 +770,15 @@ namespace AldaVio.ProjectFile.DAL
 			return stats;
 		}
 		/// <summary>
-		/// Saves the tombstones before the rows. Any exception from the tombstone save is swallowed
-		/// and the row save still goes ahead.
+		/// Saves the tombstones before the rows. Any exception from the tombstone save is passed on
+		/// and the row save does not go ahead.
 		/// </summary>
 		public override void Save()
 		{
 			try{
 				this.GetTombstonesCollection().Save();
 			}catch(Exception){
-				
+				throw;
 			}
 			
 			// Outside a sync, modified or dirty rows get ModifiedOn set to the current local time,

@@ -462,7 +462,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// Saves pending deletion records first and ignores any error from that step. Outside sync,
+		/// Saves pending deletion records first and passes on any error from that step. Outside sync,
 		/// it stamps ModifiedOn on changed rows and both CreatedOn and ModifiedOn on added rows,
 		/// using local time.
 		/// </summary>
@@ -474,8 +474,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			catch (Exception)
 			{
-				// If the save fails, ignore it. The table might
-				// not exist perhaps.
+				throw;
 			}
 
 			if (this.isSyncSave == false)

@@ -512,8 +512,8 @@ namespace AldaVio.ProjectFile.DAL
         }
 
         /// <summary>
-        /// Tombstones are saved first, and a failure there is swallowed so the cable rows are still
-        /// saved.
+        /// Tombstones are saved first, and a failure there is passed on, so the cable rows are not
+        /// saved without them.
         /// </summary>
         public override void Save()
         {
@@ -523,6 +523,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
+                throw;
             }
 
             if (!this.isSyncSave)

@@ -350,8 +350,8 @@ namespace AldaVio.ProjectFile.DAL
         }
 
         /// <summary>
-        /// Tombstones are saved first, and any failure in that save is ignored, so the rows are
-        /// saved even then. Outside a sync, each modified or dirty row gets a new ModifiedOn and
+        /// Tombstones are saved first, and any failure in that save is passed on, so the rows are
+        /// not saved then. Outside a sync, each modified or dirty row gets a new ModifiedOn and
         /// each added row gets a CreatedOn from local time.
         /// </summary>
         public override void Save()
@@ -362,6 +362,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
+                throw;
             }
 
             if (!isSyncSave)

@@ -540,8 +540,8 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// Markers are saved first and any error there is swallowed, so the work order save still
-		/// runs.
+		/// Markers are saved first and any error there is passed on, so the work order save does
+		/// not run.
 		/// </summary>
 		public override void Save()
 		{
@@ -551,6 +551,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
 			if (!isSyncSave)

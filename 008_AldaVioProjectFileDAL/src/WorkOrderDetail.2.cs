@@ -553,8 +553,8 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// Deletion records are saved first, and any failure there is swallowed, so the entity save
-		/// always runs. Outside a sync save, rows are stamped with local time before saving.
+		/// Deletion records are saved first, and any failure there is passed on, so the entity save
+		/// does not run without them. Outside a sync save, rows are stamped with local time before saving.
 		/// </summary>
 		public override void Save()
 		{
@@ -562,7 +562,7 @@ namespace AldaVio.ProjectFile.DAL
 			{
 				this.GetTombstonesCollection().Save();
 			}
-			catch (Exception) {	}
+			catch (Exception) { throw; }
 			
 			if (this.isSyncSave == false)
 			{
