@@ -55,11 +55,12 @@ namespace AldaVio.ProjectFile.DAL
 				}
 				catch (Exception)
 				{
+					throw;
 				}
 			}
 
-			// Runs after the tombstone step whatever happened there, so an exception in the lookup
-			// still lets the delete go ahead.
+			// Runs after the tombstone step, so an exception in the lookup stops the delete before
+			// the row is marked deleted.
 			base.MarkAsDeleted();
 		}
 

@@ -496,11 +496,12 @@ namespace AldaVio.ProjectFile.DAL
                     }
                     catch
                     {
+                        throw;
                     }
                 }
 
-                // The base delete runs even when the tombstone step failed, because failures in
-                // that step are swallowed by the inner catch.
+                // The base delete runs only when the tombstone step succeeded; a failure there
+                // goes to the outer catch, so neither the tombstone nor the delete happens.
                 try
                 {
                     base.MarkAsDeleted();
