@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using EntitySpaces.Interfaces;
 using AldaVio.ProjectFile.DAL;
 using Xunit;
@@ -91,6 +92,29 @@ namespace AldaVio.Tests
             string connection = NewProjectDatabase().Name;
             AddDrawingWithCable(connection);
             AssertDrawingWithCable(connection);
+        }
+
+        [Fact]
+        public void DuplicateSourcePortListsEveryCableOnIt()
+        {
+            string connection = NewProjectDatabase().Name;
+            AddDrawingWithCable(connection);
+            CablesCollection cables = new CablesCollection();
+            cables.es.Connection.Name = connection;
+            Cables second = cables.AddNew();
+            second.CableNo = "C-002";
+            second.SRCSys = "AMP-1";
+            second.SRCPin = "OUT 1";
+            second.DestSys = "SPK-2";
+            second.DestPin = "IN";
+            cables.Save();
+
+            CablesCollection duplicates = new CablesCollection();
+            duplicates.es.Connection.Name = connection;
+            Assert.True(duplicates.LoadDuplicateSrcPorts());
+            Assert.Equal(new[] { "C-001", "C-002" }, duplicates.Select(c => c.CableNo).OrderBy(n => n));
+            duplicates.LoadDuplicateDestPorts();
+            Assert.Empty(duplicates);
         }
 
         [Fact]

@@ -530,17 +530,17 @@ namespace AldaVio.ProjectFile.DAL
         }
 
         /// <summary>
-        /// Each count counts non-null values in a group, so this lists port combinations that
-        /// appear more than once.
+        /// Each count counts the cables on the same system and pin, so this lists every cable
+        /// whose port is used by more than one cable.
         /// </summary>
         public bool LoadDuplicateSrcPorts()
         {
-            return this.Load(esQueryType.ByDynamicQuery, "select SignalType, CableNo, SrcSys, SrcPin, DestSys, DestPin, count(SrcSys), count(SrcPin) from Cables group by SignalType, SrcSys , SrcPin , CableNo, DestSys, DestPin having count(SrcSys) > 1 AND count(SrcPin) > 1");
+            return this.Load(esQueryType.ByDynamicQuery, "select c.SignalType, c.CableNo, c.SrcSys, c.SrcPin, c.DestSys, c.DestPin, (select count(d.SrcSys) from Cables d where d.SrcSys = c.SrcSys and d.SrcPin = c.SrcPin), (select count(d.SrcPin) from Cables d where d.SrcSys = c.SrcSys and d.SrcPin = c.SrcPin) from Cables c where (select count(d.SrcPin) from Cables d where d.SrcSys = c.SrcSys and d.SrcPin = c.SrcPin) > 1");
         }
 
         public bool LoadDuplicateDestPorts()
         {
-            return this.Load(esQueryType.ByDynamicQuery, "select SignalType, CableNo, SrcSys, SrcPin, DestSys, DestPin, count(DestSys), count(DestPin) from Cables group by SignalType, SrcSys , SrcPin , CableNo, DestSys, DestPin having count(DestSys) > 1 AND count(DestPin) > 1");
+            return this.Load(esQueryType.ByDynamicQuery, "select c.SignalType, c.CableNo, c.SrcSys, c.SrcPin, c.DestSys, c.DestPin, (select count(d.DestSys) from Cables d where d.DestSys = c.DestSys and d.DestPin = c.DestPin), (select count(d.DestPin) from Cables d where d.DestSys = c.DestSys and d.DestPin = c.DestPin) from Cables c where (select count(d.DestPin) from Cables d where d.DestSys = c.DestSys and d.DestPin = c.DestPin) > 1");
         }
 
         /// <summary>
