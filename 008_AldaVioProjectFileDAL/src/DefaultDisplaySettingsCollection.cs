@@ -368,7 +368,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// Saves tombstones first and ignores any failure there so that the entity save still runs.
+		/// Saves tombstones first; a failure there is passed on and the entity save does not run.
 		/// Outside a sync, timestamps are set from the local clock.
 		/// </summary>
 		public override void Save()
@@ -379,7 +379,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			catch (Exception)
 			{
-
+				throw;
 			}
 
 			if (!isSyncSave)
