@@ -548,17 +548,27 @@ namespace AldaVio.ProjectFile.DAL
         public override bool Equals(object obj)
         {
             // Drawings are equal when their paths match ignoring case, so "C:\A.DWG" equals
-            // "c:\a.dwg". A null DrawingPath on either side throws. GetHashCode is not overridden
-            // to match.
+            // "c:\a.dwg". A null DrawingPath equals only another null DrawingPath. GetHashCode is
+            // overridden to match.
             Drawings c = obj as Drawings;
 
             if (c == null)
                 return false;
+            else if (c.DrawingPath == null || this.DrawingPath == null)
+                return c.DrawingPath == this.DrawingPath;
             else
                 if (c.DrawingPath.ToLower() == this.DrawingPath.ToLower())
                     return true;
                 else
                     return false;
+        }
+
+        /// <summary>
+        /// Hash on the lower-cased full path name, matching Equals.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return this.DrawingPath == null ? 0 : this.DrawingPath.ToLower().GetHashCode();
         }
     }
 }
