@@ -222,7 +222,7 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
             // An import from an empty copy has nothing to bring in, so the stats go back with
             // every count at zero.
-            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false) return stats;
+            if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false) return stats;
             // Copying to conflict tables needs both targets, so a missing one ends the sync before
             // any row is touched.
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return stats;

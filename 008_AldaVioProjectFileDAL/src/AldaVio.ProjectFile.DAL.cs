@@ -182,7 +182,7 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return syncStats;
 
             // With CopyToCoflictdb, a missing conflict collection on either side ends the sync

@@ -76,8 +76,8 @@ namespace AldaVio.ProjectFile.DAL
 			
 			if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
 			// On import with no incoming data, the method returns empty stats before any list is
-			// built or anything is loaded.
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData) return syncStats;
+			// built or this side is loaded.
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()) return syncStats;
 			// With CopyToCoflictdb, both conflict collections are needed; if either is null,
 			// nothing is synced.
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return syncStats;

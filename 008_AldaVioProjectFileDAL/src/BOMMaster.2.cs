@@ -195,9 +195,9 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            // An import with no incoming rows returns empty stats before anything is loaded or
-            // changed.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            // An import with no incoming rows returns empty stats before anything else is loaded
+            // or changed.
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return stats;
             // Under CopyToCoflictdb both conflict collections are required. If either is missing,
             // the whole sync is skipped, not just the conflict copy.

@@ -65,7 +65,7 @@ namespace AldaVio.ProjectFile.DAL
             // silently and return empty stats.
             if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
             // Direction 0 with an empty incoming side means there is nothing to do.
-            if (syncDirection == 0 && !IncomingCollection.HasData) return returnStats;
+            if (syncDirection == 0 && !IncomingCollection.LoadAll()) return returnStats;
             // CopyToCoflictdb needs both conflict collections; with either missing, no changes are
             // made.
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return returnStats;

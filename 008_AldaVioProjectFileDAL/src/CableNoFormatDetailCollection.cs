@@ -250,7 +250,7 @@ namespace AldaVio.ProjectFile.DAL
                 
             // With no direction and an empty incoming side, there is nothing to compare, so empty
             // stats are returned.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return stats;
                 
             // CopyToCoflictdb needs both conflict collections. If either is missing, the sync

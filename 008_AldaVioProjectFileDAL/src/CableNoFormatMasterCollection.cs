@@ -178,7 +178,7 @@ namespace AldaVio.ProjectFile.DAL
 			throw new System.NullReferenceException("IncomingCollection cannot be null");
 
 		// An import with nothing incoming ends early and returns empty stats.
-		if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+		if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
 			return stats;
 
 		// With CopyToCoflictdb, both conflict collections are required; if either is missing the

@@ -73,7 +73,7 @@ namespace AldaVio.ProjectFile.DAL
                 throw new System.NullReferenceException("IncomingCollection cannot be null");
 
             // An import with nothing on the incoming side returns empty stats and changes nothing.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return stats;
 
             // CopyToCoflictdb needs both conflict collections, and without either one the sync is

@@ -190,7 +190,7 @@ namespace AldaVio.ProjectFile.DAL
 
 			// An import from an incoming collection that has no data returns empty stats and
 			// changes nothing.
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
 				return stats;
 
 			// Copying to conflict collections needs both of them. If either is missing, nothing is

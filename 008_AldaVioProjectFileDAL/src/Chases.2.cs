@@ -172,7 +172,7 @@ namespace AldaVio.ProjectFile.DAL
 
             // An Import with nothing incoming returns an empty stats object with no progress
             // events and no save.
-            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+            if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false)
                 return stats;
 
             // CopyToCoflictdb needs both conflict stores. If either is missing, the whole sync is

@@ -674,7 +674,7 @@ namespace AldaVio.ProjectFile.DAL
 		    // if there is no data in the syncDirection specified, return 0 immediately
 
 		    if (syncDirection == SyncDirection.Import)
-			if (!IncomingCollection.HasData)
+			if (!IncomingCollection.LoadAll())
 			    return stats;
 
 		    // if conflicts are supposed to be copied, but target collection

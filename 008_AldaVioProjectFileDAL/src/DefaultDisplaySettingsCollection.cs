@@ -55,7 +55,7 @@ namespace AldaVio.ProjectFile.DAL
 			if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
 			// An import from an empty incoming collection returns zeroed stats and changes
 			// nothing.
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData) return stats;
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()) return stats;
 			// With CopyToCoflictdb both conflict collections must be given; if either is missing,
 			// nothing is merged.
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return stats;

@@ -186,7 +186,7 @@ namespace AldaVio.ProjectFile.DAL
             syncStats.CollectionName = this.es.Destination;
 
             if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData) return syncStats;
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()) return syncStats;
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return syncStats;
             if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return syncStats;
 

@@ -67,8 +67,8 @@ namespace AldaVio.ProjectFile.DAL
                     throw new NullReferenceException("IncomingCollection cannot be null");
 
             // With no direction and no incoming data, nothing needs to be done, so empty stats are
-            // returned before any loading.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            // returned before anything else is loaded.
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                     return stats;
 
             // Copying conflicts needs both conflict collections; if either is missing, Sync

@@ -189,7 +189,7 @@ namespace AldaVio.ProjectFile.DAL
 			// Import with an empty incoming side returns zeroed stats at once, so nothing is
 			// deleted here.
 			if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
-			if(syncDirection == SyncDirection.Import && !IncomingCollection.HasData) return stats;
+			if(syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()) return stats;
 			// CopyToCoflictdb needs both conflict targets. If either is missing, nothing is
 			// synced.
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return stats;

@@ -249,7 +249,7 @@ namespace AldaVio.ProjectFile.DAL
             // With Import and an empty incoming set there is nothing to record, so empty stats
             // come back.
             if (syncDirection == SyncDirection.Import &&
-                IncomingCollection.HasData == false
+                IncomingCollection.LoadAll() == false
                )
             {
                 return stats;

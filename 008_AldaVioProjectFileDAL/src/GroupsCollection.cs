@@ -81,9 +81,9 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            // An import from an empty incoming collection returns empty stats before any load or
+            // An import whose incoming database has no rows returns empty stats before any
             // tombstone read.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return ss;
 
             if ((conflictHereCollection == null) && (conflictDirective == ConflictDirective.CopyToCoflictdb))
@@ -331,7 +331,7 @@ namespace AldaVio.ProjectFile.DAL
                         hd(this, new DALProgressEventArgs(ConflictsThis.Count, i++, "Updating Conflicts Tables"));
                     Groups a1 = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in (esColumnMetadataCollection)a.es.Meta.Columns)
-                            a1.SetColumn(col.PropertyName, a.GetColumn(col.PropertyName));
+                            a1.SetColumn(col.PropertyName, a.es.IsDeleted ? a.GetOriginalColumnValue(col.PropertyName) : a.GetColumn(col.PropertyName));
                 }
                 conflictHereCollection.Save();
             }
@@ -346,7 +346,7 @@ namespace AldaVio.ProjectFile.DAL
                         hd(this, new DALProgressEventArgs(ConflictsThat.Count, i++, "Updating Conflicts Tables"));
                     Groups a1 = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in (esColumnMetadataCollection)a.es.Meta.Columns)
-                        a1.SetColumn(col.PropertyName, a.GetColumn(col.PropertyName));
+                        a1.SetColumn(col.PropertyName, a.es.IsDeleted ? a.GetOriginalColumnValue(col.PropertyName) : a.GetColumn(col.PropertyName));
                 }
                 conflictThereCollection.Save();
             }
@@ -391,12 +391,12 @@ namespace AldaVio.ProjectFile.DAL
 		{
             try
             {
-                // Tombstones are saved first and any failure there is swallowed so the row save
-                // still runs.
+                // Tombstones are saved first; a failure there stops the row save.
                 this.GetTombstonesCollection().Save();
             }
             catch (Exception)
             {
+                throw;
             }
 
             if (!isSyncSave)

@@ -221,7 +221,7 @@ namespace AldaVio.ProjectFile.DAL
                 throw new System.NullReferenceException("IncomingCollection cannot be null");
 
             // An import with an empty incoming side ends here with zeroed stats.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return syncStats;
 
             // Copying conflicts needs both conflict collections; if either is missing the sync

@@ -173,7 +173,7 @@ namespace AldaVio.ProjectFile.DAL
 			if(IncomingCollection == null)
 				throw new NullReferenceException("IncomingCollection cannot be null");
 			
-			if(syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			if(syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
 				return syncStats;
 			
 			if(conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)

@@ -67,8 +67,8 @@ namespace AldaVio.ProjectFile.DAL
 
             if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
             // An import with nothing incoming, or a CopyToCoflictdb directive without both
-            // conflict collections, returns empty stats before anything is loaded or changed.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData) return stats;
+            // conflict collections, returns empty stats before anything else is loaded or changed.
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()) return stats;
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return stats;
             if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return stats;
 

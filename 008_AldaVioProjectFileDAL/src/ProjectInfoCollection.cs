@@ -203,7 +203,7 @@ namespace AldaVio.ProjectFile.DAL
 
 			// Determine if the incoming collection has data to sync
 			if (syncDirection == SyncDirection.Import)
-				if (!IncomingCollection.HasData)
+				if (!IncomingCollection.LoadAll())
 					return ss;
 
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)

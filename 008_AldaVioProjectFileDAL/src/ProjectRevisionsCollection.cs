@@ -197,7 +197,7 @@ namespace AldaVio.ProjectFile.DAL
 
             // An import from an empty source returns zeroed stats with no scan, so an empty
             // incoming set never marks local rows for deletion.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return s;
 
             // When conflicts are to be copied out, both conflict collections are required; if

@@ -73,7 +73,7 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+            if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false)
                 return syncStats;
 
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)

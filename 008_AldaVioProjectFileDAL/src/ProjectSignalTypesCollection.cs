@@ -75,7 +75,7 @@ namespace AldaVio.ProjectFile.DAL
 
             // An import from an empty incoming collection returns empty stats without touching
             // either side.
-            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData != true)
+            if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() != true)
                 return returnValue;
 
             // Copying conflicts aside needs both conflict collections; if either is missing the

@@ -185,9 +185,9 @@ namespace AldaVio.ProjectFile.DAL
             if(IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            // An import with no incoming data ends here with empty stats. LoadAll is never called,
-            // so tombstones on either side are not processed.
-            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+            // An import with no incoming data ends here with empty stats, so tombstones on either
+            // side are not processed.
+            if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false)
             {
                 // Nothing to Sync 
                 return syncStats;

@@ -176,7 +176,7 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
             // With no direction and an empty incoming side, there is nothing to scan, so empty
             // stats are returned.
-            if (syncDirection == SyncDirection.Import && ! IncomingCollection.HasData) return ss;
+            if (syncDirection == SyncDirection.Import && ! IncomingCollection.LoadAll()) return ss;
 
             // Conflict copying needs both target collections; if either is missing, sync returns
             // without doing anything.

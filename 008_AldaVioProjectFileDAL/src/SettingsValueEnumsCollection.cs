@@ -62,7 +62,7 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
             // With no direction and nothing incoming there is nothing to do, so empty stats are
             // returned.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData) return R;
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()) return R;
             // CopyToCoflictdb needs both conflict collections; if either is null the sync stops
             // before any scan or write.
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return R;

@@ -77,7 +77,7 @@ namespace AldaVio.ProjectFile.DAL {
             // An import with an empty incoming collection returns the blank stats, with only
             // CollectionName set.
             if (syncDirection == SyncDirection.Import)
-                if (IncomingCollection.HasData == false) return ss;
+                if (IncomingCollection.LoadAll() == false) return ss;
 
             // With CopyToCoflictdb, a missing conflict collection on either side ends the sync
             // before any scan or change.

@@ -174,7 +174,7 @@ namespace AldaVio.ProjectFile.DAL
 
             // An import from an empty incoming collection returns zeroed stats and changes
             // nothing.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return ret;
 
             // CopyToCoflictdb needs both conflict collections; if either is missing, nothing is

@@ -69,8 +69,8 @@ namespace AldaVio.ProjectFile.DAL
 				throw new NullReferenceException("IncomingCollection cannot be null");
 
 			// When importing from an empty source there is nothing to bring in, and the empty stats
-			// are returned before either side is touched.
-			if(syncDirection == SyncDirection.Import && !IncomingCollection.HasData) // No data to import so done
+			// are returned before this side is touched.
+			if(syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()) // No data to import so done
 				return stats; // Special Case
 
 			// With CopyToCoflictdb, a missing conflict collection for either side stops the sync

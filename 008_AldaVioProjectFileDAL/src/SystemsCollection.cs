@@ -58,7 +58,7 @@ namespace AldaVio.ProjectFile.DAL
 
 			// An import with an empty incoming side returns zeroed stats, with no scan and no
 			// save.
-			if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+			if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false)
 				return stats;
 
 			// With CopyToCoflictdb, both conflict targets are required. If either is null the sync

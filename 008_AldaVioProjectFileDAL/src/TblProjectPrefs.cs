@@ -423,9 +423,9 @@ namespace AldaVio.ProjectFile.DAL
 			// The null check has to come first because every later step reads IncomingCollection.
 			if(IncomingCollection == null) 
 				throw new NullReferenceException("IncomingCollection cannot be null");
-			// An Import from an empty source returns zeroed stats before anything is loaded, so
+			// An Import from an empty source returns zeroed stats before anything else is loaded, so
 			// nothing is deleted or changed.
-			if(syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			if(syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
 				return stats;
 			// With CopyToCoflictdb, a missing conflict table on either side ends the sync with
 			// empty stats rather than losing conflicts silently.

@@ -83,7 +83,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 
 			// An import from an empty incoming side returns zero stats at once.
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
 			{
 				return stats;
 			}

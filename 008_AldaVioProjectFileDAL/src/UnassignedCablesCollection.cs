@@ -182,7 +182,7 @@ namespace AldaVio.ProjectFile.DAL
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
             // if we are syncing Import only, and the incoming collection is empty, nothing to sync
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return stats;
 
             // With CopyToCoflictdb a missing conflict target ends the sync before anything is

@@ -50,7 +50,7 @@ namespace AldaVio.ProjectFile.DAL
 
             // An import with an empty incoming side returns before anything is scanned, so every
             // count in the returned stats stays zero.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return info;
 
             // With CopyToCoflictdb, both conflict collections must be supplied. If either is null

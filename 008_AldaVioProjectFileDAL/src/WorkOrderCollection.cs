@@ -190,7 +190,7 @@ namespace AldaVio.ProjectFile.DAL
 				throw new System.NullReferenceException("IncomingCollection cannot be null");
 
 			// An import from an empty source does nothing, and the stats come back all zero.
-			if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+			if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false)
 				return stats;
 
 			// CopyToCoflictdb needs both conflict collections; if either is missing the sync is

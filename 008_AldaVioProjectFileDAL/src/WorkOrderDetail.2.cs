@@ -186,7 +186,7 @@ namespace AldaVio.ProjectFile.DAL
 			if (IncomingCollection == null)
 				throw new System.NullReferenceException("IncomingCollection cannot be null");
 			
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
 				return stats;
 
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
