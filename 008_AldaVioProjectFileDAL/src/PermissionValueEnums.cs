@@ -530,13 +530,14 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			try
 			{
-				// The tombstone collection is saved first. Any failure there is ignored, and the
-				// entity save still goes ahead.
+				// The tombstone collection is saved first. A failure there is passed on, and the
+				// entity save does not go ahead.
 				this.GetTombstonesCollection().Save();
 			}
 			catch(Exception)
 			{
-				// Do Nothing, Silently Eat This Error
+				// Pass the error on to the caller
+				throw;
 			}
 			
 			if(!isSyncSave)
