@@ -117,10 +117,10 @@ namespace AldaVio.ProjectFile.DAL
 
 				return this.entity;
 			}
-			// Only entity is replaced here; theEntity keeps its old reference.
+			// Both entity and theEntity are replaced here.
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 		
