@@ -547,7 +547,7 @@ namespace AldaVio.ProjectFile.DAL
             {
                 this.GetTombstonesCollection().Save();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
 
             if (!this.isSyncSave)
             {
