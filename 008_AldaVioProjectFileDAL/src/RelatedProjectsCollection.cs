@@ -497,7 +497,7 @@ namespace AldaVio.ProjectFile.DAL
 		#endregion
 
 		/// <summary>
-		/// Saves deletion records first and ignores any failure there. Outside a sync, Save stamps
+		/// Saves deletion records first and stops if that fails. Outside a sync, Save stamps
 		/// ModifiedOn on changed rows and CreatedOn on added rows with local time.
 		/// </summary>
 		public override void Save()
@@ -508,6 +508,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			
 			if( !this.syncSave )
