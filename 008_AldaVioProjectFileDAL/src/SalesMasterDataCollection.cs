@@ -480,13 +480,14 @@ namespace AldaVio.ProjectFile.DAL
         /// </summary>
         public override void Save()
            {
-            // Any failure saving tombstones is swallowed, so the row save below still runs.
+            // Any failure saving tombstones is passed on, so the row save below does not run.
             try
                     {
                 this.GetTombstonesCollection().Save();
                     }
             catch (Exception)
                     {
+                    throw;
                     }
 
 
