@@ -129,5 +129,49 @@ namespace AldaVio.Tests
             Assert.DoesNotContain(stats, s => s.CollectionName.Contains("FAILED"));
             AssertDrawingWithCable(copy.Name);
         }
+
+        [Fact]
+        public void SynchronizerCarriesEditedCableLinksIntoCopy()
+        {
+            esConnectionElement project = NewProjectDatabase();
+            esConnectionElement copy = NewProjectDatabase();
+            AddDrawingWithCable(project.Name);
+            CablesCollection cables = new CablesCollection();
+            cables.es.Connection.Name = project.Name;
+            Cables cable = cables.FindBySourceSystem("AMP-1")[0];
+            SystemsCollection systems = new SystemsCollection();
+            systems.es.Connection.Name = project.Name;
+            SysnamesCablesSysnamesCollection ends = new SysnamesCablesSysnamesCollection();
+            ends.es.Connection.Name = project.Name;
+            SysnamesCablesSysnames end = ends.AddNew();
+            end.FigureHandle = "1F";
+            end.CableID = cable.CableGUID;
+            end.SysNameID = systems.FindBySysName("AMP-1")[0].SysNameGUID;
+            end.CableNumber = "C-001";
+            ends.Save();
+            new wcSynchronizer().SynchronizeAll(project, copy, null, null, SyncDirection.Export, ConflictDirective.Fail);
+
+            // The cable is renumbered on the project side later on.
+            System.Threading.Thread.Sleep(1100);
+            CablesDrawingsCablesCollection onDrawings = new CablesDrawingsCablesCollection();
+            onDrawings.es.Connection.Name = project.Name;
+            onDrawings.LoadAll();
+            onDrawings[0].CableNo = "C-101";
+            onDrawings.Save();
+            ends.LoadAll();
+            ends[0].CableNumber = "C-101";
+            ends.Save();
+            List<SyncStats> stats = new wcSynchronizer().SynchronizeAll(project, copy, null, null, SyncDirection.Export, ConflictDirective.Fail);
+
+            Assert.DoesNotContain(stats, s => s.CollectionName.Contains("FAILED"));
+            onDrawings = new CablesDrawingsCablesCollection();
+            onDrawings.es.Connection.Name = copy.Name;
+            onDrawings.LoadAll();
+            Assert.Equal("C-101", Assert.Single(onDrawings).CableNo);
+            ends = new SysnamesCablesSysnamesCollection();
+            ends.es.Connection.Name = copy.Name;
+            ends.LoadAll();
+            Assert.Equal("C-101", Assert.Single(ends).CableNumber);
+        }
     }
 }

@@ -419,9 +419,9 @@ namespace AldaVio.ProjectFile.DAL
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(ReplaceinThisList.Count, count++, "Replacing Items in This"));
 
-					// The row is found by CableID alone, which matches how the dictionaries are
-					// keyed. Key columns are skipped so the row being updated keeps its identity.
-					CablesDrawingsCables updatedEntity1 = (CablesDrawingsCables)this.FindByPrimaryKey(entity.CableID.Value);
+					// The row is found by all four key parts. Key columns are skipped so the row
+					// being updated keeps its identity.
+					CablesDrawingsCables updatedEntity1 = this.FindByPrimaryKey(entity.CableDrawCableGuid.Value, entity.FigureHandle, entity.DrawingID.Value, entity.CableID.Value);
 
 					foreach (esColumnMetadata col in entity.es.Meta.Columns)
 					{
@@ -440,7 +440,7 @@ namespace AldaVio.ProjectFile.DAL
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(ReplaceInThatList.Count, count++, "Replacing Items in That"));
 
-					CablesDrawingsCables updatedEntity1 = (CablesDrawingsCables)IncomingCollection.FindByPrimaryKey(entity.CableID.Value);
+					CablesDrawingsCables updatedEntity1 = IncomingCollection.FindByPrimaryKey(entity.CableDrawCableGuid.Value, entity.FigureHandle, entity.DrawingID.Value, entity.CableID.Value);
 
 					foreach (esColumnMetadata col in entity.es.Meta.Columns)
 					{

@@ -414,7 +414,7 @@ namespace AldaVio.ProjectFile.DAL
                     if (this.SyncProgress != null)
                         this.SyncProgress(this, new DALProgressEventArgs(ReplaceInThisList.Count, i++, "Replacing Items in This"));
                     SysnamesCablesSysnames replaceEntity = (SysnamesCablesSysnames)this.FindByPrimaryKey(
-                        (Guid)e.SysNameID                        );
+                        (Guid)e.SysCabSysGUID, e.FigureHandle, (Guid)e.CableID, (Guid)e.SysNameID);
                     // Primary key columns are left as they are; only data columns are overwritten.
                     foreach (esColumnMetadata col in e.es.Meta.Columns)
                     {
@@ -433,7 +433,7 @@ namespace AldaVio.ProjectFile.DAL
                     if (this.SyncProgress != null)
                         this.SyncProgress(this, new DALProgressEventArgs(ReplaceInThatList.Count, i++, "Replacing Items in That"));
                     SysnamesCablesSysnames replaceEntity = (SysnamesCablesSysnames)IncomingCollection.FindByPrimaryKey(
-                        (Guid)e.SysNameID
+                        (Guid)e.SysCabSysGUID, e.FigureHandle, (Guid)e.CableID, (Guid)e.SysNameID
                         );
                     foreach (esColumnMetadata col in e.es.Meta.Columns)
                     {

@@ -302,9 +302,9 @@ namespace AldaVio.ProjectFile.DAL
 					if(this.SyncProgress != null)
 						this.SyncProgress(this,new DALProgressEventArgs(ReplaceInThisList.Count, RecCount++, "Replacing Items in This"));
 
-					// The row is located by SysNameID alone, and only the non-key columns are
+					// The row is located by all four key parts, and only the non-key columns are
 					// overwritten.
-					SysnamesDrawingsSysnames objAdd = (SysnamesDrawingsSysnames)base.FindByPrimaryKey((object)objItemCopy.SysNameID.Value);
+					SysnamesDrawingsSysnames objAdd = this.FindByPrimaryKey(objItemCopy.SysDrawSysGUID.Value, objItemCopy.FigureHandle, objItemCopy.DrawingID.Value, objItemCopy.SysNameID.Value);
 					foreach(esColumnMetadata col in objItemCopy.es.Meta.Columns)
 					{
 						if(!col.IsInPrimaryKey)
@@ -323,7 +323,7 @@ namespace AldaVio.ProjectFile.DAL
 					if(this.SyncProgress != null)
 						this.SyncProgress(this,new DALProgressEventArgs(ReplaceInThatList.Count, RecCount++, "Replacing Items in That"));
 
-					SysnamesDrawingsSysnames objAdd = (SysnamesDrawingsSysnames)IncomingCollection.FindByPrimaryKey((object)objItemCopy.SysNameID.Value);
+					SysnamesDrawingsSysnames objAdd = IncomingCollection.FindByPrimaryKey(objItemCopy.SysDrawSysGUID.Value, objItemCopy.FigureHandle, objItemCopy.DrawingID.Value, objItemCopy.SysNameID.Value);
 					foreach(esColumnMetadata col in objItemCopy.es.Meta.Columns)
 					{
 						if(!col.IsInPrimaryKey)
