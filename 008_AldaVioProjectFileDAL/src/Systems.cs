@@ -295,7 +295,10 @@ namespace AldaVio.ProjectFile.DAL
 						Console.WriteLine("Added Tombstone");
 					}
 				}
-				catch {}
+				catch
+				{
+					throw;
+				}
 			}
 			// The base delete runs last, whether or not a tombstone was written.
 			base.MarkAsDeleted();
