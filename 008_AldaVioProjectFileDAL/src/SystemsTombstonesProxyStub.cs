@@ -132,9 +132,8 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			set
 			{
-				// Only the typed field changes here; theEntity keeps pointing at the earlier
-				// entity.
-				this.entity = value;
+				// Both the typed field and theEntity are updated to the new entity.
+				this.theEntity = this.entity = value;
 			}
 		}
 
