@@ -171,7 +171,7 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				this.entity = value;
+				theEntity = this.entity = value;
 			}
 		}
 
