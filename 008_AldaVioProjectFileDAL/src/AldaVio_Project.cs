@@ -208,6 +208,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	abstract public class esSalesMasterDataTombstones : esEntity, INotifyPropertyChanged
 	{
+		[NonSerialized]
 		private PropertyChangedEventHandler propertyChangedHandler;
 		protected virtual esSalesMasterDataTombstonesQuery GetDynamicQuery()
 		{

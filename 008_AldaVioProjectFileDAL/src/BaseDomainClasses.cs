@@ -14,6 +14,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	public abstract class esDrawingRevisionsTombstones : esEntity, System.ComponentModel.INotifyPropertyChanged
 	{
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
 		protected void OnPropertyChanged(string propertyName)
@@ -747,6 +748,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	public abstract class esCableConductorsTombstones : esEntity, System.ComponentModel.INotifyPropertyChanged
 	{
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
 		protected void OnPropertyChanged(string propertyName)

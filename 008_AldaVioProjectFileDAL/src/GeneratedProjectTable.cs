@@ -151,6 +151,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// <summary>
 		/// Raised when a property on this object has a new value.
 		/// </summary>
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;		
 		
 		/// <summary>

@@ -85,6 +85,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region INotifyPropertyChanged Members
 
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		/// <summary>

@@ -464,6 +464,7 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		#region INotifyPropertyChanged Members
 		
+		[NonSerialized]
 		private PropertyChangedEventHandler propertyChanged;
 
         virtual protected esWorkOrderTombstonesQuery GetDynamicQuery()

@@ -150,6 +150,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		#region IProperty Members
 
+        [field: NonSerialized]
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		
 		protected void OnPropertyChanged(string propertyName)

@@ -20,6 +20,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// Backing delegate for PropertyChanged; the property setters below invoke it directly, so
 		/// handlers added through the event are the ones they reach.
 		/// </summary>
+		[NonSerialized]
 		private PropertyChangedEventHandler dh;
 		
 		/// <summary>

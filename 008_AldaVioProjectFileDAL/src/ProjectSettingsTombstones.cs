@@ -82,6 +82,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#endregion
 
+		[NonSerialized]
 		private PropertyChangedEventHandler _propertyChanged;
 
 		#region INotifyPropertyChanged

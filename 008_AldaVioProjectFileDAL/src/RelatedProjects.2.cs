@@ -74,6 +74,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		#region INotifyPropertyChanged Members
 
+		[NonSerialized]
 		PropertyChangedEventHandler _propertyChanged; 
 		
 		public event PropertyChangedEventHandler PropertyChanged

@@ -90,6 +90,7 @@ namespace AldaVio.ProjectFile.DAL
 	
 		#region esPropertyChanged Members
 		
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		
 		protected void OnPropertyChanged(string propertyName)

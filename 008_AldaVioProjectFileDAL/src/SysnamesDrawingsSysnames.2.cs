@@ -989,6 +989,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		#region INotifyPropertyChanged Members
 		
+		[NonSerialized]
 		private System.ComponentModel.PropertyChangedEventHandler fi;
 		
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged 

@@ -109,6 +109,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// <summary>
 		/// A hand-written backing field, so the setters can raise the event directly.
 		/// </summary>
+		[NonSerialized]
 		private PropertyChangedEventHandler propertyChanged;
 		
 		/// <summary>

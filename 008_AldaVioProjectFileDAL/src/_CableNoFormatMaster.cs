@@ -84,6 +84,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 		#endregion
 	
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
 		
 		/// <summary>

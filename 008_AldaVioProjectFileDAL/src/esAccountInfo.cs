@@ -20,6 +20,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	abstract public class esAccountInfo : esEntity, INotifyPropertyChanged
 	{
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 		protected void OnPropertyChanged(string propertyName) 
 		{

@@ -86,6 +86,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		#region INotifyPropertyChanged Members
 		
+		[NonSerialized]
 		private PropertyChangedEventHandler propertyChanged;
 		
 		/// <summary>

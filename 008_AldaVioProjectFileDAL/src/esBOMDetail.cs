@@ -80,6 +80,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		#region INotifyPropertyChanged Members
 
+		[NonSerialized]
 		private PropertyChangedEventHandler _onPropertyChanged;
 
 		/// <summary>

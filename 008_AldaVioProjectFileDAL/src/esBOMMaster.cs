@@ -12,6 +12,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	abstract public class esBOMMaster : esEntity, System.ComponentModel.INotifyPropertyChanged
 	{
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		protected void OnPropertyChanged(string propertyName)
 		{

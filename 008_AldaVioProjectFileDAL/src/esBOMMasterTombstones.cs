@@ -74,6 +74,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 		#region INotifyPropertyChanged Members
 
+		[NonSerialized]
 		private PropertyChangedEventHandler _PropertyChanged;
 
 		/// <summary>

@@ -17,6 +17,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// Raised by each typed setter after a value actually changes; the text properties raise it
 		/// indirectly because they assign through the typed setters.
 		/// </summary>
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		
 		protected void OnPropertyChanged(string propertyName)

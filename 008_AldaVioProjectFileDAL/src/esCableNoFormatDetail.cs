@@ -24,6 +24,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// Backing delegate for PropertyChanged; setters invoke it directly, so any handler added
 		/// through the event is reached from both OnPropertyChanged and the setters.
 		/// </summary>
+		[NonSerialized]
 		private PropertyChangedEventHandler eh;
 	
 	#region FK_CableFormatDetail_Master

@@ -83,6 +83,7 @@ namespace AldaVio.ProjectFile.DAL
 			return Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}
 
+	    [NonSerialized]
 	    private PropertyChangedEventHandler propertyChanged;
 
 	    public event PropertyChangedEventHandler PropertyChanged

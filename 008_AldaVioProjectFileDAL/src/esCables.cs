@@ -23,6 +23,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// This is the backing field for the explicit PropertyChanged event. The setters test and
 		/// invoke it directly instead of going through OnPropertyChanged.
 		/// </summary>
+		[NonSerialized]
 		private PropertyChangedEventHandler propertyChanged;
 
 		virtual protected esCablesQuery GetDynamicQuery()

@@ -21,6 +21,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	public abstract class esCablesDrawingsCables : esEntity, INotifyPropertyChanged 
 	{
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 		
 		protected void OnPropertyChanged(string propertyName) 

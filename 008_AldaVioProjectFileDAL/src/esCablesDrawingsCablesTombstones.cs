@@ -22,6 +22,7 @@ namespace AldaVio.ProjectFile.DAL
 	abstract public class esCablesDrawingsCablesTombstones : esEntity, INotifyPropertyChanged
 	{
 		//============= SIMPLE PROPERTY CHANGED IMPLEMENTATION =================
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
 		/// <summary>

@@ -68,6 +68,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		#region INotifyPropertyChanged Members
 
+		[NonSerialized]
 		private PropertyChangedEventHandler propertyChanged;
 		public event PropertyChangedEventHandler PropertyChanged
 		{

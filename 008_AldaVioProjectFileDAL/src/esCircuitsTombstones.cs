@@ -69,6 +69,7 @@ namespace AldaVio.ProjectFile.DAL
 
 
 	    #region INotifyPropertyChanged Members
+		[NonSerialized]
 		private System.ComponentModel.PropertyChangedEventHandler _propertyChanged;
 									
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged

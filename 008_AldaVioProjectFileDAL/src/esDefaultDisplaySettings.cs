@@ -90,6 +90,7 @@ namespace AldaVio.ProjectFile.DAL
 
 
 		#region Notify PropertyChanged
+        [NonSerialized]
         private PropertyChangedEventHandler onpropertychanged;
 
         /// <summary>

@@ -90,6 +90,7 @@ namespace AldaVio.ProjectFile.DAL
 		#endregion
 
 		#region System.ComponentModel.INotifyPropertyChanged
+		[NonSerialized]
 		private System.ComponentModel.PropertyChangedEventHandler _PropertyChanged;
 		
 		/// <summary>

@@ -20,6 +20,7 @@ public abstract class esDiscrepancyReport : esEntity, INotifyPropertyChanged
 	/// The add and remove accessors are synchronized, so subscribing from several threads cannot
 	/// lose a handler.
 	/// </summary>
+	[NonSerialized]
 	private PropertyChangedEventHandler propertyChangedHandler;
 	public event PropertyChangedEventHandler PropertyChanged
 	{

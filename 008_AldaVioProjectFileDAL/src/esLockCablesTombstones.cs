@@ -86,6 +86,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	abstract public class esLockCablesTombstones : esEntity, INotifyPropertyChanged
 	{
+		[NonSerialized]
 		private PropertyChangedEventHandler _propertyChanged;
 		
 		#region Protected Methods

@@ -21,6 +21,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// Explicit backing field for the event, so OnPropertyChanged can test for subscribers and
 		/// raise it directly.
 		/// </summary>
+		[NonSerialized]
 		private PropertyChangedEventHandler _propertyChanged;
 		
 		public event PropertyChangedEventHandler PropertyChanged

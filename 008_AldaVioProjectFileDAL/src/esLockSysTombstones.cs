@@ -64,6 +64,7 @@ namespace AldaVio.ProjectFile.DAL
 			return base.Load(esQueryType.StoredProcedure, base.es.spLoadByPrimaryKey, parms);
 		}
 		#region Notify PropertyChanged
+		[NonSerialized]
 		PropertyChangedEventHandler propertyChanged;
 
 		public event PropertyChangedEventHandler PropertyChanged

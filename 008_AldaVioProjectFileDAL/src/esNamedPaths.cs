@@ -15,6 +15,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	public abstract class esNamedPaths : esEntity, System.ComponentModel.INotifyPropertyChanged
 	{
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
 		protected void OnPropertyChanged(string propertyName)

@@ -82,6 +82,7 @@ namespace AldaVio.ProjectFile.DAL
 		#endregion
 		
 		#region esPropertyChanged
+		[NonSerialized]
 		private System.ComponentModel.PropertyChangedEventHandler _propertyChangedHandlers;
 		
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged

@@ -158,6 +158,7 @@ abstract public class esPermissionValueEnums : esEntity, System.ComponentModel.I
 	    return Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey,  parms);
 	}
 	#region INotifyPropertyChanged Members
+		[NonSerialized]
 		private System.ComponentModel.PropertyChangedEventHandler _onChanged = null;
 		
 		/// <summary>

@@ -79,6 +79,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		#region INotifyPropertyChanged Members
 
+		[NonSerialized]
 		private System.ComponentModel.PropertyChangedEventHandler propertyChanged;
 		
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged

@@ -109,6 +109,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#endregion
 
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
 		protected void OnPropertyChanged(string propertyName) 

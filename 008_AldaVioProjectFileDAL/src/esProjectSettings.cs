@@ -20,6 +20,7 @@ namespace AldaVio.ProjectFile.DAL
         /// Raised only when a setter's base call reports a change, so bound views are not notified
         /// for writes that leave the value the same.
         /// </summary>
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
         protected void OnPropertyChanged(string propertyName)
         {

@@ -21,6 +21,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		#region INotifyPropertyChanged Event and Helpers
 		
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		
 		protected void OnPropertyChanged(string propertyName)

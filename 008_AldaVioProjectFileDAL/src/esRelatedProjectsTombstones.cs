@@ -72,6 +72,7 @@ namespace AldaVio.ProjectFile.DAL
 			
         #region Property Changed Event Handling
 
+   		[field: NonSerialized]
    		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
    		
 		protected void OnPropertyChanged(string propertyName)

@@ -18,6 +18,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	abstract public class esSalesMasterData : esEntity, INotifyPropertyChanged
 	{
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		protected void OnPropertyChanged(string propertyName)

@@ -79,6 +79,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region INotifyPropertyChanged members
 
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		protected void OnPropertyChanged(string propertyName)
 		{

@@ -137,6 +137,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region Event Handlers
 
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		protected void OnPropertyChanged(string propertyName)

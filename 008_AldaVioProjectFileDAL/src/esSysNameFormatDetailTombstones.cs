@@ -13,6 +13,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	public abstract class esSysNameFormatDetailTombstones : esEntity, INotifyPropertyChanged
 	{
+		[NonSerialized]
 		private PropertyChangedEventHandler cm;
 		
         [NonSerialized]

@@ -77,6 +77,7 @@ namespace AldaVio.ProjectFile.DAL
 		 
 		#region INotifyPropertyChanged Members
 
+        [NonSerialized]
         private System.ComponentModel.PropertyChangedEventHandler propertyChanged;
 
 		/// <summary>

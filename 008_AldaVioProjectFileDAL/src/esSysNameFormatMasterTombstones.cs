@@ -181,6 +181,7 @@ namespace AldaVio.ProjectFile.DAL
         /// <summary>
         /// Occurs when a property value changes.
         /// </summary>
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 		
         /// <summary>

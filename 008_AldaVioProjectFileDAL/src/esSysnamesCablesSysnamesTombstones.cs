@@ -21,6 +21,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	abstract public class esSysnamesCablesSysnamesTombstones : esEntity, INotifyPropertyChanged
 	{
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 		/// <summary>
 		/// Returns null here, so a derived class must override it before the dynamic load path is

@@ -578,6 +578,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region INotifyPropertyChanged Members
 
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 
 		protected void OnPropertyChanged( string propertyName )

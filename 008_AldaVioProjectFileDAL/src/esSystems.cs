@@ -87,6 +87,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region INotifyPropertyChanged Members
 
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		
 		/// <summary>

@@ -93,6 +93,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region Properties
 		
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		
 		protected void OnPropertyChanged(string propertyName)

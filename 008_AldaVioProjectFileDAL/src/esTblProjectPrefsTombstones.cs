@@ -207,6 +207,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		#region INotifyPropertyChanged Members
 
+		[NonSerialized]
 		private System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler;
 
 		/// <summary>

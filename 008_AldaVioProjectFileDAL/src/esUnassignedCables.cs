@@ -13,6 +13,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	public abstract class esUnassignedCables : esEntity, System.ComponentModel.INotifyPropertyChanged
 	{
+		[NonSerialized]
 		private System.ComponentModel.PropertyChangedEventHandler propertyChangedHandler;
 
 		[System.CLSCompliant(false)]

@@ -15,6 +15,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	abstract public class esUnassignedSystems : esEntity, System.ComponentModel.INotifyPropertyChanged
 	{
+		[NonSerialized]
 		private PropertyChangedEventHandler hf;
 
 		public esUnassignedSystems()

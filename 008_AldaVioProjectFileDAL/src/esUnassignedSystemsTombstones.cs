@@ -85,6 +85,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region INotifyPropertyChanged Members
 
+		[NonSerialized]
 		private PropertyChangedEventHandler propertyChanged;
 		public event PropertyChangedEventHandler PropertyChanged
 		{

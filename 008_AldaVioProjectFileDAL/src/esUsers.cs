@@ -18,6 +18,7 @@ namespace AldaVio.ProjectFile.DAL
 		, System.ComponentModel.INotifyPropertyChanged
 	{	
 		#region PropertyChanged Event Handler
+		[NonSerialized]
 		private System.ComponentModel.PropertyChangedEventHandler ed = null;
 		#endregion
 

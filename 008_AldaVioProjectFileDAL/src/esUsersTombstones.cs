@@ -20,6 +20,7 @@ namespace AldaVio.ProjectFile.DAL
 	abstract public class esUsersTombstones : esEntity, INotifyPropertyChanged
 	{
 		#region INotifyPropertyChanged Members
+		[NonSerialized]
 		private PropertyChangedEventHandler propertyChanged;
         /// <summary>
         /// Not serialized, so after deserialization the str property rebuilds this wrapper on first

@@ -20,6 +20,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	public abstract class esWorkOrderDetailTombstones : esEntity, INotifyPropertyChanged
 	{
+		[NonSerialized]
 		private PropertyChangedEventHandler dg;
 		[NonSerialized]
 		private esWorkOrderDetailTombstones.esStrings esstrings;
