@@ -112,11 +112,12 @@ namespace AldaVio.ProjectFile.DAL
 		private AccountInfoQuery query;
 		
 		/// <summary>
-		/// GetDynamicQuery and Query share one cached query. QueryReset drops it so the next use
-		/// builds a fresh one.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esAccountInfoQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new AccountInfoQuery();

@@ -72,11 +72,12 @@ namespace AldaVio.ProjectFile.DAL
 		#region DynamicQuery
 		private AccountInfoTombstonesQuery query;		
 		/// <summary>
-		/// Caches one query per entity, so Where clauses added by LoadByPrimaryKeyDynamic stay on
-		/// it until QueryReset.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esAccountInfoTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if(this.query == null)
 			{
 				query = new AccountInfoTombstonesQuery();

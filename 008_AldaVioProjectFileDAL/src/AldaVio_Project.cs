@@ -601,6 +601,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		protected override esSalesMasterDataTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new SalesMasterDataTombstonesQuery();

@@ -27,8 +27,9 @@ namespace AldaVio.ProjectFile.DAL
 
 		override protected esBOMDetailQuery GetDynamicQuery()
 		{
-			// Built once and reused, so filters from earlier loads stay on it until QueryReset
-			// clears it.
+			// A fresh query is started on each call, so conditions from an earlier load do not
+			// carry over.
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new BOMDetailQuery();

@@ -49,11 +49,12 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region Query Logic
 		/// <summary>
-		/// The query is cached and reused, so conditions added earlier remain until QueryReset
-		/// clears them.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esBOMMasterQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new BOMMasterQuery();

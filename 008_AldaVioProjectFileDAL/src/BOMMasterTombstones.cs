@@ -76,11 +76,12 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// Cached, so repeated LoadByPrimaryKey calls reuse one query object until QueryReset
-		/// clears it.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esBOMMasterTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new BOMMasterTombstonesQuery();

@@ -384,6 +384,7 @@ namespace AldaVio.ProjectFile.DAL
 		#region Query Logic
 		protected override esDrawingRevisionsTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if(this.query == null)
 			{
 				this.query = new DrawingRevisionsTombstonesQuery();
@@ -1099,6 +1100,7 @@ namespace AldaVio.ProjectFile.DAL
 		#region Query Logic
 		protected override esCableConductorsTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if(this.query == null)
 			{
 				this.query = new CableConductorsTombstonesQuery();

@@ -165,8 +165,9 @@ namespace AldaVio.ProjectFile.DAL
 
         protected override esCableConductorsQuery GetDynamicQuery()
         {
-            // The query is built once and reused, so filters added through it accumulate until
-            // QueryReset is called.
+            // A fresh query is started on each call, so conditions from an earlier load do not
+            // carry over.
+            this.QueryReset();
             if (this.query == null)
             {
                 this.query = new CableConductorsQuery();

@@ -116,8 +116,9 @@ namespace AldaVio.ProjectFile.DAL
 	
 		override protected esCableNoFormatDetailQuery GetDynamicQuery()
 		{
-			// The query is built once and reused, so its Where clauses accumulate across calls
-			// until QueryReset is called.
+			// A fresh query is started on each call, so conditions from an earlier load do not
+			// carry over.
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new CableNoFormatDetailQuery();

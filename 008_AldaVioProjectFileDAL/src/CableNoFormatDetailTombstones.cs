@@ -77,8 +77,9 @@ namespace AldaVio.ProjectFile.DAL
 		/// </summary>
 		protected override esCableNoFormatDetailTombstonesQuery GetDynamicQuery()
 		{
-			// InitQuery runs once, when the query is created, so the load callback fills this
-			// entity.
+			// A fresh query is started on each call, so conditions from an earlier load do not
+			// carry over.
+			this.QueryReset();
 			if(this.query == null)
 			{
 				this.query = new CableNoFormatDetailTombstonesQuery();

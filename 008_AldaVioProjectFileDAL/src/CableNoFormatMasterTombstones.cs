@@ -66,11 +66,12 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// The query is created once and reused, so Where clauses from earlier calls stay until
-		/// QueryReset.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		override protected esCableNoFormatMasterTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new CableNoFormatMasterTombstonesQuery();

@@ -423,10 +423,12 @@ namespace AldaVio.ProjectFile.DAL
 		}
 		
 		/// <summary>
-		/// The query is created once and reused until QueryReset clears it.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		override protected esCablesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new CablesQuery();

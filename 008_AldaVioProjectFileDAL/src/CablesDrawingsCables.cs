@@ -198,7 +198,9 @@ namespace AldaVio.ProjectFile.DAL
 		
 		override protected esCablesDrawingsCablesQuery GetDynamicQuery()
 		{
-			// One query is cached and reused by later loads until QueryReset clears it.
+			// A fresh query is started on each call, so conditions from an earlier load do not
+			// carry over.
+			this.QueryReset();
 			if(this.query == null)
 			{
 				this.query = new CablesDrawingsCablesQuery();

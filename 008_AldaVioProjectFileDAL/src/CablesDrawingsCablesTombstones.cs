@@ -63,11 +63,12 @@ namespace AldaVio.ProjectFile.DAL
 		}
 		
 		/// <summary>
-		/// Reuses one cached query, so its Where conditions stay in place across loads until
-		/// QueryReset is called.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		override protected esCablesDrawingsCablesTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new CablesDrawingsCablesTombstonesQuery();

@@ -86,6 +86,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		protected override esCablesTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if(this.query == null)
 			{
 				this.query = new CablesTombstonesQuery();

@@ -123,6 +123,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		protected override esChasesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if(this.query == null)
 			{
 				this.query = new ChasesQuery();

@@ -37,10 +37,12 @@ namespace AldaVio.ProjectFile.DAL
 		#region Dynamic Query Delegate Work
 				
 		/// <summary>
-		/// Caches one query per entity; QueryReset clears it so the next access builds a fresh one.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esCircuitsQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new CircuitsQuery();

@@ -51,11 +51,12 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// The query is created once and reused; Query, GetDynamicQuery and LoadByPrimaryKey all
-		/// share it until QueryReset.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esCircuitsTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new CircuitsTombstonesQuery();

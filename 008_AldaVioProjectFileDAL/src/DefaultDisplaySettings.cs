@@ -51,11 +51,12 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// Built once and cached; QueryReset clears the cache so that the next call starts a fresh
-		/// query.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esDefaultDisplaySettingsQuery GetDynamicQuery()
         {
+            this.QueryReset();
             if (this.query == null)
             {
                 this.query = new DefaultDisplaySettingsQuery();

@@ -87,8 +87,9 @@ namespace AldaVio.ProjectFile.DAL
 		#region QueryReset Methods
 		protected override esDefaultDisplaySettingsTombstonesQuery GetDynamicQuery()
 		{
-			// The query is built once and reused, so conditions added earlier stay on it until
-			// QueryReset.
+			// A fresh query is started on each call, so conditions from an earlier load do not
+			// carry over.
+			this.QueryReset();
 			if(this.query == null)
 			{
 				this.query = new DefaultDisplaySettingsTombstonesQuery();

@@ -67,6 +67,7 @@ namespace AldaVio.ProjectFile.DAL
 		DiscrepancyReportQuery query;
 		override protected esDiscrepancyReportQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new DiscrepancyReportQuery();

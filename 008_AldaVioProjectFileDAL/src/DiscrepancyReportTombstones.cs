@@ -70,10 +70,12 @@ namespace AldaVio.ProjectFile.DAL
 		}
 		
 		/// <summary>
-		/// One lazily built query is shared by key loading and the Query property.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		override protected esDiscrepancyReportTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new DiscrepancyReportTombstonesQuery();

@@ -184,11 +184,12 @@ namespace AldaVio.ProjectFile.DAL
 		private DrawingRevisionsQuery query;	
 		
 		/// <summary>
-		/// Creates one query per entity and reuses it, so Where clauses added for an earlier load
-		/// stay on it until QueryReset is called.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esDrawingRevisionsQuery GetDynamicQuery()
 		{
+            this.QueryReset();
             if (this.query == null)
             {
                 this.query = new DrawingRevisionsQuery();

@@ -57,11 +57,12 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// Builds the query once and keeps it, so the framework and the Query property share the
-		/// same instance until QueryReset.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esDrawingStatesEnumQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new DrawingStatesEnumQuery();

@@ -406,11 +406,12 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region Dynamic Query
 		/// <summary>
-		/// Builds the query once and reuses it. QueryReset clears it so the next access starts with
-		/// no conditions.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esDrawingsQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if(this.query == null)
 			{
 				this.query = new DrawingsQuery();

@@ -16,10 +16,12 @@ namespace AldaVio.ProjectFile.DAL
         #region Query Logic
         DrawingsTombstonesQuery query;
         /// <summary>
-        /// One query is created per entity and reused until QueryReset clears it.
+        /// Starts a fresh query on each call and caches it as the entity's query, so no old
+        /// conditions carry over.
         /// </summary>
         protected override esDrawingsTombstonesQuery GetDynamicQuery()
         {
+            this.QueryReset();
             if(this.query == null)
             {
                 query = new DrawingsTombstonesQuery();

@@ -440,11 +440,12 @@ namespace AldaVio.ProjectFile.DAL
 		}
 		
 		/// <summary>
-		/// The query is created once and kept. Where clauses build up on it until QueryReset drops
-		/// it.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esSettingsValueEnumsTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new SettingsValueEnumsTombstonesQuery();

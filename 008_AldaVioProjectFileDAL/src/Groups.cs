@@ -249,6 +249,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// </summary>
 		override protected esGroupsQuery GetDynamicQuery()
         {
+            this.QueryReset();
             if (this.query == null)
             {
                 this.query = new GroupsQuery();

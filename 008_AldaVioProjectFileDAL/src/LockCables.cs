@@ -476,6 +476,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		override protected esLockCablesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				// The query is created lazily and wired to this entity so its load populates this

@@ -64,12 +64,14 @@ namespace AldaVio.ProjectFile.DAL
 		}
 		
 		/// <summary>
-		/// The query that is used to load the data for this entity
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		override protected esLockCablesTombstonesQuery GetDynamicQuery()
 		{
-			// Created lazily and shared with the Query property, so conditions added through Query
-			// also apply to a dynamic primary-key load until QueryReset is called.
+			// A fresh query is started on each call, so conditions from an earlier load do not
+			// carry over.
+			this.QueryReset();
 			if(this._query == null)
 			{
 				this._query = new LockCablesTombstonesQuery();

@@ -84,8 +84,9 @@ namespace AldaVio.ProjectFile.DAL
 		/// </summary>
 		protected override esLockSysTombstonesQuery GetDynamicQuery()
 		{
-			// Created lazily so that InitQuery wires the load callback and connection exactly once
-			// per query instance.
+			// A fresh query is started on each call, so conditions from an earlier load do not
+			// carry over.
+			this.QueryReset();
 			if(this.query == null)
 			{
 				this.query = new LockSysTombstonesQuery();

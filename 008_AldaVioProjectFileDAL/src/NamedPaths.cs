@@ -22,11 +22,12 @@ namespace AldaVio.ProjectFile.DAL
 		#region DynamicQuery Accessor
 
 		/// <summary>
-		/// Builds the query once and reuses it, so filters from an earlier load remain unless
-		/// QueryReset is called.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		override protected esNamedPathsQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if(this.query == null)
 			{
 				this.query = new NamedPathsQuery();	

@@ -56,10 +56,12 @@ namespace AldaVio.ProjectFile.DAL
 		public NamedPathsTombstones(System.Data.DataRow row) : base(row) {}
 
 		/// <summary>
-		/// The query is created once and reused for later loads until QueryReset.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		override protected esNamedPathsTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (null == query)
 			{
 				query = new NamedPathsTombstonesQuery();

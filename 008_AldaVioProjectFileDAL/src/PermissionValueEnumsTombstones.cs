@@ -66,11 +66,12 @@ namespace AldaVio.ProjectFile.DAL
 		private PermissionValueEnumsTombstonesQuery query;
 		
 		/// <summary>
-		/// One query is kept per entity and reused. Its Where conditions build up across calls
-		/// until QueryReset is called.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esPermissionValueEnumsTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new PermissionValueEnumsTombstonesQuery();

@@ -168,11 +168,12 @@ namespace AldaVio.ProjectFile.DAL
 		#region IDynamicQuery Members
 
 		/// <summary>
-		/// Creates the query once and reuses it, so where-conditions added earlier build up across
-		/// later loads until QueryReset is called.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		override protected esPermissionsQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new PermissionsQuery();

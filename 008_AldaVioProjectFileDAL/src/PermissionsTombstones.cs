@@ -57,11 +57,12 @@ namespace AldaVio.ProjectFile.DAL
 		
 	
         /// <summary>
-        /// Reuses a single query per entity, so Where clauses added earlier stay in place until
-        /// QueryReset.
+        /// Starts a fresh query on each call and caches it as the entity's query, so no old
+        /// conditions carry over.
         /// </summary>
         override protected esPermissionsTombstonesQuery GetDynamicQuery()
 		{
+            this.QueryReset();
             if (this.query == null)
             {
                 this.query = new PermissionsTombstonesQuery();

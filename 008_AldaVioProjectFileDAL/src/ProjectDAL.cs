@@ -861,6 +861,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		override protected esWorkOrderTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new WorkOrderTombstonesQuery();

@@ -421,8 +421,9 @@ namespace AldaVio.ProjectFile.DAL
 		/// <returns></returns>
 		protected override esProjectInfoQuery GetDynamicQuery()
 		{
-			// Shares the cached query with the Query property, so both hand out the same object
-			// until QueryReset.
+			// A fresh query is started on each call, so conditions from an earlier load do not
+			// carry over.
+			this.QueryReset();
 			if(this.query == null)
 			{
 				this.query = new ProjectInfoQuery();				

@@ -25,8 +25,9 @@ namespace AldaVio.ProjectFile.DAL
 		
 		protected override esProjectInfoTombstonesQuery GetDynamicQuery()
 		{
-			// One query is reused per entity until QueryReset, so Where clauses from earlier loads
-			// stay on it.
+			// A fresh query is started on each call, so conditions from an earlier load do not
+			// carry over.
+			this.QueryReset();
 			if(this.query == null)
 			{
 				this.query = new ProjectInfoTombstonesQuery();

@@ -162,8 +162,9 @@ namespace AldaVio.ProjectFile.DAL
 
         protected override esProjectRevisionsQuery GetDynamicQuery()
         {
-            // The query is created once and reused, so where-clauses accumulate across loads until
-            // QueryReset is called.
+            // A fresh query is started on each call, so conditions from an earlier load do not
+            // carry over.
+            this.QueryReset();
             if (this.query == null)
             {
                 this.query = new ProjectRevisionsQuery();

@@ -90,11 +90,12 @@ namespace AldaVio.ProjectFile.DAL
 		 
 		#region Dynamic Query Interface
 		/// <summary>
-		/// Creates the query once and attaches this entity's connection and load callback, so
-		/// LoadByPrimaryKey reuses it.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		override protected esProjectRevisionsTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new ProjectRevisionsTombstonesQuery();

@@ -82,8 +82,9 @@ namespace AldaVio.ProjectFile.DAL
 
 		protected override esProjectSettingsQuery GetDynamicQuery()
 		{
-			// The query is created lazily and shared with the Query property, so conditions added
-			// through either one accumulate until QueryReset clears them.
+			// A fresh query is started on each call, so conditions from an earlier load do not
+			// carry over.
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new ProjectSettingsQuery();

@@ -402,11 +402,12 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region Dynamic Linq Helpers
 	    /// <summary>
-	    /// Builds the query lazily and reuses it, so where-clauses added earlier stay in effect
-	    /// until QueryReset.
+	    /// Starts a fresh query on each call and caches it as the entity's query, so no old
+	    /// conditions carry over.
 	    /// </summary>
 	    override protected esProjectSettingsTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new ProjectSettingsTombstonesQuery();

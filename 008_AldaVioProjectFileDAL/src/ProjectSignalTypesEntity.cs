@@ -681,8 +681,9 @@ namespace AldaVio.ProjectFile.DAL
 
         override protected esProjectSignalTypesQuery GetDynamicQuery()
         {
-            // The query is created lazily and reused; QueryReset drops it so the next access
-            // starts with fresh conditions.
+            // A fresh query is started on each call, so conditions from an earlier load do not
+            // carry over.
+            this.QueryReset();
             if (this.query == null)
             {
                 this.query = new ProjectSignalTypesQuery();

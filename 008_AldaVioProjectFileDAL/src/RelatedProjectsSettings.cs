@@ -104,8 +104,9 @@ namespace AldaVio.ProjectFile.DAL
 		
 		override protected esRelatedProjectsSettingsQuery GetDynamicQuery()
 		{
-			// The query is built once and reused, so filters added earlier stay on it until
-			// QueryReset.
+			// A fresh query is started on each call, so conditions from an earlier load do not
+			// carry over.
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new RelatedProjectsSettingsQuery();

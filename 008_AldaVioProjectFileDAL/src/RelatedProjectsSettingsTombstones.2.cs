@@ -45,11 +45,12 @@ namespace AldaVio.ProjectFile.DAL
 		}
 		
 		/// <summary>
-		/// The same cached instance is returned by Query, so any conditions added there also apply
-		/// to LoadByPrimaryKey.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esRelatedProjectsSettingsTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new RelatedProjectsSettingsTombstonesQuery();

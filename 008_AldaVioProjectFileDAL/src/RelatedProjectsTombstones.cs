@@ -53,10 +53,12 @@ namespace AldaVio.ProjectFile.DAL
 		}
 		#region Query Logic
 		/// <summary>
-		/// The query is created once and reused until QueryReset is called.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esRelatedProjectsTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this._dynamicQuery == null)
 			{
 				this._dynamicQuery = new RelatedProjectsTombstonesQuery();

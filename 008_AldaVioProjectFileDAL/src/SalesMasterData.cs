@@ -205,8 +205,9 @@ namespace AldaVio.ProjectFile.DAL
 
 		protected override esSalesMasterDataQuery GetDynamicQuery()
 		{
-			// The query is cached and reused until QueryReset, so conditions added earlier stay on
-			// it.
+			// A fresh query is started on each call, so conditions from an earlier load do not
+			// carry over.
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new SalesMasterDataQuery();

@@ -133,6 +133,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		override protected esSalesRowDataQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new SalesRowDataQuery();

@@ -53,6 +53,7 @@ namespace AldaVio.ProjectFile.DAL
 		
 		override protected esSalesRowDataTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if(query == null)
 			{
 				query = new SalesRowDataTombstonesQuery();

@@ -494,10 +494,12 @@ namespace AldaVio.ProjectFile.DAL
 		#region Query Logic
 				
 		/// <summary>
-		/// The query is created once per entity and cached, until QueryReset or Load replaces it.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esSettingsValueEnumsQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new SettingsValueEnumsQuery();

@@ -142,10 +142,12 @@ namespace AldaVio.ProjectFile.DAL
 		private SysNameFormatDetailQuery query;
 
 		/// <summary>
-		/// Caches the query, so its conditions persist between loads until QueryReset is called.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		override protected esSysNameFormatDetailQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new SysNameFormatDetailQuery();

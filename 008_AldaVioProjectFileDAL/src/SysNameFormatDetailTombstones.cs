@@ -73,6 +73,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// </summary>
 		protected override esSysNameFormatDetailTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new SysNameFormatDetailTombstonesQuery();

@@ -235,8 +235,9 @@ namespace AldaVio.ProjectFile.DAL
 		
 		override protected esSysNameFormatMasterQuery GetDynamicQuery()
 		{
-            // The query is created once and cached; filters added by earlier loads stay on it
-            // until QueryReset clears it.
+            // A fresh query is started on each call, so conditions from an earlier load do not
+            // carry over.
+            this.QueryReset();
             if (this.query == null)
             {
                 this.query = new SysNameFormatMasterQuery();

@@ -64,10 +64,12 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region Dynamic Query Related
 		/// <summary>
-		/// Builds and wires up the query once, then reuses it until QueryReset.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esSysnamesCablesSysnamesTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (query == null)
 			{
 				query = new SysnamesCablesSysnamesTombstonesQuery();

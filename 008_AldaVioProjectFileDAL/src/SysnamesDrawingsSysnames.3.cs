@@ -207,10 +207,12 @@ namespace AldaVio.ProjectFile.DAL
 		#region Dynamic Query Support
 		
 		/// <summary>
-		/// Builds and wires the query once, then reuses it on later calls.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		override protected esSysnamesDrawingsSysnamesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new SysnamesDrawingsSysnamesQuery();

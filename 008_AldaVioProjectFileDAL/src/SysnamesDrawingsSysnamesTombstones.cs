@@ -93,11 +93,12 @@ namespace AldaVio.ProjectFile.DAL
         }
 
         /// <summary>
-        /// Builds and wires the query only once, so LoadByPrimaryKeyDynamic reuses one query per
-        /// entity.
+        /// Starts a fresh query on each call and caches it as the entity's query, so no old
+        /// conditions carry over.
         /// </summary>
         protected override esSysnamesDrawingsSysnamesTombstonesQuery GetDynamicQuery()
         {
+            this.QueryReset();
             if (this._queryView == null)
             {
                 this._queryView = new SysnamesDrawingsSysnamesTombstonesQuery();

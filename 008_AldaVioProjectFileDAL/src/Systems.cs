@@ -213,6 +213,7 @@ namespace AldaVio.ProjectFile.DAL
 		#region Dynamic Query Support
 		protected override esSystemsQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new SystemsQuery();

@@ -54,11 +54,12 @@ namespace AldaVio.ProjectFile.DAL
 		#region Query Logic
 		
 		/// <summary>
-		/// Creates and binds the query lazily; the same cached query is shared with Query until
-		/// QueryReset.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esSystemsTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new SystemsTombstonesQuery();

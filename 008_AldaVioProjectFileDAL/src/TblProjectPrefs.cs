@@ -88,6 +88,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// <value>The LoadByQuery property.</value>	
 		protected override esTblProjectPrefsQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new TblProjectPrefsQuery();

@@ -49,8 +49,9 @@ namespace AldaVio.ProjectFile.DAL
 
 		protected override esTblProjectPrefsTombstonesQuery GetDynamicQuery()
 		{
-			// The query is created on first use and reused, so conditions added to it accumulate
-			// until QueryReset.
+			// A fresh query is started on each call, so conditions from an earlier load do not
+			// carry over.
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new TblProjectPrefsTombstonesQuery();

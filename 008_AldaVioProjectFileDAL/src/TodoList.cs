@@ -126,11 +126,12 @@ namespace AldaVio.ProjectFile.DAL
 
 		#region Query Logic
 		/// <summary>
-		/// Creates the query once and reuses it, so filters added earlier remain in effect until
-		/// QueryReset is called.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esTodoListQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new TodoListQuery();

@@ -147,11 +147,12 @@ namespace AldaVio.ProjectFile.DAL
 
 		#region Query Logic
 		/// <summary>
-		/// The query is built once and reused, so repeated calls share its accumulated clauses
-		/// until QueryReset.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esUnassignedCablesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new UnassignedCablesQuery();

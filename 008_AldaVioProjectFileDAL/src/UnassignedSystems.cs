@@ -110,11 +110,12 @@ namespace AldaVio.ProjectFile.DAL
 		#region Query Logic
 
 		/// <summary>
-		/// The query is created once per entity and reused, so its Where clauses accumulate across
-		/// loads until QueryReset is called.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esUnassignedSystemsQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new UnassignedSystemsQuery();

@@ -58,8 +58,9 @@ namespace AldaVio.ProjectFile.DAL
 
 		protected override esUnassignedSystemsTombstonesQuery GetDynamicQuery()
 		{
-            // The query is created once and reused, so filters added to it build up until
-            // QueryReset.
+            // A fresh query is started on each call, so conditions from an earlier load do not
+            // carry over.
+            this.QueryReset();
             if (this.query == null)
             {
                 this.query = new UnassignedSystemsTombstonesQuery();

@@ -126,11 +126,12 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region esDynamicQuery
 		/// <summary>
-		/// Reuses one query per entity, so filters from an earlier load stay in place until
-		/// QueryReset.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		override protected esUsersQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new UsersQuery();

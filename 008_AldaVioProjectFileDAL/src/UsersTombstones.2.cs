@@ -88,6 +88,7 @@ namespace AldaVio.ProjectFile.DAL
         
         protected override esUsersTombstonesQuery GetDynamicQuery()
         {
+            this.QueryReset();
             if (this.query == null)
             {
                 this.query = new UsersTombstonesQuery();

@@ -193,8 +193,9 @@ namespace AldaVio.ProjectFile.DAL
 		// Rule: Always Override GetDynamicQuery() as Follows
 		override protected esWorkOrderQuery GetDynamicQuery()
 		{			
-			// Lazily created and reused, so conditions added by earlier loads stay on this query
-			// until QueryReset.
+			// A fresh query is started on each call, so conditions from an earlier load do not
+			// carry over.
+			this.QueryReset();
 			if(this.query == null)
 			{
 				this.query = new WorkOrderQuery();

@@ -122,10 +122,12 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region Query Logic
 		/// <summary>
-		/// One query is kept per entity and reused until QueryReset.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esWorkOrderDetailQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new WorkOrderDetailQuery();

@@ -66,8 +66,9 @@ namespace AldaVio.ProjectFile.DAL
 		
 		protected override esWorkOrderDetailTombstonesQuery GetDynamicQuery()
 		{
-			// Builds the query and hooks it to this entity's connection and load callback the
-			// first time it is needed.
+			// A fresh query is started on each call, so conditions from an earlier load do not
+			// carry over.
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new WorkOrderDetailTombstonesQuery();

@@ -808,6 +808,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		protected override esCableNoFormatMasterQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new CableNoFormatMasterQuery();

@@ -140,8 +140,7 @@ abstract public class esPermissionValueEnums : esEntity, System.ComponentModel.I
 	}
 	
 	/// <summary>
-	/// Uses the shared cached query, so the Where clause adds to any conditions already placed on
-	/// it.
+	/// Uses a fresh query from GetDynamicQuery, so only the key condition applies.
 	/// </summary>
 	private bool LoadByPrimaryKeyDynamic(System.Guid id)
 	{
@@ -530,11 +529,12 @@ public class PermissionValueEnums : esPermissionValueEnums
 	}	
 	
 	/// <summary>
-	/// Creates and caches one query per entity; QueryReset clears it so the next use starts without
-	/// old conditions.
+	/// Starts a fresh query on each call and caches it as the entity's query, so no old conditions
+	/// carry over.
 	/// </summary>
 	protected override esPermissionValueEnumsQuery GetDynamicQuery()
 	{
+		this.QueryReset();
 		if (this.query == null)
 		{
 			this.query = new PermissionValueEnumsQuery();
@@ -577,8 +577,8 @@ public class PermissionValueEnums : esPermissionValueEnums
 		this.query = null;
 	}
 	/// <summary>
-	/// Replaces the cached query with the one given, so later LoadByPrimaryKey calls build on its
-	/// conditions.
+	/// Replaces the cached query with the one given; later LoadByPrimaryKey calls start a fresh
+	/// query.
 	/// </summary>
 	public bool Load(PermissionValueEnumsQuery query)
 	{

@@ -492,8 +492,9 @@ namespace AldaVio.ProjectFile.DAL
 
 		protected override esSysNameFormatMasterTombstonesQuery GetDynamicQuery()
 		{
-			// The query is cached and reused, so its filters from earlier calls remain until
-			// QueryReset is called.
+			// A fresh query is started on each call, so conditions from an earlier load do not
+			// carry over.
+			this.QueryReset();
 			if(this.query == null)
 			{
 				this.query = new SysNameFormatMasterTombstonesQuery();
