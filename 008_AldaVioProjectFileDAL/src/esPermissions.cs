@@ -81,6 +81,7 @@ namespace AldaVio.ProjectFile.DAL
 
         #region INotifyPropertyChanged Members
 
+        [NonSerialized]
         private PropertyChangedEventHandler propertyChanged;
 
         public event PropertyChangedEventHandler PropertyChanged
