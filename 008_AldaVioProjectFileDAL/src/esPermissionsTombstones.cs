@@ -18,9 +18,9 @@ namespace AldaVio.ProjectFile.DAL
 	abstract public class esPermissionsTombstones : EntitySpaces.Core.esEntity, INotifyPropertyChanged
 	{	
         /// <summary>
-        /// Handler list behind the PropertyChanged event; it is a plain field, so it is also
-        /// serialized with the entity.
+        /// Handler list behind the PropertyChanged event; it is not serialized with the entity.
         /// </summary>
+        [NonSerialized]
         private PropertyChangedEventHandler hh;
 		virtual protected esPermissionsTombstonesQuery GetDynamicQuery()
 		{
