@@ -44,8 +44,8 @@ namespace AldaVio.ProjectFile.DAL
 			// table reports 0, the second reports 1, and so on.
 			int counter = 0;
 			// This is the total handed to gross progress listeners as the maximum. It is a fixed
-			// number and is not derived from the number of table blocks below.
-			int maxCounter = 35;
+			// number and must equal the number of table blocks below.
+			int maxCounter = 37;
 
 			// These checks run before any event is raised or any table is touched. A bad
 			// connection therefore fails the whole call at once instead of producing one FAILED
