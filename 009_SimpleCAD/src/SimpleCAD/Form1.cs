@@ -340,13 +340,15 @@ namespace SimpleCAD
 
                 // Get new Text string
                 string str = VectorDraw.Professional.Dialogs.frmInputText.Show("Text", "Text", "", null, System.Windows.Forms.Control.MousePosition);
+                if (str == null)
+                    return;
 
                 // Invalidating before and after the change repaints both the old and the new text
                 // extents.
                 txt.Invalidate();
 
                 // Update text string and ReCalc
-                txt.TextString = str.Replace(".", ",");
+                txt.TextString = str;
                 txt.Update();
                 txt.Invalidate();
             }
