@@ -37,6 +37,52 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void NewDocumentShowsOnlyTheModelTab()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                using (var form = new Form())
+                {
+                    var control = new wcControls.wcScrollableControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(control);
+                    form.Show();
+                    var doc = control.BaseControl.ActiveDocument;
+                    var sheet = new vdLayout { Name = "Sheet1" };
+                    sheet.SetUnRegisterDocument(doc);
+                    doc.LayOuts.AddItem(sheet);
+
+                    doc.New();
+
+                    var tabs = Part<wcControls.ucLayouts>(control, "ucLayouts").xtraTabControl1;
+                    Assert.Equal(new[] { "Model" }, tabs.TabPages.Select(t => t.Text).ToArray());
+                }
+            });
+        }
+
+        [Fact]
+        public void DrawingLeavesRoomForTheScrollBarAndTheLayoutTabs()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                using (var form = new Form())
+                {
+                    var control = new wcControls.wcScrollableControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(control);
+                    form.Show();
+                    var tabs = Part<wcControls.ucLayouts>(control, "ucLayouts");
+
+                    form.Size = new System.Drawing.Size(700, 500);
+
+                    Assert.Equal(Part<wcControls.vScroll>(control, "vScroll1").Left, control.BaseControl.Right);
+                    Assert.Equal(tabs.Top, control.BaseControl.Bottom);
+                    // Hidden tabs leave their strip to the drawing.
+                    control.ShowLayoutTabs = false;
+                    Assert.Equal(control.ClientSize.Height, control.BaseControl.Bottom);
+                }
+            });
+        }
+
+        [Fact]
         public void ZoomButtonsScaleTheView()
         {
             WorkspaceStart.OnMainThread(() =>

@@ -230,6 +230,7 @@ namespace wcControls
         private void vDBaseControl_AfterNewDocument(object sender)
         {
             UpdateScrollExtends();
+            AddTabPages();
             SetCurrentTab();
         }
         /// <summary>
@@ -501,8 +502,9 @@ namespace wcControls
         public bool ShowLayoutTabs
         {
             get { return this.ucLayouts.Visible; }
-            set { this.ucLayouts.Visible = value; }
+            set { this.ucLayouts.Visible = value; showLayoutTabs = value; ResizeBaseControl(); }
         }
+        private bool showLayoutTabs = true;
         private System.Drawing.Bitmap mRullerBitmap;
         private System.Drawing.Graphics mRullerGraphics;
         private void DisposeRulerResources()
@@ -560,15 +562,17 @@ namespace wcControls
         }
         /// <summary>
         /// The ruler width offsets the drawing from both the left and the top edges. Example: a 661
-        /// x 360 client with a 20-pixel ruler gives a 641 x 340 drawing at (20, 20).
+        /// x 360 client with a 29-pixel scrollbar panel, a 29-pixel tab strip and a 20-pixel ruler
+        /// gives a 612 x 311 drawing at (20, 20). Hidden layout tabs leave their height to the
+        /// drawing.
         /// </summary>
         internal void ResizeBaseControl()
         {
             int width, height, diff;
             Size size;
             size = this.ClientSize;
-            width = size.Width;
-            height = this.ClientSize.Height;
+            width = size.Width - vScroll1.Width;
+            height = this.ClientSize.Height - (showLayoutTabs ? ucLayouts.Height : 0);
             diff = 0;
             if (rulerObject != null && rulerObject.Visible)
                 diff = rulerObject.Width;
