@@ -510,6 +510,40 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ExtractAllBlocksCommandWritesEachBlockAroundItsCentre()
+        {
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
+                string dir = Path.Combine(Path.GetTempPath(), "blocks-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                frmDraw draw = null;
+                try
+                {
+                    Answering(f => f.AcceptButton.PerformClick(), () => ws.Commands.CommandRouter("NewDrawing"));
+                    draw = ((frmMain)ws.MainForm).MdiChildren.OfType<frmDraw>().Last();
+                    vdDocument doc = ws.ActiveDrawing;
+                    doc.Blocks.Add("Panel").Entities.AddItem(new vdLine(doc, new gPoint(10, 4), new gPoint(30, 8)));
+
+                    Answering(f => { if (!AnswerFileDialog(f, dir)) f.Close(); }, () => Assert.True(ws.Commands.CommandRouter("ExtractAllBlocks")));
+
+                    // The base point is the centre of the block's extents, (20, 6).
+                    vdDocument read = new vdDocumentComponent().Document;
+                    Assert.True(vdxFcnv.ConversionUtilities.OpenDwg(read, Path.Combine(dir, "Panel.dwg")));
+                    vdLine line = Assert.Single(read.Model.Entities.OfType<vdLine>());
+                    Assert.True(line.StartPoint.AreEqual(new gPoint(-10, -2)) && line.EndPoint.AreEqual(new gPoint(10, 2)), line.StartPoint + " " + line.EndPoint);
+                }
+                finally
+                {
+                    if (draw != null)
+                        Answering(f => f.DialogResult = DialogResult.No, () => draw.Close());
+                    Directory.Delete(dir, true);
+                }
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
         public void SearchCommandFindsACableByItsNumber()
         {
             OnMainThread(() =>

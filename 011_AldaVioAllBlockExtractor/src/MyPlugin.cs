@@ -58,9 +58,9 @@ namespace AldaVio.AllBlockExtractor
                     // Each block is written to a file named after it, so a later block with the
                     // same name replaces the earlier file.
                     var bbox=blk.Entities.GetBoundingBox(true, false);
-                    // The base point is half the box's width and height measured from the origin,
-                    // not the box centre; a box spanning 10..30 in X gives X = 10, not 20.
-                    var bPt = new VectorDraw.Geometry.gPoint(bbox.Width/2,bbox.Height/2);
+                    // The base point is the box centre in X and Y, measured from the box's minimum
+                    // corner; a box spanning 10..30 in X gives X = 20.
+                    var bPt = new VectorDraw.Geometry.gPoint(bbox.Min.x + bbox.Width/2, bbox.Min.y + bbox.Height/2);
                     ws.ActiveDrawing.CommandAction.CmdWriteBlock(blk.Name, bPt, System.IO.Path.Combine(mSaveDir, blk.Name+".dwg"));
 
                     }
