@@ -474,6 +474,45 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void PinoutsPreviewWithNoProfileOpens()
+        {
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
+                string dir = Path.Combine(Path.GetTempPath(), "pinouts-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                File.Copy(Path.Combine(ws.GetApplicationPath(), "AldaVio.Pinouts.plugin.dll"), Path.Combine(dir, "AldaVio.Pinouts.plugin.dll"));
+                AppModes before = ws.AppMode;
+                // The shipped global library holds no pin-out profile.
+                File.Copy(Path.Combine(ws.GetApplicationPath(), "Support", "Database", "Global.vdb3"), Path.Combine(dir, "Global.vdb3"));
+                string database = AldaVio.CommonPaths.Paths.GetSupportPath("Database");
+                AldaVio.CommonPaths.Paths.SetSupportPath("Database", dir);
+                ws.GlobalEquipmentConnection = ws.DataAccess.GetGlobalConnection(false);
+                try
+                {
+                    ws.AppMode = AppModes.MultipleUser;
+                    WithModalsClosed(() => new AldaVio.PluginIntegration.PluginIntegration(ws).LoadPlugins(dir, ws));
+                    WithModalsClosed(() => Assert.True(ws.Commands.CommandRouter("po")));
+                    Form form = OpenWindow("testBench.Form1");
+
+                    DevExpress.XtraLayout.TabbedControlGroup tabs = Field<DevExpress.XtraLayout.TabbedControlGroup>(form, "tabbedControlGroup1");
+                    WithModalsClosed(() => tabs.SelectedTabPage = Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "groupPreview"));
+
+                    Assert.Same(Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "groupPreview"), tabs.SelectedTabPage);
+                    form.Close();
+                }
+                finally
+                {
+                    ws.AppMode = before;
+                    AldaVio.CommonPaths.Paths.SetSupportPath("Database", database);
+                    ws.GlobalEquipmentConnection = ws.DataAccess.GetGlobalConnection(false);
+                    Directory.Delete(dir, true);
+                }
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
         public void ExtractAllBlocksCommandWritesEachBlockOfTheDrawing()
         {
             OnMainThread(() =>

@@ -576,6 +576,8 @@ namespace testBench
 
         public void AddConnectorToDwg(bool LeftSide)
         {
+            // With no row in the filtered collection there is no connector to draw.
+            if (poCol.Count == 0) return;
             AldaVio.CreateBlock cb = new AldaVio.CreateBlock(null);
             AldaVio.DisplayPropertyInfo dpi = new AldaVio.DisplayPropertyInfo(AldaVio.PresetModes.Custom);
             dpi.BodyColor = new VectorDraw.Professional.vdObjects.vdColor(Color.Red);
