@@ -143,7 +143,7 @@ namespace AldaVio.Search {
 					row = new SearchResult();
 					row.category = xlate.TR("Project Cables");
 					row.guid = myCable.CableGUID.Value;
-					row.handle = (string.IsNullOrEmpty(myCable.Handle) ? string.Empty : myCable.Sheet);
+					row.handle = (string.IsNullOrEmpty(myCable.Handle) ? string.Empty : myCable.Handle);
 					row.name = string.Format(xlate.TR("Cable #: {0}"), myCable.CableNo);
 					if(!string.IsNullOrEmpty(myCable.Sheet)) row.drawingName = myCable.Sheet;
 					sr.Add(row);
