@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Threading;
+using System.Windows.Forms;
 using AldaVio.Translation;
 using VistaDB;
 using VistaDB.DDA;
@@ -54,6 +55,37 @@ namespace AldaVio.Tests
         {
             Translate("Don't save", "Ne pas enregistrer", true);
             Assert.Equal("Ne pas enregistrer", xlate.TR("Don't save"));
+        }
+
+        [Fact]
+        public void FormContainerIsTranslatedOnce()
+        {
+            Translate("Cable options", "Options de cable", true);
+            xlate.RebuildDictionary(new CultureInfo("fr"));
+            WorkspaceStart.OnMainThread(() =>
+            {
+                CultureInfo before = Thread.CurrentThread.CurrentUICulture;
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("fr");
+                try
+                {
+                    using (Form form = new Form())
+                    {
+                        GroupBox box = new GroupBox { Name = "box", Text = "Cable options" };
+                        box.Controls.Add(new Label { Name = "label", Text = "Length" });
+                        form.Controls.Add(box);
+                        xlate.xLateForm(form);
+                        Assert.Equal("Options de cable", box.Text);
+                    }
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentUICulture = before;
+                }
+            });
+            // The translation is not stored as a new string of its own.
+            using (IVistaDBDatabase db = VistaDBEngine.Connections.OpenDDA().OpenDatabase(file, VistaDBDatabaseOpenMode.NonexclusiveReadWrite, null))
+            using (IVistaDBTable t = db.OpenTable("StringTable", false, false))
+                Assert.False(t.Find("KeyString:'Options de cable'", "Strings", false, false));
         }
     }
 }

@@ -75,13 +75,14 @@ namespace AldaVio.Translation
 
         /// <summary>
         /// Loads every row into memory for the given culture's two-letter column, falling back to
-        /// the "en" column when that column is empty.
+        /// the "en" column when that column is empty or the table has no such column.
         /// </summary>
         public static void RebuildDictionary(System.Globalization.CultureInfo _ci)
         {
             dic.Clear();
             dicDWgProp.Clear();
           
+            bool hasLanguageColumn = DoesColumnExist(ref languagesDB, "StringTable", _ci.TwoLetterISOLanguageName);
 
             stringTable.First();
 
@@ -96,7 +97,7 @@ namespace AldaVio.Translation
 
                 if (stringTable.Get("CalledBy").Value != null) str3 = stringTable.Get("CalledBy").Value.ToString();
                 if (stringTable.Get("KeyString").Value != null) str1 = stringTable.Get("KeyString").Value.ToString();
-                if (stringTable.Get(_ci.TwoLetterISOLanguageName).Value != null) str2 = stringTable.Get(_ci.TwoLetterISOLanguageName).Value.ToString();
+                if (hasLanguageColumn && stringTable.Get(_ci.TwoLetterISOLanguageName).Value != null) str2 = stringTable.Get(_ci.TwoLetterISOLanguageName).Value.ToString();
                 
                 // Rows without a key are skipped; the cursor must still advance or the loop would
                 // never end.
@@ -248,8 +249,9 @@ namespace AldaVio.Translation
                 stringTable.PutString("en", strToXlate);
                
                 // The new row starts with the source text in the current language column too, so a
-                // rebuild returns it unchanged until someone translates it.
-                if (ci != null) stringTable.PutString(ci.TwoLetterISOLanguageName, strToXlate);
+                // rebuild returns it unchanged until someone translates it. A culture with no column
+                // of its own gets only the "en" text.
+                if (ci != null && DoesColumnExist(ref languagesDB, "StringTable", ci.TwoLetterISOLanguageName)) stringTable.PutString(ci.TwoLetterISOLanguageName, strToXlate);
                 
                 stringTable.PutString("Keystring", KeyString);
                 stringTable.PutString("CalledBy", Caller);
@@ -337,16 +339,20 @@ namespace AldaVio.Translation
             {
                 Console.WriteLine(c.GetType().ToString());
 
+                // xLateChildren also translates the container itself, so only a control without
+                // children is translated here.
                 if (c.HasChildren) xLateChildren(c, ci, methodBase);
-                
-                xLateGridColumns(ci, methodBase, c);
-                
-                if (c is LayoutControl)
+                else
                 {
-                    xLateLayoutControl(ci, methodBase, c);
-                }
+                    xLateGridColumns(ci, methodBase, c);
 
-                c.Text = TR(c.Text.ToString(), ci, methodBase.DeclaringType.FullName.ToString() + "." + c.Name.ToString() + ".Text");
+                    if (c is LayoutControl)
+                    {
+                        xLateLayoutControl(ci, methodBase, c);
+                    }
+
+                    c.Text = TR(c.Text.ToString(), ci, methodBase.DeclaringType.FullName.ToString() + "." + c.Name.ToString() + ".Text");
+                }
 
                 
                     xLateSuperTip(ci, methodBase, c);
