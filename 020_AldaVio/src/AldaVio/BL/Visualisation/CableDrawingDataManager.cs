@@ -22,6 +22,9 @@ namespace AldaVio.BL.Visualisation
 
         int _DBFillSnapshotRecursiveCounter = 0;
 
+        HashSet<string> _DrawSnapshotPath = new HashSet<string>();
+        HashSet<string> _FillSnapshotPath = new HashSet<string>();
+
         /// <summary>
         /// Extracts the number from a pin name, e.g. "Pin12" gives 12 and "IN" gives 0. Zero means
         /// "no usable number", so callers treat 0 as no match. Digits beyond the Int16 range make
@@ -294,8 +297,8 @@ namespace AldaVio.BL.Visualisation
         /// <summary>
         /// Draws each cable's destination block and the cable itself, then recurses downstream on
         /// the cables leaving the destination pin. A cable whose source port is not yet drawn is
-        /// skipped, so the chain must start from a port already on the drawing. Cyclic wiring has
-        /// no visited check and would recurse until the stack runs out.
+        /// skipped, so the chain must start from a port already on the drawing. A port already on
+        /// the current recursion path is not entered again, so cyclic wiring ends.
         /// </summary>
         internal int DrawSnapshotRecursive(CablesCollection aCablesCollection, vdDocument aDocument, string aBlockFile, Utilities.SnapshotRecursionModes aRecursionMode)
         {
@@ -340,7 +343,16 @@ namespace AldaVio.BL.Visualisation
                 // None.
                 if (nextPort == null || nextCables == null || aRecursionMode == Utilities.SnapshotRecursionModes.None) continue;
 
-                DrawSnapshotRecursive(nextCables, aDocument, aBlockFile, aRecursionMode);
+                string pathKey = nextPort.Sys.Sysname + "|" + nextPort.Name + "|" + nextPort.Type;
+                if (!_DrawSnapshotPath.Add(pathKey)) continue;
+                try
+                {
+                    DrawSnapshotRecursive(nextCables, aDocument, aBlockFile, aRecursionMode);
+                }
+                finally
+                {
+                    _DrawSnapshotPath.Remove(pathKey);
+                }
             }
 
             return 0;
@@ -575,7 +587,16 @@ namespace AldaVio.BL.Visualisation
 
                 if (nextCables.Count > _DBFillSnapshotRecursiveCounter) _DBFillSnapshotRecursiveCounter = nextCables.Count;
 
-                FillSnapshotRecursive(nextCables);
+                string pathKey = nextPort.Sys.Sysname + "|" + nextPort.Name + "|" + nextPort.Type;
+                if (!_FillSnapshotPath.Add(pathKey)) continue;
+                try
+                {
+                    FillSnapshotRecursive(nextCables);
+                }
+                finally
+                {
+                    _FillSnapshotPath.Remove(pathKey);
+                }
             }
 
             return _DBFillSnapshotRecursiveCounter;
