@@ -175,5 +175,14 @@ namespace AldaVio
             }
             return false;
         }
+
+        /// <summary>
+        /// Hash code follows Equals: it rests on the cable number alone, ignoring case.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override int GetHashCode()
+        {
+            return CableNo == null ? 0 : CableNo.ToLower().GetHashCode();
+        }
     }
 }
