@@ -211,6 +211,57 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ANumberIsBuiltForASingleValueRangeAndForACableWithoutSignalType()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                ProjectStart.NewProject("EndpointNumbers");
+                try
+                {
+                    using (var library = new EquipmentTests.Library())
+                    {
+                        var signals = new AldaVio.GlobalDataAccess.SignalTypesCollection();
+                        signals.es.Connection.Name = library.Connection;
+                        AldaVio.GlobalDataAccess.SignalTypes audio = signals.AddNew();
+                        audio.SigGUID = Guid.NewGuid();
+                        audio.Type = audio.SignalType = "Audio";
+                        audio.CableNoPrefix = "AU";
+                        audio.CableNoRange = "100";   // a single value, no dash
+                        signals.Save();
+                        CableNoFormatMasterCollection formats = ws.DataAccess.CableNoFormatMasterCollection;
+                        CableNoFormatMaster format = formats.AddNew();
+                        format.FormatGUID = Guid.NewGuid();
+                        format.FormatName = "Endpoint cables";
+                        formats.Save();
+                        int order = 0;
+                        foreach (string[] part in new[] { new[] { "ENDPOINT", "[A-Z]+" }, new[] { "TEXT", "-" }, new[] { "SeqCurrValue", @"\d{3}" } })
+                        {
+                            CableNoFormatDetail detail = format.CableNoFormatDetailCollectionByFKCableFormatMaster.AddNew();
+                            detail.Field = part[0];
+                            detail.Format = part[1];
+                            detail.Order = order++;
+                            detail.CableFormat = format.FormatName;
+                        }
+                        formats.Save();
+                        CableNumberHelper helper = new CableNumberHelper(ws);
+                        helper.EnsureRegex(format, format.CableNoFormatDetailCollectionByFKCableFormatMaster);
+
+                        CablesCollection cables = new CablesCollection();
+                        cables.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                        Cables audioCable = cables.AddNew();
+                        audioCable.SignalType = "Audio";
+                        Cables plainCable = cables.AddNew();   // no signal type chosen
+                        Assert.Equal("AU-001", helper.BuildCableNoString(audioCable, format, null, "000", "1", audio));
+                        Assert.Equal("-001", helper.BuildCableNoString(plainCable, format, null, "000", "1", null));
+                    }
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
         public void ASystemNameIsAssignedToAnEquipmentBlock()
         {
             WorkspaceStart.OnMainThread(() =>

@@ -250,12 +250,12 @@ namespace AldaVio
                     sigByValue.es.Connection.Name = _ws.GlobalEquipmentConnection.Name;
                     sigByValue.Query.Where(new object[] { sigByValue.Query.Type == c.SignalType });
                     // Range ends are prefixed with only the text built so far, so they are exact
-                    // only when the sequence precedes every variable field. Split('-') on a range
-                    // without a dash makes index 1 throw.
+                    // only when the sequence precedes every variable field. A range without a
+                    // dash sets no upper end.
                     if (sigByValue.Query.Load() && !string.IsNullOrEmpty(sigByValue[0].CableNoRange))
                     {
                         valsByValue = sigByValue[0].CableNoRange.Split(new char[] { '-' });
-                        if (!string.IsNullOrEmpty(valsByValue[1]))
+                        if (valsByValue.Length > 1 && !string.IsNullOrEmpty(valsByValue[1]))
                             likeMax = tmpStr.ToString() + valsByValue[1];
                         if (!string.IsNullOrEmpty(valsByValue[0]))
                             likeMin = tmpStr.ToString() + valsByValue[0];
@@ -744,7 +744,7 @@ namespace AldaVio
                             compOut.Append("Xsx");
                         break;
                     case "ENDPOINT":
-                        // ENDPOINT adds nothing when the signal type exists but has no prefix;
+                        // ENDPOINT adds nothing when the signal type is missing or has no prefix;
                         // when the signal type row is not found the raw signal type is matched
                         // instead, and appended whole if the match is empty.
                         m = null;
@@ -756,7 +756,7 @@ namespace AldaVio
                             if (!string.IsNullOrEmpty(sigTypeCol[0].CableNoPrefix))
                                 m = Regex.Match(sigTypeCol[0].CableNoPrefix, cnd.Format);
                         }
-                        else
+                        else if (c.SignalType != null)
                             m = Regex.Match(c.SignalType, cnd.Format);
                         if (m == null)
                             break;
