@@ -120,6 +120,27 @@ namespace AldaVio.Tests
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
+
+        [Fact]
+        public void AProjectWhoseRowHasNoCheckOutFlagOpens()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string wcp = ProjectStart.NewProject("Gamma" + System.Guid.NewGuid().ToString("N").Substring(0, 6));
+                ws.DataAccess.ProjectInfoCollection.LoadAll();
+                ws.DataAccess.ProjectInfoCollection[0].CheckedOut = null;
+                ws.DataAccess.ProjectInfoCollection.Save();
+                ProjectStart.Close();
+
+                ProjectStart.Answering(() => Commands.OpenProject(ws, wcp));
+                Assert.Equal(wcp, ws.CurrentProjectLocation.FullName);
+                Assert.True(ws.StopWatch.IsRunning);   // the open ran to its end
+                ProjectStart.Close();
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
     
         // Waits (pumping messages) until the text box shows one of the texts; gives its text.
         static string WaitFor(TextBox log, params string[] texts)

@@ -125,6 +125,7 @@ namespace AldaVio
                             EntitySpaces.Interfaces.esConfigSettings.ConnectionInfo.Connections.Add(connectionElement); 
                         }
                         lockCables = new AldaVio.ProjectFile.DAL.LockCablesCollection();
+                        lockCables.es.Connection.Name = connectionElement.Name;
                         // Loading the locked cables serves as the check that the database can be
                         // read; either database error skips this project.
                         try {
@@ -167,8 +168,10 @@ namespace AldaVio
             if (ws.CurrentProjectLocation != null) {
                 string previousDataPath = ws.CurrentProjectLocation.ProjectPath;
             }
-            // The location is set before the database is checked, so it stays set even when
-            // opening fails below.
+            // The location is set before the database is checked and is put back, with the
+            // previous default connection and project connection, when opening fails below.
+            AldaVio.ProjectFileFunctions.ProjectLocatorFile previousLocation = ws.CurrentProjectLocation;
+            string previousDefault = esConfigSettings.ConnectionInfo.Default;
             ws.CurrentProjectLocation = plf;
 
             connectionString = string.Empty;
@@ -209,10 +212,16 @@ namespace AldaVio
                 lockCables.LoadAll();
             } catch (System.Data.SqlClient.SqlException ex) {
                 xlate.Error(ws.MainForm, string.Format("Error opening project: {0}", ex.Message));
+                esConfigSettings.ConnectionInfo.Default = previousDefault;
+                if (ws.CurrentProjectConnection != null) esConfigSettings.ConnectionInfo.Connections.Add(ws.CurrentProjectConnection);
+                ws.CurrentProjectLocation = previousLocation;
                 return;
             } catch (VistaDB.Diagnostic.VistaDBException vDbEx)
             {
                 xlate.Error(ws.MainForm, string.Format("Error opening project: {0}", vDbEx.ErrorText));
+                esConfigSettings.ConnectionInfo.Default = previousDefault;
+                if (ws.CurrentProjectConnection != null) esConfigSettings.ConnectionInfo.Connections.Add(ws.CurrentProjectConnection);
+                ws.CurrentProjectLocation = previousLocation;
                 return;
             }
             // Set only after the test load succeeds.
@@ -250,7 +259,7 @@ namespace AldaVio
 
             // The first project row holds the check-out state.
             checkedOut = ws.DataAccess.ProjectInfoCollection[0].CheckedOut;
-            if (checkedOut.Value) {
+            if (checkedOut.GetValueOrDefault()) {
                 // Shown as "unknown" when no expected return date is stored.
                 returnDate = "unknown";
                 expDate = ws.DataAccess.ProjectInfoCollection[0].ExpectedReturnDate;
