@@ -189,7 +189,7 @@ namespace AldaVio
                             DevExpress.XtraEditors.XtraMessageBox.Show("The path '" + p + "' cannot be created: " + e.ToString());
                          return null;
                      }
-                 String n = (String)(p + (q + System.IO.Path.GetFileName(a)));
+                 String n = (String)System.IO.Path.Combine(p, q + System.IO.Path.GetFileName(a));
                  try
                  {
 
