@@ -402,6 +402,7 @@ namespace AldaVio
                 // If the very first copy fails, nothing has been placed and the command ends.
                 if (i == 0 & !skip)
                 {
+                    drawing.ModificationHistory.StoreUndoGroup(false, ProjectConstants.CommandNames.CopyIgnoreCables);
                     drawing.Prompt("");
                     return;
                 }
