@@ -180,20 +180,20 @@ namespace AldaVio
             {
                 foreach (var bm in inserts) if (layout.Entities.FindItem(bm))
                     {
-                        ws.ActiveDrawing.Model.Entities.RemoveItem(bm);
+                        layout.Entities.RemoveItem(bm);
                         tempSelect.RemoveAll();
                         if (ws.ActiveDrawing.CommandAction.CmdInsert(block.Name, bm.InsertionPoint, bm.Xscale, bm.Yscale, bm.Rotation))
                         {
-                            // The first entry after selecting all is taken as the insert just
+                            // The last entry after selecting all is taken as the insert just
                             // created; its attributes receive the old text.
                             tempSelect.Select(VectorDraw.Render.RenderSelect.SelectingMode.All, null);
-                            var bmTermbox = tempSelect[0] as VectorDraw.Professional.vdFigures.vdInsert;
+                            var bmTermbox = tempSelect[tempSelect.Count - 1] as VectorDraw.Professional.vdFigures.vdInsert;
                             foreach (vdAttrib attrib in bm.Attributes)
                             {
                                 // Attributes are matched by tag string, so a tag present only on
                                 // the old insert has no counterpart to receive its value.
                                 var vda = bmTermbox.Attributes.FindTagName(attrib.TagString);
-                                vda.TextString = attrib.TextString;
+                                if (vda != null) vda.TextString = attrib.TextString;
                             }
                             // Only inserts whose CmdInsert returned true are counted, so the
                             // reported total can be less than the number found.
@@ -212,11 +212,11 @@ namespace AldaVio
                     if (ws.ActiveDrawing.CommandAction.CmdInsert(block.Name, ins.InsertionPoint, ins.Xscale, ins.Yscale, ins.Rotation))
                     {
                         tempSelect.Select(VectorDraw.Render.RenderSelect.SelectingMode.All, null);
-                        var bmTermbox = tempSelect[0] as vdInsert;
+                        var bmTermbox = tempSelect[tempSelect.Count - 1] as vdInsert;
                         foreach (vdAttrib attrib in ins.Attributes)
                         {
                             var att = bmTermbox.Attributes.FindTagName(attrib.TagString);
-                            att.TextString = attrib.TextString;
+                            if (att != null) att.TextString = attrib.TextString;
                         }
                         n++;
                     }
