@@ -75,7 +75,7 @@ namespace AldaVio.Common.API
         {
             //check each attribute for null values leading to an exception
             if (string.IsNullOrEmpty(att.TagString)) return false;
-            if (att.TagString.Substring(0, 4).ToUpper() == "TAG") return true;
+            if (att.TagString.ToUpper().StartsWith("TAG")) return true;
             return false;
         }
 
@@ -90,7 +90,7 @@ namespace AldaVio.Common.API
             if (string.IsNullOrEmpty(att.TagString))
                 return false;
             //only continue if aldavio tag has been found as atttribute
-            if ((att.TagString.Substring(0, 4)).ToUpper() == "TAG")
+            if (att.TagString.ToUpper().StartsWith("TAG"))
                 return true;
 
             return false;
@@ -234,8 +234,8 @@ namespace AldaVio.Common.API
             string tagName1 = GetTagPart(i_vdAttrUni.TextString, TagPart.Suffix);
             string tagName2 = GetTagPart(i_vdAttrGlobal.TextString, TagPart.Suffix);
 
-            // string.CompareTo compares by the current culture, not ordinally.
-            return tagName1.CompareTo(tagName2) == 0;
+            // string.Compare compares by the current culture, not ordinally.
+            return string.Compare(tagName1, tagName2) == 0;
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace AldaVio.Common.API
             string tagName1 = GetTagPart(i_vdAttrUni.TextString, TagPart.TagName);
             string tagName2 = GetTagPart(i_vdAttrGlobal.TextString, TagPart.TagName);
 
-            return tagName1.CompareTo(tagName2) == 0;
+            return string.Compare(tagName1, tagName2) == 0;
         }
 
         /// <summary>
