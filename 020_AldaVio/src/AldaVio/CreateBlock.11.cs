@@ -102,9 +102,8 @@ namespace AldaVio
 
             VectorDraw.Geometry.Box EqBox = fig.BoundingBox; 
 
-            // A zero width gives a factor of 1; a zero height with nonzero width still divides and
-            // yields infinity.
-            if (EqBox.Width == 0)
+            // A zero height gives a factor of 1.
+            if (EqBox.Height == 0)
             {
                 desiredEqptHeight = 1;
             }
@@ -133,7 +132,7 @@ namespace AldaVio
             }
             EqFig.Update();
             VectorDraw.Geometry.Box EqBox = EqFig.BoundingBox;
-            if (EqBox.Width == 0)
+            if (EqBox.Height == 0)
             {
                 ScaleHeightBy = 1;
             }
