@@ -52,7 +52,7 @@ namespace AldaVio
 
             // Opens an undo group; every path through the method, including the early gotos, must
             // reach the closing StoreUndoGroup(false) under Cleanup to keep the group balanced.
-            // The return null in the mechanical branch leaves it unclosed.
+            // The return null in the mechanical branch closes the group itself before returning.
             VD.UndoHistory.StoreUndoGroup(true, "Create block");            
             double Lscale;
             vdBlock pBlock = new vdBlock();
@@ -162,6 +162,7 @@ namespace AldaVio
                         }
                 }
                 if (pBlock != null) goto CreateAttdef;
+                VD.UndoHistory.StoreUndoGroup(false, "Create block");
                 return null;
             }
      
