@@ -101,7 +101,7 @@ namespace AldaVio
                                     flag2 = true;
                             }
                         }
-                        int index2 = 1;
+                        int index2 = 0;
                         int column = 0;
                         bool inputAttributeMissing = false;
                         if (flag1)
@@ -165,9 +165,9 @@ namespace AldaVio
                                         if (pvInfo.TerminalMergeMode == TerminalMergeModes.ByRow)
                                         {
                                             // Guards the ByRow lookup. Once the inputs outnumber
-                                            // the selected outputs less one, later inputs get no
-                                            // output fields. For example, with 3 selected outputs
-                                            // only index2 values 1 and 2 are used.
+                                            // the selected outputs, later inputs get no output
+                                            // fields. For example, with 3 selected outputs only
+                                            // index2 values 0, 1 and 2 are used.
                                             if (index2 <= selectedOutputs.Count - 1)
                                             {
                                                TerminalDescription = selectedOutputs[index2].Name + GetLocalResourceObject(Convert.ToString(-36157775953655829l<<HandlingUtilities.dsitwe)) + selectedOutputs[index2].Conn + GetLocalResourceObject(Convert.ToString(-36157775953655835l<<HandlingUtilities.dsitwe)) + selectedOutputs[index2].Type;
@@ -198,9 +198,7 @@ namespace AldaVio
                                             }
                                         }
                                         // index2 advances once per placed input, so in ByRow mode
-                                        // the first input pairs with the output at position 1, not
-                                        // 0. The output at position 0 is never merged by row and
-                                        // later gets a symbol of its own.
+                                        // each input pairs with the output at the same position.
                                         ++index2;
                                     }
                                 }
