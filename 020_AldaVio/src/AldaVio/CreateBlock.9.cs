@@ -164,6 +164,7 @@ namespace AldaVio
                 image.Update();
                 image.Invalidate();
                 image = null;
+                result = true;
                 return result;
             }
             #endregion
