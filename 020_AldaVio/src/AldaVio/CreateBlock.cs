@@ -89,9 +89,10 @@ namespace AldaVio
             string sMaxBlockVersion = "";
             string sEquipName = "";
             vdBlocks theBlocks = null;
-            // Substring(0, 8) throws ArgumentOutOfRangeException when the equipment name has fewer
-            // than eight characters, and a null name throws as well.
-            sEquipName = (equip.EquipmentName).Substring(0, 8);
+            // Names longer than eight characters are cut to their first eight, and a null name
+            // counts as empty.
+            sEquipName = equip.EquipmentName ?? "";
+            if (sEquipName.Length > 8) sEquipName = sEquipName.Substring(0, 8);
 
             VD.ActiveLayOut.RenameBlocks();
             theBlocks = VD.Blocks;
@@ -120,29 +121,31 @@ namespace AldaVio
 
             // The values from the first scan are reset here, so only the prefix match below
             // decides the returned number.
-            sEquipName = (equip.EquipmentName).Substring(0, 8);
+            sEquipName = equip.EquipmentName ?? "";
+            if (sEquipName.Length > 8) sEquipName = sEquipName.Substring(0, 8);
             sMaxBlockVersion = "";
             iMaxBlockVersionNumber = 0;
             foreach (vdBlock iBlock in VD.Blocks.Entries)
             {
                 if (iBlock.Name.Length >= 8) // Syntax for Block structure IO_Module_V00_01 
                 {
-                    // A block name must have at least eight characters before its first eight are
+                    // A block name must have at least eight characters before its start is
                     // compared with the equipment prefix, which the length check above ensures.
-                    if (sEquipName == iBlock.Name.Substring(0, 8))
+                    if (sEquipName == iBlock.Name.Substring(0, sEquipName.Length))
                     {
-                        if (iBlock.Name.Substring((iBlock.Name.Length) - 2) == "01")
+                        if (System.Text.RegularExpressions.Regex.IsMatch(iBlock.Name.Substring((iBlock.Name.Length) - 2), @"^[0-9][0-9]$"))
                         {
                             sMaxBlockVersion = iBlock.Name.Substring(iBlock.Name.Length - 2).ToString();
-                            iMaxBlockVersionNumber = short.Parse(sMaxBlockVersion);
+                            int iVersion = short.Parse(sMaxBlockVersion);
+                            if (iVersion > iMaxBlockVersionNumber) iMaxBlockVersionNumber = iVersion;
                         }
                     }
                 }
             }
 
-            // The prefix is the first eight characters of the equipment name, and only a matching
-            // block ending in "01" raises the count, so the result is either prefix_V00_01 or
-            // prefix_V00_02. For "Modbus_TCP_Gateway" with an existing "Modbus_T_V00_01" this
+            // The prefix is the first eight characters of the equipment name, and the highest
+            // two-digit ending among matching blocks sets the count, so the result is one above
+            // it. For "Modbus_TCP_Gateway" with an existing "Modbus_T_V00_01" this
             // returns "Modbus_T_V00_02". The "_0" is fixed text, so a count of 10 would give
             // "_010".
             retBlockName = sEquipName + "_V00_0" + (iMaxBlockVersionNumber + 1);
