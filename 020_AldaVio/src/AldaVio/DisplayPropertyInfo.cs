@@ -117,17 +117,17 @@ namespace AldaVio
                         this.BodyColor = color;
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.BodyPenWidth:
-                        // Numbers are parsed with the current culture, and ToString writes them
-                        // with the current culture too. A string saved under one culture may
-                        // therefore parse differently, or fail, under a culture whose decimal
-                        // separator differs.
-                        this.BodyPenWidth = double.Parse(value, NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+                        // Numbers are read with the current culture, falling back to the invariant
+                        // culture, and ToString writes them with the current culture. A string
+                        // saved with a comma decimal separator may still fail under a culture
+                        // whose decimal separator is a point.
+                        this.BodyPenWidth = ParseNumber(value);
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.BodyWidth:
-                        this.BodyWidth = double.Parse(value, NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+                        this.BodyWidth = ParseNumber(value);
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.BottomBulgeFactor:
-                        this.BottomBulgeFactor = double.Parse(value, NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+                        this.BottomBulgeFactor = ParseNumber(value);
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.CreationMode:
                         // The comparison is exact and case-sensitive against the enum names. A
@@ -183,10 +183,10 @@ namespace AldaVio
                             this.imagePosition = ImagePositions.TopRight;
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.ImageScaleFactor:
-                        this.ImageScaleFactor = double.Parse(value, NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+                        this.ImageScaleFactor = ParseNumber(value);
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.LeftBulgeFactor:
-                        this.LeftBulgeFactor = double.Parse(value, NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+                        this.LeftBulgeFactor = ParseNumber(value);
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.MechanicalViewRule:
                         // An unmatched value keeps the default CreateFromDimensionIfNotFound. The
@@ -199,27 +199,27 @@ namespace AldaVio
                             this.mechanicalViewRule = MechanicalViewRules.ShowDwginPath;
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.NudgeVerticalConnectorTextPosition:
-                        this.NudgeVerticalConnectorTextPosition = double.Parse(value, NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+                        this.NudgeVerticalConnectorTextPosition = ParseNumber(value);
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.NudgeVerticalPinTextPosition:
-                        this.NudgeVerticalPinTextPosition = double.Parse(value, NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+                        this.NudgeVerticalPinTextPosition = ParseNumber(value);
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.NudgeHorizontalConnectorTextPosition:
                         // The two horizontal nudges are written to their fields directly, so
                         // unlike the vertical nudges they raise no PropertyChanged.
-                        this.nudgeHorizontalConnectorTextPosition = double.Parse(value, NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+                        this.nudgeHorizontalConnectorTextPosition = ParseNumber(value);
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.NudgeHorizontalPinTextPosition:
-                        this.nudgeHorizontalPinTextPosition = double.Parse(value, NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+                        this.nudgeHorizontalPinTextPosition = ParseNumber(value);
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.PinSpacing:
-                        this.PinSpacing = double.Parse(value, NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+                        this.PinSpacing = ParseNumber(value);
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.PinWidth:
-                        this.PinWidth = double.Parse(value, NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+                        this.PinWidth = ParseNumber(value);
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.RightBulgeFactor:
-                        this.RightBulgeFactor = double.Parse(value, NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+                        this.RightBulgeFactor = ParseNumber(value);
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.ShapeMode:
                         // An unmatched value keeps the default StockShape. The field is set
@@ -265,19 +265,19 @@ namespace AldaVio
                             this.TerminalMergeMode = TerminalMergeModes.None;
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.TextHeight:
-                        this.TextHeight = double.Parse(value, NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+                        this.TextHeight = ParseNumber(value);
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.TextOutSide:
                         this.TextOutSide = bool.Parse(value);
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.TopBulgeFactor:
-                        this.TopBulgeFactor = double.Parse(value, NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+                        this.TopBulgeFactor = ParseNumber(value);
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.VerticallyCenterPins:
                         this.VerticallyCenterPins = bool.Parse(value);
                         break;
                     case ApplicationConstants.BlockPropertyKeyWords.VerticalPadding:
-                        this.VerticalPadding = double.Parse(value, NumberStyles.Any, NumberFormatInfo.CurrentInfo);
+                        this.VerticalPadding = ParseNumber(value);
                         break;
                     default:
                         break;
@@ -1013,6 +1013,14 @@ namespace AldaVio
             if (this.PropertyChanged == null) return;
             if (this.freezePropertyChanged) return;
             this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        private static double ParseNumber(string value)
+        {
+            double result;
+            if (double.TryParse(value, NumberStyles.Float, NumberFormatInfo.CurrentInfo, out result))
+                return result;
+            return double.Parse(value, NumberStyles.Float, NumberFormatInfo.InvariantInfo);
         }
 
         #endregion
