@@ -199,7 +199,7 @@ namespace AldaVio
             if (info.DisplayAuxText && info.AuxTextLocation != DrawCableInfo.CableTextLocations.Invisible && !overSignalFlag)
             {
                 {
-                    string auxTextString = info.AuxTextString;
+                    string auxTextString = info.AuxTextString ?? string.Empty;
 
                     string lpStr = CableDesignText.MLPColumn.ToString(), wcStr = CableDesignText.WireCountColumnn.ToString(), lcStr = CableDesignText.LastColumnName.ToString(), lb = CableDesignText.LeftBracket.ToString();
 
@@ -241,9 +241,9 @@ namespace AldaVio
 
                     //TextStyle
                     vdTextstyles tstyles = vDoc.TextStyles;
-                    // This tests the main label location, not the aux location. An Invisible main
-                    // label therefore also suppresses the aux label.
-                    if (info.CableTextLocation != DrawCableInfo.CableTextLocations.Invisible)
+                    // This tests the aux label location, so an Invisible main label does not
+                    // suppress the aux label.
+                    if (info.AuxTextLocation != DrawCableInfo.CableTextLocations.Invisible)
                     {
                         vdTextstyle tstyle = tstyles.FindName(info.SignalType.AuxTextStyle);
                         if (tstyle == null)
@@ -391,9 +391,8 @@ namespace AldaVio
 
                     xps = fig.XProperties;
                     xp = xps.FindName(xPropertyName);
-                    // If the last figure lacks the property, fig is left holding that figure
-                    // rather than null.
-                    if (xp == null) continue;
+                    // A figure that lacks the property resets fig to null before moving on.
+                    if (xp == null) { fig = null; continue; }
 
                     if ((string)xp.PropValue == xPropertyValue)
                     {
@@ -476,8 +475,8 @@ namespace AldaVio
                     xps = fig.XProperties;
                     xp = xps.FindName(xPropertyName);
                     // The first figure that has the property at all is returned, whatever its
-                    // value. If none has it, fig holds the last figure scanned.
-                    if (xp == null) continue;
+                    // value. If none has it, fig is null.
+                    if (xp == null) { fig = null; continue; }
                     else
                         break;
                 }
