@@ -124,9 +124,9 @@ namespace AldaVio
                         }
                         else if (textData.Length == 2)
                         {
-                            // The duplicate check looks at the end index while the start index is
-                            // the one recorded and used.
-                            if (!usedVertices.Contains(Convert.ToInt32(textData[1])))
+                            // The duplicate check looks at the start index, the one recorded and
+                            // used.
+                            if (!usedVertices.Contains(Convert.ToInt32(textData[0])))
                             {
                                 usedVertices.Add(Convert.ToInt32(textData[0]));
                                 strtVertex = pline.VertexList[Convert.ToInt32(textData[0])];
@@ -139,12 +139,12 @@ namespace AldaVio
                         }
                     }
                     // A single-index entry has no end vertex, so GrabTxt and the aux-text search
-                    // are skipped for it.
-                    if (textData.Length == 1)
+                    // are skipped for it when no start vertex was taken either.
+                    if (textData.Length == 1 && strtVertex == null)
                     {
                         continue;
                     }
-                    if (gripsToInclude == GripsToInclude.EndGrip || gripsToInclude == GripsToInclude.Both)
+                    if (textData.Length > 1 && (gripsToInclude == GripsToInclude.EndGrip || gripsToInclude == GripsToInclude.Both))
                     {
                         if (cbi.CableRelationship == DrawCableInfo.CableRelationships.OneToMany
                             || cbi.CableRelationship == DrawCableInfo.CableRelationships.ManyToOne
