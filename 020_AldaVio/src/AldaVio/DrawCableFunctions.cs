@@ -139,8 +139,8 @@ namespace AldaVio
         {
             double distanceFromUpperLeft = 0, distanceFromLowerRight = 0;
             Box figBox = ins.BoundingBox;
-            distanceFromUpperLeft = ins.InsertionPoint.DistanceTo(new gPoint(((gPoint)(figBox.LowerRight)).x, ins.InsertionPoint.y));
-            distanceFromLowerRight = ins.InsertionPoint.DistanceTo(new gPoint(figBox.UpperLeft.x, ins.InsertionPoint.y));
+            distanceFromUpperLeft = ins.InsertionPoint.DistanceTo(new gPoint(figBox.UpperLeft.x, ins.InsertionPoint.y));
+            distanceFromLowerRight = ins.InsertionPoint.DistanceTo(new gPoint(((gPoint)(figBox.LowerRight)).x, ins.InsertionPoint.y));
             if (distanceFromUpperLeft < distanceFromLowerRight)
                 return PointOnSide.LefthandSide;
             else
