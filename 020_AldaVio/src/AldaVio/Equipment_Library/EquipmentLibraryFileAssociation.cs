@@ -29,7 +29,7 @@ namespace AldaVio.Equipment_Library
                 return;
 
             appDir = Paths.AppDir();
-            openTabsEXE = string.Format("{0}\\EQUIPMENTLIBRARY.exe", appDir);
+            openTabsEXE = string.Format("\"{0}\\EQUIPMENTLIBRARY.exe\" \"%1\"", appDir);
             string appPath = string.Format("{0}\\icons\\speed.ico", appDir);
 
             paOpenTblAssistant.Create("AldaVio.OpenTables.EquipmentLibrary", new ProgramVerb("Open", openTabsEXE));
