@@ -151,6 +151,7 @@ namespace AldaVio
 
                 case DialogResult.Yes: {
                     this.DoSave();
+                    c.Cancel = collection.IsDirty;
                     break;
                 }
             }
