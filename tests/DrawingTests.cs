@@ -704,6 +704,42 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheCableCheckReadsTheSourcePinFromThePortTagOfASymbolWithCloseSetThree()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                ProjectStart.NewProject("CablePortTag");
+                try
+                {
+                    // The equipment symbol with a port tag (name|connector|type) where the cable starts.
+                    string symbol = SymbolFile();
+                    vdDocument ports = new vdDocument();
+                    Assert.True(ports.Open(symbol));
+                    vdAttribDef port = new vdAttribDef { TagString = "WCCTAG1", TextString = "OUT 1|XLR|AUDIO", InsertionPoint = new gPoint(10, 3) };
+                    port.SetUnRegisterDocument(ports);
+                    ports.Model.Entities.AddItem(port);
+                    Assert.True(ports.SaveAs(symbol));
+
+                    frmDraw draw = NewDrawing(main, ws);
+                    vdInsert amp = InsertBlock(ws, symbol, 0, 0);
+                    XDataFunctions.SetWCXD(amp, "AMP", "", "", "", "", "", "", "", "3");
+                    InsertBlock(ws, SymbolFile(), 40, 20);
+                    TypeCommand(main, ws.ActiveDrawing, "DrawCable", "10,3", "40,23");
+
+                    ws.Commands.CommandRouter("DrawingCableErrorCheck");
+
+                    Form check = Application.OpenForms.OfType<AldaVio.Menu.frmDrawingErrorCheck>().Single();
+                    Assert.Contains(Find<ListBox>(check).Items.Cast<string>(), i => i.StartsWith("Not in project") && i.Contains(" OUT 1 -> "));
+                    check.Close();
+                    Close(draw);
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
         public void IdAndDistanceReadPointsGivenOnTheDrawing()
         {
             WorkspaceStart.OnMainThread(() =>

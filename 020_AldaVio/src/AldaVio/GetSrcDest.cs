@@ -67,7 +67,7 @@ namespace AldaVio
                 {
                     return null;
                 }
-                if (Stag.TagString.Substring(0, 2) != "JB")
+                if (Stag.TagString.Substring(0, 2) == "JB")
                 {
                     return null;
                 }
