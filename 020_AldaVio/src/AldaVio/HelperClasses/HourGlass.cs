@@ -13,6 +13,14 @@ namespace AldaVio.HelperClasses
         private static extern IntPtr SendMessage(IntPtr hWnd, int Msg, IntPtr wParam, IntPtr lParam);
 
         /// <summary>
+        /// Shows the wait cursor for the application
+        /// </summary>
+        public HourGlass()
+        {
+            HourGlass.Enabled = true;
+        }
+
+        /// <summary>
         /// Restores the default cursor of the application
         /// </summary>
         public void Dispose()
