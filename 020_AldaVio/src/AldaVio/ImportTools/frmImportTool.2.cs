@@ -31,7 +31,9 @@ namespace AldaVio.ImportTools
 					return MdbToShowProjectItem();
 
 				case ".accdb":
-				// ".accdb" files also take the text reader, which splits the header line with the
+					return AccessToShowProjectItem();
+
+				// ".txt" files take the text reader, which splits the header line with the
 				// chosen delimiter.
 				case ".txt":
 					return TxttoShowProjectItem();
