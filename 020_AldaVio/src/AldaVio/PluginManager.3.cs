@@ -62,6 +62,7 @@ namespace AldaVio
         public static void Execute(IPluginManager pHost, PluginDataSource.Datatable1Row pItem)
         {
             string uniqueKey = string.Empty;
+            Cursor remCursor = null;
             try
             {
                 if (FileAssociation.AssociatedApp != null)
@@ -95,7 +96,7 @@ namespace AldaVio
                 RemotingSetup.UnregisterMe(pHost.MainParent);
                 // The cursor in use now is kept so that each exit path can put it back after the
                 // wait cursor.
-                Cursor remCursor = pHost.MainParent.Environment.CommandLine.Cursor;
+                remCursor = pHost.MainParent.Environment.CommandLine.Cursor;
                 pHost.MainParent.Environment.CommandLine.Cursor = Cursors.WaitCursor;
 
                 // Only rows whose status is exactly "Ok" (case-sensitive) are started. Any other
@@ -126,6 +127,7 @@ namespace AldaVio
                         {
                             pHost.MainParent.Environment.CommandLine.Cursor = remCursor;
                             MessageBox.Show(string.Format(StringTable.ErrorPluginLocated, pItem.Path));
+                            RemotingSetup.RegisterMe(pHost.MainParent);
                             return;
                         }
                         // This is null when Path is not a registered COM ProgID. In that case the
@@ -176,6 +178,8 @@ namespace AldaVio
                                     // After this warning the method returns here, so the plugin
                                     // never starts.
                                     MessageBox.Show(string.Format(StringTable.ErrorRequiredVersion, pHost.MainParent.Environment.Application.AssemblyVersion, plugInVersion), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    pHost.MainParent.Environment.CommandLine.Cursor = remCursor;
+                                    RemotingSetup.RegisterMe(pHost.MainParent);
                                     return;
                                 }
                             }
@@ -400,18 +404,19 @@ namespace AldaVio
                             category = categories.AddCategory(pItem.Category, pItem.MenuIconDirectory);
 
                             // This makes up to 50 attempts with 100 ms between them, about 5
-                            // seconds in all. Any exception retries the whole load and scan,
-                            // including the Execute calls of plugins that already ran in a failed
-                            // attempt. After the 50th failure, the loop exits without telling the
-                            // user.
+                            // seconds in all. Only a failure to load the assembly or read its
+                            // types is retried. A failure after that, or the 50th failed load, is
+                            // logged and shown to the user and ends the loop.
                             for (int i = 0; i < 50; i++)
                             {
+                                bool loaded = false;
                                 try
                                 {
                                     Assembly result = null;
                                     result = Assembly.LoadFrom(pItem.Path);
                                     Type[] types = null;
                                     types = result.GetTypes();
+                                    loaded = true;
 
 
                                     if (types != null)
@@ -425,8 +430,8 @@ namespace AldaVio
                                             {
                                                 // The host is created from the plugin's own type and
                                                 // cast to VPlugin, so a plugin type that does not
-                                                // derive from VPlugin throws and the attempt is
-                                                // retried.
+                                                // derive from VPlugin throws and the loop ends
+                                                // with a warning.
                                                 AldaVio.Plugin.VPlugin host = (AldaVio.Plugin.VPlugin) result.CreateInstance(f.FullName);
                                                 VdEnvironment firstEnv = (VdEnvironment)pHost.MainParent.Environment;
                                                 host.LocalDb = new PluginLocalDb(pHost, new PluginApplication(pHost), uniqueKey, firstEnv, pHost.MainParent);
@@ -486,8 +491,14 @@ namespace AldaVio
                                     // the retry loop.
                                     break;
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
+                                    if (loaded || i == 49)
+                                    {
+                                        Misc.AppendErrorLog(ex);
+                                        MessageBox.Show(string.Format(StringTable.PluginExeptionMessage, ex.Message, ex.Source), StringTable.PluginExecutionEeception, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                        break;
+                                    }
                                     System.Threading.Thread.Sleep(100);
                                     continue;
                                 }
@@ -509,12 +520,14 @@ namespace AldaVio
                         // apart.
                         for (int i = 0; i < 50; i++)
                         {
+                            bool loaded = false;
                             try
                             {
                                 // LoadFrom on a file that is locked or still being written throws.
                                 // The catch below then waits and tries again.
                                 Assembly result = Assembly.LoadFrom(pItem.FullPath);
                                 Type[] types = result.GetTypes();
+                                loaded = true;
                                 if (types != null)
                                 {
                                     foreach (Type f in types)
@@ -592,8 +605,14 @@ namespace AldaVio
                                 }
                                 break;
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                if (loaded || i == 49)
+                                {
+                                    Misc.AppendErrorLog(ex);
+                                    MessageBox.Show(string.Format(StringTable.PluginExeptionMessage, ex.Message, ex.Source), StringTable.PluginExecutionEeception, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    break;
+                                }
                                 System.Threading.Thread.Sleep(100);
                                 continue;
                             }
@@ -615,6 +634,11 @@ namespace AldaVio
             catch (Exception ex)
             {
                 Misc.AppendErrorLog(ex);
+                if (remCursor != null)
+                {
+                    pHost.MainParent.Environment.CommandLine.Cursor = remCursor;
+                    RemotingSetup.RegisterMe(pHost.MainParent);
+                }
             }
         }
 
