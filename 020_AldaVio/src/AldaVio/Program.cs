@@ -43,9 +43,10 @@ namespace AldaVio {
     [System.Runtime.CompilerServices.MethodImpl( System.Runtime.CompilerServices.MethodImplOptions.NoInlining )]
     static System.Reflection.Assembly CurrentDomain_AssemblyResolve (object sender, ResolveEventArgs args) {
         
-        // If this runs before the workspace is assigned in Run, appEnviron is null and the lookup
-        // throws.
+        // If this runs before the workspace is assigned in Run, appEnviron is null and nothing is
+        // resolved.
         AldaVio.Workspace appEnviron = CurrentWorkspace;
+        if (appEnviron == null) return null;
         // Only assemblies registered in DynamicallyLoadedAssemblies under their exact display name
         // are resolved. Returning null lets the runtime report the load failure as usual.
         if (((Hashtable) appEnviron.DynamicallyLoadedAssemblies).ContainsKey(args.Name))
@@ -195,10 +196,9 @@ namespace AldaVio {
             
             try {
                 
-                // CurrentWorkspace stays null until this assignment. CurrentDomain_AssemblyResolve
-                // and both SystemEvents handlers dereference it without a null check, so a
-                // resolve, power or session event firing before this point throws
-                // NullReferenceException.
+                // CurrentWorkspace stays null until this assignment. Both SystemEvents handlers
+                // dereference it without a null check, so a power or session event firing before
+                // this point throws NullReferenceException.
                 workspace = newWorkspace;
                 Log (StringProtection.StringTable.Get (629300));
                 exlogger.ExtraInfo = newWorkspace.AppMode.ToString();
