@@ -168,7 +168,7 @@ namespace AldaVio.ProjectFileFunctions
                 if (driDir.Name.ToLower().EndsWith("SKIP_FOLDER_SUFFIX_1") ||
                     driDir.Name.ToLower().EndsWith("SKIP_FOLDER_SUFFIX_2"))
                 {
-                    return;
+                    continue;
                 }
 
                 ScanforAndAddDrawings(driDir.FullName, ws);
