@@ -351,8 +351,8 @@ namespace AldaVio.SettingsForm
             layoutControlItem6.Control = panelControl1;
             layoutControlItem6.CustomizationFormText = StringProtection.StringTable.Get(68810);
             layoutControlItem6.Location = new Point(0, 247);
-            layoutControlItem6.MinSize = new Size(0, 52);
-            layoutControlItem6.MaxSize = new Size(111, 52);
+            layoutControlItem6.MinSize = new Size(111, 52);
+            layoutControlItem6.MaxSize = new Size(0, 52);
             layoutControlItem6.Name = StringProtection.StringTable.Get(68850);
             layoutControlItem6.Size = new Size(631, 52);
             layoutControlItem6.SizeConstraintsType = SizeConstraintsType.Custom;
@@ -533,8 +533,8 @@ namespace AldaVio.SettingsForm
             layoutControlItem4.Control = panelControl2;
             layoutControlItem4.CustomizationFormText = StringProtection.StringTable.Get(70174);
             layoutControlItem4.Location = new Point(0, 236);
-            layoutControlItem4.MinSize = new Size(0, 63);
-            layoutControlItem4.MaxSize = new Size(111, 63);
+            layoutControlItem4.MinSize = new Size(111, 63);
+            layoutControlItem4.MaxSize = new Size(0, 63);
             layoutControlItem4.Name = StringProtection.StringTable.Get(70214);
             layoutControlItem4.Size = new Size(631, 63);
             layoutControlItem4.SizeConstraintsType = SizeConstraintsType.Custom;
