@@ -188,6 +188,7 @@ namespace AldaVio.SettingsForm
         /// </summary>
         private void LoadComboBoxItems()
         {
+            SheetLimitComboBox.Properties.Items.Clear();
             SheetLimitComboBox.Properties.Items.Add(SettingsTermsAndDefaults.DrawingsSettings.SheetLimitItems[0]);
             SheetLimitComboBox.Properties.Items.Add(SettingsTermsAndDefaults.DrawingsSettings.SheetLimitItems[1]);
             SheetLimitComboBox.Properties.Items.Add(SettingsTermsAndDefaults.DrawingsSettings.SheetLimitItems[2]);
@@ -196,6 +197,7 @@ namespace AldaVio.SettingsForm
             SheetLimitComboBox.Properties.Items.Add(SettingsTermsAndDefaults.DrawingsSettings.SheetLimitItems[5]);
             SheetLimitComboBox.Properties.Items.Add(SettingsTermsAndDefaults.DrawingsSettings.SheetLimitItems[6]);
 
+            StudyMapExportModeComboBoxEdit.Properties.Items.Clear();
             StudyMapExportModeComboBoxEdit.Properties.Items.AddEnum(typeof(DrawingExportMode));
         }
 
