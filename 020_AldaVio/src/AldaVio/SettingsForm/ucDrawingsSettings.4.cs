@@ -84,7 +84,7 @@ namespace AldaVio.SettingsForm
 
             // Transparency is reloaded from the saved user setting rather than from a default, and
             // Convert.ToByte throws if the stored text is not a number from 0 to 255.
-            seSelectionTransparency.Value = Convert.ToByte(SettingsUtilities.DrawingSettings.GetUserDrawingSetting(EditorProperties.SelectionTransparencyEnabled.ToString()));
+            seSelectionTransparency.Value = Convert.ToByte(Convert.ToDecimal(SettingsUtilities.DrawingSettings.GetUserDrawingSetting(EditorProperties.SelectionTransparencyEnabled.ToString())));
             cePickBoxColor.Color = s.PickBoxColor.SystemColor;
 
             chk_DNjbx.Checked = Convert.ToBoolean(SettingsUtilities.GetProjectSetting(SettingsPaths.Project, LONodeTypeSetting.IsDesignNodeAutoInsertionEnabled.ToString(), TypeCode.Boolean.ToString()));
