@@ -130,7 +130,7 @@ namespace AldaVio
             catch (FileNotFoundException ex)
             {
                 // When the file is missing, the folder helper for that level runs first. The read
-                // is then retried from the top with the same arguments.
+                // is then retried once with the same path.
                 switch (sp)
                 {
                     case SettingsPaths.Application:
@@ -146,7 +146,9 @@ namespace AldaVio
                         WCCommonPaths.CommonPaths.CreateUserDataDirIfNotFound(path);
                         break;
                 }
-                return GetProjectSettings(sp, dsName, ws);
+                ds = new System.Data.DataSet(dsName);
+                ds.ReadXml(path);
+                return ds;
             } // eof (try ... catch)
             catch (Exception ex)
             {
@@ -167,7 +169,9 @@ namespace AldaVio
                         WCCommonPaths.CommonPaths.CreateUserDataDirIfNotFound(path);
                         break;
                 }
-                return GetProjectSettings(sp, dsName, ws);
+                ds = new System.Data.DataSet(dsName);
+                ds.ReadXml(path);
+                return ds;
             }
         } // eof function( GetProjectSettings )
 
@@ -396,8 +400,8 @@ namespace AldaVio
                 try
                 {
                     ds = new DataTable();
-                    // The file name is combined here without xlate.TR.
-                    ds.ReadXml(System.IO.Path.Combine(CommonPaths.Paths.GetUserDataDir(), "DrawingVariables.xml"));
+                    // The file name goes through xlate.TR, as in GetUserDrawingSettings.
+                    ds.ReadXml(System.IO.Path.Combine(CommonPaths.Paths.GetUserDataDir(), xlate.TR("DrawingVariables.xml", null, null)));
 
 
                     _updated = false;
@@ -430,7 +434,7 @@ namespace AldaVio
             {
                 try
                 {
-                    string DrawingSettingsFile = System.IO.Path.Combine(CommonPaths.Paths.GetUserDataDir(), "DrawingVariables.xml");
+                    string DrawingSettingsFile = System.IO.Path.Combine(CommonPaths.Paths.GetUserDataDir(), xlate.TR("DrawingVariables.xml", null, null));
                     // WriteSchema keeps the column layout, so the table can be read back with the
                     // same column positions.
                     dt.WriteXml(DrawingSettingsFile, XmlWriteMode.WriteSchema);
