@@ -172,7 +172,7 @@ namespace AldaVio
                         }
                         else
                         {
-                            str.Append("[\\d]{");
+                            str.Append('%');
                         }
                         continue;
                     }
@@ -356,7 +356,7 @@ namespace AldaVio
             // with this mask.
             if (String.IsNullOrEmpty(seqOn))
             {
-                strLikeString = ".*";
+                strLikeString = "%";
             }
             else
             {
@@ -586,7 +586,7 @@ namespace AldaVio
                             sysname = TheSubqueriedGroupOfSystems[i].Sysname;
                             if (list.Contains(info))
                             {
-                                list[list.IndexOf(info)].Status = AvailableStatus.Available;
+                                list[list.IndexOf(info)].Status = AvailableStatus.ExistingInUse;
                                 list[list.IndexOf(info)].sysnamePK = TheSubqueriedGroupOfSystems[i].SysNameGUID.Value;
                             }
                             else
@@ -665,7 +665,7 @@ namespace AldaVio
             if (regexPart.IndexOf(',') <= 0)
                 return new RangeMinMax(Convert.ToInt32(numRange), Convert.ToInt32(numRange));
             string[] minmax = numRange.Split(new char[] { ',' });
-            if (minmax.Length != 2)
+            if (minmax.Length != 2 || minmax[1].Trim().Length == 0)
                 return null;
             return new RangeMinMax(Convert.ToInt32(minmax[0]), Convert.ToInt32(minmax[1]));
         }
@@ -707,10 +707,9 @@ namespace AldaVio
             StringBuilder str = new StringBuilder();
             if (index + length > source.Length) throw new ArgumentOutOfRangeException("Either the index is starting outside the range of the string.  Or, do to an incorrect length of the string to replace, the range is reaching outside the bounds of the string");
             str.Append((String)(((index != 0) ? source.Substring(0, index) : String.Empty)));
-            // Only the first length characters of the replacement are written, so the result keeps
-            // the source's length. Incrementing "az" gives "ba" and fits a two-character group
-            // exactly.
-            str.Append(replacement.Substring(0, length));
+            // The whole replacement is written, so the result grows when the letters carry, as in
+            // "z" becoming "aa".
+            str.Append(replacement);
             str.Append(((index + length) != source.Length) ? source.Substring(index + length) : string.Empty);
             return str.ToString();
         }
