@@ -28,8 +28,8 @@ namespace AldaVio
             string backupFile = SaveExportedFiles(W, Doc.FileName);
             string errMsg = null;
 
-            // A null backup means no active project, no Backup folder, or a failed copy (including
-            // a first save where no previous file exists); nothing is written in that case.
+            // A null backup means no active project or no Backup folder; nothing is written in
+            // that case. When no previous file exists, no copy is made.
             if (string.IsNullOrEmpty(backupFile))
                 return "Error exporting file!  Project must be opened first.";
 
@@ -160,13 +160,14 @@ namespace AldaVio
             }
 
             // Second-resolution stamp, e.g. 20240105093012 + "Main.dwg"; two saves of the same
-            // name within one second make File.Copy throw and return null.
+            // name within one second overwrite the earlier backup.
             tUID = DateTime.Now.ToString("yyyyMMddHHmmss");
             tFilePath = Path.Combine(dirName, tUID + Path.GetFileName(fileName));
 
             try
             {
-                File.Copy(fileName, tFilePath);
+                if (File.Exists(fileName))
+                    File.Copy(fileName, tFilePath, true);
 
                 return tFilePath;
             }
