@@ -170,9 +170,8 @@ namespace AldaVio
 						ObjText.HorJustify = VdConstHorJust.VdTextHorRight;
 						ObjText.PenColor.ColorIndex = 5;
 						ObjText.InsertionPoint = new gPoint((objLine.StartPoint.x) - 0.1, (objLine.StartPoint.y));
-						// Labels start at i + 1. For example, i = 1 gives "2", so no row is
-						// labelled "1".
-						ObjText.TextString = (i + 1).ToString();
+						// Labels match the row index. For example, i = 1 gives "1".
+						ObjText.TextString = i.ToString();
 						ObjText.Height = 0.25;
 						ObjText.Layer = VD.Layers.FindName(WCLayers.ChassisLayer);
 
