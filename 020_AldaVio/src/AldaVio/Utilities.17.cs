@@ -240,7 +240,7 @@ namespace AldaVio
                 txt.TextString = cable.CableNo;
                 txt.ToolTip = MessageManager.GetMessage("CableName") + cable.CableNo;
                 txt.Label = cable.DBRef;
-                pline.SetXData("CableName", pline.Handle.ToStringValue());
+                txt.SetXData("CableName", pline.Handle.ToStringValue());
                 txt.UpdateFromModel();
             }
 
