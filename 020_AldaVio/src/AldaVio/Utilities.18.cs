@@ -153,9 +153,8 @@ namespace AldaVio
                 if (aSystem.Location != null && aSystem.Location.Contains(separator))
                 {
                     pos = aSystem.Location.IndexOf(separator);
-                    // Skips just one character past the start of the separator. Only a
-                    // one-character separator is fully removed from the elevation.
-                    aSystem.Elevation = aSystem.Location.Substring(pos + 1);
+                    // Skips the whole separator, so the elevation holds only the text after it.
+                    aSystem.Elevation = aSystem.Location.Substring(pos + separator.Length);
                     aSystem.Location = aSystem.Location.Substring(0, pos);
                 }
             }
