@@ -40,9 +40,7 @@ namespace AldaVio
                 }
                 else
                 {
-                    // The drawing command is issued before the selection is built and the insert
-                    // is moved.
-                    VD.CommandAction.CmdText("-ddinsert");
+                    // The selection is built before the insert is moved.
                     FilterSelection = RetreiveFilteredSelectSetFromAllLayers(new string[]{ConstantData.SystemsTag, ConstantData.EquipmentPlacementTag },VD, false, false,null);
 
                     if (FilterSelection == null)
@@ -212,12 +210,13 @@ namespace AldaVio
             string[] TypeList;
 
             // The named selection is reused if it exists and created once otherwise. Each call
-            // adds this filter's results to it.
+            // clears it and then adds this filter's results to it.
             vdSelections1 = VD.Selections.FindName(ConstantData.ShowAll);
             if ((vdSelections1 == null))
             {
                 vdSelections1 = VD.Selections.Add(ConstantData.ShowAll);
             }
+            vdSelections1.RemoveAll();
             filter = new vdFilterObject();
 
             vdLayout1 = VD.LayOuts.FindName(ConstantData.LayoutModelTab);
