@@ -75,11 +75,11 @@ namespace AldaVio
             bo = ins.BoundingBox;
             bo.ExpandBy(0.5);
             ptlist = new gPoints();
-            // The centre and upper-left corner bound the crossing window, so only the upper-left
-            // quarter of the grown box is swept. For a 10 by 10 box at the origin grown to
-            // -0.5..10.5, the window spans x -0.5..5 and y 5..10.5.
-            ptlist.Add(bo.Center);
-            ptlist.Add(bo.UpperLeft);
+            // The lower and upper corners bound the crossing window, so the whole grown box is
+            // swept. For a 10 by 10 box at the origin grown to -0.5..10.5, the window spans
+            // x -0.5..10.5 and y -0.5..10.5.
+            ptlist.Add(bo.Min);
+            ptlist.Add(bo.Max);
 
             newSelection.Select(RenderSelect.SelectingMode.CrossingWindowRectangle, ptlist);
             newSelection.ApplyFilter(filterWires);
@@ -213,7 +213,7 @@ namespace AldaVio
         /// <summary>
         /// The first vertex is read as the source end and the last vertex as the destination end,
         /// the same orientation used when cables are built from an inserted block. The UseSourceSig
-        /// argument is not passed on; the lookup always uses the source port type.
+        /// argument selects whether the lookup uses the source or destination port type.
         /// </summary>
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         public Cables CreateCableFromSD(vdPolyline pline, vdDocument VD, bool UseSourceSig)
@@ -228,7 +228,7 @@ namespace AldaVio
 
             pdiSrc = GetSrcDest.GetSRC(pline.VertexList[0], VD, this);
             pdiDst = GetSrcDest.GetDest(pline.VertexList[pline.VertexList.Count - 1], VD, this);
-            return CreateCableFromSD(pdiSrc, pdiDst, VD);
+            return CreateCableFromSD(pdiSrc, pdiDst, null, VD, UseSourceSig);
         }
     }
 }
