@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using DevExpress.XtraGrid;
@@ -94,10 +95,12 @@ namespace AldaVio
                     {
                         if (sCol.Count > 0)
                         {
-                            // This clears only the query state before the unassigned rows are
-                            // added. The rows already stored for this drawing are not removed
-                            // here, so a repeat run adds new rows next to them.
+                            // This clears the query state before the unassigned rows are
+                            // added. The rows already stored for this drawing are removed
+                            // here, so a repeat run replaces them.
                             dwg.UnassignedSystemsCollectionByFKDrawing.QueryReset();
+                            dwg.UnassignedSystemsCollectionByFKDrawing.MarkAllAsDeleted();
+                            dwg.UnassignedSystemsCollectionByFKDrawing.Save();
 
                             int counter = 0;
 
@@ -140,6 +143,19 @@ namespace AldaVio
                                     this.Progress(this, new ProgressEventArgs(sCol.Count, counter++, null));
 
                                 Application.DoEvents();
+
+                                // remove the links stored earlier for this drawing
+                                List<SysnamesDrawingsSysnames> oldLinks = new List<SysnamesDrawingsSysnames>();
+                                foreach (SysnamesDrawingsSysnames link in s.SysnamesDrawingsSysnamesCollectionBySysNameID)
+                                {
+                                    if (object.Equals(link.DrawingID, dwg.DrawingGUID))
+                                        oldLinks.Add(link);
+                                }
+                                foreach (SysnamesDrawingsSysnames link in oldLinks)
+                                {
+                                    link.MarkAsDeleted();
+                                    link.Save();
+                                }
 
                                 // find the sysname in the collection of systems from the drawing
                                 foreach (Systems unAssSys in sCol)
@@ -230,7 +246,11 @@ namespace AldaVio
                     {
                         if (sCol.Count > 0)
                         {
+                            // The rows already stored for this drawing are removed, so a
+                            // repeat run replaces them.
                             dwg.UnassignedSystemsCollectionByFKDrawing.QueryReset();
+                            dwg.UnassignedSystemsCollectionByFKDrawing.MarkAllAsDeleted();
+                            dwg.UnassignedSystemsCollectionByFKDrawing.Save();
                             // initialize a counter for the progress event
                             int counter = 0;
 
@@ -266,6 +286,19 @@ namespace AldaVio
                                     this.Progress(this, new ProgressEventArgs(sCol.Count, counter++, null));
 
                                 Application.DoEvents();
+
+                                // remove the links stored earlier for this drawing
+                                List<SysnamesDrawingsSysnames> oldLinks = new List<SysnamesDrawingsSysnames>();
+                                foreach (SysnamesDrawingsSysnames link in s.SysnamesDrawingsSysnamesCollectionBySysNameID)
+                                {
+                                    if (object.Equals(link.DrawingID, dwg.DrawingGUID))
+                                        oldLinks.Add(link);
+                                }
+                                foreach (SysnamesDrawingsSysnames link in oldLinks)
+                                {
+                                    link.MarkAsDeleted();
+                                    link.Save();
+                                }
 
                                 // find the sysname in the collection of systems from the drawing
                                 foreach (Systems unAssSys in sCol)
