@@ -230,6 +230,9 @@ namespace AldaVio
             if (bCancelCurrentOperation)
                 return false;
 
+            if (equip == null)
+                return false;
+
             // Every input and output is marked as selected so the block is built with all of the
             // equipment's connections.
             foreach (AldaVio.GlobalDataAccess.Inputs inputCard in equip.InputsCollectionByFKEquip)
