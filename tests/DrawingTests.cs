@@ -704,6 +704,65 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void TheRatsNestDrawsACableToAPointerBlock()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                ProjectStart.NewProject("RatsNest");
+                try
+                {
+                    frmDraw draw = NewDrawing(main, ws);
+                    // A symbol file whose block carries two attributes (tag, value, tag, value).
+                    Func<string, string[], string> block = (name, tags) =>
+                    {
+                        string folder = Path.Combine(Path.GetTempPath(), "aldavio_draw_" + Guid.NewGuid().ToString("N"));
+                        Directory.CreateDirectory(folder);
+                        vdDocument symbol = new vdDocument();
+                        for (int i = 0; i < tags.Length; i += 2)
+                        {
+                            vdAttribDef att = new vdAttribDef { TagString = tags[i], TextString = tags[i + 1], InsertionPoint = new gPoint(0, i) };
+                            att.SetUnRegisterDocument(symbol);
+                            symbol.Model.Entities.AddItem(att);
+                        }
+                        string file = Path.Combine(folder, name + ".dwg");
+                        Assert.True(symbol.SaveAs(file));
+                        return file;
+                    };
+                    // The amplifier's output, and a pointer standing for the speaker by its point name and system.
+                    vdInsert amp = InsertBlock(ws, block("Amplifier", new[] { "SYSNAME", "AMP-1", "ICON_OUT1", "OUT 1" }), 0, 0);
+                    vdInsert pointer = InsertBlock(ws, block("Pointer", new[] { "POINT_NAME", "IN 1", "SYSTEM", "SPK-1" }), 40, 20);
+                    XDataFunctions.SetWCXD(amp, "equipment", "", "", "", "", "", "", "", ws.AppVersion);
+                    XDataFunctions.SetWCXD(pointer, "wcpointer", "", "", "", "", "", "", "", ws.AppVersion);
+                    AldaVio.ProjectFile.DAL.Cables cable = ws.DataAccess.CablesCollection.AddNew();
+                    cable.CableNo = "C-1";
+                    cable.SRCSys = "AMP-1";
+                    cable.SRCPin = "OUT 1";
+                    cable.DestSys = "SPK-1";
+                    cable.DestPin = "IN 1";
+                    ws.DataAccess.CablesCollection.Save();
+
+                    string result = null;
+                    Answering(f =>
+                    {
+                        if (!(f is frmRatsNest)) return;
+                        try
+                        {
+                            All(f).OfType<Button>().Single(b => b.Text == "Draw").PerformClick();
+                            result = Field<TextBox>(f, "txtResult").Text;
+                        }
+                        finally { f.Close(); }
+                    }, () => ws.Commands.CommandRouter("RatsNest"));
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    Assert.Equal("All cables drawn.", result);
+                    Close(draw);
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
         public void TheCableCheckReadsTheSourcePinFromThePortTagOfASymbolWithCloseSetThree()
         {
             WorkspaceStart.OnMainThread(() =>

@@ -196,9 +196,9 @@ public partial class Utilities : IUtilities
                                 IOPt input = new IOPt();
                                 input.IsInput = true;
                                 input.pt = vdi.GetGripPoints()[0];
-                                input.sName = sys;
-                                input.SysName = Name;
-                                Ptslookup.Add(input.ToString(), input);
+                                input.sName = Name;
+                                input.SysName = sys;
+                                if (!Ptslookup.ContainsKey(input.ToString())) Ptslookup.Add(input.ToString(), input);
                             }
                             else if (!string.IsNullOrEmpty(SafeGetAttributeValueFromTagString(vdi, "OUTPUT_SYSTEM_NAME")))
                             {
@@ -209,7 +209,7 @@ public partial class Utilities : IUtilities
                                 input.pt = vdi.GetGripPoints()[0];
                                 input.sName = sys;
                                 input.SysName = Name;
-                                Ptslookup.Add(input.ToString(), input);
+                                if (!Ptslookup.ContainsKey(input.ToString())) Ptslookup.Add(input.ToString(), input);
                             }
                     }
                 }
