@@ -119,6 +119,29 @@ namespace AldaVio.Tests
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
+
+        [Fact]
+        public void ARenamedSystemIsSavedUnderItsNewName()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = WithProject("Rename");
+                try
+                {
+                    AddSystems(ws, "AMP-1", "", "");
+                    Systems amp = ws.DataAccess.SystemsCollection.Cast<Systems>().Single(s => s.Sysname == "AMP-1");
+                    string messages;
+                    Assert.Equal(Utilities.RenameSysNameResults.Success, ws.Utilities.RenameSysName(amp, "AMP-2", out messages));
+
+                    SystemsCollection saved = new SystemsCollection();
+                    saved.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    saved.LoadAll();
+                    Assert.Equal(new[] { "AMP-2" }, saved.Cast<Systems>().Select(s => s.Sysname));
+                }
+                finally { ProjectStart.Close(); }
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
     
 
         [Fact]

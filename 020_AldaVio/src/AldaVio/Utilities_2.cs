@@ -244,10 +244,11 @@ namespace AldaVio
                 // update the drawings to the new sysname
                 sOutMessage2 = UpdateSystemInAllDrawings(systems, sNewSysName, GetOpenDrawingsList(this.vdBranch));
 
-                // The rename goes through OldSys, so it only reaches the database if OldSys is one
-                // of the loaded entities; systems.Save then writes whatever the loaded collection
-                // holds.
+                // The rename is applied to the loaded entities and to OldSys; systems.Save then
+                // writes whatever the loaded collection holds.
                 OldSys.Sysname = sNewSysName;
+                foreach (Systems s in systems)
+                    s.Sysname = sNewSysName;
 
                 // save this
                 systems.Save();
