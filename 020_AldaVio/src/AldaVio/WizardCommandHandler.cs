@@ -47,8 +47,12 @@ namespace AldaVio
             }
 
             // Any pending changes are saved before the report is replaced, so both new-report
-            // commands pass this prompt.
-            panel.SaveChangedReport();
+            // commands pass this prompt; Cancel there keeps the current report.
+            if (panel.SaveChangedReport() == DialogResult.Cancel)
+            {
+                handled = true;
+                return;
+            }
 
             frmReports ParentForm = (frmReports)panel.FindForm();
             // The report is recreated on the form that owns the panel, which need not be the form
@@ -72,7 +76,7 @@ namespace AldaVio
             DesignerVerb designerVerb = GetVerb(designer.Verbs, "Configure Report");
             if (designerVerb != null)
             {                
-                parentForm.NewWithWizard();
+                ParentForm.NewWithWizard();
                 handled = true;
                 return;
 
