@@ -64,14 +64,14 @@ namespace AldaVio
                 // are left out of the filter builder.
                 if (col.Type == typeof(bool))
                 {
-                    ff.filterControl1.FilterColumns.Add(new UnboundFilterColumn(col.Name, col.Alias, col.Type,
+                    ff.filterControl1.FilterColumns.Add(new UnboundFilterColumn(col.Alias, col.Name, col.Type,
                         new RepositoryItemCheckEdit(), FilterColumnClauseClass.Generic));
                     continue;
 
                 }
                 if (col.Type == typeof(string))
                 {
-                    ff.filterControl1.FilterColumns.Add(new UnboundFilterColumn(col.Name, col.Alias, col.Type,
+                    ff.filterControl1.FilterColumns.Add(new UnboundFilterColumn(col.Alias, col.Name, col.Type,
                             new RepositoryItemTextEdit(), FilterColumnClauseClass.String));
                     continue;
                 }
