@@ -706,16 +706,16 @@ namespace AldaVio
 
             MyWorkspace.Commands.SetStatusBarText(xlate.TR("Download is complete"));
 
-            AletControl1.AlertClick += new DevExpress.XtraBars.Alerter.AlertClickEventHandler(AletControl1_AlertClick);
             AletControl1.FormLocation = DevExpress.XtraBars.Alerter.AlertFormLocation.BottomRight;
             info = new DevExpress.XtraBars.Alerter.AlertInfo(xlate.TR("New update downloaded"), xlate.TR("Click here to install the new version"), AldaVio.Properties.Resources.download_icon_64);
 
             if (CheckMD5(installerPathAndFileName) == true)
             {
+                AletControl1.AlertClick += new DevExpress.XtraBars.Alerter.AlertClickEventHandler(AletControl1_AlertClick);
                 AletControl1.Show((Form)null, info);
                 FileDownloaded = true;
 
-                if (System.Windows.Forms.DialogResult.Yes == XtraMessageBox.Show(xlate.TR("Download is complete. Would you like to see update later?"), xlate.TR("Question"), MessageBoxButtons.YesNo))
+                if (System.Windows.Forms.DialogResult.No == XtraMessageBox.Show(xlate.TR("Download is complete. Would you like to see update later?"), xlate.TR("Question"), MessageBoxButtons.YesNo))
                 {
                     AletControl1_AlertClick(null, null);
                 }
@@ -825,7 +825,8 @@ namespace AldaVio
         private void frmCheckForUpdates_FormClosing(object sender, FormClosingEventArgs e)
         {
             StopThread();
-            notifyIconTray.Visible = false;
+            if (notifyIconTray != null)
+                notifyIconTray.Visible = false;
             notifyIconTray = null;
         }
 
