@@ -125,7 +125,7 @@ namespace AldaVio
         {
             // Only a change to the pin configuration column reloads the pin choices; edits to
             // other columns leave them as they are.
-            if (e.Column.Name == ConnectorColumns.FN.PinConfig)
+            if (e.Column.FieldName == ConnectorColumns.FN.PinConfig)
             UpdatePinConfigToPins((string)gridView1.GetRowCellDisplayText(e.RowHandle, ConnectorColumns.FN.PinConfig) );
         }
 
