@@ -90,8 +90,10 @@ namespace AldaVio {
 			NewConnEntry.ConnectionString = sConnectionString;
 
             // Adds the entry to the process-wide EntitySpaces configuration under the name
-            // "ConvertedProject", so later data access can select it by that name.
+            // "ConvertedProject", so later data access can select it by that name. An entry
+            // left under that name by an earlier opening is removed first.
             esConfigSettings conf = (esConfigSettings)esConfigSettings.ThisSection;
+            conf.Connections.Remove(NewConnEntry.Name);
             conf.Connections.Add(NewConnEntry);
 
 			// Runs last so every control created above is translated.
