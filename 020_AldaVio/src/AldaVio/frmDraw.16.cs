@@ -20,8 +20,8 @@ namespace AldaVio
         /// </summary>
         private void ValidateEntityDeletion(object entity, ref bool cancel)
         {
-            // The property grid is frozen during the database edits, and it is thawed again only
-            // on the paths that reach the end of the method or the equipment cancel branch.
+            // The property grid is frozen during the database edits, and it is thawed again on the
+            // paths that reach the end of the method, the cancel branches and the early returns.
             FreezePropertyGridUpdate = true;
             string entityType = null;
             string dbReference = null;
@@ -32,7 +32,7 @@ namespace AldaVio
 
                 vdPolyline polyline = (vdPolyline)entity;
                 entityType = XDataFunctions.GetWCEntity_Type(polyline);
-                if (string.IsNullOrEmpty(entityType)) return;
+                if (string.IsNullOrEmpty(entityType)) { FreezePropertyGridUpdate = false; return; }
 
                 if (entityType.ToLower() == "cable" || entityType.ToLower() == "wire")
                 {
@@ -43,7 +43,7 @@ namespace AldaVio
                     {
                         // Unassigned rows are keyed by drawing GUID, so without a drawing record
                         // there is no row to find.
-                        if (DrawingsItem == null) return;
+                        if (DrawingsItem == null) { FreezePropertyGridUpdate = false; return; }
 
                         #region Remove unassigned cable
 
@@ -81,6 +81,7 @@ namespace AldaVio
                         // deletes the graphics but leaves the database record linked.
                         if (_deletionAnswer == DialogResult.Cancel)
                         {
+                            FreezePropertyGridUpdate = false;
                             cancel = true;
                             return;
                         }
@@ -160,9 +161,15 @@ namespace AldaVio
                     {
                         string guidString = XDataFunctions.GetWCDB_REF_4(polyline);
                         // With no GUID in the fourth reference slot there is nothing to
-                        // regenerate, so the method returns before the property grid is unfrozen
-                        // and before the data is refreshed.
-                        if (string.IsNullOrEmpty(guidString)) return;
+                        // regenerate, so the method unfreezes the property grid, refreshes the
+                        // data and returns.
+                        if (string.IsNullOrEmpty(guidString))
+                        {
+                            FreezePropertyGridUpdate = false;
+                            if (Commands.IsActiveProject(application, false))
+                                application.DataAccess.Refresh();
+                            return;
+                        }
                         DrawCableInfo info = new DrawCableInfo(guidString);
                         vdSelection cableSelection = drawfunc.GetCableBubbleTexts(vdScrollableControl1.BaseControl.ActiveDocument, polyline, info, GripsToInclude.Both);
                         // Events stay frozen while the figures are flagged, so that deleting them
@@ -237,7 +244,7 @@ namespace AldaVio
 
                         if (_deletionAnswer == DialogResult.Cancel)
                         {
-                            // Unlike the cable cancel path, this path thaws the property grid
+                            // Like the cable cancel path, this path thaws the property grid
                             // before it returns.
                             FreezePropertyGridUpdate = false;
                             cancel = true;
