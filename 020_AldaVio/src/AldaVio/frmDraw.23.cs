@@ -127,6 +127,7 @@ namespace AldaVio
                     if (Convert.ToBoolean(doc1.SelectSingleNode("Reports/Report/HasOwnTemplate").InnerText) == true)
                     {
                         byte[] b = Encryption.DecryptToBinary(doc1.SelectSingleNode("Reports/Report/DrawingReportTemplate").InnerText, Globals.GeneralEncryptionPassPhrase);
+                        s = VectorDraw.Professional.Utilities.vdUtils.MyEncoding.GetString(b);
                     }
                     else
                     {
