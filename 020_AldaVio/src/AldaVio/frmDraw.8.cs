@@ -60,10 +60,9 @@ namespace AldaVio
                     if (action.WaitingPoint && action.ReferencePoint != null
                         && action.ValueTypeProp == BaseAction.valueType.POINT)
                     {
-                        // The reference point is held in user coordinates, while the cursor is in
-                        // the current coordinate system, so it is transformed through
-                        // User2WorldMatrix before measuring.
-                        gPoint reference = doc.User2WorldMatrix.Transform(action.ReferencePoint);
+                        // The reference point is held in user coordinates, as is the cursor in
+                        // the current coordinate system, so both are measured as they are.
+                        gPoint reference = action.ReferencePoint;
                         double angle = VectorDraw.Geometry.Globals.GetAngle(reference, cursor);
                         double distance = cursor.Distance3D(reference);
                         text = string.Concat(doc.lunits.FormatLength(distance), "?", doc.aunits.FormatAngle(angle));
