@@ -47,10 +47,10 @@ namespace AldaVio
                 LoadAllDevices(d.FullName);
             }
             int i;
-            // Only folders named "Equipment" contribute files, matched either to the translated
-            // word or, case-insensitively, to the English one. Other folders are only walked
+            // Only folders named "Equipment" contribute files, matched case-insensitively either
+            // to the translated word or to the English one. Other folders are only walked
             // through.
-            if (string.Equals(dirInfo.Name.ToLower(), xlate.TR("Equipment")) || dirInfo.Name.ToLower() == "Equipment".ToLower())
+            if (string.Equals(dirInfo.Name.ToLower(), xlate.TR("Equipment").ToLower()) || dirInfo.Name.ToLower() == "Equipment".ToLower())
             {
                 var files = dirInfo.GetFiles("*.vdml");
                 for (i = 0; i <= files.Length - 1; i++)
