@@ -83,7 +83,7 @@ namespace AldaVio
             {
                 for (int i = 0; i <= gridView.RowCount - 1; i++)
                 {
-                    if (i == 0 && gridView.IsRowSelected(i))
+                    if (i == gridView.RowCount - 1 && gridView.IsRowSelected(i))
                     {
                         return;
                     }
