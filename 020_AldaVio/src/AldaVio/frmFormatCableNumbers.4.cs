@@ -73,7 +73,7 @@ namespace AldaVio
                             break;
                         case DialogResult.No:
                             this.Close();
-                            break;
+                            return;
                     }
                 }
                 // This only runs when the chosen format's name differs from the current one.
@@ -148,7 +148,7 @@ namespace AldaVio
                         break;
                     case DialogResult.No:
                         this.Close();
-                        break;
+                        return;
                 }
                 if (sysFormatMaster.FormatName != JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC)
                 {
