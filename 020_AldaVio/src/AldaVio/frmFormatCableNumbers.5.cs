@@ -124,8 +124,9 @@ namespace AldaVio
                     this.workspace.DataAccess.CableNoFormatMasterCollection, (Guid)this.lookUpFormatFile.EditValue);
                 if (selectedRow == null)
                     throw new ArgumentException("No Cable No Format was Selected");
-                // The selected row is reverted first, then every pending change in the
-                // cable-number master collection.
+                // The selected row and its child rows are reverted first, then every pending
+                // change in the cable-number master collection.
+                selectedRow.CableNoFormatDetailCollectionByFKCableFormatMaster.RejectChanges();
                 selectedRow.RejectChanges();
                 this.workspace.DataAccess.CableNoFormatMasterCollection.RejectChanges();
             }
