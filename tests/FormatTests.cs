@@ -111,6 +111,42 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void APartWhosePatternDoesNotParseIsLeftOutOfTheSystemNameExample()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                ProjectStart.NewProject("SysNamePattern");
+                try
+                {
+                    Driving<frmFormatSysNames>("ShowProjectFormatSysNamesDialog", new Queue<string>(new[] { "Rack names", "RK" }), f =>
+                    {
+                        var format = Field<LookUpEdit>(f, "lookUpEditFormat");
+                        AddNew(format);
+                        format.Text = "Rack names";
+                        Field<SimpleButton>(f, "applyButton").PerformClick();
+                    });
+                    // A part whose pattern is still unfinished: the example shows its text, the matched example leaves it out.
+                    string[] example = null;
+                    Driving<frmFormatSysNames>("ShowProjectFormatSysNamesDialog", new Queue<string>(), f =>
+                    {
+                        var view = Field<GridView>(f, "gridView1");
+                        view.AddNewRow();
+                        var row = (SysNameFormatDetail)view.GetFocusedRow();
+                        row.Field = DataAccess.csNodeName;
+                        row.Format = "RK(";
+                        row.Delimiter = "";
+                        view.SetFocusedRowCellValue("Order", 0);
+                        view.UpdateCurrentRow();
+                        example = new[] { Field<Control>(f, "JGBOKBENMAIIFMHNKFIDKNEIONHMNELCMDOP").Text, Field<Control>(f, "KFBNFKLACBFNDBHFHECNIIKHHAKGNHLIPHIK").Text };
+                    });
+                    Assert.Equal(new[] { "RK(", "" }, example);
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
         public void ASystemNameFormatIsDefinedSavedAndReadBack()
         {
             WorkspaceStart.OnMainThread(() =>

@@ -63,9 +63,16 @@ namespace AldaVio
             // KeyNotFoundException.
             builder.Append(this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[(string) current.Field]);
             // Delimiter is used as the pattern here with no empty check, unlike the Format check
-            // in the cable branch; an invalid pattern throws ArgumentException and stops the whole
-            // preview.
-            System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(current.Delimiter);
+            // in the cable branch; an invalid pattern adds nothing to the match preview.
+            System.Text.RegularExpressions.Regex regex;
+            try
+            {
+              regex = new System.Text.RegularExpressions.Regex(current.Delimiter);
+            }
+            catch (ArgumentException)
+            {
+              continue;
+            }
             // Only the first match is appended; a value with no match adds an empty string, so the
             // match preview can be shorter than the composed name.
             sample.Append(regex.Match(this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[(string) current.Field]).ToString());
@@ -110,11 +117,19 @@ namespace AldaVio
             this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[detail2.Field] = detail2.Format;
           }
           builder.Append(this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[detail2.Field]);
-          // Parts with an empty Format still add their value to the name but nothing to the match
-          // preview.
+          // Parts with an empty Format or one that is not a valid pattern still add their value
+          // to the name but nothing to the match preview.
           if (!string.IsNullOrEmpty(detail2.Format))
           {
-            System.Text.RegularExpressions.Regex regex2 = new System.Text.RegularExpressions.Regex(detail2.Format);
+            System.Text.RegularExpressions.Regex regex2;
+            try
+            {
+              regex2 = new System.Text.RegularExpressions.Regex(detail2.Format);
+            }
+            catch (ArgumentException)
+            {
+              continue;
+            }
             sample.Append(regex2.Match(this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[detail2.Field]).ToString());
           }
         }

@@ -132,9 +132,17 @@ namespace AldaVio
                 // The plain sample texts are joined in detail order to show the whole assembled
                 // pattern.
                 builder.Append(this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[detail.Field]);
-                // A part whose Format is not a valid pattern makes this throw and stops the
+                // A part whose Format is not a valid pattern adds nothing to the matched
                 // example.
-                Regex regex = new Regex(detail.Format);
+                Regex regex;
+                try
+                {
+                    regex = new Regex(detail.Format);
+                }
+                catch (ArgumentException)
+                {
+                    continue;
+                }
                 // Only the first match of each part's pattern is kept; when nothing matches,
                 // Match.ToString gives an empty string and the part adds nothing.
                 builder2.Append(regex.Match(this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[detail.Field]).ToString());
