@@ -144,10 +144,10 @@ namespace AldaVio
             //Only retrieve selected format from master: view of a single record
             foreach (SysNameFormatMaster format in _ws.DataAccess.ProjectSysNameFormatMasterCollection)
             {
-                // This cast throws when SelectedFormat is null, unlike the null-checked test in
+                // A null SelectedFormat counts as not selected, as in the null-checked test in
                 // UpdateSysNameForm. If several formats are marked selected, the last one in
                 // collection order sets the text and GUID.
-                if ((bool)format.SelectedFormat)
+                if (format.SelectedFormat == true)
                 {
                     lookUpEditFormat.Text = format.FormatName;
                     // FormatDescription receives the format name here, not its description.
@@ -184,7 +184,7 @@ namespace AldaVio
                     dictFormatGUIDs[format.FormatName] = Convert.ToString(format.FormatGUID);
 
                     //Toggle format selection
-                    if ((bool)format.SelectedFormat == true)
+                    if (format.SelectedFormat == true)
                     {
                         FormatGUID = Convert.ToString(format.FormatGUID);
                         lookUpEditFormat.Text = format.FormatName;
