@@ -44,6 +44,7 @@ namespace AldaVio
 		private Workspace workspace;
 		private string pathToOldDB = string.Empty;
 		private esConnectionElement melveLioConnection = new esConnectionElement();
+		private bool importRunning;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -355,6 +356,11 @@ namespace AldaVio
 
 		private void wizardControl1_CancelClick(object sender, CancelEventArgs e)
 		{
+			if (importRunning)
+			{
+				e.Cancel = true;
+				return;
+			}
 			Close();
 		}
 
@@ -419,11 +425,13 @@ namespace AldaVio
 		private void RunImport()
 		{
 			// Disables the wizard's third child control while the import runs and re-enables it at
-			// the end; an early return on a missing file leaves it disabled.
+			// the end; an early return on a missing file re-enables it first.
 			wizard.Controls[2].Enabled = false;
 			if (!File.Exists(ButtonEditImportOldDB.Text))
 			{
 				XtraMessageBox.Show(this, xlate.TR("Per favore, scegli un database Globals da importare."));
+				compWizardPage.AllowNext = true;
+				wizard.Controls[2].Enabled = true;
 				return;
 			}
 			// Drops any "MelveLios" entry left by an earlier run before the same connection
@@ -438,7 +446,16 @@ namespace AldaVio
 			esConnectionElement targetConnection = esConfigSettings.ConnectionInfo.Connections[workspace.GlobalEquipmentConnection.Name];
 			// Runs synchronously on the UI thread; the progress handlers pump messages with
 			// Application.DoEvents so the log and bars repaint during the import.
-			ImportReturnResults importReturnResults = (ImportReturnResults)ImportFromMelveLio.ImportMelveLio(targetConnection, melveLioConnection);
+			ImportReturnResults importReturnResults;
+			importRunning = true;
+			try
+			{
+				importReturnResults = (ImportReturnResults)ImportFromMelveLio.ImportMelveLio(targetConnection, melveLioConnection);
+			}
+			finally
+			{
+				importRunning = false;
+			}
 			// Handlers are detached after the import returns so a later run does not attach them a
 			// second time to the static events; if ImportMelveLio throws, they stay attached and
 			// the "MelveLios" connection stays registered.
