@@ -46,6 +46,7 @@ namespace AldaVio
 			btnCancel.Size = new System.Drawing.Size(98, 22);
 			btnCancel.TabIndex = 0;
 			btnCancel.Text = "Cancel";
+			btnCancel.DialogResult = global::System.Windows.Forms.DialogResult.Cancel;
 			//
 			// btnOk
 			//
@@ -54,6 +55,7 @@ namespace AldaVio
 			btnOk.Size = new System.Drawing.Size(100, 22);
 			btnOk.TabIndex = 1;
 			btnOk.Text = "OK";
+			btnOk.DialogResult = global::System.Windows.Forms.DialogResult.OK;
 			//
 			// btnOptions
 			//
