@@ -142,6 +142,37 @@ namespace AldaVio.Tests
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
+
+        [Fact]
+        public void AnInputNameTypedInTheNewCableFormLeavesItsTypeEmpty()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WithProject("TypedInput");
+                try
+                {
+                    frmProjectCablesGrid cables = Open<frmProjectCablesGrid>("ShowProjectCablesGrid");
+                    string type = null;
+                    ProjectStart.Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(cables, "bbiAdd").PerformClick(), f =>
+                    {
+                        if (!(f is frmNewCable)) return false;
+                        // typed into the input list instead of picked from it (a failure is kept, so the dialog still closes)
+                        try
+                        {
+                            All(Field<Control>(f, "cboInputs")).OfType<ComboBox>().First().Text = "IN 1";
+                            type = Field<Control>(f, "textInputType").Text;
+                        }
+                        catch (Exception e) { type = e.Message; }
+                        f.Close();
+                        return true;
+                    });
+                    ProjectStart.Answering(cables.Close);
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    Assert.Equal("", type);
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
     
 
         [Fact]

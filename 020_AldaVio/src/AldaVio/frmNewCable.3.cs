@@ -236,8 +236,11 @@ namespace AldaVio
             if (cboInputs.EditValue == null)
                 return;
 
-            // Unlike the output handler this casts without a type check, so any non-null EditValue
-            // that is not an Inputs throws here.
+            // Like the output handler, a non-null EditValue that is not an Inputs leaves the type
+            // cleared.
+            if (!(cboInputs.EditValue is GlobalDataAccess.Inputs))
+                return;
+
             input = (GlobalDataAccess.Inputs)cboInputs.EditValue;
             textInputType.Text = input.Type;
         }
