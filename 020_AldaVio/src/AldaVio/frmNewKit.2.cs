@@ -168,7 +168,7 @@ namespace AldaVio
             this.lblTitle.Name = "lblTitle";
             this.lblTitle.Size = new System.Drawing.Size(571, 187);
             this.lblTitle.TabIndex = 0;
-            this.lblTitle.Text = resources.GetString("لیست کیت های ثبت شده:");
+            this.lblTitle.Text = "لیست کیت های ثبت شده:";
             //
             //WizardPage1
             //
