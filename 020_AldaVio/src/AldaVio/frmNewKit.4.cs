@@ -56,10 +56,11 @@ namespace AldaVio
                 if (((EntitySpaces.Interfaces.esDynamicQuery)(this.addedKitsCollection.Query)).Where((object)(this.addedKitsCollection.Query.KitName == ((DevExpress.XtraEditors.TextEdit)b).Text.Trim()), (object)(this.addedKitsCollection.Query.FKManuID == (System.Guid)(this.cmbEquipmentType.EditValue))).Load() == true)
                 {
                     dxErrorProvider1.SetError(b, xlate.TR(strings.NewkitNameExistsAForThisManufacturer), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+                    this.addedKitsCollection.QueryReset();
                     return false;
                 }
                 dxErrorProvider1.SetError(b, "");
-                // The query is reset only on the success path, so the Where clause is not carried
+                // The query is reset on both paths, so the Where clause is not carried
                 // into the next Load of this collection.
                 this.addedKitsCollection.QueryReset();
             }
@@ -98,7 +99,8 @@ namespace AldaVio
             // Button 0 keeps its default behaviour; any other button opens the wizard.
             if (e.Button.Index != 0)
             {//add equipment button clicked
-                frmNewEquipmentWizard newEgMakerDlg = new frmNewEquipmentWizard(this.workspace, (System.Guid)this.cmbEquipmentType.EditValue);
+                // With no manufacturer chosen yet, the wizard opens without one preset.
+                frmNewEquipmentWizard newEgMakerDlg = new frmNewEquipmentWizard(this.workspace, (System.Guid)(this.cmbEquipmentType.EditValue ?? System.Guid.Empty));
                 if (newEgMakerDlg.ShowDialog() == DialogResult.Cancel) return;
 
                 // The list is refilled only when the wizard is not cancelled, so new equipment
