@@ -328,6 +328,7 @@ namespace AldaVio
                 AppValues.DataLocation = AppValues.DataLocation;
                 this.Close();
                 Application.ExitThread();
+                return;
             }
 
             AldaVioSerialize<LastProject> ser = new AldaVioSerialize<LastProject>();
@@ -343,6 +344,7 @@ namespace AldaVio
                 AppValues.DataLocation = AppValues.DataLocation;
                 this.Close();
                 Application.ExitThread();
+                return;
             }
 
             // The working file is reset to a placeholder, so any record written below no longer
@@ -438,9 +440,9 @@ namespace AldaVio
                         }
                     }
                     
-                    // If either the connection or the reopen failed, an empty LastProject is
+                    // If either the LSC connection or the reopen failed, an empty LastProject is
                     // written. The next start then finds no WorkingFile and closes straight away.
-                    if ((bConnectionSuccessful == false) || (bOpenLastlyUsedProject == false))
+                    if ((bConnectionSuccessful == false && radLSC.Checked) || (bOpenLastlyUsedProject == false))
                     {
                         this.Close();
                         frmMain.AllowFormClose = true;
@@ -469,8 +471,8 @@ namespace AldaVio
 
                             if ((szProjectPath == szReportPath))
                             {
-                                szProjectPath = Path.GetDirectoryName(szMessage);
-                                szProjectFilePath = Path.GetFileNameWithoutExtension(szMessage);
+                                szProjectPath = Path.GetDirectoryName(szprojectNamObj);
+                                szProjectFilePath = Path.GetFileNameWithoutExtension(szprojectNamObj);
                                 last.WorkingFile = szProjectFilePath;
                                 last.LastProjectPath = szProjectPath;
                                 ser.SerializeObject(ProjectSettings.GetLastProject(), last);
