@@ -136,9 +136,9 @@ namespace AldaVio
 		private void CreateProjectLocatorFile(WizardPageChangingEventArgs e)
 		{
 			bool local = checkBoxLocal.Checked;
-			// An empty EditValue falls back to the box text plus a trailing backslash, so later
+			// An empty EditValue falls back to the box text, and a trailing backslash is ensured, so later
 			// string joins can append folder names directly.
-			string hostName = if0(txtProjectFile.EditValue.ToString(),(txtProjectFile.Text + "\\"));
+			string hostName = if0(txtProjectFile.EditValue.ToString(), txtProjectFile.Text).TrimEnd('\\') + "\\";
 			string projectName = txtProjectName.Text;
 
 			plf.DatabaseHost = hostName;
@@ -356,15 +356,15 @@ namespace AldaVio
 				
 				timer1.Enabled = false;
 				
-				// ExecuteNonQuery returns -1 for statements that report no row count, so this also
-				// stops the script run on that return value.
-				if (result < 0)
+				// ExecuteNonQuery returns -1 for statements that report no row count, so only a
+				// lower value stops the script run.
+				if (result < -1)
 				{
 					XtraMessageBox.Show(this, ProgramMessages.DatabaseFailed);
 					return;
 				}
 
-				cstr.ChangeDatabase(plf.DatabaseName);
+				cstr.ChangeDatabase(txtProjectName.Text);
 				
 				string sqlQuery1 = FileHelper.ReadTextFile(Workspace.CurrentProject.MasterApplicationFolder + @"\" +@"Resources12.txt");
 				
@@ -406,7 +406,7 @@ namespace AldaVio
 			catch (Exception e3)
 			{
 				XtraMessageBox.Show(this, e3.Message, ProgramMessages.TitleError);
-				return;
+				throw;
 			}
 			finally
 			{
@@ -416,7 +416,7 @@ namespace AldaVio
 					cstr.Close();
 			}
 
-			// Reached only after the script succeeds; the catch returns before this line.
+			// Reached only after the script succeeds; the catch rethrows before this line.
 			checkBox_MasterAppData.Checked = false;
 		}
 
@@ -431,8 +431,8 @@ namespace AldaVio
 		{
 			try
 			{
-				// Database creation and project entries run only when the server test succeeds,
-				// and the result reflects only that test.
+				// Database creation and project entries run only when the server test succeeds;
+				// a failed creation throws and is handled below.
 				e.Cancel = !testConnection(plf.GetConnection);
 
 				if (!e.Cancel)
@@ -446,6 +446,7 @@ namespace AldaVio
 			catch(Exception ex)
 			{
 				DialogResult r = XtraMessageBox.Show(this, ex.Message);
+				e.Cancel = true;
 				return false;
 			}
 			
@@ -458,10 +459,9 @@ namespace AldaVio
 			System.Text.RegularExpressions.Match m = rx.Match(baseUrl);
 			string retVal = txtProjectFile.EditValue.ToString();
 
-			// Group 0 is everything up to and including the last backslash of DatabaseName; the
-			// typed folder, project folder and "<name>.prj" are appended to it, so the typed text
-			// needs its own trailing separator.
-			return  m.Groups[0] + retVal + projectname + @"\" + projectname + ".prj";
+			// Group 0 is everything up to and including the last backslash of DatabaseName, which
+			// already holds the typed folder and project folder; "<name>.prj" is appended to it.
+			return  m.Groups[0] + projectname + ".prj";
 		}
 
 		#endregion
