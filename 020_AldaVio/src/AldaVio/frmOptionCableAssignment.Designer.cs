@@ -372,7 +372,7 @@ namespace AldaVio
             // 
             // frmOptionCableAssignment
             // 
-            this.AcceptButton = this.btnCancel;
+            this.AcceptButton = this.btnOk;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(516, 381);
