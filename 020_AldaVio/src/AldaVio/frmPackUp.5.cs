@@ -116,15 +116,15 @@ namespace AldaVio
 
         /// <summary>
         /// This page runs the whole packing job and closes the form on success or failure, so it is
-        /// a point of no return; the returned value only matters when the archive file is missing.
+        /// a point of no return; the returned value only matters when the archive file location is blank.
         /// </summary>
         private bool ValidateWizardPage5()
         {
             this.dxErrorProvider1.ClearErrors();
-            // Packing here requires that the archive file already exists at the chosen path.
-            if (!File.Exists(this.archiveFileLocationTextBox.Text))
+            // Packing here requires that an archive file location has been entered.
+            if (string.IsNullOrEmpty(this.archiveFileLocationTextBox.Text))
             {
-                this.dxErrorProvider1.SetError(this.archiveFileLocationTextBox, "Archive file not found.");
+                this.dxErrorProvider1.SetError(this.archiveFileLocationTextBox, "Archive file location cannot be blank.");
             }
             else
             {
@@ -156,8 +156,8 @@ namespace AldaVio
 
         /// <summary>
         /// In the locator-file flow the packet is built as soon as a non-blank archive path is
-        /// accepted; exceptions from packing are not caught here and reach the wizard's page-change
-        /// handler.
+        /// accepted; exceptions from packing are shown against the archive path and keep the wizard
+        /// on the current page.
         /// </summary>
         private bool ValidateWizardPage2Alt()
         {
@@ -168,7 +168,14 @@ namespace AldaVio
             }
             else if (this.dxErrorProvider1.HasErrors == false)
             {
-                this.packArchiveMessageTextBox.Text = this.CreateProjectPacket();
+                try
+                {
+                    this.packArchiveMessageTextBox.Text = this.CreateProjectPacket();
+                }
+                catch (Exception exception)
+                {
+                    this.dxErrorProvider1.SetError(this.archiveFileLocationTextBox, exception.Message);
+                }
             }
             return !this.dxErrorProvider1.HasErrors;
         }
