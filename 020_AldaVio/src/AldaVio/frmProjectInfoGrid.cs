@@ -245,10 +245,13 @@ namespace AldaVio
 
             AldaVio.ProjectFileFunctions.ProjectLocatorFile locator = EOJOOBOGOAIPGJGJLNKGENKJPCHJFJFIOBIK.Current as AldaVio.ProjectFileFunctions.ProjectLocatorFile;
 
-            // Throwing here stops the typed file name from being saved when no locator row is
+            // Returning here stops the typed file name from being saved when no locator row is
             // selected in the binding source.
             if (locator == null)
-                throw new System.NullReferenceException(Strings.wCAD_LocatorFileNotSelected);
+            {
+                XtraMessageBox.Show(this, Strings.wCAD_LocatorFileNotSelected);
+                return;
+            }
 
             locator.ProjectPath = FileName;
             // The locator is saved straight away, not through DoSave.
