@@ -35,7 +35,7 @@
                 esProjectInfo project = (esProjectInfo)ws.DataAccess.ProjectInfoCollection[0];
                 // When the project itself is checked out, every drawing opens read-only whatever
                 // the caller asked for.
-                if (project.CheckedOut.GetValueOrDefault())
+                if (project.CheckedOut == true)
                     isReadOnly = true;
 
                 foreach (Form f in ws.MainForm.MdiChildren)

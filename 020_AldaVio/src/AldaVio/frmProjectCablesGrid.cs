@@ -211,7 +211,7 @@ namespace AldaVio
                     gridView1.CellValueChanged +=new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(gridView_CellValueChanged);
 
                     // A checked-out project opens read-only.
-                    if (mApp.DataAccess.ProjectInfoCollection[0].CheckedOut.GetValueOrDefault()) this.ReadOnly = true;
+                    if (mApp.DataAccess.ProjectInfoCollection[0].CheckedOut == true) this.ReadOnly = true;
                 }
 
             }

@@ -41,7 +41,7 @@ namespace AldaVio
                 // This reads the first project info row. A checked-out project makes the grid
                 // read-only.
                 bool? checkedOut = workspace.DataAccess.ProjectInfoCollection[0].CheckedOut;
-                if (checkedOut.Value)
+                if (checkedOut == true)
                 {
                     ReadOnly = true;
                 }

@@ -151,14 +151,14 @@ namespace AldaVio
 
         /// <summary>
         /// Builds the project node with its relations and elements folders and returns the
-        /// relations folder. Only the first ProjectInfo row decides check-out; with no rows, or
-        /// no check-out flag in that row, the project is treated as not checked out.
+        /// relations folder. Only the first ProjectInfo row decides check-out; with no rows the
+        /// project is treated as not checked out.
         /// </summary>
         private TreeListNode CreateProjectNodes(ProjectLocatorFile loc, TreeListNode parent)
         {
             bool isCheckedOut = false;
             if (wsp.DataAccess.ProjectInfoCollection.Count > 0)
-                isCheckedOut = ((esProjectInfo)((esProjectInfoCollection)wsp.DataAccess.ProjectInfoCollection)[0]).CheckedOut.GetValueOrDefault();
+                isCheckedOut = ((esProjectInfo)((esProjectInfoCollection)wsp.DataAccess.ProjectInfoCollection)[0]).CheckedOut == true;
 
             TreeListNode projectNode;
             TreeListNode result;
