@@ -132,8 +132,14 @@ namespace AldaVio
 
         private void repositoryItemLookUpEdit1_Popup(object sender, System.EventArgs e)
         {
-            // If the sender is not a GridView, view is null and the next line throws.
-            var view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
+            // The sender is usually the editor, so the view is taken from the grid's focused view.
+            var view = sender as DevExpress.XtraGrid.Views.Grid.GridView
+                ?? gridControl1.FocusedView as DevExpress.XtraGrid.Views.Grid.GridView;
+
+            if (view == null)
+            {
+                return;
+            }
 
             if (view.FocusedColumn.FieldName != "ManufacturerItemName")
             {
