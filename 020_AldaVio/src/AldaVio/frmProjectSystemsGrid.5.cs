@@ -48,12 +48,12 @@ namespace AldaVio
 
                 //Important if you're going to add a hidden column.
                 gridViews[i].Columns.AddVisible("SysNameGUID").VisibleIndex = -1;
-                // This column exists only because PopulateColumns created it from the data source.
-                // If the field is missing, the indexer yields null and setting Caption throws.
-                gridViews[i].Columns["SelectedFormat"].Caption = "Selected Format";
+                // This column comes from PopulateColumns when the data source supplies the field.
+                // If the field is missing, the column is added here instead.
+                (gridViews[i].Columns["SelectedFormat"] ?? gridViews[i].Columns.AddVisible("SelectedFormat")).Caption = "Selected Format";
 
-                // This column has the same dependency on PopulateColumns.
-                GridColumn column = gridViews[i].Columns["SourceSelectedFormat"];
+                // This column is obtained the same way.
+                GridColumn column = gridViews[i].Columns["SourceSelectedFormat"] ?? gridViews[i].Columns.AddVisible("SourceSelectedFormat");
                 column.Caption = "Source Format";
                 column.ColumnEdit = repositoryItemButtonEdit1;
                 gridViews[i].ViewCaption = "Revision Details";
