@@ -202,9 +202,10 @@ namespace AldaVio
 							, AldaVio.ProjectFile.DAL.SyncDirection.Export
 							, AldaVio.ProjectFile.DAL.ConflictDirective.Fail );
 
-						// This flag is not saved to disk in this branch, though the locator object
-						// is still made current below.
+						// This flag is saved to disk here, and the locator object is made current
+						// below.
 						locator.UseFileBasedDatabase = true;
+						locator.Save( locator );
 						esConfigSettings.ConnectionInfo.Connections.Remove( "DalSyncSlave" );
 
 						if (statsList == null)
