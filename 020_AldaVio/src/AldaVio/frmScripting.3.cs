@@ -81,7 +81,8 @@ namespace AldaVio
 		}
 
         /// <summary>
-        /// Closing is cancelled only when the user picks Cancel in the save prompt.
+        /// Closing is cancelled when the user picks Cancel in the save prompt or cancels the Save
+        /// As dialog that Yes opens.
         /// </summary>
         private void frmScription_Closing(object sender, CancelEventArgs e) => e.Cancel = !SaveQuestion();
 
@@ -160,8 +161,8 @@ namespace AldaVio
 			
 			if (result == DialogResult.Cancel) {	return false;}
 			// A Yes answer always goes through Save As, even for a named document. Cancelling that
-			// dialog still returns true, so the caller goes ahead and unsaved text can be lost.
-			if (result == DialogResult.Yes){ barSaveAs_ItemClick(null, null); }
+			// dialog returns false, so the caller stops and the unsaved text is kept.
+			if (result == DialogResult.Yes){ barSaveAs_ItemClick(null, null); return !Modified; }
 			
 			return true;
 		}
@@ -238,9 +239,9 @@ namespace AldaVio
 
             foreach (CompilerError err in errors)
             {
-                // The format uses only the first three arguments, so each line shows line, column
-                // and the Warning or Error label.
-                lstDiagnostics.Items.Add(string.Format("Error line {0}, column {1} : {2}",
+                // Each line shows line, column, the Warning or Error label, the error number and
+                // the message text.
+                lstDiagnostics.Items.Add(string.Format("Error line {0}, column {1} : {2} {3}: {4}",
                     err.Line,
                     err.Column,
                     err.IsWarning ? "Warning" : "Error",
