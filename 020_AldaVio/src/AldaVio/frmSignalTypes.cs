@@ -257,15 +257,16 @@ namespace AldaVio
             VectorDraw.Professional.Dialogs.frmColor frm;
 
             mColor = new VectorDraw.Professional.vdObjects.vdColor();
-            // A fresh palette is attached before the colour dialog opens; once the dialog closes,
-            // the colour's text form is written to the focused row.
+            // A fresh palette is attached before the colour dialog opens; unless the dialog is
+            // cancelled, the colour's text form is written to the focused row.
             mColor.Palette = new vdPalette();
 
             frm = new VectorDraw.Professional.Dialogs.frmColor(mColor, false, false);
 
             frm.ControlBox = false;
 
-            frm.ShowDialog();
+            if (frm.ShowDialog() == DialogResult.Cancel)
+                return;
 
             gridView1.SetFocusedRowCellValue(gridView1.Columns["Color"], mColor.ToString());
         }
