@@ -418,6 +418,8 @@ namespace AldaVio
 
                     _OnFSEquipInfo("File Synchronize: referenced file has unexpected format");
 
+                    _frmStatus.ShowDialog(this);
+
                     return;
                 }
 
