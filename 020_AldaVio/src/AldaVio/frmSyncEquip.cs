@@ -21,7 +21,7 @@ namespace AldaVio
             InitializeComponent();
 
             this.Text = Resources.SyncEquipment;
-            ProgressBarControl_Activated(this, EventArgs.Empty);
+            ndtRdbGrpSelectEquip_SelectedIndexChanged(this, EventArgs.Empty);
         }
 
 
