@@ -570,9 +570,12 @@ namespace AldaVio
 			// whole set, including any rows already in TableUsers, starts empty before the new
 			// rows are added.
 			dataSet11.Clear();
-			dataSet11.Tables.Add("Department");
-			dataSet11.Tables["Department"].Columns.Add("Code");
-			dataSet11.Tables["Department"].Columns.Add("Name");
+			if (!dataSet11.Tables.Contains("Department"))
+			{
+				dataSet11.Tables.Add("Department");
+				dataSet11.Tables["Department"].Columns.Add("Code");
+				dataSet11.Tables["Department"].Columns.Add("Name");
+			}
 
 			string [] stArray = new string [2] {"123", "Kutuphane"};
 			// Array values fill columns by position, so the order of the Code and Name columns
