@@ -40,7 +40,7 @@ namespace AldaVio
 			// Rotation is stored in radians but shown in degrees, so PI/2 appears as 90.
 			this.barEdtAngle.EditValue = (mText.Rotation * 180.0 / Math.PI);
 			this.barEdtLayer.EditValue = mText.Layer;
-            this.barEdtPaletteColor.EditValue = mText.PenColor.ToString();
+            this.barEdtPaletteColor.EditValue = mText.PenColor;
             // Keeps the pen width in Tag alongside the displayed color.
             this.barEdtPaletteColor.Tag = mText.PenWidth;
 			if (mText.ObliqueAngle != 0.0)
@@ -146,8 +146,8 @@ namespace AldaVio
             frmCol.StartPosition = FormStartPosition.CenterParent;
             // When the dialog is cancelled, the displayed color keeps its previous value.
             if (frmCol.ShowDialog() == DialogResult.Cancel) return;
-            // Shows the chosen color as its string form in the editor.
-            this.barEdtPaletteColor.EditValue = col.ToString();
+            // Stores the chosen color object in the editor.
+            this.barEdtPaletteColor.EditValue = col;
         }
         #endregion
 
