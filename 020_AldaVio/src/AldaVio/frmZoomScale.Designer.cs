@@ -100,7 +100,7 @@ namespace AldaVio
             this.btnCancel.Size = new System.Drawing.Size(119, 22);
             this.btnCancel.StyleController = this.layoutControl;
             this.btnCancel.TabIndex = 9;
-            this.btnCancel.Text = "OK";
+            this.btnCancel.Text = "Cancel";
             this.btnCancel.Click += this.btnCancel_Click;
 
             this.btnOK.Location = new System.Drawing.Point(12, 66);
