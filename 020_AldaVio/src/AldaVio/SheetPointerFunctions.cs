@@ -107,13 +107,6 @@ namespace AldaVio
             if (pdiLeft == null || pdiRight == null)
                 return false;
 
-            // Each insert stores the handle of the other, so the link can be followed from either
-            // side.
-            XDataFunctions.SetWCASSOC(p1, p2.Handle.ToStringValue());
-            XDataFunctions.SetWCASSOC(p2, p1.Handle.ToStringValue());
-
-            // The assoc handles were already written above, so a false return here leaves both
-            // inserts linked without attributes.
             if (p1.XProperties.Count == 0)
                 return false;
 
@@ -124,8 +117,7 @@ namespace AldaVio
             string strAssoc = XDataFunctions.GetWCCloseSet(p2);
             int iHNR2 = Convert.ToInt16(strAssoc.Substring(strAssoc.Length - 1));
 
-            // Both pointers must carry the same connection number; otherwise nothing but the assoc
-            // handles is written.
+            // Both pointers must carry the same connection number; otherwise nothing is written.
             if (iHNR1 != iHNR2)
             {
                 XtraMessageBox.Show(ws.MainForm, "The pointers could not be linked because their connection numbers do not match.");
@@ -158,6 +150,10 @@ namespace AldaVio
                 p2.SetAttribValue(SRC_INFO2_TAG, "");
                 u.SafeSetAttributeValue(p1, DEST_LOCATION_TAG, pdiRight.Sys.QualifiedLocation);
                 u.SafeSetAttributeValue(p2, SRC_LOCATION_TAG, pdiLeft.Sys.QualifiedLocation);
+                // Each insert stores the handle of the other, so the link can be followed from
+                // either side.
+                XDataFunctions.SetWCASSOC(p1, p2.Handle.ToStringValue());
+                XDataFunctions.SetWCASSOC(p2, p1.Handle.ToStringValue());
                 return true;
             }
 
@@ -176,6 +172,8 @@ namespace AldaVio
                 p2.SetAttribValue(CONT_SRC_INFO1_TAG, "");
                 p1.SetAttribValue(CONT_DEST_INFO2_TAG, "");
                 p2.SetAttribValue(CONT_SRC_INFO2_TAG, "");
+                XDataFunctions.SetWCASSOC(p1, p2.Handle.ToStringValue());
+                XDataFunctions.SetWCASSOC(p2, p1.Handle.ToStringValue());
                 return true;
             }
 

@@ -152,12 +152,7 @@ namespace AldaVio
         return false;
       }
 
-      // Each insert stores the other's handle, so the link can be followed from either side. This
-      // is written before the close-set check and is not undone if a later check fails.
-      modXData.SetWCASSOC(p1, p2.Handle.ToStringValue());
-      modXData.SetWCASSOC(p2, p1.Handle.ToStringValue());
-      // With no extended properties on p1 the close set cannot be read, so linking stops here. The
-      // association attempt above has no effect that this method checks.
+      // With no extended properties on p1 the close set cannot be read, so linking stops here.
       if (p1.XProperties.Count == 0)
       {
         return false;
@@ -171,7 +166,7 @@ namespace AldaVio
       num = Convert.ToInt16(closeSet1.Substring(closeSet1.Length - 1));
       num2 = Convert.ToInt16(closeSet2.Substring(closeSet2.Length - 1));
       // Both symbols must share the same close-set digit. On a mismatch the user is told, and
-      // false is returned after the association handles were already written on both inserts.
+      // false is returned.
       if (num != num2)
       {
         XtraMessageBox.Show(this.workspace.MainForm, GetString(816346));
@@ -207,6 +202,9 @@ namespace AldaVio
         p2.SetAttribValue(GetString(816728), "");
         p1.SetAttribValue(GetString(816752), "");
         p2.SetAttribValue(GetString(816778), "");
+        // Each insert stores the other's handle, so the link can be followed from either side.
+        modXData.SetWCASSOC(p1, p2.Handle.ToStringValue());
+        modXData.SetWCASSOC(p2, p1.Handle.ToStringValue());
         return true;
       }
 
@@ -233,6 +231,8 @@ namespace AldaVio
       p2.SetAttribValue(GetString(816904), "");
       p1.SetAttribValue(GetString(816912), "");
       p2.SetAttribValue(GetString(816922), "");
+      modXData.SetWCASSOC(p1, p2.Handle.ToStringValue());
+      modXData.SetWCASSOC(p2, p1.Handle.ToStringValue());
       return true;
     }
 
