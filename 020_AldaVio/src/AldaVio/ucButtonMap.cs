@@ -478,8 +478,8 @@ namespace AldaVio
 			this.Workspace.DataAccess.GlobalSignalTypesCollection.Sort = "[name] ASC";
 			signalTypesCollectionBindingSource.DataSource = this.Workspace.DataAccess.GlobalSignalTypesCollection;
 			// Stored per user under a single key shared by every slot handler below; the default
-			// is an empty string when nothing has been saved yet.
-			ExtraEntityInformation=(string)SettingsUtilities.GetProjectSetting(SettingsPaths.User,"ItemlibraryExtraEntityData",string.Empty);
+			// is ten empty fields when nothing has been saved yet.
+			ExtraEntityInformation=(string)SettingsUtilities.GetProjectSetting(SettingsPaths.User,"ItemlibraryExtraEntityData",",,,,,,,,,");
 			LoadTextInformation();
 		}
 
