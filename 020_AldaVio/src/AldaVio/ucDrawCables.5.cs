@@ -159,7 +159,10 @@ namespace AldaVio
 
             // the user cancelled the point selection
             if (startPoint == null)
+            {
+                frm.dynamicDrawHelper.Mode = DynamicDrawHelper.DrawType.wcDrawNone;
                 return;
+            }
 
             // The cable and the inserted block are grouped, so one undo removes both.
             frm.vdScrollableControl1.BaseControl.ActiveDocument.UndoHistory.StoreUndoGroup(true, "InsertCable");

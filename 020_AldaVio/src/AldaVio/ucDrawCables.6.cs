@@ -46,9 +46,13 @@ namespace AldaVio
             // Cleared right after the point request returns and before the null check, so a
             // cancelled pick also stops carrying the block name for auto placement.
             activeform.dynamicDrawHelper.AutoPlaceSrcSysBlockName = "";
-            // A cancelled pick returns here, before the undo group is opened and before anything
-            // is drawn.
-            if (RefPt == null) return;
+            // A cancelled pick returns here, with the draw mode reset, before the undo group is
+            // opened and before anything is drawn.
+            if (RefPt == null)
+            {
+                activeform.dynamicDrawHelper.Mode = DynamicDrawHelper.DrawType.wcDrawNone;
+                return;
+            }
 
             // Opens the undo group that the call to StoreUndoGroup(false, ...) near the end
             // closes. The cable, the insert and the move all go into this one group.
