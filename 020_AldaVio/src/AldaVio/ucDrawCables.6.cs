@@ -101,17 +101,16 @@ namespace AldaVio
                     activeform.vdScrollableControl1.BaseControl.ActiveDocument.Selections.Add(StringProtection.StringTable.Get(164400));
                     sel = activeform.vdScrollableControl1.BaseControl.ActiveDocument.Selections.FindName(StringProtection.StringTable.Get(164414));
                 }
-                // The named selection is emptied and then refilled with every selectable entity.
-                // Only its first entry is checked and moved.
+                // The named selection is emptied and then refilled with the entity that CmdInsert
+                // just added. Only its first entry is checked and moved.
                 sel.RemoveAll();
-                sel.Select(RenderSelect.SelectingMode.All, null);
+                sel.AddItem(activeform.vdScrollableControl1.BaseControl.ActiveDocument.ActiveLayOut.Entities[activeform.vdScrollableControl1.BaseControl.ActiveDocument.ActiveLayOut.Entities.Count - 1]);
 
-                if (sel.Count == 0) return;
-                if (sel[0] is vdInsert)
+                if (sel.Count > 0 && sel[0] is vdInsert)
                 {
                     placed = (vdInsert)sel[0];
                     center = KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.CFJGNOGCAPHLGBPBHHFJOLLCBDKPIAJOOIJH.AKNIHLGBGKANFPHAHEHOHAGPFKIEGBKDJGMA(placed);
-                    if (center == null) return;
+                    if (center != null)
                     // Moves the selection by the offset from the placed symbol's computed center
                     // to its insertion point, so the symbol ends up centered where it was
                     // inserted. A null center leaves the symbol where CmdInsert put it.
