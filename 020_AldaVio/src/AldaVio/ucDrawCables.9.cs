@@ -37,8 +37,6 @@ namespace AldaVio
             if (_cableDrawingInfo != null)
                 _cableDrawingInfo.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(_cableDrawingInfo_PropertyChanged);
 
-            Dispose();
-
             // An entry registered to the database but with no settings file in the current project
             // is recorded as not registered. The write below then saves that mode.
             if (_cableDrawingInfo.DatabaseEntryMode == DrawCableInfo.DatabaseEntryModes.RegisteredToDatabase)
