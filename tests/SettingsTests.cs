@@ -126,6 +126,37 @@ namespace AldaVio.Tests
             });
         }
 
+        [Fact]
+        public void AUserSeesTheShortcutListWithoutItsKeysInTheSettingsCentre()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = Start();
+                AppModes before = ws.AppMode;
+                ws.AppMode = AppModes.User;
+                try
+                {
+                    // The advanced panel's shortcut tab, shown: its list fills for the user's edition.
+                    RunWithDialog<frmSettings>("ShowSettings", f =>
+                    {
+                        ListBox list = f.Controls.OfType<ListBox>().First();
+                        list.SelectedIndex = list.Items.IndexOf("Advanced");
+                        Control panel = FormFields.Find<ucAdvSettings>(f);
+                        FormFields.Field<DevExpress.XtraTab.XtraTabControl>(panel, "xtraTabControl1").SelectedTabPage = FormFields.Field<DevExpress.XtraTab.XtraTabPage>(panel, "xtraTabPage6");
+                        Application.DoEvents();
+                        DevExpress.XtraGrid.Views.Grid.GridView shortcuts = FormFields.Field<DevExpress.XtraGrid.Views.Grid.GridView>(FormFields.Find<ucKBShortCuts>(f), "grvShortCuts");
+                        Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                        Assert.NotEqual(0, shortcuts.RowCount);
+                        Assert.False(shortcuts.Columns["ShortCut"].Visible);
+                        Assert.True(shortcuts.Columns["MethodName"].OptionsColumn.ReadOnly);
+                        f.Close();
+                    });
+                }
+                finally { ws.AppMode = before; }
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
+
         static CheckEdit Box(Form wizard, string caption)
         {
             return FormFields.All(wizard).OfType<CheckEdit>().First(c => c.Properties.Caption == caption);

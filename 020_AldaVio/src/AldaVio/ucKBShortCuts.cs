@@ -68,7 +68,11 @@ namespace AldaVio
                 return;
             }
 
-            this.grvShortCuts.Columns["Read_Only"].Visible = false;
+            DevExpress.XtraGrid.Columns.GridColumn readOnlyColumn = this.grvShortCuts.Columns["Read_Only"];
+            if (readOnlyColumn != null)
+            {
+                readOnlyColumn.Visible = false;
+            }
             this.grvShortCuts.Columns["ShortCut"].Visible = false;
             this.grvShortCuts.Columns["MethodName"].OptionsColumn.ReadOnly = true;
             this.grvShortCuts.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None;
@@ -216,12 +220,14 @@ namespace AldaVio
 
         private void GridView1InitNewRow(object sender, InitNewRowEventArgs e)
         {
-            // A newly started row is added to the workspace command list straight away, so it
-            // appears there even before it is filled in.
+            // A newly started row is in the workspace command list straight away, so it appears
+            // there even before it is filled in. The grid is bound to that list and has added the
+            // row already; it is added here only when missing.
             CommandInfo info = grvShortCuts.GetRow(e.RowHandle) as CommandInfo;
             if (info != null)
             {
-                Application.Commands.CommandInfos.Add(info);
+                if (!Application.Commands.CommandInfos.Contains(info))
+                    Application.Commands.CommandInfos.Add(info);
             }
             else
             {
