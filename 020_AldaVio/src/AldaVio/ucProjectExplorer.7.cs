@@ -108,7 +108,7 @@ namespace AldaVio
 
             //If the new destination is not a Folder, 
             // the file cannot be dropped and the operation will be cancelled
-            if (!(myDropToNode.Tag is DrawingFolderInfo))
+            if (myDropToNode == null || !(myDropToNode.Tag is DrawingFolderInfo))
             {
                 e.Effect = DragDropEffects.None;
                 return;
@@ -141,11 +141,11 @@ namespace AldaVio
 
 
                 //Physically move the file
-                myDrawingFileInfo.MoveTo(Path.Combine(myNodeFolderInfo.Path, myDrawing.DrawingPath));
+                myDrawingFileInfo.MoveTo(Path.Combine(myNodeFolderInfo.Path, Path.GetFileName(myDrawing.DrawingPath)));
 
                 //Database Action ========================
                 //set Folder for ExtraInfo
-                myDrawingNewFolder.DrawingPath = Path.Combine(myNodeFolderInfo.Path, myDrawing.DrawingPath);
+                myDrawingNewFolder.DrawingPath = Path.Combine(myNodeFolderInfo.Path, Path.GetFileName(myDrawing.DrawingPath));
                 // Saving through the row's own collection writes the new DrawingPath for the
                 // reloaded row.
                 myDrawingNewFolder.Collection.Save();
@@ -309,7 +309,7 @@ namespace AldaVio
                     // the unique name.
                     node = tlProjectExplorer.AppendNode(new object[] { sNewPath }, tlProjectExplorer.FocusedNode.Id, 0, 1, -1);
                     // The new node is tagged as a folder so that drawings can be dropped onto it.
-                    node.Tag = new DrawingFolderInfo(directoryInfo.Name.ToString());
+                    node.Tag = new DrawingFolderInfo(directoryInfo.FullName);
 
 
 
