@@ -378,7 +378,7 @@ namespace AldaVio
                         // cable info was getting lost when the block was moved
                         // to a new location.
                         if (cable.XProperties.Count < 1)
-                            return result;
+                            continue;
                     }
                 }
             }
