@@ -130,7 +130,8 @@ namespace EquipmentLibrary
                 }
                 // This second save stores the input and output rows added after the first save.
                 ws.DataAccess.GlobalEquipmentCollection.Save();
-                DevExpress.XtraEditors.XtraMessageBox.Show(ws.MainForm, string.Format(xlate.TR("Manufacturer name exceeded the maximum allowable characters, therefore only {0} characters is saved."), eq.EquipmentName, equipmentToSave.EquipmentName));
+                if (manu.ManufacturerName.Length > 8)
+                    DevExpress.XtraEditors.XtraMessageBox.Show(ws.MainForm, string.Format(xlate.TR("Manufacturer name exceeded the maximum allowable characters, therefore only {0} characters is saved."), equipmentToSave.ManufacturerID));
                 break;
             }
         }
