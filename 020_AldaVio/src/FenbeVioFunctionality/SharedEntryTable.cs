@@ -13,6 +13,11 @@ namespace FenbeVioFunctionality
     {
         private string settingsFilePath;
 
+        public SharedEntryTable()
+        {
+            settingsFilePath = GetSettingsFilePath();
+        }
+
         public string GetSettingsFilePath() 
         {
             return string.Format(StringProtection.StringTable.Get(789052), System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), StringProtection.StringTable.Get(789078));
