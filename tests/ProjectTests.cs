@@ -442,6 +442,24 @@ namespace AldaVio.Tests
         }
     
         [Fact]
+        public void AProjectFileThatCannotBeReadStopsThePacking()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                string name = "Nu" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
+                string project = Path.GetDirectoryName(ProjectStart.NewProject(name));
+                ProjectStart.Close();
+                string plan = Path.Combine(project, "Drawings", "Plan1.dwg");
+                File.WriteAllText(plan, "drawn");
+                // The drawing held open by another program: the packet is not made without it.
+                using (new FileStream(plan, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                    Assert.Throws<IOException>(() => FolderZipper.ZipUtilities.ZipProjectFolder(project, project + ".zip", null, false));
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
         public void PackUpZipsTheOpenProject()
         {
             WorkspaceStart.OnMainThread(() =>

@@ -56,6 +56,7 @@ namespace FolderZipper
 						}
 						catch(IOException)
 						{
+							throw;
 						}
 					}
 				}
@@ -106,6 +107,7 @@ namespace FolderZipper
                             }
                             catch (IOException)
                             {
+                                throw;
                             }
                         }
                     }
