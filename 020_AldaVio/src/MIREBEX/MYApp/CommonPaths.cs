@@ -56,7 +56,8 @@ namespace MIREBEX.MYApp
                 // and column 1 for the path.
                 if(r.ItemArray[4].ToString() == ID)
                 {
-                    r.ItemArray[1] = Path;
+                    r[1] = Path;
+                    dt.WriteXml(CommonPaths.GetSupportPathFilePath(), XmlWriteMode.WriteSchema);
                     return;
                 }
 
