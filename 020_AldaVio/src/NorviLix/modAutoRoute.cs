@@ -229,8 +229,8 @@ namespace NorviLix
         }
 
         /// <summary>
-        /// Probes the segment from start to end for blocks. It returns true only in the non-probe
-        /// branch, and only when a block was hit. In that case it sets direction and exitCoordinate
+        /// Probes the segment from start to end for blocks. It returns true only when a block was
+        /// hit. In that case it sets direction and exitCoordinate
         /// along the leg, plus crossDirection and crossCoordinate across it. When nothing is hit,
         /// direction is reset to 0, which AutoRoute reads as "aim at the target".
         /// </summary>
@@ -290,6 +290,15 @@ namespace NorviLix
                         }
                     }
                 }
+
+                if (probedFigure != null)
+                {
+                    if (horizontal)
+                        exitCoordinate = GetHorizontalExit(start, probedFigure, ref direction, ref crossDirection, ref crossCoordinate, document);
+                    else
+                        exitCoordinate = GetVerticalExit(start, probedFigure, ref direction, ref crossDirection, ref crossCoordinate, document);
+                    found = true;
+                }
             }
             else
             {
@@ -300,9 +309,9 @@ namespace NorviLix
                         foreach (VectorDraw.Geometry.gPoint point in intersections)
                         {
                             distance = start.Distance2D(point);
-                            // Hits within 0.02 in x of the start are ignored, so a leg beginning
+                            // Hits within 0.02 of the start along the leg are ignored, so a leg beginning
                             // on a block edge is not blocked by that same edge.
-                            if (distance < nearestDistance && !(point.x > start.x - 0.02 && point.x < start.x + 0.02))
+                            if (distance < nearestDistance && !(horizontal ? (point.x > start.x - 0.02 && point.x < start.x + 0.02) : (point.y > start.y - 0.02 && point.y < start.y + 0.02)))
                             {
                                 nearestDistance = distance;
                                 obstacle = figure;
