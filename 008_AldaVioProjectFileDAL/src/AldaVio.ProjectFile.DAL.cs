@@ -507,7 +507,7 @@ namespace AldaVio.ProjectFile.DAL
 
                     foreach (esColumnMetadata col in entity.es.Meta.Columns)
                     {
-                        thatEntity.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
+                        thatEntity.SetColumn(col.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(col.PropertyName) : entity.GetColumn(col.PropertyName));
                     }
                 }
 
@@ -527,7 +527,7 @@ namespace AldaVio.ProjectFile.DAL
 
                     foreach (esColumnMetadata col in entity.es.Meta.Columns)
                     {
-                        thatEntity.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
+                        thatEntity.SetColumn(col.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(col.PropertyName) : entity.GetColumn(col.PropertyName));
                     }
 
                 }
