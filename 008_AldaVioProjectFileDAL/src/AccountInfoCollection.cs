@@ -524,7 +524,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					foreach (esColumnMetadata col in entity.es.Meta.Columns)
 					{
-						inserted.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
+						inserted.SetColumn(col.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(col.PropertyName) : entity.GetColumn(col.PropertyName));
 					}
 				}
 				
@@ -542,7 +542,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					foreach (esColumnMetadata col in entity.es.Meta.Columns)
 					{
-						inserted.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
+						inserted.SetColumn(col.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(col.PropertyName) : entity.GetColumn(col.PropertyName));
 					}
 					
 				}

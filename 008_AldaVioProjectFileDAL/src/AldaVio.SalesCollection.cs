@@ -325,7 +325,7 @@ namespace AldaVio.ProjectFile.DAL
                     SalesRowData np = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in p.es.Meta.Columns)
                     {
-                        np.SetColumn(col.PropertyName, p.GetColumn(col.PropertyName));
+                        np.SetColumn(col.PropertyName, p.es.IsDeleted ? p.GetOriginalColumnValue(col.PropertyName) : p.GetColumn(col.PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -339,7 +339,7 @@ namespace AldaVio.ProjectFile.DAL
                     SalesRowData np = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in p.es.Meta.Columns)
                     {
-                        np.SetColumn(col.PropertyName, p.GetColumn(col.PropertyName));
+                        np.SetColumn(col.PropertyName, p.es.IsDeleted ? p.GetOriginalColumnValue(col.PropertyName) : p.GetColumn(col.PropertyName));
                     }
                 }
                 conflictThereCollection.Save();

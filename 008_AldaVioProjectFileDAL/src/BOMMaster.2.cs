@@ -450,8 +450,9 @@ namespace AldaVio.ProjectFile.DAL
         }
 
         /// <summary>
-        /// Copies every mapped column by property name. skipPrimaryKey must be true when the target
-        /// already exists under that key.
+        /// Copies every mapped column by property name; a source row already marked deleted gives
+        /// its original values. skipPrimaryKey must be true when the target already exists under
+        /// that key.
         /// </summary>
         private static void CopyColumns(BOMMaster source, BOMMaster target, bool skipPrimaryKey)
         {
@@ -459,7 +460,7 @@ namespace AldaVio.ProjectFile.DAL
             {
                 if (skipPrimaryKey && column.IsInPrimaryKey)
                     continue;
-                target.SetColumn(column.PropertyName, source.GetColumn(column.PropertyName));
+                target.SetColumn(column.PropertyName, source.es.IsDeleted ? source.GetOriginalColumnValue(column.PropertyName) : source.GetColumn(column.PropertyName));
             }
         }
 

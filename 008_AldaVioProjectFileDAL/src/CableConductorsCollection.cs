@@ -325,7 +325,7 @@ namespace AldaVio.ProjectFile.DAL
                     CableConductors newRow = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in TempCloneInstance.es.Meta.Columns)
                     {
-                        newRow.SetColumn(col.PropertyName, TempCloneInstance.GetColumn(col.PropertyName));
+                        newRow.SetColumn(col.PropertyName, TempCloneInstance.es.IsDeleted ? TempCloneInstance.GetOriginalColumnValue(col.PropertyName) : TempCloneInstance.GetColumn(col.PropertyName));
                     }
 
                 }
@@ -343,7 +343,7 @@ namespace AldaVio.ProjectFile.DAL
                     CableConductors newRow = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in TempCloneInstance.es.Meta.Columns)
                     {
-                        newRow.SetColumn(col.PropertyName, TempCloneInstance.GetColumn(col.PropertyName));
+                        newRow.SetColumn(col.PropertyName, TempCloneInstance.es.IsDeleted ? TempCloneInstance.GetOriginalColumnValue(col.PropertyName) : TempCloneInstance.GetColumn(col.PropertyName));
                     }
 
                 }

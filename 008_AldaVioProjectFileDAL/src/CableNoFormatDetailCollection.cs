@@ -570,7 +570,7 @@ namespace AldaVio.ProjectFile.DAL
                 CableNoFormatDetail newRow = conflictHereCollection.AddNew();
             
                 foreach(esColumnMetadata col in sourceRow.es.Meta.Columns)
-                    newRow.SetColumn(col.PropertyName, sourceRow.GetColumn(col.PropertyName));
+                    newRow.SetColumn(col.PropertyName, sourceRow.es.IsDeleted ? sourceRow.GetOriginalColumnValue(col.PropertyName) : sourceRow.GetColumn(col.PropertyName));
             }
             
             if(conflictHereCollection != null)
@@ -587,7 +587,7 @@ namespace AldaVio.ProjectFile.DAL
                 CableNoFormatDetail newRow = conflictThereCollection.AddNew();
                 
                 foreach(esColumnMetadata col in sourceRow.es.Meta.Columns)
-                    newRow.SetColumn(col.PropertyName, sourceRow.GetColumn(col.PropertyName));
+                    newRow.SetColumn(col.PropertyName, sourceRow.es.IsDeleted ? sourceRow.GetOriginalColumnValue(col.PropertyName) : sourceRow.GetColumn(col.PropertyName));
             }
             
             if(conflictThereCollection != null)

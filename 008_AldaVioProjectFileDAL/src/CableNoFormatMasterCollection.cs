@@ -460,7 +460,7 @@ namespace AldaVio.ProjectFile.DAL
 	
 				foreach (esColumnMetadata col in c.es.Meta.Columns)
 				{
-					c2.SetColumn(col.PropertyName, c.GetColumn(col.PropertyName));
+					c2.SetColumn(col.PropertyName, c.es.IsDeleted ? c.GetOriginalColumnValue(col.PropertyName) : c.GetColumn(col.PropertyName));
 				}
 			}
 			conflictHereCollection.Save();
@@ -479,7 +479,7 @@ namespace AldaVio.ProjectFile.DAL
 	
 				foreach (esColumnMetadata col in c.es.Meta.Columns)
 				{
-					c2.SetColumn(col.PropertyName, c.GetColumn(col.PropertyName));
+					c2.SetColumn(col.PropertyName, c.es.IsDeleted ? c.GetOriginalColumnValue(col.PropertyName) : c.GetColumn(col.PropertyName));
 				}
 			}
 			conflictThereCollection.Save();

@@ -346,7 +346,7 @@ namespace AldaVio.ProjectFile.DAL
 
                     foreach (esColumnMetadata col in item.es.Meta.Columns)
                     {
-                        entity.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+                        entity.SetColumn(col.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(col.PropertyName) : item.GetColumn(col.PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -365,7 +365,7 @@ namespace AldaVio.ProjectFile.DAL
 
                     foreach (esColumnMetadata col in item.es.Meta.Columns)
                     {
-                        entity.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+                        entity.SetColumn(col.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(col.PropertyName) : item.GetColumn(col.PropertyName));
                     }
                 }
                 conflictThereCollection.Save();

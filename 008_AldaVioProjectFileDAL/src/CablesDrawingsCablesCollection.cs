@@ -464,7 +464,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					foreach (esColumnMetadata col in entity.es.Meta.Columns)
 					{
-						newEntity.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
+						newEntity.SetColumn(col.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(col.PropertyName) : entity.GetColumn(col.PropertyName));
 					}
 				}
 
@@ -484,7 +484,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					foreach (esColumnMetadata col in entity.es.Meta.Columns)
 					{
-						newEntity.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
+						newEntity.SetColumn(col.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(col.PropertyName) : entity.GetColumn(col.PropertyName));
 					}
 				}
 

@@ -517,7 +517,7 @@ namespace AldaVio.ProjectFile.DAL
                     Chases newEntity = conflictHereCollection.AddNew();
                     foreach (EntitySpaces.Interfaces.esColumnMetadata col in conflictEntity.es.Meta.Columns)
                     {
-                        newEntity.SetColumn(col.PropertyName, conflictEntity.GetColumn(col.PropertyName));
+                        newEntity.SetColumn(col.PropertyName, conflictEntity.es.IsDeleted ? conflictEntity.GetOriginalColumnValue(col.PropertyName) : conflictEntity.GetColumn(col.PropertyName));
                     }
                 }
 
@@ -538,7 +538,7 @@ namespace AldaVio.ProjectFile.DAL
                     Chases newEntity = conflictThereCollection.AddNew();
                     foreach (EntitySpaces.Interfaces.esColumnMetadata col in conflictEntity.es.Meta.Columns)
                     {
-                        newEntity.SetColumn(col.PropertyName, conflictEntity.GetColumn(col.PropertyName));
+                        newEntity.SetColumn(col.PropertyName, conflictEntity.es.IsDeleted ? conflictEntity.GetOriginalColumnValue(col.PropertyName) : conflictEntity.GetColumn(col.PropertyName));
                     }
                 }
 

@@ -948,7 +948,7 @@ namespace AldaVio.ProjectFile.DAL
 
 			    Circuits newRow = conflictHereCollection.AddNew();
 			    foreach(var col in original.es.Meta.Columns)
-				newRow.SetColumn(col.PropertyName, original.GetColumn(col.PropertyName));
+				newRow.SetColumn(col.PropertyName, original.es.IsDeleted ? original.GetOriginalColumnValue(col.PropertyName) : original.GetColumn(col.PropertyName));
 			}
 
 			// Conflict copies are saved straight away, before the main collections are saved.
@@ -967,7 +967,7 @@ namespace AldaVio.ProjectFile.DAL
 
 			    Circuits newRow = conflictThereCollection.AddNew();
 			    foreach(var col in original.es.Meta.Columns)
-				newRow.SetColumn(col.PropertyName, original.GetColumn(col.PropertyName));
+				newRow.SetColumn(col.PropertyName, original.es.IsDeleted ? original.GetOriginalColumnValue(col.PropertyName) : original.GetColumn(col.PropertyName));
 			}
 
 			conflictThereCollection.Save();

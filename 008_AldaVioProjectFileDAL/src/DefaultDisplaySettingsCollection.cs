@@ -317,7 +317,7 @@ namespace AldaVio.ProjectFile.DAL
 					DefaultDisplaySettings newRecord = conflictHereCollection.AddNew();
 					foreach (esColumnMetadata column in item.es.Meta.Columns)
 					{
-						newRecord.SetColumn(column.PropertyName, item.GetColumn(column.PropertyName));
+						newRecord.SetColumn(column.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(column.PropertyName) : item.GetColumn(column.PropertyName));
 					}
 				}
 				conflictHereCollection.Save();
@@ -336,7 +336,7 @@ namespace AldaVio.ProjectFile.DAL
 					DefaultDisplaySettings newRecord = conflictThereCollection.AddNew();
 					foreach (esColumnMetadata column in item.es.Meta.Columns)
 					{
-						newRecord.SetColumn(column.PropertyName, item.GetColumn(column.PropertyName));
+						newRecord.SetColumn(column.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(column.PropertyName) : item.GetColumn(column.PropertyName));
 					}
 				}
 				conflictThereCollection.Save();

@@ -444,7 +444,7 @@ namespace AldaVio.ProjectFile.DAL
                     DiscrepancyReport entCF = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in ent.es.Meta.Columns)
                     {
-                        entCF.SetColumn(col.PropertyName, ent.GetColumn(col.PropertyName));
+                        entCF.SetColumn(col.PropertyName, ent.es.IsDeleted ? ent.GetOriginalColumnValue(col.PropertyName) : ent.GetColumn(col.PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -460,7 +460,7 @@ namespace AldaVio.ProjectFile.DAL
                     DiscrepancyReport entCF = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in ent.es.Meta.Columns)
                     {
-                        entCF.SetColumn(col.PropertyName, ent.GetColumn(col.PropertyName));
+                        entCF.SetColumn(col.PropertyName, ent.es.IsDeleted ? ent.GetOriginalColumnValue(col.PropertyName) : ent.GetColumn(col.PropertyName));
                     }
                 }
                 conflictThereCollection.Save();

@@ -350,7 +350,7 @@ namespace AldaVio.ProjectFile.DAL
                     DrawingRevisions entity = conflictHereCollection.AddNew();
 					foreach (esColumnMetadata col in t.es.Meta.Columns)
 					{
-						entity.SetColumn(col.PropertyName, t.GetColumn(col.PropertyName));
+						entity.SetColumn(col.PropertyName, t.es.IsDeleted ? t.GetOriginalColumnValue(col.PropertyName) : t.GetColumn(col.PropertyName));
 					}
 				}
                 conflictHereCollection.Save();
@@ -369,7 +369,7 @@ namespace AldaVio.ProjectFile.DAL
                     DrawingRevisions entity = conflictThereCollection.AddNew();
 					foreach (esColumnMetadata col in t.es.Meta.Columns)
 					{
-						entity.SetColumn(col.PropertyName, t.GetColumn(col.PropertyName));
+						entity.SetColumn(col.PropertyName, t.es.IsDeleted ? t.GetOriginalColumnValue(col.PropertyName) : t.GetColumn(col.PropertyName));
 					}
 				}
                 conflictThereCollection.Save();

@@ -482,7 +482,7 @@ namespace AldaVio.ProjectFile.DAL
 			   
 				   foreach (esColumnMetadata cd in ddd.es.Meta.Columns)
 				   {
-				   				newRec.SetColumn(cd.PropertyName, ddd.GetColumn(cd.PropertyName));
+				   				newRec.SetColumn(cd.PropertyName, ddd.es.IsDeleted ? ddd.GetOriginalColumnValue(cd.PropertyName) : ddd.GetColumn(cd.PropertyName));
 							}
 						}
 				
@@ -505,7 +505,7 @@ namespace AldaVio.ProjectFile.DAL
 							
 								foreach (esColumnMetadata cd in ddd.es.Meta.Columns)
 								{
-										newRec.SetColumn(cd.PropertyName, ddd.GetColumn(cd.PropertyName));
+										newRec.SetColumn(cd.PropertyName, ddd.es.IsDeleted ? ddd.GetOriginalColumnValue(cd.PropertyName) : ddd.GetColumn(cd.PropertyName));
 								}
 						}
 				

@@ -556,7 +556,7 @@ namespace AldaVio.ProjectFile.DAL
                     Drawings newSource = conflictHereCollection.AddNew();
                 
                     foreach (esColumnMetadata col in source.es.Meta.Columns)
-                        newSource.SetColumn(col.PropertyName, source.GetColumn(col.PropertyName));
+                        newSource.SetColumn(col.PropertyName, source.es.IsDeleted ? source.GetOriginalColumnValue(col.PropertyName) : source.GetColumn(col.PropertyName));
                 }
                 
                 conflictHereCollection.Save();
@@ -575,7 +575,7 @@ namespace AldaVio.ProjectFile.DAL
                     Drawings newSource = conflictThereCollection.AddNew();
                 
                     foreach (esColumnMetadata col in source.es.Meta.Columns)
-                        newSource.SetColumn(col.PropertyName, source.GetColumn(col.PropertyName));
+                        newSource.SetColumn(col.PropertyName, source.es.IsDeleted ? source.GetOriginalColumnValue(col.PropertyName) : source.GetColumn(col.PropertyName));
                 }
                 
                 conflictThereCollection.Save();

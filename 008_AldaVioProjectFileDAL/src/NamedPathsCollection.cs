@@ -529,7 +529,7 @@ namespace AldaVio.ProjectFile.DAL
 
                     foreach (esColumnMetadata col in item.es.Meta.Columns)
                     {
-                        n.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+                        n.SetColumn(col.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(col.PropertyName) : item.GetColumn(col.PropertyName));
                     }
                 }
 
@@ -548,7 +548,7 @@ namespace AldaVio.ProjectFile.DAL
 
                     foreach (esColumnMetadata col in item.es.Meta.Columns)
                     {
-                        n.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+                        n.SetColumn(col.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(col.PropertyName) : item.GetColumn(col.PropertyName));
                     }
                 }
 

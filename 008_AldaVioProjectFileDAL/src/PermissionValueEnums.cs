@@ -471,7 +471,7 @@ namespace AldaVio.ProjectFile.DAL
 					PermissionValueEnums e2 = conflictHereCollection.AddNew();
 					
 					foreach(esColumnMetadata data in e1.es.Meta.Columns)
-						e2.SetColumn(data.PropertyName, e1.GetColumn(data.PropertyName));	
+						e2.SetColumn(data.PropertyName, e1.es.IsDeleted ? e1.GetOriginalColumnValue(data.PropertyName) : e1.GetColumn(data.PropertyName));	
 				}
 				conflictHereCollection.Save();
 			}
@@ -490,7 +490,7 @@ namespace AldaVio.ProjectFile.DAL
 					PermissionValueEnums e2 = conflictThereCollection.AddNew();
 					
 					foreach(esColumnMetadata data in e1.es.Meta.Columns)
-						e2.SetColumn(data.PropertyName, e1.GetColumn(data.PropertyName));	
+						e2.SetColumn(data.PropertyName, e1.es.IsDeleted ? e1.GetOriginalColumnValue(data.PropertyName) : e1.GetColumn(data.PropertyName));	
 				}
 				conflictThereCollection.Save();
 			}

@@ -317,7 +317,7 @@ namespace AldaVio.ProjectFile.DAL
                         Permissions y = conflictHereCollection.AddNew();
                         foreach (esColumnMetadata c in x.es.Meta.Columns)
                         {
-                            y.SetColumn(c.PropertyName, x.GetColumn(c.PropertyName));
+                            y.SetColumn(c.PropertyName, x.es.IsDeleted ? x.GetOriginalColumnValue(c.PropertyName) : x.GetColumn(c.PropertyName));
                         }
                     }
                 }
@@ -335,7 +335,7 @@ namespace AldaVio.ProjectFile.DAL
                         Permissions y = conflictThereCollection.AddNew();
                         foreach (esColumnMetadata c in x.es.Meta.Columns)
                         {
-                            y.SetColumn(c.PropertyName, x.GetColumn(c.PropertyName));
+                            y.SetColumn(c.PropertyName, x.es.IsDeleted ? x.GetOriginalColumnValue(c.PropertyName) : x.GetColumn(c.PropertyName));
                         }
                     }
                 }

@@ -491,7 +491,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					// Do a Full Copy
 					foreach (esColumnMetadata col in thisCategory.es.Meta.Columns)
-						newCategory.SetColumn(col.PropertyName, thisCategory.GetColumn(col.PropertyName));
+						newCategory.SetColumn(col.PropertyName, thisCategory.es.IsDeleted ? thisCategory.GetOriginalColumnValue(col.PropertyName) : thisCategory.GetColumn(col.PropertyName));
 
 
 				}
@@ -514,7 +514,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					// Do a Full Copy
 					foreach (esColumnMetadata col in thisCategory.es.Meta.Columns)
-						newCategory.SetColumn(col.PropertyName, thisCategory.GetColumn(col.PropertyName));
+						newCategory.SetColumn(col.PropertyName, thisCategory.es.IsDeleted ? thisCategory.GetOriginalColumnValue(col.PropertyName) : thisCategory.GetColumn(col.PropertyName));
 				}
 				conflictThereCollection.Save();
 			}

@@ -481,7 +481,7 @@ namespace AldaVio.ProjectFile.DAL
                         dv(this, new DALProgressEventArgs(ConflictsThis.Count, DisplayPercentage++, "Updating Conflicts Tables"));
                     ProjectRevisions somethingNew = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in temp.es.Meta.Columns)
-                        somethingNew.SetColumn(col.PropertyName, temp.GetColumn(col.PropertyName));
+                        somethingNew.SetColumn(col.PropertyName, temp.es.IsDeleted ? temp.GetOriginalColumnValue(col.PropertyName) : temp.GetColumn(col.PropertyName));
                 }
 
                 conflictHereCollection.Save();
@@ -497,7 +497,7 @@ namespace AldaVio.ProjectFile.DAL
                         dv(this, new DALProgressEventArgs(ConflictsThat.Count, DisplayPercentage++, "Updating Conflicts Tables"));
                     ProjectRevisions somethingNew = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in temp.es.Meta.Columns)
-                        somethingNew.SetColumn(col.PropertyName, temp.GetColumn(col.PropertyName));
+                        somethingNew.SetColumn(col.PropertyName, temp.es.IsDeleted ? temp.GetOriginalColumnValue(col.PropertyName) : temp.GetColumn(col.PropertyName));
                 }
 
                 conflictThereCollection.Save();

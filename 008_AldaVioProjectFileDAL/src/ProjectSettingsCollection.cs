@@ -359,7 +359,7 @@ namespace AldaVio.ProjectFile.DAL
 
                 foreach (esColumnMetadata col in source.es.Meta.Columns)
                 {
-                    conflictValue.SetColumn(col.PropertyName, source.GetColumn(col.PropertyName));
+                    conflictValue.SetColumn(col.PropertyName, source.es.IsDeleted ? source.GetOriginalColumnValue(col.PropertyName) : source.GetColumn(col.PropertyName));
                 }
             }
 
@@ -380,7 +380,7 @@ namespace AldaVio.ProjectFile.DAL
 
                 foreach (esColumnMetadata col in source.es.Meta.Columns)
                 {
-                    conflictValue.SetColumn(col.PropertyName, source.GetColumn(col.PropertyName));
+                    conflictValue.SetColumn(col.PropertyName, source.es.IsDeleted ? source.GetOriginalColumnValue(col.PropertyName) : source.GetColumn(col.PropertyName));
                 }
             }
 

@@ -381,7 +381,7 @@ namespace AldaVio.ProjectFile.DAL
 
                     foreach (esColumnMetadata col in conflictObj.es.Meta.Columns)
                     {
-                        newObj.SetColumn(col.PropertyName, conflictObj.GetColumn(col.PropertyName));
+                        newObj.SetColumn(col.PropertyName, conflictObj.es.IsDeleted ? conflictObj.GetOriginalColumnValue(col.PropertyName) : conflictObj.GetColumn(col.PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -399,7 +399,7 @@ namespace AldaVio.ProjectFile.DAL
 
                     foreach (esColumnMetadata col in conflictObj.es.Meta.Columns)
                     {
-                        newObj.SetColumn(col.PropertyName, conflictObj.GetColumn(col.PropertyName));
+                        newObj.SetColumn(col.PropertyName, conflictObj.es.IsDeleted ? conflictObj.GetOriginalColumnValue(col.PropertyName) : conflictObj.GetColumn(col.PropertyName));
                     }
                 }
                 conflictThereCollection.Save();

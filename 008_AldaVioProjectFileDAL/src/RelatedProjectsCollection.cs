@@ -437,7 +437,7 @@ namespace AldaVio.ProjectFile.DAL
 					RelatedProjects relatedProjects = conflictHereCollection.AddNew();
 					foreach (esColumnMetadata colMeta in sync.es.Meta.Columns)
 					{
-						relatedProjects.SetColumn(colMeta.PropertyName, sync.GetColumn(colMeta.PropertyName));
+						relatedProjects.SetColumn(colMeta.PropertyName, sync.es.IsDeleted ? sync.GetOriginalColumnValue(colMeta.PropertyName) : sync.GetColumn(colMeta.PropertyName));
 					}
 				}
 
@@ -459,7 +459,7 @@ namespace AldaVio.ProjectFile.DAL
 					RelatedProjects relatedProjects = conflictThereCollection.AddNew();
 					foreach (esColumnMetadata colMeta in sync.es.Meta.Columns)
 					{
-						relatedProjects.SetColumn(colMeta.PropertyName, sync.GetColumn(colMeta.PropertyName));
+						relatedProjects.SetColumn(colMeta.PropertyName, sync.es.IsDeleted ? sync.GetOriginalColumnValue(colMeta.PropertyName) : sync.GetColumn(colMeta.PropertyName));
 					}
 				}
 

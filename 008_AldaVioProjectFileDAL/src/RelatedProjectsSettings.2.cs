@@ -490,7 +490,7 @@ namespace AldaVio.ProjectFile.DAL
                     RelatedProjectsSettings rec = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in addToCollEntityTemp.es.Meta.Columns)
                     {
-                        rec.SetColumn(col.PropertyName, addToCollEntityTemp.GetColumn(col.PropertyName));
+                        rec.SetColumn(col.PropertyName, addToCollEntityTemp.es.IsDeleted ? addToCollEntityTemp.GetOriginalColumnValue(col.PropertyName) : addToCollEntityTemp.GetColumn(col.PropertyName));
                     }
                 }
 
@@ -510,7 +510,7 @@ namespace AldaVio.ProjectFile.DAL
                     RelatedProjectsSettings rec = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in addToCollEntityTemp.es.Meta.Columns)
                     {
-                        rec.SetColumn(col.PropertyName, addToCollEntityTemp.GetColumn(col.PropertyName));
+                        rec.SetColumn(col.PropertyName, addToCollEntityTemp.es.IsDeleted ? addToCollEntityTemp.GetOriginalColumnValue(col.PropertyName) : addToCollEntityTemp.GetColumn(col.PropertyName));
                     }
                 }
 

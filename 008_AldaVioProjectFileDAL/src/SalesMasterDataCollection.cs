@@ -433,7 +433,7 @@ namespace AldaVio.ProjectFile.DAL
                     SalesMasterData entityThatC = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in entityConflict.es.Meta.Columns)
                         {
-                        entityThatC.SetColumn(col.PropertyName, entityConflict.GetColumn(col.PropertyName));
+                        entityThatC.SetColumn(col.PropertyName, entityConflict.es.IsDeleted ? entityConflict.GetOriginalColumnValue(col.PropertyName) : entityConflict.GetColumn(col.PropertyName));
                         }
                 }
                 // The conflict tables are saved right away, before either main collection is
@@ -451,7 +451,7 @@ namespace AldaVio.ProjectFile.DAL
                     SalesMasterData entityThatC = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in entityConflict.es.Meta.Columns)
                         {
-                        entityThatC.SetColumn(col.PropertyName, entityConflict.GetColumn(col.PropertyName));
+                        entityThatC.SetColumn(col.PropertyName, entityConflict.es.IsDeleted ? entityConflict.GetOriginalColumnValue(col.PropertyName) : entityConflict.GetColumn(col.PropertyName));
                         }
                 }
                 conflictThereCollection.Save();

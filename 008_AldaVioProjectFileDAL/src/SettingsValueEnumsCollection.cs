@@ -331,7 +331,7 @@ namespace AldaVio.ProjectFile.DAL
                     SettingsValueEnums MatchingRecord = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata C in ct.es.Meta.Columns)
                     {
-                        MatchingRecord.SetColumn(C.PropertyName, ct.GetColumn(C.PropertyName));
+                        MatchingRecord.SetColumn(C.PropertyName, ct.es.IsDeleted ? ct.GetOriginalColumnValue(C.PropertyName) : ct.GetColumn(C.PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -346,7 +346,7 @@ namespace AldaVio.ProjectFile.DAL
                     SettingsValueEnums MatchingRecord = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata C in cT.es.Meta.Columns)
                     {
-                        MatchingRecord.SetColumn(C.PropertyName, cT.GetColumn(C.PropertyName));
+                        MatchingRecord.SetColumn(C.PropertyName, cT.es.IsDeleted ? cT.GetOriginalColumnValue(C.PropertyName) : cT.GetColumn(C.PropertyName));
                     }
                 }
                 conflictThereCollection.Save();

@@ -365,7 +365,7 @@ namespace AldaVio.ProjectFile.DAL {
 
                     foreach (esColumnMetadata col in newEntity.es.Meta.Columns)
                     {
-                        updateEntity.SetColumn(col.PropertyName, newEntity.GetColumn(col.PropertyName));
+                        updateEntity.SetColumn(col.PropertyName, newEntity.es.IsDeleted ? newEntity.GetOriginalColumnValue(col.PropertyName) : newEntity.GetColumn(col.PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -384,7 +384,7 @@ namespace AldaVio.ProjectFile.DAL {
 
                     foreach (esColumnMetadata col in newEntity.es.Meta.Columns)
                     {
-                        updateEntity.SetColumn(col.PropertyName, newEntity.GetColumn(col.PropertyName));
+                        updateEntity.SetColumn(col.PropertyName, newEntity.es.IsDeleted ? newEntity.GetOriginalColumnValue(col.PropertyName) : newEntity.GetColumn(col.PropertyName));
                     }
                 }
 

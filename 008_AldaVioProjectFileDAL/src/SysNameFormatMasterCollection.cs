@@ -336,7 +336,7 @@ namespace AldaVio.ProjectFile.DAL
 					if (SyncProgressEvent != null) SyncProgressEvent(this, new DALProgressEventArgs(ThisConflictsList.Count, intCounter++, "Updating Conflicts Tables"));
 					SysNameFormatMaster tempThat = conflictHereCollection.AddNew();
 					foreach(esColumnMetadata item in tempThis.es.Meta.Columns)
-						tempThat.SetColumn(item.PropertyName, tempThis.GetColumn(item.PropertyName));
+						tempThat.SetColumn(item.PropertyName, tempThis.es.IsDeleted ? tempThis.GetOriginalColumnValue(item.PropertyName) : tempThis.GetColumn(item.PropertyName));
 				}
 				conflictHereCollection.Save();
 			}
@@ -351,7 +351,7 @@ namespace AldaVio.ProjectFile.DAL
 					if (SyncProgressEvent != null) SyncProgressEvent(this, new DALProgressEventArgs(ThatConflictsList.Count, intCounter++, "Updating Conflicts Tables"));
 					SysNameFormatMaster tempThat = conflictThereCollection.AddNew();
 					foreach(esColumnMetadata item in tempThis.es.Meta.Columns)
-						tempThat.SetColumn(item.PropertyName, tempThis.GetColumn(item.PropertyName));
+						tempThat.SetColumn(item.PropertyName, tempThis.es.IsDeleted ? tempThis.GetOriginalColumnValue(item.PropertyName) : tempThis.GetColumn(item.PropertyName));
 				}
 				conflictThereCollection.Save();		
 			}

@@ -456,7 +456,7 @@ namespace AldaVio.ProjectFile.DAL
                     SysnamesCablesSysnames newEntity = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in e.es.Meta.Columns)
                     {
-                        newEntity.SetColumn(col.PropertyName, e.GetColumn(col.PropertyName));
+                        newEntity.SetColumn(col.PropertyName, e.es.IsDeleted ? e.GetOriginalColumnValue(col.PropertyName) : e.GetColumn(col.PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -473,7 +473,7 @@ namespace AldaVio.ProjectFile.DAL
                     SysnamesCablesSysnames newEntity = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in e.es.Meta.Columns)
                     {
-                        newEntity.SetColumn(col.PropertyName, e.GetColumn(col.PropertyName));
+                        newEntity.SetColumn(col.PropertyName, e.es.IsDeleted ? e.GetOriginalColumnValue(col.PropertyName) : e.GetColumn(col.PropertyName));
                     }
                 }
                 conflictThereCollection.Save();

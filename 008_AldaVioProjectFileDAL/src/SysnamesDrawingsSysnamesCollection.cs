@@ -346,7 +346,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					SysnamesDrawingsSysnames newConflictHere = conflictHereCollection.AddNew();
 					foreach(esColumnMetadata col in objItemCopy.es.Meta.Columns)
-						newConflictHere.SetColumn(col.PropertyName, objItemCopy.GetColumn(col.PropertyName));
+						newConflictHere.SetColumn(col.PropertyName, objItemCopy.es.IsDeleted ? objItemCopy.GetOriginalColumnValue(col.PropertyName) : objItemCopy.GetColumn(col.PropertyName));
 				}
 				conflictHereCollection.Save();
 			}
@@ -363,7 +363,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					SysnamesDrawingsSysnames newConflictThere = conflictThereCollection.AddNew();
 					foreach(esColumnMetadata col in objItemCopy.es.Meta.Columns)
-						newConflictThere.SetColumn(col.PropertyName, objItemCopy.GetColumn(col.PropertyName));
+						newConflictThere.SetColumn(col.PropertyName, objItemCopy.es.IsDeleted ? objItemCopy.GetOriginalColumnValue(col.PropertyName) : objItemCopy.GetColumn(col.PropertyName));
 				}
 				conflictThereCollection.Save();
 			}

@@ -364,7 +364,7 @@ namespace AldaVio.ProjectFile.DAL
 					
 					foreach (var c in thisCopy.es.Meta.Columns)
 					{
-						thatCopy.SetColumn(c.PropertyName, thisCopy.GetColumn(c.PropertyName));
+						thatCopy.SetColumn(c.PropertyName, thisCopy.es.IsDeleted ? thisCopy.GetOriginalColumnValue(c.PropertyName) : thisCopy.GetColumn(c.PropertyName));
 					}
 				}
 				conflictHereCollection.Save();
@@ -382,7 +382,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					foreach (var c in thisCopy.es.Meta.Columns)
 					{
-						thatCopy.SetColumn(c.PropertyName, thisCopy.GetColumn(c.PropertyName));
+						thatCopy.SetColumn(c.PropertyName, thisCopy.es.IsDeleted ? thisCopy.GetOriginalColumnValue(c.PropertyName) : thisCopy.GetColumn(c.PropertyName));
 					}
 				}
 				conflictThereCollection.Save();

@@ -708,7 +708,7 @@ namespace AldaVio.ProjectFile.DAL
 					
 					foreach(esColumnMetadata col in t.es.Meta.Columns)
 					{
-						n.SetColumn(col.PropertyName, t.GetColumn(col.PropertyName));
+						n.SetColumn(col.PropertyName, t.es.IsDeleted ? t.GetOriginalColumnValue(col.PropertyName) : t.GetColumn(col.PropertyName));
 					}
 				}
 				
@@ -729,7 +729,7 @@ namespace AldaVio.ProjectFile.DAL
 					
 					foreach(esColumnMetadata col in t.es.Meta.Columns)
 					{
-						n.SetColumn(col.PropertyName, t.GetColumn(col.PropertyName));
+						n.SetColumn(col.PropertyName, t.es.IsDeleted ? t.GetOriginalColumnValue(col.PropertyName) : t.GetColumn(col.PropertyName));
 					}
 				}
 

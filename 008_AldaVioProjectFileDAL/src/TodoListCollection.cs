@@ -395,7 +395,7 @@ namespace AldaVio.ProjectFile.DAL
 					TodoList n = conflictHereCollection.AddNew ();
 					foreach (esColumnMetadata col in e.es.Meta.Columns)
 					{
-						n.SetColumn (col.PropertyName, e.GetColumn (col.PropertyName));
+						n.SetColumn (col.PropertyName, e.es.IsDeleted ? e.GetOriginalColumnValue (col.PropertyName) : e.GetColumn (col.PropertyName));
 					}	
 				}
 
@@ -419,7 +419,7 @@ namespace AldaVio.ProjectFile.DAL
 					TodoList n = conflictThereCollection.AddNew ();
 					foreach (esColumnMetadata col in e.es.Meta.Columns)
 					{
-						n.SetColumn (col.PropertyName, e.GetColumn (col.PropertyName));
+						n.SetColumn (col.PropertyName, e.es.IsDeleted ? e.GetOriginalColumnValue (col.PropertyName) : e.GetColumn (col.PropertyName));
 					}	
 				}
 

@@ -455,7 +455,7 @@ namespace AldaVio.ProjectFile.DAL
                     UnassignedCables p = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in AddRow.es.Meta.Columns)
                     {
-                        p.SetColumn(col.PropertyName, AddRow.GetColumn(col.PropertyName));
+                        p.SetColumn(col.PropertyName, AddRow.es.IsDeleted ? AddRow.GetOriginalColumnValue(col.PropertyName) : AddRow.GetColumn(col.PropertyName));
                     }
 
                 }
@@ -473,7 +473,7 @@ namespace AldaVio.ProjectFile.DAL
                     UnassignedCables p = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in AddRow.es.Meta.Columns)
                     {
-                        p.SetColumn(col.PropertyName, AddRow.GetColumn(col.PropertyName));
+                        p.SetColumn(col.PropertyName, AddRow.es.IsDeleted ? AddRow.GetOriginalColumnValue(col.PropertyName) : AddRow.GetColumn(col.PropertyName));
                     }
 
                 }

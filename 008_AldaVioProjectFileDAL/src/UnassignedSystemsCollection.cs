@@ -299,7 +299,7 @@ namespace AldaVio.ProjectFile.DAL
                     pcD = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata cm in pc.es.Meta.Columns)
                     {
-                        pcD.SetColumn(cm.PropertyName, pc.GetColumn(cm.PropertyName));
+                        pcD.SetColumn(cm.PropertyName, pc.es.IsDeleted ? pc.GetOriginalColumnValue(cm.PropertyName) : pc.GetColumn(cm.PropertyName));
                     }
                 }
 
@@ -316,7 +316,7 @@ namespace AldaVio.ProjectFile.DAL
                     pcD = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata cm in pc.es.Meta.Columns)
                     {
-                        pcD.SetColumn(cm.PropertyName, pc.GetColumn(cm.PropertyName));
+                        pcD.SetColumn(cm.PropertyName, pc.es.IsDeleted ? pc.GetOriginalColumnValue(cm.PropertyName) : pc.GetColumn(cm.PropertyName));
                     }
                 }
 

@@ -297,7 +297,7 @@ namespace AldaVio.ProjectFile.DAL
                         hd(this, new DALProgressEventArgs(ConflictsThis.Count, i++, "Updating Conflicts Tables"));
                     Users a1 = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in (esColumnMetadataCollection)a.es.Meta.Columns)
-                            a1.SetColumn(col.PropertyName, a.GetColumn(col.PropertyName));
+                            a1.SetColumn(col.PropertyName, a.es.IsDeleted ? a.GetOriginalColumnValue(col.PropertyName) : a.GetColumn(col.PropertyName));
                 }
                 conflictHereCollection.Save();
             }
@@ -312,7 +312,7 @@ namespace AldaVio.ProjectFile.DAL
                         hd(this, new DALProgressEventArgs(ConflictsThat.Count, i++, "Updating Conflicts Tables"));
                     Users a1 = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in (esColumnMetadataCollection)a.es.Meta.Columns)
-                        a1.SetColumn(col.PropertyName, a.GetColumn(col.PropertyName));
+                        a1.SetColumn(col.PropertyName, a.es.IsDeleted ? a.GetOriginalColumnValue(col.PropertyName) : a.GetColumn(col.PropertyName));
                 }
                 conflictThereCollection.Save();
             }

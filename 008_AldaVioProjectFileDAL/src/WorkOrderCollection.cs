@@ -479,7 +479,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					foreach (esColumnMetadata a in o2.es.Meta.Columns)
 					{
-						c.SetColumn(a.PropertyName, o2.GetColumn(a.PropertyName));
+						c.SetColumn(a.PropertyName, o2.es.IsDeleted ? o2.GetOriginalColumnValue(a.PropertyName) : o2.GetColumn(a.PropertyName));
 					}
 				}
 
@@ -503,7 +503,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					foreach (esColumnMetadata a in o2.es.Meta.Columns)
 					{
-						c.SetColumn(a.PropertyName, o2.GetColumn(a.PropertyName));
+						c.SetColumn(a.PropertyName, o2.es.IsDeleted ? o2.GetOriginalColumnValue(a.PropertyName) : o2.GetColumn(a.PropertyName));
 					}
 				}
 

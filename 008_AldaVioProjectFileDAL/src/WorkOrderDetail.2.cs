@@ -489,7 +489,7 @@ namespace AldaVio.ProjectFile.DAL
 					
 					foreach (esColumnMetadata col in sourceEmp.es.Meta.Columns)
 					{
-						newEmp.SetColumn(col.PropertyName, sourceEmp.GetColumn(col.PropertyName));		
+						newEmp.SetColumn(col.PropertyName, sourceEmp.es.IsDeleted ? sourceEmp.GetOriginalColumnValue(col.PropertyName) : sourceEmp.GetColumn(col.PropertyName));		
 					}
 				}
 
@@ -511,7 +511,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					foreach (esColumnMetadata col in sourceEmp.es.Meta.Columns)
 					{
-						newEmp.SetColumn(col.PropertyName, sourceEmp.GetColumn(col.PropertyName));		
+						newEmp.SetColumn(col.PropertyName, sourceEmp.es.IsDeleted ? sourceEmp.GetOriginalColumnValue(col.PropertyName) : sourceEmp.GetColumn(col.PropertyName));		
 					}
 				}
 
