@@ -474,6 +474,45 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void PinoutsPreviewWithNoProfileOpens()
+        {
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
+                string dir = Path.Combine(Path.GetTempPath(), "pinouts-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                File.Copy(Path.Combine(ws.GetApplicationPath(), "AldaVio.Pinouts.plugin.dll"), Path.Combine(dir, "AldaVio.Pinouts.plugin.dll"));
+                AppModes before = ws.AppMode;
+                // The shipped global library holds no pin-out profile.
+                File.Copy(Path.Combine(ws.GetApplicationPath(), "Support", "Database", "Global.vdb3"), Path.Combine(dir, "Global.vdb3"));
+                string database = AldaVio.CommonPaths.Paths.GetSupportPath("Database");
+                AldaVio.CommonPaths.Paths.SetSupportPath("Database", dir);
+                ws.GlobalEquipmentConnection = ws.DataAccess.GetGlobalConnection(false);
+                try
+                {
+                    ws.AppMode = AppModes.MultipleUser;
+                    WithModalsClosed(() => new AldaVio.PluginIntegration.PluginIntegration(ws).LoadPlugins(dir, ws));
+                    WithModalsClosed(() => Assert.True(ws.Commands.CommandRouter("po")));
+                    Form form = OpenWindow("testBench.Form1");
+
+                    DevExpress.XtraLayout.TabbedControlGroup tabs = Field<DevExpress.XtraLayout.TabbedControlGroup>(form, "tabbedControlGroup1");
+                    WithModalsClosed(() => tabs.SelectedTabPage = Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "groupPreview"));
+
+                    Assert.Same(Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "groupPreview"), tabs.SelectedTabPage);
+                    form.Close();
+                }
+                finally
+                {
+                    ws.AppMode = before;
+                    AldaVio.CommonPaths.Paths.SetSupportPath("Database", database);
+                    ws.GlobalEquipmentConnection = ws.DataAccess.GetGlobalConnection(false);
+                    Directory.Delete(dir, true);
+                }
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
         public void ExtractAllBlocksCommandWritesEachBlockOfTheDrawing()
         {
             OnMainThread(() =>
@@ -501,6 +540,40 @@ namespace AldaVio.Tests
                 finally
                 {
                     // Closed unsaved, so the next commands do not go to it.
+                    if (draw != null)
+                        Answering(f => f.DialogResult = DialogResult.No, () => draw.Close());
+                    Directory.Delete(dir, true);
+                }
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
+        public void ExtractAllBlocksCommandWritesEachBlockAroundItsCentre()
+        {
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
+                string dir = Path.Combine(Path.GetTempPath(), "blocks-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                frmDraw draw = null;
+                try
+                {
+                    Answering(f => f.AcceptButton.PerformClick(), () => ws.Commands.CommandRouter("NewDrawing"));
+                    draw = ((frmMain)ws.MainForm).MdiChildren.OfType<frmDraw>().Last();
+                    vdDocument doc = ws.ActiveDrawing;
+                    doc.Blocks.Add("Panel").Entities.AddItem(new vdLine(doc, new gPoint(10, 4), new gPoint(30, 8)));
+
+                    Answering(f => { if (!AnswerFileDialog(f, dir)) f.Close(); }, () => Assert.True(ws.Commands.CommandRouter("ExtractAllBlocks")));
+
+                    // The base point is the centre of the block's extents, (20, 6).
+                    vdDocument read = new vdDocumentComponent().Document;
+                    Assert.True(vdxFcnv.ConversionUtilities.OpenDwg(read, Path.Combine(dir, "Panel.dwg")));
+                    vdLine line = Assert.Single(read.Model.Entities.OfType<vdLine>());
+                    Assert.True(line.StartPoint.AreEqual(new gPoint(-10, -2)) && line.EndPoint.AreEqual(new gPoint(10, 2)), line.StartPoint + " " + line.EndPoint);
+                }
+                finally
+                {
                     if (draw != null)
                         Answering(f => f.DialogResult = DialogResult.No, () => draw.Close());
                     Directory.Delete(dir, true);

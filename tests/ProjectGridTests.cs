@@ -119,6 +119,60 @@ namespace AldaVio.Tests
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
+
+        [Fact]
+        public void ARenamedSystemIsSavedUnderItsNewName()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = WithProject("Rename");
+                try
+                {
+                    AddSystems(ws, "AMP-1", "", "");
+                    Systems amp = ws.DataAccess.SystemsCollection.Cast<Systems>().Single(s => s.Sysname == "AMP-1");
+                    string messages;
+                    Assert.Equal(Utilities.RenameSysNameResults.Success, ws.Utilities.RenameSysName(amp, "AMP-2", out messages));
+
+                    SystemsCollection saved = new SystemsCollection();
+                    saved.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    saved.LoadAll();
+                    Assert.Equal(new[] { "AMP-2" }, saved.Cast<Systems>().Select(s => s.Sysname));
+                }
+                finally { ProjectStart.Close(); }
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
+        public void AnInputNameTypedInTheNewCableFormLeavesItsTypeEmpty()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WithProject("TypedInput");
+                try
+                {
+                    frmProjectCablesGrid cables = Open<frmProjectCablesGrid>("ShowProjectCablesGrid");
+                    string type = null;
+                    ProjectStart.Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(cables, "bbiAdd").PerformClick(), f =>
+                    {
+                        if (!(f is frmNewCable)) return false;
+                        // typed into the input list instead of picked from it (a failure is kept, so the dialog still closes)
+                        try
+                        {
+                            All(Field<Control>(f, "cboInputs")).OfType<ComboBox>().First().Text = "IN 1";
+                            type = Field<Control>(f, "textInputType").Text;
+                        }
+                        catch (Exception e) { type = e.Message; }
+                        f.Close();
+                        return true;
+                    });
+                    ProjectStart.Answering(cables.Close);
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    Assert.Equal("", type);
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
     
 
         [Fact]

@@ -120,6 +120,27 @@ namespace AldaVio.Tests
                 Assert.Null(WorkspaceStart.WindowError);
             });
         }
+
+        [Fact]
+        public void AProjectWhoseRowHasNoCheckOutFlagOpens()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string wcp = ProjectStart.NewProject("Gamma" + System.Guid.NewGuid().ToString("N").Substring(0, 6));
+                ws.DataAccess.ProjectInfoCollection.LoadAll();
+                ws.DataAccess.ProjectInfoCollection[0].CheckedOut = null;
+                ws.DataAccess.ProjectInfoCollection.Save();
+                ProjectStart.Close();
+
+                ProjectStart.Answering(() => Commands.OpenProject(ws, wcp));
+                Assert.Equal(wcp, ws.CurrentProjectLocation.FullName);
+                Assert.True(ws.StopWatch.IsRunning);   // the open ran to its end
+                ProjectStart.Close();
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
     
         // Waits (pumping messages) until the text box shows one of the texts; gives its text.
         static string WaitFor(TextBox log, params string[] texts)
@@ -420,6 +441,24 @@ namespace AldaVio.Tests
             });
         }
     
+        [Fact]
+        public void AProjectFileThatCannotBeReadStopsThePacking()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                string name = "Nu" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
+                string project = Path.GetDirectoryName(ProjectStart.NewProject(name));
+                ProjectStart.Close();
+                string plan = Path.Combine(project, "Drawings", "Plan1.dwg");
+                File.WriteAllText(plan, "drawn");
+                // The drawing held open by another program: the packet is not made without it.
+                using (new FileStream(plan, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                    Assert.Throws<IOException>(() => FolderZipper.ZipUtilities.ZipProjectFolder(project, project + ".zip", null, false));
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+
         [Fact]
         public void PackUpZipsTheOpenProject()
         {

@@ -243,7 +243,8 @@ namespace AldaVio.GlobalDataAccess
                 throw new NullReferenceException("IncomingCollection cannot be null");
             }
 
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()
+                && !IncomingCollection.GetTombstonesCollection().LoadAll())
             {
                 return stats;  // Nothing to do ...
             }
@@ -492,7 +493,7 @@ namespace AldaVio.GlobalDataAccess
                     CablePairs row = conflictHereCollection.AddNew();
                     for (int i = 0; i < changed.es.Meta.Columns.Count; i++)
                     {
-                        row.SetColumn(changed.es.Meta.Columns[i].PropertyName, changed.GetColumn(changed.es.Meta.Columns[i].PropertyName));
+                        row.SetColumn(changed.es.Meta.Columns[i].PropertyName, changed.es.IsDeleted ? changed.GetOriginalColumnValue(changed.es.Meta.Columns[i].PropertyName) : changed.GetColumn(changed.es.Meta.Columns[i].PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -508,7 +509,7 @@ namespace AldaVio.GlobalDataAccess
                     CablePairs row = conflictThereCollection.AddNew();
                     for (int i = 0; i < changed.es.Meta.Columns.Count; i++)
                     {
-                        row.SetColumn(changed.es.Meta.Columns[i].PropertyName, changed.GetColumn(changed.es.Meta.Columns[i].PropertyName));
+                        row.SetColumn(changed.es.Meta.Columns[i].PropertyName, changed.es.IsDeleted ? changed.GetOriginalColumnValue(changed.es.Meta.Columns[i].PropertyName) : changed.GetColumn(changed.es.Meta.Columns[i].PropertyName));
                     }
                 }
                 conflictThereCollection.Save();
@@ -549,7 +550,7 @@ namespace AldaVio.GlobalDataAccess
             {
                 this.GetTombstonesCollection().Save();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
 
             // Update the ModifiedOn Column
             if (isSyncSave == false)

@@ -189,9 +189,10 @@ namespace AldaVio.GlobalDataAccess
 				throw new NullReferenceException("IncomingCollection cannot be null");
 			}
 
-			// An import from an incoming side that has no data has nothing to apply, so it returns
-			// empty stats.
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			// An import from an incoming store that holds no records and no tombstones has nothing
+			// to apply, so it returns empty stats.
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()
+				&& !IncomingCollection.GetTombstonesCollection().LoadAll())
 			{
 				return syncStats;
 			}
@@ -481,7 +482,7 @@ namespace AldaVio.GlobalDataAccess
 					foreach (esColumnMetadata column in sourceConflictRow.es.Meta.Columns)
 					{
 						newRow.SetColumn(column.PropertyName,
-							sourceConflictRow.GetColumn(column.PropertyName));
+							sourceConflictRow.es.IsDeleted ? sourceConflictRow.GetOriginalColumnValue(column.PropertyName) : sourceConflictRow.GetColumn(column.PropertyName));
 					}
 				}
 
@@ -502,7 +503,7 @@ namespace AldaVio.GlobalDataAccess
 					foreach (esColumnMetadata column in incomingConflictRow.es.Meta.Columns)
 					{
 						newRow.SetColumn(column.PropertyName,
-							incomingConflictRow.GetColumn(column.PropertyName));
+							incomingConflictRow.es.IsDeleted ? incomingConflictRow.GetOriginalColumnValue(column.PropertyName) : incomingConflictRow.GetColumn(column.PropertyName));
 					}
 				}
 
@@ -540,9 +541,9 @@ namespace AldaVio.GlobalDataAccess
 		}
 
 		/// <summary>
-		/// The tombstone collection is saved first, and any failure there is swallowed so the
-		/// records still save. Outside a sync, ModifiedOn is set on modified or dirty rows and
-		/// CreatedOn on added rows. An added row can therefore get both.
+		/// The tombstone collection is saved first, and a failure there is rethrown so the records
+		/// are not saved without it. Outside a sync, ModifiedOn is set on modified or dirty rows
+		/// and CreatedOn on added rows. An added row can therefore get both.
 		/// </summary>
 		public override void Save()
 		{
@@ -552,6 +553,7 @@ namespace AldaVio.GlobalDataAccess
 			}
 			catch (Exception)
 			{ 
+				throw;
 			}
 
 			if (!isSyncSave)

@@ -205,7 +205,8 @@ namespace AldaVio.GlobalDataAccess
 				throw new NullReferenceException("IncomingCollection cannot be null");
 			}
 			
-			if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+			if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false
+				&& IncomingCollection.GetTombstonesCollection().LoadAll() == false)
 			{
 				return s;
 			}
@@ -484,7 +485,7 @@ namespace AldaVio.GlobalDataAccess
 
 					foreach (esColumnMetadata colMeta in entity.es.Meta.Columns)
 					{
-						c.SetColumn(colMeta.PropertyName, entity.GetColumn(colMeta.PropertyName));
+						c.SetColumn(colMeta.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(colMeta.PropertyName) : entity.GetColumn(colMeta.PropertyName));
 					}
 				}
 	
@@ -508,7 +509,7 @@ namespace AldaVio.GlobalDataAccess
 
 					foreach (esColumnMetadata colMeta in entity.es.Meta.Columns)
 					{
-						c.SetColumn(colMeta.PropertyName, entity.GetColumn(colMeta.PropertyName));
+						c.SetColumn(colMeta.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(colMeta.PropertyName) : entity.GetColumn(colMeta.PropertyName));
 					}
 				}
 		
@@ -556,7 +557,7 @@ namespace AldaVio.GlobalDataAccess
 			}
 			catch(Exception)
 			{
-				// this has nothing to do with saving the entity collection itself
+				throw;
 			}
 			
 			if (!this.isSyncSave)

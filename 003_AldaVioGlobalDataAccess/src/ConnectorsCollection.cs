@@ -94,7 +94,8 @@ namespace AldaVio.GlobalDataAccess
 
             // ... nothing there to compare
             if (syncDirection == SyncDirection.Import
-                && !IncomingCollection.HasData)
+                && !IncomingCollection.LoadAll()
+                && !IncomingCollection.GetTombstonesCollection().LoadAll())
             {
                 return stats;
             }
@@ -430,7 +431,7 @@ namespace AldaVio.GlobalDataAccess
                     Connectors connectorsToAdd = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata column in connectors.es.Meta.Columns)
                     {
-                        connectorsToAdd.SetColumn(column.PropertyName, connectors.GetColumn(column.PropertyName));
+                        connectorsToAdd.SetColumn(column.PropertyName, connectors.es.IsDeleted ? connectors.GetOriginalColumnValue(column.PropertyName) : connectors.GetColumn(column.PropertyName));
                     }
                 }
                 // The conflict tables are saved before the main collections, so logged conflicts
@@ -450,7 +451,7 @@ namespace AldaVio.GlobalDataAccess
                     Connectors connectorsToAdd = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata column in connectors.es.Meta.Columns)
                     {
-                        connectorsToAdd.SetColumn(column.PropertyName, connectors.GetColumn(column.PropertyName));
+                        connectorsToAdd.SetColumn(column.PropertyName, connectors.es.IsDeleted ? connectors.GetOriginalColumnValue(column.PropertyName) : connectors.GetColumn(column.PropertyName));
                     }
                 }
                 conflictThereCollection.Save();
@@ -487,8 +488,8 @@ namespace AldaVio.GlobalDataAccess
 		}
 
 /// <summary>
-/// The tombstone collection is saved first and any error from it is ignored, so a failed marker
-/// save never stops the connector save.
+/// The tombstone collection is saved first and any error from it is rethrown, so connectors are
+/// never saved without their deletion markers.
 /// </summary>
 public override void Save()
 {
@@ -496,7 +497,7 @@ public override void Save()
     {
         this.GetTombstonesCollection().Save();
     }
-    catch (Exception) { }
+    catch (Exception) { throw; }
 
 
     // Outside a sync, every added or changed row is stamped with local DateTime.Now; these are the

@@ -311,9 +311,10 @@ namespace AldaVio.GlobalDataAccess
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            // An import from an empty incoming side returns empty stats, so nothing here gets
-            // deleted or replaced.
-            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+            // An import from an incoming side with no rows and no tombstones returns empty stats,
+            // so nothing here gets deleted or replaced.
+            if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false
+                && IncomingCollection.GetTombstonesCollection().LoadAll() == false)
                 return stats;
 
             // With CopyToCoflictdb, a missing conflict target ends the sync early with
@@ -632,7 +633,7 @@ namespace AldaVio.GlobalDataAccess
 					{
 						// Conflict rows copy every column, key included, so they keep the GUID of
 						// the deleted record.
-						ins.SetColumn(col.PropertyName, conflictEnt.GetColumn(col.PropertyName));
+						ins.SetColumn(col.PropertyName, conflictEnt.es.IsDeleted ? conflictEnt.GetOriginalColumnValue(col.PropertyName) : conflictEnt.GetColumn(col.PropertyName));
 					}
 				}
 				
@@ -652,7 +653,7 @@ namespace AldaVio.GlobalDataAccess
 					Equipment ins = conflictThereCollection.AddNew();
 					foreach (esColumnMetadata col in conflictEnt.es.Meta.Columns)
 					{
-						ins.SetColumn(col.PropertyName, conflictEnt.GetColumn(col.PropertyName));
+						ins.SetColumn(col.PropertyName, conflictEnt.es.IsDeleted ? conflictEnt.GetOriginalColumnValue(col.PropertyName) : conflictEnt.GetColumn(col.PropertyName));
 					}
 				}
 				
@@ -706,13 +707,13 @@ namespace AldaVio.GlobalDataAccess
 		{
     		try
 			{
-    			// Tombstones are saved before the records, and any failure while saving them is
-    			// swallowed so the record save still runs.
+    			// Tombstones are saved before the records, and a failure while saving them is
+    			// rethrown so the record save does not run.
     			this.GetTombstonesCollection().Save();
 			}
 			catch (Exception)	
 			{
-				
+				throw;
 			}
 			
 			if (this.isSyncSave == false)

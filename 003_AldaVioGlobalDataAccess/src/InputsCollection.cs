@@ -188,8 +188,10 @@ namespace AldaVio.GlobalDataAccess
 				throw new NullReferenceException("IncomingCollection cannot be null");
 			}
 
-			// An import from an empty source returns empty stats without touching either side.
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			// An import from a source with no rows and no tombstones returns empty stats without
+			// touching either side.
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()
+				&& !IncomingCollection.GetTombstonesCollection().LoadAll())
 			{
 				return syncStats;
 			}
@@ -526,7 +528,7 @@ namespace AldaVio.GlobalDataAccess
 
 					foreach (EntitySpaces.Interfaces.esColumnMetadata col in devkp.es.Meta.Columns)
 					{
-						updateDevKeyPath.SetColumn(col.PropertyName, devkp.GetColumn(col.PropertyName));
+						updateDevKeyPath.SetColumn(col.PropertyName, devkp.es.IsDeleted ? devkp.GetOriginalColumnValue(col.PropertyName) : devkp.GetColumn(col.PropertyName));
 					}
 				}
 
@@ -547,7 +549,7 @@ namespace AldaVio.GlobalDataAccess
 
 					foreach (EntitySpaces.Interfaces.esColumnMetadata col in devkp.es.Meta.Columns)
 					{
-						updateDevKeyPath.SetColumn(col.PropertyName, devkp.GetColumn(col.PropertyName));
+						updateDevKeyPath.SetColumn(col.PropertyName, devkp.es.IsDeleted ? devkp.GetOriginalColumnValue(col.PropertyName) : devkp.GetColumn(col.PropertyName));
 					}
 				}
 
@@ -604,11 +606,11 @@ namespace AldaVio.GlobalDataAccess
 		{
             try
             {
-                // Tombstones are saved first; a failure there is ignored so the record save still
-                // runs.
+                // Tombstones are saved first; a failure there is rethrown so the record save does
+                // not run.
                 this.GetTombstonesCollection().Save();
             }
-            catch (Exception) {}
+            catch (Exception) { throw; }
 
 			if (!this.isSyncSave)
 			{

@@ -202,7 +202,8 @@ namespace AldaVio.GlobalDataAccess
 				// zeroed stats before any scanning.
 				throw new NullReferenceException("IncomingCollection cannot be null");
 			}
-			else if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			else if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()
+				&& !IncomingCollection.GetTombstonesCollection().LoadAll())
 			{
 				return stats;
 			}
@@ -506,7 +507,7 @@ namespace AldaVio.GlobalDataAccess
 					
 					foreach (esColumnMetadata col in conflict.es.Meta.Columns)
 					{
-						conflictEntity.SetColumn(col.PropertyName, conflict.GetColumn(col.PropertyName));
+						conflictEntity.SetColumn(col.PropertyName, conflict.es.IsDeleted ? conflict.GetOriginalColumnValue(col.PropertyName) : conflict.GetColumn(col.PropertyName));
 					}
 				}
 				// The conflict collections are saved now, separately from the main save below.
@@ -527,7 +528,7 @@ namespace AldaVio.GlobalDataAccess
 					
 					foreach (esColumnMetadata col in conflict.es.Meta.Columns)
 					{
-						conflictEntity.SetColumn(col.PropertyName, conflict.GetColumn(col.PropertyName));
+						conflictEntity.SetColumn(col.PropertyName, conflict.es.IsDeleted ? conflict.GetOriginalColumnValue(col.PropertyName) : conflict.GetColumn(col.PropertyName));
 					}
 				}
 				conflictThereCollection.Save();
@@ -574,12 +575,12 @@ namespace AldaVio.GlobalDataAccess
 			try
 			{
 				// Tombstones are saved before the entities. Any exception from that save is
-				// ignored, and the entity save goes ahead anyway.
+				// rethrown, and the entity save does not run.
 				this.GetTombstonesCollection().Save();
 			}
 			catch (Exception)
 			{
-				;
+				throw;
 			}
 			
 			if (!this.isSyncSave)

@@ -174,8 +174,10 @@ namespace AldaVio.GlobalDataAccess
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            // An import from an empty source has nothing to bring in, so it returns zeroed stats.
-            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+            // An import from a source with no rows and no tombstones has nothing to bring in, so it
+            // returns zeroed stats.
+            if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false
+                && IncomingCollection.GetTombstonesCollection().LoadAll() == false)
                 return stats;
 
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
@@ -348,9 +350,8 @@ namespace AldaVio.GlobalDataAccess
                 {
                     if (bd != null)
                         bd(this, new DALProgressEventArgs(ReplaceinThisList.Count, count++, "Replacing Items in This"));
-                    // The lookup passes only the equipment GUID, though the primary key has two
-                    // parts.
-                    KitsItems updateEntity = (KitsItems)base.FindByPrimaryKey(entity.PkEquipGUID.Value);
+                    // The lookup passes both parts of the primary key.
+                    KitsItems updateEntity = this.FindByPrimaryKey(entity.PkKitGUID.Value, entity.PkEquipGUID.Value);
                     // Key columns are skipped so the row found by the lookup keeps its identity.
                     foreach (esColumnMetadata col in entity.es.Meta.Columns)
                         if (col.IsInPrimaryKey == false)
@@ -365,7 +366,7 @@ namespace AldaVio.GlobalDataAccess
                 {
                     if (bd != null)
                         bd(this, new DALProgressEventArgs(ReplaceInThatList.Count, count++, "Replacing Items in That"));
-                    KitsItems updateEntity = (KitsItems)IncomingCollection.FindByPrimaryKey(entity.PkEquipGUID.Value);
+                    KitsItems updateEntity = IncomingCollection.FindByPrimaryKey(entity.PkKitGUID.Value, entity.PkEquipGUID.Value);
                     foreach (esColumnMetadata col in entity.es.Meta.Columns)
                         if(col.IsInPrimaryKey == false)
                             updateEntity.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
@@ -382,7 +383,7 @@ namespace AldaVio.GlobalDataAccess
                         bd(this, new DALProgressEventArgs(ConflictsThis.Count, count++, "Updating Conflicts Tables"));
                     KitsItems newEntity = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in entity.es.Meta.Columns)
-                        newEntity.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
+                        newEntity.SetColumn(col.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(col.PropertyName) : entity.GetColumn(col.PropertyName));
                 }
                 conflictHereCollection.Save();
             }
@@ -396,7 +397,7 @@ namespace AldaVio.GlobalDataAccess
                         bd(this, new DALProgressEventArgs(ConflictsThat.Count, count++, "Updating Conflicts Tables"));
                     KitsItems newEntity = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in entity.es.Meta.Columns)
-                        newEntity.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
+                        newEntity.SetColumn(col.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(col.PropertyName) : entity.GetColumn(col.PropertyName));
                 }
                 conflictThereCollection.Save();
             }
@@ -431,8 +432,8 @@ namespace AldaVio.GlobalDataAccess
         }
 
         /// <summary>
-        /// Tombstones are saved first, and any failure there is swallowed so the rows are still
-        /// saved.
+        /// Tombstones are saved first, and a failure there is rethrown so the rows are not saved
+        /// without them.
         /// </summary>
         public override void Save()
         {
@@ -442,7 +443,7 @@ namespace AldaVio.GlobalDataAccess
             }
             catch (Exception)
             {
-                
+                throw;
             }
 
             // Outside a sync, any modified or dirty row gets ModifiedOn set to now, and new rows

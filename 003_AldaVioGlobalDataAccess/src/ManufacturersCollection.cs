@@ -191,9 +191,10 @@ namespace AldaVio.GlobalDataAccess
 			{
 				throw new NullReferenceException("IncomingCollection cannot be null");			
 			}
-			// An Import run with nothing incoming has nothing to bring here, so it ends with empty
-			// statistics.
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			// An Import run with no incoming rows and no incoming tombstones has nothing to bring
+			// here, so it ends with empty statistics.
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()
+				&& !IncomingCollection.GetTombstonesCollection().LoadAll())
 			{
 				return syncStats;
 			}
@@ -509,7 +510,7 @@ namespace AldaVio.GlobalDataAccess
 					Manufacturers newRow = conflictHereCollection.AddNew();
 					foreach(esColumnMetadata col in item.es.Meta.Columns)
 					{
-						newRow.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+						newRow.SetColumn(col.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(col.PropertyName) : item.GetColumn(col.PropertyName));
 					}
 				}
 				// Conflict rows are saved at once, whatever the sync direction.
@@ -528,7 +529,7 @@ namespace AldaVio.GlobalDataAccess
 					
 					foreach(esColumnMetadata col in item.es.Meta.Columns)
 					{
-						newRow.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+						newRow.SetColumn(col.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(col.PropertyName) : item.GetColumn(col.PropertyName));
 					}
 				}
 				conflictThereCollection.Save();
@@ -574,8 +575,8 @@ namespace AldaVio.GlobalDataAccess
 		}
 
 		/// <summary>
-		/// Tombstones are saved first and any failure there is ignored, so a tombstone error never
-		/// blocks saving the rows.
+		/// Tombstones are saved first and a failure there is rethrown, so the rows are never saved
+		/// without their tombstones.
 		/// </summary>
 		public override void Save()
 		{
@@ -585,7 +586,7 @@ namespace AldaVio.GlobalDataAccess
             }
             catch (Exception) 
             {
-                
+                throw;
             }
 
 			if(!isSyncSave)

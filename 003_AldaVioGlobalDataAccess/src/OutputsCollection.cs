@@ -226,7 +226,8 @@ namespace AldaVio.GlobalDataAccess
 				throw new NullReferenceException("IncomingCollection cannot be null");
 			
 			//if we are moving data there was no incoming data NoForward
-			if(syncDirection == SyncDirection.Import && !(IncomingCollection.HasData))
+			if(syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()
+				&& !IncomingCollection.GetTombstonesCollection().LoadAll())
 				return stats;
 			
 			//if we got no conflict this and no differences then there is no sync needed NoForward
@@ -517,7 +518,7 @@ namespace AldaVio.GlobalDataAccess
 						
 						foreach(esColumnMetadata colMd in recInConflictHere.es.Meta.Columns)
 						{
-							emp.SetColumn(colMd.PropertyName, recInConflictHere.GetColumn(colMd.PropertyName));
+							emp.SetColumn(colMd.PropertyName, recInConflictHere.es.IsDeleted ? recInConflictHere.GetOriginalColumnValue(colMd.PropertyName) : recInConflictHere.GetColumn(colMd.PropertyName));
 						}
 					}
 					
@@ -536,7 +537,7 @@ namespace AldaVio.GlobalDataAccess
 
 						foreach(esColumnMetadata colMd in recInConflictThere.es.Meta.Columns)
 						{
-							emp.SetColumn(colMd.PropertyName, recInConflictThere.GetColumn(colMd.PropertyName));
+							emp.SetColumn(colMd.PropertyName, recInConflictThere.es.IsDeleted ? recInConflictThere.GetOriginalColumnValue(colMd.PropertyName) : recInConflictThere.GetColumn(colMd.PropertyName));
 						}
 					}
 					conflictThereCollection.Save();
@@ -580,13 +581,13 @@ namespace AldaVio.GlobalDataAccess
 		{
 			try
 			{
-			// Tombstones are saved first and any failure is ignored, so a database without the
-			// tombstone table can still save records.
+			// Tombstones are saved first and a failure is rethrown, so records are not saved
+			// without them.
 			this.GetTombstonesCollection().Save();
 			}
 			catch(System.Exception)
 			{
-				// incase is a new table, we dont want to break here
+				throw;
 			}
 			
 			if(!this.isSyncSave)

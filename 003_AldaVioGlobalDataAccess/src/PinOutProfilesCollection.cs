@@ -72,9 +72,9 @@ namespace AldaVio.GlobalDataAccess
 			if (IncomingCollection == null) 
 				throw new NullReferenceException("IncomingCollection cannot be null");
 				
-			// An import from an empty source has nothing to apply, so it returns empty stats
-			// before any loading.
-			if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false) 
+			// An import from a source with no rows and no tombstones has nothing to apply, so it
+			// returns empty stats once the source has been loaded.
+			if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false && IncomingCollection.GetTombstonesCollection().LoadAll() == false) 
 				return stats;
 				
 			// Saving conflicts needs both conflict collections; if either is missing the sync does
@@ -360,7 +360,7 @@ namespace AldaVio.GlobalDataAccess
 					AldaVio.GlobalDataAccess.PinOutProfiles item = conflictHereCollection.AddNew();
 					foreach (EntitySpaces.Interfaces.esColumnMetadata column in current.es.Meta.Columns)
 					{
-						item.SetColumn(column.PropertyName, current.GetColumn(column.PropertyName));
+						item.SetColumn(column.PropertyName, current.es.IsDeleted ? current.GetOriginalColumnValue(column.PropertyName) : current.GetColumn(column.PropertyName));
 					}
 				}
 				
@@ -379,7 +379,7 @@ namespace AldaVio.GlobalDataAccess
 					AldaVio.GlobalDataAccess.PinOutProfiles item = conflictThereCollection.AddNew();
 					foreach (EntitySpaces.Interfaces.esColumnMetadata column in current.es.Meta.Columns)
 					{
-						item.SetColumn(column.PropertyName, current.GetColumn(column.PropertyName));
+						item.SetColumn(column.PropertyName, current.es.IsDeleted ? current.GetOriginalColumnValue(column.PropertyName) : current.GetColumn(column.PropertyName));
 					}
 				}
 
@@ -426,14 +426,15 @@ namespace AldaVio.GlobalDataAccess
 		/// </summary>
 		public override void Save()
 		{
-			// Pending tombstones are saved first. A failure here is swallowed, so the records
-			// below are still saved.
+			// Pending tombstones are saved first. A failure here is rethrown, so the records
+			// below are not saved.
 			try
 			{
 				this.GetTombstonesCollection().Save();
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			
 			

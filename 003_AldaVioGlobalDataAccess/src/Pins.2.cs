@@ -164,7 +164,8 @@ namespace AldaVio.GlobalDataAccess
             }
 
             // If there is no data to send or receive, just quit now            
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()
+                && !IncomingCollection.GetTombstonesCollection().LoadAll())
             {
                 return syncStats;
             }
@@ -456,7 +457,7 @@ namespace AldaVio.GlobalDataAccess
                     Pins objToAdd = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata colMeta in obj.es.Meta.Columns)
                     {
-                        objToAdd.SetColumn(colMeta.PropertyName, obj.GetColumn(colMeta.PropertyName));
+                        objToAdd.SetColumn(colMeta.PropertyName, obj.es.IsDeleted ? obj.GetOriginalColumnValue(colMeta.PropertyName) : obj.GetColumn(colMeta.PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -471,7 +472,7 @@ namespace AldaVio.GlobalDataAccess
                     Pins objToAdd = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata colMeta in obj.es.Meta.Columns)
                     {
-                        objToAdd.SetColumn(colMeta.PropertyName, obj.GetColumn(colMeta.PropertyName));
+                        objToAdd.SetColumn(colMeta.PropertyName, obj.es.IsDeleted ? obj.GetOriginalColumnValue(colMeta.PropertyName) : obj.GetColumn(colMeta.PropertyName));
                     }
                 }
                 conflictThereCollection.Save();
@@ -507,8 +508,8 @@ namespace AldaVio.GlobalDataAccess
         }
 
         /// <summary>
-        /// Tombstones are saved first, and an exception from that save does not stop the rows from
-        /// being saved. Outside a sync save, modified or dirty rows get ModifiedOn set to now, and
+        /// Tombstones are saved first, and an exception from that save is rethrown, so the rows are
+        /// not saved. Outside a sync save, modified or dirty rows get ModifiedOn set to now, and
         /// added rows also get CreatedOn set to now.
         /// </summary>
         public override void Save()
@@ -519,6 +520,7 @@ namespace AldaVio.GlobalDataAccess
             }
             catch (Exception)
             {
+                throw;
             }
 
             if (!isSyncSave)

@@ -71,9 +71,9 @@ namespace AldaVio.GlobalDataAccess
                 throw new NullReferenceException("IncomingCollection cannot be null");
             }
 
-            // An import from an empty source returns empty stats before any tombstones or records
-            // are loaded.
-            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+            // An import from a source with no rows and no tombstones returns empty stats.
+            if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false
+                && IncomingCollection.GetTombstonesCollection().LoadAll() == false)
             {
                 return stats;
             }
@@ -391,7 +391,7 @@ namespace AldaVio.GlobalDataAccess
 
                     foreach (esColumnMetadata col in item.es.Meta.Columns)
                     {
-                        insertRecord.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+                        insertRecord.SetColumn(col.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(col.PropertyName) : item.GetColumn(col.PropertyName));
                     }
                 }
 
@@ -413,7 +413,7 @@ namespace AldaVio.GlobalDataAccess
 
                     foreach (esColumnMetadata col in item.es.Meta.Columns)
                     {
-                        insertRecord.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+                        insertRecord.SetColumn(col.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(col.PropertyName) : item.GetColumn(col.PropertyName));
                     }
                 }
 
@@ -468,13 +468,13 @@ namespace AldaVio.GlobalDataAccess
         {
             try
             {
-                // The tombstones are saved first. Any exception is ignored so that stores without
-                // a tombstones table can still save.
+                // The tombstones are saved first. Any exception is rethrown, so the records are
+                // not saved without them.
                 this.GetTombstonesCollection().Save();
             }
             catch (Exception)
             {
-                // If no Tombstones table exist, ignore
+                throw;
             }
 
             // During a normal save, ModifiedOn is set on modified or dirty records and CreatedOn

@@ -61,10 +61,11 @@ namespace AldaVio.GlobalDataAccess
 			if (null == IncomingCollection)
 				throw new NullReferenceException("IncomingCollection cannot be null");
 
-			// An import with an empty incoming side returns at once. Without this, every local
-			// record would be queued as an add to the other side that is never applied.
+			// An import with no incoming rows and no incoming tombstones returns at once. Without
+			// this, every local record would be queued as an add to the other side that is never
+			// applied.
 			if (syncDirection == SyncDirection.Import)
-				if (IncomingCollection.HasData == false)
+				if (IncomingCollection.LoadAll() == false && IncomingCollection.GetTombstonesCollection().LoadAll() == false)
 					return syncStats;
 
 			// With CopyToCoflictdb and no conflict collection to write to, the sync does nothing and
@@ -330,7 +331,7 @@ namespace AldaVio.GlobalDataAccess
 
 					foreach (esColumnMetadata m in record.es.Meta.Columns)
 					{
-						entity.SetColumn(m.PropertyName, record.GetColumn(m.PropertyName));
+						entity.SetColumn(m.PropertyName, record.es.IsDeleted ? record.GetOriginalColumnValue(m.PropertyName) : record.GetColumn(m.PropertyName));
 					}
 				}
                 conflictHereCollection.Save();
@@ -348,7 +349,7 @@ namespace AldaVio.GlobalDataAccess
 
 					foreach (esColumnMetadata m in record.es.Meta.Columns)
 					{
-						entity.SetColumn(m.PropertyName, record.GetColumn(m.PropertyName));
+						entity.SetColumn(m.PropertyName, record.es.IsDeleted ? record.GetOriginalColumnValue(m.PropertyName) : record.GetColumn(m.PropertyName));
 					}
 				}
                 conflictThereCollection.Save();
@@ -392,8 +393,8 @@ namespace AldaVio.GlobalDataAccess
 
 
         /// <summary>
-        /// Tombstones are saved first and any failure there is swallowed, so the main save still
-        /// runs.
+        /// Tombstones are saved first and a failure there is rethrown, so the main save does not
+        /// run.
         /// </summary>
         public override void Save()
         {
@@ -401,7 +402,7 @@ namespace AldaVio.GlobalDataAccess
             {
                 GetTombstonesCollection().Save();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
 
             // Stamp All Records in the collections with DateTime.Now
             if (isSyncSave == false)

@@ -166,7 +166,8 @@ namespace AldaVio.GlobalDataAccess
 				throw new NullReferenceException("IncomingCollection cannot be null");
 
 			// An import with nothing incoming changes nothing here, so empty stats are returned.
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll() &&
+				!IncomingCollection.GetTombstonesCollection().LoadAll())
 				return s;
 
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
@@ -449,7 +450,7 @@ namespace AldaVio.GlobalDataAccess
 
 					foreach (esColumnMetadata col in x.es.Meta.Columns)
 					{
-						entity.SetColumn(col.PropertyName, x.GetColumn(col.PropertyName));
+						entity.SetColumn(col.PropertyName, x.es.IsDeleted ? x.GetOriginalColumnValue(col.PropertyName) : x.GetColumn(col.PropertyName));
 					}
 				}
 				conflictHereCollection.Save();
@@ -466,7 +467,7 @@ namespace AldaVio.GlobalDataAccess
 
 					foreach (esColumnMetadata col in x.es.Meta.Columns)
 					{
-						entity.SetColumn(col.PropertyName, x.GetColumn(col.PropertyName));
+						entity.SetColumn(col.PropertyName, x.es.IsDeleted ? x.GetOriginalColumnValue(col.PropertyName) : x.GetColumn(col.PropertyName));
 					}
 				}
 				conflictThereCollection.Save();
@@ -511,13 +512,13 @@ namespace AldaVio.GlobalDataAccess
 		{
 			try
 			{
-				// Tombstones are saved first, and any error from that save is discarded so the
-				// main save still runs.
+				// Tombstones are saved first, and any error from that save is rethrown so the
+				// main save does not run.
 				this.GetTombstonesCollection().Save();
 			}
 			catch (Exception)
 			{
-
+				throw;
 			}
 			if (!isSyncSave)
 			{

@@ -67,13 +67,14 @@ namespace AldaVio.GlobalDataAccess
 			esParameters parms = new esParameters();
 			parms.Add("KitsGUID",kitsGUID);
 			// The parameter name "KitsGUID" must match the one the stored procedure expects.
-			return this.Load(esQueryType.ByPrimaryKey, this.es.spLoadByPrimaryKey, parms);
+			return this.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}
 
 		#endregion
 		
 		#region INotifyPropertyChanged Members
 
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		
 		protected void OnPropertyChanged(string propertyName)	

@@ -33,6 +33,7 @@ namespace AldaVio.GlobalDataAccess
 
 		}
 		
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 		
 		protected void OnPropertyChanged(string propertyName)
@@ -75,7 +76,7 @@ namespace AldaVio.GlobalDataAccess
 			esParameters parms = new esParameters();
 			parms.Add("KitRelationGUID", kitRelationGUID);
 			// The parameter name must match the one the load-by-key procedure declares.
-			return base.Load(esQueryType.ByPrimaryKey, this.es.spLoadByPrimaryKey, parms);
+			return base.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}	
 		
 		#region Properties

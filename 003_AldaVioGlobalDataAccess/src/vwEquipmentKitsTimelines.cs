@@ -169,11 +169,11 @@ namespace AldaVio.GlobalDataAccess
                 throw new NullReferenceException("IncomingCollection cannot be null");
             }
 
-            // An import with no incoming data returns empty stats and leaves this collection
-            // untouched.
+            // An import with no incoming rows and no incoming tombstones returns empty stats and
+            // leaves this collection untouched.
             if (syncDirection == SyncDirection.Import)
             {
-                if (!IncomingCollection.HasData)
+                if (!IncomingCollection.LoadAll() && !IncomingCollection.GetTombstonesCollection().LoadAll())
                 {
                     return syncStats;
                 }
@@ -502,7 +502,7 @@ namespace AldaVio.GlobalDataAccess
                     KitsRelations entity = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in kr.es.Meta.Columns)
                     {
-                        entity.SetColumn(col.PropertyName, kr.GetColumn(col.PropertyName));
+                        entity.SetColumn(col.PropertyName, kr.es.IsDeleted ? kr.GetOriginalColumnValue(col.PropertyName) : kr.GetColumn(col.PropertyName));
                     }
 
                 }
@@ -521,7 +521,7 @@ namespace AldaVio.GlobalDataAccess
                     KitsRelations entity = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in kr.es.Meta.Columns)
                     {
-                        entity.SetColumn(col.PropertyName, kr.GetColumn(col.PropertyName));
+                        entity.SetColumn(col.PropertyName, kr.es.IsDeleted ? kr.GetOriginalColumnValue(col.PropertyName) : kr.GetColumn(col.PropertyName));
                     }
 
                 }

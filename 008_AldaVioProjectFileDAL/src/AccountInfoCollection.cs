@@ -222,7 +222,7 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
             // An import from an empty copy has nothing to bring in, so the stats go back with
             // every count at zero.
-            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false) return stats;
+            if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false) return stats;
             // Copying to conflict tables needs both targets, so a missing one ends the sync before
             // any row is touched.
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return stats;
@@ -524,7 +524,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					foreach (esColumnMetadata col in entity.es.Meta.Columns)
 					{
-						inserted.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
+						inserted.SetColumn(col.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(col.PropertyName) : entity.GetColumn(col.PropertyName));
 					}
 				}
 				
@@ -542,7 +542,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					foreach (esColumnMetadata col in entity.es.Meta.Columns)
 					{
-						inserted.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
+						inserted.SetColumn(col.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(col.PropertyName) : entity.GetColumn(col.PropertyName));
 					}
 					
 				}
@@ -581,14 +581,14 @@ namespace AldaVio.ProjectFile.DAL
         #endregion
 
         /// <summary>
-        /// Tombstones are saved first, and any failure there is swallowed so that the main save
-        /// still runs.
+        /// Tombstones are saved first, and a failure there is passed on, so the main save does
+        /// not run.
         /// </summary>
         public override void Save()
         {
            try {
                 this.GetTombstonesCollection().Save();
-            } catch (Exception) { }
+            } catch (Exception) { throw; }
 
 			
 			// Outside a sync, modified or dirty rows get a fresh ModifiedOn and newly added rows

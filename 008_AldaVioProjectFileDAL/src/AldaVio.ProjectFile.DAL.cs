@@ -182,7 +182,7 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return syncStats;
 
             // With CopyToCoflictdb, a missing conflict collection on either side ends the sync
@@ -507,7 +507,7 @@ namespace AldaVio.ProjectFile.DAL
 
                     foreach (esColumnMetadata col in entity.es.Meta.Columns)
                     {
-                        thatEntity.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
+                        thatEntity.SetColumn(col.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(col.PropertyName) : entity.GetColumn(col.PropertyName));
                     }
                 }
 
@@ -527,7 +527,7 @@ namespace AldaVio.ProjectFile.DAL
 
                     foreach (esColumnMetadata col in entity.es.Meta.Columns)
                     {
-                        thatEntity.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
+                        thatEntity.SetColumn(col.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(col.PropertyName) : entity.GetColumn(col.PropertyName));
                     }
 
                 }
@@ -566,8 +566,8 @@ namespace AldaVio.ProjectFile.DAL
         }
 
         /// <summary>
-        /// The tombstone save is attempted first, and any exception from it is swallowed, so row
-        /// saves still go ahead.
+        /// The tombstone save is attempted first, and any exception from it is passed on, so row
+        /// saves do not go ahead.
         /// </summary>
         public override void Save()
         {
@@ -578,6 +578,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
+                throw;
             }
 
 
@@ -961,7 +962,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 

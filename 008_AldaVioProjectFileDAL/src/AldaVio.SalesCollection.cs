@@ -76,8 +76,8 @@ namespace AldaVio.ProjectFile.DAL
 			
 			if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
 			// On import with no incoming data, the method returns empty stats before any list is
-			// built or anything is loaded.
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData) return syncStats;
+			// built or this side is loaded.
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()) return syncStats;
 			// With CopyToCoflictdb, both conflict collections are needed; if either is null,
 			// nothing is synced.
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return syncStats;
@@ -325,7 +325,7 @@ namespace AldaVio.ProjectFile.DAL
                     SalesRowData np = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in p.es.Meta.Columns)
                     {
-                        np.SetColumn(col.PropertyName, p.GetColumn(col.PropertyName));
+                        np.SetColumn(col.PropertyName, p.es.IsDeleted ? p.GetOriginalColumnValue(col.PropertyName) : p.GetColumn(col.PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -339,7 +339,7 @@ namespace AldaVio.ProjectFile.DAL
                     SalesRowData np = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in p.es.Meta.Columns)
                     {
-                        np.SetColumn(col.PropertyName, p.GetColumn(col.PropertyName));
+                        np.SetColumn(col.PropertyName, p.es.IsDeleted ? p.GetOriginalColumnValue(col.PropertyName) : p.GetColumn(col.PropertyName));
                     }
                 }
                 conflictThereCollection.Save();
@@ -368,10 +368,9 @@ namespace AldaVio.ProjectFile.DAL
 
 		public override void Save()
 		{
-			// Just handling upwards compatibility here.  
-			// If no tombstones table, must be a legacy database.  Ignore the Exception.
+			// A failure saving the tombstones is passed on, so the rows are not saved without them.
 			try { this.GetTombstonesCollection().Save(); }
-			catch (Exception x){}
+			catch (Exception x){ throw; }
 			
 			// ModifiedOn is columnname of the DataTimeStamp
 			// We need a DataTimestamp to facilitate easy syncrhonziation

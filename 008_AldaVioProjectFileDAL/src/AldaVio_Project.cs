@@ -208,6 +208,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	abstract public class esSalesMasterDataTombstones : esEntity, INotifyPropertyChanged
 	{
+		[NonSerialized]
 		private PropertyChangedEventHandler propertyChangedHandler;
 		protected virtual esSalesMasterDataTombstonesQuery GetDynamicQuery()
 		{
@@ -600,6 +601,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		protected override esSalesMasterDataTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new SalesMasterDataTombstonesQuery();
@@ -763,9 +765,8 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity;
 			}
 			
-			// theEntity is left as it was, so the base class can point at a different object than
-			// this property.
-			set{ this.entity = value; }
+			// Both fields are updated so the base stub and this class see one entity.
+			set{ this.theEntity = this.entity = value; }
 		}
 	}
 	#endregion

@@ -195,9 +195,9 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            // An import with no incoming rows returns empty stats before anything is loaded or
-            // changed.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            // An import with no incoming rows returns empty stats before anything else is loaded
+            // or changed.
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return stats;
             // Under CopyToCoflictdb both conflict collections are required. If either is missing,
             // the whole sync is skipped, not just the conflict copy.
@@ -450,8 +450,9 @@ namespace AldaVio.ProjectFile.DAL
         }
 
         /// <summary>
-        /// Copies every mapped column by property name. skipPrimaryKey must be true when the target
-        /// already exists under that key.
+        /// Copies every mapped column by property name; a source row already marked deleted gives
+        /// its original values. skipPrimaryKey must be true when the target already exists under
+        /// that key.
         /// </summary>
         private static void CopyColumns(BOMMaster source, BOMMaster target, bool skipPrimaryKey)
         {
@@ -459,13 +460,13 @@ namespace AldaVio.ProjectFile.DAL
             {
                 if (skipPrimaryKey && column.IsInPrimaryKey)
                     continue;
-                target.SetColumn(column.PropertyName, source.GetColumn(column.PropertyName));
+                target.SetColumn(column.PropertyName, source.es.IsDeleted ? source.GetOriginalColumnValue(column.PropertyName) : source.GetColumn(column.PropertyName));
             }
         }
 
         /// <summary>
-        /// Tombstone changes are saved first. Any exception they raise is discarded, and the entity
-        /// save continues regardless.
+        /// Tombstone changes are saved first. Any exception they raise is passed on to the caller,
+        /// and the entity save does not run.
         /// </summary>
         public override void Save()
         {
@@ -475,6 +476,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
+                throw;
             }
 
             // Outside a sync, changed rows get ModifiedOn set to local time, and newly added rows
@@ -662,7 +664,7 @@ namespace AldaVio.ProjectFile.DAL
 				}
 				return this.entity;
 			}
-			set { this.entity = value; }
+			set { this.theEntity = this.entity = value; }
 		}
 	}
 

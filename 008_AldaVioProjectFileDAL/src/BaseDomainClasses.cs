@@ -14,6 +14,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	public abstract class esDrawingRevisionsTombstones : esEntity, System.ComponentModel.INotifyPropertyChanged
 	{
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
 		protected void OnPropertyChanged(string propertyName)
@@ -383,6 +384,7 @@ namespace AldaVio.ProjectFile.DAL
 		#region Query Logic
 		protected override esDrawingRevisionsTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if(this.query == null)
 			{
 				this.query = new DrawingRevisionsTombstonesQuery();
@@ -642,7 +644,7 @@ namespace AldaVio.ProjectFile.DAL
 				}
 				return this.entity;
 			}
-			set { this.entity = value; }
+			set { this.theEntity = this.entity = value; }
 		}
 		
 		public string esRowState
@@ -747,6 +749,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	public abstract class esCableConductorsTombstones : esEntity, System.ComponentModel.INotifyPropertyChanged
 	{
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
 		protected void OnPropertyChanged(string propertyName)
@@ -1097,6 +1100,7 @@ namespace AldaVio.ProjectFile.DAL
 		#region Query Logic
 		protected override esCableConductorsTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if(this.query == null)
 			{
 				this.query = new CableConductorsTombstonesQuery();

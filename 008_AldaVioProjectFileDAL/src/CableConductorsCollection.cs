@@ -65,7 +65,7 @@ namespace AldaVio.ProjectFile.DAL
             // silently and return empty stats.
             if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
             // Direction 0 with an empty incoming side means there is nothing to do.
-            if (syncDirection == 0 && !IncomingCollection.HasData) return returnStats;
+            if (syncDirection == 0 && !IncomingCollection.LoadAll()) return returnStats;
             // CopyToCoflictdb needs both conflict collections; with either missing, no changes are
             // made.
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return returnStats;
@@ -325,7 +325,7 @@ namespace AldaVio.ProjectFile.DAL
                     CableConductors newRow = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in TempCloneInstance.es.Meta.Columns)
                     {
-                        newRow.SetColumn(col.PropertyName, TempCloneInstance.GetColumn(col.PropertyName));
+                        newRow.SetColumn(col.PropertyName, TempCloneInstance.es.IsDeleted ? TempCloneInstance.GetOriginalColumnValue(col.PropertyName) : TempCloneInstance.GetColumn(col.PropertyName));
                     }
 
                 }
@@ -343,7 +343,7 @@ namespace AldaVio.ProjectFile.DAL
                     CableConductors newRow = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in TempCloneInstance.es.Meta.Columns)
                     {
-                        newRow.SetColumn(col.PropertyName, TempCloneInstance.GetColumn(col.PropertyName));
+                        newRow.SetColumn(col.PropertyName, TempCloneInstance.es.IsDeleted ? TempCloneInstance.GetOriginalColumnValue(col.PropertyName) : TempCloneInstance.GetColumn(col.PropertyName));
                     }
 
                 }
@@ -375,8 +375,8 @@ namespace AldaVio.ProjectFile.DAL
         
 
         /// <summary>
-        /// Saves pending tombstones first and ignores any failure there, so the main save runs even
-        /// if the tombstone save fails.
+        /// Saves pending tombstones first; a failure there is passed on, so the main save does not
+        /// run without them.
         /// </summary>
         public override void Save()
         {
@@ -386,6 +386,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             
             if (!isSyncSave)

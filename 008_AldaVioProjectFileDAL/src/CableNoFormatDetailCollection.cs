@@ -250,7 +250,7 @@ namespace AldaVio.ProjectFile.DAL
                 
             // With no direction and an empty incoming side, there is nothing to compare, so empty
             // stats are returned.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return stats;
                 
             // CopyToCoflictdb needs both conflict collections. If either is missing, the sync
@@ -570,7 +570,7 @@ namespace AldaVio.ProjectFile.DAL
                 CableNoFormatDetail newRow = conflictHereCollection.AddNew();
             
                 foreach(esColumnMetadata col in sourceRow.es.Meta.Columns)
-                    newRow.SetColumn(col.PropertyName, sourceRow.GetColumn(col.PropertyName));
+                    newRow.SetColumn(col.PropertyName, sourceRow.es.IsDeleted ? sourceRow.GetOriginalColumnValue(col.PropertyName) : sourceRow.GetColumn(col.PropertyName));
             }
             
             if(conflictHereCollection != null)
@@ -587,7 +587,7 @@ namespace AldaVio.ProjectFile.DAL
                 CableNoFormatDetail newRow = conflictThereCollection.AddNew();
                 
                 foreach(esColumnMetadata col in sourceRow.es.Meta.Columns)
-                    newRow.SetColumn(col.PropertyName, sourceRow.GetColumn(col.PropertyName));
+                    newRow.SetColumn(col.PropertyName, sourceRow.es.IsDeleted ? sourceRow.GetOriginalColumnValue(col.PropertyName) : sourceRow.GetColumn(col.PropertyName));
             }
             
             if(conflictThereCollection != null)
@@ -637,8 +637,8 @@ namespace AldaVio.ProjectFile.DAL
         #region Overrides
 
         /// <summary>
-        /// Tombstones are saved before the records. Any exception from that save is swallowed, so
-        /// the records are still saved.
+        /// Tombstones are saved before the records. Any exception from that save is passed on, so
+        /// the records are not saved without them.
         /// </summary>
         public override void Save()
         {
@@ -648,6 +648,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch(Exception)
             {
+                throw;
             }
             
             // If this is a Sync Save, DO NOT modify the created/modified times

@@ -178,7 +178,7 @@ namespace AldaVio.ProjectFile.DAL
 			throw new System.NullReferenceException("IncomingCollection cannot be null");
 
 		// An import with nothing incoming ends early and returns empty stats.
-		if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+		if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
 			return stats;
 
 		// With CopyToCoflictdb, both conflict collections are required; if either is missing the
@@ -460,7 +460,7 @@ namespace AldaVio.ProjectFile.DAL
 	
 				foreach (esColumnMetadata col in c.es.Meta.Columns)
 				{
-					c2.SetColumn(col.PropertyName, c.GetColumn(col.PropertyName));
+					c2.SetColumn(col.PropertyName, c.es.IsDeleted ? c.GetOriginalColumnValue(col.PropertyName) : c.GetColumn(col.PropertyName));
 				}
 			}
 			conflictHereCollection.Save();
@@ -479,7 +479,7 @@ namespace AldaVio.ProjectFile.DAL
 	
 				foreach (esColumnMetadata col in c.es.Meta.Columns)
 				{
-					c2.SetColumn(col.PropertyName, c.GetColumn(col.PropertyName));
+					c2.SetColumn(col.PropertyName, c.es.IsDeleted ? c.GetOriginalColumnValue(col.PropertyName) : c.GetColumn(col.PropertyName));
 				}
 			}
 			conflictThereCollection.Save();
@@ -527,12 +527,13 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		try
 		{
-			// Pending tombstones are saved first; any failure there is swallowed so the main save
-			// still runs.
+			// Pending tombstones are saved first; a failure there is passed on, so the main save
+			// does not run.
 			this.GetTombstonesCollection().Save();
 		}
 		catch(Exception)
 		{
+			throw;
 		}
 
 		if (!this.isSyncSave)
@@ -802,7 +803,7 @@ public class CableNoFormatMasterProxyStub : esEntityProxyStub
 		
 		set
 		{
-			this.entity = value;
+			this.theEntity = this.entity = value;
 		}
 	}
 

@@ -73,7 +73,7 @@ namespace AldaVio.ProjectFile.DAL
                 throw new System.NullReferenceException("IncomingCollection cannot be null");
 
             // An import with nothing on the incoming side returns empty stats and changes nothing.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return stats;
 
             // CopyToCoflictdb needs both conflict collections, and without either one the sync is
@@ -346,7 +346,7 @@ namespace AldaVio.ProjectFile.DAL
 
                     foreach (esColumnMetadata col in item.es.Meta.Columns)
                     {
-                        entity.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+                        entity.SetColumn(col.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(col.PropertyName) : item.GetColumn(col.PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -365,7 +365,7 @@ namespace AldaVio.ProjectFile.DAL
 
                     foreach (esColumnMetadata col in item.es.Meta.Columns)
                     {
-                        entity.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+                        entity.SetColumn(col.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(col.PropertyName) : item.GetColumn(col.PropertyName));
                     }
                 }
                 conflictThereCollection.Save();
@@ -403,7 +403,7 @@ namespace AldaVio.ProjectFile.DAL
         }
 
         /// <summary>
-        /// Pending tombstones are saved first, and a failure there does not stop the cable save.
+        /// Pending tombstones are saved first, and a failure there stops the cable save.
         /// Outside a sync, edited rows are stamped with the current local time, and new rows also
         /// get the creator's name.
         /// </summary>
@@ -414,7 +414,7 @@ namespace AldaVio.ProjectFile.DAL
                 GetTombstonesCollection().Save();
             }
 
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
 
 
             if (!isSyncSave)
@@ -530,17 +530,17 @@ namespace AldaVio.ProjectFile.DAL
         }
 
         /// <summary>
-        /// Each count counts non-null values in a group, so this lists port combinations that
-        /// appear more than once.
+        /// Each count counts the cables on the same system and pin, so this lists every cable
+        /// whose port is used by more than one cable.
         /// </summary>
         public bool LoadDuplicateSrcPorts()
         {
-            return this.Load(esQueryType.ByDynamicQuery, "select SignalType, CableNo, SrcSys, SrcPin, DestSys, DestPin, count(SrcSys), count(SrcPin) from Cables group by SignalType, SrcSys , SrcPin , CableNo, DestSys, DestPin having count(SrcSys) > 1 AND count(SrcPin) > 1");
+            return this.Load(esQueryType.ByDynamicQuery, "select c.SignalType, c.CableNo, c.SrcSys, c.SrcPin, c.DestSys, c.DestPin, (select count(d.SrcSys) from Cables d where d.SrcSys = c.SrcSys and d.SrcPin = c.SrcPin), (select count(d.SrcPin) from Cables d where d.SrcSys = c.SrcSys and d.SrcPin = c.SrcPin) from Cables c where (select count(d.SrcPin) from Cables d where d.SrcSys = c.SrcSys and d.SrcPin = c.SrcPin) > 1");
         }
 
         public bool LoadDuplicateDestPorts()
         {
-            return this.Load(esQueryType.ByDynamicQuery, "select SignalType, CableNo, SrcSys, SrcPin, DestSys, DestPin, count(DestSys), count(DestPin) from Cables group by SignalType, SrcSys , SrcPin , CableNo, DestSys, DestPin having count(DestSys) > 1 AND count(DestPin) > 1");
+            return this.Load(esQueryType.ByDynamicQuery, "select c.SignalType, c.CableNo, c.SrcSys, c.SrcPin, c.DestSys, c.DestPin, (select count(d.DestSys) from Cables d where d.DestSys = c.DestSys and d.DestPin = c.DestPin), (select count(d.DestPin) from Cables d where d.DestSys = c.DestSys and d.DestPin = c.DestPin) from Cables c where (select count(d.DestPin) from Cables d where d.DestSys = c.DestSys and d.DestPin = c.DestPin) > 1");
         }
 
         /// <summary>

@@ -190,7 +190,7 @@ namespace AldaVio.ProjectFile.DAL
 
 			// An import from an incoming collection that has no data returns empty stats and
 			// changes nothing.
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
 				return stats;
 
 			// Copying to conflict collections needs both of them. If either is missing, nothing is
@@ -419,9 +419,9 @@ namespace AldaVio.ProjectFile.DAL
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(ReplaceinThisList.Count, count++, "Replacing Items in This"));
 
-					// The row is found by CableID alone, which matches how the dictionaries are
-					// keyed. Key columns are skipped so the row being updated keeps its identity.
-					CablesDrawingsCables updatedEntity1 = (CablesDrawingsCables)this.FindByPrimaryKey(entity.CableID.Value);
+					// The row is found by all four key parts. Key columns are skipped so the row
+					// being updated keeps its identity.
+					CablesDrawingsCables updatedEntity1 = this.FindByPrimaryKey(entity.CableDrawCableGuid.Value, entity.FigureHandle, entity.DrawingID.Value, entity.CableID.Value);
 
 					foreach (esColumnMetadata col in entity.es.Meta.Columns)
 					{
@@ -440,7 +440,7 @@ namespace AldaVio.ProjectFile.DAL
 					if (SyncProgress != null)
 						SyncProgress(this, new DALProgressEventArgs(ReplaceInThatList.Count, count++, "Replacing Items in That"));
 
-					CablesDrawingsCables updatedEntity1 = (CablesDrawingsCables)IncomingCollection.FindByPrimaryKey(entity.CableID.Value);
+					CablesDrawingsCables updatedEntity1 = IncomingCollection.FindByPrimaryKey(entity.CableDrawCableGuid.Value, entity.FigureHandle, entity.DrawingID.Value, entity.CableID.Value);
 
 					foreach (esColumnMetadata col in entity.es.Meta.Columns)
 					{
@@ -464,7 +464,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					foreach (esColumnMetadata col in entity.es.Meta.Columns)
 					{
-						newEntity.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
+						newEntity.SetColumn(col.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(col.PropertyName) : entity.GetColumn(col.PropertyName));
 					}
 				}
 
@@ -484,7 +484,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					foreach (esColumnMetadata col in entity.es.Meta.Columns)
 					{
-						newEntity.SetColumn(col.PropertyName, entity.GetColumn(col.PropertyName));
+						newEntity.SetColumn(col.PropertyName, entity.es.IsDeleted ? entity.GetOriginalColumnValue(col.PropertyName) : entity.GetColumn(col.PropertyName));
 					}
 				}
 
@@ -527,8 +527,8 @@ namespace AldaVio.ProjectFile.DAL
 		#endregion
 
 		/// <summary>
-		/// Tombstones are saved first. Any failure while saving them is swallowed, and the row save
-		/// still runs.
+		/// Tombstones are saved first. Any failure while saving them is passed on, and the row save
+		/// does not run.
 		/// </summary>
 		public override void Save()
 		{
@@ -538,6 +538,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
 			// For ordinary saves, changed rows get ModifiedOn set to now, and new rows also get

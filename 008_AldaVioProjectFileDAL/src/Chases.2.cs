@@ -172,7 +172,7 @@ namespace AldaVio.ProjectFile.DAL
 
             // An Import with nothing incoming returns an empty stats object with no progress
             // events and no save.
-            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+            if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false)
                 return stats;
 
             // CopyToCoflictdb needs both conflict stores. If either is missing, the whole sync is
@@ -517,7 +517,7 @@ namespace AldaVio.ProjectFile.DAL
                     Chases newEntity = conflictHereCollection.AddNew();
                     foreach (EntitySpaces.Interfaces.esColumnMetadata col in conflictEntity.es.Meta.Columns)
                     {
-                        newEntity.SetColumn(col.PropertyName, conflictEntity.GetColumn(col.PropertyName));
+                        newEntity.SetColumn(col.PropertyName, conflictEntity.es.IsDeleted ? conflictEntity.GetOriginalColumnValue(col.PropertyName) : conflictEntity.GetColumn(col.PropertyName));
                     }
                 }
 
@@ -538,7 +538,7 @@ namespace AldaVio.ProjectFile.DAL
                     Chases newEntity = conflictThereCollection.AddNew();
                     foreach (EntitySpaces.Interfaces.esColumnMetadata col in conflictEntity.es.Meta.Columns)
                     {
-                        newEntity.SetColumn(col.PropertyName, conflictEntity.GetColumn(col.PropertyName));
+                        newEntity.SetColumn(col.PropertyName, conflictEntity.es.IsDeleted ? conflictEntity.GetOriginalColumnValue(col.PropertyName) : conflictEntity.GetColumn(col.PropertyName));
                     }
                 }
 
@@ -587,8 +587,8 @@ namespace AldaVio.ProjectFile.DAL
 
         #region Save()
         /// <summary>
-        /// Pending tombstones are saved first, and any failure there is swallowed, so the main rows
-        /// are still saved. Outside a sync, modified or dirty rows get ModifiedOn set to now and
+        /// Pending tombstones are saved first, and any failure there is passed on, so the main rows
+        /// are not saved without them. Outside a sync, modified or dirty rows get ModifiedOn set to now and
         /// added rows get CreatedOn set to now. Added rows are also dirty, so they get ModifiedOn
         /// as well.
         /// </summary>
@@ -600,6 +600,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch(Exception)
             {
+                throw;
             }
 
             if (!this.isSyncSave)
@@ -929,7 +930,7 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
     }

@@ -526,7 +526,7 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity;
 			}
 			
-			set{ this.entity = value; }
+			set{ this.theEntity = this.entity = value; }
 		}
 	}
 	
@@ -674,7 +674,7 @@ namespace AldaVio.ProjectFile.DAL
 		    // if there is no data in the syncDirection specified, return 0 immediately
 
 		    if (syncDirection == SyncDirection.Import)
-			if (!IncomingCollection.HasData)
+			if (!IncomingCollection.LoadAll())
 			    return stats;
 
 		    // if conflicts are supposed to be copied, but target collection
@@ -948,7 +948,7 @@ namespace AldaVio.ProjectFile.DAL
 
 			    Circuits newRow = conflictHereCollection.AddNew();
 			    foreach(var col in original.es.Meta.Columns)
-				newRow.SetColumn(col.PropertyName, original.GetColumn(col.PropertyName));
+				newRow.SetColumn(col.PropertyName, original.es.IsDeleted ? original.GetOriginalColumnValue(col.PropertyName) : original.GetColumn(col.PropertyName));
 			}
 
 			// Conflict copies are saved straight away, before the main collections are saved.
@@ -967,7 +967,7 @@ namespace AldaVio.ProjectFile.DAL
 
 			    Circuits newRow = conflictThereCollection.AddNew();
 			    foreach(var col in original.es.Meta.Columns)
-				newRow.SetColumn(col.PropertyName, original.GetColumn(col.PropertyName));
+				newRow.SetColumn(col.PropertyName, original.es.IsDeleted ? original.GetOriginalColumnValue(col.PropertyName) : original.GetColumn(col.PropertyName));
 			}
 
 			conflictThereCollection.Save();
@@ -1004,8 +1004,8 @@ namespace AldaVio.ProjectFile.DAL
 		
 		
 	    /// <summary>
-	    /// Tombstones are saved first. Any failure while saving them is swallowed, so the main save
-	    /// still goes ahead.
+	    /// Tombstones are saved first. Any failure while saving them is passed on, so the main save
+	    /// does not go ahead.
 	    /// </summary>
 	    public override void Save()
 	    {
@@ -1014,7 +1014,7 @@ namespace AldaVio.ProjectFile.DAL
 		    this.GetTombstonesCollection().Save();
 		}
 		catch(Exception)
-		{}
+		{ throw; }
 
 		// Outside of sync, ModifiedOn is stamped on changed rows and CreatedOn on added rows with
 		// the local time. All of this happens before the base save writes them.

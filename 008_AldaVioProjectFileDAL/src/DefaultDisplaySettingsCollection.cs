@@ -55,7 +55,7 @@ namespace AldaVio.ProjectFile.DAL
 			if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
 			// An import from an empty incoming collection returns zeroed stats and changes
 			// nothing.
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData) return stats;
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()) return stats;
 			// With CopyToCoflictdb both conflict collections must be given; if either is missing,
 			// nothing is merged.
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return stats;
@@ -317,7 +317,7 @@ namespace AldaVio.ProjectFile.DAL
 					DefaultDisplaySettings newRecord = conflictHereCollection.AddNew();
 					foreach (esColumnMetadata column in item.es.Meta.Columns)
 					{
-						newRecord.SetColumn(column.PropertyName, item.GetColumn(column.PropertyName));
+						newRecord.SetColumn(column.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(column.PropertyName) : item.GetColumn(column.PropertyName));
 					}
 				}
 				conflictHereCollection.Save();
@@ -336,7 +336,7 @@ namespace AldaVio.ProjectFile.DAL
 					DefaultDisplaySettings newRecord = conflictThereCollection.AddNew();
 					foreach (esColumnMetadata column in item.es.Meta.Columns)
 					{
-						newRecord.SetColumn(column.PropertyName, item.GetColumn(column.PropertyName));
+						newRecord.SetColumn(column.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(column.PropertyName) : item.GetColumn(column.PropertyName));
 					}
 				}
 				conflictThereCollection.Save();
@@ -368,7 +368,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// Saves tombstones first and ignores any failure there so that the entity save still runs.
+		/// Saves tombstones first; a failure there is passed on and the entity save does not run.
 		/// Outside a sync, timestamps are set from the local clock.
 		/// </summary>
 		public override void Save()
@@ -379,7 +379,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			catch (Exception)
 			{
-
+				throw;
 			}
 
 			if (!isSyncSave)

@@ -186,7 +186,7 @@ namespace AldaVio.ProjectFile.DAL
             syncStats.CollectionName = this.es.Destination;
 
             if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData) return syncStats;
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()) return syncStats;
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return syncStats;
             if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return syncStats;
 
@@ -444,7 +444,7 @@ namespace AldaVio.ProjectFile.DAL
                     DiscrepancyReport entCF = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in ent.es.Meta.Columns)
                     {
-                        entCF.SetColumn(col.PropertyName, ent.GetColumn(col.PropertyName));
+                        entCF.SetColumn(col.PropertyName, ent.es.IsDeleted ? ent.GetOriginalColumnValue(col.PropertyName) : ent.GetColumn(col.PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -460,7 +460,7 @@ namespace AldaVio.ProjectFile.DAL
                     DiscrepancyReport entCF = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in ent.es.Meta.Columns)
                     {
-                        entCF.SetColumn(col.PropertyName, ent.GetColumn(col.PropertyName));
+                        entCF.SetColumn(col.PropertyName, ent.es.IsDeleted ? ent.GetOriginalColumnValue(col.PropertyName) : ent.GetColumn(col.PropertyName));
                     }
                 }
                 conflictThereCollection.Save();
@@ -502,8 +502,8 @@ namespace AldaVio.ProjectFile.DAL
 
 
         /// <summary>
-        /// The tombstones are saved first, and any failure in that step is swallowed so the records
-        /// are still saved. Outside a sync, modified, dirty and added rows get ModifiedOn set to
+        /// The tombstones are saved first, and any failure in that step is passed on, so the records
+        /// are not saved without them. Outside a sync, modified, dirty and added rows get ModifiedOn set to
         /// the local time, and added rows also get CreatedOn, before the base save runs.
         /// </summary>
         public override void Save()
@@ -513,7 +513,7 @@ namespace AldaVio.ProjectFile.DAL
             {
                 GetTombstonesCollection().Save();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             if (!isSyncSave)
             {
                 foreach (DiscrepancyReport item in this)

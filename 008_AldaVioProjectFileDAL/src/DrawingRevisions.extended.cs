@@ -67,8 +67,8 @@ namespace AldaVio.ProjectFile.DAL
                     throw new NullReferenceException("IncomingCollection cannot be null");
 
             // With no direction and no incoming data, nothing needs to be done, so empty stats are
-            // returned before any loading.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            // returned before anything else is loaded.
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                     return stats;
 
             // Copying conflicts needs both conflict collections; if either is missing, Sync
@@ -350,7 +350,7 @@ namespace AldaVio.ProjectFile.DAL
                     DrawingRevisions entity = conflictHereCollection.AddNew();
 					foreach (esColumnMetadata col in t.es.Meta.Columns)
 					{
-						entity.SetColumn(col.PropertyName, t.GetColumn(col.PropertyName));
+						entity.SetColumn(col.PropertyName, t.es.IsDeleted ? t.GetOriginalColumnValue(col.PropertyName) : t.GetColumn(col.PropertyName));
 					}
 				}
                 conflictHereCollection.Save();
@@ -369,7 +369,7 @@ namespace AldaVio.ProjectFile.DAL
                     DrawingRevisions entity = conflictThereCollection.AddNew();
 					foreach (esColumnMetadata col in t.es.Meta.Columns)
 					{
-						entity.SetColumn(col.PropertyName, t.GetColumn(col.PropertyName));
+						entity.SetColumn(col.PropertyName, t.es.IsDeleted ? t.GetOriginalColumnValue(col.PropertyName) : t.GetColumn(col.PropertyName));
 					}
 				}
                 conflictThereCollection.Save();
@@ -410,8 +410,8 @@ namespace AldaVio.ProjectFile.DAL
 		
 #region Save
         /// <summary>
-        /// Tombstones are saved first, and any failure there is swallowed so the main rows are
-        /// still saved.
+        /// Tombstones are saved first, and any failure there is passed on, so the main rows are
+        /// not saved without them.
         /// </summary>
         public override void Save()
         {
@@ -422,7 +422,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
-
+                throw;
             }
 
             //If this record is being saved due to a Sync, then don't update stamps

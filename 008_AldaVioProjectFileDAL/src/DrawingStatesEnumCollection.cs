@@ -189,7 +189,7 @@ namespace AldaVio.ProjectFile.DAL
 			// Import with an empty incoming side returns zeroed stats at once, so nothing is
 			// deleted here.
 			if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
-			if(syncDirection == SyncDirection.Import && !IncomingCollection.HasData) return stats;
+			if(syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()) return stats;
 			// CopyToCoflictdb needs both conflict targets. If either is missing, nothing is
 			// synced.
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return stats;
@@ -482,7 +482,7 @@ namespace AldaVio.ProjectFile.DAL
 			   
 				   foreach (esColumnMetadata cd in ddd.es.Meta.Columns)
 				   {
-				   				newRec.SetColumn(cd.PropertyName, ddd.GetColumn(cd.PropertyName));
+				   				newRec.SetColumn(cd.PropertyName, ddd.es.IsDeleted ? ddd.GetOriginalColumnValue(cd.PropertyName) : ddd.GetColumn(cd.PropertyName));
 							}
 						}
 				
@@ -505,7 +505,7 @@ namespace AldaVio.ProjectFile.DAL
 							
 								foreach (esColumnMetadata cd in ddd.es.Meta.Columns)
 								{
-										newRec.SetColumn(cd.PropertyName, ddd.GetColumn(cd.PropertyName));
+										newRec.SetColumn(cd.PropertyName, ddd.es.IsDeleted ? ddd.GetOriginalColumnValue(cd.PropertyName) : ddd.GetColumn(cd.PropertyName));
 								}
 						}
 				
@@ -544,8 +544,8 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// Tombstones are saved before the rows, and any error there is swallowed, so row changes
-		/// are saved even when tombstones fail.
+		/// Tombstones are saved before the rows, and any error there is passed on, so row changes
+		/// are not saved when tombstones fail.
 		/// </summary>
 		public override void Save()
 		{
@@ -556,6 +556,7 @@ namespace AldaVio.ProjectFile.DAL
 			catch (Exception)
 			{
 				// problem updating the deleted records
+				throw;
 			}
 
 			if (!this.isSyncSave)

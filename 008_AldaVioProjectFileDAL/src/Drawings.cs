@@ -406,11 +406,12 @@ namespace AldaVio.ProjectFile.DAL
 		
 		#region Dynamic Query
 		/// <summary>
-		/// Builds the query once and reuses it. QueryReset clears it so the next access starts with
-		/// no conditions.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esDrawingsQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if(this.query == null)
 			{
 				this.query = new DrawingsQuery();
@@ -496,11 +497,12 @@ namespace AldaVio.ProjectFile.DAL
                     }
                     catch
                     {
+                        throw;
                     }
                 }
 
-                // The base delete runs even when the tombstone step failed, because failures in
-                // that step are swallowed by the inner catch.
+                // The base delete runs only when the tombstone step succeeded; a failure there
+                // goes to the outer catch, so neither the tombstone nor the delete happens.
                 try
                 {
                     base.MarkAsDeleted();
@@ -547,17 +549,27 @@ namespace AldaVio.ProjectFile.DAL
         public override bool Equals(object obj)
         {
             // Drawings are equal when their paths match ignoring case, so "C:\A.DWG" equals
-            // "c:\a.dwg". A null DrawingPath on either side throws. GetHashCode is not overridden
-            // to match.
+            // "c:\a.dwg". A null DrawingPath equals only another null DrawingPath. GetHashCode is
+            // overridden to match.
             Drawings c = obj as Drawings;
 
             if (c == null)
                 return false;
+            else if (c.DrawingPath == null || this.DrawingPath == null)
+                return c.DrawingPath == this.DrawingPath;
             else
                 if (c.DrawingPath.ToLower() == this.DrawingPath.ToLower())
                     return true;
                 else
                     return false;
+        }
+
+        /// <summary>
+        /// Hash on the lower-cased full path name, matching Equals.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return this.DrawingPath == null ? 0 : this.DrawingPath.ToLower().GetHashCode();
         }
     }
 }

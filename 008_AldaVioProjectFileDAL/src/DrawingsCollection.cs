@@ -249,7 +249,7 @@ namespace AldaVio.ProjectFile.DAL
             // With Import and an empty incoming set there is nothing to record, so empty stats
             // come back.
             if (syncDirection == SyncDirection.Import &&
-                IncomingCollection.HasData == false
+                IncomingCollection.LoadAll() == false
                )
             {
                 return stats;
@@ -556,7 +556,7 @@ namespace AldaVio.ProjectFile.DAL
                     Drawings newSource = conflictHereCollection.AddNew();
                 
                     foreach (esColumnMetadata col in source.es.Meta.Columns)
-                        newSource.SetColumn(col.PropertyName, source.GetColumn(col.PropertyName));
+                        newSource.SetColumn(col.PropertyName, source.es.IsDeleted ? source.GetOriginalColumnValue(col.PropertyName) : source.GetColumn(col.PropertyName));
                 }
                 
                 conflictHereCollection.Save();
@@ -575,7 +575,7 @@ namespace AldaVio.ProjectFile.DAL
                     Drawings newSource = conflictThereCollection.AddNew();
                 
                     foreach (esColumnMetadata col in source.es.Meta.Columns)
-                        newSource.SetColumn(col.PropertyName, source.GetColumn(col.PropertyName));
+                        newSource.SetColumn(col.PropertyName, source.es.IsDeleted ? source.GetOriginalColumnValue(col.PropertyName) : source.GetColumn(col.PropertyName));
                 }
                 
                 conflictThereCollection.Save();
@@ -616,13 +616,13 @@ namespace AldaVio.ProjectFile.DAL
         #region Save
 
         /// <summary>
-        /// Tombstones are saved first, and any failure there is swallowed so the drawing rows still
-        /// save.
+        /// Tombstones are saved first, and any failure there is passed on, so the drawing rows do
+        /// not save without them.
         /// </summary>
         public override void Save()
         {
             try { this.GetTombstonesCollection().Save(); }
-            catch (Exception) {}
+            catch (Exception) { throw; }
             
             if (isSyncSave == false)
             {

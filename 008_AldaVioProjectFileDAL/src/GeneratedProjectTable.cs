@@ -151,6 +151,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// <summary>
 		/// Raised when a property on this object has a new value.
 		/// </summary>
+		[field: NonSerialized]
 		public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;		
 		
 		/// <summary>
@@ -439,11 +440,12 @@ namespace AldaVio.ProjectFile.DAL
 		}
 		
 		/// <summary>
-		/// The query is created once and kept. Where clauses build up on it until QueryReset drops
-		/// it.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		protected override esSettingsValueEnumsTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new SettingsValueEnumsTombstonesQuery();
@@ -724,7 +726,7 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity;
 			}
 			
-			set { this.entity = value; }
+			set { this.theEntity = this.entity = value; }
 		}
 		
 		/// <summary>
@@ -1003,7 +1005,7 @@ namespace AldaVio.ProjectFile.DAL
                 return this.entity;
             }
 
-            set { this.entity = value; }
+            set { this.theEntity = this.entity = value; }
         }
 
         /// <summary>

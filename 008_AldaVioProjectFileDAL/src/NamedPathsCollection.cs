@@ -221,7 +221,7 @@ namespace AldaVio.ProjectFile.DAL
                 throw new System.NullReferenceException("IncomingCollection cannot be null");
 
             // An import with an empty incoming side ends here with zeroed stats.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return syncStats;
 
             // Copying conflicts needs both conflict collections; if either is missing the sync
@@ -529,7 +529,7 @@ namespace AldaVio.ProjectFile.DAL
 
                     foreach (esColumnMetadata col in item.es.Meta.Columns)
                     {
-                        n.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+                        n.SetColumn(col.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(col.PropertyName) : item.GetColumn(col.PropertyName));
                     }
                 }
 
@@ -548,7 +548,7 @@ namespace AldaVio.ProjectFile.DAL
 
                     foreach (esColumnMetadata col in item.es.Meta.Columns)
                     {
-                        n.SetColumn(col.PropertyName, item.GetColumn(col.PropertyName));
+                        n.SetColumn(col.PropertyName, item.es.IsDeleted ? item.GetOriginalColumnValue(col.PropertyName) : item.GetColumn(col.PropertyName));
                     }
                 }
 
@@ -596,11 +596,12 @@ namespace AldaVio.ProjectFile.DAL
         {
             try
             {
-                // Any failure while saving tombstones is ignored so the main save still runs.
+                // Any failure while saving tombstones is passed on, so the main save does not run.
                 this.GetTombstonesCollection().Save();
             }
             catch (Exception)
             {
+                throw;
             }
 
             if (!isSyncSave)

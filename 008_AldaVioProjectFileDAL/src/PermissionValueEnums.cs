@@ -173,7 +173,7 @@ namespace AldaVio.ProjectFile.DAL
 			if(IncomingCollection == null)
 				throw new NullReferenceException("IncomingCollection cannot be null");
 			
-			if(syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			if(syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
 				return syncStats;
 			
 			if(conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
@@ -471,7 +471,7 @@ namespace AldaVio.ProjectFile.DAL
 					PermissionValueEnums e2 = conflictHereCollection.AddNew();
 					
 					foreach(esColumnMetadata data in e1.es.Meta.Columns)
-						e2.SetColumn(data.PropertyName, e1.GetColumn(data.PropertyName));	
+						e2.SetColumn(data.PropertyName, e1.es.IsDeleted ? e1.GetOriginalColumnValue(data.PropertyName) : e1.GetColumn(data.PropertyName));	
 				}
 				conflictHereCollection.Save();
 			}
@@ -490,7 +490,7 @@ namespace AldaVio.ProjectFile.DAL
 					PermissionValueEnums e2 = conflictThereCollection.AddNew();
 					
 					foreach(esColumnMetadata data in e1.es.Meta.Columns)
-						e2.SetColumn(data.PropertyName, e1.GetColumn(data.PropertyName));	
+						e2.SetColumn(data.PropertyName, e1.es.IsDeleted ? e1.GetOriginalColumnValue(data.PropertyName) : e1.GetColumn(data.PropertyName));	
 				}
 				conflictThereCollection.Save();
 			}
@@ -530,13 +530,14 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			try
 			{
-				// The tombstone collection is saved first. Any failure there is ignored, and the
-				// entity save still goes ahead.
+				// The tombstone collection is saved first. A failure there is passed on, and the
+				// entity save does not go ahead.
 				this.GetTombstonesCollection().Save();
 			}
 			catch(Exception)
 			{
-				// Do Nothing, Silently Eat This Error
+				// Pass the error on to the caller
+				throw;
 			}
 			
 			if(!isSyncSave)
@@ -742,7 +743,7 @@ namespace AldaVio.ProjectFile.DAL
 				return this.entity; 
 			}
 			
-			set { this.entity = value; }
+			set { this.theEntity = this.entity = value; }
 		}
 		
 		

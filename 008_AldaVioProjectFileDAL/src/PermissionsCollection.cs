@@ -67,8 +67,8 @@ namespace AldaVio.ProjectFile.DAL
 
             if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
             // An import with nothing incoming, or a CopyToCoflictdb directive without both
-            // conflict collections, returns empty stats before anything is loaded or changed.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData) return stats;
+            // conflict collections, returns empty stats before anything else is loaded or changed.
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()) return stats;
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return stats;
             if (conflictThereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return stats;
 
@@ -317,7 +317,7 @@ namespace AldaVio.ProjectFile.DAL
                         Permissions y = conflictHereCollection.AddNew();
                         foreach (esColumnMetadata c in x.es.Meta.Columns)
                         {
-                            y.SetColumn(c.PropertyName, x.GetColumn(c.PropertyName));
+                            y.SetColumn(c.PropertyName, x.es.IsDeleted ? x.GetOriginalColumnValue(c.PropertyName) : x.GetColumn(c.PropertyName));
                         }
                     }
                 }
@@ -335,7 +335,7 @@ namespace AldaVio.ProjectFile.DAL
                         Permissions y = conflictThereCollection.AddNew();
                         foreach (esColumnMetadata c in x.es.Meta.Columns)
                         {
-                            y.SetColumn(c.PropertyName, x.GetColumn(c.PropertyName));
+                            y.SetColumn(c.PropertyName, x.es.IsDeleted ? x.GetOriginalColumnValue(c.PropertyName) : x.GetColumn(c.PropertyName));
                         }
                     }
                 }
@@ -372,7 +372,7 @@ namespace AldaVio.ProjectFile.DAL
         }
 
         /// <summary>
-        /// Saves pending tombstones first and ignores any failure there, then stamps ModifiedOn on
+        /// Saves pending tombstones first and passes on any failure there, then stamps ModifiedOn on
         /// changed rows and CreatedOn on new rows unless a sync save is in progress.
         /// </summary>
         public override void Save()
@@ -381,7 +381,7 @@ namespace AldaVio.ProjectFile.DAL
             {
                 GetTombstonesCollection().Save();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
 
             if (!isSyncSave)
             {

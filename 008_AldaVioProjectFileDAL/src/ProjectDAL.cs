@@ -245,7 +245,7 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 
@@ -464,6 +464,7 @@ namespace AldaVio.ProjectFile.DAL
 	{
 		#region INotifyPropertyChanged Members
 		
+		[NonSerialized]
 		private PropertyChangedEventHandler propertyChanged;
 
         virtual protected esWorkOrderTombstonesQuery GetDynamicQuery()
@@ -860,6 +861,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		override protected esWorkOrderTombstonesQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new WorkOrderTombstonesQuery();
@@ -1139,7 +1141,7 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 

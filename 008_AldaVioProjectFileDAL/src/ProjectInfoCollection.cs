@@ -203,7 +203,7 @@ namespace AldaVio.ProjectFile.DAL
 
 			// Determine if the incoming collection has data to sync
 			if (syncDirection == SyncDirection.Import)
-				if (!IncomingCollection.HasData)
+				if (!IncomingCollection.LoadAll())
 					return ss;
 
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
@@ -491,7 +491,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					// Do a Full Copy
 					foreach (esColumnMetadata col in thisCategory.es.Meta.Columns)
-						newCategory.SetColumn(col.PropertyName, thisCategory.GetColumn(col.PropertyName));
+						newCategory.SetColumn(col.PropertyName, thisCategory.es.IsDeleted ? thisCategory.GetOriginalColumnValue(col.PropertyName) : thisCategory.GetColumn(col.PropertyName));
 
 
 				}
@@ -514,7 +514,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					// Do a Full Copy
 					foreach (esColumnMetadata col in thisCategory.es.Meta.Columns)
-						newCategory.SetColumn(col.PropertyName, thisCategory.GetColumn(col.PropertyName));
+						newCategory.SetColumn(col.PropertyName, thisCategory.es.IsDeleted ? thisCategory.GetOriginalColumnValue(col.PropertyName) : thisCategory.GetColumn(col.PropertyName));
 				}
 				conflictThereCollection.Save();
 			}
@@ -555,8 +555,8 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
         /// <summary>
-        /// Tombstones are saved first, and any failure there is swallowed so that the records are
-        /// still saved. Outside a sync save, the timestamps are set to local time before saving.
+        /// Tombstones are saved first, and any failure there is passed on, so that the records are
+        /// not saved without them. Outside a sync save, the timestamps are set to local time before saving.
         /// </summary>
         public override void Save()
         {
@@ -565,7 +565,7 @@ namespace AldaVio.ProjectFile.DAL
                 this.GetTombstonesCollection().Save();
             }
             catch (Exception)
-            { }
+            { throw; }
 
 			if (!this.isSyncSave)
 			{

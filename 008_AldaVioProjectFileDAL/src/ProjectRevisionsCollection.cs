@@ -197,7 +197,7 @@ namespace AldaVio.ProjectFile.DAL
 
             // An import from an empty source returns zeroed stats with no scan, so an empty
             // incoming set never marks local rows for deletion.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return s;
 
             // When conflicts are to be copied out, both conflict collections are required; if
@@ -481,7 +481,7 @@ namespace AldaVio.ProjectFile.DAL
                         dv(this, new DALProgressEventArgs(ConflictsThis.Count, DisplayPercentage++, "Updating Conflicts Tables"));
                     ProjectRevisions somethingNew = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in temp.es.Meta.Columns)
-                        somethingNew.SetColumn(col.PropertyName, temp.GetColumn(col.PropertyName));
+                        somethingNew.SetColumn(col.PropertyName, temp.es.IsDeleted ? temp.GetOriginalColumnValue(col.PropertyName) : temp.GetColumn(col.PropertyName));
                 }
 
                 conflictHereCollection.Save();
@@ -497,7 +497,7 @@ namespace AldaVio.ProjectFile.DAL
                         dv(this, new DALProgressEventArgs(ConflictsThat.Count, DisplayPercentage++, "Updating Conflicts Tables"));
                     ProjectRevisions somethingNew = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in temp.es.Meta.Columns)
-                        somethingNew.SetColumn(col.PropertyName, temp.GetColumn(col.PropertyName));
+                        somethingNew.SetColumn(col.PropertyName, temp.es.IsDeleted ? temp.GetOriginalColumnValue(col.PropertyName) : temp.GetColumn(col.PropertyName));
                 }
 
                 conflictThereCollection.Save();
@@ -547,7 +547,7 @@ namespace AldaVio.ProjectFile.DAL
             {
                 this.GetTombstonesCollection().Save();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
 
             if (!this.isSyncSave)
             {

@@ -73,7 +73,7 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+            if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false)
                 return syncStats;
 
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
@@ -359,7 +359,7 @@ namespace AldaVio.ProjectFile.DAL
 
                 foreach (esColumnMetadata col in source.es.Meta.Columns)
                 {
-                    conflictValue.SetColumn(col.PropertyName, source.GetColumn(col.PropertyName));
+                    conflictValue.SetColumn(col.PropertyName, source.es.IsDeleted ? source.GetOriginalColumnValue(col.PropertyName) : source.GetColumn(col.PropertyName));
                 }
             }
 
@@ -380,7 +380,7 @@ namespace AldaVio.ProjectFile.DAL
 
                 foreach (esColumnMetadata col in source.es.Meta.Columns)
                 {
-                    conflictValue.SetColumn(col.PropertyName, source.GetColumn(col.PropertyName));
+                    conflictValue.SetColumn(col.PropertyName, source.es.IsDeleted ? source.GetOriginalColumnValue(col.PropertyName) : source.GetColumn(col.PropertyName));
                 }
             }
 
@@ -423,8 +423,8 @@ namespace AldaVio.ProjectFile.DAL
         #region v3.4_Features
 
         /// <summary>
-        /// Tombstones are saved before the records. Any failure while saving them is swallowed, so
-        /// the record save still runs.
+        /// Tombstones are saved before the records. Any failure while saving them is passed on, so
+        /// the record save does not run.
         /// </summary>
         public override void Save()
         {
@@ -433,7 +433,7 @@ namespace AldaVio.ProjectFile.DAL
             {
                 this.GetTombstonesCollection().Save();
             }
-            catch(Exception) { }
+            catch(Exception) { throw; }
 
             if (!IsSyncSave)
             {

@@ -75,7 +75,7 @@ namespace AldaVio.ProjectFile.DAL
 
             // An import from an empty incoming collection returns empty stats without touching
             // either side.
-            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData != true)
+            if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() != true)
                 return returnValue;
 
             // Copying conflicts aside needs both conflict collections; if either is missing the
@@ -381,7 +381,7 @@ namespace AldaVio.ProjectFile.DAL
 
                     foreach (esColumnMetadata col in conflictObj.es.Meta.Columns)
                     {
-                        newObj.SetColumn(col.PropertyName, conflictObj.GetColumn(col.PropertyName));
+                        newObj.SetColumn(col.PropertyName, conflictObj.es.IsDeleted ? conflictObj.GetOriginalColumnValue(col.PropertyName) : conflictObj.GetColumn(col.PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -399,7 +399,7 @@ namespace AldaVio.ProjectFile.DAL
 
                     foreach (esColumnMetadata col in conflictObj.es.Meta.Columns)
                     {
-                        newObj.SetColumn(col.PropertyName, conflictObj.GetColumn(col.PropertyName));
+                        newObj.SetColumn(col.PropertyName, conflictObj.es.IsDeleted ? conflictObj.GetOriginalColumnValue(col.PropertyName) : conflictObj.GetColumn(col.PropertyName));
                     }
                 }
                 conflictThereCollection.Save();
@@ -441,8 +441,8 @@ namespace AldaVio.ProjectFile.DAL
         #region Transaction Save Overrides
 
         /// <summary>
-        /// Pending tombstones are saved before the records; any failure in that save is swallowed
-        /// so the record save still goes ahead.
+        /// Pending tombstones are saved before the records; any failure in that save is passed on,
+        /// so the record save does not go ahead.
         /// </summary>
         public override void Save()
         {
@@ -452,6 +452,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             if (!isSyncSave)
             {

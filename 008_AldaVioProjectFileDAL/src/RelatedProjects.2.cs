@@ -74,6 +74,7 @@ namespace AldaVio.ProjectFile.DAL
 
 		#region INotifyPropertyChanged Members
 
+		[NonSerialized]
 		PropertyChangedEventHandler _propertyChanged; 
 		
 		public event PropertyChangedEventHandler PropertyChanged
@@ -774,11 +775,12 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// The query is created once and reused, so where-clauses from earlier loads stay on it
-		/// until QueryReset.
+		/// Starts a fresh query on each call and caches it as the entity's query, so no old
+		/// conditions carry over.
 		/// </summary>
 		override protected esRelatedProjectsQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new RelatedProjectsQuery();

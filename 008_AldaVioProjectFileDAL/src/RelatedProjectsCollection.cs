@@ -155,7 +155,7 @@ namespace AldaVio.ProjectFile.DAL
 			if (IncomingCollection == null)
 				throw new NullReferenceException("IncomingCollection cannot be null");
 
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
 				return stats;
 
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
@@ -437,7 +437,7 @@ namespace AldaVio.ProjectFile.DAL
 					RelatedProjects relatedProjects = conflictHereCollection.AddNew();
 					foreach (esColumnMetadata colMeta in sync.es.Meta.Columns)
 					{
-						relatedProjects.SetColumn(colMeta.PropertyName, sync.GetColumn(colMeta.PropertyName));
+						relatedProjects.SetColumn(colMeta.PropertyName, sync.es.IsDeleted ? sync.GetOriginalColumnValue(colMeta.PropertyName) : sync.GetColumn(colMeta.PropertyName));
 					}
 				}
 
@@ -459,7 +459,7 @@ namespace AldaVio.ProjectFile.DAL
 					RelatedProjects relatedProjects = conflictThereCollection.AddNew();
 					foreach (esColumnMetadata colMeta in sync.es.Meta.Columns)
 					{
-						relatedProjects.SetColumn(colMeta.PropertyName, sync.GetColumn(colMeta.PropertyName));
+						relatedProjects.SetColumn(colMeta.PropertyName, sync.es.IsDeleted ? sync.GetOriginalColumnValue(colMeta.PropertyName) : sync.GetColumn(colMeta.PropertyName));
 					}
 				}
 
@@ -497,7 +497,7 @@ namespace AldaVio.ProjectFile.DAL
 		#endregion
 
 		/// <summary>
-		/// Saves deletion records first and ignores any failure there. Outside a sync, Save stamps
+		/// Saves deletion records first and stops if that fails. Outside a sync, Save stamps
 		/// ModifiedOn on changed rows and CreatedOn on added rows with local time.
 		/// </summary>
 		public override void Save()
@@ -508,6 +508,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			
 			if( !this.syncSave )

@@ -185,9 +185,9 @@ namespace AldaVio.ProjectFile.DAL
             if(IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            // An import with no incoming data ends here with empty stats. LoadAll is never called,
-            // so tombstones on either side are not processed.
-            if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+            // An import with no incoming data ends here with empty stats, so tombstones on either
+            // side are not processed.
+            if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false)
             {
                 // Nothing to Sync 
                 return syncStats;
@@ -490,7 +490,7 @@ namespace AldaVio.ProjectFile.DAL
                     RelatedProjectsSettings rec = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in addToCollEntityTemp.es.Meta.Columns)
                     {
-                        rec.SetColumn(col.PropertyName, addToCollEntityTemp.GetColumn(col.PropertyName));
+                        rec.SetColumn(col.PropertyName, addToCollEntityTemp.es.IsDeleted ? addToCollEntityTemp.GetOriginalColumnValue(col.PropertyName) : addToCollEntityTemp.GetColumn(col.PropertyName));
                     }
                 }
 
@@ -510,7 +510,7 @@ namespace AldaVio.ProjectFile.DAL
                     RelatedProjectsSettings rec = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in addToCollEntityTemp.es.Meta.Columns)
                     {
-                        rec.SetColumn(col.PropertyName, addToCollEntityTemp.GetColumn(col.PropertyName));
+                        rec.SetColumn(col.PropertyName, addToCollEntityTemp.es.IsDeleted ? addToCollEntityTemp.GetOriginalColumnValue(col.PropertyName) : addToCollEntityTemp.GetColumn(col.PropertyName));
                     }
                 }
 
@@ -554,12 +554,13 @@ namespace AldaVio.ProjectFile.DAL
         {
             try
             {
-                // Any exception from saving the tombstones is swallowed, so the record save below
-                // still runs even if the deletion markers were not stored.
+                // Any exception from saving the tombstones is passed on, so the record save below
+                // does not run when the deletion markers were not stored.
                 this.GetTombstonesCollection().Save();
             }
             catch (Exception)
             {
+                throw;
             }
 
             // ModifiedOn drives the newer-wins rule in Sync, so ordinary saves stamp it with the
@@ -824,7 +825,7 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{
-				this.entity = value;
+				this.theEntity = this.entity = value;
 			}
 		}
 

@@ -176,7 +176,7 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
             // With no direction and an empty incoming side, there is nothing to scan, so empty
             // stats are returned.
-            if (syncDirection == SyncDirection.Import && ! IncomingCollection.HasData) return ss;
+            if (syncDirection == SyncDirection.Import && ! IncomingCollection.LoadAll()) return ss;
 
             // Conflict copying needs both target collections; if either is missing, sync returns
             // without doing anything.
@@ -433,7 +433,7 @@ namespace AldaVio.ProjectFile.DAL
                     SalesMasterData entityThatC = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in entityConflict.es.Meta.Columns)
                         {
-                        entityThatC.SetColumn(col.PropertyName, entityConflict.GetColumn(col.PropertyName));
+                        entityThatC.SetColumn(col.PropertyName, entityConflict.es.IsDeleted ? entityConflict.GetOriginalColumnValue(col.PropertyName) : entityConflict.GetColumn(col.PropertyName));
                         }
                 }
                 // The conflict tables are saved right away, before either main collection is
@@ -451,7 +451,7 @@ namespace AldaVio.ProjectFile.DAL
                     SalesMasterData entityThatC = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in entityConflict.es.Meta.Columns)
                         {
-                        entityThatC.SetColumn(col.PropertyName, entityConflict.GetColumn(col.PropertyName));
+                        entityThatC.SetColumn(col.PropertyName, entityConflict.es.IsDeleted ? entityConflict.GetOriginalColumnValue(col.PropertyName) : entityConflict.GetColumn(col.PropertyName));
                         }
                 }
                 conflictThereCollection.Save();
@@ -480,13 +480,14 @@ namespace AldaVio.ProjectFile.DAL
         /// </summary>
         public override void Save()
            {
-            // Any failure saving tombstones is swallowed, so the row save below still runs.
+            // Any failure saving tombstones is passed on, so the row save below does not run.
             try
                     {
                 this.GetTombstonesCollection().Save();
                     }
             catch (Exception)
                     {
+                    throw;
                     }
 
 

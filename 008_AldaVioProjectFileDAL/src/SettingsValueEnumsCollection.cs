@@ -62,7 +62,7 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null) throw new NullReferenceException("IncomingCollection cannot be null");
             // With no direction and nothing incoming there is nothing to do, so empty stats are
             // returned.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData) return R;
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()) return R;
             // CopyToCoflictdb needs both conflict collections; if either is null the sync stops
             // before any scan or write.
             if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb) return R;
@@ -331,7 +331,7 @@ namespace AldaVio.ProjectFile.DAL
                     SettingsValueEnums MatchingRecord = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata C in ct.es.Meta.Columns)
                     {
-                        MatchingRecord.SetColumn(C.PropertyName, ct.GetColumn(C.PropertyName));
+                        MatchingRecord.SetColumn(C.PropertyName, ct.es.IsDeleted ? ct.GetOriginalColumnValue(C.PropertyName) : ct.GetColumn(C.PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -346,7 +346,7 @@ namespace AldaVio.ProjectFile.DAL
                     SettingsValueEnums MatchingRecord = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata C in cT.es.Meta.Columns)
                     {
-                        MatchingRecord.SetColumn(C.PropertyName, cT.GetColumn(C.PropertyName));
+                        MatchingRecord.SetColumn(C.PropertyName, cT.es.IsDeleted ? cT.GetOriginalColumnValue(C.PropertyName) : cT.GetColumn(C.PropertyName));
                     }
                 }
                 conflictThereCollection.Save();
@@ -378,7 +378,7 @@ namespace AldaVio.ProjectFile.DAL
 
 
         /// <summary>
-        /// Saves tombstones first, ignoring failures, then stamps times on changed rows unless this
+        /// Saves tombstones first, passing failures on, then stamps times on changed rows unless this
         /// is a sync save.
         /// </summary>
         public override void Save()
@@ -389,6 +389,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
+                throw;
             }
 
             if (!isSyncSave)

@@ -77,7 +77,7 @@ namespace AldaVio.ProjectFile.DAL {
             // An import with an empty incoming collection returns the blank stats, with only
             // CollectionName set.
             if (syncDirection == SyncDirection.Import)
-                if (IncomingCollection.HasData == false) return ss;
+                if (IncomingCollection.LoadAll() == false) return ss;
 
             // With CopyToCoflictdb, a missing conflict collection on either side ends the sync
             // before any scan or change.
@@ -365,7 +365,7 @@ namespace AldaVio.ProjectFile.DAL {
 
                     foreach (esColumnMetadata col in newEntity.es.Meta.Columns)
                     {
-                        updateEntity.SetColumn(col.PropertyName, newEntity.GetColumn(col.PropertyName));
+                        updateEntity.SetColumn(col.PropertyName, newEntity.es.IsDeleted ? newEntity.GetOriginalColumnValue(col.PropertyName) : newEntity.GetColumn(col.PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -384,7 +384,7 @@ namespace AldaVio.ProjectFile.DAL {
 
                     foreach (esColumnMetadata col in newEntity.es.Meta.Columns)
                     {
-                        updateEntity.SetColumn(col.PropertyName, newEntity.GetColumn(col.PropertyName));
+                        updateEntity.SetColumn(col.PropertyName, newEntity.es.IsDeleted ? newEntity.GetOriginalColumnValue(col.PropertyName) : newEntity.GetColumn(col.PropertyName));
                     }
                 }
 
@@ -433,15 +433,15 @@ namespace AldaVio.ProjectFile.DAL {
         /// </summary>
         public override void Save()
         {
-            // Tombstones are saved first, and any error from that save is swallowed, so the main
-            // save still runs.
+            // Tombstones are saved first, and any error from that save is passed on, so the main
+            // save does not run.
             try
             {
                 // Save the tombstones.
                 SysNameFormatDetailTombstonesCollection tombStones = this.GetTombstonesCollection();
                 tombStones.Save();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
 
             // Outside a sync, ModifiedOn is set on changed rows and CreatedOn on added rows, using
             // local time. During a sync the copied values are kept.

@@ -89,7 +89,7 @@ namespace AldaVio.ProjectFile.DAL
 			if (IncomingCollection == null)
 				throw new NullReferenceException("IncomingCollection cannot be null");
 				
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
 				return syncStatOut;
 			
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
@@ -336,7 +336,7 @@ namespace AldaVio.ProjectFile.DAL
 					if (SyncProgressEvent != null) SyncProgressEvent(this, new DALProgressEventArgs(ThisConflictsList.Count, intCounter++, "Updating Conflicts Tables"));
 					SysNameFormatMaster tempThat = conflictHereCollection.AddNew();
 					foreach(esColumnMetadata item in tempThis.es.Meta.Columns)
-						tempThat.SetColumn(item.PropertyName, tempThis.GetColumn(item.PropertyName));
+						tempThat.SetColumn(item.PropertyName, tempThis.es.IsDeleted ? tempThis.GetOriginalColumnValue(item.PropertyName) : tempThis.GetColumn(item.PropertyName));
 				}
 				conflictHereCollection.Save();
 			}
@@ -351,7 +351,7 @@ namespace AldaVio.ProjectFile.DAL
 					if (SyncProgressEvent != null) SyncProgressEvent(this, new DALProgressEventArgs(ThatConflictsList.Count, intCounter++, "Updating Conflicts Tables"));
 					SysNameFormatMaster tempThat = conflictThereCollection.AddNew();
 					foreach(esColumnMetadata item in tempThis.es.Meta.Columns)
-						tempThat.SetColumn(item.PropertyName, tempThis.GetColumn(item.PropertyName));
+						tempThat.SetColumn(item.PropertyName, tempThis.es.IsDeleted ? tempThis.GetOriginalColumnValue(item.PropertyName) : tempThis.GetColumn(item.PropertyName));
 				}
 				conflictThereCollection.Save();		
 			}
@@ -386,13 +386,13 @@ namespace AldaVio.ProjectFile.DAL
 			// Save all tombstones
 			try
 			{
-				// Tombstones are saved first; a failure here is ignored so the entity rows still
+				// Tombstones are saved first; a failure here is passed on, so the entity rows do not
 				// save.
 				this.GetTombstonesCollection().Save();
 			}
 			catch (Exception)
 			{
-				// Do this so we are backwards compatible with older databases
+				throw;
 			}
 
 			if (!isSyncSave)

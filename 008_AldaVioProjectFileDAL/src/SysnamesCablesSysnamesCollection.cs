@@ -174,7 +174,7 @@ namespace AldaVio.ProjectFile.DAL
 
             // An import from an empty incoming collection returns zeroed stats and changes
             // nothing.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return ret;
 
             // CopyToCoflictdb needs both conflict collections; if either is missing, nothing is
@@ -414,7 +414,7 @@ namespace AldaVio.ProjectFile.DAL
                     if (this.SyncProgress != null)
                         this.SyncProgress(this, new DALProgressEventArgs(ReplaceInThisList.Count, i++, "Replacing Items in This"));
                     SysnamesCablesSysnames replaceEntity = (SysnamesCablesSysnames)this.FindByPrimaryKey(
-                        (Guid)e.SysNameID                        );
+                        (Guid)e.SysCabSysGUID, e.FigureHandle, (Guid)e.CableID, (Guid)e.SysNameID);
                     // Primary key columns are left as they are; only data columns are overwritten.
                     foreach (esColumnMetadata col in e.es.Meta.Columns)
                     {
@@ -433,7 +433,7 @@ namespace AldaVio.ProjectFile.DAL
                     if (this.SyncProgress != null)
                         this.SyncProgress(this, new DALProgressEventArgs(ReplaceInThatList.Count, i++, "Replacing Items in That"));
                     SysnamesCablesSysnames replaceEntity = (SysnamesCablesSysnames)IncomingCollection.FindByPrimaryKey(
-                        (Guid)e.SysNameID
+                        (Guid)e.SysCabSysGUID, e.FigureHandle, (Guid)e.CableID, (Guid)e.SysNameID
                         );
                     foreach (esColumnMetadata col in e.es.Meta.Columns)
                     {
@@ -456,7 +456,7 @@ namespace AldaVio.ProjectFile.DAL
                     SysnamesCablesSysnames newEntity = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in e.es.Meta.Columns)
                     {
-                        newEntity.SetColumn(col.PropertyName, e.GetColumn(col.PropertyName));
+                        newEntity.SetColumn(col.PropertyName, e.es.IsDeleted ? e.GetOriginalColumnValue(col.PropertyName) : e.GetColumn(col.PropertyName));
                     }
                 }
                 conflictHereCollection.Save();
@@ -473,7 +473,7 @@ namespace AldaVio.ProjectFile.DAL
                     SysnamesCablesSysnames newEntity = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in e.es.Meta.Columns)
                     {
-                        newEntity.SetColumn(col.PropertyName, e.GetColumn(col.PropertyName));
+                        newEntity.SetColumn(col.PropertyName, e.es.IsDeleted ? e.GetOriginalColumnValue(col.PropertyName) : e.GetColumn(col.PropertyName));
                     }
                 }
                 conflictThereCollection.Save();
@@ -512,8 +512,8 @@ namespace AldaVio.ProjectFile.DAL
 
 
         /// <summary>
-        /// Tombstones are saved first, and any failure there is swallowed, so the row save still
-        /// runs. Outside a sync, modified or dirty rows get a new ModifiedOn and added rows get a
+        /// Tombstones are saved first, and any failure there is passed on, so the row save does not
+        /// run. Outside a sync, modified or dirty rows get a new ModifiedOn and added rows get a
         /// CreatedOn.
         /// </summary>
         public override void Save()
@@ -524,6 +524,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
+                throw;
             }
 
             if (!isSyncSave)

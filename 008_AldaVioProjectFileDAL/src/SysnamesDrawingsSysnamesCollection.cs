@@ -69,8 +69,8 @@ namespace AldaVio.ProjectFile.DAL
 				throw new NullReferenceException("IncomingCollection cannot be null");
 
 			// When importing from an empty source there is nothing to bring in, and the empty stats
-			// are returned before either side is touched.
-			if(syncDirection == SyncDirection.Import && !IncomingCollection.HasData) // No data to import so done
+			// are returned before this side is touched.
+			if(syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll()) // No data to import so done
 				return stats; // Special Case
 
 			// With CopyToCoflictdb, a missing conflict collection for either side stops the sync
@@ -302,9 +302,9 @@ namespace AldaVio.ProjectFile.DAL
 					if(this.SyncProgress != null)
 						this.SyncProgress(this,new DALProgressEventArgs(ReplaceInThisList.Count, RecCount++, "Replacing Items in This"));
 
-					// The row is located by SysNameID alone, and only the non-key columns are
+					// The row is located by all four key parts, and only the non-key columns are
 					// overwritten.
-					SysnamesDrawingsSysnames objAdd = (SysnamesDrawingsSysnames)base.FindByPrimaryKey((object)objItemCopy.SysNameID.Value);
+					SysnamesDrawingsSysnames objAdd = this.FindByPrimaryKey(objItemCopy.SysDrawSysGUID.Value, objItemCopy.FigureHandle, objItemCopy.DrawingID.Value, objItemCopy.SysNameID.Value);
 					foreach(esColumnMetadata col in objItemCopy.es.Meta.Columns)
 					{
 						if(!col.IsInPrimaryKey)
@@ -323,7 +323,7 @@ namespace AldaVio.ProjectFile.DAL
 					if(this.SyncProgress != null)
 						this.SyncProgress(this,new DALProgressEventArgs(ReplaceInThatList.Count, RecCount++, "Replacing Items in That"));
 
-					SysnamesDrawingsSysnames objAdd = (SysnamesDrawingsSysnames)IncomingCollection.FindByPrimaryKey((object)objItemCopy.SysNameID.Value);
+					SysnamesDrawingsSysnames objAdd = IncomingCollection.FindByPrimaryKey(objItemCopy.SysDrawSysGUID.Value, objItemCopy.FigureHandle, objItemCopy.DrawingID.Value, objItemCopy.SysNameID.Value);
 					foreach(esColumnMetadata col in objItemCopy.es.Meta.Columns)
 					{
 						if(!col.IsInPrimaryKey)
@@ -346,7 +346,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					SysnamesDrawingsSysnames newConflictHere = conflictHereCollection.AddNew();
 					foreach(esColumnMetadata col in objItemCopy.es.Meta.Columns)
-						newConflictHere.SetColumn(col.PropertyName, objItemCopy.GetColumn(col.PropertyName));
+						newConflictHere.SetColumn(col.PropertyName, objItemCopy.es.IsDeleted ? objItemCopy.GetOriginalColumnValue(col.PropertyName) : objItemCopy.GetColumn(col.PropertyName));
 				}
 				conflictHereCollection.Save();
 			}
@@ -363,7 +363,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					SysnamesDrawingsSysnames newConflictThere = conflictThereCollection.AddNew();
 					foreach(esColumnMetadata col in objItemCopy.es.Meta.Columns)
-						newConflictThere.SetColumn(col.PropertyName, objItemCopy.GetColumn(col.PropertyName));
+						newConflictThere.SetColumn(col.PropertyName, objItemCopy.es.IsDeleted ? objItemCopy.GetOriginalColumnValue(col.PropertyName) : objItemCopy.GetColumn(col.PropertyName));
 				}
 				conflictThereCollection.Save();
 			}
@@ -405,8 +405,8 @@ namespace AldaVio.ProjectFile.DAL
 		}
 	
 		/// <summary>
-		/// The deletion records are saved first. Any error from that save is swallowed, so the rows
-		/// are saved even when the deletion records are not.
+		/// The deletion records are saved first. Any error from that save is passed on, so the rows
+		/// are not saved when the deletion records are not.
 		/// </summary>
 		public override void Save()
 		{
@@ -416,6 +416,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			
 			if(!this.isSyncSave)

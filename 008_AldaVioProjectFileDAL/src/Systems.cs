@@ -213,6 +213,7 @@ namespace AldaVio.ProjectFile.DAL
 		#region Dynamic Query Support
 		protected override esSystemsQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new SystemsQuery();
@@ -295,7 +296,10 @@ namespace AldaVio.ProjectFile.DAL
 						Console.WriteLine("Added Tombstone");
 					}
 				}
-				catch {}
+				catch
+				{
+					throw;
+				}
 			}
 			// The base delete runs last, whether or not a tombstone was written.
 			base.MarkAsDeleted();

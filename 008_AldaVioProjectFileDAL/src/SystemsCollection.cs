@@ -58,7 +58,7 @@ namespace AldaVio.ProjectFile.DAL
 
 			// An import with an empty incoming side returns zeroed stats, with no scan and no
 			// save.
-			if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+			if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false)
 				return stats;
 
 			// With CopyToCoflictdb, both conflict targets are required. If either is null the sync
@@ -364,7 +364,7 @@ namespace AldaVio.ProjectFile.DAL
 					
 					foreach (var c in thisCopy.es.Meta.Columns)
 					{
-						thatCopy.SetColumn(c.PropertyName, thisCopy.GetColumn(c.PropertyName));
+						thatCopy.SetColumn(c.PropertyName, thisCopy.es.IsDeleted ? thisCopy.GetOriginalColumnValue(c.PropertyName) : thisCopy.GetColumn(c.PropertyName));
 					}
 				}
 				conflictHereCollection.Save();
@@ -382,7 +382,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					foreach (var c in thisCopy.es.Meta.Columns)
 					{
-						thatCopy.SetColumn(c.PropertyName, thisCopy.GetColumn(c.PropertyName));
+						thatCopy.SetColumn(c.PropertyName, thisCopy.es.IsDeleted ? thisCopy.GetOriginalColumnValue(c.PropertyName) : thisCopy.GetColumn(c.PropertyName));
 					}
 				}
 				conflictThereCollection.Save();
@@ -416,8 +416,8 @@ namespace AldaVio.ProjectFile.DAL
 		
 	
 		/// <summary>
-		/// Tombstones are saved first. Any failure there is swallowed, so the entity save still
-		/// runs.
+		/// Tombstones are saved first. Any failure there is passed on, so the entity save does not
+		/// run.
 		/// </summary>
 		public override void Save()
 		{
@@ -427,6 +427,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			
 			// Outside a sync, added and changed rows are stamped with local time. Added rows also

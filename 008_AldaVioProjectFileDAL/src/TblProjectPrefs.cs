@@ -88,6 +88,7 @@ namespace AldaVio.ProjectFile.DAL
 		/// <value>The LoadByQuery property.</value>	
 		protected override esTblProjectPrefsQuery GetDynamicQuery()
 		{
+			this.QueryReset();
 			if (this.query == null)
 			{
 				this.query = new TblProjectPrefsQuery();
@@ -423,9 +424,9 @@ namespace AldaVio.ProjectFile.DAL
 			// The null check has to come first because every later step reads IncomingCollection.
 			if(IncomingCollection == null) 
 				throw new NullReferenceException("IncomingCollection cannot be null");
-			// An Import from an empty source returns zeroed stats before anything is loaded, so
+			// An Import from an empty source returns zeroed stats before anything else is loaded, so
 			// nothing is deleted or changed.
-			if(syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			if(syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
 				return stats;
 			// With CopyToCoflictdb, a missing conflict table on either side ends the sync with
 			// empty stats rather than losing conflicts silently.
@@ -707,7 +708,7 @@ namespace AldaVio.ProjectFile.DAL
 					
 					foreach(esColumnMetadata col in t.es.Meta.Columns)
 					{
-						n.SetColumn(col.PropertyName, t.GetColumn(col.PropertyName));
+						n.SetColumn(col.PropertyName, t.es.IsDeleted ? t.GetOriginalColumnValue(col.PropertyName) : t.GetColumn(col.PropertyName));
 					}
 				}
 				
@@ -728,7 +729,7 @@ namespace AldaVio.ProjectFile.DAL
 					
 					foreach(esColumnMetadata col in t.es.Meta.Columns)
 					{
-						n.SetColumn(col.PropertyName, t.GetColumn(col.PropertyName));
+						n.SetColumn(col.PropertyName, t.es.IsDeleted ? t.GetOriginalColumnValue(col.PropertyName) : t.GetColumn(col.PropertyName));
 					}
 				}
 
@@ -770,15 +771,15 @@ namespace AldaVio.ProjectFile.DAL
 			return stats;
 		}
 		/// <summary>
-		/// Saves the tombstones before the rows. Any exception from the tombstone save is swallowed
-		/// and the row save still goes ahead.
+		/// Saves the tombstones before the rows. Any exception from the tombstone save is passed on
+		/// and the row save does not go ahead.
 		/// </summary>
 		public override void Save()
 		{
 			try{
 				this.GetTombstonesCollection().Save();
 			}catch(Exception){
-				
+				throw;
 			}
 			
 			// Outside a sync, modified or dirty rows get ModifiedOn set to the current local time,

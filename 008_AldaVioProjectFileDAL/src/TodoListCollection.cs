@@ -83,7 +83,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 
 			// An import from an empty incoming side returns zero stats at once.
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
 			{
 				return stats;
 			}
@@ -395,7 +395,7 @@ namespace AldaVio.ProjectFile.DAL
 					TodoList n = conflictHereCollection.AddNew ();
 					foreach (esColumnMetadata col in e.es.Meta.Columns)
 					{
-						n.SetColumn (col.PropertyName, e.GetColumn (col.PropertyName));
+						n.SetColumn (col.PropertyName, e.es.IsDeleted ? e.GetOriginalColumnValue (col.PropertyName) : e.GetColumn (col.PropertyName));
 					}	
 				}
 
@@ -419,7 +419,7 @@ namespace AldaVio.ProjectFile.DAL
 					TodoList n = conflictThereCollection.AddNew ();
 					foreach (esColumnMetadata col in e.es.Meta.Columns)
 					{
-						n.SetColumn (col.PropertyName, e.GetColumn (col.PropertyName));
+						n.SetColumn (col.PropertyName, e.es.IsDeleted ? e.GetOriginalColumnValue (col.PropertyName) : e.GetColumn (col.PropertyName));
 					}	
 				}
 
@@ -462,7 +462,7 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// Saves pending deletion records first and ignores any error from that step. Outside sync,
+		/// Saves pending deletion records first and passes on any error from that step. Outside sync,
 		/// it stamps ModifiedOn on changed rows and both CreatedOn and ModifiedOn on added rows,
 		/// using local time.
 		/// </summary>
@@ -474,8 +474,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			catch (Exception)
 			{
-				// If the save fails, ignore it. The table might
-				// not exist perhaps.
+				throw;
 			}
 
 			if (this.isSyncSave == false)

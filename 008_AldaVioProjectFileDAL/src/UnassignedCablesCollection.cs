@@ -182,7 +182,7 @@ namespace AldaVio.ProjectFile.DAL
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
             // if we are syncing Import only, and the incoming collection is empty, nothing to sync
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return stats;
 
             // With CopyToCoflictdb a missing conflict target ends the sync before anything is
@@ -455,7 +455,7 @@ namespace AldaVio.ProjectFile.DAL
                     UnassignedCables p = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in AddRow.es.Meta.Columns)
                     {
-                        p.SetColumn(col.PropertyName, AddRow.GetColumn(col.PropertyName));
+                        p.SetColumn(col.PropertyName, AddRow.es.IsDeleted ? AddRow.GetOriginalColumnValue(col.PropertyName) : AddRow.GetColumn(col.PropertyName));
                     }
 
                 }
@@ -473,7 +473,7 @@ namespace AldaVio.ProjectFile.DAL
                     UnassignedCables p = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in AddRow.es.Meta.Columns)
                     {
-                        p.SetColumn(col.PropertyName, AddRow.GetColumn(col.PropertyName));
+                        p.SetColumn(col.PropertyName, AddRow.es.IsDeleted ? AddRow.GetOriginalColumnValue(col.PropertyName) : AddRow.GetColumn(col.PropertyName));
                     }
 
                 }
@@ -512,8 +512,8 @@ namespace AldaVio.ProjectFile.DAL
         }
 
         /// <summary>
-        /// Tombstones are saved first, and a failure there is swallowed so the cable rows are still
-        /// saved.
+        /// Tombstones are saved first, and a failure there is passed on, so the cable rows are not
+        /// saved without them.
         /// </summary>
         public override void Save()
         {
@@ -523,6 +523,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
+                throw;
             }
 
             if (!this.isSyncSave)

@@ -50,7 +50,7 @@ namespace AldaVio.ProjectFile.DAL
 
             // An import with an empty incoming side returns before anything is scanned, so every
             // count in the returned stats stays zero.
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return info;
 
             // With CopyToCoflictdb, both conflict collections must be supplied. If either is null
@@ -299,7 +299,7 @@ namespace AldaVio.ProjectFile.DAL
                     pcD = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata cm in pc.es.Meta.Columns)
                     {
-                        pcD.SetColumn(cm.PropertyName, pc.GetColumn(cm.PropertyName));
+                        pcD.SetColumn(cm.PropertyName, pc.es.IsDeleted ? pc.GetOriginalColumnValue(cm.PropertyName) : pc.GetColumn(cm.PropertyName));
                     }
                 }
 
@@ -316,7 +316,7 @@ namespace AldaVio.ProjectFile.DAL
                     pcD = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata cm in pc.es.Meta.Columns)
                     {
-                        pcD.SetColumn(cm.PropertyName, pc.GetColumn(cm.PropertyName));
+                        pcD.SetColumn(cm.PropertyName, pc.es.IsDeleted ? pc.GetOriginalColumnValue(cm.PropertyName) : pc.GetColumn(cm.PropertyName));
                     }
                 }
 
@@ -350,8 +350,8 @@ namespace AldaVio.ProjectFile.DAL
         }
 
         /// <summary>
-        /// Tombstones are saved first, and any failure in that save is ignored, so the rows are
-        /// saved even then. Outside a sync, each modified or dirty row gets a new ModifiedOn and
+        /// Tombstones are saved first, and any failure in that save is passed on, so the rows are
+        /// not saved then. Outside a sync, each modified or dirty row gets a new ModifiedOn and
         /// each added row gets a CreatedOn from local time.
         /// </summary>
         public override void Save()
@@ -362,6 +362,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
+                throw;
             }
 
             if (!isSyncSave)

@@ -72,7 +72,7 @@ namespace AldaVio.ProjectFile.DAL
             if (IncomingCollection == null)
                 throw new NullReferenceException("IncomingCollection cannot be null");
 
-            if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+            if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
                 return ss;
 
             if ((conflictHereCollection == null) && (conflictDirective == ConflictDirective.CopyToCoflictdb))
@@ -297,7 +297,7 @@ namespace AldaVio.ProjectFile.DAL
                         hd(this, new DALProgressEventArgs(ConflictsThis.Count, i++, "Updating Conflicts Tables"));
                     Users a1 = conflictHereCollection.AddNew();
                     foreach (esColumnMetadata col in (esColumnMetadataCollection)a.es.Meta.Columns)
-                            a1.SetColumn(col.PropertyName, a.GetColumn(col.PropertyName));
+                            a1.SetColumn(col.PropertyName, a.es.IsDeleted ? a.GetOriginalColumnValue(col.PropertyName) : a.GetColumn(col.PropertyName));
                 }
                 conflictHereCollection.Save();
             }
@@ -312,7 +312,7 @@ namespace AldaVio.ProjectFile.DAL
                         hd(this, new DALProgressEventArgs(ConflictsThat.Count, i++, "Updating Conflicts Tables"));
                     Users a1 = conflictThereCollection.AddNew();
                     foreach (esColumnMetadata col in (esColumnMetadataCollection)a.es.Meta.Columns)
-                        a1.SetColumn(col.PropertyName, a.GetColumn(col.PropertyName));
+                        a1.SetColumn(col.PropertyName, a.es.IsDeleted ? a.GetOriginalColumnValue(col.PropertyName) : a.GetColumn(col.PropertyName));
                 }
                 conflictThereCollection.Save();
             }
@@ -357,6 +357,7 @@ namespace AldaVio.ProjectFile.DAL
             }
             catch (Exception)
             {
+                throw;
             }
 
             if (!isSyncSave)

@@ -190,7 +190,7 @@ namespace AldaVio.ProjectFile.DAL
 				throw new System.NullReferenceException("IncomingCollection cannot be null");
 
 			// An import from an empty source does nothing, and the stats come back all zero.
-			if (syncDirection == SyncDirection.Import && IncomingCollection.HasData == false)
+			if (syncDirection == SyncDirection.Import && IncomingCollection.LoadAll() == false)
 				return stats;
 
 			// CopyToCoflictdb needs both conflict collections; if either is missing the sync is
@@ -479,7 +479,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					foreach (esColumnMetadata a in o2.es.Meta.Columns)
 					{
-						c.SetColumn(a.PropertyName, o2.GetColumn(a.PropertyName));
+						c.SetColumn(a.PropertyName, o2.es.IsDeleted ? o2.GetOriginalColumnValue(a.PropertyName) : o2.GetColumn(a.PropertyName));
 					}
 				}
 
@@ -503,7 +503,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					foreach (esColumnMetadata a in o2.es.Meta.Columns)
 					{
-						c.SetColumn(a.PropertyName, o2.GetColumn(a.PropertyName));
+						c.SetColumn(a.PropertyName, o2.es.IsDeleted ? o2.GetOriginalColumnValue(a.PropertyName) : o2.GetColumn(a.PropertyName));
 					}
 				}
 
@@ -540,8 +540,8 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// Markers are saved first and any error there is swallowed, so the work order save still
-		/// runs.
+		/// Markers are saved first and any error there is passed on, so the work order save does
+		/// not run.
 		/// </summary>
 		public override void Save()
 		{
@@ -551,6 +551,7 @@ namespace AldaVio.ProjectFile.DAL
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 
 			if (!isSyncSave)

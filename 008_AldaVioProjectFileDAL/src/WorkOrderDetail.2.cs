@@ -186,7 +186,7 @@ namespace AldaVio.ProjectFile.DAL
 			if (IncomingCollection == null)
 				throw new System.NullReferenceException("IncomingCollection cannot be null");
 			
-			if (syncDirection == SyncDirection.Import && !IncomingCollection.HasData)
+			if (syncDirection == SyncDirection.Import && !IncomingCollection.LoadAll())
 				return stats;
 
 			if (conflictHereCollection == null && conflictDirective == ConflictDirective.CopyToCoflictdb)
@@ -489,7 +489,7 @@ namespace AldaVio.ProjectFile.DAL
 					
 					foreach (esColumnMetadata col in sourceEmp.es.Meta.Columns)
 					{
-						newEmp.SetColumn(col.PropertyName, sourceEmp.GetColumn(col.PropertyName));		
+						newEmp.SetColumn(col.PropertyName, sourceEmp.es.IsDeleted ? sourceEmp.GetOriginalColumnValue(col.PropertyName) : sourceEmp.GetColumn(col.PropertyName));		
 					}
 				}
 
@@ -511,7 +511,7 @@ namespace AldaVio.ProjectFile.DAL
 
 					foreach (esColumnMetadata col in sourceEmp.es.Meta.Columns)
 					{
-						newEmp.SetColumn(col.PropertyName, sourceEmp.GetColumn(col.PropertyName));		
+						newEmp.SetColumn(col.PropertyName, sourceEmp.es.IsDeleted ? sourceEmp.GetOriginalColumnValue(col.PropertyName) : sourceEmp.GetColumn(col.PropertyName));		
 					}
 				}
 
@@ -553,8 +553,8 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// Deletion records are saved first, and any failure there is swallowed, so the entity save
-		/// always runs. Outside a sync save, rows are stamped with local time before saving.
+		/// Deletion records are saved first, and any failure there is passed on, so the entity save
+		/// does not run without them. Outside a sync save, rows are stamped with local time before saving.
 		/// </summary>
 		public override void Save()
 		{
@@ -562,7 +562,7 @@ namespace AldaVio.ProjectFile.DAL
 			{
 				this.GetTombstonesCollection().Save();
 			}
-			catch (Exception) {	}
+			catch (Exception) { throw; }
 			
 			if (this.isSyncSave == false)
 			{
@@ -861,8 +861,8 @@ namespace AldaVio.ProjectFile.DAL
 			
 			set
 			{			
-				// Unlike the getter and the constructors, this setter does not update theEntity.
-				this.entity = value;
+				// Both fields are updated so the base stub and this class see one entity.
+				this.theEntity = this.entity = value;
 			}
 		}
 		#endregion

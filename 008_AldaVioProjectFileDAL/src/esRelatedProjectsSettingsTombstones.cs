@@ -20,6 +20,7 @@ namespace AldaVio.ProjectFile.DAL
 	[Serializable]
 	abstract public class esRelatedProjectsSettingsTombstones : esEntity, INotifyPropertyChanged
 	{
+		[field: NonSerialized]
 		public event PropertyChangedEventHandler PropertyChanged;
 		protected void OnPropertyChanged(string propertyName)
 		{
@@ -87,7 +88,7 @@ namespace AldaVio.ProjectFile.DAL
 		{
 			esParameters parms = new esParameters();
 			parms.Add("ID", id);
-			return base.Load(esQueryType.ByPrimaryKey, this.es.spLoadByPrimaryKey, parms);
+			return base.Load(esQueryType.StoredProcedure, this.es.spLoadByPrimaryKey, parms);
 		}
 		#endregion
 		

@@ -158,7 +158,7 @@ namespace AldaVio
         {
             bool isCheckedOut = false;
             if (wsp.DataAccess.ProjectInfoCollection.Count > 0)
-                isCheckedOut = ((esProjectInfo)((esProjectInfoCollection)wsp.DataAccess.ProjectInfoCollection)[0]).CheckedOut.Value;
+                isCheckedOut = ((esProjectInfo)((esProjectInfoCollection)wsp.DataAccess.ProjectInfoCollection)[0]).CheckedOut == true;
 
             TreeListNode projectNode;
             TreeListNode result;
