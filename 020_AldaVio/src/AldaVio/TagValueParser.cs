@@ -2,7 +2,7 @@ namespace AldaVio
 {
     /// <summary>
     /// Reads one field of a port tag value written as "name|conn|type", the form the other
-    /// attribute readers of ports use (Utilities.15, Utilities).
+    /// attribute readers of ports use (Utilities.DisplayedSystemPorts, Utilities).
     /// </summary>
     internal static class TagValueParser
     {

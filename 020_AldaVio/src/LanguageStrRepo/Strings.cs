@@ -1,4 +1,4 @@
-// Resource strings read by Utilities.9.cs and Utilities.14.cs. No .resx exists for them: each is a blank placeholder.
+// Resource strings read by Utilities.RatsNest.cs and Utilities.RackHashes.cs. No .resx exists for them: each is a blank placeholder.
 namespace LanguageStrRepo
 {
     internal static class Strings

@@ -1,4 +1,4 @@
-// Resource strings read by Utilities.15.cs. No .resx exists for them: each is a blank placeholder.
+// Resource strings read by Utilities.DisplayedSystemPorts.cs. No .resx exists for them: each is a blank placeholder.
 namespace Locale.Properties
 {
     internal static class Resources
