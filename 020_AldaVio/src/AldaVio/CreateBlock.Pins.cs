@@ -9,7 +9,7 @@ using VectorDraw.Professional.vdPrimaries;
 
 namespace AldaVio
 {
-    // Members CreateBlockInDrawing (CreateBlock.2) and BuildTerminal (CreateBlock.7) call, written
+    // Members CreateBlockInDrawing (CreateBlock.BlockInDrawing) and BuildTerminal (CreateBlock.BuildTerminal) call, written
     // from their callers: the input-side pin, the custom shape and the location label choice.
     public partial class CreateBlock : ICreateBlock
     {

@@ -1,7 +1,7 @@
 namespace AldaVio
 {
     /// <summary>
-    /// The shift the hidden-string keys of CreateBlock.8 are written with: each key is
+    /// The shift the hidden-string keys of CreateBlock.BlockShape are written with: each key is
     /// Convert.ToString(number &lt;&lt; dsitwe). Its value is not in the repository; 0 keeps every key
     /// as written, so keys stay distinct.
     /// </summary>
