@@ -5,7 +5,7 @@ namespace AldaVio
     // what one piece writes the other reads.
 
     /// <summary>
-    /// Pointer insertion (DrawCableFunctions.3): the selection that picks the last inserted pointer,
+    /// Pointer insertion (DrawCableFunctions.PointersAndFlags): the selection that picks the last inserted pointer,
     /// and the path tokens swapped when a pointer style is combined under the insert folder.
     /// </summary>
     internal static class Definitions
