@@ -175,7 +175,7 @@ namespace AldaVio
 					// integer slots above.
 					if (double.TryParse(tokens[12].Substring(tokens[12].LastIndexOf(':') + 1), out hOffset))
 					{
-						this.DescriptorHOffset = (double)hOffset;
+						this.DescriptorHOffset = hOffset;
 					}
 					else
 					{
@@ -185,7 +185,7 @@ namespace AldaVio
 					double VDesc;
 					if (double.TryParse(tokens[13].Substring(tokens[13].LastIndexOf(':') + 1), out VDesc))
 					{
-						this.DescriptorVSpacing = (double)VDesc;
+						this.DescriptorVSpacing = VDesc;
 					}
 					else
 					{
@@ -199,7 +199,7 @@ namespace AldaVio
 
 					if (double.TryParse(tokens[10].Substring(tokens[10].LastIndexOf(':') + 1), out hOffset))
 					{
-						this.DescriptorHOffset = (double)hOffset;
+						this.DescriptorHOffset = hOffset;
 					}
 					else
 					{
@@ -209,7 +209,7 @@ namespace AldaVio
 					double VOffset;
 					if (double.TryParse(tokens[11].Substring(tokens[11].LastIndexOf(':') + 1), out VOffset))
 					{
-						DescriptorVSpacing = (double)VOffset;
+						DescriptorVSpacing = VOffset;
 					}
 					else
 					{
