@@ -47,13 +47,13 @@ namespace AldaVio
 
             // This does nothing when there is no usable data access, and then no progress or
             // status events are raised either.
-            if (!this.vdBranch.HasValidDataAccess)
+            if (!this.workspace.HasValidDataAccess)
                 return;
 
             // The whole drawings table is reloaded, so every drawing in the project is rescanned
             // on each call.
-            this.vdBranch.DataAccess.DrawingsCollection.QueryReset();
-            this.vdBranch.DataAccess.DrawingsCollection.LoadAll();
+            this.workspace.DataAccess.DrawingsCollection.QueryReset();
+            this.workspace.DataAccess.DrawingsCollection.LoadAll();
 
             sb = new StringBuilder();
             sysname = xlate.TR("Unassigned");
@@ -66,7 +66,7 @@ namespace AldaVio
                 item.SysnamesDrawingsSysnamesCollectionBySysNameID.QueryReset();
             }
 
-            foreach (Drawings dwg in this.vdBranch.DataAccess.DrawingsCollection)
+            foreach (Drawings dwg in this.workspace.DataAccess.DrawingsCollection)
             {
                 if (WCGenericEvent != null) // raise the event
                     this.WCGenericEvent(this, new WCGenericEventArgs("Out.", xlate.TR(Properties.Resources.OUTCURDRAWING) + dwg.DrawingPath));
@@ -194,7 +194,7 @@ namespace AldaVio
             }
 
             // All drawing rows are saved together once every drawing has been scanned.
-            this.vdBranch.DataAccess.DrawingsCollection.Save();
+            this.workspace.DataAccess.DrawingsCollection.Save();
 
             // A final progress event with total 100 and position 0 carries the "clean up" text.
             if (this.Progress != null)
@@ -212,19 +212,19 @@ namespace AldaVio
             StringBuilder sb;
             string sysname;
 
-            if (!this.vdBranch.HasValidDataAccess)
+            if (!this.workspace.HasValidDataAccess)
                 return;
 
             // Only drawings whose stored path equals drawingPath exactly are loaded. A path that
             // differs in form from the stored one finds nothing, and the method then only raises
             // the final progress event.
-            this.vdBranch.DataAccess.DrawingsCollection.Query.Where(this.vdBranch.DataAccess.DrawingsCollection.Query.DrawingPath == drawingPath);
-            this.vdBranch.DataAccess.DrawingsCollection.Query.Load();
+            this.workspace.DataAccess.DrawingsCollection.Query.Where(this.workspace.DataAccess.DrawingsCollection.Query.DrawingPath == drawingPath);
+            this.workspace.DataAccess.DrawingsCollection.Query.Load();
 
             sb = new StringBuilder();
             sysname = xlate.TR("Unassigned");
 
-            foreach (Drawings dwg in this.vdBranch.DataAccess.DrawingsCollection)
+            foreach (Drawings dwg in this.workspace.DataAccess.DrawingsCollection)
             {
                 if (WCGenericEvent != null) // raise the event
                     this.WCGenericEvent(this, new WCGenericEventArgs("Out.", xlate.TR(Properties.Resources.OUTCURDRAWING) + dwg.DrawingPath));

@@ -39,7 +39,7 @@ namespace AldaVio
                 double y = 0;
                 //Query the distinct locations
                 SystemsCollection oSystemsCol = new SystemsCollection();
-                oSystemsCol.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
+                oSystemsCol.es.Connection.Name = workspace.CurrentProjectConnection.Name;
                 oSystemsCol.Query.es.Distinct = true;
                 oSystemsCol.Query.Select(oSystemsCol.Query.Location);
                 oSystemsCol.Query.Load();
@@ -152,7 +152,7 @@ namespace AldaVio
                     TxT.Update();
                 }
                 #region Create the rack
-                CreateBlock oblk = new CreateBlock(vdBranch);
+                CreateBlock oblk = new CreateBlock(workspace);
                 if (sysCol.Count == 0)
                 {
                     // An empty sysCol is reported as a problem instead of silently returning an
@@ -316,7 +316,7 @@ namespace AldaVio
                             TxtToGroup.Invalidate();
                             // Location extended data with blank fields marks the placeholder and
                             // records the current user.
-                            XDataFunctions.SetWCXD(TxtToGroup, AldaVio.FormsAndFunctions.PWC_ALDAVIO_XDATA_LOCATION, "", "", "", "", "", "", "", vdBranch.Identity.MyUser);
+                            XDataFunctions.SetWCXD(TxtToGroup, AldaVio.FormsAndFunctions.PWC_ALDAVIO_XDATA_LOCATION, "", "", "", "", "", "", "", workspace.Identity.MyUser);
                             TxtToGroup.ToolTip = xlate.TR("Click Build Wire Labels to update");
                             // Each placeholder also adds an entry to the returned problem list,
                             // and no separator is added between entries.

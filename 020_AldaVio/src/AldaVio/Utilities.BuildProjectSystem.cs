@@ -38,7 +38,7 @@ namespace AldaVio
             bool bUpdated;
 
             strSeparator = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "RackElevationSeparator", "-",
-                vdBranch);
+                workspace);
             bUpdated = false;
 
             if (ins != null)
@@ -168,20 +168,20 @@ namespace AldaVio
 
             // The shared manufacturer query is reset before the early return, so no filter from an
             // earlier lookup carries over into the next one.
-            vdBranch.DataAccess.GlobalManufacturersCollection.QueryReset();
+            workspace.DataAccess.GlobalManufacturersCollection.QueryReset();
 
             if (String.IsNullOrEmpty(sys.Manufacturer))
                 return null;
 
-            vdBranch.DataAccess.GlobalManufacturersCollection.Query.Where(
-                    vdBranch.DataAccess.GlobalManufacturersCollection.Query.ManufacturerName == sys.Manufacturer);
+            workspace.DataAccess.GlobalManufacturersCollection.Query.Where(
+                    workspace.DataAccess.GlobalManufacturersCollection.Query.ManufacturerName == sys.Manufacturer);
 
             // Returns null when no manufacturer matches; otherwise only the first match is used,
             // so duplicate manufacturer names resolve to whichever loads first.
-            if (!vdBranch.DataAccess.GlobalManufacturersCollection.Query.Load())
+            if (!workspace.DataAccess.GlobalManufacturersCollection.Query.Load())
                 return null;
 
-            globEquipCol = (AldaVio.GlobalDataAccess.EquipmentCollection)vdBranch.DataAccess.GlobalManufacturersCollection[0].EquipmentCollectionByFKManufacturer;
+            globEquipCol = (AldaVio.GlobalDataAccess.EquipmentCollection)workspace.DataAccess.GlobalManufacturersCollection[0].EquipmentCollectionByFKManufacturer;
 
             // Equipment is matched by name within that manufacturer only; duplicates again resolve
             // to the first row loaded.
@@ -222,7 +222,7 @@ namespace AldaVio
             pi.StockShapeNumber = 0;
 
             vdSelection vdSel = new vdSelection();
-            createblock = new CreateBlock(vdBranch);
+            createblock = new CreateBlock(workspace);
             createblock.VD = VD;
 
             // A pending cancel stops the build before anything is changed on the equipment or the

@@ -90,7 +90,7 @@ namespace AldaVio
 
                     // Pull Cables connecting to this system instance from the Cables
                     CablesCollection cablesCol = new CablesCollection();
-                    cablesCol.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
+                    cablesCol.es.Connection.Name = workspace.CurrentProjectConnection.Name;
                     // Cables whose destination is this system become its inputs, using the
                     // destination pin and connector.
                     cablesCol.Query.Where(cablesCol.Query.DestSys == systemsCol[i].Sysname);
@@ -243,7 +243,7 @@ namespace AldaVio
                     }
                 }
                 
-                CB = new CreateBlock(vdBranch);
+                CB = new CreateBlock(workspace);
                 CB.VD = VD;
                 CB.IsRackBuilder = true;
 
@@ -299,7 +299,7 @@ namespace AldaVio
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string UpdateSystemInAllDrawings(AldaVio.ProjectFile.DAL.SystemsCollection SystemsCol, string sNewSysName, List<Drawings> OpenDrawings)
         {
-            AldaVio.ProjectFile.DAL.DrawingsCollection DrawingsCol = vdBranch.DataAccess.DrawingsCollection;
+            AldaVio.ProjectFile.DAL.DrawingsCollection DrawingsCol = workspace.DataAccess.DrawingsCollection;
             DrawingsCol.LoadAll();
             // Loads every drawing record so the rename can reach drawings that are not open.
             return UpdateSystemInAllDrawings(SystemsCol,  sNewSysName,  OpenDrawings,  DrawingsCol);
@@ -309,7 +309,7 @@ namespace AldaVio
         public string UpdateSystemInAllDrawings(AldaVio.ProjectFile.DAL.SystemsCollection SystemsCol, string sNewSysName, List<Drawings> OpenDrawings, AldaVio.ProjectFile.DAL.DrawingsCollection drawingsCol)
         {
             // Uses the current project connection for the rename.
-            EntitySpaces.Interfaces.esConnectionElement conn = vdBranch.CurrentProjectConnection;
+            EntitySpaces.Interfaces.esConnectionElement conn = workspace.CurrentProjectConnection;
              
             return UpdateSystemInAllDrawings(SystemsCol, sNewSysName, OpenDrawings, drawingsCol, conn);
         }

@@ -48,7 +48,7 @@ namespace AldaVio
             end = null;
             filterWires = new vdFilterObject();
             filterDevice = new vdFilterObject();
-            util = new Utilities(vdBranch);
+            util = new Utilities(workspace);
 
             // The three named selections are reused between calls and emptied first, so entries
             // from an earlier placement never leak into this result.
@@ -173,7 +173,7 @@ namespace AldaVio
                 cables = new Cables();
 
             stColl = new AldaVio.GlobalDataAccess.SignalTypesCollection();
-            stColl.es.Connection.Name = vdBranch.GlobalEquipmentConnection.Name;
+            stColl.es.Connection.Name = workspace.GlobalEquipmentConnection.Name;
             stColl.QueryReset();
             if (UseSourceSig)
             {

@@ -138,7 +138,7 @@ namespace AldaVio
 
                             // The delimiter is read from the project settings on each slot-based
                             // move, so a project can set its own separator.
-                            SlotDelimiter = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, ConstantData.SlotDelimiterSetting, ConstantData.SlotDelimiter, vdBranch);
+                            SlotDelimiter = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, ConstantData.SlotDelimiterSetting, ConstantData.SlotDelimiter, workspace);
                             // An index of 0 or -1 rejects values that have no delimiter or start
                             // with it, so both the row and the column part must be present.
                             if (sys.Elevation.IndexOf(SlotDelimiter) <= 0)

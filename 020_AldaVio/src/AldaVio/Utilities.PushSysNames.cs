@@ -17,7 +17,7 @@ namespace AldaVio
         public string PushStoredSystemNamesToProject(ProjectLocatorFile plf)
         {
             StringBuilder errors = new StringBuilder();
-            DrawingsCollection drawings = vdBranch.DataAccess.DrawingsCollection;
+            DrawingsCollection drawings = workspace.DataAccess.DrawingsCollection;
             drawings.QueryReset();
             drawings.LoadAll();
             for (int i = 0; i < drawings.Count && !bCancelCurrentOperation; i++)

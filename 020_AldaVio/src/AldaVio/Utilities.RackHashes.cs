@@ -103,7 +103,7 @@ namespace AldaVio
 						VD.ActiveLayOut.Entities.AddItem(ObjText);
 						// Only the location label carries the rack data (unit count, direction and
 						// version) as extended data, so it acts as the rack's base marker.
-						XDataFunctions.SetWCXD(ObjText, VDFigureHelper.WC_OBJECT_NAMES.WCBASE, iUnits.ToString(), SlotCount.ToString(), TopDown.ToString(), string.Empty, string.Empty, string.Empty, string.Empty, vdBranch.AppVersion);
+						XDataFunctions.SetWCXD(ObjText, VDFigureHelper.WC_OBJECT_NAMES.WCBASE, iUnits.ToString(), SlotCount.ToString(), TopDown.ToString(), string.Empty, string.Empty, string.Empty, string.Empty, workspace.AppVersion);
 						ObjText.Invalidate();
 					}
 					ObjText = null;
@@ -158,7 +158,7 @@ namespace AldaVio
 						ObjText.Layer = VD.Layers.FindName(WCLayers.ChassisLayer);
 
 						VD.ActiveLayOut.Entities.AddItem(ObjText);
-						XDataFunctions.SetWCXD(ObjText, VDFigureHelper.WC_OBJECT_NAMES.WCBASE, iUnits.ToString(), SlotCount.ToString(), TopDown.ToString(), string.Empty, string.Empty, string.Empty, string.Empty, vdBranch.AppVersion);
+						XDataFunctions.SetWCXD(ObjText, VDFigureHelper.WC_OBJECT_NAMES.WCBASE, iUnits.ToString(), SlotCount.ToString(), TopDown.ToString(), string.Empty, string.Empty, string.Empty, string.Empty, workspace.AppVersion);
 						ObjText.Update();
 					}
 					else
@@ -178,7 +178,7 @@ namespace AldaVio
 						VD.ActiveLayOut.Entities.AddItem(ObjText);
 						// Number labels get extended data with every field empty except the
 						// version.
-						XDataFunctions.SetWCXD(ObjText, VDFigureHelper.WC_OBJECT_NAMES.WCBASE, "", "", "", "", "", "", "", vdBranch.AppVersion);
+						XDataFunctions.SetWCXD(ObjText, VDFigureHelper.WC_OBJECT_NAMES.WCBASE, "", "", "", "", "", "", "", workspace.AppVersion);
 						ObjText.Update();
 						ObjText.Update();
 					}
@@ -216,8 +216,8 @@ namespace AldaVio
 		/// </summary>
 		public void ZoomShowWCEntity(string Handle, AldaVio.ProjectFile.DAL.Drawings drawing)
 		{
-			Commands.OpenDrawing(vdBranch, drawing.DrawingPath, false);
-			ZoomShowWCEntity(Handle, vdBranch.ActiveDrawing);
+			Commands.OpenDrawing(workspace, drawing.DrawingPath, false);
+			ZoomShowWCEntity(Handle, workspace.ActiveDrawing);
 
 		}
 		public void ZoomShowWCEntity(string Handle, vdDocument VD)
@@ -255,7 +255,7 @@ namespace AldaVio
 			{
 				// If the handle is not found, everything stays hidden and the user only gets a
 				// prompt.
-				vdBranch.ActiveDrawing.Prompt(LanguageStrRepo.Strings.sCancelOperation);
+				workspace.ActiveDrawing.Prompt(LanguageStrRepo.Strings.sCancelOperation);
 			}
 			VD.Redraw(false);
 			VD.CommandAction.RegenAll();

@@ -29,7 +29,7 @@ namespace AldaVio
             int progress = -1;
             string[] ShortCable;
 
-            drawCables = new DrawCableFunctions(this.vdBranch);
+            drawCables = new DrawCableFunctions(this.workspace);
 
             strLongestArea = String.Empty;
 
@@ -115,7 +115,7 @@ namespace AldaVio
 
                 RatsNestLine.VertexList = VerXTemp;
 
-                XDataFunctions.SetWCXD(RatsNestLine, LanguageStrRepo.Strings.CableInfoXD, crItem.CableGUID.ToString(), "", "", "", "", "", "", vdBranch.CurrentProjectLocation.ProjectName);
+                XDataFunctions.SetWCXD(RatsNestLine, LanguageStrRepo.Strings.CableInfoXD, crItem.CableGUID.ToString(), "", "", "", "", "", "", workspace.CurrentProjectLocation.ProjectName);
                 RatsNestLine.ToolTip = String.Format(LanguageStrRepo.Strings.RatsNestDetails,
                                         crItem.CableNo,
                                         crItem.SRCSys,
@@ -128,7 +128,7 @@ namespace AldaVio
                 DetailsToSave.StartPoint = SourcePoint;
                 DetailsToSave.EndPoint = DestPoint;
 
-                drawCables.SignalizeItem(RatsNestLine, DetailsToSave, vdBranch.ActiveDrawing, SignalLayers.BaseLayer);
+                drawCables.SignalizeItem(RatsNestLine, DetailsToSave, workspace.ActiveDrawing, SignalLayers.BaseLayer);
                 DrawCableFunctions.SetLineType(VD, RatsNestLine, LanguageStrRepo.Strings.RatsNestLineType, LanguageStrRepo.Strings.RatsNestLineTypeFile);
 
                 VD.ActiveLayOut.Entities.AddItem(RatsNestLine);
@@ -146,7 +146,7 @@ namespace AldaVio
                     // bottom-aligned.
                     TagInfo.InsertionPoint = VerXTemp[0];
                     TagInfo.Height = 0.25;
-                    XDataFunctions.SetWCXD(TagInfo, LanguageStrRepo.Strings.CableNoXD, "", "", "", "", RatsNestLine.Handle.ToStringValue(), "", "", vdBranch.CurrentProjectLocation.ProjectName);
+                    XDataFunctions.SetWCXD(TagInfo, LanguageStrRepo.Strings.CableNoXD, "", "", "", "", RatsNestLine.Handle.ToStringValue(), "", "", workspace.CurrentProjectLocation.ProjectName);
 
                     TagInfo.TextString = crItem.CableNo;
                     TagInfo.HorJustify = VdConstHorJust.VdTextHorLeft;
@@ -168,7 +168,7 @@ namespace AldaVio
 
                     TagInfo.InsertionPoint = VerXTemp[1];
                     TagInfo.TextString = crItem.CableNo;
-                    XDataFunctions.SetWCXD(TagInfo, LanguageStrRepo.Strings.CableNoXD, "", "", "", "", RatsNestLine.Handle.ToStringValue(), "", "", vdBranch.AppVersion);
+                    XDataFunctions.SetWCXD(TagInfo, LanguageStrRepo.Strings.CableNoXD, "", "", "", "", RatsNestLine.Handle.ToStringValue(), "", "", workspace.AppVersion);
 
                     TagInfo.HorJustify = VdConstHorJust.VdTextHorRight;
                     TagInfo.VerJustify = VdConstVerJust.VdTextVerBottom;

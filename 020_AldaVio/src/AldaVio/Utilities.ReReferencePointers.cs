@@ -36,7 +36,7 @@ namespace AldaVio
 
             //to store all loaded drawings in memory
             DrawingsCollection DrawingsInDB = new DrawingsCollection();
-            DrawingsInDB.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
+            DrawingsInDB.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             DrawingsInDB.LoadAll();
 
             vdDocumentComponent vdDOCComp = new vdDocumentComponent();
@@ -66,7 +66,7 @@ namespace AldaVio
                 if (dwgList.Contains(CurrentDWG))
                 {
                     //walk inside all open form to see who has this drawing opened
-                    foreach (System.Windows.Forms.Form CurrentForm in vdBranch.MainForm.MdiChildren)
+                    foreach (System.Windows.Forms.Form CurrentForm in workspace.MainForm.MdiChildren)
                     {
                         if (CurrentForm is frmDraw)
                         {
@@ -125,7 +125,7 @@ namespace AldaVio
                 if (reReferencedItems > 0)
                 {
                     strOutputResult.AppendLine(string.Format(AldaVio.Translation.xlate.TR(StringProtection.StringTable.Get(50786)), reReferencedItems.ToString(), CurrentDWG.DrawingName));
-                    strReport = WCUtilitiesBLL.GetRereferencedReportString(vdBranch, vdDOCComp, CurrentDWG.DrawingPath);
+                    strReport = WCUtilitiesBLL.GetRereferencedReportString(workspace, vdDOCComp, CurrentDWG.DrawingPath);
                     if (!string.IsNullOrEmpty(strReport))
                         strOutputResult.AppendLine(strReport);
                 }

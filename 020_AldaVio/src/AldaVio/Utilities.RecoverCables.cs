@@ -58,8 +58,8 @@ namespace AldaVio
 
                 // The shared collection is reset on every pass so that where-clauses from the
                 // previous cable do not pile up.
-                vdBranch.DataAccess.CablesCollection.QueryReset();
-                CablesCollection query = vdBranch.DataAccess.CablesCollection;
+                workspace.DataAccess.CablesCollection.QueryReset();
+                CablesCollection query = workspace.DataAccess.CablesCollection;
                 // All four end fields must match together.
                 query.Query.es.DefaultConjunction = esConjunction.And;
 
@@ -100,7 +100,7 @@ namespace AldaVio
                 DrawCableInfo info = new DrawCableInfo(xdata);
                 if (info == null) continue;
 
-                DrawCableFunctions dcf = new DrawCableFunctions(vdBranch);
+                DrawCableFunctions dcf = new DrawCableFunctions(workspace);
 
                 DrawCableInfo.AuxTextVariables textToUse;
                 string auxText=null;

@@ -101,15 +101,15 @@ public partial class Utilities : IUtilities
             {
                 // Old and new insertion points are the same, so the symbol is not moved; the call
                 // only rebuilds the wires attached to it.
-                DynamicEntityMoveFunctions.MoveEntWithWires(vdi.BoundingBox, vdi, vdi.InsertionPoint, vdi.InsertionPoint, ref VD, true, vdBranch);
+                DynamicEntityMoveFunctions.MoveEntWithWires(vdi.BoundingBox, vdi, vdi.InsertionPoint, vdi.InsertionPoint, ref VD, true, workspace);
             }
             else if (AvoidOtherCables == 0)
             {
-                DynamicEntityMoveFunctions.MoveEntWithWires(vdi.BoundingBox, vdi, vdi.InsertionPoint, vdi.InsertionPoint, ref VD, true, vdBranch, false);
+                DynamicEntityMoveFunctions.MoveEntWithWires(vdi.BoundingBox, vdi, vdi.InsertionPoint, vdi.InsertionPoint, ref VD, true, workspace, false);
             }
             else
             {
-                DynamicEntityMoveFunctions.MoveEntWithWires(vdi.BoundingBox, vdi, vdi.InsertionPoint, vdi.InsertionPoint, ref VD, true, vdBranch, true);
+                DynamicEntityMoveFunctions.MoveEntWithWires(vdi.BoundingBox, vdi, vdi.InsertionPoint, vdi.InsertionPoint, ref VD, true, workspace, true);
             }
 
             // Regenerating after each cable means later reroutes work against the geometry left by

@@ -20,7 +20,7 @@ namespace AldaVio {
                 return;
 
             DrawingsCollection drawings = new DrawingsCollection();
-            drawings.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
+            drawings.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             drawings.LoadAll();
             drawings.Sort = StringProtection.StringTable.Get(52006);
 
@@ -82,7 +82,7 @@ namespace AldaVio {
                         newUnassigned.CableType = currCable.CableType;
                         // Takes the first loaded project, so at least one project must be loaded
                         // or this throws.
-                        newUnassigned.ProjectID = vdBranch.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
+                        newUnassigned.ProjectID = workspace.DataAccess.ProjectInfoCollection[0].ProejctInfoGUID;
                         newUnassigned.Handle = currCable.Handle;
                         newUnassigned.FKDrawing = currDrawing.DrawingGUID;
                         newUnassigned.DestSys = currCable.DestSys;
@@ -109,10 +109,10 @@ namespace AldaVio {
                     newCable.DestPin = currCable.DestPin;
                     newCable.FigureHandle = currCable.Handle;
 
-                    vdBranch.DataAccess.SystemsCollection.QueryReset();
+                    workspace.DataAccess.SystemsCollection.QueryReset();
 
                     ssystems = new SystemsCollection();
-                    ssystems.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
+                    ssystems.es.Connection.Name = workspace.CurrentProjectConnection.Name;
                     ssystems.QueryReset();
                     ssystems.Query.Where(ssystems.Query.Sysname.Equal(currCable.SRCSys));
                     // When no system matches the source name, the cable keeps its drawing row but
@@ -121,7 +121,7 @@ namespace AldaVio {
                         continue;
 
                     dsystems = new SystemsCollection();
-                    dsystems.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
+                    dsystems.es.Connection.Name = workspace.CurrentProjectConnection.Name;
                     dsystems.QueryReset();
                     dsystems.Query.Where(dsystems.Query.Sysname.Equal(currCable.DestSys));
                     if (!dsystems.Query.Load())
@@ -135,13 +135,13 @@ namespace AldaVio {
                     destsysGUID = dsystems[0].SysNameGUID.Value;
                     Console.WriteLine(destsysGUID.ToString());
 
-                    vdBranch.DataAccess.CablesCollection.QueryReset();
+                    workspace.DataAccess.CablesCollection.QueryReset();
                     // CableGUID must have a value or Value throws. A cable missing from the
                     // database gets no system links.
-                    dbCable = vdBranch.DataAccess.CablesCollection.FindByPrimaryKey(currCable.CableGUID.Value);
+                    dbCable = workspace.DataAccess.CablesCollection.FindByPrimaryKey(currCable.CableGUID.Value);
                     
                     if (dbCable == null) {
-                        vdBranch.DataAccess.CablesCollection.Save();
+                        workspace.DataAccess.CablesCollection.Save();
                         continue;
                     }
 
@@ -173,13 +173,13 @@ namespace AldaVio {
                     newSysCable.SrcSys = dbCable.SRCSys;
                     newSysCable.SysNameID = destsysGUID;
 
-                    vdBranch.DataAccess.CablesCollection.Save();
+                    workspace.DataAccess.CablesCollection.Save();
                 }
             }
 
             // Final saves write whatever the per-cable saves above did not, including the
             // drawing-level collections.
-            vdBranch.DataAccess.SaveProjectDataIfChanged();
+            workspace.DataAccess.SaveProjectDataIfChanged();
             drawings.Save();
         }
     }

@@ -53,7 +53,7 @@ namespace AldaVio
             // missing information, so let the user pick it through the search
             if (string.IsNullOrEmpty(man) || string.IsNullOrEmpty(part))
             {
-                EquipmentAdvancedSearchSett sett = new EquipmentAdvancedSearchSett(this.vdBranch);
+                EquipmentAdvancedSearchSett sett = new EquipmentAdvancedSearchSett(this.workspace);
 
                 // Search results overwrite both values, including one the system already had.
                 sett.GetSettFromInsert(out man, out part);
@@ -71,7 +71,7 @@ namespace AldaVio
             if (string.IsNullOrEmpty(equipType)) return false;
 
             // look up the manufacturer name
-            GlobalDataAccess.ManufacturersCollection manufacturers = this.vdBranch.DataAccess.GlobalManufacturersCollection;
+            GlobalDataAccess.ManufacturersCollection manufacturers = this.workspace.DataAccess.GlobalManufacturersCollection;
             // Resetting drops any earlier filter left on the shared collection; without it the
             // name condition would be combined with a stale query.
             manufacturers.QueryReset();
@@ -96,7 +96,7 @@ namespace AldaVio
             }
 
             // fill in the new global equipment record and save it
-            equip = this.vdBranch.DataAccess.GlobalEquipmentCollection.AddNew();
+            equip = this.workspace.DataAccess.GlobalEquipmentCollection.AddNew();
             // The new equipment is bound to the manufacturer's GUID, which needs the manufacturer
             // saved just above when it is new.
             equip.FKManufacturer = manu.ManuGUID;
@@ -106,7 +106,7 @@ namespace AldaVio
             equip.EquipmentDescription = sys.Description ?? string.Empty;
             equip.EquipmentType = equipType;
             equip.EndEdit();
-            this.vdBranch.DataAccess.GlobalEquipmentCollection.Save();
+            this.workspace.DataAccess.GlobalEquipmentCollection.Save();
 
             // copy the inputs
             GlobalDataAccess.InputsCollection inputs = DisplayedSystemInputs(VD, sys.Handle);
@@ -165,7 +165,7 @@ namespace AldaVio
             List<Drawings> openDrawings = new List<Drawings>();
 
             // for each drawing
-            foreach (Form innerForm in this.vdBranch.MainForm.MdiChildren)
+            foreach (Form innerForm in this.workspace.MainForm.MdiChildren)
             {
                 // if this is a drawing form
                 if (innerForm is frmDraw)
@@ -174,7 +174,7 @@ namespace AldaVio
                     frmDraw fDraw = (frmDraw)innerForm;
 
                     // find it in the project
-                    Drawings thisDrawing = vdBranch.DataAccess.DrawingsCollection.GetFromFilePath(fDraw.vdScrollableControl1.BaseControl.ActiveDocument.FileName);
+                    Drawings thisDrawing = workspace.DataAccess.DrawingsCollection.GetFromFilePath(fDraw.vdScrollableControl1.BaseControl.ActiveDocument.FileName);
 
                     // add it
                     if (thisDrawing != null)
@@ -211,10 +211,10 @@ namespace AldaVio
             sOutMessage2 = "";
 
             // make sure the new name is not in use yet
-            this.vdBranch.DataAccess.SystemsCollection.QueryReset();
-            this.vdBranch.DataAccess.SystemsCollection.Query.Where(this.vdBranch.DataAccess.SystemsCollection.Query.Sysname == sNewSysName);
+            this.workspace.DataAccess.SystemsCollection.QueryReset();
+            this.workspace.DataAccess.SystemsCollection.Query.Where(this.workspace.DataAccess.SystemsCollection.Query.Sysname == sNewSysName);
 
-            if (this.vdBranch.DataAccess.SystemsCollection.Query.Load())
+            if (this.workspace.DataAccess.SystemsCollection.Query.Load())
             {
                 // Nothing has been changed at this point, so the caller gets a null message with
                 // this result rather than an empty string.
@@ -229,7 +229,7 @@ namespace AldaVio
             systems = new SystemsCollection();
             // A fresh collection bound to the current project connection, so the renamed system is
             // saved to the project file rather than through the shared data access collections.
-            systems.es.Connection.ConnectionString = this.vdBranch.CurrentProjectConnection.ConnectionString;
+            systems.es.Connection.ConnectionString = this.workspace.CurrentProjectConnection.ConnectionString;
             systems.QueryReset();
             systems.Query.Where(systems.Query.SysNameGUID == OldSys.SysNameGUID);
 
@@ -242,7 +242,7 @@ namespace AldaVio
             else
             {
                 // update the drawings to the new sysname
-                sOutMessage2 = UpdateSystemInAllDrawings(systems, sNewSysName, GetOpenDrawingsList(this.vdBranch));
+                sOutMessage2 = UpdateSystemInAllDrawings(systems, sNewSysName, GetOpenDrawingsList(this.workspace));
 
                 // The rename is applied to the loaded entities and to OldSys; systems.Save then
                 // writes whatever the loaded collection holds.
@@ -273,20 +273,20 @@ namespace AldaVio
 
             //TR:ed
 
-            this.vdBranch.DataAccess.DrawingsCollection.QueryReset();
+            this.workspace.DataAccess.DrawingsCollection.QueryReset();
             // All project drawings are reloaded, so the loop sees the current database state
             // rather than an earlier filtered result.
-            vdBranch.DataAccess.DrawingsCollection.LoadAll();
+            workspace.DataAccess.DrawingsCollection.LoadAll();
 
             int iProgress = -1;
 
             // for each drawing in the database
-            foreach (AldaVio.ProjectFile.DAL.Drawings dwg in vdBranch.DataAccess.DrawingsCollection)
+            foreach (AldaVio.ProjectFile.DAL.Drawings dwg in workspace.DataAccess.DrawingsCollection)
             {
                 // The first call passes -1 as the position and each call advances it, so with 5
                 // drawings the positions go -1,0,1,2,3 against a maximum of 4; a skipped or
                 // unloadable drawing still counts.
-                if (Progress != null) this.Progress(this, new ProgressEventArgs(vdBranch.DataAccess.DrawingsCollection.Count - 1, iProgress++, null));
+                if (Progress != null) this.Progress(this, new ProgressEventArgs(workspace.DataAccess.DrawingsCollection.Count - 1, iProgress++, null));
 
                 // A cancel returns null rather than the systems collected so far.
                 if (this.bCancelCurrentOperation)

@@ -36,7 +36,7 @@ namespace AldaVio
         {
             string formatMaskSimple = "";
 
-            SysNameFormatMasterCollection fmats = vdBranch.DataAccess.ProjectSysNameFormatMasterCollection;
+            SysNameFormatMasterCollection fmats = workspace.DataAccess.ProjectSysNameFormatMasterCollection;
             fmats.QueryReset();
             // Only the format flagged as selected is used. If no row matches, the import stops
             // with a message.
@@ -71,20 +71,20 @@ namespace AldaVio
 
                     // The shared systems and drawings collections are reloaded so later lookups
                     // see the current database and not an earlier filtered query.
-                    vdBranch.DataAccess.SystemsCollection.QueryReset();
-                    vdBranch.DataAccess.SystemsCollection.LoadAll();
+                    workspace.DataAccess.SystemsCollection.QueryReset();
+                    workspace.DataAccess.SystemsCollection.LoadAll();
 
-                    vdBranch.DataAccess.DrawingsCollection.QueryReset();
-                    vdBranch.DataAccess.DrawingsCollection.LoadAll();
+                    workspace.DataAccess.DrawingsCollection.QueryReset();
+                    workspace.DataAccess.DrawingsCollection.LoadAll();
                     
                     // The drawing is located by the document's file name. If no row matches, the
                     // import stops before anything is written.
-                    vdBranch.DataAccess.DrawingsCollection.Filter = String.Format(StringProtection.StringTable.Get(52582), doc.FileName);
+                    workspace.DataAccess.DrawingsCollection.Filter = String.Format(StringProtection.StringTable.Get(52582), doc.FileName);
 
-                    if (vdBranch.DataAccess.DrawingsCollection.Count < 1)
+                    if (workspace.DataAccess.DrawingsCollection.Count < 1)
                         return StringProtection.StringTable.Get(52624);
 
-                    Drawings drawing = vdBranch.DataAccess.DrawingsCollection[0];
+                    Drawings drawing = workspace.DataAccess.DrawingsCollection[0];
 
                     UnassignedSystemsCollection unassignedSysnames = (UnassignedSystemsCollection)drawing.UnassignedSystemsCollectionByFKDrawing;
 
@@ -132,7 +132,7 @@ namespace AldaVio
                             continue;
                         }
 
-                        SystemsCollection existingSystemNames = vdBranch.DataAccess.SystemsCollection.FindBySysName(system.Sysname);
+                        SystemsCollection existingSystemNames = workspace.DataAccess.SystemsCollection.FindBySysName(system.Sysname);
 
                         unassignedSysnames.Filter = null;
                         // Before a real name is stored, any unassigned row for the same figure
@@ -153,14 +153,14 @@ namespace AldaVio
                             system.Description = formatMaskSimple;
 
                             system.EndEdit();
-                            vdBranch.DataAccess.SystemsCollection.AttachEntity(system);
-                            vdBranch.DataAccess.SystemsCollection.Save();
+                            workspace.DataAccess.SystemsCollection.AttachEntity(system);
+                            workspace.DataAccess.SystemsCollection.Save();
 
-                            vdBranch.MainForm.CommandLine.Log(String.Format(StringProtection.StringTable.Get(52760), system.Sysname));
+                            workspace.MainForm.CommandLine.Log(String.Format(StringProtection.StringTable.Get(52760), system.Sysname));
 
                             // The name is queried again after saving, so the link row uses the
                             // SysNameGUID as it was stored in the database.
-                            SystemsCollection sys = vdBranch.DataAccess.SystemsCollection.FindBySysName(system.Sysname);
+                            SystemsCollection sys = workspace.DataAccess.SystemsCollection.FindBySysName(system.Sysname);
 
                             if (sys != null && !String.IsNullOrEmpty(system.SysNameGUID.ToString()))
                             {
@@ -176,7 +176,7 @@ namespace AldaVio
                                     newSysname.SysName = system.Sysname;
                                     newSysname.EndEdit();
                                     drawing.SysnamesDrawingsSysnamesCollectionByDrawingID.Save();
-                                    vdBranch.MainForm.CommandLine.Log(String.Format("Saved sysname {0}", system.Sysname));
+                                    workspace.MainForm.CommandLine.Log(String.Format("Saved sysname {0}", system.Sysname));
                                 }
                             }
                         }
@@ -216,7 +216,7 @@ namespace AldaVio
                                         {
                                             drawing.SysnamesDrawingsSysnamesCollectionByDrawingID.Save();
 
-                                            vdBranch.MainForm.CommandLine.Log(String.Format(StringProtection.StringTable.Get(52932), system.Sysname));
+                                            workspace.MainForm.CommandLine.Log(String.Format(StringProtection.StringTable.Get(52932), system.Sysname));
                                         }
                                         catch
                                         {
@@ -230,11 +230,11 @@ namespace AldaVio
                 }
                 // Filters and queries on the shared collections are reset so other callers do not
                 // inherit this import's state. Exceptions skip this reset.
-                vdBranch.DataAccess.DrawingsCollection.Filter = null;
-                vdBranch.DataAccess.SystemsCollection.Filter = null;
+                workspace.DataAccess.DrawingsCollection.Filter = null;
+                workspace.DataAccess.SystemsCollection.Filter = null;
 
-                vdBranch.DataAccess.DrawingsCollection.QueryReset();
-                vdBranch.DataAccess.SystemsCollection.QueryReset();
+                workspace.DataAccess.DrawingsCollection.QueryReset();
+                workspace.DataAccess.SystemsCollection.QueryReset();
 
                 // The final progress and empty status events tell the UI that the import is
                 // finished.

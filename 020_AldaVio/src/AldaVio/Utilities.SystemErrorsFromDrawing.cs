@@ -28,7 +28,7 @@ namespace AldaVio
             bool? available = default(bool?);
             int Ctr = default(int);
 
-            existingSystems.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
+            existingSystems.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             select = RetreiveFilteredSelectSetFromAllLayers(new string[] { StringProtection.StringTable.Get(37828) }, VD, false, false, null);
 
             for (Ctr = 0; Ctr <= select.Count - 1; Ctr++)
@@ -126,7 +126,7 @@ namespace AldaVio
             bool result = false;
             Guid? sysGuid=default(Guid? );
 
-            dbrefInfo = (string)SettingsUtilities.GetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(38274), StringProtection.StringTable.Get(38312), vdBranch);
+            dbrefInfo = (string)SettingsUtilities.GetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(38274), StringProtection.StringTable.Get(38312), workspace);
 
             handle = new vdHandle(SystemToUpdate.Handle);
             if (handle != null)

@@ -24,13 +24,13 @@ namespace AldaVio
 
             // Without the project key the location separator falls back to "LOC". Otherwise the
             // FuseAttribute project setting supplies it.
-            if (vdBranch == null)
+            if (workspace == null)
             {
                 separator = "LOC";
             }
             else
             {
-                separator = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "FuseSettings", "FuseAttribute", vdBranch);
+                separator = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "FuseSettings", "FuseAttribute", workspace);
             }
 
             aSystem = new Systems();

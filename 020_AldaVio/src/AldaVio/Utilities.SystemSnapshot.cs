@@ -19,21 +19,21 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool UpdateSystemInSystemsDB(AldaVio.ProjectFile.DAL.Systems sys, bool UpdateAlias)
         {
-            ((AldaVio.ProjectFile.DAL.SystemsCollection)this.vdBranch.DataAccess.SystemsCollection).Query.Where(this.vdBranch.DataAccess.SystemsCollection.Query.Sysname == ((AldaVio.ProjectFile.DAL.esSystems)sys).Sysname);
+            ((AldaVio.ProjectFile.DAL.SystemsCollection)this.workspace.DataAccess.SystemsCollection).Query.Where(this.workspace.DataAccess.SystemsCollection.Query.Sysname == ((AldaVio.ProjectFile.DAL.esSystems)sys).Sysname);
             // Load returns false when no stored system has this Sysname; nothing is changed or
             // saved in that case.
-            if (!((EntitySpaces.Interfaces.esDynamicQuery)((AldaVio.ProjectFile.DAL.SystemsCollection)this.vdBranch.DataAccess.SystemsCollection).Query).Load())
+            if (!((EntitySpaces.Interfaces.esDynamicQuery)((AldaVio.ProjectFile.DAL.SystemsCollection)this.workspace.DataAccess.SystemsCollection).Query).Load())
             {
                 return false;
             }
-            ((AldaVio.ProjectFile.DAL.esSystemsCollection)this.vdBranch.DataAccess.SystemsCollection)[0].Location = ((AldaVio.ProjectFile.DAL.esSystems)sys).Location;
-            ((DataAccess)this.vdBranch.DataAccess).SystemsCollection[0].Elevation = ((AldaVio.ProjectFile.DAL.esSystems)sys).Elevation;
+            ((AldaVio.ProjectFile.DAL.esSystemsCollection)this.workspace.DataAccess.SystemsCollection)[0].Location = ((AldaVio.ProjectFile.DAL.esSystems)sys).Location;
+            ((DataAccess)this.workspace.DataAccess).SystemsCollection[0].Elevation = ((AldaVio.ProjectFile.DAL.esSystems)sys).Elevation;
             // The alias is copied only on request; otherwise the stored alias is kept as it is.
             if (UpdateAlias)
             {
-                this.vdBranch.DataAccess.SystemsCollection[0].Alias = ((AldaVio.ProjectFile.DAL.esSystems)sys).Alias;
+                this.workspace.DataAccess.SystemsCollection[0].Alias = ((AldaVio.ProjectFile.DAL.esSystems)sys).Alias;
             }
-            ((EntitySpaces.Core.esEntityCollection)this.vdBranch.DataAccess.SystemsCollection).Save();
+            ((EntitySpaces.Core.esEntityCollection)this.workspace.DataAccess.SystemsCollection).Save();
             // True means the row was found and Save was called; the result of Save is not checked
             // here.
             return true;
@@ -87,17 +87,17 @@ namespace AldaVio
             VectorDraw.Professional.vdCollections.vdSelection selection;
 
             cables = new AldaVio.ProjectFile.DAL.CablesCollection();
-            cables.es.Connection.Name = this.vdBranch.CurrentProjectConnection.Name;
+            cables.es.Connection.Name = this.workspace.CurrentProjectConnection.Name;
             // Source and destination cables are loaded into separate collections on the current
             // project connection, so a cable that starts and ends at this system is in both.
             cables.Query.Where(cables.Query.SRCSys == ((AldaVio.ProjectFile.DAL.esSystems)system).Sysname);
             DestinationCables = new AldaVio.ProjectFile.DAL.CablesCollection();
-            DestinationCables.es.Connection.Name = this.vdBranch.CurrentProjectConnection.Name;
+            DestinationCables.es.Connection.Name = this.workspace.CurrentProjectConnection.Name;
             DestinationCables.Query.Where(DestinationCables.Query.DestSys == ((AldaVio.ProjectFile.DAL.esSystems)system).Sysname);
             cables.Query.Load();
             DestinationCables.Query.Load();
 
-            connectivity = new ConnectivityBuilder.CableConnectivity(this.vdBranch);
+            connectivity = new ConnectivityBuilder.CableConnectivity(this.workspace);
             // Structure changes raised while drawing cables are passed on through
             // eh_StructureChange to this class's own listeners.
             connectivity.StructureChanged += new AldaVio.Delegates.WCGenericEventHandler(eh_StructureChange);

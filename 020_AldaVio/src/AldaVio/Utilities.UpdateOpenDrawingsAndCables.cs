@@ -23,7 +23,7 @@ namespace AldaVio
         public string UpdateSystemInAllDrawings(SystemsCollection SystemsToUpdate, string NewSysNameIfAny)
         {
             StringBuilder builder = new StringBuilder();
-            Form mainForm = (Form)this.vdBranch.MainForm;
+            Form mainForm = (Form)this.workspace.MainForm;
 
             foreach (Form child in mainForm.MdiChildren)
             {
@@ -131,9 +131,9 @@ namespace AldaVio
             string separator = (string)SettingsUtilities.GetProjectSetting(SettingsPaths.Project,
                 StringProtection.StringTable.Get(41442),
                 StringProtection.StringTable.Get(41480),
-                this.vdBranch);
+                this.workspace);
 
-            DataAccess dataAccess = (DataAccess)this.vdBranch.DataAccess;
+            DataAccess dataAccess = (DataAccess)this.workspace.DataAccess;
 
             // QueryReset clears the previous Where so the source and destination queries do not
             // combine their filters.

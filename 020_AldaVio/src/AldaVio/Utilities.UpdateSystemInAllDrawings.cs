@@ -195,7 +195,7 @@ namespace AldaVio
                                 {
                                     if (!drawingsCol[drawingCounter].CheckedOut.Value)
                                     {
-                                        string Result = DataUtilities.vdCommandAction_Save(vdBranch, dcSourceComponent, dcSourceComponent.Document.FileName);
+                                        string Result = DataUtilities.vdCommandAction_Save(workspace, dcSourceComponent, dcSourceComponent.Document.FileName);
                                         if (!string.IsNullOrEmpty(Result)) Status.AppendLine(Result);
                                     }
                                 }

@@ -37,7 +37,7 @@ public partial class Utilities : IUtilities
     private const double DefaultTextScale = 1.75;
     private const string ModuleName = "wcUtilities";
 
-    private Workspace vdBranch;
+    private Workspace workspace;
     private System.Collections.Generic.Dictionary<string, IOPt> Ptslookup;
     private List<XInformation> XOnChassisItems;
     private List<RackLocationInfo> RackLocations = new List<RackLocationInfo>();
@@ -59,7 +59,7 @@ public partial class Utilities : IUtilities
 		Workspace ws)
 	{
 		LoadUserSettings();
-        vdBranch = ws;
+        workspace = ws;
         XOnChassisItems = new List<XInformation>();
         GridSpacing = 25;
         Ptslookup = new System.Collections.Generic.Dictionary<string, IOPt>();
@@ -397,12 +397,12 @@ public partial class Utilities : IUtilities
             ConnectToSQLServer();
         else
         {
-            EntitySpaces.Interfaces.esConnectionElement conn = vdBranch.DataAccess.GetGlobalConnection(false);
-            vdBranch.GlobalEquipmentConnection = conn;
-            vdBranch.DataAccess.SetGlobalCollectionConnections(conn);
-            vdBranch.DataAccess.GlobalDataLoadAll();
+            EntitySpaces.Interfaces.esConnectionElement conn = workspace.DataAccess.GetGlobalConnection(false);
+            workspace.GlobalEquipmentConnection = conn;
+            workspace.DataAccess.SetGlobalCollectionConnections(conn);
+            workspace.DataAccess.GlobalDataLoadAll();
         }
-        vdBranch.GlobalCommunityConnection = vdBranch.DataAccess.GetCommunityConnection();
+        workspace.GlobalCommunityConnection = workspace.DataAccess.GetCommunityConnection();
     }
 
     /// <summary>
@@ -410,10 +410,10 @@ public partial class Utilities : IUtilities
     /// </summary>
     public void ConnectToSQLServer()
     {
-        EntitySpaces.Interfaces.esConnectionElement conn = vdBranch.DataAccess.GetGlobalConnection(true);
-        vdBranch.GlobalEquipmentConnection = conn;
-        vdBranch.DataAccess.SetGlobalCollectionConnections(conn);
-        vdBranch.DataAccess.GlobalDataLoadAll();
+        EntitySpaces.Interfaces.esConnectionElement conn = workspace.DataAccess.GetGlobalConnection(true);
+        workspace.GlobalEquipmentConnection = conn;
+        workspace.DataAccess.SetGlobalCollectionConnections(conn);
+        workspace.DataAccess.GlobalDataLoadAll();
     }
 
     /// <summary>
@@ -426,7 +426,7 @@ public partial class Utilities : IUtilities
         if (string.IsNullOrEmpty(rack.Location))
             return null;
         SystemsCollection racks = new SystemsCollection();
-        racks.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
+        racks.es.Connection.Name = workspace.CurrentProjectConnection.Name;
         racks.Query.Where(racks.Query.Sysname == rack.Location);
         if (!racks.Query.Load())
             return null;
@@ -473,7 +473,7 @@ public partial class Utilities : IUtilities
     public bool PurgeNetlist()
     {
         DrawingsCollection drawings = new DrawingsCollection();
-        drawings.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
+        drawings.es.Connection.Name = workspace.CurrentProjectConnection.Name;
         drawings.LoadAll();
         List<string> drawn = new List<string>();
         foreach (Drawings dwg in drawings)
@@ -491,7 +491,7 @@ public partial class Utilities : IUtilities
         }
 
         CablesCollection netlist = new CablesCollection();
-        netlist.es.Connection.Name = vdBranch.CurrentProjectConnection.Name;
+        netlist.es.Connection.Name = workspace.CurrentProjectConnection.Name;
         netlist.LoadAll();
         List<Cables> purge = new List<Cables>();
         foreach (Cables c in netlist)
