@@ -23,7 +23,7 @@ namespace AldaVio
         public string UpdateSystemInAllDrawings(SystemsCollection SystemsToUpdate, string NewSysNameIfAny)
         {
             StringBuilder builder = new StringBuilder();
-            Form mainForm = (Form)this.workspace.MainForm;
+            Form mainForm = this.workspace.MainForm;
 
             foreach (Form child in mainForm.MdiChildren)
             {
