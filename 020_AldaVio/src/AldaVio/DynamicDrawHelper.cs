@@ -314,7 +314,7 @@ namespace AldaVio
                                 functions.RemoveInlinePoints((vdPolyline)selectedFigure, info);
                         }
                         if (((frmMain)((Workspace)drawForm.application).MainForm).ucDrawCables1.LJNMDAKCNEMKNHHEOEGJHMJCIMGOCPJHDFIP.Checked)
-                            KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.CPIECKIEEAAOGLLCBKPAHKMHKEIPMGNABOPA.IAJGHOHLLPNCNNNCPDLJBIEMOIAPKBCOJINL(cable, VD);
+                            KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.CableGripRouting.RouteAroundBlocks(cable, VD);
                         // The number of vertices added or removed by this edit. It is negative
                         // when inline points were removed and nothing was inserted.
                         int addedCount = cable.VertexList.Count - originalVertexes.Count;
