@@ -21,12 +21,12 @@ namespace AldaVio
         public IOPt()
         {
             RuntimeProtection.Bootstrap.Initialize();
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
+            CallObjectConstructor(this);
         }
         /// <summary>
         /// Proxy of the base (object) constructor call; object's constructor does no work.
         /// </summary>
-        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b)
+        internal static void CallObjectConstructor(object b)
         {
         }
         internal static bool AlwaysTrue()

@@ -45,7 +45,7 @@ internal partial class ProjectInfo
     {
         RuntimeProtection.Bootstrap.Initialize();
         _status = StringProtection.StringTable.Get(736686);
-        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this);
+        CallObjectConstructor(this);
     }
 
     /// <summary>
@@ -59,7 +59,7 @@ internal partial class ProjectInfo
         // The status gets its default text before the text fields below are set. Reading it back
         // with GetStatus returns this default until SetStatus replaces it.
         _status = StringProtection.StringTable.Get(737038);
-        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this);
+        CallObjectConstructor(this);
         // Id and owner id come from the arguments. Index, sort order, revision and page count keep
         // their default of zero, and the lock flag stays false.
         SetId(id);
@@ -345,7 +345,7 @@ internal partial class ProjectInfo
     /// defaults; object's constructor does no work.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b)
+    internal static void CallObjectConstructor(object b)
     {
     }
 
