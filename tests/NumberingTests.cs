@@ -167,7 +167,7 @@ namespace AldaVio.Tests
                                 return true;
                             }
                             shown.Add(number);
-                            foreach (string[] pin in new[] { new[] { "HNCIBAFNIDDABGINGIPKPDGOMBPGNHNPIBPJ", "OUT " }, new[] { "LAFBFCKDOIBDIIMAOPBECDMHGNFEGCNDPCHL", "IN " } })
+                            foreach (string[] pin in new[] { new[] { "txtSrcPin", "OUT " }, new[] { "txtDestPin", "IN " } })
                             {
                                 var box = Field<DevExpress.XtraEditors.BaseEdit>(f, pin[0]);   // source pin, destination pin
                                 box.Text = pin[1] + shown.Count;

@@ -41,21 +41,21 @@ namespace AldaVio
             CableNoInfo ci = new CableNoInfo((string)e.DisplayValue.ToString(), null, null, null, null,
                 AldaVio.Enums.AvailableStatus.UserAdded);
 
-            FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(ci);
+            availableCableNos.Add(ci);
             // Bound controls are refreshed so the new entry shows up in the lookup list before it
             // is selected.
-            LKNIDFGNPMIEKKBIMEIMKBGOPIOOPAPIBJKP.ResetBindings(false);
+            cableNoListBindingSource.ResetBindings(false);
 
             // The added entry is looked up again so its status can be reused; if it cannot be
             // found, the number is treated as New.
-            int index = FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.IndexOf(ci);
+            int index = availableCableNos.IndexOf(ci);
             if (index >= 0)
             {
-                GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA = FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO[FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.IndexOf(ci)].Status;
+                cableNoStatus = availableCableNos[availableCableNos.IndexOf(ci)].Status;
             }
             else
             {
-                GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA = AvailableStatus.New;
+                cableNoStatus = AvailableStatus.New;
             }
             string editedCableNo = (string)e.DisplayValue.ToString();
             AssignEditedCableNoToDataSet(editedCableNo);
@@ -85,16 +85,16 @@ namespace AldaVio
                 }
                 cboCableNo.Properties.Mask.EditMask = cable.CableMask;
                 // The stored number is what the editor falls back to on a later unhandled request.
-                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = cable.CableNo;
+                proposedCableNo = cable.CableNo;
             }
             else
             {
-                ((DevExpress.XtraEditors.BaseEdit)cboCableNo).EditValue = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
+                ((DevExpress.XtraEditors.BaseEdit)cboCableNo).EditValue = proposedCableNo;
             }
-            cboCableNo.BackColor = LFGHGMDNOJPBFIOFDOGCHFFADPJGCMOIDNJJ;
+            cboCableNo.BackColor = newCableNoBackColor;
             // A number from the next-number request, or the restored one, is always marked New,
             // whatever status it had in the list.
-            GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA = AldaVio.Enums.AvailableStatus.New;
+            cableNoStatus = AldaVio.Enums.AvailableStatus.New;
             AssignEditedCableNoToDataSet(
                 ((object)((DevExpress.XtraEditors.BaseEdit)cboCableNo).EditValue).ToString());
         }
@@ -104,10 +104,10 @@ namespace AldaVio
             // Text made only of whitespace counts as empty and is rejected.
             if (ctrl.Text != null && ctrl.Text.Trim().Length != 0)
             {
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(ctrl, "");
+                errorProvider.SetError(ctrl, "");
                 return true;
             }
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(ctrl, xlate.TR("Wrong cable number format. It can contain only letters and digits."), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+            errorProvider.SetError(ctrl, xlate.TR("Wrong cable number format. It can contain only letters and digits."), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
             return false;
         }
 
@@ -123,10 +123,10 @@ namespace AldaVio
             // used in the current project.
             if (c.Query.Load())
             {
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(ctrl, xlate.TR("This cable number already exists."), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Information);
+                errorProvider.SetError(ctrl, xlate.TR("This cable number already exists."), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Information);
                 return false;
             }
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(ctrl, "");
+            errorProvider.SetError(ctrl, "");
             return true;
         }
 
@@ -135,10 +135,10 @@ namespace AldaVio
             // A length equal to the maximum is still allowed.
             if (ctrl.Text.Length <= maxLength)
             {
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(ctrl, "");
+                errorProvider.SetError(ctrl, "");
                 return true;
             }
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(ctrl, string.Format(xlate.TR("Length of the Cable number should not be more than {0}"), maxLength.ToString()), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+            errorProvider.SetError(ctrl, string.Format(xlate.TR("Length of the Cable number should not be more than {0}"), maxLength.ToString()), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
             return false;
         }
 
@@ -148,7 +148,7 @@ namespace AldaVio
             // ValidateCableNo, so this check only judges the pattern.
             if (string.IsNullOrEmpty(ctrl.Text))
             {
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(ctrl, "");
+                errorProvider.SetError(ctrl, "");
                 return true;
             }
 
@@ -159,10 +159,10 @@ namespace AldaVio
             // passes, while "XC12" matches only "C12" and is rejected.
             if (match.ToString() != ctrl.Text)
             {
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(ctrl, string.Format(xlate.TR("Cable number should start with {0} and contain only Numbers"), ctrl.Text, ctrl.Properties.Mask.EditMask), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
+                errorProvider.SetError(ctrl, string.Format(xlate.TR("Cable number should start with {0} and contain only Numbers"), ctrl.Text, ctrl.Properties.Mask.EditMask), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical);
                 return false;
             }
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(ctrl, "");
+            errorProvider.SetError(ctrl, "");
             return true;
         }
 
@@ -172,13 +172,13 @@ namespace AldaVio
             // accepted and any earlier error is cleared.
             if (_app.RelatedProjectsConnections.Count == 0)
             {
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(ctrl, "");
+                errorProvider.SetError(ctrl, "");
                 return true;
             }
 
             // The list of projects holding the number is cleared first, so hits from an earlier
             // check are not reported again.
-            KKBDFPGJPAHCBFHJKNBEIEICPGILNFAKJEMM.Clear();
+            projectsWithCableNo.Clear();
             foreach (ProjectLocatorConnectionElement pce in _app.RelatedProjectsConnections)
             {
                 CablesCollection c = 
@@ -192,25 +192,25 @@ namespace AldaVio
                 {
                     continue;
                 }
-                KKBDFPGJPAHCBFHJKNBEIEICPGILNFAKJEMM.Add(pce.Plf.ProjectName + 
+                projectsWithCableNo.Add(pce.Plf.ProjectName + 
                     " and plantCode is: " + pce.Plf.Plant);
             }
 
-            if (KKBDFPGJPAHCBFHJKNBEIEICPGILNFAKJEMM.Count > 0)
+            if (projectsWithCableNo.Count > 0)
             {
                 StringBuilder outputStr = new StringBuilder();
                 outputStr.AppendLine(xlate.TR("This cable number exists in :\r\n"));
-                foreach (string projectName in KKBDFPGJPAHCBFHJKNBEIEICPGILNFAKJEMM)
+                foreach (string projectName in projectsWithCableNo)
                 {
                     outputStr.Append(projectName);
                 }
-                ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(ctrl, outputStr.ToString(), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Warning);
+                errorProvider.SetError(ctrl, outputStr.ToString(), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Warning);
                 return false;
             }
 
             // When no related project holds the number, the check still passes, but the control is
             // left with an information message instead of a cleared error.
-            ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC.SetError(ctrl, xlate.TR("This Function only works in ReadWrite mode"), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Information);
+            errorProvider.SetError(ctrl, xlate.TR("This Function only works in ReadWrite mode"), DevExpress.XtraEditors.DXErrorProvider.ErrorType.Information);
             return true;
         }
         #endregion

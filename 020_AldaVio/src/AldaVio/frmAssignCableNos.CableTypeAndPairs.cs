@@ -16,7 +16,7 @@ namespace AldaVio
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
-            if (!HHGCBAPJGBEKOPKPMAPDBALIFLJIJOFLIIMP)
+            if (!isLoaded)
             {
                 return;
             }
@@ -35,26 +35,26 @@ namespace AldaVio
                 {
                     continue;
                 }
-                cable.SignalType = EGENJEJADEPFOMNHNNFNNBNAKKLGCIBBBHAE.EditValue.ToString();
+                cable.SignalType = lkpSignalType.EditValue.ToString();
                 // The query is reset before Where is added, so that conditions from an earlier
                 // load do not stack on this one.
-                OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.QueryReset();
-                OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Query.Where(OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Query.SignalType == cable.SignalType);
-                if (OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Query.Load())
+                matchingSignalTypes.QueryReset();
+                matchingSignalTypes.Query.Where(matchingSignalTypes.Query.SignalType == cable.SignalType);
+                if (matchingSignalTypes.Query.Load())
                 {
                     // When the loaded row leaves the manufacturer or cable type empty, the value
                     // already held by the form is kept.
-                    cable.CableTypeManu = (string.IsNullOrEmpty(OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableManu) ? ONLHKDNOELJLOIAPICPPCMIAKABAEODNACPM : OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableManu);
-                    cable.CableType = (string.IsNullOrEmpty(OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableType) ? EKNEGNOGHFEPEACPOOCEIFJMHEFMOMEFPHDF : OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0].CableType);
+                    cable.CableTypeManu = (string.IsNullOrEmpty(matchingSignalTypes[0].CableManu) ? defaultSignalType : matchingSignalTypes[0].CableManu);
+                    cable.CableType = (string.IsNullOrEmpty(matchingSignalTypes[0].CableType) ? defaultCableType : matchingSignalTypes[0].CableType);
                 }
                 // If Load returned false, index 0 of the collection is still read here, so an
                 // empty result reaches this line unchecked.
-                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(cable, cableNoFormats[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
+                proposedCableNo = (string) helper.BuildCableNoString(cable, cableNoFormats[0], null, leadingZeros, startingNumber, matchingSignalTypes[0]);
                 // The new number is recorded together with the cable's previous CableNo. CableNo
                 // is overwritten only after this Add, so the record holds the old number next to
                 // the new one.
-                FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, cable.CableNo, cable.DestSys, cable.SRCPin, cable.DestPin, AvailableStatus.UserAdded));
-                cable.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
+                availableCableNos.Add(new CableNoInfo(proposedCableNo, cable.CableNo, cable.DestSys, cable.SRCPin, cable.DestPin, AvailableStatus.UserAdded));
+                cable.CableNo = proposedCableNo;
                 break;
             }
         }
@@ -62,7 +62,7 @@ namespace AldaVio
         private void BtnSelectAll_Click(object sender, EventArgs e)
         {
             // Clearing the cable type before rebuilding the list leaves the lookup with no filter.
-            OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue = null;
+            lkpCableType.EditValue = null;
             FillLookups();
         }
 
@@ -73,11 +73,11 @@ namespace AldaVio
         /// </summary>
         private void btnDetails_Click(object sender, EventArgs e)
         {
-            if (!HHGCBAPJGBEKOPKPMAPDBALIFLJIJOFLIIMP)
+            if (!isLoaded)
             {
                 return;
             }
-            if (OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue == null)
+            if (lkpCableType.EditValue == null)
             {
                 return;
             }
@@ -87,14 +87,14 @@ namespace AldaVio
                 {
                     continue;
                 }
-                cable.CableTypeManu = MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString();
-                cable.CableType = OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue.ToString();
+                cable.CableTypeManu = lkpManufacturer.EditValue.ToString();
+                cable.CableType = lkpCableType.EditValue.ToString();
                 CablePairs cablePair = (CablePairs) cboCablePairs.SelectedItem;
                 // When no pair is selected, CablePair becomes null and no text is used.
                 cable.CablePair = cablePair == null ? null : cablePair.PairName;
-                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(cable, cableNoFormats[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
-                FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, cable.CableNo, cable.DestSys, cable.SRCPin, cable.DestPin, AvailableStatus.UserAdded));
-                cable.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
+                proposedCableNo = (string) helper.BuildCableNoString(cable, cableNoFormats[0], null, leadingZeros, startingNumber, matchingSignalTypes[0]);
+                availableCableNos.Add(new CableNoInfo(proposedCableNo, cable.CableNo, cable.DestSys, cable.SRCPin, cable.DestPin, AvailableStatus.UserAdded));
+                cable.CableNo = proposedCableNo;
                 cboCablePairs.Enabled = true;
                 // ResetBindings(false) refreshes the bound values only, not the metadata, so the
                 // controls show the new number.
@@ -114,7 +114,7 @@ namespace AldaVio
         /// </summary>
         private void cmbAge_Enter(object sender, EventArgs e)
         {
-            if (!HHGCBAPJGBEKOPKPMAPDBALIFLJIJOFLIIMP)
+            if (!isLoaded)
             {
                 return;
             }
@@ -125,7 +125,7 @@ namespace AldaVio
             // The pair editor stays disabled on every early return below. It is enabled again only
             // after a number has been built.
             cboCablePairs.Enabled = false;
-            if (OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue == null)
+            if (lkpCableType.EditValue == null)
             {
                 return;
             }
@@ -137,7 +137,7 @@ namespace AldaVio
             // selected name. If no manufacturer matches, the method stops without building a
             // number.
             _app.DataAccess.GlobalManufacturersCollection.LoadAll();
-            Manufacturers _manufacturer = _app.DataAccess.GlobalManufacturersCollection.FindByManufacturerName(MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString());
+            Manufacturers _manufacturer = _app.DataAccess.GlobalManufacturersCollection.FindByManufacturerName(lkpManufacturer.EditValue.ToString());
             if (_manufacturer == null)
             {
                 cboCablePairs.Enabled = false;
@@ -145,7 +145,7 @@ namespace AldaVio
             }
             // Both conditions must hold, so the load returns only the chosen type from that
             // manufacturer.
-            _lookUpEntity.Query.Where(_lookUpEntity.Query.ManufacturerID == _manufacturer.ManufacturerID, _lookUpEntity.Query.CableType == OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue.ToString());
+            _lookUpEntity.Query.Where(_lookUpEntity.Query.ManufacturerID == _manufacturer.ManufacturerID, _lookUpEntity.Query.CableType == lkpCableType.EditValue.ToString());
             if (!_lookUpEntity.Query.Load())
             {
                 cboCablePairs.Enabled = false;
@@ -175,11 +175,11 @@ namespace AldaVio
                 {
                     continue;
                 }
-                cable.CableTypeManu = MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString();
-                cable.CableType = OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.EditValue.ToString();
-                BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string) helper.BuildCableNoString(cable, cableNoFormats[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
-                FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, cable.CableNo, cable.DestSys, cable.SRCPin, cable.DestPin, AvailableStatus.UserAdded));
-                cable.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
+                cable.CableTypeManu = lkpManufacturer.EditValue.ToString();
+                cable.CableType = lkpCableType.EditValue.ToString();
+                proposedCableNo = (string) helper.BuildCableNoString(cable, cableNoFormats[0], null, leadingZeros, startingNumber, matchingSignalTypes[0]);
+                availableCableNos.Add(new CableNoInfo(proposedCableNo, cable.CableNo, cable.DestSys, cable.SRCPin, cable.DestPin, AvailableStatus.UserAdded));
+                cable.CableNo = proposedCableNo;
                 cboCablePairs.Enabled = true;
                 CableNoBindingSource.ResetBindings(false);
                 break;

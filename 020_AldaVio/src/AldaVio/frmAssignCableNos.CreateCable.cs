@@ -24,8 +24,8 @@ namespace AldaVio
             this.srcIndex = sIndex;
             this.destIndex = dIndex;
             CableNoBindingSource.DataSource = this.cable;
-            JJPGGKHIFJLEOFEOLAJHLDANBHOMKOKMDLLN = !string.IsNullOrEmpty(cableNo);
-            if (JJPGGKHIFJLEOFEOLAJHLDANBHOMKOKMDLLN) this.cable.CableNo = cableNo;
+            hasGivenCableNo = !string.IsNullOrEmpty(cableNo);
+            if (hasGivenCableNo) this.cable.CableNo = cableNo;
             if (string.IsNullOrEmpty(this.cable.CableType)) this.cable.CableType = cableType;
             if (string.IsNullOrEmpty(this.cable.SignalType)) this.cable.SignalType = wireType;
 
@@ -38,23 +38,23 @@ namespace AldaVio
             helper.EnsureRegex(cableNoFormats[0], cableNoFormats[0].CableNoFormatDetailCollectionByFKCableFormatMaster);
             // A fresh sequence starts at 1, zero-padded to the width of the format's sequence part
             // (\d{3} gives 001).
-            FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE = "1";
-            FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI = helper.SequencePadding(cableNoFormats[0]);
+            startingNumber = "1";
+            leadingZeros = helper.SequencePadding(cableNoFormats[0]);
 
-            OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
-            OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.QueryReset();
-            OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Query.Where(OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Query.Type == this.cable.SignalType);
-            OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Query.Load();
+            matchingSignalTypes.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
+            matchingSignalTypes.QueryReset();
+            matchingSignalTypes.Query.Where(matchingSignalTypes.Query.Type == this.cable.SignalType);
+            matchingSignalTypes.Query.Load();
             return this.cable;
         }
 
         /// <summary>Numbers the cable without showing the dialog (unless a number was given) and saves it.</summary>
         public bool AutoAssignCable()
         {
-            if (!JJPGGKHIFJLEOFEOLAJHLDANBHOMKOKMDLLN || string.IsNullOrEmpty(cable.CableNo))
+            if (!hasGivenCableNo || string.IsNullOrEmpty(cable.CableNo))
             {
-                cable.CableNo = helper.BuildCableNoString(cable, cableNoFormats[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE,
-                    OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH.Count > 0 ? OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0] : null);
+                cable.CableNo = helper.BuildCableNoString(cable, cableNoFormats[0], null, leadingZeros, startingNumber,
+                    matchingSignalTypes.Count > 0 ? matchingSignalTypes[0] : null);
             }
             return SaveCable();
         }

@@ -32,35 +32,35 @@ namespace AldaVio
         private QueryNextNumberEventArgs nextNumberArgs;
         private CableNoFormatMasterCollection cableNoFormats = new CableNoFormatMasterCollection();
 
-        private string BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
-        private string FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI;
-        private string FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE;
-        private string ONLHKDNOELJLOIAPICPPCMIAKABAEODNACPM;
-        private string EKNEGNOGHFEPEACPOOCEIFJMHEFMOMEFPHDF;
-        private bool HHGCBAPJGBEKOPKPMAPDBALIFLJIJOFLIIMP;
-        private bool JJPGGKHIFJLEOFEOLAJHLDANBHOMKOKMDLLN;
-        private int JBNBJNHOEBHGMCOEEDADILMNPBBGKCIPPDBG;
-        private AldaVio.Enums.AvailableStatus GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA;
-        private System.Drawing.Color LFGHGMDNOJPBFIOFDOGCHFFADPJGCMOIDNJJ;
-        private CablesCollection EDNACGFANIFCLJHJJLGPDOPJINGKBFKNDKFK = new CablesCollection();
-        private AldaVio.GlobalDataAccess.SignalTypesCollection OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH = new AldaVio.GlobalDataAccess.SignalTypesCollection();
-        private AldaVio.GlobalDataAccess.CableTypesCollection MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD = new AldaVio.GlobalDataAccess.CableTypesCollection();
-        private List<CableNoInfo> FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO = new List<CableNoInfo>();
-        private List<CableNoInfo> EDBACOBINHKHIDDCOCIBCAAPMLEOFKDAMGFO = new List<CableNoInfo>();
-        private List<string> KKBDFPGJPAHCBFHJKNBEIEICPGILNFAKJEMM = new List<string>();
+        private string proposedCableNo;
+        private string leadingZeros;
+        private string startingNumber;
+        private string defaultSignalType;
+        private string defaultCableType;
+        private bool isLoaded;
+        private bool hasGivenCableNo;
+        private int duplicateIndex;
+        private AldaVio.Enums.AvailableStatus cableNoStatus;
+        private System.Drawing.Color newCableNoBackColor;
+        private CablesCollection existingCables = new CablesCollection();
+        private AldaVio.GlobalDataAccess.SignalTypesCollection matchingSignalTypes = new AldaVio.GlobalDataAccess.SignalTypesCollection();
+        private AldaVio.GlobalDataAccess.CableTypesCollection cableTypes = new AldaVio.GlobalDataAccess.CableTypesCollection();
+        private List<CableNoInfo> availableCableNos = new List<CableNoInfo>();
+        private List<CableNoInfo> suppliedCableNos = new List<CableNoInfo>();
+        private List<string> projectsWithCableNo = new List<string>();
 
-        private LookUpEdit cboCableNo, OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF, MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP, EGENJEJADEPFOMNHNNFNNBNAKKLGCIBBBHAE;
-        private ComboBoxEdit cboManufacturer, cboPartNumber, AEDIAJOGENEINAGBKGFNMDHMKMKAOPHLMHNL;
-        private TextEdit txtDescription, LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE, OAKPEJAAGCOEHPDBDKBLOJKAKAHBIKPOLMCH, HNCIBAFNIDDABGINGIPKPDGOMBPGNHNPIBPJ,
-            AELPNPGCDJLPFFPDLMBADFFBNHDEFFHAMPKF, LAFBFCKDOIBDIIMAOPBECDMHGNFEGCNDPCHL, POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB, CEEJLJJDFEKJOJNMIPJHOMGIIAJOFCJCNPGN,
+        private LookUpEdit cboCableNo, lkpCableType, lkpManufacturer, lkpSignalType;
+        private ComboBoxEdit cboManufacturer, cboPartNumber, cboDestPins;
+        private TextEdit txtDescription, txtCableNoStatus, txtSrcSys, txtSrcPin,
+            txtDestSys, txtDestPin, POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB, CEEJLJJDFEKJOJNMIPJHOMGIIAJOFCJCNPGN,
             BHCGMINOKEGAOMOENNIHDIJKGGOABMADAFFB, HIPDEGNJKPDMEDMPKNGOMJBGOGIBCACMMCJE, FJHOICDAECLDBMAGFJMODDNBPAMBLJDLNBFO, JPPGAJMBKANHCBBGFMCPFJGLBPLBOLIKAFHD;
         private SimpleButton btnOK, btnCancel, btnSelectAll, btnDetails, PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC, IIMHPPKNLOPIKKJLLKCFPGHEAFBOBCMGOMAB, LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN,
-            GFNDENPCMGNIFNIOBJFINDEOGPKEHGLPKCAN, OEDOHCGIAPCABPJOIDIFCHJIBKHGPBMMHHPN, HGDHDFFAHIICAFCNOAOLKEIHPFNJADKJOIIN, HBONOHDAFEJADAGEGLFAJNFEBGNGKDCEOBPN, LAGFICODCFMOPHCLDIGECAFIMIFMOJFIJDPN;
-        private LabelControl COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE;
-        private CheckEdit chkMultiCore, CDHPFLMOGIHIKLLEDFLIBFAKABMAFPMBIOOI, PDHMFGFEEEHOBHKJKDCEEABPOMLHNONMGDJK;
-        private DXErrorProvider ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC;
-        private BindingSource CableNoBindingSource, EMDOBDJIEGHGJPOLELDDIGEEJELPJKJINNMN, LKNIDFGNPMIEKKBIMEIMKBGOPIOOPAPIBJKP, INFHIJJLHDGIHMGCCNCJAFEHOGMOHNFHKKOJ,
-            NPEPLFHDKNCFOMKDLDBANOPOOHPBAEENADKJ, LEEGBOEKJDONENEIHEFNIDMGEPFIMBKNNBCP;
+            btnPanelAlias, btnConn, btnTagNo, btnAlias, btnPanel;
+        private LabelControl lblElapsed;
+        private CheckEdit chkMultiCore, chkShowAll, chkFillGaps;
+        private DXErrorProvider errorProvider;
+        private BindingSource CableNoBindingSource, cableTypesBindingSource, cableNoListBindingSource, circuitsBindingSource,
+            manufacturersBindingSource, signalTypesBindingSource;
 
         public frmAssignCableNos(Workspace app)
         {
@@ -74,38 +74,38 @@ namespace AldaVio
         {
             this.components = new System.ComponentModel.Container();
             this.CableNoBindingSource = new BindingSource(this.components);
-            this.EMDOBDJIEGHGJPOLELDDIGEEJELPJKJINNMN = new BindingSource(this.components);
-            this.LKNIDFGNPMIEKKBIMEIMKBGOPIOOPAPIBJKP = new BindingSource(this.components);
-            this.INFHIJJLHDGIHMGCCNCJAFEHOGMOHNFHKKOJ = new BindingSource(this.components);
-            this.NPEPLFHDKNCFOMKDLDBANOPOOHPBAEENADKJ = new BindingSource(this.components);
-            this.LEEGBOEKJDONENEIHEFNIDMGEPFIMBKNNBCP = new BindingSource(this.components);
-            this.ILFMJOMCCDNKEKODFKOHDDFPEMNFOLMMJGJC = new DXErrorProvider(this.components);
+            this.cableTypesBindingSource = new BindingSource(this.components);
+            this.cableNoListBindingSource = new BindingSource(this.components);
+            this.circuitsBindingSource = new BindingSource(this.components);
+            this.manufacturersBindingSource = new BindingSource(this.components);
+            this.signalTypesBindingSource = new BindingSource(this.components);
+            this.errorProvider = new DXErrorProvider(this.components);
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, AutoScroll = true };
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
             this.cboCableNo = new LookUpEdit { Name = "cboCableNo" };
-            this.OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF = new LookUpEdit();
-            this.MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP = new LookUpEdit();
-            this.EGENJEJADEPFOMNHNNFNNBNAKKLGCIBBBHAE = new LookUpEdit();
-            this.AEDIAJOGENEINAGBKGFNMDHMKMKAOPHLMHNL = new ComboBoxEdit();
+            this.lkpCableType = new LookUpEdit();
+            this.lkpManufacturer = new LookUpEdit();
+            this.lkpSignalType = new LookUpEdit();
+            this.cboDestPins = new ComboBoxEdit();
             this.cboCablePairs = new ComboBoxEdit { Name = "cboCablePairs" };
             this.cboManufacturer = new ComboBoxEdit { Name = "cboManufacturer" };
             this.cboPartNumber = new ComboBoxEdit { Name = "cboPartNumber" };
             this.txtDescription = new TextEdit { Name = "txtDescription" };
-            this.LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE = new TextEdit();
-            this.OAKPEJAAGCOEHPDBDKBLOJKAKAHBIKPOLMCH = new TextEdit();
-            this.HNCIBAFNIDDABGINGIPKPDGOMBPGNHNPIBPJ = new TextEdit();
-            this.AELPNPGCDJLPFFPDLMBADFFBNHDEFFHAMPKF = new TextEdit();
-            this.LAFBFCKDOIBDIIMAOPBECDMHGNFEGCNDPCHL = new TextEdit();
+            this.txtCableNoStatus = new TextEdit();
+            this.txtSrcSys = new TextEdit();
+            this.txtSrcPin = new TextEdit();
+            this.txtDestSys = new TextEdit();
+            this.txtDestPin = new TextEdit();
             this.POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB = new TextEdit();
             this.CEEJLJJDFEKJOJNMIPJHOMGIIAJOFCJCNPGN = new TextEdit();
             this.BHCGMINOKEGAOMOENNIHDIJKGGOABMADAFFB = new TextEdit();
             this.HIPDEGNJKPDMEDMPKNGOMJBGOGIBCACMMCJE = new TextEdit();
             this.FJHOICDAECLDBMAGFJMODDNBPAMBLJDLNBFO = new TextEdit();
             this.JPPGAJMBKANHCBBGFMCPFJGLBPLBOLIKAFHD = new TextEdit();
-            this.COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE = new LabelControl();
+            this.lblElapsed = new LabelControl();
             this.chkMultiCore = new CheckEdit { Text = "Multi Core" };
-            this.CDHPFLMOGIHIKLLEDFLIBFAKABMAFPMBIOOI = new CheckEdit();
-            this.PDHMFGFEEEHOBHKJKDCEEABPOMLHNONMGDJK = new CheckEdit();
+            this.chkShowAll = new CheckEdit();
+            this.chkFillGaps = new CheckEdit();
             this.btnOK = new SimpleButton { Text = "OK" };
             this.btnCancel = new SimpleButton { Text = "Cancel", DialogResult = DialogResult.Cancel };
             this.btnSelectAll = new SimpleButton { Text = "Select All" };
@@ -113,31 +113,31 @@ namespace AldaVio
             this.PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC = new SimpleButton();
             this.IIMHPPKNLOPIKKJLLKCFPGHEAFBOBCMGOMAB = new SimpleButton();
             this.LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN = new SimpleButton();
-            this.GFNDENPCMGNIFNIOBJFINDEOGPKEHGLPKCAN = new SimpleButton();
-            this.OEDOHCGIAPCABPJOIDIFCHJIBKHGPBMMHHPN = new SimpleButton();
-            this.HGDHDFFAHIICAFCNOAOLKEIHPFNJADKJOIIN = new SimpleButton();
-            this.HBONOHDAFEJADAGEGLFAJNFEBGNGKDCEOBPN = new SimpleButton();
-            this.LAGFICODCFMOPHCLDIGECAFIMIFMOJFIJDPN = new SimpleButton();
-            panel.Controls.AddRange(new Control[] { this.cboCableNo, this.cboCablePairs, this.chkMultiCore, this.OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF,
-                this.MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP, this.EGENJEJADEPFOMNHNNFNNBNAKKLGCIBBBHAE, this.AEDIAJOGENEINAGBKGFNMDHMKMKAOPHLMHNL,
-                this.cboManufacturer, this.cboPartNumber, this.txtDescription, this.LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE, this.OAKPEJAAGCOEHPDBDKBLOJKAKAHBIKPOLMCH,
-                this.HNCIBAFNIDDABGINGIPKPDGOMBPGNHNPIBPJ, this.AELPNPGCDJLPFFPDLMBADFFBNHDEFFHAMPKF, this.LAFBFCKDOIBDIIMAOPBECDMHGNFEGCNDPCHL,
+            this.btnPanelAlias = new SimpleButton();
+            this.btnConn = new SimpleButton();
+            this.btnTagNo = new SimpleButton();
+            this.btnAlias = new SimpleButton();
+            this.btnPanel = new SimpleButton();
+            panel.Controls.AddRange(new Control[] { this.cboCableNo, this.cboCablePairs, this.chkMultiCore, this.lkpCableType,
+                this.lkpManufacturer, this.lkpSignalType, this.cboDestPins,
+                this.cboManufacturer, this.cboPartNumber, this.txtDescription, this.txtCableNoStatus, this.txtSrcSys,
+                this.txtSrcPin, this.txtDestSys, this.txtDestPin,
                 this.POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB, this.CEEJLJJDFEKJOJNMIPJHOMGIIAJOFCJCNPGN, this.BHCGMINOKEGAOMOENNIHDIJKGGOABMADAFFB,
                 this.HIPDEGNJKPDMEDMPKNGOMJBGOGIBCACMMCJE, this.FJHOICDAECLDBMAGFJMODDNBPAMBLJDLNBFO, this.JPPGAJMBKANHCBBGFMCPFJGLBPLBOLIKAFHD,
-                this.COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE, this.CDHPFLMOGIHIKLLEDFLIBFAKABMAFPMBIOOI, this.PDHMFGFEEEHOBHKJKDCEEABPOMLHNONMGDJK });
+                this.lblElapsed, this.chkShowAll, this.chkFillGaps });
             buttons.Controls.AddRange(new Control[] { this.btnCancel, this.btnOK, this.btnDetails, this.btnSelectAll, this.PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC,
-                this.IIMHPPKNLOPIKKJLLKCFPGHEAFBOBCMGOMAB, this.LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN, this.GFNDENPCMGNIFNIOBJFINDEOGPKEHGLPKCAN,
-                this.OEDOHCGIAPCABPJOIDIFCHJIBKHGPBMMHHPN, this.HGDHDFFAHIICAFCNOAOLKEIHPFNJADKJOIIN, this.HBONOHDAFEJADAGEGLFAJNFEBGNGKDCEOBPN, this.LAGFICODCFMOPHCLDIGECAFIMIFMOJFIJDPN });
+                this.IIMHPPKNLOPIKKJLLKCFPGHEAFBOBCMGOMAB, this.LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN, this.btnPanelAlias,
+                this.btnConn, this.btnTagNo, this.btnAlias, this.btnPanel });
             // The number box picks from the list of numbers DetectAssignments fills.
-            this.cboCableNo.Properties.DataSource = this.LKNIDFGNPMIEKKBIMEIMKBGOPIOOPAPIBJKP;
+            this.cboCableNo.Properties.DataSource = this.cableNoListBindingSource;
             this.cboCableNo.Properties.DisplayMember = "CableNo";
             this.cboCableNo.Properties.ValueMember = "CableNo";
             // The four boxes the OK check requires show the cable's two ends (source system and
             // pin, destination system and pin), bound to the cable being numbered.
-            this.OAKPEJAAGCOEHPDBDKBLOJKAKAHBIKPOLMCH.DataBindings.Add(new Binding("EditValue", this.CableNoBindingSource, "SRCSys", true));
-            this.HNCIBAFNIDDABGINGIPKPDGOMBPGNHNPIBPJ.DataBindings.Add(new Binding("EditValue", this.CableNoBindingSource, "SRCPin", true));
-            this.AELPNPGCDJLPFFPDLMBADFFBNHDEFFHAMPKF.DataBindings.Add(new Binding("EditValue", this.CableNoBindingSource, "DestSys", true));
-            this.LAFBFCKDOIBDIIMAOPBECDMHGNFEGCNDPCHL.DataBindings.Add(new Binding("EditValue", this.CableNoBindingSource, "DestPin", true));
+            this.txtSrcSys.DataBindings.Add(new Binding("EditValue", this.CableNoBindingSource, "SRCSys", true));
+            this.txtSrcPin.DataBindings.Add(new Binding("EditValue", this.CableNoBindingSource, "SRCPin", true));
+            this.txtDestSys.DataBindings.Add(new Binding("EditValue", this.CableNoBindingSource, "DestSys", true));
+            this.txtDestPin.DataBindings.Add(new Binding("EditValue", this.CableNoBindingSource, "DestPin", true));
             this.cboCableNo.Properties.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.lookUpEdit1_EditValueModified);
             this.cboCableNo.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.cboCableNo_ButtonClick);
             this.cboCableNo.Validating += new System.ComponentModel.CancelEventHandler(this.OnLookUpValidating);

@@ -31,10 +31,10 @@ namespace AldaVio
             if (!Equals(SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "ShowAllPinOutCfgs",
                 false.ToString(), _app), true.ToString()))
             {
-                AEDIAJOGENEINAGBKGFNMDHMKMKAOPHLMHNL.Enabled = false;
+                cboDestPins.Enabled = false;
                 return;
             }
-            AEDIAJOGENEINAGBKGFNMDHMKMKAOPHLMHNL.Enabled = true;
+            cboDestPins.Enabled = true;
 
             PinOutProfilesCollection lCol = new PinOutProfilesCollection();
             lCol.es.Connection.ConnectionString = _app.GlobalEquipmentConnection.ConnectionString;
@@ -50,19 +50,19 @@ namespace AldaVio
                 lCol.Query.Conn2 == cable.DestConn);
 
             // "<None>" is always the first entry, even when no profiles match.
-            AEDIAJOGENEINAGBKGFNMDHMKMKAOPHLMHNL.Properties.Items.Add("<None>");
+            cboDestPins.Properties.Items.Add("<None>");
 
             // If nothing is loaded, the list is disabled and holds only "<None>".
             if (lCol.Query.Load())
             {  
                 foreach (PinOutProfiles lItem in lCol)
                 {
-                    AEDIAJOGENEINAGBKGFNMDHMKMKAOPHLMHNL.Properties.Items.Add(lItem.SRCPinsCfg);
+                    cboDestPins.Properties.Items.Add(lItem.SRCPinsCfg);
                 }
             }
             else
             {
-                AEDIAJOGENEINAGBKGFNMDHMKMKAOPHLMHNL.Enabled = false;
+                cboDestPins.Enabled = false;
             }
         }
         

@@ -30,7 +30,7 @@ namespace AldaVio
             string GD = (string)helper.GetLikeString(this.cable, this.cableNoFormats[0]);
             // The checkbox switches between listing every cable and only those matching the first
             // item's format mask.
-            AvailableShowModes showMode = this.CDHPFLMOGIHIKLLEDFLIBFAKABMAFPMBIOOI.Checked ? AvailableShowModes.ShowAll : AvailableShowModes.ExistingAvailAble;
+            AvailableShowModes showMode = this.chkShowAll.Checked ? AvailableShowModes.ShowAll : AvailableShowModes.ExistingAvailAble;
             CablesCollection coll = new CablesCollection();
             coll.es.Connection.Name = _app.CurrentProjectConnection.Name;
 
@@ -55,20 +55,20 @@ namespace AldaVio
             // so the Add calls below append to that old list.
             if (coll.Query.Load())
             {
-                this.FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO = this.helper.GetAvailableList(coll, this.PDHMFGFEEEHOBHKJKDCEEABPOMLHNONMGDJK.Checked, this.cableNoFormats[0].FormatMaskSimple);
+                this.availableCableNos = this.helper.GetAvailableList(coll, this.chkFillGaps.Checked, this.cableNoFormats[0].FormatMaskSimple);
             }
 
             // The proposed new number is appended after the free numbers, so it is listed even
             // when the query found nothing or the list was filled on an earlier run.
-            FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(this.BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, null, null, null, null, AvailableStatus.New));
-            if (EDBACOBINHKHIDDCOCIBCAAPMLEOFKDAMGFO != null)
+            availableCableNos.Add(new CableNoInfo(this.proposedCableNo, null, null, null, null, AvailableStatus.New));
+            if (suppliedCableNos != null)
             {
-                for (int yi = 0 ; yi < EDBACOBINHKHIDDCOCIBCAAPMLEOFKDAMGFO.Count; yi++)
+                for (int yi = 0 ; yi < suppliedCableNos.Count; yi++)
                 {
-                    this.FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(EDBACOBINHKHIDDCOCIBCAAPMLEOFKDAMGFO[yi]);
+                    this.availableCableNos.Add(suppliedCableNos[yi]);
                 }
             }
-            this.LKNIDFGNPMIEKKBIMEIMKBGOPIOOPAPIBJKP.DataSource = this.FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO;
+            this.cableNoListBindingSource.DataSource = this.availableCableNos;
         }
 
         private void repositoryItemComboBox1_CloseUp(object sender, CloseUpEventArgs e)
@@ -81,11 +81,11 @@ namespace AldaVio
 
             // The first entry whose number matches wins; if none matches, the stored status stays
             // as it was.
-            foreach (CableNoInfo item_i in FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO)
+            foreach (CableNoInfo item_i in availableCableNos)
             {
                 if (item_i.CableNo == e.Value.ToString())
                 {
-                    this.GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA = item_i.Status;
+                    this.cableNoStatus = item_i.Status;
                     break;
                 }
             }

@@ -26,17 +26,17 @@ namespace AldaVio
 			{
 				// A number is generated when that flag is false or when the cable has no number
 				// yet, so an existing number survives only if the flag is set.
-				if (!JJPGGKHIFJLEOFEOLAJHLDANBHOMKOKMDLLN || string.IsNullOrEmpty(cable.CableNo))
+				if (!hasGivenCableNo || string.IsNullOrEmpty(cable.CableNo))
 				{
-					cable.CableNo = helper.BuildCableNoString(cable, cableNoFormats[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
+					cable.CableNo = helper.BuildCableNoString(cable, cableNoFormats[0], null, leadingZeros, startingNumber, matchingSignalTypes[0]);
 				}
 				sw.Stop();
-				COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = xlate.TR(StringProtection.StringTable.Get(452344)) + sw.Elapsed.ToString();
+				lblElapsed.Text = xlate.TR(StringProtection.StringTable.Get(452344)) + sw.Elapsed.ToString();
 
 				// A copy of the number is kept, so later edits to the cable's number do not change
 				// this stored value.
-				BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = (string)cable.CableNo.Clone();
-				GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA = AvailableStatus.New;
+				proposedCableNo = (string)cable.CableNo.Clone();
+				cableNoStatus = AvailableStatus.New;
 				DetectAssignments();
 				cboCableNo.Text = cable.CableNo;
 				CableNoBindingSource.ResetBindings(false);
@@ -46,12 +46,12 @@ namespace AldaVio
 			}
 			else if (FormMode == FormModes.Edit)
 			{
-				BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = helper.BuildCableNoString(cable, cableNoFormats[0], null, FNBDCMHJFDHPDNABPEKBFOCADGGOFHJHGOOI, FLINHAAKDAIFADADCKLAOCHHNFMGHODOJFFE, OBOFLOHPABDIJKLAPKHHLOGKBKCBHAJNJNFH[0]);
+				proposedCableNo = helper.BuildCableNoString(cable, cableNoFormats[0], null, leadingZeros, startingNumber, matchingSignalTypes[0]);
 				// The proposed number is listed first as New; the current number is added after it
 				// as ExistingInUse, and only when it is not empty.
-				FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM, null, null, null, null, AvailableStatus.New));
+				availableCableNos.Add(new CableNoInfo(proposedCableNo, null, null, null, null, AvailableStatus.New));
 				sw.Stop();
-				COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(452376)), sw.Elapsed.ToString());
+				lblElapsed.Text = string.Format(xlate.TR(StringProtection.StringTable.Get(452376)), sw.Elapsed.ToString());
 
 				PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = true;
 				IIMHPPKNLOPIKKJLLKCFPGHEAFBOBCMGOMAB.Enabled = false;
@@ -60,11 +60,11 @@ namespace AldaVio
 
 				if (!string.IsNullOrEmpty(cable.CableNo))
 				{
-					FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(new CableNoInfo(cable.CableNo, null, null, null, null, AvailableStatus.ExistingInUse));
+					availableCableNos.Add(new CableNoInfo(cable.CableNo, null, null, null, null, AvailableStatus.ExistingInUse));
 				}
 				cboCableNo.Text = cable.CableNo;
 				CableNoBindingSource.ResetBindings(false);
-				GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA = AvailableStatus.ExistingInUse;
+				cableNoStatus = AvailableStatus.ExistingInUse;
 				// FillLookups runs a second time in Edit mode, after the bindings are reset, so
 				// the lookups are rebuilt against the bound cable.
 				FillLookups();
@@ -74,30 +74,30 @@ namespace AldaVio
 			{
 				// The indexed entry supplies the starting number; every supplied entry is then
 				// marked ExistingInUse and listed.
-				BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM = EDBACOBINHKHIDDCOCIBCAAPMLEOFKDAMGFO[JBNBJNHOEBHGMCOEEDADILMNPBBGKCIPPDBG].CableNo;
-				cable.CableNo = BKOOJBDDIEAFLIAHOIMLCDAOCJOHMCDACEAM;
-				foreach (CableNoInfo info in EDBACOBINHKHIDDCOCIBCAAPMLEOFKDAMGFO)
+				proposedCableNo = suppliedCableNos[duplicateIndex].CableNo;
+				cable.CableNo = proposedCableNo;
+				foreach (CableNoInfo info in suppliedCableNos)
 				{
 					info.Status = AvailableStatus.ExistingInUse;
-					FGGMEJFOCHAJBBPOIOHHEMJDCGJIAJENCJAO.Add(info);
+					availableCableNos.Add(info);
 				}
 				sw.Stop();
-				COMHENMKGMJBBMCNFGEIGPDEFJILPANPOMLE.Text = xlate.TR(StringProtection.StringTable.Get(452408)) + sw.Elapsed.ToString();
+				lblElapsed.Text = xlate.TR(StringProtection.StringTable.Get(452408)) + sw.Elapsed.ToString();
 
 				PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = true;
 				IIMHPPKNLOPIKKJLLKCFPGHEAFBOBCMGOMAB.Enabled = false;
 				LFHHFNELMOCELIJHCNIAKGCLOPGPAPPIBKDN.Enabled = false;
 				DetectAssignments();
 				CableNoBindingSource.DataSource = cable;
-				GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA = AvailableStatus.New;
+				cableNoStatus = AvailableStatus.New;
 			}
 
 			// Project defaults are applied only for New and Duplicate, so an edited cable keeps
 			// its stored signal and cable type.
 			if (FormMode != FormModes.Edit)
 			{
-				ONLHKDNOELJLOIAPICPPCMIAKABAEODNACPM = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(452440), StringProtection.StringTable.Get(452496), _app);
-				EKNEGNOGHFEPEACPOOCEIFJMHEFMOMEFPHDF = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(452512), StringProtection.StringTable.Get(452552), _app);
+				defaultSignalType = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(452440), StringProtection.StringTable.Get(452496), _app);
+				defaultCableType = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, StringProtection.StringTable.Get(452512), StringProtection.StringTable.Get(452552), _app);
 
 				SignalTypesCollection signalTypes = new SignalTypesCollection();
 				signalTypes.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
@@ -107,8 +107,8 @@ namespace AldaVio
 					// When the signal type is found, an empty Type or CableType on it falls back
 					// to the project default. If nothing matches, the cable's values stay
 					// unchanged.
-					cable.SignalType = string.IsNullOrEmpty(signalTypes[0].Type) ? ONLHKDNOELJLOIAPICPPCMIAKABAEODNACPM : signalTypes[0].Type;
-					cable.CableType = string.IsNullOrEmpty(signalTypes[0].CableType) ? EKNEGNOGHFEPEACPOOCEIFJMHEFMOMEFPHDF : signalTypes[0].CableType;
+					cable.SignalType = string.IsNullOrEmpty(signalTypes[0].Type) ? defaultSignalType : signalTypes[0].Type;
+					cable.CableType = string.IsNullOrEmpty(signalTypes[0].CableType) ? defaultCableType : signalTypes[0].CableType;
 				}
 			}
 
@@ -117,10 +117,10 @@ namespace AldaVio
 			circuit.LoadAll();
 			// Clearing DataSource first forces the grid to rebind even if the same collection
 			// object is assigned again.
-			INFHIJJLHDGIHMGCCNCJAFEHOGMOHNFHKKOJ.DataSource = null;
-			INFHIJJLHDGIHMGCCNCJAFEHOGMOHNFHKKOJ.DataSource = circuit;
+			circuitsBindingSource.DataSource = null;
+			circuitsBindingSource.DataSource = circuit;
 			LoadDestPinsCboItems();
-			HHGCBAPJGBEKOPKPMAPDBALIFLJIJOFLIIMP = true;
+			isLoaded = true;
 		}
 
 		private void FillLookups()
@@ -129,8 +129,8 @@ namespace AldaVio
 			CollManufacturers.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
 			CollManufacturers.Query.Where(CollManufacturers.Query.DisplayInCableTypes == true);
 			CollManufacturers.Query.Load();
-			NPEPLFHDKNCFOMKDLDBANOPOOHPBAEENADKJ.DataSource = null;
-			NPEPLFHDKNCFOMKDLDBANOPOOHPBAEENADKJ.DataSource = CollManufacturers;
+			manufacturersBindingSource.DataSource = null;
+			manufacturersBindingSource.DataSource = CollManufacturers;
 			// The sort is set after binding; the bound list picks it up through the collection's
 			// own change notification.
 			CollManufacturers.Sort = StringProtection.StringTable.Get(452566);
@@ -139,13 +139,13 @@ namespace AldaVio
 			collSignal.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
 			collSignal.LoadAll();
 			collSignal.Sort = StringProtection.StringTable.Get(452610);
-			LEEGBOEKJDONENEIHEFNIDMGEPFIMBKNNBCP.DataSource = null;
-			LEEGBOEKJDONENEIHEFNIDMGEPFIMBKNNBCP.DataSource = collSignal;
+			signalTypesBindingSource.DataSource = null;
+			signalTypesBindingSource.DataSource = collSignal;
 
-			MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
-			MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD.LoadAll();
-			EMDOBDJIEGHGJPOLELDDIGEEJELPJKJINNMN.DataSource = null;
-			EMDOBDJIEGHGJPOLELDDIGEEJELPJKJINNMN.DataSource = MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD;
+			cableTypes.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
+			cableTypes.LoadAll();
+			cableTypesBindingSource.DataSource = null;
+			cableTypesBindingSource.DataSource = cableTypes;
 			FilterCableTypesByManufacturer();
 		}
 
@@ -155,13 +155,13 @@ namespace AldaVio
 		/// </summary>
 		private void FilterCableTypesByManufacturer()
 		{
-			if (MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue == null)
+			if (lkpManufacturer.EditValue == null)
 				return;
 
-			EMDOBDJIEGHGJPOLELDDIGEEJELPJKJINNMN.DataSource = null;
-			if (string.IsNullOrEmpty(MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.EditValue.ToString()))
+			cableTypesBindingSource.DataSource = null;
+			if (string.IsNullOrEmpty(lkpManufacturer.EditValue.ToString()))
 			{
-				MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD.Filter = null;
+				cableTypes.Filter = null;
 			}
 			else
 			{
@@ -169,17 +169,17 @@ namespace AldaVio
 				CollManufacturers.es.Connection.Name = _app.GlobalEquipmentConnection.Name;
 				// The lookup uses the editor's Text, the display name, rather than EditValue, so
 				// it depends on the name being unique.
-				CollManufacturers.Query.Where(CollManufacturers.Query.ManufacturerName == MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.Text);
+				CollManufacturers.Query.Where(CollManufacturers.Query.ManufacturerName == lkpManufacturer.Text);
 				// If no manufacturer matches, the previous filter remains in force.
 				if (CollManufacturers.Query.Load())
 				{
-					MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD.Filter = string.Format(StringProtection.StringTable.Get(452630), MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD.Query.ManufacturerID.ToString(), CollManufacturers[0].ManufacturerID);
+					cableTypes.Filter = string.Format(StringProtection.StringTable.Get(452630), cableTypes.Query.ManufacturerID.ToString(), CollManufacturers[0].ManufacturerID);
 				}
 			}
 			// The binding is cleared a second time before rebinding, so the new filter is applied
 			// on a fresh bind.
-			EMDOBDJIEGHGJPOLELDDIGEEJELPJKJINNMN.DataSource = null;
-			EMDOBDJIEGHGJPOLELDDIGEEJELPJKJINNMN.DataSource = MDNHKANIDMEGNLPELJHOIIFELCBBFCFDALMD;
+			cableTypesBindingSource.DataSource = null;
+			cableTypesBindingSource.DataSource = cableTypes;
 		}
 	}
 }

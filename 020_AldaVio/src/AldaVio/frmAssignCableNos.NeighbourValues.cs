@@ -25,27 +25,27 @@ namespace AldaVio
             // All eight editors are enabled first, so that editors locked for a previous number do
             // not stay locked. The ExistingInUse branch then disables again the ones the number
             // format fills in.
-            EGENJEJADEPFOMNHNNFNNBNAKKLGCIBBBHAE.Enabled = true;
-            OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF.Enabled = true;
-            MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP.Enabled = true;
-            HGDHDFFAHIICAFCNOAOLKEIHPFNJADKJOIIN.Enabled = true;
-            HBONOHDAFEJADAGEGLFAJNFEBGNGKDCEOBPN.Enabled = true;
-            LAGFICODCFMOPHCLDIGECAFIMIFMOJFIJDPN.Enabled = true;
-            GFNDENPCMGNIFNIOBJFINDEOGPKEHGLPKCAN.Enabled = true;
-            OEDOHCGIAPCABPJOIDIFCHJIBKHGPBMMHHPN.Enabled = true;
+            lkpSignalType.Enabled = true;
+            lkpCableType.Enabled = true;
+            lkpManufacturer.Enabled = true;
+            btnTagNo.Enabled = true;
+            btnAlias.Enabled = true;
+            btnPanel.Enabled = true;
+            btnPanelAlias.Enabled = true;
+            btnConn.Enabled = true;
 
             // This runs before any status branch, so the two editors it controls are set even when
             // a branch below returns early on an empty lookup.
             ValidateData();
 
             // Check if cable number exists
-            if (GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA == AvailableStatus.ExistingInUse)
+            if (cableNoStatus == AvailableStatus.ExistingInUse)
             {
                 // An empty number skips the lookup altogether. In that case the current cable, the
                 // binding and the editor states are left as they were.
                 if (!string.IsNullOrEmpty(cableno))
                 {
-                    o_cables = EDNACGFANIFCLJHJJLGPDOPJINGKBFKNDKFK.FindByCableNumber(cableno);
+                    o_cables = existingCables.FindByCableNumber(cableno);
 
                     // With no matching row, a message is shown and the method returns. Everything
                     // set above, including the re-enabled editors, stays in place.
@@ -58,7 +58,7 @@ namespace AldaVio
                     // Only the first match is used, even if several cables share this number.
                     cable = (Cables)o_cables[0];
                     CableNoBindingSource.DataSource = cable;
-                    LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Text = "-- NO DATA --";
+                    txtCableNoStatus.Text = "-- NO DATA --";
                     PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = true;
                     cboCableNo.Text = cable.CableNo;
 
@@ -81,31 +81,31 @@ namespace AldaVio
                         {
                             case "TAGNO":
                                 {
-                                    this.HGDHDFFAHIICAFCNOAOLKEIHPFNJADKJOIIN.Enabled = false;
+                                    this.btnTagNo.Enabled = false;
                                     break;
                                 }
 
                             case "ALIAS":
                                 {
-                                    this.HBONOHDAFEJADAGEGLFAJNFEBGNGKDCEOBPN.Enabled = false;
+                                    this.btnAlias.Enabled = false;
                                     break;
                                 }
 
                             case "PANEL":
                                 {
-                                    this.LAGFICODCFMOPHCLDIGECAFIMIFMOJFIJDPN.Enabled = false;
+                                    this.btnPanel.Enabled = false;
                                     break;
                                 }
 
                             case "PANELALIAS":
                                 {
-                                    this.GFNDENPCMGNIFNIOBJFINDEOGPKEHGLPKCAN.Enabled = false;
+                                    this.btnPanelAlias.Enabled = false;
                                     break;
                                 }
 
                             case "CONN":
                                 {
-                                    this.OEDOHCGIAPCABPJOIDIFCHJIBKHGPBMMHHPN.Enabled = false;
+                                    this.btnConn.Enabled = false;
                                     break;
                                 }
                         }
@@ -113,7 +113,7 @@ namespace AldaVio
                 }
             }
 
-            if (GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA == AvailableStatus.GapInSequence)
+            if (cableNoStatus == AvailableStatus.GapInSequence)
             {
                 cboCableNo.Properties.Buttons[1].Enabled = true;
                 PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = false;
@@ -121,32 +121,32 @@ namespace AldaVio
                 cboCableNo.Properties.TextEditStyle = TextEditStyles.Standard;
             }
 
-            if (GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA == AvailableStatus.New)
+            if (cableNoStatus == AvailableStatus.New)
             {
                 cboCableNo.Properties.Buttons[1].Enabled = false;
-                LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Text = xlate.TR("-- NO DATA --");
+                txtCableNoStatus.Text = xlate.TR("-- NO DATA --");
                 PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = false;
-                cboCableNo.BackColor = LFGHGMDNOJPBFIOFDOGCHFFADPJGCMOIDNJJ;
+                cboCableNo.BackColor = newCableNoBackColor;
                 cboCableNo.Properties.TextEditStyle = TextEditStyles.Standard;
             }
 
-            if (GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA == AvailableStatus.UserAdded)
+            if (cableNoStatus == AvailableStatus.UserAdded)
             {
                 cboCableNo.Properties.Buttons[1].Enabled = true;
-                LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Text = xlate.TR("-- NO DATA --");
+                txtCableNoStatus.Text = xlate.TR("-- NO DATA --");
                 PJLHPPKCDBMPAGEGPNFIPJEHNOCLNLLBNCHC.Enabled = false;
-                cboCableNo.BackColor = LFGHGMDNOJPBFIOFDOGCHFFADPJGCMOIDNJJ;
+                cboCableNo.BackColor = newCableNoBackColor;
                 cboCableNo.Text = cableno;
                 cboCableNo.Properties.TextEditStyle = TextEditStyles.Standard;
             }
 
             // Moves the current cable's data onto the free number's row and saves that row. The
             // current cable must already be loaded; if it is null, line 136 throws.
-            if (GDOFBDMBJEBMNANHHAHLMDONJOCLCDLPPIDA == AvailableStatus.Available)
+            if (cableNoStatus == AvailableStatus.Available)
             {
-                LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Text = xlate.TR("-- NO DATA --");
+                txtCableNoStatus.Text = xlate.TR("-- NO DATA --");
                 // Unlike the ExistingInUse path, this lookup runs even when cableno is empty.
-                o_cables = EDNACGFANIFCLJHJJLGPDOPJINGKBFKNDKFK.FindByCableNumber(cableno);
+                o_cables = existingCables.FindByCableNumber(cableno);
 
                 if (o_cables.Count.Equals(0))
                 {

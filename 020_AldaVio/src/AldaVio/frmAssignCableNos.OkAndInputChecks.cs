@@ -19,7 +19,7 @@ namespace AldaVio
 
             // Kept disabled while the number is validated and the cable saved, and re-enabled just
             // before the dialog closes.
-            LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Enabled = false;
+            txtCableNoStatus.Enabled = false;
 
             // A new args object is built on every click, so no IsValid result carries over from an
             // earlier attempt.
@@ -43,7 +43,7 @@ namespace AldaVio
                 XtraMessageBox.Show(this, StringProtection.StringTable.Get(453090));
             }
 
-            LCICKBFGHDCLPNIGJDHAKADHJAKEOJLBGPKE.Enabled = true;
+            txtCableNoStatus.Enabled = true;
             this.Close();
             this.DialogResult = DialogResult.OK;
         }
@@ -54,15 +54,15 @@ namespace AldaVio
         {
             // Every field is limited to 50 characters, and the first field that fails ends the
             // check, so later fields are not examined.
-            if (!ValidateCableNoLength(OLOPOGKNHEDKHAGBKKDNHJKMACGNBJDKAJIF, 50))
+            if (!ValidateCableNoLength(lkpCableType, 50))
             {
                 return false;
             }
-            if (!ValidateCableNoLength(MBICFALPCPCJGPOIEJJMLFGKOENDIFICCHAP, 50) || !ValidateCableNoLength(EGENJEJADEPFOMNHNNFNNBNAKKLGCIBBBHAE, 50) || !ValidateCableNoLength(OAKPEJAAGCOEHPDBDKBLOJKAKAHBIKPOLMCH, 50))
+            if (!ValidateCableNoLength(lkpManufacturer, 50) || !ValidateCableNoLength(lkpSignalType, 50) || !ValidateCableNoLength(txtSrcSys, 50))
             {
                 return false;
             }
-            if (!ValidateCableNoLength(HNCIBAFNIDDABGINGIPKPDGOMBPGNHNPIBPJ, 50))
+            if (!ValidateCableNoLength(txtSrcPin, 50))
             {
                 return false;
             }
@@ -78,11 +78,11 @@ namespace AldaVio
             {
                 return false;
             }
-            if (!ValidateCableNoLength(AELPNPGCDJLPFFPDLMBADFFBNHDEFFHAMPKF, 50))
+            if (!ValidateCableNoLength(txtDestSys, 50))
             {
                 return false;
             }
-            if (!ValidateCableNoLength(FJHOICDAECLDBMAGFJMODDNBPAMBLJDLNBFO, 50) || !ValidateCableNoLength(LAFBFCKDOIBDIIMAOPBECDMHGNFEGCNDPCHL, 50))
+            if (!ValidateCableNoLength(FJHOICDAECLDBMAGFJMODDNBPAMBLJDLNBFO, 50) || !ValidateCableNoLength(txtDestPin, 50))
             {
                 return false;
             }
@@ -97,19 +97,19 @@ namespace AldaVio
             {
                 return false;
             }
-            if (!ValidateCableNo(OAKPEJAAGCOEHPDBDKBLOJKAKAHBIKPOLMCH))
+            if (!ValidateCableNo(txtSrcSys))
             {
                 return false;
             }
-            if (!ValidateCableNo(HNCIBAFNIDDABGINGIPKPDGOMBPGNHNPIBPJ))
+            if (!ValidateCableNo(txtSrcPin))
             {
                 return false;
             }
-            if (!ValidateCableNo(AELPNPGCDJLPFFPDLMBADFFBNHDEFFHAMPKF))
+            if (!ValidateCableNo(txtDestSys))
             {
                 return false;
             }
-            return ValidateCableNo(LAFBFCKDOIBDIIMAOPBECDMHGNFEGCNDPCHL);
+            return ValidateCableNo(txtDestPin);
         }
 
         #endregion
