@@ -38,7 +38,7 @@ namespace AldaVio
 
         private void lookUpEdit1_EditValueModified(System.Object sender, DevExpress.XtraEditors.Controls.ProcessNewValueEventArgs e)
         {
-            CableNoInfo ci = new CableNoInfo((string)e.DisplayValue.ToString(), null, null, null, null,
+            CableNoInfo ci = new CableNoInfo(e.DisplayValue.ToString(), null, null, null, null,
                 AldaVio.Enums.AvailableStatus.UserAdded);
 
             availableCableNos.Add(ci);
@@ -51,13 +51,13 @@ namespace AldaVio
             int index = availableCableNos.IndexOf(ci);
             if (index >= 0)
             {
-                cableNoStatus = availableCableNos[availableCableNos.IndexOf(ci)].Status;
+                cableNoStatus = availableCableNos[index].Status;
             }
             else
             {
                 cableNoStatus = AvailableStatus.New;
             }
-            string editedCableNo = (string)e.DisplayValue.ToString();
+            string editedCableNo = e.DisplayValue.ToString();
             AssignEditedCableNoToDataSet(editedCableNo);
         }
 
@@ -89,14 +89,14 @@ namespace AldaVio
             }
             else
             {
-                ((DevExpress.XtraEditors.BaseEdit)cboCableNo).EditValue = proposedCableNo;
+                cboCableNo.EditValue = proposedCableNo;
             }
             cboCableNo.BackColor = newCableNoBackColor;
             // A number from the next-number request, or the restored one, is always marked New,
             // whatever status it had in the list.
             cableNoStatus = AldaVio.Enums.AvailableStatus.New;
             AssignEditedCableNoToDataSet(
-                ((object)((DevExpress.XtraEditors.BaseEdit)cboCableNo).EditValue).ToString());
+                cboCableNo.EditValue.ToString());
         }
 
         private bool ValidateCableNo(DevExpress.XtraEditors.BaseEdit ctrl)

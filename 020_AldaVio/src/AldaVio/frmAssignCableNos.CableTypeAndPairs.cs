@@ -49,7 +49,7 @@ namespace AldaVio
                 }
                 // If Load returned false, index 0 of the collection is still read here, so an
                 // empty result reaches this line unchecked.
-                proposedCableNo = (string) helper.BuildCableNoString(cable, cableNoFormats[0], null, leadingZeros, startingNumber, matchingSignalTypes[0]);
+                proposedCableNo = helper.BuildCableNoString(cable, cableNoFormats[0], null, leadingZeros, startingNumber, matchingSignalTypes[0]);
                 // The new number is recorded together with the cable's previous CableNo. CableNo
                 // is overwritten only after this Add, so the record holds the old number next to
                 // the new one.
@@ -92,7 +92,7 @@ namespace AldaVio
                 CablePairs cablePair = (CablePairs) cboCablePairs.SelectedItem;
                 // When no pair is selected, CablePair becomes null and no text is used.
                 cable.CablePair = cablePair == null ? null : cablePair.PairName;
-                proposedCableNo = (string) helper.BuildCableNoString(cable, cableNoFormats[0], null, leadingZeros, startingNumber, matchingSignalTypes[0]);
+                proposedCableNo = helper.BuildCableNoString(cable, cableNoFormats[0], null, leadingZeros, startingNumber, matchingSignalTypes[0]);
                 availableCableNos.Add(new CableNoInfo(proposedCableNo, cable.CableNo, cable.DestSys, cable.SRCPin, cable.DestPin, AvailableStatus.UserAdded));
                 cable.CableNo = proposedCableNo;
                 cboCablePairs.Enabled = true;
@@ -177,7 +177,7 @@ namespace AldaVio
                 }
                 cable.CableTypeManu = lkpManufacturer.EditValue.ToString();
                 cable.CableType = lkpCableType.EditValue.ToString();
-                proposedCableNo = (string) helper.BuildCableNoString(cable, cableNoFormats[0], null, leadingZeros, startingNumber, matchingSignalTypes[0]);
+                proposedCableNo = helper.BuildCableNoString(cable, cableNoFormats[0], null, leadingZeros, startingNumber, matchingSignalTypes[0]);
                 availableCableNos.Add(new CableNoInfo(proposedCableNo, cable.CableNo, cable.DestSys, cable.SRCPin, cable.DestPin, AvailableStatus.UserAdded));
                 cable.CableNo = proposedCableNo;
                 cboCablePairs.Enabled = true;
