@@ -25,7 +25,7 @@ namespace AldaVio.Tests
                     ProjectStart.Answering(() => ws.Commands.CommandRouter("ShowImportTool"));
                     frmImportTool tool = Application.OpenForms.OfType<frmImportTool>().Last();
                     Field<Button>(Field<DevExpress.XtraWizard.WizardControl>(tool, "wizardControl1"), "next").PerformClick();  // -> file page
-                    var settings = Field<DevExpress.XtraEditors.SimpleButton>(tool, "MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD");
+                    var settings = Field<DevExpress.XtraEditors.SimpleButton>(tool, "btnSettings");
                     bool shown = false, disabledMeanwhile = false;
                     Timer close = new Timer { Interval = 100 };
                     close.Tick += (s, e) =>

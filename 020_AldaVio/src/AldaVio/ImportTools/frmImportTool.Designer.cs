@@ -7,8 +7,8 @@ namespace AldaVio.ImportTools
     partial class frmImportTool
     {
         private System.Data.DataTable dtImport;
-        private TextEdit LCDGFPOENEFDOIPFMMELNGEJGOKJNMNKMLDB;
-        private SimpleButton MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD;
+        private TextEdit txtDelimiter;
+        private SimpleButton btnSettings;
 
         // The wizard steps through: choose the file and its kind, map the columns, preview the
         // rows, run the import with its messages and log.
@@ -24,7 +24,7 @@ namespace AldaVio.ImportTools
             this.completionWizardPage1 = new CompletionWizardPage();
             this.txtFileName = new ButtonEdit();
             this.cboSheet = new ComboBoxEdit();
-            this.LCDGFPOENEFDOIPFMMELNGEJGOKJNMNKMLDB = new TextEdit();
+            this.txtDelimiter = new TextEdit();
             this.checkEdit1 = new CheckEdit();
             this.checkEdit2 = new CheckEdit();
             this.checkEdit3 = new CheckEdit();
@@ -42,17 +42,17 @@ namespace AldaVio.ImportTools
             this.progressBarControl2 = new ProgressBarControl();
             this.listBoxControl1 = new ListBoxControl();
             this.listBoxControl2 = new ListBoxControl();
-            this.MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD = new SimpleButton();
+            this.btnSettings = new SimpleButton();
             this.timer1 = new Timer(this.components);
             this.timer2 = new Timer(this.components);
             this.txtFileName.Dock = DockStyle.Top;
             this.txtFileName.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.txtFileName_ButtonClick);
             this.txtFileName.Validating += new System.ComponentModel.CancelEventHandler(this.txtFileName_Validating);
             this.checkEdit5.Text = "Skip";
-            this.LCDGFPOENEFDOIPFMMELNGEJGOKJNMNKMLDB.Text = ",";
-            this.MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD.Text = "Settings";
-            this.MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD.Click += new System.EventHandler(this.tsbSettings_Click);
-            foreach (Control c in new Control[] { this.MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD, this.checkEdit5, this.checkEdit4, this.checkEdit3, this.checkEdit2, this.checkEdit1, this.LCDGFPOENEFDOIPFMMELNGEJGOKJNMNKMLDB, this.cboSheet, this.txtFileName })
+            this.txtDelimiter.Text = ",";
+            this.btnSettings.Text = "Settings";
+            this.btnSettings.Click += new System.EventHandler(this.tsbSettings_Click);
+            foreach (Control c in new Control[] { this.btnSettings, this.checkEdit5, this.checkEdit4, this.checkEdit3, this.checkEdit2, this.checkEdit1, this.txtDelimiter, this.cboSheet, this.txtFileName })
             {
                 c.Dock = DockStyle.Top;
                 this.wizardPage1.Controls.Add(c);

@@ -97,14 +97,14 @@ namespace AldaVio.ImportTools
 
         private void tsbSettings_Click(object sender, EventArgs e)
         {
-            MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD.Enabled = false;
+            btnSettings.Enabled = false;
             OpenImportSettings();
         }
 
         private void tmrStartup_Tick(object sender, EventArgs e)
         {
             timer1.Enabled = false;
-            NHMHNNFBBHKLLLKFLIMBGIMPHEHONBCNDMAC();
+            RunSelectedImport();
         }
 
         #region Grid Events

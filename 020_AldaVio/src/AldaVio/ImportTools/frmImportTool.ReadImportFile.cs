@@ -85,7 +85,7 @@ namespace AldaVio.ImportTools
 			mappingTable.Columns.Add(@"Kaynak Alan");
 			mappingTable.Columns.Add(@"Hedef Alan");
 
-			Delimiter = LCDGFPOENEFDOIPFMMELNGEJGOKJNMNKMLDB.Text;
+			Delimiter = txtDelimiter.Text;
 
 			// The delimiter box can hold the word "Tab", which stands for the tab character here.
 			if (Delimiter == @"Tab")

@@ -16,7 +16,7 @@ namespace AldaVio.ImportTools
         /// several are checked only the earliest runs. If none is checked, nothing happens.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void NHMHNNFBBHKLLLKFLIMBGIMPHEHONBCNDMAC()
+        private void RunSelectedImport()
         {
             // Test order sets precedence; reordering these branches changes which import runs when
             // several options are checked.

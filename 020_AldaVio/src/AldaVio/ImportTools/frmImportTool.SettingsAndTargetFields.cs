@@ -9,7 +9,7 @@ namespace AldaVio.ImportTools
         private void OpenImportSettings()
         {
             Commands.ShowSettings(workspace);
-            MLGBCLBNKIKIABHCBBAIJBNDKJPBMCBJNFBD.Enabled = true;
+            btnSettings.Enabled = true;
         }
 
         /// <summary>A new equipment path is worth a warning once rows have been read for import.</summary>
