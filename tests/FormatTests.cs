@@ -138,7 +138,7 @@ namespace AldaVio.Tests
                         row.Delimiter = "";
                         view.SetFocusedRowCellValue("Order", 0);
                         view.UpdateCurrentRow();
-                        example = new[] { Field<Control>(f, "JGBOKBENMAIIFMHNKFIDKNEIONHMNELCMDOP").Text, Field<Control>(f, "KFBNFKLACBFNDBHFHECNIIKHHAKGNHLIPHIK").Text };
+                        example = new[] { Field<Control>(f, "lblExample").Text, Field<Control>(f, "lblMatchedExample").Text };
                     });
                     Assert.Equal(new[] { "RK(", "" }, example);
                 }

@@ -78,7 +78,7 @@ namespace AldaVio
                 }
                 // This only runs when the chosen format's name differs from the current one.
                 // Confirming the same format skips the mask migration and the event.
-                if (cableFormatMaster.FormatName != JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC)
+                if (cableFormatMaster.FormatName != previousFormatName)
                 {
                     cablesInProject = (CablesCollection)workspace.DataAccess.CablesCollection;
                     cablesInProject.QueryReset();
@@ -97,7 +97,7 @@ namespace AldaVio
                             cablesInProject.QueryReset();
                             // These are the cables still on the old mask. Their mask is replaced
                             // with the selected format's simple mask.
-                            cablesInProject.Query.Where(cablesInProject.Query.CableMask == KOJPOLDKNFPNIEGLJICLILJCMKGFEOEFKLBG);
+                            cablesInProject.Query.Where(cablesInProject.Query.CableMask == previousFormatMask);
                             if (cablesInProject.Query.Load())
                             {
                                 foreach (Cables thisCable in cablesInProject)
@@ -113,7 +113,7 @@ namespace AldaVio
                         }
                     }
                 }
-                if (cableFormatMaster.FormatName != JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC)
+                if (cableFormatMaster.FormatName != previousFormatName)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(xlate.TR("The cable tag format has been updated."));
                     // The event carries the mode name and the new format name so listeners can
@@ -150,7 +150,7 @@ namespace AldaVio
                         this.Close();
                         return;
                 }
-                if (sysFormatMaster.FormatName != JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC)
+                if (sysFormatMaster.FormatName != previousFormatName)
                 {
                     system = workspace.DataAccess.SystemsCollection;
                     system.QueryReset();
@@ -167,7 +167,7 @@ namespace AldaVio
                             // The query is reset again so the old-mask condition replaces the
                             // new-mask one.
                             system.QueryReset();
-                            system.Query.Where(system.Query.SysNameMask == KOJPOLDKNFPNIEGLJICLILJCMKGFEOEFKLBG);
+                            system.Query.Where(system.Query.SysNameMask == previousFormatMask);
                             if (system.Query.Load())
                             {
                                 //update the mask values.
@@ -182,7 +182,7 @@ namespace AldaVio
                         }
                     }
                 }
-                if (sysFormatMaster.FormatName != JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC)
+                if (sysFormatMaster.FormatName != previousFormatName)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(xlate.TR("The system format has been updated."));
                     // The same event is raised for systems, tagged with the System mode name.
@@ -229,7 +229,7 @@ namespace AldaVio
                     SetupGrid();
                     // Each part of the chosen format shows its field name as its sample in the preview.
                     foreach (CableNoFormatDetail part in cableFormat.CableNoFormatDetailCollectionByFKCableFormatMaster)
-                        BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[part.Field] = part.Field;
+                        fieldSamples[part.Field] = part.Field;
                     // After this loop exactly one cable format master has SelectedFormat set, the
                     // one whose Guid matches the selection.
                     foreach (CableNoFormatMaster cableFormatMaster in ((DataAccess)workspace.DataAccess).CableNoFormatMasterCollection)

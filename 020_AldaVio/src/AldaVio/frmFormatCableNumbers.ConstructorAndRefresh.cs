@@ -24,9 +24,9 @@ namespace AldaVio
     {
       InitializeComponent();
 
-      IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO = new Dictionary<string, string>();
+      formatTokens = new Dictionary<string, string>();
 
-      BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD = new Dictionary<string, string>();
+      fieldSamples = new Dictionary<string, string>();
 
       AldaVio.Translation.xlate.xLateForm(this);
       LoadFormatTokens();
@@ -47,8 +47,8 @@ namespace AldaVio
 
       CFPDKIOKHHNKGPGHBFMEONMDJMAMFKDMGBLI.Text = xlate.TR(CFPDKIOKHHNKGPGHBFMEONMDJMAMFKDMGBLI.Text);
       // These two fields start blank.
-      JGBOKBENMAIIFMHNKFIDKNEIONHMNELCMDOP.Text = string.Empty;
-      KFBNFKLACBFNDBHFHECNIIKHHAKGNHLIPHIK.Text = string.Empty;
+      lblExample.Text = string.Empty;
+      lblMatchedExample.Text = string.Empty;
       // A second translation pass runs after the caption and label text have been set above.
       xlate.xLateForm(this);
     }
@@ -86,8 +86,8 @@ namespace AldaVio
             if (sys.SelectedFormat.Value)
             {
               lookUpFormatFile.EditValue = sys.FormatGUID;
-              JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC = (String)sys.FormatName;
-              KOJPOLDKNFPNIEGLJICLILJCMKGFEOEFKLBG = sys.FormatMaskSimple;
+              previousFormatName = (String)sys.FormatName;
+              previousFormatMask = sys.FormatMaskSimple;
             }
           }
           break;
@@ -108,14 +108,14 @@ namespace AldaVio
             if (com.SelectedFormat.Value)
             {
               lookUpFormatFile.EditValue = com.FormatGUID;
-              JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC = (string)com.FormatName;
-              KOJPOLDKNFPNIEGLJICLILJCMKGFEOEFKLBG = com.FormatMaskSimple;
+              previousFormatName = (string)com.FormatName;
+              previousFormatMask = com.FormatMaskSimple;
             }
           }
           break;
       }
       // The flag is set only after the list and selection have been rebuilt.
-      EEABJEMGCEKHIOBADMGCDOEDNBNJEAPGMDEA = true;
+      formatsLoaded = true;
     }
   }
 }

@@ -89,10 +89,10 @@ namespace AldaVio
         private System.Drawing.Size ClientSize;
         private Workspace workspace;
         private AldaVio.Enums.FormatModes formatMode;
-        private System.Collections.Generic.Dictionary<string, string> IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO;
-        private System.Collections.Generic.Dictionary<string, string> BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD;
-        private string JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC;
-        private string KOJPOLDKNFPNIEGLJICLILJCMKGFEOEFKLBG;
-        private bool EEABJEMGCEKHIOBADMGCDOEDNBNJEAPGMDEA;
+        private System.Collections.Generic.Dictionary<string, string> formatTokens;
+        private System.Collections.Generic.Dictionary<string, string> fieldSamples;
+        private string previousFormatName;
+        private string previousFormatMask;
+        private bool formatsLoaded;
     }
 }

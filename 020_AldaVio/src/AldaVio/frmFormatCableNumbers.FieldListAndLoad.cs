@@ -26,11 +26,11 @@ namespace AldaVio
             // The key checked is the display text of one column, but the lookup below uses the
             // value of a different column; if those differ, the indexer throws
             // KeyNotFoundException.
-            if(!IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO.ContainsKey(gridView.GetFocusedRowCellDisplayText("KFOBJDMHAENLCPGIEJBKNDHFMOLACGPEJBIH").ToString())) {
+            if(!formatTokens.ContainsKey(gridView.GetFocusedRowCellDisplayText("KFOBJDMHAENLCPGIEJBKNDHFMOLACGPEJBIH").ToString())) {
                 return;
             }
             gridView.SetRowCellValue(gridView.FocusedRowHandle, "NBHELCKJAGMODFIPHEKNBLJCGDMAOFPIKBEHN",
-                IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO[gridView.GetFocusedRowCellValue("GJDLOHPMAKFBCENIGHJMLKODBAEPFNCJMHIG").ToString()]);
+                formatTokens[gridView.GetFocusedRowCellValue("GJDLOHPMAKFBCENIGHJMLKODBAEPFNCJMHIG").ToString()]);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -157,7 +157,7 @@ namespace AldaVio
             try {
                 // Constructing the Regex only parses the pattern; a parse error surfaces as an
                 // exception whose message is appended to the translated prefix.
-                new Regex(GEBDNOOGDOIDACNMEFEGNEHGANIIIHHMFDMG.Text);
+                new Regex(txtComplexFormat.Text);
             }
             catch(Exception ex) {
                 XtraMessageBox.Show(this, string.Concat(xlate.TR("DNFKBIHOMPGLEJCAKDHNFMBIOPLGEKCJANHI"), ex.Message));
@@ -170,7 +170,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FormatCableNumbers_Load(object sender, EventArgs e) {
             btnRefresh_Click(this, EventArgs.Empty);
-            EDNDPMGCLNMJFFFIGCMHAEKBMGHHMHBLNBKB();
+            CreateExample();
         }
     }
 }

@@ -147,7 +147,7 @@ namespace AldaVio
             // by the new value's text, and skips validation and refresh for that edit.
             if (e.Column.Name == "gridColumnCableFormat")
             {
-                gridView.SetRowCellValue(e.RowHandle, "FormatName", IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO[e.Value.ToString()]);
+                gridView.SetRowCellValue(e.RowHandle, "FormatName", formatTokens[e.Value.ToString()]);
                 return;
             }
             // Every other column change revalidates the formats and then reloads the grid.

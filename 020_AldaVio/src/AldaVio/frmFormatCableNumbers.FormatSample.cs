@@ -17,7 +17,7 @@ namespace AldaVio
   {
     #region form code
 
-    private void EDNDPMGCLNMJFFFIGCMHAEKBMGHHMHBLNBKB()
+    private void CreateExample()
     {
       StringBuilder builder = new StringBuilder();
       StringBuilder sample = new StringBuilder();
@@ -57,11 +57,11 @@ namespace AldaVio
             // preview shows that literal instead of a stored sample.
             if (current.Field.ToUpper() == "INTRACT SEGMENT")
             {
-              this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[(string) current.Field] = (string) current.Delimiter;
+              this.fieldSamples[(string) current.Field] = (string) current.Delimiter;
             }
             // Every Field must already be a key in the lookup; a missing key throws
             // KeyNotFoundException.
-            builder.Append(this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[(string) current.Field]);
+            builder.Append(this.fieldSamples[(string) current.Field]);
             // Delimiter is used as the pattern here with no empty check, unlike the Format check
             // in the cable branch; an invalid pattern adds nothing to the match preview.
             System.Text.RegularExpressions.Regex regex;
@@ -75,7 +75,7 @@ namespace AldaVio
             }
             // Only the first match is appended; a value with no match adds an empty string, so the
             // match preview can be shorter than the composed name.
-            sample.Append(regex.Match(this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[(string) current.Field]).ToString());
+            sample.Append(regex.Match(this.fieldSamples[(string) current.Field]).ToString());
           }
         }
         finally
@@ -114,9 +114,9 @@ namespace AldaVio
           // composed value and the pattern it is matched against.
           if (detail2.Field.ToUpper() == "CONSTANT")
           {
-            this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[detail2.Field] = detail2.Format;
+            this.fieldSamples[detail2.Field] = detail2.Format;
           }
-          builder.Append(this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[detail2.Field]);
+          builder.Append(this.fieldSamples[detail2.Field]);
           // Parts with an empty Format or one that is not a valid pattern still add their value
           // to the name but nothing to the match preview.
           if (!string.IsNullOrEmpty(detail2.Format))
@@ -130,32 +130,32 @@ namespace AldaVio
             {
               continue;
             }
-            sample.Append(regex2.Match(this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[detail2.Field]).ToString());
+            sample.Append(regex2.Match(this.fieldSamples[detail2.Field]).ToString());
           }
         }
       }
-      this.JGBOKBENMAIIFMHNKFIDKNEIONHMNELCMDOP.Text = builder.ToString();
-      this.KFBNFKLACBFNDBHFHECNIIKHHAKGNHLIPHIK.Text = sample.ToString();
+      this.lblExample.Text = builder.ToString();
+      this.lblMatchedExample.Text = sample.ToString();
     }
 
 
-    private void PBDGOKLGKJIGAHDFAFNAMPILMEAEDPFOPFON(object b, EventArgs c)
+    private void btnFormat_Click(object b, EventArgs c)
     {
       // The refresh must run first so the preview below reads current values.
       this.btnRefresh_Click(this, EventArgs.Empty);
-      this.EDNDPMGCLNMJFFFIGCMHAEKBMGHHMHBLNBKB();
+      this.CreateExample();
     }
 
 
-    private void LCLLNBBFJLJDEHFPGNPKHLJBEICMKOFEEJOG(object b, EventArgs c)
+    private void CheckComplexFormat_Click(object b, EventArgs c)
     {
-      if (!string.IsNullOrEmpty(this.GEBDNOOGDOIDACNMEFEGNEHGANIIIHHMFDMG.Text))
+      if (!string.IsNullOrEmpty(this.txtComplexFormat.Text))
       {
         try
         {
           // The Regex is built only to see whether the constructor throws on the pattern; the
           // object itself is discarded.
-          new System.Text.RegularExpressions.Regex(this.GEBDNOOGDOIDACNMEFEGNEHGANIIIHHMFDMG.Text);
+          new System.Text.RegularExpressions.Regex(this.txtComplexFormat.Text);
         }
         catch (Exception exception)
         {

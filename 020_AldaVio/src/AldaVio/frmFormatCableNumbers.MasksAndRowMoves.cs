@@ -207,8 +207,8 @@ namespace AldaVio
                 systemNameFormatMaster.FormatMaskComplex = complexMask.ToString();
             }
 
-            this.COOMNHBHAOBFANHMEAHLBCNDFPOEMBDIMBMD.Text = AldaVio.Translation.xlate.TR(Strings.msg_cable_no_format_prev) + simpleMask.ToString();
-            this.GEBDNOOGDOIDACNMEFEGNEHGANIIIHHMFDMG.Text = string.Format(AldaVio.Translation.xlate.TR(Strings.msg_cable_no_length), complexMask.ToString());
+            this.lblSimpleFormat.Text = AldaVio.Translation.xlate.TR(Strings.msg_cable_no_format_prev) + simpleMask.ToString();
+            this.txtComplexFormat.Text = string.Format(AldaVio.Translation.xlate.TR(Strings.msg_cable_no_length), complexMask.ToString());
         }
 
         #endregion

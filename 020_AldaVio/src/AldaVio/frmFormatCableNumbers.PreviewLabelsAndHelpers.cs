@@ -11,17 +11,17 @@ namespace AldaVio
         private const string CAPTION_ASSOCIATE_FORMAT = "Associate format";
 
         private LabelControl CFPDKIOKHHNKGPGHBFMEONMDJMAMFKDMGBLI = new LabelControl();
-        private LabelControl JGBOKBENMAIIFMHNKFIDKNEIONHMNELCMDOP = new LabelControl();
-        private LabelControl KFBNFKLACBFNDBHFHECNIIKHHAKGNHLIPHIK = new LabelControl();
-        private LabelControl COOMNHBHAOBFANHMEAHLBCNDFPOEMBDIMBMD = new LabelControl();
-        private TextEdit GEBDNOOGDOIDACNMEFEGNEHGANIIIHHMFDMG = new TextEdit();
+        private LabelControl lblExample = new LabelControl();
+        private LabelControl lblMatchedExample = new LabelControl();
+        private LabelControl lblSimpleFormat = new LabelControl();
+        private TextEdit txtComplexFormat = new TextEdit();
 
         // The format tokens: display text -> value written into the detail row.
         private void LoadFormatTokens()
         {
-            IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO.Clear();
+            formatTokens.Clear();
             foreach (object item in repositoryItemComboCodes.Items)
-                IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO[item.ToString()] = item.ToString();
+                formatTokens[item.ToString()] = item.ToString();
         }
 
         private void SetControlFields(Workspace ws)
@@ -32,7 +32,7 @@ namespace AldaVio
 
         private void PrepareRefresh()
         {
-            EEABJEMGCEKHIOBADMGCDOEDNBNJEAPGMDEA = false;
+            formatsLoaded = false;
             lookUpFormatFile.EditValue = null;
         }
 

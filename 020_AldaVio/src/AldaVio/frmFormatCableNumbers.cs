@@ -217,7 +217,7 @@ namespace AldaVio
             this.btnFormat.StyleController = this.layoutControl;
             this.btnFormat.TabIndex = 9;
             this.btnFormat.Text = "Format";
-            this.btnFormat.Click += new System.EventHandler(this.PBDGOKLGKJIGAHDFAFNAMPILMEAEDPFOPFON);
+            this.btnFormat.Click += new System.EventHandler(this.btnFormat_Click);
             // 
             // btnCancel
             // 

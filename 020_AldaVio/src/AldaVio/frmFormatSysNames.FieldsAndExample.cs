@@ -46,7 +46,7 @@ namespace AldaVio
             {
                 // The Regex is built only so that an invalid pattern throws; the object is
                 // discarded.
-                new Regex(this.GEBDNOOGDOIDACNMEFEGNEHGANIIIHHMFDMG.Text);
+                new Regex(this.txtComplexFormat.Text);
             }
             catch (Exception exception)
             {
@@ -76,7 +76,7 @@ namespace AldaVio
         private void CheckFormat_Click(object sender, EventArgs e)
         {
             // An empty text is reported as missing rather than passed to the Regex constructor.
-            if (string.IsNullOrEmpty(this.GEBDNOOGDOIDACNMEFEGNEHGANIIIHHMFDMG.Text))
+            if (string.IsNullOrEmpty(this.txtComplexFormat.Text))
             {
                 XtraMessageBox.Show((IWin32Window) this, xlate.TR("There is no format to validate."));
                 return;
@@ -85,7 +85,7 @@ namespace AldaVio
             {
                 // A pattern that fails to parse makes the constructor throw, which is reported
                 // with the parser's message.
-                new Regex(this.GEBDNOOGDOIDACNMEFEGNEHGANIIIHHMFDMG.Text);
+                new Regex(this.txtComplexFormat.Text);
             }
             catch (Exception exception)
             {
@@ -127,11 +127,11 @@ namespace AldaVio
                 // For the node name part, its own Format string is stored as its sample text.
                 if (detail.Field.ToString() == DataAccess.csNodeName)
                 {
-                    this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[detail.Field] = detail.Format;
+                    this.fieldSamples[detail.Field] = detail.Format;
                 }
                 // The plain sample texts are joined in detail order to show the whole assembled
                 // pattern.
-                builder.Append(this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[detail.Field]);
+                builder.Append(this.fieldSamples[detail.Field]);
                 // A part whose Format is not a valid pattern adds nothing to the matched
                 // example.
                 Regex regex;
@@ -145,10 +145,10 @@ namespace AldaVio
                 }
                 // Only the first match of each part's pattern is kept; when nothing matches,
                 // Match.ToString gives an empty string and the part adds nothing.
-                builder2.Append(regex.Match(this.BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD[detail.Field]).ToString());
+                builder2.Append(regex.Match(this.fieldSamples[detail.Field]).ToString());
             }
-            this.JGBOKBENMAIIFMHNKFIDKNEIONHMNELCMDOP.Text = builder.ToString();
-            this.KFBNFKLACBFNDBHFHECNIIKHHAKGNHLIPHIK.Text = builder2.ToString();
+            this.lblExample.Text = builder.ToString();
+            this.lblMatchedExample.Text = builder2.ToString();
         }
 
         private void OnIgnoredEvent(object sender, EventArgs e)

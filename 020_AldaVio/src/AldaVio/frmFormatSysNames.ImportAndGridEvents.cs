@@ -205,7 +205,7 @@ namespace AldaVio
             // being null throws before that.
             if (e.Column.Name == StringProtection.StringTable.Get(228780))
             {
-                this.gridView1.SetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(228800), this.IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO[e.Value.ToString()]);
+                this.gridView1.SetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(228800), this.formatTokens[e.Value.ToString()]);
                 return;
             }
 
@@ -224,12 +224,12 @@ namespace AldaVio
 
             // Checking ContainsKey first keeps the indexer below from throwing for a value with no
             // entry.
-            if (!this.IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO.ContainsKey(Convert.ToString(this.gridView1.GetFocusedRowCellValue(StringProtection.StringTable.Get(228830)))))
+            if (!this.formatTokens.ContainsKey(Convert.ToString(this.gridView1.GetFocusedRowCellValue(StringProtection.StringTable.Get(228830)))))
                 return;
 
             // The key here comes from the display text, while the checks above used the raw cell
             // value; the two must agree for the lookup to succeed.
-            this.gridView1.SetRowCellValue(this.gridView1.FocusedRowHandle, StringProtection.StringTable.Get(228844), this.IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO[this.gridView1.GetFocusedRowCellDisplayText(StringProtection.StringTable.Get(228860)).ToString()]);
+            this.gridView1.SetRowCellValue(this.gridView1.FocusedRowHandle, StringProtection.StringTable.Get(228844), this.formatTokens[this.gridView1.GetFocusedRowCellDisplayText(StringProtection.StringTable.Get(228860)).ToString()]);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

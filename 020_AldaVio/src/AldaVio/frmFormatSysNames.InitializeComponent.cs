@@ -11,14 +11,14 @@ namespace AldaVio
     {
         private Dictionary<string, string> nameFormats = new Dictionary<string, string>();
         private Dictionary<string, string> systemFormats = new Dictionary<string, string>();
-        private Dictionary<string, string> IKBJOJHAMGFLLCAJFKOBFPKFOCJJLAIEJINO = new Dictionary<string, string>();
-        private Dictionary<string, string> BOHCICFINGHKNHMGJDFLLHIDDHGFHLKLFDHD = new Dictionary<string, string>();
-        private string JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC;
-        private string KOJPOLDKNFPNIEGLJICLILJCMKGFEOEFKLBG;
-        private TextEdit GEBDNOOGDOIDACNMEFEGNEHGANIIIHHMFDMG = new TextEdit();
-        private LabelControl COOMNHBHAOBFANHMEAHLBCNDFPOEMBDIMBMD = new LabelControl();
-        private LabelControl JGBOKBENMAIIFMHNKFIDKNEIONHMNELCMDOP = new LabelControl();
-        private LabelControl KFBNFKLACBFNDBHFHECNIIKHHAKGNHLIPHIK = new LabelControl();
+        private Dictionary<string, string> formatTokens = new Dictionary<string, string>();
+        private Dictionary<string, string> fieldSamples = new Dictionary<string, string>();
+        private string previousFormatName;
+        private string previousFormatMask;
+        private TextEdit txtComplexFormat = new TextEdit();
+        private LabelControl lblSimpleFormat = new LabelControl();
+        private LabelControl lblExample = new LabelControl();
+        private LabelControl lblMatchedExample = new LabelControl();
 
         private void InitializeComponent()
         {

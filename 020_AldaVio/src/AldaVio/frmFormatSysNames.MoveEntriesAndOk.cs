@@ -152,8 +152,8 @@ namespace AldaVio
 			}
 			mast.FormatMaskSimple = strFormat.ToString();
 			((AldaVio.ProjectFile.DAL.esSysNameFormatMaster)mast).FormatMaskComplex = strMask.ToString();
-			COOMNHBHAOBFANHMEAHLBCNDFPOEMBDIMBMD.Text = string.Format(AldaVio.Translation.xlate.TR("Simple format: {0}"), strFormat.ToString());
-			GEBDNOOGDOIDACNMEFEGNEHGANIIIHHMFDMG.Text = string.Format(AldaVio.Translation.xlate.TR("Complex format: {0}"), strMask.ToString());
+			lblSimpleFormat.Text = string.Format(AldaVio.Translation.xlate.TR("Simple format: {0}"), strFormat.ToString());
+			txtComplexFormat.Text = string.Format(AldaVio.Translation.xlate.TR("Complex format: {0}"), strMask.ToString());
 		}
 		
 		private void ok_Click(object b, EventArgs c)
@@ -185,7 +185,7 @@ namespace AldaVio
 			
 			// Existing systems are offered a rename only when the format name equals this value;
 			// the change notice below runs only when it differs.
-			if (mast.FormatName == JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC)
+			if (mast.FormatName == previousFormatName)
 			{
 				AldaVio.ProjectFile.DAL.SystemsCollection coll = _ws.DataAccess.SystemsCollection;
 				// QueryReset clears the conditions of any earlier query on the shared collection
@@ -202,7 +202,7 @@ namespace AldaVio
 					if (DialogResult.Yes == XtraMessageBox.Show(question, AldaVio.Translation.xlate.TR("Format System Names"), MessageBoxButtons.YesNo))
 					{
 						coll.QueryReset();
-						coll.Query.Where(coll.Query.SysNameMask == KOJPOLDKNFPNIEGLJICLILJCMKGFEOEFKLBG);
+						coll.Query.Where(coll.Query.SysNameMask == previousFormatMask);
 						if (coll.Query.Load())
 						{
 							foreach (AldaVio.ProjectFile.DAL.Systems system in coll)
@@ -222,7 +222,7 @@ namespace AldaVio
 				}
 			}
 
-			if (((AldaVio.ProjectFile.DAL.esSysNameFormatMaster)mast).FormatName != JLCFBCCCDFOECMFCHGHAECGIBMKHOEPPIFIC)
+			if (((AldaVio.ProjectFile.DAL.esSysNameFormatMaster)mast).FormatName != previousFormatName)
 			{
 				XtraMessageBox.Show(AldaVio.Translation.xlate.TR("The system name format has been changed."));
 				// Other parts of the workspace receive the new format name with this event.
