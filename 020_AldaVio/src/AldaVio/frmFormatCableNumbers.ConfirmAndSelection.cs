@@ -234,7 +234,7 @@ namespace AldaVio
                     // one whose Guid matches the selection.
                     foreach (CableNoFormatMaster cableFormatMaster in ((DataAccess)workspace.DataAccess).CableNoFormatMasterCollection)
                         //also update the selction status.
-                        cableFormatMaster.SelectedFormat = cableFormatMaster.FormatGUID == cableFormat.FormatGUID ? true : false;
+                        cableFormatMaster.SelectedFormat = cableFormatMaster.FormatGUID == cableFormat.FormatGUID;
                     break;
                 default:
                     if (lookUpFormatFile.EditValue == null)
@@ -254,7 +254,7 @@ namespace AldaVio
                     PopulateSystemComboBox();
                     // After this loop exactly one system format master is flagged as selected.
                     foreach (SysNameFormatMaster thisMaster in ((DataAccess)workspace.DataAccess).ProjectSysNameFormatMasterCollection)
-                        thisMaster.SelectedFormat = thisMaster.FormatGUID == cableSys.FormatGUID ? true : false;
+                        thisMaster.SelectedFormat = thisMaster.FormatGUID == cableSys.FormatGUID;
                     break;
             }
             // The preview and the button state are updated last, once the new detail collection is

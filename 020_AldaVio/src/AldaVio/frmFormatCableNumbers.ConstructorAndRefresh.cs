@@ -86,7 +86,7 @@ namespace AldaVio
             if (sys.SelectedFormat.Value)
             {
               lookUpFormatFile.EditValue = sys.FormatGUID;
-              previousFormatName = (String)sys.FormatName;
+              previousFormatName = sys.FormatName;
               previousFormatMask = sys.FormatMaskSimple;
             }
           }
@@ -108,7 +108,7 @@ namespace AldaVio
             if (com.SelectedFormat.Value)
             {
               lookUpFormatFile.EditValue = com.FormatGUID;
-              previousFormatName = (string)com.FormatName;
+              previousFormatName = com.FormatName;
               previousFormatMask = com.FormatMaskSimple;
             }
           }

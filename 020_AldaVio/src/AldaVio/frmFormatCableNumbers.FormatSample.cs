@@ -57,11 +57,11 @@ namespace AldaVio
             // preview shows that literal instead of a stored sample.
             if (current.Field.ToUpper() == "INTRACT SEGMENT")
             {
-              this.fieldSamples[(string) current.Field] = (string) current.Delimiter;
+              this.fieldSamples[current.Field] = current.Delimiter;
             }
             // Every Field must already be a key in the lookup; a missing key throws
             // KeyNotFoundException.
-            builder.Append(this.fieldSamples[(string) current.Field]);
+            builder.Append(this.fieldSamples[current.Field]);
             // Delimiter is used as the pattern here with no empty check, unlike the Format check
             // in the cable branch; an invalid pattern adds nothing to the match preview.
             System.Text.RegularExpressions.Regex regex;
@@ -75,7 +75,7 @@ namespace AldaVio
             }
             // Only the first match is appended; a value with no match adds an empty string, so the
             // match preview can be shorter than the composed name.
-            sample.Append(regex.Match(this.fieldSamples[(string) current.Field]).ToString());
+            sample.Append(regex.Match(this.fieldSamples[current.Field]).ToString());
           }
         }
         finally
