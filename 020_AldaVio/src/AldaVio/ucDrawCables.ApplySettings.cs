@@ -1,4 +1,4 @@
-// Moved from ucDrawCables.7.cs: a handler of another panel (cableDrawSettingControl and DrawCableInfo.CableDrawSetting exist nowhere; nothing wires it). It stays out of the build.
+// Moved from ucDrawCables.SettingsAndEntryMode.cs: a handler of another panel (cableDrawSettingControl and DrawCableInfo.CableDrawSetting exist nowhere; nothing wires it). It stays out of the build.
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars;

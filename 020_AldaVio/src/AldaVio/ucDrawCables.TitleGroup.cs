@@ -1,4 +1,4 @@
-// Moved from ucDrawCables.9.cs: a helper of another program (its xmlDialogs model exists nowhere; nothing calls it). It stays out of the build.
+// Moved from ucDrawCables.ProjectOpenCloseAndSlowWrite.cs: a helper of another program (its xmlDialogs model exists nowhere; nothing calls it). It stays out of the build.
 using System.Windows.Forms;
 using VectorDraw.Serialize;
 using VectorDraw.Professional.ActionUtilities;
