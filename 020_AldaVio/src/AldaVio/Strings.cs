@@ -1,4 +1,4 @@
-// Resource strings the AldaVio forms read as Strings.<name> (frmProjectInfoGrid, frmFormatSysNames.3, frmFormatCableNumbers.3, NewDocHelper, frmDraw).
+// Resource strings the AldaVio forms read as Strings.<name> (frmProjectInfoGrid, frmFormatSysNames.LoadAndToolbar, frmFormatCableNumbers.MasksAndRowMoves, NewDocHelper, frmDraw).
 // No .resx exists for them: each is a blank placeholder.
 namespace AldaVio
 {
