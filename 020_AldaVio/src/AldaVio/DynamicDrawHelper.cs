@@ -313,7 +313,7 @@ namespace AldaVio
                             if (info != null)
                                 functions.RemoveInlinePoints((vdPolyline)selectedFigure, info);
                         }
-                        if (((frmMain)((Workspace)drawForm.application).MainForm).ucDrawCables1.LJNMDAKCNEMKNHHEOEGJHMJCIMGOCPJHDFIP.Checked)
+                        if (((frmMain)((Workspace)drawForm.application).MainForm).ucDrawCables1.chkRouteAroundBlocks.Checked)
                             KFAKOBJPIBPMLNGNAKIJCJBLKKDDNPDPMECG.CableGripRouting.RouteAroundBlocks(cable, VD);
                         // The number of vertices added or removed by this edit. It is negative
                         // when inline points were removed and nothing was inserted.

@@ -25,7 +25,7 @@ namespace AldaVio
         private VectorDrawBaseControl draw;
         private SimpleButton btnSave, btnCancel;
         // Read by DynamicDrawHelper: a cable whose grip was moved is routed again around the blocks.
-        internal CheckEdit LJNMDAKCNEMKNHHEOEGJHMJCIMGOCPJHDFIP;
+        internal CheckEdit chkRouteAroundBlocks;
 
         public ucDrawCables()
         {
@@ -99,8 +99,8 @@ namespace AldaVio
             layoutControl7.Root.AddItem("Buss Offset", spinEdit8);
             layoutControl7.Root.AddItem("Buss Spacing", spinEdit9);
             layoutControl7.Root.AddItem("", simpleButton2);
-            LJNMDAKCNEMKNHHEOEGJHMJCIMGOCPJHDFIP = new CheckEdit { Text = "Route Around Blocks" };
-            layoutControl7.Root.AddItem("", LJNMDAKCNEMKNHHEOEGJHMJCIMGOCPJHDFIP);
+            chkRouteAroundBlocks = new CheckEdit { Text = "Route Around Blocks" };
+            layoutControl7.Root.AddItem("", chkRouteAroundBlocks);
 
             // Cable number prefix and defaults.
             checkEdit3 = new CheckEdit { Text = "Use Prefix" };
