@@ -141,7 +141,7 @@ namespace AldaVio
             }
 
             // Moves the current cable's data onto the free number's row and saves that row. The
-            // current cable must already be loaded; if it is null, line 136 throws.
+            // current cable must already be loaded; if it is null, the first copy below throws.
             if (cableNoStatus == AvailableStatus.Available)
             {
                 txtCableNoStatus.Text = xlate.TR("-- NO DATA --");
