@@ -929,7 +929,7 @@ namespace AldaVio
             return (System.IntPtr)b;
         }
 
-        // Short helpers of frmDraw.7 (osnap marker, grips, form load) and frmDraw.cs (grip edit end).
+        // Short helpers of frmDraw.OsnapMarkerAndBlockList.cs (osnap marker, grips, form load) and frmDraw.cs (grip edit end).
         private void ifx(VectorDraw.Professional.vdFigures.vdPolyline cable, VectorDraw.Render.vdRender render, vdDocument document) => DynamicDrawHelper.DrawCableSDArrows(cable, render, document);
         private static object hpo(VectorDraw.Render.vdRender render) => render.CurrentMatrix;
         private static double hpp(Matrix matrix) => matrix.A[0, 3];
@@ -952,7 +952,7 @@ namespace AldaVio
         private static void hle(vdFigure figure) => figure.ShowGrips = false;
         private static void hlf(vdFigure figure) => figure.Invalidate();
 
-        // Drag-bar refreshes (frmDraw.6, form load): cable-type components refresh the main form's cable panel,
+        // Drag-bar refreshes (frmDraw.DocumentEvents.cs, form load): cable-type components refresh the main form's cable panel,
         // containers the block list.
         private void INJKHPGDBGFCKJFCAPPEMKOLEBCICCHCIPBM() => _MainForm?.ucDrawCables1.SettingsChanged();
         private void PBDDKBOPFOICHCEFPBENCAOIGDLLCJHHIDFL() => FillBlockList();

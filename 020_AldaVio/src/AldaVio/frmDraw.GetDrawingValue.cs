@@ -1,4 +1,4 @@
-// Moved from frmDraw.24.cs: a helper of another program (AldaVio.DrawingSupport exists nowhere; nothing calls it). It stays out of the build.
+// Moved from frmDraw.ForwardingHelpers.cs: a helper of another program (AldaVio.DrawingSupport exists nowhere; nothing calls it). It stays out of the build.
 using System;
 using System.Collections;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-// Moved from frmDraw.21.cs: a handler of another program (UnassignDialog, designData, ConnectedForms and ReferencedElementRemovingArgs exist nowhere; nothing wires it). It stays out of the build.
+// Moved from frmDraw.TerminalsAndUnassignedCables.cs: a handler of another program (UnassignDialog, designData, ConnectedForms and ReferencedElementRemovingArgs exist nowhere; nothing wires it). It stays out of the build.
 using System;
 using System.Windows.Forms;
 using VectorDraw.Render;
