@@ -2,7 +2,7 @@ using System;
 
 namespace AldaVio
 {
-    // The handlers InitializeComponent leaves unhooked (written from the handlers in frmNewCable.2/.4).
+    // The handlers InitializeComponent leaves unhooked (written from the handlers in frmNewCable.CablePropertyCombos.cs and frmNewCable.SystemsAndOk.cs).
     public partial class frmNewCable
     {
         private void HookSystemHandlers()
