@@ -75,18 +75,18 @@ namespace AldaVio
             }
             // If the flag is already set, the call returns here and skips defaults, point style
             // and layout setup.
-            if (this.KAEJDKGKOOKHLMJGKANKNHLHAACOBKDPOIJJ == true)
+            if (this.applyingDefaults == true)
                 return;
 
             // The flag stays set while defaults are applied, so a nested call made during that
             // step returns early.
-            this.KAEJDKGKOOKHLMJGKANKNHLHAACOBKDPOIJJ = true;
+            this.applyingDefaults = true;
             ValidateDwg.EnsureAldaVioDefaults(vdScrollableControl1.BaseControl.ActiveDocument, SchemaFile);
             if (vdScrollableControl1.BaseControl.ActiveDocument.PointStyleMode == 7)
             {
                 vdScrollableControl1.BaseControl.ActiveDocument.PointStyleMode = 2;
             }
-            this.KAEJDKGKOOKHLMJGKANKNHLHAACOBKDPOIJJ = false;
+            this.applyingDefaults = false;
 
             UpdateCustomPointStyle();
             UpdateEquipment();

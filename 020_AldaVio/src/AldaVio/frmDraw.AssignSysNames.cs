@@ -52,7 +52,7 @@ namespace AldaVio
                 XtraMessageBox.Show(this, xlate.TR("To use this command you need to have an active drawing file."));
                 return;
             }
-            system = IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.GetSystemFromInsert(ins, vdScrollableControl1.BaseControl.ActiveDocument);
+            system = drawingUtilities.GetSystemFromInsert(ins, vdScrollableControl1.BaseControl.ActiveDocument);
             if (system == null)
             {
                 XtraMessageBox.Show(this, xlate.TR("No Unassigned System Available for Current Drawing"));
@@ -122,7 +122,7 @@ namespace AldaVio
             // When the insert sits in a rack, the rack's GUID and name are copied onto the system
             // before the dialog opens, so the dialog works with that rack link.
             bool IsRack = false;
-            Systems rackSystem = (Systems)IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.GetRackSystem(ins, vdScrollableControl1.BaseControl.ActiveDocument);
+            Systems rackSystem = (Systems)drawingUtilities.GetRackSystem(ins, vdScrollableControl1.BaseControl.ActiveDocument);
             if (rackSystem != null)
             {
                 system.RackSysNameGUID = rackSystem.SysNameGUID;
@@ -144,7 +144,7 @@ namespace AldaVio
             if (WCE_Type.ToLower().Contains("panel"))
                 return;
 
-            GlobalDataAccess.Equipment Eqp = (GlobalDataAccess.Equipment)IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.GetEquipmentFromSystem(system);
+            GlobalDataAccess.Equipment Eqp = (GlobalDataAccess.Equipment)drawingUtilities.GetEquipmentFromSystem(system);
             // Equipment is looked up again after each successful assignment; a failed assignment
             // leaves Eqp null and the dialog then opens without switch equipment.
             while (Eqp == null)
@@ -155,8 +155,8 @@ namespace AldaVio
                     MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk))
                     return;
 
-                if (IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SlurpInsert(ins, vdScrollableControl1.BaseControl.ActiveDocument))
-                    Eqp = (GlobalDataAccess.Equipment)IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.GetEquipmentFromSystem(system);
+                if (drawingUtilities.SlurpInsert(ins, vdScrollableControl1.BaseControl.ActiveDocument))
+                    Eqp = (GlobalDataAccess.Equipment)drawingUtilities.GetEquipmentFromSystem(system);
                 else
                 {
                     XtraMessageBox.Show(this, "Could not find the switch from Shelf/Card Master.");
@@ -224,7 +224,7 @@ namespace AldaVio
             // only after the dialog is accepted.
             if (fasn.ShowDialog() != System.Windows.Forms.DialogResult.Cancel)
             {
-                IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.UpdateSystemInDrawing(ins, fasn.SystemToWorkWith);
+                drawingUtilities.UpdateSystemInDrawing(ins, fasn.SystemToWorkWith);
 
                 var unassignedSystemsCollection = new UnassignedSystemsCollection();
                 unassignedSystemsCollection.es.Connection.Name =
@@ -273,7 +273,7 @@ namespace AldaVio
                     if (dres != System.Windows.Forms.DialogResult.No)
                     {
                         StringBuilder _sb = new StringBuilder();
-                        _sb.Append(IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.UpdateSystemInCablesDB((Systems)fasn.SystemToWorkWith, true, null));
+                        _sb.Append(drawingUtilities.UpdateSystemInCablesDB((Systems)fasn.SystemToWorkWith, true, null));
 
                         var systemsCollection = new SystemsCollection();
                         systemsCollection.es.Connection.Name = application.CurrentProjectConnection.Name;
@@ -282,7 +282,7 @@ namespace AldaVio
                         systemsCollection.Query.Where(systemsCollection.Query.Sysname == fasn.SystemToWorkWith.Sysname);
                         systemsCollection.Query.Load();
 
-                        _sb.Append(IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.UpdateSystemInAllDrawings(systemsCollection, null));
+                        _sb.Append(drawingUtilities.UpdateSystemInAllDrawings(systemsCollection, null));
 
                         // The status report is shown only when either update returned some text.
                         if (!string.IsNullOrEmpty(_sb.ToString()))
@@ -307,9 +307,9 @@ namespace AldaVio
         // A rack (or system) block shows the name of the rack system it belongs to.
         private void AssignSysNameToRack(vdInsert ins)
         {
-            Systems rackSystem = IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.GetRackSystem(ins, vdScrollableControl1.BaseControl.ActiveDocument);
+            Systems rackSystem = drawingUtilities.GetRackSystem(ins, vdScrollableControl1.BaseControl.ActiveDocument);
             if (rackSystem != null)
-                IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.UpdateSystemInDrawing(ins, rackSystem);
+                drawingUtilities.UpdateSystemInDrawing(ins, rackSystem);
         }
     }
 }

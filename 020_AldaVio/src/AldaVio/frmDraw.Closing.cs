@@ -44,7 +44,7 @@ namespace AldaVio
             SettingsUtilities.SetProjectSetting(SettingsPaths.User, "RulerObject.Visible", vdScrollableControl1.RulerObject.Visible.ToString());
             SettingsUtilities.SetProjectSetting(SettingsPaths.User, "RulerObject.Width", vdScrollableControl1.RulerObject.Width.ToString());
 
-            if (AELAPPAGDEPKEAJGILLGEDGKPGPAHMNGHEDE) return;
+            if (isReadOnly) return;
 
             if (this.SilentSave)
             {

@@ -33,7 +33,7 @@ namespace AldaVio
             // The block name is the editor value's text, inserted at scale 1.0 on both axes and
             // rotation 0.0. ToString throws when EditValue is null, so a block must be chosen
             // first.
-            vdScrollableControl1.BaseControl.ActiveDocument.CommandAction.CmdInsert(LKDMOELGJKALPKPBIFFOFDAGOGKMHPFKIDHL.EditValue.ToString(), null, 1.0, 1.0, 0.0);
+            vdScrollableControl1.BaseControl.ActiveDocument.CommandAction.CmdInsert(barBlockPicker.EditValue.ToString(), null, 1.0, 1.0, 0.0);
         }
         /// <summary>
         /// Keeps the window title in step with the active document's modified state.
@@ -81,7 +81,7 @@ namespace AldaVio
             }
             // This field is reset to null on every path that gets past the two early returns,
             // whether or not the save goes ahead.
-            PHDBJFMJBMHPONDAEIKNCOJIBJDCCDHLGAPO = null;
+            progressMessage = null;
             // A drawing with no file on disk (never saved) is not autosaved: its name is no file.
             if (!File.Exists(vdScrollableControl1.BaseControl.ActiveDocument.FileName))
             {
@@ -277,7 +277,7 @@ namespace AldaVio
         private void ShutDownDrawing(object sender, EventArgs e)
         {
             // This is disabled first, so it cannot fire while the drawing is being shut down.
-            AGMIIJMHGHAKHOMDBNHIKENNCFEDPPGJADFJ.Enabled = false;
+            tmrUpdateCaption.Enabled = false;
             UpdateButtonStates();
             // The shared command line on the main form is hidden as this drawing closes.
             application.MainForm.CommandLine.Visible = false;

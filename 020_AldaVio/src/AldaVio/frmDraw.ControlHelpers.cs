@@ -941,9 +941,9 @@ namespace AldaVio
         private static VectorDraw.Render.vdRenderGlobalProperties hps(VectorDraw.Render.vdRender render) => render.GlobalProperties;
         private static double hpt(VectorDraw.Render.vdRenderGlobalProperties properties) => properties.OsnapSize;
         private Color iff() => vdScrollableControl1.BaseControl.ActiveDocument.GlobalRenderProperties.OsnapColor;
-        private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(frmMain mainForm, string message, int milliseconds) => mainForm.ShowInStatusBar(message);
-        private static string AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(string format, object arg0, object arg1, object arg2) => string.Format(format, arg0, arg1, arg2);
-        private static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(vdDocument document, OsnapMode mode) => document.osnapMode = mode;
+        private static void ShowStatusMessage(frmMain mainForm, string message, int milliseconds) => mainForm.ShowInStatusBar(message);
+        private static string FormatMessage(string format, object arg0, object arg1, object arg2) => string.Format(format, arg0, arg1, arg2);
+        private static void SetOsnapMode(vdDocument document, OsnapMode mode) => document.osnapMode = mode;
         private static void hoy(VectorDraw.Professional.vdCollections.vdSelection selection) => selection.RemoveAll();
         private static void hyw(ucCommandLine commandLine, string prompt) => commandLine.WriteLine(prompt);
         private static vdPropertyGrid.vdPropertyGrid hlo(Workspace workspace) => workspace.MainForm.MainPropGrid;
@@ -954,7 +954,7 @@ namespace AldaVio
 
         // Drag-bar refreshes (frmDraw.DocumentEvents.cs, form load): cable-type components refresh the main form's cable panel,
         // containers the block list.
-        private void INJKHPGDBGFCKJFCAPPEMKOLEBCICCHCIPBM() => _MainForm?.ucDrawCables1.SettingsChanged();
-        private void PBDDKBOPFOICHCEFPBENCAOIGDLLCJHHIDFL() => FillBlockList();
+        private void RefreshCableDrawPanel() => _MainForm?.ucDrawCables1.SettingsChanged();
+        private void RefreshBlockList() => FillBlockList();
     }
 }

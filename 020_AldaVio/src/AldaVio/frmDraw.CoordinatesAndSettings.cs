@@ -43,7 +43,7 @@ namespace AldaVio
             parts[3] = "?";
             parts[4] = doc.lunits.FormatLength(z);
             string text = string.Concat(parts);
-            PKBILPCMNMKBPNJCJLAODKFMLLNLPDKCABND.Caption = text;
+            lblCoordinates.Caption = text;
 
             if (mypmsr != null)
             {
@@ -129,13 +129,13 @@ namespace AldaVio
 
                 vdScrollableControl1.ShowLayoutTabs = Convert.ToBoolean(SettingsUtilities.DrawingSettings.GetUserDrawingSetting("ShowLayoutTabs"));
 
-                this.JBJMODIALNMNFNNIOCPBAMBEJFEEADDPLFEE = Boolean.Parse(
+                this.showCommandStateTracker = Boolean.Parse(
                     SettingsUtilities.GetProjectSetting(SettingsPaths.Drawing, "ShowCommandStateTracker", true.ToString()));
 
                 if (Commands.IsActiveProject(application, false))
                 {
                     this.MKFMMPHLLDAKGDFDECCPAPJCDKJKFKFPJBIG = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "?", "?", application);
-                    this.PDJACFKIMOLOAHNIJFEEPINBDBAADDLCMIGI = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "ActivedViewport", "?", application);
+                    this.activeViewportSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "ActivedViewport", "?", application);
                 }
 
                // The zoom scale is read from the user settings path, unlike the other drawing
@@ -161,7 +161,7 @@ namespace AldaVio
 
                 this.SpaceBarIsEnterKey = Boolean.Parse(
                     SettingsUtilities.GetProjectSetting(SettingsPaths.Drawing, "SpaceBarIsEnterKey", false.ToString()));
-                this.ALLGDLOBMECALFHGFEBKKPBECFNLEFILIBFD = Convert.ToBoolean(
+                this.showPageLayoutState = Convert.ToBoolean(
                     SettingsUtilities.GetProjectSetting(SettingsPaths.Drawing, "ShowPageLayoutState", true.ToString()));
                 // The layout tabs are rebuilt after all tab-related settings are assigned.
                 vdScrollableControl1.AddTabPages();

@@ -206,8 +206,8 @@ namespace AldaVio
                                     // The -1 arguments (first and last vertex) are passed as they
                                     // stand to both redraw calls; the number text now reads as
                                     // unassigned.
-                                    dcf.UpdateCableTextAt(DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO, pl, cableInfo, strTR, -1, -1);
-                                    if (cableInfo.DisplayAuxText) dcf.UpdateAuxCableTextAt(DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO, pl, cableInfo, cableInfo.AuxTextString, -1, -1);
+                                    dcf.UpdateCableTextAt(drawingDocument, pl, cableInfo, strTR, -1, -1);
+                                    if (cableInfo.DisplayAuxText) dcf.UpdateAuxCableTextAt(drawingDocument, pl, cableInfo, cableInfo.AuxTextString, -1, -1);
                                 }
                             }
                         }
@@ -306,7 +306,7 @@ namespace AldaVio
                             #region clear UDA info from graphic element too
                             fig.Label = "";
                             vdInsert baseInsert = (vdInsert)fig;
-                            IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SafeSetAttributeValue(baseInsert, "FUNC", string.Empty);
+                            drawingUtilities.SafeSetAttributeValue(baseInsert, "FUNC", string.Empty);
 
                             // Both name fields on the insert get the captured GUID. They get
                             // Guid.Empty when the reference was empty.
@@ -318,11 +318,11 @@ namespace AldaVio
                             XDataFunctions.SetWCUser2(baseInsert, "");
                             // The first attribute goes back to the configured default text and the
                             // second to translated "Unknown". The other three are blanked.
-                            IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SafeSetAttributeValue(baseInsert, Properties.Settings.Default.cab1atr, Properties.Settings.Default.CableAtrDefText);
-                            IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SafeSetAttributeValue(baseInsert, Properties.Settings.Default.cab2atr, xlate.TR("Unknown"));
-                            IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SafeSetAttributeValue(baseInsert, Properties.Settings.Default.cab3atr, "");
-                            IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SafeSetAttributeValue(baseInsert, Properties.Settings.Default.cab4atr, "");
-                            IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SafeSetAttributeValue(baseInsert, Properties.Settings.Default.cab5atr, "");
+                            drawingUtilities.SafeSetAttributeValue(baseInsert, Properties.Settings.Default.cab1atr, Properties.Settings.Default.CableAtrDefText);
+                            drawingUtilities.SafeSetAttributeValue(baseInsert, Properties.Settings.Default.cab2atr, xlate.TR("Unknown"));
+                            drawingUtilities.SafeSetAttributeValue(baseInsert, Properties.Settings.Default.cab3atr, "");
+                            drawingUtilities.SafeSetAttributeValue(baseInsert, Properties.Settings.Default.cab4atr, "");
+                            drawingUtilities.SafeSetAttributeValue(baseInsert, Properties.Settings.Default.cab5atr, "");
                             baseInsert.Invalidate();
 
 

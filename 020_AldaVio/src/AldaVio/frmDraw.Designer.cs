@@ -30,76 +30,76 @@ namespace AldaVio
         private PopupMenu popAldaVioCable;
         private PopupMenu popAldaVioInsert;
         private Timer tmrCAB2;
-        private Timer AGMIIJMHGHAKHOMDBNHIKENNCFEDPPGJADFJ;
+        private Timer tmrUpdateCaption;
 
         // Context menu items: the AldaVio drop-down, connect-close and repeat-last-command.
-        private BarButtonItem BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM;
-        private BarButtonItem CIEAKPMHHPCILDEAFPJHGDBMFDNFBFEHNCFH;
-        private BarButtonItem GBBBOHKJLCDGKIGNJNDAKKFPPCHFLIGDNMBF;
+        private BarButtonItem mnuAldaVioDropDown;
+        private BarButtonItem mnuConnectClose;
+        private BarButtonItem mnuRepeatLastCommand;
 
         // Osnap menu and its check items (the osnap bit each one shows is in UpdateOsnapButtons).
-        private BarSubItem DEONBKDLDGKFNBBIMOKHABCAOKMGILHLCKHA;
-        private BarCheckItem JBHDKMBGPJPBFBDOLGMPKGKNLCCBGIMDCFFJ;
-        private BarCheckItem MKNHHBJADNEDJAKPKOHHBAJOPDMFFEHBDBGA;
-        private BarCheckItem MFNPJGEBBLLFLNAHFFGCHIHLKOHEDJHAHAEH;
-        private BarCheckItem PJABIGJEAOIKMGEDLOOGBOGIODEJOCLJLKEM;
-        private BarCheckItem BBOHCNOBFHIJCOPKLAOHPMNJPKOOLLJPEFDL;
-        private BarCheckItem GLOCMCEMKBIAFDEHDDBFJJLAEJLAIGNAECKK;
-        private BarCheckItem HIANFNJFDDMFEMCANOOOPNFFNKPMLJIPHHBP;
-        private BarCheckItem KLAOMKCKDCGMFIOKGJKDINBHCHLOBHPLCKGH;
-        private BarCheckItem HACHLDIGJLIMKMBGJCHDLOBJNCPLOFFHANBJ;
-        private BarCheckItem DBNANNAMFDIBANLFOEDNBEHEPCFBEOMKDIKA;
-        private BarCheckItem HLGODDDNIDPBIKKNCBLMCBMEODDJHAGLJDMI;
-        private BarCheckItem HOAIAENAKFEMOFDAJFPKKMABNPBOEOODAKNF;
-        private BarCheckItem FKHFLEBGEEGEAOEDHBGCPDGOODLODIEGCNNN;
-        private BarCheckItem MBJNAOCMOEDKNNBFCPDBLKODOIBPPKLLJKIC;
+        private BarSubItem mnuOsnap;
+        private BarCheckItem mnuOsnapAll;
+        private BarCheckItem mnuOsnapExtension;
+        private BarCheckItem mnuOsnapCenter;
+        private BarCheckItem mnuOsnapDisabled;
+        private BarCheckItem mnuOsnapEndpoint;
+        private BarCheckItem mnuOsnapInsertion;
+        private BarCheckItem mnuOsnapNearest;
+        private BarCheckItem mnuOsnapMidpoint;
+        private BarCheckItem mnuOsnapTangent;
+        private BarCheckItem mnuOsnapNode;
+        private BarCheckItem mnuOsnapNone;
+        private BarCheckItem mnuOsnapPerpendicular;
+        private BarCheckItem mnuOsnapQuadrant;
+        private BarCheckItem mnuOsnapIntersection;
 
         // Grid, snap and polar check items.
-        private BarCheckItem IFKCENGBJLMHNCCJMNDNJGIMEECAPLDKENLD;
-        private BarCheckItem KAOMKMOEGFALJNIDKPLBOIFPJPHNMHFFIIOP;
-        private BarCheckItem PKDBGHHIPEAKHIPDKJHIMNKKFONCAIILKHOC;
-        private BarCheckItem AEKIJMILIHNKBINIDDHOGHODPJMKLKFPHAHM;
+        private BarCheckItem mnuGridShow;
+        private BarCheckItem mnuGridAdaptive;
+        private BarCheckItem mnuGridSnap;
+        private BarCheckItem mnuGridPolar;
 
         // Coordinates display and the block picker.
-        private BarStaticItem PKBILPCMNMKBPNJCJLAODKFMLLNLPDKCABND;
-        private BarEditItem LKDMOELGJKALPKPBIFFOFDAGOGKMHPFKIDHL;
-        private RepositoryItemComboBox FBLANFIDPLALGINCCFGOJKKDPODEKABHFKCG;
+        private BarStaticItem lblCoordinates;
+        private BarEditItem barBlockPicker;
+        private RepositoryItemComboBox repBlockList;
 
         // Form state.
-        private vdDocument DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO;
-        private Utilities IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO;
+        private vdDocument drawingDocument;
+        private Utilities drawingUtilities;
         private frmMain _MainForm;
-        private vdInsert IFIOFLKPJAIPCNONOGJCMKLFMECAELFNKACI;
-        private grTextStyle BJMCKBIALEEBMOAJOAHEIELBEAAPFACCJPIH;
-        private Drawings FBFCMMAFDEPLKKEKIKGIAOBDGPFPGKAHMFBO;
-        private DateTime BLLOBHCFDELGLCDNDODGPBBLGIFDPDIMMCAG;
-        private string ODCDPNHDIMDHFOOFICPKOJDPCGIHBJEIFJOO;
-        private string BKAOBKAFDOGADNOKMGCEKMOIMPOMHOHCFMEA;
-        private string PHDBJFMJBMHPONDAEIKNCOJIBJDCCDHLGAPO;
+        private vdInsert gripEditInsert;
+        private grTextStyle waterMarkTextStyle;
+        private Drawings drawingsItem;
+        private DateTime lastWriteTimeUtc;
+        private string waterMarkText;
+        private string trialWaterMarkText;
+        private string progressMessage;
         private string MKFMMPHLLDAKGDFDECCPAPJCDKJKFKFPJBIG;
-        private string PDJACFKIMOLOAHNIJFEEPINBDBAADDLCMIGI;
-        private bool AELAPPAGDEPKEAJGILLGEDGKPGPAHMNGHEDE;
-        private bool JGODIPIBIAPBKEDIAMELEBEACANJNMHLJDOJ;
-        private bool HBFNKIANBPMEOINHHLEGGOBCOFFACCOBGMJF;
-        private bool CGEPDBOLIDHDADNJPHEBJCDKEOIKFJELEAKK;
-        private bool JPLHAFFLOFJJGIHILGEJBOHPIDEMEICAAKKO;
-        private bool OOLAOMKNMDIAHAGIAEIKDIFMKCBMNFCJKBKO;
-        private bool EEABJEMGCEKHIOBADMGCDOEDNBNJEAPGMDEA;
-        private bool LIPENBHKHHGDLNMIPEABCNPAPNODJGJPOAPB;
-        private bool ALLGDLOBMECALFHGFEBKKPBECFNLEFILIBFD;
-        private bool PPDBHBPEMOLKEHLOBBLGBNBDPIBHHGLHGHCP;
-        private bool JBJMODIALNMNFNNIOCPBAMBEJFEEADDPLFEE;
-        private bool KAEJDKGKOOKHLMJGKANKNHLHAACOBKDPOIJJ;
+        private string activeViewportSetting;
+        private bool isReadOnly;
+        private bool forceDeletion;
+        private bool silentSave;
+        private bool ignoreGripSelModified;
+        private bool freezePropertyGridUpdate;
+        private bool spaceBarIsEnterKey;
+        private bool formLoaded;
+        private bool saveReplyReceived;
+        private bool showPageLayoutState;
+        private bool drawOsnapWireTag;
+        private bool showCommandStateTracker;
+        private bool applyingDefaults;
         // Set by Commands.CloseAllDrawings while the main form is torn down.
         public bool QuickQuit;
         private bool _applyDeletionAnswerToAll;
         private DialogResult _deletionAnswer;
 
         // WM_SETREDRAW, sent by BeginUpdate/EndUpdate.
-        private const int MHNEAMPGDCKNEMCNBJDKHCLHHHJDAMPPIFGI = 0x000B;
+        private const int WM_SETREDRAW = 0x000B;
 
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
-        private static extern IntPtr BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(IntPtr hWnd, int msg, int wParam, IntPtr lParam);
+        private static extern IntPtr SendMessage(IntPtr hWnd, int msg, int wParam, IntPtr lParam);
 
         // As user32's GetKeyState answers for the modifier keys (negative while held), read from
         // WinForms so it answers where user32 is missing.
@@ -146,7 +146,7 @@ namespace AldaVio
             this.popAldaVioCable = new PopupMenu(this.barManager1);
             this.popAldaVioInsert = new PopupMenu(this.barManager1);
             this.tmrCAB2 = new Timer(this.components);
-            this.AGMIIJMHGHAKHOMDBNHIKENNCFEDPPGJADFJ = new Timer(this.components);
+            this.tmrUpdateCaption = new Timer(this.components);
             this.SuspendLayout();
 
             this.barManager1.Form = this;
@@ -155,7 +155,7 @@ namespace AldaVio
             this.backgroundWorker1.WorkerReportsProgress = true;
             this.backgroundWorker1.WorkerSupportsCancellation = true;
             this.tmrCAB2.Tick += new EventHandler(this.tmrCAB2_Tick);
-            this.AGMIIJMHGHAKHOMDBNHIKENNCFEDPPGJADFJ.Tick += new EventHandler(this.UpdateCaption);
+            this.tmrUpdateCaption.Tick += new EventHandler(this.UpdateCaption);
 
             // Draw bar: commands, block picker and the drawing tools menus.
             BarSubItem commands = new BarSubItem(this.barManager1, "Commands");
@@ -201,33 +201,33 @@ namespace AldaVio
             AddButton(demap, "Edit Title Block", DEMAPeditTitleBlockItem_ItemClick);
             this.barDraw.AddItem(demap);
 
-            this.FBLANFIDPLALGINCCFGOJKKDPODEKABHFKCG = new RepositoryItemComboBox();
-            this.barManager1.RepositoryItems.Add(this.FBLANFIDPLALGINCCFGOJKKDPODEKABHFKCG);
-            this.LKDMOELGJKALPKPBIFFOFDAGOGKMHPFKIDHL = new BarEditItem(this.barManager1, this.FBLANFIDPLALGINCCFGOJKKDPODEKABHFKCG);
-            this.LKDMOELGJKALPKPBIFFOFDAGOGKMHPFKIDHL.Caption = "Block";
-            this.LKDMOELGJKALPKPBIFFOFDAGOGKMHPFKIDHL.Width = 150;
-            this.barDraw.AddItem(this.LKDMOELGJKALPKPBIFFOFDAGOGKMHPFKIDHL);
+            this.repBlockList = new RepositoryItemComboBox();
+            this.barManager1.RepositoryItems.Add(this.repBlockList);
+            this.barBlockPicker = new BarEditItem(this.barManager1, this.repBlockList);
+            this.barBlockPicker.Caption = "Block";
+            this.barBlockPicker.Width = 150;
+            this.barDraw.AddItem(this.barBlockPicker);
             BarButtonItem insertBlock = new BarButtonItem(this.barManager1, "Insert Block");
             insertBlock.ItemClick += new ItemClickEventHandler(this.InsertBlock_ItemClick);
             this.barDraw.AddItem(insertBlock);
 
             // Osnap bar.
-            this.DEONBKDLDGKFNBBIMOKHABCAOKMGILHLCKHA = new BarSubItem(this.barManager1, "Osnap");
-            BarSubItem osnap = this.DEONBKDLDGKFNBBIMOKHABCAOKMGILHLCKHA;
-            this.BBOHCNOBFHIJCOPKLAOHPMNJPKOOLLJPEFDL = AddCheck(osnap, "Endpoint", itmOsnapEndpoint_ItemClick);
-            this.KLAOMKCKDCGMFIOKGJKDINBHCHLOBHPLCKGH = AddCheck(osnap, "Midpoint", itmOsnapMidpoint_ItemClick);
-            this.MFNPJGEBBLLFLNAHFFGCHIHLKOHEDJHAHAEH = AddCheck(osnap, "Center", itmOsnapCenter_ItemClick);
-            this.GLOCMCEMKBIAFDEHDDBFJJLAEJLAIGNAECKK = AddCheck(osnap, "Insertion", barOsnapInsertion_ItemClick);
-            this.HOAIAENAKFEMOFDAJFPKKMABNPBOEOODAKNF = AddCheck(osnap, "Perpendicular", barOsnapPerpendicular_ItemClick);
-            this.HACHLDIGJLIMKMBGJCHDLOBJNCPLOFFHANBJ = AddCheck(osnap, "Tangent", barOsnapTangent_ItemClick);
-            this.HIANFNJFDDMFEMCANOOOPNFFNKPMLJIPHHBP = AddCheck(osnap, "Nearest", barOsnapNearest_ItemClick);
-            this.DBNANNAMFDIBANLFOEDNBEHEPCFBEOMKDIKA = AddCheck(osnap, "Node", barOsnapNode_ItemClick);
-            this.FKHFLEBGEEGEAOEDHBGCPDGOODLODIEGCNNN = AddCheck(osnap, "Quadrant", barOsnapQuadrant_ItemClick);
-            this.MBJNAOCMOEDKNNBFCPDBLKODOIBPPKLLJKIC = AddCheck(osnap, "Intersection", barOsnapIntersection_ItemClick);
-            this.MKNHHBJADNEDJAKPKOHHBAJOPDMFFEHBDBGA = AddCheck(osnap, "Extension", barOsnapExtension_ItemClick);
-            this.JBHDKMBGPJPBFBDOLGMPKGKNLCCBGIMDCFFJ = AddCheck(osnap, "All", barOsnapAll_ItemClick);
-            this.HLGODDDNIDPBIKKNCBLMCBMEODDJHAGLJDMI = AddCheck(osnap, "None", itmOsnapNone_ItemClick);
-            this.PJABIGJEAOIKMGEDLOOGBOGIODEJOCLJLKEM = AddCheck(osnap, "Disabled", barOsnapDisabled_ItemClick);
+            this.mnuOsnap = new BarSubItem(this.barManager1, "Osnap");
+            BarSubItem osnap = this.mnuOsnap;
+            this.mnuOsnapEndpoint = AddCheck(osnap, "Endpoint", itmOsnapEndpoint_ItemClick);
+            this.mnuOsnapMidpoint = AddCheck(osnap, "Midpoint", itmOsnapMidpoint_ItemClick);
+            this.mnuOsnapCenter = AddCheck(osnap, "Center", itmOsnapCenter_ItemClick);
+            this.mnuOsnapInsertion = AddCheck(osnap, "Insertion", barOsnapInsertion_ItemClick);
+            this.mnuOsnapPerpendicular = AddCheck(osnap, "Perpendicular", barOsnapPerpendicular_ItemClick);
+            this.mnuOsnapTangent = AddCheck(osnap, "Tangent", barOsnapTangent_ItemClick);
+            this.mnuOsnapNearest = AddCheck(osnap, "Nearest", barOsnapNearest_ItemClick);
+            this.mnuOsnapNode = AddCheck(osnap, "Node", barOsnapNode_ItemClick);
+            this.mnuOsnapQuadrant = AddCheck(osnap, "Quadrant", barOsnapQuadrant_ItemClick);
+            this.mnuOsnapIntersection = AddCheck(osnap, "Intersection", barOsnapIntersection_ItemClick);
+            this.mnuOsnapExtension = AddCheck(osnap, "Extension", barOsnapExtension_ItemClick);
+            this.mnuOsnapAll = AddCheck(osnap, "All", barOsnapAll_ItemClick);
+            this.mnuOsnapNone = AddCheck(osnap, "None", itmOsnapNone_ItemClick);
+            this.mnuOsnapDisabled = AddCheck(osnap, "Disabled", barOsnapDisabled_ItemClick);
             AddButton(osnap, "Show Osnaps", itmShowOscnaps_ItemClick);
             AddButton(osnap, "Apparent Intersection", itmOsnapApparentIntersection_ItemClick);
             AddButton(osnap, "Osnap Perpendicular", itmOsnapPerpendicular_ItemClick);
@@ -235,25 +235,25 @@ namespace AldaVio
             this.barOsnap.AddItem(osnap);
 
             BarSubItem grid = new BarSubItem(this.barManager1, "Grid");
-            this.IFKCENGBJLMHNCCJMNDNJGIMEECAPLDKENLD = AddCheck(grid, "Show Grid", gridShow_ItemClick);
-            this.KAOMKMOEGFALJNIDKPLBOIFPJPHNMHFFIIOP = AddCheck(grid, "Adaptive Grid", gridAdaptive_ItemClick);
-            this.PKDBGHHIPEAKHIPDKJHIMNKKFONCAIILKHOC = AddCheck(grid, "Snap", gridSnap_ItemClick);
-            this.AEKIJMILIHNKBINIDDHOGHODPJMKLKFPHAHM = AddCheck(grid, "Polar", gridPolar_ItemClick);
+            this.mnuGridShow = AddCheck(grid, "Show Grid", gridShow_ItemClick);
+            this.mnuGridAdaptive = AddCheck(grid, "Adaptive Grid", gridAdaptive_ItemClick);
+            this.mnuGridSnap = AddCheck(grid, "Snap", gridSnap_ItemClick);
+            this.mnuGridPolar = AddCheck(grid, "Polar", gridPolar_ItemClick);
             this.barOsnap.AddItem(grid);
 
-            this.PKBILPCMNMKBPNJCJLAODKFMLLNLPDKCABND = new BarStaticItem(this.barManager1, "");
-            this.barStatus.AddItem(this.PKBILPCMNMKBPNJCJLAODKFMLLNLPDKCABND);
+            this.lblCoordinates = new BarStaticItem(this.barManager1, "");
+            this.barStatus.AddItem(this.lblCoordinates);
 
             // Context menu of the drawing.
-            this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM = new BarButtonItem(this.barManager1, "AldaVio");
-            this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM.ButtonStyle = BarButtonStyle.DropDown;
-            this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM.ActAsDropDown = true;
-            this.CIEAKPMHHPCILDEAFPJHGDBMFDNFBFEHNCFH = new BarButtonItem(this.barManager1, "Connect Close");
-            this.GBBBOHKJLCDGKIGNJNDAKKFPPCHFLIGDNMBF = new BarButtonItem(this.barManager1, "Repeat Last Command");
-            this.GBBBOHKJLCDGKIGNJNDAKKFPPCHFLIGDNMBF.ItemClick += new ItemClickEventHandler(this.RepeatLastCommand_ItemClick);
-            this.ContextMenu.ItemLinks.Add(this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM);
-            this.ContextMenu.ItemLinks.Add(this.CIEAKPMHHPCILDEAFPJHGDBMFDNFBFEHNCFH);
-            this.ContextMenu.ItemLinks.Add(this.GBBBOHKJLCDGKIGNJNDAKKFPPCHFLIGDNMBF);
+            this.mnuAldaVioDropDown = new BarButtonItem(this.barManager1, "AldaVio");
+            this.mnuAldaVioDropDown.ButtonStyle = BarButtonStyle.DropDown;
+            this.mnuAldaVioDropDown.ActAsDropDown = true;
+            this.mnuConnectClose = new BarButtonItem(this.barManager1, "Connect Close");
+            this.mnuRepeatLastCommand = new BarButtonItem(this.barManager1, "Repeat Last Command");
+            this.mnuRepeatLastCommand.ItemClick += new ItemClickEventHandler(this.RepeatLastCommand_ItemClick);
+            this.ContextMenu.ItemLinks.Add(this.mnuAldaVioDropDown);
+            this.ContextMenu.ItemLinks.Add(this.mnuConnectClose);
+            this.ContextMenu.ItemLinks.Add(this.mnuRepeatLastCommand);
 
             this.vdScrollableControl1.Dock = DockStyle.Fill;
             this.vdScrollableControl1.Name = "vdScrollableControl1";

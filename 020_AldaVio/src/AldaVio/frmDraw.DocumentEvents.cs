@@ -31,14 +31,14 @@ namespace AldaVio
     {
         private void OnProgressMessage(object b, string c, string e)
         {
-            PHDBJFMJBMHPONDAEIKNCOJIBJDCCDHLGAPO = string.Format("{0} {1}", c, e);
+            progressMessage = string.Format("{0} {1}", c, e);
         }
 
         void myLayout1_LayoutCloned(object b, VectorDraw.Professional.vdPrimaries.vdLayout c, VectorDraw.Professional.vdPrimaries.vdLayout e)
         {
             // Layout-clone handling runs only while this flag is set; otherwise the event is
             // ignored.
-            if (!EEABJEMGCEKHIOBADMGCDOEDNBNJEAPGMDEA)
+            if (!formLoaded)
                 return;
             if (!c.IsPagePerspectiveLayout() && c.ParentCloneLayout == null)
                 application.MainForm.CommandLine.Enabled = false;
@@ -104,11 +104,11 @@ namespace AldaVio
                     command == UseDragBar.Comps.EquipmentsLine.ToString().ToUpper() ||
                     command == UseDragBar.Comps.Duct.ToString().ToUpper())
                 {
-                    INJKHPGDBGFCKJFCAPPEMKOLEBCICCHCIPBM();
+                    RefreshCableDrawPanel();
                 }
                 else if (command == UseDragBar.Comps.Containers.ToString().ToUpper())
                 {
-                    PBDDKBOPFOICHCEFPBENCAOIGDLLCJHHIDFL();
+                    RefreshBlockList();
                 }
             }
 
@@ -139,7 +139,7 @@ namespace AldaVio
                             // Any earlier unassigned-cable rows for this equipment, drawing and
                             // entity handle were deleted above, so the cable recreated here
                             // replaces them rather than adding a duplicate.
-                            Cables cable = IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.CreateCableFromSD(line, DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO, true);
+                            Cables cable = drawingUtilities.CreateCableFromSD(line, drawingDocument, true);
                             // The entity handle string doubles as the cable GUID, which ties the
                             // record back to the drawn polyline by the same key used in the query
                             // above.

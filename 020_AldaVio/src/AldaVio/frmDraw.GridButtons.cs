@@ -55,10 +55,10 @@ namespace AldaVio
             BarCheckItem item = (BarCheckItem)e.Item;
             if (item != null)
             {
-                DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.GridMode = item.Checked;
+                drawingDocument.GridMode = item.Checked;
                 // The setting alone does not update the view; redrawing here makes the grid change
                 // show at once.
-                DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Redraw(true);
+                drawingDocument.Redraw(true);
             }
         }
 
@@ -67,8 +67,8 @@ namespace AldaVio
             BarCheckItem item = (BarCheckItem)e.Item;
             if (item != null)
             {
-                DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.GridMode = item.Checked;
-                DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Redraw(true);
+                drawingDocument.GridMode = item.Checked;
+                drawingDocument.Redraw(true);
             }
         }
 
@@ -77,8 +77,8 @@ namespace AldaVio
             BarCheckItem item = (BarCheckItem)e.Item;
             if (item != null)
             {
-                DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.SnapMode = item.Checked;
-                DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Redraw(true);
+                drawingDocument.SnapMode = item.Checked;
+                drawingDocument.Redraw(true);
             }
         }
 
@@ -87,8 +87,8 @@ namespace AldaVio
             BarCheckItem item = (BarCheckItem)e.Item;
             if (item != null)
             {
-                DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.PolarTrack = item.Checked;
-                DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Redraw(true);
+                drawingDocument.PolarTrack = item.Checked;
+                drawingDocument.Redraw(true);
             }
         }
 
@@ -104,17 +104,17 @@ namespace AldaVio
         private void UpdateButtonStates()
         {
             // Grid settings
-            IFKCENGBJLMHNCCJMNDNJGIMEECAPLDKENLD.Checked = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.GridMode;
+            mnuGridShow.Checked = drawingDocument.GridMode;
 
             // Snap
-            PKDBGHHIPEAKHIPDKJHIMNKKFONCAIILKHOC.Checked = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.SnapMode;
+            mnuGridSnap.Checked = drawingDocument.SnapMode;
 
             // Polar track
-            AEKIJMILIHNKBINIDDHOGHODPJMKLKFPHAHM.Checked = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.PolarTrack;
+            mnuGridPolar.Checked = drawingDocument.PolarTrack;
 
             // A second toolbar check item is driven by the same GridMode flag, so it always shows
             // the same state as the first grid toggle.
-            KAOMKMOEGFALJNIDKPLBOIFPJPHNMHFFIIOP.Checked = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.GridMode;
+            mnuGridAdaptive.Checked = drawingDocument.GridMode;
         }
 
         #endregion

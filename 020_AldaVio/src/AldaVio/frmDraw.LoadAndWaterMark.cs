@@ -18,10 +18,10 @@ namespace AldaVio
         {
             // The first flag blocks the handler completely. The second is a one-shot flag that is
             // cleared here, so grips are refreshed only once per setting.
-            if (CGEPDBOLIDHDADNJPHEBJCDKEOIKFJELEAKK)
+            if (ignoreGripSelModified)
                 return;
-            if (LIPENBHKHHGDLNMIPEABCNPAPNODJGJPOAPB)
-                LIPENBHKHHGDLNMIPEABCNPAPNODJGJPOAPB = false;
+            if (saveReplyReceived)
+                saveReplyReceived = false;
             else
                 return;
             // With an empty selection, grips are hidden on every entity in the layout and the
@@ -96,7 +96,7 @@ namespace AldaVio
             this.vdScrollableControl1.BaseControl.AfterAddItem += new VectorDraw.Professional.Control.AfterAddItemEventHandler(OnAfterAddItem);
             this.vdScrollableControl1.BaseControl.EraseObject += new VectorDraw.Professional.Control.EraseObjectEventHandler(EntityDeletingHandler);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnDrawAfter += new VectorDraw.Professional.vdObjects.vdDocument.DrawAfterEventHandler(ActionDraw);
-            BJMCKBIALEEBMOAJOAHEIELBEAAPFACCJPIH = new grTextStyle("Standard");
+            waterMarkTextStyle = new grTextStyle("Standard");
             this.vdScrollableControl1.BaseControl.DrawOverAll += new DrawOverAllEventHandler(DrawOverAllHandler);
             this.vdScrollableControl1.BaseControl.ActiveDocument.OnNoFileFind += new VectorDraw.Professional.vdObjects.vdDocument.NoFileFindEventHandler(document_NoFileFind);
 
@@ -112,7 +112,7 @@ namespace AldaVio
                 else
                     vdScrollableControl1.BaseControl.ActiveDocument.SupportPath = vdScrollableControl1.BaseControl.ActiveDocument.SupportPath + ";" + supportPath;
             }
-            ApplyReadOnly(AELAPPAGDEPKEAJGILLGEDGKPGPAHMNGHEDE);
+            ApplyReadOnly(isReadOnly);
             // The bar manager is forced to initialise so its items exist before translation runs.
             // The Begin/End pair batches the text changes into a single update.
             barManager1.ForceInitialize();
@@ -121,7 +121,7 @@ namespace AldaVio
             barManager1.EndUpdate();
             UpdateButtonStates();
             // This flag is set last, after all handlers and translation are in place.
-            EEABJEMGCEKHIOBADMGCDOEDNBNJEAPGMDEA = true;
+            formLoaded = true;
         }
 
         private void document_NoFileFind(object sender, ref string fileName, ref bool success)
@@ -175,13 +175,13 @@ namespace AldaVio
             // Only trial mode replaces the watermark text; other modes that get this far keep the
             // current value.
             if (application.AppMode == AppModes.TRIAL)
-                ODCDPNHDIMDHFOOFICPKOJDPCGIHBJEIFJOO = BKAOBKAFDOGADNOKMGCEKMOIMPOMHOHCFMEA;
+                waterMarkText = trialWaterMarkText;
             VectorDraw.Geometry.gPoint BasePoint;
             VectorDraw.Geometry.Box box;
             VectorDraw.Geometry.Box box2;
             VectorDraw.Geometry.Matrix pTm;
             double font_size;
-            box = BJMCKBIALEEBMOAJOAHEIELBEAAPFACCJPIH.GetBaseTextBox(ODCDPNHDIMDHFOOFICPKOJDPCGIHBJEIFJOO, null);
+            box = waterMarkTextStyle.GetBaseTextBox(waterMarkText, null);
             box2 = new Box(box);
             // The backing rectangle is the text box grown by a quarter of its height on every
             // side, so the white fill leaves a margin around the letters.
@@ -229,7 +229,7 @@ namespace AldaVio
             VectorDraw.Render.Draw.Rect(tmpGraphics, this, box2);
             tmpGraphics.PopPenstyle();
             tmpGraphics.PushPenstyle(new VectorDraw.Render.vdGdiPenStyle(Color.Black, 255));
-            VectorDraw.Render.Draw.Text(tmpGraphics, this, BJMCKBIALEEBMOAJOAHEIELBEAAPFACCJPIH, null, ODCDPNHDIMDHFOOFICPKOJDPCGIHBJEIFJOO, box);
+            VectorDraw.Render.Draw.Text(tmpGraphics, this, waterMarkTextStyle, null, waterMarkText, box);
             tmpGraphics.PopPenstyle();
             tmpGraphics.PopMatrix();
             tmpGraphics.PopMatrix();

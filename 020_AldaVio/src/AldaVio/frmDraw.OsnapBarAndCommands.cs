@@ -66,9 +66,9 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
         BarCheckItem item = (BarCheckItem)e.Item;
         // Setting uses OR, so checking an item whose bit is already set leaves the mode unchanged.
         if (item.Checked)
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapInsertion;
+          drawingDocument.osnapMode = drawingDocument.osnapMode | OsnapInsertion;
         else
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapInsertion;
+          drawingDocument.osnapMode = drawingDocument.osnapMode ^ OsnapInsertion;
         // Changing the mode value alone does not reach the drawing; ApplyOsnapMode must run after
         // every change.
         UpdateOsnapButtons();
@@ -80,9 +80,9 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
         // Clearing uses XOR, which flips the bit, so the bit is removed only while it is set. The
         // item's check state and the mode bit must stay in step for this branch to clear it.
         if (item.Checked)
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapPerpendicular;
+          drawingDocument.osnapMode = drawingDocument.osnapMode | OsnapPerpendicular;
         else
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapPerpendicular;
+          drawingDocument.osnapMode = drawingDocument.osnapMode ^ OsnapPerpendicular;
         UpdateOsnapButtons();
       }
 
@@ -90,9 +90,9 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
       {
         BarCheckItem item = (BarCheckItem)e.Item;
         if (item.Checked)
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapTangent;
+          drawingDocument.osnapMode = drawingDocument.osnapMode | OsnapTangent;
         else
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapTangent;
+          drawingDocument.osnapMode = drawingDocument.osnapMode ^ OsnapTangent;
         UpdateOsnapButtons();
       }
 
@@ -100,9 +100,9 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
       {
         BarCheckItem item = (BarCheckItem)e.Item;
         if (item.Checked)
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapNearest;
+          drawingDocument.osnapMode = drawingDocument.osnapMode | OsnapNearest;
         else
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapNearest;
+          drawingDocument.osnapMode = drawingDocument.osnapMode ^ OsnapNearest;
         UpdateOsnapButtons();
       }
 
@@ -110,9 +110,9 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
       {
         BarCheckItem item = (BarCheckItem)e.Item;
         if (item.Checked)
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapQuadrant;
+          drawingDocument.osnapMode = drawingDocument.osnapMode | OsnapQuadrant;
         else
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapQuadrant;
+          drawingDocument.osnapMode = drawingDocument.osnapMode ^ OsnapQuadrant;
         UpdateOsnapButtons();
       }
 
@@ -120,9 +120,9 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
       {
         BarCheckItem item = (BarCheckItem)e.Item;
         if (item.Checked)
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapNode;
+          drawingDocument.osnapMode = drawingDocument.osnapMode | OsnapNode;
         else
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapNode;
+          drawingDocument.osnapMode = drawingDocument.osnapMode ^ OsnapNode;
         UpdateOsnapButtons();
       }
 
@@ -130,9 +130,9 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
       {
         BarCheckItem item = (BarCheckItem)e.Item;
         if (item.Checked)
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapIntersection;
+          drawingDocument.osnapMode = drawingDocument.osnapMode | OsnapIntersection;
         else
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapIntersection;
+          drawingDocument.osnapMode = drawingDocument.osnapMode ^ OsnapIntersection;
         UpdateOsnapButtons();
       }
 
@@ -140,9 +140,9 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
       {
         BarCheckItem item = (BarCheckItem)e.Item;
         if (item.Checked)
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapExtension;
+          drawingDocument.osnapMode = drawingDocument.osnapMode | OsnapExtension;
         else
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapExtension;
+          drawingDocument.osnapMode = drawingDocument.osnapMode ^ OsnapExtension;
         UpdateOsnapButtons();
       }
 
@@ -152,9 +152,9 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
         // This bit marks snapping as switched off. The selected mode bits are kept alongside it,
         // so turning it off again restores the earlier set of modes.
         if (item.Checked)
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapDisabled;
+          drawingDocument.osnapMode = drawingDocument.osnapMode | OsnapDisabled;
         else
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapDisabled;
+          drawingDocument.osnapMode = drawingDocument.osnapMode ^ OsnapDisabled;
         UpdateOsnapButtons();
       }
 
@@ -165,9 +165,9 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
         // eleven bits on its own, so after unchecking, each bit ends in the opposite of the state
         // it had before.
         if (item.Checked)
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | OsnapAll;
+          drawingDocument.osnapMode = drawingDocument.osnapMode | OsnapAll;
         else
-          DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapAll;
+          drawingDocument.osnapMode = drawingDocument.osnapMode ^ OsnapAll;
         UpdateOsnapButtons();
       }
 
@@ -180,7 +180,7 @@ using DevExpress.XtraRichEdit.Import.OpenXml;
       {
         // XOR with 8192 touches only bit 13. For example, 8192 | 16 becomes 16, and 16 becomes
         // 8192 | 16.
-        DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ OsnapDisabled;
+        drawingDocument.osnapMode = drawingDocument.osnapMode ^ OsnapDisabled;
         UpdateOsnapButtons();
       }
 

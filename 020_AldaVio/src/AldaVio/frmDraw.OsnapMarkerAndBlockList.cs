@@ -59,7 +59,7 @@ namespace AldaVio
 			Matrix matrix = (Matrix)hpo(render);
 			gPoint origin = new gPoint(hpp(matrix), hpq(matrix), hpr(matrix));
 			string info = AldaVio.Common.API.WireTagHelper.GetWireTag(document, origin, true);
-			if (!PPDBHBPEMOLKEHLOBBLGBNBDPIBHHGLHGHCP)
+			if (!drawOsnapWireTag)
 			{
 				return;
 			}
@@ -77,7 +77,7 @@ namespace AldaVio
 				if (mainForm != null)
 				{
 					// The composed message is handed to the main form with a value of 10000.
-					AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(mainForm, AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(StringProtection.StringTable.Get(364656), parts[0], parts[2], parts[1]), 10000);
+					ShowStatusMessage(mainForm, FormatMessage(StringProtection.StringTable.Get(364656), parts[0], parts[2], parts[1]), 10000);
 				}
 			}
 			// One size value is shared by every marker below. The circle radius, the half-width of
@@ -187,7 +187,7 @@ namespace AldaVio
 			{
 				return;
 			}
-			if (e.Clicks != 2 || !ALLGDLOBMECALFHGFEBKKPBECFNLEFILIBFD)
+			if (e.Clicks != 2 || !showPageLayoutState)
 			{
 				return;
 			}
@@ -252,13 +252,13 @@ namespace AldaVio
 			hyg(hlo(application), document);
 			FillBlockList();
 			// Object snap for the document is set to endpoints and midpoints.
-			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(document, OsnapMode.END | OsnapMode.MID);
+			SetOsnapMode(document, OsnapMode.END | OsnapMode.MID);
 			_MainForm = MdiParent as frmMain;
-			PBDDKBOPFOICHCEFPBENCAOIGDLLCJHHIDFL();
-			INJKHPGDBGFCKJFCAPPEMKOLEBCICCHCIPBM();
-			RedrawDocument(DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO, true);
+			RefreshBlockList();
+			RefreshCableDrawPanel();
+			RedrawDocument(drawingDocument, true);
 			this.ResumeLayout();
-			AGMIIJMHGHAKHOMDBNHIKENNCFEDPPGJADFJ.Enabled = true;
+			tmrUpdateCaption.Enabled = true;
 			hpy(vdScrollableControl1);
 		}
 
@@ -270,15 +270,15 @@ namespace AldaVio
 				return;
 			}
 			// BeginUpdate and EndUpdate bracket the refill, so the list is redrawn once.
-			FBLANFIDPLALGINCCFGOJKKDPODEKABHFKCG.BeginUpdate();
-			FBLANFIDPLALGINCCFGOJKKDPODEKABHFKCG.Items.Clear();
+			repBlockList.BeginUpdate();
+			repBlockList.Items.Clear();
 			IEnumerator blocks = vdScrollableControl1.BaseControl.ActiveDocument.Blocks.GetEnumerator();
 			try
 			{
 				while (blocks.MoveNext())
 				{
 					vdBlock block = (vdBlock)blocks.Current;
-					FBLANFIDPLALGINCCFGOJKKDPODEKABHFKCG.Items.Add(block.ToString());
+					repBlockList.Items.Add(block.ToString());
 				}
 			}
 			finally
@@ -290,11 +290,11 @@ namespace AldaVio
 				}
 			}
 			// On an empty block table the picker keeps its previous EditValue.
-			if (FBLANFIDPLALGINCCFGOJKKDPODEKABHFKCG.Items.Count > 0)
+			if (repBlockList.Items.Count > 0)
 			{
-				this.LKDMOELGJKALPKPBIFFOFDAGOGKMHPFKIDHL.EditValue = FBLANFIDPLALGINCCFGOJKKDPODEKABHFKCG.Items[0].ToString();
+				this.barBlockPicker.EditValue = repBlockList.Items[0].ToString();
 			}
-			FBLANFIDPLALGINCCFGOJKKDPODEKABHFKCG.EndUpdate();
+			repBlockList.EndUpdate();
 		}
 	}
 }

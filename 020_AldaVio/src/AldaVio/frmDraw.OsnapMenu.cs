@@ -53,7 +53,7 @@ namespace AldaVio {
     private void OnSaveReplyReceived(object sender, EventArgs e) {
       // This only records that the save reply arrived. Whatever waits for the reply reads the
       // flag.
-      LIPENBHKHHGDLNMIPEABCNPAPNODJGJPOAPB = true;
+      saveReplyReceived = true;
     }
     private void tmrCAB2_Tick(object sender, EventArgs e) {
       tmrCAB2.Enabled = false;
@@ -62,11 +62,11 @@ namespace AldaVio {
     public void BeginUpdate() {
       // Redraw is paused through the window handle. Every BeginUpdate should be paired with an
       // EndUpdate, or the form stays frozen on screen.
-      BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(this.Handle, MHNEAMPGDCKNEMCNBJDKHCLHHHJDAMPPIFGI, 0, IntPtr.Zero);
+      SendMessage(this.Handle, WM_SETREDRAW, 0, IntPtr.Zero);
     }
 
     public void EndUpdate() {
-      BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(this.Handle, MHNEAMPGDCKNEMCNBJDKHCLHHHJDAMPPIFGI, 1, IntPtr.Zero);
+      SendMessage(this.Handle, WM_SETREDRAW, 1, IntPtr.Zero);
       // Child controls are invalidated too, because anything that changed while redraw was paused
       // was never painted.
       this.Invalidate(true);
@@ -81,7 +81,7 @@ namespace AldaVio {
       get {
         // While this flag is set, the document is never reported dirty, and SaveAndClose does
         // nothing.
-        if (AELAPPAGDEPKEAJGILLGEDGKPGPAHMNGHEDE)
+        if (isReadOnly)
           return false;
         else
           return vdScrollableControl1.BaseControl.ActiveDocument.IsDirty;
@@ -90,7 +90,7 @@ namespace AldaVio {
     }
 
     public void SaveAndClose() {
-      if (!AELAPPAGDEPKEAJGILLGEDGKPGPAHMNGHEDE) {
+      if (!isReadOnly) {
         // SilentSave is set before Close so the closing handlers see it and save without
         // prompting.
         SilentSave = true;
@@ -163,43 +163,43 @@ namespace AldaVio {
       // Each button shows checked only when every bit of its mask is set in osnapMode. The 2047
       // mask is bits 1 through 1024 together (1+2+4+...+1024), so that button lights only when all
       // eleven of those modes are on at once.
-      JBHDKMBGPJPBFBDOLGMPKGKNLCCBGIMDCFFJ.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 2047) == 2047;
-      MKNHHBJADNEDJAKPKOHHBAJOPDMFFEHBDBGA.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 1024) == 1024;
-      MFNPJGEBBLLFLNAHFFGCHIHLKOHEDJHAHAEH.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 4) == 4;
-      PJABIGJEAOIKMGEDLOOGBOGIODEJOCLJLKEM.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 8192) == 8192;
-      BBOHCNOBFHIJCOPKLAOHPMNJPKOOLLJPEFDL.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 1) == 1;
-      GLOCMCEMKBIAFDEHDDBFJJLAEJLAIGNAECKK.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 8) == 8;
-      HIANFNJFDDMFEMCANOOOPNFFNKPMLJIPHHBP.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 64) == 64;
-      KLAOMKCKDCGMFIOKGJKDINBHCHLOBHPLCKGH.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 2) == 2;
-      HACHLDIGJLIMKMBGJCHDLOBJNCPLOFFHANBJ.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 32) == 32;
-      DBNANNAMFDIBANLFOEDNBEHEPCFBEOMKDIKA.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 128) == 128;
-      HLGODDDNIDPBIKKNCBLMCBMEODDJHAGLJDMI.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 0) == 0;
-      HOAIAENAKFEMOFDAJFPKKMABNPBOEOODAKNF.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 16) == 16;
-      FKHFLEBGEEGEAOEDHBGCPDGOODLODIEGCNNN.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 256) == 256;
-      MBJNAOCMOEDKNNBFCPDBLKODOIBPPKLLJKIC.Checked = ((int)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode & 512) == 512;
+      mnuOsnapAll.Checked = ((int)drawingDocument.osnapMode & 2047) == 2047;
+      mnuOsnapExtension.Checked = ((int)drawingDocument.osnapMode & 1024) == 1024;
+      mnuOsnapCenter.Checked = ((int)drawingDocument.osnapMode & 4) == 4;
+      mnuOsnapDisabled.Checked = ((int)drawingDocument.osnapMode & 8192) == 8192;
+      mnuOsnapEndpoint.Checked = ((int)drawingDocument.osnapMode & 1) == 1;
+      mnuOsnapInsertion.Checked = ((int)drawingDocument.osnapMode & 8) == 8;
+      mnuOsnapNearest.Checked = ((int)drawingDocument.osnapMode & 64) == 64;
+      mnuOsnapMidpoint.Checked = ((int)drawingDocument.osnapMode & 2) == 2;
+      mnuOsnapTangent.Checked = ((int)drawingDocument.osnapMode & 32) == 32;
+      mnuOsnapNode.Checked = ((int)drawingDocument.osnapMode & 128) == 128;
+      mnuOsnapNone.Checked = ((int)drawingDocument.osnapMode & 0) == 0;
+      mnuOsnapPerpendicular.Checked = ((int)drawingDocument.osnapMode & 16) == 16;
+      mnuOsnapQuadrant.Checked = ((int)drawingDocument.osnapMode & 256) == 256;
+      mnuOsnapIntersection.Checked = ((int)drawingDocument.osnapMode & 512) == 512;
 
       // This recomputes the button set from the zero mask above. It ends up checked exactly when
       // no other snap button is checked, so it mirrors an empty snap set.
-      HLGODDDNIDPBIKKNCBLMCBMEODDJHAGLJDMI.Checked = !(BBOHCNOBFHIJCOPKLAOHPMNJPKOOLLJPEFDL.Checked
-        | KLAOMKCKDCGMFIOKGJKDINBHCHLOBHPLCKGH.Checked
-        | JBHDKMBGPJPBFBDOLGMPKGKNLCCBGIMDCFFJ.Checked
-        | MKNHHBJADNEDJAKPKOHHBAJOPDMFFEHBDBGA.Checked
-        | MFNPJGEBBLLFLNAHFFGCHIHLKOHEDJHAHAEH.Checked
-        | PJABIGJEAOIKMGEDLOOGBOGIODEJOCLJLKEM.Checked
-        | GLOCMCEMKBIAFDEHDDBFJJLAEJLAIGNAECKK.Checked
-        | HIANFNJFDDMFEMCANOOOPNFFNKPMLJIPHHBP.Checked
-        | HACHLDIGJLIMKMBGJCHDLOBJNCPLOFFHANBJ.Checked
-        | DBNANNAMFDIBANLFOEDNBEHEPCFBEOMKDIKA.Checked
-        | HOAIAENAKFEMOFDAJFPKKMABNPBOEOODAKNF.Checked
-        | FKHFLEBGEEGEAOEDHBGCPDGOODLODIEGCNNN.Checked
-        | MBJNAOCMOEDKNNBFCPDBLKODOIBPPKLLJKIC.Checked);
+      mnuOsnapNone.Checked = !(mnuOsnapEndpoint.Checked
+        | mnuOsnapMidpoint.Checked
+        | mnuOsnapAll.Checked
+        | mnuOsnapExtension.Checked
+        | mnuOsnapCenter.Checked
+        | mnuOsnapDisabled.Checked
+        | mnuOsnapInsertion.Checked
+        | mnuOsnapNearest.Checked
+        | mnuOsnapTangent.Checked
+        | mnuOsnapNode.Checked
+        | mnuOsnapPerpendicular.Checked
+        | mnuOsnapQuadrant.Checked
+        | mnuOsnapIntersection.Checked);
 
       // While the 8192 button is checked, every captioned entry in this menu is disabled, and
       // unchecking it enables them again. Entries with an empty caption are left alone.
-      for (int i = 0; i < DEONBKDLDGKFNBBIMOKHABCAOKMGILHLCKHA.ItemLinks.Count - 1; i++) {
-        BarItemLink link = DEONBKDLDGKFNBBIMOKHABCAOKMGILHLCKHA.ItemLinks[i];
+      for (int i = 0; i < mnuOsnap.ItemLinks.Count - 1; i++) {
+        BarItemLink link = mnuOsnap.ItemLinks[i];
         if (link.Item.Caption != "")
-          link.Item.Enabled = !PJABIGJEAOIKMGEDLOOGBOGIODEJOCLJLKEM.Checked;
+          link.Item.Enabled = !mnuOsnapDisabled.Checked;
       }
     }
 
@@ -208,7 +208,7 @@ namespace AldaVio {
       // Clicking this item while it is unchecked changes nothing in osnapMode. The refresh below
       // then sets its state from the remaining flags.
       if (item.Checked)
-        DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = 0;
+        drawingDocument.osnapMode = 0;
       // The other buttons are refreshed here so their checks clear after the mode is reset to 0.
       UpdateOsnapButtons();
     }
@@ -216,27 +216,27 @@ namespace AldaVio {
     private void itmOsnapEndpoint_ItemClick(object sender, ItemClickEventArgs e) {
       BarCheckItem item = (BarCheckItem)e.Item;
       if (item.Checked)
-        DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | (OsnapMode)1;
+        drawingDocument.osnapMode = drawingDocument.osnapMode | (OsnapMode)1;
       else
-        DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ (OsnapMode)1;
+        drawingDocument.osnapMode = drawingDocument.osnapMode ^ (OsnapMode)1;
       UpdateOsnapButtons();
     }
 
     private void itmOsnapMidpoint_ItemClick(object sender, ItemClickEventArgs e) {
       BarCheckItem item = (BarCheckItem)e.Item;
       if (item.Checked)
-        DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | (OsnapMode)2;
+        drawingDocument.osnapMode = drawingDocument.osnapMode | (OsnapMode)2;
       else
-        DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ (OsnapMode)2;
+        drawingDocument.osnapMode = drawingDocument.osnapMode ^ (OsnapMode)2;
       UpdateOsnapButtons();
     }
 
     private void itmOsnapCenter_ItemClick(object sender, ItemClickEventArgs e) {
       BarCheckItem item = (BarCheckItem)e.Item;
       if (item.Checked)
-        DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode | (OsnapMode)4;
+        drawingDocument.osnapMode = drawingDocument.osnapMode | (OsnapMode)4;
       else
-        DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.osnapMode ^ (OsnapMode)4;
+        drawingDocument.osnapMode = drawingDocument.osnapMode ^ (OsnapMode)4;
       UpdateOsnapButtons();
     }
   }

@@ -39,7 +39,7 @@ namespace AldaVio
         return;
       // A negative key state means Ctrl is held down. Only then, and only while this flag is set,
       // is the check skipped and the delete allowed.
-      if (this.JBJMODIALNMNFNNIOCPBAMBEJFEEADDPLFEE && GetKeyState(Keys.ControlKey) < 0)
+      if (this.showCommandStateTracker && GetKeyState(Keys.ControlKey) < 0)
         return;
       this.ValidateEntityDeletion(sender, ref cancel);
     }

@@ -333,9 +333,9 @@ namespace AldaVio
                   destinationVertexNo = wd.EndIndex;
                }
 
-               PortDescriptionInfo srcInfo = GetSrcDest.GetSRC(sourcePointerLocation, vdScrollableControl1.BaseControl.ActiveDocument, IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO);
+               PortDescriptionInfo srcInfo = GetSrcDest.GetSRC(sourcePointerLocation, vdScrollableControl1.BaseControl.ActiveDocument, drawingUtilities);
 
-               PortDescriptionInfo destInfo = GetSrcDest.GetDest(destinationPointerLocation, vdScrollableControl1.BaseControl.ActiveDocument, IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO);
+               PortDescriptionInfo destInfo = GetSrcDest.GetDest(destinationPointerLocation, vdScrollableControl1.BaseControl.ActiveDocument, drawingUtilities);
 
                if (srcInfo == null)
                {
@@ -453,7 +453,7 @@ namespace AldaVio
                   destInfo.Sys.Elevation = string.Empty;
                }
 
-               Cables newDestinationPointer = (Cables)CreateCableFromPorts(IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO,
+               Cables newDestinationPointer = (Cables)CreateCableFromPorts(drawingUtilities,
                                                                    srcInfo,
                                                                    destInfo,
                                                                    vdScrollableControl1.BaseControl.ActiveDocument);

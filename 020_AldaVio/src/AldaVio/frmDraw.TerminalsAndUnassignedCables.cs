@@ -34,7 +34,7 @@ namespace AldaVio
         public vdPolyline ReverseVertexes()
         {
             vdPolyline curPline = null;
-            this.DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(AldaVio.Translation.xlate.TR("Select Polyline"));
+            this.drawingDocument.Prompt(AldaVio.Translation.xlate.TR("Select Polyline"));
             vdSelection sel = this.GetGripSelection(true);
 
             if (sel.Count > 0)
@@ -63,7 +63,7 @@ namespace AldaVio
             }
 
             // Clears the prompt on every path, including an empty selection.
-            this.DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(null);
+            this.drawingDocument.Prompt(null);
 
             return curPline;
         }

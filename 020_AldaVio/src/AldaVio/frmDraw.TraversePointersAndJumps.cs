@@ -138,7 +138,7 @@ namespace AldaVio
                 targetReference = SheetPointerFunctions.GetOtherInsertHandleString(insertFigure, vdScrollableControl1.BaseControl.ActiveDocument, application);
 
                 if (!string.IsNullOrEmpty(targetReference))
-                    IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.ZoomShowWCEntity(targetReference, application.ActiveDrawing);
+                    drawingUtilities.ZoomShowWCEntity(targetReference, application.ActiveDrawing);
 
                 return;
             }

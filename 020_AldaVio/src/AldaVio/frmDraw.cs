@@ -18,50 +18,50 @@ namespace AldaVio
     {
         public bool IsReadOnly
         {
-            get { return AELAPPAGDEPKEAJGILLGEDGKPGPAHMNGHEDE; }
-            set { AELAPPAGDEPKEAJGILLGEDGKPGPAHMNGHEDE = value; }
+            get { return isReadOnly; }
+            set { isReadOnly = value; }
         }
 
         public Drawings DrawingsItem
         {
-            get { return FBFCMMAFDEPLKKEKIKGIAOBDGPFPGKAHMFBO; }
-            set { FBFCMMAFDEPLKKEKIKGIAOBDGPFPGKAHMFBO = value; }
+            get { return drawingsItem; }
+            set { drawingsItem = value; }
         }
 
         public bool ForceDeletion
         {
-            get { return JGODIPIBIAPBKEDIAMELEBEACANJNMHLJDOJ; }
-            set { JGODIPIBIAPBKEDIAMELEBEACANJNMHLJDOJ = value; }
+            get { return forceDeletion; }
+            set { forceDeletion = value; }
         }
 
         public bool SilentSave
         {
-            get { return HBFNKIANBPMEOINHHLEGGOBCOFFACCOBGMJF; }
-            set { HBFNKIANBPMEOINHHLEGGOBCOFFACCOBGMJF = value; }
+            get { return silentSave; }
+            set { silentSave = value; }
         }
 
         public bool IgnoreGripSelModified
         {
-            get { return CGEPDBOLIDHDADNJPHEBJCDKEOIKFJELEAKK; }
-            set { CGEPDBOLIDHDADNJPHEBJCDKEOIKFJELEAKK = value; }
+            get { return ignoreGripSelModified; }
+            set { ignoreGripSelModified = value; }
         }
 
         public bool FreezePropertyGridUpdate
         {
-            get { return JPLHAFFLOFJJGIHILGEJBOHPIDEMEICAAKKO; }
-            set { JPLHAFFLOFJJGIHILGEJBOHPIDEMEICAAKKO = value; }
+            get { return freezePropertyGridUpdate; }
+            set { freezePropertyGridUpdate = value; }
         }
 
         public DateTime LastWriteTimeUtc
         {
-            get { return BLLOBHCFDELGLCDNDODGPBBLGIFDPDIMMCAG; }
-            set { BLLOBHCFDELGLCDNDODGPBBLGIFDPDIMMCAG = value; }
+            get { return lastWriteTimeUtc; }
+            set { lastWriteTimeUtc = value; }
         }
 
         public bool SpaceBarIsEnterKey
         {
-            get { return OOLAOMKNMDIAHAGIAEIKDIFMKCBMNFCJKBKO; }
-            set { OOLAOMKNMDIAHAGIAEIKDIFMKCBMNFCJKBKO = value; }
+            get { return spaceBarIsEnterKey; }
+            set { spaceBarIsEnterKey = value; }
         }
 
         public frmDraw(Workspace ws)
@@ -82,7 +82,7 @@ namespace AldaVio
             }
 
             // The window's document, cached for the bars and handlers (a new document sets it again).
-            DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO = vdScrollableControl1.BaseControl.ActiveDocument;
+            drawingDocument = vdScrollableControl1.BaseControl.ActiveDocument;
             vdScrollableControl1.BaseControl.GripSelectionModified += new GripSelectionModifiedEventHandler(ActionLayoutActivated);
             vdScrollableControl1.BaseControl.vdKeyDown += new KeyDownEventHandler(HandleCommandLineKeyDown);
             vdScrollableControl1.BaseControl.AfterOpenDocument += new AfterOpenDocumentEventHandler(OnOpenDrawing);
@@ -92,13 +92,13 @@ namespace AldaVio
 
             ContextMenu.BeforePopup += new CancelEventHandler(OnContextMenuBeforePopup);
 
-            IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO = new Utilities(application);
-            IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.SBMessage += new WCGenericEventHandler(OnUtilitiesStatusMessage);
-            IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO.Progress += new ProgressHandler(OnUtilitiesProgress);
+            drawingUtilities = new Utilities(application);
+            drawingUtilities.SBMessage += new WCGenericEventHandler(OnUtilitiesStatusMessage);
+            drawingUtilities.Progress += new ProgressHandler(OnUtilitiesProgress);
             this.dynamicDrawHelper = new DynamicDrawHelper(this);
 
-            ODCDPNHDIMDHFOOFICPKOJDPCGIHBJEIFJOO = (string)Translate("");
-            BKAOBKAFDOGADNOKMGCEKMOIMPOMHOHCFMEA = (string)Translate("");
+            waterMarkText = (string)Translate("");
+            trialWaterMarkText = (string)Translate("");
 
             String xx = (string)GetUserAppSettingsFolderPath(AldaVioVersionNumber.NorviLix);
             string layoutFile = xx + @"\user\default.xml";
@@ -123,15 +123,15 @@ namespace AldaVio
             Console.WriteLine(commandName);
             // Grip tidying runs only when an "Edit Insert Grips" action ends and a pending item
             // has been stored; every other command name is ignored.
-            if (commandName != "Edit Insert Grips" || this.IFIOFLKPJAIPCNONOGJCMKLFMECAELFNKACI == null)
+            if (commandName != "Edit Insert Grips" || this.gripEditInsert == null)
                 return;
 
-            hle(IFIOFLKPJAIPCNONOGJCMKLFMECAELFNKACI);
-            hlf(IFIOFLKPJAIPCNONOGJCMKLFMECAELFNKACI);
-            UpdatePrimary(IFIOFLKPJAIPCNONOGJCMKLFMECAELFNKACI);
+            hle(gripEditInsert);
+            hlf(gripEditInsert);
+            UpdatePrimary(gripEditInsert);
             // Clearing the pending item makes the three tidy steps run once per grip edit, not
             // again at the next matching action end.
-            IFIOFLKPJAIPCNONOGJCMKLFMECAELFNKACI = null;
+            gripEditInsert = null;
         }
 
         private void OnContextMenuBeforePopup(object sender, CancelEventArgs e)
@@ -140,7 +140,7 @@ namespace AldaVio
 
             // The item is reset to visible on every popup because a previous popup with a multiple
             // selection may have hidden it.
-            this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM.Visibility = BarItemVisibility.Always;
+            this.mnuAldaVioDropDown.Visibility = BarItemVisibility.Always;
             vdSelection ss = this.GetGripSelection(true);
             WCGenericEventArgs theEvent = new WCGenericEventArgs(nameof(ContextMenu), string.Empty, true);
             RaiseQueryContextPopupMenuItems(this.application, this.ContextMenu, theEvent);
@@ -199,12 +199,12 @@ namespace AldaVio
                     // The item is hidden when any cable is not OneToOne, and shown only when every
                     // parsed cable is OneToOne.
                     if (connectClose)
-                        this.CIEAKPMHHPCILDEAFPJHGDBMFDNFBFEHNCFH.Visibility = BarItemVisibility.Never;
+                        this.mnuConnectClose.Visibility = BarItemVisibility.Never;
                     else
-                        this.CIEAKPMHHPCILDEAFPJHGDBMFDNFBFEHNCFH.Visibility = BarItemVisibility.Always;
+                        this.mnuConnectClose.Visibility = BarItemVisibility.Always;
 
-                    this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM.Caption = (string)Translate("");
-                    this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM.DropDownControl = popAldaVioCable;
+                    this.mnuAldaVioDropDown.Caption = (string)Translate("");
+                    this.mnuAldaVioDropDown.DropDownControl = popAldaVioCable;
                 }
 
                 if (ss[0] is vdInsert)
@@ -219,8 +219,8 @@ namespace AldaVio
                     // drop-down from an earlier popup.
                     if (prop.PropValue.ToString().Contains("System"))
                     {
-                        this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM.Caption = (string)Translate("");
-                        this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM.DropDownControl = popAldaVioInsert;
+                        this.mnuAldaVioDropDown.Caption = (string)Translate("");
+                        this.mnuAldaVioDropDown.DropDownControl = popAldaVioInsert;
                     }
                 }
             }
@@ -228,20 +228,20 @@ namespace AldaVio
             {
                 // Zero or several selected objects hide the item and detach its drop-down, so a
                 // stale popup cannot open.
-                this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM.Visibility = BarItemVisibility.Never;
-                this.BKGOKCGELDCEDFEGGCJIOFKLMFHBGGCILBDM.DropDownControl = null;
+                this.mnuAldaVioDropDown.Visibility = BarItemVisibility.Never;
+                this.mnuAldaVioDropDown.DropDownControl = null;
             }
 
             // The repeat item is hidden when no command has run yet. When it is shown, its caption
             // is built from LastCommand.
             if (this.application.LastCommand == null)
             {
-                this.GBBBOHKJLCDGKIGNJNDAKKFPPCHFLIGDNMBF.Visibility = BarItemVisibility.Never;
+                this.mnuRepeatLastCommand.Visibility = BarItemVisibility.Never;
                 return;
             }
 
-            this.GBBBOHKJLCDGKIGNJNDAKKFPPCHFLIGDNMBF.Visibility = BarItemVisibility.Always;
-            this.GBBBOHKJLCDGKIGNJNDAKKFPPCHFLIGDNMBF.Caption = Strings.Connect + this.application.LastCommand.ToString();
+            this.mnuRepeatLastCommand.Visibility = BarItemVisibility.Always;
+            this.mnuRepeatLastCommand.Caption = Strings.Connect + this.application.LastCommand.ToString();
         }
 
         private void OnVdMouseUp(MouseEventArgs e, ref bool cancel)
@@ -274,7 +274,7 @@ namespace AldaVio
             this.Text = xx;
             // The cached document is replaced on every new document, so it always points at the
             // drawing that was just created.
-            this.DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO = this.vdScrollableControl1.BaseControl.ActiveDocument;
+            this.drawingDocument = this.vdScrollableControl1.BaseControl.ActiveDocument;
             ((AldaVio.frmMain)this.application.MainForm).CommandLine.UpdatePictureBox(true);
             vdScrollableControl1.BaseControl.vdFramedText = true;
             // Framed text is turned on both for the control and for this document.

@@ -88,26 +88,26 @@ namespace AldaVio
 			vdSelection aSel;
 			gPoint pt;
 			
-			DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(xlate.TR("Select a polyline to add a vertex to"));
+			drawingDocument.Prompt(xlate.TR("Select a polyline to add a vertex to"));
 			aSel = GetGripSelection(true);
 			if(aSel.Count <= 0)
 			{
-				DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(xlate.TR("Select a polyline to add vertex"));
-				var action = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.CommandAction as vdCommandAction;
+				drawingDocument.Prompt(xlate.TR("Select a polyline to add vertex"));
+				var action = drawingDocument.CommandAction as vdCommandAction;
 				if(!action.CmdSelect("Select Entity"))
 				{
-					DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(null);
+					drawingDocument.Prompt(null);
 					return pline;
 				}
 				
-				aSel = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Selections.FindName("PREVIOUS_SELECTION");
+				aSel = drawingDocument.Selections.FindName("PREVIOUS_SELECTION");
 				if(aSel == null)
 				{
 					return null;
 				}
 				if(aSel.Count <= 0)
 				{
-					DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(null);
+					drawingDocument.Prompt(null);
 					return pline;
 				}
 			}
@@ -116,16 +116,16 @@ namespace AldaVio
 			{
 				DevExpress.XtraEditors.XtraMessageBox.Show
 					(this, xlate.TR("Select a polyline"));
-				DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(null);
+				drawingDocument.Prompt(null);
 				return pline;
 			}
 			pline = (vdPolyline)aSel[0];
 			
-			DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(xlate.TR("Select a point, or a vertex. OR (Esc) to cancel ..."));
-			pt = (gPoint)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.ActionUtilityObj.getUserPoint();
+			drawingDocument.Prompt(xlate.TR("Select a point, or a vertex. OR (Esc) to cancel ..."));
+			pt = (gPoint)drawingDocument.ActionUtilityObj.getUserPoint();
 			if(pt == null)
 			{
-				DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(null);
+				drawingDocument.Prompt(null);
 				return pline;
 			}
 			
@@ -134,15 +134,15 @@ namespace AldaVio
 			{
 				DevExpress.XtraEditors.XtraMessageBox.Show
 					(this, xlate.TR("No vertex found at that point"));
-				DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(null);
+				drawingDocument.Prompt(null);
 				return pline;
 			}
 			
-			DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(xlate.TR("Specify a location to insert the vertex ..."));
-			pt = (gPoint)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.ActionUtilityObj.getUserPoint();
+			drawingDocument.Prompt(xlate.TR("Specify a location to insert the vertex ..."));
+			pt = (gPoint)drawingDocument.ActionUtilityObj.getUserPoint();
 			if(pt == null)
 			{
-				DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(null);
+				drawingDocument.Prompt(null);
 				return pline;
 			}
 
@@ -201,9 +201,9 @@ namespace AldaVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void FilletCable(vdPolyline pline)
 		{
-			DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(xlate.TR("Fillet radius ..."));
-			object radius = DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.ActionUtilityObj.getUserDist();
-			DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(null);
+			drawingDocument.Prompt(xlate.TR("Fillet radius ..."));
+			object radius = drawingDocument.ActionUtilityObj.getUserDist();
+			drawingDocument.Prompt(null);
 			if (radius == null)
 				return;
 			pline.FilletRadius((double)radius);
@@ -247,9 +247,9 @@ namespace AldaVio
 				return;
 			}
 			vdPolyline pline = (vdPolyline)aSel[0];
-			DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(xlate.TR("Select the vertex to remove. OR (Esc) to cancel ..."));
-			gPoint pt = (gPoint)DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.ActionUtilityObj.getUserPoint();
-			DKAJBIPBJFGHAGBMFIHPDHDNGIBPIDNKPPGO.Prompt(null);
+			drawingDocument.Prompt(xlate.TR("Select the vertex to remove. OR (Esc) to cancel ..."));
+			gPoint pt = (gPoint)drawingDocument.ActionUtilityObj.getUserPoint();
+			drawingDocument.Prompt(null);
 			if (pt == null)
 				return;
 			int index = pline.VertexList.FindVertexPoint(pt);
@@ -267,7 +267,7 @@ namespace AldaVio
 		// unassigned through Utilities.
 		public DrawingNumbering Numbering
 		{
-			get { return new DrawingNumbering(IDNHAMLDKCAJEIJBEIGKHOJPNKGJNKLDFDGO); }
+			get { return new DrawingNumbering(drawingUtilities); }
 		}
 
 		public class DrawingNumbering
