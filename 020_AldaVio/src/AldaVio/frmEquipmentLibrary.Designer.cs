@@ -115,10 +115,10 @@ namespace AldaVio
         private XtraTabPage tabOptions;
         private XtraTabPage tabPreview;
         private XtraTabPage tabProperties;
-        private DevExpress.XtraLayout.LayoutControlItem IPOGBOFDNKOMFBACGMACLBIOGAOKICLAFIJJ;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemOK;
         private Timer statusTimer;
         // Colour rows of the look property grid: the button opens the colour dialog.
-        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit FECPPOGKFLCEFFPFDJNBCPBKBIKEPJGDNGMG;
+        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repColorButtonEdit;
         // Buttons the library and edit modes enable and disable; their captions and handlers are not
         // known (obfuscated names), so they are created but not placed.
         private SimpleButton EGIOHHHHMEICLPKLNBBNKHBPGJKPFGGPKJJC;
@@ -234,11 +234,11 @@ namespace AldaVio
             this.chkCommunityLibrary.CheckedChanged += new EventHandler(this.OnLibraryViewChanged);
             this.btnOK = new SimpleButton();
             this.btnOK.Text = "OK";
-            this.btnOK.Click += new EventHandler(this.FDICJGGNEHFCKLMBDHCPBHDABMOJJOIEKGBK);
+            this.btnOK.Click += new EventHandler(this.btnOK_Click);
             this.statusTimer = new Timer(this.components);
             this.statusTimer.Tick += new EventHandler(this.statusTimer_Tick);
-            this.FECPPOGKFLCEFFPFDJNBCPBKBIKEPJGDNGMG = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
-            this.FECPPOGKFLCEFFPFDJNBCPBKBIKEPJGDNGMG.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.ButtonGrid_PropertyGrid_ButtonClick);
+            this.repColorButtonEdit = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.repColorButtonEdit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.ButtonGrid_PropertyGrid_ButtonClick);
             this.EGIOHHHHMEICLPKLNBBNKHBPGJKPFGGPKJJC = new SimpleButton();
             this.HJBFELOEOJMGKEAPHEEEPJACGEDCEHKJDFLP = new SimpleButton();
             this.EHKAAFGHFJFJAEJAKPLMMDCFGNIHPNIFDINN = new SimpleButton();
@@ -288,7 +288,7 @@ namespace AldaVio
             this.layoutControl1.Root.AddItem("", this.chkLocalLibrary);
             this.layoutControlItemCommunity = this.layoutControl1.Root.AddItem("", this.chkCommunityLibrary);
             this.layoutControl1.Root.AddItem("Drawing style", this.rdFileType);
-            this.IPOGBOFDNKOMFBACGMACLBIOGAOKICLAFIJJ = this.layoutControl1.Root.AddItem("", this.btnOK);
+            this.layoutControlItemOK = this.layoutControl1.Root.AddItem("", this.btnOK);
             this.layoutControl1.Root.AddItem("", this.useCustomBlockCheckBox);
             this.layoutControl1.Root.AddItem("", this.chkShowFloatingPreview);
             this.layoutControl1.Root.AddItem("", this.btnShowLocal);

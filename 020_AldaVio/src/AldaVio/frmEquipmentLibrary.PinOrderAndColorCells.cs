@@ -29,7 +29,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
     AldaVio.Interfaces.IGlobalDrawingSettingsChanged
 {
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void MFDMODCBMEGCNPKPIEFCPIKMMIBPIAGBCLAB(GridView view, SpinEventArgs e) {
+		private void MoveSelectedRows(GridView view, SpinEventArgs e) {
             bool wasChecked = chkShowPreview.Checked;
             chkShowPreview.Checked = false;
             if (e.IsSpinUp)
@@ -103,7 +103,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void NACLBFKEGPFHFMKMPBHACAKMBEEPCBDLHOBF(object sender, EventArgs e) 
+		private void RenumberOutputPins(object sender, EventArgs e) 
 		{
 			// While this flag is set, renumbering is skipped.
 			if (_isRenumbering)
@@ -120,7 +120,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void DIAGONDPMPFKJJBLLHODAFJENILNLNKFHHJA(object sender, EventArgs e) 
+		private void RenumberInputPins(object sender, EventArgs e) 
 		{
 			if (_isRenumbering)
             {
@@ -134,7 +134,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void FDICJGGNEHFCKLMBDHCPBHDABMOJJOIEKGBK(object sender, EventArgs e) 
+		private void btnOK_Click(object sender, EventArgs e) 
 		{
 			// The preview only refreshes when this check passes; otherwise a message is shown and
 			// nothing is drawn.
@@ -168,7 +168,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void AGBHKIMOJLJFNMCIFDMHHBAIJOPLBAGJEJLK(object sender, FormClosingEventArgs e) {
+		private void frmEquipmentLibrary_FormClosing(object sender, FormClosingEventArgs e) {
 			// In both branches the same handler runs on closing; only in this case is the flag
 			// also reset, so it does not carry over to the next close.
 			if ( isDirty && EditMode == EquipmentLibraryEditModes.Standard)
@@ -181,7 +181,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void JHGEEIIBDAKLLGHIOHAJDBJMAAMPPFAEJEEL(object sender, CustomDrawRowValueCellEventArgs e) 
+		private void DrawColorSwatchCell(object sender, CustomDrawRowValueCellEventArgs e) 
 		{
 			// The symbols row keeps the default drawing; every other row gets a colour swatch.
 			if ( e.Row.Name.Equals("plGeneral_Symbols"))

@@ -62,7 +62,7 @@ namespace AldaVio
                 tabPageBlockMapping.PageEnabled = false;
             }
 
-            SetLayoutVisibility(IPOGBOFDNKOMFBACGMACLBIOGAOKICLAFIJJ, LayoutVisibility.Always);
+            SetLayoutVisibility(layoutControlItemOK, LayoutVisibility.Always);
 
             #endregion
 
@@ -290,7 +290,7 @@ namespace AldaVio
             // raise change events.
             dic.PropertyChanged += this.propsGrid_PropertyChanged;
 
-            equipmentLibraryLookPropertyGrid.Rows[""].ChildRows[""].Properties.RowEdit = FECPPOGKFLCEFFPFDJNBCPBKBIKEPJGDNGMG;
+            equipmentLibraryLookPropertyGrid.Rows[""].ChildRows[""].Properties.RowEdit = repColorButtonEdit;
 
             #endregion
 
