@@ -101,7 +101,7 @@ namespace AldaVio
         /// <summary>
         /// Records who has the named drawing checked out (empty: nobody) and saves the record.
         /// </summary>
-        internal void LOFALCGIALBOJMJJPKHDGMDHCILCKLHBKPLB(string drawingName, string user)
+        internal void SetDrawingCheckedOutBy(string drawingName, string user)
         {
             foreach (AldaVio.ProjectFile.DAL.Drawings drawing in _workspace.DataAccess.DrawingsCollection)
             {

@@ -864,7 +864,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDrawingCheckedOutBy(object mainForm, object drawingName, object user)
         {
-            ((frmMain)mainForm).LOFALCGIALBOJMJJPKHDGMDHCILCKLHBKPLB((string)drawingName, (string)user);
+            ((frmMain)mainForm).SetDrawingCheckedOutBy((string)drawingName, (string)user);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
