@@ -37,7 +37,7 @@ namespace AldaVio
         {
             // The list is created before InitializeComponent so it already exists if anything
             // during setup touches it.
-            EDBACOBINHKHIDDCOCIBCAAPMLEOFKDAMGFO = new List<CableNoInfo>();
+            _cableNoInfos = new List<CableNoInfo>();
 
             //initialize form
             InitializeComponent();
@@ -68,8 +68,8 @@ namespace AldaVio
         {
             // Clearing the cable type here keeps it from pointing at a type of the manufacturer
             // that was picked before.
-            CIGMNADEDOPEOEEFJBECCLLGPAMLAOFMIFDP.Text = null;
-            OECBOBHIJELAEFBAEMMJPNGIKKNJBHBLNBBH.Properties.Items.Clear();
+            cboCableType.Text = null;
+            cboCableTypeManufacturer.Properties.Items.Clear();
             GlobalDataAccess.ManufacturersCollection manufCol = new GlobalDataAccess.ManufacturersCollection();
             manufCol.es.Connection.Name = _Workspace.GlobalEquipmentConnection.Name;
             // Manufacturers come from the shared equipment library connection, not from the
@@ -79,7 +79,7 @@ namespace AldaVio
             // the query returns.
             manufCol.Sort = GlobalDataAccess.ManufacturersMetadata.ColumnNames.ManufacturerName;
             foreach (GlobalDataAccess.Manufacturers manuf in manufCol)
-                OECBOBHIJELAEFBAEMMJPNGIKKNJBHBLNBBH.Properties.Items.Add(manuf.ManufacturerName);
+                cboCableTypeManufacturer.Properties.Items.Add(manuf.ManufacturerName);
         }
 
         /// <summary>
@@ -89,35 +89,35 @@ namespace AldaVio
         private void StoreCableProperties()
         {
             //store all cable properties in the newly created cable
-            CableToWorkWith.CableType = (string)CIGMNADEDOPEOEEFJBECCLLGPAMLAOFMIFDP.EditValue;
+            CableToWorkWith.CableType = (string)cboCableType.EditValue;
             // Text is used rather than EditValue, so a manufacturer typed by hand is kept too.
-            CableToWorkWith.CableTypeManu = OECBOBHIJELAEFBAEMMJPNGIKKNJBHBLNBBH.Text;
-            CableToWorkWith.Description = FJHOICDAECLDBMAGFJMODDNBPAMBLJDLNBFO.Text;
-            CableToWorkWith.SignalClass = (string)JPPGAJMBKANHCBBGFMCPFJGLBPLBOLIKAFHD.EditValue;
-            CableToWorkWith.SignalCode = (string)KCMPBFGMGBDKMFFEDJNNLGHCHBOBCJKCFJPH.EditValue;
+            CableToWorkWith.CableTypeManu = cboCableTypeManufacturer.Text;
+            CableToWorkWith.Description = txtDescription.Text;
+            CableToWorkWith.SignalClass = (string)cboSignalClass.EditValue;
+            CableToWorkWith.SignalCode = (string)cboSignalCode.EditValue;
             // The destination system's box (DestinationSystem_SelectedIndexChanged reads it as one).
             CableToWorkWith.DestSys = (string)LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM.EditValue;
-            CableToWorkWith.BrakedownElement = (string)HIPDEGNJKPDMEDMPKNGOMJBGOGIBCACMMCJE.EditValue;
-            CableToWorkWith.Integrator = (string)JOJJENBGBCPIOGPHICKNMKGGGJHOLIAKFMIM.EditValue;
+            CableToWorkWith.BrakedownElement = (string)cboBrakedownElement.EditValue;
+            CableToWorkWith.Integrator = (string)cboIntegrator.EditValue;
 
             int length;
             // A length that does not parse as a whole number, such as "12.5" or an empty box, is
             // skipped and the cable keeps whatever length it already had.
-            if (int.TryParse(BJHFCDMIBOHAHOOEJIMFAPKMINLADBFIGHLH.Text, out length))
+            if (int.TryParse(txtLength.Text, out length))
                 CableToWorkWith.Length = length;
 
-            CableToWorkWith.Sheet = HGDHDFFAHIICAFCNOAOLKEIHPFNJADKJOIIN.Text;
+            CableToWorkWith.Sheet = txtSheet.Text;
             CableToWorkWith.SignalType = (string)EEFDECIFNEHDFAODEAFMOOJEOLKHBEPHGLMM.EditValue;
-            CableToWorkWith.SRCAlias = BHCGMINOKEGAOMOENNIHDIJKGGOABMADAFFB.Text;
-            CableToWorkWith.Fragment2 = CEEJLJJDFEKJOJNMIPJHOMGIIAJOFCJCNPGN.Text;
+            CableToWorkWith.SRCAlias = txtSrcAlias.Text;
+            CableToWorkWith.Fragment2 = txtFragment2.Text;
             CableToWorkWith.DestPin = (string)POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB.EditValue;
             CableToWorkWith.SRCPin = (string)EFGKODNJAFHBHOGABHFIDNFHLPFCEJANJNNJ.EditValue;
             CableToWorkWith.SRCSys = (string)LEIOFBILEDDGBFGDFMJMJLLAAMHLCDAFOOMC.EditValue;
-            CableToWorkWith.User1 = (string)HBONOHDAFEJADAGEGLFAJNFEBGNGKDCEOBPN.EditValue;
-            CableToWorkWith.User2 = LAGFICODCFMOPHCLDIGECAFIMIFMOJFIJDPN.Text;
-            CableToWorkWith.User3 = GFNDENPCMGNIFNIOBJFINDEOGPKEHGLPKCAN.Text;
-            CableToWorkWith.Application = OEDOHCGIAPCABPJOIDIFCHJIBKHGPBMMHHPN.Text;
-            CableToWorkWith.Fragment1 = HNKLHMNPLKIHFJGBIJOKANGHAHGEGIKMLKDF.Text;
+            CableToWorkWith.User1 = (string)cboUser1.EditValue;
+            CableToWorkWith.User2 = txtUser2.Text;
+            CableToWorkWith.User3 = txtUser3.Text;
+            CableToWorkWith.Application = txtApplication.Text;
+            CableToWorkWith.Fragment1 = txtFragment1.Text;
 
             CableNumberHelper helper = new CableNumberHelper(_Workspace);
 
@@ -135,17 +135,17 @@ namespace AldaVio
 
         private void OnCmbCableTypeName_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            CIGMNADEDOPEOEEFJBECCLLGPAMLAOFMIFDP.Properties.Items.Clear();
+            cboCableType.Properties.Items.Clear();
             // With no manufacturer picked there is nothing to filter by, so the type list stays
             // empty.
-            if (string.IsNullOrEmpty((string)OECBOBHIJELAEFBAEMMJPNGIKKNJBHBLNBBH.EditValue))
+            if (string.IsNullOrEmpty((string)cboCableTypeManufacturer.EditValue))
                 return;
 
             GlobalDataAccess.ManufacturersCollection manufCol = new GlobalDataAccess.ManufacturersCollection();
             manufCol.es.Connection.Name = _Workspace.GlobalEquipmentConnection.Name;
             GlobalDataAccess.CableTypesCollection typeCol = new GlobalDataAccess.CableTypesCollection();
             typeCol.es.Connection.Name = _Workspace.GlobalEquipmentConnection.Name;
-            manufCol.Query.Where(manufCol.Query.ManufacturerName.Equal(OECBOBHIJELAEFBAEMMJPNGIKKNJBHBLNBBH.EditValue));
+            manufCol.Query.Where(manufCol.Query.ManufacturerName.Equal(cboCableTypeManufacturer.EditValue));
             // If no manufacturer row matches the entered name, the list stays cleared instead of
             // failing on manufCol[0] below. When several rows share the name, only the first one's
             // types are listed.
@@ -157,7 +157,7 @@ namespace AldaVio
             typeCol.Query.Load();
             typeCol.Sort = GlobalDataAccess.CableTypesMetadata.ColumnNames.CableType;
             for (int i = 0; i < typeCol.Count; i++)
-                CIGMNADEDOPEOEEFJBECCLLGPAMLAOFMIFDP.Properties.Items.Add(typeCol[i].CableType);
+                cboCableType.Properties.Items.Add(typeCol[i].CableType);
         }
 
         private void OnCmbFunction_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
@@ -185,7 +185,7 @@ namespace AldaVio
         {
             // Each time the destination system list opens, the signal code is reset. The list is
             // filled with the project's system names.
-            KCMPBFGMGBDKMFFEDJNNLGHCHBOBCJKCFJPH.EditValue = null;
+            cboSignalCode.EditValue = null;
             LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM.Properties.Items.Clear();
 
             ProjectFile.DAL.SystemsCollection sysCol = new ProjectFile.DAL.SystemsCollection();

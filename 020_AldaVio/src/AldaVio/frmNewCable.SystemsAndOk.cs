@@ -12,7 +12,7 @@ namespace AldaVio
                 return;
             }
             EFGKODNJAFHBHOGABHFIDNFHLPFCEJANJNNJ.Text = null;
-            BHCGMINOKEGAOMOENNIHDIJKGGOABMADAFFB.Text = null;
+            txtSrcAlias.Text = null;
             POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB.Text = null;
             var systemsToWorkWith = new AldaVio.ProjectFile.DAL.SystemsCollection();
             // Binds the lookup to the open project so systems come from the same file the cable is
@@ -25,7 +25,7 @@ namespace AldaVio
             {
                 return;
             }
-            BHCGMINOKEGAOMOENNIHDIJKGGOABMADAFFB.Text = systemsToWorkWith[0].Alias;
+            txtSrcAlias.Text = systemsToWorkWith[0].Alias;
             POACGKKJNJPMLLCCCEPFNEGMADDEIPHCHGPB.Text = systemsToWorkWith[0].SysNameGUID.ToString();
         }
 
@@ -38,8 +38,8 @@ namespace AldaVio
             }
             // Clears the previous destination's values first, so a name with no matching system
             // leaves these fields empty.
-            HIPDEGNJKPDMEDMPKNGOMJBGOGIBCACMMCJE.Text = null;
-            JPPGAJMBKANHCBBGFMCPFJGLBPLBOLIKAFHD.Text = null;
+            cboBrakedownElement.Text = null;
+            cboSignalClass.Text = null;
             var systemsToWorkWith = new AldaVio.ProjectFile.DAL.SystemsCollection();
             systemsToWorkWith.es.Connection.Name = _Workspace.CurrentProjectConnection.Name;
             systemsToWorkWith.Query.Where(systemsToWorkWith.Query.Sysname == LODMOOHGDEBLHKNAFLBKBNDMKLPPPNEKCKOM.Text);
@@ -48,8 +48,8 @@ namespace AldaVio
                 return;
             }
             // Only the first match is used; if several systems share a name, the rest are ignored.
-            HIPDEGNJKPDMEDMPKNGOMJBGOGIBCACMMCJE.Text = systemsToWorkWith[0].Alias;
-            JPPGAJMBKANHCBBGFMCPFJGLBPLBOLIKAFHD.Text = systemsToWorkWith[0].QualifiedLocation;
+            cboBrakedownElement.Text = systemsToWorkWith[0].Alias;
+            cboSignalClass.Text = systemsToWorkWith[0].QualifiedLocation;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -90,7 +90,7 @@ namespace AldaVio
             }
             // An empty cable number skips the lookup, so a blank name is never reported as a
             // duplicate.
-            if (System.String.IsNullOrEmpty(this.HNKLHMNPLKIHFJGBIJOKANGHAHGEGIKMLKDF.Text))
+            if (System.String.IsNullOrEmpty(this.txtFragment1.Text))
             {
                 return;
             }
@@ -100,7 +100,7 @@ namespace AldaVio
             cablesCollection.es.Connection.Name = _Workspace.CurrentProjectConnection.Name;
             // Matches on exact equality with the typed text, so names that differ only in spacing
             // are treated as different cables.
-            cablesCollection.Query.Where(cablesCollection.Query.Fragment1 == this.HNKLHMNPLKIHFJGBIJOKANGHAHGEGIKMLKDF.Text);
+            cablesCollection.Query.Where(cablesCollection.Query.Fragment1 == this.txtFragment1.Text);
             if (!cablesCollection.Query.Load())
             {
                 return;
