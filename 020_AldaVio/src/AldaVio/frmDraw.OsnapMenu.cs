@@ -216,27 +216,27 @@ namespace AldaVio {
     private void itmOsnapEndpoint_ItemClick(object sender, ItemClickEventArgs e) {
       BarCheckItem item = (BarCheckItem)e.Item;
       if (item.Checked)
-        drawingDocument.osnapMode = drawingDocument.osnapMode | (OsnapMode)1;
+        drawingDocument.osnapMode = drawingDocument.osnapMode | OsnapMode.END;
       else
-        drawingDocument.osnapMode = drawingDocument.osnapMode ^ (OsnapMode)1;
+        drawingDocument.osnapMode = drawingDocument.osnapMode ^ OsnapMode.END;
       UpdateOsnapButtons();
     }
 
     private void itmOsnapMidpoint_ItemClick(object sender, ItemClickEventArgs e) {
       BarCheckItem item = (BarCheckItem)e.Item;
       if (item.Checked)
-        drawingDocument.osnapMode = drawingDocument.osnapMode | (OsnapMode)2;
+        drawingDocument.osnapMode = drawingDocument.osnapMode | OsnapMode.MID;
       else
-        drawingDocument.osnapMode = drawingDocument.osnapMode ^ (OsnapMode)2;
+        drawingDocument.osnapMode = drawingDocument.osnapMode ^ OsnapMode.MID;
       UpdateOsnapButtons();
     }
 
     private void itmOsnapCenter_ItemClick(object sender, ItemClickEventArgs e) {
       BarCheckItem item = (BarCheckItem)e.Item;
       if (item.Checked)
-        drawingDocument.osnapMode = drawingDocument.osnapMode | (OsnapMode)4;
+        drawingDocument.osnapMode = drawingDocument.osnapMode | OsnapMode.CEN;
       else
-        drawingDocument.osnapMode = drawingDocument.osnapMode ^ (OsnapMode)4;
+        drawingDocument.osnapMode = drawingDocument.osnapMode ^ OsnapMode.CEN;
       UpdateOsnapButtons();
     }
   }

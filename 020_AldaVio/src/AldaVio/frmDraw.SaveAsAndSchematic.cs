@@ -53,7 +53,7 @@ namespace AldaVio
             // A caller passing "" gets the document's version, upper-cased. This value is kept
             // only if the dialog is cancelled, since every branch of the switch overwrites it.
             if (type == "")
-                type = ((VectorDraw.Professional.vdObjects.vdDocument)vdScrollableControl1.BaseControl.ActiveDocument).Version.ToUpper();
+                type = vdScrollableControl1.BaseControl.ActiveDocument.Version.ToUpper();
 
             // The suggested name always comes from the active document, not from fileName.
             // fileName only picks the starting folder.
@@ -148,9 +148,9 @@ namespace AldaVio
                 initialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
             if (type == "")
-                type = ((VectorDraw.Professional.vdObjects.vdDocument)vdScrollableControl1.BaseControl.ActiveDocument).Version.ToUpper();
+                type = vdScrollableControl1.BaseControl.ActiveDocument.Version.ToUpper();
 
-            string fileName = ((VectorDraw.Professional.vdObjects.vdDocument)vdScrollableControl1.BaseControl.ActiveDocument).FileName;
+            string fileName = vdScrollableControl1.BaseControl.ActiveDocument.FileName;
             if (string.IsNullOrEmpty(fileName))
                 fileName = "Untitled";
             sfd.FileName = VectorDraw.Professional.Utilities.vdGlobals.GetFileNameWithoutExtension(fileName);
@@ -221,7 +221,7 @@ namespace AldaVio
         private void DEMAPdrawTestShapesItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Adds test shapes to the active layout and zooms to show them all.
-            vdDocument doc = (vdDocument)vdScrollableControl1.BaseControl.ActiveDocument;
+            vdDocument doc = vdScrollableControl1.BaseControl.ActiveDocument;
 
             vdRect rect = new vdRect();
             rect.InsertionPoint = new gPoint(0d, 0d);

@@ -164,7 +164,7 @@ public partial class frmEquipmentLibrary : DevExpress.XtraEditors.XtraForm,
 			        _application.ActiveDrawing, SysInfoToEdit);
                 return;
 			}
-            UpdatePreview((VectorDraw.Professional.vdObjects.vdDocument)_application.ActiveDrawing);
+            UpdatePreview(_application.ActiveDrawing);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]

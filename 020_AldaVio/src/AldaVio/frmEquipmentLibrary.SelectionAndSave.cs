@@ -102,7 +102,7 @@ namespace AldaVio
                 return;
 
             if (chkShowPreview.Checked)
-                UpdatePreview((vdDocument)equipmentLibraryPreviewScrollableControl.ActiveDocument);
+                UpdatePreview(equipmentLibraryPreviewScrollableControl.ActiveDocument);
         }
 
         //BtnSave_ItemClick
