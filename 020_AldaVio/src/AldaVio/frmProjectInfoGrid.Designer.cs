@@ -3,21 +3,21 @@ namespace AldaVio
     public partial class frmProjectInfoGrid : FormEditBase
     {
         private global::System.ComponentModel.IContainer components;
-        private global::System.Windows.Forms.BindingSource OLBBKJGLCBJODMFFOJHKACADMIDHCKBLEBFG;
-        private global::System.Windows.Forms.BindingSource EOJOOBOGOAIPGJGJLNKGENKJPCHJFJFIOBIK;
+        private global::System.Windows.Forms.BindingSource projectInfoBindingSource;
+        private global::System.Windows.Forms.BindingSource projectLocationBindingSource;
         private global::DevExpress.XtraGrid.GridControl gridControl;
         private global::DevExpress.XtraGrid.GridControl JFHMLLCPIIJJALKMAOEOMEHLPJEEOLIOFNPF;
-        private global::DevExpress.XtraEditors.TextEdit MPLPNJEJBPILENLIDMFGGFDEBFMFPHFNCIEE;
-        private global::DevExpress.XtraEditors.CheckEdit HODGHIHCGJBEMDHLEECKDOPBELKMHFPDOPFJ;
-        private global::DevExpress.XtraEditors.TextEdit CMLGLHOHPDLFHIBMIKCCMDFOLPJMNMOGFMAD;
-        private global::DevExpress.XtraEditors.CheckEdit GLDJCPCMPIMDBNCEJFDDCLIJAONJGNFNKDGO;
+        private global::DevExpress.XtraEditors.TextEdit txtCablesLockedBy;
+        private global::DevExpress.XtraEditors.CheckEdit chkCablesLocked;
+        private global::DevExpress.XtraEditors.TextEdit txtSystemsLockedBy;
+        private global::DevExpress.XtraEditors.CheckEdit chkSystemsLocked;
         private global::DevExpress.XtraEditors.SimpleButton btnReleaseLocks;
-        private global::DevExpress.XtraEditors.SimpleButton LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM;
-        private global::DevExpress.XtraEditors.SimpleButton MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA;
+        private global::DevExpress.XtraEditors.SimpleButton btnSave;
+        private global::DevExpress.XtraEditors.SimpleButton btnSaveAndClose;
         private global::DevExpress.XtraEditors.SimpleButton btnUserLockRelease;
         private global::DevExpress.XtraEditors.SimpleButton btnLockRelease;
         private global::DevExpress.XtraEditors.SimpleButton btnEditLocation;
-        private global::AldaVio.ucRelatedProjects LNMBGHFLMLDPHOPBPEBABDDGMNLOLILCENPK;
+        private global::AldaVio.ucRelatedProjects relatedProjects;
         private global::AldaVio.ProjectFile.DAL.LockCablesCollection lockCablesCollection;
         private global::AldaVio.ProjectFile.DAL.LockSysCollection lockSysCollection;
         private global::AldaVio.ProjectFile.DAL.ProjectInfoCollection projectInfoCollection;
@@ -28,21 +28,21 @@ namespace AldaVio
         private void InitializeComponent()
         {
             this.components = new global::System.ComponentModel.Container();
-            this.OLBBKJGLCBJODMFFOJHKACADMIDHCKBLEBFG = new global::System.Windows.Forms.BindingSource(this.components);
-            this.EOJOOBOGOAIPGJGJLNKGENKJPCHJFJFIOBIK = new global::System.Windows.Forms.BindingSource(this.components);
+            this.projectInfoBindingSource = new global::System.Windows.Forms.BindingSource(this.components);
+            this.projectLocationBindingSource = new global::System.Windows.Forms.BindingSource(this.components);
             this.gridControl = new global::DevExpress.XtraGrid.GridControl();
             this.JFHMLLCPIIJJALKMAOEOMEHLPJEEOLIOFNPF = new global::DevExpress.XtraGrid.GridControl();
-            this.MPLPNJEJBPILENLIDMFGGFDEBFMFPHFNCIEE = new global::DevExpress.XtraEditors.TextEdit();
-            this.HODGHIHCGJBEMDHLEECKDOPBELKMHFPDOPFJ = new global::DevExpress.XtraEditors.CheckEdit();
-            this.CMLGLHOHPDLFHIBMIKCCMDFOLPJMNMOGFMAD = new global::DevExpress.XtraEditors.TextEdit();
-            this.GLDJCPCMPIMDBNCEJFDDCLIJAONJGNFNKDGO = new global::DevExpress.XtraEditors.CheckEdit();
+            this.txtCablesLockedBy = new global::DevExpress.XtraEditors.TextEdit();
+            this.chkCablesLocked = new global::DevExpress.XtraEditors.CheckEdit();
+            this.txtSystemsLockedBy = new global::DevExpress.XtraEditors.TextEdit();
+            this.chkSystemsLocked = new global::DevExpress.XtraEditors.CheckEdit();
             this.btnReleaseLocks = new global::DevExpress.XtraEditors.SimpleButton();
-            this.LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM = new global::DevExpress.XtraEditors.SimpleButton();
-            this.MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA = new global::DevExpress.XtraEditors.SimpleButton();
+            this.btnSave = new global::DevExpress.XtraEditors.SimpleButton();
+            this.btnSaveAndClose = new global::DevExpress.XtraEditors.SimpleButton();
             this.btnUserLockRelease = new global::DevExpress.XtraEditors.SimpleButton();
             this.btnLockRelease = new global::DevExpress.XtraEditors.SimpleButton();
             this.btnEditLocation = new global::DevExpress.XtraEditors.SimpleButton();
-            this.LNMBGHFLMLDPHOPBPEBABDDGMNLOLILCENPK = new global::AldaVio.ucRelatedProjects();
+            this.relatedProjects = new global::AldaVio.ucRelatedProjects();
             this.lockCablesCollection = new global::AldaVio.ProjectFile.DAL.LockCablesCollection();
             this.lockSysCollection = new global::AldaVio.ProjectFile.DAL.LockSysCollection();
             this.projectInfoCollection = new global::AldaVio.ProjectFile.DAL.ProjectInfoCollection();
@@ -51,34 +51,34 @@ namespace AldaVio
             this.gridControl.UseEmbeddedNavigator = true;
             this.gridControl.EmbeddedNavigator.ButtonClick += new global::DevExpress.XtraEditors.NavigatorButtonClickEventHandler(this.bindingNavigator_ButtonClick);
             this.JFHMLLCPIIJJALKMAOEOMEHLPJEEOLIOFNPF.Dock = global::System.Windows.Forms.DockStyle.Bottom;
-            this.MPLPNJEJBPILENLIDMFGGFDEBFMFPHFNCIEE.Properties.ReadOnly = true;
-            this.HODGHIHCGJBEMDHLEECKDOPBELKMHFPDOPFJ.Properties.Caption = "Cables locked";
-            this.HODGHIHCGJBEMDHLEECKDOPBELKMHFPDOPFJ.Properties.ReadOnly = true;
-            this.CMLGLHOHPDLFHIBMIKCCMDFOLPJMNMOGFMAD.Properties.ReadOnly = true;
-            this.GLDJCPCMPIMDBNCEJFDDCLIJAONJGNFNKDGO.Properties.Caption = "Systems locked";
-            this.GLDJCPCMPIMDBNCEJFDDCLIJAONJGNFNKDGO.Properties.ReadOnly = true;
+            this.txtCablesLockedBy.Properties.ReadOnly = true;
+            this.chkCablesLocked.Properties.Caption = "Cables locked";
+            this.chkCablesLocked.Properties.ReadOnly = true;
+            this.txtSystemsLockedBy.Properties.ReadOnly = true;
+            this.chkSystemsLocked.Properties.Caption = "Systems locked";
+            this.chkSystemsLocked.Properties.ReadOnly = true;
             this.btnReleaseLocks.Click += new global::System.EventHandler(this.btnReleaseLocks_Click);
-            this.LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM.Text = "Save";
-            this.LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM.Click += (s, e) => this.DoSave();
-            this.MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Text = "Save and Close";
-            this.MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Click += (s, e) => { this.DoSave(); this.Close(); };
+            this.btnSave.Text = "Save";
+            this.btnSave.Click += (s, e) => this.DoSave();
+            this.btnSaveAndClose.Text = "Save and Close";
+            this.btnSaveAndClose.Click += (s, e) => { this.DoSave(); this.Close(); };
             this.btnUserLockRelease.Text = "Release Cable Lock";
             this.btnUserLockRelease.Click += new global::System.EventHandler(this.bnUserLockRelease_Click);
             this.btnLockRelease.Text = "Release System Lock";
             this.btnLockRelease.Click += new global::System.EventHandler(this.bnLockRelease_Click);
             this.btnEditLocation.Text = "Edit Location";
             this.btnEditLocation.Click += new global::System.EventHandler(this.VectorDraw_toolStripButtonEdit_Click);
-            this.LNMBGHFLMLDPHOPBPEBABDDGMNLOLILCENPK.Dock = global::System.Windows.Forms.DockStyle.Bottom;
+            this.relatedProjects.Dock = global::System.Windows.Forms.DockStyle.Bottom;
             global::System.Windows.Forms.FlowLayoutPanel side = new global::System.Windows.Forms.FlowLayoutPanel();
             side.Dock = global::System.Windows.Forms.DockStyle.Right;
             side.FlowDirection = global::System.Windows.Forms.FlowDirection.TopDown;
             side.Width = 180;
-            side.Controls.AddRange(new global::System.Windows.Forms.Control[] { this.MPLPNJEJBPILENLIDMFGGFDEBFMFPHFNCIEE, this.HODGHIHCGJBEMDHLEECKDOPBELKMHFPDOPFJ,
-                this.btnUserLockRelease, this.CMLGLHOHPDLFHIBMIKCCMDFOLPJMNMOGFMAD, this.GLDJCPCMPIMDBNCEJFDDCLIJAONJGNFNKDGO, this.btnLockRelease,
-                this.btnReleaseLocks, this.btnEditLocation, this.LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM, this.MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA });
+            side.Controls.AddRange(new global::System.Windows.Forms.Control[] { this.txtCablesLockedBy, this.chkCablesLocked,
+                this.btnUserLockRelease, this.txtSystemsLockedBy, this.chkSystemsLocked, this.btnLockRelease,
+                this.btnReleaseLocks, this.btnEditLocation, this.btnSave, this.btnSaveAndClose });
             this.Controls.Add(this.gridControl);
             this.Controls.Add(this.JFHMLLCPIIJJALKMAOEOMEHLPJEEOLIOFNPF);
-            this.Controls.Add(this.LNMBGHFLMLDPHOPBPEBABDDGMNLOLILCENPK);
+            this.Controls.Add(this.relatedProjects);
             this.Controls.Add(side);
             this.Name = "frmProjectInfoGrid";
             this.Text = "Project Info";

@@ -44,12 +44,12 @@ namespace AldaVio
             ((EntitySpaces.Core.esEntityCollection)workspace.DataAccess.ProjectInfoCollection).LoadAll();
             Collection = (esEntityCollection)workspace.DataAccess.ProjectInfoCollection;
 
-            OLBBKJGLCBJODMFFOJHKACADMIDHCKBLEBFG.DataSource = workspace.DataAccess.ProjectInfoCollection;
-            OLBBKJGLCBJODMFFOJHKACADMIDHCKBLEBFG.MoveFirst();
+            projectInfoBindingSource.DataSource = workspace.DataAccess.ProjectInfoCollection;
+            projectInfoBindingSource.MoveFirst();
             gridControl.DataSource = workspace.DataAccess.ProjectInfoCollection;
             JFHMLLCPIIJJALKMAOEOMEHLPJEEOLIOFNPF.DataSource = workspace.DataAccess.ProjectRevisionsCollections;
-            LNMBGHFLMLDPHOPBPEBABDDGMNLOLILCENPK.Workspace = workspace;
-            EOJOOBOGOAIPGJGJLNKGENKJPCHJFJFIOBIK.DataSource = workspace.CurrentProjectLocation;
+            relatedProjects.Workspace = workspace;
+            projectLocationBindingSource.DataSource = workspace.CurrentProjectLocation;
 
             // Keeps the CheckIn/CheckOut caption in step whenever rows in the collection change.
             Collection.ListChanged += new ListChangedEventHandler(Collection_ListChanged);
@@ -82,10 +82,10 @@ namespace AldaVio
 
             // Index 0 is the only lock row read or written in this form. If a second row ever
             // exists, it is shown on the form but never released here.
-            MPLPNJEJBPILENLIDMFGGFDEBFMFPHFNCIEE.Text = locks[0].LockedBy;
+            txtCablesLockedBy.Text = locks[0].LockedBy;
             // Value throws if the stored LockCables is null. Rows created in this form are always
             // set to false, never null.
-            HODGHIHCGJBEMDHLEECKDOPBELKMHFPDOPFJ.Checked = locks[0].LockCables.Value;
+            chkCablesLocked.Checked = locks[0].LockCables.Value;
 
             AldaVio.ProjectFile.DAL.LockSysCollection sysLocks = new LockSysCollection();
             sysLocks.es.Connection.Name = workspace.CurrentProjectConnection.Name;
@@ -100,8 +100,8 @@ namespace AldaVio
                 sysLocks.Save();
             }
 
-            CMLGLHOHPDLFHIBMIKCCMDFOLPJMNMOGFMAD.Text = sysLocks[0].LockedBy;
-            GLDJCPCMPIMDBNCEJFDDCLIJAONJGNFNKDGO.Checked = sysLocks[0].LockSystems.Value;
+            txtSystemsLockedBy.Text = sysLocks[0].LockedBy;
+            chkSystemsLocked.Checked = sysLocks[0].LockSystems.Value;
         }
 
         void Collection_ListChanged(object sender, ListChangedEventArgs e)
@@ -158,8 +158,8 @@ namespace AldaVio
 
             // Runs after a failed save too, so the buttons stay enabled while unsaved changes
             // remain.
-            LDAKBNLJNLBAJDJNHGGDDHKIHNJBOFDBPECM.Enabled = Collection.IsDirty;
-            MDCFJHMMAAJHOFKDOMGBAFJPNNGPOFAFDIHA.Enabled = Collection.IsDirty;
+            btnSave.Enabled = Collection.IsDirty;
+            btnSaveAndClose.Enabled = Collection.IsDirty;
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace AldaVio
             if (string.IsNullOrEmpty(FileName))
                 return;
 
-            AldaVio.ProjectFileFunctions.ProjectLocatorFile locator = EOJOOBOGOAIPGJGJLNKGENKJPCHJFJFIOBIK.Current as AldaVio.ProjectFileFunctions.ProjectLocatorFile;
+            AldaVio.ProjectFileFunctions.ProjectLocatorFile locator = projectLocationBindingSource.Current as AldaVio.ProjectFileFunctions.ProjectLocatorFile;
 
             // Returning here stops the typed file name from being saved when no locator row is
             // selected in the binding source.
