@@ -173,7 +173,7 @@ namespace AldaVio
 
         private void LookUpEdit11_ButtonClick(object sender, AldaVio.Delegates.WCGenericEventArgs e)
         {
-            this.Text = OPOLLHHDKDHNMCAFHBNIPDKKFMCIKNJOPCBM;
+            this.Text = defaultCaption;
         }
 
         public void NeedsRefresh()

@@ -28,7 +28,7 @@ namespace AldaVio
             SystemsCollection systems;
             // If the connection name matches the open project, the form works on that project's
             // own collection. Any other name is loaded separately and opened read-only.
-            if (LGLAGAGLMCIBDIDNNBOOOMMCIJHFHLCMEJJL == workspace.CurrentProjectConnection.Name)
+            if (projectConnectionName == workspace.CurrentProjectConnection.Name)
             {
                 systems = workspace.DataAccess.SystemsCollection;
                 // The collection is shared with the open project, so earlier query criteria are
@@ -51,12 +51,12 @@ namespace AldaVio
                 systems = new SystemsCollection();
                 // The connection name must be set before LoadAll, so the query runs against the
                 // other project's database rather than the default one.
-                systems.es.Connection.Name = LGLAGAGLMCIBDIDNNBOOOMMCIJHFHLCMEJJL;
+                systems.es.Connection.Name = projectConnectionName;
                 systems.LoadAll();
                 Collection = systems;
 
                 ReadOnly = true;
-                this.Text = xlate.TR("Systems for project: ") + Path.GetFileNameWithoutExtension(LGLAGAGLMCIBDIDNNBOOOMMCIJHFHLCMEJJL);
+                this.Text = xlate.TR("Systems for project: ") + Path.GetFileNameWithoutExtension(projectConnectionName);
                 ShowChangesList = false;
             }
 
@@ -128,7 +128,7 @@ namespace AldaVio
             }
 
             this.Text = xlate.TR("&Systems");
-            OPOLLHHDKDHNMCAFHBNIPDKKFMCIKNJOPCBM = this.Text;
+            defaultCaption = this.Text;
 
             base.Refreshed += new WCGenericEventHandler(LookUpEdit11_ButtonClick);
             this.gridView1.DoubleClick += new EventHandler(IgnoreEvent);

@@ -56,8 +56,8 @@ public partial class frmProjectSystemsGrid : AldaVio.GridFormBase.GridFormBase, 
 
     public bool IsReadOnly { get; set; }
 
-    private string LGLAGAGLMCIBDIDNNBOOOMMCIJHFHLCMEJJL;
-    private string OPOLLHHDKDHNMCAFHBNIPDKKFMCIKNJOPCBM;
+    private string projectConnectionName;
+    private string defaultCaption;
 
     public frmProjectSystemsGrid(Workspace ws, string connectionName)
     {
@@ -65,7 +65,7 @@ public partial class frmProjectSystemsGrid : AldaVio.GridFormBase.GridFormBase, 
         workspace = ws;
         Application = ws;
         utilities = new Utilities(ws);
-        LGLAGAGLMCIBDIDNNBOOOMMCIJHFHLCMEJJL = connectionName;
+        projectConnectionName = connectionName;
     }
 
    #region Member Methods
