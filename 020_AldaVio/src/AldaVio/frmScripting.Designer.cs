@@ -212,12 +212,12 @@ namespace AldaVio
             this.bbDelete = new DevExpress.XtraBars.BarButtonItem();
             this.tbbUpList = new DevExpress.XtraBars.BarButtonItem();
             this.recentnovb = new DevExpress.XtraBars.BarSubItem();
-            this.LNKANCGAHMOGOHACDIGACCOCGGEGLGPCCAAB = new DevExpress.XtraBars.BarButtonItem();
-            this.LJMBBECCAOCFLEMMBCLOMEBIJAPIKIGEGIEG = new DevExpress.XtraBars.BarButtonItem();
+            this.barChkTextSelected = new DevExpress.XtraBars.BarButtonItem();
+            this.barBtnUncomment = new DevExpress.XtraBars.BarButtonItem();
             this.bbInsertBoldCmd.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
             this.bbInsItalicCmd.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
             this.bbInsertUnderlineCmd.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
-            this.LNKANCGAHMOGOHACDIGACCOCGGEGLGPCCAAB.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
+            this.barChkTextSelected.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
             ((System.ComponentModel.ISupportInitialize)(this.BarManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barAndDockingController1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.LCMain)).BeginInit();
@@ -442,8 +442,8 @@ namespace AldaVio
             this.bbDelete,
             this.tbbUpList,
             this.recentnovb,
-            this.LNKANCGAHMOGOHACDIGACCOCGGEGLGPCCAAB,
-            this.LJMBBECCAOCFLEMMBCLOMEBIJAPIKIGEGIEG});
+            this.barChkTextSelected,
+            this.barBtnUncomment});
             this.BarManager.MainMenu = this.LCCommandsBar;
             this.BarManager.MaxItemId = 111;
             this.BarManager.StatusBar = this.bar2;
@@ -1066,7 +1066,7 @@ namespace AldaVio
         private DevExpress.XtraBars.BarButtonItem bbDelete;
         private DevExpress.XtraBars.BarButtonItem tbbUpList;
         private DevExpress.XtraBars.BarSubItem recentnovb;
-        private DevExpress.XtraBars.BarButtonItem LNKANCGAHMOGOHACDIGACCOCGGEGLGPCCAAB;
-        private DevExpress.XtraBars.BarButtonItem LJMBBECCAOCFLEMMBCLOMEBIJAPIKIGEGIEG;
+        private DevExpress.XtraBars.BarButtonItem barChkTextSelected;
+        private DevExpress.XtraBars.BarButtonItem barBtnUncomment;
     }
 }

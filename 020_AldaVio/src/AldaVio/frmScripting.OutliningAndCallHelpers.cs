@@ -24,15 +24,15 @@ namespace AldaVio
                 this.barBtnCut.Enabled = (this.syntaxEdit.Selection.SelectionLength > 0);
                 // The toggle button is pressed exactly while text is selected, so its Down state
                 // follows the same test as the button enabled above.
-                this.LNKANCGAHMOGOHACDIGACCOCGGEGLGPCCAAB.Down = (((ISelection)this.syntaxEdit.Selection).SelectionLength > 0);
-                this.LJMBBECCAOCFLEMMBCLOMEBIJAPIKIGEGIEG.Enabled = (((ISelection)this.syntaxEdit.Selection).Options != SelectionOptions.None);
+                this.barChkTextSelected.Down = (((ISelection)this.syntaxEdit.Selection).SelectionLength > 0);
+                this.barBtnUncomment.Enabled = (((ISelection)this.syntaxEdit.Selection).Options != SelectionOptions.None);
             }
-            private void OAMEMFJJFKICLPPKDHIALMMEOCPPKHOKMBPB(object b, ItemClickEventArgs c)
+            private void barCollapseAll_ItemClick(object b, ItemClickEventArgs c)
             {
                 // dn is applied to the editor first, and its result is passed to dp.
                 dp(dn(this.syntaxEdit));
             }
-            private void BOMEKEABPJJPKMBMKEABJJFAOLPMCLFFECAI(object b, ItemClickEventArgs c)
+            private void barExpandAll_ItemClick(object b, ItemClickEventArgs c)
             {
                 ((ICollapsable)dn(this.syntaxEdit)).FullExpand();
             }
@@ -55,7 +55,7 @@ namespace AldaVio
                 this.barStCaretPosition.Caption = ("Line:" + hitInfo.Line + ", Col: " + hitInfo.Column);
                 ds(this.barStCaretPosition);
             }
-            private void NCLMLMOHHJKONDFKICMHEONABJBDIHCOJEEP(object b, ItemClickEventArgs c)
+            private void barRefreshEditor_ItemClick(object b, ItemClickEventArgs c)
             {
                 // Hands the editor itself to du, not the object that dn returns.
                 du(this.syntaxEdit);
@@ -70,7 +70,7 @@ namespace AldaVio
             /// NullReferenceException on member access.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b)
+internal static void BeginInitComponent(object b)
 {
 ((System.ComponentModel.ISupportInitialize)b).BeginInit();
 }
@@ -124,13 +124,8 @@ internal static object bj(object b)
 return ((DevExpress.XtraBars.BarLinkContainerItem)b).LinksPersistInfo;
 }
 
-/// <summary>
-/// This overload shares one name with several others and differs from them only in parameter types.
-/// The compiler picks one by the static type of the arguments, so changing an argument's declared
-/// type can quietly call a different overload.
-/// </summary>
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, object c)
+internal static void AddLinkRange(object b, object c)
 {
 ((DevExpress.XtraBars.LinksInfo)b).AddRange((DevExpress.XtraBars.LinkPersistInfo[])c);
 }
@@ -148,7 +143,7 @@ internal static void dw(object b, object c)
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, System.Guid c)
+internal static void SetCategoryGuid(object b, System.Guid c)
 {
 ((DevExpress.XtraBars.BarItem)b).CategoryGuid = c;
 }
@@ -166,7 +161,7 @@ internal static void dy(object b, object c)
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, int c)
+internal static void SetImageIndex(object b, int c)
 {
 ((DevExpress.XtraBars.BarItem)b).ImageIndex = c;
 }
@@ -188,7 +183,7 @@ internal static void fv(object b, int c)
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal static System.Drawing.Color AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()
+internal static System.Drawing.Color GetMagentaColor()
 {
 // This is a fixed colour returned by a method, not a field, so each call yields the same value.
 return System.Drawing.Color.Magenta;
@@ -201,13 +196,13 @@ return ((System.Windows.Forms.ImageList)b).Images;
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, int c, object e)
+internal static void SetImageKeyName(object b, int c, object e)
 {
 ((System.Windows.Forms.ImageList.ImageCollection)b).SetKeyName(c, (string)e);
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, DevExpress.XtraBars.BarButtonStyle c)
+internal static void SetButtonStyle(object b, DevExpress.XtraBars.BarButtonStyle c)
 {
 ((DevExpress.XtraBars.BarBaseButtonItem)b).ButtonStyle = c;
 }
@@ -309,7 +304,7 @@ internal static void em(object b, object c)
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, DevExpress.XtraBars.BarDockStyle c)
+internal static void SetBarDockStyle(object b, DevExpress.XtraBars.BarDockStyle c)
 {
 ((DevExpress.XtraBars.Bar)b).DockStyle = c;
 }
@@ -321,7 +316,7 @@ return ((DevExpress.XtraBars.Bar)b).OptionsBar;
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, bool c)
+internal static void SetMultiLine(object b, bool c)
 {
 ((DevExpress.XtraBars.BarOptions)b).MultiLine = c;
 }
@@ -384,7 +379,7 @@ return ((DevExpress.XtraBars.Bar)b).LinksPersistInfo;
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, DevExpress.XtraBars.BarCanDockStyle c)
+internal static void SetCanDockStyle(object b, DevExpress.XtraBars.BarCanDockStyle c)
 {
 ((DevExpress.XtraBars.Bar)b).CanDockStyle = c;
 }
@@ -396,7 +391,7 @@ internal static void fz(object b, int c)
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, System.Drawing.Point c)
+internal static void SetFloatLocation(object b, System.Drawing.Point c)
 {
 ((DevExpress.XtraBars.Bar)b).FloatLocation = c;
 }
@@ -414,13 +409,13 @@ internal static void gv(object b, bool c)
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, DevExpress.XtraBars.BarStaticItemSize c)
+internal static void SetStaticItemAutoSize(object b, DevExpress.XtraBars.BarStaticItemSize c)
 {
 ((DevExpress.XtraBars.BarStaticItem)b).AutoSize = c;
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, System.Drawing.StringAlignment c)
+internal static void SetStaticItemTextAlignment(object b, System.Drawing.StringAlignment c)
 {
 ((DevExpress.XtraBars.BarStaticItem)b).TextAlignment = c;
 }
@@ -498,7 +493,7 @@ internal static void gd(object b, int c)
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, DevExpress.XtraBars.BarItemPaintStyle c)
+internal static void SetPaintStyle(object b, DevExpress.XtraBars.BarItemPaintStyle c)
 {
 ((DevExpress.XtraBars.BarItem)b).PaintStyle = c;
 }
@@ -518,7 +513,7 @@ internal static void eq(object b, object c)
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, System.Drawing.Color c)
+internal static void SetTransparentColor(object b, System.Drawing.Color c)
 {
 ((System.Windows.Forms.ImageList)b).TransparentColor = c;
 }
@@ -538,7 +533,7 @@ return ((QWhale.Editor.SyntaxEdit)b).Braces;
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, QWhale.Editor.TextSource.BracesOptions c)
+internal static void SetBracesOptions(object b, QWhale.Editor.TextSource.BracesOptions c)
 {
 ((QWhale.Editor.IEditBraceMatching)b).BracesOptions = c;
 }
@@ -641,7 +636,7 @@ return ((QWhale.Editor.SyntaxEdit)b).Selection;
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, QWhale.Editor.SelectionOptions c)
+internal static void SetSelectionOptions(object b, QWhale.Editor.SelectionOptions c)
 {
 ((QWhale.Editor.ISelection)b).Options = c;
 }
@@ -686,7 +681,7 @@ internal static void gf(object b, int c)
 }
 
 [MethodImpl(MethodImplOptions.NoInlining)]
-internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, QWhale.Syntax.SyntaxOptions c)
+internal static void SetSyntaxOptions(object b, QWhale.Syntax.SyntaxOptions c)
 {
 ((QWhale.Syntax.SyntaxParser)b).Options = c;
 }
