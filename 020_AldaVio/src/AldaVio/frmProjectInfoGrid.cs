@@ -41,8 +41,8 @@ namespace AldaVio
             // Without a locator file the form binds nothing and never calls DoUpdates.
             if (workspace.CurrentProjectLocation == null) return;
 
-            ((EntitySpaces.Core.esEntityCollection)workspace.DataAccess.ProjectInfoCollection).LoadAll();
-            Collection = (esEntityCollection)workspace.DataAccess.ProjectInfoCollection;
+            workspace.DataAccess.ProjectInfoCollection.LoadAll();
+            Collection = workspace.DataAccess.ProjectInfoCollection;
 
             projectInfoBindingSource.DataSource = workspace.DataAccess.ProjectInfoCollection;
             projectInfoBindingSource.MoveFirst();

@@ -26,7 +26,7 @@ namespace AldaVio
             gridControl1.MainView.KeyDown += new KeyEventHandler(btnDeleteRow_Click);
 
             GridView[] gridViews = new GridView[2];
-            gridViews[0] = (GridView)gridView1;
+            gridViews[0] = gridView1;
             string[] children = new string[2];
             children[0] = "SysNameFormatMaster";
             children[1] = "Systems";
