@@ -15,9 +15,9 @@ namespace AldaVio.SettingsForm
     {
         // Template folder list shown in gridView3 (InitTemplateDirectories), accepted on save.
         private System.Data.DataTable DGLHDGDIPHFKIPJGJAOJKOJIBMHPPEGLOIGK = new System.Data.DataTable();
-        // Folder button editor of the template list (made in InitTemplateDirectories, chosen per row in .7).
+        // Folder button editor of the template list (made in InitTemplateDirectories, chosen per row in gridView1_CustomRowCellEdit).
         private RepositoryItemButtonEdit IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB;
-        // Per-row editors of gridView5's IsDefault column: the folder rows and the logo row (.5).
+        // Per-row editors of gridView5's IsDefault column: the folder rows and the logo row (gvDirectories_CustomRowCellEdit).
         private RepositoryItemCheckEdit KAFCPIILBGAKFKIAKKEHLHFIEGEOEJMLLAII = new RepositoryItemCheckEdit();
         private RepositoryItemButtonEdit DMJOGJGPOIDLDLJCJELHEEBEHHHFOMBKMPFI = new RepositoryItemButtonEdit();
 
