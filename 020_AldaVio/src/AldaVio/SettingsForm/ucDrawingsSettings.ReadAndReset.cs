@@ -4,8 +4,8 @@ using DevExpress.XtraEditors;
 namespace AldaVio.SettingsForm
 {
     /// <summary>
-    /// The panel's reads and resets through ISettingsControlPanel: the editor options of .4's
-    /// designer (the reverse of ApplySettings, and ResetSettings) and the cable drawing options
+    /// The panel's reads and resets through ISettingsControlPanel: the editor options of the
+    /// EditorOptionsAndDesigner piece (the reverse of ApplySettings, and ResetSettings) and the cable drawing options
     /// SaveSettings writes.
     /// </summary>
     public partial class ucDrawingsSettings : XtraUserControl, ISettingsControlPanel
