@@ -206,7 +206,7 @@ namespace AldaVio
             // than the raw setting.
             this.buttonEditWorksheet.Text = this.m_frmfilterFilterSelectedControl.filterControl1.FilterString;
 
-            // Both filters are read under the keys the close handler saves them under (frmBOM.4).
+            // Both filters are read under the keys the close handler saves them under (FrmBOM_FormClosing).
             filter = (string)SettingsUtilities.GetProjectSetting(SettingsPaths.Project, "Filter2", string.Empty);
             this.frmfilter2.filterControl1.FilterString = filter;
             this.buttonEditGoldBrush.Text = this.frmfilter2.filterControl1.FilterString;
