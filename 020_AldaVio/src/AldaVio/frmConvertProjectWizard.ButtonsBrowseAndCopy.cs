@@ -14,7 +14,7 @@ namespace AldaVio
     /// </summary>
     public partial class frmConvertProjectWizard : XtraForm
     {
-        // No dashboard control exists in any version of the form: the start-up flag that .3 sets
+        // No dashboard control exists in any version of the form: the start-up flag that ConvertProject sets
         // once the cable numbers are rebuilt is kept here.
         private readonly ConversionDashboard dashboard1 = new ConversionDashboard();
 
