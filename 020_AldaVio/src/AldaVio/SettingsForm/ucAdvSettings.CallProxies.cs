@@ -121,7 +121,7 @@ namespace AldaVio.SettingsForm
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, short c)
+		internal static void SetColorIndex(object b, short c)
 		{
 			((vdColor)b).ColorIndex = c;
 		}
@@ -161,7 +161,7 @@ namespace AldaVio.SettingsForm
 		/// width of m. Comparing the result with the cell bounds shows whether the text fits.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static SizeF AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, object c, object e, object f, int m)
+		internal static SizeF MeasureText(object b, object c, object e, object f, int m)
 		{
 			return ((GraphicsCache)b).CalcTextSize((string)c, (Font)e, (StringFormat)f, m);
 		}
@@ -171,7 +171,7 @@ namespace AldaVio.SettingsForm
 		/// format.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object b, object c, object e, Rectangle f)
+		internal static void DrawText(object b, object c, object e, Rectangle f)
 		{
 			((AppearanceObject)b).DrawString((GraphicsCache)c, (string)e, f);
 		}

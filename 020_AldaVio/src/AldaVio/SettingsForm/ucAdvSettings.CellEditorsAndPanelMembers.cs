@@ -29,7 +29,7 @@ namespace AldaVio.SettingsForm
                     || value == StringProtection.StringTable.Get(78050)
                     || value == StringProtection.StringTable.Get(78072))
                 {
-                    e.RepositoryItem = IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB;
+                    e.RepositoryItem = templatePathEdit;
                 }
             }
         }

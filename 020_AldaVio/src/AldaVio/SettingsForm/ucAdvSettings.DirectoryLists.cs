@@ -33,7 +33,7 @@ namespace AldaVio.SettingsForm {
         }
 
         private void gvDirectories_ValidateRow(object sender, ValidateRowEventArgs e) {
-            NOOBNKLHDIENMAHGNJBOGOKABNNBEAGEMEKP = true;
+            restartNeeded = true;
         }
 
         private void InitDirectories() {
@@ -45,11 +45,11 @@ namespace AldaVio.SettingsForm {
                 char d = Path.DirectorySeparatorChar;
                 // The file name is the translated word "Directories" plus ".xml", so the file read
                 // depends on the active language.
-                HIAPNJOCEPHNEFIPHAOJNFDBAJHIHPJJHMIE.ReadXml(OFDJAFNHNNNPDNBPJIPFEACCIODKIAMKPOFL + d + xlate.TR("Directories") + ".xml");
+                directoriesTable.ReadXml(directoriesFolder + d + xlate.TR("Directories") + ".xml");
                 // Any column change in the table marks the list as changed, including changes made
                 // by the folder dialog.
-                HIAPNJOCEPHNEFIPHAOJNFDBAJHIHPJJHMIE.ColumnChanged += new DataColumnChangeEventHandler(ItemSelected);
-                gridControl2.DataSource = HIAPNJOCEPHNEFIPHAOJNFDBAJHIHPJJHMIE;
+                directoriesTable.ColumnChanged += new DataColumnChangeEventHandler(ItemSelected);
+                gridControl2.DataSource = directoriesTable;
                 gridView2.ValidateRow += new ValidateRowEventHandler(gvDirectories_ValidatePath);
                 Edit = new RepositoryItemButtonEdit();
                 eb = new EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo, xlate.TR("Delete"));
@@ -91,7 +91,7 @@ namespace AldaVio.SettingsForm {
         }
 
         private void ItemSelected(object sender, DataColumnChangeEventArgs e) {
-            ADKCNMABHBJALLBDHOIGBBPIGHELGAADMMAG = true;
+            directoriesChanged = true;
         }
 
         private void Edit_ButtonPressed(object sender, ButtonPressedEventArgs e) {
@@ -117,12 +117,12 @@ namespace AldaVio.SettingsForm {
         private void InitTemplateDirectories() {
             EditorButton button;
             if (!WCApplication.IsRestrictedMode) {
-                DGLHDGDIPHFKIPJGJAOJKOJIBMHPPEGLOIGK = Settings.Instance.GetTemlatePaths();
-                gridControl3.DataSource = DGLHDGDIPHFKIPJGJAOJKOJIBMHPPEGLOIGK;
-                IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB = new RepositoryItemButtonEdit();
+                templateDirectoriesTable = Settings.Instance.GetTemlatePaths();
+                gridControl3.DataSource = templateDirectoriesTable;
+                templatePathEdit = new RepositoryItemButtonEdit();
                 button = new EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo, xlate.TR("Delete"));
-                IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB.Buttons.Add(button);
-                IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB.ButtonPressed += new ButtonPressedEventHandler(BIOKJHFPLBBOBGLDPFGIHAAFCENDEGJKNMBO);
+                templatePathEdit.Buttons.Add(button);
+                templatePathEdit.ButtonPressed += new ButtonPressedEventHandler(TemplatePathEdit_ButtonPressed);
                 gridView3.Columns["Active"].Visible = false;
                 gridView3.Columns["SearchPattern"].Visible = false;
                 gridView3.Columns["Path"].OptionsColumn.AllowEdit = false;

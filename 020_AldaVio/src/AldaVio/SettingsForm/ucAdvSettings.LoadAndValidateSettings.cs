@@ -117,11 +117,11 @@ namespace AldaVio.SettingsForm
 
     private void LoadUserSettings()
     {
-      FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA = (DataSet) SettingsUtilities.GetProjectSettings(SettingsPaths.User, StringProtection.StringTable.Get(75144));
+      userSettings = (DataSet) SettingsUtilities.GetProjectSettings(SettingsPaths.User, StringProtection.StringTable.Get(75144));
       // The values as read are the ones the grid's edits are told from when it is saved.
-      FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA.AcceptChanges();
+      userSettings.AcceptChanges();
       // Only the first table of the loaded DataSet is shown; any other tables are ignored.
-      this.gridControl5.DataSource = FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA.Tables[0];
+      this.gridControl5.DataSource = userSettings.Tables[0];
       // PopulateColumns must run after the DataSource is assigned, because the columns are built
       // from the table's schema; the Columns lookup below depends on it.
       this.gridView5.PopulateColumns();
@@ -132,9 +132,9 @@ namespace AldaVio.SettingsForm
 
     private void LoadApplicationSettings()
     {
-      GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM = (DataSet) SettingsUtilities.GetProjectSettings(SettingsPaths.Application, StringProtection.StringTable.Get(75174));
-      GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM.AcceptChanges();
-      this.gridControl1.DataSource = GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM.Tables[0];
+      applicationSettings = (DataSet) SettingsUtilities.GetProjectSettings(SettingsPaths.Application, StringProtection.StringTable.Get(75174));
+      applicationSettings.AcceptChanges();
+      this.gridControl1.DataSource = applicationSettings.Tables[0];
       this.gridView1.PopulateColumns();
       // The key column is locked here for the same reason as in LoadUserSettings.
       this.gridView1.Columns[0].OptionsColumn.AllowEdit = false;

@@ -28,31 +28,31 @@ namespace AldaVio.SettingsForm
                 return;
             }
 
-            if (NOOBNKLHDIENMAHGNJBOGOKABNNBEAGEMEKP)
+            if (restartNeeded)
             {
                 MessageBox.Show(this, xlate.TR("Bazı ayarların etkili olması için programı yeniden başlatmanız gerekir."));
             }
 
-            if (ADKCNMABHBJALLBDHOIGBBPIGHELGAADMMAG)
+            if (directoriesChanged)
             {
                 // The file is written with its schema, so reading it back restores the column
                 // types as well as the rows.
-                HIAPNJOCEPHNEFIPHAOJNFDBAJHIHPJJHMIE.WriteXml(OFDJAFNHNNNPDNBPJIPFEACCIODKIAMKPOFL + Path.DirectorySeparatorChar + "databaseImports.xml", XmlWriteMode.WriteSchema);
+                directoriesTable.WriteXml(directoriesFolder + Path.DirectorySeparatorChar + "databaseImports.xml", XmlWriteMode.WriteSchema);
             }
 
             // Accepting changes before storing means later saves start from these values as
             // unchanged.
-            DGLHDGDIPHFKIPJGJAOJKOJIBMHPPEGLOIGK.AcceptChanges();
-            SaveEditedSettings(SettingsPaths.User, FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA.Tables[0]);
+            templateDirectoriesTable.AcceptChanges();
+            SaveEditedSettings(SettingsPaths.User, userSettings.Tables[0]);
 
             // Project settings are stored only when a project dataset is loaded; with no project
             // open this step is skipped.
-            if (MNGKCFACDJACLEIGBOMJGAHJMCIHPKCEIDOL != null)
+            if (projectSettings != null)
             {
-                SettingsUtilities.setProjectSettings(SettingsPaths.Project, MNGKCFACDJACLEIGBOMJGAHJMCIHPKCEIDOL.Tables[0], workspace);
+                SettingsUtilities.setProjectSettings(SettingsPaths.Project, projectSettings.Tables[0], workspace);
             }
 
-            SaveEditedSettings(SettingsPaths.Application, GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM.Tables[0]);
+            SaveEditedSettings(SettingsPaths.Application, applicationSettings.Tables[0]);
             // The main window and every open form implementing IGlobalDrawingSettingsChanged are
             // refreshed only after all stores are written, so they redraw with the new values.
             workspace.MainForm.Refresh();
@@ -132,10 +132,10 @@ namespace AldaVio.SettingsForm
                 case "REPORTS":
                 case "EQUIPMENTS":
                 case "TRAYDESIGN":
-                    e.RepositoryItem = KAFCPIILBGAKFKIAKKEHLHFIEGEOEJMLLAII;
+                    e.RepositoryItem = folderDefaultCheckEdit;
                     break;
                 case "LOGO":
-                    e.RepositoryItem = DMJOGJGPOIDLDLJCJELHEEBEHHHFOMBKMPFI;
+                    e.RepositoryItem = logoDefaultButtonEdit;
                     break;
             }
         }

@@ -8,24 +8,24 @@ using AldaVio.Translation;
 namespace AldaVio.SettingsForm
 {
     /// <summary>
-    /// Members the other pieces of the panel use that stand in none of them (names as obfuscated),
+    /// Members the other pieces of the panel use that stand in none of them,
     /// written from their callers.
     /// </summary>
     public partial class ucAdvSettings : XtraUserControl, ISettingsControlPanel
     {
         // Template folder list shown in gridView3 (InitTemplateDirectories), accepted on save.
-        private System.Data.DataTable DGLHDGDIPHFKIPJGJAOJKOJIBMHPPEGLOIGK = new System.Data.DataTable();
+        private System.Data.DataTable templateDirectoriesTable = new System.Data.DataTable();
         // Folder button editor of the template list (made in InitTemplateDirectories, chosen per row in gridView1_CustomRowCellEdit).
-        private RepositoryItemButtonEdit IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB;
+        private RepositoryItemButtonEdit templatePathEdit;
         // Per-row editors of gridView5's IsDefault column: the folder rows and the logo row (gvDirectories_CustomRowCellEdit).
-        private RepositoryItemCheckEdit KAFCPIILBGAKFKIAKKEHLHFIEGEOEJMLLAII = new RepositoryItemCheckEdit();
-        private RepositoryItemButtonEdit DMJOGJGPOIDLDLJCJELHEEBEHHHFOMBKMPFI = new RepositoryItemButtonEdit();
+        private RepositoryItemCheckEdit folderDefaultCheckEdit = new RepositoryItemCheckEdit();
+        private RepositoryItemButtonEdit logoDefaultButtonEdit = new RepositoryItemButtonEdit();
 
         /// <summary>
         /// The template list's folder button: the same rule as Edit_ButtonPressed of the directory
         /// list, on gridView3.
         /// </summary>
-        private void BIOKJHFPLBBOBGLDPFGIHAAFCENDEGJKNMBO(object sender, ButtonPressedEventArgs e)
+        private void TemplatePathEdit_ButtonPressed(object sender, ButtonPressedEventArgs e)
         {
             if (e.Button.Index != 0)
             {

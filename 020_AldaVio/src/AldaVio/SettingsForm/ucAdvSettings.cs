@@ -20,15 +20,15 @@ namespace AldaVio.SettingsForm
     {
 
         private Workspace workspace;
-        // Panel state (names as obfuscated): restart needed, directory list edited, directory table and its folder,
+        // Panel state: restart needed, directory list edited, directory table and its folder,
         // and the user, application and project settings loaded into the grids.
-        private bool NOOBNKLHDIENMAHGNJBOGOKABNNBEAGEMEKP;
-        private bool ADKCNMABHBJALLBDHOIGBBPIGHELGAADMMAG;
-        private System.Data.DataTable HIAPNJOCEPHNEFIPHAOJNFDBAJHIHPJJHMIE = new System.Data.DataTable();
-        private string OFDJAFNHNNNPDNBPJIPFEACCIODKIAMKPOFL;
-        private System.Data.DataSet FMJEMDFGJPOFNHBLIALIKGJFLOCGANLEJDMA;
-        private System.Data.DataSet GANINOPPOGELKGDICFHIJDMMJDEIHILCLJPM;
-        private System.Data.DataSet MNGKCFACDJACLEIGBOMJGAHJMCIHPKCEIDOL;
+        private bool restartNeeded;
+        private bool directoriesChanged;
+        private System.Data.DataTable directoriesTable = new System.Data.DataTable();
+        private string directoriesFolder;
+        private System.Data.DataSet userSettings;
+        private System.Data.DataSet applicationSettings;
+        private System.Data.DataSet projectSettings;
 
         public ucAdvSettings()
         {
