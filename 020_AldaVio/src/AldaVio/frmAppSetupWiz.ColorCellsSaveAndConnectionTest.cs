@@ -38,17 +38,17 @@ namespace AldaVio
 
         #region Grid Color Management
 
-        private void JCNOBBIMLHMDFPIINBFIJDBOFEBAFHDEPNKF(object c, ValidateRowEventArgs e)
+        private void gridViewSettings_ValidateRow(object c, ValidateRowEventArgs e)
         {
         }
 
-        private void GKHKIMKKJKPCKBCPFOALNLINHNDLGCHDLGGP(object c, RowCellCustomDrawEventArgs e)
+        private void gridViewSettings_CustomDrawCell(object c, RowCellCustomDrawEventArgs e)
         {
             // In the focused row, only the focused cell is custom drawn, and only while this view
             // holds focus in the grid, so the editor's own drawing is left alone.
-            if (e.RowHandle == this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.FocusedRowHandle)
+            if (e.RowHandle == this.gridViewSettings.FocusedRowHandle)
             {
-                if (e.Column != this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.FocusedColumn && this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC == this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.FocusedView)
+                if (e.Column != this.gridViewSettings.FocusedColumn && this.gridViewSettings == this.gridSettings.FocusedView)
                     return;
             }
 
@@ -66,7 +66,7 @@ namespace AldaVio
             vdColor c0 = new vdColor();
             c0.Palette = new vdPalette();
 
-            if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(492656)).ToString().ToLower() == StringProtection.StringTable.Get(492668))
+            if (this.gridViewSettings.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(492656)).ToString().ToLower() == StringProtection.StringTable.Get(492668))
             {
                 if (NorviLix.Common.ValueHelper.IsNumeric(e.DisplayText.ToString()))
                 {
@@ -95,9 +95,9 @@ namespace AldaVio
             // Rows whose compared values match none of the three expected strings get no further
             // drawing; only the focused-row and field-name checks above and this one decide
             // whether a swatch appears.
-            if (this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(492704)).ToString().ToLower() != StringProtection.StringTable.Get(492716)
-                && this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(492740)).ToString().ToLower() != StringProtection.StringTable.Get(492752)
-                && this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(492778)).ToString().ToLower() != StringProtection.StringTable.Get(492790))
+            if (this.gridViewSettings.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(492704)).ToString().ToLower() != StringProtection.StringTable.Get(492716)
+                && this.gridViewSettings.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(492740)).ToString().ToLower() != StringProtection.StringTable.Get(492752)
+                && this.gridViewSettings.GetRowCellValue(e.RowHandle, StringProtection.StringTable.Get(492778)).ToString().ToLower() != StringProtection.StringTable.Get(492790))
                 return;
 
             // This repeats the index, packed value or name rules used above, but a value that
@@ -130,57 +130,57 @@ namespace AldaVio
         /// Writes every wizard choice into the application settings, then saves the list settings
         /// and runs the follow-up command.
         /// </summary>
-        private void MLGMPOCEGCHJKDGNNBMJCKIAIBONGCDMDLOO()
+        private void SaveWizardSettings()
         {
             // If none of the three mode options is checked, the connection mode is saved as an
             // empty string.
             string connectionMode = string.Empty;
 
-            if (this.KDKCILMCENJMKONPHGGLPIIIFGAPPDLJGJDH.Checked)
+            if (this.rdoClientConnection.Checked)
                 connectionMode = StringProtection.StringTable.Get(492826);
-            else if (this.HABPKHFJOKHGBAFHHAGDKEMCLGFDCIDMMOCA.Checked)
+            else if (this.rdoLocalRuntimePath.Checked)
                 connectionMode = StringProtection.StringTable.Get(492836);
-            else if (this.OHIBKIFCGABDNBGMGBLKKJLAHKKILLEBDPBO.Checked)
+            else if (this.rdoEnvironmentRuntimePath.Checked)
                 connectionMode = StringProtection.StringTable.Get(492850);
 
             SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(492864), connectionMode);
             // client connection parameters
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "DatabaseClientConnStr", this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text.Trim());
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "DatabaseClientConnStr", this.txtServer.Text.Trim());
             // Server and catalog are trimmed before saving, while the connection test reads the
             // same boxes untrimmed, so surrounding spaces can make the test and the saved values
             // differ.
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(492952), this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text.Trim());
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493004), this.JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH.Text.Trim());
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, AppSetting.UseFormattingStandard, this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked.ToString());
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(492952), this.txtCatalog.Text.Trim());
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493004), this.txtCredentials.Text.Trim());
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, AppSetting.UseFormattingStandard, this.chkUseFormattingStandard.Checked.ToString());
             // eneble detailed logging
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "IsDetailedLogging", this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Checked.ToString());
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "IsDetailedLogging", this.chkUsePermissions.Checked.ToString());
             // database type
-            if (string.IsNullOrEmpty(this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.Text))
+            if (string.IsNullOrEmpty(this.cboDatabaseType.Text))
                 SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493128), StringProtection.StringTable.Get(493182));
             else
-                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "DatabaseType", this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.Text);
+                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "DatabaseType", this.cboDatabaseType.Text);
 
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493250), this.KOKIPFDCADIHOBMNOEFHNFNAFFBNPGMGKGGP.Text);
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493250), this.fontFolderEdit.Text);
 
             // number format, by the name the wizard reads it under
-            if (this.HBCDLKFOECCMDPLPKMAMGGOHBPBIHGFONHED.Checked)
+            if (this.rdoNumberFormatUserDefined.Checked)
                 SettingsUtilities.SetProjectSetting(SettingsPaths.Application, AppSetting.NumberFormatDisplay, NumberFormatDisplay.UserDefined.ToString());
-            else if (this.NNBBIECIJFFIPEPEHNHBEIBHAMLOKEAHNOHN.Checked)
+            else if (this.rdoNumberFormatDashZero.Checked)
                 SettingsUtilities.SetProjectSetting(SettingsPaths.Application, AppSetting.NumberFormatDisplay, NumberFormatDisplay.DashZero.ToString());
             else
                 SettingsUtilities.SetProjectSetting(SettingsPaths.Application, AppSetting.NumberFormatDisplay, NumberFormatDisplay.Dashes.ToString());
 
             // Pending edits are accepted before the row count check, so the count is taken on the
             // accepted rows.
-            this.FBHFFGPDEDPHAIOBECOJDPJBHKDNNOLFHKFB.AcceptChanges();
+            this.drawingSettingsTable.AcceptChanges();
 
             // With no edited shortcut nothing is committed and the command list is not written,
             // although all the values above are already saved.
-            if (!this.BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.IsDirty) return;
+            if (!this.ucKBShortCuts1.IsDirty) return;
 
-            this.BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.Sort();
+            this.ucKBShortCuts1.Sort();
 
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Commands.SaveCommandInfos();
+            this.workspace.Commands.SaveCommandInfos();
         }
 
         #endregion
@@ -191,7 +191,7 @@ namespace AldaVio
         /// Opens a plain SQL Server connection first, then loads the equipment collection through a
         /// temporary EntitySpaces connection to confirm that the equipment database can be queried.
         /// </summary>
-        private void BKNKLMLEMLAELANHNCIKKOIGAOGJIBFNEHIC(object lookAndFeel1, EventArgs e)
+        private void btnTestConnection_Click(object lookAndFeel1, EventArgs e)
         {
             // test first the connection string.
             try
@@ -222,10 +222,10 @@ namespace AldaVio
                 con.Name = StringProtection.StringTable.Get(494072);
 
                 // The checkbox picks one of two middle parts for the connection string, the same
-                // choice that JKNMNHCCGKPELAHLCFHIOJGEPAIEJLNPJOBD makes.
-                string connStr = StringProtection.StringTable.Get(494096) + this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text + 
-                    (this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked ? StringProtection.StringTable.Get(494248) : StringProtection.StringTable.Get(494210))
-						+ this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text + this.JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH.Text;
+                // choice that GetConnectionString makes.
+                string connStr = StringProtection.StringTable.Get(494096) + this.txtServer.Text + 
+                    (this.chkUseFormattingStandard.Checked ? StringProtection.StringTable.Get(494248) : StringProtection.StringTable.Get(494210))
+						+ this.txtCatalog.Text + this.txtCredentials.Text;
 
 				con.ConnectionString = connStr;
                 con.Provider = StringProtection.StringTable.Get(494302);
@@ -263,9 +263,9 @@ namespace AldaVio
         /// </summary>
         private string GetConnectionString()
         {
-            return StringProtection.StringTable.Get(494608) + this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text +
-                (this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked ? StringProtection.StringTable.Get(494728) : StringProtection.StringTable.Get(494690))
-                + this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text + this.JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH.Text;
+            return StringProtection.StringTable.Get(494608) + this.txtServer.Text +
+                (this.chkUseFormattingStandard.Checked ? StringProtection.StringTable.Get(494728) : StringProtection.StringTable.Get(494690))
+                + this.txtCatalog.Text + this.txtCredentials.Text;
         }
 
         #endregion

@@ -11,64 +11,64 @@ namespace AldaVio
             {
                 return;
             }
-            this.LAAKMBKIJHHLFIFKHGOGBDLKKMJNJCGBCICN.Enabled = this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Checked && GetComboSelectedIndex(this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK) == 1;
-            this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.Enabled = IsChecked(this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB);
-            if (!IsChecked(this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB))
+            this.btnLogin.Enabled = this.chkUsePermissions.Checked && GetComboSelectedIndex(this.cboDatabaseType) == 1;
+            this.cboDatabaseType.Enabled = IsChecked(this.chkUsePermissions);
+            if (!IsChecked(this.chkUsePermissions))
             {
                 return;
             }
             users = new global::AldaVio.Permissions.DAL.UsersCollection();
-            SetCollectionConnection(GetCollectionEs(users), GetCollectionConnection(((global::EntitySpaces.Core.esEntityCollection)GetPermsCollection(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess)).es));
+            SetCollectionConnection(GetCollectionEs(users), GetCollectionConnection(((global::EntitySpaces.Core.esEntityCollection)GetPermsCollection(this.workspace.DataAccess)).es));
             ((global::EntitySpaces.Interfaces.esDynamicQuery)users.Query).Where(new object[] { (global::EntitySpaces.Interfaces.esQueryItem)GetUserNameItem(GetUsersQuery(users)) == global::System.Environment.UserName });
             if (LoadQuery(users.Query))
             {
                 SetUserGroup(GetUserAt(users, 0), StringProtection.StringTable.Get(501126));
-                SetIsAdministrator(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, true);
-                ((Identity)GetIdentity(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD)).MyGroup = ((global::AldaVio.Permissions.DAL.esUsers)GetUserAt(users, 0)).Group;
-                SetIdentityUser(GetIdentity(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD), GetUserName(GetUserAt(users, 0)));
+                SetIsAdministrator(this.workspace, true);
+                ((Identity)GetIdentity(this.workspace)).MyGroup = ((global::AldaVio.Permissions.DAL.esUsers)GetUserAt(users, 0)).Group;
+                SetIdentityUser(GetIdentity(this.workspace), GetUserName(GetUserAt(users, 0)));
                 return;
             }
             user = users.AddNew();
             SetUserGroup(user, StringProtection.StringTable.Get(501094));
             ((global::AldaVio.Permissions.DAL.esUsers)user).UserName = global::System.Environment.UserName;
             ((global::EntitySpaces.Core.esEntityCollection)users).Save();
-            SetIsAdministrator(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD, true);
-            ((Identity)GetIdentity(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD)).MyGroup = (string)GetUserGroup(user);
-            SetIdentityUser(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Identity, GetUserName(user));
+            SetIsAdministrator(this.workspace, true);
+            ((Identity)GetIdentity(this.workspace)).MyGroup = (string)GetUserGroup(user);
+            SetIdentityUser(this.workspace.Identity, GetUserName(user));
         }
 
         private global::System.ComponentModel.IContainer components;
-        private Workspace JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD;
-        private global::System.Data.DataTable FBHFFGPDEDPHAIOBECOJDPJBHKDNNOLFHKFB;
+        private Workspace workspace;
+        private global::System.Data.DataTable drawingSettingsTable;
         private global::DevExpress.XtraWizard.WizardControl wizardControl1;
         private global::DevExpress.XtraWizard.WelcomeWizardPage welcomeWizardPage1;
         private global::DevExpress.XtraWizard.WizardPage wizardPageDatabase;
         private global::DevExpress.XtraWizard.WizardPage wizardPageSettings;
         private global::DevExpress.XtraWizard.CompletionWizardPage completionWizardPage1;
         private global::DevExpress.XtraWizard.WizardPage wizardPageShortcuts;
-        private ucKBShortCuts BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA;
-        private global::DevExpress.XtraEditors.CheckEdit NLGKCNIBLPJKOFNBFDMBPFGGCIHLDKDEBFKC;
-        private global::DevExpress.XtraEditors.CheckEdit KDKCILMCENJMKONPHGGLPIIIFGAPPDLJGJDH;
-        private global::DevExpress.XtraEditors.CheckEdit HABPKHFJOKHGBAFHHAGDKEMCLGFDCIDMMOCA;
-        private global::DevExpress.XtraEditors.CheckEdit OHIBKIFCGABDNBGMGBLKKJLAHKKILLEBDPBO;
-        private global::DevExpress.XtraEditors.TextEdit OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG;
-        private global::DevExpress.XtraEditors.TextEdit ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK;
-        private global::DevExpress.XtraEditors.TextEdit JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH;
-        private global::DevExpress.XtraEditors.CheckEdit EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA;
-        private global::DevExpress.XtraEditors.CheckEdit AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB;
-        private global::DevExpress.XtraEditors.ComboBoxEdit HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK;
-        private global::DevExpress.XtraEditors.SimpleButton LAAKMBKIJHHLFIFKHGOGBDLKKMJNJCGBCICN;
+        private ucKBShortCuts ucKBShortCuts1;
+        private global::DevExpress.XtraEditors.CheckEdit chkShowAtStartup;
+        private global::DevExpress.XtraEditors.CheckEdit rdoClientConnection;
+        private global::DevExpress.XtraEditors.CheckEdit rdoLocalRuntimePath;
+        private global::DevExpress.XtraEditors.CheckEdit rdoEnvironmentRuntimePath;
+        private global::DevExpress.XtraEditors.TextEdit txtServer;
+        private global::DevExpress.XtraEditors.TextEdit txtCatalog;
+        private global::DevExpress.XtraEditors.TextEdit txtCredentials;
+        private global::DevExpress.XtraEditors.CheckEdit chkUseFormattingStandard;
+        private global::DevExpress.XtraEditors.CheckEdit chkUsePermissions;
+        private global::DevExpress.XtraEditors.ComboBoxEdit cboDatabaseType;
+        private global::DevExpress.XtraEditors.SimpleButton btnLogin;
         private global::DevExpress.XtraEditors.SimpleButton btnTestConnection;
-        private global::DevExpress.XtraEditors.CheckEdit HBHIEAMOCKJMEPDMAHJKAADBCNBOLHHHPEFE;
-        private global::DevExpress.XtraEditors.CheckEdit HBCDLKFOECCMDPLPKMAMGGOHBPBIHGFONHED;
-        private global::DevExpress.XtraEditors.CheckEdit NNBBIECIJFFIPEPEHNHBEIBHAMLOKEAHNOHN;
-        private global::DevExpress.XtraEditors.ButtonEdit KOKIPFDCADIHOBMNOEFHNFNAFFBNPGMGKGGP;
-        private global::DevExpress.XtraGrid.GridControl MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC;
-        private global::DevExpress.XtraGrid.Views.Grid.GridView JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC;
-        private global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB;
-        private global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox OOFOKHKNNEMOIBLNPPGPPLANLBKDDAFABFAM;
-        private global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB;
-        private global::System.Windows.Forms.FolderBrowserDialog FOJEEBNJKPPJLCPJFNJPKPEHBJDPDFMDAJML;
+        private global::DevExpress.XtraEditors.CheckEdit rdoNumberFormatDashes;
+        private global::DevExpress.XtraEditors.CheckEdit rdoNumberFormatUserDefined;
+        private global::DevExpress.XtraEditors.CheckEdit rdoNumberFormatDashZero;
+        private global::DevExpress.XtraEditors.ButtonEdit fontFolderEdit;
+        private global::DevExpress.XtraGrid.GridControl gridSettings;
+        private global::DevExpress.XtraGrid.Views.Grid.GridView gridViewSettings;
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemTrueFalse;
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemTranslatedChoices;
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemColorButton;
+        private global::System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;
 
         protected override void Dispose(bool disposing)
         {
@@ -79,7 +79,7 @@ namespace AldaVio
 
         /// <summary>
         /// Five pages: welcome, database connection, number format/fonts/units grid, keyboard shortcuts, finish. Finish
-        /// writes the choices through MLGMPOCEGCHJKDGNNBMJCKIAIBONGCDMDLOO.
+        /// writes the choices through SaveWizardSettings.
         /// </summary>
         private void InitializeComponent()
         {
@@ -90,76 +90,76 @@ namespace AldaVio
             this.wizardPageSettings = new global::DevExpress.XtraWizard.WizardPage();
             this.completionWizardPage1 = new global::DevExpress.XtraWizard.CompletionWizardPage();
             this.wizardPageShortcuts = new global::DevExpress.XtraWizard.WizardPage();
-            this.BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA = new ucKBShortCuts();
-            this.NLGKCNIBLPJKOFNBFDMBPFGGCIHLDKDEBFKC = new global::DevExpress.XtraEditors.CheckEdit();
-            this.KDKCILMCENJMKONPHGGLPIIIFGAPPDLJGJDH = new global::DevExpress.XtraEditors.CheckEdit();
-            this.HABPKHFJOKHGBAFHHAGDKEMCLGFDCIDMMOCA = new global::DevExpress.XtraEditors.CheckEdit();
-            this.OHIBKIFCGABDNBGMGBLKKJLAHKKILLEBDPBO = new global::DevExpress.XtraEditors.CheckEdit();
-            this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG = new global::DevExpress.XtraEditors.TextEdit();
-            this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK = new global::DevExpress.XtraEditors.TextEdit();
-            this.JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH = new global::DevExpress.XtraEditors.TextEdit();
-            this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA = new global::DevExpress.XtraEditors.CheckEdit();
-            this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB = new global::DevExpress.XtraEditors.CheckEdit();
-            this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK = new global::DevExpress.XtraEditors.ComboBoxEdit();
-            this.LAAKMBKIJHHLFIFKHGOGBDLKKMJNJCGBCICN = new global::DevExpress.XtraEditors.SimpleButton();
+            this.ucKBShortCuts1 = new ucKBShortCuts();
+            this.chkShowAtStartup = new global::DevExpress.XtraEditors.CheckEdit();
+            this.rdoClientConnection = new global::DevExpress.XtraEditors.CheckEdit();
+            this.rdoLocalRuntimePath = new global::DevExpress.XtraEditors.CheckEdit();
+            this.rdoEnvironmentRuntimePath = new global::DevExpress.XtraEditors.CheckEdit();
+            this.txtServer = new global::DevExpress.XtraEditors.TextEdit();
+            this.txtCatalog = new global::DevExpress.XtraEditors.TextEdit();
+            this.txtCredentials = new global::DevExpress.XtraEditors.TextEdit();
+            this.chkUseFormattingStandard = new global::DevExpress.XtraEditors.CheckEdit();
+            this.chkUsePermissions = new global::DevExpress.XtraEditors.CheckEdit();
+            this.cboDatabaseType = new global::DevExpress.XtraEditors.ComboBoxEdit();
+            this.btnLogin = new global::DevExpress.XtraEditors.SimpleButton();
             this.btnTestConnection = new global::DevExpress.XtraEditors.SimpleButton();
-            this.HBHIEAMOCKJMEPDMAHJKAADBCNBOLHHHPEFE = new global::DevExpress.XtraEditors.CheckEdit();
-            this.HBCDLKFOECCMDPLPKMAMGGOHBPBIHGFONHED = new global::DevExpress.XtraEditors.CheckEdit();
-            this.NNBBIECIJFFIPEPEHNHBEIBHAMLOKEAHNOHN = new global::DevExpress.XtraEditors.CheckEdit();
-            this.KOKIPFDCADIHOBMNOEFHNFNAFFBNPGMGKGGP = new global::DevExpress.XtraEditors.ButtonEdit();
-            this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC = new global::DevExpress.XtraGrid.GridControl();
-            this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC = new global::DevExpress.XtraGrid.Views.Grid.GridView();
-            this.JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB = new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
-            this.OOFOKHKNNEMOIBLNPPGPPLANLBKDDAFABFAM = new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
-            this.IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB = new global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
-            this.FOJEEBNJKPPJLCPJFNJPKPEHBJDPDFMDAJML = new global::System.Windows.Forms.FolderBrowserDialog();
+            this.rdoNumberFormatDashes = new global::DevExpress.XtraEditors.CheckEdit();
+            this.rdoNumberFormatUserDefined = new global::DevExpress.XtraEditors.CheckEdit();
+            this.rdoNumberFormatDashZero = new global::DevExpress.XtraEditors.CheckEdit();
+            this.fontFolderEdit = new global::DevExpress.XtraEditors.ButtonEdit();
+            this.gridSettings = new global::DevExpress.XtraGrid.GridControl();
+            this.gridViewSettings = new global::DevExpress.XtraGrid.Views.Grid.GridView();
+            this.repositoryItemTrueFalse = new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            this.repositoryItemTranslatedChoices = new global::DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            this.repositoryItemColorButton = new global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.folderBrowserDialog = new global::System.Windows.Forms.FolderBrowserDialog();
             this.SuspendLayout();
             // welcome page
-            this.NLGKCNIBLPJKOFNBFDMBPFGGCIHLDKDEBFKC.Properties.Caption = "Show this wizard at start-up";
+            this.chkShowAtStartup.Properties.Caption = "Show this wizard at start-up";
             this.welcomeWizardPage1.Text = "Application Setup";
-            this.welcomeWizardPage1.Controls.Add(this.NLGKCNIBLPJKOFNBFDMBPFGGCIHLDKDEBFKC);
+            this.welcomeWizardPage1.Controls.Add(this.chkShowAtStartup);
             // database page: connection mode (one radio group), server, catalog, login
-            SetupRadio(this.KDKCILMCENJMKONPHGGLPIIIFGAPPDLJGJDH, "Client connection", 0);
-            SetupRadio(this.HABPKHFJOKHGBAFHHAGDKEMCLGFDCIDMMOCA, "Local runtime path", 0);
-            SetupRadio(this.OHIBKIFCGABDNBGMGBLKKJLAHKKILLEBDPBO, "Environment runtime path", 0);
-            this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Name = "Server";
-            this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Name = "Catalog";
-            this.JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH.Name = "Credentials";
-            this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Properties.Caption = "Use formatting standard";
-            this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Properties.Caption = "Use permissions";
-            this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.CheckedChanged += new global::System.EventHandler(this.PermissionsCheck_CheckedChanged);
-            this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.Properties.Items.AddRange(new object[] { "Local", "SQL Server" });
-            this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.SelectedIndexChanged += new global::System.EventHandler(this.UpdateLoginButton);
-            this.LAAKMBKIJHHLFIFKHGOGBDLKKMJNJCGBCICN.Text = "Login";
-            this.LAAKMBKIJHHLFIFKHGOGBDLKKMJNJCGBCICN.Enabled = false;
-            this.LAAKMBKIJHHLFIFKHGOGBDLKKMJNJCGBCICN.Click += new global::System.EventHandler(this.btnLogin_Click);
+            SetupRadio(this.rdoClientConnection, "Client connection", 0);
+            SetupRadio(this.rdoLocalRuntimePath, "Local runtime path", 0);
+            SetupRadio(this.rdoEnvironmentRuntimePath, "Environment runtime path", 0);
+            this.txtServer.Name = "Server";
+            this.txtCatalog.Name = "Catalog";
+            this.txtCredentials.Name = "Credentials";
+            this.chkUseFormattingStandard.Properties.Caption = "Use formatting standard";
+            this.chkUsePermissions.Properties.Caption = "Use permissions";
+            this.chkUsePermissions.CheckedChanged += new global::System.EventHandler(this.PermissionsCheck_CheckedChanged);
+            this.cboDatabaseType.Properties.Items.AddRange(new object[] { "Local", "SQL Server" });
+            this.cboDatabaseType.SelectedIndexChanged += new global::System.EventHandler(this.UpdateLoginButton);
+            this.btnLogin.Text = "Login";
+            this.btnLogin.Enabled = false;
+            this.btnLogin.Click += new global::System.EventHandler(this.btnLogin_Click);
             this.btnTestConnection.Text = "Test Connection";
-            this.btnTestConnection.Click += new global::System.EventHandler(this.BKNKLMLEMLAELANHNCIKKOIGAOGJIBFNEHIC);
+            this.btnTestConnection.Click += new global::System.EventHandler(this.btnTestConnection_Click);
             this.wizardPageDatabase.Text = "Database";
-            StackControls(this.wizardPageDatabase, this.KDKCILMCENJMKONPHGGLPIIIFGAPPDLJGJDH, this.HABPKHFJOKHGBAFHHAGDKEMCLGFDCIDMMOCA,
-                this.OHIBKIFCGABDNBGMGBLKKJLAHKKILLEBDPBO, this.OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG, this.ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK,
-                this.JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH, this.EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA, this.AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB,
-                this.HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK, this.LAAKMBKIJHHLFIFKHGOGBDLKKMJNJCGBCICN, this.btnTestConnection);
+            StackControls(this.wizardPageDatabase, this.rdoClientConnection, this.rdoLocalRuntimePath,
+                this.rdoEnvironmentRuntimePath, this.txtServer, this.txtCatalog,
+                this.txtCredentials, this.chkUseFormattingStandard, this.chkUsePermissions,
+                this.cboDatabaseType, this.btnLogin, this.btnTestConnection);
             // settings page: number format (one radio group), font folder, units grid
-            SetupRadio(this.HBHIEAMOCKJMEPDMAHJKAADBCNBOLHHHPEFE, "Dashes", 1);
-            SetupRadio(this.HBCDLKFOECCMDPLPKMAMGGOHBPBIHGFONHED, "User defined", 1);
-            SetupRadio(this.NNBBIECIJFFIPEPEHNHBEIBHAMLOKEAHNOHN, "Dash zero", 1);
-            this.KOKIPFDCADIHOBMNOEFHNFNAFFBNPGMGKGGP.ButtonClick += new global::DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.FontFolderEdit_ButtonClick);
-            this.IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB.ButtonClick += new global::DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.ColorEdit_ButtonClick);
-            this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.MainView = this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC;
-            this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.RepositoryItems.AddRange(new global::DevExpress.XtraEditors.Repository.RepositoryItem[] {
-                this.JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB, this.OOFOKHKNNEMOIBLNPPGPPLANLBKDDAFABFAM, this.IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB });
-            this.JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GridControl = this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC;
-            this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.Dock = global::System.Windows.Forms.DockStyle.Fill;
+            SetupRadio(this.rdoNumberFormatDashes, "Dashes", 1);
+            SetupRadio(this.rdoNumberFormatUserDefined, "User defined", 1);
+            SetupRadio(this.rdoNumberFormatDashZero, "Dash zero", 1);
+            this.fontFolderEdit.ButtonClick += new global::DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.FontFolderEdit_ButtonClick);
+            this.repositoryItemColorButton.ButtonClick += new global::DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.ColorEdit_ButtonClick);
+            this.gridSettings.MainView = this.gridViewSettings;
+            this.gridSettings.RepositoryItems.AddRange(new global::DevExpress.XtraEditors.Repository.RepositoryItem[] {
+                this.repositoryItemTrueFalse, this.repositoryItemTranslatedChoices, this.repositoryItemColorButton });
+            this.gridViewSettings.GridControl = this.gridSettings;
+            this.gridSettings.Dock = global::System.Windows.Forms.DockStyle.Fill;
             this.wizardPageSettings.Text = "Settings";
-            this.wizardPageSettings.Controls.Add(this.MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC);
-            StackControls(this.wizardPageSettings, this.HBHIEAMOCKJMEPDMAHJKAADBCNBOLHHHPEFE, this.HBCDLKFOECCMDPLPKMAMGGOHBPBIHGFONHED,
-                this.NNBBIECIJFFIPEPEHNHBEIBHAMLOKEAHNOHN, this.KOKIPFDCADIHOBMNOEFHNFNAFFBNPGMGKGGP);
+            this.wizardPageSettings.Controls.Add(this.gridSettings);
+            StackControls(this.wizardPageSettings, this.rdoNumberFormatDashes, this.rdoNumberFormatUserDefined,
+                this.rdoNumberFormatDashZero, this.fontFolderEdit);
             // shortcuts page: the keyboard shortcut list (Finish stores it when edited)
-            this.BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.Dock = global::System.Windows.Forms.DockStyle.Fill;
-            this.BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.Load += (s, e) => this.BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA.InitShortCuts(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD);
+            this.ucKBShortCuts1.Dock = global::System.Windows.Forms.DockStyle.Fill;
+            this.ucKBShortCuts1.Load += (s, e) => this.ucKBShortCuts1.InitShortCuts(this.workspace);
             this.wizardPageShortcuts.Text = "Shortcuts";
-            this.wizardPageShortcuts.Controls.Add(this.BDDIAKEONGJBECAEFPLAAIOAFJIIDEDMCEAA);
+            this.wizardPageShortcuts.Controls.Add(this.ucKBShortCuts1);
             this.completionWizardPage1.Text = "Finish";
             // wizard
             this.wizardControl1.Dock = global::System.Windows.Forms.DockStyle.Fill;
@@ -170,7 +170,7 @@ namespace AldaVio
             this.wizardControl1.Controls.Add(this.completionWizardPage1);
             this.wizardControl1.Pages.AddRange(new global::DevExpress.XtraWizard.BaseWizardPage[] {
                 this.welcomeWizardPage1, this.wizardPageDatabase, this.wizardPageSettings, this.wizardPageShortcuts, this.completionWizardPage1 });
-            this.wizardControl1.FinishClick += (s, e) => { this.MLGMPOCEGCHJKDGNNBMJCKIAIBONGCDMDLOO(); this.Close(); };
+            this.wizardControl1.FinishClick += (s, e) => { this.SaveWizardSettings(); this.Close(); };
             this.wizardControl1.CancelClick += (s, e) => this.Close();
             // form
             this.ClientSize = new global::System.Drawing.Size(640, 480);

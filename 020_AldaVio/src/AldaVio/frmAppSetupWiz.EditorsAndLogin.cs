@@ -57,11 +57,11 @@ namespace AldaVio
             {
                 // Any button other than the ellipsis writes the focused value back unchanged,
                 // which ends the edit without opening the colour dialog.
-                JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SetFocusedValue(JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetFocusedRowCellValue("").ToString());
+                gridViewSettings.SetFocusedValue(gridViewSettings.GetFocusedRowCellValue("").ToString());
                 return;
             }
             vdColor color = new vdColor();
-            string colorText = (string)JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetFocusedRowCellValue("");
+            string colorText = (string)gridViewSettings.GetFocusedRowCellValue("");
             // A palette is set before FromString so the stored text can be parsed into a colour.
             color.Palette = new vdPalette();
             color.FromString(colorText);
@@ -71,7 +71,7 @@ namespace AldaVio
             // after the dialog closes, whichever way it was closed.
             colorDialog.ShowDialog();
             StringBuilder info = GetColorInfo(color);
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.SetFocusedRowCellValue(JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns[""], info.ToString());
+            gridViewSettings.SetFocusedRowCellValue(gridViewSettings.Columns[""], info.ToString());
         }
 
         private void FontFolderEdit_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -80,23 +80,23 @@ namespace AldaVio
                 return;
             string strTip;
             strTip = string.Format(xlate.TR("Browse to set the Font's folder of {0}..."), "");
-            FOJEEBNJKPPJLCPJFNJPKPEHBJDPDFMDAJML.Description = strTip;
-            if (DialogResult.OK == FOJEEBNJKPPJLCPJFNJPKPEHBJDPDFMDAJML.ShowDialog(this))
-                KOKIPFDCADIHOBMNOEFHNFNAFFBNPGMGKGGP.Text = FOJEEBNJKPPJLCPJFNJPKPEHBJDPDFMDAJML.SelectedPath.ToString();
+            folderBrowserDialog.Description = strTip;
+            if (DialogResult.OK == folderBrowserDialog.ShowDialog(this))
+                fontFolderEdit.Text = folderBrowserDialog.SelectedPath.ToString();
         }
 
         private void frmAppSetupWiz_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The stored flag is the inverse of the checkbox, so checking it means the wizard is
             // shown again at startup (the start and Show App Settings read AppSetupCompleted).
-            bool bolDontShow = !NLGKCNIBLPJKOFNBFDMBPFGGCIHLDKDEBFKC.Checked;
+            bool bolDontShow = !chkShowAtStartup.Checked;
             SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "AppSetupCompleted", bolDontShow.ToString());
         }
 
         /// <summary>
         /// Login is enabled only when the second entry (index 1) is selected.
         /// </summary>
-        private void UpdateLoginButton(object sender, EventArgs e) { LAAKMBKIJHHLFIFKHGOGBDLKKMJNJCGBCICN.Enabled = HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.SelectedIndex == 1; }
+        private void UpdateLoginButton(object sender, EventArgs e) { btnLogin.Enabled = cboDatabaseType.SelectedIndex == 1; }
 
         private void btnLogin_Click(object sender, EventArgs e)
         {
@@ -132,32 +132,32 @@ namespace AldaVio
             // the settings and user registration below go ahead.
             ExecuteNonQuery(permsQuery, sqlConn);
 
-            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "IsDetailedLogging", AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Checked.ToString());
+            SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "IsDetailedLogging", chkUsePermissions.Checked.ToString());
             // An empty selection saves an empty value instead of the combo text.
-            if (string.IsNullOrEmpty(HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.Text))
+            if (string.IsNullOrEmpty(cboDatabaseType.Text))
                 SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "", "");
             else
-                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "", HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.Text);
+                SettingsUtilities.SetProjectSetting(SettingsPaths.Application, "", cboDatabaseType.Text);
             // The data layer reconnects before the permission rows are inserted, so the inserts
             // and the user lookup use the connection prepared by the queries above.
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.SetPermissionsCollectionConnection(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.GetPermissionConnection());
+            this.workspace.DataAccess.SetPermissionsCollectionConnection(this.workspace.DataAccess.GetPermissionConnection());
 
-            permsFn = new PermissionsFunctions(this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermsCollection);
+            permsFn = new PermissionsFunctions(this.workspace.DataAccess.PermsCollection);
             permsFn.CreateGroup("Entity", "Read");
             permsFn.CreateGroup("Function", "Execute");
 
             AldaVio.Permissions.DAL.UsersCollection userCol = new AldaVio.Permissions.DAL.UsersCollection();
-            userCol.es.Connection = this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermsCollection.es.Connection;
+            userCol.es.Connection = this.workspace.DataAccess.PermsCollection.es.Connection;
             userCol.Query.Where(userCol.Query.UserName == System.Environment.UserName);
             // An existing user keeps the stored group. Only a user not found gets the default
             // "Everyone" group.
             if (userCol.Query.Load())
             {
-                this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.IsAdministrator = true;
+                this.workspace.IsAdministrator = true;
                 // Index 0 is used because the filter is on user name alone; if several rows share
                 // the name, the first loaded decides the group.
-                this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Identity.MyGroup = (string)userCol[0].GetColumn("Group");
-                this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Identity.MyUser = userCol[0].UserName;
+                this.workspace.Identity.MyGroup = (string)userCol[0].GetColumn("Group");
+                this.workspace.Identity.MyUser = userCol[0].UserName;
             }
             else
             {
@@ -168,16 +168,16 @@ namespace AldaVio
                 // The new row must be saved before the identity is set, so the group filter below
                 // matches a stored user.
                 userCol.Save();
-                this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Identity.MyGroup = newUser.Group;
-                this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Identity.MyUser = newUser.UserName;
+                this.workspace.Identity.MyGroup = newUser.Group;
+                this.workspace.Identity.MyUser = newUser.UserName;
             }
 
             // The permissions query is reset and reloaded for the current group, so the
             // permissions loaded next belong to the group just assigned.
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermsCollection.QueryReset();
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermsCollection.Query.Where(
-                this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermsCollection.Query.GroupName==this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.Identity.MyGroup);
-            this.JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.DataAccess.PermsCollection.Query.Load();
+            this.workspace.DataAccess.PermsCollection.QueryReset();
+            this.workspace.DataAccess.PermsCollection.Query.Where(
+                this.workspace.DataAccess.PermsCollection.Query.GroupName==this.workspace.Identity.MyGroup);
+            this.workspace.DataAccess.PermsCollection.Query.Load();
             XtraMessageBox.Show("");
         }
 

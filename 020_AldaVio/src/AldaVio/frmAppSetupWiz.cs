@@ -23,7 +23,7 @@ namespace AldaVio
     {
         public frmAppSetupWiz(Workspace ws)
         {
-            JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD = ws;
+            workspace = ws;
             InitializeComponent();
             frmAppSetupWiz_Load();
         }
@@ -38,9 +38,9 @@ namespace AldaVio
 
             // Convert.ToBoolean throws a FormatException if the stored text is not "True" or
             // "False".
-            EHDNMENLHPHDIIPPDPCLJJMNBHABBABDBFLA.Checked = Convert.ToBoolean(SettingsUtilities.GetProjectSetting(SettingsPaths.Application, AppSetting.UseFormattingStandard, true.ToString()));
+            chkUseFormattingStandard.Checked = Convert.ToBoolean(SettingsUtilities.GetProjectSetting(SettingsPaths.Application, AppSetting.UseFormattingStandard, true.ToString()));
             // "Show this wizard at start-up" as stored (closing writes AppSetupCompleted from it).
-            NLGKCNIBLPJKOFNBFDMBPFGGCIHLDKDEBFKC.Checked = JDMHBAIIIAJGNBELIIBDLGCIMPFIPJEHACFD.FirstRun;
+            chkShowAtStartup.Checked = workspace.FirstRun;
 
             //number format
             string numberFormatSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, AppSetting.NumberFormatDisplay, NumberFormatDisplay.DashZero.ToString());
@@ -50,13 +50,13 @@ namespace AldaVio
             {
 
                 case "Dashes":
-                    HBHIEAMOCKJMEPDMAHJKAADBCNBOLHHHPEFE.Checked = true;
+                    rdoNumberFormatDashes.Checked = true;
                     break;
                 case "UserDefined":
-                    HBCDLKFOECCMDPLPKMAMGGOHBPBIHGFONHED.Checked = true;
+                    rdoNumberFormatUserDefined.Checked = true;
                     break;
                 case "DashZero":
-                    NNBBIECIJFFIPEPEHNHBEIBHAMLOKEAHNOHN.Checked = true;
+                    rdoNumberFormatDashZero.Checked = true;
                     break;
 
             }
@@ -65,57 +65,57 @@ namespace AldaVio
             // server, catalog and login boxes. The runtime path radio buttons are set only without it.
             if (sPromptToView == StringProtection.StringTable.Get(492826))
             {
-                KDKCILMCENJMKONPHGGLPIIIFGAPPDLJGJDH.Checked = true;
+                rdoClientConnection.Checked = true;
 
                 // show the client connection
-                OAKEOBDJCMLKGFKHMHHEBNBLIBKGBLDGMBKG.Text = sSymbolLibrary;
-                ODGGJLKLJAOIEONDOIKCPMHOKGNJCHHJOOEK.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(492952), string.Empty);
-                JMBNNOJBMPJCNCBIBLEAJMHEAJBGADJLPDOH.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493004), string.Empty);
+                txtServer.Text = sSymbolLibrary;
+                txtCatalog.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(492952), string.Empty);
+                txtCredentials.Text = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, StringProtection.StringTable.Get(493004), string.Empty);
             }
             else if (sPath == sWindowsEnvironmentPath)
             {
-                OHIBKIFCGABDNBGMGBLKKJLAHKKILLEBDPBO.Checked = true;
+                rdoEnvironmentRuntimePath.Checked = true;
             }
             else
             {
-                HABPKHFJOKHGBAFHHAGDKEMCLGFDCIDMMOCA.Checked = true;
+                rdoLocalRuntimePath.Checked = true;
                 // Shows the environment-derived path so the user can see the value that did not
                 // match.
-                KOKIPFDCADIHOBMNOEFHNFNAFFBNPGMGKGGP.Text = sWindowsEnvironmentPath;
+                fontFolderEdit.Text = sWindowsEnvironmentPath;
             }
 
-            // The cast assumes kvw returns a DataTable. Any other type throws
+            // The cast assumes GetUserDrawingSettings returns a DataTable. Any other type throws
             // InvalidCastException.
-            FBHFFGPDEDPHAIOBECOJDPJBHKDNNOLFHKFB = (DataTable)GetUserDrawingSettings();
+            drawingSettingsTable = (DataTable)GetUserDrawingSettings();
 
-            MOJFJJBHNJKCFEGKAPJMFGNDMAJLJGOPCACC.DataSource = FBHFFGPDEDPHAIOBECOJDPJBHKDNNOLFHKFB;
+            gridSettings.DataSource = drawingSettingsTable;
             // The handler is added on every call, so calling this method again adds it a second
             // time.
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(JCNOBBIMLHMDFPIINBFIJDBOFEBAFHDEPNKF);
+            gridViewSettings.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(gridViewSettings_ValidateRow);
 
             // The hidden columns of the drawing variables table (their names here were lost; the
             // shipped DrawingVariables.xml names them).
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["defaultValue"].Visible = false;
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["description"].Visible = false;
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["unitName"].OptionsColumn.AllowEdit = false;
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["variableName"].Visible = false;
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["quantityFormatOption"].ShowButtonMode = ShowButtonModeEnum.ShowForFocusedCell;
+            gridViewSettings.Columns["defaultValue"].Visible = false;
+            gridViewSettings.Columns["description"].Visible = false;
+            gridViewSettings.Columns["unitName"].OptionsColumn.AllowEdit = false;
+            gridViewSettings.Columns["variableName"].Visible = false;
+            gridViewSettings.Columns["quantityFormatOption"].ShowButtonMode = ShowButtonModeEnum.ShowForFocusedCell;
 
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.OptionsView.ShowAutoFilterRow = true;
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["unitName"].Width = 300;
+            gridViewSettings.OptionsView.ShowAutoFilterRow = true;
+            gridViewSettings.Columns["unitName"].Width = 300;
 
             // Rows are listed by unit name, and the auto filter row lets the user narrow them.
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.Columns["unitName"].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
+            gridViewSettings.Columns["unitName"].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
 
             // These are the values that the editor chosen in columnView_CustomRowCellEdit offers
             // for accuracy and units rows.
-            JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB.Items.Add(true.ToString());
-            JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB.Items.Add(false.ToString());
-            OOFOKHKNNEMOIBLNPPGPPLANLBKDDAFABFAM.Items.Add(xlate.TR(""));
-            OOFOKHKNNEMOIBLNPPGPPLANLBKDDAFABFAM.Items.Add(xlate.TR(""));
+            repositoryItemTrueFalse.Items.Add(true.ToString());
+            repositoryItemTrueFalse.Items.Add(false.ToString());
+            repositoryItemTranslatedChoices.Items.Add(xlate.TR(""));
+            repositoryItemTranslatedChoices.Items.Add(xlate.TR(""));
 
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.CustomDrawCell += new RowCellCustomDrawEventHandler(GKHKIMKKJKPCKBCPFOALNLINHNDLGCHDLGGP);
-            JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.CustomRowCellEdit += new CustomRowCellEditEventHandler(columnView_CustomRowCellEdit);
+            gridViewSettings.CustomDrawCell += new RowCellCustomDrawEventHandler(gridViewSettings_CustomDrawCell);
+            gridViewSettings.CustomRowCellEdit += new CustomRowCellEditEventHandler(columnView_CustomRowCellEdit);
 
             string sCheckSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "IsDetailedLogging", false.ToString());
             string sComboSetting = SettingsUtilities.GetProjectSetting(SettingsPaths.Application, "", "");
@@ -124,18 +124,18 @@ namespace AldaVio
             // The last assignment decides the box's state. The value shown is what the stored
             // setting parses to, and it is false when the setting is missing or not a valid
             // boolean.
-            AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Checked = true;
-            AJJDDIFLKEGJDELHAANHBPNGCAEIABDOKLNB.Checked = bCheckSetting;
+            chkUsePermissions.Checked = true;
+            chkUsePermissions.Checked = bCheckSetting;
 
             // The comparison is lower-case. If neither branch matches, SelectedIndex keeps
             // whatever the designer set.
             if (sComboSetting.ToLower() == "")
             {
-                HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.SelectedIndex = 0;
+                cboDatabaseType.SelectedIndex = 0;
             }
             else if (sComboSetting.ToLower() == "")
             {
-                HEJAEKKHNHJMHEHFAPOIJLKJEOJGIEIMHBOK.SelectedIndex = 1;
+                cboDatabaseType.SelectedIndex = 1;
             }
         }
 
@@ -153,7 +153,7 @@ namespace AldaVio
 
                     // Calls ToString on the cell value with no null check, so a row whose
                     // "unitName" is null throws here.
-                    sUnit = JIBNDBDEAEOCINBFNELNFEGPMONMFPLJEIPC.GetRowCellValue(e.RowHandle, "unitName").ToString();
+                    sUnit = gridViewSettings.GetRowCellValue(e.RowHandle, "unitName").ToString();
 
                     switch (sUnit)
                     {
@@ -161,12 +161,12 @@ namespace AldaVio
                         // their cells only offer "True" or "False".
                         case "Displayed Accuracy":
                         case "System of Units":
-                            e.RepositoryItem = JPJECOGANAEJIEMCAMOLAKBOCAANGCDDDPFB;
+                            e.RepositoryItem = repositoryItemTrueFalse;
                             break;
                         // These rows get the file-browse button editor.
                         case "Files":
                         case "":
-                            e.RepositoryItem = IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB;
+                            e.RepositoryItem = repositoryItemColorButton;
                             break;
                     }
 
