@@ -158,16 +158,15 @@ namespace AldaVio
 				throw new ArgumentException("Wrong Selection!");
 
 			document = doc;
-			KDGJFMEEOIEIEFHJJJPENHPMPLOJMHDFHDNK = KDNELOLCLOMPGJFEDAMCMDANFJNLELJFBIGA(sel);
+			selectionCount = GetSelectionCount(sel);
 			selection = sel;
 			InitForm(sel[0] as vdInsert, doc);
 		}
 
-		// An obfuscated pair with no readable copy: the size of the selection the form was set up
-		// from (written here, read nowhere).
-		private int KDGJFMEEOIEIEFHJJJPENHPMPLOJMHDFHDNK;
+		// The size of the selection the form was set up from (written here, read nowhere).
+		private int selectionCount;
 
-		private static int KDNELOLCLOMPGJFEDAMCMDANFJNLELJFBIGA(vdSelection sel)
+		private static int GetSelectionCount(vdSelection sel)
 		{
 			return sel.Count;
 		}
