@@ -192,7 +192,7 @@ namespace AldaVio
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void txtProjectName_Validating(object sender, CancelEventArgs e)
         {
-            if (!AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(txtPrefix.Text, 0, 1))
+            if (!StartsWithDigit(txtPrefix.Text, 0, 1))
             {
                 txtPrefix.ErrorText = null;
                 return;
@@ -207,7 +207,7 @@ namespace AldaVio
         /// prefix rule the page change applies too (a prefix may not start with a digit).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object text, int start, int length)
+        internal static bool StartsWithDigit(object text, int start, int length)
         {
             return !string.IsNullOrEmpty((string)text) && char.IsDigit(((string)text).Substring(start, length), 0);
         }
