@@ -82,7 +82,7 @@ namespace AldaVio
             strTip = string.Format(xlate.TR("Browse to set the Font's folder of {0}..."), "");
             folderBrowserDialog.Description = strTip;
             if (DialogResult.OK == folderBrowserDialog.ShowDialog(this))
-                fontFolderEdit.Text = folderBrowserDialog.SelectedPath.ToString();
+                fontFolderEdit.Text = folderBrowserDialog.SelectedPath;
         }
 
         private void frmAppSetupWiz_FormClosing(object sender, FormClosingEventArgs e)

@@ -42,17 +42,11 @@ namespace AldaVio.SettingsForm {
         private static StringBuilder ColorToString(vdColor mVdColor) {
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append("#");
-            StringBuilder stringBuilder2 = stringBuilder;
-            byte red = mVdColor.Red;
-            stringBuilder2.Append(red.ToString());
+            stringBuilder.Append(mVdColor.Red.ToString());
             stringBuilder.Append("@");
-            StringBuilder stringBuilder3 = stringBuilder;
-            byte green = mVdColor.Green;
-            stringBuilder3.Append(green.ToString());
+            stringBuilder.Append(mVdColor.Green.ToString());
             stringBuilder.Append("D");
-            StringBuilder stringBuilder4 = stringBuilder;
-            byte blue = mVdColor.Blue;
-            stringBuilder4.Append(blue.ToString());
+            stringBuilder.Append(mVdColor.Blue.ToString());
             stringBuilder.Append("Palette");
             return stringBuilder;
         }

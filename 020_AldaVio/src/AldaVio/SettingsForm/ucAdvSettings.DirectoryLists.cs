@@ -85,7 +85,7 @@ namespace AldaVio.SettingsForm {
                     e.Valid = false;
                 }
             } catch (ArgumentException exc) {
-                e.ErrorText = exc.Message.ToString();
+                e.ErrorText = exc.Message;
                 e.Valid = false;
             }
         }
@@ -110,7 +110,7 @@ namespace AldaVio.SettingsForm {
             // The focused cell changes only when the dialog returns OK; a cancel leaves the
             // existing path in place.
             if (folderBrowserDialog1.ShowDialog(this) == DialogResult.OK) {
-                gridView2.SetFocusedValue(folderBrowserDialog1.SelectedPath.ToString());
+                gridView2.SetFocusedValue(folderBrowserDialog1.SelectedPath);
             }
         }
 

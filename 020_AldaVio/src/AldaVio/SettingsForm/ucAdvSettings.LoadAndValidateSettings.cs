@@ -117,7 +117,7 @@ namespace AldaVio.SettingsForm
 
     private void LoadUserSettings()
     {
-      userSettings = (DataSet) SettingsUtilities.GetProjectSettings(SettingsPaths.User, StringProtection.StringTable.Get(75144));
+      userSettings = SettingsUtilities.GetProjectSettings(SettingsPaths.User, StringProtection.StringTable.Get(75144));
       // The values as read are the ones the grid's edits are told from when it is saved.
       userSettings.AcceptChanges();
       // Only the first table of the loaded DataSet is shown; any other tables are ignored.
@@ -132,7 +132,7 @@ namespace AldaVio.SettingsForm
 
     private void LoadApplicationSettings()
     {
-      applicationSettings = (DataSet) SettingsUtilities.GetProjectSettings(SettingsPaths.Application, StringProtection.StringTable.Get(75174));
+      applicationSettings = SettingsUtilities.GetProjectSettings(SettingsPaths.Application, StringProtection.StringTable.Get(75174));
       applicationSettings.AcceptChanges();
       this.gridControl1.DataSource = applicationSettings.Tables[0];
       this.gridView1.PopulateColumns();
