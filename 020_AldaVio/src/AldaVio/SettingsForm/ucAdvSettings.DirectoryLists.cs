@@ -33,7 +33,7 @@ namespace AldaVio.SettingsForm {
         }
 
         private void gvDirectories_ValidateRow(object sender, ValidateRowEventArgs e) {
-            NOOBNKLHDIENMAHGNJBOGOKABNNBEAGEMEKP = true;
+            restartNeeded = true;
         }
 
         private void InitDirectories() {
@@ -45,11 +45,11 @@ namespace AldaVio.SettingsForm {
                 char d = Path.DirectorySeparatorChar;
                 // The file name is the translated word "Directories" plus ".xml", so the file read
                 // depends on the active language.
-                HIAPNJOCEPHNEFIPHAOJNFDBAJHIHPJJHMIE.ReadXml(OFDJAFNHNNNPDNBPJIPFEACCIODKIAMKPOFL + d + xlate.TR("Directories") + ".xml");
+                directoriesTable.ReadXml(directoriesFolder + d + xlate.TR("Directories") + ".xml");
                 // Any column change in the table marks the list as changed, including changes made
                 // by the folder dialog.
-                HIAPNJOCEPHNEFIPHAOJNFDBAJHIHPJJHMIE.ColumnChanged += new DataColumnChangeEventHandler(ItemSelected);
-                gridControl2.DataSource = HIAPNJOCEPHNEFIPHAOJNFDBAJHIHPJJHMIE;
+                directoriesTable.ColumnChanged += new DataColumnChangeEventHandler(ItemSelected);
+                gridControl2.DataSource = directoriesTable;
                 gridView2.ValidateRow += new ValidateRowEventHandler(gvDirectories_ValidatePath);
                 Edit = new RepositoryItemButtonEdit();
                 eb = new EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo, xlate.TR("Delete"));
@@ -85,13 +85,13 @@ namespace AldaVio.SettingsForm {
                     e.Valid = false;
                 }
             } catch (ArgumentException exc) {
-                e.ErrorText = exc.Message.ToString();
+                e.ErrorText = exc.Message;
                 e.Valid = false;
             }
         }
 
         private void ItemSelected(object sender, DataColumnChangeEventArgs e) {
-            ADKCNMABHBJALLBDHOIGBBPIGHELGAADMMAG = true;
+            directoriesChanged = true;
         }
 
         private void Edit_ButtonPressed(object sender, ButtonPressedEventArgs e) {
@@ -110,19 +110,19 @@ namespace AldaVio.SettingsForm {
             // The focused cell changes only when the dialog returns OK; a cancel leaves the
             // existing path in place.
             if (folderBrowserDialog1.ShowDialog(this) == DialogResult.OK) {
-                gridView2.SetFocusedValue(folderBrowserDialog1.SelectedPath.ToString());
+                gridView2.SetFocusedValue(folderBrowserDialog1.SelectedPath);
             }
         }
 
         private void InitTemplateDirectories() {
             EditorButton button;
             if (!WCApplication.IsRestrictedMode) {
-                DGLHDGDIPHFKIPJGJAOJKOJIBMHPPEGLOIGK = Settings.Instance.GetTemlatePaths();
-                gridControl3.DataSource = DGLHDGDIPHFKIPJGJAOJKOJIBMHPPEGLOIGK;
-                IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB = new RepositoryItemButtonEdit();
+                templateDirectoriesTable = Settings.Instance.GetTemlatePaths();
+                gridControl3.DataSource = templateDirectoriesTable;
+                templatePathEdit = new RepositoryItemButtonEdit();
                 button = new EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo, xlate.TR("Delete"));
-                IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB.Buttons.Add(button);
-                IFJNPPJKGAJHHAAJJHKHPOEPJGJHCJPOGMMB.ButtonPressed += new ButtonPressedEventHandler(BIOKJHFPLBBOBGLDPFGIHAAFCENDEGJKNMBO);
+                templatePathEdit.Buttons.Add(button);
+                templatePathEdit.ButtonPressed += new ButtonPressedEventHandler(TemplatePathEdit_ButtonPressed);
                 gridView3.Columns["Active"].Visible = false;
                 gridView3.Columns["SearchPattern"].Visible = false;
                 gridView3.Columns["Path"].OptionsColumn.AllowEdit = false;
