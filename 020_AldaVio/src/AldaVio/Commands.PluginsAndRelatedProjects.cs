@@ -212,16 +212,12 @@ namespace AldaVio
                 lockCables.LoadAll();
             } catch (System.Data.SqlClient.SqlException ex) {
                 xlate.Error(ws.MainForm, string.Format("Error opening project: {0}", ex.Message));
-                esConfigSettings.ConnectionInfo.Default = previousDefault;
-                if (ws.CurrentProjectConnection != null) esConfigSettings.ConnectionInfo.Connections.Add(ws.CurrentProjectConnection);
-                ws.CurrentProjectLocation = previousLocation;
+                RestoreFailedOpen(ws, previousDefault, previousLocation);
                 return;
             } catch (VistaDB.Diagnostic.VistaDBException vDbEx)
             {
                 xlate.Error(ws.MainForm, string.Format("Error opening project: {0}", vDbEx.ErrorText));
-                esConfigSettings.ConnectionInfo.Default = previousDefault;
-                if (ws.CurrentProjectConnection != null) esConfigSettings.ConnectionInfo.Connections.Add(ws.CurrentProjectConnection);
-                ws.CurrentProjectLocation = previousLocation;
+                RestoreFailedOpen(ws, previousDefault, previousLocation);
                 return;
             }
             // Set only after the test load succeeds.
@@ -277,6 +273,15 @@ namespace AldaVio
             // The event is raised last, with null as the previous location and the new location as
             // the current one.
             ws.OnProjectOpened(new AldaVio.Delegates.WCProjectChangingEventArgs((AldaVio.ProjectFileFunctions.ProjectLocatorFile)null, ws.CurrentProjectLocation));
+        }
+
+        // Puts back the default connection, the project connection and the location that an open
+        // which failed had replaced.
+        private static void RestoreFailedOpen(Workspace ws, string previousDefault, AldaVio.ProjectFileFunctions.ProjectLocatorFile previousLocation)
+        {
+            esConfigSettings.ConnectionInfo.Default = previousDefault;
+            if (ws.CurrentProjectConnection != null) esConfigSettings.ConnectionInfo.Connections.Add(ws.CurrentProjectConnection);
+            ws.CurrentProjectLocation = previousLocation;
         }
     }
 }

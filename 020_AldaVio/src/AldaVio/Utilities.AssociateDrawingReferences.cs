@@ -144,18 +144,7 @@ namespace AldaVio
 
                                 Application.DoEvents();
 
-                                // remove the links stored earlier for this drawing
-                                List<SysnamesDrawingsSysnames> oldLinks = new List<SysnamesDrawingsSysnames>();
-                                foreach (SysnamesDrawingsSysnames link in s.SysnamesDrawingsSysnamesCollectionBySysNameID)
-                                {
-                                    if (object.Equals(link.DrawingID, dwg.DrawingGUID))
-                                        oldLinks.Add(link);
-                                }
-                                foreach (SysnamesDrawingsSysnames link in oldLinks)
-                                {
-                                    link.MarkAsDeleted();
-                                    link.Save();
-                                }
+                                RemoveDrawingLinks(s, dwg);
 
                                 // find the sysname in the collection of systems from the drawing
                                 foreach (Systems unAssSys in sCol)
@@ -287,18 +276,7 @@ namespace AldaVio
 
                                 Application.DoEvents();
 
-                                // remove the links stored earlier for this drawing
-                                List<SysnamesDrawingsSysnames> oldLinks = new List<SysnamesDrawingsSysnames>();
-                                foreach (SysnamesDrawingsSysnames link in s.SysnamesDrawingsSysnamesCollectionBySysNameID)
-                                {
-                                    if (object.Equals(link.DrawingID, dwg.DrawingGUID))
-                                        oldLinks.Add(link);
-                                }
-                                foreach (SysnamesDrawingsSysnames link in oldLinks)
-                                {
-                                    link.MarkAsDeleted();
-                                    link.Save();
-                                }
+                                RemoveDrawingLinks(s, dwg);
 
                                 // find the sysname in the collection of systems from the drawing
                                 foreach (Systems unAssSys in sCol)
@@ -342,6 +320,23 @@ namespace AldaVio
             // The collected matches are written to console output, not debug output.
             Console.WriteLine(sb.ToString());
            
+        }
+
+        // Removes the links stored earlier between the system and the drawing, so a repeat run
+        // replaces them.
+        private static void RemoveDrawingLinks(Systems s, Drawings dwg)
+        {
+            List<SysnamesDrawingsSysnames> oldLinks = new List<SysnamesDrawingsSysnames>();
+            foreach (SysnamesDrawingsSysnames link in s.SysnamesDrawingsSysnamesCollectionBySysNameID)
+            {
+                if (object.Equals(link.DrawingID, dwg.DrawingGUID))
+                    oldLinks.Add(link);
+            }
+            foreach (SysnamesDrawingsSysnames link in oldLinks)
+            {
+                link.MarkAsDeleted();
+                link.Save();
+            }
         }
     }
 }
