@@ -28,6 +28,7 @@ namespace AldaVio.Tests
                 Run(conn, "INSERT INTO tblOutputs (OutputID, EquipmentID, Name) VALUES (@p0, @p1, @p2)", 1, 7, "Main L");
                 Run(conn, "INSERT INTO tblCableTypes (CableTypeID, CableType, CableMultiCore) VALUES (@p0, @p1, 0)", 3, "Mic cable");
                 Run(conn, "INSERT INTO tblCablePairs (PairID, CableTypeID, PairNumber) VALUES (@p0, @p1, @p2)", 1, 3, 1);
+                Run(conn, "INSERT INTO tblCablePairs (PairID, CableTypeID, PairNumber) VALUES (@p0, @p1, @p2)", 2, 99, 1);
                 Run(conn, "INSERT INTO tblColorCodes (CCID, CCName) VALUES (@p0, @p1)", 1, "EIA");
             }
             esConnectionElement old = new esConnectionElement();
@@ -70,6 +71,15 @@ namespace AldaVio.Tests
             Assert.Equal(7, mixer.EquipmentID);
             Assert.Equal(new[] { "Mic 1", "Mic 2" }, mixer.InputsCollectionByFKEquip.Select(i => i.Name).OrderBy(n => n));
             Assert.Equal("Main L", mixer.OutputsCollectionByFkEquipment.Single().Name);
+            // the equipment whose manufacturer and the pair whose cable type the new database lacks leave no rows behind
+            EquipmentCollection equipment = new EquipmentCollection();
+            equipment.es.Connection.Name = target.Name;
+            equipment.LoadAll();
+            Assert.Equal(new[] { "Mixer 8" }, equipment.Select(e => e.EquipmentName));
+            CablePairsCollection pairs = new CablePairsCollection();
+            pairs.es.Connection.Name = target.Name;
+            pairs.LoadAll();
+            Assert.Single(pairs);
 
             CableTypesCollection cableTypes = new CableTypesCollection();
             cableTypes.es.Connection.Name = target.Name;

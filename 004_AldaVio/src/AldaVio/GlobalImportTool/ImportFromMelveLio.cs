@@ -79,16 +79,16 @@ namespace AldaVio.GlobalImportTool
             {
                 if (CancelCurrentOperation)
                     return ret;
-                Equipment eq = Equipments.AddNew();
                 // The manufacturers collection is reused as a lookup. QueryReset and Load replace
                 // its contents, so after the first equipment row it no longer holds the saved
                 // manufacturers list.
                 manufacturers.QueryReset();
                 manufacturers.Query.Where(manufacturers.Query.ManufacturerID == oeq.ManufacturerID);
-                // When the old row's manufacturer is not found, the row is still added through
-                // AddNew but gets no columns copied, and it is not counted.
+                // Equipment is only added when its manufacturer is found in the new database. Rows
+                // without a match are skipped and not counted.
                 if (manufacturers.Query.Load())
                 {
+                    Equipment eq = Equipments.AddNew();
                     // The foreign key is set before the column copy. A source column with the same
                     // property name would overwrite it.
                     eq.FKManufacturer = manufacturers[0].ManuGUID;
@@ -210,13 +210,13 @@ namespace AldaVio.GlobalImportTool
             {
                 if (CancelCurrentOperation)
                     return ret;
-                // AddNew runs before the cable type lookup. A pair with no matching cable type
-                // still leaves an empty row to be saved, and it is not counted.
-                AldaVio.GlobalDataAccess.CablePairs Squeeze = Squeezes.AddNew();
+                // A pair is only added when its cable type is found in the new database. Pairs
+                // without a match are skipped and not counted.
                 CablyTypes.QueryReset();
                 CablyTypes.Query.Where(CablyTypes.Query.CableTypeID == oldSqeeze.CableTypeID);
                 if (CablyTypes.Query.Load())
                 {
+                    AldaVio.GlobalDataAccess.CablePairs Squeeze = Squeezes.AddNew();
                     Squeeze.FKCableType = CablyTypes[0].CableTypeGUID;
                     foreach (esColumnMetadata column in oldSqeeze.es.Meta.Columns)
                     {
