@@ -233,7 +233,7 @@ namespace AldaVio.Tests
                 try
                 {
                     string file = SaveDrawing(dir, Path.GetFileName(dir) + ".dwg", true);
-                    Answering(f =>
+                    Action<string, bool> fix = (scale, copy) => Answering(f =>
                     {
                         if (f.GetType().FullName != "AldaVio.BlockFixer.Form1")
                         {
@@ -241,10 +241,17 @@ namespace AldaVio.Tests
                             return;
                         }
                         Field<ButtonEdit>(f, "beFile").Text = file;
-                        Field<CheckEdit>(f, "ceItoM").Checked = true;
-                        Field<CheckEdit>(f, "ceCopyShapes").Checked = true;
+                        Field<CheckEdit>(f, scale).Checked = true;
+                        Field<CheckEdit>(f, "ceCopyShapes").Checked = copy;
                         f.DialogResult = DialogResult.OK;
                     }, () => Assert.True(ws.Commands.CommandRouter("BlockFixer")));
+                    Func<vdLine> openedLine = () =>
+                    {
+                        vdDocument opened = new vdDocumentComponent().Document;
+                        Assert.True(vdxFcnv.ConversionUtilities.OpenDwg(opened, file));
+                        return opened.Model.Entities.OfType<vdLine>().Single();
+                    };
+                    fix("ceItoM", true);
                     // The converted drawing is copied into the blocks library's Shape Files.
                     Assert.True(File.Exists(copied), ws.MainForm.CommandLine.CommandListView.Text);
 
@@ -255,6 +262,14 @@ namespace AldaVio.Tests
                     Assert.Equal(254, line.EndPoint.x - line.StartPoint.x, 3);
                     Assert.Equal(-127, line.StartPoint.x, 3);
                     Assert.Contains(doc.Model.Entities.OfType<vdAttribDef>(), a => a.TagString == "SysName");
+
+                    // Inches to centimetres makes the line 2.54 times longer; centimetres to inches brings it back.
+                    fix("ceItoCM", false);
+                    line = openedLine();
+                    Assert.Equal(254 * 2.54, line.EndPoint.x - line.StartPoint.x, 3);
+                    fix("ceCMtoI", false);
+                    line = openedLine();
+                    Assert.Equal(254, line.EndPoint.x - line.StartPoint.x, 3);
                 }
                 finally
                 {

@@ -101,9 +101,9 @@ namespace AldaVio.BlockFixer
                 else if (f.ceMMtoCM.Checked == true)
                     doc.CommandAction.CmdScale(sel, new gPoint(0, 0), 1 / 10.0);
                 else if (f.ceItoCM.Checked == true)
-                    doc.CommandAction.CmdScale(sel, new gPoint(0, 0), 1 / 2.54);
+                    doc.CommandAction.CmdScale(sel, new gPoint(0, 0), 2.54);
                 else if (f.ceCMtoI.Checked == true)
-                doc.CommandAction.CmdScale(sel, new gPoint(0, 0), 2.54);
+                doc.CommandAction.CmdScale(sel, new gPoint(0, 0), 1 / 2.54);
 
 
             }
