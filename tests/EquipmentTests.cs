@@ -330,6 +330,20 @@ namespace AldaVio.Tests
                         Field<DevExpress.XtraBars.BarButtonItem>(f, "bbSave").PerformClick();
                     }));
                     Assert.Equal(new[] { "colour 1", "colour 2" }, cables.Collection.Cast<CableTypes>().Single().CablePairsCollectionByFKCableType.OrderBy(p => p.ConductorNumber).Select(p => p.ConductorColor));
+
+                    // a cable of two single conductors (no pairs) with the code per pair: each conductor keeps its number as its colour
+                    Assert.Empty(Answering(() => Field<DevExpress.XtraBars.BarButtonItem>(cables, "bbiAdd").PerformClick(), f =>
+                    {
+                        if (!(f is frmNewCableType)) { f.Close(); return; }
+                        Find<ComboBox>(Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpEdit1")).SelectedIndex = 0;
+                        Assert.True(Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpEdit1").DoValidate());
+                        Enter(f, "textEdit1", "Single cable");
+                        Field<DevExpress.XtraEditors.CheckEdit>(f, "checkEdit2").Checked = true;
+                        Enter(f, "spinEdit3", 2);
+                        Enter(f, "comboBoxEdit1", "EIA");
+                        Field<DevExpress.XtraBars.BarButtonItem>(f, "bbSave").PerformClick();
+                    }));
+                    Assert.Equal(new[] { "1", "2" }, cables.Collection.Cast<CableTypes>().Single(c => c.CableType == "Single cable").CablePairsCollectionByFKCableType.OrderBy(p => p.ConductorNumber).Select(p => p.ConductorColor));
                     Answering(() => cables.Close(), f => f.Close());
                     Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                 }

@@ -180,6 +180,7 @@ namespace AldaVio
 						{
 							cblPairs.PairColorCode = CColorCollection[i - 1].ColorCode;
 						}
+						cblPairs.ConductorColor = cblPairs.ConductorNumber;
 					}
 					else
 					{
