@@ -85,7 +85,7 @@ namespace AldaVio.ImportTools
             // Load the default cable number format.
             cableNumberFormatMasterColl.es.Connection.Name = workspace.CurrentProjectConnection.Name;
             cableNumberFormatMasterColl.QueryReset();
-            cableNumberFormatMasterColl.Query.Where(sysNumberFormatColl.Query.SelectedFormat == true);
+            cableNumberFormatMasterColl.Query.Where(cableNumberFormatMasterColl.Query.SelectedFormat == true);
             if (!cableNumberFormatMasterColl.Query.Load())
             {
                 AddMessage("No cable number format is defined.");
