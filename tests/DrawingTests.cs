@@ -416,15 +416,17 @@ namespace AldaVio.Tests
             return amp;
         }
 
-        [Fact]
-        public void AutoBlockDrawsTheSystemsBlocks()
+        [Theory]
+        [InlineData("Functional Block")]
+        [InlineData("Concept High Detail")]
+        public void AutoBlockDrawsTheSystemsBlocks(string mode)
         {
             WithSystem(true, (main, ws, draw, library) =>
             {
                 vdDocument doc = ws.ActiveDrawing;
                 // Every system and signal type chosen, the ports not from the project's cables (the options as their
                 // captions name them): AMP-1's and AMP-2's blocks are drawn with their equipment's ports, each tagged with
-                // its equipment and labelled with its system; SPK-1 has no equipment.
+                // its equipment and labelled with its system, in the creation mode chosen; SPK-1 has no equipment.
                 Answering(f =>
                 {
                     if (!(f is frmAutoBlock)) { f.Close(); return; }
@@ -433,6 +435,7 @@ namespace AldaVio.Tests
                     Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton3").PerformClick();
                     Field<DevExpress.XtraLayout.TabbedControlGroup>(f, "tabbedControlGroup1").SelectedTabPage = Field<DevExpress.XtraLayout.LayoutControlGroup>(f, "layoutControlGroup3");
                     Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton5").PerformClick();
+                    All(f).OfType<RadioButton>().Single(r => r.Text == mode).Checked = true;
                     Assert.False(All(f).OfType<DevExpress.XtraEditors.CheckEdit>().Single(c => c.Text == "Ports from the project's cables only").Checked);
                     DevExpress.XtraEditors.SimpleButton create = All(f).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Create");
                     f.BeginInvoke((Action)(() => { try { create.PerformClick(); } finally { f.Close(); } }));

@@ -98,9 +98,10 @@ namespace AldaVio
                 inputParams[3] = "&#";
                 inputParams[4] = matchingOutput.Type;
                 attribValue = string.Concat(inputParams);
-                // This attribute is built but not added to the block in this branch.
-                textAttrib = CreateVdAttribDef(true, "Term" + numberTerminals.ToString(), attribValue, nearestPoint, displayInfo.TextHeight, "16");
+                // Where the probe line meets no outline, the attribute sits at the pin start.
+                textAttrib = CreateVdAttribDef(true, "Term" + numberTerminals.ToString(), attribValue, nearestPoint ?? new gPoint(posX, posY), displayInfo.TextHeight, "16");
                 SetJustification(textAttrib, VdConstHorJust.VdTextHorRight);
+                Block.Entities.AddItem(textAttrib);
             }
 
             tagText = matchingOutput.TagString;
