@@ -183,7 +183,8 @@ namespace AldaVio
 
                     sel.RemoveAll();
 
-                    // The points are appended to those already in pts, never replaced.
+                    // The window's two corners replace the last step's, so each step searches wider.
+                    pts.RemoveAll();
                     pts.Add(new VectorDraw.Geometry.gPoint(systXY.x + 0.4, rackInfo.MarkerPoint.y - 0.1));
                     pts.Add(new VectorDraw.Geometry.gPoint(systXY.x - (counter * convH + 0.8), rackInfo.MarkerPoint.y + 0.1));
 
