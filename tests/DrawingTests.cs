@@ -1092,6 +1092,32 @@ namespace AldaVio.Tests
                     view.DrawToBitmap(shot, new Rectangle(Point.Empty, view.Size));
                     Assert.Contains(Enumerable.Range(0, shot.Width * shot.Height), i => shot.GetPixel(i % shot.Width, i / shot.Width).ToArgb() == doc.Palette.Forground.ToArgb());
                 }
+                // Built again with the amplifier's drawing named by a plain path (no support-path token): that
+                // drawing's block stands in the rack for each amplifier system.
+                var equipment = new GlobalDataAccess.EquipmentCollection();
+                equipment.es.Connection.Name = library;
+                equipment.LoadAll();
+                equipment.Cast<GlobalDataAccess.Equipment>().Single(e => e.EquipmentName == "Amplifier").BlockRef = SymbolFile();
+                equipment.Save();
+                Answering(f =>
+                {
+                    if (!(f is frmRackBuilder)) { f.DialogResult = DialogResult.Yes; return; }
+                    if (f.Tag != null) return;
+                    f.Tag = "built";
+                    DevExpress.XtraLayout.LayoutControl layout = Field<DevExpress.XtraLayout.LayoutControl>(f, "layoutControl1");
+                    layout.Refresh();
+                    layout.SelectTabByHeader(0);
+                    DevExpress.XtraEditors.ButtonEdit location = Field<DevExpress.XtraEditors.ButtonEdit>(f, "riceSystemLocation");
+                    location.Text = "RackA";
+                    location.PerformClick(location.Properties.Buttons[0]);
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick(); }
+                        catch (Exception ex) { error = ex; f.Close(); }
+                    }));
+                }, () => ws.Commands.CommandRouter("RackBuilder"));
+                Assert.Null(error);
+                Assert.Equal(2, doc.Model.Entities.OfType<vdInsert>().Count(i => i.Block != null && i.Block.Name == "Equipment"));
             });
         }
 

@@ -210,8 +210,8 @@ namespace AldaVio.CommonPaths
             }
             else
                 return null;
-            // A non-null path with no known token gives null, not the input unchanged.
-            return null;
+            // A path with no known token is already a full path and is returned unchanged.
+            return PathWithSupportPath;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
