@@ -257,7 +257,7 @@ namespace AldaVio
 
             OpenFileDialog ofd;
             openDwg = ws.GetApplicationDataDirectory() + @"\Sample Drawings";
-            if (!string.IsNullOrEmpty(openDwg) && File.Exists(openDwg))
+            if (!string.IsNullOrEmpty(openDwg) && Directory.Exists(openDwg))
             {
                 isValidFilePath = true;
             }
