@@ -25,10 +25,9 @@ namespace AldaVio.GridFormBase
         {
             DialogResult dialogResult;
 
-            // The dirty check here dereferences the collection field before the null test on the
-            // next line, so when the parent MDI form closes with unsaved edits this form skips the
-            // save prompt and the layout save entirely.
-            if (e.CloseReason == CloseReason.MdiFormClosing && collection.IsDirty)
+            // When the parent MDI form closes with unsaved edits this form skips the save prompt
+            // and the layout save entirely.
+            if (e.CloseReason == CloseReason.MdiFormClosing && collection != null && collection.IsDirty)
                 return;
             if (collection == null)
                 return;
