@@ -162,7 +162,8 @@ namespace AldaVio.GridFormBase
 
 			// Every column handle from the anchor's column to the highest selected one is walked,
 			// including unselected columns in between; the target filter below skips cells outside
-			// the selection.
+			// the selection. The view re-sorts once, when the fill is done.
+			view.BeginSort();
 			for (int columnHandle = firstColumn; columnHandle <= lastColumn; columnHandle++)
 			{
 				int digitStart = -1;
@@ -209,7 +210,7 @@ namespace AldaVio.GridFormBase
 				}
 			}
 
-			view.BeginSort();
+			view.EndSort();
 		}
 
 		private void HandleChange_Event(object sender, EventArgs e)
@@ -263,7 +264,7 @@ namespace AldaVio.GridFormBase
 
 		public bool IsDirty
 		{
-			get { return collection.IsDirty; }
+			get { return collection != null && collection.IsDirty; }
 		}
 		#endregion
 
