@@ -70,8 +70,8 @@ namespace AldaVio.SettingsForm {
             }
         }
         private void repositoryItemManufacturer_EditValueChanging(object sender, ChangingEventArgs e) {
-            // Clears the cable type on the row after the focused one, not the focused row itself.
-            this.gridView2.SetRowCellValue(this.gridView2.FocusedRowHandle + 1, this.colCableType, null);
+            // Clears the edited row's cable type, which belonged to the old manufacturer.
+            this.gridView2.SetRowCellValue(this.gridView2.FocusedRowHandle, this.colCableType, null);
             // The filter is reset before the list is rebuilt, so earlier filters do not stack.
             this.cableTypesCollection.Filter = null;
             this.repositoryItemCableType.Items.Clear();
