@@ -99,8 +99,7 @@ namespace AldaVio.SettingsForm
             string toReturn = "";
             DirectoryInfo directory;
 
-            // The last row is skipped because of the RowCount - 1 bound.
-            for (int i = 0; i < gridView2.RowCount - 1; ++i)
+            for (int i = 0; i < gridView2.RowCount; ++i)
             {
                 directory = new DirectoryInfo((string)gridView2.GetRowCellValue(i, "Path"));
 
