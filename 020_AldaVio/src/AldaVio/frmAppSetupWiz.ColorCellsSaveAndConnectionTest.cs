@@ -193,6 +193,7 @@ namespace AldaVio
         /// </summary>
         private void btnTestConnection_Click(object lookAndFeel1, EventArgs e)
         {
+            EntitySpaces.Interfaces.esConnectionElement con = null;
             // test first the connection string.
             try
             {
@@ -218,7 +219,7 @@ namespace AldaVio
                 // query the database to see if the database exists.
                 AldaVio.GlobalDataAccess.EquipmentCollection eqC = new global::AldaVio.GlobalDataAccess.EquipmentCollection();
 
-                EntitySpaces.Interfaces.esConnectionElement con = new EntitySpaces.Interfaces.esConnectionElement();
+                con = new EntitySpaces.Interfaces.esConnectionElement();
                 con.Name = StringProtection.StringTable.Get(494072);
 
                 // The checkbox picks one of two middle parts for the connection string, the same
@@ -244,13 +245,14 @@ namespace AldaVio
 
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, StringProtection.StringTable.Get(494460));
 
-                // The temporary connection is removed only after a successful load; when Load
-                // throws, it stays in the global connection list and a later test adds a second
-                // one with the same name.
                 esConfigSettings.ConnectionInfo.Connections.Remove(con);
             }
             catch (Exception ex)
             {
+                // A failed query leaves the temporary connection registered; it is removed here
+                // too, so a later test adds it afresh.
+                if (con != null)
+                    esConfigSettings.ConnectionInfo.Connections.Remove(con);
                 // Any failure, whether opening the connection or running the query, is shown only
                 // as the exception message.
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, ex.Message);
