@@ -14,7 +14,7 @@ namespace AldaVio.Equipment_Library
             try
             {
                 // The variable runs from the first '%' to the last; with no '%' Substring throws
-                // and the method returns null.
+                // and the path, a full one already, is returned unchanged.
                 int pos = pathWithSupportVar.IndexOf('%');
                 int lastPos = pathWithSupportVar.LastIndexOf('%');
 
@@ -23,7 +23,7 @@ namespace AldaVio.Equipment_Library
                 return pathWithSupportVar.Replace(supportPathVar, spath);
             }
             catch { }
-            return null;			
+            return pathWithSupportVar;			
 		}
 
 		public string ConvertFullPathToSupportPath(string fullPath, string supportPathVar)
