@@ -78,15 +78,17 @@ namespace AldaVio
                             if (!string.IsNullOrEmpty(str))
                             {
                                 int id;
+                                // Each path resets the query first, so no condition from an
+                                // earlier cable is left in it. A reference that is neither an
+                                // integer nor a GUID makes the Guid constructor throw and ends
+                                // the whole loop.
                                 if (int.TryParse(str, out id))
+                                {
+                                    cbl.QueryReset();
                                     cbl.Query.Where(cbl.Query.CableID == id);
+                                }
                                 else
                                 {
-                                    // The reset happens only on the GUID path. On the integer path
-                                    // the new Where is added to whatever query the collection
-                                    // still holds from an earlier cable. A reference that is
-                                    // neither an integer nor a GUID makes the Guid constructor
-                                    // throw and ends the whole loop.
                                     cbl.QueryReset();
                                     cbl.Query.Where(cbl.Query.CableGUID == new Guid(str));
 
