@@ -295,8 +295,8 @@ namespace AldaVio
                 }
             }
 
-            //Release the lock
-            if (lckcoll.Count <= 0)
+            //Release the lock, only when this station holds it (Ignore leaves it with the other station)
+            if (lckcoll.Count <= 0 || lckcoll[0].LockedBy != user)
                 return;
             lckcoll[0].LockedBy = null;
             lckcoll[0].LockSystems = false;

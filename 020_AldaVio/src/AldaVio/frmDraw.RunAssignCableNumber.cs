@@ -578,10 +578,14 @@ namespace AldaVio
             sw.Reset();
          }
 
-         // Done so release the lock
-         cableLocks[0].LockedBy = null;
-         cableLocks[0].LockCables = false;
-         cableLocks.Save();
+         // Done so release the lock, only when this station holds it (Ignore leaves it with the
+         // other station)
+         if (cableLocks[0].LockedBy == lockOwner)
+         {
+            cableLocks[0].LockedBy = null;
+            cableLocks[0].LockCables = false;
+            cableLocks.Save();
+         }
 
          RefreshDrawing();
 
