@@ -211,6 +211,132 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void CablesReferencedByIntegerIdsAreAllDeAssigned()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string project = ProjectStart.NewProject("IntegerCableRefs");
+                try
+                {
+                    using (var library = new EquipmentTests.Library())
+                    {
+                        SheetWithTwoCables(main, ws, project);
+                        // Two numbered cables, each drawn cable referring to its record by the integer CableID.
+                        CablesCollection cables = new CablesCollection();
+                        cables.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                        vdPolyline[] drawn = ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().ToArray();
+                        Assert.Equal(2, drawn.Length);
+                        for (int i = 0; i < 2; i++)
+                        {
+                            Cables c = cables.AddNew();
+                            c.CableGUID = Guid.NewGuid();
+                            c.CableID = i + 1;
+                            c.CableNo = "AMP1-AMP2-00" + (i + 1);
+                            c.SRCSys = "AMP1";
+                            c.Available = false;
+                            XDataFunctions.SetWCDB_REF_1(drawn[i], (i + 1).ToString());
+                            drawn[i].ShowGrips = true;   // both cables picked
+                        }
+                        cables.Save();
+
+                        ProjectStart.Answering(() => ws.Commands.CommandRouter("DeAssignCableNumbers"));
+                        Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                        cables = new CablesCollection();
+                        cables.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                        cables.LoadAll();
+                        Assert.All(cables.Cast<Cables>(), c => Assert.Equal("True Unassigned", c.Available + " " + c.SRCSys));
+                        Assert.All(drawn, p => Assert.Equal("", XDataFunctions.GetWCDB_REF_1(p)));
+                        DrawingTests.Close(main.MdiChildren.OfType<frmDraw>().Single());
+                    }
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        /// <summary>Clicks Ignore on a question that offers it (a lock held by another station); true when it did.</summary>
+        static bool IgnoreLock(Form f)
+        {
+            Button ignore = All(f).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Ignore || b.Text.Replace("&", "") == "Ignore");
+            if (ignore == null) return false;
+            ignore.PerformClick();
+            return true;
+        }
+
+        [Fact]
+        public void AnotherStationsCableLockIsKeptWhenTheUserIgnoresIt()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string project = ProjectStart.NewProject("IgnoredCableLock");
+                try
+                {
+                    using (var library = new EquipmentTests.Library())
+                    {
+                        var signals = new AldaVio.GlobalDataAccess.SignalTypesCollection();
+                        signals.es.Connection.Name = library.Connection;
+                        AldaVio.GlobalDataAccess.SignalTypes audio = signals.AddNew();
+                        audio.SigGUID = Guid.NewGuid();
+                        audio.Type = audio.SignalType = "Audio";
+                        signals.Save();
+                        SheetWithTwoCables(main, ws, project);
+                        vdInsert[] blocks = ws.ActiveDrawing.Model.Entities.OfType<vdInsert>().OrderBy(i => i.InsertionPoint.x).ToArray();
+                        for (int i = 0; i < 2; i++)
+                        {
+                            ws.Utilities.SafeSetAttributeValue(blocks[i], "FUNC", "AMP" + (i + 1));
+                            ws.DataAccess.SystemsCollection.AddNew().Sysname = "AMP" + (i + 1);
+                        }
+                        ws.DataAccess.SystemsCollection.Save();
+                        CableNoFormatMasterCollection formats = ws.DataAccess.CableNoFormatMasterCollection;
+                        CableNoFormatMaster format = formats.AddNew();
+                        format.FormatGUID = Guid.NewGuid();
+                        format.FormatName = "Sequence";
+                        format.SelectedFormat = true;
+                        formats.Save();
+                        CableNoFormatDetail detail = format.CableNoFormatDetailCollectionByFKCableFormatMaster.AddNew();
+                        detail.Field = "SeqCurrValue";
+                        detail.Format = @"\d{3}";
+                        detail.Order = 0;
+                        detail.CableFormat = format.FormatName;
+                        formats.Save();
+                        new CableNumberHelper(ws).EnsureRegex(format, format.CableNoFormatDetailCollectionByFKCableFormatMaster);
+                        // Another station holds the cable lock.
+                        LockCablesCollection locks = new LockCablesCollection();
+                        locks.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                        LockCables held = locks.AddNew();
+                        held.LockID = 1;
+                        held.LockCables = true;
+                        held.LockedBy = @"OTHERPC\other";
+                        locks.Save();
+
+                        // One cable picked; Ignore, then Yes to go on anyway; the numbering dialog is cancelled.
+                        ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().First().ShowGrips = true;
+                        bool shown = false;
+                        ProjectStart.Answering(() => ws.Commands.CommandRouter("AssignCableNumbers"), f =>
+                        {
+                            if (IgnoreLock(f)) return true;
+                            if (!(f is frmAssignCableNos)) return false;
+                            shown = true;
+                            f.DialogResult = DialogResult.Cancel;
+                            return true;
+                        });
+                        Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                        Assert.True(shown);
+                        locks = new LockCablesCollection();
+                        locks.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                        locks.LoadAll();
+                        Assert.Equal(@"True OTHERPC\other", locks[0].LockCables + " " + locks[0].LockedBy);
+                        DrawingTests.Close(main.MdiChildren.OfType<frmDraw>().Single());
+                    }
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
         public void ANumberIsBuiltForASingleValueRangeAndForACableWithoutSignalType()
         {
             WorkspaceStart.OnMainThread(() =>
@@ -337,6 +463,73 @@ namespace AldaVio.Tests
                         ProjectStart.Answering(() => ws.Commands.CommandRouter("ResetSysNames"));
                         Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
                         Assert.Equal("", ws.Utilities.SafeGetAttributeValueFromTagString(block, "FUNC"));
+                        DrawingTests.Close(main.MdiChildren.OfType<frmDraw>().Single());
+                    }
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
+        public void AnotherStationsSystemLockIsKeptWhenTheUserIgnoresIt()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string project = ProjectStart.NewProject("IgnoredSystemLock");
+                try
+                {
+                    using (var library = new EquipmentTests.Library())
+                    {
+                        var manus = new AldaVio.GlobalDataAccess.ManufacturersCollection();
+                        manus.es.Connection.Name = library.Connection;
+                        AldaVio.GlobalDataAccess.Manufacturers acme = manus.AddNew();
+                        acme.ManufacturerID = "ACME";
+                        acme.ManufacturerName = "Acme Audio";
+                        manus.Save();
+                        var eq = new AldaVio.GlobalDataAccess.EquipmentCollection();
+                        eq.es.Connection.Name = library.Connection;
+                        AldaVio.GlobalDataAccess.Equipment mixer = eq.AddNew();
+                        mixer.EquipmentName = "Mixer 8";
+                        mixer.FKManufacturer = acme.ManuGUID;
+                        mixer.ManufacturerID = "ACME";
+                        eq.Save();
+                        var formats = new SysNameFormatMasterCollection();
+                        formats.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                        SysNameFormatMaster format = formats.AddNew();
+                        format.FormatGUID = Guid.NewGuid();
+                        format.FormatName = "Mixers";
+                        format.SelectedFormat = true;
+                        formats.Save();
+                        SheetWithTwoCables(main, ws, project);
+                        ws.ActiveDrawing.Model.Entities.OfType<vdInsert>().First().ShowGrips = true;   // the block picked
+                        // Another station holds the system lock.
+                        LockSysCollection locks = new LockSysCollection();
+                        locks.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                        LockSys held = locks.AddNew();
+                        held.LockID = 1;
+                        held.LockSystems = true;
+                        held.LockedBy = @"OTHERPC\other";
+                        locks.Save();
+
+                        // Ignore, then Yes to go on anyway; the naming dialog is cancelled.
+                        bool shown = false;
+                        ProjectStart.Answering(() => ws.Commands.CommandRouter("AssignSysName"), f =>
+                        {
+                            if (IgnoreLock(f)) return true;
+                            if (f.Text == "Switch not found") { f.DialogResult = DialogResult.No; return true; }
+                            if (!(f is frmAssignSysNames)) return false;
+                            shown = true;
+                            f.DialogResult = DialogResult.Cancel;
+                            return true;
+                        });
+                        Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                        Assert.True(shown);
+                        locks = new LockSysCollection();
+                        locks.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                        locks.LoadAll();
+                        Assert.Equal(@"True OTHERPC\other", locks[0].LockSystems + " " + locks[0].LockedBy);
                         DrawingTests.Close(main.MdiChildren.OfType<frmDraw>().Single());
                     }
                 }
