@@ -151,9 +151,9 @@ namespace AldaVio
             {
                 case "quantityFormatOption":
 
-                    // Calls ToString on the cell value with no null check, so a row whose
-                    // "unitName" is null throws here.
-                    sUnit = gridViewSettings.GetRowCellValue(e.RowHandle, "unitName").ToString();
+                    // The auto filter row and a new row have no "unitName" value; sUnit is then
+                    // null, matches no case and the cell keeps the column's default editor.
+                    sUnit = gridViewSettings.GetRowCellValue(e.RowHandle, "unitName")?.ToString();
 
                     switch (sUnit)
                     {
