@@ -211,6 +211,71 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ANumberTheWorkspaceRefusesLeavesTheDialogAsItWas()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string project = ProjectStart.NewProject("RefusedNumber");
+                // A plug-in's check refuses every number typed.
+                int refused = 0;
+                AldaVio.Delegates.QueryNextNumberDelegate refuse = (s, e) => { refused++; e.Validated = false; };
+                ws.ValidateCableNumber += refuse;
+                try
+                {
+                    using (var library = new EquipmentTests.Library())
+                    {
+                        var signals = new AldaVio.GlobalDataAccess.SignalTypesCollection();
+                        signals.es.Connection.Name = library.Connection;
+                        AldaVio.GlobalDataAccess.SignalTypes audio = signals.AddNew();
+                        audio.SigGUID = Guid.NewGuid();
+                        audio.Type = audio.SignalType = "Audio";
+                        signals.Save();
+                        SheetWithTwoCables(main, ws, project);
+                        vdInsert[] blocks = ws.ActiveDrawing.Model.Entities.OfType<vdInsert>().OrderBy(i => i.InsertionPoint.x).ToArray();
+                        string[] names = { "AMP1", "AMP2" };
+                        for (int i = 0; i < 2; i++)
+                        {
+                            ws.Utilities.SafeSetAttributeValue(blocks[i], "FUNC", names[i]);
+                            ws.DataAccess.SystemsCollection.AddNew().Sysname = names[i];
+                        }
+                        ws.DataAccess.SystemsCollection.Save();
+                        ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>().First().ShowGrips = true;
+
+                        // The pins typed and OK clicked; refused, the dialog stays open with its status box as it was.
+                        bool clicked = false;
+                        bool? statusEnabled = null;
+                        ProjectStart.Answering(() => ws.Commands.CommandRouter("AssignCableNumbers"), f =>
+                        {
+                            if (!(f is frmAssignCableNos)) return false;
+                            if (clicked)
+                            {
+                                statusEnabled = Field<Control>(f, "txtCableNoStatus").Enabled;
+                                f.DialogResult = DialogResult.Cancel;
+                                return true;
+                            }
+                            clicked = true;
+                            foreach (string[] pin in new[] { new[] { "txtSrcPin", "OUT 1" }, new[] { "txtDestPin", "IN 1" } })
+                            {
+                                var box = Field<DevExpress.XtraEditors.BaseEdit>(f, pin[0]);
+                                box.Text = pin[1];
+                                box.DoValidate();
+                            }
+                            Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick();
+                            return true;
+                        });
+                        Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                        Assert.Equal(1, refused);
+                        Assert.True(statusEnabled, "status box enabled: " + statusEnabled);
+                        DrawingTests.Close(main.MdiChildren.OfType<frmDraw>().Single());
+                    }
+                }
+                finally { ws.ValidateCableNumber -= refuse; ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
         public void ANumberIsBuiltForASingleValueRangeAndForACableWithoutSignalType()
         {
             WorkspaceStart.OnMainThread(() =>

@@ -17,8 +17,8 @@ namespace AldaVio
                 return;
             }
 
-            // Kept disabled while the number is validated and the cable saved, and re-enabled just
-            // before the dialog closes.
+            // Kept disabled while the number is validated and the cable saved, and re-enabled when
+            // the number is refused or just before the dialog closes.
             txtCableNoStatus.Enabled = false;
 
             // A new args object is built on every click, so no IsValid result carries over from an
@@ -33,6 +33,7 @@ namespace AldaVio
             // The dialog stays open so the user can change the number and try again.
             if (!nextNumberArgs.Validated)
             {
+                txtCableNoStatus.Enabled = true;
                 return;
             }
 
