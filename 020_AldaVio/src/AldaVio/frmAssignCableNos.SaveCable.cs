@@ -168,8 +168,9 @@ namespace AldaVio
             // when otherCable and drawing were both set.
             if (IsPointed)
             {
-                // The same collection and query are reused with new criteria for the linked
-                // sheet's figure.
+                // The same collection is reused for the linked sheet's figure; its query is reset
+                // first so the criteria above are not combined with the new ones.
+                unassignedCables.QueryReset();
                 unassignedCables.Query.Where(unassignedCables.Query.FKDrawing == drawing.DrawingGUID
                     , unassignedCables.Query.Handle == otherCable.Handle.ToString());
                 if (unassignedCables.Query.Load())
