@@ -207,33 +207,33 @@ namespace AldaVio
                     drawForm.AddUnassignedCable(cable);
                     ShowMessage(this, xlate.TR("Failed Connection.\r\nDestination system name must match that of the originating source connection."));
                 }
-
-                // Runs once per cable, so a symbol with several cables gets one placement row for
-                // each of them.
-                SysnamesDrawingsSysnamesCollection sysnameDrawings = new SysnamesDrawingsSysnamesCollection();
-                sysnameDrawings.es.Connection.Name = workspace.CurrentProjectConnection.Name;
-                SysnamesDrawingsSysnames sysnameDrawing = sysnameDrawings.AddNew();
-                sysnameDrawing.DrawingID = drawForm.DrawingsItem.DrawingGUID;
-                sysnameDrawing.DrawingName = drawForm.DrawingsItem.DrawingName;
-                sysnameDrawing.FigureHandle = insert.Handle.ToStringValue();
-                sysnameDrawing.SysName = SystemToWorkWith.Sysname;
-                sysnameDrawing.SysNameID = SystemToWorkWith.SysNameGUID;
-                sysnameDrawing.Save();
-                sysnameDrawings.Save();
-
-                UnassignedSystemsCollection unassignedSystems = new UnassignedSystemsCollection();
-                unassignedSystems.es.Connection.Name = workspace.CurrentProjectConnection.Name;
-                // Removes this system from the drawing's unplaced list; only rows for this drawing
-                // and system name are deleted.
-                unassignedSystems.Query.Where(unassignedSystems.Query.FKDrawing == drawForm.DrawingsItem.DrawingGUID, unassignedSystems.Query.SysNameGUID == sysnameDrawing.SysNameID);
-                if (unassignedSystems.Query.Load())
-                {
-                    unassignedSystems.MarkAllAsDeleted();
-                    unassignedSystems.Save();
-                }
-
-                ShowMessage(this, xlate.TR(""));
             }
+
+            // Runs once, after every cable is relinked, so a symbol with several cables gets a
+            // single placement row.
+            SysnamesDrawingsSysnamesCollection sysnameDrawings = new SysnamesDrawingsSysnamesCollection();
+            sysnameDrawings.es.Connection.Name = workspace.CurrentProjectConnection.Name;
+            SysnamesDrawingsSysnames sysnameDrawing = sysnameDrawings.AddNew();
+            sysnameDrawing.DrawingID = drawForm.DrawingsItem.DrawingGUID;
+            sysnameDrawing.DrawingName = drawForm.DrawingsItem.DrawingName;
+            sysnameDrawing.FigureHandle = insert.Handle.ToStringValue();
+            sysnameDrawing.SysName = SystemToWorkWith.Sysname;
+            sysnameDrawing.SysNameID = SystemToWorkWith.SysNameGUID;
+            sysnameDrawing.Save();
+            sysnameDrawings.Save();
+
+            UnassignedSystemsCollection unassignedSystems = new UnassignedSystemsCollection();
+            unassignedSystems.es.Connection.Name = workspace.CurrentProjectConnection.Name;
+            // Removes this system from the drawing's unplaced list; only rows for this drawing
+            // and system name are deleted.
+            unassignedSystems.Query.Where(unassignedSystems.Query.FKDrawing == drawForm.DrawingsItem.DrawingGUID, unassignedSystems.Query.SysNameGUID == sysnameDrawing.SysNameID);
+            if (unassignedSystems.Query.Load())
+            {
+                unassignedSystems.MarkAllAsDeleted();
+                unassignedSystems.Save();
+            }
+
+            ShowMessage(this, xlate.TR(""));
         }
     }
 }
