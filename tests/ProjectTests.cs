@@ -369,6 +369,30 @@ namespace AldaVio.Tests
         }
     
         [Fact]
+        public void TheConvertWizardsDefaultDatabasePathBoxCanBeClicked()
+        {
+            string old = OldProjectFolder();
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmConvertProjectWizard wizard = new frmConvertProjectWizard(ws, old);
+                wizard.Show();
+                try
+                {
+                    // What a click on the middle of the "Use Default" box lands on, on the first page.
+                    DevExpress.XtraEditors.CheckEdit useDefault = Field<DevExpress.XtraEditors.CheckEdit>(wizard, "chkDefaultDatabasePath");
+                    System.Drawing.Point middle = useDefault.PointToScreen(new System.Drawing.Point(useDefault.Width / 2, useDefault.Height / 2));
+                    Control hit = wizard;
+                    for (Control next; (next = hit.GetChildAtPoint(hit.PointToClient(middle), GetChildAtPointSkip.Invisible)) != null; ) hit = next;
+                    Assert.True(hit == useDefault || useDefault.Contains(hit), "the click lands on " + hit.Name + " (" + hit.GetType().Name + ")");
+                }
+                finally { wizard.Close(); }
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
         public void TheConvertCommandOpensTheWizardOnAFolderHoldingAnOldProject()
         {
             string old = OldProjectFolder();

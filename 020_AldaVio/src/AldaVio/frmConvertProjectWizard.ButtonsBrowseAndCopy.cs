@@ -56,7 +56,7 @@ namespace AldaVio
             BrowseFolderInto((ButtonEdit)sender);
         }
 
-        // "Use Default" boxes: the path box beside each is edited only when the default is off;
+        // "Use Default" boxes: the path box under each is edited only when the default is off;
         // the server settings apply only to a database that is not at the default path.
         private void OnCheckedChanged(object sender, EventArgs e)
         {

@@ -317,6 +317,7 @@ namespace AldaVio
             // 
             this.panel3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.panel3.Controls.Add(this.lblDatabasePath);
+            this.panel3.Controls.Add(this.chkDefaultDatabasePath);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel3.Location = new System.Drawing.Point(3, 3);
             this.panel3.Name = "panel3";
@@ -338,7 +339,6 @@ namespace AldaVio
             this.panel4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.panel4.Controls.Add(this.txtDefaultDatabasePath);
             this.panel4.Controls.Add(this.centerLabel2);
-            this.panel4.Controls.Add(this.chkDefaultDatabasePath);
             this.panel4.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel4.Location = new System.Drawing.Point(3, 32);
             this.panel4.Name = "panel4";
@@ -377,10 +377,10 @@ namespace AldaVio
             // chkDefaultDatabasePath
             // 
             this.chkDefaultDatabasePath.EditValue = true;
-            this.chkDefaultDatabasePath.Location = new System.Drawing.Point(341, 3);
+            this.chkDefaultDatabasePath.Location = new System.Drawing.Point(342, 2);
             this.chkDefaultDatabasePath.Name = "chkDefaultDatabasePath";
             this.chkDefaultDatabasePath.Properties.Caption = "Use Default";
-            this.chkDefaultDatabasePath.Size = new System.Drawing.Size(294, 19);
+            this.chkDefaultDatabasePath.Size = new System.Drawing.Size(289, 19);
             this.chkDefaultDatabasePath.TabIndex = 2;
             this.chkDefaultDatabasePath.CheckedChanged += new System.EventHandler(this.OnCheckedChanged);
             // 
