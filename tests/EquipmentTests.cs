@@ -144,6 +144,34 @@ namespace AldaVio.Tests
                 }
             });
         }
+        [Fact]
+        public void TheLibrarysTabsOpenWhenNoEquipmentIsChosen()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                using (Library lib = new Library())
+                {
+                    Run(lib.Ws, "ShowEquipmentLibrary");
+                    frmEquipmentLibrary frm = lib.Ws.EquipmentLibrary;
+                    Application.DoEvents();
+                    try
+                    {
+                        // The library holds no equipment yet: nothing is chosen, and no block is edited.
+                        Assert.Null(Field<BindingSource>(frm, "equipmentBindingSource").Current);
+                        TabControl tabs = Find<TabControl>(Field<Control>(frm, "xtraTabControl1"));
+                        foreach (string name in new[] { "Stock shapes", "Preview" })
+                        {
+                            System.Collections.Generic.List<string> asked = new System.Collections.Generic.List<string>();
+                            Answering(() => tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == name), f => { asked.Add(string.Join(" ", All(f).Select(c => c.Text))); f.Close(); });
+                            Assert.Empty(asked);
+                            Assert.Equal(name, tabs.SelectedTab.Text);
+                        }
+                    }
+                    finally { frm.Close(); }
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                }
+            });
+        }
             [Fact]
         public void AManufacturerAddedInTheGridIsSeenAfterReopeningAndACancelledOneIsNot()
         {

@@ -147,6 +147,47 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void APartAddedWithNewIsSavedToTheChosenFormatAlone()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                ProjectStart.NewProject("SysNameNewPart");
+                try
+                {
+                    Driving<frmFormatSysNames>("ShowProjectFormatSysNamesDialog", new Queue<string>(new[] { "Rack names", "RK" }), f =>
+                    {
+                        var format = Field<LookUpEdit>(f, "lookUpEditFormat");
+                        AddNew(format);
+                        format.Text = "Rack names";
+                        Field<SimpleButton>(f, "applyButton").PerformClick();
+                    });
+                    // The menu's New adds a part to the chosen format; it is filled in and saved with the menu's Save.
+                    Driving<frmFormatSysNames>("ShowProjectFormatSysNamesDialog", new Queue<string>(), f =>
+                    {
+                        Field<ToolStripMenuItem>(f, "toolStripMenuItem1").PerformClick();
+                        var view = Field<GridView>(f, "gridView1");
+                        var row = (SysNameFormatDetail)view.GetRow(view.RowCount - 1);
+                        row.Field = DataAccess.csNodeName;
+                        row.Format = @"RK\d{3}";
+                        row.Delimiter = "";
+                        row.Order = 0;
+                        Field<ToolStripMenuItem>(f, "toolStripMenuItem2").PerformClick();
+                    });
+
+                    SysNameFormatMasterCollection formats = new SysNameFormatMasterCollection();
+                    formats.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    formats.LoadAll();
+                    // The project's own Standard format and the one defined here; no nameless one.
+                    Assert.Equal(new[] { "Rack names", "Standard" }, formats.Cast<SysNameFormatMaster>().Select(m => m.FormatName).OrderBy(n => n));
+                    Assert.Equal(DataAccess.csNodeName, formats.Cast<SysNameFormatMaster>().Single(m => m.FormatName == "Rack names").SysNameFormatDetailCollectionByFKSysNameFormatDetail.Cast<SysNameFormatDetail>().Single().Field);
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
         public void ASystemNameFormatIsDefinedSavedAndReadBack()
         {
             WorkspaceStart.OnMainThread(() =>

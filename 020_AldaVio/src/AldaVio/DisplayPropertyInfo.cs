@@ -998,6 +998,20 @@ namespace AldaVio
 
         #endregion
 
+        #region Clone
+
+        /// <summary>
+        /// A copy of these settings that tells no one of its changes.
+        /// </summary>
+        public DisplayPropertyInfo Clone()
+        {
+            DisplayPropertyInfo copy = (DisplayPropertyInfo)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
+        }
+
+        #endregion
+
         #endregion
 
         #region Methods

@@ -127,18 +127,6 @@ namespace AldaVio
                 return;
             }
 
-            // Each dialog row is keyed by the old type name. These assignments overwrite the
-            // library ports' types, and equip.Save() writes them back to the library.
-            foreach (Inputs item in equip.InputsCollectionByFKEquip)
-            {
-                item.Type = f.dictionaryView.Rows[item.Type].Properties.Value.ToString();
-            }
-            foreach (Outputs item in equip.OutputsCollectionByFkEquipment)
-            {
-                item.Type = f.dictionaryView.Rows[item.Type].Properties.Value.ToString();
-            }
-            equip.Save();
-
             Equipment newEquip = _equipmentCollection.AddNew();
             // Every column, the primary key included, is copied, so the project equipment shares
             // the library GUID that the duplicate check and the grid highlighting look up.
@@ -164,6 +152,9 @@ namespace AldaVio
                         newInput.SetColumn(column.PropertyName, input.GetColumn(column.PropertyName));
                     }
                 }
+                // Each dialog row is keyed by the library type name; only the project copy gets
+                // the mapped type, the library port keeps its own.
+                newInput.Type = f.dictionaryView.Rows[input.Type].Properties.Value.ToString();
             }
             newEquip.InputsCollectionByFKEquip.Save();
 
@@ -178,6 +169,7 @@ namespace AldaVio
                         newOutput.SetColumn(column.PropertyName, output.GetColumn(column.PropertyName));
                     }
                 }
+                newOutput.Type = f.dictionaryView.Rows[output.Type].Properties.Value.ToString();
             }
             newEquip.OutputsCollectionByFkEquipment.Save();
             newEquip.Collection.Save();

@@ -108,16 +108,15 @@ namespace AldaVio
 
         private void xtraTabControl1_SelectedPageChanging(object sender, TabPageChangingEventArgs e)
         {
-            // In block-in-place edit mode, tab changes are never blocked.
-            if (EditMode == EquipmentLibraryEditModes.EditBlockInPlace)
+            // Only leaving the block editor's tab while a block is edited in place is asked about;
+            // other tab changes are never blocked.
+            if (EditMode != EquipmentLibraryEditModes.EditBlockInPlace || e.PrevPage != tabPageEditInPlace)
                 return;
             Equipment executingObj = (Equipment)equipmentBindingSource.Current;
-            // The tab change is cancelled when no item is current or the current item has no
-            // collection.
-            if (executingObj == null || executingObj.Collection == null)
+            // With an item loaded for editing, No keeps the block editor's tab open.
+            if (executingObj != null && executingObj.Collection != null
+                && XtraMessageBox.Show(xlate.TR("Block editor is open. Do you wish to exit without saving changes?"), "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 e.Cancel = true;
-            if (e.Cancel)
-                XtraMessageBox.Show(xlate.TR("Block editor is open. Do you wish to exit without saving changes?"));
         }
 
         private void refreshTimer_Tick(object sender, EventArgs e)

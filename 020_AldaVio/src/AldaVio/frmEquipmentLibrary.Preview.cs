@@ -89,6 +89,9 @@ namespace AldaVio
 			//Get display properties
 			DisplayPropertyInfo pInfo = equipmentLibraryLookPropertyGrid.SelectedObject as DisplayPropertyInfo;
 			if (pInfo == null) return null;
+			// The values are adjusted on a copy, so the grid keeps what was entered and each
+			// refresh adjusts it once.
+			pInfo = pInfo.Clone();
 
 			//Adjust values from 1..1000 to 0.01..10
 			if (pInfo.BottomBulgeFactor >= 1d) pInfo.BottomBulgeFactor = pInfo.BottomBulgeFactor / 100d;
@@ -192,6 +195,9 @@ namespace AldaVio
 			//Get display properties
 			DisplayPropertyInfo pInfo = equipmentLibraryLookPropertyGrid.SelectedObject as DisplayPropertyInfo;
 			if (pInfo == null) return null;
+			// The values are adjusted on a copy, so the grid keeps what was entered and each
+			// refresh adjusts it once.
+			pInfo = pInfo.Clone();
 
 			//Adjust values from 1..1000 to 0.01..10
 			if (pInfo.BottomBulgeFactor > 1d) pInfo.BottomBulgeFactor = pInfo.BottomBulgeFactor / 100d;

@@ -104,9 +104,7 @@ namespace AldaVio
             SyncStats detailCollectionStats = oldDetailcollection.Sync(detailCollection, SyncDirection.Import, ConflictDirective.Fail, null, null);
 
             CableNoFormatMasterCollection cablemasterCollection = new CableNoFormatMasterCollection();
-            // This source collection is pointed at a fixed connection name rather than
-            // newCon.Name, unlike the other source collections loaded from the imported project.
-            cablemasterCollection.es.Connection.Name = StringProtection.StringTable.Get(228008);
+            cablemasterCollection.es.Connection.Name = newCon.Name;
             cablemasterCollection.LoadAll();
 
             CableNoFormatDetailCollection cabledetailCollection = new CableNoFormatDetailCollection();

@@ -105,8 +105,6 @@ namespace AldaVio
             formatMaster.SysNameFormatDetailCollectionByFKSysNameFormatDetail.AddNew();
             // The grid does not pick up rows added to its bound collection on its own, so the
             // refresh below is needed.
-            _ws.DataAccess.ProjectSysNameFormatMasterCollection.AddNew();
-            
             // Need to refresh child view in order to populate newly added rows
             gridControl1.RefreshDataSource();
         }

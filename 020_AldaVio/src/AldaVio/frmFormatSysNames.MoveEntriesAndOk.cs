@@ -171,11 +171,10 @@ namespace AldaVio
 			{
 				case DialogResult.Cancel:
 					return;
-				// Close does not end this method, so the rename and notification steps below still
-				// run after No.
+				// No closes without saving, and the rename and notification steps below are skipped.
 				case DialogResult.No:
 					this.Close();
-					break;
+					return;
 				case DialogResult.Yes:
 					// save the format
 					mast.SysNameFormatDetailCollectionByFKSysNameFormatDetail.Save();
