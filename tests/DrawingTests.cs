@@ -913,6 +913,71 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void ThePrintManagerKeepsThePrintersPaperMarginsAndScaleInEitherUnit()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                frmDraw draw = NewDrawing(main, ws);
+                vdPrint printer = (vdPrint)ws.ActiveDrawing.ActiveLayOut.Print;
+                Func<string> state = () => printer.PaperSize.Width + "x" + printer.PaperSize.Height + " margins " + printer.margins.Left + "," + printer.margins.Top + "," + printer.margins.Right + "," + printer.margins.Bottom
+                    + " scale " + Math.Round(printer.PrintScale.Numerator, 4) + ":" + Math.Round(printer.PrintScale.Denumerator, 4) + (printer.OutInBlackWhite ? " black and white" : "") + (printer.LandScape ? " landscape" : "");
+                List<string> seen = new List<string>();
+                bool done = false;
+                Answering(f =>
+                {
+                    if (!(f is frmPrintManager2)) { f.Close(); return; }
+                    if (done) return;
+                    done = true;
+                    seen.Add(state());
+                    Field<RadioButton>(f, "radioButton2").Checked = true;
+                    // Scale To Fit ticked and unticked: the scale the fit found stays, in millimetres and in inches.
+                    DevExpress.XtraEditors.CheckEdit fit = Field<DevExpress.XtraEditors.CheckEdit>(f, "chkFitToPaper");
+                    fit.Checked = true;
+                    fit.Checked = false;
+                    seen.Add(state());
+                    Field<RadioButton>(f, "rbInches").Checked = true;
+                    seen.Add(state());
+                    Field<RadioButton>(f, "rbMillimeters").Checked = true;
+                    seen.Add(state());
+                    // Top 10 mm and right 20 mm margins, colours: Update gives them to the printer (in landscape still).
+                    Field<Control>(f, "tMargin").Text = "10";
+                    Field<Control>(f, "rMargin").Text = "20";
+                    Field<DevExpress.XtraEditors.CheckEdit>(f, "chkBlackWhite").Checked = false;
+                    Field<DevExpress.XtraEditors.SimpleButton>(f, "btnUpdate").PerformClick();
+                    seen.Add(state());
+                    // A scale of 1 : 50 mm typed.
+                    Field<Control>(f, "txtScaleNumerator").Text = "1";
+                    Field<Control>(f, "txtScaleDenominator").Text = "50";
+                    Field<DevExpress.XtraEditors.SimpleButton>(f, "btnUpdate").PerformClick();
+                    seen.Add(state());
+                    f.DialogResult = DialogResult.Cancel;
+                }, () => ws.Commands.CommandRouter("PrintPreviewExEx"));
+                // Opened again, the dialog gives the printer back what it showed (the command asks for black and white).
+                Answering(f =>
+                {
+                    if (!(f is frmPrintManager2)) { f.Close(); return; }
+                    if (seen.Count == 6) seen.Add(state());
+                    f.DialogResult = DialogResult.Cancel;
+                }, () => ws.Commands.CommandRouter("PrintPreviewExEx"));
+
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                Assert.Equal(7, seen.Count);
+                // As the drawing's printer was before: A4, quarter-inch margins, 1:1.
+                Assert.Equal("827x1169 margins 25,25,25,25 scale 1:1 black and white", seen[0]);
+                string fitted = seen[1];
+                Assert.EndsWith(":1 black and white landscape", fitted);
+                Assert.Equal(new[] { fitted, fitted }, seen.Skip(2).Take(2));
+                Assert.StartsWith("827x1169 margins 25,39,79,25 scale ", seen[4]);
+                Assert.EndsWith(":1 landscape", seen[4]);
+                Assert.Equal("827x1169 margins 25,39,79,25 scale 1:1.9685 landscape", seen[5]);
+                Assert.Equal("827x1169 margins 25,39,79,25 scale 1:1.9685 black and white landscape", seen[6]);
+                Close(draw);
+            });
+        }
+
+        [Fact]
         public void PdfExportWritesThePdfBesideTheDrawing()
         {
             WorkspaceStart.OnMainThread(() =>

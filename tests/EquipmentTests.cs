@@ -542,5 +542,65 @@ namespace AldaVio.Tests
                 }
             });
         }
+
+        [Fact]
+        public void TheNewKitWizardSavesTheKitWithTheEquipmentListed()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                using (Library lib = new Library())
+                {
+                    ManufacturersCollection manus = new ManufacturersCollection();
+                    manus.es.Connection.Name = lib.Connection;
+                    Manufacturers acme = manus.AddNew();
+                    acme.ManufacturerID = "ACME";
+                    acme.ManufacturerName = "Acme Audio";
+                    manus.Save();
+                    EquipmentCollection eq = new EquipmentCollection();
+                    eq.es.Connection.Name = lib.Connection;
+                    Equipment mixer = eq.AddNew();
+                    mixer.EquipmentName = "Mixer 8";
+                    mixer.FKManufacturer = acme.ManuGUID;
+                    mixer.ManufacturerID = "ACME";
+                    eq.Save();
+
+                    frmNewKit kit = new frmNewKit(lib.Ws);
+                    kit.Show();
+                    Application.DoEvents();
+                    DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(kit, "WizardControl");
+                    Field<Button>(pages, "next").PerformClick();
+                    Enter(kit, "cmbEquipmentType", acme.ManuGUID);
+                    Enter(kit, "txtKitName", "Stage kit");
+                    Field<Button>(pages, "next").PerformClick();
+                    Assert.Equal("WizardPage3", pages.SelectedPage.Name);
+                    // the mixer added twice, removed once between: the list holds it once
+                    Enter(kit, "cmbKitEquipment", mixer.EquipmentGUID);
+                    Enter(kit, "speKitQty", 2);
+                    Field<DevExpress.XtraEditors.SimpleButton>(kit, "btnAddItem").PerformClick();
+                    DevExpress.XtraEditors.ListBoxControl list = Field<DevExpress.XtraEditors.ListBoxControl>(kit, "kitEquipmentListBox");
+                    Assert.Equal("2 units of Mixer 8", list.Items[0].ToString());
+                    // (the stand-in's layout leaves the list the height it has, none here: given some to select in)
+                    list.Height = 100;
+                    list.SelectedIndex = 0;
+                    Field<DevExpress.XtraEditors.SimpleButton>(kit, "btnRemoveKit").PerformClick();
+                    Assert.Empty(Answering(() => Field<DevExpress.XtraEditors.SimpleButton>(kit, "btnAddItem").PerformClick(), f => f.Close()));
+                    Assert.Equal(1, list.ItemCount);
+                    Field<Button>(pages, "next").PerformClick();
+                    Field<Button>(pages, "finish").PerformClick();
+                    Application.DoEvents();
+
+                    KitsCollection saved = new KitsCollection();
+                    saved.es.Connection.Name = lib.Connection;
+                    saved.LoadAll();
+                    Kits made = saved.Single();
+                    Assert.Equal("Stage kit", made.KitName);
+                    KitsItemsCollection items = new KitsItemsCollection();
+                    items.es.Connection.Name = lib.Connection;
+                    items.LoadAll();
+                    Assert.Equal(new[] { mixer.EquipmentGUID }, items.Cast<KitsItems>().Where(i => i.PkKitGUID == made.KitsGUID).Select(i => i.PkEquipGUID));
+                    Assert.DoesNotContain(kit, Application.OpenForms.Cast<Form>());
+                }
+            });
+        }
     }
 }

@@ -104,6 +104,38 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void AWindowsBarsMergeIntoTheMainWindowWhileItIsActive()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                Bar status = main.TheBarManager.StatusBar;
+                int statusLinks = status.ItemLinks.Count;
+                frmDraw draw = DrawingTests.NewDrawing(main, ws);
+                try
+                {
+                    // The drawing's Draw bar shows in the main window, its own one hidden.
+                    Bar drawBar = main.TheBarManager.Bars.Cast<Bar>().SingleOrDefault(b => b.BarName == "Draw");
+                    Assert.True(drawBar != null && drawBar.Visible, string.Join(", ", main.TheBarManager.Bars.Cast<Bar>().Select(b => b.BarName)));
+                    Assert.NotEmpty(drawBar.ItemLinks.Cast<BarItemLink>());
+
+                    // A grid opened and left again takes nothing from the main window's status bar.
+                    ws.Commands.CommandRouter("ShowColorCodesGrid");
+                    Application.DoEvents();
+                    Form grid = main.MdiChildren.OfType<frmColorCodesGrid>().Single();
+                    draw.Activate();
+                    Application.DoEvents();
+                    grid.Close();
+                    Application.DoEvents();
+                    Assert.True(status.Visible);
+                    Assert.Equal(statusLinks, status.ItemLinks.Count);
+                }
+                finally { DrawingTests.Close(draw); }
+            });
+        }
+
+        [Fact]
         public void AMenuItemRunsItsCommand()
         {
             WorkspaceStart.OnMainThread(() =>

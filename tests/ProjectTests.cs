@@ -521,5 +521,64 @@ namespace AldaVio.Tests
                 ProjectStart.Close();
             });
         }
+
+        [Fact]
+        public void PackUpMakesTheMissingFolderItIsToPutThePacketIn()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string name = "Nu" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
+                string project = Path.GetDirectoryName(ProjectStart.NewProject(name));
+                // A packet in a folder not made yet: the wizard asks to make it, Yes makes it.
+                string packet = Path.Combine(project + "_packets", name + ".zip"), log = null;
+                System.Collections.Generic.List<string> asked = new System.Collections.Generic.List<string>();
+                bool started = false;
+
+                Timer answer = new Timer { Interval = 100 };
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        if (!(f is frmPackUp))
+                        {
+                            asked.Add(f.Text);
+                            string reply = f.Text == "Create Directory" ? "Yes" : "No";
+                            Button button = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == reply);
+                            if (button != null) button.PerformClick(); else f.Close();
+                            continue;
+                        }
+                        if (started) continue;
+                        started = true;
+                        DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(f, "wizardControl");
+                        Field<Button>(pages, "next").PerformClick();
+                        Field<DevExpress.XtraEditors.CheckEdit>(f, "chkEnableFolder").Checked = true;
+                        Field<Control>(f, "txtFolder").Text = packet;
+                        // Next asks its question in a modal loop the timer answers from.
+                        f.BeginInvoke((System.Action)(() =>
+                        {
+                            Field<Button>(pages, "next").PerformClick();
+                            f.BeginInvoke((System.Action)(() =>
+                            {
+                                try { Field<Button>(pages, "finish").PerformClick(); }
+                                finally
+                                {
+                                    log = string.Join("\n", Field<DevExpress.XtraEditors.ListBoxControl>(f, "lstLog").Items.Cast<object>());
+                                    f.Close();
+                                }
+                            }));
+                        }));
+                    }
+                };
+                answer.Start();
+                try { ws.Commands.CommandRouter("PackUp"); } finally { answer.Stop(); }
+
+                Assert.Contains("Create Directory", asked);
+                Assert.True(File.Exists(packet), log + "\n" + WorkspaceStart.WindowError);
+                Assert.Null(WorkspaceStart.WindowError);
+                ProjectStart.Close();
+            });
+        }
     }
 }

@@ -263,19 +263,19 @@ namespace AldaVio
 
         private void mergeHandler(object sender, BarManagerMergeEventArgs e)
         {
-            // The parent form is checked first; the child form is only checked when the parent is
-            // neither frmDraw nor frmReports.
-            if (e.ParentManager.Form is frmDraw)
+            // The parent manager is this window's own; the activated child's form picks the set of
+            // proxy bars its bars are merged into.
+            if (e.ChildManager.Form is frmDraw)
             {
-                MergeSubMenu(e.ParentManager, _drawBars);//Main Menus
+                MergeSubMenu(e.ChildManager, _drawBars);//Main Menus
             }
-            else if (e.ParentManager.Form is frmReports)
+            else if (e.ChildManager.Form is frmReports)
             {
-                MergeSubMenu(e.ParentManager, _viewBars);//Main Status Bars
+                MergeSubMenu(e.ChildManager, _viewBars);//Main Status Bars
             }
             else if (e.ChildManager.Form is AldaVio.GridFormBase.GridFormBase)
             {
-                MergeSubMenu(e.ParentManager, _modifyBars);//Main Toolbars
+                MergeSubMenu(e.ChildManager, _modifyBars);//Main Toolbars
             }
         }
 

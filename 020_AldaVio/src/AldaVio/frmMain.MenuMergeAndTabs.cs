@@ -371,8 +371,9 @@ namespace AldaVio
 
             ucProjectExplorer1.FillRecentProjects(GetMRUItems());
 
-            // CurrProject is read here even when it is null, so a failed open throws at this line.
-            ucProjectExplorer1.imcboCurrProj.EditValue = ((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrentProjectLocation).FullName;
+            // The combo names the opened project; after a failed open it is left as it was.
+            if (_workspace.CurrentProjectLocation != null)
+                ucProjectExplorer1.imcboCurrProj.EditValue = ((AldaVio.ProjectFileFunctions.ProjectLocatorFile)_workspace.CurrentProjectLocation).FullName;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -65,10 +65,11 @@ namespace AldaVio
             int i = 0;
             while (i <= this.kitEquipmentListBox.Items.Count - 1)
             {
-                // Each list entry is matched back to its dictionary entry by the text before the
-                // first translated "of". If no key matches, the dictionary indexer throws
-                // KeyNotFoundException and the save below is never reached.
-                String strEq = this.kitEquipmentListBox.Items[i].ToString().Substring(0, this.kitEquipmentListBox.Items[i].ToString().IndexOf(xlate.TR("of")));
+                // Each list entry is matched back to its dictionary entry by the text after the
+                // first translated "of" and the space that follows it, which is the equipment name.
+                // If no key matches, the dictionary indexer throws KeyNotFoundException and the
+                // save below is never reached.
+                String strEq = this.kitEquipmentListBox.Items[i].ToString().Substring(this.kitEquipmentListBox.Items[i].ToString().IndexOf(xlate.TR("of")) + xlate.TR("of").Length + 1);
                 kitTempEquipments[strEq].BeginEdit();
                 kits.AssociateEquipmentCollection(kitTempEquipments[strEq]);
                 i += 1;
@@ -90,7 +91,7 @@ namespace AldaVio
             // Validation runs only when moving forward from this page, so going back is never
             // blocked.
             if (
-                ((e.Page == this.wizardPage1)
+                ((e.PrevPage == this.wizardPage1)
                 && (e.Direction == DevExpress.XtraWizard.Direction.Forward)))
             {
                 if (!checkOK())
@@ -145,7 +146,7 @@ namespace AldaVio
                 XtraMessageBox.Show(this, ex.Message);
                 return;
             }
-            kitEquipmentListBox.Items.Add(eq.EquipmentName + String.Format(AldaVio.Translation.xlate.TR("{0} units of "), qty.ToString()));
+            kitEquipmentListBox.Items.Add(String.Format(AldaVio.Translation.xlate.TR("{0} units of "), qty.ToString()) + eq.EquipmentName);
         }
 
         void buttonRemove_Click(object sender, EventArgs e)
@@ -155,9 +156,9 @@ namespace AldaVio
             {
                 return;
             }
-            // Removal finds its key the same way, using the text before the translated "of". The
+            // Removal finds its key the same way, using the text after the translated "of". The
             // dictionary entry and the list row are removed together so the two stay aligned.
-            eqName = this.kitEquipmentListBox.SelectedItem.ToString().Substring(0, this.kitEquipmentListBox.Text.IndexOf(xlate.TR("of")));
+            eqName = this.kitEquipmentListBox.SelectedItem.ToString().Substring(this.kitEquipmentListBox.SelectedItem.ToString().IndexOf(xlate.TR("of")) + xlate.TR("of").Length + 1);
             kitTempEquipments.Remove(eqName);
             this.kitEquipmentListBox.Items.RemoveAt(this.kitEquipmentListBox.SelectedIndex);
         }

@@ -58,7 +58,7 @@ namespace AldaVio
         private void CreateProject_Http(object sender, EventArgs e)
         {
             SqlConnection m_con = new SqlConnection();
-            m_con.ConnectionString = strMYData();
+            m_con.ConnectionString = BuildConnectionString();
             try
             {
                 // A new SqlConnection always starts closed, so this test always passes here.

@@ -46,7 +46,7 @@ namespace AldaVio
                                 // error marker is set per attempt.
                                 break;
                             }
-                            else if (File.Exists(txtFolder.Text))
+                            else if (!Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(txtFolder.Text))))
                             {
                                 if (DialogResult.No == XtraMessageBox.Show(xlate.TR("The specified path does not exist! Would you like to create it?"), xlate.TR("Create Directory"), MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                                 {
@@ -54,6 +54,7 @@ namespace AldaVio
                                     errorProvider.SetError(txtFolder, xlate.TR("The specified path does not exist!  Press \"Browse\" to set the proper path."));
                                     break;
                                 }
+                                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(txtFolder.Text)));
                             }
                             else
                                 errorProvider.ClearErrors();

@@ -82,7 +82,7 @@ namespace AldaVio
             }
             try
             {
-                margins.Top = (int)(LUnits.DefaultTypeConverter.LengthFromString(rMargin.Text) * scale + 0.49);
+                margins.Top = (int)(LUnits.DefaultTypeConverter.LengthFromString(tMargin.Text) * scale + 0.49);
             }
             catch
             {
@@ -90,7 +90,7 @@ namespace AldaVio
             }
             try
             {
-                margins.Right = (int)(LUnits.DefaultTypeConverter.LengthFromString(tMargin.Text) * scale + 0.49);
+                margins.Right = (int)(LUnits.DefaultTypeConverter.LengthFromString(rMargin.Text) * scale + 0.49);
             }
             catch
             {
@@ -106,7 +106,7 @@ namespace AldaVio
             }
             mprinter.Margins = margins;
 
-            mprinter.CenterDrawing = chkBlackWhite.Checked;
+            mprinter.OutInBlackWhite = chkBlackWhite.Checked;
 
             if ((int)_printArea == 0)
             {
@@ -235,7 +235,7 @@ namespace AldaVio
                 // Scale and paper size are rebuilt from the printer's stored values, not from the
                 // text, so rounding does not build up across toggles. This needs mprinter to be
                 // non-null.
-                txtScaleDenominator.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator);
+                txtScaleDenominator.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator * 25.4);
                 // 827 hundredths of an inch * 25.4 / 100 gives 210.058 mm.
                 spinPaperWidth.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width * 25.4 / 100.0);
                 spinPaperHeight.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height * 25.4 / 100.0);
@@ -253,7 +253,7 @@ namespace AldaVio
                 bMargin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(bMargin.Text) / 25.4);
                 lMargin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(lMargin.Text) / 25.4);
                 rMargin.Text = LUnits.DefaultTypeConverter.FormatLength(LUnits.DefaultTypeConverter.LengthFromString(rMargin.Text) / 25.4);
-                txtScaleDenominator.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator * 25.4);
+                txtScaleDenominator.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator);
                 spinPaperWidth.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Width / 100.0);
                 spinPaperHeight.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.paperSize.Height / 100.0);
             }

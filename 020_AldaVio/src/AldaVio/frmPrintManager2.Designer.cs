@@ -116,8 +116,11 @@ namespace AldaVio
             btnCancel = new SimpleButton { Text = "Cancel" };
             btnCancel.Click += new EventHandler(btnCancel_Click);
             panel.Controls.AddRange(new Control[] { lblCaption, cbPaper, chkA4, spinPaperWidth, laPaperHeight, spinPaperHeight, txtPrintWidth,
-                new Label { AutoSize = true, Text = "Margins" }, lMargin, rMargin, tMargin, bMargin, radioButton1, radioButton2, rbMillimeters, rbInches,
-                rbWindow, rbExtents, btnPickWindow, chkFullDrawing, rbPartialDrawing, rbCurrent, rbSelection, chkShowPrintArea, chkFitToPaper,
+                new Label { AutoSize = true, Text = "Margins" }, lMargin, rMargin, tMargin, bMargin,
+                // Each choice is a group of its own, so picking one option does not clear another.
+                new FlowLayoutPanel { AutoSize = true, Controls = { radioButton1, radioButton2 } }, new FlowLayoutPanel { AutoSize = true, Controls = { rbMillimeters, rbInches } },
+                new FlowLayoutPanel { AutoSize = true, Controls = { rbWindow, rbExtents } }, btnPickWindow,
+                new FlowLayoutPanel { AutoSize = true, Controls = { chkFullDrawing, rbPartialDrawing, rbCurrent, rbSelection } }, chkShowPrintArea, chkFitToPaper,
                 lblPrintableSize, txtScaleNumerator, txtScaleDenominator, chkKeepAspectRatio, chkBlackWhite, new Label { AutoSize = true, Text = "Copies" }, spinCopies,
                 btnScaleToFit, btnCenter, btnPrinterSetup, btnSelectPrinter, btnUpdate, btnPrint, btnIgnore, btnCancel });
             lblPreview = new Label { Dock = DockStyle.Top, Text = "Preview" };

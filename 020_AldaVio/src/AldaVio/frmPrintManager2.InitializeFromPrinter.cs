@@ -88,14 +88,17 @@ namespace AldaVio
             }
 
             //Fill wireframe
-            this.spinPaperHeight.Text = LUnits.DefaultTypeConverter.FormatLength((mprinter.paperSize.Height / 100.0));
-            this.spinPaperWidth.Text = LUnits.DefaultTypeConverter.FormatLength((mprinter.paperSize.Width / 100.0));
+            // Sizes and margins are kept in hundredths of an inch and shown in the current units,
+            // with the factor ApplyPrinterSettings reads them back with.
+            double scale = mplot == Plot.inches ? 100.0 : 3.937007874015748;
+            this.spinPaperHeight.Text = LUnits.DefaultTypeConverter.FormatLength((mprinter.paperSize.Height / scale));
+            this.spinPaperWidth.Text = LUnits.DefaultTypeConverter.FormatLength((mprinter.paperSize.Width / scale));
 
             //Fill margins
-            this.lMargin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Left / 100.0);
-            this.rMargin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Right / 100.0);
-            this.tMargin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Top / 100.0);
-            this.bMargin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Bottom / 100.0);
+            this.lMargin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Left / scale);
+            this.rMargin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Right / scale);
+            this.tMargin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Top / scale);
+            this.bMargin.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.margins.Bottom / scale);
 
             //fill options
             this.chkKeepAspectRatio.Checked = mprinter.KeepAspectRatio;
@@ -141,8 +144,9 @@ namespace AldaVio
             // shows as 29. The text is appended on each call, so calling twice adds the size
             // twice.
             this.lblPrintableSize.Text = lblPrintableSize.Text + "(" + (mprinter.printboundbox.Width / 100) + "," + (mprinter.printboundbox.Height / 100) + ")";
-            this.txtScaleNumerator.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Scale);
-            this.txtScaleDenominator.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator);
+            this.txtScaleNumerator.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Numerator);
+            // The units are millimetres from here on; the printer keeps the denominator in inches.
+            this.txtScaleDenominator.Text = LUnits.DefaultTypeConverter.FormatLength(mprinter.PrintScale.Denumerator * 25.4);
 
             if (mScaleToFit == true)
             {
