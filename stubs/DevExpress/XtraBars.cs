@@ -229,8 +229,8 @@ namespace DevExpress.XtraBars
         public void BeginUpdate() { updateCount++; }
         public void EndUpdate() { if (updateCount > 0) updateCount--; if (updateCount == 0) Build(); }
         public void CancelUpdate() { if (updateCount > 0) updateCount--; }
-        public void ForceInitialize() { Build(); }
-        public void ForceLinkCreate() { Build(); }
+        public void ForceInitialize() { if (!built) Build(); }
+        public void ForceLinkCreate() { if (!built) Build(); }
         public void RefreshLinks() { Build(); }
 
         internal void Changed() { if (!initializing && updateCount == 0 && built) Build(); }
@@ -466,19 +466,25 @@ namespace DevExpress.XtraBars
         public void Reset() { UnMerge(); Manager?.Changed(); }
 
         // Adds the links of another bar at the end of this one until UnMerge.
+        // The bars are laid out again once, after all the links are added or removed.
         public void Merge(Bar bar)
         {
+            Manager?.BeginUpdate();
             foreach (BarItemLink l in bar.ItemLinks.ToList())
             {
                 BarItemLink m = ItemLinks.Add(l.Item, l.BeginGroup);
                 m.Merged = true; m.visible = l.Visible;
                 mergedLinks.Add(m);
             }
+            Manager?.EndUpdate();
         }
         public void UnMerge()
         {
+            if (mergedLinks.Count == 0) return;
+            Manager?.BeginUpdate();
             foreach (BarItemLink l in mergedLinks) ItemLinks.Remove(l);
             mergedLinks.Clear();
+            Manager?.EndUpdate();
         }
 
         internal ToolStrip BuildStrip()
