@@ -496,6 +496,7 @@ namespace AldaVio.Tests
                 File.WriteAllText(plan, "packed");
                 string packet = null, log = null;
                 bool refused = false;
+                System.Collections.Generic.List<string> asked = new System.Collections.Generic.List<string>();
 
                 Timer answer = new Timer { Interval = 100 };
                 answer.Tick += (s, e) =>
@@ -504,8 +505,11 @@ namespace AldaVio.Tests
                     {
                         if (!(f is frmPackUp))
                         {
-                            Button no = All(f).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.No || b.Text.Replace("&", "") == "No");
-                            if (no != null) no.PerformClick(); else f.Close();
+                            // Yes to making the packet's missing folder, No to anything else.
+                            asked.Add(f.Text);
+                            DialogResult reply = f.Text == "Create Directory" ? DialogResult.Yes : DialogResult.No;
+                            Button button = All(f).OfType<Button>().FirstOrDefault(b => b.DialogResult == reply || b.Text.Replace("&", "") == reply.ToString());
+                            if (button != null) button.PerformClick(); else f.Close();
                             continue;
                         }
                         if (packet != null) continue;
@@ -516,75 +520,16 @@ namespace AldaVio.Tests
                         Field<Control>(f, "txtFolder").Text = "";
                         Field<Button>(pages, "next").PerformClick();
                         refused = pages.SelectedPage == Field<object>(f, "optionsPage");
-                        packet = project + "_packet.zip";
+                        // A packet in a folder not made yet: the wizard asks to make it.
+                        packet = Path.Combine(project + "_packets", name + ".zip");
                         Field<Control>(f, "txtFolder").Text = packet;
-                        Field<Button>(pages, "next").PerformClick();
-                        // Finish runs after this tick, so the timer answers the questions it asks.
-                        f.BeginInvoke((System.Action)(() =>
-                        {
-                            Field<Button>(pages, "finish").PerformClick();
-                            log = string.Join("\n", Field<DevExpress.XtraEditors.ListBoxControl>(f, "lstLog").Items.Cast<object>());
-                        }));
-                    }
-                };
-                answer.Start();
-                try { ws.Commands.CommandRouter("PackUp"); } finally { answer.Stop(); }
-
-                Assert.True(refused);
-                Assert.True(File.Exists(packet), log);
-                using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(packet))
-                    Assert.NotNull(zip.GetEntry(name + "/Database/" + name + ".vdb3"));
-                Assert.True(File.Exists(ws.CurrentProjectLocation.FullName), "the packed project stays openable (check-in opens it)");
-
-                // The packet checked in goes over the project's own files.
-                File.WriteAllText(plan, "changed since");
-                UnPacking(packet, null, () => ws.Commands.CommandRouter("CheckInProject"));
-                Assert.Equal("packed", File.ReadAllText(plan));
-                Assert.False(Directory.Exists(Path.Combine(project, name)));
-                Assert.Null(WorkspaceStart.WindowError);
-                ProjectStart.Close();
-            });
-        }
-
-        [Fact]
-        public void PackUpMakesTheMissingFolderItIsToPutThePacketIn()
-        {
-            WorkspaceStart.OnMainThread(() =>
-            {
-                WorkspaceStart.ShownMainWindow();
-                Workspace ws = WorkspaceStart.Get();
-                string name = "Nu" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
-                string project = Path.GetDirectoryName(ProjectStart.NewProject(name));
-                // A packet in a folder not made yet: the wizard asks to make it, Yes makes it.
-                string packet = Path.Combine(project + "_packets", name + ".zip"), log = null;
-                System.Collections.Generic.List<string> asked = new System.Collections.Generic.List<string>();
-                bool started = false;
-
-                Timer answer = new Timer { Interval = 100 };
-                answer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                    {
-                        if (!(f is frmPackUp))
-                        {
-                            asked.Add(f.Text);
-                            string reply = f.Text == "Create Directory" ? "Yes" : "No";
-                            Button button = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == reply);
-                            if (button != null) button.PerformClick(); else f.Close();
-                            continue;
-                        }
-                        if (started) continue;
-                        started = true;
-                        DevExpress.XtraWizard.WizardControl pages = Field<DevExpress.XtraWizard.WizardControl>(f, "wizardControl");
-                        Field<Button>(pages, "next").PerformClick();
-                        Field<DevExpress.XtraEditors.CheckEdit>(f, "chkEnableFolder").Checked = true;
-                        Field<Control>(f, "txtFolder").Text = packet;
-                        // Next asks its question in a modal loop the timer answers from.
+                        // Next and Finish run after this tick, so the timer answers the questions they ask.
                         f.BeginInvoke((System.Action)(() =>
                         {
                             Field<Button>(pages, "next").PerformClick();
                             f.BeginInvoke((System.Action)(() =>
                             {
+                                // Closed in any case, so a failed Finish fails the test instead of hanging it.
                                 try { Field<Button>(pages, "finish").PerformClick(); }
                                 finally
                                 {
@@ -598,8 +543,18 @@ namespace AldaVio.Tests
                 answer.Start();
                 try { ws.Commands.CommandRouter("PackUp"); } finally { answer.Stop(); }
 
+                Assert.True(refused);
                 Assert.Contains("Create Directory", asked);
-                Assert.True(File.Exists(packet), log + "\n" + WorkspaceStart.WindowError);
+                Assert.True(File.Exists(packet), log);
+                using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(packet))
+                    Assert.NotNull(zip.GetEntry(name + "/Database/" + name + ".vdb3"));
+                Assert.True(File.Exists(ws.CurrentProjectLocation.FullName), "the packed project stays openable (check-in opens it)");
+
+                // The packet checked in goes over the project's own files.
+                File.WriteAllText(plan, "changed since");
+                UnPacking(packet, null, () => ws.Commands.CommandRouter("CheckInProject"));
+                Assert.Equal("packed", File.ReadAllText(plan));
+                Assert.False(Directory.Exists(Path.Combine(project, name)));
                 Assert.Null(WorkspaceStart.WindowError);
                 ProjectStart.Close();
             });
