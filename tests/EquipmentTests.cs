@@ -630,5 +630,26 @@ namespace AldaVio.Tests
                 }
             });
         }
+
+        [Fact]
+        public void TheConnectionTestReportsADatabaseFileItCannotOpen()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                using (Library lib = new Library())
+                {
+                    string answer = null;
+                    Answering(() => Assert.True(lib.Ws.Commands.CommandRouter("SyncEquipment")), f =>
+                    {
+                        if (!(f is frmSyncEquip)) { f.Close(); return; }
+                        Field<Control>(f, "btnSyncDB").Text = Path.Combine(lib.Folder, "Global.vdb3");
+                        Answering(() => Field<DevExpress.XtraEditors.SimpleButton>(f, "btnTestConnection").PerformClick(), g => { answer = string.Join(" ", All(g).Select(c => c.Text)); g.Close(); });
+                        f.Close();
+                    });
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    Assert.Contains(AldaVio.Translation.xlate.TR("No se pudo conectar con la base de datos."), answer);
+                }
+            });
+        }
     }
 }

@@ -68,7 +68,7 @@ namespace AldaVio.Tests
         /// again) with two equipment blocks, tagged as CreateBlock tags equipment, and two cables drawn
         /// between them. Gives the drawing's file.
         /// </summary>
-        static string SheetWithTwoCables(frmMain main, Workspace ws, string project)
+        static string SheetWithTwoCables(frmMain main, Workspace ws, string project, bool secondBack = false)
         {
             frmDraw draw = DrawingTests.NewDrawing(main, ws);
             string folder = Path.Combine(Path.GetTempPath(), "aldavio_sym_" + Guid.NewGuid().ToString("N"));
@@ -92,7 +92,7 @@ namespace AldaVio.Tests
                 XDataFunctions.SetWCXD(ins, "EQUIPMENT AND SYSTEM MULTIPURPOSE IDENTIFICATION NUMBER", Guid.NewGuid().ToString(), "", "", "", "", "", "", ws.AppVersion);
             Field<DrawCableInfo>(Field<ucDrawCables>(main, "ucDrawCables1"), "cableInfo").SignalType = "Audio";   // chosen in the Draw Cables panel
             DrawingTests.TypeCommand(main, ws.ActiveDrawing, "DrawCable", "10,3", "40,23");
-            DrawingTests.TypeCommand(main, ws.ActiveDrawing, "DrawCable", "8,5", "42,21");
+            DrawingTests.TypeCommand(main, ws.ActiveDrawing, "DrawCable", secondBack ? "42,21" : "8,5", secondBack ? "8,5" : "42,21");
             string file = Path.Combine(Path.GetDirectoryName(project), "Drawings", "Sheet1.dwg");
             DrawingTests.Answering(f =>
             {
@@ -595,6 +595,88 @@ namespace AldaVio.Tests
                         locks.es.Connection.Name = ws.CurrentProjectConnection.Name;
                         locks.LoadAll();
                         Assert.Equal(@"True OTHERPC\other", locks[0].LockSystems + " " + locks[0].LockedBy);
+                        DrawingTests.Close(main.MdiChildren.OfType<frmDraw>().Single());
+                    }
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
+        public void ACableDrawnTheOtherWayListsOnlyItsOwnNumbers()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string project = ProjectStart.NewProject("BackCable");
+                try
+                {
+                    using (var library = new EquipmentTests.Library())
+                    {
+                        var signals = new AldaVio.GlobalDataAccess.SignalTypesCollection();
+                        signals.es.Connection.Name = library.Connection;
+                        AldaVio.GlobalDataAccess.SignalTypes audio = signals.AddNew();
+                        audio.SigGUID = Guid.NewGuid();
+                        audio.Type = audio.SignalType = "Audio";
+                        signals.Save();
+                        // the second cable runs from AMP2 back to AMP1
+                        SheetWithTwoCables(main, ws, project, true);
+                        vdInsert[] blocks = ws.ActiveDrawing.Model.Entities.OfType<vdInsert>().OrderBy(i => i.InsertionPoint.x).ToArray();
+                        for (int i = 0; i < 2; i++)
+                        {
+                            ws.Utilities.SafeSetAttributeValue(blocks[i], "FUNC", "AMP" + (i + 1));
+                            ws.DataAccess.SystemsCollection.AddNew().Sysname = "AMP" + (i + 1);
+                        }
+                        ws.DataAccess.SystemsCollection.Save();
+                        CableNoFormatMasterCollection formats = ws.DataAccess.CableNoFormatMasterCollection;
+                        formats.QueryReset();
+                        formats.LoadAll();
+                        foreach (CableNoFormatMaster other in formats) other.SelectedFormat = false;
+                        CableNoFormatMaster format = formats.AddNew();
+                        format.FormatGUID = Guid.NewGuid();
+                        format.FormatName = "Amp cables";
+                        format.SelectedFormat = true;
+                        formats.Save();
+                        int order = 0;
+                        foreach (string[] part in new[] { new[] { "SRCSYS", @"[A-Z]+\d" }, new[] { "TEXT", "-" }, new[] { "DESTSYS", @"[A-Z]+\d" }, new[] { "TEXT", "-" }, new[] { "SeqCurrValue", @"\d{3}" } })
+                        {
+                            CableNoFormatDetail detail = format.CableNoFormatDetailCollectionByFKCableFormatMaster.AddNew();
+                            detail.Field = part[0];
+                            detail.Format = part[1];
+                            detail.Order = order++;
+                            detail.CableFormat = format.FormatName;
+                        }
+                        formats.Save();
+                        new CableNumberHelper(ws).EnsureRegex(format, format.CableNoFormatDetailCollectionByFKCableFormatMaster);
+
+                        // Both cables picked; each dialog's list of numbers is read, the pins typed and OK clicked.
+                        foreach (vdPolyline drawn in ws.ActiveDrawing.Model.Entities.OfType<vdPolyline>()) drawn.ShowGrips = true;
+                        var shown = new System.Collections.Generic.List<string>();
+                        var lists = new System.Collections.Generic.List<string>();
+                        int waited = 0;
+                        ProjectStart.Answering(() => ws.Commands.CommandRouter("AssignCableNumbers"), f =>
+                        {
+                            if (!(f is frmAssignCableNos)) return false;
+                            string number = Field<Control>(f, "cboCableNo").Text;
+                            if (shown.Count > 0 && shown.Last() == number)
+                            {
+                                if (++waited > 50) f.DialogResult = DialogResult.Cancel;
+                                return true;
+                            }
+                            shown.Add(number);
+                            lists.Add(string.Join(", ", Field<System.Collections.Generic.List<CableNoInfo>>(f, "availableCableNos").Select(n => n.CableNo + " " + n.Status)));
+                            foreach (string[] pin in new[] { new[] { "txtSrcPin", "OUT " }, new[] { "txtDestPin", "IN " } })
+                            {
+                                var box = Field<DevExpress.XtraEditors.BaseEdit>(f, pin[0]);
+                                box.Text = pin[1] + shown.Count;
+                                box.DoValidate();
+                            }
+                            f.BeginInvoke((Action)(() => Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick()));
+                            return true;
+                        });
+                        Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                        Assert.Equal(new[] { "AMP1-AMP2-001 New", "AMP2-AMP1-001 New" }, lists);
                         DrawingTests.Close(main.MdiChildren.OfType<frmDraw>().Single());
                     }
                 }

@@ -173,5 +173,46 @@ namespace AldaVio.Tests
             ends.LoadAll();
             Assert.Equal("C-101", Assert.Single(ends).CableNumber);
         }
+
+        [Fact]
+        public void SynchronizerCopiesACableShownOnTwoDrawings()
+        {
+            esConnectionElement project = NewProjectDatabase();
+            esConnectionElement copy = NewProjectDatabase();
+            AddDrawingWithCable(project.Name);
+            DrawingsCollection drawings = new DrawingsCollection();
+            drawings.es.Connection.Name = project.Name;
+            Drawings second = drawings.AddNew();
+            second.DrawingName = "Stage";
+            second.DrawingPath = "Drawings/Stage.vcd";
+            drawings.Save();
+            CablesCollection cables = new CablesCollection();
+            cables.es.Connection.Name = project.Name;
+            CablesDrawingsCables onStage = second.CablesDrawingsCablesCollectionByDrawingID.AddNew();
+            onStage.CableID = cables.FindBySourceSystem("AMP-1")[0].CableGUID;
+            onStage.FigureHandle = "2A";
+            onStage.CableNo = "C-001";
+            second.Save();
+
+            List<SyncStats> stats = new wcSynchronizer().SynchronizeAll(project, copy, null, null, SyncDirection.Export, ConflictDirective.Fail);
+
+            Assert.DoesNotContain(stats, s => s.CollectionName.Contains("FAILED"));
+            CablesDrawingsCablesCollection onDrawings = new CablesDrawingsCablesCollection();
+            onDrawings.es.Connection.Name = copy.Name;
+            onDrawings.LoadAll();
+            Assert.Equal(new[] { "1F", "2A" }, onDrawings.Select(l => l.FigureHandle).OrderBy(h => h));
+            // The stage link deleted on the project side leaves the copy on a two-way sync.
+            CablesDrawingsCablesCollection here = new CablesDrawingsCablesCollection();
+            here.es.Connection.Name = project.Name;
+            here.LoadAll();
+            here.Single(l => l.FigureHandle == "2A").MarkAsDeleted();
+            here.Save();
+            stats = new wcSynchronizer().SynchronizeAll(project, copy, null, null, SyncDirection.Bidirectional, ConflictDirective.Fail);
+            Assert.DoesNotContain(stats, s => s.CollectionName.Contains("FAILED"));
+            onDrawings = new CablesDrawingsCablesCollection();
+            onDrawings.es.Connection.Name = copy.Name;
+            onDrawings.LoadAll();
+            Assert.Equal(new[] { "1F" }, onDrawings.Select(l => l.FigureHandle).OrderBy(h => h));
+        }
     }
 }

@@ -253,14 +253,14 @@ namespace AldaVio.ProjectFile.DAL
 				CablesDrawingsCablesTombstonesCollection myTombstonesCollection =  myCollection.GetTombstonesCollection();
 				CablesDrawingsCablesTombstonesCollection myTombstones = new CablesDrawingsCablesTombstonesCollection();
 				myTombstones.es.Connection = myTombstonesCollection.es.Connection;
-				// This looks for an existing tombstone with this CableID so a repeated delete does
+				// This looks for an existing tombstone with this row's key so a repeated delete does
 				// not add a second one. The date is local time.
-				myTombstones.Query.Where(myTombstones.Query.DeletedPK == this.CableID);
+				myTombstones.Query.Where(myTombstones.Query.DeletedPK == this.CableDrawCableGuid);
 				if(!myTombstones.Query.Load())
 				{
 					CablesDrawingsCablesTombstones myTombstone = myTombstonesCollection.AddNew();
 					myTombstone.DeletedDate = DateTime.Now;
-					myTombstone.DeletedPK = this.CableID;
+					myTombstone.DeletedPK = this.CableDrawCableGuid;
 					System.Console.WriteLine("Added Tombstone");
 				}
 			}

@@ -171,10 +171,10 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// Merges this collection with IncomingCollection. Each side is keyed by CableID, and
-		/// tombstones from both sides are applied before the add and update passes. Changes go only
-		/// in the directions syncDirection allows. Conflicting rows are copied into the conflict
-		/// collections when those are given.
+		/// Merges this collection with IncomingCollection. Each side is keyed by
+		/// CableDrawCableGuid, and tombstones from both sides are applied before the add and update
+		/// passes. Changes go only in the directions syncDirection allows. Conflicting rows are
+		/// copied into the conflict collections when those are given.
 		/// </summary>
 		public SyncStats Sync(CablesDrawingsCablesCollection IncomingCollection, SyncDirection syncDirection, ConflictDirective conflictDirective, CablesDrawingsCablesCollection conflictHereCollection, CablesDrawingsCablesCollection conflictThereCollection)
 		{
@@ -580,8 +580,8 @@ namespace AldaVio.ProjectFile.DAL
 		}
 
 		/// <summary>
-		/// Loads all rows and keys them by CableID. A null CableID throws, and so does a CableID
-		/// that appears twice.
+		/// Loads all rows and keys them by their own CableDrawCableGuid, so a cable on several
+		/// drawings gives one entry for each. A null CableDrawCableGuid throws.
 		/// </summary>
 		public Dictionary<Guid, CablesDrawingsCables> GetDictionary()
 		{
@@ -591,7 +591,7 @@ namespace AldaVio.ProjectFile.DAL
 
 			foreach (CablesDrawingsCables entity in this)
 			{
-				dic.Add((Guid)entity.CableID, entity);
+				dic.Add((Guid)entity.CableDrawCableGuid, entity);
 			}
 
 			return dic;

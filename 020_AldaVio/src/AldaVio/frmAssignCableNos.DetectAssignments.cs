@@ -51,15 +51,19 @@ namespace AldaVio
                 coll.Query.Where(coll.Query.CableMask == cableNoFormats[0].FormatMaskSimple);
             }
 
-            // If the load returns false the list is not rebuilt and keeps its previous contents,
-            // so the Add calls below append to that old list.
+            // If the load returns false no cable matches, so the list is emptied before the Add
+            // calls below.
             if (coll.Query.Load())
             {
                 this.availableCableNos = this.helper.GetAvailableList(coll, this.chkFillGaps.Checked, this.cableNoFormats[0].FormatMaskSimple);
             }
+            else
+            {
+                this.availableCableNos.Clear();
+            }
 
             // The proposed new number is appended after the free numbers, so it is listed even
-            // when the query found nothing or the list was filled on an earlier run.
+            // when the query found nothing.
             availableCableNos.Add(new CableNoInfo(this.proposedCableNo, null, null, null, null, AvailableStatus.New));
             if (suppliedCableNos != null)
             {

@@ -82,7 +82,7 @@ namespace AldaVio
 
             #region le
             riLineEditorA.Mask.MaskType = MaskType.RegEx;
-            riLineEditorA.Mask.EditMask = "D";
+            riLineEditorA.Mask.EditMask = @"\d+(-\d+)?";
             riLineEditorA.Mask.UseMaskAsDisplayFormat = false;
             riLineEditorA.Mask.ShowPlaceHolders = true;
             riLineEditorA.Mask.IgnoreMaskBlank = true;

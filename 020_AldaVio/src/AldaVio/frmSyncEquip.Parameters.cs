@@ -47,9 +47,8 @@ namespace AldaVio
 			}
 			else
 			{
-				// Without the auto-save option only the compare type is passed, and it is taken
-				// from the same field that the auto-save branch sends as resultPath.
-				return string.Format("&cmd=AutoClose&compareType={0}", this.btnSyncDB.Text);
+				// Without the auto-save option only the compare type is passed.
+				return string.Format("&cmd=AutoClose&compareType={0}", this.txtCompareType.Text);
 			}
 		}
 

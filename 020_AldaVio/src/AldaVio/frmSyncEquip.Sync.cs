@@ -243,10 +243,10 @@ namespace AldaVio
             bool synchronized = false;
 
             conn = new System.Data.SqlClient.SqlConnection();
-            conn.ConnectionString = GetRemoteConnectionString();
 
             try
             {
+                conn.ConnectionString = GetRemoteConnectionString();
                 if (conn.State != ConnectionState.Open)
                 {
                     conn.Open();
