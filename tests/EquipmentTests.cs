@@ -651,5 +651,26 @@ namespace AldaVio.Tests
                 }
             });
         }
+
+        [Fact]
+        public void TickingServerModeHidesTheDatabaseFilesBrowseButton()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                using (Library lib = new Library())
+                {
+                    bool? browseShown = null;
+                    Answering(() => Assert.True(lib.Ws.Commands.CommandRouter("SyncEquipment")), f =>
+                    {
+                        if (!(f is frmSyncEquip)) { f.Close(); return; }
+                        Field<DevExpress.XtraEditors.CheckEdit>(f, "chkSyncGlobalDB").Checked = true;
+                        browseShown = All(Field<Control>(f, "btnSyncDB")).OfType<Label>().Any(b => b.Visible && b.Text == "...");
+                        f.Close();
+                    });
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    Assert.False(browseShown ?? true);
+                }
+            });
+        }
     }
 }

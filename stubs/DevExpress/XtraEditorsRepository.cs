@@ -35,7 +35,8 @@ namespace DevExpress.XtraEditors.Controls
         public string Caption { get; set; }
         public int Width { get; set; } = -1;
         public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
+        bool visible = true;
+        public bool Visible { get { return visible; } set { visible = value; Collection?.Changed(); } }
         public bool IsLeft { get; set; }
         public Image Image { get; set; }
         public string ToolTip { get; set; } = "";
@@ -67,6 +68,7 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButtonCollection : NotifyingCollection<EditorButton>
     {
         protected override void InsertItem(int index, EditorButton item) { item.Collection = this; base.InsertItem(index, item); }
+        internal void Changed() { OnChanged(); }
         public EditorButton this[object tag] { get { foreach (EditorButton b in this) if (Equals(b.Tag, tag)) return b; return null; } }
         public new EditorButton this[int index] { get { return base[index]; } set { base[index] = value; } }
     }
@@ -379,7 +381,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         TextEditStyles textEditStyle;
-        public RepositoryItemButtonEdit() { Buttons.CollectionChanged += (s, e) => OnChanged(); }
+        public RepositoryItemButtonEdit() { Buttons.CollectionChanged += (s, e) => { foreach (EditorButton b in Buttons) b.Collection = Buttons; OnChanged(); }; }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnChanged(); } }
         public BorderStyles ButtonsStyle { get; set; }

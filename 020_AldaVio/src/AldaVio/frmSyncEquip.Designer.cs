@@ -73,6 +73,7 @@ namespace AldaVio
             Panel buttons = new Panel { Dock = DockStyle.Bottom, Height = 30 };
             this.SuspendLayout();
             this.chkSyncGlobalDB.CheckedChanged += new System.EventHandler(this.chkSyncGlobalDB_CheckedChanged);
+            this.btnSyncDB.Properties.Buttons.Add(new EditorButton());
             this.btnSyncDB.Properties.ButtonClick += new ButtonPressedEventHandler(this.btnSyncDB_ButtonPressed);
             this.rgSyncDirection.Properties.Items.AddRange(new RadioGroupItem[] { new RadioGroupItem(0, "Import"), new RadioGroupItem(1, "Export"), new RadioGroupItem(2, "Bidirectional") });
             this.rgSyncDirection.SelectedIndex = 2;
