@@ -758,5 +758,86 @@ namespace AldaVio.Tests
                 Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
             });
         }
+
+        [Fact]
+        public void PinoutsPreviewTagsEachConductorWithItsEntityType()
+        {
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
+                string dir = Path.Combine(Path.GetTempPath(), "pinouts-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                File.Copy(Path.Combine(ws.GetApplicationPath(), "AldaVio.Pinouts.plugin.dll"), Path.Combine(dir, "AldaVio.Pinouts.plugin.dll"));
+                File.Copy(Path.Combine(ws.GetApplicationPath(), "Support", "Database", "Global.vdb3"), Path.Combine(dir, "Global.vdb3"));
+                AppModes before = ws.AppMode;
+                string database = AldaVio.CommonPaths.Paths.GetSupportPath("Database");
+                AldaVio.CommonPaths.Paths.SetSupportPath("Database", dir);
+                ws.GlobalEquipmentConnection = ws.DataAccess.GetGlobalConnection(false);
+                try
+                {
+                    ws.AppMode = AppModes.MultipleUser;
+                    WithModalsClosed(() => new AldaVio.PluginIntegration.PluginIntegration(ws).LoadPlugins(dir, ws));
+                    WithModalsClosed(() => Assert.True(ws.Commands.CommandRouter("po")));
+                    Form form = OpenWindow("testBench.Form1");
+                    Field<DevExpress.XtraBars.BarButtonItem>(form, "bbiNew").PerformClick();
+                    Field<ButtonEdit>(form, "beNewName").Text = "Test " + Guid.NewGuid().ToString("N");
+                    Field<ComboBoxEdit>(form, "cboConn1").Text = "XLR-3 Male";
+                    Field<ComboBoxEdit>(form, "cboConn2").Text = "XLR-3 Female";
+                    Field<ComboBoxEdit>(form, "cboProfile1").Text = "Audio";
+                    Field<ComboBoxEdit>(form, "cboProfile2").Text = "Audio";
+                    Field<SpinEdit>(form, "spinConn1Count").Value = 3;
+                    Field<SpinEdit>(form, "spinConn2Count").Value = 3;
+                    Field<SimpleButton>(form, "butCreateNew").PerformClick();
+                    DevExpress.XtraLayout.TabbedControlGroup tabs = Field<DevExpress.XtraLayout.TabbedControlGroup>(form, "tabbedControlGroup1");
+                    WithModalsClosed(() => tabs.SelectedTabPage = Field<DevExpress.XtraLayout.LayoutControlGroup>(form, "groupPreview"));
+                    vdDocument preview = Field<VectorDraw.Professional.Control.VectorDrawBaseControl>(form, "vdprev").ActiveDocument;
+                    vdPolyline[] conductors = preview.Model.Entities.OfType<vdPolyline>().ToArray();
+                    Assert.Equal(3, conductors.Length);
+                    // Each conductor is tagged as a conductor, with no fourth reference.
+                    Assert.All(conductors, c => Assert.Equal(new[] { "CONDUCTOR", "" }, new[] { modXData.GetWCEntity_Type(c), modXData.GetWCDB_REF_4(c) }));
+                    form.Close();
+                }
+                finally
+                {
+                    ws.AppMode = before;
+                    AldaVio.CommonPaths.Paths.SetSupportPath("Database", database);
+                    ws.GlobalEquipmentConnection = ws.DataAccess.GetGlobalConnection(false);
+                    Directory.Delete(dir, true);
+                }
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
+        public void RescanningThePluginsTakesTheNodeOfAPluginNoLongerLoadedOutOfTheExplorer()
+        {
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
+                string dir = Path.Combine(Path.GetTempPath(), "pinouts-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                File.Copy(Path.Combine(ws.GetApplicationPath(), "AldaVio.Pinouts.plugin.dll"), Path.Combine(dir, "AldaVio.Pinouts.plugin.dll"));
+                AppModes before = ws.AppMode;
+                DevExpress.XtraTreeList.TreeList explorer = Field<DevExpress.XtraTreeList.TreeList>(((frmMain)ws.MainForm).TheProjectExplorer, "tlProjectExplorer");
+                Func<DevExpress.XtraTreeList.Nodes.TreeListNodes, int> pinouts = null;
+                pinouts = nodes => nodes.Count(n => "Pinouts".Equals(n.GetValue(0))) + nodes.Sum(n => pinouts(n.Nodes));
+                try
+                {
+                    ws.AppMode = AppModes.MultipleUser;
+                    WithModalsClosed(() => new AldaVio.PluginIntegration.PluginIntegration(ws).LoadPlugins(dir, ws));
+                    Assert.NotEqual(0, pinouts(explorer.Nodes));
+                    // Back in its own edition the menu command unloads every plug-in and loads those the edition permits, Pinouts not among them.
+                    ws.AppMode = before;
+                    WithModalsClosed(() => ws.Commands.CommandRouter("ReScanAndReloadAllPlugins"));
+                    Assert.Equal(0, pinouts(explorer.Nodes));
+                }
+                finally
+                {
+                    ws.AppMode = before;
+                    Directory.Delete(dir, true);
+                }
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
     }
 }

@@ -50,9 +50,9 @@ namespace AldaVio
 			// Several getters and setters find a property by name but then read or write it by
 			// position (2, 3, 5, 6, 7, and the last one), so the order of these Add calls must
 			// stay as it is.
-			vdXProperty = Ent.XProperties.Add("DB_Ref_4");
-			modXData.SetPropValue(vdXProperty, (Entity_Type == null ? string.Empty : Entity_Type));
 			vdXProperty = Ent.XProperties.Add("DB_Ref_5");
+			modXData.SetPropValue(vdXProperty, (Entity_Type == null ? string.Empty : Entity_Type));
+			vdXProperty = Ent.XProperties.Add("DB_Ref_1");
 			modXData.SetPropValue(vdXProperty, (DB_Ref_1 == null ? string.Empty : DB_Ref_1));
 			vdXProperty = Ent.XProperties.Add("DB_Ref_2");
 			modXData.SetPropValue(vdXProperty, (DB_Ref_2 == null ? string.Empty : DB_Ref_2));

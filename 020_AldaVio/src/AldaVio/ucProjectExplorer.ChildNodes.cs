@@ -101,11 +101,10 @@ namespace AldaVio
             int p;
             if(node != null)
             {
-                // Nodes.IndexOf only searches the top-level collection, so a nested child is never
-                // found here and stays in the tree.
-                p = (tlProjectExplorer.Nodes.IndexOf(node));
+                // The node is looked up in the collection that holds it, top-level or under its parent.
+                p = (node.Owner.IndexOf(node));
                 if(p >= 0)
-                    tlProjectExplorer.Nodes.Remove(node);   
+                    node.Owner.Remove(node);
             }
         }
 

@@ -126,6 +126,10 @@ namespace AldaVio
                 cmd.ExtraInfo = renamed;
                 e.Node.Tag = cmd;
                 newName = Path.GetFileName(renamed.DrawingPath);
+                // Reference rewriting and the cable sheet update below both match on file names
+                // only, so oldName is reduced from a full path here and stays that way for the rest
+                // of the method.
+                oldName = Path.GetFileName(oldName);
 
                 message = AldaVio.Translation.xlate.TR("Do you want to update the references to this drawing in the other drawings?");
                 caption = AldaVio.Translation.xlate.TR("Please Confirm");
@@ -133,10 +137,6 @@ namespace AldaVio
                 {
                     util = new Utilities(this.wsp);
                     util.SBMessage += new AldaVio.Delegates.WCGenericEventHandler(DataAccessObject_ErrorMessage);
-                    // Reference rewriting and the cable sheet update below both match on file
-                    // names only, so oldName is reduced from a full path here and stays that way
-                    // for the rest of the method.
-                    oldName = Path.GetFileName(oldName);
                     failedFiles = util.ReReferencePointersInAllDrawings(oldName, newName);
                     if (!string.IsNullOrEmpty(failedFiles))
                     {

@@ -319,7 +319,7 @@ namespace VectorDraw.Actions
                         insert.setDocumentDefaults();
                         // For 1 or 2 cores the markers are 0.25 from the top and bottom. With 2
                         // cores, YPoint 3.5 gives y 3.25 and 0.25.
-                        insert.InsertionPoint = new gPoint(blockll - 0.375, YPoint - 0.25);
+                        insert.InsertionPoint = new gPoint(0.375, YPoint - 0.25);
                         insert.Block = block;
                         insert.Xscale = 1.0;
                         insert.Yscale = 1.0;
@@ -330,7 +330,7 @@ namespace VectorDraw.Actions
                         insert = new vdInsert();
                         insert.SetUnRegisterDocument(vDocument);
                         insert.setDocumentDefaults();
-                        insert.InsertionPoint = new gPoint(blockll - 0.375, 0.25);
+                        insert.InsertionPoint = new gPoint(0.375, 0.25);
                         insert.Block = block;
                         insert.Xscale = 1.0;
                         insert.Yscale = 1.0;
@@ -343,7 +343,7 @@ namespace VectorDraw.Actions
                         insert = new vdInsert();
                         insert.SetUnRegisterDocument(vDocument);
                         insert.setDocumentDefaults();
-                        insert.InsertionPoint = new gPoint(0.375, 0.25);
+                        insert.InsertionPoint = new gPoint(blockll - 0.375, 0.25);
                         insert.Block = block;
                         insert.Xscale = 1.0;
                         insert.Yscale = 1.0;
@@ -354,7 +354,7 @@ namespace VectorDraw.Actions
                         insert = new vdInsert();
                         insert.SetUnRegisterDocument(vDocument);
                         insert.setDocumentDefaults();
-                        insert.InsertionPoint = new gPoint(0.375, YPoint - 0.25);
+                        insert.InsertionPoint = new gPoint(blockll - 0.375, YPoint - 0.25);
                         insert.Block = block;
                         insert.Xscale = 1.0;
                         insert.Yscale = 1.0;
@@ -637,7 +637,7 @@ namespace VectorDraw.Actions
 
             vSel.AddItem(plColink, false, vdSelection.AddItemCheck.Nochecking);
 
-            foreach (vdFigure figure in PosDeltaBorder(blockll, maxCoreNum, 1.75, YPoint, AldaVio.Enums.Sides.Left))
+            foreach (vdFigure figure in PosDeltaBorder(blockll, maxCoreNum, 1.75, YPoint, AldaVio.Enums.Sides.Right))
             {
                 vSel.AddItem(figure, false, vdSelection.AddItemCheck.Nochecking);
             }
