@@ -1220,5 +1220,95 @@ namespace AldaVio.Tests
                 finally { ProjectStart.Close(); }
             });
         }
+
+        [Fact]
+        public void AssignSysNameAsksForTheConnectorsWhenNoneArePicked()
+        {
+            WithSystem(false, (main, ws, draw, library) =>
+            {
+                vdDocument doc = ws.ActiveDrawing;
+                InsertBlock(ws, SymbolFile(), 0, 0);
+                doc.GetSelection(true).RemoveAll();
+                // Nothing picked: the command asks for the connectors, and the one picked is taken to be named.
+                List<string> said = new List<string>();
+                Answering(f => { said.Add(f.Text); f.Close(); }, () => TypeCommand(main, doc, "AssignSysName", "5,3", ""));
+                Assert.NotEmpty(said);
+            });
+        }
+
+        [Fact]
+        public void ACablesManualDrawAvoidanceAndAuxTextSurviveItsInfoText()
+        {
+            DrawCableInfo info = new DrawCableInfo { ManualDraw = true, AvoidOtherCables = true, AuxTextString = "CABLE 7" };
+            DrawCableInfo read = new DrawCableInfo(info.ToString());
+            Assert.True(read.ManualDraw);
+            Assert.True(read.AvoidOtherCables);
+            Assert.Equal("CABLE 7", read.AuxTextString);
+        }
+
+        [Fact]
+        public void AScaledDwgIconIsPlacedByItsScaledSize()
+        {
+            WithSystem(true, (main, ws, draw, library) =>
+            {
+                // The amplifier's icon drawn twice its size at the block's top left, as the project's display settings say.
+                var equipment = new GlobalDataAccess.EquipmentCollection();
+                equipment.es.Connection.Name = library;
+                equipment.LoadAll();
+                equipment.Cast<GlobalDataAccess.Equipment>().Single(e => e.EquipmentName == "Amplifier").DWGIconPath = SymbolFile();
+                equipment.Save();
+                DisplayPropertyInfo display = new DisplayPropertyInfo(PresetModes.DefaultValues) { ImageDisplayMode = ImageDisplayModes.DWGIcon, ImagePosition = ImagePositions.TopLeft, ImageScaleFactor = 2 };
+                SettingsUtilities.SetProjectSetting(SettingsPaths.Project, "DisplayProperties", display.ToString(), ws);
+                Answering(f =>
+                {
+                    if (!(f is frmAutoBlock)) { f.Close(); return; }
+                    if (f.Tag != null) return;
+                    f.Tag = "answered";
+                    Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton3").PerformClick();
+                    Field<DevExpress.XtraLayout.TabbedControlGroup>(f, "tabbedControlGroup1").SelectedTabPage = Field<DevExpress.XtraLayout.LayoutControlGroup>(f, "layoutControlGroup3");
+                    Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton5").PerformClick();
+                    DevExpress.XtraEditors.SimpleButton create = All(f).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Create");
+                    f.BeginInvoke((Action)(() => { try { create.PerformClick(); } finally { f.Close(); } }));
+                }, () => ws.Commands.CommandRouter("AutoBlock"));
+                vdInsert[] icons = ws.ActiveDrawing.Model.Entities.OfType<vdInsert>().SelectMany(b => b.Block.Entities.OfType<vdInsert>()).ToArray();
+                Assert.Equal(2, icons.Length);
+                // The icon's middle sits half its scaled width in from the block's left edge.
+                Assert.All(icons, icon => Assert.Equal(icon.BoundingBox.Width / 2, icon.InsertionPoint.x, 6));
+            });
+        }
+
+        [Fact]
+        public void ARackPlaceholderStandsAtItsHeightAboveTheRacksStart()
+        {
+            WithSystem(true, (main, ws, draw, library) =>
+            {
+                foreach (ProjectFile.DAL.Systems sy in ws.DataAccess.SystemsCollection) { sy.Location = "RackA"; sy.User1 = "3"; }
+                ws.DataAccess.SystemsCollection.Save();
+                Exception error = null;
+                Answering(f =>
+                {
+                    if (!(f is frmRackBuilder)) { f.DialogResult = DialogResult.Yes; return; }
+                    if (f.Tag != null) return;
+                    f.Tag = "built";
+                    DevExpress.XtraLayout.LayoutControl layout = Field<DevExpress.XtraLayout.LayoutControl>(f, "layoutControl1");
+                    layout.Refresh();
+                    layout.SelectTabByHeader(0);
+                    // The rack starts at 0,10; the location typed and added, then Build.
+                    Field<DevExpress.XtraEditors.ButtonEdit>(f, "InsertionPoint").EditValue = new gPoint(0, 10);
+                    DevExpress.XtraEditors.ButtonEdit location = Field<DevExpress.XtraEditors.ButtonEdit>(f, "riceSystemLocation");
+                    location.Text = "RackA";
+                    location.PerformClick(location.Properties.Buttons[0]);
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { Field<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick(); }
+                        catch (Exception ex) { error = ex; f.Close(); }
+                    }));
+                }, () => ws.Commands.CommandRouter("RackBuilder"));
+                Assert.Null(error);
+                // Rack unit 3 lies two units of 1.75 above the rack's start.
+                vdText amp = ws.ActiveDrawing.Model.Entities.OfType<vdText>().First(t => t.TextString == "Device Name: AMP-1");
+                Assert.Equal(10 + 2 * 1.75, amp.InsertionPoint.y, 6);
+            });
+        }
     }
 }

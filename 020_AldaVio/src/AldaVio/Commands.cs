@@ -248,9 +248,9 @@ namespace AldaVio
             else
             {
                 doc.Prompt(AldaVio.Translation.xlate.TR("No selections to assign system names. Select the connectors to assign names."));
-                // No interactive action is started here. The existing WCSELECT set is read
-                // directly and may be null, which skips naming.
-                vselection = doc.Selections.FindName("WCSELECT");
+                // The user picks the connectors into the WCSELECT set; a cancelled pick leaves
+                // nothing to name.
+                vselection = doc.CommandAction.CmdSelect("WCSELECT") ? doc.Selections.FindName("WCSELECT") : null;
                 if (vselection != null)
                 {
                     if (vselection.Count > 0)

@@ -190,14 +190,14 @@ namespace AldaVio
                     ins.SetUnRegisterDocument(VD);
                     ins.setDocumentDefaults();
                     ins.Block = imageblk;
-                    // This box is read before Xscale and Yscale are set, so the position is worked
-                    // out from the unscaled size of the block.
-                    resizedImageboundingbox = ins.BoundingBox;
-                    pos = this.PositionPoint(originalboundingbox, resizedImageboundingbox, true, imagedisplayproperty);
-                    ins.InsertionPoint = pos;
+                    // Xscale and Yscale are set before the box is read, so the position is worked
+                    // out from the scaled size of the block.
                     ins.Xscale = imagedisplayproperty.ImageScaleFactor;
                     ins.Yscale = imagedisplayproperty.ImageScaleFactor;
                     ins.Zscale = 1;
+                    resizedImageboundingbox = ins.BoundingBox;
+                    pos = this.PositionPoint(originalboundingbox, resizedImageboundingbox, true, imagedisplayproperty);
+                    ins.InsertionPoint = pos;
                     ins.Update();
                     b.Entities.AddItem(ins);
                     result = true;

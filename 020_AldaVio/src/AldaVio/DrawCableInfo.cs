@@ -393,6 +393,15 @@ namespace AldaVio
                     case "SignalType":
                         this._SignalType = info[1];
                         break;
+                    case "ManualDraw":
+                        this._ManualDraw = Convert.ToBoolean(info[1]);
+                        break;
+                    case "AvoidOtherCables":
+                        this._AvoidOtherCables = Convert.ToBoolean(info[1]);
+                        break;
+                    case "AuxTextString":
+                        this._AuxTextString = info[1];
+                        break;
                     default:
                         break ;
 

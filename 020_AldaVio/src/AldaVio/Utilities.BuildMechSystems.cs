@@ -296,7 +296,7 @@ namespace AldaVio
                             // For the placeholder, the numeric height is parsed with the current
                             // culture.
                             if (StringChecker.IsNumeric(oSystems.User1))
-                                txtPt = new gPoint(x, (y + double.Parse(oSystems.User1, NumberStyles.Any, NumberFormatInfo.CurrentInfo) - 1) * DefaultTextScale);
+                                txtPt = new gPoint(x, y + (double.Parse(oSystems.User1, NumberStyles.Any, NumberFormatInfo.CurrentInfo) - 1) * DefaultTextScale);
                             else
                                 txtPt = new gPoint(x, y);
 

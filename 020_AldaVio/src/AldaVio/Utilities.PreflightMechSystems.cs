@@ -150,9 +150,9 @@ namespace AldaVio
             double convH = 19d / SlotCount;
 
             // The window spans just past the insert on the right, out to the left, and 0.1 above
-            // and below the rack origin's height.
-            pts.Add(new VectorDraw.Geometry.gPoint(systXY.x + 0.4, rackInfo.MarkerPoint.y - 0.1));
-            pts.Add(new VectorDraw.Geometry.gPoint(systXY.x - (counter * convH + 0.8), rackInfo.MarkerPoint.y + 0.1));
+            // and below the insert's height.
+            pts.Add(new VectorDraw.Geometry.gPoint(systXY.x + 0.4, systXY.y - 0.1));
+            pts.Add(new VectorDraw.Geometry.gPoint(systXY.x - (counter * convH + 0.8), systXY.y + 0.1));
 
             sel.Select(VectorDraw.Render.RenderSelect.SelectingMode.Window, pts);
             sel.ApplyFilter(filterObj);
@@ -185,8 +185,8 @@ namespace AldaVio
 
                     // The window's two corners replace the last step's, so each step searches wider.
                     pts.RemoveAll();
-                    pts.Add(new VectorDraw.Geometry.gPoint(systXY.x + 0.4, rackInfo.MarkerPoint.y - 0.1));
-                    pts.Add(new VectorDraw.Geometry.gPoint(systXY.x - (counter * convH + 0.8), rackInfo.MarkerPoint.y + 0.1));
+                    pts.Add(new VectorDraw.Geometry.gPoint(systXY.x + 0.4, systXY.y - 0.1));
+                    pts.Add(new VectorDraw.Geometry.gPoint(systXY.x - (counter * convH + 0.8), systXY.y + 0.1));
 
                     sel.Select(VectorDraw.Render.RenderSelect.SelectingMode.Window, pts);
 

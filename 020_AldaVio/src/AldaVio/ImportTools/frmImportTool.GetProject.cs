@@ -91,6 +91,7 @@ namespace AldaVio.ImportTools
                         AddMessage(string.Format("System with SysName '{0}' exists in Project file", row[j].ToString()));
                         continue;
                     }
+                    rowCount++;
                 }
                 #endregion
 
