@@ -372,5 +372,72 @@ namespace AldaVio.Tests
                 finally { ProjectStart.Close(); }
             });
         }
+
+        [Fact]
+        public void TheDrawingSystemsCheckLeavesTheProjectSystemsEquipmentAsItWas()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string project = ProjectStart.NewProject("DrawingSystems");
+                try
+                {
+                    // A project drawing (saved in its Drawings folder, then closed) with AMP-1's equipment block.
+                    frmDraw draw = DrawingTests.NewDrawing(main, ws);
+                    string folder = Path.Combine(Path.GetTempPath(), "aldavio_sym_" + Guid.NewGuid().ToString("N"));
+                    Directory.CreateDirectory(folder);
+                    var symbol = new VectorDraw.Professional.vdObjects.vdDocument();
+                    var func = new VectorDraw.Professional.vdFigures.vdAttribDef { TagString = "FUNC", TextString = "AMP-1", InsertionPoint = new VectorDraw.Geometry.gPoint(0, 0) };
+                    func.SetUnRegisterDocument(symbol);
+                    symbol.Model.Entities.AddItem(func);
+                    string symbolFile = Path.Combine(folder, "Amplifier.dwg");
+                    Assert.True(symbol.SaveAs(symbolFile));
+                    XDataFunctions.SetWCXD(DrawingTests.InsertBlock(ws, symbolFile, 0, 0), "equipment", "", "", "", "", "", "", "", ws.AppVersion);
+                    string file = Path.Combine(Path.GetDirectoryName(project), "Drawings", "Sheet1.dwg");
+                    DrawingTests.Answering(f =>
+                    {
+                        if (f.Text.StartsWith(" - ")) { f.DialogResult = DialogResult.Yes; return; }
+                        DrawingTests.SaveAs(f, file);
+                    }, () => draw.Close());
+                    draw = DrawingTests.NewDrawing(main, ws);   // the scan asks for an open drawing
+                    AddSystems(ws, "AMP-1", "Acme", "Amp 2", "SPK-1", "Acme", "Speaker 5");
+                    bool scanned = false, finished = false;
+                    ProjectStart.Answering(() => ws.Commands.CommandRouter("ScanForProjectDiscrepencies"), f =>
+                    {
+                        if (!(f is frmScanForDiscrep)) return false;
+                        if (scanned) { if (finished) f.Close(); return true; }
+                        scanned = true;
+                        foreach (string check in new[] { "chkUnconnectedPorts", "chkDuplicateTags", "chkDuplicatePorts", "chkCablePorts", "chkDrawingSystems" })
+                            Field<DevExpress.XtraEditors.CheckEdit>(f, check).Checked = check == "chkDrawingSystems";
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            try
+                            {
+                                Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton1").PerformClick();
+                                Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton3").PerformClick();
+                            }
+                            finally { finished = true; }
+                        }));
+                        return true;
+                    });
+                    Assert.True(scanned);
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    DiscrepancyReportCollection reports = new DiscrepancyReportCollection();
+                    reports.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    reports.LoadAll();
+                    Assert.Equal(new[] { "Not in Drawing:SPK-1" }, reports.Cast<DiscrepancyReport>().Select(r => r.Category + ":" + r.SysName));
+
+                    // The project's systems, saved again as a later project save does, keep their equipment.
+                    ws.DataAccess.SystemsCollection.Save();
+                    SystemsCollection saved = new SystemsCollection();
+                    saved.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    saved.LoadAll();
+                    Assert.Equal(new[] { "AMP-1:Amp 2", "SPK-1:Speaker 5" }, saved.Cast<Systems>().Select(s => s.Sysname + ":" + s.EquipmentName).OrderBy(x => x));
+                    ProjectStart.Answering(draw.Close, f => { f.DialogResult = DialogResult.No; return true; });
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
     }
 }

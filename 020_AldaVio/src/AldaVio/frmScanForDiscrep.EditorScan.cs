@@ -408,7 +408,7 @@ namespace AldaVio
 
             // result is never changed after Success is assigned, so the final message depends only
             // on finish.
-            if (result == Code.Success && finish == true)
+            if (result == Code.Success && finish == false)
             {
                 AppendString("Discrepancy Completed Successfully");
                 this.btnMarkImportError.Enabled = true;

@@ -273,11 +273,10 @@ namespace AldaVio
             {
                 WriteOutput(xlate.TR("Checking drawings for systems..."));
                 SystemsCollection drawingSystems = _utilities.GetSystemsFromAllDrawings(_utilities.GetOpenDrawingsList());
-                SystemsCollection projectSystems = _workspace.DataAccess.SystemsCollection;
-                // The project's shared Systems collection is cleared and reloaded first. This
-                // drops any "DWG" markers left from an earlier run, which would otherwise hide
-                // systems from this check.
-                projectSystems.Clear();
+                SystemsCollection projectSystems = new SystemsCollection();
+                // A collection of its own, so the "DWG" markers set below never reach the
+                // project's shared Systems collection or a later save of it.
+                projectSystems.es.Connection.Name = _workspace.CurrentProjectConnection.Name;
                 projectSystems.LoadAll();
 
                 // When no drawing systems come back, nothing gets marked, so every project system

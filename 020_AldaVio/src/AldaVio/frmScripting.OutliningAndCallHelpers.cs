@@ -48,7 +48,7 @@ namespace AldaVio
                 HitTestInfo hitInfo = new HitTestInfo();
                 // The out parameter replaces the instance created above, so the later reads see
                 // only what HitTest reports for the given point.
-                this.syntaxEdit.HitTest(Cursor.Position, out hitInfo);
+                this.syntaxEdit.HitTest(this.syntaxEdit.PointToClient(Cursor.Position), out hitInfo);
                 // Gives a caption such as "Line:3, Col: 7" for line 3, column 7. There is a space
                 // after the comma but none after "Line:", and the numbers are shown exactly as
                 // HitTest returns them.
