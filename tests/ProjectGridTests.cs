@@ -402,31 +402,8 @@ namespace AldaVio.Tests
                     }, () => draw.Close());
                     draw = DrawingTests.NewDrawing(main, ws);   // the scan asks for an open drawing
                     AddSystems(ws, "AMP-1", "Acme", "Amp 2", "SPK-1", "Acme", "Speaker 5");
-                    bool scanned = false, finished = false;
-                    ProjectStart.Answering(() => ws.Commands.CommandRouter("ScanForProjectDiscrepencies"), f =>
-                    {
-                        if (!(f is frmScanForDiscrep)) return false;
-                        if (scanned) { if (finished) f.Close(); return true; }
-                        scanned = true;
-                        foreach (string check in new[] { "chkUnconnectedPorts", "chkDuplicateTags", "chkDuplicatePorts", "chkCablePorts", "chkDrawingSystems" })
-                            Field<DevExpress.XtraEditors.CheckEdit>(f, check).Checked = check == "chkDrawingSystems";
-                        f.BeginInvoke((Action)(() =>
-                        {
-                            try
-                            {
-                                Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton1").PerformClick();
-                                Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton3").PerformClick();
-                            }
-                            finally { finished = true; }
-                        }));
-                        return true;
-                    });
-                    Assert.True(scanned);
-                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
-                    DiscrepancyReportCollection reports = new DiscrepancyReportCollection();
-                    reports.es.Connection.Name = ws.CurrentProjectConnection.Name;
-                    reports.LoadAll();
-                    Assert.Equal(new[] { "Not in Drawing:SPK-1" }, reports.Cast<DiscrepancyReport>().Select(r => r.Category + ":" + r.SysName));
+                    Scan(ws, false);
+                    Assert.Equal(new[] { "Not in Drawing:SPK-1" }, Reports(ws));
 
                     // The project's systems, saved again as a later project save does, keep their equipment.
                     ws.DataAccess.SystemsCollection.Save();
@@ -437,6 +414,64 @@ namespace AldaVio.Tests
                     ProjectStart.Answering(draw.Close, f => { f.DialogResult = DialogResult.No; return true; });
                 }
                 finally { ProjectStart.Close(); }
+            });
+        }
+
+        /// <summary>
+        /// The discrepancy scan from its command with only the drawing-systems check ticked, and Clear
+        /// existing chosen or not; its questions are answered Yes.
+        /// </summary>
+        static void Scan(Workspace ws, bool clearExisting)
+        {
+            bool scanned = false, finished = false;
+            ProjectStart.Answering(() => ws.Commands.CommandRouter("ScanForProjectDiscrepencies"), f =>
+            {
+                if (!(f is frmScanForDiscrep)) return false;
+                if (scanned) { if (finished) f.Close(); return true; }
+                scanned = true;
+                foreach (string check in new[] { "chkUnconnectedPorts", "chkDuplicateTags", "chkDuplicatePorts", "chkCablePorts", "chkDrawingSystems" })
+                    Field<DevExpress.XtraEditors.CheckEdit>(f, check).Checked = check == "chkDrawingSystems";
+                Field<DevExpress.XtraEditors.CheckEdit>(f, "chkClearExisting").Checked = clearExisting;
+                f.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton1").PerformClick();
+                        Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton3").PerformClick();
+                    }
+                    finally { finished = true; }
+                }));
+                return true;
+            });
+            Assert.True(scanned);
+            Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+        }
+
+        /// <summary>The project's saved discrepancy reports, as category:system.</summary>
+        static string[] Reports(Workspace ws)
+        {
+            DiscrepancyReportCollection reports = new DiscrepancyReportCollection();
+            reports.es.Connection.Name = ws.CurrentProjectConnection.Name;
+            reports.LoadAll();
+            return reports.Cast<DiscrepancyReport>().Select(r => r.Category + ":" + r.SysName).ToArray();
+        }
+
+        [Fact]
+        public void ClearingTheExistingReportsBeforeAScanLeavesOnlyTheNewOnes()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                Workspace ws = WithProject("ScanClear");
+                frmDraw draw = DrawingTests.NewDrawing(WorkspaceStart.ShownMainWindow(), ws);
+                try
+                {
+                    AddSystems(ws, "SPK-1", "Acme", "Speaker 5");
+                    Scan(ws, false);
+                    Assert.Equal(new[] { "Not in Drawing:SPK-1" }, Reports(ws));
+                    Scan(ws, true);
+                    Assert.Equal(new[] { "Not in Drawing:SPK-1" }, Reports(ws));
+                }
+                finally { ProjectStart.Answering(draw.Close, f => { f.DialogResult = DialogResult.No; return true; }); ProjectStart.Close(); }
             });
         }
     }

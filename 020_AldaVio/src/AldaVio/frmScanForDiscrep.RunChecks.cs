@@ -32,7 +32,10 @@ namespace AldaVio
                 if (result == DialogResult.Cancel)
                     return;
                 if (result == DialogResult.Yes)
+                {
+                    _discrepancies.LoadAll();
                     _discrepancies.MarkAllAsDeleted();
+                }
             }
 
             WriteOutput(xlate.TR("Checking for unconnected ports..."));
