@@ -379,15 +379,13 @@ public class Script
                     edit.Text = string.Join("\n", Enumerable.Range(0, 30).Select(i => "line " + i));
                     TextBox box = edit.Controls.OfType<TextBox>().Single();
                     Application.DoEvents();
-                    // The pointer moved onto the third line's fourth character; the status bar shows the
-                    // line and column the editor finds at that point.
+                    // The pointer moved onto the third line's fourth character; the status bar counts both
+                    // from 0.
                     System.Drawing.Point at = box.GetPositionFromCharIndex(box.GetFirstCharIndexFromLine(2) + 3);
                     System.Drawing.Point pointer = box.PointToScreen(new System.Drawing.Point(at.X + 2, at.Y + 2));
                     Cursor.Position = pointer;
                     for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; ) Application.DoEvents();
-                    QWhale.Editor.HitTestInfo under;
-                    ((QWhale.Editor.SyntaxEdit)edit).HitTest(edit.PointToClient(pointer), out under);
-                    Assert.Equal("Line:" + under.Line + ", Col: " + under.Column, FormFields.Field<DevExpress.XtraBars.BarStaticItem>(form, "barStCaretPosition").Caption);
+                    Assert.Equal("Line:2, Col: 3", FormFields.Field<DevExpress.XtraBars.BarStaticItem>(form, "barStCaretPosition").Caption);
                 }
                 finally { form.Dispose(); }
             });

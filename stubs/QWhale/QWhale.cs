@@ -276,9 +276,20 @@ namespace QWhale.Editor
 
         IEnumerable<int> SelectedLines()
         {
-            int first = box.GetLineFromCharIndex(box.SelectionStart);
-            int last = box.GetLineFromCharIndex(box.SelectionStart + Math.Max(0, box.SelectionLength - 1));
+            int first = LineOf(box.SelectionStart);
+            int last = LineOf(box.SelectionStart + Math.Max(0, box.SelectionLength - 1));
             for (int i = first; i <= last; i++) yield return i;
+        }
+
+        // The line (counted from 0) of a character index, counted from the text itself, since
+        // Mono's TextBox numbers the lines of GetLineFromCharIndex from 1.
+        int LineOf(int index)
+        {
+            string text = box.Text;
+            int line = 0;
+            for (int i = 0; i < index && i < text.Length; i++)
+                if (text[i] == '\n') line++;
+            return line;
         }
 
         void EditSelectedLines(Func<string, string> edit)
@@ -310,7 +321,7 @@ namespace QWhale.Editor
         public void HitTest(Point point, out HitTestInfo info)
         {
             int at = box.GetCharIndexFromPosition(box.PointToClient(PointToScreen(point)));
-            int line = box.GetLineFromCharIndex(at);
+            int line = LineOf(at);
             info = new HitTestInfo { Line = line, Column = at - box.GetFirstCharIndexFromLine(line) };
         }
 
