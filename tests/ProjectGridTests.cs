@@ -421,7 +421,7 @@ namespace AldaVio.Tests
         /// The discrepancy scan from its command with only the drawing-systems check ticked, and Clear
         /// existing chosen or not; its questions are answered Yes.
         /// </summary>
-        static void Scan(Workspace ws, bool clearExisting)
+        static void Scan(Workspace ws, bool clearExisting, bool cancelFirst = false)
         {
             bool scanned = false, finished = false;
             ProjectStart.Answering(() => ws.Commands.CommandRouter("ScanForProjectDiscrepencies"), f =>
@@ -436,6 +436,7 @@ namespace AldaVio.Tests
                 {
                     try
                     {
+                        if (cancelFirst) Field<DevExpress.XtraEditors.SimpleButton>(f, "btnCancel").PerformClick();
                         Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton1").PerformClick();
                         Field<DevExpress.XtraEditors.SimpleButton>(f, "simpleButton3").PerformClick();
                     }
@@ -470,6 +471,10 @@ namespace AldaVio.Tests
                     Assert.Equal(new[] { "Not in Drawing:SPK-1" }, Reports(ws));
                     Scan(ws, true);
                     Assert.Equal(new[] { "Not in Drawing:SPK-1" }, Reports(ws));
+                    // A Cancel clicked while no scan runs does not stop the next scan.
+                    AddSystems(ws, "SPK-2", "Acme", "Speaker 5");
+                    Scan(ws, true, true);
+                    Assert.Equal(new[] { "Not in Drawing:SPK-1", "Not in Drawing:SPK-2" }, Reports(ws).OrderBy(r => r));
                 }
                 finally { ProjectStart.Answering(draw.Close, f => { f.DialogResult = DialogResult.No; return true; }); ProjectStart.Close(); }
             });

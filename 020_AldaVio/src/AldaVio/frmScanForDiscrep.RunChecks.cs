@@ -19,6 +19,8 @@ namespace AldaVio
             int i = 0;
             DialogResult result;
 
+            // A Cancel given before this run does not stop it.
+            cancelRequested = false;
             progressSteps.Properties.Maximum = 6;
             progressSteps.EditValue = 1;
             progressSteps.Update();
