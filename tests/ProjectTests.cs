@@ -559,5 +559,52 @@ namespace AldaVio.Tests
                 ProjectStart.Close();
             });
         }
+
+        [Fact]
+        public void ADrawingRenamedInTheExplorerMovesItsFileAndItsCablesSheet()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string wcp = ProjectStart.NewProject("Nu");
+                string drawings = Path.Combine(Path.GetDirectoryName(wcp), "Drawings");
+                File.WriteAllText(Path.Combine(drawings, "Plan1.dwg"), "");
+                AldaVio.ProjectFileFunctions.ProjectFileOperations.ScanforAndAddDrawings(drawings, ws);
+                main.TheProjectExplorer.OpenProject(wcp);
+                AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection();
+                cables.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                AldaVio.ProjectFile.DAL.Cables cable = cables.AddNew();
+                cable.CableGUID = System.Guid.NewGuid();
+                cable.CableNo = "C-001";
+                cable.Sheet = "Plan1.dwg";
+                cables.Save();
+
+                // The explorer's rename opens the tree's editor on the focused drawing node; the new name is typed,
+                // the editor closed and Yes given to updating the references.
+                DevExpress.XtraTreeList.TreeList explorer = Field<DevExpress.XtraTreeList.TreeList>(main.TheProjectExplorer, "tlProjectExplorer");
+                DevExpress.XtraTreeList.Nodes.TreeListNode plan = Nodes(explorer.Nodes).First(n => "Plan1.dwg".Equals(n.GetValue(0)));
+                explorer.FocusedNode = plan;
+                explorer.OptionsBehavior.Editable = true;
+                explorer.ShowEditor();
+                All(explorer).OfType<TextBox>().Single(b => b.Visible).Text = "Plan2.dwg";
+                ProjectStart.Answering(() => Find<TreeView>(explorer).SelectedNode.EndEdit(false));
+
+                Assert.True(File.Exists(Path.Combine(drawings, "Plan2.dwg")));
+                Assert.False(File.Exists(Path.Combine(drawings, "Plan1.dwg")));
+                cables.LoadAll();
+                Assert.Equal("Plan2.dwg", cables[0].Sheet);
+                AldaVio.ProjectFile.DAL.DrawingsCollection records = new AldaVio.ProjectFile.DAL.DrawingsCollection();
+                records.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                records.LoadAll();
+                AldaVio.ProjectFile.DAL.Drawings renamed = records[0];
+                Assert.Equal(new[] { "Plan2.dwg", Path.Combine(drawings, "Plan2.dwg") }, new[] { renamed.DrawingName, renamed.DrawingPath });
+                // The node's open command still carries the drawing's GUID.
+                Assert.Equal(renamed.DrawingGUID, ((CommandInfo)plan.Tag).Args[1]);
+                Assert.Equal("Plan2.dwg", plan.GetValue(0));
+                ProjectStart.Close();
+                Assert.Null(WorkspaceStart.WindowError);
+            });
+        }
     }
 }

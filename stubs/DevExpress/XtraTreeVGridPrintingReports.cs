@@ -79,7 +79,8 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode PrevNode { get { int i = Owner.IndexOf(this); return i > 0 ? Owner[i - 1] : null; } }
         public object GetValue(object column) { object v; return values.TryGetValue(Key(column), out v) ? v : null; }
         public string GetDisplayText(object column) { return Convert.ToString(GetValue(column)); }
-        public void SetValue(object column, object value) { values[Key(column)] = value; TreeList.RefreshNode(this); TreeList.RaiseCellValueChanged(this, column as Columns.TreeListColumn, value); }
+        // A value set in code raises no cell event; the in-place editor raises them (TreeList.ShowEditor).
+        public void SetValue(object column, object value) { values[Key(column)] = value; TreeList.RefreshNode(this); }
         public object this[object column] { get { return GetValue(column); } set { SetValue(column, value); } }
         public void Expand() { Expanded = true; }
         public void Collapse() { Expanded = false; }
@@ -92,7 +93,7 @@ namespace DevExpress.XtraTreeList.Nodes
             if (column is string) { c = TreeList.Columns[(string)column] ?? TreeList.Columns.ColumnByName((string)column); return c != null ? (object)c.AbsoluteIndex : column; }
             return column;
         }
-        internal string Text { get { Columns.TreeListColumn first = TreeList.Columns.Where(c => c.Visible || c.VisibleIndex >= 0).OrderBy(c => c.VisibleIndex).FirstOrDefault() ?? TreeList.Columns.FirstOrDefault(); return first == null ? "" : GetDisplayText(first); } }
+        internal string Text { get { Columns.TreeListColumn first = TreeList.ShownColumn; return first == null ? "" : GetDisplayText(first); } }
     }
 
     public class TreeListNodes : IEnumerable<TreeListNode>
@@ -169,7 +170,19 @@ namespace DevExpress.XtraTreeList
             tree.AllowDrop = true;
             tree.DragOver += (s, e) => OnDragOver(e);
             tree.DragDrop += (s, e) => OnDragDrop(e);
+            tree.AfterLabelEdit += (s, e) =>
+            {
+                TreeListNode n = (TreeListNode)e.Node.Tag;
+                tree.LabelEdit = false;
+                e.CancelEdit = true;
+                if (e.Label == null || e.Label == n.GetDisplayText(ShownColumn)) return;
+                n.values[ShownColumn.AbsoluteIndex] = e.Label;
+                RefreshNode(n);
+                RaiseCellValueChanged(n, ShownColumn, e.Label);
+            };
         }
+        // The column whose text the tree shows and its in-place editor edits.
+        internal TreeListColumn ShownColumn { get { return Columns.Where(c => c.Visible || c.VisibleIndex >= 0).OrderBy(c => c.VisibleIndex).FirstOrDefault() ?? Columns.FirstOrDefault(); } }
         public TreeListNodes Nodes { get; }
         public TreeListColumnCollection Columns { get; } = new TreeListColumnCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
@@ -267,7 +280,9 @@ namespace DevExpress.XtraTreeList
         public void ColumnsCustomization() { }
         public void PostEditor() { }
         public void CloseEditor() { }
-        public void ShowEditor() { }
+        // Opens the in-place editor on the focused node's shown text; closing it with a new text sets the
+        // cell and raises CellValueChanging and CellValueChanged.
+        public void ShowEditor() { if (OptionsBehavior.Editable && focused != null && focused.View != null && ShownColumn != null) { tree.LabelEdit = true; focused.View.BeginEdit(); } }
         public void FilterNodes() { }
         public TreeListHitInfo CalcHitInfo(Point pt)
         {

@@ -170,6 +170,7 @@ namespace AldaVio
                 // The open command receives the owning object, the drawing GUID and the check-out
                 // state as read during this scan.
                 cInfo.Args = new object[] { wsp, dr.DrawingGUID, dr.CheckedOut};
+                cInfo.ExtraInfo = dr;
                 lNode.Tag = cInfo;
 
 			}

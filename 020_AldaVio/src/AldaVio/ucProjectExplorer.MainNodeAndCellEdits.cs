@@ -95,25 +95,25 @@ namespace AldaVio
                     return;
                 }
 
-                oldName = cmd.Args[1].ToString();
+                oldName = dl.DrawingPath;
                 // The new path is made by replacing every occurrence of the old drawing name in
                 // the old path, so a folder segment containing the same text is rewritten too.
                 renamed.DrawingPath = dl.DrawingPath.Replace(dl.DrawingName, e.Value.ToString());
+                renamed.DrawingName = e.Value.ToString();
                 EventLogging.DrawingEventLog.LogDrawingEvent(renamed, e.Column.FieldName.ToString(), EventLogging.DrawingEventLog.DrawingEvents.Rename, new object[] { e.Value });
                 try
                 {
-                    // cmd.Args[1] holds the current full path of the drawing file; it is the
-                    // primary key looked up above and the source of the move.
+                    // The drawing record held in the tag gives the current full path of the
+                    // drawing file, the source of the move.
                     File.Move(oldName, renamed.DrawingPath);
                     e.Node.SetValue("Path", renamed.DrawingPath);
                 }
                 catch (Exception ex)
                 {
                     this.wsp.ShowErrorMessage(ex.Message);
-                    // On a failed move the node text is reset to the full old path, not just the
-                    // drawing name, and the pending path change is discarded before the save
-                    // below.
-                    e.Node.SetValue(0, oldName);
+                    // On a failed move the node text is reset to the old drawing name, and the
+                    // pending name and path changes are discarded before the save below.
+                    e.Node.SetValue(0, dl.DrawingName);
                     renamed.RejectChanges();
                 }
                 // Saved whether or not the move succeeded; after RejectChanges this writes back
@@ -121,8 +121,8 @@ namespace AldaVio
                 renamed.Save();
 
                 // The tag is updated so a later rename of this node starts from the new path and
-                // the reloaded record.
-                cmd.Args[1] = renamed.DrawingPath;
+                // the reloaded record; the open command reads the drawing GUID from cmd.Args[1].
+                cmd.Args[1] = renamed.DrawingGUID;
                 cmd.ExtraInfo = renamed;
                 e.Node.Tag = cmd;
                 newName = Path.GetFileName(renamed.DrawingPath);
