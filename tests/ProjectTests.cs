@@ -570,8 +570,8 @@ namespace AldaVio.Tests
                 string wcp = ProjectStart.NewProject("Nu");
                 string drawings = Path.Combine(Path.GetDirectoryName(wcp), "Drawings");
                 File.WriteAllText(Path.Combine(drawings, "Plan1.dwg"), "");
-                AldaVio.ProjectFileFunctions.ProjectFileOperations.ScanforAndAddDrawings(drawings, ws);
                 main.TheProjectExplorer.OpenProject(wcp);
+                main.TheProjectExplorer.RefreshNodes();
                 AldaVio.ProjectFile.DAL.CablesCollection cables = new AldaVio.ProjectFile.DAL.CablesCollection();
                 cables.es.Connection.Name = ws.CurrentProjectConnection.Name;
                 AldaVio.ProjectFile.DAL.Cables cable = cables.AddNew();
@@ -602,6 +602,13 @@ namespace AldaVio.Tests
                 // The node's open command still carries the drawing's GUID.
                 Assert.Equal(renamed.DrawingGUID, ((CommandInfo)plan.Tag).Args[1]);
                 Assert.Equal("Plan2.dwg", plan.GetValue(0));
+
+                // Renamed again with No to the references question, the cable's sheet still follows.
+                explorer.ShowEditor();
+                All(explorer).OfType<TextBox>().Single(b => b.Visible).Text = "Plan3.dwg";
+                ProjectStart.Answering(() => Find<TreeView>(explorer).SelectedNode.EndEdit(false), f => { f.DialogResult = DialogResult.No; return true; });
+                cables.LoadAll();
+                Assert.Equal("Plan3.dwg", cables[0].Sheet);
                 ProjectStart.Close();
                 Assert.Null(WorkspaceStart.WindowError);
             });
