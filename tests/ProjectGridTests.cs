@@ -411,6 +411,13 @@ namespace AldaVio.Tests
                     saved.es.Connection.Name = ws.CurrentProjectConnection.Name;
                     saved.LoadAll();
                     Assert.Equal(new[] { "AMP-1:Amp 2", "SPK-1:Speaker 5" }, saved.Cast<Systems>().Select(s => s.Sysname + ":" + s.EquipmentName).OrderBy(x => x));
+
+                    // SPK-1's block placed in the drawing still open is found there too.
+                    func.TextString = "SPK-1";
+                    Assert.True(symbol.SaveAs(Path.Combine(folder, "Speaker.dwg")));
+                    XDataFunctions.SetWCXD(DrawingTests.InsertBlock(ws, Path.Combine(folder, "Speaker.dwg"), 5, 0), "equipment", "", "", "", "", "", "", "", ws.AppVersion);
+                    Scan(ws, true);
+                    Assert.Empty(Reports(ws));
                     ProjectStart.Answering(draw.Close, f => { f.DialogResult = DialogResult.No; return true; });
                 }
                 finally { ProjectStart.Close(); }

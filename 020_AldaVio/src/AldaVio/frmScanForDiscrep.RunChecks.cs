@@ -278,6 +278,15 @@ namespace AldaVio
             {
                 WriteOutput(xlate.TR("Checking drawings for systems..."));
                 SystemsCollection drawingSystems = _utilities.GetSystemsFromAllDrawings(_utilities.GetOpenDrawingsList());
+                // The drawings open in the editor are skipped there, so their systems are read from
+                // the open documents.
+                foreach (Form child in _workspace.MainForm.MdiChildren)
+                {
+                    SystemsCollection openSystems = child is frmDraw && drawingSystems != null ? _utilities.GetSystemsFromDrawing(((frmDraw)child).vdScrollableControl1.BaseControl.ActiveDocument) : null;
+                    if (openSystems != null)
+                        foreach (Systems s in openSystems)
+                            drawingSystems.AttachEntity(s);
+                }
                 SystemsCollection projectSystems = new SystemsCollection();
                 // A collection of its own, so the "DWG" markers set below never reach the
                 // project's shared Systems collection or a later save of it.
