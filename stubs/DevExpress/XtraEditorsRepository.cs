@@ -55,11 +55,13 @@ namespace DevExpress.XtraEditors.Controls
     {
         public event EventHandler CollectionChanged;
         protected void OnChanged() { CollectionChanged?.Invoke(this, EventArgs.Empty); }
-        protected override void InsertItem(int index, T item) { base.InsertItem(index, item); OnChanged(); }
+        // Called for each item added, one at a time or in a range.
+        protected virtual void OnAdding(T item) { }
+        protected override void InsertItem(int index, T item) { OnAdding(item); base.InsertItem(index, item); OnChanged(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); OnChanged(); }
         protected override void SetItem(int index, T item) { base.SetItem(index, item); OnChanged(); }
         protected override void ClearItems() { base.ClearItems(); OnChanged(); }
-        public void AddRange(IEnumerable<T> items) { foreach (T i in items) Items.Add(i); OnChanged(); }
+        public void AddRange(IEnumerable<T> items) { foreach (T i in items) { OnAdding(i); Items.Add(i); } OnChanged(); }
         public void AddRange(T[] items) { AddRange((IEnumerable<T>)items); }
         public void BeginUpdate() { }
         public void EndUpdate() { OnChanged(); }
@@ -67,7 +69,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButtonCollection : NotifyingCollection<EditorButton>
     {
-        protected override void InsertItem(int index, EditorButton item) { item.Collection = this; base.InsertItem(index, item); }
+        protected override void OnAdding(EditorButton item) { item.Collection = this; }
         internal void Changed() { OnChanged(); }
         public EditorButton this[object tag] { get { foreach (EditorButton b in this) if (Equals(b.Tag, tag)) return b; return null; } }
         public new EditorButton this[int index] { get { return base[index]; } set { base[index] = value; } }
@@ -381,7 +383,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         TextEditStyles textEditStyle;
-        public RepositoryItemButtonEdit() { Buttons.CollectionChanged += (s, e) => { foreach (EditorButton b in Buttons) b.Collection = Buttons; OnChanged(); }; }
+        public RepositoryItemButtonEdit() { Buttons.CollectionChanged += (s, e) => OnChanged(); }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnChanged(); } }
         public BorderStyles ButtonsStyle { get; set; }

@@ -282,7 +282,10 @@ namespace AldaVio
                 // the open documents.
                 foreach (Form child in _workspace.MainForm.MdiChildren)
                 {
-                    SystemsCollection openSystems = child is frmDraw && drawingSystems != null ? _utilities.GetSystemsFromDrawing(((frmDraw)child).vdScrollableControl1.BaseControl.ActiveDocument) : null;
+                    frmDraw draw = child as frmDraw;
+                    if (draw == null || drawingSystems == null)
+                        continue;
+                    SystemsCollection openSystems = _utilities.GetSystemsFromDrawing(draw.vdScrollableControl1.BaseControl.ActiveDocument);
                     if (openSystems != null)
                         foreach (Systems s in openSystems)
                             drawingSystems.AttachEntity(s);
