@@ -369,10 +369,14 @@ public class Script
         {
             WorkspaceStart.OnMainThread(() =>
             {
-                WorkspaceStart.ShownMainWindow();
+                frmMain main = WorkspaceStart.ShownMainWindow();
                 Workspace ws = Start();
                 RunWithDialog<Form>("Script", null);
                 frmScripting form = ws.MainForm.MdiChildren.OfType<frmScripting>().Last();
+                // The panels that earlier work docked beside the documents (plug-ins' among them) can leave them no
+                // room in the main window's first size; the window is made as large as the screen, as a user does.
+                System.Drawing.Rectangle size = main.Bounds;
+                main.Bounds = Screen.PrimaryScreen.WorkingArea;
                 try
                 {
                     Control edit = Find<Control>(form, "syntaxEdit");
@@ -387,7 +391,7 @@ public class Script
                     for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; ) Application.DoEvents();
                     Assert.Equal("Line:2, Col: 3", FormFields.Field<DevExpress.XtraBars.BarStaticItem>(form, "barStCaretPosition").Caption);
                 }
-                finally { form.Dispose(); }
+                finally { form.Dispose(); main.Bounds = size; }
             });
         }
     }
