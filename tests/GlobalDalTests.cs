@@ -154,6 +154,35 @@ namespace AldaVio.Tests
         }
 
         [Fact]
+        public void AKitItemSyncCopiesTheSameEquipmentListedInTwoKits()
+        {
+            esConnectionElement local = NewGlobalDatabase(), remote = NewGlobalDatabase();
+            Equipment mixer = AddMixer(remote.Name);
+            // two kits made as the new kit wizard makes them, each listing the mixer
+            KitsCollection kits = new KitsCollection();
+            kits.es.Connection.Name = remote.Name;
+            foreach (string name in new[] { "Stage kit", "Studio kit" })
+            {
+                Kits kit = kits.AddNew();
+                kit.KitName = name;
+                kit.FKManuID = mixer.FKManufacturer;
+                kit.AssociateEquipmentCollection(mixer);
+            }
+            kits.Save();
+
+            KitsItemsCollection here = new KitsItemsCollection();
+            here.es.Connection.Name = local.Name;
+            KitsItemsCollection there = new KitsItemsCollection();
+            there.es.Connection.Name = remote.Name;
+            here.Sync(there, SyncDirection.Import, ConflictDirective.Fail, null, null);
+
+            KitsItemsCollection copied = new KitsItemsCollection();
+            copied.es.Connection.Name = local.Name;
+            copied.LoadAll();
+            Assert.Equal(kits.Select(k => k.KitsGUID).OrderBy(g => g), copied.Where(i => i.PkEquipGUID == mixer.EquipmentGUID).Select(i => i.PkKitGUID).OrderBy(g => g));
+        }
+
+        [Fact]
         public void SynchronizeAllBringsTheRemoteLibraryIntoTheLocalOne()
         {
             esConnectionElement local = NewGlobalDatabase(), remote = NewGlobalDatabase();

@@ -198,10 +198,10 @@ namespace AldaVio.GlobalDataAccess
             List<KitsItems> ConflictsThis = new List<KitsItems>();
             List<KitsItems> ConflictsThat = new List<KitsItems>();
 
-            // Both dictionaries are keyed by PkEquipGUID alone, so two rows with the same
-            // equipment in different kits make Add throw.
-            Dictionary<Guid, KitsItems> dictThis = GetDictionary();
-            Dictionary<Guid, KitsItems> dictThat = IncomingCollection.GetDictionary();
+            // Both dictionaries are keyed by the full key, kit and equipment, so the same
+            // equipment may stand in several kits.
+            Dictionary<Tuple<Guid, Guid>, KitsItems> dictThis = GetDictionary();
+            Dictionary<Tuple<Guid, Guid>, KitsItems> dictThat = IncomingCollection.GetDictionary();
 
             KitsItemsTombstonesCollection tombThis = this.GetTombstonesCollection();
             KitsItemsTombstonesCollection tombThat = IncomingCollection.GetTombstonesCollection();
@@ -213,29 +213,31 @@ namespace AldaVio.GlobalDataAccess
             tombThis.LoadAll();
             tombThat.LoadAll();
 
-            // A tombstone from either side deletes the matching row on both sides. A row changed
-            // after the deletion date is also copied to the conflict list, but it is still
-            // deleted.
+            // A tombstone from either side deletes the matching rows on both sides: it holds the
+            // equipment key, so it matches that equipment's row in every kit. A row changed after
+            // the deletion date is also copied to the conflict list, but it is still deleted.
             foreach (KitsItemsTombstones tombstone in tombThis)
             {
                 if (tombstone.DeletedPK != null)
                 {
-                    if (dictThis.ContainsKey(tombstone.DeletedPK.Value) == true)
-                    {
-                        if (dictThis[((Guid)tombstone.DeletedPK)].ModifiedOn > tombstone.DeletedDate)
-                            ConflictsThis.Add(dictThis[tombstone.DeletedPK.Value]);
-                        ThisDeleteList.Add(dictThis[tombstone.DeletedPK.Value]);
-                        // The row is dropped from the dictionary so the add and replace passes
-                        // below do not bring it back.
-                        dictThis.Remove(tombstone.DeletedPK.Value);
-                    }
-                    if (dictThat.ContainsKey(tombstone.DeletedPK.Value) == true)
-                    {
-                        if (dictThat[((Guid)tombstone.DeletedPK)].ModifiedOn > tombstone.DeletedDate)
-                            ConflictsThat.Add(dictThat[((Guid)tombstone.DeletedPK)]);
-                        ThatDeleteList.Add(dictThat[tombstone.DeletedPK.Value]);
-                        dictThat.Remove(tombstone.DeletedPK.Value);
-                    }
+                    foreach (KitsItems row in new List<KitsItems>(dictThis.Values))
+                        if (row.PkEquipGUID == tombstone.DeletedPK)
+                        {
+                            if (row.ModifiedOn > tombstone.DeletedDate)
+                                ConflictsThis.Add(row);
+                            ThisDeleteList.Add(row);
+                            // The row is dropped from the dictionary so the add and replace passes
+                            // below do not bring it back.
+                            dictThis.Remove(Tuple.Create(row.PkKitGUID.Value, row.PkEquipGUID.Value));
+                        }
+                    foreach (KitsItems row in new List<KitsItems>(dictThat.Values))
+                        if (row.PkEquipGUID == tombstone.DeletedPK)
+                        {
+                            if (row.ModifiedOn > tombstone.DeletedDate)
+                                ConflictsThat.Add(row);
+                            ThatDeleteList.Add(row);
+                            dictThat.Remove(Tuple.Create(row.PkKitGUID.Value, row.PkEquipGUID.Value));
+                        }
                 }
             }
 
@@ -243,20 +245,22 @@ namespace AldaVio.GlobalDataAccess
             {
                 if (tombstone.DeletedPK != null)
                 {
-                    if (dictThis.ContainsKey(tombstone.DeletedPK.Value) == true)
-                    {
-                        if (dictThis[((Guid)tombstone.DeletedPK)].ModifiedOn > tombstone.DeletedDate)
-                            ConflictsThis.Add(dictThis[((Guid)tombstone.DeletedPK)]);
-                        ThisDeleteList.Add(dictThis[tombstone.DeletedPK.Value]);
-                        dictThis.Remove(tombstone.DeletedPK.Value);
-                    }
-                    if (dictThat.ContainsKey(tombstone.DeletedPK.Value) == true)
-                    {
-                        if (dictThat[((Guid)tombstone.DeletedPK)].ModifiedOn > tombstone.DeletedDate)
-                            ConflictsThat.Add(dictThat[((Guid)tombstone.DeletedPK)]);
-                        ThatDeleteList.Add(dictThat[tombstone.DeletedPK.Value]);
-                        dictThat.Remove(tombstone.DeletedPK.Value);
-                    }
+                    foreach (KitsItems row in new List<KitsItems>(dictThis.Values))
+                        if (row.PkEquipGUID == tombstone.DeletedPK)
+                        {
+                            if (row.ModifiedOn > tombstone.DeletedDate)
+                                ConflictsThis.Add(row);
+                            ThisDeleteList.Add(row);
+                            dictThis.Remove(Tuple.Create(row.PkKitGUID.Value, row.PkEquipGUID.Value));
+                        }
+                    foreach (KitsItems row in new List<KitsItems>(dictThat.Values))
+                        if (row.PkEquipGUID == tombstone.DeletedPK)
+                        {
+                            if (row.ModifiedOn > tombstone.DeletedDate)
+                                ConflictsThat.Add(row);
+                            ThatDeleteList.Add(row);
+                            dictThat.Remove(Tuple.Create(row.PkKitGUID.Value, row.PkEquipGUID.Value));
+                        }
                 }
             }
 
@@ -264,7 +268,7 @@ namespace AldaVio.GlobalDataAccess
             // there only when it is newer by more than one second; for example, 10:00:01.5 against
             // 10:00:00.8 is a 0.7 s gap and is skipped, so small clock or rounding drift does not
             // cause updates.
-            foreach (KeyValuePair<Guid, KitsItems> pair in dictThis)
+            foreach (KeyValuePair<Tuple<Guid, Guid>, KitsItems> pair in dictThis)
             {
                 if (dictThat.ContainsKey(pair.Key) == false)
                     AddToThatList.Add(pair.Value);
@@ -274,7 +278,7 @@ namespace AldaVio.GlobalDataAccess
                             ReplaceInThatList.Add(dictThis[pair.Key]);
             }
 
-            foreach (KeyValuePair<Guid, KitsItems> pair in dictThat)
+            foreach (KeyValuePair<Tuple<Guid, Guid>, KitsItems> pair in dictThat)
             {
                 if (dictThis.ContainsKey(pair.Key) == false)
                     AddToThisList.Add(pair.Value);
@@ -485,13 +489,13 @@ namespace AldaVio.GlobalDataAccess
         /// Reloads every row from the database first, which drops any unsaved changes to this
         /// collection.
         /// </summary>
-        public Dictionary<Guid, KitsItems> GetDictionary()
+        public Dictionary<Tuple<Guid, Guid>, KitsItems> GetDictionary()
         {
             this.LoadAll();
-            Dictionary<Guid, KitsItems> dict = new Dictionary<Guid, KitsItems>();
+            Dictionary<Tuple<Guid, Guid>, KitsItems> dict = new Dictionary<Tuple<Guid, Guid>, KitsItems>();
             foreach (KitsItems item in this)
             {
-                dict.Add(item.PkEquipGUID.Value, item);
+                dict.Add(Tuple.Create(item.PkKitGUID.Value, item.PkEquipGUID.Value), item);
             }
             return dict;
         }

@@ -17,7 +17,8 @@ namespace AldaVio.GlobalDataAccess
         /// <summary>
         /// Both conflict connections may be null; DALCollectionGroup.Connect then drops that
         /// table's conflict collection and Sync receives null for it. Each table gets its own try
-        /// block, so one table failing does not stop the tables after it.
+        /// block, so one table failing does not stop the tables after it; only the kit relations
+        /// are skipped, as failed, when the kits failed.
         /// </summary>
         public List<SyncStats> SynchronizeAll(esConnectionElement LocalDbConnection, esConnectionElement RemoteDbConnection, esConnectionElement LocalConflictsDbConnection, esConnectionElement RemoteConflictsDbConnection, SyncDirection dir, ConflictDirective confDir)
         {
@@ -36,6 +37,7 @@ namespace AldaVio.GlobalDataAccess
                 throw new NullReferenceException("Remote Database Connection is Null");
 
             DALCollectionGroup collGroup = null;
+            bool kitsSynced = false;
       
             // Manufacturers comes first because later tables, such as cable types, connectors and
             // equipment, may refer to it. Keep this order when adding tables.
@@ -211,6 +213,7 @@ namespace AldaVio.GlobalDataAccess
 
                 tempStat = coll8.Sync(collGroup.RemoteColl as KitsCollection, dir, confDir, collGroup.LocalConflictColl as KitsCollection, collGroup.RemoteConflictColl as KitsCollection);
                 templist.Add(tempStat);
+                kitsSynced = true;
             }
             catch (Exception ex)
             {
@@ -219,11 +222,13 @@ namespace AldaVio.GlobalDataAccess
                 templist.Add(tempStat);
             }
              // Kit relations run after kits so that the kits they link already exist on the target
-             // side.
+             // side; when the kits failed they are not synced against kits that may be missing.
              try
             {
                 if (SyncProgressGrossEvent != null)
                     SyncProgressGrossEvent(this, new DALProgressEventArgs(max, prog++, @"Syncing KitsRelationsCollection"));
+                if (!kitsSynced)
+                    throw new InvalidOperationException("the kits were not synced");
 
                 collGroup = new DALCollectionGroup(new KitsRelationsCollection());
                 collGroup.Connect(LocalDbConnection, RemoteDbConnection, LocalConflictsDbConnection, RemoteConflictsDbConnection);

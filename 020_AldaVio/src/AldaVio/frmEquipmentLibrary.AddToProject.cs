@@ -58,6 +58,12 @@ namespace AldaVio
             // Manufacturers are matched by name, not GUID, because the project keeps its own
             // manufacturer rows.
             Manufacturers manu = equip.UpToManufacturersByFKManufacturer;
+            // An item without a manufacturer is not added, as in the global library's add.
+            if (manu == null)
+            {
+                SetStatus(xlate.TR(StringProtection.StringTable.Get(576562)), 3000);
+                return;
+            }
             ManufacturersCollection manrow = new ManufacturersCollection();
             manrow.es.Connection.Name = _application.ActiveProject.ConnectionName;
             manrow.Query.Where(manrow.Query.ManufacturerName == manu.ManufacturerName);

@@ -151,7 +151,9 @@ namespace AldaVio
                 return;
             DisplayPropertyInfo source = (DisplayPropertyInfo)equipmentLibraryLookPropertyGrid.SelectedObject;
             ShapeFileInfo shapeFileInfo = (ShapeFileInfo)stockShapeFilesBindingSource.Current;
-            source.ShapePath = shapeFileInfo.Path;
+            // With no current shape file the previous shape file is kept.
+            if (shapeFileInfo != null)
+                source.ShapePath = shapeFileInfo.Path;
             equipmentLibraryLookPropertyGrid.Refresh();
             // The tag of the chosen shape tab sets the ShapeMode. A tag outside these three cases
             // leaves the mode unchanged, but the shape is still redrawn.
