@@ -311,6 +311,73 @@ namespace AldaVio.Tests
             });
         }
 
+        /// <summary>
+        /// Favorites' descriptor with the given button, in a folder of its own, loaded in the edition Favorites runs in
+        /// (after the menu command has reloaded the plug-ins of the workspace's own edition); gives the message shown.
+        /// </summary>
+        static string LoadFavoritesWithButton(Workspace ws, string caption, string path, AldaVio.Plugins.ButtonSites site)
+        {
+            WithModalsClosed(() => ws.Commands.CommandRouter("ReScanAndReloadAllPlugins"));
+            string dir = Path.Combine(Path.GetTempPath(), "button-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            AldaVio.Plugins.PluginInfo pi = (AldaVio.Plugins.PluginInfo)AldaVio.Plugins.PluginSerializer.LoadFromFile(Path.Combine(ws.GetApplicationPath(), "AldaVio.Favorites.plugin.dll"));
+            pi.Caption = caption;
+            pi.ButtonPath = path;
+            pi.ButtonSite = site;
+            AldaVio.Plugins.PluginSerializer.SaveAs(Path.Combine(dir, "AldaVio.Favorites.plugin.dll"), pi);
+            AppModes before = ws.AppMode;
+            string message = null;
+            try
+            {
+                ws.AppMode = AppModes.Professional;
+                Answering(f => { message = message ?? AllText(f); f.Close(); },
+                    () => new AldaVio.PluginIntegration.PluginIntegration(ws).LoadPlugins(dir, ws));
+            }
+            finally
+            {
+                ws.AppMode = before;
+                Directory.Delete(dir, true);
+            }
+            return message;
+        }
+
+        [Fact]
+        public void APluginWhoseButtonCannotBePlacedIsTakenOutAgainAndItsErrorReported()
+        {
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
+                // A caption for a tool-strip button but no bar named for it.
+                string message = LoadFavoritesWithButton(ws, "Favorites", null, AldaVio.Plugins.ButtonSites.StandardToolStrips);
+                Assert.Contains("Object reference not set", message);
+                Assert.DoesNotContain(ws.LoadedPlugins.Keys, p => p.Name == "Favorites");
+                Assert.Contains(ws.UnLoadedPlugins.Keys, p => p.Name == "Favorites");
+                Assert.Null(ws.Commands.GetCommandInfoByNameOrShortCut("fav"));
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
+
+        [Fact]
+        public void APluginWithAMainMenuButtonLoadsWithItsButtonOnThePluginsMenu()
+        {
+            OnMainThread(() =>
+            {
+                Workspace ws = Started();
+                DevExpress.XtraBars.BarSubItem menu = Field<DevExpress.XtraBars.BarSubItem>(ws.MainForm, "barSubItem12");
+                Func<DevExpress.XtraBars.BarItem> button = () => menu.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(l => l.Item).SingleOrDefault(b => b.Caption == "Favorites List");
+                string message = LoadFavoritesWithButton(ws, "Favorites List", "Plug-ins", AldaVio.Plugins.ButtonSites.MainMenu);
+                Assert.Null(message);
+                Assert.Contains(ws.LoadedPlugins.Keys, p => p.Name == "Favorites");
+                button().PerformClick();
+                Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.Visible, ws.MainForm.TheDockManager.Panels["Favorites"].Visibility);
+                // Reloading the edition's own plug-ins unloads Favorites and takes its button off the menu.
+                WithModalsClosed(() => ws.Commands.CommandRouter("ReScanAndReloadAllPlugins"));
+                Assert.DoesNotContain(ws.LoadedPlugins.Keys, p => p.Name == "Favorites");
+                Assert.Null(button());
+                Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+            });
+        }
+
         [Fact]
         public void PluginManagerUnloadsAndLoadsAPlugin()
         {

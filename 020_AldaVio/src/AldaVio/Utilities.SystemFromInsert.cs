@@ -173,10 +173,9 @@ namespace AldaVio
             }
             catch (Exception)
             {
-                // A failed lookup returns the tag name itself, never null, so a missing attribute
-                // reads back as text such as "FUNC". Callers cannot tell a missing attribute from
-                // one whose value equals its tag.
-                val = tag;
+                // A failed lookup (the insert has no attribute with this tag) gives empty text,
+                // so a missing attribute reads back as an empty value, never as its tag name.
+                val = string.Empty;
             }
 
             return val;

@@ -277,9 +277,8 @@ namespace AldaVio
 
         #region Searching and replacing
         /// <summary>
-        /// When moveToNext is false, the dialog is shown and the search starts at 0. When it is
-        /// true, the search starts just past the current selection. A null rtb falls back to the
-        /// form's editor.
+        /// The dialog is shown each time. When moveToNext is false the search starts at 0; when it
+        /// is true, just past the current selection. A null rtb falls back to the form's editor.
         /// </summary>
         private void _SearchRTB(AwesomeEditor rtb, bool replaceMode, bool moveToNext)
         {
@@ -304,6 +303,8 @@ namespace AldaVio
             }
             else
             {
+                if (myFRSR.ShowDialog() == DialogResult.Cancel)
+                    return;
                 index = rtb.Find(myFRSR.txtSearchFor.Text, rtb.SelectionStart + rtb.SelectionLength,
                         rtb.TextLength, myFRSR.optHandler.RichEditFindOptions);
             }
@@ -329,7 +330,7 @@ namespace AldaVio
                 }
             }
             // A Yes result from the dialog means "find next", handled by recursing with moveToNext
-            // set.
+            // set, which shows the dialog again for the next step.
             if (myFRSR.optHandler.chkReplaceAll.Checked == false && myFRSR.DialogResult == DialogResult.Yes)
             {
                 _SearchRTB(null, replaceMode, true);

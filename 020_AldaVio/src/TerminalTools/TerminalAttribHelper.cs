@@ -149,8 +149,8 @@ namespace TerminalTools
             string s = GetNumberPart(((vdText)att).TextString, NumberPart.TBHNum);
             string TBHNum = GetNumberPart(att1.TextString, NumberPart.TBHNum);
             // The comparison is ordinal-style string equality, so "01" and "1" count as different
-            // numbers.
-            if (s.CompareTo(TBHNum) == 0)
+            // numbers. A first text without a number part matches nothing.
+            if (s != null && s.CompareTo(TBHNum) == 0)
                 return true;
             return false;
         }
@@ -158,7 +158,7 @@ namespace TerminalTools
         {
             string s = GetNumberPart(att.TextString, NumberPart.PosNum);
             string TBHNum = GetNumberPart(((vdText)att1).TextString, NumberPart.PosNum);
-            if (s.CompareTo(TBHNum) == 0)
+            if (s != null && s.CompareTo(TBHNum) == 0)
                 return true;
             return false;
         }

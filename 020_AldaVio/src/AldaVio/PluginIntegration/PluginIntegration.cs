@@ -182,11 +182,19 @@ namespace AldaVio.PluginIntegration
 						// in the assembly are never instantiated.
 						return PluginLoadReturnValues.Loaded;
 					}
-					catch
+					catch (Exception ex)
 					{
-						// Any failure from Load through button placement moves on to the next type,
-						// so a partly registered plugin can be left behind.
-						continue;
+						// A type whose Load fails is passed over for the next one. A failure once the
+						// plugin is registered (placing its button) takes it out again and fails the
+						// load with that error.
+						les = ex.Message.ToString();
+						AldaVio.Interfaces.IPluginCore registered;
+						if (!ws.LoadedPlugins.TryGetValue(b, out registered) || registered != ipc)
+							continue;
+						ws.LoadedPlugins.Remove(b);
+						ws.Commands.UnRegisterCommand(new CommandInfo { NameSpaceAndClass = b.Type, MethodName = b.StaticMethodName });
+						ipc.Unload(ws);
+						return PluginLoadReturnValues.Failed;
 					}
 				}
 			}
@@ -231,11 +239,9 @@ namespace AldaVio.PluginIntegration
 					mgr = ws.MainForm.TheBarManager;
 					break;
 				case ButtonSites.MainMenu:
-					// Main-menu buttons leave mgr null, so AddButtonToBars below throws after the
-					// item is already added to the menu; LoadPlugin catches that and tries the
-					// next type.
+					// Main-menu buttons go on the Plug-ins menu only, on no bar.
 					ws.MainForm.PluginsMenuItem.AddItem(bi);
-					break;
+					return;
 			}
 			AddButtonToBars(bi, CPath, mgr, b);
 		}
@@ -468,6 +474,11 @@ namespace AldaVio.PluginIntegration
 				case ButtonSites.EntityToolStrips:
 					mgr = ws.MainForm.TheBarManager;
 					break;
+				case ButtonSites.MainMenu:
+					foreach (BarItemLink link in ws.MainForm.PluginsMenuItem.ItemLinks.Cast<BarItemLink>().ToList())
+						if (link.Item.Tag != null && link.Item.Tag.Equals(c))
+							ws.MainForm.PluginsMenuItem.ItemLinks.Remove(link);
+					return;
 			}
 			BarItem barM = null;
 			// The last item tagged with this command wins; if none matches, a null item is passed
