@@ -183,6 +183,7 @@ namespace AldaVio.Tests
                         cables.LoadAll();
                         Assert.Equal(new[] { "AMP1-AMP2-001 AMP1/OUT 1 AMP2/IN 1", "AMP1-AMP2-002 AMP1/OUT 2 AMP2/IN 2" },
                             cables.Cast<Cables>().Select(c => c.CableNo + " " + c.SRCSys + "/" + c.SRCPin + " " + c.DestSys + "/" + c.DestPin).OrderBy(x => x));
+                        Assert.All(cables.Cast<Cables>(), c => Assert.Equal("", c.SRCLoc + c.DestLoc));   // the blocks name no location
                         var links = new CablesDrawingsCablesCollection();
                         links.es.Connection.Name = ws.CurrentProjectConnection.Name;
                         links.LoadAll();
