@@ -160,9 +160,10 @@ namespace AldaVio
                 {
                     cboCablePairs.Properties.Items.Add(_CablePair);
                 }
-                // The first pair is selected by default. A multi-core type with no pairs would
-                // make Items[0] throw.
-                cboCablePairs.EditValue = cboCablePairs.Properties.Items[0];
+                // The first pair is selected by default; a multi-core type with no pairs leaves
+                // the pair empty.
+                if (cboCablePairs.Properties.Items.Count > 0)
+                    cboCablePairs.EditValue = cboCablePairs.Properties.Items[0];
             }
             else
             {

@@ -147,7 +147,10 @@ namespace AldaVio
         private void wizardControl_FinishClick(object sender, CancelEventArgs e)
         {
             if (packageComplete)
+            {
                 this.Close();
+                return;
+            }
 
             optionsPage.Text = xlate.TR("Creating Package...");
             // Controls[2] depends on the wizard's child order; it stays disabled while
