@@ -125,9 +125,9 @@ namespace AldaVio
             frmDraw drawForm = (frmDraw)document.ActionControl.FindForm();
 
             CablesCollection insertCables = utilities.GetwcCablesListFromInsert(insert, workspace.ActiveDrawing);
-            // With no cables on this symbol nothing below runs, so no placement record is written
-            // and the system stays in the unplaced list.
-            if (insertCables.Count == 0)
+            // A drawing outside the project has no records to write; in a project drawing a symbol
+            // without cables still gets its placement record below.
+            if (drawForm.DrawingsItem == null)
                 return;
 
             UnassignedCablesCollection unassignedCables = new UnassignedCablesCollection();

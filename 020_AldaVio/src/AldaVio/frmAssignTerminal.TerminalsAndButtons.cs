@@ -162,14 +162,14 @@ namespace AldaVio
                 AttrPage = destinationAttrib != null;
                 AttrRemark = sourceAttrib != null;
 
-                // Only the first selected row is used as the starting index; GetSelectedRows()[0]
-                // throws if no row is selected while the attribute exists.
-                if (AttrPage)
+                // Only the first selected row is used as the starting index; with none selected (an
+                // empty list) it starts at 0, and AssignTerminalToInsert asks for a row it needs.
+                if (AttrPage && gridView1.SelectedRowsCount > 0)
                     RowsSelected = gridView1.GetSelectedRows()[0];
                 else
                     RowsSelected = 0;
 
-                if (AttrRemark)
+                if (AttrRemark && gridView2.SelectedRowsCount > 0)
                     Counter = gridView2.GetSelectedRows()[0];
                 else
                     Counter = 0;
