@@ -84,7 +84,8 @@ namespace AldaVio
                             MessageBox.Show(string.Format(xlate.TR("{0} could not be saved as the selected file: {1}"), this.Text, error), MdiParent.Text);
                             e.Cancel = true;
                         }
-                        this.CheckinDrawing();
+                        else
+                            this.CheckinDrawing();
                     }
                 }
             }
@@ -132,7 +133,8 @@ namespace AldaVio
                                 MessageBox.Show(string.Format(xlate.TR("{0} could not be saved as the selected file: {1}"), this.Text, error), MdiParent.Text);
                                 e.Cancel = true;
                             }
-                            CheckinDrawing();
+                            else
+                                CheckinDrawing();
                         }
                     }
                 }

@@ -260,12 +260,15 @@ namespace AldaVio
                             if (!string.IsNullOrEmpty(str))
                             {
                                 int id;
+                                // As with cables, each path resets the previous query first. A
+                                // malformed reference throws out of the loop.
                                 if (int.TryParse(str, out id))
+                                {
+                                    sys.QueryReset();
                                     sys.Query.Where(sys.Query.SysNameGUID == id);
+                                }
                                 else
                                 {
-                                    // As with cables, the previous query is reset only on the GUID
-                                    // path. A malformed reference throws out of the loop.
                                     sys.QueryReset();
                                     sys.Query.Where(sys.Query.SysNameGUID == new Guid(str));
 
