@@ -505,6 +505,175 @@ namespace AldaVio.Tests
             });
         }
 
+        /// <summary>Closes the drawing window kept (Yes) and saved as Sheet1 in the project's Drawings folder, which
+        /// makes it a drawing of the project, and opens it again; gives its document.</summary>
+        static vdDocument AsProjectSheet(Workspace ws, string project, frmDraw draw)
+        {
+            string sheet = Path.Combine(Path.GetDirectoryName(project), "Drawings", "Sheet1.dwg");
+            Answering(f =>
+            {
+                if (f.Text.StartsWith(" - ")) { f.DialogResult = DialogResult.Yes; return; }
+                SaveAs(f, sheet);
+            }, () => draw.Close());
+            ProjectStart.Answering(() => Assert.True(Commands.OpenDrawing(ws, sheet, false)));
+            Assert.NotNull(((frmDraw)ws.ActiveDrawing.ActionControl.FindForm()).DrawingsItem);
+            return ws.ActiveDrawing;
+        }
+
+        [Fact]
+        public void ATerminalWithoutCablesOrInputRowsIsAssignedAndRecordedAsPlaced()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string project = ProjectStart.NewProject("Terminals");
+                try
+                {
+                    using (var library = new EquipmentTests.Library())
+                    {
+                        // The Acme Speaker in the library, with no inputs, and the project's system SPK-1 of it.
+                        var manus = new GlobalDataAccess.ManufacturersCollection();
+                        manus.es.Connection.Name = library.Connection;
+                        GlobalDataAccess.Manufacturers acme = manus.AddNew();
+                        acme.ManufacturerID = "ACME";
+                        acme.ManufacturerName = "Acme";
+                        manus.Save();
+                        var equipment = new GlobalDataAccess.EquipmentCollection();
+                        equipment.es.Connection.Name = library.Connection;
+                        GlobalDataAccess.Equipment speaker = equipment.AddNew();
+                        speaker.EquipmentName = "Speaker";
+                        speaker.FKManufacturer = acme.ManuGUID;
+                        speaker.ManufacturerID = "ACME";
+                        equipment.Save();
+                        ProjectFile.DAL.Systems spk = ws.DataAccess.SystemsCollection.AddNew();
+                        spk.Sysname = "SPK-1";
+                        spk.Manufacturer = "Acme";
+                        spk.EquipmentName = "Speaker";
+                        ws.DataAccess.SystemsCollection.Save();
+
+                        // A terminal symbol with the input attribute, placed alone (no cable) on a project drawing.
+                        vdDocument symbol = new vdDocument();
+                        foreach (string tag in new[] { "EQUIPMENT_NAME", StringProtection.StringTable.Get(561308) })
+                        {
+                            vdAttribDef att = new vdAttribDef { TagString = tag, TextString = "?", InsertionPoint = new gPoint(0, symbol.Model.Entities.Count) };
+                            att.SetUnRegisterDocument(symbol);
+                            symbol.Model.Entities.AddItem(att);
+                        }
+                        string file = Path.Combine(Path.GetTempPath(), "aldavio_terminal_" + Guid.NewGuid().ToString("N") + ".dwg");
+                        Assert.True(symbol.SaveAs(file));
+                        frmDraw draw = NewDrawing(main, ws);
+                        InsertBlock(ws, file, 0, 0);
+                        vdDocument doc = AsProjectSheet(ws, project, draw);
+                        vdInsert terminal = doc.Model.Entities.OfType<vdInsert>().Single();
+                        Click(doc, 0.5, 0.5);
+
+                        // AssignTerminals with SPK-1 picked: its input list is empty, no row to start from; Insert
+                        // names the terminal and records it as placed on the drawing (a dialog Insert left open is
+                        // cancelled after a while).
+                        int waited = 0;
+                        Answering(f =>
+                        {
+                            if (!(f is frmAssignTerminal)) { f.Close(); return; }
+                            if (f.Tag != null) { if (++waited > 50) f.DialogResult = DialogResult.Cancel; return; }
+                            f.Tag = "answered";
+                            Field<DevExpress.XtraEditors.LookUpEdit>(f, "lookUpEdit1").Text = "SPK-1";
+                            f.BeginInvoke((Action)All(f).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Insert").PerformClick);
+                        }, () => TypeCommand(main, doc, "AssignTerminals"));
+                        Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                        Assert.Equal("SPK-1", terminal.Attributes.FindTagName("EQUIPMENT_NAME").ValueString);
+                        var placed = new ProjectFile.DAL.SysnamesDrawingsSysnamesCollection();
+                        placed.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                        placed.LoadAll();
+                        Assert.Equal(new[] { "SPK-1 " + terminal.Handle.ToStringValue() },
+                            placed.Cast<ProjectFile.DAL.SysnamesDrawingsSysnames>().Select(p => p.SysName + " " + p.FigureHandle));
+                        Close(main.MdiChildren.OfType<frmDraw>().Single());
+                    }
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
+        public void CableNumbersRefusedForWantOfAFormatLeaveTheCablesUnlocked()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string project = ProjectStart.NewProject("CableLock");
+                try
+                {
+                    vdDocument doc = AsProjectSheet(ws, project, TwoBlocksAndACable(main, ws));
+                    // No cable number format is selected in the project.
+                    ProjectFile.DAL.CableNoFormatMasterCollection formats = ws.DataAccess.CableNoFormatMasterCollection;
+                    formats.QueryReset();
+                    formats.LoadAll();
+                    foreach (ProjectFile.DAL.CableNoFormatMaster format in formats) format.SelectedFormat = false;
+                    formats.Save();
+
+                    // The cable picked, AssignCableNumbers says there is no format and ends; the cables are free again.
+                    doc.Model.Entities.OfType<vdPolyline>().Single().ShowGrips = true;
+                    bool numbering = false;
+                    ProjectStart.Answering(() => ws.Commands.CommandRouter("AssignCableNumbers"), f => { numbering |= f is frmAssignCableNos; return false; });
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    Assert.False(numbering);
+                    var locks = new ProjectFile.DAL.LockCablesCollection();
+                    locks.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    locks.LoadAll();
+                    Assert.Equal("False ", locks.Cast<ProjectFile.DAL.LockCables>().Single().LockCables + " " + locks[0].LockedBy);
+                    Close(main.MdiChildren.OfType<frmDraw>().Single());
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
+        [Fact]
+        public void ASystemNameLeftForWantOfASwitchLeavesTheSystemsUnlocked()
+        {
+            WorkspaceStart.OnMainThread(() =>
+            {
+                frmMain main = WorkspaceStart.ShownMainWindow();
+                Workspace ws = WorkspaceStart.Get();
+                string project = ProjectStart.NewProject("SystemLock");
+                try
+                {
+                    // An equipment block (tagged as CreateBlock tags one) not yet named, on a project drawing.
+                    vdDocument symbol = new vdDocument();
+                    foreach (string[] tag in new[] { new[] { "FUNC", "UNASSIGNED" }, new[] { "MANUFACTURER", "Acme Audio" }, new[] { "EQUIPMENT NAME", "Mixer 8" } })
+                    {
+                        vdAttribDef att = new vdAttribDef { TagString = tag[0], TextString = tag[1], InsertionPoint = new gPoint(0, symbol.Model.Entities.Count) };
+                        att.SetUnRegisterDocument(symbol);
+                        symbol.Model.Entities.AddItem(att);
+                    }
+                    string file = Path.Combine(Path.GetTempPath(), "aldavio_mixer_" + Guid.NewGuid().ToString("N") + ".dwg");
+                    Assert.True(symbol.SaveAs(file));
+                    frmDraw draw = NewDrawing(main, ws);
+                    XDataFunctions.SetWCXD(InsertBlock(ws, file, 0, 0), "EQUIPMENT AND SYSTEM MULTIPURPOSE IDENTIFICATION NUMBER", Guid.NewGuid().ToString(), "", "", "", "", "", "", ws.AppVersion);
+                    vdDocument doc = AsProjectSheet(ws, project, draw);
+                    doc.Model.Entities.OfType<vdInsert>().Single().ShowGrips = true;
+
+                    // AssignSysName: its switch is in no library, and No to assigning one ends the command.
+                    List<string> said = new List<string>();
+                    ProjectStart.Answering(() => ws.Commands.CommandRouter("AssignSysName"), f =>
+                    {
+                        said.Add(f.Text);
+                        if (f.Text != "Switch not found") return false;
+                        f.DialogResult = DialogResult.No;
+                        return true;
+                    });
+                    Assert.True(WorkspaceStart.WindowError == null, "" + WorkspaceStart.WindowError);
+                    Assert.Contains("Switch not found", said);
+                    var locks = new ProjectFile.DAL.LockSysCollection();
+                    locks.es.Connection.Name = ws.CurrentProjectConnection.Name;
+                    locks.LoadAll();
+                    Assert.Equal("False ", locks.Cast<ProjectFile.DAL.LockSys>().Single().LockSystems + " " + locks[0].LockedBy);
+                    Close(main.MdiChildren.OfType<frmDraw>().Single());
+                }
+                finally { ProjectStart.Close(); }
+            });
+        }
+
         [Fact]
         public void TheSystemSnapshotAndTheRackBuilderOpenAndClose()
         {
