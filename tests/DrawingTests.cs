@@ -123,6 +123,21 @@ namespace AldaVio.Tests
             return file;
         }
 
+        /// <summary>A symbol drawing holding only attributes, one above the other (tag, value, tag, value).</summary>
+        static string AttributesFile(string name, params string[] tagsAndValues)
+        {
+            vdDocument symbol = new vdDocument();
+            for (int i = 0; i < tagsAndValues.Length; i += 2)
+            {
+                vdAttribDef att = new vdAttribDef { TagString = tagsAndValues[i], TextString = tagsAndValues[i + 1], InsertionPoint = new gPoint(0, symbol.Model.Entities.Count) };
+                att.SetUnRegisterDocument(symbol);
+                symbol.Model.Entities.AddItem(att);
+            }
+            string file = Path.Combine(Path.GetTempPath(), "aldavio_" + name + "_" + Guid.NewGuid().ToString("N") + ".dwg");
+            Assert.True(symbol.SaveAs(file));
+            return file;
+        }
+
         /// <summary>The ShowInsertsDialog command, its dialog filled with the block and the insertion point.</summary>
         internal static vdInsert InsertBlock(Workspace ws, string block, double x, double y)
         {
@@ -457,15 +472,7 @@ namespace AldaVio.Tests
             WithSystem(false, (main, ws, draw, library) =>
             {
                 vdDocument doc = ws.ActiveDrawing;
-                vdDocument symbol = new vdDocument();
-                foreach (string tag in new[] { "EQUIPMENT_NAME", "EQUIPMENT_MANUFACTURER", "EQUIPMENT_ID" })
-                {
-                    vdAttribDef att = new vdAttribDef { TagString = tag, TextString = "?", InsertionPoint = new gPoint(0, symbol.Model.Entities.Count) };
-                    att.SetUnRegisterDocument(symbol);
-                    symbol.Model.Entities.AddItem(att);
-                }
-                string file = Path.Combine(Path.GetTempPath(), "aldavio_terminal_" + Guid.NewGuid().ToString("N") + ".dwg");
-                Assert.True(symbol.SaveAs(file));
+                string file = AttributesFile("terminal", "EQUIPMENT_NAME", "?", "EQUIPMENT_MANUFACTURER", "?", "EQUIPMENT_ID", "?");
                 vdInsert terminal = InsertBlock(ws, file, 0, 0);
                 Click(doc, 0.5, 0.5);
 
@@ -553,15 +560,7 @@ namespace AldaVio.Tests
                         ws.DataAccess.SystemsCollection.Save();
 
                         // A terminal symbol with the input attribute, placed alone (no cable) on a project drawing.
-                        vdDocument symbol = new vdDocument();
-                        foreach (string tag in new[] { "EQUIPMENT_NAME", StringProtection.StringTable.Get(561308) })
-                        {
-                            vdAttribDef att = new vdAttribDef { TagString = tag, TextString = "?", InsertionPoint = new gPoint(0, symbol.Model.Entities.Count) };
-                            att.SetUnRegisterDocument(symbol);
-                            symbol.Model.Entities.AddItem(att);
-                        }
-                        string file = Path.Combine(Path.GetTempPath(), "aldavio_terminal_" + Guid.NewGuid().ToString("N") + ".dwg");
-                        Assert.True(symbol.SaveAs(file));
+                        string file = AttributesFile("terminal", "EQUIPMENT_NAME", "?", StringProtection.StringTable.Get(561308), "?");
                         frmDraw draw = NewDrawing(main, ws);
                         InsertBlock(ws, file, 0, 0);
                         vdDocument doc = AsProjectSheet(ws, project, draw);
@@ -639,15 +638,7 @@ namespace AldaVio.Tests
                 try
                 {
                     // An equipment block (tagged as CreateBlock tags one) not yet named, on a project drawing.
-                    vdDocument symbol = new vdDocument();
-                    foreach (string[] tag in new[] { new[] { "FUNC", "UNASSIGNED" }, new[] { "MANUFACTURER", "Acme Audio" }, new[] { "EQUIPMENT NAME", "Mixer 8" } })
-                    {
-                        vdAttribDef att = new vdAttribDef { TagString = tag[0], TextString = tag[1], InsertionPoint = new gPoint(0, symbol.Model.Entities.Count) };
-                        att.SetUnRegisterDocument(symbol);
-                        symbol.Model.Entities.AddItem(att);
-                    }
-                    string file = Path.Combine(Path.GetTempPath(), "aldavio_mixer_" + Guid.NewGuid().ToString("N") + ".dwg");
-                    Assert.True(symbol.SaveAs(file));
+                    string file = AttributesFile("mixer", "FUNC", "UNASSIGNED", "MANUFACTURER", "Acme Audio", "EQUIPMENT NAME", "Mixer 8");
                     frmDraw draw = NewDrawing(main, ws);
                     XDataFunctions.SetWCXD(InsertBlock(ws, file, 0, 0), "EQUIPMENT AND SYSTEM MULTIPURPOSE IDENTIFICATION NUMBER", Guid.NewGuid().ToString(), "", "", "", "", "", "", ws.AppVersion);
                     vdDocument doc = AsProjectSheet(ws, project, draw);
